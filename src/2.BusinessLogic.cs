@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             #region : Read Entry Permission Config
             // Recipients are looked up per table and entry, so each record type can notify a
             // different set of admins.
-            await Utils.GetEmailSmsAddress(
+            (EmailAddress, MobileNo) = await Utils.GetEmailSmsAddress(
                  Data._TableName,
                  Data.EntryID,
                  EmailAddress,
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             string MobileNo = "";
 
             #region : Read Entry Permission Config
-            await Utils.GetEmailSmsAddress(
+            (EmailAddress, MobileNo) = await Utils.GetEmailSmsAddress(
                  Data._TableName,
                  Data.EntryID,
                  EmailAddress,
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
             string MobileNo = "";
 
             #region : Read Entry Permission Config
-            await Utils.GetEmailSmsAddress(
+            (EmailAddress, MobileNo) = await Utils.GetEmailSmsAddress(
                  Data._TableName,
                  Data.EntryID,
                  EmailAddress,

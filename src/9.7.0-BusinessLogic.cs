@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             string clientName = MyCode.Utils.GetClientName();
 			string email = "";
             string mobile = "";
-            await MyCode.Utils.GetEmailSmsAddress(invoiceRequest._TableName, invoiceRequest.EntryID, email, mobile);
+            (email, mobile) = await MyCode.Utils.GetEmailSmsAddress(invoiceRequest._TableName, invoiceRequest.EntryID, email, mobile);
             //SEND MAIL=========================================================
             if (email != "")
             {
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
             string clientName = MyCode.Utils.GetClientName();
 			string email = "";
             string mobile = "";
-            await MyCode.Utils.GetEmailSmsAddress(invoiceRequestAttachment._TableName, invoiceRequestAttachment.EntryID, email, mobile);
+            (email, mobile) = await MyCode.Utils.GetEmailSmsAddress(invoiceRequestAttachment._TableName, invoiceRequestAttachment.EntryID, email, mobile);
             //SEND MAIL
             if (email != "")
             {

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             string email = "",
                 cellphone = "";
 
-            await Utils.GetEmailSmsAddress(addressLocationLease._TableName, addressLocationLease.EntryID, email, cellphone);
+            (email, cellphone) = await Utils.GetEmailSmsAddress(addressLocationLease._TableName, addressLocationLease.EntryID, email, cellphone);
 
             //Emailing
             if (email != "")

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             string email = "",
                 cellphone = "";
 
-            await Utils.GetEmailSmsAddress(talviniaApplication._TableName, talviniaApplication.EntryID, email, cellphone);
+            (email, cellphone) = await Utils.GetEmailSmsAddress(talviniaApplication._TableName, talviniaApplication.EntryID, email, cellphone);
 
             //Emailing
             if (email != "")

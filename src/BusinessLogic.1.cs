@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             string emailaddress = "";
             string mobilenumber = "";
 
-            await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, emailaddress, mobilenumber);
+            (emailaddress, mobilenumber) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, emailaddress, mobilenumber);
             // An empty address skips the e-mail, but the SMS below is still checked independently,
             // so either channel can go out on its own.
             if (emailaddress != "")
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
             string emailaddress = "";
             string mobilenumber = "";
 
-            await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, emailaddress, mobilenumber);
+            (emailaddress, mobilenumber) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, emailaddress, mobilenumber);
             if (emailaddress != "")
             {
                 string message = "";
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             string emailaddress = "";
             string mobilenumber = "";
 
-            await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, emailaddress, mobilenumber);
+            (emailaddress, mobilenumber) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, emailaddress, mobilenumber);
             if (emailaddress != "")
             {
                 string message = "";
@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
             string emailaddress = "";
             string mobilenumber = "";
 
-            await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, emailaddress, mobilenumber);
+            (emailaddress, mobilenumber) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, emailaddress, mobilenumber);
             if (emailaddress != "")
             {
                 string message = "";

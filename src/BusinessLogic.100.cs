@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             // The table name and entry ID are passed so the lookup can resolve recipients for this
             // specific record. The email and SMS blocks below run only when these strings are
             // non-empty afterwards.
-            await Utils.GetEmailSmsAddress(record._TableName, record.EntryID, emailAddress, phoneNumber);
+            (emailAddress, phoneNumber) = await Utils.GetEmailSmsAddress(record._TableName, record.EntryID, emailAddress, phoneNumber);
 
             #region 1. Send Email
             
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string phoneNumber = "";
 
-            await Utils.GetEmailSmsAddress(record._TableName, record.EntryID, emailAddress, phoneNumber);
+            (emailAddress, phoneNumber) = await Utils.GetEmailSmsAddress(record._TableName, record.EntryID, emailAddress, phoneNumber);
 
             #region 1. Send Email
             
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string phoneNumber = "";
 
-            await Utils.GetEmailSmsAddress(record._TableName, record.EntryID, emailAddress, phoneNumber);
+            (emailAddress, phoneNumber) = await Utils.GetEmailSmsAddress(record._TableName, record.EntryID, emailAddress, phoneNumber);
 
             #region 1. Send Email
             
@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string phoneNumber = "";
 
-            await Utils.GetEmailSmsAddress(record._TableName, record.EntryID, emailAddress, phoneNumber);
+            (emailAddress, phoneNumber) = await Utils.GetEmailSmsAddress(record._TableName, record.EntryID, emailAddress, phoneNumber);
 
             #region 1. Send Email
             

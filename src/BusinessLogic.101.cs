@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
       string Emailadd = "";
       string SMSadd = "";
 
-      await Utils.GetEmailSmsAddress(finRec._TableName, finRec.EntryID, Emailadd, SMSadd);
+      (Emailadd, SMSadd) = await Utils.GetEmailSmsAddress(finRec._TableName, finRec.EntryID, Emailadd, SMSadd);
 
       if (Emailadd != "")
       {
@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
       string Emailadd = "";
       string SMSadd = "";
 
-      await Utils.GetEmailSmsAddress(finRec._TableName, finRec.EntryID, Emailadd, SMSadd);
+      (Emailadd, SMSadd) = await Utils.GetEmailSmsAddress(finRec._TableName, finRec.EntryID, Emailadd, SMSadd);
       if (Emailadd != "")
       {
         string body = "Details of AXA CornerStone Insurance received into ice.";
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
       string Emailadd = "";
       string SMSadd = "";
 
-      await Utils.GetEmailSmsAddress(finRec._TableName, finRec.EntryID, Emailadd, SMSadd);
+      (Emailadd, SMSadd) = await Utils.GetEmailSmsAddress(finRec._TableName, finRec.EntryID, Emailadd, SMSadd);
       if (Emailadd != "")
       {
         string body = "Details of Payment Posted to ice via MDA.";
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
       string Emailadd = "";
       string SMSadd = "";
 
-      await Utils.GetEmailSmsAddress(finRec._TableName, finRec.EntryID, Emailadd, SMSadd);
+      (Emailadd, SMSadd) = await Utils.GetEmailSmsAddress(finRec._TableName, finRec.EntryID, Emailadd, SMSadd);
       if (Emailadd != "")
       {
       string body = "Details of RSA to ICE.";

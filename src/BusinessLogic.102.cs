@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = string.Empty;
             string smsNumber = string.Empty;
-            await Utils.GetEmailSmsAddress(request._TableName, request.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(request._TableName, request.EntryID, emailAddress, smsNumber);
             if (emailAddress != "")
             {
                 string body = A.OTWB.B(3037660);
@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = string.Empty;
             string smsNumber = string.Empty;
-            await Utils.GetEmailSmsAddress(trans._TableName, trans.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(trans._TableName, trans.EntryID, emailAddress, smsNumber);
             if (emailAddress != "")
             {
                 string body = A.OTWB.B(3037967);
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = string.Empty;
             string smsNumber = string.Empty;
-            await Utils.GetEmailSmsAddress(trans._TableName, trans.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(trans._TableName, trans.EntryID, emailAddress, smsNumber);
             if (emailAddress != "")
             {
                 string body = A.OTWB.B(3039516);
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = string.Empty;
             string smsNumber = string.Empty;
-            await Utils.GetEmailSmsAddress(bill._TableName, bill.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(bill._TableName, bill.EntryID, emailAddress, smsNumber);
             if (emailAddress != "")
             {
                 string body = A.OTWB.B(3274539);

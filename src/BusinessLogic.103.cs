@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             var _UserName = Utils.GetClientName();
             var _EmailAddress = "";
             var _SmsAddress = "";
-            await Utils.GetEmailSmsAddress(_Obj._TableName, _Obj.EntryID, _EmailAddress, _SmsAddress);
+            (_EmailAddress, _SmsAddress) = await Utils.GetEmailSmsAddress(_Obj._TableName, _Obj.EntryID, _EmailAddress, _SmsAddress);
             // An empty address means no mail is sent at all. The body and the CC lookup are only
             // built inside this branch.
             if (_EmailAddress != "")
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             var _UserName = Utils.GetClientName();
             var _EmailAddress = "";
             var _SmsAddress = "";
-            await Utils.GetEmailSmsAddress(_Obj._TableName, _Obj.EntryID, _EmailAddress, _SmsAddress);
+            (_EmailAddress, _SmsAddress) = await Utils.GetEmailSmsAddress(_Obj._TableName, _Obj.EntryID, _EmailAddress, _SmsAddress);
             if (_EmailAddress != "")
             {
                 var _EmailSubject = _Action == Utils.CrudAction.Create ? "ADDITION - NEW DATA SUBMITTED ON " :
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             var _UserName = Utils.GetClientName();
             var _EmailAddress = "";
             var _SmsAddress = "";
-            await Utils.GetEmailSmsAddress(_Obj._TableName, _Obj.EntryID, _EmailAddress, _SmsAddress);
+            (_EmailAddress, _SmsAddress) = await Utils.GetEmailSmsAddress(_Obj._TableName, _Obj.EntryID, _EmailAddress, _SmsAddress);
             if (_EmailAddress != "")
             {
                 var _EmailSubject = _Action == Utils.CrudAction.Create ? "ADDITION - NEW DATA SUBMITTED ON " :
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
             var _UserName = Utils.GetClientName();
             var _EmailAddress = "";
             var _SmsAddress = "";
-            await Utils.GetEmailSmsAddress(_Obj._TableName, _Obj.EntryID, _EmailAddress, _SmsAddress);
+            (_EmailAddress, _SmsAddress) = await Utils.GetEmailSmsAddress(_Obj._TableName, _Obj.EntryID, _EmailAddress, _SmsAddress);
             if (_EmailAddress != "")
             {
                 var _EmailSubject = _Action == Utils.CrudAction.Create ? "ADDITION - NEW DATA SUBMITTED ON " :

@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models {
             string emailAddresses = "";
             string smsAddresses = "";
 
-            await Utils.GetEmailSmsAddress(ProcessingFeePayrollService._TableName, ProcessingFeePayrollService.EntryID, emailAddresses, smsAddresses);
+            (emailAddresses, smsAddresses) = await Utils.GetEmailSmsAddress(ProcessingFeePayrollService._TableName, ProcessingFeePayrollService.EntryID, emailAddresses, smsAddresses);
 
             // Everything that builds the body is inside this check, so no body is built when there
             // are no e-mail recipients.
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models {
             string emailAddresses = "";
             string smsAddresses = "";
 
-            await Utils.GetEmailSmsAddress(ProcessingFeePayroll._TableName, ProcessingFeePayroll.EntryID, emailAddresses, smsAddresses);
+            (emailAddresses, smsAddresses) = await Utils.GetEmailSmsAddress(ProcessingFeePayroll._TableName, ProcessingFeePayroll.EntryID, emailAddresses, smsAddresses);
 
             // Body order follows the order of these statements. Keep the rows in step with the
             // service variant so both mails read alike.
@@ -330,7 +330,7 @@ namespace ErpWeb.Services.Models {
             string emailAddresses = "";
             string smsAddresses = "";
 
-            await Utils.GetEmailSmsAddress(ExpectedDeposit._TableName, ExpectedDeposit.EntryID, emailAddresses, smsAddresses);
+            (emailAddresses, smsAddresses) = await Utils.GetEmailSmsAddress(ExpectedDeposit._TableName, ExpectedDeposit.EntryID, emailAddresses, smsAddresses);
 
             if (emailAddresses != "")
             {
@@ -514,7 +514,7 @@ namespace ErpWeb.Services.Models {
             string emailAddresses = "";
             string smsAddresses = "";
 
-            await Utils.GetEmailSmsAddress(WsTsaRcNotifications._TableName, WsTsaRcNotifications.EntryID, emailAddresses, smsAddresses);
+            (emailAddresses, smsAddresses) = await Utils.GetEmailSmsAddress(WsTsaRcNotifications._TableName, WsTsaRcNotifications.EntryID, emailAddresses, smsAddresses);
 
             if (emailAddresses != "")
             {

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         {
             string ClientName = Utils.GetClientName();
             String UserEmail = "", UserSMS = "";
-            await Utils.GetEmailSmsAddress(Record._TableName, Record.EntryID, UserEmail, UserSMS);
+            (UserEmail, UserSMS) = await Utils.GetEmailSmsAddress(Record._TableName, Record.EntryID, UserEmail, UserSMS);
             if(UserEmail != "")
             {
                 string Message = "<font face=sans-serif size=2>";
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
         {
             string ClientName = Utils.GetClientName();
             String UserEmail = "", UserSMS = "";
-            await Utils.GetEmailSmsAddress(Record._TableName, Record.EntryID, UserEmail, UserSMS);
+            (UserEmail, UserSMS) = await Utils.GetEmailSmsAddress(Record._TableName, Record.EntryID, UserEmail, UserSMS);
             if(UserEmail != "")
             {
                 string Message = "<font face=sans-serif size=2>";
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
         {
             string ClientName = Utils.GetClientName();
             String UserEmail = "", UserSMS = "";
-            await Utils.GetEmailSmsAddress(Record._TableName, Record.EntryID, UserEmail, UserSMS);
+            (UserEmail, UserSMS) = await Utils.GetEmailSmsAddress(Record._TableName, Record.EntryID, UserEmail, UserSMS);
             if(UserEmail != "")
             {
                 string Message = "<font face=sans-serif size=2>";
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
         {
             string ClientName = Utils.GetClientName();
             String UserEmail = "", UserSMS = "";
-            await Utils.GetEmailSmsAddress(Record._TableName, Record.EntryID, UserEmail, UserSMS);
+            (UserEmail, UserSMS) = await Utils.GetEmailSmsAddress(Record._TableName, Record.EntryID, UserEmail, UserSMS);
             if(UserEmail != "")
             {
                 string Message = "<font face=sans-serif size=2>";

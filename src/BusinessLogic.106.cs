@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             string SendToMobileTel = "";
             // The e-mail and text-message branches below test the two locals declared just above,
             // so they only see whatever values those locals hold once this call returns.
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, SendToEmail, SendToMobileTel);
+            (SendToEmail, SendToMobileTel) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, SendToEmail, SendToMobileTel);
             if (SendToEmail != "")
             {
                 string emailBody = "";
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             string SendFromClientName = Utils.GetClientName();
             string SendToEmail = "";
             string SendToMobileTel = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, SendToEmail, SendToMobileTel);
+            (SendToEmail, SendToMobileTel) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, SendToEmail, SendToMobileTel);
             if (SendToEmail != "")
             {
                 string emailBody = "";
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
             string SendFromClientName = Utils.GetClientName();
             string SendToEmail = "";
             string SendToMobileTel = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, SendToEmail, SendToMobileTel);
+            (SendToEmail, SendToMobileTel) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, SendToEmail, SendToMobileTel);
             if (SendToEmail != "")
             {
                 string emailBody = "";
@@ -246,7 +246,7 @@ namespace ErpWeb.Services.Models
             string SendFromClientName = Utils.GetClientName();
             string SendToEmail = "";
             string SendToMobileTel = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, SendToEmail, SendToMobileTel);
+            (SendToEmail, SendToMobileTel) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, SendToEmail, SendToMobileTel);
             if (SendToEmail != "")
             {
                 string emailBody = "";

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string major = "";
             string minor = "";
-            await Utils.GetEmailSmsAddress(rec._TableName, rec.EntryID, major, minor);
+            (major, minor) = await Utils.GetEmailSmsAddress(rec._TableName, rec.EntryID, major, minor);
                 
             if (major != "")
             {
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string major = "";
             string minor = "";
-            await Utils.GetEmailSmsAddress(rec._TableName, rec.EntryID, major, minor);
+            (major, minor) = await Utils.GetEmailSmsAddress(rec._TableName, rec.EntryID, major, minor);
 
             if (major != "")
             {
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string major = "";
             string minor = "";
-            await Utils.GetEmailSmsAddress(rec._TableName, rec.EntryID, major, minor);
+            (major, minor) = await Utils.GetEmailSmsAddress(rec._TableName, rec.EntryID, major, minor);
 
             if (major != "")
             {
@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string major = "";
             string minor = "";
-            await Utils.GetEmailSmsAddress(rec._TableName, rec.EntryID, major, minor);
+            (major, minor) = await Utils.GetEmailSmsAddress(rec._TableName, rec.EntryID, major, minor);
 
             if (major != "")
             {

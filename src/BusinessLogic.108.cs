@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             var CompanyName = GetClientName();
             var emailList = "";
             var smsList = "";
-            await GetEmailSmsAddress(currentRecord._TableName, currentRecord.EntryID, emailList, smsList);
+            (emailList, smsList) = await GetEmailSmsAddress(currentRecord._TableName, currentRecord.EntryID, emailList, smsList);
 
             if (emailList != "")
             {
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             var CompanyName = GetClientName();
             var emailList = "";
             var smsList = "";
-            await GetEmailSmsAddress(currentRecord._TableName, currentRecord.EntryID, emailList, smsList);
+            (emailList, smsList) = await GetEmailSmsAddress(currentRecord._TableName, currentRecord.EntryID, emailList, smsList);
 
             if (emailList != "")
             {
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
             var CompanyName = GetClientName();
             var emailList = "";
             var smsList = "";
-            await GetEmailSmsAddress(currentRecord._TableName, currentRecord.EntryID, emailList, smsList);
+            (emailList, smsList) = await GetEmailSmsAddress(currentRecord._TableName, currentRecord.EntryID, emailList, smsList);
 
             if (emailList != "")
             {
@@ -243,7 +243,7 @@ namespace ErpWeb.Services.Models
             var CompanyName = GetClientName();
             var emailList = "";
             var smsList = "";
-            await GetEmailSmsAddress(currentRecord._TableName, currentRecord.EntryID, emailList, smsList);
+            (emailList, smsList) = await GetEmailSmsAddress(currentRecord._TableName, currentRecord.EntryID, emailList, smsList);
 
             if (emailList != "")
             {

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models {
 
             // The contact lookup is keyed by table name and EntryID, so each record type resolves
             // its own recipients.
-            await Utils.GetEmailSmsAddress(CurrentObject._TableName, CurrentObject.EntryID, Email, SMSAddress);
+            (Email, SMSAddress) = await Utils.GetEmailSmsAddress(CurrentObject._TableName, CurrentObject.EntryID, Email, SMSAddress);
 
             if (Email != "")
             {
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models {
             var Email = "";
             var SMSAddress = "";
 
-            await Utils.GetEmailSmsAddress(CurrentObject._TableName, CurrentObject.EntryID, Email, SMSAddress);
+            (Email, SMSAddress) = await Utils.GetEmailSmsAddress(CurrentObject._TableName, CurrentObject.EntryID, Email, SMSAddress);
 
             if (Email != "")
             {
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models {
             var Email = "";
             var SMSAddress = "";
 
-            await Utils.GetEmailSmsAddress(CurrentObject._TableName, CurrentObject.EntryID, Email, SMSAddress);
+            (Email, SMSAddress) = await Utils.GetEmailSmsAddress(CurrentObject._TableName, CurrentObject.EntryID, Email, SMSAddress);
 
             if (Email != "")
             {
@@ -290,7 +290,7 @@ namespace ErpWeb.Services.Models {
             var Email = "";
             var SMSAddress = "";
 
-            await Utils.GetEmailSmsAddress(CurrentObject._TableName, CurrentObject.EntryID, Email, SMSAddress);
+            (Email, SMSAddress) = await Utils.GetEmailSmsAddress(CurrentObject._TableName, CurrentObject.EntryID, Email, SMSAddress);
 
             if (Email != "")
             {

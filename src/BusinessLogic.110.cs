@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
             var _response = ErpWeb.Services.MyCode.Utils.GetClientName();
             string _sendTo = "";
             string _phoneNumber = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_QuestionBank._TableName, _QuestionBank.EntryID, _sendTo, _phoneNumber);
+            (_sendTo, _phoneNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_QuestionBank._TableName, _QuestionBank.EntryID, _sendTo, _phoneNumber);
             if (_sendTo != "")
             {
                 string _message = "<p>This notification is to inform you that Attachments have been uploaded onto the QuestionBank with the following details:</p>";
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
             var _response = ErpWeb.Services.MyCode.Utils.GetClientName();
             string _sendTo = "";
             string _phoneNumber = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_WsBraberexPmtRequest._TableName, _WsBraberexPmtRequest.EntryID, _sendTo, _phoneNumber);
+            (_sendTo, _phoneNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_WsBraberexPmtRequest._TableName, _WsBraberexPmtRequest.EntryID, _sendTo, _phoneNumber);
             if (_sendTo != "")
             {
                 string _message = "<p>This notification is to inform you that WsBraberexPmtRequest have been uploaded onto the KBank with the following details:</p>";
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             var _response = ErpWeb.Services.MyCode.Utils.GetClientName();
             string _sendTo = "";
             string _phoneNumber = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_WsBraberexPmtRequestTrans._TableName, _WsBraberexPmtRequestTrans.EntryID, _sendTo, _phoneNumber);
+            (_sendTo, _phoneNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_WsBraberexPmtRequestTrans._TableName, _WsBraberexPmtRequestTrans.EntryID, _sendTo, _phoneNumber);
             if (_sendTo != "")
             {
                 string _message = "<p>This notification is to inform you that WsBraberexPmtRequestTrans have been uploaded onto the MBank with the following details:</p>";
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             var _response = ErpWeb.Services.MyCode.Utils.GetClientName();
             string _sendTo = "";
             string _phoneNumber = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_WsEcoGetBalance._TableName, _WsEcoGetBalance.EntryID, _sendTo, _phoneNumber);
+            (_sendTo, _phoneNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_WsEcoGetBalance._TableName, _WsEcoGetBalance.EntryID, _sendTo, _phoneNumber);
             if (_sendTo != "")
             {
                 string _message = "";

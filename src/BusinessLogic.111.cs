@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             string SmsTo = "";
             // The lookup is keyed by the entity's table name and entry ID, so each record type can
             // have its own recipients.
-            await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, EmailTo, SmsTo);
+            (EmailTo, SmsTo) = await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, EmailTo, SmsTo);
 
             if (EmailTo != "")
             {
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             var ClientName = GetClientName();
             string EmailTo = "";
             string SmsTo = "";
-            await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, EmailTo, SmsTo);
+            (EmailTo, SmsTo) = await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, EmailTo, SmsTo);
 
             if (EmailTo != "")
             {
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
             var ClientName = GetClientName();
             string EmailTo = "";
             string SmsTo = "";
-            await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, EmailTo, SmsTo);
+            (EmailTo, SmsTo) = await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, EmailTo, SmsTo);
 
             if (EmailTo != "")
             {
@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
                 var ClientName = GetClientName();
                 string EmailTo = "";
                 string SmsTo = "";
-                await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, EmailTo, SmsTo);
+                (EmailTo, SmsTo) = await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, EmailTo, SmsTo);
 
                 if (EmailTo != "")
                 {

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
                 string email = "";
                 string mobile = "";
                 //Send email and SMS
-                await Utils.GetEmailSmsAddress(_BilledPreviousYearsArrears._TableName, _BilledPreviousYearsArrears.EntryID, email, mobile);
+                (email, mobile) = await Utils.GetEmailSmsAddress(_BilledPreviousYearsArrears._TableName, _BilledPreviousYearsArrears.EntryID, email, mobile);
                 // The whole e-mail body is built inside this check, so no body text is assembled
                 // unless there is an address to send to.
                 if (email != "")
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
                 string email = "";
                 string mobile = "";
                 //Send email and SMS
-                await Utils.GetEmailSmsAddress(_BilledMeterItem._TableName, _BilledMeterItem.EntryID, email, mobile);
+                (email, mobile) = await Utils.GetEmailSmsAddress(_BilledMeterItem._TableName, _BilledMeterItem.EntryID, email, mobile);
                 if (email != "")
                 {
                     string _EmailBody = OTWB.B(3081911);
@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
                 string email = "";
                 string mobile = "";
                 //Send email and SMS
-                await Utils.GetEmailSmsAddress(_EmployeeQueryResponse._TableName, _EmployeeQueryResponse.EntryID, email, mobile);
+                (email, mobile) = await Utils.GetEmailSmsAddress(_EmployeeQueryResponse._TableName, _EmployeeQueryResponse.EntryID, email, mobile);
                 if (email != "")
                 {
                     string _EmailBody = OTWB.B(3084369);
@@ -303,7 +303,7 @@ namespace ErpWeb.Services.Models
                 string email = "";
                 string mobile = "";
                 //Send email and SMS
-                await Utils.GetEmailSmsAddress(_SchoolYear._TableName, _SchoolYear.EntryID, email, mobile);
+                (email, mobile) = await Utils.GetEmailSmsAddress(_SchoolYear._TableName, _SchoolYear.EntryID, email, mobile);
                 // The Create, Edit and Delete actor lines follow the same rule as in the other
                 // methods: CreatedBy for Create, UpdatedBy for Edit and Delete.
                 string _EmailBody = OTWB.新疆维吾尔自治区_5128 + _SchoolYear.EntryID.ToString() + OTWB.B(1490130);

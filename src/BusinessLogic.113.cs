@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
 
             // Lookup of the notice addresses for this table and entry. It must run before the two
             // checks below, which test the addresses for empty.
-            await Utils.GetEmailSmsAddress(lm._TableName, lm.EntryID, Recipients, SMSAddress);
+            (Recipients, SMSAddress) = await Utils.GetEmailSmsAddress(lm._TableName, lm.EntryID, Recipients, SMSAddress);
             if (Recipients != "")
             {
                 string Body = "";
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             string Recipients = "";
             string SMSAddress = "";
 
-            await Utils.GetEmailSmsAddress(lm._TableName, lm.EntryID, Recipients, SMSAddress);
+            (Recipients, SMSAddress) = await Utils.GetEmailSmsAddress(lm._TableName, lm.EntryID, Recipients, SMSAddress);
             if (Recipients != "")
             {
                 string Body = "ParkingLocationSplitCode : <br/>";
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
             string Recipients = "";
             string SMSAddress = "";
 
-            await Utils.GetEmailSmsAddress(lm._TableName, lm.EntryID, Recipients, SMSAddress);
+            (Recipients, SMSAddress) = await Utils.GetEmailSmsAddress(lm._TableName, lm.EntryID, Recipients, SMSAddress);
             if (Recipients != "")
             {
                 string Body = "WsJalraviaAccountBalanceCode : <br/>";
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
             string Recipients = "";
             string SMSAddress = "";
 
-            await Utils.GetEmailSmsAddress(lm._TableName, lm.EntryID, Recipients, SMSAddress);
+            (Recipients, SMSAddress) = await Utils.GetEmailSmsAddress(lm._TableName, lm.EntryID, Recipients, SMSAddress);
             if (Recipients != "")
             {
                 string Body = "WsJalraviaAccountStmtCode : " + lm._TableName + "<br/>";

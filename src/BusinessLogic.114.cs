@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             var strClientName = Utils.GetClientName();
             var emailAddress = "";
             var mobilePhone = "";
-            await Utils.GetEmailSmsAddress(CustomerServiceFee._TableName, CustomerServiceFee.EntryID, emailAddress, mobilePhone);
+            (emailAddress, mobilePhone) = await Utils.GetEmailSmsAddress(CustomerServiceFee._TableName, CustomerServiceFee.EntryID, emailAddress, mobilePhone);
 
             // Mail is built and sent only when the address is not empty. A null address would
             // still pass this check.
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
             var strClientName = Utils.GetClientName();
             var emailAddress = "";
             var mobilePhone = "";
-            await Utils.GetEmailSmsAddress(SmsPayment._TableName, SmsPayment.EntryID, emailAddress, mobilePhone);
+            (emailAddress, mobilePhone) = await Utils.GetEmailSmsAddress(SmsPayment._TableName, SmsPayment.EntryID, emailAddress, mobilePhone);
 
             if (emailAddress != "")
             {
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
             var strClientName = Utils.GetClientName();
             var emailAddress = "";
             var mobilePhone = "";
-            await Utils.GetEmailSmsAddress(BiometricFaceVerification._TableName, BiometricFaceVerification.EntryID, emailAddress, mobilePhone);
+            (emailAddress, mobilePhone) = await Utils.GetEmailSmsAddress(BiometricFaceVerification._TableName, BiometricFaceVerification.EntryID, emailAddress, mobilePhone);
 
             if (emailAddress != "")
             {

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             string telephoneNo = "";
             // The lookup is keyed on the entity's table name and EntryID, so each table and record
             // can have its own recipients.
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, telephoneNo);
+            (emailAddress, telephoneNo) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, telephoneNo);
 
             if (emailAddress != "")
             {
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             string client = Utils.GetClientName();
             string emailAddress = "";
             string telephoneNo = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, telephoneNo);
+            (emailAddress, telephoneNo) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, telephoneNo);
 
             if (emailAddress != "")
             {
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             string client = Utils.GetClientName();
             string emailAddress = "";
             string telephoneNo = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, telephoneNo);
+            (emailAddress, telephoneNo) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, telephoneNo);
 
             if (emailAddress != "")
             {
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
             string client = Utils.GetClientName();
             string emailAddress = "";
             string telephoneNo = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, telephoneNo);
+            (emailAddress, telephoneNo) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, telephoneNo);
 
             if (emailAddress != "")
             {

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             // The record's table name and entry id pick out which contacts get notified. The email
             // block below runs only if email is non-empty, and the SMS block only if smssms is
             // non-empty.
-            await GetEmailSmsAddress(wscd._TableName, wscd.EntryID, email, smssms);
+            (email, smssms) = await GetEmailSmsAddress(wscd._TableName, wscd.EntryID, email, smssms);
             #endregion
 
             #region EMAIL
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             var email = "";
             var smssms = "";
             // Contacts are resolved per table and entry, as in the other overloads.
-            await GetEmailSmsAddress(etc._TableName, etc.EntryID, email, smssms);
+            (email, smssms) = await GetEmailSmsAddress(etc._TableName, etc.EntryID, email, smssms);
             #endregion
 
             #region EMAIL
@@ -262,7 +262,7 @@ namespace ErpWeb.Services.Models
             #region Email and SMS Address
             var email = "";
             var smssms = "";
-            await GetEmailSmsAddress(issued._TableName, issued.EntryID, email, smssms);
+            (email, smssms) = await GetEmailSmsAddress(issued._TableName, issued.EntryID, email, smssms);
             #endregion
 
             #region EMAIL
@@ -441,7 +441,7 @@ namespace ErpWeb.Services.Models
             #region Email and SMS Address
             var email = "";
             var smssms = "";
-            await GetEmailSmsAddress(wnqra._TableName, wnqra.EntryID, email, smssms);
+            (email, smssms) = await GetEmailSmsAddress(wnqra._TableName, wnqra.EntryID, email, smssms);
             #endregion
 
             #region EMAIL

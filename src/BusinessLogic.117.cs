@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
             var EmailAddress = "";
             var MobileNumber = "";
 
-            await Services.MyCode.Utils.GetEmailSmsAddress(WsNqrAPI._TableName, WsNqrAPI.EntryID, EmailAddress, MobileNumber);
+            (EmailAddress, MobileNumber) = await Services.MyCode.Utils.GetEmailSmsAddress(WsNqrAPI._TableName, WsNqrAPI.EntryID, EmailAddress, MobileNumber);
             if (EmailAddress != "")
             {
                 var text = "Web service NQR API has just received a request. Details below: ";
@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
             var EmailAddress = "";
             var MobileNumber = "";
 
-            await Services.MyCode.Utils.GetEmailSmsAddress(WsNqrRequest._TableName, WsNqrRequest.EntryID, EmailAddress, MobileNumber);
+            (EmailAddress, MobileNumber) = await Services.MyCode.Utils.GetEmailSmsAddress(WsNqrRequest._TableName, WsNqrRequest.EntryID, EmailAddress, MobileNumber);
             if (EmailAddress != "")
             {
                 var text = "Web service NQR API has just received a request. Details below: ";
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             var EmailAddress = "";
             var MobileNumber = "";
 
-            await Services.MyCode.Utils.GetEmailSmsAddress(WsNqrRequest._TableName, WsNqrRequest.EntryID, EmailAddress, MobileNumber);
+            (EmailAddress, MobileNumber) = await Services.MyCode.Utils.GetEmailSmsAddress(WsNqrRequest._TableName, WsNqrRequest.EntryID, EmailAddress, MobileNumber);
             if (EmailAddress != "")
             {
                 var function = "Create";

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             string sAdmin = "", sResp = "";
 
             // get email/sms address 
-            await MyCode.Utils.GetEmailSmsAddress(c._TableName, c.EntryID, sAdmin, sResp);
+            (sAdmin, sResp) = await MyCode.Utils.GetEmailSmsAddress(c._TableName, c.EntryID, sAdmin, sResp);
 
             if (sAdmin != "")
             {
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             string sAdmin = "", sResp = "";
 
             // get email/sms address 
-            await MyCode.Utils.GetEmailSmsAddress(c._TableName, c.EntryID, sAdmin, sResp);
+            (sAdmin, sResp) = await MyCode.Utils.GetEmailSmsAddress(c._TableName, c.EntryID, sAdmin, sResp);
 
             if (sAdmin != "")
             {
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
 
 
             // get email/sms address 
-            await MyCode.Utils.GetEmailSmsAddress(c._TableName, c.EntryID, sAdmin, sResp);
+            (sAdmin, sResp) = await MyCode.Utils.GetEmailSmsAddress(c._TableName, c.EntryID, sAdmin, sResp);
 
             if (sAdmin != "")
             {

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
             string _ClientName = Utils.GetClientName();
             string _ClientEmail = "";
             string _ClientGSM = "";
-            await Utils.GetEmailSmsAddress(_ClassObject._TableName, _ClassObject.EntryID, _ClientEmail, _ClientGSM);
+            (_ClientEmail, _ClientGSM) = await Utils.GetEmailSmsAddress(_ClassObject._TableName, _ClassObject.EntryID, _ClientEmail, _ClientGSM);
             if (_ClientEmail != "")
             {
                 string _Msg = "EF: Listed below are the new and old ids for WsSynenexCppMerchant" + ": W" + _ClassObject.EntryID;
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
             string _ClientName = Utils.GetClientName();
             string _ClientEmail = "";
             string _ClientGSM = "";
-            await Utils.GetEmailSmsAddress(_ClassObject._TableName, _ClassObject.EntryID, _ClientEmail, _ClientGSM);
+            (_ClientEmail, _ClientGSM) = await Utils.GetEmailSmsAddress(_ClassObject._TableName, _ClassObject.EntryID, _ClientEmail, _ClientGSM);
             if (_ClientEmail != "")
             {
                 string _Msg = "EF: Listed below are the new and old ids for WsSynenexCppTrans" + ": W" + _ClassObject.EntryID;
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             string _ClientName = Utils.GetClientName();
             string _ClientEmail = "";
             string _ClientGSM = "";
-            await Utils.GetEmailSmsAddress(_ClassObject._TableName, _ClassObject.EntryID, _ClientEmail, _ClientGSM);
+            (_ClientEmail, _ClientGSM) = await Utils.GetEmailSmsAddress(_ClassObject._TableName, _ClassObject.EntryID, _ClientEmail, _ClientGSM);
             if (_ClientEmail != "")
             {
                 string _Msg = "EF: Listed below are the new and old ids for WsSynenexBvn" + ": W" + _ClassObject.EntryID;

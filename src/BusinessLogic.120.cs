@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             // Read once and used in both the e-mail subject and the SMS text.
             string clientname = MyCode.Utils.GetClientName();
             string email = "", sms = "";
-            await MyCode.Utils.GetEmailSmsAddress(_RestrictedIp._TableName, _RestrictedIp.EntryID, email, sms);
+            (email, sms) = await MyCode.Utils.GetEmailSmsAddress(_RestrictedIp._TableName, _RestrictedIp.EntryID, email, sms);
             string msgBody = "", emailAddress, phoneno;
             // The e-mail is built and sent only when email is not empty. The SMS below is checked
             // on its own, so either one can go out without the other.
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
         {
             string clientname = MyCode.Utils.GetClientName();
             string email = "", sms = "";
-            await MyCode.Utils.GetEmailSmsAddress(_WsZbGetStatement._TableName, _WsZbGetStatement.EntryID, email, sms);
+            (email, sms) = await MyCode.Utils.GetEmailSmsAddress(_WsZbGetStatement._TableName, _WsZbGetStatement.EntryID, email, sms);
             string msgBody = "", emailAddress, phoneno;
             if (email != "")
             {
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
         {
             string clientname = MyCode.Utils.GetClientName();
             string email = "", sms = "";
-            await MyCode.Utils.GetEmailSmsAddress(_WsZbGetStatementTrans._TableName, _WsZbGetStatementTrans.EntryID, email, sms);
+            (email, sms) = await MyCode.Utils.GetEmailSmsAddress(_WsZbGetStatementTrans._TableName, _WsZbGetStatementTrans.EntryID, email, sms);
             string msgBody = "", emailAddress, phoneno;
             if (email != "")
             {
@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models
                 string email = "", sms = "";
                 // The table name is passed as a literal string here, where the other methods read
                 // _TableName from the record.
-                await MyCode.Utils.GetEmailSmsAddress("WsZbGetAccountBal", _WsZbGetAccountBal.EntryID, email, sms);
+                (email, sms) = await MyCode.Utils.GetEmailSmsAddress("WsZbGetAccountBal", _WsZbGetAccountBal.EntryID, email, sms);
                 string msgBody = "", emailAddress, phoneno;
                 if (email != "")
                 {

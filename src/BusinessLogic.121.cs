@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
             string clientname = Utils.GetClientName();
             string email = "";
             string sms = "";
-            await Utils.GetEmailSmsAddress(o._TableName, o.EntryID, email, sms);
+            (email, sms) = await Utils.GetEmailSmsAddress(o._TableName, o.EntryID, email, sms);
 
             if (email != "")
             {
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             string clientname = Utils.GetClientName();
             string email = "";
             string sms = "";
-            await Utils.GetEmailSmsAddress(o._TableName, o.EntryID, email, sms);
+            (email, sms) = await Utils.GetEmailSmsAddress(o._TableName, o.EntryID, email, sms);
 
             if (email != "")
             {
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             string clientname = Utils.GetClientName();
             string email = "";
             string sms = "";
-            await Utils.GetEmailSmsAddress(o._TableName, o.EntryID, email, sms);
+            (email, sms) = await Utils.GetEmailSmsAddress(o._TableName, o.EntryID, email, sms);
 
             if (email != "")
             {

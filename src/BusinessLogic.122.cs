@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
             string clientEmail = "", clientMobile = "";
             #region get client details
 
-            await Utils.GetEmailSmsAddress(socialMediaAccount._TableName, socialMediaAccount.EntryID, clientEmail, clientMobile);
+            (clientEmail, clientMobile) = await Utils.GetEmailSmsAddress(socialMediaAccount._TableName, socialMediaAccount.EntryID, clientEmail, clientMobile);
 
             #endregion
 
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
             string clientEmail = "", clientMobile = "";
             #region get client details
 
-            await Utils.GetEmailSmsAddress(contractAward._TableName, contractAward.EntryID, clientEmail, clientMobile);
+            (clientEmail, clientMobile) = await Utils.GetEmailSmsAddress(contractAward._TableName, contractAward.EntryID, clientEmail, clientMobile);
 
             #endregion
 
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
             string clientEmail = "", clientMobile = "";
             #region get client details
 
-            await Utils.GetEmailSmsAddress(jobBankCharges._TableName, jobBankCharges.EntryID, clientEmail, clientMobile);
+            (clientEmail, clientMobile) = await Utils.GetEmailSmsAddress(jobBankCharges._TableName, jobBankCharges.EntryID, clientEmail, clientMobile);
 
             #endregion
 
@@ -278,7 +278,7 @@ namespace ErpWeb.Services.Models
             string clientEmail = "", clientMobile = "";
             #region get client details
 
-            await Utils.GetEmailSmsAddress(jobAdvancePayment._TableName, jobAdvancePayment.EntryID, clientEmail, clientMobile);
+            (clientEmail, clientMobile) = await Utils.GetEmailSmsAddress(jobAdvancePayment._TableName, jobAdvancePayment.EntryID, clientEmail, clientMobile);
 
             #endregion
 

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             string sms_to = "";
             // The record's table name and EntryID are the key for looking up where this notice
             // goes.
-            await GetEmailSmsAddress(i._TableName, i.EntryID, email_to, sms_to);
+            (email_to, sms_to) = await GetEmailSmsAddress(i._TableName, i.EntryID, email_to, sms_to);
             if (email_to != "")
             {
                 string emailBody = "JOB ADVANCE PAYMENT<br>";
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             string clientName = GetClientName();
             string email_to = "";
             string sms_to = "";
-            await GetEmailSmsAddress(i._TableName, i.EntryID, email_to, sms_to);
+            (email_to, sms_to) = await GetEmailSmsAddress(i._TableName, i.EntryID, email_to, sms_to);
             if (email_to != "")
             {
                 string emailBody = "JOB CONTRACT PAYMENT<br>";
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             string clientName = GetClientName();
             string email_to = "";
             string sms_to = "";
-            await GetEmailSmsAddress(i._TableName, i.EntryID, email_to, sms_to);
+            (email_to, sms_to) = await GetEmailSmsAddress(i._TableName, i.EntryID, email_to, sms_to);
             if (email_to != "")
             {
                 string emailBody = "SYNENEX BALANCE INQUIRY<br>";

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 
             // The lookup has to run before both branches, because the email branch tests L and the
             // text branch tests M.
-            await Utils.GetEmailSmsAddress(JT._TableName, JT.EntryID, L, M);
+            (L, M) = await Utils.GetEmailSmsAddress(JT._TableName, JT.EntryID, L, M);
 
             if (L != "")
             {
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             string M = "";
 
             // Both branches below depend on L and M, so this lookup must finish first.
-            await Utils.GetEmailSmsAddress(P._TableName, P.EntryID, L, M);
+            (L, M) = await Utils.GetEmailSmsAddress(P._TableName, P.EntryID, L, M);
 
             if (L != "")
             {
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
             string L = "";
             string M = "";
 
-            await Utils.GetEmailSmsAddress(R._TableName, R.EntryID, L, M);
+            (L, M) = await Utils.GetEmailSmsAddress(R._TableName, R.EntryID, L, M);
 
             if (L != "")
             {
@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
             string L = "";
             string M = "";
 
-            await Utils.GetEmailSmsAddress(V._TableName, V.EntryID, L, M);
+            (L, M) = await Utils.GetEmailSmsAddress(V._TableName, V.EntryID, L, M);
 
             // Unlike the other methods, the body is built and mailed when either address is
             // present. When only M is set, L is passed as the sender while it is still empty.

@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
             string sms = "";
             // Both addresses start empty, and the e-mail and SMS blocks below run only when the
             // matching address is not empty.
-            await Utils.GetEmailSmsAddress(data._TableName, data.EntryID, email, sms);
+            (email, sms) = await Utils.GetEmailSmsAddress(data._TableName, data.EntryID, email, sms);
 
             if (email != "")
             {
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
 
             string email = "";
             string sms = "";
-            await Utils.GetEmailSmsAddress(data._TableName, data.EntryID, email, sms);
+            (email, sms) = await Utils.GetEmailSmsAddress(data._TableName, data.EntryID, email, sms);
 
             if (email != "")
             {
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
 
             string email = "";
             string sms = "";
-            await Utils.GetEmailSmsAddress(data._TableName, data.EntryID, email, sms);
+            (email, sms) = await Utils.GetEmailSmsAddress(data._TableName, data.EntryID, email, sms);
 
             if (email != "")
             {
@@ -273,7 +273,7 @@ namespace ErpWeb.Services.Models
 
             string email = "";
             string sms = "";
-            await Utils.GetEmailSmsAddress(data._TableName, data.EntryID, email, sms);
+            (email, sms) = await Utils.GetEmailSmsAddress(data._TableName, data.EntryID, email, sms);
 
             if (email != "")
             {

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
             var SMSNumber = "";
             // Recipients are looked up by the entry's table name and EntryID, so the same entry
             // kind always reaches the same people.
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_JobExpenses._TableName, _JobExpenses.EntryID, EmailAddress, SMSNumber);
+            (EmailAddress, SMSNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_JobExpenses._TableName, _JobExpenses.EntryID, EmailAddress, SMSNumber);
 
             // An empty address means no one is set up for e-mail; the whole body build is skipped.
             if (EmailAddress != "")
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             var x = ErpWeb.Services.MyCode.Utils.GetClientName();
             var EmailAddress = "";
             var SMSNumber = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_JobExpenses._TableName, _JobExpenses.EntryID, EmailAddress, SMSNumber);
+            (EmailAddress, SMSNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_JobExpenses._TableName, _JobExpenses.EntryID, EmailAddress, SMSNumber);
 
             if (EmailAddress != "")
             {
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
             var x = ErpWeb.Services.MyCode.Utils.GetClientName();
             var EmailAddress = "";
             var SMSNumber = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_JobExpenses._TableName, _JobExpenses.EntryID, EmailAddress, SMSNumber);
+            (EmailAddress, SMSNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_JobExpenses._TableName, _JobExpenses.EntryID, EmailAddress, SMSNumber);
 
             if (EmailAddress != "")
             {
@@ -258,7 +258,7 @@ namespace ErpWeb.Services.Models
             var SMSNumber = "";
             // This key must match how allowance recipients are stored. Renaming the entity's table
             // name does not change who receives this notice.
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress("Allowance", _JobExpenses.EntryID, EmailAddress, SMSNumber);
+            (EmailAddress, SMSNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress("Allowance", _JobExpenses.EntryID, EmailAddress, SMSNumber);
 
             if (EmailAddress != "")
             {

@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
 
             string T = "";
 
-            await Utils.GetEmailSmsAddress(O._TableName, O.EntryID, typename, admin);
+            (typename, admin) = await Utils.GetEmailSmsAddress(O._TableName, O.EntryID, typename, admin);
 
 
             if (typename != "")
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
 
             string T = "";
 
-            await Utils.GetEmailSmsAddress(O._TableName, O.EntryID, typename, admin);
+            (typename, admin) = await Utils.GetEmailSmsAddress(O._TableName, O.EntryID, typename, admin);
 
 
             if (typename != "")
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
 
             string T = "";
 
-            await Utils.GetEmailSmsAddress(O._TableName, O.EntryID, typename, admin);
+            (typename, admin) = await Utils.GetEmailSmsAddress(O._TableName, O.EntryID, typename, admin);
 
 
             if (typename != "")
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
 
             string T = "";
 
-            await Utils.GetEmailSmsAddress(O._TableName, O.EntryID,  typename, admin);
+            (typename, admin) = await Utils.GetEmailSmsAddress(O._TableName, O.EntryID,  typename, admin);
 
 
             if (typename != "")

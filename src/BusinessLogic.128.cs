@@ -30,9 +30,9 @@ namespace ErpWeb.Services.Models
             string ClName = MyCode.Utils.GetClientName();
             string ToEmailAdr = "";
             string TOSmsAdr = "";
-            // Both addresses start as empty strings and are passed by value, so only the values
+            // Both addresses start as empty strings and take what the lookup gives; only the values
             // held in these locals decide whether an email or SMS is sent below.
-            await MyCode.Utils.GetEmailSmsAddress(_UpsertModel._TableName, _UpsertModel.EntryID, ToEmailAdr, TOSmsAdr);
+            (ToEmailAdr, TOSmsAdr) = await MyCode.Utils.GetEmailSmsAddress(_UpsertModel._TableName, _UpsertModel.EntryID, ToEmailAdr, TOSmsAdr);
             // The email and SMS branches are independent. Either, both or neither may run, and a
             // failure in an awaited SendMail stops the SMS step from running.
             if (ToEmailAdr != "")
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             string ClName = MyCode.Utils.GetClientName();
             string ToEmailAdr = "";
             string TOSmsAdr = "";
-            await MyCode.Utils.GetEmailSmsAddress(_UpsertModel._TableName, _UpsertModel.EntryID, ToEmailAdr, TOSmsAdr);
+            (ToEmailAdr, TOSmsAdr) = await MyCode.Utils.GetEmailSmsAddress(_UpsertModel._TableName, _UpsertModel.EntryID, ToEmailAdr, TOSmsAdr);
             if (ToEmailAdr != "")
             {
                 string Subject = "";
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
             string ClName = MyCode.Utils.GetClientName();
             string ToEmailAdr = "";
             string TOSmsAdr = "";
-            await MyCode.Utils.GetEmailSmsAddress(_UpsertModel._TableName, _UpsertModel.EntryID, ToEmailAdr, TOSmsAdr);
+            (ToEmailAdr, TOSmsAdr) = await MyCode.Utils.GetEmailSmsAddress(_UpsertModel._TableName, _UpsertModel.EntryID, ToEmailAdr, TOSmsAdr);
             if (ToEmailAdr != "")
             {
                 string Subject = "";
@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models
             string ClName = MyCode.Utils.GetClientName();
             string ToEmailAdr = "";
             string TOSmsAdr = "";
-            await MyCode.Utils.GetEmailSmsAddress(_UpsertModel._TableName, _UpsertModel.EntryID, ToEmailAdr, TOSmsAdr);
+            (ToEmailAdr, TOSmsAdr) = await MyCode.Utils.GetEmailSmsAddress(_UpsertModel._TableName, _UpsertModel.EntryID, ToEmailAdr, TOSmsAdr);
             if (ToEmailAdr != "")
             {
                 string Subject = "";

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 
                 // The table name and entry ID select which recipients apply. The e-mail and SMS
                 // blocks below are independent, so either channel can go out without the other.
-                await Utils.GetEmailSmsAddress(JobLegalFees._TableName, JobLegalFees.EntryID, emailAddress, smsNumber);
+                (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(JobLegalFees._TableName, JobLegalFees.EntryID, emailAddress, smsNumber);
                 // The message is built only when an e-mail address is present. An empty address
                 // skips both the body and the support-address lookup.
                 if (emailAddress != "")
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "", smsNumber = "";
             {
 
-                await Utils.GetEmailSmsAddress(JobSoftwareDevelopmentFees._TableName, JobSoftwareDevelopmentFees.EntryID, emailAddress, smsNumber);
+                (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(JobSoftwareDevelopmentFees._TableName, JobSoftwareDevelopmentFees.EntryID, emailAddress, smsNumber);
                 if (emailAddress != "")
                 {
 
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "", smsNumber = "";
             {
 
-                await Utils.GetEmailSmsAddress(JobSoftwareLicenseFees._TableName, JobSoftwareLicenseFees.EntryID, emailAddress, smsNumber);
+                (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(JobSoftwareLicenseFees._TableName, JobSoftwareLicenseFees.EntryID, emailAddress, smsNumber);
                 if (emailAddress != "")
                 {
 
@@ -256,7 +256,7 @@ namespace ErpWeb.Services.Models
                 string emailAddress = "", smsNumber = "";
                 {
 
-                    await Utils.GetEmailSmsAddress(JobTradingLicensePermits._TableName, JobTradingLicensePermits.EntryID, emailAddress, smsNumber);
+                    (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(JobTradingLicensePermits._TableName, JobTradingLicensePermits.EntryID, emailAddress, smsNumber);
                     if (emailAddress != "")
                     {
 

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 
             // EmailTo and mob start as empty strings, and the two sends below are gated on them
             // still being non-empty.
-            await Utils.GetEmailSmsAddress(_JobTradingLicensePermits._TableName, _JobTradingLicensePermits.EntryID, EmailTo, mob);
+            (EmailTo, mob) = await Utils.GetEmailSmsAddress(_JobTradingLicensePermits._TableName, _JobTradingLicensePermits.EntryID, EmailTo, mob);
 
             if (EmailTo != "")
             {
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
             string EmailTo = "";
             string mob = "";
 
-            await Utils.GetEmailSmsAddress(_JobTraining._TableName, _JobTraining.EntryID, EmailTo, mob);
+            (EmailTo, mob) = await Utils.GetEmailSmsAddress(_JobTraining._TableName, _JobTraining.EntryID, EmailTo, mob);
 
             if (EmailTo != "")
             {
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
             string EmailTo = "";
             string mob = "";
 
-            await Utils.GetEmailSmsAddress(_JobVehicleInsurance._TableName, _JobVehicleInsurance.EntryID, EmailTo, mob);
+            (EmailTo, mob) = await Utils.GetEmailSmsAddress(_JobVehicleInsurance._TableName, _JobVehicleInsurance.EntryID, EmailTo, mob);
 
             if (EmailTo != "")
             {
@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
             string EmailTo = "";
             string mob = "";
 
-            await Utils.GetEmailSmsAddress(_JobVehicleLicense._TableName, _JobVehicleLicense.EntryID, EmailTo, mob);
+            (EmailTo, mob) = await Utils.GetEmailSmsAddress(_JobVehicleLicense._TableName, _JobVehicleLicense.EntryID, EmailTo, mob);
 
             if (EmailTo != "")
             {

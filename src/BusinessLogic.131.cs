@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             string smsAddress = string.Empty;
             // The subject and the text below both use clientName, so it must be fetched before
             // either is sent.
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
             if (emailAddress != string.Empty)
             {
                 string _Body = "WsAccessAccountBalance details - ";
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = string.Empty;
             string smsAddress = string.Empty;
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
             if (emailAddress != string.Empty)
             {
                 string _Body = "WsAccessAccountStmt details - ";
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = string.Empty;
             string smsAddress = string.Empty;
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
             if (emailAddress != string.Empty)
             {
                 string _Body = "WsAccessAccountStmtTrans details - ";
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = string.Empty;
             string smsAddress = string.Empty;
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
             if (emailAddress != string.Empty)
             {
                 ICollection<SentChatAttachment> attachments = null;

@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             string clientNameAbr = MyCode.Utils.GetClientName();
 
             string emailAdd = "", mobileNum = "";
-            await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailAdd, mobileNum); //try to access email and mobile phone from some other tables
+            (emailAdd, mobileNum) = await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailAdd, mobileNum); //try to access email and mobile phone from some other tables
 
             #region Sending Mail
             // The email is built only when an address was found. An empty address skips it, and
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             string clientNameAbr = MyCode.Utils.GetClientName();
 
             string emailAdd = "", mobileNum = "";
-                 await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailAdd, mobileNum); //try to access email and mobile phone from some other tables
+                 (emailAdd, mobileNum) = await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailAdd, mobileNum); //try to access email and mobile phone from some other tables
 
             #region Sending Mail
             if (emailAdd != "")
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
             string clientNameAbr = MyCode.Utils.GetClientName();
 
             string emailAdd = "", mobileNum = "";
-                 await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailAdd, mobileNum); //try to access email and mobile phone from some other tables
+                 (emailAdd, mobileNum) = await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailAdd, mobileNum); //try to access email and mobile phone from some other tables
 
             #region Sending Mail
             if (emailAdd != "")
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
             string clientNameAbr = MyCode.Utils.GetClientName();
 
             string emailAdd = "", mobileNum = "";
-                 await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailAdd, mobileNum); //try to access email and mobile phone from some other tables
+                 (emailAdd, mobileNum) = await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailAdd, mobileNum); //try to access email and mobile phone from some other tables
 
             #region Sending Mail
             if (emailAdd != "")

@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             string _email_address = "";
             string _sms_address = "";
 
-            await GetEmailSmsAddress(msg._TableName, msg.EntryID, _email_address, _sms_address);
+            (_email_address, _sms_address) = await GetEmailSmsAddress(msg._TableName, msg.EntryID, _email_address, _sms_address);
 
             // An empty address skips the whole email block, including the body build and the
             // account lookup. The SMS check below does not depend on this branch.
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
             string _user_email_address = "";
             string _sms_address = "";
 
-            await GetEmailSmsAddress(msg._TableName, msg.EntryID, _user_email_address, _sms_address);
+            (_user_email_address, _sms_address) = await GetEmailSmsAddress(msg._TableName, msg.EntryID, _user_email_address, _sms_address);
 
             // The email is sent only when the lookup has produced a user address.
             if (_user_email_address != "")
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             string _user_email_address = "";
             string _sms_address = "";
 
-            await GetEmailSmsAddress(msg._TableName, msg.EntryID, _user_email_address, _sms_address);
+            (_user_email_address, _sms_address) = await GetEmailSmsAddress(msg._TableName, msg.EntryID, _user_email_address, _sms_address);
 
             if (_user_email_address != "")
             {
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
             string _user_email_address = "";
             string _sms_address = "";
 
-            await GetEmailSmsAddress(msg._TableName, msg.EntryID, _user_email_address, _sms_address);
+            (_user_email_address, _sms_address) = await GetEmailSmsAddress(msg._TableName, msg.EntryID, _user_email_address, _sms_address);
 
             if (_user_email_address != "")
             {

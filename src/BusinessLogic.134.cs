@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             string smsAddress = "";
             // Looks up the email and SMS targets for this table and entry. Both start empty, and
             // each send below runs only if its value is non-empty.
-            await Utils.GetEmailSmsAddress(ins._TableName, ins.EntryID, fromAddress, smsAddress);
+            (fromAddress, smsAddress) = await Utils.GetEmailSmsAddress(ins._TableName, ins.EntryID, fromAddress, smsAddress);
 
             // The email block is skipped entirely while fromAddress is empty.
             if (fromAddress != "")
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 
             string fromAddress = "";
             string smsAddress = "";
-            await Utils.GetEmailSmsAddress(ins._TableName, ins.EntryID, fromAddress, smsAddress);
+            (fromAddress, smsAddress) = await Utils.GetEmailSmsAddress(ins._TableName, ins.EntryID, fromAddress, smsAddress);
 
             if (fromAddress != "")
             {
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
 
             string fromAddress = "";
             string smsAddress = "";
-            await Utils.GetEmailSmsAddress(ins._TableName, ins.EntryID, fromAddress, smsAddress);
+            (fromAddress, smsAddress) = await Utils.GetEmailSmsAddress(ins._TableName, ins.EntryID, fromAddress, smsAddress);
 
             if (fromAddress != "")
             {
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
 
             string fromAddress = "";
             string smsAddress = "";
-            await Utils.GetEmailSmsAddress(ins._TableName, ins.EntryID, fromAddress, smsAddress);
+            (fromAddress, smsAddress) = await Utils.GetEmailSmsAddress(ins._TableName, ins.EntryID, fromAddress, smsAddress);
 
             if (fromAddress != "")
             {

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             var mobileNumber = "";
             // The recipient lookup is keyed by table name and entry id, so each entry type can
             // route to its own address and number.
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, mobileNumber);
+            (emailAddress, mobileNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, mobileNumber);
             // An empty string means no e-mail for this entry. The body is built only inside this
             // branch, so nothing is formatted when there is no recipient.
             if (emailAddress != "")
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             string clientName = MyCode.Utils.GetClientName();
             var emailAddress = "";
             var mobileNumber = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, mobileNumber);
+            (emailAddress, mobileNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, mobileNumber);
             if (emailAddress != "")
             {
 
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             string clientName = MyCode.Utils.GetClientName();
             var emailAddress = "";
             var mobileNumber = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, mobileNumber);
+            (emailAddress, mobileNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, mobileNumber);
             if (emailAddress != "")
             {
 
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
 string clientName = MyCode.Utils.GetClientName();
 var emailAddress = "";
 var mobileNumber = "";
-await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, mobileNumber);
+(emailAddress, mobileNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, mobileNumber);
 if (emailAddress != "") {
 
 string body = "Vehicle Fuel Posted<br>";

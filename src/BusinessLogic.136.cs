@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         {
             string clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string addresses = ""; string phone = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(o._TableName, o.EntryID, addresses, phone);
+            (addresses, phone) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(o._TableName, o.EntryID, addresses, phone);
             if (addresses != "")
             {
                 string msg = OTWB.B(3133435);
@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
         {
             string clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string addresses = ""; string phone = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(o._TableName, o.EntryID, addresses, phone);
+            (addresses, phone) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(o._TableName, o.EntryID, addresses, phone);
             if (addresses != "")
             {
                 string msg = OTWB.B(3133716);
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         {
             string clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string addresses = ""; string phone = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(o._TableName, o.EntryID, addresses, phone);
+            (addresses, phone) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(o._TableName, o.EntryID, addresses, phone);
             if (addresses != "")
             {
                 string msg = OTWB.B(3134581);
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
         {
             string clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string addresses = ""; string phone = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(o._TableName, o.EntryID, addresses, phone);
+            (addresses, phone) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(o._TableName, o.EntryID, addresses, phone);
             if (addresses != "")
             {
                 string msg = OTWB.B(555205);

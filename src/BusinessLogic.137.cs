@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
 
             // Both addresses start empty, and each alert goes out only if its own variable is
             // non-empty when checked below.
-            await Utils.GetEmailSmsAddress(record._TableName, record.EntryID, LoginEmail, LoginPhoneNo);
+            (LoginEmail, LoginPhoneNo) = await Utils.GetEmailSmsAddress(record._TableName, record.EntryID, LoginEmail, LoginPhoneNo);
             // Only the e-mail branch builds the body; nothing is built when there is no e-mail
             // address.
             if (LoginEmail != "")
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             string LoginEmail = "";
             string LoginPhoneNo = "";
 
-            await Utils.GetEmailSmsAddress(record._TableName, record.EntryID, LoginEmail, LoginPhoneNo);
+            (LoginEmail, LoginPhoneNo) = await Utils.GetEmailSmsAddress(record._TableName, record.EntryID, LoginEmail, LoginPhoneNo);
             if (LoginEmail != "")
             {
                 string EmailBody = "<strong>WsUbn Account Balance Record</strong> <br>";
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
             string LoginEmail = "";
             string LoginPhoneNo = "";
 
-            await Utils.GetEmailSmsAddress(record._TableName, record.EntryID, LoginEmail, LoginPhoneNo);
+            (LoginEmail, LoginPhoneNo) = await Utils.GetEmailSmsAddress(record._TableName, record.EntryID, LoginEmail, LoginPhoneNo);
             if (LoginEmail != "")
             {
                 string EmailBody = "<strong>WsUbn Account Statement Record</strong> <br>";

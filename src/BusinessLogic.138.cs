@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 
             // The mail and SMS blocks below run only when email or phone is non-empty after this
             // lookup. Each channel is decided on its own, so an SMS can go out without a mail.
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(row._TableName, row.EntryID, email, phone);
+            (email, phone) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(row._TableName, row.EntryID, email, phone);
 
             if (email != "")
             {
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             string phone = "";
 
             // Email and phone decide the mail and SMS independently, as in the statement notice.
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(row._TableName, row.EntryID, email, phone);
+            (email, phone) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(row._TableName, row.EntryID, email, phone);
 
             if (email != "")
             {
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
             string email = "";
             string phone = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(row._TableName, row.EntryID, email, phone);
+            (email, phone) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(row._TableName, row.EntryID, email, phone);
 
             if (email != "")
             {
@@ -339,7 +339,7 @@ namespace ErpWeb.Services.Models
             string email = "";
             string phone = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(row._TableName, row.EntryID, email, phone);
+            (email, phone) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(row._TableName, row.EntryID, email, phone);
 
             if (email != "")
             {

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 
             // The lookup is keyed by the record's table name and EntryID. The e-mail and SMS below
             // are gated only on EmailAdd and MobileNo being non-empty after this call.
-            await Utils.GetEmailSmsAddress(Param._TableName, Param.EntryID, EmailAdd, MobileNo);
+            (EmailAdd, MobileNo) = await Utils.GetEmailSmsAddress(Param._TableName, Param.EntryID, EmailAdd, MobileNo);
 
 
             if (EmailAdd != "")
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             string EmailAdd = "";
             string MobileNo = "";
 
-            await Utils.GetEmailSmsAddress(Param._TableName, Param.EntryID, EmailAdd, MobileNo);
+            (EmailAdd, MobileNo) = await Utils.GetEmailSmsAddress(Param._TableName, Param.EntryID, EmailAdd, MobileNo);
 
 
             if (EmailAdd != "")
@@ -233,7 +233,7 @@ namespace ErpWeb.Services.Models
             string MobileNo = "";
             try
             {
-                await Utils.GetEmailSmsAddress(Param._TableName, Param.EntryID, EmailAdd, MobileNo);
+                (EmailAdd, MobileNo) = await Utils.GetEmailSmsAddress(Param._TableName, Param.EntryID, EmailAdd, MobileNo);
 
 
                 if (EmailAdd != "")

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             string SMSAdd = "";
             // The entry's table name and ID decide which e-mail and SMS addresses apply. An empty
             // string on either channel skips that channel below.
-            await GetEmailSmsAddress(IceCheckDate._TableName, IceCheckDate.EntryID, EmailAdd, SMSAdd);
+            (EmailAdd, SMSAdd) = await GetEmailSmsAddress(IceCheckDate._TableName, IceCheckDate.EntryID, EmailAdd, SMSAdd);
 
             // The HTML body is built only when there is an e-mail address. Free-text fields go
             // through HtmlEncode because the message is sent as HTML, so characters such as < or &
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
             string SMSAdd = "";
             // Addresses are resolved from this entry's table and ID in the same way as the check
             // alert.
-            await GetEmailSmsAddress(IcePaymentDate._TableName, IcePaymentDate.EntryID, EmailAdd, SMSAdd);
+            (EmailAdd, SMSAdd) = await GetEmailSmsAddress(IcePaymentDate._TableName, IcePaymentDate.EntryID, EmailAdd, SMSAdd);
 
             if (EmailAdd != "")
             {
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             string SMSAdd = "";
             // Addresses for the returns alert are resolved from the returns entry's own table and
             // ID.
-            await GetEmailSmsAddress(CacReturns._TableName, CacReturns.EntryID, EmailAdd, SMSAdd);
+            (EmailAdd, SMSAdd) = await GetEmailSmsAddress(CacReturns._TableName, CacReturns.EntryID, EmailAdd, SMSAdd);
 
             if (EmailAdd != "")
             {
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
             string SMSAdd = "";
             // Address lookup works the same way as the other alerts. The approver, however, is
             // resolved differently further down.
-            await GetEmailSmsAddress(ShopLocation._TableName, ShopLocation.EntryID, EmailAdd, SMSAdd);
+            (EmailAdd, SMSAdd) = await GetEmailSmsAddress(ShopLocation._TableName, ShopLocation.EntryID, EmailAdd, SMSAdd);
 
             if (EmailAdd != "")
             {

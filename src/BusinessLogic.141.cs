@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
 
             // Host and PhoneNumber begin as empty strings. The checks below treat an empty value
             // as "no recipient configured" for that channel.
-            await Utils.GetEmailSmsAddress(shoplocation._TableName, shoplocation.EntryID, Host, PhoneNumber);
+            (Host, PhoneNumber) = await Utils.GetEmailSmsAddress(shoplocation._TableName, shoplocation.EntryID, Host, PhoneNumber);
 
             // The email is only built when a recipient address is present. The SMS branch further
             // down is checked on its own, so either channel can go out without the other.
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
             string PhoneNumber = "";
 
 
-            await Utils.GetEmailSmsAddress(wsfcmbgetbalance._TableName, wsfcmbgetbalance.EntryID, Host, PhoneNumber);
+            (Host, PhoneNumber) = await Utils.GetEmailSmsAddress(wsfcmbgetbalance._TableName, wsfcmbgetbalance.EntryID, Host, PhoneNumber);
 
             if (Host != "")
             {
@@ -246,7 +246,7 @@ namespace ErpWeb.Services.Models
             string PhoneNumber = "";
 
 
-            await Utils.GetEmailSmsAddress(wsfcmbgetstatementtrans._TableName, wsfcmbgetstatementtrans.EntryID, Host, PhoneNumber);
+            (Host, PhoneNumber) = await Utils.GetEmailSmsAddress(wsfcmbgetstatementtrans._TableName, wsfcmbgetstatementtrans.EntryID, Host, PhoneNumber);
 
             if (Host != "")
             {
@@ -322,7 +322,7 @@ namespace ErpWeb.Services.Models
             string PhoneNumber = "";
 
 
-            await Utils.GetEmailSmsAddress(wsgtbpaymerchant._TableName, wsgtbpaymerchant.EntryID, Host, PhoneNumber);
+            (Host, PhoneNumber) = await Utils.GetEmailSmsAddress(wsgtbpaymerchant._TableName, wsgtbpaymerchant.EntryID, Host, PhoneNumber);
 
             if (Host != "")
             {

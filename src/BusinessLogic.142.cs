@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string email = "";
             string phone = "";
-            await Utils.GetEmailSmsAddress(o._TableName, o.EntryID, email, phone);
+            (email, phone) = await Utils.GetEmailSmsAddress(o._TableName, o.EntryID, email, phone);
             if (email != "")
             {
                 string subject = CrudAction == Utils.CrudAction.Create
@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string email = "";
             string phone = "";
-            await Utils.GetEmailSmsAddress(o._TableName, o.EntryID, email, phone);
+            (email, phone) = await Utils.GetEmailSmsAddress(o._TableName, o.EntryID, email, phone);
             if (email != "")
             {
                 string subject = CrudAction == Utils.CrudAction.Create
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string email = "";
             string phone = "";
-            await Utils.GetEmailSmsAddress(o._TableName, o.EntryID, email, phone);
+            (email, phone) = await Utils.GetEmailSmsAddress(o._TableName, o.EntryID, email, phone);
             if (email != "")
             {
                 string subject = CrudAction == Utils.CrudAction.Create

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             string appURL = Utils.GetClientName();
             string recipientEmail = "";
             string recipientMobile = "";
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, recipientEmail, recipientMobile);
+            (recipientEmail, recipientMobile) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, recipientEmail, recipientMobile);
             // The whole mail path, including the step-assignee notice, runs only when an e-mail
             // address is present. A missing address skips it without error.
             if (!string.IsNullOrEmpty(recipientEmail))
@@ -142,7 +142,7 @@ LEFT JOIN CacNameReservationAppnProcessing AS cnrapad
             string appURL = Utils.GetClientName();
             string recipientEmail = "";
             string recipientMobile = "";
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, recipientEmail, recipientMobile);
+            (recipientEmail, recipientMobile) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, recipientEmail, recipientMobile);
             if (!string.IsNullOrEmpty(recipientEmail))
             {
                 string bodyHTML = @"Good Day!<br /><br />A Name Reservation Processing Action has been assigned to you:<br />";

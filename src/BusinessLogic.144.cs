@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             string emailTo = "", mobileNo = "";
             
             
-            await Utils.GetEmailSmsAddress(objData._TableName, objData.EntryID, emailTo, mobileNo);
+            (emailTo, mobileNo) = await Utils.GetEmailSmsAddress(objData._TableName, objData.EntryID, emailTo, mobileNo);
 
             // No mail is built or sent when the address is empty. The SMS check below still runs.
             if (emailTo != "")
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
 
             string emailTo = "", mobileNo = "";
-            await Utils.GetEmailSmsAddress(objData._TableName, objData.EntryID, emailTo, mobileNo);
+            (emailTo, mobileNo) = await Utils.GetEmailSmsAddress(objData._TableName, objData.EntryID, emailTo, mobileNo);
 
             if (emailTo != "")
             {
@@ -263,7 +263,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
 
             string emailTo = "", mobileNo = "";
-            await Utils.GetEmailSmsAddress(objData._TableName, objData.EntryID, emailTo, mobileNo);
+            (emailTo, mobileNo) = await Utils.GetEmailSmsAddress(objData._TableName, objData.EntryID, emailTo, mobileNo);
 
             if (emailTo != "")
             {

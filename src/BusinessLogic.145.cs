@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             var ClientName = Utils.GetClientName();
             var eMailAddresses = "";
             var SmsNumber = "";
-            await Utils.GetEmailSmsAddress(tbl._TableName, tbl.EntryID, eMailAddresses, SmsNumber);
+            (eMailAddresses, SmsNumber) = await Utils.GetEmailSmsAddress(tbl._TableName, tbl.EntryID, eMailAddresses, SmsNumber);
             if (eMailAddresses != "")
             {
                 // The type name is padded to 25 characters before the action tag, e.g.
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             var ClientName = Utils.GetClientName();
             var mailAddresses = "";
             var SmsNumber = "";
-            await Utils.GetEmailSmsAddress(tbl._TableName, tbl.EntryID, mailAddresses, SmsNumber);
+            (mailAddresses, SmsNumber) = await Utils.GetEmailSmsAddress(tbl._TableName, tbl.EntryID, mailAddresses, SmsNumber);
             if (mailAddresses != "")
             {
                 var InvoiceItemDeductionBeneficiaryEntryLogHtml = Environment.NewLine + nameof(InvoiceItemDeductionBeneficiary).PadRight(25)
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             var ClientName = Utils.GetClientName();
             var mailAddresses = "";
             var SmsNumber = "";
-            await Utils.GetEmailSmsAddress(tbl._TableName, tbl.EntryID, mailAddresses, SmsNumber);
+            (mailAddresses, SmsNumber) = await Utils.GetEmailSmsAddress(tbl._TableName, tbl.EntryID, mailAddresses, SmsNumber);
             if (mailAddresses != "")
             {
                 var InvoicePaymentInstructionEntryLogHtml = Environment.NewLine + nameof(InvoicePaymentInstruction).PadRight(25)
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
             var ClientName = Utils.GetClientName();
             var mailAddresses = "";
             var SmsNumber = "";
-            await Utils.GetEmailSmsAddress(tbl._TableName, tbl.EntryID, mailAddresses, SmsNumber);
+            (mailAddresses, SmsNumber) = await Utils.GetEmailSmsAddress(tbl._TableName, tbl.EntryID, mailAddresses, SmsNumber);
             if (mailAddresses != "")
             {
                 var PayItemDeductionBeneficiaryEntryLogHtml = Environment.NewLine + nameof(PayItemDeductionBeneficiary).PadRight(25)

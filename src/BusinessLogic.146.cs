@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             string MobileNo = ""; 
 
             //Get the email address and Sms number of the user who originated the transaction request
-            await Utils.GetEmailSmsAddress(value._TableName, value.EntryID, EmailAddress, MobileNo);
+            (EmailAddress, MobileNo) = await Utils.GetEmailSmsAddress(value._TableName, value.EntryID, EmailAddress, MobileNo);
             
             // When the email block is skipped, the SMS check below still runs on its own.
             if (EmailAddress != "")
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             string MobileNo = ""; 
 
             //Get the email address of the user who originated the transaction request
-            await Utils.GetEmailSmsAddress(value._TableName, value.EntryID, EmailAddress, MobileNo);
+            (EmailAddress, MobileNo) = await Utils.GetEmailSmsAddress(value._TableName, value.EntryID, EmailAddress, MobileNo);
             
             if (EmailAddress != "")
             {
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             string MobileNo = ""; 
 
             //Get the email address of the user who originated the transaction request
-            await Utils.GetEmailSmsAddress(value._TableName, value.EntryID, EmailAddress, MobileNo);
+            (EmailAddress, MobileNo) = await Utils.GetEmailSmsAddress(value._TableName, value.EntryID, EmailAddress, MobileNo);
             
             if (EmailAddress != "")
             {
@@ -229,7 +229,7 @@ namespace ErpWeb.Services.Models
             string MobileNo = ""; 
 
             //Get the email address of the user who originated the transaction request
-            await Utils.GetEmailSmsAddress(value._TableName, value.EntryID, EmailAddress, MobileNo);
+            (EmailAddress, MobileNo) = await Utils.GetEmailSmsAddress(value._TableName, value.EntryID, EmailAddress, MobileNo);
             
             // Unlike the other three methods, any exception raised while building or sending this
             // notification is discarded. The caller therefore continues and never learns that the

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             string Sms = "";
 
             ////GET USER EMAIL OR SMS
-            await MyCode.Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, Email, Sms);
+            (Email, Sms) = await MyCode.Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, Email, Sms);
             {
 
 
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             string Email = "";
             string Sms = "";
             ////GET USER EMAIL OR SMS
-            await MyCode.Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, Email, Sms);
+            (Email, Sms) = await MyCode.Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, Email, Sms);
 
             // Send user email
             if (Email != "")
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             string Sms = "";
 
             ////GET USER EMAIL OR SMS
-            await MyCode.Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, Email, Sms);
+            (Email, Sms) = await MyCode.Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, Email, Sms);
             {
 
 
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
             string Email = "";
             string Sms = "";
             ////GET USER EMAIL OR SMS
-            await MyCode.Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, Email, Sms);
+            (Email, Sms) = await MyCode.Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, Email, Sms);
 
             // Send user email
             if (Email != "")
@@ -259,7 +259,7 @@ namespace ErpWeb.Services.Models
             string Sms = "";
 
             ////GET USER EMAIL OR SMS
-            await MyCode.Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, Email, Sms);
+            (Email, Sms) = await MyCode.Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, Email, Sms);
             {
 
 
@@ -315,7 +315,7 @@ namespace ErpWeb.Services.Models
             string Email = "";
             string Sms = "";
             ////GET USER EMAIL OR SMS
-            await MyCode.Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, Email, Sms);
+            (Email, Sms) = await MyCode.Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, Email, Sms);
 
             // Send user email
             if (Email != "")
@@ -381,7 +381,7 @@ namespace ErpWeb.Services.Models
             string Sms = "";
 
             ////GET USER EMAIL OR SMS
-            await MyCode.Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, Email, Sms);
+            (Email, Sms) = await MyCode.Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, Email, Sms);
             {
 
 
@@ -456,7 +456,7 @@ namespace ErpWeb.Services.Models
             string Email = "";
             string Sms = "";
             ////GET USER EMAIL OR SMS
-            await MyCode.Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, Email, Sms);
+            (Email, Sms) = await MyCode.Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, Email, Sms);
 
             // Send user email
             if (Email != "")

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             string _EmailAddress = "";
             // The lookup is keyed by table name and entry id, so every record type shares the same
             // routing of notices.
-            await Utils.GetEmailSmsAddress(theThis._TableName, theThis.EntryID, _EmailAddress, _PhoneNumber);
+            (_EmailAddress, _PhoneNumber) = await Utils.GetEmailSmsAddress(theThis._TableName, theThis.EntryID, _EmailAddress, _PhoneNumber);
                         
                 if (_EmailAddress != "")
                 {
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             string clientname = Utils.GetClientName();
             string _PhoneNumber = "";
             string _EmailAddress = "";
-            await Utils.GetEmailSmsAddress(theThis._TableName, theThis.EntryID, _EmailAddress, _PhoneNumber);
+            (_EmailAddress, _PhoneNumber) = await Utils.GetEmailSmsAddress(theThis._TableName, theThis.EntryID, _EmailAddress, _PhoneNumber);
 
             if (_EmailAddress != "")
             { 
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 
             string _PhoneNumber = "";
             string _EmailAddress = "";
-            await Utils.GetEmailSmsAddress(theThis._TableName, theThis.EntryID, _EmailAddress, _PhoneNumber);
+            (_EmailAddress, _PhoneNumber) = await Utils.GetEmailSmsAddress(theThis._TableName, theThis.EntryID, _EmailAddress, _PhoneNumber);
 
             if (_EmailAddress != "")
             {
@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
 
             string _PhoneNumber = "";
             string _EmailAddress = "";
-            await Utils.GetEmailSmsAddress(theThis._TableName, theThis.EntryID, _EmailAddress, _PhoneNumber);
+            (_EmailAddress, _PhoneNumber) = await Utils.GetEmailSmsAddress(theThis._TableName, theThis.EntryID, _EmailAddress, _PhoneNumber);
                         
                 if (_EmailAddress != "")
                 {

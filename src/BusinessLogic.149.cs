@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             string sEmailAddress = "";
             string sCellNumber = "";
 
-            await GetEmailSmsAddress(x._TableName, x.EntryID, sEmailAddress, sCellNumber);
+            (sEmailAddress, sCellNumber) = await GetEmailSmsAddress(x._TableName, x.EntryID, sEmailAddress, sCellNumber);
 
             // An empty address skips the e-mail entirely. The SMS check below is still made either
             // way.
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             string sEmailAddress = "";
             string sCellNumber = "";
 
-            await GetEmailSmsAddress(x._TableName, x.EntryID, sEmailAddress, sCellNumber);
+            (sEmailAddress, sCellNumber) = await GetEmailSmsAddress(x._TableName, x.EntryID, sEmailAddress, sCellNumber);
 
             if (sEmailAddress != "")
             {
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
             string sEmailAddress = "";
             string sCellNumber = "";
 
-            await GetEmailSmsAddress(x._TableName, x.EntryID, sEmailAddress, sCellNumber);
+            (sEmailAddress, sCellNumber) = await GetEmailSmsAddress(x._TableName, x.EntryID, sEmailAddress, sCellNumber);
 
             if (sEmailAddress != "")
             {
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
             string sEmailAddress = "";
             string sCellNumber = "";
 
-            await GetEmailSmsAddress(x._TableName, x.EntryID, sEmailAddress, sCellNumber);
+            (sEmailAddress, sCellNumber) = await GetEmailSmsAddress(x._TableName, x.EntryID, sEmailAddress, sCellNumber);
 
             if (sEmailAddress != "")
             {

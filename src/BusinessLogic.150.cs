@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             var client = Utils.GetClientName();
             var email = string.Empty;
             var mobile = string.Empty;
-            await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, email, mobile);
+            (email, mobile) = await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, email, mobile);
 
             // The whole body, including the attachment lookup, is built only inside this branch,
             // so records with no e-mail address never touch the upload folder.
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             var client = Utils.GetClientName();
             var email = string.Empty;
             var mobile = string.Empty;
-            await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, email, mobile);
+            (email, mobile) = await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, email, mobile);
 
             if (!string.IsNullOrEmpty(email))
             {
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
             var client = Utils.GetClientName();
             var email = string.Empty;
             var mobile = string.Empty;
-            await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, email, mobile);
+            (email, mobile) = await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, email, mobile);
 
             if (!string.IsNullOrEmpty(email))
             {
@@ -244,7 +244,7 @@ namespace ErpWeb.Services.Models
             var client = Utils.GetClientName();
             var email = string.Empty;
             var mobile = string.Empty;
-            await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, email, mobile);
+            (email, mobile) = await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, email, mobile);
 
             if (!string.IsNullOrEmpty(email))
             {

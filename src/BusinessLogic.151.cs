@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             var _AuthorizationSmsNumber = "";
             // The table name and entry id pick which notification addresses apply to this record.
             // The two empty strings are the defaults that the checks below compare against.
-            await Utils.GetEmailSmsAddress(_CacCompany._TableName, _CacCompany.EntryID, _AuthorizationEmailAddress, _AuthorizationSmsNumber);
+            (_AuthorizationEmailAddress, _AuthorizationSmsNumber) = await Utils.GetEmailSmsAddress(_CacCompany._TableName, _CacCompany.EntryID, _AuthorizationEmailAddress, _AuthorizationSmsNumber);
             if (_AuthorizationEmailAddress != "")
             {
                 string _Body = "CAC COMPANY" + "<br />";
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             var _ClientName = Utils.GetClientName();
             var _AuthorizationEmailAddress = "";
             var _AuthorizationSmsNumber = "";
-            await Utils.GetEmailSmsAddress(_CacCompanyLien._TableName, _CacCompanyLien.EntryID, _AuthorizationEmailAddress, _AuthorizationSmsNumber);
+            (_AuthorizationEmailAddress, _AuthorizationSmsNumber) = await Utils.GetEmailSmsAddress(_CacCompanyLien._TableName, _CacCompanyLien.EntryID, _AuthorizationEmailAddress, _AuthorizationSmsNumber);
             if (_AuthorizationEmailAddress != "")
             {
                 string _Body = "CAC COMPANY LIEN" + "<br />";
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
             var _ClientName = Utils.GetClientName();
             var _AuthorizationEmailAddress = "";
             var _AuthorizationSmsNumber = "";
-            await Utils.GetEmailSmsAddress(_CacCompanyLienHolders._TableName, _CacCompanyLienHolders.EntryID, _AuthorizationEmailAddress, _AuthorizationSmsNumber);
+            (_AuthorizationEmailAddress, _AuthorizationSmsNumber) = await Utils.GetEmailSmsAddress(_CacCompanyLienHolders._TableName, _CacCompanyLienHolders.EntryID, _AuthorizationEmailAddress, _AuthorizationSmsNumber);
             if (_AuthorizationEmailAddress != "")
             {
                 string _Body = "CAC COMPANY LIEN HOLDERS" + "<br />";
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
             var _ClientName = Utils.GetClientName();
             var _AuthorizationEmailAddress = "";
             var _AuthorizationSmsNumber = "";
-            await Utils.GetEmailSmsAddress(_CacShareholder._TableName, _CacShareholder.EntryID, _AuthorizationEmailAddress, _AuthorizationSmsNumber);
+            (_AuthorizationEmailAddress, _AuthorizationSmsNumber) = await Utils.GetEmailSmsAddress(_CacShareholder._TableName, _CacShareholder.EntryID, _AuthorizationEmailAddress, _AuthorizationSmsNumber);
             if (_AuthorizationEmailAddress != "")
             {
                 string _Body = _ClientName.ToUpper() + "<br /><br />";

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
 
             string Emails = "", SmsPhones = "";
-            await Utils.GetEmailSmsAddress(CacShareholder._TableName, CacShareholder.EntryID, Emails, SmsPhones);
+            (Emails, SmsPhones) = await Utils.GetEmailSmsAddress(CacShareholder._TableName, CacShareholder.EntryID, Emails, SmsPhones);
 
             // E-mail and SMS are decided independently. A record can trigger either one, both, or
             // neither.
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
 
             string Emails = "", SmsPhones = "";
-            await Utils.GetEmailSmsAddress(CacShareholdersMeeting._TableName, CacShareholdersMeeting.EntryID, Emails, SmsPhones);
+            (Emails, SmsPhones) = await Utils.GetEmailSmsAddress(CacShareholdersMeeting._TableName, CacShareholdersMeeting.EntryID, Emails, SmsPhones);
 
             if (Emails != "")
             {
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
 
             string Emails = "", SmsPhones = "";
-            await Utils.GetEmailSmsAddress(CacSharesTransfer._TableName, CacSharesTransfer.EntryID, Emails, SmsPhones);
+            (Emails, SmsPhones) = await Utils.GetEmailSmsAddress(CacSharesTransfer._TableName, CacSharesTransfer.EntryID, Emails, SmsPhones);
 
             if (Emails != "")
             {
@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
 
             string Emails = "", SmsPhones = "";
-            await Utils.GetEmailSmsAddress(PhoneLogCall._TableName, PhoneLogCall.EntryID, Emails, SmsPhones);
+            (Emails, SmsPhones) = await Utils.GetEmailSmsAddress(PhoneLogCall._TableName, PhoneLogCall.EntryID, Emails, SmsPhones);
 
             if (Emails != "")
             {

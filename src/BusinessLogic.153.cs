@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
       string clientName = Utils.GetClientName();
       string emailers = "";
       string smsers = "";
-      await Utils.GetEmailSmsAddress(PLC._TableName, PLC.EntryID, emailers, smsers);
+      (emailers, smsers) = await Utils.GetEmailSmsAddress(PLC._TableName, PLC.EntryID, emailers, smsers);
 
       if (!string.IsNullOrEmpty(emailers))
       {
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
       string clientName = Utils.GetClientName();
       string emailers = "";
       string smsers = "";
-      await Utils.GetEmailSmsAddress(PLS._TableName, PLS.EntryID, emailers, smsers);
+      (emailers, smsers) = await Utils.GetEmailSmsAddress(PLS._TableName, PLS.EntryID, emailers, smsers);
 
       if (!string.IsNullOrEmpty(emailers))
       {
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
       string clientName = Utils.GetClientName();
       string emailers = "";
       string smsers = "";
-      await Utils.GetEmailSmsAddress(NAB._TableName, NAB.EntryID, emailers, smsers);
+      (emailers, smsers) = await Utils.GetEmailSmsAddress(NAB._TableName, NAB.EntryID, emailers, smsers);
 
       if (!string.IsNullOrEmpty(emailers))
       {
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
       string clientName = Utils.GetClientName();
       string emailers = "";
       string smsers = "";
-      await Utils.GetEmailSmsAddress(NFT._TableName, NFT.EntryID, emailers, smsers);
+      (emailers, smsers) = await Utils.GetEmailSmsAddress(NFT._TableName, NFT.EntryID, emailers, smsers);
 
       if (!string.IsNullOrEmpty(emailers))
       {

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
             string ClientName = MyCode.Utils.GetClientName();
             var email = "";
             var phone = "";
-            await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, email, phone);
+            (email, phone) = await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, email, phone);
             if (email != "")
             {
                 var body = "<h2>Physical Payment</h2>";
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             string ClientName = MyCode.Utils.GetClientName();
             var email = "";
             var phone = "";
-            await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, email, phone);
+            (email, phone) = await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, email, phone);
             if (email != "")
             {
                 var body = "<h2>Offline Instrument (ACPC/NSICT)/Bank Transfer Payment Instruction</h2>";
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
             string ClientName = MyCode.Utils.GetClientName();
             var email = "";
             var phone = "";
-            await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, email, phone);
+            (email, phone) = await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, email, phone);
             if (email != "")
             {
                 var body = "<h2>Physical Selection</h2>";
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
             string ClientName = MyCode.Utils.GetClientName();
             var email = "";
             var phone = "";
-            await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, email, phone);
+            (email, phone) = await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, email, phone);
             if (email != "")
             {
                 var body = "<h2>Physical Selection</h2>";

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
             string CurrentClientEmail = "";
             string CurrentClientSMS = "";
 
-            await Utils.GetEmailSmsAddress(_CustomerPaymentGatewayCredentials._TableName, _CustomerPaymentGatewayCredentials.EntryID, CurrentClientEmail, CurrentClientSMS);
+            (CurrentClientEmail, CurrentClientSMS) = await Utils.GetEmailSmsAddress(_CustomerPaymentGatewayCredentials._TableName, _CustomerPaymentGatewayCredentials.EntryID, CurrentClientEmail, CurrentClientSMS);
 
             if (CurrentClientEmail != "")
             {
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
             string CurrentClientEmail = "";
             string CurrentClientSMS = "";
 
-            await Utils.GetEmailSmsAddress(_WsElvedorAccountBalanceAll._TableName, _WsElvedorAccountBalanceAll.EntryID, CurrentClientEmail, CurrentClientSMS);
+            (CurrentClientEmail, CurrentClientSMS) = await Utils.GetEmailSmsAddress(_WsElvedorAccountBalanceAll._TableName, _WsElvedorAccountBalanceAll.EntryID, CurrentClientEmail, CurrentClientSMS);
 
             if (CurrentClientEmail != "")
             {
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             string CurrentClientEmail = "";
             string CurrentClientSMS = "";
 
-            await Utils.GetEmailSmsAddress(_WsElvedorAccountBalance._TableName, _WsElvedorAccountBalance.EntryID, CurrentClientEmail, CurrentClientSMS);
+            (CurrentClientEmail, CurrentClientSMS) = await Utils.GetEmailSmsAddress(_WsElvedorAccountBalance._TableName, _WsElvedorAccountBalance.EntryID, CurrentClientEmail, CurrentClientSMS);
 
             if (CurrentClientEmail != "")
             {

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         {
             string emailAddress = ""; string smssAddress = ""; string m = ""; string eB = Utils.GetClientName();
             // The contact lookup is keyed by the record's table name and entry id.
-            await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailAddress, smssAddress);
+            (emailAddress, smssAddress) = await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailAddress, smssAddress);
 
             // The mail is built and sent only when the email address differs from the empty string
             // it started as. The SMS branch below is checked on its own, so either one can go out
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
         public async Task InteractResponseLogs(WsElvedorAccountStmt model, Utils.CrudAction action, string t, bool isAuto)
         {
             string emailAddress = ""; string smssAddress = ""; string m = ""; string eB = Utils.GetClientName();
-            await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailAddress, smssAddress);
+            (emailAddress, smssAddress) = await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailAddress, smssAddress);
 
             if (emailAddress != "")
             {
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
         public async Task InteractResponseLogs(WsElvedorAccountStmtTrans model, Utils.CrudAction action, string t, bool isAuto)
         {
             string emailAddress = ""; string smssAddress = ""; string m = ""; string eB = Utils.GetClientName();
-            await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailAddress, smssAddress);
+            (emailAddress, smssAddress) = await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailAddress, smssAddress);
 
             if (emailAddress != "")
             {
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
         public async Task InteractResponseLogs(WsElvedorUploadFileJson model, Utils.CrudAction action, string t, bool isAuto)
         {
             string emailAddress = ""; string smssAddress = ""; string m = ""; string eB = Utils.GetClientName();
-            await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailAddress, smssAddress);
+            (emailAddress, smssAddress) = await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailAddress, smssAddress);
             // The subject suffix is picked from the action and overwrites the incoming t, so the
             // caller's value is never used. Read maps to an SMS tag, Confirm maps to a reconcile
             // tag, and any other action falls back to the plain title.

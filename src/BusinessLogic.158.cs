@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 
             var email = "";
             var cell = "";
-            await GetEmailSmsAddress(model._TableName, model.EntryID, email, cell);
+            (email, cell) = await GetEmailSmsAddress(model._TableName, model.EntryID, email, cell);
 
             if (email != "")
             {
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
 
             var email = "";
             var cell = "";
-            await GetEmailSmsAddress(model._TableName, model.EntryID, email, cell);
+            (email, cell) = await GetEmailSmsAddress(model._TableName, model.EntryID, email, cell);
 
             if (email != "")
             {
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
 
             var email = "";
             var cell = "";
-            await GetEmailSmsAddress(model._TableName, model.EntryID, email, cell);
+            (email, cell) = await GetEmailSmsAddress(model._TableName, model.EntryID, email, cell);
 
             if (email != "")
             {
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
 
             var email = "";
             var cell = "";
-            await GetEmailSmsAddress(model._TableName, model.EntryID, email, cell);
+            (email, cell) = await GetEmailSmsAddress(model._TableName, model.EntryID, email, cell);
 
             if (email != "")
             {

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             string smsaddress = "";
 
             client = GetClientName();
-            await GetEmailSmsAddress(ObjIn._TableName, ObjIn.EntryID, emailaddress, smsaddress);
+            (emailaddress, smsaddress) = await GetEmailSmsAddress(ObjIn._TableName, ObjIn.EntryID, emailaddress, smsaddress);
 
             // The mail and SMS branches are independent. Either, both or neither may be sent,
             // depending on which addresses are non-empty.
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             string emailaddress = "";
             string smsaddress = "";
 
-            await GetEmailSmsAddress(ObjIn._TableName, ObjIn.EntryID, emailaddress, smsaddress);
+            (emailaddress, smsaddress) = await GetEmailSmsAddress(ObjIn._TableName, ObjIn.EntryID, emailaddress, smsaddress);
 
             if (emailaddress != "")
             {
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             string emailaddress = "";
             string smsaddress = "";
 
-            await GetEmailSmsAddress(ObjIn._TableName, ObjIn.EntryID, emailaddress, smsaddress);
+            (emailaddress, smsaddress) = await GetEmailSmsAddress(ObjIn._TableName, ObjIn.EntryID, emailaddress, smsaddress);
 
             if (emailaddress != "")
             {

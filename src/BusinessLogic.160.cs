@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
             string sender = Utils.GetClientName();
             string email = "";
             string smsdestination = "";
-            await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, email, smsdestination);
+            (email, smsdestination) = await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, email, smsdestination);
 
             // The e-mail body is built only when an e-mail address is set. The SMS block below is
             // checked on its own, so either notice can go out without the other.
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
             string sender = Utils.GetClientName();
             string email = "";
             string smsdestination = "";
-            await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, email, smsdestination);
+            (email, smsdestination) = await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, email, smsdestination);
 
             if (email != "")
             {
@@ -243,7 +243,7 @@ namespace ErpWeb.Services.Models
             string sender = Utils.GetClientName();
             string email = "";
             string smsdestination = "";
-            await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, email, smsdestination);
+            (email, smsdestination) = await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, email, smsdestination);
 
             if (email != "")
             {

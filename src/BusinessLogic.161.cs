@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             var ToSendTargetMail = "";
             var ToSendTargetSms = "";
 
-            await Utils.GetEmailSmsAddress(S._TableName, S.EntryID, ToSendTargetMail, ToSendTargetSms);
+            (ToSendTargetMail, ToSendTargetSms) = await Utils.GetEmailSmsAddress(S._TableName, S.EntryID, ToSendTargetMail, ToSendTargetSms);
 
             // The email body is built and sent only when a mail target is not empty. The SMS
             // further down is checked on its own, so either one can go out without the other.
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
             var ToSendTargetMail = "";
             var ToSendTargetSms = "";
 
-            await Utils.GetEmailSmsAddress(S._TableName, S.EntryID, ToSendTargetMail, ToSendTargetSms);
+            (ToSendTargetMail, ToSendTargetSms) = await Utils.GetEmailSmsAddress(S._TableName, S.EntryID, ToSendTargetMail, ToSendTargetSms);
 
             if (ToSendTargetMail != "")
             {
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
             var ToSendTargetMail = "";
             var ToSendTargetSms = "";
 
-            await Utils.GetEmailSmsAddress(S._TableName, S.EntryID, ToSendTargetMail, ToSendTargetSms);
+            (ToSendTargetMail, ToSendTargetSms) = await Utils.GetEmailSmsAddress(S._TableName, S.EntryID, ToSendTargetMail, ToSendTargetSms);
 
             if (ToSendTargetMail != "")
             {
@@ -262,7 +262,7 @@ namespace ErpWeb.Services.Models
             var ToSendTargetMail = "";
             var ToSendTargetSms = "";
 
-            await Utils.GetEmailSmsAddress(S._TableName, S.EntryID, ToSendTargetMail, ToSendTargetSms);
+            (ToSendTargetMail, ToSendTargetSms) = await Utils.GetEmailSmsAddress(S._TableName, S.EntryID, ToSendTargetMail, ToSendTargetSms);
 
             if (ToSendTargetMail != "")
             {

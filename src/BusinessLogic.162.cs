@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
 
             string sEmailRecipient = "";
             string sMobileRecipient = "";
-            await MyCode.Utils.GetEmailSmsAddress(Record._TableName, Record.EntryID, sEmailRecipient, sMobileRecipient);
+            (sEmailRecipient, sMobileRecipient) = await MyCode.Utils.GetEmailSmsAddress(Record._TableName, Record.EntryID, sEmailRecipient, sMobileRecipient);
 
             if (sEmailRecipient != "")
             {
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
 
             string sEmailRecipient = "";
             string sMobileRecipient = "";
-            await MyCode.Utils.GetEmailSmsAddress(Record._TableName, Record.EntryID, sEmailRecipient, sMobileRecipient);
+            (sEmailRecipient, sMobileRecipient) = await MyCode.Utils.GetEmailSmsAddress(Record._TableName, Record.EntryID, sEmailRecipient, sMobileRecipient);
 
             if (sEmailRecipient != "")
             {
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
 
             string sEmailRecipient = "";
             string sMobileRecipient = "";
-            await MyCode.Utils.GetEmailSmsAddress(Record._TableName, Record.EntryID, sEmailRecipient, sMobileRecipient);
+            (sEmailRecipient, sMobileRecipient) = await MyCode.Utils.GetEmailSmsAddress(Record._TableName, Record.EntryID, sEmailRecipient, sMobileRecipient);
 
             if (sEmailRecipient != "")
             {
@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
 
             string sEmailRecipient = "";
             string sMobileRecipient = "";
-            await MyCode.Utils.GetEmailSmsAddress(Record._TableName, Record.EntryID, sEmailRecipient, sMobileRecipient);
+            (sEmailRecipient, sMobileRecipient) = await MyCode.Utils.GetEmailSmsAddress(Record._TableName, Record.EntryID, sEmailRecipient, sMobileRecipient);
 
             if (sEmailRecipient != "")
             {

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 			string MemberPhone = "";
 			// The lookup is keyed by the record's table name and EntryID. The two locals start
 			// empty, so an empty string is what skips each channel below.
-			await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(BillingServiceRecurringMembers._TableName, BillingServiceRecurringMembers.EntryID, MemberEmail, MemberPhone);
+			(MemberEmail, MemberPhone) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(BillingServiceRecurringMembers._TableName, BillingServiceRecurringMembers.EntryID, MemberEmail, MemberPhone);
 			if (MemberEmail != "")
 			{
 				if (PendingStatus == ErpWeb.Services.MyCode.Utils.CrudAction.Create)
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
 			string ClientName = ErpWeb.Services.MyCode.Utils.GetClientName();
 			string MemberEmail = "";
 			string MemberPhone = "";
-			await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(PayrollServiceMembers._TableName, PayrollServiceMembers.EntryID, MemberEmail, MemberPhone);
+			(MemberEmail, MemberPhone) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(PayrollServiceMembers._TableName, PayrollServiceMembers.EntryID, MemberEmail, MemberPhone);
 			if (MemberEmail != "")
 			{
 				if (PendingStatus == ErpWeb.Services.MyCode.Utils.CrudAction.Create)
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
 			string ClientName = ErpWeb.Services.MyCode.Utils.GetClientName();
 			string MemberEmail = "";
 			string MemberPhone = "";
-			await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(PayrollServicePaymentMembers._TableName, PayrollServicePaymentMembers.EntryID, MemberEmail, MemberPhone);
+			(MemberEmail, MemberPhone) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(PayrollServicePaymentMembers._TableName, PayrollServicePaymentMembers.EntryID, MemberEmail, MemberPhone);
 			if (MemberEmail != "")
 			{
 				if (PendingStatus == ErpWeb.Services.MyCode.Utils.CrudAction.Create)
@@ -274,7 +274,7 @@ namespace ErpWeb.Services.Models
 			string ClientName = ErpWeb.Services.MyCode.Utils.GetClientName();
 			string MemberEmail = "";
 			string MemberPhone = "";
-			await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(PayrollServicePaymentInstructionMembers._TableName, PayrollServicePaymentInstructionMembers.EntryID, MemberEmail, MemberPhone);
+			(MemberEmail, MemberPhone) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(PayrollServicePaymentInstructionMembers._TableName, PayrollServicePaymentInstructionMembers.EntryID, MemberEmail, MemberPhone);
 			if (MemberEmail != "")
 			{
 				if (PendingStatus == ErpWeb.Services.MyCode.Utils.CrudAction.Create)

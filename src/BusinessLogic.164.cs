@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
 
             // Both address strings start empty, and each notice below goes out only when its
             // string is non-empty afterwards.
-            await GetEmailSmsAddress(model._TableName, model.EntryID, mailAddress, mobileNo);
+            (mailAddress, mobileNo) = await GetEmailSmsAddress(model._TableName, model.EntryID, mailAddress, mobileNo);
 
             // The e-mail is built and sent only when an address is present, and the text message
             // has its own separate check below, so either can go out without the other.
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             string mailAddress = "";
             string mobileNo = "";
 
-            await GetEmailSmsAddress(model._TableName, model.EntryID, mailAddress, mobileNo);
+            (mailAddress, mobileNo) = await GetEmailSmsAddress(model._TableName, model.EntryID, mailAddress, mobileNo);
 
             if (mailAddress != "")
             {
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
             string mailAddress = "";
             string mobileNo = "";
 
-            await GetEmailSmsAddress(model._TableName, model.EntryID, mailAddress, mobileNo);
+            (mailAddress, mobileNo) = await GetEmailSmsAddress(model._TableName, model.EntryID, mailAddress, mobileNo);
 
             if (mailAddress != "")
             {
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
             string mailAddress = "";
             string mobileNo = "";
 
-            await GetEmailSmsAddress(model._TableName, model.EntryID, mailAddress, mobileNo);
+            (mailAddress, mobileNo) = await GetEmailSmsAddress(model._TableName, model.EntryID, mailAddress, mobileNo);
 
             if (mailAddress != "")
             {
@@ -237,11 +237,11 @@ namespace ErpWeb.Services.Models
             // (there is no separate lookup for updates).
             if (crudAction == CrudAction.Create)
             {
-                await GetEmailSmsAddress(model._TableName, model.EntryID, mailAddress, mobileNo);
+                (mailAddress, mobileNo) = await GetEmailSmsAddress(model._TableName, model.EntryID, mailAddress, mobileNo);
             }
             else
             {
-                await GetEmailSmsAddress(model._TableName, model.EntryID, mailAddress, mobileNo);
+                (mailAddress, mobileNo) = await GetEmailSmsAddress(model._TableName, model.EntryID, mailAddress, mobileNo);
             }
 
             if (mailAddress != "")

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             //Email notification
             string Email = "";
             string PhoneNo = "";
-            await Utils.GetEmailSmsAddress(L._TableName, L.EntryID, Email, PhoneNo);
+            (Email, PhoneNo) = await Utils.GetEmailSmsAddress(L._TableName, L.EntryID, Email, PhoneNo);
             if (Email != "")
             {
                 string TransType = OTWB.B(3213483);
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             //Email notification
             string Email = "";
             string PhoneNo = "";
-            await Utils.GetEmailSmsAddress(L._TableName, L.EntryID, Email, PhoneNo);
+            (Email, PhoneNo) = await Utils.GetEmailSmsAddress(L._TableName, L.EntryID, Email, PhoneNo);
             if (Email != "")
             {
                 string TransType = OTWB.B(3213866);
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             //Email notification
             string Email = "";
             string PhoneNo = "";
-            await Utils.GetEmailSmsAddress(L._TableName, L.EntryID, Email, PhoneNo);
+            (Email, PhoneNo) = await Utils.GetEmailSmsAddress(L._TableName, L.EntryID, Email, PhoneNo);
             if (Email != "")
             {
                 string TransType = OTWB.B(3215044);
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             //Email notification
             string Email = "";
             string PhoneNo = "";
-            await Utils.GetEmailSmsAddress("DrivingLicenseAppnProcessing", L.EntryID, Email, PhoneNo);
+            (Email, PhoneNo) = await Utils.GetEmailSmsAddress("DrivingLicenseAppnProcessing", L.EntryID, Email, PhoneNo);
             if (Email != "")
             {
                 string TransType = action == Utils.CrudAction.Create ? OTWB.B(3215634) : (action == Utils.CrudAction.Edit ? OTWB.B(3215666) : OTWB.B(3215694));

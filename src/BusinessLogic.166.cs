@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             string EmailAddress = Utils.GetClientName();
             string EmailContents = "", SMSContent = "";
 
-            await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, EmailContents, SMSContent);
+            (EmailContents, SMSContent) = await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, EmailContents, SMSContent);
 
             // No e-mail work, including the database queries, is done unless e-mail content is
             // present.
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             string CompanyOrClientName = Utils.GetClientName();
             string EmailContent = "", SMSContent = "";
 
-            await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, EmailContent, SMSContent);
+            (EmailContent, SMSContent) = await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, EmailContent, SMSContent);
 
             if (EmailContent != "")
             {

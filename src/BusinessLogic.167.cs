@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
 
             // Only the recipient address and number looked up here decide whether an e-mail or an
             // SMS is sent; each is skipped while its value stays empty.
-            await Utils.GetEmailSmsAddress(_PlotOwnerShipChangeProcessing._TableName, _PlotOwnerShipChangeProcessing.EntryID, _email, _mobile);
+            (_email, _mobile) = await Utils.GetEmailSmsAddress(_PlotOwnerShipChangeProcessing._TableName, _PlotOwnerShipChangeProcessing.EntryID, _email, _mobile);
 
             if (_email != "")
             {
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
             string _email = "";
             string _mobile = "";
 
-            await Utils.GetEmailSmsAddress(_LoanReconciliation._TableName, _LoanReconciliation.EntryID, _email, _mobile);
+            (_email, _mobile) = await Utils.GetEmailSmsAddress(_LoanReconciliation._TableName, _LoanReconciliation.EntryID, _email, _mobile);
 
             if (_email != "")
             {
@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
             string _email = "";
             string _mobile = "";
 
-            await Utils.GetEmailSmsAddress(_ProbateAssetsDebtors._TableName, _ProbateAssetsDebtors.EntryID, _email, _mobile);
+            (_email, _mobile) = await Utils.GetEmailSmsAddress(_ProbateAssetsDebtors._TableName, _ProbateAssetsDebtors.EntryID, _email, _mobile);
 
             if (_email != "")
             {
@@ -281,7 +281,7 @@ namespace ErpWeb.Services.Models
             string _email = "";
             string _mobile = "";
 
-            await Utils.GetEmailSmsAddress(_ProbateExpenses._TableName, _ProbateExpenses.EntryID, _email, _mobile);
+            (_email, _mobile) = await Utils.GetEmailSmsAddress(_ProbateExpenses._TableName, _ProbateExpenses.EntryID, _email, _mobile);
 
             if (_email != "")
             {

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             string sms = string.Empty;
             // The lookup is keyed by the entry's table name and EntryID, so recipients are
             // configured per record type and entry.
-            await MyCode.Utils.GetEmailSmsAddress(expensesEntry._TableName, expensesEntry.EntryID, email, sms);
+            (email, sms) = await MyCode.Utils.GetEmailSmsAddress(expensesEntry._TableName, expensesEntry.EntryID, email, sms);
 
             // The body is built only for the email channel. The SMS carries a fixed short text
             // with the client name instead of record details.
@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
             var clientName = MyCode.Utils.GetClientName();
             var email = string.Empty;
             var sms = string.Empty;
-            await MyCode.Utils.GetEmailSmsAddress(eventPermit._TableName, eventPermit.EntryID, email, sms);
+            (email, sms) = await MyCode.Utils.GetEmailSmsAddress(eventPermit._TableName, eventPermit.EntryID, email, sms);
 
             if (email != string.Empty)
             {

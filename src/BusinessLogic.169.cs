@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             string _EntityNameCapitalCase = Utils.GetClientName();
             var _NotifyByMail = "";
             var _NotifyBySMS = "";
-            await Utils.GetEmailSmsAddress(_oPublicEventPermitProcessing._TableName, _oPublicEventPermitProcessing.EntryID, _NotifyByMail, _NotifyBySMS);
+            (_NotifyByMail, _NotifyBySMS) = await Utils.GetEmailSmsAddress(_oPublicEventPermitProcessing._TableName, _oPublicEventPermitProcessing.EntryID, _NotifyByMail, _NotifyBySMS);
 
             if (_NotifyByMail != "")
             {
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
 			string _EntityNameCapitalCase = Utils.GetClientName();
 			var _NotifyByMail = "";
 			var _NotifyBySMS = "";
-			await Utils.GetEmailSmsAddress(_oVehiclePlateNumberAppn._TableName, _oVehiclePlateNumberAppn.EntryID, _NotifyByMail, _NotifyBySMS);
+			(_NotifyByMail, _NotifyBySMS) = await Utils.GetEmailSmsAddress(_oVehiclePlateNumberAppn._TableName, _oVehiclePlateNumberAppn.EntryID, _NotifyByMail, _NotifyBySMS);
 			
 			if (_NotifyByMail != "")
 			{
@@ -255,7 +255,7 @@ namespace ErpWeb.Services.Models
 			string _EntityNameCapitalCase = Utils.GetClientName();
 			var _NotifyByMail = "";
 			var _NotifyBySMS = "";
-			await Utils.GetEmailSmsAddress(_oVehiclePlateNumberAppnProcessing._TableName, _oVehiclePlateNumberAppnProcessing.EntryID, _NotifyByMail, _NotifyBySMS);
+			(_NotifyByMail, _NotifyBySMS) = await Utils.GetEmailSmsAddress(_oVehiclePlateNumberAppnProcessing._TableName, _oVehiclePlateNumberAppnProcessing.EntryID, _NotifyByMail, _NotifyBySMS);
 			
 			if (_NotifyByMail != "")
 			{

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         {
             var _ClientName = GetClientName();
             var _MailToAds = ""; var _MobileTo = "";
-            await GetEmailSmsAddress(_Table._TableName, _Table.EntryID, _MailToAds, _MobileTo);
+            (_MailToAds, _MobileTo) = await GetEmailSmsAddress(_Table._TableName, _Table.EntryID, _MailToAds, _MobileTo);
 
             if (_MailToAds != "")
             {
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         {
             var _ClientName = GetClientName();
             var _MailToAds = ""; var _MobileTo = "";
-            await GetEmailSmsAddress(_Table._TableName, _Table.EntryID, _MailToAds, _MobileTo);
+            (_MailToAds, _MobileTo) = await GetEmailSmsAddress(_Table._TableName, _Table.EntryID, _MailToAds, _MobileTo);
 
             if (_MailToAds != "")
             {
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
             var _MailToAds = ""; var _MobileTo = "";
             string _TableName = "CmsValues";
             ICollection<CmsValueAttachment> _AttachmentCs = new List<CmsValueAttachment>();
-            await GetEmailSmsAddress(_TableName, _Table.EntryID, _MailToAds, _MobileTo);
+            (_MailToAds, _MobileTo) = await GetEmailSmsAddress(_TableName, _Table.EntryID, _MailToAds, _MobileTo);
 
             if (_MailToAds != "")
             {

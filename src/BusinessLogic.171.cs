@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             string clientName = MyCode.Utils.GetClientName();
             string emailAddress = "";
             string smsAddress = "";
-            await MyCode.Utils.GetEmailSmsAddress(q._TableName, q.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await MyCode.Utils.GetEmailSmsAddress(q._TableName, q.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
             string clientName = MyCode.Utils.GetClientName();
             string emailAddress = "";
             string smsAddress = "";
-            await MyCode.Utils.GetEmailSmsAddress(q._TableName, q.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await MyCode.Utils.GetEmailSmsAddress(q._TableName, q.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
             string clientName = MyCode.Utils.GetClientName();
             string emailAddress = "";
             string smsAddress = "";
-            await MyCode.Utils.GetEmailSmsAddress(q._TableName, q.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await MyCode.Utils.GetEmailSmsAddress(q._TableName, q.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {
@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
             string clientName = MyCode.Utils.GetClientName();
             string emailAddress = "";
             string smsAddress = "";
-            await MyCode.Utils.GetEmailSmsAddress(q._TableName, q.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await MyCode.Utils.GetEmailSmsAddress(q._TableName, q.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {

@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
             string subscriberPhone = "";
             // The lookup is keyed on the record's table name and EntryID, so each record type
             // resolves its own contact.
-            await MyCode.Utils.GetEmailSmsAddress(sp._TableName, sp.EntryID, subscriberAddress, subscriberPhone);
+            (subscriberAddress, subscriberPhone) = await MyCode.Utils.GetEmailSmsAddress(sp._TableName, sp.EntryID, subscriberAddress, subscriberPhone);
             // The e-mail and the text are independent: a record with only a phone still gets the
             // text, and one with only an address gets just the e-mail.
             if (subscriberAddress != "")
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
 
             string subscriberAddress = "";
             string subscriberPhone = "";
-            await MyCode.Utils.GetEmailSmsAddress(ssp._TableName, ssp.EntryID, subscriberAddress, subscriberPhone);
+            (subscriberAddress, subscriberPhone) = await MyCode.Utils.GetEmailSmsAddress(ssp._TableName, ssp.EntryID, subscriberAddress, subscriberPhone);
             if (subscriberAddress != "")
             {
                 String eMailMessage;
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
 
             string subscriberAddress = "";
             string subscriberPhone = "";
-            await MyCode.Utils.GetEmailSmsAddress(ss._TableName, ss.EntryID, subscriberAddress, subscriberPhone);
+            (subscriberAddress, subscriberPhone) = await MyCode.Utils.GetEmailSmsAddress(ss._TableName, ss.EntryID, subscriberAddress, subscriberPhone);
             if (subscriberAddress != "")
             {
                 String eMailMessage;
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
             string _from = MyCode.Utils.GetClientName();
             string userAddress = "";
             string userPhone = "";
-            await MyCode.Utils.GetEmailSmsAddress(dd._TableName, dd.EntryID, userAddress, userPhone);
+            (userAddress, userPhone) = await MyCode.Utils.GetEmailSmsAddress(dd._TableName, dd.EntryID, userAddress, userPhone);
             if (userAddress != "")
             {
                 String eMailMessage;
@@ -245,7 +245,7 @@ namespace ErpWeb.Services.Models
             string _from = MyCode.Utils.GetClientName();
             string userAddress = "";
             string userPhone = "";
-            await MyCode.Utils.GetEmailSmsAddress(dd._TableName, dd.EntryID, userAddress, userPhone);
+            (userAddress, userPhone) = await MyCode.Utils.GetEmailSmsAddress(dd._TableName, dd.EntryID, userAddress, userPhone);
             if (userAddress != "")
             {
                 String eMailMessage;

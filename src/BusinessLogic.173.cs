@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
                 string clientId = Utils.GetClientName();
                 string emailAddress = "";
                 string smsAddress = "";
-                await Utils.GetEmailSmsAddress(ar._TableName, ar.EntryID, emailAddress, smsAddress);
+                (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(ar._TableName, ar.EntryID, emailAddress, smsAddress);
                 if (emailAddress != "")
                 {
                     string body = $@"DATA CHANGE REQUEST:";
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
             string clientId = Utils.GetClientName();
                 string emailAddress = "";
                 string smsAddress = "";
-                await Utils.GetEmailSmsAddress(ar._TableName, ar.EntryID, emailAddress, smsAddress);
+                (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(ar._TableName, ar.EntryID, emailAddress, smsAddress);
 
                 if (emailAddress != "")
                 {

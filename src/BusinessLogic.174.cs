@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             var EmailTo = "";
             var SMSTo = "";
 
-            await Utils.GetEmailSmsAddress(DataChangeRequestProcessing._TableName, DataChangeRequestProcessing.EntryID, EmailTo, SMSTo);
+            (EmailTo, SMSTo) = await Utils.GetEmailSmsAddress(DataChangeRequestProcessing._TableName, DataChangeRequestProcessing.EntryID, EmailTo, SMSTo);
 
             if (EmailTo != "")
             {
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             var EmailTo = "";
             var SMSTo = "";
 
-            await Utils.GetEmailSmsAddress(WsElvedorUploadFileToken._TableName, WsElvedorUploadFileToken.EntryID, EmailTo, SMSTo);
+            (EmailTo, SMSTo) = await Utils.GetEmailSmsAddress(WsElvedorUploadFileToken._TableName, WsElvedorUploadFileToken.EntryID, EmailTo, SMSTo);
 
             if (EmailTo != "")
             {
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
             var EmailTo = "";
             var SMSTo = "";
 
-            await Utils.GetEmailSmsAddress(WsElvedorUploadFileTokenTrans._TableName, WsElvedorUploadFileTokenTrans.EntryID, EmailTo, SMSTo);
+            (EmailTo, SMSTo) = await Utils.GetEmailSmsAddress(WsElvedorUploadFileTokenTrans._TableName, WsElvedorUploadFileTokenTrans.EntryID, EmailTo, SMSTo);
 
             if (EmailTo != "")
             {
@@ -251,7 +251,7 @@ namespace ErpWeb.Services.Models
             var EmailTo = "";
             var SMSTo = "";
 
-            await Utils.GetEmailSmsAddress(WsElvedorValidateToken._TableName, WsElvedorValidateToken.EntryID, EmailTo, SMSTo);
+            (EmailTo, SMSTo) = await Utils.GetEmailSmsAddress(WsElvedorValidateToken._TableName, WsElvedorValidateToken.EntryID, EmailTo, SMSTo);
 
             if (EmailTo != "")
             {

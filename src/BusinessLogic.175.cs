@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
             var ClientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             var Email = "";
             var SMS = "";
-            await MyCode.Utils.GetEmailSmsAddress(element._TableName, element.EntryID, Email, SMS);
+            (Email, SMS) = await MyCode.Utils.GetEmailSmsAddress(element._TableName, element.EntryID, Email, SMS);
             if (!string.IsNullOrEmpty(Email))
             {
                 var EmailBody = "";
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             var ClientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             var Email = "";
             var SMS = "";
-            await MyCode.Utils.GetEmailSmsAddress(element._TableName, element.EntryID, Email, SMS);
+            (Email, SMS) = await MyCode.Utils.GetEmailSmsAddress(element._TableName, element.EntryID, Email, SMS);
             if (!string.IsNullOrEmpty(Email))
             {
                 var EmailBody = OTWB.B(3257962); 
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
             var AccountOwner = "";
             var Email = "";
             var SMS = "";
-            await MyCode.Utils.GetEmailSmsAddress(element._TableName, element.EntryID, Email, SMS);
+            (Email, SMS) = await MyCode.Utils.GetEmailSmsAddress(element._TableName, element.EntryID, Email, SMS);
             if (!string.IsNullOrEmpty(Email))
             {
                 var List_Approvals = new List<PropertyOwnershipChangeProcessingAction>();

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             var mobile = "";
 
             // email - grab from db
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, mobile);
+            (emailAddress, mobile) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, mobile);
 
             // The whole HTML body, including the process-action list and the document links, is
             // built only inside this branch, so none of these lookups run when there is no e-mail
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             var mobile = "";
 
             // email - grab from db
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, mobile);
+            (emailAddress, mobile) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, mobile);
 
             if (emailAddress != "")
             {
@@ -264,7 +264,7 @@ namespace ErpWeb.Services.Models
                 var emailAddress = "";
                 var mobile = "";
                 // email - grab from db
-                await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, mobile);
+                (emailAddress, mobile) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, mobile);
                 
                 if (emailAddress != "")
                 {

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 			var mobile = "";
 			// The table name and EntryID are the key used to look up where this record's notices
 			// go.
-			await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, email, mobile);
+			(email, mobile) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, email, mobile);
 			if (email != "")
 			{
 				var body = "A new transaction was captured on ERP Web. Details are as follows: " + Environment.NewLine;
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
 			var clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
 			var email = "";
 			var mobile = "";
-			await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, email, mobile);
+			(email, mobile) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, email, mobile);
 			if (email != "")
 			{
 				var body = "A new transaction was captured on ERP Web. Details are as follows: " + Environment.NewLine;
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
 			var clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
 			var email = "";
 			var mobile = "";
-			await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, email, mobile);
+			(email, mobile) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, email, mobile);
 			if (email != "")
 			{
 				var body = "A new transaction was captured on ERP Web. Details are as follows: " + Environment.NewLine;
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
 			var clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
 			var email = "";
 			var mobile = "";
-			await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, email, mobile);
+			(email, mobile) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, email, mobile);
 			if (email != "")
 			{
 				var body = "A new transaction was captured on ERP Web. Details are as follows: " + Environment.NewLine;

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models {
             var Email = "";
             var Phone = "";
 
-            await Utils.GetEmailSmsAddress(PayerPayeeTrans._TableName, PayerPayeeTrans.EntryID, Email, Phone);
+            (Email, Phone) = await Utils.GetEmailSmsAddress(PayerPayeeTrans._TableName, PayerPayeeTrans.EntryID, Email, Phone);
 
             if (Email != "")
             {
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models {
             var Email = "";
             var Phone = "";
 
-            await Utils.GetEmailSmsAddress(WsElvedorApiUploadFile._TableName, WsElvedorApiUploadFile.EntryID, Email, Phone);
+            (Email, Phone) = await Utils.GetEmailSmsAddress(WsElvedorApiUploadFile._TableName, WsElvedorApiUploadFile.EntryID, Email, Phone);
 
             if (Email != "")
             {
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models {
             var Email = "";
             var Phone = "";
 
-            await Utils.GetEmailSmsAddress(WsElvedorApiUploadTrans._TableName, WsElvedorApiUploadTrans.EntryID, Email, Phone);
+            (Email, Phone) = await Utils.GetEmailSmsAddress(WsElvedorApiUploadTrans._TableName, WsElvedorApiUploadTrans.EntryID, Email, Phone);
 
             if (Email != "")
             {
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models {
             var Email = "";
             var Phone = "";
 
-            await Utils.GetEmailSmsAddress(WsBrarerexAccountStmt._TableName, WsBrarerexAccountStmt.EntryID, Email, Phone);
+            (Email, Phone) = await Utils.GetEmailSmsAddress(WsBrarerexAccountStmt._TableName, WsBrarerexAccountStmt.EntryID, Email, Phone);
 
             if (Email != "")
             {

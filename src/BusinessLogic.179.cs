@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 
 			string strMsg = "";
 			string Sms = "", s1 = "";
-			await Tx.GetEmailSmsAddress(db._TableName, db.EntryID, strMsg, Sms);
+			(strMsg, Sms) = await Tx.GetEmailSmsAddress(db._TableName, db.EntryID, strMsg, Sms);
 			if (strMsg != "")
 			{
 				s1 = sr.recAffectedTableName + "<b>" + db._TableName + "</b>";
@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
 
 			string strMsg = "";
 			string Sms = "", s1 = "";
-			await Tx.GetEmailSmsAddress(db._TableName, db.EntryID, strMsg, Sms);
+			(strMsg, Sms) = await Tx.GetEmailSmsAddress(db._TableName, db.EntryID, strMsg, Sms);
 			if (strMsg != "")
 			{
 				s1 = sr.recAffectedTableName + "<b>" + db._TableName + "</b>";
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 
 			string strMsg = "";
 			string Sms = "", s1 = "";
-			await Tx.GetEmailSmsAddress(db._TableName, db.EntryID, strMsg, Sms);
+			(strMsg, Sms) = await Tx.GetEmailSmsAddress(db._TableName, db.EntryID, strMsg, Sms);
 			if (strMsg != "")
 			{
 				s1 = sr.recAffectedTableName + "<b>" + db._TableName + "</b>";
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 
 			string strMsg = "";
 			string Sms = "", s1 = "";
-			await Tx.GetEmailSmsAddress(db._TableName, db.EntryID, strMsg, Sms);
+			(strMsg, Sms) = await Tx.GetEmailSmsAddress(db._TableName, db.EntryID, strMsg, Sms);
 			if (strMsg != "")
 			{
 				s1 = sr.recAffectedTableName + "<b>" + db._TableName + "</b>";

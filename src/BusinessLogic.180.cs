@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             string sendToEmail = "";
             string sendToPhone = "";
-            await Utils.GetEmailSmsAddress(_OrgObj._TableName, _OrgObj.EntryID, sendToEmail, sendToPhone);
+            (sendToEmail, sendToPhone) = await Utils.GetEmailSmsAddress(_OrgObj._TableName, _OrgObj.EntryID, sendToEmail, sendToPhone);
 
             ///email
 
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             string sendToEmail = "";
             string sendToPhone = "";
-            await Utils.GetEmailSmsAddress(_OrgObj._TableName, _OrgObj.EntryID, sendToEmail, sendToPhone);
+            (sendToEmail, sendToPhone) = await Utils.GetEmailSmsAddress(_OrgObj._TableName, _OrgObj.EntryID, sendToEmail, sendToPhone);
 
             ///email
 
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             string sendToEmail = "";
             string sendToPhone = "";
-            await Utils.GetEmailSmsAddress(_OrgObj._TableName, _OrgObj.EntryID, sendToEmail, sendToPhone);
+            (sendToEmail, sendToPhone) = await Utils.GetEmailSmsAddress(_OrgObj._TableName, _OrgObj.EntryID, sendToEmail, sendToPhone);
 
             ///email
 

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
             var ClientName = GetClientName();
             string senderEmailAddress = "";
             string senderSMSAddress = "";
-            await GetEmailSmsAddress(_Entry._TableName, _Entry.EntryID, senderEmailAddress, senderSMSAddress);
+            (senderEmailAddress, senderSMSAddress) = await GetEmailSmsAddress(_Entry._TableName, _Entry.EntryID, senderEmailAddress, senderSMSAddress);
             //Email
             if (senderEmailAddress != "")
             {
@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
             var ClientName = GetClientName();
             string senderEmailAddress = "";
             string senderSMSAddress = "";
-            await GetEmailSmsAddress(_Entry._TableName, _Entry.EntryID, senderEmailAddress, senderSMSAddress);
+            (senderEmailAddress, senderSMSAddress) = await GetEmailSmsAddress(_Entry._TableName, _Entry.EntryID, senderEmailAddress, senderSMSAddress);
             //Email
             if (senderEmailAddress != "")
             {
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             var ClientName = GetClientName();
             string senderEmailAddress = "";
             string senderSMSAddress = "";
-            await GetEmailSmsAddress(_Entry._TableName, _Entry.EntryID, senderEmailAddress, senderSMSAddress);
+            (senderEmailAddress, senderSMSAddress) = await GetEmailSmsAddress(_Entry._TableName, _Entry.EntryID, senderEmailAddress, senderSMSAddress);
             //Email
             if (senderEmailAddress != "")
             {
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
             var ClientName = GetClientName();
             string senderEmailAddress = "";
             string senderSMSAddress = "";
-            await GetEmailSmsAddress(_Entry._TableName, _Entry.EntryID, senderEmailAddress, senderSMSAddress);
+            (senderEmailAddress, senderSMSAddress) = await GetEmailSmsAddress(_Entry._TableName, _Entry.EntryID, senderEmailAddress, senderSMSAddress);
             //Email
             if (senderEmailAddress != "")
             {

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 
             // Recipients are looked up by table name and EntryID. An empty address means that
             // channel is not used for this record.
-            await Utils.GetEmailSmsAddress(iWsSynenexUploadPmtSchIn._TableName, iWsSynenexUploadPmtSchIn.EntryID, clientMail, clientSMS);
+            (clientMail, clientSMS) = await Utils.GetEmailSmsAddress(iWsSynenexUploadPmtSchIn._TableName, iWsSynenexUploadPmtSchIn.EntryID, clientMail, clientSMS);
             if (clientMail != "")
             {
 
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             var companyName = Utils.GetClientName();
             string clientMail = "", clientSMS = "";
 
-            await Utils.GetEmailSmsAddress(iStaffIssueAssignment._TableName, iStaffIssueAssignment.EntryID, clientMail, clientSMS);
+            (clientMail, clientSMS) = await Utils.GetEmailSmsAddress(iStaffIssueAssignment._TableName, iStaffIssueAssignment.EntryID, clientMail, clientSMS);
             if (clientMail != "")
             {
 
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
             var companyName = Utils.GetClientName();
             string clientMail = "", clientSMS = "";
 
-            await Utils.GetEmailSmsAddress(iStaffIssueProgress._TableName, iStaffIssueProgress.EntryID, clientMail, clientSMS);
+            (clientMail, clientSMS) = await Utils.GetEmailSmsAddress(iStaffIssueProgress._TableName, iStaffIssueProgress.EntryID, clientMail, clientSMS);
             if (clientMail != "")
             {
 
@@ -315,7 +315,7 @@ namespace ErpWeb.Services.Models
             var companyName = Utils.GetClientName();
             string clientMail = "", clientSMS = "";
 
-            await Utils.GetEmailSmsAddress(iEngineType._TableName, iEngineType.EntryID, clientMail, clientSMS);
+            (clientMail, clientSMS) = await Utils.GetEmailSmsAddress(iEngineType._TableName, iEngineType.EntryID, clientMail, clientSMS);
             if (clientMail != "")
             {
 

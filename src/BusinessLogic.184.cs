@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             string smsPhone = "";
 
             // get the entry's email
-            await Utils.GetEmailSmsAddress(target._TableName, target.EntryID, userEmail, smsPhone);
+            (userEmail, smsPhone) = await Utils.GetEmailSmsAddress(target._TableName, target.EntryID, userEmail, smsPhone);
 
             // The body is built and mailed only when an e-mail address is set. The SMS below is
             // checked separately, so either one can go out alone.
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
             string smsPhone = "";
 
             // get the entry's email
-            await Utils.GetEmailSmsAddress(target._TableName, target.EntryID, userEmail, smsPhone);
+            (userEmail, smsPhone) = await Utils.GetEmailSmsAddress(target._TableName, target.EntryID, userEmail, smsPhone);
 
             if (userEmail != "")
             {
@@ -262,7 +262,7 @@ namespace ErpWeb.Services.Models
             string smsPhone = "";
 
             // get the entry's email
-            await Utils.GetEmailSmsAddress(target._TableName, target.EntryID, userEmail, smsPhone);
+            (userEmail, smsPhone) = await Utils.GetEmailSmsAddress(target._TableName, target.EntryID, userEmail, smsPhone);
 
             var dtParent = await DTO.VesselNameAppn(m => m.EntryID == target.ParentEntryID);
             // Without the parent application there is no applicant or submission date to report,

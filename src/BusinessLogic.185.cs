@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 
             // The e-mail and SMS channels are independent. An empty address skips only that
             // channel, so a notice may go by SMS alone, by e-mail alone, or not at all.
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, strEmailAddress, strMobile);
+            (strEmailAddress, strMobile) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, strEmailAddress, strMobile);
 
             if (strEmailAddress != "")
             {
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string strEmailAddress = "", strMobile = "";
 
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, strEmailAddress, strMobile);
+            (strEmailAddress, strMobile) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, strEmailAddress, strMobile);
 
             if (strEmailAddress != "")
             {
@@ -283,7 +283,7 @@ namespace ErpWeb.Services.Models
             string strEmailAddress = "", strMobile = "";
 
             // The table key is the literal "VesselRegister" rather than the item's table name.
-            await Utils.GetEmailSmsAddress("VesselRegister", item.EntryID, strEmailAddress, strMobile);
+            (strEmailAddress, strMobile) = await Utils.GetEmailSmsAddress("VesselRegister", item.EntryID, strEmailAddress, strMobile);
 
             if (strEmailAddress != "")
             {

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             string _Emailaddress = "";
             string _Smsaddress = "";
 
-            await Utils.GetEmailSmsAddress(Model._TableName, Model.EntryID, _Emailaddress, _Smsaddress);
+            (_Emailaddress, _Smsaddress) = await Utils.GetEmailSmsAddress(Model._TableName, Model.EntryID, _Emailaddress, _Smsaddress);
 
             // The e-mail is built and sent only when a notification address was found for this
             // table and entry.
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             string _Emailaddress = "";
             string _Smsaddress = "";
 
-            await Utils.GetEmailSmsAddress(Model._TableName, Model.EntryID, _Emailaddress, _Smsaddress);
+            (_Emailaddress, _Smsaddress) = await Utils.GetEmailSmsAddress(Model._TableName, Model.EntryID, _Emailaddress, _Smsaddress);
 
             if (_Emailaddress != "")
             {

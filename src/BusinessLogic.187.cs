@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             var clientName = GetClientName();
             var Email = "";
             var SMS = "";
-            await GetEmailSmsAddress(objVesselRegisterAppnProcessing._TableName, objVesselRegisterAppnProcessing.EntryID, Email, SMS);
+            (Email, SMS) = await GetEmailSmsAddress(objVesselRegisterAppnProcessing._TableName, objVesselRegisterAppnProcessing.EntryID, Email, SMS);
 
             // The whole mail body, including both database queries, is built only when Email is
             // not empty. An empty address skips every query and send.
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
             var clientName = GetClientName();
             var Email = "";
             var SMS = "";
-            await GetEmailSmsAddress(objWsRmtBulkSendPaymentReqHdr._TableName, objWsRmtBulkSendPaymentReqHdr.EntryID, Email, SMS);
+            (Email, SMS) = await GetEmailSmsAddress(objWsRmtBulkSendPaymentReqHdr._TableName, objWsRmtBulkSendPaymentReqHdr.EntryID, Email, SMS);
 
             if (Email != "")
             {
@@ -243,7 +243,7 @@ namespace ErpWeb.Services.Models
             var clientName = GetClientName();
             var Email = "";
             var SMS = "";
-            await GetEmailSmsAddress(objWsRmtBulkSendPaymentReqIn._TableName, objWsRmtBulkSendPaymentReqIn.EntryID, Email, SMS);
+            (Email, SMS) = await GetEmailSmsAddress(objWsRmtBulkSendPaymentReqIn._TableName, objWsRmtBulkSendPaymentReqIn.EntryID, Email, SMS);
 
             if (Email != "")
             {
@@ -305,7 +305,7 @@ namespace ErpWeb.Services.Models
             var clientName = GetClientName();
             var Email = "";
             var SMS = "";
-            await GetEmailSmsAddress(objWsRmtBulkSendPaymentReqInDetails._TableName, objWsRmtBulkSendPaymentReqInDetails.EntryID, Email, SMS);
+            (Email, SMS) = await GetEmailSmsAddress(objWsRmtBulkSendPaymentReqInDetails._TableName, objWsRmtBulkSendPaymentReqInDetails.EntryID, Email, SMS);
 
             // The body is built outside any Email check, so the detail lines are always assembled
             // and sent.

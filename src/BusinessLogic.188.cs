@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
         public async Task NotifyWsRmtBulkSendPaymentReqInDetails(WsRmtBulkSendPaymentReqInDetails wsRmtBulkSendPaymentReqInDetails, MyCode.Utils.CrudAction crudAction)
         {
             string Company = GetClientName(); string email = ""; string sms = "";
-            await GetEmailSmsAddress(wsRmtBulkSendPaymentReqInDetails._TableName, wsRmtBulkSendPaymentReqInDetails.EntryID, email, sms);
+            (email, sms) = await GetEmailSmsAddress(wsRmtBulkSendPaymentReqInDetails._TableName, wsRmtBulkSendPaymentReqInDetails.EntryID, email, sms);
             if (email != "")
             {
                 var body = "";
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
         public async Task NotifyWsRmtBulkSendPaymentReqStatusHdr(WsRmtBulkSendPaymentReqStatusHdr wsRmtBulkSendPaymentReqStatusHdr, MyCode.Utils.CrudAction crudAction, string FeatureName, bool sendEmailToRecepient = false)
         {
             string Company = GetClientName(); string email = ""; string sms = "";
-            await GetEmailSmsAddress(wsRmtBulkSendPaymentReqStatusHdr._TableName, wsRmtBulkSendPaymentReqStatusHdr.EntryID, email, sms);
+            (email, sms) = await GetEmailSmsAddress(wsRmtBulkSendPaymentReqStatusHdr._TableName, wsRmtBulkSendPaymentReqStatusHdr.EntryID, email, sms);
             if (email != "")
             {
                 var body = "";
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
         public async Task NotifyWsRmtBulkSendPaymentReqStatusOutDetails(WsRmtBulkSendPaymentReqStatusOutDetails wsRmtBulkSendPaymentReqStatusOutDetails, MyCode.Utils.CrudAction crudAction, string FeatureName, bool sendEmailToRecepient = false)
         {
             string Company = GetClientName(); string email = ""; string sms = "";
-            await GetEmailSmsAddress(wsRmtBulkSendPaymentReqStatusOutDetails._TableName, wsRmtBulkSendPaymentReqStatusOutDetails.EntryID, email, sms);
+            (email, sms) = await GetEmailSmsAddress(wsRmtBulkSendPaymentReqStatusOutDetails._TableName, wsRmtBulkSendPaymentReqStatusOutDetails.EntryID, email, sms);
             if (email != "")
             {
                 var body = "";
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
         public async Task NotifyWsRmtReqLinkAccountOut(WsRmtReqLinkAccountOut wsRmtReqLinkAccountOut, MyCode.Utils.CrudAction crudAction, string FeatureName, bool sendEmailToRecepient = false)
         {
             string Company = GetClientName(); string email = ""; string sms = "";
-            await GetEmailSmsAddress(wsRmtReqLinkAccountOut._TableName, wsRmtReqLinkAccountOut.EntryID, email, sms);
+            (email, sms) = await GetEmailSmsAddress(wsRmtReqLinkAccountOut._TableName, wsRmtReqLinkAccountOut.EntryID, email, sms);
             if (email != "")
             {
                 var body = "";
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
         public async Task NotifyWsRmtSinglePaymentReqHdr(WsRmtSinglePaymentReqHdr wsRmtSinglePaymentReqHdr, MyCode.Utils.CrudAction crudAction, string refName, bool sendEmailToRecepient = false)
         {
             string Company = GetClientName(); string email = ""; string sms = "";
-            await GetEmailSmsAddress(wsRmtSinglePaymentReqHdr._TableName, wsRmtSinglePaymentReqHdr.EntryID, email, sms);
+            (email, sms) = await GetEmailSmsAddress(wsRmtSinglePaymentReqHdr._TableName, wsRmtSinglePaymentReqHdr.EntryID, email, sms);
             if (email != "")
             {
                 var body = "";

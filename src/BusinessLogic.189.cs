@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             string smsNo = "";
             // The contact lookup is keyed by the record's table name and entry ID, so each record
             // type resolves its own contacts.
-            await Utils.GetEmailSmsAddress(row._TableName, row.EntryID, emailAddress, smsNo);
+            (emailAddress, smsNo) = await Utils.GetEmailSmsAddress(row._TableName, row.EntryID, emailAddress, smsNo);
 
             // An empty address skips the whole e-mail body build, so no mail is attempted without
             // a sender address.
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string smsNo = "";
             // The lookup uses this record's own table name and entry ID.
-            await Utils.GetEmailSmsAddress(row._TableName, row.EntryID, emailAddress, smsNo);
+            (emailAddress, smsNo) = await Utils.GetEmailSmsAddress(row._TableName, row.EntryID, emailAddress, smsNo);
 
             if (emailAddress != "")
             {
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string smsNo = "";
             // The lookup uses this record's own table name and entry ID.
-            await Utils.GetEmailSmsAddress(row._TableName, row.EntryID, emailAddress, smsNo);
+            (emailAddress, smsNo) = await Utils.GetEmailSmsAddress(row._TableName, row.EntryID, emailAddress, smsNo);
 
             if (emailAddress != "")
             {
@@ -247,7 +247,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string smsNo = "";
             // The lookup uses this record's own table name and entry ID.
-            await Utils.GetEmailSmsAddress(row._TableName, row.EntryID, emailAddress, smsNo);
+            (emailAddress, smsNo) = await Utils.GetEmailSmsAddress(row._TableName, row.EntryID, emailAddress, smsNo);
 
             if (emailAddress != "")
             {

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models {
             string phone = "";
             // The recipient lookup is keyed by the record's table name and EntryID. An empty
             // mailAddresses or phone string means that channel has no recipient.
-            await GetEmailSmsAddress(_CsvTaxTrans._TableName, _CsvTaxTrans.EntryID, mailAddresses, phone);
+            (mailAddresses, phone) = await GetEmailSmsAddress(_CsvTaxTrans._TableName, _CsvTaxTrans.EntryID, mailAddresses, phone);
 
             // E-mail and SMS are checked independently, so a change may send both, either one, or
             // neither.
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models {
 
             string mailAddresses = "";
             string phone = "";
-            await GetEmailSmsAddress(_AllatiaAccountSignatory._TableName, _AllatiaAccountSignatory.EntryID, mailAddresses, phone);
+            (mailAddresses, phone) = await GetEmailSmsAddress(_AllatiaAccountSignatory._TableName, _AllatiaAccountSignatory.EntryID, mailAddresses, phone);
 
             // E-mail and SMS are sent independently. An empty string for either one skips that
             // channel.
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models {
 
             string mailAddresses = "";
             string phone = "";
-            await GetEmailSmsAddress(_AllatiaBankAccount._TableName, _AllatiaBankAccount.EntryID, mailAddresses, phone);
+            (mailAddresses, phone) = await GetEmailSmsAddress(_AllatiaBankAccount._TableName, _AllatiaBankAccount.EntryID, mailAddresses, phone);
 
             // Each channel is sent only when its address string is non-empty.
             if (mailAddresses != "") {
@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models {
 
             string mailAddresses = "";
             string phone = "";
-            await GetEmailSmsAddress(_AllatiaBankTrans._TableName, _AllatiaBankTrans.EntryID, mailAddresses, phone);
+            (mailAddresses, phone) = await GetEmailSmsAddress(_AllatiaBankTrans._TableName, _AllatiaBankTrans.EntryID, mailAddresses, phone);
 
             // E-mail and SMS are independent. An empty string for either one skips it.
             if (mailAddresses != "") {

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
 
             string toAddr = "";
             string toPhone = "";
-            await Utils.GetEmailSmsAddress(input._TableName, input.EntryID, toAddr, toPhone);
+            (toAddr, toPhone) = await Utils.GetEmailSmsAddress(input._TableName, input.EntryID, toAddr, toPhone);
 
             // An empty address means no contact is registered for this record, so the e-mail step
             // is skipped. The SMS step below is checked on its own.
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
 
             string toAddr = "";
             string toPhone = "";
-            await Utils.GetEmailSmsAddress(input._TableName, input.EntryID, toAddr, toPhone);
+            (toAddr, toPhone) = await Utils.GetEmailSmsAddress(input._TableName, input.EntryID, toAddr, toPhone);
 
             if (toAddr != "")
             {
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
 
             string toAddr = "";
             string toPhone = "";
-            await Utils.GetEmailSmsAddress(input._TableName, input.EntryID, toAddr, toPhone);
+            (toAddr, toPhone) = await Utils.GetEmailSmsAddress(input._TableName, input.EntryID, toAddr, toPhone);
 
             if (toAddr != "")
             {
@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
 
             string toAddr = "";
             string toPhone = "";
-            await Utils.GetEmailSmsAddress(input._TableName, input.EntryID, toAddr, toPhone);
+            (toAddr, toPhone) = await Utils.GetEmailSmsAddress(input._TableName, input.EntryID, toAddr, toPhone);
 
             if (toAddr != "")
             {

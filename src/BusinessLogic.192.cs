@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
 			var ClientName = GetClientName();
 			string EmailTo = "";
 			string MobileNoTo = "";
-			await Utils.GetEmailSmsAddress(objMergeRequestEmployee._TableName, objMergeRequestEmployee.EntryID, EmailTo, MobileNoTo);
+			(EmailTo, MobileNoTo) = await Utils.GetEmailSmsAddress(objMergeRequestEmployee._TableName, objMergeRequestEmployee.EntryID, EmailTo, MobileNoTo);
 
 			if (EmailTo != "")
 			{
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
 			var ClientName = GetClientName();
 			string EmailTo = "";
 			string MobileNoTo = "";
-			await Utils.GetEmailSmsAddress(objMergeRequestNoncorporate._TableName, objMergeRequestNoncorporate.EntryID, EmailTo, MobileNoTo);
+			(EmailTo, MobileNoTo) = await Utils.GetEmailSmsAddress(objMergeRequestNoncorporate._TableName, objMergeRequestNoncorporate.EntryID, EmailTo, MobileNoTo);
 
 			if (EmailTo != "")
 			{
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
 			var ClientName = GetClientName();
 			string EmailTo = "";
 			string MobileNoTo = "";
-			await Utils.GetEmailSmsAddress(objPaymentLogging._TableName, objPaymentLogging.EntryID, EmailTo, MobileNoTo);
+			(EmailTo, MobileNoTo) = await Utils.GetEmailSmsAddress(objPaymentLogging._TableName, objPaymentLogging.EntryID, EmailTo, MobileNoTo);
 
 			if (EmailTo != "")
 			{
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 			var ClientName = GetClientName();
 			string EmailTo = "";
 			string MobileNoTo = "";
-			await Utils.GetEmailSmsAddress(objCsvBankCustomer._TableName, objCsvBankCustomer.EntryID, EmailTo, MobileNoTo);
+			(EmailTo, MobileNoTo) = await Utils.GetEmailSmsAddress(objCsvBankCustomer._TableName, objCsvBankCustomer.EntryID, EmailTo, MobileNoTo);
 
 			if (EmailTo != "")
 			{

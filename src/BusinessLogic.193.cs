@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
             var CompanyName = Utils.GetClientName();
             var RecieverEmail = "";   //Email address to send mail to
             string RecieverSMS = "";   //Mobile number to send SMS message to
-            await Utils.GetEmailSmsAddress(_ref._TableName, _ref.EntryID, RecieverEmail, RecieverSMS);
+            (RecieverEmail, RecieverSMS) = await Utils.GetEmailSmsAddress(_ref._TableName, _ref.EntryID, RecieverEmail, RecieverSMS);
             if (RecieverEmail != "")
             {
                 var MsgBody = "Bank Customer record created/updated/deleted: <br>";
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             var CompanyName = Utils.GetClientName();
             var RecieverEmail = "";   //Email address to send mail to
             string RecieverSMS = "";   //Mobile number to send SMS message to
-            await Utils.GetEmailSmsAddress(_ref._TableName, _ref.EntryID, RecieverEmail, RecieverSMS);
+            (RecieverEmail, RecieverSMS) = await Utils.GetEmailSmsAddress(_ref._TableName, _ref.EntryID, RecieverEmail, RecieverSMS);
             if (RecieverEmail != "")
             {
                 var MsgBody = "Bank Transaction record created/updated/deleted: <br>";
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             var CompanyName = Utils.GetClientName();
             var RecieverEmail = "";   //Email address to send mail to
             string RecieverSMS = "";   //Mobile number to send SMS message to
-            await Utils.GetEmailSmsAddress(_ref._TableName, _ref.EntryID, RecieverEmail, RecieverSMS);
+            (RecieverEmail, RecieverSMS) = await Utils.GetEmailSmsAddress(_ref._TableName, _ref.EntryID, RecieverEmail, RecieverSMS);
             if (RecieverEmail != "")
             {
                 var MsgBody = "VAT Collection record created/updated/deleted: <br>";

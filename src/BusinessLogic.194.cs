@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             var clientName = GetClientName();
             var toEmail = "";
             var toMobile = "";
-            await GetEmailSmsAddress(gt._TableName, gt.EntryID, toEmail, toMobile);
+            (toEmail, toMobile) = await GetEmailSmsAddress(gt._TableName, gt.EntryID, toEmail, toMobile);
 
             // The e-mail is built and sent only when an address was found. The SMS below is
             // decided separately.
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             var clientName = GetClientName();
             var toEmail = "";
             var toMobile = "";
-            await GetEmailSmsAddress(gt._TableName, gt.EntryID, toEmail, toMobile);
+            (toEmail, toMobile) = await GetEmailSmsAddress(gt._TableName, gt.EntryID, toEmail, toMobile);
 
             if (toEmail != "")
             {
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             var clientName = GetClientName();
             var toEmail = "";
             var toMobile = "";
-            await GetEmailSmsAddress(gt._TableName, gt.EntryID, toEmail, toMobile);
+            (toEmail, toMobile) = await GetEmailSmsAddress(gt._TableName, gt.EntryID, toEmail, toMobile);
 
             if (toEmail != "")
             {
@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
             var clientName = GetClientName();
             var toEmail = "";
             var toMobile = "";
-            await GetEmailSmsAddress(gt._TableName, gt.EntryID, toEmail, toMobile);
+            (toEmail, toMobile) = await GetEmailSmsAddress(gt._TableName, gt.EntryID, toEmail, toMobile);
 
             if (toEmail != "")
             {

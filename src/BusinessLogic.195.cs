@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             string SenderMobileNumber = "";
 
             // get the user Email SMS address using TableName and EntryID
-            await Utils.GetEmailSmsAddress(_WhtRemittance._TableName, _WhtRemittance.EntryID, SenderEmail, SenderMobileNumber);
+            (SenderEmail, SenderMobileNumber) = await Utils.GetEmailSmsAddress(_WhtRemittance._TableName, _WhtRemittance.EntryID, SenderEmail, SenderMobileNumber);
 
             // send if there is sender mail
             if (SenderEmail != "")
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
             string SenderMobileNumber = "";
 
             // get the user Email SMS address using TableName and EntryID
-            await Utils.GetEmailSmsAddress(_Wht._TableName, _Wht.EntryID, SenderEmail, SenderMobileNumber);
+            (SenderEmail, SenderMobileNumber) = await Utils.GetEmailSmsAddress(_Wht._TableName, _Wht.EntryID, SenderEmail, SenderMobileNumber);
 
             // send if there is sender mail
             if (SenderEmail != "")
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
             string SenderMobileNumber = "";
 
             // get the user Email SMS address using TableName and EntryID
-            await Utils.GetEmailSmsAddress(_NoncorporateDrivingLicense._TableName, _NoncorporateDrivingLicense.EntryID, SenderEmail, SenderMobileNumber);
+            (SenderEmail, SenderMobileNumber) = await Utils.GetEmailSmsAddress(_NoncorporateDrivingLicense._TableName, _NoncorporateDrivingLicense.EntryID, SenderEmail, SenderMobileNumber);
 
             // send if there is sender mail
             if (SenderEmail != "")
@@ -333,7 +333,7 @@ namespace ErpWeb.Services.Models
             string SenderMobileNumber = "";
 
             // get the user Email SMS address using TableName and EntryID
-            await Utils.GetEmailSmsAddress(_NoncorporatePassport._TableName, _NoncorporatePassport.EntryID, SenderEmail, SenderMobileNumber);
+            (SenderEmail, SenderMobileNumber) = await Utils.GetEmailSmsAddress(_NoncorporatePassport._TableName, _NoncorporatePassport.EntryID, SenderEmail, SenderMobileNumber);
 
             // send if there is sender mail
             if (SenderEmail != "")

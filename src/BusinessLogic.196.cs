@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 
             var Email = "";
             var Sms = "";
-            await Utils.GetEmailSmsAddress(p._TableName, p.EntryID, Email, Sms);
+            (Email, Sms) = await Utils.GetEmailSmsAddress(p._TableName, p.EntryID, Email, Sms);
 #if !DEBUG
             if (Email != "")
             {
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
 
             var Email = "";
             var Sms = "";
-            await Utils.GetEmailSmsAddress(p._TableName, p.EntryID, Email, Sms);
+            (Email, Sms) = await Utils.GetEmailSmsAddress(p._TableName, p.EntryID, Email, Sms);
 #if !DEBUG
             if (Email != "")
             {
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
 
             var Email = "";
             var Sms = "";
-            await Utils.GetEmailSmsAddress(p._TableName, p.EntryID, Email, Sms);
+            (Email, Sms) = await Utils.GetEmailSmsAddress(p._TableName, p.EntryID, Email, Sms);
 #if !DEBUG
             if (Email != "")
             {
@@ -229,7 +229,7 @@ namespace ErpWeb.Services.Models
 
             var Email = "";
             var Sms = "";
-            await Utils.GetEmailSmsAddress(p._TableName, p.EntryID, Email, Sms);
+            (Email, Sms) = await Utils.GetEmailSmsAddress(p._TableName, p.EntryID, Email, Sms);
 #if !DEBUG
             if (Email != "")
             {

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             string EmailTo = ""; string SmsTo = "";
             // EmailTo and SmsTo start as empty strings. Each send step below is skipped while its
             // address equals "".
-            await Utils.GetEmailSmsAddress(a._TableName, a.EntryID, EmailTo, SmsTo);
+            (EmailTo, SmsTo) = await Utils.GetEmailSmsAddress(a._TableName, a.EntryID, EmailTo, SmsTo);
 
             if (EmailTo != "")
             {
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
         {
             string clientName = Utils.GetClientName();
             string EmailTo = ""; string SmsTo = "";
-            await Utils.GetEmailSmsAddress(a._TableName, a.EntryID, EmailTo, SmsTo);
+            (EmailTo, SmsTo) = await Utils.GetEmailSmsAddress(a._TableName, a.EntryID, EmailTo, SmsTo);
 
             if (EmailTo != "")
             {
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
         {
             string clientName = Utils.GetClientName();
             string EmailTo = ""; string SmsTo = "";
-            await Utils.GetEmailSmsAddress(a._TableName, a.EntryID, EmailTo, SmsTo);
+            (EmailTo, SmsTo) = await Utils.GetEmailSmsAddress(a._TableName, a.EntryID, EmailTo, SmsTo);
 
             if (EmailTo != "") 
             {
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
         {
             string clientName = Utils.GetClientName();
             string EmailTo = ""; string SmsTo = "";
-            await Utils.GetEmailSmsAddress(a._TableName, a.EntryID, EmailTo, SmsTo);
+            (EmailTo, SmsTo) = await Utils.GetEmailSmsAddress(a._TableName, a.EntryID, EmailTo, SmsTo);
 
             if (EmailTo != "") 
             {

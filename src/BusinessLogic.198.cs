@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             string email = "",
                 cellphone = "";
 
-            await Utils.GetEmailSmsAddress(auditPlanWork._TableName, auditPlanWork.EntryID, email, cellphone);
+            (email, cellphone) = await Utils.GetEmailSmsAddress(auditPlanWork._TableName, auditPlanWork.EntryID, email, cellphone);
 
             //Emailing
             if (email != "")

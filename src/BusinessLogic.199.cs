@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             var sClientName = GetClientName();
             var sRecipient = "";
             var sRecipientCDM = "";
-            await GetEmailSmsAddress(oIa._TableName, oIa.EntryID, sRecipient, sRecipientCDM);
+            (sRecipient, sRecipientCDM) = await GetEmailSmsAddress(oIa._TableName, oIa.EntryID, sRecipient, sRecipientCDM);
             // The e-mail and the SMS are decided separately. Either can go out without the other,
             // depending on which address is non-empty.
             if (sRecipient != "")
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             var sClientName = GetClientName();
             var sRecipient = "";
             var sRecipientCDM = "";
-            await GetEmailSmsAddress(oIapa._TableName, oIapa.EntryID, sRecipient, sRecipientCDM);
+            (sRecipient, sRecipientCDM) = await GetEmailSmsAddress(oIapa._TableName, oIapa.EntryID, sRecipient, sRecipientCDM);
             if (sRecipient != "")
             {
                 var sHtml = $"<p>Dear Business Partner,</p><br>" +
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
             var sClientName = GetClientName();
             var sRecipient = "";
             var sRecipientCDM = "";
-            await GetEmailSmsAddress(oIa._TableName, oIa.EntryID, sRecipient, sRecipientCDM);
+            (sRecipient, sRecipientCDM) = await GetEmailSmsAddress(oIa._TableName, oIa.EntryID, sRecipient, sRecipientCDM);
             if (sRecipient != "")
             {
                 // The default title covers any action other than the three handled below.

@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
             // The recipient address and mobile number are looked up by table name and entry ID.
             // Email and Mobile start empty, and each send below runs only if its value is
             // non-empty.
-            await Services.MyCode.Utils.GetEmailSmsAddress(Course._TableName, Course.EntryID, Email, Mobile);
+            (Email, Mobile) = await Services.MyCode.Utils.GetEmailSmsAddress(Course._TableName, Course.EntryID, Email, Mobile);
 
             if (Email != "")
             {
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             var Email = "";
             var Mobile = "";
 
-            await Services.MyCode.Utils.GetEmailSmsAddress(CourseAttendance._TableName, CourseAttendance.EntryID, Email, Mobile);
+            (Email, Mobile) = await Services.MyCode.Utils.GetEmailSmsAddress(CourseAttendance._TableName, CourseAttendance.EntryID, Email, Mobile);
 
             if (Email != "" && SendMail)
             {

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
             string _Client = Utils.GetClientName();
             string _EmailAddress = "";
             string _SmsAddress = "";
-            await Utils.GetEmailSmsAddress(NewRecord._TableName, NewRecord.EntryID, _EmailAddress, _SmsAddress);
+            (_EmailAddress, _SmsAddress) = await Utils.GetEmailSmsAddress(NewRecord._TableName, NewRecord.EntryID, _EmailAddress, _SmsAddress);
             if (_EmailAddress != "")
             {
                 string _Message = @"<b>ERP Notification</b><br><br>";
@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
             string _Client = Utils.GetClientName();
             string _EmailAddress = "";
             string _SmsAddress = "";
-            await Utils.GetEmailSmsAddress(NewRecord._TableName, NewRecord.EntryID, _EmailAddress, _SmsAddress);
+            (_EmailAddress, _SmsAddress) = await Utils.GetEmailSmsAddress(NewRecord._TableName, NewRecord.EntryID, _EmailAddress, _SmsAddress);
             if (_EmailAddress != "")
             {
                 string _Message = @"<b>ERP Notification</b><br><br>";

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             string Mobile = "";//someone must be notified via SMS of a new Record creation....
             // Email and SMS are handled independently below, so one call may send either, both or
             // neither.
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, Email, Mobile);
+            (Email, Mobile) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, Email, Mobile);
             if (Email != "")//someone must be notified of new Record creation
             {
                 string EmailBody;
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             string Email = ""; //someone must be notified via email of a new Record creation....
             string Mobile = "";//someone must be notified via SMS of a new Record creation....
             // Email and SMS are independent below, so one call may send either, both or neither.
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, Email, Mobile);
+            (Email, Mobile) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, Email, Mobile);
             if (Email != "")//someone must be notified of new Record creation
             {
                 string EmailBody;
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             string Email = ""; //someone must be notified via email of a new Record creation....
             string Mobile = "";//someone must be notified via SMS of a new Record creation....
             // Email and SMS are independent below; either, both or neither may be sent.
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, Email, Mobile);
+            (Email, Mobile) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, Email, Mobile);
             if (Email != "")//someone must be notified of new Record creation
             {
                 string EmailBody;

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
         {
             string ClientName = Utils.GetClientName();
             string CustomerEmail = "", CustomerPhone = "";
-            await Utils.GetEmailSmsAddress(_CustomerTaxAuthorityAttachment._TableName, _CustomerTaxAuthorityAttachment.EntryID, CustomerEmail, CustomerPhone);
+            (CustomerEmail, CustomerPhone) = await Utils.GetEmailSmsAddress(_CustomerTaxAuthorityAttachment._TableName, _CustomerTaxAuthorityAttachment.EntryID, CustomerEmail, CustomerPhone);
             if (CustomerEmail != "")
             {
                 // A key of zero or less means no parent, so no email is sent.

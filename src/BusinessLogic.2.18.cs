@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             string emailTo = "", smsTo = "";
 
             // email address stored in server
-            await Utils.GetEmailSmsAddress(h._TableName, h.EntryID, emailTo, smsTo);
+            (emailTo, smsTo) = await Utils.GetEmailSmsAddress(h._TableName, h.EntryID, emailTo, smsTo);
 
             if (emailTo != "")
             {

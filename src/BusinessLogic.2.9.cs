@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             var email = string.Empty;
             var sms = string.Empty;
 
-            await MyCode.Utils.GetEmailSmsAddress(
+            (email, sms) = await MyCode.Utils.GetEmailSmsAddress(
                 corporateShareholders._TableName,
                 corporateShareholders.EntryID,
                 email,

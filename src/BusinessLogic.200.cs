@@ -21,9 +21,9 @@ namespace ErpWeb.Services.Models
             var approverEmail = "";
             var approverMobile = "";
 
-            // The two addresses are passed by value, so the locals keep whatever they held before
-            // this call.
-            await MyCode.Utils.GetEmailSmsAddress(data._TableName, data.EntryID, approverEmail, approverMobile);
+            // The two addresses take what the lookup gives, or keep what they held before this
+            // call.
+            (approverEmail, approverMobile) = await MyCode.Utils.GetEmailSmsAddress(data._TableName, data.EntryID, approverEmail, approverMobile);
 
             if (approverEmail != "")
             {
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
             var approverEmail = "";
             var approverMobile = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(data._TableName, data.EntryID, approverEmail, approverMobile);
+            (approverEmail, approverMobile) = await MyCode.Utils.GetEmailSmsAddress(data._TableName, data.EntryID, approverEmail, approverMobile);
 
             if (approverEmail != "")
             {
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             var approverEmail = "";
             var approverMobile = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(data._TableName, data.EntryID, approverEmail, approverMobile);
+            (approverEmail, approverMobile) = await MyCode.Utils.GetEmailSmsAddress(data._TableName, data.EntryID, approverEmail, approverMobile);
 
             if (approverEmail != "")
             {

@@ -18,9 +18,9 @@ namespace ErpWeb.Services.Models
             var ClientName = GetClientName();
             var SendEmailTo = "";
             var SendSMSTo = "";
-            // The recipient strings are passed by value. These locals keep the values they hold at
-            // this point, and the checks below test those values.
-            await GetEmailSmsAddress(oTaxClearanceProcessing._TableName, oTaxClearanceProcessing.EntryID, SendEmailTo, SendSMSTo);
+            // The recipient strings take what the lookup gives, and the checks below test those
+            // values.
+            (SendEmailTo, SendSMSTo) = await GetEmailSmsAddress(oTaxClearanceProcessing._TableName, oTaxClearanceProcessing.EntryID, SendEmailTo, SendSMSTo);
 
             // Nothing is sent by mail unless the recipient string is non-empty. The lookups and
             // the handler notice below are also skipped in that case.
@@ -160,7 +160,7 @@ public async Task VerificationLogPostChanges(VerificationLog oVerificationLog, C
             var ClientName = GetClientName();
             var SendEmailTo = "";
             var SendSMSTo = "";
-            await GetEmailSmsAddress(oVerificationLog._TableName, oVerificationLog.EntryID, SendEmailTo, SendSMSTo);
+            (SendEmailTo, SendSMSTo) = await GetEmailSmsAddress(oVerificationLog._TableName, oVerificationLog.EntryID, SendEmailTo, SendSMSTo);
 
             if (SendEmailTo != "")
             {
@@ -228,7 +228,7 @@ public async Task VerificationLogPostChanges(VerificationLog oVerificationLog, C
             var ClientName = GetClientName();
             var SendEmailTo = "";
             var SendSMSTo = "";
-            await GetEmailSmsAddress(oMaintenanceSchedule._TableName, oMaintenanceSchedule.EntryID, SendEmailTo, SendSMSTo);
+            (SendEmailTo, SendSMSTo) = await GetEmailSmsAddress(oMaintenanceSchedule._TableName, oMaintenanceSchedule.EntryID, SendEmailTo, SendSMSTo);
 
             if (SendEmailTo != "")
             {
@@ -293,7 +293,7 @@ public async Task VerificationLogPostChanges(VerificationLog oVerificationLog, C
                 var SendSMSTo = "";
                 // This handler uses a fixed view name for the recipient lookup instead of the
                 // entity's table name.
-                await GetEmailSmsAddress("HRO_VW_PREPAIDPARKING", oPrepaidParking.EntryID, SendEmailTo, SendSMSTo);
+                (SendEmailTo, SendSMSTo) = await GetEmailSmsAddress("HRO_VW_PREPAIDPARKING", oPrepaidParking.EntryID, SendEmailTo, SendSMSTo);
 
                 if (SendEmailTo != "")
                 {

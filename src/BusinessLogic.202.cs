@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             string smsTo = "";
             // Mail is sent only when emailTo is non-empty after this call, and text only when
             // smsTo is non-empty.
-            await MyCode.Utils.GetEmailSmsAddress(record._TableName, record.EntryID, emailTo, smsTo);
+            (emailTo, smsTo) = await MyCode.Utils.GetEmailSmsAddress(record._TableName, record.EntryID, emailTo, smsTo);
             if (emailTo != "")
             {
                 // Each field below is added as a label, then the value, then the same closing
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
             string clientName = MyCode.Utils.GetClientName();
             string emailTo = "";
             string smsTo = "";
-            await MyCode.Utils.GetEmailSmsAddress(record._TableName, record.EntryID, emailTo, smsTo);
+            (emailTo, smsTo) = await MyCode.Utils.GetEmailSmsAddress(record._TableName, record.EntryID, emailTo, smsTo);
             if (emailTo != "")
             {
                 string body = RuntimeDefaultString.B(3362764) + RuntimeDefaultString.B(2951020) + record.EntryID + RuntimeDefaultString.B(1490130);
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
             string clientName = MyCode.Utils.GetClientName();
             string emailTo = "";
             string smsTo = "";
-            await MyCode.Utils.GetEmailSmsAddress(record._TableName, record.EntryID, emailTo, smsTo);
+            (emailTo, smsTo) = await MyCode.Utils.GetEmailSmsAddress(record._TableName, record.EntryID, emailTo, smsTo);
             if (emailTo != "")
             {
                 string body = RuntimeDefaultString.B(3363175) + RuntimeDefaultString.B(2951020) + record.EntryID + RuntimeDefaultString.B(1490130);
@@ -274,7 +274,7 @@ namespace ErpWeb.Services.Models
             string clientName = MyCode.Utils.GetClientName();
             string emailTo = "";
             string smsTo = "";
-            await MyCode.Utils.GetEmailSmsAddress(record._TableName, record.EntryID, emailTo, smsTo);
+            (emailTo, smsTo) = await MyCode.Utils.GetEmailSmsAddress(record._TableName, record.EntryID, emailTo, smsTo);
             if (emailTo != "")
             {
                 // The table name is put in the heading after one character is replaced, so the

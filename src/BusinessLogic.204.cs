@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             string SMSPhone = "";
             // Both address values start empty. Each channel below runs only when its value is
             // non-empty, so e-mail and SMS are independent.
-            await Utils.GetEmailSmsAddress(data._TableName, data.EntryID, EmailID, SMSPhone);
+            (EmailID, SMSPhone) = await Utils.GetEmailSmsAddress(data._TableName, data.EntryID, EmailID, SMSPhone);
             if (EmailID != "")
             {
                 string emailBody = "<b>Bank Transaction Beneficiaries</b><br />"
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string EmailID = "";
             string SMSPhone = "";
-            await Utils.GetEmailSmsAddress(data._TableName, data.EntryID, EmailID, SMSPhone);
+            (EmailID, SMSPhone) = await Utils.GetEmailSmsAddress(data._TableName, data.EntryID, EmailID, SMSPhone);
             if (EmailID != "")
             {
                 string emailBody = "<b>Billed Meter</b><br />"
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string EmailID = "";
             string SMSPhone = "";
-            await Utils.GetEmailSmsAddress(data._TableName, data.EntryID, EmailID, SMSPhone);
+            (EmailID, SMSPhone) = await Utils.GetEmailSmsAddress(data._TableName, data.EntryID, EmailID, SMSPhone);
             if (EmailID != "")
             {
                 string emailBody = "<b>Billed Vehicle</b><br />"
@@ -252,7 +252,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string EmailID = "";
             string SMSPhone = "";
-            await Utils.GetEmailSmsAddress(data._TableName, data.EntryID, EmailID, SMSPhone);
+            (EmailID, SMSPhone) = await Utils.GetEmailSmsAddress(data._TableName, data.EntryID, EmailID, SMSPhone);
             if (EmailID != "")
             {
                 string emailBody = "<b>Billed Vehicle Item</b><br />"

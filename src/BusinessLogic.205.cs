@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 
             // The contact lookup is keyed on the record's table name and EntryID. The e-mail and
             // SMS steps below run only when the matching variable is not the empty string.
-            await Utils.GetEmailSmsAddress(FROM._TableName, FROM.EntryID, empEmail, empNumber);
+            (empEmail, empNumber) = await Utils.GetEmailSmsAddress(FROM._TableName, FROM.EntryID, empEmail, empNumber);
 
             // The whole message body is built inside this check, so no summary text is produced
             // when there is no e-mail address.
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
 
             string empNumber = "";
 
-            await Utils.GetEmailSmsAddress(FROM._TableName, FROM.EntryID, 
+            (empEmail, empNumber) = await Utils.GetEmailSmsAddress(FROM._TableName, FROM.EntryID, 
                 empEmail, empNumber);
 
             if (empEmail != "") {
@@ -264,7 +264,7 @@ namespace ErpWeb.Services.Models
 
             string empNumber = "";
 
-            await Utils.GetEmailSmsAddress(FROM._TableName, FROM.EntryID, empEmail, empNumber);
+            (empEmail, empNumber) = await Utils.GetEmailSmsAddress(FROM._TableName, FROM.EntryID, empEmail, empNumber);
 
             if (empEmail != "") {
 
@@ -342,7 +342,7 @@ namespace ErpWeb.Services.Models
 
             string empNumber = "";
 
-            await Utils.GetEmailSmsAddress(FROM._TableName, FROM.EntryID, 
+            (empEmail, empNumber) = await Utils.GetEmailSmsAddress(FROM._TableName, FROM.EntryID, 
                     empEmail, empNumber);
 
             if (empEmail != "") {

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             string PhoneNumber = "";
 
             // Get the email and sms notification addresses
-            await Utils.GetEmailSmsAddress(VehicleRoadWorthiness._TableName, VehicleRoadWorthiness.EntryID, EmailAddress, PhoneNumber);
+            (EmailAddress, PhoneNumber) = await Utils.GetEmailSmsAddress(VehicleRoadWorthiness._TableName, VehicleRoadWorthiness.EntryID, EmailAddress, PhoneNumber);
 
             // The email is built and sent only when an address is set. The SMS below is decided
             // separately.
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             string PhoneNumber = "";
 
             // Get the email and sms notification addresses
-            await Utils.GetEmailSmsAddress(AdmissionApplication._TableName, AdmissionApplication.EntryID, EmailAddress, PhoneNumber);
+            (EmailAddress, PhoneNumber) = await Utils.GetEmailSmsAddress(AdmissionApplication._TableName, AdmissionApplication.EntryID, EmailAddress, PhoneNumber);
 
             // No mail is composed without a notification address.
             if (EmailAddress != null && EmailAddress != "")

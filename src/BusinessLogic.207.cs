@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 
 
 			//Send Mail
-			await GetEmailSmsAddress(processing._TableName, processing.EntryID, Emailaddress, MobileNumber);
+			(Emailaddress, MobileNumber) = await GetEmailSmsAddress(processing._TableName, processing.EntryID, Emailaddress, MobileNumber);
 
 			if (Emailaddress != "")
 			{
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
 
 
 			//Send Mail
-			await GetEmailSmsAddress(request._TableName, request.EntryID, Emailaddress, MobileNumber);
+			(Emailaddress, MobileNumber) = await GetEmailSmsAddress(request._TableName, request.EntryID, Emailaddress, MobileNumber);
 
 			if (Emailaddress != "")
 			{
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
 
 
 				//Send Mail
-				await GetEmailSmsAddress("BailRequestProcessing", processing.EntryID, Emailaddress, MobileNumber);
+				(Emailaddress, MobileNumber) = await GetEmailSmsAddress("BailRequestProcessing", processing.EntryID, Emailaddress, MobileNumber);
 
 				if (Emailaddress != "")
 				{

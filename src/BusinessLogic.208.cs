@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 			var sms = "";
 			// The mail body is built only when eds is non-empty after this call. SMS is handled on
 			// its own further down.
-			await Utils.GetEmailSmsAddress(BailRequestProcessing._TableName, BailRequestProcessing.EntryID, eds, sms);
+			(eds, sms) = await Utils.GetEmailSmsAddress(BailRequestProcessing._TableName, BailRequestProcessing.EntryID, eds, sms);
 			if (eds != "")
 			{
 				string description = "A bail request processing " + "<br/><br/>";
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
 			string ClientName = Utils.GetClientName();
 			var eds = "";
 			var sms = "";
-			await Utils.GetEmailSmsAddress(CaseInvitation._TableName, CaseInvitation.EntryID, eds, sms);
+			(eds, sms) = await Utils.GetEmailSmsAddress(CaseInvitation._TableName, CaseInvitation.EntryID, eds, sms);
 			if (eds != "")
 			{
 				string description = "Case Invitation" + "<br/><br/>";
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
 			string ClientName = Utils.GetClientName();
 			var eds = "";
 			var sms = "";
-			await Utils.GetEmailSmsAddress(DetainedSuspect._TableName, DetainedSuspect.EntryID, eds, sms);
+			(eds, sms) = await Utils.GetEmailSmsAddress(DetainedSuspect._TableName, DetainedSuspect.EntryID, eds, sms);
 			if (eds != "")
 			{
 				string description = "Detained Suspect" + "<br/><br/>";

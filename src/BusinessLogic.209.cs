@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             string clientName = GetClientName();
             string emailAddress = "";
             string smsAddress = "";
-            await GetEmailSmsAddress(model._TableName, model.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await GetEmailSmsAddress(model._TableName, model.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             string clientName = GetClientName();
             string emailAddress = "";
             string smsAddress = "";
-            await GetEmailSmsAddress(model._TableName, model.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await GetEmailSmsAddress(model._TableName, model.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {

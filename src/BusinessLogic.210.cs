@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
 
             // The record's table name and entry ID decide which e-mail address and mobile number
             // apply. An empty string for either one means that channel is skipped.
-            await GetEmailSmsAddress(_NoncorporateQualification._TableName, _NoncorporateQualification.EntryID, Email, Mobile);
+            (Email, Mobile) = await GetEmailSmsAddress(_NoncorporateQualification._TableName, _NoncorporateQualification.EntryID, Email, Mobile);
 
             // The e-mail is built and sent only when an address was found. The SMS below is
             // decided on its own, so a record can get either message, both or neither.
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
 
             // This uses the same lookup rules as the qualification notice: an empty address or
             // number skips that channel.
-            await GetEmailSmsAddress(_NoncorporateWorkHistory._TableName, _NoncorporateWorkHistory.EntryID, Email, Mobile);
+            (Email, Mobile) = await GetEmailSmsAddress(_NoncorporateWorkHistory._TableName, _NoncorporateWorkHistory.EntryID, Email, Mobile);
 
             if (Email != "")
             {
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
                 string ClientName = GetClientName();
                 string Email = ""; string Mobile = "";
 
-                await GetEmailSmsAddress(_SearchWarrant._TableName, _SearchWarrant.EntryID, Email, Mobile);
+                (Email, Mobile) = await GetEmailSmsAddress(_SearchWarrant._TableName, _SearchWarrant.EntryID, Email, Mobile);
 
                 // NotificationChannel "" sends on every available channel, "1" limits sending to
                 // e-mail, and "2" limits it to SMS. Any other value sends nothing, even when an

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             var ClientName = Utils.GetClientName();
             string CaseEmail = "";
             string CaseTelephone = "";
-            await Utils.GetEmailSmsAddress(DTO._TableName, DTO.EntryID, CaseEmail, CaseTelephone);
+            (CaseEmail, CaseTelephone) = await Utils.GetEmailSmsAddress(DTO._TableName, DTO.EntryID, CaseEmail, CaseTelephone);
             // The e-mail is only built and sent when a case address is present. The SMS is checked
             // on its own below.
             if (CaseEmail != "")
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
             var ClientName = Utils.GetClientName();
             string CaseEmail = "";
             string CaseTelephone = "";
-            await Utils.GetEmailSmsAddress(DTO._TableName, DTO.EntryID, CaseEmail, CaseTelephone);
+            (CaseEmail, CaseTelephone) = await Utils.GetEmailSmsAddress(DTO._TableName, DTO.EntryID, CaseEmail, CaseTelephone);
             if (CaseEmail != "")
             {
                 var HtmlString = "<table border=\"1\">";
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
             var ClientName = Utils.GetClientName();
             string CaseEmail = "";
             string CaseTelephone = "";
-            await Utils.GetEmailSmsAddress(DTO._TableName, DTO.EntryID, CaseEmail, CaseTelephone);
+            (CaseEmail, CaseTelephone) = await Utils.GetEmailSmsAddress(DTO._TableName, DTO.EntryID, CaseEmail, CaseTelephone);
             if (CaseEmail != "")
             {
                 var HtmlString = "<table border=\"1\">";

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string email = "";
             string mobilePhone = "";
-            await Utils.GetEmailSmsAddress(oModel._TableName, oModel.EntryID, email, mobilePhone);
+            (email, mobilePhone) = await Utils.GetEmailSmsAddress(oModel._TableName, oModel.EntryID, email, mobilePhone);
 
             StringBuilder strb;
 
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string email = "";
             string mobilePhone = "";
-            await Utils.GetEmailSmsAddress(oModel._TableName, oModel.EntryID, email, mobilePhone);
+            (email, mobilePhone) = await Utils.GetEmailSmsAddress(oModel._TableName, oModel.EntryID, email, mobilePhone);
 
             StringBuilder strb;
 
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string email = "";
             string mobilePhone = "";
-            await Utils.GetEmailSmsAddress(oModel._TableName, oModel.EntryID, email, mobilePhone);
+            (email, mobilePhone) = await Utils.GetEmailSmsAddress(oModel._TableName, oModel.EntryID, email, mobilePhone);
 
             StringBuilder strb;
 
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string email = "";
             string mobilePhone = "";
-            await Utils.GetEmailSmsAddress(oModel._TableName, oModel.EntryID, email, mobilePhone);
+            (email, mobilePhone) = await Utils.GetEmailSmsAddress(oModel._TableName, oModel.EntryID, email, mobilePhone);
 
             StringBuilder strb;
 

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             _sendToSms = "";
             // Both address strings start as "" before the lookup, so an empty string is the signal
             // to skip that channel.
-            await MyCode.Utils.GetEmailSmsAddress(_source._TableName, _source.EntryID, _sendToEmail, _sendToSms);
+            (_sendToEmail, _sendToSms) = await MyCode.Utils.GetEmailSmsAddress(_source._TableName, _source.EntryID, _sendToEmail, _sendToSms);
 
 
             if (_sendToEmail != "")
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             _clientName = MyCode.Utils.GetClientName();
             _sendToEmail = "";
             _sendToSms = "";
-            await MyCode.Utils.GetEmailSmsAddress(_source._TableName, _source.EntryID, _sendToEmail, _sendToSms);
+            (_sendToEmail, _sendToSms) = await MyCode.Utils.GetEmailSmsAddress(_source._TableName, _source.EntryID, _sendToEmail, _sendToSms);
 
 
 
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
             _clientName = MyCode.Utils.GetClientName();
             _sendToEmail = "";
             _sendToSms = "";
-            await MyCode.Utils.GetEmailSmsAddress(_source._TableName, _source.EntryID, _sendToEmail, _sendToSms);
+            (_sendToEmail, _sendToSms) = await MyCode.Utils.GetEmailSmsAddress(_source._TableName, _source.EntryID, _sendToEmail, _sendToSms);
 
 
             if (_sendToEmail != "")
@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
             _clientName = MyCode.Utils.GetClientName();
             _sendToEmail = "";
             _sendToSms = "";
-            await MyCode.Utils.GetEmailSmsAddress(_source._TableName, _source.EntryID, _sendToEmail, _sendToSms);
+            (_sendToEmail, _sendToSms) = await MyCode.Utils.GetEmailSmsAddress(_source._TableName, _source.EntryID, _sendToEmail, _sendToSms);
 
 
             if (_sendToEmail != "")

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
             string msClientName = Utils.GetClientName();
             string strEmailNotify = "";
             string strSmsNotify = "";
-            await Utils.GetEmailSmsAddress(dataItem._TableName, dataItem.EntryID, strEmailNotify, strSmsNotify);
+            (strEmailNotify, strSmsNotify) = await Utils.GetEmailSmsAddress(dataItem._TableName, dataItem.EntryID, strEmailNotify, strSmsNotify);
             if (strEmailNotify != "")
             {
                 string htmlBody = "Entity: <b>Hotel</b> has been " + (crudAction == Utils.CrudAction.Create ? "Created" : (crudAction == Utils.CrudAction.Edit ? "Modified" : "Deleted")) + "<br />";
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
             string msClientName = Utils.GetClientName();
             string strEmailNotify = "";
             string strSmsNotify = "";
-            await Utils.GetEmailSmsAddress(dataItem._TableName, dataItem.EntryID, strEmailNotify, strSmsNotify);
+            (strEmailNotify, strSmsNotify) = await Utils.GetEmailSmsAddress(dataItem._TableName, dataItem.EntryID, strEmailNotify, strSmsNotify);
             if (strEmailNotify != "")
             {
                 string htmlBody = "Entity: <b>HotelAmenity</b> has been " + (crudAction == Utils.CrudAction.Create ? "Created" : (crudAction == Utils.CrudAction.Edit ? "Modified" : "Deleted")) + "<br />";
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             string msClientName = Utils.GetClientName();
             string strEmailNotify = "";
             string strSmsNotify = "";
-            await Utils.GetEmailSmsAddress(dataItem._TableName, dataItem.EntryID, strEmailNotify, strSmsNotify);
+            (strEmailNotify, strSmsNotify) = await Utils.GetEmailSmsAddress(dataItem._TableName, dataItem.EntryID, strEmailNotify, strSmsNotify);
             if (strEmailNotify != "")
             {
                 string htmlBody = "Entity: <b>GuestBookingAmenity</b> has been " + (crudAction == Utils.CrudAction.Create ? "Created" : (crudAction == Utils.CrudAction.Edit ? "Modified" : "Deleted")) + "<br />";
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             string msClientName = Utils.GetClientName();
             string strEmailNotify = "";
             string strSmsNotify = "";
-            await Utils.GetEmailSmsAddress(dataItem._TableName, dataItem.EntryID, strEmailNotify, strSmsNotify);
+            (strEmailNotify, strSmsNotify) = await Utils.GetEmailSmsAddress(dataItem._TableName, dataItem.EntryID, strEmailNotify, strSmsNotify);
             if (strEmailNotify != "")
             {
                 string htmlBody = "Entity: <b>GuestStay</b> has been " + (crudAction == Utils.CrudAction.Create ? "Created" : (crudAction == Utils.CrudAction.Edit ? "Modified" : "Deleted")) + "<br />";

@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             string Email = "", SmsPhoneNo = "";
             // The address lookup is keyed by table name and entry id. The e-mail and SMS steps
             // below each run only when their address came back non-empty.
-            await GetEmailSmsAddress(HA._TableName, HA.EntryID, Email, SmsPhoneNo);
+            (Email, SmsPhoneNo) = await GetEmailSmsAddress(HA._TableName, HA.EntryID, Email, SmsPhoneNo);
             if (Email != "")
             {
                 string EmailBody;
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
 		{
             string Entry_Client = GetClientName();
             string Email = "", SmsPhoneNo = "";
-            await GetEmailSmsAddress(HRC._TableName, HRC.EntryID, Email, SmsPhoneNo);
+            (Email, SmsPhoneNo) = await GetEmailSmsAddress(HRC._TableName, HRC.EntryID, Email, SmsPhoneNo);
             if (Email != "")
             {
                 string EmailBody;
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
 		{
             string Entry_Client = GetClientName();
             string Email = "", SmsPhoneNo = "";
-            await GetEmailSmsAddress(MHF._TableName, MHF.EntryID, Email, SmsPhoneNo);
+            (Email, SmsPhoneNo) = await GetEmailSmsAddress(MHF._TableName, MHF.EntryID, Email, SmsPhoneNo);
             if (Email != "")
             {
                 string EmailBody;

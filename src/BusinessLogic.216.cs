@@ -28,9 +28,9 @@ namespace ErpWeb.Services.Models
             //B. Do Email and SMS Notification
             var emailAddress = "";
             var phoneNumber = "";
-            // The address and phone strings are passed by value, so this call cannot change them
-            // here. Each stays empty unless it is reassigned in this method before its check.
-            await GetEmailSmsAddress(PatientAdmission._TableName, PatientAdmission.EntryID, emailAddress, phoneNumber);
+            // The address and phone strings take what the lookup gives. Each stays empty unless
+            // the lookup or this method gives it a value before its check.
+            (emailAddress, phoneNumber) = await GetEmailSmsAddress(PatientAdmission._TableName, PatientAdmission.EntryID, emailAddress, phoneNumber);
             
             // The whole e-mail is built only when an address is known. The SMS block below is
             // checked on its own, so either alert can go out without the other.
@@ -120,7 +120,7 @@ A LabManagementType has been <b>updated</b><br /><br />
             var phoneNumber = "";
             // The school alert follows the same pattern: e-mail only when an address is known, SMS
             // only when a phone number is known.
-            await GetEmailSmsAddress(School._TableName, School.EntryID, emailAddress, phoneNumber);
+            (emailAddress, phoneNumber) = await GetEmailSmsAddress(School._TableName, School.EntryID, emailAddress, phoneNumber);
             
             // Everything down to SendMail, including the attachment links, is built only inside
             // this block.
@@ -278,7 +278,7 @@ A <b>School</b> has been <b>updated</b><br /><br />
             var phoneNumber = "";
             // The student registration alert has no attachment section. It sends only the field
             // list and the audit line.
-            await GetEmailSmsAddress(StudentRegistration._TableName, StudentRegistration.EntryID, emailAddress, phoneNumber);
+            (emailAddress, phoneNumber) = await GetEmailSmsAddress(StudentRegistration._TableName, StudentRegistration.EntryID, emailAddress, phoneNumber);
              
             // The body is built and sent only when an address is present.
             if (emailAddress != "")
@@ -350,7 +350,7 @@ A <b>Student Registration</b> has been <b>updated</b><br /><br />
             var phoneNumber = "";
             // The mast alert follows the school pattern, including attachment links from the
             // upload folder for this client and record.
-            await GetEmailSmsAddress(TelecomMast._TableName, TelecomMast.EntryID, emailAddress, phoneNumber);
+            (emailAddress, phoneNumber) = await GetEmailSmsAddress(TelecomMast._TableName, TelecomMast.EntryID, emailAddress, phoneNumber);
             
             // The e-mail, including the attachment links, is built only when an address is
             // present.

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             var mobile = "";
             // Looks up the configured e-mail address and mobile number for this table and entry.
             // An empty string for either one skips that channel below.
-            await Utils.GetEmailSmsAddress(telecomMast._TableName,
+            (address, mobile) = await Utils.GetEmailSmsAddress(telecomMast._TableName,
                 telecomMast.EntryID,
                 address, mobile);
 
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             var address = "";
             var mobile = "";
-            await Utils.GetEmailSmsAddress(caseFile._TableName,
+            (address, mobile) = await Utils.GetEmailSmsAddress(caseFile._TableName,
                 caseFile.EntryID,
                 address, mobile);
 
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             var address = "";
             var mobile = "";
-            await Utils.GetEmailSmsAddress(caseHearing._TableName,
+            (address, mobile) = await Utils.GetEmailSmsAddress(caseHearing._TableName,
                 caseHearing.EntryID,
                 address, mobile);
 

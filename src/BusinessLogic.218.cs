@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         {
             var clientName = Utils.GetClientName();
             String email = "", sms = "";
-            await Utils.GetEmailSmsAddress(c._TableName, c.EntryID, email, sms);
+            (email, sms) = await Utils.GetEmailSmsAddress(c._TableName, c.EntryID, email, sms);
             if (email != "")
             {
                 string s = "<b>Case Hearing</b>";
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
 
             var clientName = Utils.GetClientName();
             String email = "", sms = "";
-            await Utils.GetEmailSmsAddress(c._TableName, c.EntryID, email, sms);
+            (email, sms) = await Utils.GetEmailSmsAddress(c._TableName, c.EntryID, email, sms);
             if (email != "")
             {
                 string s = "<b>Case Ruling</b>";
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         {
             var clientName = Utils.GetClientName();
             String email = "", sms = "";
-            await Utils.GetEmailSmsAddress(e._TableName, e.EntryID, email, sms);
+            (email, sms) = await Utils.GetEmailSmsAddress(e._TableName, e.EntryID, email, sms);
             if (email != "")
             {
                 string s = "<b>Employee Termination</b>";

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
                 string CompanyName = Utils.GetClientName();
                 string Email = "";
                 string SMS = "";
-                await GetEmailSmsAddress(ET._TableName, ET.EntryID, Email, SMS);
+                (Email, SMS) = await GetEmailSmsAddress(ET._TableName, ET.EntryID, Email, SMS);
                 //send notification to user(s)
                 if (Email != "")
                 {
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
                         string CompanyName = Utils.GetClientName();
                         string Email = "";
                         string SMS = "";
-                        await GetEmailSmsAddress(ETPA._TableName, ETPA.EntryID, Email, SMS);
+                        (Email, SMS) = await GetEmailSmsAddress(ETPA._TableName, ETPA.EntryID, Email, SMS);
 
                         //send notification to user(s)
                         if (Email != "")
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
                         string CompanyName = Utils.GetClientName();
                         string Email = "";
                         string SMS = "";
-                        await GetEmailSmsAddress(FSA._TableName, FSA.EntryID, Email, SMS);
+                        (Email, SMS) = await GetEmailSmsAddress(FSA._TableName, FSA.EntryID, Email, SMS);
 
                         //send notification to user(s)
                         if (Email != "")

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             string email = "";
             // Both locals start as empty strings, and each send below is skipped while its string
             // is still empty.
-            await MyCode.Utils.GetEmailSmsAddress(T._TableName, T.EntryID, userphone, email);
+            (userphone, email) = await MyCode.Utils.GetEmailSmsAddress(T._TableName, T.EntryID, userphone, email);
             if (userphone != "")
             {
                 // Text fields go through HtmlEncode so their characters cannot change the table
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
 
             string userphone = "";
             string email = "";
-            await MyCode.Utils.GetEmailSmsAddress(T._TableName, T.EntryID, userphone, email);
+            (userphone, email) = await MyCode.Utils.GetEmailSmsAddress(T._TableName, T.EntryID, userphone, email);
             if (userphone != "")
             {
                 // The id, author, SectionFK and WardName rows are always present. Only the night
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 
             string userphone = "";
             string email = "";
-            await MyCode.Utils.GetEmailSmsAddress(T._TableName, T.EntryID, userphone, email);
+            (userphone, email) = await MyCode.Utils.GetEmailSmsAddress(T._TableName, T.EntryID, userphone, email);
             if (userphone != "")
             {
                 string table_ref = @"<tr><td>JudicialCaseID</td><td>" + HttpUtility.HtmlEncode(T.EntryID) + "</td></tr>";
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
 
             string userphone = "";
             string email = "";
-            await MyCode.Utils.GetEmailSmsAddress(T._TableName, T.EntryID, userphone, email);
+            (userphone, email) = await MyCode.Utils.GetEmailSmsAddress(T._TableName, T.EntryID, userphone, email);
             if (userphone != "")
             {
                 string table_ref = @"<tr><td>NoncorporateGroupID</td><td>" + HttpUtility.HtmlEncode(T.EntryID) + "</td></tr>";

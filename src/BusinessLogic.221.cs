@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             var email_sms_addresses = "";
             var mobile_no = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(group._TableName, group.EntryID,
+            (email_sms_addresses, mobile_no) = await MyCode.Utils.GetEmailSmsAddress(group._TableName, group.EntryID,
                 email_sms_addresses, mobile_no);
             if (email_sms_addresses != "")
             {
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             var email_sms_addresses = "";
             var mobile_no = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(patient_care._TableName, patient_care.EntryID,
+            (email_sms_addresses, mobile_no) = await MyCode.Utils.GetEmailSmsAddress(patient_care._TableName, patient_care.EntryID,
                 email_sms_addresses, mobile_no);
             if (email_sms_addresses != "")
             {
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
             var email_sms_addresses = "";
             var mobile_no = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(patient_profile._TableName, patient_profile.EntryID,
+            (email_sms_addresses, mobile_no) = await MyCode.Utils.GetEmailSmsAddress(patient_profile._TableName, patient_profile.EntryID,
                 email_sms_addresses, mobile_no);
             if (email_sms_addresses != "")
             {
@@ -293,7 +293,7 @@ namespace ErpWeb.Services.Models
             var email_sms_addresses = "";
             var mobile_no = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(patient_treatment._TableName, patient_treatment.EntryID,
+            (email_sms_addresses, mobile_no) = await MyCode.Utils.GetEmailSmsAddress(patient_treatment._TableName, patient_treatment.EntryID,
                 email_sms_addresses, mobile_no);
             if (email_sms_addresses != "")
             {

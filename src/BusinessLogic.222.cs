@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             var smsAddress = "";
             // The two addresses decide which notices go out. An empty string means that channel is
             // skipped.
-            await GetEmailSmsAddress(pTreatment._TableName, pTreatment.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await GetEmailSmsAddress(pTreatment._TableName, pTreatment.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             var clientName = GetClientName();
             var emailAddress = "";
             var smsAddress = "";
-            await GetEmailSmsAddress(pTaxPaymentFromAudit._TableName, pTaxPaymentFromAudit.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await GetEmailSmsAddress(pTaxPaymentFromAudit._TableName, pTaxPaymentFromAudit.EntryID, emailAddress, smsAddress);
             if (emailAddress != "")
             {
                 var emailContent = $"<h3 class='ms-2'><strong>Tax Payment From Audit</strong></h3>"
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             var clientName = GetClientName();
             var emailAddress = "";
             var smsAddress = "";
-            await GetEmailSmsAddress(pBiometricFace._TableName, pBiometricFace.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await GetEmailSmsAddress(pBiometricFace._TableName, pBiometricFace.EntryID, emailAddress, smsAddress);
             if (emailAddress != "")
             {
                 var emailContent = $"<h3 class='ms-2'><strong>Biometric Face</strong></h3>"
@@ -240,7 +240,7 @@ namespace ErpWeb.Services.Models
             var clientName = GetClientName();
             var emailAddress = "";
             var smsAddress = "";
-            await GetEmailSmsAddress(pBiometricFaceProcessing._TableName, pBiometricFaceProcessing.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await GetEmailSmsAddress(pBiometricFaceProcessing._TableName, pBiometricFaceProcessing.EntryID, emailAddress, smsAddress);
             if (emailAddress != "")
             {
                 string emailContent;

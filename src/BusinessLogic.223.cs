@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
 
             var email = "";
             var mobile = "";
-            await Utils.GetEmailSmsAddress(o._TableName, o.EntryID, email, mobile);
+            (email, mobile) = await Utils.GetEmailSmsAddress(o._TableName, o.EntryID, email, mobile);
 
             // The e-mail block and the SMS block are independent of each other. Either, both or
             // neither may be sent, depending on which address is non-empty.
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 
             var email = "";
             var mobile = "";
-            await Utils.GetEmailSmsAddress(o._TableName, o.EntryID, email, mobile);
+            (email, mobile) = await Utils.GetEmailSmsAddress(o._TableName, o.EntryID, email, mobile);
 
             if (email != "")
             {

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 
             // The e-mail and SMS branches are independent, so an SMS still goes out when no e-mail
             // address is found.
-            await Utils.GetEmailSmsAddress(_oBiometricFingerProcessing._TableName, _oBiometricFingerProcessing.EntryID, _Email, _Mobile);
+            (_Email, _Mobile) = await Utils.GetEmailSmsAddress(_oBiometricFingerProcessing._TableName, _oBiometricFingerProcessing.EntryID, _Email, _Mobile);
 
             if (_Email != "")
             {
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             string _Email = "";
             string _Mobile = "";
 
-            await Utils.GetEmailSmsAddress(_oBiometricIris._TableName, _oBiometricIris.EntryID, _Email, _Mobile);
+            (_Email, _Mobile) = await Utils.GetEmailSmsAddress(_oBiometricIris._TableName, _oBiometricIris.EntryID, _Email, _Mobile);
 
             if (_Email != "")
             {

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             var emailAddress = "";
             var smsAddress = "";
-            await Utils.GetEmailSmsAddress(_Bal._TableName, _Bal.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(_Bal._TableName, _Bal.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             var emailAddress = "";
             var smsAddress = "";
-            await Utils.GetEmailSmsAddress(_Bal._TableName, _Bal.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(_Bal._TableName, _Bal.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             var emailAddress = "";
             var smsAddress = "";
-            await Utils.GetEmailSmsAddress(_Bal._TableName, _Bal.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(_Bal._TableName, _Bal.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {

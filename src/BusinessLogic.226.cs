@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             string Email = "";
             string Mobile = "";
 
-            await GetEmailSmsAddress(BankReconcilingItems._TableName, BankReconcilingItems.EntryID, Email, Mobile);
+            (Email, Mobile) = await GetEmailSmsAddress(BankReconcilingItems._TableName, BankReconcilingItems.EntryID, Email, Mobile);
 
             // An empty address means no email is built or sent.
             if (Email != "")
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             string Email = "";
             string Mobile = "";
 
-            await GetEmailSmsAddress(DirectLoanRequest._TableName, DirectLoanRequest.EntryID, Email, Mobile);
+            (Email, Mobile) = await GetEmailSmsAddress(DirectLoanRequest._TableName, DirectLoanRequest.EntryID, Email, Mobile);
 
             if (Email != "")
             {

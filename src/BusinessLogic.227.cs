@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             var SMS = "";
             // Each channel is used only when its address string is non-empty, so a record with
             // neither address set sends nothing.
-            await GetEmailSmsAddress(liact._TableName, liact.EntryID, EmailTo, SMS);
+            (EmailTo, SMS) = await GetEmailSmsAddress(liact._TableName, liact.EntryID, EmailTo, SMS);
             if (EmailTo != "")
             {
                 var body = Rule.SERVICE_URL;
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
             var ClientName1 = GetClientName();
             var EmailTo1 = "";
             var SMS1 = "";
-            await GetEmailSmsAddress(bilser._TableName, bilser.EntryID, EmailTo1, SMS1);
+            (EmailTo1, SMS1) = await GetEmailSmsAddress(bilser._TableName, bilser.EntryID, EmailTo1, SMS1);
             if (EmailTo1 != "")
             {
                 var body = Rule.SERVICE_URL;
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
             var ClientName2 = GetClientName();
             var EmailTo2 = "";
             var SMS2 = "";
-            await GetEmailSmsAddress(cust._TableName, cust.EntryID, EmailTo2, SMS2);
+            (EmailTo2, SMS2) = await GetEmailSmsAddress(cust._TableName, cust.EntryID, EmailTo2, SMS2);
             if (EmailTo2 != "")
             {
                 var body = Rule.SERVICE_URL;

@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
             var smsAdd = "";
             // Email and SMS are each sent only when their address is non-empty after this lookup,
             // so an empty address skips that channel.
-            await Utils.GetEmailSmsAddress(thisEntry._TableName, thisEntry.EntryID, emailAdd, smsAdd);
+            (emailAdd, smsAdd) = await Utils.GetEmailSmsAddress(thisEntry._TableName, thisEntry.EntryID, emailAdd, smsAdd);
             if (emailAdd != "")
             {   
                 // The first line of the summary depends on the action: Create shows CreatedBy,
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             var emailAdd = "";
             var smsAdd = "";
-            await Utils.GetEmailSmsAddress(thisEntry._TableName, thisEntry.EntryID, emailAdd, smsAdd);
+            (emailAdd, smsAdd) = await Utils.GetEmailSmsAddress(thisEntry._TableName, thisEntry.EntryID, emailAdd, smsAdd);
             if (emailAdd != "")
             {   
                 var notifications = "' >Entry #: " + thisEntry.EntryID.ToString() +"'>";
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             var emailAdd = "";
             var smsAdd = "";
-            await Utils.GetEmailSmsAddress(thisEntry._TableName, thisEntry.EntryID, emailAdd, smsAdd);
+            (emailAdd, smsAdd) = await Utils.GetEmailSmsAddress(thisEntry._TableName, thisEntry.EntryID, emailAdd, smsAdd);
             if (emailAdd != "")
             {   
                 string notifications;
@@ -240,7 +240,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             var emailAdd = "";
             var smsAdd = "";
-            await Utils.GetEmailSmsAddress(thisEntry._TableName, thisEntry.EntryID, emailAdd, smsAdd);
+            (emailAdd, smsAdd) = await Utils.GetEmailSmsAddress(thisEntry._TableName, thisEntry.EntryID, emailAdd, smsAdd);
             if (emailAdd != "")
             {   
                 string notifications;

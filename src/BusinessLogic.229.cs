@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             string sendSMSNo = "";
             // The alert recipients are looked up per table and record. An empty address or number
             // means that channel is not sent.
-            await MyCode.Utils.GetEmailSmsAddress(_ReversalRequest._TableName, _ReversalRequest.EntryID, sendEmailAddress, sendSMSNo);
+            (sendEmailAddress, sendSMSNo) = await MyCode.Utils.GetEmailSmsAddress(_ReversalRequest._TableName, _ReversalRequest.EntryID, sendEmailAddress, sendSMSNo);
 
             if (sendEmailAddress != "")
             {
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
             string clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string sendEmailAddress = "";
             string sendSMSNo = "";
-            await MyCode.Utils.GetEmailSmsAddress(_ReversalRequestProcessing._TableName, _ReversalRequestProcessing.EntryID, sendEmailAddress, sendSMSNo);
+            (sendEmailAddress, sendSMSNo) = await MyCode.Utils.GetEmailSmsAddress(_ReversalRequestProcessing._TableName, _ReversalRequestProcessing.EntryID, sendEmailAddress, sendSMSNo);
 
             if (sendEmailAddress != "")
             {
@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
             string clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string sendEmailAddress = "";
             string sendSMSNo = "";
-            await MyCode.Utils.GetEmailSmsAddress(_PropertyUsage._TableName, _PropertyUsage.EntryID, sendEmailAddress, sendSMSNo);
+            (sendEmailAddress, sendSMSNo) = await MyCode.Utils.GetEmailSmsAddress(_PropertyUsage._TableName, _PropertyUsage.EntryID, sendEmailAddress, sendSMSNo);
 
             if (sendEmailAddress != "")
             {

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             string  sSmsNumbers = "";
 
 			// get all email addresses associated to table and record
-			await Utils.GetEmailSmsAddress(BoreHole._TableName, BoreHole.EntryID, sEmailAddress, sSmsNumbers);
+			(sEmailAddress, sSmsNumbers) = await Utils.GetEmailSmsAddress(BoreHole._TableName, BoreHole.EntryID, sEmailAddress, sSmsNumbers);
 			// The e-mail is built and sent only when the address string is non-empty. The SMS
 			// branch below is checked separately, so either can go out without the other.
 			if (sEmailAddress != "")

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 
 			string _EmailTo = "";
 			string _SMSTo = "";
-			await GetEmailSmsAddress(_Meeting._TableName, _Meeting.EntryID, _EmailTo, _SMSTo);
+			(_EmailTo, _SMSTo) = await GetEmailSmsAddress(_Meeting._TableName, _Meeting.EntryID, _EmailTo, _SMSTo);
 
 			//Email
 			if (_EmailTo != "")
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
 
 			string _EmailTo = "";
 			string _SMSTo = "";
-			await GetEmailSmsAddress(_MeetingParticipants._TableName, _MeetingParticipants.EntryID, _EmailTo, _SMSTo);
+			(_EmailTo, _SMSTo) = await GetEmailSmsAddress(_MeetingParticipants._TableName, _MeetingParticipants.EntryID, _EmailTo, _SMSTo);
 
 			//Email
 			if (_EmailTo != "")
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
 
 			string _EmailTo = "";
 			string _SMSTo = "";
-			await GetEmailSmsAddress(_VehicleParkingRate._TableName, _VehicleParkingRate.EntryID, _EmailTo, _SMSTo);
+			(_EmailTo, _SMSTo) = await GetEmailSmsAddress(_VehicleParkingRate._TableName, _VehicleParkingRate.EntryID, _EmailTo, _SMSTo);
 
 			//Email
 			if (_EmailTo != "")

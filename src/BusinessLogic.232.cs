@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             var email = "";
             var mobile = "";
 
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, mobile);
+            (email, mobile) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, mobile);
 
             if (email != "")
             {
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             var email = "";
             var mobile = "";
 
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, mobile);
+            (email, mobile) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, mobile);
 
             if (email != "")
             {
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             var email = "";
             var mobile = "";
 
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, mobile);
+            (email, mobile) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, mobile);
 
             if (email != "")
             {
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
             var email = "";
             var mobile = "";
 
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, mobile);
+            (email, mobile) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, mobile);
 
             if (email != "")
             {

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             string mobileNumbers = "";
             // The lookup is keyed on the record's table name and EntryID, so records in different
             // tables with the same EntryID have separate recipients.
-            await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, emailAddresses, mobileNumbers);
+            (emailAddresses, mobileNumbers) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, emailAddresses, mobileNumbers);
             // An empty address list skips the email only. The text message below is checked on its
             // own, so it can go out without an email.
             if (emailAddresses != "")
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddresses = "";
             string mobileNumbers = "";
-            await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, emailAddresses, mobileNumbers);
+            (emailAddresses, mobileNumbers) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, emailAddresses, mobileNumbers);
             if (emailAddresses != "")
             {
                 string message = "New data was submitted in the erp system with the following details." + Environment.NewLine + Environment.NewLine;
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddresses = "";
             string mobileNumbers = "";
-            await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, emailAddresses, mobileNumbers);
+            (emailAddresses, mobileNumbers) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, emailAddresses, mobileNumbers);
             if (emailAddresses != "")
             {
                 // This overload starts the message with the table name and operation. It also puts

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = "";
             string phoneNumber = "";
-            await Utils.GetEmailSmsAddress(location._TableName, location.EntryID, emailAddress, phoneNumber);
+            (emailAddress, phoneNumber) = await Utils.GetEmailSmsAddress(location._TableName, location.EntryID, emailAddress, phoneNumber);
             if (emailAddress != "")
             {
                 // User-supplied text is HTML-encoded before it goes into the body. Numeric keys
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = "";
             string phoneNumber = "";
-            await Utils.GetEmailSmsAddress(occupant._TableName, occupant.EntryID, emailAddress, phoneNumber);
+            (emailAddress, phoneNumber) = await Utils.GetEmailSmsAddress(occupant._TableName, occupant.EntryID, emailAddress, phoneNumber);
             if (emailAddress != "")
             {
                 var message = "<h3>Dear Sir/Madam,</h3><br /><b>Location Occupant";
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = "";
             string phoneNumber = "";
-            await Utils.GetEmailSmsAddress(owner._TableName, owner.EntryID, emailAddress, phoneNumber);
+            (emailAddress, phoneNumber) = await Utils.GetEmailSmsAddress(owner._TableName, owner.EntryID, emailAddress, phoneNumber);
             if (emailAddress != "")
             {
                 var message = "<h3>Dear Sir/Madam,</h3><br /><b>Location Owner";

@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
             string ToEmail = "";
             string Mobile = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(AddressStreet._TableName, AddressStreet.EntryID, ToEmail, Mobile);
+            (ToEmail, Mobile) = await MyCode.Utils.GetEmailSmsAddress(AddressStreet._TableName, AddressStreet.EntryID, ToEmail, Mobile);
 
             if (ToEmail != "")
             {
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             string ToEmail = "";
             string Mobile = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(Affidavit._TableName, Affidavit.EntryID, ToEmail, Mobile);
+            (ToEmail, Mobile) = await MyCode.Utils.GetEmailSmsAddress(Affidavit._TableName, Affidavit.EntryID, ToEmail, Mobile);
 
             if (ToEmail != "")
             {
@@ -240,7 +240,7 @@ namespace ErpWeb.Services.Models
             string ToEmail = "";
             string Mobile = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(AffidavitRecipient._TableName, AffidavitRecipient.EntryID, ToEmail, Mobile);
+            (ToEmail, Mobile) = await MyCode.Utils.GetEmailSmsAddress(AffidavitRecipient._TableName, AffidavitRecipient.EntryID, ToEmail, Mobile);
 
             if (ToEmail != "")
             {

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             string clientName = GetClientName();
             string emailAddress = "";
             string smsAddress = "";
-            await GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsAddress);
             if (emailAddress != "")
             {
                 string bodyHeader = @"<p>new <b>Recipient</b> for Affidavit created</p>";
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             clientName = GetClientName();
             string emailAddress = "";
             string smsAddress = "";
-            await GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsAddress);
             if (emailAddress != "")
             {
                 string bodyHeader = @"<p>new <b>Alleged Criminals</b> created</p>";
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
             clientName = GetClientName();
             string emailAddress = "";
             string smsAddress = "";
-            await GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsAddress);
             if (emailAddress != "")
             {
                 string bodyHeader = @"<p>new <b>Application Processing Action</b> created</p>";
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
             clientName = GetClientName();
             string emailAddress = "";
             string smsAddress = "";
-            await GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsAddress);
             if (emailAddress != "")
             {
                 // This variant puts the upper-cased client name into the heading line itself.

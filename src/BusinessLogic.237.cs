@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
 
             //get email and cell numbers                   
 
-            await Utils.GetEmailSmsAddress(vApplicationSubmitted._TableName, vApplicationSubmitted.EntryID, vEmailTo, vSMSTo);
+            (vEmailTo, vSMSTo) = await Utils.GetEmailSmsAddress(vApplicationSubmitted._TableName, vApplicationSubmitted.EntryID, vEmailTo, vSMSTo);
 
             //Only send email if there is an email address
             if (vEmailTo != "")
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
 
             //get email and cell numbers                   
 
-            await Utils.GetEmailSmsAddress(vApplicationSubmittedProcessing._TableName, vApplicationSubmittedProcessing.EntryID, vEmailTo, vSMSTo);
+            (vEmailTo, vSMSTo) = await Utils.GetEmailSmsAddress(vApplicationSubmittedProcessing._TableName, vApplicationSubmittedProcessing.EntryID, vEmailTo, vSMSTo);
 
             //Only send email if there is an email address
             if (vEmailTo != "")
@@ -287,7 +287,7 @@ namespace ErpWeb.Services.Models
 
             //get email and cell numbers                   
 
-            await Utils.GetEmailSmsAddress(vAppointmentRequest._TableName, vAppointmentRequest.EntryID, vEmailTo, vSMSTo);
+            (vEmailTo, vSMSTo) = await Utils.GetEmailSmsAddress(vAppointmentRequest._TableName, vAppointmentRequest.EntryID, vEmailTo, vSMSTo);
 
             //Only send email if there is an email address
             if (vEmailTo != "")

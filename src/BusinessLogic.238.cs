@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             var _RequestTypeFrom = "";
             var _RequestTypeTo = "";
-            await Utils.GetEmailSmsAddress(_AppointmentRequest._TableName, _AppointmentRequest.EntryID, _RequestTypeFrom, _RequestTypeTo);
+            (_RequestTypeFrom, _RequestTypeTo) = await Utils.GetEmailSmsAddress(_AppointmentRequest._TableName, _AppointmentRequest.EntryID, _RequestTypeFrom, _RequestTypeTo);
 
             // The email is built and sent only when _RequestTypeFrom is non-empty after the
             // lookup; otherwise no body is composed and nothing is mailed.
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             var _RequestTypeFrom = "";
             var _RequestTypeTo = "";
-            await Utils.GetEmailSmsAddress(_Appraisal._TableName, _Appraisal.EntryID, _RequestTypeFrom, _RequestTypeTo);
+            (_RequestTypeFrom, _RequestTypeTo) = await Utils.GetEmailSmsAddress(_Appraisal._TableName, _Appraisal.EntryID, _RequestTypeFrom, _RequestTypeTo);
 
             // No email is composed unless _RequestTypeFrom is non-empty.
             if (_RequestTypeFrom != "")
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             var _RequestTypeFrom = "";
             var _RequestTypeTo = "";
-            await Utils.GetEmailSmsAddress(_PpcaCashBalance._TableName, _PpcaCashBalance.EntryID, _RequestTypeFrom, _RequestTypeTo);
+            (_RequestTypeFrom, _RequestTypeTo) = await Utils.GetEmailSmsAddress(_PpcaCashBalance._TableName, _PpcaCashBalance.EntryID, _RequestTypeFrom, _RequestTypeTo);
 
             if (_RequestTypeFrom != "")
             {
@@ -250,7 +250,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             var _RequestTypeFrom = "";
             var _RequestTypeTo = "";
-            await Utils.GetEmailSmsAddress(_BalanceCheck._TableName, _BalanceCheck.EntryID, _RequestTypeFrom, _RequestTypeTo);
+            (_RequestTypeFrom, _RequestTypeTo) = await Utils.GetEmailSmsAddress(_BalanceCheck._TableName, _BalanceCheck.EntryID, _RequestTypeFrom, _RequestTypeTo);
 
             if (_RequestTypeFrom != "")
             {

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             var toEmailAddress = "";
             var toMobileNumber = "";
 
-            await Utils.GetEmailSmsAddress(balanceCheck._TableName, balanceCheck.EntryID, toEmailAddress, toMobileNumber);
+            (toEmailAddress, toMobileNumber) = await Utils.GetEmailSmsAddress(balanceCheck._TableName, balanceCheck.EntryID, toEmailAddress, toMobileNumber);
 
             if (toEmailAddress != "")
             {
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
 
             var toEmailAddress = "";
             var toMobileNumber = "";
-            await Utils.GetEmailSmsAddress(bankAccount._TableName, bankAccount.EntryID, toEmailAddress, toMobileNumber);
+            (toEmailAddress, toMobileNumber) = await Utils.GetEmailSmsAddress(bankAccount._TableName, bankAccount.EntryID, toEmailAddress, toMobileNumber);
 
             if (toEmailAddress != "")
             {
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 
             var toEmailAddress = "";
             var toMobileNumber = "";
-            await Utils.GetEmailSmsAddress(bankDeposit._TableName, bankDeposit.EntryID, toEmailAddress, toMobileNumber);
+            (toEmailAddress, toMobileNumber) = await Utils.GetEmailSmsAddress(bankDeposit._TableName, bankDeposit.EntryID, toEmailAddress, toMobileNumber);
 
             if (toEmailAddress != "")
             {
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
 
             var toEmailAddress = "";
             var toMobileNumber = "";
-            await Utils.GetEmailSmsAddress(bankAccountBalance._TableName, bankAccountBalance.EntryID, toEmailAddress, toMobileNumber);
+            (toEmailAddress, toMobileNumber) = await Utils.GetEmailSmsAddress(bankAccountBalance._TableName, bankAccountBalance.EntryID, toEmailAddress, toMobileNumber);
 
             if (toEmailAddress != "")
             {

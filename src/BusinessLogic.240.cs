@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
             string UserEmail = "";
             string UserMobie = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(oBankDeposit._TableName, oBankDeposit.EntryID, UserEmail, UserMobie);
+            (UserEmail, UserMobie) = await MyCode.Utils.GetEmailSmsAddress(oBankDeposit._TableName, oBankDeposit.EntryID, UserEmail, UserMobie);
 
             if (UserEmail != "")
             {
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             string UserEmail = "";
             string UserMobie = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(oBankName._TableName, oBankName.EntryID, UserEmail, UserMobie);
+            (UserEmail, UserMobie) = await MyCode.Utils.GetEmailSmsAddress(oBankName._TableName, oBankName.EntryID, UserEmail, UserMobie);
 
             if (UserEmail != "")
             {
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             string UserEmail = "";
             string UserMobie = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(oBankPayment._TableName, oBankPayment.EntryID, UserEmail, UserMobie);
+            (UserEmail, UserMobie) = await MyCode.Utils.GetEmailSmsAddress(oBankPayment._TableName, oBankPayment.EntryID, UserEmail, UserMobie);
 
             if (UserEmail != "")
             {

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             var _ToMobile = "";
             // The e-mail and SMS addresses are looked up from the record's table name and EntryID.
             // The checks below treat an empty string as "do not send".
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_BankPayment._TableName, _BankPayment.EntryID, _ToMail, _ToMobile);
+            (_ToMail, _ToMobile) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_BankPayment._TableName, _BankPayment.EntryID, _ToMail, _ToMobile);
             if (_ToMail != "")
             {
                 #region
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             var _ClientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             var _ToMail = "";
             var _ToMobile = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_BankTransaction._TableName, _BankTransaction.EntryID, _ToMail, _ToMobile);
+            (_ToMail, _ToMobile) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_BankTransaction._TableName, _BankTransaction.EntryID, _ToMail, _ToMobile);
             if (_ToMail != "")
             {
                 #region
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
             var _ClientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             var _ToMail = "";
             var _ToMobile = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_BillBoardBooking._TableName, _BillBoardBooking.EntryID, _ToMail, _ToMobile);
+            (_ToMail, _ToMobile) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_BillBoardBooking._TableName, _BillBoardBooking.EntryID, _ToMail, _ToMobile);
             if (_ToMail != "")
             {
                 #region

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
 
             string emailadd = "";
             string mobileNo = "";
-            await Utils.GetEmailSmsAddress(entryObject._TableName, entryObject.EntryID, emailadd, mobileNo);
+            (emailadd, mobileNo) = await Utils.GetEmailSmsAddress(entryObject._TableName, entryObject.EntryID, emailadd, mobileNo);
             // The mail part and the SMS part are independent. Either, both or neither may be sent,
             // depending on which of the two addresses is non-empty.
             if (emailadd != "")
@@ -258,7 +258,7 @@ namespace ErpWeb.Services.Models
 
             string emailadd = "";
             string mobileNo = "";
-            await Utils.GetEmailSmsAddress(entryObject._TableName , entryObject.EntryID, emailadd,mobileNo);
+            (emailadd, mobileNo) = await Utils.GetEmailSmsAddress(entryObject._TableName , entryObject.EntryID, emailadd,mobileNo);
             if (emailadd != "")
             {
                 bool logoVisibility = true;
@@ -395,7 +395,7 @@ namespace ErpWeb.Services.Models
 
             string emailadd = "";
             string mobileNo = "";
-            await Utils.GetEmailSmsAddress(entryObject._TableName , entryObject.EntryID, emailadd,mobileNo);
+            (emailadd, mobileNo) = await Utils.GetEmailSmsAddress(entryObject._TableName , entryObject.EntryID, emailadd,mobileNo);
             if (emailadd != "")
             {
                 bool logoVisibility = true;
@@ -536,7 +536,7 @@ namespace ErpWeb.Services.Models
 
             string emailadd = "";
             string mobileNo = "";
-            await Utils.GetEmailSmsAddress(entryObject._TableName , entryObject.EntryID, emailadd,mobileNo);
+            (emailadd, mobileNo) = await Utils.GetEmailSmsAddress(entryObject._TableName , entryObject.EntryID, emailadd,mobileNo);
             if (emailadd != "")
             {
                 bool logoVisibility = true;

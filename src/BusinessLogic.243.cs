@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             string SmsTelNos = "";
             // Recipients are looked up by the record's table name and EntryID, so each table and
             // record can have its own notice list.
-            await Utils.GetEmailSmsAddress(BillComplaints._TableName, BillComplaints.EntryID, EmailAddresses, SmsTelNos);
+            (EmailAddresses, SmsTelNos) = await Utils.GetEmailSmsAddress(BillComplaints._TableName, BillComplaints.EntryID, EmailAddresses, SmsTelNos);
             if (EmailAddresses != "")
             {
                 string EmailBody = "Bill Complaints";
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
             string SiteName = Utils.GetClientName();
             string EmailAddresses = "";
             string SmsTelNos = "";
-            await Utils.GetEmailSmsAddress(BillDelivery._TableName, BillDelivery.EntryID, EmailAddresses, SmsTelNos);
+            (EmailAddresses, SmsTelNos) = await Utils.GetEmailSmsAddress(BillDelivery._TableName, BillDelivery.EntryID, EmailAddresses, SmsTelNos);
             if (EmailAddresses != "")
             {
                 string EmailBody = "Bill Delivery";
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
             string SiteName = Utils.GetClientName();
             string EmailAddresses = "";
             string SmsTelNos = "";
-            await Utils.GetEmailSmsAddress(BillDetails._TableName, BillDetails.EntryID, EmailAddresses, SmsTelNos);
+            (EmailAddresses, SmsTelNos) = await Utils.GetEmailSmsAddress(BillDetails._TableName, BillDetails.EntryID, EmailAddresses, SmsTelNos);
             if (EmailAddresses != "")
             {
                 string EmailBody = "Bill Details";
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
             string SiteName = Utils.GetClientName();
             string SmsTelNos = "";
             string EmailAddresses = "";
-            await Utils.GetEmailSmsAddress(BillGroup._TableName, BillGroup.EntryID, EmailAddresses, SmsTelNos);
+            (EmailAddresses, SmsTelNos) = await Utils.GetEmailSmsAddress(BillGroup._TableName, BillGroup.EntryID, EmailAddresses, SmsTelNos);
             if (EmailAddresses != "")
             {
                 string EmailSubject = "", EmailBody = "";

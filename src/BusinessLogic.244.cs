@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             string smss = "";
             // Both the e-mail and SMS branches test the two strings set up just above, after this
             // lookup.
-            await MyCode.Utils.GetEmailSmsAddress(BillGroup._TableName, BillGroup.EntryID, emails, smss);
+            (emails, smss) = await MyCode.Utils.GetEmailSmsAddress(BillGroup._TableName, BillGroup.EntryID, emails, smss);
             if (emails != "")
             {
                 string emailBody = "";
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             string strClient = MyCode.Utils.GetClientName();
             string emails = "";
             string smss = "";
-            await MyCode.Utils.GetEmailSmsAddress(BillHeader._TableName, BillHeader.EntryID, emails, smss);
+            (emails, smss) = await MyCode.Utils.GetEmailSmsAddress(BillHeader._TableName, BillHeader.EntryID, emails, smss);
             if (emails != "")
             {
                 string emailBody = "";
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
                 string strClient = MyCode.Utils.GetClientName();
                 string emails = "";
                 string smss = "";
-                await MyCode.Utils.GetEmailSmsAddress(BillItem._TableName, BillItem.EntryID, emails, smss);
+                (emails, smss) = await MyCode.Utils.GetEmailSmsAddress(BillItem._TableName, BillItem.EntryID, emails, smss);
                 if (emails != "")
                 {
                     string emailBody = "";

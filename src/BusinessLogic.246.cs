@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 			string clientTo = "";
 			string smsAddressTo = "";
 
-			await Utils.GetEmailSmsAddress(Item._TableName, Item.EntryID, clientTo, smsAddressTo);
+			(clientTo, smsAddressTo) = await Utils.GetEmailSmsAddress(Item._TableName, Item.EntryID, clientTo, smsAddressTo);
 
 			const string strService = @"Billed Customers";
 
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
 			string clientTo = "";
 			string smsAddressTo = "";
 
-			await Utils.GetEmailSmsAddress(Item._TableName, Item.EntryID, clientTo, smsAddressTo);
+			(clientTo, smsAddressTo) = await Utils.GetEmailSmsAddress(Item._TableName, Item.EntryID, clientTo, smsAddressTo);
 
 			const string strService = @"Billed Property Addresse";
 

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
                 var mobileNumber = "";
                 // Everything below depends on these two strings. An empty email address skips the
                 // email block and an empty mobile number skips the SMS block.
-                await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, mobileNumber);
+                (emailAddress, mobileNumber) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, mobileNumber);
                 if (emailAddress != "")
                 {
                     string _bodyEntry = "";
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
                 var _clientName = Utils.GetClientName();
                 var emailAddress = "";
                 var mobileNumber = "";
-                await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, mobileNumber);
+                (emailAddress, mobileNumber) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, mobileNumber);
                 if (emailAddress != "")
                 {
                     string _bodyEntry = "";
@@ -281,7 +281,7 @@ namespace ErpWeb.Services.Models
                 var _clientName = Utils.GetClientName();
                 var emailAddress = "";
                 var mobileNumber = "";
-                await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, mobileNumber);
+                (emailAddress, mobileNumber) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, mobileNumber);
                 if (emailAddress != "")
                 {
                     string _bodyEntry = "";

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             string smsNumber = "";
             // The e-mail and SMS branches below depend only on emailAddress and smsNumber as they
             // stand after this call.
-            await Utils.GetEmailSmsAddress(row._TableName, row.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(row._TableName, row.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "")
             {
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             var clientName = GetClientName();
             string emailAddress = "";
             string smsNumber = "";
-            await Utils.GetEmailSmsAddress(row._TableName, row.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(row._TableName, row.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "")
             {
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
             var clientName = GetClientName();
             string emailAddress = "";
             string smsNumber = "";
-            await Utils.GetEmailSmsAddress(row._TableName, row.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(row._TableName, row.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "")
             {

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             string _email = "";
             string _mobile = "";
 
-            await Utils.GetEmailSmsAddress(_CI._TableName, _CI.EntryID, _email, _mobile);
+            (_email, _mobile) = await Utils.GetEmailSmsAddress(_CI._TableName, _CI.EntryID, _email, _mobile);
             //get contact Email & Phone
             if (_email != "")
             {
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             string _email = "";
             string _mobile = "";
 
-            await Utils.GetEmailSmsAddress(_CL._TableName, _CL.EntryID, _email, _mobile);
+            (_email, _mobile) = await Utils.GetEmailSmsAddress(_CL._TableName, _CL.EntryID, _email, _mobile);
             //get contact Email & Phone
             if (_email != "")
             {
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
             string _email = "";
             string _mobile = "";
 
-            await Utils.GetEmailSmsAddress(_CL._TableName, _CL.EntryID, _email, _mobile);
+            (_email, _mobile) = await Utils.GetEmailSmsAddress(_CL._TableName, _CL.EntryID, _email, _mobile);
             //get contact Email & Phone
             if (_email != "")
             {

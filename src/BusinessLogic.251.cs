@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             var email = string.Empty;
             var sms = string.Empty;
 
-            await MyCode.Utils.GetEmailSmsAddress(
+            (email, sms) = await MyCode.Utils.GetEmailSmsAddress(
                 corporateLocation._TableName,
                 corporateLocation.EntryID,
                 email,

@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
             // The recipient address and mobile number are looked up by table name and entry ID.
             // Email and Mobile start as empty strings, and the sends below are gated on them being
             // non-empty.
-            await Services.MyCode.Utils.GetEmailSmsAddress(Correspondence._TableName, Correspondence.EntryID, Email, Mobile);
+            (Email, Mobile) = await Services.MyCode.Utils.GetEmailSmsAddress(Correspondence._TableName, Correspondence.EntryID, Email, Mobile);
 
             if (Email != "")
             {

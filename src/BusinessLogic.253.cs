@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             string _SubscriptionMobile = "";
             string _SubscriptionEmail = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(oCourseAttendance._TableName, oCourseAttendance.EntryID, _SubscriptionEmail, _SubscriptionMobile);
+            (_SubscriptionEmail, _SubscriptionMobile) = await MyCode.Utils.GetEmailSmsAddress(oCourseAttendance._TableName, oCourseAttendance.EntryID, _SubscriptionEmail, _SubscriptionMobile);
 
             if (_SubscriptionEmail != "")
             {
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
             string _SubscriptionMobile = "";
             string _SubscriptionEmail = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(oCourtFiling._TableName, oCourtFiling.EntryID, _SubscriptionEmail, _SubscriptionMobile);
+            (_SubscriptionEmail, _SubscriptionMobile) = await MyCode.Utils.GetEmailSmsAddress(oCourtFiling._TableName, oCourtFiling.EntryID, _SubscriptionEmail, _SubscriptionMobile);
 
 
             if (_SubscriptionEmail != "")
@@ -302,7 +302,7 @@ namespace ErpWeb.Services.Models
             string _SubscriptionMobile = "";
             string _SubscriptionEmail = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(oCourtFilingType._TableName, oCourtFilingType.EntryID, _SubscriptionEmail, _SubscriptionMobile);
+            (_SubscriptionEmail, _SubscriptionMobile) = await MyCode.Utils.GetEmailSmsAddress(oCourtFilingType._TableName, oCourtFilingType.EntryID, _SubscriptionEmail, _SubscriptionMobile);
 
 
             if (_SubscriptionEmail != "")
@@ -395,7 +395,7 @@ namespace ErpWeb.Services.Models
             string _SubscriptionMobile = "";
             string _SubscriptionEmail = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(oCreditNotesTransaction._TableName, oCreditNotesTransaction.EntryID, _SubscriptionEmail, _SubscriptionMobile);
+            (_SubscriptionEmail, _SubscriptionMobile) = await MyCode.Utils.GetEmailSmsAddress(oCreditNotesTransaction._TableName, oCreditNotesTransaction.EntryID, _SubscriptionEmail, _SubscriptionMobile);
 
 
             if (_SubscriptionEmail != "")

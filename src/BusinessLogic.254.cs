@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         public async Task AddNotification(CreditNotesTransaction CreditNotesTransaction, Utils.CrudAction _Action)
         {
             string _ArchAppliesTo = Utils.GetClientName(), _Email = "", _SMS = "";
-            await Utils.GetEmailSmsAddress(CreditNotesTransaction._TableName, CreditNotesTransaction.EntryID, _Email, _SMS);
+            (_Email, _SMS) = await Utils.GetEmailSmsAddress(CreditNotesTransaction._TableName, CreditNotesTransaction.EntryID, _Email, _SMS);
 
             // The e-mail body is built only when an e-mail address is present. An empty string
             // means no e-mail is sent.
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
         public async Task AddNotification(CrimeReporting CrimeReporting, Utils.CrudAction _Action, string _HtmlRoot, bool _IgnoreEmailSending)
         {
             string _ArchAppliesTo = Utils.GetClientName(), _Email = "", _SMS = "";
-            await Utils.GetEmailSmsAddress(CrimeReporting._TableName, CrimeReporting.EntryID, _Email, _SMS);
+            (_Email, _SMS) = await Utils.GetEmailSmsAddress(CrimeReporting._TableName, CrimeReporting.EntryID, _Email, _SMS);
 
             if (_Email != "")
             {
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
         public async Task AddNotification(CrimeVictims CrimeVictims, Utils.CrudAction _Action, string _HtmlRoot, bool _IgnoreEmailSending)
         {
             string _ArchAppliesTo = Utils.GetClientName(), _Email = "", _SMS = "";
-            await Utils.GetEmailSmsAddress(CrimeVictims._TableName, CrimeVictims.EntryID, _Email, _SMS);
+            (_Email, _SMS) = await Utils.GetEmailSmsAddress(CrimeVictims._TableName, CrimeVictims.EntryID, _Email, _SMS);
 
             if (_Email != "")
             {
@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
         public async Task AddNotification(Currency Currency, Utils.CrudAction _Action, string _HtmlRoot, bool _IgnoreEmailSending)
         {
             string _ArchAppliesTo = Utils.GetClientName(), _Email = "", _SMS = "";
-            await Utils.GetEmailSmsAddress(Currency._TableName, Currency.EntryID, _Email, _SMS);
+            (_Email, _SMS) = await Utils.GetEmailSmsAddress(Currency._TableName, Currency.EntryID, _Email, _SMS);
 
             if (_Email != "")
             {

@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
             string smsNumber = "";
 
             //get application entry email address
-            await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, smsNumber);
 
             // The mail is built only when an address has been found; an empty string skips it, and
             // the SMS step below still runs on its own.
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             string smsNumber = "";
 
             //get application entry email address
-            await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, smsNumber);
 
 
             if (emailAddress != "")
@@ -278,7 +278,7 @@ namespace ErpWeb.Services.Models
             string smsNumber = "";
 
             //get application entry email address
-            await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, smsNumber);
 
 
             if (emailAddress != "")

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             string phone = "";
             // The e-mail and SMS branches below are gated by these two strings. Each branch runs
             // only when its string is not empty.
-            await Utils.GetEmailSmsAddress(o._TableName, o.EntryID, recipient, phone);
+            (recipient, phone) = await Utils.GetEmailSmsAddress(o._TableName, o.EntryID, recipient, phone);
 
             if (recipient != "")
             {
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
 
             string recipient = "";
             string phone = "";
-            await Utils.GetEmailSmsAddress(o._TableName, o.EntryID, recipient, phone);
+            (recipient, phone) = await Utils.GetEmailSmsAddress(o._TableName, o.EntryID, recipient, phone);
 
             if (recipient != "")
             {
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
 
             string recipient = "";
             string phone = "";
-            await Utils.GetEmailSmsAddress(o._TableName, o.EntryID, recipient, phone);
+            (recipient, phone) = await Utils.GetEmailSmsAddress(o._TableName, o.EntryID, recipient, phone);
 
             if (recipient != "")
             {
@@ -250,7 +250,7 @@ namespace ErpWeb.Services.Models
 
             string recipient = "";
             string phone = "";
-            await Utils.GetEmailSmsAddress(o._TableName, o.EntryID, recipient, phone);
+            (recipient, phone) = await Utils.GetEmailSmsAddress(o._TableName, o.EntryID, recipient, phone);
 
             if (recipient != "")
             {

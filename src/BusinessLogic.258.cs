@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
 
             // The lookup is keyed on the record's table name and entry ID. The e-mail and SMS
             // branches below each run only when their own address is non-empty.
-            await Utils.GetEmailSmsAddress(Deaths._TableName, Deaths.EntryID, emailTo, mailSMS);
+            (emailTo, mailSMS) = await Utils.GetEmailSmsAddress(Deaths._TableName, Deaths.EntryID, emailTo, mailSMS);
 
             // The HTML body is built and sent only when there is an e-mail address. The SMS branch
             // further down does not depend on this one.
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             string mailSMS = "";
 
             // The record's table name and entry ID select which e-mail and SMS addresses apply.
-            await Utils.GetEmailSmsAddress(Department._TableName, Department.EntryID, emailTo, mailSMS);
+            (emailTo, mailSMS) = await Utils.GetEmailSmsAddress(Department._TableName, Department.EntryID, emailTo, mailSMS);
 
             if (emailTo != "")
             {
@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
             string emailTo = "";
             string mailSMS = "";
 
-            await Utils.GetEmailSmsAddress(Department._TableName, Department.EntryID, emailTo, mailSMS);
+            (emailTo, mailSMS) = await Utils.GetEmailSmsAddress(Department._TableName, Department.EntryID, emailTo, mailSMS);
 
             if (emailTo != "")
             {

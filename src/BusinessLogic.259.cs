@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             string MobileNos = "";
             // Recipients are looked up by table name and record id. Mail and text are each skipped
             // when their address string is empty.
-            await Utils.GetEmailSmsAddress(ENTITY._TableName, ENTITY.EntryID, Email, MobileNos);
+            (Email, MobileNos) = await Utils.GetEmailSmsAddress(ENTITY._TableName, ENTITY.EntryID, Email, MobileNos);
             if (Email != "")
             {
                 string EmailSubject;
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
 
             string Email = "";
             string MobileNos = "";
-            await Utils.GetEmailSmsAddress(ENTITY._TableName, ENTITY.EntryID, Email, MobileNos);
+            (Email, MobileNos) = await Utils.GetEmailSmsAddress(ENTITY._TableName, ENTITY.EntryID, Email, MobileNos);
             if (Email != "")
             {
                 string EmailSubject;

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             var MyClientName = GetClientName();
             var MyAddress = "";
             var MySMSTo = "";
-            await GetEmailSmsAddress(divorce._TableName, divorce.EntryID, MyAddress, MySMSTo);
+            (MyAddress, MySMSTo) = await GetEmailSmsAddress(divorce._TableName, divorce.EntryID, MyAddress, MySMSTo);
             // The whole mail block, attachment links included, is skipped while MyAddress is
             // empty. The SMS check below does not depend on it.
             if (MyAddress != "")
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             var MyClientName = GetClientName();
             var MyAddress = "";
             var MySMSTo = "";
-            await GetEmailSmsAddress(downloadfolder._TableName, downloadfolder.EntryID, MyAddress, MySMSTo);
+            (MyAddress, MySMSTo) = await GetEmailSmsAddress(downloadfolder._TableName, downloadfolder.EntryID, MyAddress, MySMSTo);
             if (MyAddress != "")
             {
                 string MailBody;
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
             var MyClientName = GetClientName();
             var MyAddress = "";
             var MySMSTo = "";
-            await GetEmailSmsAddress(drivinglicense._TableName, drivinglicense.EntryID, MyAddress, MySMSTo);
+            (MyAddress, MySMSTo) = await GetEmailSmsAddress(drivinglicense._TableName, drivinglicense.EntryID, MyAddress, MySMSTo);
             if (MyAddress != "")
             {
                 string MailBody;

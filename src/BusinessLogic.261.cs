@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string emailSmsAddress = "";
             string smsText = "";
-            await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, emailSmsAddress, smsText);
+            (emailSmsAddress, smsText) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, emailSmsAddress, smsText);
 
             if (emailSmsAddress != "")
             {
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string emailSmsAddress = "";
             string smsText = "";
-            await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, emailSmsAddress, smsText);
+            (emailSmsAddress, smsText) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, emailSmsAddress, smsText);
 
             if (emailSmsAddress != "")
             {
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string emailSmsAddress = "";
             string smsText = "";
-            await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, emailSmsAddress, smsText);
+            (emailSmsAddress, smsText) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, emailSmsAddress, smsText);
 
             if (emailSmsAddress != "")
             {

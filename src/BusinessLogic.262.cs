@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         public async static Task EmailSent(EmailSent EmailSent, MyCode.Utils.CrudAction Action)
         {
             string ClientName = MyCode.Utils.GetClientName(); string EmailTo = ""; string MobileNo = "";
-            await MyCode.Utils.GetEmailSmsAddress(EmailSent._TableName, EmailSent.EntryID, EmailTo, MobileNo);
+            (EmailTo, MobileNo) = await MyCode.Utils.GetEmailSmsAddress(EmailSent._TableName, EmailSent.EntryID, EmailTo, MobileNo);
             if (EmailTo != "")
             {
                 string Subject = "";
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
         public async static Task EmailTemplate(EmailTemplate EmailTemplate, MyCode.Utils.CrudAction Action, string BodyMsg = "", bool BodyRaw = false)
         {
             string ClientName = MyCode.Utils.GetClientName(); string EmailTo = ""; string MobileNo = "";
-            await MyCode.Utils.GetEmailSmsAddress(EmailTemplate._TableName, EmailTemplate.EntryID, EmailTo, MobileNo);
+            (EmailTo, MobileNo) = await MyCode.Utils.GetEmailSmsAddress(EmailTemplate._TableName, EmailTemplate.EntryID, EmailTo, MobileNo);
             if (EmailTo != "")
             {
                 string Subject = "";
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
         public async static Task EmergencyReport(EmergencyReport EmergencyReport, MyCode.Utils.CrudAction Action, string BodyMsg = "", bool BodyRaw = false)
         {
             string ClientName = MyCode.Utils.GetClientName(); string EmailTo = ""; string MobileNo = "";
-            await MyCode.Utils.GetEmailSmsAddress(EmergencyReport._TableName, EmergencyReport.EntryID, EmailTo, MobileNo);
+            (EmailTo, MobileNo) = await MyCode.Utils.GetEmailSmsAddress(EmergencyReport._TableName, EmergencyReport.EntryID, EmailTo, MobileNo);
             if (EmailTo != "")
             {
                 string Subject = "";
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
         public async static Task Employee(Employee Employee, MyCode.Utils.CrudAction Action, string BodyMsg = "", bool BodyRaw = false)
         {
             string ClientName = MyCode.Utils.GetClientName(); string EmailTo = ""; string MobileNo = "";
-            await MyCode.Utils.GetEmailSmsAddress(Employee._TableName, Employee.EntryID, EmailTo, MobileNo);
+            (EmailTo, MobileNo) = await MyCode.Utils.GetEmailSmsAddress(Employee._TableName, Employee.EntryID, EmailTo, MobileNo);
             if (EmailTo != "")
             {
                 string Subject = "";

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
 
             string email = "", sms = "";
-            await Utils.GetEmailSmsAddress(t._TableName, t.EntryID, email, sms);
+            (email, sms) = await Utils.GetEmailSmsAddress(t._TableName, t.EntryID, email, sms);
 
             // The whole mail section, including the attachment lookup, runs only when the e-mail
             // address is non-empty.
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             clientName = Utils.GetClientName();
 
             string email = "", sms = "";
-            await Utils.GetEmailSmsAddress(t._TableName, t.EntryID, email, sms);
+            (email, sms) = await Utils.GetEmailSmsAddress(t._TableName, t.EntryID, email, sms);
 
             if (email != "")
             {
@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
             clientName = Utils.GetClientName();
 
             string email = "", sms = "";
-            await Utils.GetEmailSmsAddress(t._TableName, t.EntryID, email, sms);
+            (email, sms) = await Utils.GetEmailSmsAddress(t._TableName, t.EntryID, email, sms);
 
             if (email != "")
             {

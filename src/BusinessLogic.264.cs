@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
 
             // Fetch Details
             string emailAddress = "", smsNo = "";
-            await _Utils.GetEmailSmsAddress(o._TableName, o.EntryID, emailAddress, smsNo);
+            (emailAddress, smsNo) = await _Utils.GetEmailSmsAddress(o._TableName, o.EntryID, emailAddress, smsNo);
 
             // Email and SMS are independent. An empty address skips only the email, and the SMS
             // check below still runs.
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 
             // Fetch Details
             string emailAddress = "", smsNo = "";
-            await _Utils.GetEmailSmsAddress(o._TableName, o.EntryID, emailAddress, smsNo);
+            (emailAddress, smsNo) = await _Utils.GetEmailSmsAddress(o._TableName, o.EntryID, emailAddress, smsNo);
 
             if (emailAddress != "")
             {
@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models
 
             // Fetch Details
             string emailAddress = "", smsNo = "";
-            await _Utils.GetEmailSmsAddress(o._TableName, o.EntryID, emailAddress, smsNo);
+            (emailAddress, smsNo) = await _Utils.GetEmailSmsAddress(o._TableName, o.EntryID, emailAddress, smsNo);
 
             if (emailAddress != "")
             {

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             var smsAddress = "";
             // The lookup is keyed by the record's table name and entry ID, so every record type
             // shares one routing mechanism.
-            await Utils.GetEmailSmsAddress(employeeTaxAuthority._TableName, employeeTaxAuthority.EntryID, emailaddress, smsAddress);
+            (emailaddress, smsAddress) = await Utils.GetEmailSmsAddress(employeeTaxAuthority._TableName, employeeTaxAuthority.EntryID, emailaddress, smsAddress);
 
             // The e-mail is built and sent only when the address is non-empty. An empty address
             // skips straight to the SMS check.
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             var siteTitle = Utils.GetClientName();
             var emailaddress = "";
             var smsAddress = "";
-            await Utils.GetEmailSmsAddress(employeeTerminated._TableName, employeeTerminated.EntryID, emailaddress, smsAddress);
+            (emailaddress, smsAddress) = await Utils.GetEmailSmsAddress(employeeTerminated._TableName, employeeTerminated.EntryID, emailaddress, smsAddress);
 
             if (emailaddress != "")
             {
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
             var siteTitle = Utils.GetClientName();
             var emailaddress = "";
             var smsAddress = "";
-            await Utils.GetEmailSmsAddress(employeeVehicle._TableName, employeeVehicle.EntryID, emailaddress, smsAddress);
+            (emailaddress, smsAddress) = await Utils.GetEmailSmsAddress(employeeVehicle._TableName, employeeVehicle.EntryID, emailaddress, smsAddress);
 
             if (emailaddress != "")
             {
@@ -247,7 +247,7 @@ namespace ErpWeb.Services.Models
             var siteTitle = Utils.GetClientName();
             var emailaddress = "";
             var smsAddress = "";
-            await Utils.GetEmailSmsAddress(environmentalNuisanceComplaint._TableName, environmentalNuisanceComplaint.EnvironmentalNuisanceComplaintID, emailaddress, smsAddress);
+            (emailaddress, smsAddress) = await Utils.GetEmailSmsAddress(environmentalNuisanceComplaint._TableName, environmentalNuisanceComplaint.EnvironmentalNuisanceComplaintID, emailaddress, smsAddress);
 
             if (emailaddress != "")
             {

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             string _SmsRecipients = "";
             // Only the recipient strings decide the branches below. If both stay empty, nothing is
             // sent and the method simply completes.
-            await GetEmailSmsAddress(_EmailReportSchedule._TableName, _EmailReportSchedule.EntryID, _EmailRecipients, _SmsRecipients);
+            (_EmailRecipients, _SmsRecipients) = await GetEmailSmsAddress(_EmailReportSchedule._TableName, _EmailReportSchedule.EntryID, _EmailRecipients, _SmsRecipients);
 
             // Email
 
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
 
             string _EmailRecipients = "";
             string _SmsRecipients = "";
-            await GetEmailSmsAddress(_FuelVoucherAllocation._TableName, _FuelVoucherAllocation.EntryID, _EmailRecipients, _SmsRecipients);
+            (_EmailRecipients, _SmsRecipients) = await GetEmailSmsAddress(_FuelVoucherAllocation._TableName, _FuelVoucherAllocation.EntryID, _EmailRecipients, _SmsRecipients);
 
             // Email
 
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
 
             string _EmailRecipients = "";
             string _SmsRecipients = "";
-            await GetEmailSmsAddress(_GLChart._TableName, _GLChart.EntryID, _EmailRecipients, _SmsRecipients);
+            (_EmailRecipients, _SmsRecipients) = await GetEmailSmsAddress(_GLChart._TableName, _GLChart.EntryID, _EmailRecipients, _SmsRecipients);
 
             // Email
 
@@ -283,7 +283,7 @@ namespace ErpWeb.Services.Models
 
             string _EmailRecipients = "";
             string _SmsRecipients = "";
-            await GetEmailSmsAddress(_GLTrans._TableName, _GLTrans.EntryID, _EmailRecipients, _SmsRecipients);
+            (_EmailRecipients, _SmsRecipients) = await GetEmailSmsAddress(_GLTrans._TableName, _GLTrans.EntryID, _EmailRecipients, _SmsRecipients);
 
             // Email
 

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             string _smsTo = "";
 
             // The address lookup is keyed by the entity's table name and EntryID.
-            await GetEmailSmsAddress(ob._TableName, ob.EntryID, _sendTo, _smsTo);
+            (_sendTo, _smsTo) = await GetEmailSmsAddress(ob._TableName, ob.EntryID, _sendTo, _smsTo);
 
 
 
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             string _sendTo = "";
             string _smsTo = "";
 
-            await GetEmailSmsAddress(ob._TableName, ob.EntryID, _sendTo, _smsTo);
+            (_sendTo, _smsTo) = await GetEmailSmsAddress(ob._TableName, ob.EntryID, _sendTo, _smsTo);
 
 
             if (_sendTo != "")
@@ -271,7 +271,7 @@ namespace ErpWeb.Services.Models
             string _sendTo = "";
             string _smsTo = "";
 
-            await GetEmailSmsAddress(ob._TableName, ob.EntryID, _sendTo, _smsTo);
+            (_sendTo, _smsTo) = await GetEmailSmsAddress(ob._TableName, ob.EntryID, _sendTo, _smsTo);
 
 
             if (_sendTo != "")

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
             var _clientName = Utils.GetClientName();
             var emailAddress = "";
             string smSd = "";
-            await Utils.GetEmailSmsAddress(added._TableName, added.EntryID, emailAddress, smSd);
+            (emailAddress, smSd) = await Utils.GetEmailSmsAddress(added._TableName, added.EntryID, emailAddress, smSd);
             // The e-mail is built only when an address came back. The SMS check below is separate,
             // so either message can go out without the other.
             if (emailAddress != "")
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             var _clientName = Utils.GetClientName();
             var emailAddress = "";
             string smSd = "";
-            await Utils.GetEmailSmsAddress(added._TableName, added.EntryID, emailAddress, smSd);
+            (emailAddress, smSd) = await Utils.GetEmailSmsAddress(added._TableName, added.EntryID, emailAddress, smSd);
             if (emailAddress != "")
             {
                 var sb = "<p>'Site Personnel Hotel Stay' Details have been saved, Kindly review the Details below:</p>";
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
             var _clientName = Utils.GetClientName();
             var emailAddress = "";
             string smSd = "";
-            await Utils.GetEmailSmsAddress(added._TableName, added.EntryID, emailAddress, smSd);
+            (emailAddress, smSd) = await Utils.GetEmailSmsAddress(added._TableName, added.EntryID, emailAddress, smSd);
             if (emailAddress != "")
             {
                 // Only this notice wraps its body in html and body tags.

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             var email = "";
             var mobileNumber = "";
-            await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, email, mobileNumber);
+            (email, mobileNumber) = await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, email, mobileNumber);
             // The mail body is built only inside this branch, so with an empty address none of the
             // lookups below run.
             if (email != "")
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             string smsMsg;
             var email = "";
             var mobileNumber = "";
-            await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, email, mobileNumber);
+            (email, mobileNumber) = await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, email, mobileNumber);
             if (email != "")
             {
                 // Only a null recipient gets the fixed greeting. The default "" is encoded as an
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             var email = "";
             var mobileNumber = "";
-            await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, email, mobileNumber);
+            (email, mobileNumber) = await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, email, mobileNumber);
             if (email != "")
             {
                 string body = "<h3>Good Day,</h3>This is to notify that this insurance company entry has been modified<br>";

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             var MobileNumber = "";
             // Only the lookup can supply the e-mail address and mobile number. If both remain
             // empty strings, nothing is sent.
-            await Utils.GetEmailSmsAddress(Investment._TableName, Investment.EntryID, Address, MobileNumber);
+            (Address, MobileNumber) = await Utils.GetEmailSmsAddress(Investment._TableName, Investment.EntryID, Address, MobileNumber);
             if (Address != "")
             {
                 //Mail body
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
             var ClientName = Utils.GetClientName();
             var Address = "";
             var MobileNumber = "";
-            await Utils.GetEmailSmsAddress(InvestmentReturns._TableName, InvestmentReturns.EntryID, Address, MobileNumber);
+            (Address, MobileNumber) = await Utils.GetEmailSmsAddress(InvestmentReturns._TableName, InvestmentReturns.EntryID, Address, MobileNumber);
             if (Address != "")
             {
 
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
                     var ClientName = Utils.GetClientName();
                     var Address = "";
                     var MobileNumber = "";
-                    await Utils.GetEmailSmsAddress(Invoice._TableName, Invoice.EntryID, Address, MobileNumber);
+                    (Address, MobileNumber) = await Utils.GetEmailSmsAddress(Invoice._TableName, Invoice.EntryID, Address, MobileNumber);
                     if (Address != "")
                     {
                         //Mail body

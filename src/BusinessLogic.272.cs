@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string smsAddress = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(Invoice._TableName, Invoice.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await MyCode.Utils.GetEmailSmsAddress(Invoice._TableName, Invoice.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string smsAddress = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(InvoiceAdvancePayment._TableName, InvoiceAdvancePayment.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await MyCode.Utils.GetEmailSmsAddress(InvoiceAdvancePayment._TableName, InvoiceAdvancePayment.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string smsAddress = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(InvoiceDetails._TableName, InvoiceDetails.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await MyCode.Utils.GetEmailSmsAddress(InvoiceDetails._TableName, InvoiceDetails.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 
 			string userEmailAddress = string.Empty,
 					userMobilephoneNumber = string.Empty;
-			await GetEmailSmsAddress(_BusinessObject._TableName, _BusinessObject.EntryID, userEmailAddress, userMobilephoneNumber);
+			(userEmailAddress, userMobilephoneNumber) = await GetEmailSmsAddress(_BusinessObject._TableName, _BusinessObject.EntryID, userEmailAddress, userMobilephoneNumber);
 
 			//==== INTERNAL EMAIL NOTIFICATION ====
 			if (userEmailAddress != string.Empty)
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
 
 			string userEmailAddress = string.Empty,
 					userMobilephoneNumber = string.Empty;
-			await GetEmailSmsAddress(_BusinessObject._TableName, _BusinessObject.EntryID, userEmailAddress, userMobilephoneNumber);
+			(userEmailAddress, userMobilephoneNumber) = await GetEmailSmsAddress(_BusinessObject._TableName, _BusinessObject.EntryID, userEmailAddress, userMobilephoneNumber);
 
 			//==== INTERNAL EMAIL NOTIFICATION ====
 			if (userEmailAddress != string.Empty)
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
 
 			string userEmailAddress = string.Empty,
 					userMobilephoneNumber = string.Empty;
-			await GetEmailSmsAddress(_BusinessObject._TableName, _BusinessObject.EntryID, userEmailAddress, userMobilephoneNumber);
+			(userEmailAddress, userMobilephoneNumber) = await GetEmailSmsAddress(_BusinessObject._TableName, _BusinessObject.EntryID, userEmailAddress, userMobilephoneNumber);
 
 			//==== INTERNAL EMAIL NOTIFICATION ====
 			if (userEmailAddress != string.Empty)

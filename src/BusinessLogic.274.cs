@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             var ClientName = MyCode.Utils.GetClientName();
             string sendEmailTo = "";
             string smsTo = "";
-            await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, sendEmailTo, smsTo);
+            (sendEmailTo, smsTo) = await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, sendEmailTo, smsTo);
 
 
 
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             var ClientName = MyCode.Utils.GetClientName();
             string sendEmailTo = "";
             string smsTo = "";
-            await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, sendEmailTo, smsTo);
+            (sendEmailTo, smsTo) = await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, sendEmailTo, smsTo);
 
             if (sendEmailTo != "")
             {
@@ -260,7 +260,7 @@ namespace ErpWeb.Services.Models
             var ClientName = MyCode.Utils.GetClientName();
             string sendEmailTo = "";
             string smsTo = "";
-            await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, sendEmailTo, smsTo);
+            (sendEmailTo, smsTo) = await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, sendEmailTo, smsTo);
 
 
 

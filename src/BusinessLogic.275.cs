@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             var ClientName = Utils.GetClientName();
             var toEmail = "";
             var toSMS = "";
-            await Utils.GetEmailSmsAddress(_Record._TableName, _Record.EntryID, toEmail, toSMS);
+            (toEmail, toSMS) = await Utils.GetEmailSmsAddress(_Record._TableName, _Record.EntryID, toEmail, toSMS);
 
             if (toEmail != "")
             {
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
             var ClientName = Utils.GetClientName();
             var toEmail = "";
             var toSMS = "";
-            await Utils.GetEmailSmsAddress(_Record._TableName, _Record.EntryID, toEmail, toSMS);
+            (toEmail, toSMS) = await Utils.GetEmailSmsAddress(_Record._TableName, _Record.EntryID, toEmail, toSMS);
             if (toEmail != "")
             {
                 var eBody = "<font face='verdana' size='2'>";

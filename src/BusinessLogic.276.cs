@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
         {
             string esc_name = GetClientName();
             string EmailAddress = "", SmsPhoneNumber = "";
-            await GetEmailSmsAddress(it._TableName, it.EntryID, EmailAddress, SmsPhoneNumber);
+            (EmailAddress, SmsPhoneNumber) = await GetEmailSmsAddress(it._TableName, it.EntryID, EmailAddress, SmsPhoneNumber);
             // Only a non-empty address triggers mail. The SMS branch below does not depend on this
             // check.
             if (EmailAddress != "")
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
         {
             string esc_name = GetClientName();
             string EmailAddress = "", SmsPhoneNumber = "";
-            await GetEmailSmsAddress(it._TableName, it.EntryID, EmailAddress, SmsPhoneNumber);
+            (EmailAddress, SmsPhoneNumber) = await GetEmailSmsAddress(it._TableName, it.EntryID, EmailAddress, SmsPhoneNumber);
             if (EmailAddress != "")
             {
                 // send email
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
             Employee emp = await GetEntity<Employee>($"select * From Employee where EntryID={it_.SalesRepresentativeFK}");
             var customer = new Customer();
             string EmailAddress = "", SmsPhoneNumber = "";
-            await GetEmailSmsAddress("InvoiceSettlement", it.EntryID, EmailAddress, SmsPhoneNumber);
+            (EmailAddress, SmsPhoneNumber) = await GetEmailSmsAddress("InvoiceSettlement", it.EntryID, EmailAddress, SmsPhoneNumber);
             // The rep's SMS number replaces the looked-up one. The customer's number below can
             // override it again.
             if (emp != null && emp.SMSPhoneNumber != null)

@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
 
             // The e-mail and phone start empty, and each send below depends on them being
             // non-empty after this call.
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, strEmail, strPhone);
+            (strEmail, strPhone) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, strEmail, strPhone);
 
             if (strEmail != "")
             {

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             var emailAddress = "";
             var smsAddress = "";
 
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
 
 
             // Mail is built and sent only when a recipient address is set. The SMS check below
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             var emailAddress = "";
             var smsAddress = "";
 
-            await GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {
@@ -246,7 +246,7 @@ namespace ErpWeb.Services.Models
             var emailAddress = "";
             var smsAddress = "";
 
-            await GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
 
             // The three record-type methods share this lookup and branch only on whether the
             // address and number are empty. An empty string means no e-mail or SMS is sent.
-            await GetEmailSmsAddress(obj._TableName, obj.EntryID, EmailAddress, SmsNumber);
+            (EmailAddress, SmsNumber) = await GetEmailSmsAddress(obj._TableName, obj.EntryID, EmailAddress, SmsNumber);
 
             if(EmailAddress != "")
             {
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             string EmailAddress = "";
             string SmsNumber = "";
 
-            await GetEmailSmsAddress(obj._TableName, obj.EntryID, EmailAddress, SmsNumber);
+            (EmailAddress, SmsNumber) = await GetEmailSmsAddress(obj._TableName, obj.EntryID, EmailAddress, SmsNumber);
 
             if (EmailAddress != "")
             {
@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
             string EmailAddress = "";
             string SmsNumber = "";
 
-            await GetEmailSmsAddress(obj._TableName, obj.EntryID, EmailAddress, SmsNumber);
+            (EmailAddress, SmsNumber) = await GetEmailSmsAddress(obj._TableName, obj.EntryID, EmailAddress, SmsNumber);
 
             if (EmailAddress != "")
             {

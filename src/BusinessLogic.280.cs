@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             // so all three stay tied to the same client.
             string clientkey = ErpWeb.Services.MyCode.Utils.GetClientName();
             string emailaddress = "", phonenumber = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(x._TableName, x.EntryID, emailaddress, phonenumber);
+            (emailaddress, phonenumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(x._TableName, x.EntryID, emailaddress, phonenumber);
             // The mail is built only when an address was found; the SMS below is checked
             // separately and can go out with or without the mail.
             if (emailaddress != "")
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
         {
             string clientkey = ErpWeb.Services.MyCode.Utils.GetClientName();
             string emailaddress = "", phonenumber = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(x._TableName, x.EntryID, emailaddress, phonenumber);
+            (emailaddress, phonenumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(x._TableName, x.EntryID, emailaddress, phonenumber);
             if (emailaddress != "")
             {
                 string body = "<p><b>LICENSE APPLICATION details Data has been updated</b></p>";

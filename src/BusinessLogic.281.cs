@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string email = "";
             string sms = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, sms);
+            (email, sms) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, sms);
             if (email != "")
             {
                 // Create shows only Created By; Edit and Delete both show Updated By. Optional
@@ -83,7 +83,7 @@ Have a Nice day.
             string clientName = Utils.GetClientName();
             string email = "";
             string sms = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, sms);
+            (email, sms) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, sms);
             if (email != "")
             {
                 // The field lines follow the same rules as the other notices. Date Completed and
@@ -221,7 +221,7 @@ WHERE LA.License_Application_PK = {entity.LicenseApplicationFK}";
             string clientName = Utils.GetClientName();
             string email = "";
             string sms = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, sms);
+            (email, sms) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, sms);
             if (email != "")
             {
                 // The Licensed Customer line appears only when the FK has a value, and it is
@@ -305,7 +305,7 @@ Have a Nice day.
             string clientName = Utils.GetClientName();
             string email = "";
             string sms = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, sms);
+            (email, sms) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, sms);
             if (email != "")
             {
                 // The heading and subject take the action's enum description, so the wording

@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
 
             //----------------Get Email and Telephone--------------------------
 
-            await Utils.GetEmailSmsAddress(_rLicensedCustomer._TableName, _rLicensedCustomer.EntryID, _EmailAddress, _tel);
+            (_EmailAddress, _tel) = await Utils.GetEmailSmsAddress(_rLicensedCustomer._TableName, _rLicensedCustomer.EntryID, _EmailAddress, _tel);
 
             //Send Email
             if (_EmailAddress != "")
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
 
             //----------------Get Email and Telephone--------------------------
 
-            await Utils.GetEmailSmsAddress(_rLinkBook._TableName, _rLinkBook.EntryID, _EmailAddress, _tel);
+            (_EmailAddress, _tel) = await Utils.GetEmailSmsAddress(_rLinkBook._TableName, _rLinkBook.EntryID, _EmailAddress, _tel);
 
             //Send Email
             if (_EmailAddress != "")
@@ -273,7 +273,7 @@ namespace ErpWeb.Services.Models
 
             //----------------Get Email and Telephone--------------------------
 
-            await Utils.GetEmailSmsAddress(_rLoan._TableName, _rLoan.EntryID, _EmailAddress, _tel);
+            (_EmailAddress, _tel) = await Utils.GetEmailSmsAddress(_rLoan._TableName, _rLoan.EntryID, _EmailAddress, _tel);
 
             //Send Email
             if (_EmailAddress != "")
@@ -411,7 +411,7 @@ namespace ErpWeb.Services.Models
 
             //----------------Get Email and Telephone--------------------------
 
-            await Utils.GetEmailSmsAddress(_rLinkBook._TableName, _rLinkBook.EntryID, _EmailAddress, _tel);
+            (_EmailAddress, _tel) = await Utils.GetEmailSmsAddress(_rLinkBook._TableName, _rLinkBook.EntryID, _EmailAddress, _tel);
 
             //Send Email
             if (_EmailAddress != "")

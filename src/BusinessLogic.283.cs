@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             String PhoneNumber = "";
             // Later steps send mail only when EmailAddress is non-empty and send the SMS only when
             // PhoneNumber is non-empty. When both stay empty, nothing is sent.
-            await Utils.GetEmailSmsAddress(LoanRepaymentScheduleI._TableName, LoanRepaymentScheduleI.EntryID, EmailAddress, PhoneNumber);
+            (EmailAddress, PhoneNumber) = await Utils.GetEmailSmsAddress(LoanRepaymentScheduleI._TableName, LoanRepaymentScheduleI.EntryID, EmailAddress, PhoneNumber);
 
             if (EmailAddress != "")
             {
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             string ClientNameTo = Utils.GetClientName();
             String EmailAddress = "";
             String PhoneNumber = "";
-            await Utils.GetEmailSmsAddress(LucBuildingI._TableName, LucBuildingI.EntryID, EmailAddress, PhoneNumber);
+            (EmailAddress, PhoneNumber) = await Utils.GetEmailSmsAddress(LucBuildingI._TableName, LucBuildingI.EntryID, EmailAddress, PhoneNumber);
 
             if (EmailAddress != "")
             {
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             string ClientNameTo = Utils.GetClientName();
             String EmailAddress = "";
             String PhoneNumber = "";
-            await Utils.GetEmailSmsAddress(MedicalI._TableName, MedicalI.EntryID, EmailAddress, PhoneNumber);
+            (EmailAddress, PhoneNumber) = await Utils.GetEmailSmsAddress(MedicalI._TableName, MedicalI.EntryID, EmailAddress, PhoneNumber);
 
             if (EmailAddress != "")
             {
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
             string ClientNameTo = Utils.GetClientName();
             String EmailAddress = "";
             String PhoneNumber = "";
-            await Utils.GetEmailSmsAddress(MembershipCategoryI._TableName, MembershipCategoryI.EntryID, EmailAddress, PhoneNumber);
+            (EmailAddress, PhoneNumber) = await Utils.GetEmailSmsAddress(MembershipCategoryI._TableName, MembershipCategoryI.EntryID, EmailAddress, PhoneNumber);
 
             if (EmailAddress != "")
             {

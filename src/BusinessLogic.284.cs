@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             string smsAddress = "";
             // Looks up the alert recipients for this table and record. The e-mail and SMS steps
             // below each run only if their address is not empty.
-            await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, smsAddress);
 
             // An empty e-mail address means no e-mail is built or sent. The SMS step below is
             // checked on its own and can still run.
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = "";
             string smsAddress = "";
-            await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = "";
             string smsAddress = "";
-            await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, smsAddress);
             if (emailAddress != "")
             {
 
@@ -307,7 +307,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = "";
             string smsAddress = "";
-            await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, smsAddress);
             if (emailAddress != "")
             {
 

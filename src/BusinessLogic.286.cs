@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             string smsAddress = "";
             string htmlMessage = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(thisNfcCard._TableName, thisNfcCard.EntryID, messageWebhook, smsAddress);
+            (messageWebhook, smsAddress) = await MyCode.Utils.GetEmailSmsAddress(thisNfcCard._TableName, thisNfcCard.EntryID, messageWebhook, smsAddress);
 
             if (messageWebhook != "")
             {
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             string smsAddress = "";
             string htmlMessage = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(thisPayment._TableName, thisPayment.EntryID, messageWebhook, smsAddress);
+            (messageWebhook, smsAddress) = await MyCode.Utils.GetEmailSmsAddress(thisPayment._TableName, thisPayment.EntryID, messageWebhook, smsAddress);
 
             if (messageWebhook != "")
             {
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
             string smsAddress = "";
             string htmlMessage = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(thisNoncorporate._TableName, thisNoncorporate.EntryID, messageWebhook, smsAddress);
+            (messageWebhook, smsAddress) = await MyCode.Utils.GetEmailSmsAddress(thisNoncorporate._TableName, thisNoncorporate.EntryID, messageWebhook, smsAddress);
 
             if (messageWebhook != "")
             {

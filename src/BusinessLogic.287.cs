@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 			string clientName = GetClientName();
 			string emailAddress = "";
 			string phoneNumber = "";
-			await GetEmailSmsAddress(_noncorporate._TableName, _noncorporate.EntryID, emailAddress, phoneNumber);
+			(emailAddress, phoneNumber) = await GetEmailSmsAddress(_noncorporate._TableName, _noncorporate.EntryID, emailAddress, phoneNumber);
 
 			// The whole e-mail body, including the attachment lookups, is built only inside this
 			// block. An empty address skips all of that work.
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
 			string clientName = GetClientName();
 			string emailAddress = "";
 			string phoneNumber = "";
-			await GetEmailSmsAddress(_noncorporateIdentification._TableName, _noncorporateIdentification.EntryID, emailAddress, phoneNumber);
+			(emailAddress, phoneNumber) = await GetEmailSmsAddress(_noncorporateIdentification._TableName, _noncorporateIdentification.EntryID, emailAddress, phoneNumber);
 
 			if (emailAddress != "")
 			{

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models {
             var SMS = "";
             // Looks up the mail and text targets for this table and entry. An empty string means
             // that channel is skipped below.
-            await GetEmailSmsAddress(EntityNotify._TableName, EntityNotify.EntryID, EmailAddress, SMS);
+            (EmailAddress, SMS) = await GetEmailSmsAddress(EntityNotify._TableName, EntityNotify.EntryID, EmailAddress, SMS);
             if (EmailAddress != "") {
                 // The subject prefix stays empty for any CrudAction other than Create, Edit or
                 // Delete.
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models {
             var ClientName = GetClientName();
             var EmailAddress = "";
             var SMS = "";
-            await GetEmailSmsAddress(EntityNoncorporateLocation._TableName, EntityNoncorporateLocation.EntryID, EmailAddress, SMS);
+            (EmailAddress, SMS) = await GetEmailSmsAddress(EntityNoncorporateLocation._TableName, EntityNoncorporateLocation.EntryID, EmailAddress, SMS);
             if (EmailAddress != "") {
                 var Body = $"";
                 Body += $"<p><b>NoncorporateLocation</b>{EntityNoncorporateLocation.EntryID}</p>";
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models {
             var ClientName = GetClientName();
             var EmailAddress = "";
             var SMS = "";
-            await GetEmailSmsAddress(EntityNoncorporateMaritalProfile._TableName, EntityNoncorporateMaritalProfile.EntryID, EmailAddress, SMS);
+            (EmailAddress, SMS) = await GetEmailSmsAddress(EntityNoncorporateMaritalProfile._TableName, EntityNoncorporateMaritalProfile.EntryID, EmailAddress, SMS);
             if (EmailAddress != "") {
                 var Body = $"";
                 Body += $"<p><b>NoncorporateMaritalProfile</b>{EntityNoncorporateMaritalProfile.EntryID}</p>";
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models {
             var ClientName = GetClientName();
             var EmailAddress = "";
             var SMS = "";
-            await GetEmailSmsAddress(EntityNoncorporateLink._TableName, EntityNoncorporateLink.EntryID, EmailAddress, SMS);
+            (EmailAddress, SMS) = await GetEmailSmsAddress(EntityNoncorporateLink._TableName, EntityNoncorporateLink.EntryID, EmailAddress, SMS);
             if (EmailAddress != "") {
                 var Body = $"";
                 Body += $"<p><b>NoncorporateLink</b>{EntityNoncorporateLink.EntryID}</p>";

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             // when they are tested below.
             string toEmail = "", toSms = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(_Notify._TableName, _Notify.EntryID, toEmail, toSms);
+            (toEmail, toSms) = await MyCode.Utils.GetEmailSmsAddress(_Notify._TableName, _Notify.EntryID, toEmail, toSms);
 
             //send email
             if (toEmail != "")
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 
             string toEmail = "", toSms = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(_NuisanceType._TableName, _NuisanceType.EntryID, toEmail, toSms);
+            (toEmail, toSms) = await MyCode.Utils.GetEmailSmsAddress(_NuisanceType._TableName, _NuisanceType.EntryID, toEmail, toSms);
 
             //send email
             if (toEmail != "")
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
 
             string toEmail = "", toSms = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(_ObjectMenu._TableName, _ObjectMenu.EntryID, toEmail, toSms);
+            (toEmail, toSms) = await MyCode.Utils.GetEmailSmsAddress(_ObjectMenu._TableName, _ObjectMenu.EntryID, toEmail, toSms);
 
             //send email
             if (toEmail != "")
@@ -292,7 +292,7 @@ namespace ErpWeb.Services.Models
 
             string toEmail = "", toSms = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(_Objects._TableName, _Objects.EntryID, toEmail, toSms);
+            (toEmail, toSms) = await MyCode.Utils.GetEmailSmsAddress(_Objects._TableName, _Objects.EntryID, toEmail, toSms);
 
             //send email
             if (toEmail != "")

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
 			string clientName = MyCode.Utils.GetClientName();
 			string email = "";
 			string mobile = "";
-			await MyCode.Utils.GetEmailSmsAddress(_objects._TableName, _objects.EntryID, email, mobile);
+			(email, mobile) = await MyCode.Utils.GetEmailSmsAddress(_objects._TableName, _objects.EntryID, email, mobile);
 			// The e-mail and the SMS are decided separately. Either one, both or neither may be
 			// sent, depending on which addresses come back.
 			if (email != "")
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
 			string clientName = MyCode.Utils.GetClientName();
 			string email = "";
 			string mobile = "";
-			await MyCode.Utils.GetEmailSmsAddress(_overTime._TableName, _overTime.EntryID, email, mobile);
+			(email, mobile) = await MyCode.Utils.GetEmailSmsAddress(_overTime._TableName, _overTime.EntryID, email, mobile);
 			if (email != "")
 			{
 				string body = OTWB.B(3700603);
@@ -256,7 +256,7 @@ namespace ErpWeb.Services.Models
 			string clientName = MyCode.Utils.GetClientName();
 			string email = "";
 			string mobile = "";
-			await MyCode.Utils.GetEmailSmsAddress(overTimeProcessing._TableName, overTimeProcessing.EntryID, email, mobile);
+			(email, mobile) = await MyCode.Utils.GetEmailSmsAddress(overTimeProcessing._TableName, overTimeProcessing.EntryID, email, mobile);
 			// This method returns at once when no e-mail address is found, so no SMS goes out
 			// either. The other two methods still send the SMS without an e-mail.
 			if (!(email != ""))

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
         {
             string ClientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string SMSTo = "", Emails = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(pAddressLocation._TableName, pAddressLocation.EntryID, Emails, SMSTo);
+            (Emails, SMSTo) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(pAddressLocation._TableName, pAddressLocation.EntryID, Emails, SMSTo);
 
             if (Emails != "")
             {
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
         {
             string ClientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string SMSTo = "", Emails = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(pAddressLocation._TableName, pAddressLocation.EntryID, Emails, SMSTo);
+            (Emails, SMSTo) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(pAddressLocation._TableName, pAddressLocation.EntryID, Emails, SMSTo);
 
             if (Emails != "")
             {
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
         {
             string ClientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string SMSTo = "", Emails = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(pAddressLocation._TableName, pAddressLocation.EntryID, Emails, SMSTo);
+            (Emails, SMSTo) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(pAddressLocation._TableName, pAddressLocation.EntryID, Emails, SMSTo);
 
             if (Emails != "")
             {

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         {
             string clntName = Utils.GetClientName();
             string ToEmails = "", ToMobiles = "";
-            await Utils.GetEmailSmsAddress(payGrade._TableName, payGrade.EntryID, ToEmails, ToMobiles);
+            (ToEmails, ToMobiles) = await Utils.GetEmailSmsAddress(payGrade._TableName, payGrade.EntryID, ToEmails, ToMobiles);
 
             if (ToEmails != "")
             {
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
         {
             string clntName = Utils.GetClientName();
             string ToEmails = "", ToMobiles = "";
-            await Utils.GetEmailSmsAddress(payGradeEmployee._TableName, payGradeEmployee.EntryID, ToEmails, ToMobiles);
+            (ToEmails, ToMobiles) = await Utils.GetEmailSmsAddress(payGradeEmployee._TableName, payGradeEmployee.EntryID, ToEmails, ToMobiles);
 
             if (ToEmails != "")
             {
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
         {
             string clntName = Utils.GetClientName();
             string ToEmails = "", ToMobiles = "";
-            await Utils.GetEmailSmsAddress(employeeStaging._TableName, employeeStaging.EntryID, ToEmails, ToMobiles);
+            (ToEmails, ToMobiles) = await Utils.GetEmailSmsAddress(employeeStaging._TableName, employeeStaging.EntryID, ToEmails, ToMobiles);
 
             if (ToEmails != "")
             {
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
         {
             string clntName = Utils.GetClientName();
             string ToEmails = "", ToMobiles = "";
-            await Utils.GetEmailSmsAddress(payHistoryStaging._TableName, payHistoryStaging.EntryID, ToEmails, ToMobiles);
+            (ToEmails, ToMobiles) = await Utils.GetEmailSmsAddress(payHistoryStaging._TableName, payHistoryStaging.EntryID, ToEmails, ToMobiles);
 
             if (ToEmails != "")
             {

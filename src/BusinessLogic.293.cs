@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
 			string email = "";
 			string mobileNumber = "";
 
-			await Utils.GetEmailSmsAddress(pEntity._TableName, pEntity.EntryID, email, mobileNumber);
+			(email, mobileNumber) = await Utils.GetEmailSmsAddress(pEntity._TableName, pEntity.EntryID, email, mobileNumber);
 			if (email != "")
 			{
 				string body = OTWB.B(3707382);
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
 			string email = "";
 			string mobileNumber = "";
 
-			await Utils.GetEmailSmsAddress(pEntity._TableName, pEntity.EntryID, email, mobileNumber);
+			(email, mobileNumber) = await Utils.GetEmailSmsAddress(pEntity._TableName, pEntity.EntryID, email, mobileNumber);
 			if (email != "")
 			{
 				string body = OTWB.B(3707801);
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
 			string email = "";
 			string mobileNumber = "";
 
-			await Utils.GetEmailSmsAddress(pEntity._TableName, pEntity.EntryID, email, mobileNumber);
+			(email, mobileNumber) = await Utils.GetEmailSmsAddress(pEntity._TableName, pEntity.EntryID, email, mobileNumber);
 			if (email != "")
 			{
 				string body = OTWB.B(3708167);

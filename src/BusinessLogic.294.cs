@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             var clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             var emailStrArray = "";
             var smsAdds = "";
-            await MyCode.Utils.GetEmailSmsAddress(Obj._TableName, Obj.EntryID, emailStrArray, smsAdds);
+            (emailStrArray, smsAdds) = await MyCode.Utils.GetEmailSmsAddress(Obj._TableName, Obj.EntryID, emailStrArray, smsAdds);
             if (emailStrArray != "")
             {
                 var mailBody = "An Pay Item Schedule has been created or updated";
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             var clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             var emailStrArray = "";
             var smsAdds = "";
-            await MyCode.Utils.GetEmailSmsAddress(Obj._TableName, Obj.EntryID, emailStrArray, smsAdds);
+            (emailStrArray, smsAdds) = await MyCode.Utils.GetEmailSmsAddress(Obj._TableName, Obj.EntryID, emailStrArray, smsAdds);
             if (emailStrArray != "")
             {
                 var mailBody = "An Pay Roll Process has been created or updated";
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             var clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             var emailStrArray = "";
             var smsAdds = "";
-            await MyCode.Utils.GetEmailSmsAddress(Obj._TableName, Obj.EntryID, emailStrArray, smsAdds);
+            (emailStrArray, smsAdds) = await MyCode.Utils.GetEmailSmsAddress(Obj._TableName, Obj.EntryID, emailStrArray, smsAdds);
             if (emailStrArray != "")
             {
                 var mailBody = "An Payroll Filing has been created or updated";
@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models
             var clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             var emailStrArray = "";
             var smsAdds = "";
-            await MyCode.Utils.GetEmailSmsAddress(Obj._TableName, Obj.EntryID, emailStrArray, smsAdds);
+            (emailStrArray, smsAdds) = await MyCode.Utils.GetEmailSmsAddress(Obj._TableName, Obj.EntryID, emailStrArray, smsAdds);
             // This label is used only in the SMS text.
             string lbl_alert_Pensioner = "An Pensioner has been created and timestamp is ";
             if (emailStrArray != "")

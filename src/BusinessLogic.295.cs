@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             string EmailRecipients = "";
             string SmsRecipients = "";
 
-            await Utils.GetEmailSmsAddress(P._TableName, P.EntryID, EmailRecipients, SmsRecipients);
+            (EmailRecipients, SmsRecipients) = await Utils.GetEmailSmsAddress(P._TableName, P.EntryID, EmailRecipients, SmsRecipients);
 
             if (EmailRecipients != "")
             {
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             string EmailRecipients = "";
             string SmsRecipients = "";
 
-            await Utils.GetEmailSmsAddress(P._TableName, P.EntryID, EmailRecipients, SmsRecipients);
+            (EmailRecipients, SmsRecipients) = await Utils.GetEmailSmsAddress(P._TableName, P.EntryID, EmailRecipients, SmsRecipients);
 
             if (EmailRecipients != "")
             {

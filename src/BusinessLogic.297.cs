@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
 
             // EmailAddress and SMSNumber start empty. Each channel below runs only when its value
             // is not empty.
-            await Utils.GetEmailSmsAddress(PlotEncumberanceProcessing._TableName, PlotEncumberanceProcessing.EntryID, EmailAddress, SMSNumber);
+            (EmailAddress, SMSNumber) = await Utils.GetEmailSmsAddress(PlotEncumberanceProcessing._TableName, PlotEncumberanceProcessing.EntryID, EmailAddress, SMSNumber);
             if (EmailAddress != "")
             {
                 var EmailBody = "";
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             var EmailAddress = "";
             var SMSNumber = ""; 
 
-            await Utils.GetEmailSmsAddress(PlotOwnerShip._TableName, PlotOwnerShip.EntryID, EmailAddress, SMSNumber);
+            (EmailAddress, SMSNumber) = await Utils.GetEmailSmsAddress(PlotOwnerShip._TableName, PlotOwnerShip.EntryID, EmailAddress, SMSNumber);
             if (EmailAddress != "")
             {
                 var EmailBody = "";
@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models
             var EmailAddress = "";
             var SMSNumber = "";
 
-            await Utils.GetEmailSmsAddress(PlotOwnerShipProcessing._TableName, PlotOwnerShipProcessing.EntryID, EmailAddress, SMSNumber);
+            (EmailAddress, SMSNumber) = await Utils.GetEmailSmsAddress(PlotOwnerShipProcessing._TableName, PlotOwnerShipProcessing.EntryID, EmailAddress, SMSNumber);
             if (EmailAddress != "")
             {
                 var EmailBody = "";

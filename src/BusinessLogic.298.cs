@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
             var emailAddr = "";
             var smsnumber = "";
 
-            await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddr, smsnumber);
+            (emailAddr, smsnumber) = await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddr, smsnumber);
 
             // Mail, including the owner note, is built and sent only when an address is present.
             // The SMS below is checked on its own.
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             var emailAddr = "";
             var smsnumber = "";
 
-            await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddr, smsnumber);
+            (emailAddr, smsnumber) = await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddr, smsnumber);
 
             if (emailAddr != "")
             {
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
             var emailAddr = "";
             var smsnumber = "";
 
-            await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddr, smsnumber);
+            (emailAddr, smsnumber) = await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddr, smsnumber);
 
             if (emailAddr != "")
             {

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 
 			var emailAddress = "";
 			var phoneNumber = "";
-			await Utils.GetEmailSmsAddress(priceCatalog._TableName, priceCatalog.EntryID, emailAddress, phoneNumber);
+			(emailAddress, phoneNumber) = await Utils.GetEmailSmsAddress(priceCatalog._TableName, priceCatalog.EntryID, emailAddress, phoneNumber);
 
 			//construct email message
 			if (emailAddress != "")
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
 
 			var emailAddress = "";
 			var phoneNumber = "";
-			await Utils.GetEmailSmsAddress(probate._TableName, probate.EntryID, emailAddress, phoneNumber);
+			(emailAddress, phoneNumber) = await Utils.GetEmailSmsAddress(probate._TableName, probate.EntryID, emailAddress, phoneNumber);
 
 			//construct email message
 			if (emailAddress != "")

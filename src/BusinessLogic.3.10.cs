@@ -22,7 +22,7 @@ public partial class BusinessLogic
     string lClientName = Utils.GetClientName();
     string lEmailAddress = "";
     string lSms = "";
-    await Utils.GetEmailSmsAddress(rec._TableName, rec.EntryID, lEmailAddress, lSms);
+    (lEmailAddress, lSms) = await Utils.GetEmailSmsAddress(rec._TableName, rec.EntryID, lEmailAddress, lSms);
     if (lEmailAddress != "")
     {
       string lEntryHtml = @"<table>";

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             var email = "";
             var mobile = "";
-            await Utils.GetEmailSmsAddress(StaffReportIssuesAttachment._TableName, StaffReportIssuesAttachment.EntryID, email, mobile);
+            (email, mobile) = await Utils.GetEmailSmsAddress(StaffReportIssuesAttachment._TableName, StaffReportIssuesAttachment.EntryID, email, mobile);
 
             if (email != "") /* send Email notification */
             {

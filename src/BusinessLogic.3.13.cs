@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
         {
             string ClientName = Utils.GetClientName();
             string CustomerEmail = "", CustomerPhone = "";
-            await Utils.GetEmailSmsAddress(_CustomerTaxAuthorityAttachmentType._TableName, _CustomerTaxAuthorityAttachmentType.EntryID, CustomerEmail, CustomerPhone);
+            (CustomerEmail, CustomerPhone) = await Utils.GetEmailSmsAddress(_CustomerTaxAuthorityAttachmentType._TableName, _CustomerTaxAuthorityAttachmentType.EntryID, CustomerEmail, CustomerPhone);
             if (CustomerEmail != "")
             {
                 string strMsgBody = B(3471047);

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             var clientName = GetClientName();
             var email = "";
             var phone = "";
-            await GetEmailSmsAddress(taxResidency._TableName, taxResidency.EntryID, email, phone);
+            (email, phone) = await GetEmailSmsAddress(taxResidency._TableName, taxResidency.EntryID, email, phone);
             if (email != "")
             {
                 #region EMAIL RECIPIENT

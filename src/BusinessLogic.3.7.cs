@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 			string sSmsNumbers = "";
 
 			// get all email addresses associated to table and record
-			await Utils.GetEmailSmsAddress(InspectionTypeFees._TableName, InspectionTypeFees.EntryID, sEmailAddress, sSmsNumbers);
+			(sEmailAddress, sSmsNumbers) = await Utils.GetEmailSmsAddress(InspectionTypeFees._TableName, InspectionTypeFees.EntryID, sEmailAddress, sSmsNumbers);
 			if (sEmailAddress != "")
 			{
 				string sBody = Resources.Header1;

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             var email = string.Empty;
             var sms = string.Empty;
 
-            await MyCode.Utils.GetEmailSmsAddress(
+            (email, sms) = await MyCode.Utils.GetEmailSmsAddress(
                 corporateStaffing._TableName,
                 corporateStaffing.EntryID,
                 email,

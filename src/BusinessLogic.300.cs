@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
         {
             String CustomerName = GetClientName();
             String CustomerEmail = "", CustomerSMS = "";
-            await GetEmailSmsAddress(p._TableName, p.EntryID, CustomerEmail, CustomerSMS);
+            (CustomerEmail, CustomerSMS) = await GetEmailSmsAddress(p._TableName, p.EntryID, CustomerEmail, CustomerSMS);
             if (CustomerEmail != "")
             {
                 String bod = "Project";
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         {
             String CustomerName = GetClientName();
             String CustomerEmail = "", CustomerSMS = "";
-            await GetEmailSmsAddress(p._TableName, p.EntryID, CustomerEmail, CustomerSMS);
+            (CustomerEmail, CustomerSMS) = await GetEmailSmsAddress(p._TableName, p.EntryID, CustomerEmail, CustomerSMS);
             if (CustomerEmail != "")
             {
                 String bod = "Action Reporting";
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         {
             String CustomerName = GetClientName();
             String CustomerEmail = "", CustomerSMS = "";
-            await GetEmailSmsAddress(p._TableName, p.EntryID, CustomerEmail, CustomerSMS);
+            (CustomerEmail, CustomerSMS) = await GetEmailSmsAddress(p._TableName, p.EntryID, CustomerEmail, CustomerSMS);
             if (CustomerEmail != "")
             {
                 String bod = "Project Staffing";
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
         {
             String CustomerName = GetClientName();
             String CustomerEmail = "", CustomerSMS = "";
-            await GetEmailSmsAddress(p._TableName, p.EntryID, CustomerEmail, CustomerSMS);
+            (CustomerEmail, CustomerSMS) = await GetEmailSmsAddress(p._TableName, p.EntryID, CustomerEmail, CustomerSMS);
             if (CustomerEmail != "")
             {
                 String bod = "Property Insurance ID: " + p.EntryID.ToString();

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             string EmailSmsAddress = "",
                 MobileAddress = "";
 
-            await Utils.GetEmailSmsAddress(PropertyInsurance._TableName, PropertyInsurance.EntryID, EmailSmsAddress, MobileAddress);
+            (EmailSmsAddress, MobileAddress) = await Utils.GetEmailSmsAddress(PropertyInsurance._TableName, PropertyInsurance.EntryID, EmailSmsAddress, MobileAddress);
 
             #region Email Notification.
             // An empty address means no e-mail goes out. The SMS branch below is checked on its
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
             string EmailSmsAddress = "",
                 MobileAddress = "";
 
-            await Utils.GetEmailSmsAddress(Qualification._TableName, Qualification.EntryID, EmailSmsAddress, MobileAddress);
+            (EmailSmsAddress, MobileAddress) = await Utils.GetEmailSmsAddress(Qualification._TableName, Qualification.EntryID, EmailSmsAddress, MobileAddress);
 
             #region Email Notification.
             if (EmailSmsAddress != "")
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
             string EmailSmsAddress = "",
                 MobileAddress = "";
 
-            await Utils.GetEmailSmsAddress(QualificationVerification._TableName, QualificationVerification.EntryID, EmailSmsAddress, MobileAddress);
+            (EmailSmsAddress, MobileAddress) = await Utils.GetEmailSmsAddress(QualificationVerification._TableName, QualificationVerification.EntryID, EmailSmsAddress, MobileAddress);
 
             #region Email Notification.
             if (EmailSmsAddress != "")

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             var clientCode = MyCode.Utils.GetClientName();
             string address = "";
             string mobileno = "";
-            await MyCode.Utils.GetEmailSmsAddress(oSrv._TableName, oSrv.EntryID, address, mobileno);
+            (address, mobileno) = await MyCode.Utils.GetEmailSmsAddress(oSrv._TableName, oSrv.EntryID, address, mobileno);
 
             if (address != "")
             {
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
             var clientCode = MyCode.Utils.GetClientName();
             string address = "";
             string mobileno = "";
-            await MyCode.Utils.GetEmailSmsAddress(oSrv._TableName, oSrv.EntryID, address, mobileno);
+            (address, mobileno) = await MyCode.Utils.GetEmailSmsAddress(oSrv._TableName, oSrv.EntryID, address, mobileno);
 
             if (address != "")
             {
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
             var clientCode = MyCode.Utils.GetClientName();
             string address = "";
             string mobileno = "";
-            await MyCode.Utils.GetEmailSmsAddress(oSrv._TableName, oSrv.EntryID, address, mobileno);
+            (address, mobileno) = await MyCode.Utils.GetEmailSmsAddress(oSrv._TableName, oSrv.EntryID, address, mobileno);
 
             if (address != "")
             {
@@ -290,7 +290,7 @@ namespace ErpWeb.Services.Models
             var clientCode = MyCode.Utils.GetClientName();
             string address = "";
             string mobileno = "";
-            await MyCode.Utils.GetEmailSmsAddress(oSrv._TableName, oSrv.EntryID, address, mobileno);
+            (address, mobileno) = await MyCode.Utils.GetEmailSmsAddress(oSrv._TableName, oSrv.EntryID, address, mobileno);
 
             if (address != "")
             {

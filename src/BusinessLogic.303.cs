@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
 
             // The email and SMS branches below depend on these two strings being non-empty; each
             // channel is skipped when its string is empty.
-            await GetEmailSmsAddress(scheduledTask._TableName, scheduledTask.EntryID, emailAddresses, mobileNumbers);
+            (emailAddresses, mobileNumbers) = await GetEmailSmsAddress(scheduledTask._TableName, scheduledTask.EntryID, emailAddresses, mobileNumbers);
 
             if (emailAddresses != "")
             {
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             var emailAddresses = "";
             var mobileNumbers = "";
 
-            await GetEmailSmsAddress(schoolAdmissions._TableName, schoolAdmissions.EntryID, emailAddresses, mobileNumbers);
+            (emailAddresses, mobileNumbers) = await GetEmailSmsAddress(schoolAdmissions._TableName, schoolAdmissions.EntryID, emailAddresses, mobileNumbers);
 
             if (emailAddresses != "")
             {
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
             var emailAddresses = "";
             var mobileNumbers = "";
 
-            await GetEmailSmsAddress(schoolCertificateIssued._TableName, schoolCertificateIssued.EntryID, emailAddresses, mobileNumbers);
+            (emailAddresses, mobileNumbers) = await GetEmailSmsAddress(schoolCertificateIssued._TableName, schoolCertificateIssued.EntryID, emailAddresses, mobileNumbers);
 
             if (emailAddresses != "")
             {
@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
             var emailAddresses = "";
             var mobileNumbers = "";
 
-            await GetEmailSmsAddress(shipment._TableName, shipment.EntryID, emailAddresses, mobileNumbers);
+            (emailAddresses, mobileNumbers) = await GetEmailSmsAddress(shipment._TableName, shipment.EntryID, emailAddresses, mobileNumbers);
 
             if (emailAddresses != "")
             {

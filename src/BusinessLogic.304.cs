@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             string mobile = "";
 
             // Load addresses of the record
-            await Utils.GetEmailSmsAddress(original._TableName, original.EntryID, email, mobile);
+            (email, mobile) = await Utils.GetEmailSmsAddress(original._TableName, original.EntryID, email, mobile);
 
             // An empty address means nothing is mailed, and the HTML body is never built.
             if (email != "")
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
             string mobile = "";
 
             // Load addresses of the record
-            await Utils.GetEmailSmsAddress(original._TableName, original.EntryID, email, mobile);
+            (email, mobile) = await Utils.GetEmailSmsAddress(original._TableName, original.EntryID, email, mobile);
 
             if (email != "")
             {

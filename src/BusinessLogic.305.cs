@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
 			string _to_mobileno = "";
 			// Both addresses start empty. Each channel below is used only if its value is
 			// non-empty when checked, and either one can be sent without the other.
-			await Utils.GetEmailSmsAddress(j._TableName, j.EntryID, _to_emailaddress, _to_mobileno);
+			(_to_emailaddress, _to_mobileno) = await Utils.GetEmailSmsAddress(j._TableName, j.EntryID, _to_emailaddress, _to_mobileno);
 
 			if (_to_emailaddress != "")
 			{
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
 			string _ClientName = Utils.GetClientName();
 			string _to_emailaddress = "";  //put the "to" emailaddress here
 			string _to_mobileno = "";
-			await Utils.GetEmailSmsAddress(j._TableName, j.EntryID, _to_emailaddress, _to_mobileno);
+			(_to_emailaddress, _to_mobileno) = await Utils.GetEmailSmsAddress(j._TableName, j.EntryID, _to_emailaddress, _to_mobileno);
 
 			if (_to_emailaddress != "")
 			{
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
 			string _ClientName = Utils.GetClientName();
 			string _to_emailaddress = "";  //put the "to" emailaddress here
 			string _to_mobileno = "";
-			await Utils.GetEmailSmsAddress(j._TableName, j.EntryID, _to_emailaddress, _to_mobileno);
+			(_to_emailaddress, _to_mobileno) = await Utils.GetEmailSmsAddress(j._TableName, j.EntryID, _to_emailaddress, _to_mobileno);
 
 			if (_to_emailaddress != "")
 			{
@@ -265,7 +265,7 @@ namespace ErpWeb.Services.Models
 			string _ClientName = Utils.GetClientName();
 			string _to_emailaddress = "";  //put the "to" emailaddress here
 			string _to_mobileno = "";
-			await Utils.GetEmailSmsAddress(j._TableName, j.EntryID, _to_emailaddress, _to_mobileno);
+			(_to_emailaddress, _to_mobileno) = await Utils.GetEmailSmsAddress(j._TableName, j.EntryID, _to_emailaddress, _to_mobileno);
 
 			if (_to_emailaddress != "")
 			{

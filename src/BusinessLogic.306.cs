@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             var adminEmail = "";
             var adminPhoneNo = "";
-            await Utils.GetEmailSmsAddress(StaffLoanRequest._TableName, StaffLoanRequest.EntryID, adminEmail, adminPhoneNo);
+            (adminEmail, adminPhoneNo) = await Utils.GetEmailSmsAddress(StaffLoanRequest._TableName, StaffLoanRequest.EntryID, adminEmail, adminPhoneNo);
             // The whole e-mail, including the processing-step and attachment lookups, is built
             // only inside this branch. An empty address skips that work.
             if (adminEmail != "")
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             var adminEmail = "";
             var adminPhoneNo = "";
-            await Utils.GetEmailSmsAddress(StaffLoanRepmt._TableName, StaffLoanRepmt.EntryID.Value, adminEmail, adminPhoneNo);
+            (adminEmail, adminPhoneNo) = await Utils.GetEmailSmsAddress(StaffLoanRepmt._TableName, StaffLoanRepmt.EntryID.Value, adminEmail, adminPhoneNo);
             if (adminEmail != "")
             {
                 var bodyText = "<html><body><table><tr><td>The following ERP Staff Loan Repmt record was recorded. ";

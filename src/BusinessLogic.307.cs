@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             var SMSAddress = "";
             // The lookup is keyed by the record's table name and EntryID. Mail and SMS are skipped
             // when their address stays empty.
-            await MyCode.Utils.GetEmailSmsAddress(_TableName._TableName, _TableName.EntryID, EmailAddress, SMSAddress);
+            (EmailAddress, SMSAddress) = await MyCode.Utils.GetEmailSmsAddress(_TableName._TableName, _TableName.EntryID, EmailAddress, SMSAddress);
             if (EmailAddress != "")
             {
                 var Message = "<p><strong>Hello!</strong></p>";
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
             var ClientName = MyCode.Utils.GetClientName();
             var EmailAddress = "";
             var SMSAddress = "";
-            await MyCode.Utils.GetEmailSmsAddress(_TableName._TableName, _TableName.EntryID, EmailAddress, SMSAddress);
+            (EmailAddress, SMSAddress) = await MyCode.Utils.GetEmailSmsAddress(_TableName._TableName, _TableName.EntryID, EmailAddress, SMSAddress);
             if (EmailAddress != "")
             {
                 var Message = "<p><strong>Hello!</strong></p>";
@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
             var ClientName = MyCode.Utils.GetClientName();
             var EmailAddress = "";
             var SMSAddress = "";
-            await MyCode.Utils.GetEmailSmsAddress(_TableName._TableName, _TableName.EntryID, EmailAddress, SMSAddress);
+            (EmailAddress, SMSAddress) = await MyCode.Utils.GetEmailSmsAddress(_TableName._TableName, _TableName.EntryID, EmailAddress, SMSAddress);
             if (EmailAddress != "")
             {
                 var Message = "<p><strong>Hello!</strong></p>";

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
             string ClientName = MyCode.Utils.GetClientName();
             string Email = "";
             string Phone = "";
-            await MyCode.Utils.GetEmailSmsAddress(modification._TableName, modification.EntryID, Email, Phone);
+            (Email, Phone) = await MyCode.Utils.GetEmailSmsAddress(modification._TableName, modification.EntryID, Email, Phone);
             if (Email != "")
             {
                 // Only a Create is written to the action log and the e-mail log. Edits and deletes
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             string Email = "";
             string Phone = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(modification._TableName, modification.EntryID, Email, Phone);
+            (Email, Phone) = await MyCode.Utils.GetEmailSmsAddress(modification._TableName, modification.EntryID, Email, Phone);
 
             if (Email != "")
             {
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             string Email = "";
             string Phone = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(modification._TableName, modification.EntryID, Email, Phone);
+            (Email, Phone) = await MyCode.Utils.GetEmailSmsAddress(modification._TableName, modification.EntryID, Email, Phone);
 
             if (Email != "")
             {
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
             // same text is reused in the mail subject.
             string SMSMessage = "New " + ActionQuery.ToString() + " Task On SupportKb From " + ClientName;
             string HTML = "";
-            await MyCode.Utils.GetEmailSmsAddress(Task._TableName, Task.EntryID, Email, Phone);
+            (Email, Phone) = await MyCode.Utils.GetEmailSmsAddress(Task._TableName, Task.EntryID, Email, Phone);
             if (Email != "")
             {
                 // This method writes only to the e-mail log, not to the action log used by the

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             string smsTo = "";
             // The returned addresses are compared against DBNull.Value.ToString(), so that value
             // decides whether the e-mail and SMS are sent.
-            await MyCode.Utils.GetEmailSmsAddress(supportKb._TableName, supportKb.EntryID, mailTo, smsTo);
+            (mailTo, smsTo) = await MyCode.Utils.GetEmailSmsAddress(supportKb._TableName, supportKb.EntryID, mailTo, smsTo);
 
             if (mailTo != DBNull.Value.ToString())
             {
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
 
             string emailTo = "";
             string smsTo = "";
-            await MyCode.Utils.GetEmailSmsAddress(support._TableName, support.EntryID, emailTo, smsTo);
+            (emailTo, smsTo) = await MyCode.Utils.GetEmailSmsAddress(support._TableName, support.EntryID, emailTo, smsTo);
 
             if (emailTo != DBNull.Value.ToString())
             {
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
 
             string emailTo = "";
             string smsTo = "";
-            await MyCode.Utils.GetEmailSmsAddress(sysMail._TableName, sysMail.EntryID, emailTo, smsTo);
+            (emailTo, smsTo) = await MyCode.Utils.GetEmailSmsAddress(sysMail._TableName, sysMail.EntryID, emailTo, smsTo);
 
             if (emailTo != DBNull.Value.ToString())
             {

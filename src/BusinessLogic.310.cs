@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string strEmail = "";
             string strSms = "";
-            await Utils.GetEmailSmsAddress(TaxAudit._TableName, TaxAudit.EntryID, strEmail, strSms);
+            (strEmail, strSms) = await Utils.GetEmailSmsAddress(TaxAudit._TableName, TaxAudit.EntryID, strEmail, strSms);
             if (strEmail != "")
             {
                 string email = "<div style='font-size:12px'>Kindly note that following " + TaxAudit._DescriptiveNoun + "</br>";
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string strEmail = "";
             string strSms = "";
-            await Utils.GetEmailSmsAddress(TaxAuditComplaintNotes._TableName, TaxAuditComplaintNotes.EntryID, strEmail, strSms);
+            (strEmail, strSms) = await Utils.GetEmailSmsAddress(TaxAuditComplaintNotes._TableName, TaxAuditComplaintNotes.EntryID, strEmail, strSms);
             if (strEmail != "")
             {
                 string email = "<div style='font-size:12px'>Kindly note that following " + TaxAuditComplaintNotes._DescriptiveNoun + "</br>";
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string strEmail = "";
             string strSms = "";
-            await Utils.GetEmailSmsAddress(TaxAuditDetails._TableName, TaxAuditDetails.EntryID, strEmail, strSms);
+            (strEmail, strSms) = await Utils.GetEmailSmsAddress(TaxAuditDetails._TableName, TaxAuditDetails.EntryID, strEmail, strSms);
             if (strEmail != "")
             {
                 string email = "<div style='font-size:12px'>Kindly note that following " + TaxAuditDetails._DescriptiveNoun + "</br>";

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 
             // The email and SMS sections below run only when these two locals are non-empty after
             // this call.
-            await Utils.GetEmailSmsAddress(_TaxAuditDetails._TableName, _TaxAuditDetails.EntryID, toemailAddress, tophone);
+            (toemailAddress, tophone) = await Utils.GetEmailSmsAddress(_TaxAuditDetails._TableName, _TaxAuditDetails.EntryID, toemailAddress, tophone);
 
             if (toemailAddress != "")
             {
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             string toemailAddress = "";
             string tophone = "";
 
-            await Utils.GetEmailSmsAddress(_TaxAuditProcessing._TableName, _TaxAuditProcessing.EntryID, toemailAddress, tophone);
+            (toemailAddress, tophone) = await Utils.GetEmailSmsAddress(_TaxAuditProcessing._TableName, _TaxAuditProcessing.EntryID, toemailAddress, tophone);
 
             if (toemailAddress != "")
             {
@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
             string toemailAddress = "";
             string tophone = "";
 
-            await Utils.GetEmailSmsAddress(_TaxAuditProcessingAssessment._TableName, _TaxAuditProcessingAssessment.EntryID, toemailAddress, tophone);
+            (toemailAddress, tophone) = await Utils.GetEmailSmsAddress(_TaxAuditProcessingAssessment._TableName, _TaxAuditProcessingAssessment.EntryID, toemailAddress, tophone);
 
             if (toemailAddress != "")
             {

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
 
             // The addresses are looked up per table name and entry ID, so each record type gets
             // its own recipient list.
-            await MyCode.Utils.GetEmailSmsAddress(e._TableName, e.EntryID, emailTo, smsTo);
+            (emailTo, smsTo) = await MyCode.Utils.GetEmailSmsAddress(e._TableName, e.EntryID, emailTo, smsTo);
 
             // Everything for the e-mail, including the history and attachment queries, runs only
             // when there is an e-mail recipient, so no database or disk work is done for SMS-only
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             string emailTo = "";
             string smsTo = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(e._TableName, e.EntryID, emailTo, smsTo);
+            (emailTo, smsTo) = await MyCode.Utils.GetEmailSmsAddress(e._TableName, e.EntryID, emailTo, smsTo);
 
             if (emailTo != "")
             {
@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
             string emailTo = "";
             string smsTo = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(e._TableName, e.EntryID, emailTo, smsTo);
+            (emailTo, smsTo) = await MyCode.Utils.GetEmailSmsAddress(e._TableName, e.EntryID, emailTo, smsTo);
 
             if (emailTo != "")
             {

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             string _Sms = "";
             // Mail is sent only when _Subs is non-empty after this call and SMS only when _Sms is
             // non-empty; both start as empty strings, so anything left empty skips that channel.
-            await Utils.GetEmailSmsAddress(taxFilingProcessing._TableName, taxFilingProcessing.EntryID, _Subs, _Sms);
+            (_Subs, _Sms) = await Utils.GetEmailSmsAddress(taxFilingProcessing._TableName, taxFilingProcessing.EntryID, _Subs, _Sms);
             if (_Subs != "")
             {
                 string s1 = "Tax Filing Processing Notification" + "\r\n\r\n" +
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
             string s = Utils.GetClientName();
             string _Subs = "";
             string _Sms = "";
-            await Utils.GetEmailSmsAddress(taxFilingProcessingAssessment._TableName, taxFilingProcessingAssessment.EntryID, _Subs, _Sms);
+            (_Subs, _Sms) = await Utils.GetEmailSmsAddress(taxFilingProcessingAssessment._TableName, taxFilingProcessingAssessment.EntryID, _Subs, _Sms);
             if (_Subs != "")
             {
                 string s1 = "Tax Filing Processing Notification" + "\r\n\r\n" +
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
             string s = Utils.GetClientName();
             string _Subs = "";
             string _Sms = "";
-            await Utils.GetEmailSmsAddress(taxFilingProcessingPayments._TableName, taxFilingProcessingPayments.EntryID, _Subs, _Sms);
+            (_Subs, _Sms) = await Utils.GetEmailSmsAddress(taxFilingProcessingPayments._TableName, taxFilingProcessingPayments.EntryID, _Subs, _Sms);
             if (_Subs != "")
             {
                 string s1 = "Tax Filing Processing Notification" + "\r\n\r\n" +
@@ -233,7 +233,7 @@ namespace ErpWeb.Services.Models
             string s = Utils.GetClientName();
             string _Subs = "";
             string _Sms = "";
-            await Utils.GetEmailSmsAddress(taxNotice._TableName, taxNotice.EntryID, _Subs, _Sms);
+            (_Subs, _Sms) = await Utils.GetEmailSmsAddress(taxNotice._TableName, taxNotice.EntryID, _Subs, _Sms);
             if (_Subs != "")
             {
                 string s1 = "Tax Notice Details - " + s.ToUpper() + "\r\n\r\n" +

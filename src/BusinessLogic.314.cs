@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             string _ClientName = Utils.GetClientName();
             string _EmailAddress = "";
             string _SmsNo = "";
-            await Utils.GetEmailSmsAddress(_TaxNotice._TableName, _TaxNotice.EntryID, _EmailAddress, _SmsNo);
+            (_EmailAddress, _SmsNo) = await Utils.GetEmailSmsAddress(_TaxNotice._TableName, _TaxNotice.EntryID, _EmailAddress, _SmsNo);
 
             // The e-mail and the SMS are independent. Either one, both or neither may go out,
             // depending on which address came back non-empty.
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             string _ClientName = Utils.GetClientName();
             string _EmailAddress = "";
             string _SmsNo = "";
-            await Utils.GetEmailSmsAddress(_TrafficViolation._TableName, _TrafficViolation.EntryID, _EmailAddress, _SmsNo);
+            (_EmailAddress, _SmsNo) = await Utils.GetEmailSmsAddress(_TrafficViolation._TableName, _TrafficViolation.EntryID, _EmailAddress, _SmsNo);
 
             if (_EmailAddress != "")
             {
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
             string _ClientName = Utils.GetClientName();
             string _EmailAddress = "";
             string _SmsNo = "";
-            await Utils.GetEmailSmsAddress(_Trip._TableName, _Trip.EntryID, _EmailAddress, _SmsNo);
+            (_EmailAddress, _SmsNo) = await Utils.GetEmailSmsAddress(_Trip._TableName, _Trip.EntryID, _EmailAddress, _SmsNo);
 
             if (_EmailAddress != "")
             {

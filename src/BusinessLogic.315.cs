@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 
             string mobileNumber = "";
             string email = "";
-            await Utils.GetEmailSmsAddress(dataRow._TableName, dataRow.EntryID, mobileNumber, email);
+            (mobileNumber, email) = await Utils.GetEmailSmsAddress(dataRow._TableName, dataRow.EntryID, mobileNumber, email);
 
             if (mobileNumber != "")
             {
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
 
             string mobileNumber = "";
             string email = "";
-            await Utils.GetEmailSmsAddress(dataRow._TableName, dataRow.EntryID, mobileNumber, email);
+            (mobileNumber, email) = await Utils.GetEmailSmsAddress(dataRow._TableName, dataRow.EntryID, mobileNumber, email);
 
             if (mobileNumber != "")
             {
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
 
             string mobileNumber = "";
             string email = "";
-            await Utils.GetEmailSmsAddress(dataRow._TableName, dataRow.EntryID, mobileNumber, email);
+            (mobileNumber, email) = await Utils.GetEmailSmsAddress(dataRow._TableName, dataRow.EntryID, mobileNumber, email);
 
             if (mobileNumber != "")
             {
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
 
             string mobileNumber = "";
             string email = "";
-            await Utils.GetEmailSmsAddress(dataRow._TableName, dataRow.EntryID, mobileNumber, email);
+            (mobileNumber, email) = await Utils.GetEmailSmsAddress(dataRow._TableName, dataRow.EntryID, mobileNumber, email);
 
             if (mobileNumber != "")
             {

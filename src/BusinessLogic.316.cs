@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             var sms = "";
             // The e-mail and SMS parts below each run only when their address is a non-empty
             // string.
-            await GetEmailSmsAddress(n._TableName, n.EntryID, email, sms);
+            (email, sms) = await GetEmailSmsAddress(n._TableName, n.EntryID, email, sms);
 
 
             if (email != "")

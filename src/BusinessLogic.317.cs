@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
 
             //Get emailsms address of the receipient of the email / sms
             string recepientAddress = "", smsAddress = "";
-            await MyCode.Utils.GetEmailSmsAddress(vacancyProcessing._TableName,
+            (recepientAddress, smsAddress) = await MyCode.Utils.GetEmailSmsAddress(vacancyProcessing._TableName,
                                                   vacancyProcessing.EntryID,
                                                   recepientAddress,
                                                   smsAddress);
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
 
             //Get emailsms address of the receipient of the email / sms
             string recepientAddress = "", smsAddress = "";
-            await MyCode.Utils.GetEmailSmsAddress(vatFiling._TableName,
+            (recepientAddress, smsAddress) = await MyCode.Utils.GetEmailSmsAddress(vatFiling._TableName,
                                                   vatFiling.EntryID,
                                                   recepientAddress,
                                                   smsAddress);
@@ -286,7 +286,7 @@ namespace ErpWeb.Services.Models
 
             //Get emailsms address of the receipient of the email / sms
             string recepientAddress = "", smsAddress = "";
-            await MyCode.Utils.GetEmailSmsAddress(vatIn._TableName,
+            (recepientAddress, smsAddress) = await MyCode.Utils.GetEmailSmsAddress(vatIn._TableName,
                                                   vatIn.EntryID,
                                                   recepientAddress,
                                                   smsAddress);

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             string mobile = "";
 
             //Check for HQB User send email and sms accordingly
-            await Utils.GetEmailSmsAddress(vatIn._TableName, vatIn.EntryID, email, mobile);
+            (email, mobile) = await Utils.GetEmailSmsAddress(vatIn._TableName, vatIn.EntryID, email, mobile);
 
             // The e-mail and the SMS are checked separately, so a user with only one contact value
             // gets only that notice.
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             string mobile = "";
 
             //Check for HQB User send email and sms accordingly
-            await Utils.GetEmailSmsAddress(vatOut._TableName, vatOut.EntryID, email, mobile);
+            (email, mobile) = await Utils.GetEmailSmsAddress(vatOut._TableName, vatOut.EntryID, email, mobile);
 
             if (email != "")
             {
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             string mobile = "";
 
             //Check for HQB User send email and sms accordingly
-            await Utils.GetEmailSmsAddress(vehicle._TableName, vehicle.EntryID, email, mobile);
+            (email, mobile) = await Utils.GetEmailSmsAddress(vehicle._TableName, vehicle.EntryID, email, mobile);
 
             if (email != "")
             {

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             string toemail = "", tophone = "";
             // Recipients are looked up by table name and EntryID. An empty result for either
             // address skips that channel below.
-            await Utils.GetEmailSmsAddress(drv._TableName, drv.EntryID, toemail, tophone);
+            (toemail, tophone) = await Utils.GetEmailSmsAddress(drv._TableName, drv.EntryID, toemail, tophone);
 
             //if the toemail address is not empty... send an email
             if (toemail != "")
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             string toemail = "", tophone = "";
             // Recipients are looked up by table name and EntryID. An empty result for either
             // address skips that channel below.
-            await Utils.GetEmailSmsAddress(drv._TableName, drv.EntryID, toemail, tophone);
+            (toemail, tophone) = await Utils.GetEmailSmsAddress(drv._TableName, drv.EntryID, toemail, tophone);
 
             //if the toemail address is not empty... send an email
             if (toemail != "")
@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
             string toemail = "", tophone = "";
             // Recipients are looked up by table name and EntryID. An empty result for either
             // address skips that channel below.
-            await Utils.GetEmailSmsAddress(drv._TableName, drv.EntryID, toemail, tophone);
+            (toemail, tophone) = await Utils.GetEmailSmsAddress(drv._TableName, drv.EntryID, toemail, tophone);
 
             //if the toemail address is not empty... send an email
             if (toemail != "")
@@ -244,7 +244,7 @@ namespace ErpWeb.Services.Models
             string toemail = "", tophone = "";
             // Recipients are looked up by table name and EntryID. An empty result for either
             // address skips that channel below.
-            await Utils.GetEmailSmsAddress(drv._TableName, drv.EntryID, toemail, tophone);
+            (toemail, tophone) = await Utils.GetEmailSmsAddress(drv._TableName, drv.EntryID, toemail, tophone);
 
             //if the toemail address is not empty... send an email
             if (toemail != "")

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
 			string notificationEmailAddress = string.Empty;
 			string notificationMobileNumber = string.Empty;
 
-			await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, notificationEmailAddress, notificationMobileNumber);
+			(notificationEmailAddress, notificationMobileNumber) = await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, notificationEmailAddress, notificationMobileNumber);
 			if (notificationEmailAddress != "")
 			{
 				var message = "There is a new/updated request:<br /><br />";
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
 			string notificationEmailAddress = string.Empty;
 			string notificationMobileNumber = string.Empty;
 
-			await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, notificationEmailAddress, notificationMobileNumber);
+			(notificationEmailAddress, notificationMobileNumber) = await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, notificationEmailAddress, notificationMobileNumber);
 			if (notificationEmailAddress != "")
 			{
 				var message = "There is a new/updated request:<br /><br />";

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             var EmailAddress = "";
             var SmsAddress = "";
 
-            await Utils.GetEmailSmsAddress(c._TableName, c.EntryID, EmailAddress, SmsAddress);
+            (EmailAddress, SmsAddress) = await Utils.GetEmailSmsAddress(c._TableName, c.EntryID, EmailAddress, SmsAddress);
 
             if (EmailAddress != "")
             {
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             var EmailAddress = "";
             var SmsAddress = "";
 
-            await Utils.GetEmailSmsAddress(c._TableName, c.EntryID, EmailAddress, SmsAddress);
+            (EmailAddress, SmsAddress) = await Utils.GetEmailSmsAddress(c._TableName, c.EntryID, EmailAddress, SmsAddress);
 
             if (EmailAddress != "")
             {
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
             var EmailAddress = "";
             var SmsAddress = "";
 
-            await Utils.GetEmailSmsAddress(c._TableName, c.EntryID, EmailAddress, SmsAddress);
+            (EmailAddress, SmsAddress) = await Utils.GetEmailSmsAddress(c._TableName, c.EntryID, EmailAddress, SmsAddress);
 
             if (EmailAddress != "")
             {

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             string mobile = "";
             // to and mobile start empty, so if no address is found for this table and entry, both
             // the e-mail and the SMS are skipped.
-            await Utils.GetEmailSmsAddress(vehicleOwnershipChangeProcessing._TableName, vehicleOwnershipChangeProcessing.EntryID, to, mobile);
+            (to, mobile) = await Utils.GetEmailSmsAddress(vehicleOwnershipChangeProcessing._TableName, vehicleOwnershipChangeProcessing.EntryID, to, mobile);
             if (to != "")
             {
                 string body = global::A.OTWB.B(3813171);
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             string strClient = Utils.GetClientName();
             string to = "";
             string mobile = "";
-            await Utils.GetEmailSmsAddress(vehicleParking._TableName, vehicleParking.EntryID, to, mobile);
+            (to, mobile) = await Utils.GetEmailSmsAddress(vehicleParking._TableName, vehicleParking.EntryID, to, mobile);
             if (to != "")
             {
                 string body = global::A.OTWB.B(3815321);
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
             string strClient = Utils.GetClientName();
             string to = "";
             string mobile = "";
-            await Utils.GetEmailSmsAddress(vehicleTest._TableName, vehicleTest.EntryID, to, mobile);
+            (to, mobile) = await Utils.GetEmailSmsAddress(vehicleTest._TableName, vehicleTest.EntryID, to, mobile);
             if (to != "")
             {
                 string body = global::A.OTWB.B(3816620);

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             string clientname = Utils.GetClientName();
             string receiver = "";
             string receiverphone = "";
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, receiver, receiverphone);
+            (receiver, receiverphone) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, receiver, receiverphone);
 
             // Each of the two channels is gated on its own value, so a record can trigger the
             // e-mail, the SMS, both or neither.
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
             string clientname = Utils.GetClientName();
             string receiver = "";
             string receiverphone = "";
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, receiver, receiverphone);
+            (receiver, receiverphone) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, receiver, receiverphone);
 
             if (receiver != "")
             {
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             string clientname = Utils.GetClientName();
             string receiver = "";
             string receiverphone = "";
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, receiver, receiverphone);
+            (receiver, receiverphone) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, receiver, receiverphone);
 
             if (receiver != "")
             {
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
             string clientname = Utils.GetClientName();
             string receiver = "";
             string receiverphone = "";
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, receiver, receiverphone);
+            (receiver, receiverphone) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, receiver, receiverphone);
 
             if (receiver != "")
             {

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
 
             // Mail and SMS are each gated on their own address list. A record with no configured
             // recipients produces nothing and raises no error.
-            await Utils.GetEmailSmsAddress(db._TableName, db.EntryID, emails, contactNos);
+            (emails, contactNos) = await Utils.GetEmailSmsAddress(db._TableName, db.EntryID, emails, contactNos);
 
             // The body is built and mail is sent only when the e-mail list is non-empty. An empty
             // list skips the whole e-mail branch, including the attachment lookup.
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
             string emails = "";
             string contactNos = "";
 
-            await Utils.GetEmailSmsAddress(db._TableName, db.EntryID, emails, contactNos);
+            (emails, contactNos) = await Utils.GetEmailSmsAddress(db._TableName, db.EntryID, emails, contactNos);
 
             if (emails != "")
             {
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
             string emails = "";
             string contactNos = "";
 
-            await Utils.GetEmailSmsAddress(db._TableName, db.EntryID, emails, contactNos);
+            (emails, contactNos) = await Utils.GetEmailSmsAddress(db._TableName, db.EntryID, emails, contactNos);
 
             if (emails != "")
             {
@@ -285,7 +285,7 @@ namespace ErpWeb.Services.Models
             string emails = "";
             string contactNos = "";
 
-            await Utils.GetEmailSmsAddress(db._TableName, db.EntryID, emails, contactNos);
+            (emails, contactNos) = await Utils.GetEmailSmsAddress(db._TableName, db.EntryID, emails, contactNos);
 
             if (emails != "")
             {

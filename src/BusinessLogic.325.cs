@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             var vEmail_Leave = "";
             var vSMSNumbers = "";
 
-            await Utils.GetEmailSmsAddress(pWedding._TableName, pWedding.EntryID, vEmail_Leave, vSMSNumbers);
+            (vEmail_Leave, vSMSNumbers) = await Utils.GetEmailSmsAddress(pWedding._TableName, pWedding.EntryID, vEmail_Leave, vSMSNumbers);
 
             // The e-mail goes out only when recipients were found. SMS is decided on its own
             // below, so either channel can be sent without the other.
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
             var vEmail_SDS = "";
             var vSMSNumbers = "";
 
-            await Utils.GetEmailSmsAddress(pWhtOnBankInterestRemittance._TableName, pWhtOnBankInterestRemittance.EntryID, vEmail_SDS, vSMSNumbers);
+            (vEmail_SDS, vSMSNumbers) = await Utils.GetEmailSmsAddress(pWhtOnBankInterestRemittance._TableName, pWhtOnBankInterestRemittance.EntryID, vEmail_SDS, vSMSNumbers);
 
             if (vEmail_SDS != "")
             {
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
             var vEmail_SDS = "";
             var vSMSNumbers = "";
 
-            await Utils.GetEmailSmsAddress(pWhtOnContract._TableName, pWhtOnContract.EntryID, vEmail_SDS, vSMSNumbers);
+            (vEmail_SDS, vSMSNumbers) = await Utils.GetEmailSmsAddress(pWhtOnContract._TableName, pWhtOnContract.EntryID, vEmail_SDS, vSMSNumbers);
 
             if (vEmail_SDS != "")
             {
@@ -275,7 +275,7 @@ namespace ErpWeb.Services.Models
 
             // The recipient lookup is keyed by this fixed view name and not by _TableName, so both
             // must stay in step with the address configuration.
-            await Utils.GetEmailSmsAddress("v_inv_wht_on_dividend", pWhtOnDividend.EntryID, vEmail_SDS, vSMSNumbers);
+            (vEmail_SDS, vSMSNumbers) = await Utils.GetEmailSmsAddress("v_inv_wht_on_dividend", pWhtOnDividend.EntryID, vEmail_SDS, vSMSNumbers);
 
             if (vEmail_SDS != "")
             {

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 			string sendTheLogToThisEmailAddress = "";
 			string sendTheLogToThisSMSAddress = "";
 
-			await Utils.GetEmailSmsAddress(FsOwner._TableName, FsOwner.EntryID, sendTheLogToThisEmailAddress, sendTheLogToThisSMSAddress);
+			(sendTheLogToThisEmailAddress, sendTheLogToThisSMSAddress) = await Utils.GetEmailSmsAddress(FsOwner._TableName, FsOwner.EntryID, sendTheLogToThisEmailAddress, sendTheLogToThisSMSAddress);
 
 			if (sendTheLogToThisEmailAddress != "")
 			{
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
 			string sendTheLogToThisEmailAddress = "";
 			string sendTheLogToThisSMSAddress = "";
 
-			await Utils.GetEmailSmsAddress(FsPos._TableName, FsPos.EntryID, sendTheLogToThisEmailAddress, sendTheLogToThisSMSAddress);
+			(sendTheLogToThisEmailAddress, sendTheLogToThisSMSAddress) = await Utils.GetEmailSmsAddress(FsPos._TableName, FsPos.EntryID, sendTheLogToThisEmailAddress, sendTheLogToThisSMSAddress);
 
 			if (sendTheLogToThisEmailAddress != "")
 			{
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
 			string sendTheLogToThisEmailAddress = "";
 			string sendTheLogToThisSMSAddress = "";
 
-			await Utils.GetEmailSmsAddress(FsRefund._TableName, FsRefund.EntryID, sendTheLogToThisEmailAddress, sendTheLogToThisSMSAddress);
+			(sendTheLogToThisEmailAddress, sendTheLogToThisSMSAddress) = await Utils.GetEmailSmsAddress(FsRefund._TableName, FsRefund.EntryID, sendTheLogToThisEmailAddress, sendTheLogToThisSMSAddress);
 
 			if (sendTheLogToThisEmailAddress != "")
 			{
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
 			string sendTheLogToThisEmailAddress = "";
 			string sendTheLogToThisSMSAddress = "";
 
-			await Utils.GetEmailSmsAddress(FsTrans._TableName, FsTrans.EntryID, sendTheLogToThisEmailAddress, sendTheLogToThisSMSAddress);
+			(sendTheLogToThisEmailAddress, sendTheLogToThisSMSAddress) = await Utils.GetEmailSmsAddress(FsTrans._TableName, FsTrans.EntryID, sendTheLogToThisEmailAddress, sendTheLogToThisSMSAddress);
 
 			if (sendTheLogToThisEmailAddress != "")
 			{

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = "", smsNumber = "";
 
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
 
             // Only the empty string counts as "no recipient". A null value would pass this test.
             if (emailAddress != "") {
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = "", smsNumber = "";
 
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "") {
                 string body = Constv._[2952519];
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = "", smsNumber = "";
 
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "") {
                 string body = Constv._[2953250];
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = "", smsNumber = "";
 
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "") {
                 string body = Constv._[2953505];

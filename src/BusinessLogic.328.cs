@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 			var ClientName = Utils.GetClientName();
 			var AdminEmails = "";
 			var AdminMobiles = "";
-			await Utils.GetEmailSmsAddress(tag._TableName, tag.EntryID, AdminEmails, AdminMobiles);
+			(AdminEmails, AdminMobiles) = await Utils.GetEmailSmsAddress(tag._TableName, tag.EntryID, AdminEmails, AdminMobiles);
 			if (AdminEmails != "")
 			{
 				var Body = ErpWeb.Services.Resources.ResourceTagsController.NewTagNotification_details;
@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
 			var ClientName = Utils.GetClientName();
 			var AdminEmails = "";
 			var AdminMobiles = "";
-			await Utils.GetEmailSmsAddress(todo._TableName, todo.EntryID, AdminEmails, AdminMobiles);
+			(AdminEmails, AdminMobiles) = await Utils.GetEmailSmsAddress(todo._TableName, todo.EntryID, AdminEmails, AdminMobiles);
 			if (AdminEmails != "")
 			{
 				var Body = ErpWeb.Services.Resources.ResourceTodosController.NewTodoNotification_details;
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 			var ClientName = Utils.GetClientName();
 			var AdminEmails = "";
 			var AdminMobiles = "";
-			await Utils.GetEmailSmsAddress(todoChat._TableName, todoChat.EntryID, AdminEmails, AdminMobiles);
+			(AdminEmails, AdminMobiles) = await Utils.GetEmailSmsAddress(todoChat._TableName, todoChat.EntryID, AdminEmails, AdminMobiles);
 			if (AdminEmails != "")
 			{
 				var Body = ErpWeb.Services.Resources.ResourceTodoChatsController.NewTodoChatNotification_details;
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
 			var ClientName = Utils.GetClientName();
 			var AdminEmails = "";
 			var AdminMobiles = "";
-			await Utils.GetEmailSmsAddress(todoChatAttachment._TableName, todoChatAttachment.EntryID, AdminEmails, AdminMobiles);
+			(AdminEmails, AdminMobiles) = await Utils.GetEmailSmsAddress(todoChatAttachment._TableName, todoChatAttachment.EntryID, AdminEmails, AdminMobiles);
 			if (AdminEmails != "")
 			{
 				if (todoChatAttachment.TodoChatFK > 0)

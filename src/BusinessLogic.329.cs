@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 
             // This call is awaited before either check, since both branches test the address
             // strings.
-            await GetEmailSmsAddress(TodoChatAttachmentType._TableName, TodoChatAttachmentType.EntryID, setEmail, setSms);
+            (setEmail, setSms) = await GetEmailSmsAddress(TodoChatAttachmentType._TableName, TodoChatAttachmentType.EntryID, setEmail, setSms);
 
             if (setEmail != "")
             {
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             string setEmail = "";
             string setSms = "";
 
-            await GetEmailSmsAddress(TodoGroup._TableName, TodoGroup.EntryID, setEmail, setSms);
+            (setEmail, setSms) = await GetEmailSmsAddress(TodoGroup._TableName, TodoGroup.EntryID, setEmail, setSms);
 
             if (setEmail != "")
             {
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
             string setEmail = "";
             string setSms = "";
 
-            await GetEmailSmsAddress(TodoGroupMember._TableName, TodoGroupMember.EntryID, setEmail, setSms);
+            (setEmail, setSms) = await GetEmailSmsAddress(TodoGroupMember._TableName, TodoGroupMember.EntryID, setEmail, setSms);
 
             if (setEmail != "")
             {
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             string setEmail = "";
             string setSms = "";
 
-            await GetEmailSmsAddress(TodoRecurring._TableName, TodoRecurring.EntryID, setEmail, setSms);
+            (setEmail, setSms) = await GetEmailSmsAddress(TodoRecurring._TableName, TodoRecurring.EntryID, setEmail, setSms);
 
             if (setEmail != "")
             {
@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
             string setEmail = "";
             string setSms = "";
 
-            await GetEmailSmsAddress(TodoRescheduled._TableName, TodoRescheduled.EntryID, setEmail, setSms);
+            (setEmail, setSms) = await GetEmailSmsAddress(TodoRescheduled._TableName, TodoRescheduled.EntryID, setEmail, setSms);
 
             if (setEmail != "")
             {

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
                 iClientName = Utils.GetClientName();
                 iEmailAddress = "";
                 iMessageNo = "";
-                await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, iEmailAddress, iMessageNo);
+                (iEmailAddress, iMessageNo) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, iEmailAddress, iMessageNo);
 
                 // An empty string means no email recipient, and the whole summary block is
                 // skipped.
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
                 iClientName = Utils.GetClientName();
                 iEmailAddress = "";
                 iMessageNo = "";
-                await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, iEmailAddress, iMessageNo);
+                (iEmailAddress, iMessageNo) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, iEmailAddress, iMessageNo);
 
                 if (iEmailAddress != "")
                 {
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
                 iClientName = Utils.GetClientName();
                 iEmailAddress = "";
                 iMessageNo = "";
-                await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, iEmailAddress, iMessageNo);
+                (iEmailAddress, iMessageNo) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, iEmailAddress, iMessageNo);
 
                 if (iEmailAddress != "")
                 {
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
                 iClientName = Utils.GetClientName();
                 iEmailAddress = "";
                 iMessageNo = "";
-                await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, iEmailAddress, iMessageNo);
+                (iEmailAddress, iMessageNo) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, iEmailAddress, iMessageNo);
 
                 if (iEmailAddress != "")
                 {
@@ -274,7 +274,7 @@ namespace ErpWeb.Services.Models
                 iClientName = Utils.GetClientName();
                 iEmailAddress = "";
                 iMessageNo = "";
-                await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, iEmailAddress, iMessageNo);
+                (iEmailAddress, iMessageNo) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, iEmailAddress, iMessageNo);
 
                 if (iEmailAddress != "")
                 {

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             var ServiceName = Utils.GetClientName();
             string Email = "";
             string Sms = "";
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, Email, Sms);
+            (Email, Sms) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, Email, Sms);
 
             if (Email != "")
             {
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             var ServiceName = Utils.GetClientName();
             string Email = "";
             string Sms = "";
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, Email, Sms);
+            (Email, Sms) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, Email, Sms);
 
             if (Email != "")
             {
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             var ServiceName = Utils.GetClientName();
             string Email = "";
             string Sms = "";
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, Email, Sms);
+            (Email, Sms) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, Email, Sms);
 
             if (Email != "")
             {
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
             var ServiceName = Utils.GetClientName();
             string Email = "";
             string Sms = "";
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, Email, Sms);
+            (Email, Sms) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, Email, Sms);
 
             if (Email != "")
             {
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
             var ServiceName = Utils.GetClientName();
             string Email = "";
             string Sms = "";
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, Email, Sms);
+            (Email, Sms) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, Email, Sms);
 
             // This is the only check that uses IsNullOrWhiteSpace, so an address made only of
             // whitespace sends no mail here.

@@ -21,9 +21,9 @@ namespace ErpWeb.Services.Models
 
             var MobileNumberWithCountryCode = "";
 
-            // The two strings are passed by value, so this call cannot reassign the locals. The
-            // checks below test whatever those locals hold when they are reached.
-            await Utils.GetEmailSmsAddress(_Teller._TableName, _Teller.EntryID, EntryUserEmailSms, MobileNumberWithCountryCode);
+            // The two strings take what the lookup gives. The checks below test whatever those
+            // locals hold when they are reached.
+            (EntryUserEmailSms, MobileNumberWithCountryCode) = await Utils.GetEmailSmsAddress(_Teller._TableName, _Teller.EntryID, EntryUserEmailSms, MobileNumberWithCountryCode);
 
 
             // The whole email part, including the user lookup, runs only when EntryUserEmailSms is
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
 
             var MobileNumberWithCountryCode = "";
 
-            await Utils.GetEmailSmsAddress(_TellerValidation._TableName, _TellerValidation.EntryID, EntryUserEmailSms, MobileNumberWithCountryCode);
+            (EntryUserEmailSms, MobileNumberWithCountryCode) = await Utils.GetEmailSmsAddress(_TellerValidation._TableName, _TellerValidation.EntryID, EntryUserEmailSms, MobileNumberWithCountryCode);
 
 
             if (EntryUserEmailSms != "")
@@ -263,7 +263,7 @@ namespace ErpWeb.Services.Models
 
             var MobileNumberWithCountryCode = "";
 
-            await Utils.GetEmailSmsAddress(_BankPaymentBatch._TableName, _BankPaymentBatch.EntryID, EntryUserEmailSms, MobileNumberWithCountryCode);
+            (EntryUserEmailSms, MobileNumberWithCountryCode) = await Utils.GetEmailSmsAddress(_BankPaymentBatch._TableName, _BankPaymentBatch.EntryID, EntryUserEmailSms, MobileNumberWithCountryCode);
 
 
             if (EntryUserEmailSms != "")
@@ -356,7 +356,7 @@ namespace ErpWeb.Services.Models
 
             var MobileNumberWithCountryCode = "";
 
-            await Utils.GetEmailSmsAddress(_BankPaymentAuthorisation._TableName, _BankPaymentAuthorisation.EntryID, EntryUserEmailSms, MobileNumberWithCountryCode);
+            (EntryUserEmailSms, MobileNumberWithCountryCode) = await Utils.GetEmailSmsAddress(_BankPaymentAuthorisation._TableName, _BankPaymentAuthorisation.EntryID, EntryUserEmailSms, MobileNumberWithCountryCode);
 
 
             if (EntryUserEmailSms != "")

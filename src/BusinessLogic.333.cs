@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             // Recipients are looked up by the record's table name and key. The mail block below
             // runs only when the address differs from the empty string, and the SMS block runs
             // only when the SMS number does.
-            await GetEmailSmsAddress(sysTable._TableName, sysTable.EntryID, emailTo, sms);
+            (emailTo, sms) = await GetEmailSmsAddress(sysTable._TableName, sysTable.EntryID, emailTo, sms);
 
             if (emailTo != "")
             {
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
 
             string emailTo = "";
             string sms = "";
-            await GetEmailSmsAddress(sysTable._TableName, sysTable.EntryID, emailTo, sms);
+            (emailTo, sms) = await GetEmailSmsAddress(sysTable._TableName, sysTable.EntryID, emailTo, sms);
 
             if (emailTo != "")
             {
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
 
             string emailTo = "";
             string sms = "";
-            await GetEmailSmsAddress(sysTable._TableName, sysTable.EntryID, emailTo, sms);
+            (emailTo, sms) = await GetEmailSmsAddress(sysTable._TableName, sysTable.EntryID, emailTo, sms);
 
             if (emailTo != "")
             {
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
 
             string emailTo = "";
             string sms = "";
-            await GetEmailSmsAddress(sysTable._TableName, sysTable.EntryID, emailTo, sms);
+            (emailTo, sms) = await GetEmailSmsAddress(sysTable._TableName, sysTable.EntryID, emailTo, sms);
 
             if (emailTo != "")
             {

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             var clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             var customerEmail = "";
             var customerMobile = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(data._TableName, data.EntryID, customerEmail, customerMobile);
+            (customerEmail, customerMobile) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(data._TableName, data.EntryID, customerEmail, customerMobile);
             if (customerEmail != "")
             {
                 string message = Constants.CourierAgentReportTitle;
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             var clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             var customerEmail = "";
             var customerMobile = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(data._TableName, data.EntryID, customerEmail, customerMobile);
+            (customerEmail, customerMobile) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(data._TableName, data.EntryID, customerEmail, customerMobile);
             if (customerEmail != "")
             {
                 string message = Constants.CourierServiceTypeReportTitle;
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
             var clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             var customerEmail = "";
             var customerMobile = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(data._TableName, data.EntryID, customerEmail, customerMobile);
+            (customerEmail, customerMobile) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(data._TableName, data.EntryID, customerEmail, customerMobile);
             if (customerEmail != "")
             {
                 string message = Constants.CourierServiceProviderReportTitle;
@@ -264,7 +264,7 @@ namespace ErpWeb.Services.Models
             var clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             var customerEmail = "";
             var customerMobile = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(data._TableName, data.EntryID, customerEmail, customerMobile);
+            (customerEmail, customerMobile) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(data._TableName, data.EntryID, customerEmail, customerMobile);
             if (customerEmail != "")
             {
                 string message = Constants.CourierAddressReportTitle;

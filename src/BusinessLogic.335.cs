@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string smsAddress = "";
 
-            await Utils.GetEmailSmsAddress(courierCustomerLogin._TableName, courierCustomerLogin.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(courierCustomerLogin._TableName, courierCustomerLogin.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string smsAddress = "";
 
-            await Utils.GetEmailSmsAddress(courierEmail._TableName, courierEmail.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(courierEmail._TableName, courierEmail.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string smsAddress = "";
 
-            await Utils.GetEmailSmsAddress(courierFeedbackItem._TableName, courierFeedbackItem.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(courierFeedbackItem._TableName, courierFeedbackItem.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string smsAddress = "";
 
-            await Utils.GetEmailSmsAddress(courierPhone._TableName, courierPhone.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(courierPhone._TableName, courierPhone.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {
@@ -285,7 +285,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string smsAddress = "";
 
-            await Utils.GetEmailSmsAddress(courierStreet._TableName, courierStreet.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(courierStreet._TableName, courierStreet.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             string Email = String.Empty;
             string Sms = String.Empty;
             // An empty string means no address for that channel, and that channel is skipped.
-            await GetEmailSmsAddress(model._TableName, model.EntryID, Email, Sms);
+            (Email, Sms) = await GetEmailSmsAddress(model._TableName, model.EntryID, Email, Sms);
             if (Email != "")
             {
                 var EmailMessage = "";
@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
             string AppName = GetClientName();
             string Email = String.Empty;
             string Sms = String.Empty;
-            await GetEmailSmsAddress(model._TableName, model.EntryID, Email, Sms);
+            (Email, Sms) = await GetEmailSmsAddress(model._TableName, model.EntryID, Email, Sms);
             if (Email != "")
             {
                 var EmailMessage = "";
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             string AppName = GetClientName();
             string Email = String.Empty;
             string Sms = String.Empty;
-            await GetEmailSmsAddress(model._TableName, model.EntryID, Email, Sms);
+            (Email, Sms) = await GetEmailSmsAddress(model._TableName, model.EntryID, Email, Sms);
             if (Email != "")
             {
                 var EmailMessage = "";
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             string AppName = GetClientName();
             string Email = String.Empty;
             string Sms = String.Empty;
-            await GetEmailSmsAddress(model._TableName, model.EntryID, Email, Sms);
+            (Email, Sms) = await GetEmailSmsAddress(model._TableName, model.EntryID, Email, Sms);
             if (Email != "")
             {
                 // Any action other than Create, Edit or Delete leaves the subject suffix empty.

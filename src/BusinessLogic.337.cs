@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             string customerName = GetClientName();
             string emailAddress = "";
             string userMobile = "";
-            await GetEmailSmsAddress(row._TableName, row.EntryID, emailAddress, userMobile);
+            (emailAddress, userMobile) = await GetEmailSmsAddress(row._TableName, row.EntryID, emailAddress, userMobile);
 
 
             // With no e-mail address the whole message build, attachment lookups included, is
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             string customerName = GetClientName();
             string emailAddress = "";
             string userMobile = "";
-            await GetEmailSmsAddress(row._TableName, row.EntryID, emailAddress, userMobile);
+            (emailAddress, userMobile) = await GetEmailSmsAddress(row._TableName, row.EntryID, emailAddress, userMobile);
 
 
             if (!string.IsNullOrEmpty(emailAddress))
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
             string customerName = GetClientName();
             string emailAddress = "";
             string userMobile = "";
-            await GetEmailSmsAddress(row._TableName, row.EntryID.Value, emailAddress, userMobile);
+            (emailAddress, userMobile) = await GetEmailSmsAddress(row._TableName, row.EntryID.Value, emailAddress, userMobile);
 
 
             if (!string.IsNullOrEmpty(emailAddress))
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
             string customerName = GetClientName();
             string emailAddress = "";
             string userMobile = "";
-            await GetEmailSmsAddress(row._TableName, row.EntryID, emailAddress, userMobile);
+            (emailAddress, userMobile) = await GetEmailSmsAddress(row._TableName, row.EntryID, emailAddress, userMobile);
 
 
             if (!string.IsNullOrEmpty(emailAddress))

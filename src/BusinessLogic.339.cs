@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
 string UserEmailAddress = "";
 string UserMSISDN = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(PickupDetails._TableName, PickupDetails.EntryID, UserEmailAddress, UserMSISDN);
+            (UserEmailAddress, UserMSISDN) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(PickupDetails._TableName, PickupDetails.EntryID, UserEmailAddress, UserMSISDN);
 
 if (UserEmailAddress != "")
 {
@@ -149,7 +149,7 @@ await ErpWeb.Services.MyCode.Utils.SendSMS(UserMSISDN, "Entry Notification From 
 string UserEmailAddress = "";
 string UserMSISDN = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(PickupDetailsAttachment._TableName, PickupDetailsAttachment.EntryID, UserEmailAddress, UserMSISDN);
+            (UserEmailAddress, UserMSISDN) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(PickupDetailsAttachment._TableName, PickupDetailsAttachment.EntryID, UserEmailAddress, UserMSISDN);
 
 if (UserEmailAddress != "")
 {
@@ -216,7 +216,7 @@ await ErpWeb.Services.MyCode.Utils.SendSMS(UserMSISDN, "Entry Notification From 
 string UserEmailAddress = "";
 string UserMSISDN = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(PickupDetailsAttachmentType._TableName, PickupDetailsAttachmentType.EntryID, UserEmailAddress, UserMSISDN);
+            (UserEmailAddress, UserMSISDN) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(PickupDetailsAttachmentType._TableName, PickupDetailsAttachmentType.EntryID, UserEmailAddress, UserMSISDN);
 
 if (UserEmailAddress != "")
 {

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
 
             string Email = "", SMS = "";            
-            await Utils.GetEmailSmsAddress(Obj._TableName, Obj.EntryID, Email, SMS);
+            (Email, SMS) = await Utils.GetEmailSmsAddress(Obj._TableName, Obj.EntryID, Email, SMS);
             if (Email != "")
             {
                 string strBody = "<h3>Pickup Details</h3>";
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
 
             string Email = "", SMS = "";            
-            await Utils.GetEmailSmsAddress(Obj._TableName, Obj.EntryID, Email, SMS);
+            (Email, SMS) = await Utils.GetEmailSmsAddress(Obj._TableName, Obj.EntryID, Email, SMS);
             if (Email != "")
             {
                 string strBody = "<h3>Pickup Request</h3>";
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
 
             string Email = "", SMS = "";            
-            await Utils.GetEmailSmsAddress(Obj._TableName, Obj.EntryID, Email, SMS);
+            (Email, SMS) = await Utils.GetEmailSmsAddress(Obj._TableName, Obj.EntryID, Email, SMS);
             if (Email != "")
             {
                 string strBody = "<h3>Pickup Request Schedule</h3>";
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
 
             string Email = "", SMS = "";            
-            await Utils.GetEmailSmsAddress(Obj._TableName, Obj.EntryID, Email, SMS);
+            (Email, SMS) = await Utils.GetEmailSmsAddress(Obj._TableName, Obj.EntryID, Email, SMS);
             if (Email != "")
             {
                 string strBody = "<h3>Pickup Schedule</h3>";

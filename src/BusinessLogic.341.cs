@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
 
             // Contacts are looked up by the record's table name and EntryID, so each record can
             // have its own recipients.
-            await Utils.GetEmailSmsAddress(pickupSchedule._TableName, pickupSchedule.EntryID, email, mobileNumber);
+            (email, mobileNumber) = await Utils.GetEmailSmsAddress(pickupSchedule._TableName, pickupSchedule.EntryID, email, mobileNumber);
 
             // An empty address means no mail is sent. The SMS check further down still runs either
             // way.
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             var email = "";
             var mobileNumber = "";
 
-            await Utils.GetEmailSmsAddress(Urgency._TableName, Urgency.EntryID, email, mobileNumber);
+            (email, mobileNumber) = await Utils.GetEmailSmsAddress(Urgency._TableName, Urgency.EntryID, email, mobileNumber);
 
             if (email != "")
             {
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             var email = "";
             var mobileNumber = "";
 
-            await Utils.GetEmailSmsAddress(WeightRange._TableName, WeightRange.EntryID, email, mobileNumber);
+            (email, mobileNumber) = await Utils.GetEmailSmsAddress(WeightRange._TableName, WeightRange.EntryID, email, mobileNumber);
 
             if (email != "")
             {
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
             var email = "";
             var mobileNumber = "";
 
-            await Utils.GetEmailSmsAddress(Paypoint._TableName, Paypoint.EntryID, email, mobileNumber);
+            (email, mobileNumber) = await Utils.GetEmailSmsAddress(Paypoint._TableName, Paypoint.EntryID, email, mobileNumber);
 
             if (email != "")
             {

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
 			string sClientMobile = "";
 
 			// The contact lookup is keyed by the record's table name and EntryID.
-			await Utils.GetEmailSmsAddress(oTaxableTransaction._TableName, oTaxableTransaction.EntryID, sClientEmail, sClientMobile);
+			(sClientEmail, sClientMobile) = await Utils.GetEmailSmsAddress(oTaxableTransaction._TableName, oTaxableTransaction.EntryID, sClientEmail, sClientMobile);
 
 			if (sClientEmail != "")
 			{
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
 			string sClientEmail = "";
 			string sClientMobile = "";
 
-			await Utils.GetEmailSmsAddress(oTaxableTransactionAuthority._TableName, oTaxableTransactionAuthority.EntryID, sClientEmail, sClientMobile);
+			(sClientEmail, sClientMobile) = await Utils.GetEmailSmsAddress(oTaxableTransactionAuthority._TableName, oTaxableTransactionAuthority.EntryID, sClientEmail, sClientMobile);
 
 			if (sClientEmail != "")
 			{
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 			string sClientEmail = "";
 			string sClientMobile = "";
 
-			await Utils.GetEmailSmsAddress(oTaxResidency._TableName, oTaxResidency.EntryID, sClientEmail, sClientMobile);
+			(sClientEmail, sClientMobile) = await Utils.GetEmailSmsAddress(oTaxResidency._TableName, oTaxResidency.EntryID, sClientEmail, sClientMobile);
 
 			if (sClientEmail != "")
 			{
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
 			string sClientEmail = "";
 			string sClientMobile = "";
 
-			await Utils.GetEmailSmsAddress(oPdf._TableName, oPdf.EntryID, sClientEmail, sClientMobile);
+			(sClientEmail, sClientMobile) = await Utils.GetEmailSmsAddress(oPdf._TableName, oPdf.EntryID, sClientEmail, sClientMobile);
 
 			if (sClientEmail != "")
 			{
@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models
             string sClientEmail = "";
             string sClientMobile = "";
 
-            await Utils.GetEmailSmsAddress(oPaymentCheckout._TableName, oPaymentCheckout.EntryID, sClientEmail, sClientMobile);
+            (sClientEmail, sClientMobile) = await Utils.GetEmailSmsAddress(oPaymentCheckout._TableName, oPaymentCheckout.EntryID, sClientEmail, sClientMobile);
 
             if (sClientEmail != "")
             {

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             string smsTo = "";
             // Recipients are looked up by table name and entry id. An empty string for either
             // address means that channel is skipped below.
-            await MyCode.Utils.GetEmailSmsAddress(pdf._TableName, pdf.EntryID, emailTo2, smsTo);
+            (emailTo2, smsTo) = await MyCode.Utils.GetEmailSmsAddress(pdf._TableName, pdf.EntryID, emailTo2, smsTo);
             if (emailTo2 != "")
             {
                 string body = "<span style='color:red; font-weight:bold;'>Testing&nbsp;&nbsp;</span>";
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
             string appName = MyCode.Utils.GetClientName();
             string emailTo2 = "";
             string smsTo = "";
-            await MyCode.Utils.GetEmailSmsAddress(pdfField._TableName, pdfField.EntryID, emailTo2, smsTo);
+            (emailTo2, smsTo) = await MyCode.Utils.GetEmailSmsAddress(pdfField._TableName, pdfField.EntryID, emailTo2, smsTo);
             if (emailTo2 != "")
             {
                 string body = "<span style='color:red; font-weight:bold;'>Testing&nbsp;&nbsp;</span>";
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
             string appName = MyCode.Utils.GetClientName();
             string emailTo2 = "";
             string smsTo = "";
-            await MyCode.Utils.GetEmailSmsAddress(crpa._TableName, crpa.EntryID, emailTo2, smsTo);
+            (emailTo2, smsTo) = await MyCode.Utils.GetEmailSmsAddress(crpa._TableName, crpa.EntryID, emailTo2, smsTo);
             if (emailTo2 != "")
             {
                 // A ComplianceReportFK of zero or below is taken as no parent report, and then no
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             string appName = MyCode.Utils.GetClientName();
             string emailTo2 = "";
             string smsTo = "";
-            await MyCode.Utils.GetEmailSmsAddress(crpa._TableName, crpa.EntryID, emailTo2, smsTo);
+            (emailTo2, smsTo) = await MyCode.Utils.GetEmailSmsAddress(crpa._TableName, crpa.EntryID, emailTo2, smsTo);
             if (emailTo2 != "")
             {
                 // Unlike the other notices, this body starts with no red "Testing" marker.

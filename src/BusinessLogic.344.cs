@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             string emailAddress, smsNumber;
             emailAddress = "";
             smsNumber = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, (emailAddress), (smsNumber));
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, (emailAddress), (smsNumber));
 
             if (emailAddress != "")
             {
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             string emailAddress, smsNumber;
             emailAddress = "";
             smsNumber = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, (emailAddress), (smsNumber));
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, (emailAddress), (smsNumber));
 
             if (emailAddress != "")
             {
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             string emailAddress, smsNumber;
             emailAddress = "";
             smsNumber = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, (emailAddress), (smsNumber));
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, (emailAddress), (smsNumber));
 
             if (emailAddress != "")
             {
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
             string emailAddress, smsNumber;
             emailAddress = "";
             smsNumber = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, (emailAddress), (smsNumber));
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, (emailAddress), (smsNumber));
 
             if (emailAddress != "")
             {

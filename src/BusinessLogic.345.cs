@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             string clientName = GetClientName();
             string emailTo = "";
             string smsNo = "";
-            await GetEmailSmsAddress(complianceVisitAttachment._TableName, complianceVisitAttachment.EntryID, emailTo, smsNo);
+            (emailTo, smsNo) = await GetEmailSmsAddress(complianceVisitAttachment._TableName, complianceVisitAttachment.EntryID, emailTo, smsNo);
 
             if (emailTo != "")
             {
@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
             string clientName = GetClientName();
             string emailTo = "";
             string smsNo = "";
-            await GetEmailSmsAddress(complianceVisitAttachmentType._TableName, complianceVisitAttachmentType.EntryID, emailTo, smsNo);
+            (emailTo, smsNo) = await GetEmailSmsAddress(complianceVisitAttachmentType._TableName, complianceVisitAttachmentType.EntryID, emailTo, smsNo);
 
             // An empty string means no address, and then no e-mail body is built at all.
             if (emailTo != "")
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
             string clientName = GetClientName();
             string emailTo = "";
             string smsNo = "";
-            await GetEmailSmsAddress(complianceTeam._TableName, complianceTeam.EntryID, emailTo, smsNo);
+            (emailTo, smsNo) = await GetEmailSmsAddress(complianceTeam._TableName, complianceTeam.EntryID, emailTo, smsNo);
 
             if (emailTo != "")
             {
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
             string clientName = GetClientName();
             string emailTo = "";
             string smsNo = "";
-            await GetEmailSmsAddress(chatBotIntro._TableName, chatBotIntro.EntryID, emailTo, smsNo);
+            (emailTo, smsNo) = await GetEmailSmsAddress(chatBotIntro._TableName, chatBotIntro.EntryID, emailTo, smsNo);
 
             if (emailTo != "")
             {
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
             string smsNo = "";
             // The lookup key here is the literal "ChatBotClient", not the record's _TableName as
             // in the other methods.
-            await GetEmailSmsAddress("ChatBotClient", chatBotClient.EntryID, emailTo, smsNo);
+            (emailTo, smsNo) = await GetEmailSmsAddress("ChatBotClient", chatBotClient.EntryID, emailTo, smsNo);
 
             if (emailTo != "")
             {

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             string emailAddress = "", cellPhoneNo = "";
             // The address lookup is keyed by the record's table name and EntryID.
-            await Utils.GetEmailSmsAddress(chatBota._TableName, chatBota.EntryID, emailAddress, cellPhoneNo);
+            (emailAddress, cellPhoneNo) = await Utils.GetEmailSmsAddress(chatBota._TableName, chatBota.EntryID, emailAddress, cellPhoneNo);
             if (emailAddress != "")
             {
                 string msgbody = "<br>ChatBota was changed from Website/WebApi</br>";
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
         {
             var clientName = Utils.GetClientName();
             string emailAddress = "", cellPhoneNo = "";
-            await Utils.GetEmailSmsAddress(chatBotNumbers._TableName, chatBotNumbers.EntryID, emailAddress, cellPhoneNo);
+            (emailAddress, cellPhoneNo) = await Utils.GetEmailSmsAddress(chatBotNumbers._TableName, chatBotNumbers.EntryID, emailAddress, cellPhoneNo);
             if (emailAddress != "")
             {
                 string msgbody = "<br>ChatBotNumbers was changed from Website/WebApi</br>";
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
         {
             var clientName = Utils.GetClientName();
             string emailAddress = "", cellPhoneNo = "";
-            await Utils.GetEmailSmsAddress(chatBotClient._TableName, chatBotClient.EntryID, emailAddress, cellPhoneNo);
+            (emailAddress, cellPhoneNo) = await Utils.GetEmailSmsAddress(chatBotClient._TableName, chatBotClient.EntryID, emailAddress, cellPhoneNo);
             if (emailAddress != "")
             {
                 string msgbody = "<br>ChatBotClient was changed from Website/WebApi</br>";
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
         {
             var clientName = Utils.GetClientName();
             string emailAddress = "", cellPhoneNo = "";
-            await Utils.GetEmailSmsAddress(chatBotq._TableName, chatBotq.EntryID, emailAddress, cellPhoneNo);
+            (emailAddress, cellPhoneNo) = await Utils.GetEmailSmsAddress(chatBotq._TableName, chatBotq.EntryID, emailAddress, cellPhoneNo);
             if (emailAddress != "")
             {
                 string msgbody = "<br>ChatBotq was changed from Website/WebApi</br>";

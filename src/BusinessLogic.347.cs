@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 
             var emailAddresses = "";
             var smsAddresses = "";
-            await MyCode.Utils.GetEmailSmsAddress(ChatBotSession._TableName, ChatBotSession.EntryID, emailAddresses, smsAddresses);
+            (emailAddresses, smsAddresses) = await MyCode.Utils.GetEmailSmsAddress(ChatBotSession._TableName, ChatBotSession.EntryID, emailAddresses, smsAddresses);
 
             if (emailAddresses != "")
             {
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
 
             var emailAddresses = "";
             var smsAddresses = "";
-            await MyCode.Utils.GetEmailSmsAddress(CpDestination._TableName, CpDestination.EntryID, emailAddresses, smsAddresses);
+            (emailAddresses, smsAddresses) = await MyCode.Utils.GetEmailSmsAddress(CpDestination._TableName, CpDestination.EntryID, emailAddresses, smsAddresses);
 
             if (emailAddresses != "")
             {
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
 
             var emailAddresses = "";
             var smsAddresses = "";
-            await MyCode.Utils.GetEmailSmsAddress(CpDestinationSchedule._TableName, CpDestinationSchedule.EntryID, emailAddresses, smsAddresses);
+            (emailAddresses, smsAddresses) = await MyCode.Utils.GetEmailSmsAddress(CpDestinationSchedule._TableName, CpDestinationSchedule.EntryID, emailAddresses, smsAddresses);
 
             if (emailAddresses != "")
             {
@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
 
             var emailAddresses = "";
             var smsAddresses = "";
-            await MyCode.Utils.GetEmailSmsAddress(CpDriverFromDestination._TableName, CpDriverFromDestination.EntryID, emailAddresses, smsAddresses);
+            (emailAddresses, smsAddresses) = await MyCode.Utils.GetEmailSmsAddress(CpDriverFromDestination._TableName, CpDriverFromDestination.EntryID, emailAddresses, smsAddresses);
 
             if (emailAddresses != "")
             {

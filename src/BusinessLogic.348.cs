@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             string email = "";
             string mobileMIME = "";
             // The table name and entry ID together select which notification addresses apply.
-            await GetEmailSmsAddress(cpDriverDestination._TableName, cpDriverDestination.EntryID, email, mobileMIME);
+            (email, mobileMIME) = await GetEmailSmsAddress(cpDriverDestination._TableName, cpDriverDestination.EntryID, email, mobileMIME);
 
             if (email != "")
             {
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
             string clientName = GetClientName();
             string email = "";
             string mobileMIME = "";
-            await GetEmailSmsAddress(cpPatron._TableName, cpPatron.EntryID, email, mobileMIME);
+            (email, mobileMIME) = await GetEmailSmsAddress(cpPatron._TableName, cpPatron.EntryID, email, mobileMIME);
 
             if (email != "")
             {
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             string clientName = GetClientName();
             string email = "";
             string mobileMIME = "";
-            await GetEmailSmsAddress(cpRider._TableName, cpRider.EntryID, email, mobileMIME);
+            (email, mobileMIME) = await GetEmailSmsAddress(cpRider._TableName, cpRider.EntryID, email, mobileMIME);
 
             if (email != "")
             {
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
             string clientName = GetClientName();
             string email = "";
             string mobileMIME = "";
-            await GetEmailSmsAddress(cpRiderClosing._TableName, cpRiderClosing.EntryID, email, mobileMIME);
+            (email, mobileMIME) = await GetEmailSmsAddress(cpRiderClosing._TableName, cpRiderClosing.EntryID, email, mobileMIME);
 
             if (email != "")
             {
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
             string clientName = GetClientName();
             string email = "";
             string mobileMIME = "";
-            await GetEmailSmsAddress(cpTravelFromDestination._TableName, cpTravelFromDestination.EntryID, email, mobileMIME);
+            (email, mobileMIME) = await GetEmailSmsAddress(cpTravelFromDestination._TableName, cpTravelFromDestination.EntryID, email, mobileMIME);
 
             if (email != "")
             {

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
         {
             var clientName = MyCode.Utils.GetClientName();
             string supervisorFirebasePathURL = "", ServerKey = "";
-            await MyCode.Utils.GetEmailSmsAddress(record._TableName, record.EntryID, supervisorFirebasePathURL, ServerKey);
+            (supervisorFirebasePathURL, ServerKey) = await MyCode.Utils.GetEmailSmsAddress(record._TableName, record.EntryID, supervisorFirebasePathURL, ServerKey);
 
             if (supervisorFirebasePathURL != "")
             {
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
         {
             var clientName = MyCode.Utils.GetClientName();
             string supervisorFirebasePathURL = "", ServerKey = "";
-            await MyCode.Utils.GetEmailSmsAddress(record._TableName, record.EntryID, supervisorFirebasePathURL, ServerKey);
+            (supervisorFirebasePathURL, ServerKey) = await MyCode.Utils.GetEmailSmsAddress(record._TableName, record.EntryID, supervisorFirebasePathURL, ServerKey);
 
             if (supervisorFirebasePathURL != "")
             {
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
         {
             var clientName = MyCode.Utils.GetClientName();
             string supervisorFirebasePathURL = "", ServerKey = "";
-            await MyCode.Utils.GetEmailSmsAddress(record._TableName, record.EntryID, supervisorFirebasePathURL, ServerKey);
+            (supervisorFirebasePathURL, ServerKey) = await MyCode.Utils.GetEmailSmsAddress(record._TableName, record.EntryID, supervisorFirebasePathURL, ServerKey);
 
             if (supervisorFirebasePathURL != "")
             {
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
         {
             var clientName = MyCode.Utils.GetClientName();
             string supervisorFirebasePathURL = "", ServerKey = "";
-            await MyCode.Utils.GetEmailSmsAddress(record._TableName, record.EntryID, supervisorFirebasePathURL, ServerKey);
+            (supervisorFirebasePathURL, ServerKey) = await MyCode.Utils.GetEmailSmsAddress(record._TableName, record.EntryID, supervisorFirebasePathURL, ServerKey);
 
             if (supervisorFirebasePathURL != "")
             {
@@ -241,7 +241,7 @@ namespace ErpWeb.Services.Models
         {
             var clientName = MyCode.Utils.GetClientName();
             string supervisorFirebasePathURL = "", ServerKey = "";
-            await MyCode.Utils.GetEmailSmsAddress(record._TableName, record.EntryID, supervisorFirebasePathURL, ServerKey);
+            (supervisorFirebasePathURL, ServerKey) = await MyCode.Utils.GetEmailSmsAddress(record._TableName, record.EntryID, supervisorFirebasePathURL, ServerKey);
 
             if (supervisorFirebasePathURL != "")
             {

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string smsNumber = "";
 
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "")
             {
@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string smsNumber = "";
 
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "")
             {
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string smsNumber = "";
 
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "")
             {
@@ -273,7 +273,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string smsNumber = "";
 
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "")
             {

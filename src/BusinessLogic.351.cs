@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 
             // Email and Mobile are passed as plain strings, and the branches below test them
             // against the empty string.
-            await Utils.GetEmailSmsAddress(CurrObj._TableName, CurrObj.EntryID, Email, Mobile);
+            (Email, Mobile) = await Utils.GetEmailSmsAddress(CurrObj._TableName, CurrObj.EntryID, Email, Mobile);
 
             // With an empty Email, no mail is sent and the record's fields are never read for a
             // body.
@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
             string Email = "";
             string Mobile = "";
 
-            await Utils.GetEmailSmsAddress(CurrObj._TableName, CurrObj.EntryID, Email, Mobile);
+            (Email, Mobile) = await Utils.GetEmailSmsAddress(CurrObj._TableName, CurrObj.EntryID, Email, Mobile);
 
             if (Email != "")
             {
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
             string Email = "";
             string Mobile = "";
 
-            await Utils.GetEmailSmsAddress(CurrObj._TableName, CurrObj.EntryID, Email, Mobile);
+            (Email, Mobile) = await Utils.GetEmailSmsAddress(CurrObj._TableName, CurrObj.EntryID, Email, Mobile);
 
             if (Email != "")
             {
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
             string Email = "";
             string Mobile = "";
 
-            await Utils.GetEmailSmsAddress(CurrObj._TableName, CurrObj.EntryID, Email, Mobile);
+            (Email, Mobile) = await Utils.GetEmailSmsAddress(CurrObj._TableName, CurrObj.EntryID, Email, Mobile);
 
             if (Email != "")
             {
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
             string Email = "";
             string Mobile = "";
 
-            await Utils.GetEmailSmsAddress(CurrObj._TableName, CurrObj.EntryID, Email, Mobile);
+            (Email, Mobile) = await Utils.GetEmailSmsAddress(CurrObj._TableName, CurrObj.EntryID, Email, Mobile);
 
             if (Email != "")
             {

@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
             string EmailAddress = "";
             string SMSMobileNo = "";
 
-            await GetEmailSmsAddress(_SparepartModel._TableName, _SparepartModel.EntryID, EmailAddress, SMSMobileNo);
+            (EmailAddress, SMSMobileNo) = await GetEmailSmsAddress(_SparepartModel._TableName, _SparepartModel.EntryID, EmailAddress, SMSMobileNo);
 
             if (EmailAddress != "")
             {
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
             string _ClientName = GetClientName();
             string EmailAddress = "";
             string SMSMobileNo = "";
-            await GetEmailSmsAddress(_SparepartPrice._TableName, _SparepartPrice.EntryID, EmailAddress, SMSMobileNo);
+            (EmailAddress, SMSMobileNo) = await GetEmailSmsAddress(_SparepartPrice._TableName, _SparepartPrice.EntryID, EmailAddress, SMSMobileNo);
             if (EmailAddress != "")
             {
                 string _MessageBody = @"Hello, <br><br> Spare Price has been changed: <br><br>";
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             string _ClientName = GetClientName();
             string EmailAddress = "";
             string SMSMobileNo = "";
-            await GetEmailSmsAddress(_SparepartTransCancellation._TableName, _SparepartTransCancellation.EntryID, EmailAddress, SMSMobileNo);
+            (EmailAddress, SMSMobileNo) = await GetEmailSmsAddress(_SparepartTransCancellation._TableName, _SparepartTransCancellation.EntryID, EmailAddress, SMSMobileNo);
             if (EmailAddress != "")
             {
                 string _MessageBody = @"Hello, <br><br> Spare Part Refund has been changed: <br><br>";

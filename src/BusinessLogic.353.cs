@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             string tel = "";
             string HODFinanceAcct = "";
             // The mail and SMS blocks below run only when these two strings are not empty.
-            await Utils.GetEmailSmsAddress(JunkModel._TableName, JunkModel.EntryID, HODFinanceAcct, tel);
+            (HODFinanceAcct, tel) = await Utils.GetEmailSmsAddress(JunkModel._TableName, JunkModel.EntryID, HODFinanceAcct, tel);
 
 
             // EMAIL //
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
 
             string tel = "";
             string HODFinanceAcct = "";
-            await Utils.GetEmailSmsAddress(JunkModel._TableName, JunkModel.EntryID, HODFinanceAcct, tel);
+            (HODFinanceAcct, tel) = await Utils.GetEmailSmsAddress(JunkModel._TableName, JunkModel.EntryID, HODFinanceAcct, tel);
 
 
             // EMAIL //
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
 
             string tel = "";
             string HODFinanceAcct = "";
-            await Utils.GetEmailSmsAddress(JunkModel._TableName, JunkModel.EntryID, HODFinanceAcct, tel);
+            (HODFinanceAcct, tel) = await Utils.GetEmailSmsAddress(JunkModel._TableName, JunkModel.EntryID, HODFinanceAcct, tel);
 
 
             // EMAIL //
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
 
             string tel = "";
             string HODFinanceAcct = "";
-            await Utils.GetEmailSmsAddress(JunkModel._TableName, JunkModel.EntryID, HODFinanceAcct, tel);
+            (HODFinanceAcct, tel) = await Utils.GetEmailSmsAddress(JunkModel._TableName, JunkModel.EntryID, HODFinanceAcct, tel);
 
             // EMAIL //
             if (HODFinanceAcct != "")
@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
 
             string tel = "";
             string HODFinanceAcct = "";
-            await Utils.GetEmailSmsAddress(JunkModel._TableName, JunkModel.EntryID, HODFinanceAcct, tel);
+            (HODFinanceAcct, tel) = await Utils.GetEmailSmsAddress(JunkModel._TableName, JunkModel.EntryID, HODFinanceAcct, tel);
 
 
             // EMAIL //

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = "";
             string smsNumber = "";
-            await Utils.GetEmailSmsAddress(vehicleImage._TableName, vehicleImage.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(vehicleImage._TableName, vehicleImage.EntryID, emailAddress, smsNumber);
             // The email block and the text message block depend only on their own variable. A text
             // message goes out even when no email is sent, and the reverse.
             if (emailAddress != "")
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = "";
             string smsNumber = "";
-            await Utils.GetEmailSmsAddress(tripRating._TableName, tripRating.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(tripRating._TableName, tripRating.EntryID, emailAddress, smsNumber);
             if (emailAddress != "")
             {
                 string body = global::A.OTWB.B(3008615);
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = "";
             string smsNumber = "";
-            await Utils.GetEmailSmsAddress(tripRatingItem._TableName, tripRatingItem.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(tripRatingItem._TableName, tripRatingItem.EntryID, emailAddress, smsNumber);
             if (emailAddress != "")
             {
                 string body = global::A.OTWB.B(3008934);
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = "";
             string smsNumber = "";
-            await Utils.GetEmailSmsAddress(garvaliaContact._TableName, garvaliaContact.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(garvaliaContact._TableName, garvaliaContact.EntryID, emailAddress, smsNumber);
             if (emailAddress != "")
             {
                 string body = global::A.OTWB.B(3009243);

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             // record types.
             var clientName = GetClientName();
             string eInfoAddr = "", smsInfoAddr = "";
-            await GetEmailSmsAddress(garvalia._TableName, garvalia.EntryID, eInfoAddr, smsInfoAddr);
+            (eInfoAddr, smsInfoAddr) = await GetEmailSmsAddress(garvalia._TableName, garvalia.EntryID, eInfoAddr, smsInfoAddr);
 
             if (eInfoAddr != "")
             {
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
         {
             var clientName = GetClientName();
             string eInfoAddr = "", smsInfoAddr = "";
-            await GetEmailSmsAddress(garvalia._TableName, garvalia.EntryID, eInfoAddr, smsInfoAddr);
+            (eInfoAddr, smsInfoAddr) = await GetEmailSmsAddress(garvalia._TableName, garvalia.EntryID, eInfoAddr, smsInfoAddr);
 
             if (eInfoAddr != "")
             {
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
         {
             var clientName = GetClientName();
             string eInfoAddr = "", smsInfoAddr = "";
-            await GetEmailSmsAddress(garvalia._TableName, garvalia.EntryID, eInfoAddr, smsInfoAddr);
+            (eInfoAddr, smsInfoAddr) = await GetEmailSmsAddress(garvalia._TableName, garvalia.EntryID, eInfoAddr, smsInfoAddr);
 
             if (eInfoAddr != "")
             {
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
         {
             var clientName = GetClientName();
             string eInfoAddr = "", smsInfoAddr = "";
-            await GetEmailSmsAddress(garvalia._TableName, garvalia.EntryID, eInfoAddr, smsInfoAddr);
+            (eInfoAddr, smsInfoAddr) = await GetEmailSmsAddress(garvalia._TableName, garvalia.EntryID, eInfoAddr, smsInfoAddr);
 
             if (eInfoAddr != "")
             {
@@ -244,7 +244,7 @@ namespace ErpWeb.Services.Models
         {
             var clientName = GetClientName();
             string eInfoAddr = "", smsInfoAddr = "";
-            await GetEmailSmsAddress(garvalia._TableName, garvalia.EntryID, eInfoAddr, smsInfoAddr);
+            (eInfoAddr, smsInfoAddr) = await GetEmailSmsAddress(garvalia._TableName, garvalia.EntryID, eInfoAddr, smsInfoAddr);
         }
     }
 }

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             string toCommonEmail = "";
             string toMobileNo = "";
             // The addresses are looked up by the record's table name and entry ID.
-            await Utils.GetEmailSmsAddress(_data._TableName, _data.EntryID, toCommonEmail, toMobileNo);
+            (toCommonEmail, toMobileNo) = await Utils.GetEmailSmsAddress(_data._TableName, _data.EntryID, toCommonEmail, toMobileNo);
 
             if (toCommonEmail != "")
             {
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
             string toCommonEmail = "";
             string toMobileNo = "";
             // Uses the same lookup rule as the query alert: table name plus entry ID.
-            await Utils.GetEmailSmsAddress(_data._TableName, _data.EntryID, toCommonEmail, toMobileNo);
+            (toCommonEmail, toMobileNo) = await Utils.GetEmailSmsAddress(_data._TableName, _data.EntryID, toCommonEmail, toMobileNo);
         
             if (toCommonEmail != "")
             {
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             string toCommonEmail = "";
             string toMobileNo = "";
-            await Utils.GetEmailSmsAddress(_data._TableName, _data.EntryID, toCommonEmail, toMobileNo);
+            (toCommonEmail, toMobileNo) = await Utils.GetEmailSmsAddress(_data._TableName, _data.EntryID, toCommonEmail, toMobileNo);
             
             if (toCommonEmail != "")
             {

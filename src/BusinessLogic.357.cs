@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
 
             string sEmail = "";
             string sMobile = "";
-            await GetEmailSmsAddress(c._TableName, c.EntryID, sEmail, sMobile);
+            (sEmail, sMobile) = await GetEmailSmsAddress(c._TableName, c.EntryID, sEmail, sMobile);
 
             if (sEmail != "")
             {
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
 
             string sEmail = "";
             string sMobile = "";
-            await GetEmailSmsAddress(c._TableName, c.EntryID, sEmail, sMobile);
+            (sEmail, sMobile) = await GetEmailSmsAddress(c._TableName, c.EntryID, sEmail, sMobile);
 
             if (sEmail != "")
             {
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
 
             string sEmail = "";
             string sMobile = "";
-            await GetEmailSmsAddress(c._TableName, c.EntryID, sEmail, sMobile);
+            (sEmail, sMobile) = await GetEmailSmsAddress(c._TableName, c.EntryID, sEmail, sMobile);
 
             if (sEmail != "")
             {
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
 
             string sEmail = "";
             string sMobile = "";
-            await GetEmailSmsAddress(c._TableName, c.EntryID, sEmail, sMobile);
+            (sEmail, sMobile) = await GetEmailSmsAddress(c._TableName, c.EntryID, sEmail, sMobile);
 
             if (sEmail != "")
             {

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = "";
             string smsNumber = "";
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsNumber);
             // Email and SMS are gated separately, so a record can trigger either notice, both or
             // neither.
             if (emailAddress != "")
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = "";
             string smsNumber = "";
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsNumber);
             if (emailAddress != "")
             {
                 if (action == Utils.CrudAction.Create) ;
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = "";
             string smsNumber = "";
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsNumber);
             if (emailAddress != "")
             {
                 if (action == Utils.CrudAction.Create) ;
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = "";
             string smsNumber = "";
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsNumber);
         }
     }
 }

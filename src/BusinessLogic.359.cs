@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
             string Client = GetClientName();
             string EmailAddress = "";
             string MobileNo = "";
-            await GetEmailSmsAddress(item._TableName, item.EntryID, EmailAddress, MobileNo);
+            (EmailAddress, MobileNo) = await GetEmailSmsAddress(item._TableName, item.EntryID, EmailAddress, MobileNo);
             if (EmailAddress != "")
             {
 #pragma warning disable CA1416
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             string Client = GetClientName();
             string EmailAddress = "";
             string MobileNo = "";
-            await GetEmailSmsAddress(item._TableName, item.EntryID, EmailAddress, MobileNo);
+            (EmailAddress, MobileNo) = await GetEmailSmsAddress(item._TableName, item.EntryID, EmailAddress, MobileNo);
             if (EmailAddress != "")
             {
                 string Body = "A new entry was performed going to PgSelf";
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             string Client = GetClientName();
             string EmailAddress = "";
             string MobileNo = "";
-            await GetEmailSmsAddress(item._TableName, item.EntryID, EmailAddress, MobileNo);
+            (EmailAddress, MobileNo) = await GetEmailSmsAddress(item._TableName, item.EntryID, EmailAddress, MobileNo);
             if (EmailAddress != "")
             {
                 string Body = "A new entry was performed going to PgSource";
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
             string Client = GetClientName();
             string EmailAddress = "";
             string MobileNo = "";
-            await GetEmailSmsAddress(item._TableName, item.EntryID, EmailAddress, MobileNo);
+            (EmailAddress, MobileNo) = await GetEmailSmsAddress(item._TableName, item.EntryID, EmailAddress, MobileNo);
             if (EmailAddress != "")
             {
                 string Body = "A new entry was performed going to ProcessorDateq";

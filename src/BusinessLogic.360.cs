@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             string EmailEntity = "";
             string MobileNumberEntity = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, EmailEntity, MobileNumberEntity);
+            (EmailEntity, MobileNumberEntity) = await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, EmailEntity, MobileNumberEntity);
 
             if (EmailEntity != "")
             {
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
             string EmailEntity = "";
             string MobileNumberEntity = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, EmailEntity, MobileNumberEntity);
+            (EmailEntity, MobileNumberEntity) = await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, EmailEntity, MobileNumberEntity);
 
             if (EmailEntity != "")
             {
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             string EmailEntity = "";
             string MobileNumberEntity = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, EmailEntity, MobileNumberEntity);
+            (EmailEntity, MobileNumberEntity) = await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, EmailEntity, MobileNumberEntity);
 
             if (EmailEntity != "")
             {
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
             string EmailEntity = "";
             string MobileNumberEntity = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, EmailEntity, MobileNumberEntity);
+            (EmailEntity, MobileNumberEntity) = await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, EmailEntity, MobileNumberEntity);
 
             if (EmailEntity != "")
             {

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             string _To = "";
             // The email and SMS sends below are gated separately on these two addresses, so
             // either, both or neither may go out for one change.
-            await Utils.GetEmailSmsAddress(
+            (_From, _To) = await Utils.GetEmailSmsAddress(
                 _DBRow._TableName, 
                 _DBRow.EntryID,
                 _From,
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             string _Client = Utils.GetClientName();
             string _From = "";
             string _To = "";
-            await Utils.GetEmailSmsAddress(
+            (_From, _To) = await Utils.GetEmailSmsAddress(
                 _DBRow._TableName,
                 _DBRow.EntryID,
                 _From,
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             string _Client = Utils.GetClientName();
             string _From = "";
             string _To = "";
-            await Utils.GetEmailSmsAddress(
+            (_From, _To) = await Utils.GetEmailSmsAddress(
                 _DBRow._TableName,
                 _DBRow.EntryID,
                 _From,
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
             string _Client = Utils.GetClientName();
             string _From = "";
             string _To = "";
-            await Utils.GetEmailSmsAddress(
+            (_From, _To) = await Utils.GetEmailSmsAddress(
                 _DBRow._TableName,
                 _DBRow.EntryID,
                 _From,

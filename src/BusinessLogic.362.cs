@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             string uname = Utils.GetClientName();
             string email = "";
             string _Sms = "";
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, email, _Sms); /// Comment this out to Disable sending of email/SMS
+            (email, _Sms) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, email, _Sms); /// Comment this out to Disable sending of email/SMS
 
             if (email != "") //SEND EMAIL
             {
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
             string uname = Utils.GetClientName();
             string email = "";
             string _Sms = "";
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, email, _Sms); /// Comment this out to Disable sending of email/SMS
+            (email, _Sms) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, email, _Sms); /// Comment this out to Disable sending of email/SMS
 
             if (email != "") //SEND EMAIL
             {
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
             string uname = Utils.GetClientName();
             string email = "";
             string _Sms = "";
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, email, _Sms); /// Comment this out to Disable sending of email/SMS
+            (email, _Sms) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, email, _Sms); /// Comment this out to Disable sending of email/SMS
 
             if (email != "") //SEND EMAIL
             {
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
             string uname = Utils.GetClientName();
             string email = "";
             string _Sms = "";
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, email, _Sms); /// Comment this out to Disable sending of email/SMS
+            (email, _Sms) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, email, _Sms); /// Comment this out to Disable sending of email/SMS
 
             if (email != "") //SEND EMAIL
             {

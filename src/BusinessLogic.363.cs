@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models {
 
             string strEmailAddress = "";
             string strSMSAddress = "";
-            await MyCode.Utils.GetEmailSmsAddress(billTracker._TableName, billTracker.EntryID, strEmailAddress, strSMSAddress);
+            (strEmailAddress, strSMSAddress) = await MyCode.Utils.GetEmailSmsAddress(billTracker._TableName, billTracker.EntryID, strEmailAddress, strSMSAddress);
 
             if (strEmailAddress != "") {
                 string strMsgBody = "";
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models {
 
             string strEmailAddress = "";
             string strSMSAddress = "";
-            await MyCode.Utils.GetEmailSmsAddress(billTrackerAttachmentType._TableName, billTrackerAttachmentType.EntryID, strEmailAddress, strSMSAddress);
+            (strEmailAddress, strSMSAddress) = await MyCode.Utils.GetEmailSmsAddress(billTrackerAttachmentType._TableName, billTrackerAttachmentType.EntryID, strEmailAddress, strSMSAddress);
 
             if (strEmailAddress != "") {
                 string strMsgBody = "";
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models {
 
             string strEmailAddress = "";
             string strSMSAddress = "";
-            await MyCode.Utils.GetEmailSmsAddress(billTrackerAttachment._TableName, billTrackerAttachment.EntryID, strEmailAddress, strSMSAddress);
+            (strEmailAddress, strSMSAddress) = await MyCode.Utils.GetEmailSmsAddress(billTrackerAttachment._TableName, billTrackerAttachment.EntryID, strEmailAddress, strSMSAddress);
 
             if (strEmailAddress != "") {
                 // An attachment has no e-mail body of its own. It reuses the parent bill's
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models {
 
             string strEmailAddress = "";
             string strSMSAddress = "";
-            await MyCode.Utils.GetEmailSmsAddress(maintenance._TableName, maintenance.EntryID, strEmailAddress, strSMSAddress);
+            (strEmailAddress, strSMSAddress) = await MyCode.Utils.GetEmailSmsAddress(maintenance._TableName, maintenance.EntryID, strEmailAddress, strSMSAddress);
 
             if (strEmailAddress != "") {
                 string strMsgBody = "";

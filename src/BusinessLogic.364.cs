@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             var sendTo = "";
             string sendSMS = "";
             // Recipients are looked up by table name and entry ID.
-            await Utils.GetEmailSmsAddress(maintenance._TableName, maintenance.EntryID, sendTo, sendSMS);
+            (sendTo, sendSMS) = await Utils.GetEmailSmsAddress(maintenance._TableName, maintenance.EntryID, sendTo, sendSMS);
             if (sendTo != "")
             {
                 if (crudAction == Utils.CrudAction.Create) { };
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
 
             var sendTo = "";
             var sendSMS = "";
-            await Utils.GetEmailSmsAddress(maintenanceaction._TableName, maintenanceaction.EntryID, sendTo, sendSMS);
+            (sendTo, sendSMS) = await Utils.GetEmailSmsAddress(maintenanceaction._TableName, maintenanceaction.EntryID, sendTo, sendSMS);
             if (sendTo != "")
             {
                 if (crudAction == Utils.CrudAction.Create) { };
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
 
             var sendTo = "";
             var sendSMS = "";
-            await Utils.GetEmailSmsAddress(maintenanceattachment._TableName, maintenanceattachment.EntryID, sendTo, sendSMS);
+            (sendTo, sendSMS) = await Utils.GetEmailSmsAddress(maintenanceattachment._TableName, maintenanceattachment.EntryID, sendTo, sendSMS);
             if (sendTo != "")
             {
                 if (crudAction == Utils.CrudAction.Create) { };
@@ -262,7 +262,7 @@ namespace ErpWeb.Services.Models
 
             var sendTo = "";
             var sendSMS = "";
-            await Utils.GetEmailSmsAddress(maintenanceattachmenttype._TableName, maintenanceattachmenttype.EntryID, sendTo, sendSMS);
+            (sendTo, sendSMS) = await Utils.GetEmailSmsAddress(maintenanceattachmenttype._TableName, maintenanceattachmenttype.EntryID, sendTo, sendSMS);
             if (sendTo != "")
             {
                 if (crudAction == Utils.CrudAction.Create) { };

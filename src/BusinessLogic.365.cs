@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             string W = X = "";
             // X and W start empty, and each message below is sent only if its string is non-empty
             // when it is tested.
-            await Utils.GetEmailSmsAddress(M._TableName, M.EntryID, X, W);
+            (X, W) = await Utils.GetEmailSmsAddress(M._TableName, M.EntryID, X, W);
             if (X != "")
             {
                 string text = global::A.OTWB.B(3020890);
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             string R = Utils.GetClientName();
             string X;
             string W = X = "";
-            await Utils.GetEmailSmsAddress(M._TableName, M.EntryID, X, W);
+            (X, W) = await Utils.GetEmailSmsAddress(M._TableName, M.EntryID, X, W);
             if (X != "")
             {
                 string text = global::A.OTWB.B(3021304);
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
             string R = Utils.GetClientName();
             string X;
             string W = X = "";
-            await Utils.GetEmailSmsAddress(M._TableName, M.EntryID, X, W);
+            (X, W) = await Utils.GetEmailSmsAddress(M._TableName, M.EntryID, X, W);
             if (X != "")
             {
                 string text = global::A.OTWB.B(3021585);
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
             string R = Utils.GetClientName();
             string X;
             string W = X = "";
-            await Utils.GetEmailSmsAddress(M._TableName, M.EntryID, X, W);
+            (X, W) = await Utils.GetEmailSmsAddress(M._TableName, M.EntryID, X, W);
             if (X != "")
             {
                 string text = global::A.OTWB.B(3021837);

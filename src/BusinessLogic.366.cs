@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 
             string emailAddress = "";
             string smsNumber = "";
-            await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, smsNumber);
             if (emailAddress != "")
             {
                 string heading = "Question Bank Option ";
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 
             string emailAddress = "";
             string smsNumber = "";
-            await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, smsNumber);
             if (emailAddress != "")
             {
                 string heading = "Web Service Collection ";
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
 
             string emailAddress = "";
             string smsNumber = "";
-            await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, smsNumber);
             if (emailAddress != "")
             {
                 string heading = "School Timetable ";
@@ -237,7 +237,7 @@ namespace ErpWeb.Services.Models
 
             string emailAddress = "";
             string smsNumber = "";
-            await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, smsNumber);
             if (emailAddress != "")
             {
                 string heading = "School Manager ";
@@ -295,7 +295,7 @@ namespace ErpWeb.Services.Models
 
             string emailAddress = "";
             string smsNumber = "";
-            await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, smsNumber);
             if (emailAddress != "")
             {
                 string heading = "School Activity ";

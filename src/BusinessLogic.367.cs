@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models{
       string _SmsNo = "";
       // Recipients are looked up by the record's table name and entry id. An empty string means no
       // recipient is configured for that channel.
-      await Utils.GetEmailSmsAddress(_T._TableName, _T.EntryID, _EmailAddress, _SmsNo);
+      (_EmailAddress, _SmsNo) = await Utils.GetEmailSmsAddress(_T._TableName, _T.EntryID, _EmailAddress, _SmsNo);
       if (_EmailAddress != ""){
         if (_CrudAction == Utils.CrudAction.Create){};
         if (_CrudAction == Utils.CrudAction.Create){};
@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models{
       string clientName = Utils.GetClientName();
       string _EmailAddress = "";
       string _SmsNo = "";
-      await Utils.GetEmailSmsAddress(_T._TableName, _T.EntryID, _EmailAddress, _SmsNo);
+      (_EmailAddress, _SmsNo) = await Utils.GetEmailSmsAddress(_T._TableName, _T.EntryID, _EmailAddress, _SmsNo);
       if (_EmailAddress != ""){
         if (_CrudAction == Utils.CrudAction.Create){};
         if (_CrudAction == Utils.CrudAction.Create){};
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models{
       string clientName = Utils.GetClientName();
       string _EmailAddress = "";
       string _SmsNo = "";
-      await Utils.GetEmailSmsAddress(_T._TableName, _T.EntryID, _EmailAddress, _SmsNo);
+      (_EmailAddress, _SmsNo) = await Utils.GetEmailSmsAddress(_T._TableName, _T.EntryID, _EmailAddress, _SmsNo);
       if (_EmailAddress != ""){
         if (_CrudAction == Utils.CrudAction.Create){};
         if (_CrudAction == Utils.CrudAction.Create){};
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models{
       string clientName = Utils.GetClientName();
       string _EmailAddress = "";
       string _SmsNo = "";
-      await Utils.GetEmailSmsAddress(_T._TableName, _T.EntryID, _EmailAddress, _SmsNo);
+      (_EmailAddress, _SmsNo) = await Utils.GetEmailSmsAddress(_T._TableName, _T.EntryID, _EmailAddress, _SmsNo);
       if (_EmailAddress != ""){
         if (_CrudAction == Utils.CrudAction.Create){};
         if (_CrudAction == Utils.CrudAction.Create){};

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
 
             string emailAddress = ""; string phoneNumber = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, phoneNumber);
+            (emailAddress, phoneNumber) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, phoneNumber);
 
             if (emailAddress != "")
             {
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
 
             string emailAddress = ""; string phoneNumber = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, phoneNumber);
+            (emailAddress, phoneNumber) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, phoneNumber);
 
             if (emailAddress != "")
             {
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
 
             string emailAddress = ""; string phoneNumber = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, phoneNumber);
+            (emailAddress, phoneNumber) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, phoneNumber);
 
             if (emailAddress != "")
             {

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 
             var _EmailAddress = "";
             var _MobileMsisdn = "";
-            await Utils.GetEmailSmsAddress(_WsUniversalAPI._TableName, _WsUniversalAPI.EntryID, _EmailAddress, _MobileMsisdn);
+            (_EmailAddress, _MobileMsisdn) = await Utils.GetEmailSmsAddress(_WsUniversalAPI._TableName, _WsUniversalAPI.EntryID, _EmailAddress, _MobileMsisdn);
             if (_EmailAddress != "")
             {
                 var _MailData = "<b>WsUniversalAPI</b><br/>";
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
 
             var _EmailAddress = "";
             var _MobileMsisdn = "";
-            await Utils.GetEmailSmsAddress(_WsUniversalRequest._TableName, _WsUniversalRequest.EntryID, _EmailAddress, _MobileMsisdn);
+            (_EmailAddress, _MobileMsisdn) = await Utils.GetEmailSmsAddress(_WsUniversalRequest._TableName, _WsUniversalRequest.EntryID, _EmailAddress, _MobileMsisdn);
             if (_EmailAddress != "")
             {
                 var _MailData = "<b>WsUniversalRequest</b><br/>";
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
 
             var _EmailAddress = "";
             var _MobileMsisdn = "";
-            await Utils.GetEmailSmsAddress(_WsUniversalRequestPin._TableName, _WsUniversalRequestPin.EntryID, _EmailAddress, _MobileMsisdn);
+            (_EmailAddress, _MobileMsisdn) = await Utils.GetEmailSmsAddress(_WsUniversalRequestPin._TableName, _WsUniversalRequestPin.EntryID, _EmailAddress, _MobileMsisdn);
             if (_EmailAddress != "")
             {
                 var _MailData = "<b>WsUniversalRequestPin</b><br/>";
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 
             var _EmailAddress = "";
             var _MobileMsisdn = "";
-            await Utils.GetEmailSmsAddress(_WsUniversalRequestTrans._TableName, _WsUniversalRequestTrans.EntryID, _EmailAddress, _MobileMsisdn);
+            (_EmailAddress, _MobileMsisdn) = await Utils.GetEmailSmsAddress(_WsUniversalRequestTrans._TableName, _WsUniversalRequestTrans.EntryID, _EmailAddress, _MobileMsisdn);
             if (_EmailAddress != "")
             {
                 var _MailData = $"ENTRY ID: {_WsUniversalRequestTrans.EntryID}<br/>";

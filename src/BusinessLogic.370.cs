@@ -18,7 +18,7 @@ namespace  ErpWeb.Services.Models
             string ClName = Utils.GetClientName();
 
             string eAdd = "", sAdd = "";
-            await Utils.GetEmailSmsAddress(_WsUniversalRequestTrans._TableName, _WsUniversalRequestTrans.EntryID, eAdd, sAdd);
+            (eAdd, sAdd) = await Utils.GetEmailSmsAddress(_WsUniversalRequestTrans._TableName, _WsUniversalRequestTrans.EntryID, eAdd, sAdd);
 
             if (eAdd != "")
             {
@@ -76,7 +76,7 @@ namespace  ErpWeb.Services.Models
             string ClName = Utils.GetClientName();
 
             string eAdd = "", sAdd = "";
-            await Utils.GetEmailSmsAddress(_Mda._TableName, _Mda.EntryID, eAdd, sAdd);
+            (eAdd, sAdd) = await Utils.GetEmailSmsAddress(_Mda._TableName, _Mda.EntryID, eAdd, sAdd);
 
             if (eAdd != "")
             {
@@ -109,7 +109,7 @@ namespace  ErpWeb.Services.Models
             string ClName = Utils.GetClientName();
 
             string eAdd = "", sAdd = "";
-            await Utils.GetEmailSmsAddress(_MdaCustomer._TableName, _MdaCustomer.EntryID, eAdd, sAdd);
+            (eAdd, sAdd) = await Utils.GetEmailSmsAddress(_MdaCustomer._TableName, _MdaCustomer.EntryID, eAdd, sAdd);
 
             if (eAdd != "")
             {
@@ -147,7 +147,7 @@ namespace  ErpWeb.Services.Models
             string ClName = Utils.GetClientName();
 
             string eAdd = "", sAdd = "";
-            await Utils.GetEmailSmsAddress(_MdaOfficer._TableName, _MdaOfficer.EntryID, eAdd, sAdd);
+            (eAdd, sAdd) = await Utils.GetEmailSmsAddress(_MdaOfficer._TableName, _MdaOfficer.EntryID, eAdd, sAdd);
 
             if (eAdd != "")
             {

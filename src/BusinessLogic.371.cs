@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 
             // Email and SMS are decided separately. Each is skipped while its address is still an
             // empty string after this lookup, so either, both or neither may go out.
-            await Utils.GetEmailSmsAddress(MdaPayment._TableName, MdaPayment.EntryID, EmailAddress, SmsAddress);
+            (EmailAddress, SmsAddress) = await Utils.GetEmailSmsAddress(MdaPayment._TableName, MdaPayment.EntryID, EmailAddress, SmsAddress);
 
             if (EmailAddress != "")
             {
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string EmailAddress = "", SmsAddress = "";
 
-            await Utils.GetEmailSmsAddress(MdaValidation._TableName, MdaValidation.EntryID, EmailAddress, SmsAddress);
+            (EmailAddress, SmsAddress) = await Utils.GetEmailSmsAddress(MdaValidation._TableName, MdaValidation.EntryID, EmailAddress, SmsAddress);
 
             if (EmailAddress != "")
             {
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string EmailAddress = "", SmsAddress = "";
 
-            await Utils.GetEmailSmsAddress(MeetingRole._TableName, MeetingRole.EntryID, EmailAddress, SmsAddress);
+            (EmailAddress, SmsAddress) = await Utils.GetEmailSmsAddress(MeetingRole._TableName, MeetingRole.EntryID, EmailAddress, SmsAddress);
 
             if (EmailAddress != "")
             {
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string EmailAddress = "", SmsAddress = "";
 
-            await Utils.GetEmailSmsAddress(MeetingRoles._TableName, MeetingRoles.EntryID, EmailAddress, SmsAddress);
+            (EmailAddress, SmsAddress) = await Utils.GetEmailSmsAddress(MeetingRoles._TableName, MeetingRoles.EntryID, EmailAddress, SmsAddress);
 
             if (EmailAddress != "")
             {

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
 
             string userEmailAddress = "";
             string userSmsAddress = "";
-            await GetEmailSmsAddress(obj._TableName, obj.EntryID, userEmailAddress, userSmsAddress);
+            (userEmailAddress, userSmsAddress) = await GetEmailSmsAddress(obj._TableName, obj.EntryID, userEmailAddress, userSmsAddress);
 
             // An empty address means there is no e-mail recipient, so no mail is built or sent.
             if (userEmailAddress != "")
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
 
             string userEmailAddress = "";
             string userSmsAddress = "";
-            await GetEmailSmsAddress(obj._TableName, obj.EntryID, userEmailAddress, userSmsAddress);
+            (userEmailAddress, userSmsAddress) = await GetEmailSmsAddress(obj._TableName, obj.EntryID, userEmailAddress, userSmsAddress);
 
             if (userEmailAddress != "")
             {
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
 
             string userEmailAddress = "";
             string userSmsAddress = "";
-            await GetEmailSmsAddress(obj._TableName, obj.EntryID, userEmailAddress, userSmsAddress);
+            (userEmailAddress, userSmsAddress) = await GetEmailSmsAddress(obj._TableName, obj.EntryID, userEmailAddress, userSmsAddress);
 
             if (userEmailAddress != "")
             {
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
 
             string userEmailAddress = "";
             string userSmsAddress = "";
-            await GetEmailSmsAddress(obj._TableName, obj.EntryID, userEmailAddress, userSmsAddress);
+            (userEmailAddress, userSmsAddress) = await GetEmailSmsAddress(obj._TableName, obj.EntryID, userEmailAddress, userSmsAddress);
 
             if (userEmailAddress != "")
             {

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             string sEmailAddress = "";
             string sMobileNumber = "";
 
-            await GetEmailSmsAddress(oWsRechargeRequest._TableName, oWsRechargeRequest.EntryID, sEmailAddress, sMobileNumber);
+            (sEmailAddress, sMobileNumber) = await GetEmailSmsAddress(oWsRechargeRequest._TableName, oWsRechargeRequest.EntryID, sEmailAddress, sMobileNumber);
 
 
             if (sEmailAddress != "")
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
             string sEmailAddress = "";
             string sMobileNumber = "";
 
-            await GetEmailSmsAddress(oWsRechargeTrans._TableName, oWsRechargeTrans.EntryID, sEmailAddress, sMobileNumber);
+            (sEmailAddress, sMobileNumber) = await GetEmailSmsAddress(oWsRechargeTrans._TableName, oWsRechargeTrans.EntryID, sEmailAddress, sMobileNumber);
 
 
             if (sEmailAddress != "")
@@ -249,7 +249,7 @@ namespace ErpWeb.Services.Models
             string sEmailAddress = "";
             string sMobileNumber = "";
 
-            await GetEmailSmsAddress(oBusinessRule._TableName, oBusinessRule.EntryID, sEmailAddress, sMobileNumber);
+            (sEmailAddress, sMobileNumber) = await GetEmailSmsAddress(oBusinessRule._TableName, oBusinessRule.EntryID, sEmailAddress, sMobileNumber);
 
 
             if (sEmailAddress != "")

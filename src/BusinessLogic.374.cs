@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName(); string emailAddress = "", smsNumber = "";
             {
                 //Get the recipient email address
-                await Utils.GetEmailSmsAddress(businessRuleOverride._TableName, businessRuleOverride.EntryID, emailAddress, smsNumber);
+                (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(businessRuleOverride._TableName, businessRuleOverride.EntryID, emailAddress, smsNumber);
                 if (emailAddress != (A.OTWB.B(9421)))
                 {
                     string body = A.OTWB.B(3040310);
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName(); string emailAddress = "", smsNumber = "";
             {
                 //Get the recipient email address
-                await Utils.GetEmailSmsAddress(buildingType._TableName, buildingType.EntryID, emailAddress, smsNumber);
+                (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(buildingType._TableName, buildingType.EntryID, emailAddress, smsNumber);
                 if (emailAddress != (A.OTWB.B(9421)))
                 {
                     string body = A.OTWB.B(3040682);
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName(); string emailAddress = "", smsNumber = "";
             {
                 //Get the recipient email address
-                await Utils.GetEmailSmsAddress(plotBuilding._TableName, plotBuilding.EntryID, emailAddress, smsNumber);
+                (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(plotBuilding._TableName, plotBuilding.EntryID, emailAddress, smsNumber);
                 if (emailAddress != (A.OTWB.B(9421)))
                 {
                     string body = A.OTWB.B(3040969);
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName(); string emailAddress = "", smsNumber = "";
             {
                 //Get the recipient email address
-                await Utils.GetEmailSmsAddress(plotBuildingFinancing._TableName, plotBuildingFinancing.EntryID, emailAddress, smsNumber);
+                (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(plotBuildingFinancing._TableName, plotBuildingFinancing.EntryID, emailAddress, smsNumber);
                 if (emailAddress != (A.OTWB.B(9421)))
                 {
                     string body = A.OTWB.B(3041446);

@@ -40,7 +40,7 @@ public static async Task PlotOwnershipByRelatives_ScheduleTask(PlotOwnershipByRe
    string hostName = ErpWeb.Services.MyCode.Utils.GetClientName();
    string emailAddress = "";
    string cellNumber = "";
-   await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(plotOwnershipByRelatives._TableName, plotOwnershipByRelatives.EntryID, emailAddress, cellNumber);
+   (emailAddress, cellNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(plotOwnershipByRelatives._TableName, plotOwnershipByRelatives.EntryID, emailAddress, cellNumber);
 
    if (emailAddress != "")
    {
@@ -98,7 +98,7 @@ public static async Task MobileAppRating_ScheduleTask(MobileAppRating mobileAppR
    string hostName = ErpWeb.Services.MyCode.Utils.GetClientName();
    string emailAddress = "";
    string cellNumber = "";
-   await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(mobileAppRating._TableName, mobileAppRating.EntryID, emailAddress, cellNumber);
+   (emailAddress, cellNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(mobileAppRating._TableName, mobileAppRating.EntryID, emailAddress, cellNumber);
 
    if (emailAddress != "")
    {
@@ -145,7 +145,7 @@ public static async Task RequestProvider_ScheduleTask(RequestProvider requestPro
    string hostName = ErpWeb.Services.MyCode.Utils.GetClientName();
    string emailAddress = "";
    string cellNumber = "";
-   await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(requestProvider._TableName, requestProvider.EntryID, emailAddress, cellNumber);
+   (emailAddress, cellNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(requestProvider._TableName, requestProvider.EntryID, emailAddress, cellNumber);
 
    if (emailAddress != "")
    {
@@ -190,7 +190,7 @@ public static async Task RequestTemplate_ScheduleTask(RequestTemplate requestTem
    string hostName = ErpWeb.Services.MyCode.Utils.GetClientName();
    string emailAddress = "";
    string cellNumber = "";
-   await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(requestTemplate._TableName, requestTemplate.EntryID, emailAddress, cellNumber);
+   (emailAddress, cellNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(requestTemplate._TableName, requestTemplate.EntryID, emailAddress, cellNumber);
 
    if (emailAddress != "")
    {

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models {
             string EmailAddress = "";
             string SmsNumber = "";
 
-            await Utils.GetEmailSmsAddress(s._TableName, s.EntryID, EmailAddress, SmsNumber);
+            (EmailAddress, SmsNumber) = await Utils.GetEmailSmsAddress(s._TableName, s.EntryID, EmailAddress, SmsNumber);
 
             if (EmailAddress != "") {
                 string TransactionDescription = Resources.erpHome.TransactionLog;
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models {
             string EmailAddress = "";
             string SmsNumber = "";
 
-            await Utils.GetEmailSmsAddress(s._TableName, s.EntryID, EmailAddress, SmsNumber);
+            (EmailAddress, SmsNumber) = await Utils.GetEmailSmsAddress(s._TableName, s.EntryID, EmailAddress, SmsNumber);
 
             if (EmailAddress != "") {
                 string TransactionDescription = Resources.erpHome.TransactionLog;
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models {
             string EmailAddress = "";
             string SmsNumber = "";
 
-            await Utils.GetEmailSmsAddress(s._TableName, s.EntryID, EmailAddress, SmsNumber);
+            (EmailAddress, SmsNumber) = await Utils.GetEmailSmsAddress(s._TableName, s.EntryID, EmailAddress, SmsNumber);
 
             if (EmailAddress != "") {
                 string TransactionDescription = Resources.erpHome.TransactionLog;
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models {
             string EmailAddress = "";
             string SmsNumber = "";
 
-            await Utils.GetEmailSmsAddress(s._TableName, s.EntryID, EmailAddress, SmsNumber);
+            (EmailAddress, SmsNumber) = await Utils.GetEmailSmsAddress(s._TableName, s.EntryID, EmailAddress, SmsNumber);
 
             if (EmailAddress != "") {
                 string TransactionDescription = Resources.erpHome.TransactionLog;

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             string clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string emailAddress = "";
             string smsNumber = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(rewardPointRedeemed._TableName, rewardPointRedeemed.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(rewardPointRedeemed._TableName, rewardPointRedeemed.EntryID, emailAddress, smsNumber);
             if (emailAddress != "")
             {
                 string body = "";
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             string clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string emailAddress = "";
             string smsNumber = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(reportDownload._TableName, reportDownload.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(reportDownload._TableName, reportDownload.EntryID, emailAddress, smsNumber);
             if (emailAddress != "")
             {
                 string body = "";
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
             string clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string emailAddress = "";
             string smsNumber = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(reportDownloadDuplicate._TableName, reportDownloadDuplicate.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(reportDownloadDuplicate._TableName, reportDownloadDuplicate.EntryID, emailAddress, smsNumber);
             if (emailAddress != "")
             {
                 string body = "";
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             string clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string emailAddress = "";
             string smsNumber = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(reportNameUser._TableName, reportNameUser.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(reportNameUser._TableName, reportNameUser.EntryID, emailAddress, smsNumber);
             // The mail goes to the caller's recipient unless useConfiguredAddress is set. With
             // both defaults ("" and false) no mail is sent, but the SMS step below still runs.
             string toAddress;

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             string SmsList = "";
 
             // The recipient lookup is keyed on the record's table name and entry id.
-            await Utils.GetEmailSmsAddress(objT._TableName, objT.EntryID, EmailList, SmsList);
+            (EmailList, SmsList) = await Utils.GetEmailSmsAddress(objT._TableName, objT.EntryID, EmailList, SmsList);
 
             if (EmailList != "")
             {
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
             string EmailList = "";
             string SmsList = "";
 
-            await Utils.GetEmailSmsAddress(objT._TableName, objT.EntryID, EmailList, SmsList);
+            (EmailList, SmsList) = await Utils.GetEmailSmsAddress(objT._TableName, objT.EntryID, EmailList, SmsList);
 
             if (EmailList != "")
             {
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             string EmailList = "";
             string SmsList = "";
 
-            await Utils.GetEmailSmsAddress(objT._TableName, objT.EntryID, EmailList, SmsList);
+            (EmailList, SmsList) = await Utils.GetEmailSmsAddress(objT._TableName, objT.EntryID, EmailList, SmsList);
 
             if (EmailList != "")
             {
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
             string SmsList = "";
 
             // This overload passes the table name as a literal rather than reading _TableName.
-            await Utils.GetEmailSmsAddress("ProcessingFeeBill", objT.EntryID, EmailList, SmsList);
+            (EmailList, SmsList) = await Utils.GetEmailSmsAddress("ProcessingFeeBill", objT.EntryID, EmailList, SmsList);
         }
 
     }

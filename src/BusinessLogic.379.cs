@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             string clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string emailAddress = "";
             string smsNumber = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
             if (!string.IsNullOrEmpty(emailAddress))
             {
                 string body = OTWB.B(3051704);
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
             string clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string emailAddress = "";
             string smsNumber = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
             if (!string.IsNullOrEmpty(emailAddress))
             {
                 string body = OTWB.B(3052040);
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
             string clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string emailAddress = "";
             string smsNumber = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
             if (!string.IsNullOrEmpty(emailAddress))
             {
                 string body = OTWB.B(3052558);
@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
             string clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string emailAddress = "";
             string smsNumber = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
             if (!string.IsNullOrEmpty(emailAddress))
             {
                 string body = OTWB.B(3052985);

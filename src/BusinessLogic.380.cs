@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             var toWhatsAppEmail = "";
             var toSmsMobile = "";
             // The lookup is keyed by the record's table name and EntryID.
-            await Utils.GetEmailSmsAddress(eqA._TableName, eqA.EntryID, toWhatsAppEmail, toSmsMobile);
+            (toWhatsAppEmail, toSmsMobile) = await Utils.GetEmailSmsAddress(eqA._TableName, eqA.EntryID, toWhatsAppEmail, toSmsMobile);
 
             // Only the e-mail branch depends on this address. The text message below is sent on
             // its own condition.
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
             var client = Utils.GetClientName();
             var toWhatsAppEmail = "";
             var toSmsMobile = "";
-            await Utils.GetEmailSmsAddress(eQAType._TableName, eQAType.EntryID, toWhatsAppEmail, toSmsMobile);
+            (toWhatsAppEmail, toSmsMobile) = await Utils.GetEmailSmsAddress(eQAType._TableName, eQAType.EntryID, toWhatsAppEmail, toSmsMobile);
             if (toWhatsAppEmail != "")
             {
                 if (crudAction == Utils.CrudAction.Create) ;
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
             var client = Utils.GetClientName();
             var toWhatsAppEmail = "";
             var toSmsMobile = "";
-            await Utils.GetEmailSmsAddress(eqH._TableName, eqH.EntryID, toWhatsAppEmail, toSmsMobile);
+            (toWhatsAppEmail, toSmsMobile) = await Utils.GetEmailSmsAddress(eqH._TableName, eqH.EntryID, toWhatsAppEmail, toSmsMobile);
 
             if (toWhatsAppEmail != "")
             {
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
             var client = Utils.GetClientName();
             var toWhatsAppEmail = "";
             var toSmsMobile = "";
-            await Utils.GetEmailSmsAddress(eqAM._TableName, eqAM.EntryID, toWhatsAppEmail, toSmsMobile);
+            (toWhatsAppEmail, toSmsMobile) = await Utils.GetEmailSmsAddress(eqAM._TableName, eqAM.EntryID, toWhatsAppEmail, toSmsMobile);
             if (toWhatsAppEmail != "")
             {
                 if (crudAction == Utils.CrudAction.Create) ;
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
             var client = Utils.GetClientName();
             var toWhatsAppEmail = "";
             var toSmsMobile = "";
-            await Utils.GetEmailSmsAddress(eqH._TableName, eqH.EntryID, toWhatsAppEmail, toSmsMobile);
+            (toWhatsAppEmail, toSmsMobile) = await Utils.GetEmailSmsAddress(eqH._TableName, eqH.EntryID, toWhatsAppEmail, toSmsMobile);
             if (toWhatsAppEmail != "")
             {
                 if (crudAction == Utils.CrudAction.Create) ;

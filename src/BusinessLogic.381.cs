@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             // An empty a means no e-mail is sent and an empty b means no SMS is sent. Both start
             // empty, so a channel is used only once it holds a non-empty value.
             string q = Utils.GetClientName(), a = "", b = "";
-            await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, a, b);
+            (a, b) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, a, b);
             if (a != "")
             {
                 switch (iAction)
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
         public async Task NwkbGalriniaClientProject(GalriniaClientProject obj, Utils.CrudAction iAction)
         {
             string q = Utils.GetClientName(), a = "", b = "";
-            await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, a, b);
+            (a, b) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, a, b);
             if (a != "")
             {
                 switch (iAction)
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         public async Task NwkbGalriniaClientProjectFramework(GalriniaClientProjectFramework obj, Utils.CrudAction iAction)
         {
             string q = Utils.GetClientName(), a = "", b = "";
-            await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, a, b);
+            (a, b) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, a, b);
             if (a != "")
             {
                 switch (iAction)
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
         public async Task NwkbGalriniaClientProjectSettings(GalriniaClientProjectSettings obj, Utils.CrudAction iAction)
         {
             string q = Utils.GetClientName(), a = "", b = "";
-            await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, a, b);
+            (a, b) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, a, b);
             if (a != "")
             {
                 switch (iAction)
@@ -254,7 +254,7 @@ namespace ErpWeb.Services.Models
         public async Task NwkbGalriniaFramework(GalriniaFramework obj, Utils.CrudAction iAction)
         {
             string q = Utils.GetClientName(), a = "", b = "";
-            await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, a, b);
+            (a, b) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, a, b);
             if (a != "")
             {
                 switch (iAction)

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             // get entry dtls
             var ClientName = Utils.GetClientName();
             string Email = "", Sms = "";
-            await Utils.GetEmailSmsAddress(GalriniaFrameworkItem._TableName, GalriniaFrameworkItem.EntryID, Email, Sms);
+            (Email, Sms) = await Utils.GetEmailSmsAddress(GalriniaFrameworkItem._TableName, GalriniaFrameworkItem.EntryID, Email, Sms);
 
             // An empty string means no address. Email and SMS are checked separately, so a record
             // can get either, both or neither.
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
             // get entry dtls
             var ClientName = Utils.GetClientName();
             string Email = "", Sms = "";
-            await Utils.GetEmailSmsAddress(GalriniaSettingsItem._TableName, GalriniaSettingsItem.EntryID, Email, Sms);
+            (Email, Sms) = await Utils.GetEmailSmsAddress(GalriniaSettingsItem._TableName, GalriniaSettingsItem.EntryID, Email, Sms);
 
             if (Email != "")
             {
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             // get entry dtls
             var ClientName = Utils.GetClientName();
             string Email = "", Sms = "";
-            await Utils.GetEmailSmsAddress(OnlineJobItem._TableName, OnlineJobItem.EntryID, Email, Sms);
+            (Email, Sms) = await Utils.GetEmailSmsAddress(OnlineJobItem._TableName, OnlineJobItem.EntryID, Email, Sms);
 
             if (Email != "")
             {
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
             // get entry dtls
             var ClientName = Utils.GetClientName();
             string Email = "", Sms = "";
-            await Utils.GetEmailSmsAddress(OnlineJobItemItem._TableName, OnlineJobItemItem.EntryID, Email, Sms);
+            (Email, Sms) = await Utils.GetEmailSmsAddress(OnlineJobItemItem._TableName, OnlineJobItemItem.EntryID, Email, Sms);
 
             if (Email != "")
             {

@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
             var ClientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             String UserEmail = "";
             String UserMobileNumber = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_TableName, ObjRecord.EntryID, UserEmail, UserMobileNumber);
+            (UserEmail, UserMobileNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_TableName, ObjRecord.EntryID, UserEmail, UserMobileNumber);
             if (UserEmail != "")
             {
                 var Subject = "";
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
             var ClientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             String UserEmail = "";
             String UserMobileNumber = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_TableName, ObjRecord.EntryID, UserEmail, UserMobileNumber);
+            (UserEmail, UserMobileNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_TableName, ObjRecord.EntryID, UserEmail, UserMobileNumber);
             if (UserEmail != "")
             {
                 var Subject = "";
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
             var ClientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             String UserEmail = "";
             String UserMobileNumber = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_TableName, ObjRecord.EntryID, UserEmail, UserMobileNumber);
+            (UserEmail, UserMobileNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_TableName, ObjRecord.EntryID, UserEmail, UserMobileNumber);
             if (UserEmail != "")
             {
                 var Subject = "";
@@ -307,7 +307,7 @@ namespace ErpWeb.Services.Models
             var ClientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             String UserEmail = "";
             String UserMobileNumber = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_TableName, ObjRecord.EntryID, UserEmail, UserMobileNumber);
+            (UserEmail, UserMobileNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_TableName, ObjRecord.EntryID, UserEmail, UserMobileNumber);
             if (UserEmail != "")
             {
                 var Subject = "";
@@ -393,7 +393,7 @@ namespace ErpWeb.Services.Models
             var ClientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             String UserEmail = "";
             String UserMobileNumber = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_TableName, ObjRecord.EntryID, UserEmail, UserMobileNumber);
+            (UserEmail, UserMobileNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_TableName, ObjRecord.EntryID, UserEmail, UserMobileNumber);
             if (UserEmail != "")
             {
                 var Subject = "";

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
 
             string eMailBody = "", phoneBody = "";
-            await Utils.GetEmailSmsAddress(roadType._TableName, roadType.EntryID, eMailBody, phoneBody);
+            (eMailBody, phoneBody) = await Utils.GetEmailSmsAddress(roadType._TableName, roadType.EntryID, eMailBody, phoneBody);
 
             if (eMailBody != "")
             {
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
 
             string eMailBody = "", phoneBody = "";
-            await Utils.GetEmailSmsAddress(employeeNetpay._TableName, employeeNetpay.EntryID, eMailBody, phoneBody);
+            (eMailBody, phoneBody) = await Utils.GetEmailSmsAddress(employeeNetpay._TableName, employeeNetpay.EntryID, eMailBody, phoneBody);
 
             if (eMailBody != "")
             {
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
 
             string eMailBody = "", phoneBody = "";
-            await Utils.GetEmailSmsAddress(dealerPlateNumberDetails._TableName, dealerPlateNumberDetails.EntryID, eMailBody, phoneBody);
+            (eMailBody, phoneBody) = await Utils.GetEmailSmsAddress(dealerPlateNumberDetails._TableName, dealerPlateNumberDetails.EntryID, eMailBody, phoneBody);
 
             if (eMailBody != "")
             {
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
 
             string eMailBody = "", phoneBody = "";
-            await Utils.GetEmailSmsAddress(dealerPlateNumber._TableName, dealerPlateNumber.EntryID, eMailBody, phoneBody);
+            (eMailBody, phoneBody) = await Utils.GetEmailSmsAddress(dealerPlateNumber._TableName, dealerPlateNumber.EntryID, eMailBody, phoneBody);
 
             if (eMailBody != "")
             {

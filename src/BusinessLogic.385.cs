@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             var clientName = GetClientName();
             var mobileNumber = "";
             var emailAddress = "";
-            await GetEmailSmsAddress(o._TableName, o.EntryID, emailAddress, mobileNumber);
+            (emailAddress, mobileNumber) = await GetEmailSmsAddress(o._TableName, o.EntryID, emailAddress, mobileNumber);
 
             if (emailAddress != "")
             {
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
             var clientName = GetClientName();
             var mobileNumber = "";
             var emailAddress = "";
-            await GetEmailSmsAddress(o._TableName, o.EntryID, emailAddress, mobileNumber);
+            (emailAddress, mobileNumber) = await GetEmailSmsAddress(o._TableName, o.EntryID, emailAddress, mobileNumber);
 
             if (emailAddress != "")
             {
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
             var clientName = GetClientName();
             var mobileNumber = "";
             var emailAddress = "";
-            await GetEmailSmsAddress(o._TableName, o.EntryID, emailAddress, mobileNumber);
+            (emailAddress, mobileNumber) = await GetEmailSmsAddress(o._TableName, o.EntryID, emailAddress, mobileNumber);
 
             if (emailAddress != "")
             {
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
             var clientName = GetClientName();
             var mobileNumber = "";
             var emailAddress = "";
-            await GetEmailSmsAddress(o._TableName, o.EntryID, emailAddress, mobileNumber);
+            (emailAddress, mobileNumber) = await GetEmailSmsAddress(o._TableName, o.EntryID, emailAddress, mobileNumber);
 
             if (emailAddress != "")
             {

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             // address is empty. Email and SMS are decided separately, and either can go out
             // without the other.
             string EmailAddressTo = "", SmSAddressTo = "";
-            await GetEmailSmsAddress(theEmployeeAttendance._TableName, theEmployeeAttendance.EntryID, EmailAddressTo, SmSAddressTo);
+            (EmailAddressTo, SmSAddressTo) = await GetEmailSmsAddress(theEmployeeAttendance._TableName, theEmployeeAttendance.EntryID, EmailAddressTo, SmSAddressTo);
             if (EmailAddressTo != "")
             {
                 string msg = " <span><h3>المناوبين لعمل القادم مرفق في الملحقات</h3>";
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             //Technical
             string ClientName = GetClientName();
             string EmailAddressTo = "", SmSAddressTo = "";
-            await GetEmailSmsAddress(theEmployeeAttendanceDetails._TableName, theEmployeeAttendanceDetails.EntryID, EmailAddressTo, SmSAddressTo);
+            (EmailAddressTo, SmSAddressTo) = await GetEmailSmsAddress(theEmployeeAttendanceDetails._TableName, theEmployeeAttendanceDetails.EntryID, EmailAddressTo, SmSAddressTo);
             if (EmailAddressTo != "")
             {
                 string msg = " <span><h3>مرفق الموظفين المشاركين</h3>";
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             //Technical
             string ClientName = GetClientName();
             string EmailAddressTo = "", SmSAddressTo = "";
-            await GetEmailSmsAddress(theCustomerTurnover._TableName, theCustomerTurnover.EntryID, EmailAddressTo, SmSAddressTo);
+            (EmailAddressTo, SmSAddressTo) = await GetEmailSmsAddress(theCustomerTurnover._TableName, theCustomerTurnover.EntryID, EmailAddressTo, SmSAddressTo);
             if (EmailAddressTo != "")
             {
                 string msg = " <span><h3>حجم التعامل مع العملاء</h3>";
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
             //Technical
             string ClientName = GetClientName();
             string EmailAddressTo = "", SmSAddressTo = "";
-            await GetEmailSmsAddress(theFormq._TableName, theFormq.EntryID, EmailAddressTo, SmSAddressTo);
+            (EmailAddressTo, SmSAddressTo) = await GetEmailSmsAddress(theFormq._TableName, theFormq.EntryID, EmailAddressTo, SmSAddressTo);
             if (EmailAddressTo != "")
             {
                 string msg = " <span><h3>استمارة الموظف</h3>";

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             string recipientCellList = "";
 
             // get email notification settings for the changed document
-            await MyCode.Utils.GetEmailSmsAddress(fqa._TableName, fqa.EntryID, toEmailAddress, recipientCellList);
+            (toEmailAddress, recipientCellList) = await MyCode.Utils.GetEmailSmsAddress(fqa._TableName, fqa.EntryID, toEmailAddress, recipientCellList);
 
             #region send notification email to users
             // Email and SMS are gated separately, so either can go out without the other.
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             string recipientCellList = "";
 
             // get email notification settings for the changed document
-            await MyCode.Utils.GetEmailSmsAddress(fqa._TableName, fqa.EntryID, toEmailAddress, recipientCellList);
+            (toEmailAddress, recipientCellList) = await MyCode.Utils.GetEmailSmsAddress(fqa._TableName, fqa.EntryID, toEmailAddress, recipientCellList);
 
             #region send notification email to users
             if (toEmailAddress != "")
@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
             string recipientCellList = "";
 
             // get email notification settings for the changed document
-            await MyCode.Utils.GetEmailSmsAddress(fqa._TableName, fqa.EntryID, toEmailAddress, recipientCellList);
+            (toEmailAddress, recipientCellList) = await MyCode.Utils.GetEmailSmsAddress(fqa._TableName, fqa.EntryID, toEmailAddress, recipientCellList);
 
             #region send notification email to users
             if (toEmailAddress != "")
@@ -301,7 +301,7 @@ namespace ErpWeb.Services.Models
             string recipientCellList = "";
 
             // get email notification settings for the changed document
-            await MyCode.Utils.GetEmailSmsAddress(fqa._TableName, fqa.EntryID, toEmailAddress, recipientCellList);
+            (toEmailAddress, recipientCellList) = await MyCode.Utils.GetEmailSmsAddress(fqa._TableName, fqa.EntryID, toEmailAddress, recipientCellList);
 
             #region send notification email to users
             if (toEmailAddress != "")

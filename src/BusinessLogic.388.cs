@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         {
 			string ClientName = MyCode.Utils.GetClientName(); //to include in subject line
 			string EmailAddress = "", SmsNumber = "";
-			await MyCode.Utils.GetEmailSmsAddress(_Rec._TableName, _Rec.EntryID, EmailAddress, SmsNumber); //send to participants
+			(EmailAddress, SmsNumber) = await MyCode.Utils.GetEmailSmsAddress(_Rec._TableName, _Rec.EntryID, EmailAddress, SmsNumber); //send to participants
 			if (EmailAddress != "")
 			{
 				string ToEmailAddress = EmailAddress; //to(semi-colon separated)
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
 		{
 			string ClientName = MyCode.Utils.GetClientName(); //to include in subject line
 			string EmailAddress = "", SmsNumber = "";
-			await MyCode.Utils.GetEmailSmsAddress(_Rec._TableName, _Rec.EntryID, EmailAddress, SmsNumber); //send to participants
+			(EmailAddress, SmsNumber) = await MyCode.Utils.GetEmailSmsAddress(_Rec._TableName, _Rec.EntryID, EmailAddress, SmsNumber); //send to participants
 			if (EmailAddress != "")
 			{
 				string ToEmailAddress = EmailAddress; //to(semi-colon separated)
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
 		{
 			string ClientName = MyCode.Utils.GetClientName(); //to include in subject line
 			string EmailAddress = "", SmsNumber = "";
-			await MyCode.Utils.GetEmailSmsAddress(_Rec._TableName, _Rec.EntryID, EmailAddress, SmsNumber); //send to participants
+			(EmailAddress, SmsNumber) = await MyCode.Utils.GetEmailSmsAddress(_Rec._TableName, _Rec.EntryID, EmailAddress, SmsNumber); //send to participants
 			// NotifyAfterPost runs only when HotelFK is positive. A zero or negative key skips the
 			// parent notice.
 			if (EmailAddress != "")
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
 		{
 			string ClientName = MyCode.Utils.GetClientName(); //to include in subject line
 			string EmailAddress = "", SmsNumber = "";
-			await MyCode.Utils.GetEmailSmsAddress(_Rec._TableName, _Rec.EntryID, EmailAddress, SmsNumber); //send to participants
+			(EmailAddress, SmsNumber) = await MyCode.Utils.GetEmailSmsAddress(_Rec._TableName, _Rec.EntryID, EmailAddress, SmsNumber); //send to participants
 			if (EmailAddress != "")
 			{
 				string ToEmailAddress = EmailAddress; //to(semi-colon separated)
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
 		{
 			string ClientName = MyCode.Utils.GetClientName(); //to include in subject line
 			string EmailAddress = "", SmsNumber = "";
-			await MyCode.Utils.GetEmailSmsAddress(_Rec._TableName, _Rec.EntryID, EmailAddress, SmsNumber); //send to participants
+			(EmailAddress, SmsNumber) = await MyCode.Utils.GetEmailSmsAddress(_Rec._TableName, _Rec.EntryID, EmailAddress, SmsNumber); //send to participants
 			// NotifyAfterPost runs only when SchoolFK is positive, so an attachment without a
 			// school sends no parent notice.
 			if (EmailAddress != "")

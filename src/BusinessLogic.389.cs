@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 			string ClientName = Utils.GetClientName();
 			string fromEmail = "";
 			string fromPhoneNo = "";
-			await Utils.GetEmailSmsAddress(HotelAttachmentType._TableName, HotelAttachmentType.EntryID, fromEmail, fromPhoneNo);
+			(fromEmail, fromPhoneNo) = await Utils.GetEmailSmsAddress(HotelAttachmentType._TableName, HotelAttachmentType.EntryID, fromEmail, fromPhoneNo);
 
 
 
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
 			string ClientName = Utils.GetClientName();
 			string fromEmail = "";
 			string fromPhoneNo = "";
-			await Utils.GetEmailSmsAddress(HotelRoomCategoryAttachment._TableName, HotelRoomCategoryAttachment.EntryID, fromEmail, fromPhoneNo);
+			(fromEmail, fromPhoneNo) = await Utils.GetEmailSmsAddress(HotelRoomCategoryAttachment._TableName, HotelRoomCategoryAttachment.EntryID, fromEmail, fromPhoneNo);
 
 
 
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 			string ClientName = Utils.GetClientName();
 			string fromEmail = "";
 			string fromPhoneNo = "";
-			await Utils.GetEmailSmsAddress(HotelRoomCategoryAttachmentType._TableName, HotelRoomCategoryAttachmentType.EntryID, fromEmail, fromPhoneNo);
+			(fromEmail, fromPhoneNo) = await Utils.GetEmailSmsAddress(HotelRoomCategoryAttachmentType._TableName, HotelRoomCategoryAttachmentType.EntryID, fromEmail, fromPhoneNo);
 
 
 
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 			string ClientName = Utils.GetClientName();
 			string fromEmail = "";
 			string fromPhoneNo = "";
-			await Utils.GetEmailSmsAddress(SchoolFeesAcademicPeriod._TableName, SchoolFeesAcademicPeriod.EntryID, fromEmail, fromPhoneNo);
+			(fromEmail, fromPhoneNo) = await Utils.GetEmailSmsAddress(SchoolFeesAcademicPeriod._TableName, SchoolFeesAcademicPeriod.EntryID, fromEmail, fromPhoneNo);
 
 
 
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
 			string ClientName = Utils.GetClientName();
 			string fromEmail = "";
 			string fromPhoneNo = "";
-			await Utils.GetEmailSmsAddress(SchoolFeesClass._TableName, SchoolFeesClass.EntryID, fromEmail, fromPhoneNo);
+			(fromEmail, fromPhoneNo) = await Utils.GetEmailSmsAddress(SchoolFeesClass._TableName, SchoolFeesClass.EntryID, fromEmail, fromPhoneNo);
 
 
 

@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
 			string ToAddress = "";
 			string SMSMessage = "";
 
-			await GetEmailSmsAddress(obj._TableName, obj.EntryID, ToAddress, SMSMessage);
+			(ToAddress, SMSMessage) = await GetEmailSmsAddress(obj._TableName, obj.EntryID, ToAddress, SMSMessage);
 			if (ToAddress != "")
 			{
 				TemplateBody = "<p>Table: <b>SchoolFeesYear</b></p>";
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
 			string ToAddress = "";
 			string SMSMessage = "";
 
-			await GetEmailSmsAddress(obj._TableName, obj.EntryID, ToAddress, SMSMessage);
+			(ToAddress, SMSMessage) = await GetEmailSmsAddress(obj._TableName, obj.EntryID, ToAddress, SMSMessage);
 			if (ToAddress != "")
 			{
 				TemplateBody = "<p>Table: <b>BackupCall</b></p>";
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
 			string ToAddress = "";
 			string SMSMessage = "";
 
-			await GetEmailSmsAddress(obj._TableName, obj.EntryID, ToAddress, SMSMessage);
+			(ToAddress, SMSMessage) = await GetEmailSmsAddress(obj._TableName, obj.EntryID, ToAddress, SMSMessage);
 			if (ToAddress != "")
 			{
 				TemplateBody = "<p>Table: <b>BackupContact</b></p>";
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
 			string ToAddress = "";
 			string SMSMessage = "";
 
-			await GetEmailSmsAddress(obj._TableName, obj.EntryID, ToAddress, SMSMessage);
+			(ToAddress, SMSMessage) = await GetEmailSmsAddress(obj._TableName, obj.EntryID, ToAddress, SMSMessage);
 
 			if (SMSMessage != "")
 			{

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             string businessEmail = "";
             // The lookup is keyed by this record's table name and entry id, so each entity type
             // resolves its own contact.
-            await Utils.GetEmailSmsAddress(crudObject._TableName, crudObject.EntryID, businessEmail, businessPhoneNumber);
+            (businessEmail, businessPhoneNumber) = await Utils.GetEmailSmsAddress(crudObject._TableName, crudObject.EntryID, businessEmail, businessPhoneNumber);
             if (businessEmail != "")
             {
                 string mailBody = "";
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 
             string businessPhoneNumber = "";
             string businessEmail = "";
-            await Utils.GetEmailSmsAddress(crudObject._TableName, crudObject.EntryID, businessEmail, businessPhoneNumber);
+            (businessEmail, businessPhoneNumber) = await Utils.GetEmailSmsAddress(crudObject._TableName, crudObject.EntryID, businessEmail, businessPhoneNumber);
             if (businessEmail != "")
             {
                 string mailBody = "";
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 
             string businessPhoneNumber = "";
             string businessEmail = "";
-            await Utils.GetEmailSmsAddress(crudObject._TableName, crudObject.EntryID, businessEmail, businessPhoneNumber);
+            (businessEmail, businessPhoneNumber) = await Utils.GetEmailSmsAddress(crudObject._TableName, crudObject.EntryID, businessEmail, businessPhoneNumber);
             if (businessEmail != "")
             {
                 string mailBody = "";
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
 
             string businessPhoneNumber = "";
             string businessEmail = "";
-            await Utils.GetEmailSmsAddress(crudObject._TableName, crudObject.EntryID, businessEmail, businessPhoneNumber);
+            (businessEmail, businessPhoneNumber) = await Utils.GetEmailSmsAddress(crudObject._TableName, crudObject.EntryID, businessEmail, businessPhoneNumber);
             if (businessEmail != "")
             {
                 string mailBody = "";
@@ -292,7 +292,7 @@ namespace ErpWeb.Services.Models
 
             string businessPhoneNumber = "";
             string businessEmail = "";
-            await Utils.GetEmailSmsAddress(crudObject._TableName, crudObject.EntryID, businessEmail, businessPhoneNumber);
+            (businessEmail, businessPhoneNumber) = await Utils.GetEmailSmsAddress(crudObject._TableName, crudObject.EntryID, businessEmail, businessPhoneNumber);
             if (businessEmail != "")
             {
                 string mailBody = "";

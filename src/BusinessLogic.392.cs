@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
         static async Task NotifyAfterPost(ClassAssignmentResult _ClassAssignmentResult, Utils.CrudAction _crudAction)
         {
             string _clientName = Utils.GetClientName(); string _emailAddress = ""; string _smsAddress = "";
-            await Utils.GetEmailSmsAddress(_ClassAssignmentResult._TableName, _ClassAssignmentResult.EntryID, _emailAddress, _smsAddress);
+            (_emailAddress, _smsAddress) = await Utils.GetEmailSmsAddress(_ClassAssignmentResult._TableName, _ClassAssignmentResult.EntryID, _emailAddress, _smsAddress);
             // An empty address means no e-mail recipient, so the body is only built when one is
             // present.
             if (_emailAddress != "")
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
         static async Task NotifyAfterPost(ClassAssignmentSubmitted _ClassAssignmentSubmitted, Utils.CrudAction _crudAction, string _recordId, bool _isPending)
         {
             string _clientName = Utils.GetClientName(); string _emailAddress = ""; string _smsAddress = "";
-            await Utils.GetEmailSmsAddress(_ClassAssignmentSubmitted._TableName, _ClassAssignmentSubmitted.EntryID, _emailAddress, _smsAddress);
+            (_emailAddress, _smsAddress) = await Utils.GetEmailSmsAddress(_ClassAssignmentSubmitted._TableName, _ClassAssignmentSubmitted.EntryID, _emailAddress, _smsAddress);
             if (_emailAddress != "")
             {
                 string _emailBody = "Entry ID: " + _ClassAssignmentSubmitted.EntryID.ToString() + "<br />";
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
         static async Task NotifyAfterPostClassAssignmentSubmittedAttachment(ClassAssignmentSubmittedAttachment _ClassAssignmentSubmittedAttachment, Utils.CrudAction _crudAction, string _recordId, bool _isPending)
         {
             string _clientName = Utils.GetClientName(); string _emailAddress = ""; string _smsAddress = "";
-            await Utils.GetEmailSmsAddress(_ClassAssignmentSubmittedAttachment._TableName, _ClassAssignmentSubmittedAttachment.EntryID, _emailAddress, _smsAddress);
+            (_emailAddress, _smsAddress) = await Utils.GetEmailSmsAddress(_ClassAssignmentSubmittedAttachment._TableName, _ClassAssignmentSubmittedAttachment.EntryID, _emailAddress, _smsAddress);
             if (_emailAddress != "")
             {
                 // A key of 0 or less means there is no parent submission, so the cascade is
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
         static async Task NotifyAfterPostClassAssignmentSubmittedAttachmentType(ClassAssignmentSubmittedAttachmentType _ClassAssignmentSubmittedAttachmentType, Utils.CrudAction _crudAction, string _recordId, bool _isPending)
         {
             string _clientName = Utils.GetClientName(); string _emailAddress = ""; string _smsAddress = "";
-            await Utils.GetEmailSmsAddress(_ClassAssignmentSubmittedAttachmentType._TableName, _ClassAssignmentSubmittedAttachmentType.EntryID, _emailAddress, _smsAddress);
+            (_emailAddress, _smsAddress) = await Utils.GetEmailSmsAddress(_ClassAssignmentSubmittedAttachmentType._TableName, _ClassAssignmentSubmittedAttachmentType.EntryID, _emailAddress, _smsAddress);
             if (_emailAddress != "")
             {
                 string _emailBody = "Entry ID: " + _ClassAssignmentSubmittedAttachmentType.EntryID.ToString() + "<br />";

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
       var toaddr = "";
       var toaddrSMS = "";
 
-      await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(nm._TableName, nm.EntryID, toaddr, toaddrSMS);
+      (toaddr, toaddrSMS) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(nm._TableName, nm.EntryID, toaddr, toaddrSMS);
 
 
       if (toaddr != "")
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
       var toaddr = "";
       var toaddrSMS = "";
 
-      await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(nm._TableName, nm.EntryID, toaddr, toaddrSMS);
+      (toaddr, toaddrSMS) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(nm._TableName, nm.EntryID, toaddr, toaddrSMS);
 
 
       if (toaddr != "")
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
       var toaddr = "";
       var toaddrSMS = "";
 
-      await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(nm._TableName, nm.EntryID, toaddr, toaddrSMS);
+      (toaddr, toaddrSMS) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(nm._TableName, nm.EntryID, toaddr, toaddrSMS);
 
 
       if (toaddr != "")
@@ -249,7 +249,7 @@ namespace ErpWeb.Services.Models
       var toaddr = "";
       var toaddrSMS = "";
 
-      await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(nm._TableName, nm.EntryID, toaddr, toaddrSMS);
+      (toaddr, toaddrSMS) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(nm._TableName, nm.EntryID, toaddr, toaddrSMS);
 
 
       if (toaddr != "")

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 
 			string email = "";
 			string mobile = "";
-			await GetEmailSmsAddress(QuestionBank._TableName, QuestionBank.EntryID, email, mobile);
+			(email, mobile) = await GetEmailSmsAddress(QuestionBank._TableName, QuestionBank.EntryID, email, mobile);
 
 			// email notification
 			if (email != "")
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
 
 			string email = "";
 			string mobile = "";
-			await GetEmailSmsAddress(QuestionBankAttachment._TableName, QuestionBankAttachment.EntryID, email, mobile);
+			(email, mobile) = await GetEmailSmsAddress(QuestionBankAttachment._TableName, QuestionBankAttachment.EntryID, email, mobile);
 
 			// email notification
 			if (email != "")
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
 
 			string email = "";
 			string mobile = "";
-			await GetEmailSmsAddress(QuestionBankAttachmentType._TableName, QuestionBankAttachmentType.EntryID, email, mobile);
+			(email, mobile) = await GetEmailSmsAddress(QuestionBankAttachmentType._TableName, QuestionBankAttachmentType.EntryID, email, mobile);
 
 			// email notification
 			if (email != "")
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
 
 			string email = "";
 			string mobile = "";
-			await GetEmailSmsAddress(QuestionCategory._TableName, QuestionCategory.EntryID, email, mobile);
+			(email, mobile) = await GetEmailSmsAddress(QuestionCategory._TableName, QuestionCategory.EntryID, email, mobile);
 
 			// email notification
 			if (email != "")
@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
 
 			string email = "";
 			string mobile = "";
-			await GetEmailSmsAddress(StudentAppraisalCriteria._TableName, StudentAppraisalCriteria.EntryID, email, mobile);
+			(email, mobile) = await GetEmailSmsAddress(StudentAppraisalCriteria._TableName, StudentAppraisalCriteria.EntryID, email, mobile);
 
 			// email notification
 			if (email != "")

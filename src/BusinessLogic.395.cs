@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             var ClientName = GetClientName();
             string SenderEmail = "";
             string SenderSMS = "";
-            await Utils.GetEmailSmsAddress(StudentAppraisalCriteria._TableName, StudentAppraisalCriteria.EntryID, SenderEmail, SenderSMS);
+            (SenderEmail, SenderSMS) = await Utils.GetEmailSmsAddress(StudentAppraisalCriteria._TableName, StudentAppraisalCriteria.EntryID, SenderEmail, SenderSMS);
 
             if (SenderEmail != "")
             {
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             var ClientName = GetClientName();
             string SenderEmail = "";
             string SenderSMS = "";
-            await Utils.GetEmailSmsAddress(StudentAppraisalPeriod._TableName, StudentAppraisalPeriod.EntryID, SenderEmail, SenderSMS);
+            (SenderEmail, SenderSMS) = await Utils.GetEmailSmsAddress(StudentAppraisalPeriod._TableName, StudentAppraisalPeriod.EntryID, SenderEmail, SenderSMS);
 
             if (SenderEmail != "")
             {
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             var ClientName = GetClientName();
             string SenderEmail = "";
             string SenderSMS = "";
-            await Utils.GetEmailSmsAddress(StudentAssessment._TableName, StudentAssessment.EntryID, SenderEmail, SenderSMS);
+            (SenderEmail, SenderSMS) = await Utils.GetEmailSmsAddress(StudentAssessment._TableName, StudentAssessment.EntryID, SenderEmail, SenderSMS);
 
             if (SenderEmail != "")
             {
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
             var ClientName = GetClientName();
             string SenderEmail = "";
             string SenderSMS = "";
-            await Utils.GetEmailSmsAddress(WsBraberexApi._TableName, WsBraberexApi.EntryID, SenderEmail, SenderSMS);
+            (SenderEmail, SenderSMS) = await Utils.GetEmailSmsAddress(WsBraberexApi._TableName, WsBraberexApi.EntryID, SenderEmail, SenderSMS);
 
             if (SenderEmail != "")
             {
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
             var ClientName = GetClientName();
             string SenderEmail = "";
             string SenderSMS = "";
-            await Utils.GetEmailSmsAddress(WsBraberexPmtRequest._TableName, WsBraberexPmtRequest.EntryID, SenderEmail, SenderSMS);
+            (SenderEmail, SenderSMS) = await Utils.GetEmailSmsAddress(WsBraberexPmtRequest._TableName, WsBraberexPmtRequest.EntryID, SenderEmail, SenderSMS);
 
             if (SenderEmail != "")
             {

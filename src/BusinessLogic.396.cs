@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             string Email = "";
             string DefaultMobile = "";
 
-            await Utils.GetEmailSmsAddress(_VehicleAlert._TableName, _VehicleAlert.EntryID, Email, DefaultMobile);
+            (Email, DefaultMobile) = await Utils.GetEmailSmsAddress(_VehicleAlert._TableName, _VehicleAlert.EntryID, Email, DefaultMobile);
 
             if (Email != "")
             {
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             string Email = "";
             string DefaultMobile = "";
 
-            await Utils.GetEmailSmsAddress(_BillingServiceAttachment._TableName, _BillingServiceAttachment.EntryID, Email, DefaultMobile);
+            (Email, DefaultMobile) = await Utils.GetEmailSmsAddress(_BillingServiceAttachment._TableName, _BillingServiceAttachment.EntryID, Email, DefaultMobile);
 
             if (Email != "")
             {
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             string Email = "";
             string DefaultMobile = "";
 
-            await Utils.GetEmailSmsAddress(_BillingServiceAttachmentType._TableName, _BillingServiceAttachmentType.EntryID, Email, DefaultMobile);
+            (Email, DefaultMobile) = await Utils.GetEmailSmsAddress(_BillingServiceAttachmentType._TableName, _BillingServiceAttachmentType.EntryID, Email, DefaultMobile);
 
             if (Email != "")
             {
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             string Email = "";
             string DefaultMobile = "";
 
-            await Utils.GetEmailSmsAddress(_ClassTimetable._TableName, _ClassTimetable.EntryID, Email, DefaultMobile);
+            (Email, DefaultMobile) = await Utils.GetEmailSmsAddress(_ClassTimetable._TableName, _ClassTimetable.EntryID, Email, DefaultMobile);
 
             if (Email != "")
             {
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
             string Email = "";
             string DefaultMobile = "";
 
-            await Utils.GetEmailSmsAddress(_CourseTeacher._TableName, _CourseTeacher.EntryID, Email, DefaultMobile);
+            (Email, DefaultMobile) = await Utils.GetEmailSmsAddress(_CourseTeacher._TableName, _CourseTeacher.EntryID, Email, DefaultMobile);
 
             if (Email != "")
             {

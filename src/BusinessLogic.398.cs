@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             string smsNumber = "";
             try
             {
-                await GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
+                (emailAddress, smsNumber) = await GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
                 if (emailAddress != "")
                 {
                     string body = global::A.OTWB.B(3092600) + global::A.OTWB.B(2951020) + entity.EntryID.ToString() + global::A.OTWB.B(1490130);
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             string smsNumber = "";
             try
             {
-                await GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
+                (emailAddress, smsNumber) = await GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
                 if (emailAddress != "")
                 {
                     string body = global::A.OTWB.B(3092928) + global::A.OTWB.B(2951020) + entity.EntryID.ToString() + global::A.OTWB.B(1490130);
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
             string smsNumber = "";
             try
             {
-                await GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
+                (emailAddress, smsNumber) = await GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
                 if (emailAddress != "")
                 {
                     string body = global::A.OTWB.B(3093385) + global::A.OTWB.B(2951020) + entity.EntryID.ToString() + global::A.OTWB.B(1490130);
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
             string smsNumber = "";
             try
             {
-                await GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
+                (emailAddress, smsNumber) = await GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
                 if (emailAddress != "")
                 {
                     ICollection<NqrIssuedAttachment> attachments = entity.NqrIssuedAttachment;

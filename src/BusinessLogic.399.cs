@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
             string _TelephoneNumber = "";
             string _EmailAddress = "";
 
-            await Utils.GetEmailSmsAddress(nqrType._TableName, nqrType.EntryID, _EmailAddress, _TelephoneNumber);
+            (_EmailAddress, _TelephoneNumber) = await Utils.GetEmailSmsAddress(nqrType._TableName, nqrType.EntryID, _EmailAddress, _TelephoneNumber);
 
             // Email and SMS are sent independently. Each goes out only when its own address is
             // non-empty, so one can be sent without the other.
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             string _TelephoneNumber = "";
             string _EmailAddress = "";
 
-            await Utils.GetEmailSmsAddress(nqrBankNo ._TableName, nqrBankNo .EntryID, _EmailAddress, _TelephoneNumber);
+            (_EmailAddress, _TelephoneNumber) = await Utils.GetEmailSmsAddress(nqrBankNo ._TableName, nqrBankNo .EntryID, _EmailAddress, _TelephoneNumber);
 
             if (_EmailAddress != "")
             {
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             string _TelephoneNumber = "";
             string _EmailAddress = "";
 
-            await Utils.GetEmailSmsAddress(wsNqrAPI._TableName, wsNqrAPI.EntryID, _EmailAddress, _TelephoneNumber);
+            (_EmailAddress, _TelephoneNumber) = await Utils.GetEmailSmsAddress(wsNqrAPI._TableName, wsNqrAPI.EntryID, _EmailAddress, _TelephoneNumber);
 
             if (_EmailAddress != "")
             {
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
             string _TelephoneNumber = "";
             string _EmailAddress = "";
 
-            await Utils.GetEmailSmsAddress(wsNqrRequest._TableName, wsNqrRequest.EntryID, _EmailAddress, _TelephoneNumber);
+            (_EmailAddress, _TelephoneNumber) = await Utils.GetEmailSmsAddress(wsNqrRequest._TableName, wsNqrRequest.EntryID, _EmailAddress, _TelephoneNumber);
 
             if (_EmailAddress != "")
             {

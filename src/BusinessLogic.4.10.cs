@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
         {
             string ClientName = Utils.GetClientName();
             string CustomerEmail = "", CustomerPhone = "";
-            await Utils.GetEmailSmsAddress(_ExceptionType._TableName, _ExceptionType.EntryID, CustomerEmail, CustomerPhone);
+            (CustomerEmail, CustomerPhone) = await Utils.GetEmailSmsAddress(_ExceptionType._TableName, _ExceptionType.EntryID, CustomerEmail, CustomerPhone);
             if (CustomerEmail != "")
             {
                 string strMsgBody = B(3471487);

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             var email = "";
             var phone = "";
             // Uses the literal table name "PdfFields" rather than a _TableName property.
-            await GetEmailSmsAddress("PdfFields", pdfFields.EntryID, email, phone);
+            (email, phone) = await GetEmailSmsAddress("PdfFields", pdfFields.EntryID, email, phone);
             if (email != "")
             {
                 #region EMAIL RECIPIENT

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             var email = string.Empty;
             var sms = string.Empty;
 
-            await MyCode.Utils.GetEmailSmsAddress(
+            (email, sms) = await MyCode.Utils.GetEmailSmsAddress(
                 enquiry._TableName,
                 enquiry.EntryID,
                 email,

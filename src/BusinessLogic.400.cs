@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             string onlineapp_sms = "";
             // Recipients are looked up by table name and entry id. The body is built and sent only
             // when onlineapp_to is non-empty.
-            await Utils.GetEmailSmsAddress(currentRecord._TableName, currentRecord.EntryID, onlineapp_to, onlineapp_sms);
+            (onlineapp_to, onlineapp_sms) = await Utils.GetEmailSmsAddress(currentRecord._TableName, currentRecord.EntryID, onlineapp_to, onlineapp_sms);
             if (onlineapp_to != "")
             {
                 string onlineapp_body = "You have an update on an integrated flutterwave log";
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             string onlineapp_username = Utils.GetClientName();
             string onlineapp_to = "";
             string onlineapp_sms = "";
-            await Utils.GetEmailSmsAddress(currentRecord._TableName, currentRecord.EntryID, onlineapp_to, onlineapp_sms);
+            (onlineapp_to, onlineapp_sms) = await Utils.GetEmailSmsAddress(currentRecord._TableName, currentRecord.EntryID, onlineapp_to, onlineapp_sms);
             if (onlineapp_to != "")
             {
                 string onlineapp_body = "You have an update on a customer bank account restricted";
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
             string onlineapp_username = Utils.GetClientName();
             string onlineapp_to = "";
             string onlineapp_sms = "";
-            await Utils.GetEmailSmsAddress(currentRecord._TableName, currentRecord.EntryID, onlineapp_to, onlineapp_sms);
+            (onlineapp_to, onlineapp_sms) = await Utils.GetEmailSmsAddress(currentRecord._TableName, currentRecord.EntryID, onlineapp_to, onlineapp_sms);
             if (onlineapp_to != "")
             {
                 string onlineapp_body = "You have an update on a restriction type";

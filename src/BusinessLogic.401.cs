@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailTo = "";
             string smsTo = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailTo, smsTo);
+            (emailTo, smsTo) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailTo, smsTo);
 
             if (emailTo != "")
             {
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailTo = "";
             string smsTo = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailTo, smsTo);
+            (emailTo, smsTo) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailTo, smsTo);
 
             if (emailTo != "")
             {
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailTo = "";
             string smsTo = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailTo, smsTo);
+            (emailTo, smsTo) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailTo, smsTo);
 
             if (emailTo != "")
             {
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailTo = "";
             string smsTo = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailTo, smsTo);
+            (emailTo, smsTo) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailTo, smsTo);
 
             if (emailTo != "")
             {

@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
             string _RecipientMail = "";
             string _CellNo = "";
 
-            await Utils.GetEmailSmsAddress(_SocialPreference_._TableName, _SocialPreference_.EntryID, _RecipientMail, _CellNo);
+            (_RecipientMail, _CellNo) = await Utils.GetEmailSmsAddress(_SocialPreference_._TableName, _SocialPreference_.EntryID, _RecipientMail, _CellNo);
 
             // The email is sent only when the looked-up recipient address is non-empty.
             if (_RecipientMail != "")
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             string _RecipientMail = "";
             string _CellNo = "";
 
-            await Utils.GetEmailSmsAddress(_SocialPreferenceType_._TableName, _SocialPreferenceType_.EntryID, _RecipientMail, _CellNo);
+            (_RecipientMail, _CellNo) = await Utils.GetEmailSmsAddress(_SocialPreferenceType_._TableName, _SocialPreferenceType_.EntryID, _RecipientMail, _CellNo);
 
             if (_RecipientMail != "")
             {
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
             string _RecipientMail = "";
             string _CellNo = "";
 
-            await Utils.GetEmailSmsAddress(_ContractAward_._TableName, _ContractAward_.EntryID, _RecipientMail, _CellNo);
+            (_RecipientMail, _CellNo) = await Utils.GetEmailSmsAddress(_ContractAward_._TableName, _ContractAward_.EntryID, _RecipientMail, _CellNo);
 
             if (_RecipientMail != "")
             {
@@ -263,7 +263,7 @@ namespace ErpWeb.Services.Models
             string _RecipientMail = "";
             string _CellNo = "";
 
-            await Utils.GetEmailSmsAddress(_ContractAwardee_._TableName, _ContractAwardee_.EntryID, _RecipientMail, _CellNo);
+            (_RecipientMail, _CellNo) = await Utils.GetEmailSmsAddress(_ContractAwardee_._TableName, _ContractAwardee_.EntryID, _RecipientMail, _CellNo);
 
             if (_RecipientMail != "")
             {

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             string lNotifTo = "";
             string lNotifToSms = "";
 
-            await Utils.GetEmailSmsAddress(aContractAwardee._TableName, aContractAwardee.EntryID, lNotifTo, lNotifToSms);
+            (lNotifTo, lNotifToSms) = await Utils.GetEmailSmsAddress(aContractAwardee._TableName, aContractAwardee.EntryID, lNotifTo, lNotifToSms);
 
             // Nothing is built or sent by mail unless lNotifTo is non-empty at this point.
             if (lNotifTo != "")
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
             string lNotifTo = "";
             string lNotifToSms = "";
 
-            await Utils.GetEmailSmsAddress(aContractAwardMilestone._TableName, aContractAwardMilestone.EntryID, lNotifTo, lNotifToSms);
+            (lNotifTo, lNotifToSms) = await Utils.GetEmailSmsAddress(aContractAwardMilestone._TableName, aContractAwardMilestone.EntryID, lNotifTo, lNotifToSms);
 
             // Nothing is built or sent by mail unless lNotifTo is non-empty.
             if (lNotifTo != "")
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
             string lNotifTo = "";
             string lNotifToSms = "";
 
-            await Utils.GetEmailSmsAddress(aContractAwardRole._TableName, aContractAwardRole.EntryID, lNotifTo, lNotifToSms);
+            (lNotifTo, lNotifToSms) = await Utils.GetEmailSmsAddress(aContractAwardRole._TableName, aContractAwardRole.EntryID, lNotifTo, lNotifToSms);
 
             // Nothing is built or sent by mail unless lNotifTo is non-empty.
             if (lNotifTo != "")
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             string lNotifTo = "";
             string lNotifToSms = "";
 
-            await Utils.GetEmailSmsAddress(aContractAwardType._TableName, aContractAwardType.EntryID, lNotifTo, lNotifToSms);
+            (lNotifTo, lNotifToSms) = await Utils.GetEmailSmsAddress(aContractAwardType._TableName, aContractAwardType.EntryID, lNotifTo, lNotifToSms);
 
             // Nothing is built or sent by mail unless lNotifTo is non-empty.
             if (lNotifTo != "")
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
             string lNotifTo = "";
             string lNotifToSms = "";
 
-            await Utils.GetEmailSmsAddress(aBankChargesType._TableName, aBankChargesType.EntryID, lNotifTo, lNotifToSms);
+            (lNotifTo, lNotifToSms) = await Utils.GetEmailSmsAddress(aBankChargesType._TableName, aBankChargesType.EntryID, lNotifTo, lNotifToSms);
 
             // Nothing is built or sent by mail unless lNotifTo is non-empty.
             if (lNotifTo != "")

@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
 
             // Email and SMS go out only when these variables are non-empty after this lookup, and
             // each is checked on its own.
-            await Utils.GetEmailSmsAddress(agenda._TableName, agenda.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(agenda._TableName, agenda.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "")
             {
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
 
             string clientName = Utils.GetClientName();
 
-            await Utils.GetEmailSmsAddress(attachment._TableName, attachment.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(attachment._TableName, attachment.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "")
             {
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
 
             string clientName = Utils.GetClientName();
 
-            await Utils.GetEmailSmsAddress(attachmentType._TableName, attachmentType.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(attachmentType._TableName, attachmentType.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "")
             {
@@ -298,7 +298,7 @@ namespace ErpWeb.Services.Models
 
             string clientName = Utils.GetClientName();
 
-            await Utils.GetEmailSmsAddress(charge._TableName, charge.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(charge._TableName, charge.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "")
             {

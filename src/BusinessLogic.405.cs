@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 
             // The addresses are looked up by table name and entry id, so each record can have its
             // own recipients. Both stay empty unless this lookup fills them.
-            await Utils.GetEmailSmsAddress(_MeetingVehiclePass._TableName, _MeetingVehiclePass.EntryID, _Email, _Sms);
+            (_Email, _Sms) = await Utils.GetEmailSmsAddress(_MeetingVehiclePass._TableName, _MeetingVehiclePass.EntryID, _Email, _Sms);
 
             if (_Email != "")
             {
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             _Email = "";
             _Sms = "";
 
-            await Utils.GetEmailSmsAddress(_ResourceType._TableName, _ResourceType.EntryID, _Email, _Sms);
+            (_Email, _Sms) = await Utils.GetEmailSmsAddress(_ResourceType._TableName, _ResourceType.EntryID, _Email, _Sms);
 
             if (_Email != "")
             {
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
             _Email = "";
             _Sms = "";
 
-            await Utils.GetEmailSmsAddress(_WsFidelityApi._TableName, _WsFidelityApi.EntryID, _Email, _Sms);
+            (_Email, _Sms) = await Utils.GetEmailSmsAddress(_WsFidelityApi._TableName, _WsFidelityApi.EntryID, _Email, _Sms);
 
             if (_Email != "")
             {
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
             _Email = "";
             _Sms = "";
 
-            await Utils.GetEmailSmsAddress(_WsFidelityGetBalance._TableName, _WsFidelityGetBalance.EntryID, _Email, _Sms);
+            (_Email, _Sms) = await Utils.GetEmailSmsAddress(_WsFidelityGetBalance._TableName, _WsFidelityGetBalance.EntryID, _Email, _Sms);
 
             if (_Email != "")
             {

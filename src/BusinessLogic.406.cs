@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
       string ClientName = GetClientName();
       string EmailAddress = "";
       string PhoneNumber = "";
-      await GetEmailSmsAddress(oEmployeeEquipment._TableName, oEmployeeEquipment.EntryID, EmailAddress, PhoneNumber);
+      (EmailAddress, PhoneNumber) = await GetEmailSmsAddress(oEmployeeEquipment._TableName, oEmployeeEquipment.EntryID, EmailAddress, PhoneNumber);
       if (EmailAddress != "")
       {
         string MessageBody = "Employee equipment record notification.";
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
       string ClientName = GetClientName();
       string EmailAddress = "";
       string PhoneNumber = "";
-      await GetEmailSmsAddress(oPhaseType._TableName, oPhaseType.EntryID, EmailAddress, PhoneNumber);
+      (EmailAddress, PhoneNumber) = await GetEmailSmsAddress(oPhaseType._TableName, oPhaseType.EntryID, EmailAddress, PhoneNumber);
       if (EmailAddress != "")
       {
         string MessageBody = "Project phase type record notification.";
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
       string ClientName = GetClientName();
       string EmailAddress = "";
       string PhoneNumber = "";
-      await GetEmailSmsAddress(oAdvertCategory._TableName, oAdvertCategory.EntryID, EmailAddress, PhoneNumber);
+      (EmailAddress, PhoneNumber) = await GetEmailSmsAddress(oAdvertCategory._TableName, oAdvertCategory.EntryID, EmailAddress, PhoneNumber);
       if (EmailAddress != "")
       {
         string MessageBody = "Advert category record notification.";
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
       string ClientName = GetClientName();
       string EmailAddress = "";
       string PhoneNumber = "";
-      await GetEmailSmsAddress(oProjectTeam._TableName, oProjectTeam.EntryID, EmailAddress, PhoneNumber);
+      (EmailAddress, PhoneNumber) = await GetEmailSmsAddress(oProjectTeam._TableName, oProjectTeam.EntryID, EmailAddress, PhoneNumber);
       if (EmailAddress != "")
       {
         string MessageBody = "Project team record notification.";
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
       string ClientName = GetClientName();
       string EmailAddress = "";
       string PhoneNumber = "";
-      await GetEmailSmsAddress(oProjectPhase._TableName, oProjectPhase.EntryID, EmailAddress, PhoneNumber);
+      (EmailAddress, PhoneNumber) = await GetEmailSmsAddress(oProjectPhase._TableName, oProjectPhase.EntryID, EmailAddress, PhoneNumber);
       if (EmailAddress != "")
       {
         string MessageBody = "Project phase record notification.";

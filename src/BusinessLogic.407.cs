@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
         {
             var clientName = Utils.GetClientName();
             string emailAddress = "", smsNumber = "";
-            await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, smsNumber);
             if (emailAddress != "")
             {
                 var body = OTWB.B(3116713) + OTWB.B(2951020) + entry.EntryID + OTWB.B(1490130);
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         {
             var clientName = Utils.GetClientName();
             string emailAddress = "", smsNumber = "";
-            await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, smsNumber);
             if (emailAddress != "")
             {
                 var body = OTWB.B(3117016) + OTWB.B(2951020) + entry.EntryID + OTWB.B(1490130);
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
         {
             var clientName = Utils.GetClientName();
             string emailAddress = "", smsNumber = "";
-            await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, smsNumber);
             if (emailAddress != "")
             {
                 var body = OTWB.B(3117303) + OTWB.B(2951020) + entry.EntryID + OTWB.B(1490130);
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
         {
             var clientName = Utils.GetClientName();
             string emailAddress = "", smsNumber = "";
-            await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, smsNumber);
             if (emailAddress != "")
             {
                 var body = OTWB.B(3117758) + OTWB.B(2951020) + entry.EntryID + OTWB.B(1490130);

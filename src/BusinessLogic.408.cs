@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
             string client_name = ErpWeb.Services.MyCode.Utils.GetClientName();
             
             string emailTo = ""; string smsTo = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(wsaccess._TableName, wsaccess.EntryID, emailTo, smsTo);
+            (emailTo, smsTo) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(wsaccess._TableName, wsaccess.EntryID, emailTo, smsTo);
             
             if (emailTo != "")
             {
@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
             string client_name = ErpWeb.Services.MyCode.Utils.GetClientName();
             
             string emailTo = ""; string smsTo = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(wsaccess._TableName, wsaccess.EntryID, emailTo, smsTo);
+            (emailTo, smsTo) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(wsaccess._TableName, wsaccess.EntryID, emailTo, smsTo);
             
             if (emailTo != "")
             {
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             string client_name = ErpWeb.Services.MyCode.Utils.GetClientName();
             
             string emailTo = ""; string smsTo = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(wsaccess._TableName, wsaccess.EntryID, emailTo, smsTo);
+            (emailTo, smsTo) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(wsaccess._TableName, wsaccess.EntryID, emailTo, smsTo);
             
             if (emailTo != "")
             {
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
             string client_name = ErpWeb.Services.MyCode.Utils.GetClientName();
             
             string emailTo = ""; string smsTo = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(wsaccess._TableName, wsaccess.EntryID, emailTo, smsTo);
+            (emailTo, smsTo) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(wsaccess._TableName, wsaccess.EntryID, emailTo, smsTo);
             
             if (emailTo != "")
             {

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             string ClientName = GetClientName();
             string EmailTo = "";
             string SMSTo = "";
-            await GetEmailSmsAddress(obj._TableName, obj.EntryID, EmailTo, SMSTo);
+            (EmailTo, SMSTo) = await GetEmailSmsAddress(obj._TableName, obj.EntryID, EmailTo, SMSTo);
 
             if (EmailTo != "")
             {
@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
             string ClientName = GetClientName();
             string EmailTo = "";
             string SMSTo = "";
-            await GetEmailSmsAddress(obj._TableName, obj.EntryID, EmailTo, SMSTo);
+            (EmailTo, SMSTo) = await GetEmailSmsAddress(obj._TableName, obj.EntryID, EmailTo, SMSTo);
 
             if (EmailTo != "")
             {
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             string ClientName = GetClientName();
             string EmailTo = "";
             string SMSTo = "";
-            await GetEmailSmsAddress(obj._TableName, obj.EntryID, EmailTo, SMSTo);
+            (EmailTo, SMSTo) = await GetEmailSmsAddress(obj._TableName, obj.EntryID, EmailTo, SMSTo);
 
             if (EmailTo != "")
             {
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
             string ClientName = GetClientName();
             string EmailTo = "";
             string SMSTo = "";
-            await GetEmailSmsAddress(obj._TableName, obj.EntryID, EmailTo, SMSTo);
+            (EmailTo, SMSTo) = await GetEmailSmsAddress(obj._TableName, obj.EntryID, EmailTo, SMSTo);
 
             if (EmailTo != "")
             {

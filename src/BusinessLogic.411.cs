@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
       string _ClientName = Utils.GetClientName();
 
       string _To = "", _BCC = "";
-      await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, _To, _BCC);
+      (_To, _BCC) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, _To, _BCC);
       if (_To != "")
       {
         string _Html = "WsHeritageApi<br>";
@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
       string _ClientName = Utils.GetClientName();
 
       string _To = "", _BCC = "";
-      await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, _To, _BCC);
+      (_To, _BCC) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, _To, _BCC);
       if (_To != "")
       {
         string _Html = "WsHeritageAuthorizationToken<br>";
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
       string _ClientName = Utils.GetClientName();
 
       string _To = "", _BCC = "";
-      await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, _To, _BCC);
+      (_To, _BCC) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, _To, _BCC);
       if (_To != "")
       {
         string _Html = "Equipment<br>";
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
       string _ClientName = Utils.GetClientName();
 
       string _To = "", _BCC = "";
-      await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, _To, _BCC);
+      (_To, _BCC) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, _To, _BCC);
       if (_To != "")
       {
         string _Html = "JobBandwidth<br>";

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             string EmailCsv = Utils.GetClientName();
             string EmailCsv2 = "";
             string PhoneCsv = "";
-            await MyCode.Utils.GetEmailSmsAddress(data._TableName, data.EntryID, EmailCsv2, PhoneCsv);
+            (EmailCsv2, PhoneCsv) = await MyCode.Utils.GetEmailSmsAddress(data._TableName, data.EntryID, EmailCsv2, PhoneCsv);
             // Email and SMS are decided separately, so a change can send either one, both or
             // neither.
             if (EmailCsv2 != "")
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
             string EmailCsv = Utils.GetClientName();
             string EmailCsv2 = "";
             string PhoneCsv = "";
-            await MyCode.Utils.GetEmailSmsAddress(data._TableName, data.EntryID, EmailCsv2, PhoneCsv);
+            (EmailCsv2, PhoneCsv) = await MyCode.Utils.GetEmailSmsAddress(data._TableName, data.EntryID, EmailCsv2, PhoneCsv);
             if (EmailCsv2 != "")
             {
                 string bod = "Update to table WsUbnApi" + "\n";
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             string EmailCsv = Utils.GetClientName();
             string EmailCsv2 = "";
             string PhoneCsv = "";
-            await MyCode.Utils.GetEmailSmsAddress(data._TableName, data.EntryID, EmailCsv2, PhoneCsv);
+            (EmailCsv2, PhoneCsv) = await MyCode.Utils.GetEmailSmsAddress(data._TableName, data.EntryID, EmailCsv2, PhoneCsv);
             if (EmailCsv2 != "")
             {
                 string bod = "Update to table WsUbnAuthorizationToken" + "\n";
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             string EmailCsv = Utils.GetClientName();
             string EmailCsv2 = "";
             string PhoneCsv = "";
-            await MyCode.Utils.GetEmailSmsAddress(data._TableName, data.EntryID, EmailCsv2, PhoneCsv);
+            (EmailCsv2, PhoneCsv) = await MyCode.Utils.GetEmailSmsAddress(data._TableName, data.EntryID, EmailCsv2, PhoneCsv);
             if (EmailCsv2 != "")
             {
                 // Unlike the other summaries, this body has no heading line and puts "\n" before

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             // GetClientName must not return null here, because ToUpper is called on it below.
             string admin = Utils.GetClientName();String UserEmails = "", UserPhoneNumbers = "";
 
-            await Utils.GetEmailSmsAddress(temp._TableName, temp.EntryID, UserEmails, UserPhoneNumbers);
+            (UserEmails, UserPhoneNumbers) = await Utils.GetEmailSmsAddress(temp._TableName, temp.EntryID, UserEmails, UserPhoneNumbers);
             // Mail and SMS are sent independently, mail first. If SendMail throws, the SMS step is
             // not reached.
             if (UserEmails != "")
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
         {
             string admin = Utils.GetClientName();String UserEmails = "", UserPhoneNumbers = "";
 
-            await Utils.GetEmailSmsAddress(temp._TableName, temp.EntryID, UserEmails, UserPhoneNumbers);
+            (UserEmails, UserPhoneNumbers) = await Utils.GetEmailSmsAddress(temp._TableName, temp.EntryID, UserEmails, UserPhoneNumbers);
             if (UserEmails != "")
             {
                 string body = "";
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
         {
             string admin = Utils.GetClientName();String UserEmails = "", UserPhoneNumbers = "";
 
-            await Utils.GetEmailSmsAddress(temp._TableName, temp.EntryID, UserEmails, UserPhoneNumbers);
+            (UserEmails, UserPhoneNumbers) = await Utils.GetEmailSmsAddress(temp._TableName, temp.EntryID, UserEmails, UserPhoneNumbers);
             if (UserEmails != "")
             {
                 string body = "";
@@ -247,7 +247,7 @@ namespace ErpWeb.Services.Models
             string userEmails = string.Empty;
             string userPhoneNumbers = string.Empty;
 
-            await Utils.GetEmailSmsAddress(
+            (userEmails, userPhoneNumbers) = await Utils.GetEmailSmsAddress(
                 temp._TableName, temp.EntryID, userEmails, userPhoneNumbers);
 
             // Only send when there is at least one recipient

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             var vClientSlug = ErpWeb.Services.MyCode.Utils.GetClientName();
             string vEmail = "";
             string vMobile = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(eEntry._TableName, eEntry.EntryID, vEmail, vMobile);
+            (vEmail, vMobile) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(eEntry._TableName, eEntry.EntryID, vEmail, vMobile);
             if (vEmail != "")
             {
                 var vHTMLBody = "Ice Payment Escrow ";
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
             var vClientSlug = ErpWeb.Services.MyCode.Utils.GetClientName();
             string vEmail = "";
             string vMobile = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(eEntry._TableName, eEntry.EntryID, vEmail, vMobile);
+            (vEmail, vMobile) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(eEntry._TableName, eEntry.EntryID, vEmail, vMobile);
             if (vEmail != "")
             {
                 if(eEntry.IcePaymentEscrowFK > 0)
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             var vClientSlug = ErpWeb.Services.MyCode.Utils.GetClientName();
             string vEmail = "";
             string vMobile = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(eEntry._TableName, eEntry.EntryID, vEmail, vMobile);
+            (vEmail, vMobile) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(eEntry._TableName, eEntry.EntryID, vEmail, vMobile);
             if (vEmail != "")
             {
                 var vHTMLBody = "Ice Payment Escrow Attachment Type";
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
             var vClientSlug = ErpWeb.Services.MyCode.Utils.GetClientName();
             string vEmail = "";
             string vMobile = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(eEntry._TableName, eEntry.EntryID, vEmail, vMobile);
+            (vEmail, vMobile) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(eEntry._TableName, eEntry.EntryID, vEmail, vMobile);
             if (vEmail != "")
             {
                 var vHTMLBody = "Ice Payment IPEscrow";

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             string targetSMS = "";
             // Targets are looked up by table name and EntryID, so the address and number can
             // differ per record.
-            await Utils.GetEmailSmsAddress(_CacCapitalAllotmentCallUp._TableName, _CacCapitalAllotmentCallUp.EntryID, targetEmail, targetSMS);
+            (targetEmail, targetSMS) = await Utils.GetEmailSmsAddress(_CacCapitalAllotmentCallUp._TableName, _CacCapitalAllotmentCallUp.EntryID, targetEmail, targetSMS);
 
             // The email is built and sent only when the target address is non-empty. With no
             // address nothing in this block runs, not even the lookup of the user to copy.
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
             string _ClientName = Utils.GetClientName();
             string targetEmail = "";
             string targetSMS = "";
-            await Utils.GetEmailSmsAddress(_CacCapitalAllotmentForfeiture._TableName, _CacCapitalAllotmentForfeiture.EntryID, targetEmail, targetSMS);
+            (targetEmail, targetSMS) = await Utils.GetEmailSmsAddress(_CacCapitalAllotmentForfeiture._TableName, _CacCapitalAllotmentForfeiture.EntryID, targetEmail, targetSMS);
 
             if (targetEmail != "")
             {
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             string _ClientName = Utils.GetClientName();
             string targetEmail = "";
             string targetSMS = "";
-            await Utils.GetEmailSmsAddress(_CacCapitalChangeDiscount._TableName, _CacCapitalChangeDiscount.EntryID, targetEmail, targetSMS);
+            (targetEmail, targetSMS) = await Utils.GetEmailSmsAddress(_CacCapitalChangeDiscount._TableName, _CacCapitalChangeDiscount.EntryID, targetEmail, targetSMS);
 
             if (targetEmail != "")
             {
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
             string _ClientName = Utils.GetClientName();
             string targetEmail = "";
             string targetSMS = "";
-            await Utils.GetEmailSmsAddress(_CacReturnsFinancials._TableName, _CacReturnsFinancials.EntryID, targetEmail, targetSMS);
+            (targetEmail, targetSMS) = await Utils.GetEmailSmsAddress(_CacReturnsFinancials._TableName, _CacReturnsFinancials.EntryID, targetEmail, targetSMS);
 
             if (targetEmail != "")
             {
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
             string _ClientName = Utils.GetClientName();
             string targetEmail = "";
             string targetSMS = "";
-            await Utils.GetEmailSmsAddress(_ReturnsType._TableName, _ReturnsType.EntryID, targetEmail, targetSMS);
+            (targetEmail, targetSMS) = await Utils.GetEmailSmsAddress(_ReturnsType._TableName, _ReturnsType.EntryID, targetEmail, targetSMS);
 
             if (targetEmail != "")
             {

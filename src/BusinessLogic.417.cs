@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 
             string EmailAddress = "";
             string MobileNumber = "";
-            await MyCode.Utils.GetEmailSmsAddress(Entity._TableName, Entity.EntryID, EmailAddress, MobileNumber);
+            (EmailAddress, MobileNumber) = await MyCode.Utils.GetEmailSmsAddress(Entity._TableName, Entity.EntryID, EmailAddress, MobileNumber);
 
             if (EmailAddress != "")
             {
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
 
             string EmailAddress = "";
             string MobileNumber = "";
-            await MyCode.Utils.GetEmailSmsAddress(Entity._TableName, Entity.EntryID, EmailAddress, MobileNumber);
+            (EmailAddress, MobileNumber) = await MyCode.Utils.GetEmailSmsAddress(Entity._TableName, Entity.EntryID, EmailAddress, MobileNumber);
 
             if (EmailAddress != "")
             {
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
 
             string EmailAddress = "";
             string MobileNumber = "";
-            await MyCode.Utils.GetEmailSmsAddress(Entity._TableName, Entity.EntryID, EmailAddress, MobileNumber);
+            (EmailAddress, MobileNumber) = await MyCode.Utils.GetEmailSmsAddress(Entity._TableName, Entity.EntryID, EmailAddress, MobileNumber);
 
             if (EmailAddress != "")
             {
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
 
             string EmailAddress = "";
             string MobileNumber = "";
-            await MyCode.Utils.GetEmailSmsAddress(Entity._TableName, Entity.EntryID, EmailAddress, MobileNumber);
+            (EmailAddress, MobileNumber) = await MyCode.Utils.GetEmailSmsAddress(Entity._TableName, Entity.EntryID, EmailAddress, MobileNumber);
 
             if (EmailAddress != "")
             {
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
 
             string EmailAddress = "";
             string MobileNumber = "";
-            await MyCode.Utils.GetEmailSmsAddress(Entity._TableName, Entity.EntryID, EmailAddress, MobileNumber);
+            (EmailAddress, MobileNumber) = await MyCode.Utils.GetEmailSmsAddress(Entity._TableName, Entity.EntryID, EmailAddress, MobileNumber);
 
             if (EmailAddress != "")
             {

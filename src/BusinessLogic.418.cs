@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             string idName = MyCode.Utils.GetClientName();
             string parentkeyEmailAddress = "";
             string parentkeyTelephoneNumber = "";
-            await MyCode.Utils.GetEmailSmsAddress(shopEmail._TableName, shopEmail.EntryID, parentkeyEmailAddress, parentkeyTelephoneNumber);
+            (parentkeyEmailAddress, parentkeyTelephoneNumber) = await MyCode.Utils.GetEmailSmsAddress(shopEmail._TableName, shopEmail.EntryID, parentkeyEmailAddress, parentkeyTelephoneNumber);
             // The mail is built only when an address is known. User-supplied text is HTML-encoded
             // because the lines are joined with <br /> tags.
             if (parentkeyEmailAddress != "")
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             string idName = MyCode.Utils.GetClientName();
             string parentkeyEmailAddress = "";
             string parentkeyTelephoneNumber = "";
-            await MyCode.Utils.GetEmailSmsAddress(shopLocation._TableName, shopLocation.EntryID, parentkeyEmailAddress, parentkeyTelephoneNumber);
+            (parentkeyEmailAddress, parentkeyTelephoneNumber) = await MyCode.Utils.GetEmailSmsAddress(shopLocation._TableName, shopLocation.EntryID, parentkeyEmailAddress, parentkeyTelephoneNumber);
             if (parentkeyEmailAddress != "")
             {
                 string subject = string.Concat("ERP Live Notification");
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
             string idName = MyCode.Utils.GetClientName();
             string parentkeyEmailAddress = "";
             string parentkeyTelephoneNumber = "";
-            await MyCode.Utils.GetEmailSmsAddress(shopLocationAttachment._TableName, shopLocationAttachment.EntryID, parentkeyEmailAddress, parentkeyTelephoneNumber);
+            (parentkeyEmailAddress, parentkeyTelephoneNumber) = await MyCode.Utils.GetEmailSmsAddress(shopLocationAttachment._TableName, shopLocationAttachment.EntryID, parentkeyEmailAddress, parentkeyTelephoneNumber);
             if (parentkeyEmailAddress != "")
             {
                 // A zero or negative FK means there is no parent location to report on.
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
             string idName = MyCode.Utils.GetClientName();
             string parentkeyEmailAddress = "";
             string parentkeyTelephoneNumber = "";
-            await MyCode.Utils.GetEmailSmsAddress(shopLocationAttachmentType._TableName, shopLocationAttachmentType.EntryID, parentkeyEmailAddress, parentkeyTelephoneNumber);
+            (parentkeyEmailAddress, parentkeyTelephoneNumber) = await MyCode.Utils.GetEmailSmsAddress(shopLocationAttachmentType._TableName, shopLocationAttachmentType.EntryID, parentkeyEmailAddress, parentkeyTelephoneNumber);
             if (parentkeyEmailAddress != "")
             {
                 string subject = string.Concat("ERP Live Notification");

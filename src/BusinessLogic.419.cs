@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             var clientName = MyCode.Utils.GetClientName();
             var userEmailAddress = "";
             var userSMSAddress = "";
-            await MyCode.Utils.GetEmailSmsAddress(shopPhone._TableName, shopPhone.EntryID, userEmailAddress, userSMSAddress);
+            (userEmailAddress, userSMSAddress) = await MyCode.Utils.GetEmailSmsAddress(shopPhone._TableName, shopPhone.EntryID, userEmailAddress, userSMSAddress);
             // An empty address means no mail is sent for this record.
             if (userEmailAddress != "")
             {
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
             var clientName = MyCode.Utils.GetClientName();
             var userEmailAddress = "";
             var userSMSAddress = "";
-            await MyCode.Utils.GetEmailSmsAddress(projectBilling._TableName, projectBilling.EntryID, userEmailAddress, userSMSAddress);
+            (userEmailAddress, userSMSAddress) = await MyCode.Utils.GetEmailSmsAddress(projectBilling._TableName, projectBilling.EntryID, userEmailAddress, userSMSAddress);
             if (userEmailAddress != "")
             {
 
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
             var clientName = MyCode.Utils.GetClientName();
             var userEmailAddress = "";
             var userSMSAddress = "";
-            await MyCode.Utils.GetEmailSmsAddress(sharesForfeitureType._TableName, sharesForfeitureType.EntryID, userEmailAddress, userSMSAddress);
+            (userEmailAddress, userSMSAddress) = await MyCode.Utils.GetEmailSmsAddress(sharesForfeitureType._TableName, sharesForfeitureType.EntryID, userEmailAddress, userSMSAddress);
             if (userEmailAddress != "")
             {
 
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
             var clientName = MyCode.Utils.GetClientName();
             var userEmailAddress = "";
             var userSMSAddress = "";
-            await MyCode.Utils.GetEmailSmsAddress(shareType._TableName, shareType.EntryID, userEmailAddress, userSMSAddress);
+            (userEmailAddress, userSMSAddress) = await MyCode.Utils.GetEmailSmsAddress(shareType._TableName, shareType.EntryID, userEmailAddress, userSMSAddress);
             if (userEmailAddress != "")
             {
 

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             string sEmails = "";
             string sPhoneNos = "";
 
-            await Utils.GetEmailSmsAddress(Event._TableName, Event.EntryID, sEmails, sPhoneNos);
+            (sEmails, sPhoneNos) = await Utils.GetEmailSmsAddress(Event._TableName, Event.EntryID, sEmails, sPhoneNos);
 
             if (sEmails != "")
             {
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             String sEmails = "";
             String sPhoneNos = "";
 
-            await Utils.GetEmailSmsAddress(Event._TableName, Event.EntryID, sEmails, sPhoneNos);
+            (sEmails, sPhoneNos) = await Utils.GetEmailSmsAddress(Event._TableName, Event.EntryID, sEmails, sPhoneNos);
 
             if (sEmails != "")
             {
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
             String sEmails = "";
             String sPhoneNos = "";
 
-            await Utils.GetEmailSmsAddress(Event._TableName, Event.EntryID, sEmails, sPhoneNos);
+            (sEmails, sPhoneNos) = await Utils.GetEmailSmsAddress(Event._TableName, Event.EntryID, sEmails, sPhoneNos);
 
             if (sEmails != "")
             {
@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
                 String sEmails = "";
                 String sPhoneNos = "";
 
-                await Utils.GetEmailSmsAddress(Event._TableName, Event.EntryID, sEmails, sPhoneNos);
+                (sEmails, sPhoneNos) = await Utils.GetEmailSmsAddress(Event._TableName, Event.EntryID, sEmails, sPhoneNos);
 
                 if (sEmails != "")
                 {

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
             string ClName_ = Utils.GetClientName();
             string BodyOfMail = "";
             string SendToPhoneNumber = "";
-            await Utils.GetEmailSmsAddress(PaySalaryScaleL._TableName, PaySalaryScaleL.EntryID, BodyOfMail, SendToPhoneNumber);
+            (BodyOfMail, SendToPhoneNumber) = await Utils.GetEmailSmsAddress(PaySalaryScaleL._TableName, PaySalaryScaleL.EntryID, BodyOfMail, SendToPhoneNumber);
 
             // The e-mail goes only when a non-empty address is held; the SMS below does not depend
             // on this.
@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
             string ClName_ = Utils.GetClientName();
             string BodyOfMail = "";
             string SendToPhoneNumber = "";
-            await Utils.GetEmailSmsAddress(CacNameReservationL._TableName, CacNameReservationL.EntryID, BodyOfMail, SendToPhoneNumber);
+            (BodyOfMail, SendToPhoneNumber) = await Utils.GetEmailSmsAddress(CacNameReservationL._TableName, CacNameReservationL.EntryID, BodyOfMail, SendToPhoneNumber);
 
             if (BodyOfMail != "")
             {

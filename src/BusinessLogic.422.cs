@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             //Check if client wants  to send email and or SMS
             string clientEmailAddress = "";
             string clientPhoneNumber = "";
-            await Utils.GetEmailSmsAddress(_action._TableName, _action.EntryID, clientEmailAddress, clientPhoneNumber);
+            (clientEmailAddress, clientPhoneNumber) = await Utils.GetEmailSmsAddress(_action._TableName, _action.EntryID, clientEmailAddress, clientPhoneNumber);
             if (clientEmailAddress != "")
             {
                 //-------------Email section----------------
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
             //Check if client wants  to send email and or SMS
             string clientEmailAddress = "";
             string clientPhoneNumber = "";
-            await Utils.GetEmailSmsAddress(_exception._TableName, _exception.EntryID, clientEmailAddress, clientPhoneNumber);
+            (clientEmailAddress, clientPhoneNumber) = await Utils.GetEmailSmsAddress(_exception._TableName, _exception.EntryID, clientEmailAddress, clientPhoneNumber);
             if (clientEmailAddress != "")
             {
                 //-------------Email section----------------
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
             //Check if client wants  to send email and or SMS
             string clientEmailAddress = "";
             string clientPhoneNumber = "";
-            await Utils.GetEmailSmsAddress(_registeredAddress._TableName, _registeredAddress.EntryID, clientEmailAddress, clientPhoneNumber);
+            (clientEmailAddress, clientPhoneNumber) = await Utils.GetEmailSmsAddress(_registeredAddress._TableName, _registeredAddress.EntryID, clientEmailAddress, clientPhoneNumber);
             if (clientEmailAddress != "")
             {
                 //-------------Email section----------------
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
             //Check if client wants  to send email and or SMS
             string clientEmailAddress = "";
             string clientPhoneNumber = "";
-            await Utils.GetEmailSmsAddress("CacRegistrationAppn", _nameReservationAppn.EntryID, clientEmailAddress, "");
+            (clientEmailAddress, _) = await Utils.GetEmailSmsAddress("CacRegistrationAppn", _nameReservationAppn.EntryID, clientEmailAddress, "");
             if (clientEmailAddress != "")
             {
                 //Populate social media details

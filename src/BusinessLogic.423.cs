@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 
             string ToSms = "";
 
-            await Utils.GetEmailSmsAddress(_WsUnityAccountStmtTrans._TableName
+            (ToEmail, ToSms) = await Utils.GetEmailSmsAddress(_WsUnityAccountStmtTrans._TableName
                                                 , _WsUnityAccountStmtTrans.EntryID
                                                 , ToEmail
                                                 , ToSms);
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
 
             string ToSms = "";
 
-            await Utils.GetEmailSmsAddress(_WsUnityAccountStmt._TableName
+            (ToEmail, ToSms) = await Utils.GetEmailSmsAddress(_WsUnityAccountStmt._TableName
                                                 , _WsUnityAccountStmt.EntryID
                                                 , ToEmail
                                                 , ToSms);
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
 
             string ToSms = "";
 
-            await Utils.GetEmailSmsAddress(_WsUnityApi._TableName
+            (ToEmail, ToSms) = await Utils.GetEmailSmsAddress(_WsUnityApi._TableName
                                                 , _WsUnityApi.EntryID
                                                 , ToEmail
                                                 , ToSms);
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
 
             string ToSms = "";
 
-            await Utils.GetEmailSmsAddress(_WsZbCibUploadService._TableName
+            (ToEmail, ToSms) = await Utils.GetEmailSmsAddress(_WsZbCibUploadService._TableName
                                                 , _WsZbCibUploadService.EntryID
                                                 , ToEmail
                                                 , ToSms);

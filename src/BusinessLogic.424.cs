@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             // Looks up the e-mail and SMS addresses for this table and entry. Each channel below
             // is used only when its address is not empty, so a record can notify by e-mail, by
             // SMS, by both or by neither.
-            await Utils.GetEmailSmsAddress(CacBodMeetingAttachmentType._TableName, CacBodMeetingAttachmentType.EntryID, EmailRecipient, SmsRecipient);
+            (EmailRecipient, SmsRecipient) = await Utils.GetEmailSmsAddress(CacBodMeetingAttachmentType._TableName, CacBodMeetingAttachmentType.EntryID, EmailRecipient, SmsRecipient);
             if (EmailRecipient != "")
             {
                 // Any action other than Create, Edit or Delete gives an empty heading.
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             string EmailRecipient = "";
             string SmsRecipient = "";
 
-            await Utils.GetEmailSmsAddress(CacBodMeetingAttendance._TableName, CacBodMeetingAttendance.EntryID, EmailRecipient, SmsRecipient);
+            (EmailRecipient, SmsRecipient) = await Utils.GetEmailSmsAddress(CacBodMeetingAttendance._TableName, CacBodMeetingAttendance.EntryID, EmailRecipient, SmsRecipient);
             if (EmailRecipient != "")
             {
                 string MessageHeading = (action == Utils.CrudAction.Create ? "BODY OF MEETING ATTENDANCE ADDED" : (action == Utils.CrudAction.Edit ? "BODY OF MEETING ATTENDANCE UPDATED" : (action == Utils.CrudAction.Delete ? "BODY OF MEETING ATTENDANCE DELETED" : "")));
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
             string EmailRecipient = "";
             string SmsRecipient = "";
 
-            await Utils.GetEmailSmsAddress(CacCapitalAllotmentPayment._TableName, CacCapitalAllotmentPayment.EntryID, EmailRecipient, SmsRecipient);
+            (EmailRecipient, SmsRecipient) = await Utils.GetEmailSmsAddress(CacCapitalAllotmentPayment._TableName, CacCapitalAllotmentPayment.EntryID, EmailRecipient, SmsRecipient);
             if (EmailRecipient != "")
             {
                 string MessageHeading = (action == Utils.CrudAction.Create ? "SHARE ALLOTMENT PAYMENT ADDED" : (action == Utils.CrudAction.Edit ? "SHARE ALLOTMENT PAYMENT UPDATED" : (action == Utils.CrudAction.Delete ? "SHARE ALLOTMENT PAYMENT DELETED" : "")));
@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
             string EmailRecipient = "";
             string SmsRecipient = "";
 
-            await Utils.GetEmailSmsAddress(CacCapitalAllotment._TableName, CacCapitalAllotment.EntryID, EmailRecipient, SmsRecipient);
+            (EmailRecipient, SmsRecipient) = await Utils.GetEmailSmsAddress(CacCapitalAllotment._TableName, CacCapitalAllotment.EntryID, EmailRecipient, SmsRecipient);
             // Same layout as the other notices. This one labels EntryID as the allotment code.
             if (EmailRecipient != "") {
                 string MessageHeading = (action == Utils.CrudAction.Create ? "SHARE ALLOTMENT ADDED" : (action == Utils.CrudAction.Edit ? "SHARE ALLOTMENT UPDATED" : (action == Utils.CrudAction.Delete ? "SHARE ALLOTMENT DELETED" : "")));

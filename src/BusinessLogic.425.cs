@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             string EmailAddress = "";
             string MobileNumber = "";
 
-            await GetEmailSmsAddress(Row._TableName, Row.EntryID, EmailAddress, MobileNumber);
+            (EmailAddress, MobileNumber) = await GetEmailSmsAddress(Row._TableName, Row.EntryID, EmailAddress, MobileNumber);
 
             // Mail and SMS are independent, and each is sent only when its own address is
             // non-empty.
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             string EmailAddress = "";
             string MobileNumber = "";
 
-            await GetEmailSmsAddress(Row._TableName, Row.EntryID, EmailAddress, MobileNumber);
+            (EmailAddress, MobileNumber) = await GetEmailSmsAddress(Row._TableName, Row.EntryID, EmailAddress, MobileNumber);
 
             if (EmailAddress != "")
             {
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
             string EmailAddress = "";
             string MobileNumber = "";
 
-            await GetEmailSmsAddress(Row._TableName, Row.EntryID, EmailAddress, MobileNumber);
+            (EmailAddress, MobileNumber) = await GetEmailSmsAddress(Row._TableName, Row.EntryID, EmailAddress, MobileNumber);
 
             if (EmailAddress != "")
             {

@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
             string recipientEmail = "";
             string recipientMobile = "";
 
-            await Utils.GetEmailSmsAddress(CacShareholdersMeeting._TableName, CacShareholdersMeeting.EntryID, recipientEmail, recipientMobile);
+            (recipientEmail, recipientMobile) = await Utils.GetEmailSmsAddress(CacShareholdersMeeting._TableName, CacShareholdersMeeting.EntryID, recipientEmail, recipientMobile);
 
             if (recipientEmail != "")
             {
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             string recipientEmail = "";
             string recipientMobile = "";
 
-            await Utils.GetEmailSmsAddress(CacShareholdersMeetingAttachment._TableName, CacShareholdersMeetingAttachment.EntryID, recipientEmail, recipientMobile);
+            (recipientEmail, recipientMobile) = await Utils.GetEmailSmsAddress(CacShareholdersMeetingAttachment._TableName, CacShareholdersMeetingAttachment.EntryID, recipientEmail, recipientMobile);
 
             if (recipientEmail != "")
             {
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
             string recipientEmail = "";
             string recipientMobile = "";
 
-            await Utils.GetEmailSmsAddress(CacShareholdersMeetingAttachmentType._TableName, CacShareholdersMeetingAttachmentType.EntryID, recipientEmail, recipientMobile);
+            (recipientEmail, recipientMobile) = await Utils.GetEmailSmsAddress(CacShareholdersMeetingAttachmentType._TableName, CacShareholdersMeetingAttachmentType.EntryID, recipientEmail, recipientMobile);
 
             if (recipientEmail != "")
             {

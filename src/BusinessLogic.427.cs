@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
 
             string emailAddress = "";
             string smsNumber = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
 
             // The e-mail goes out only when a non-empty address is held here. The body is HTML, so
             // every line ends in a br tag.
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
 
             string emailAddress = "";
             string smsNumber = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "")
             {
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
 
             string emailAddress = "";
             string smsNumber = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "")
             {
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
 
             string emailAddress = "";
             string smsNumber = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "")
             {

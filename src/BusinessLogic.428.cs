@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             var client = Utils.GetClientName();
             var emailTo = "";
             var phoneNo = "";
-            await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailTo, phoneNo);
+            (emailTo, phoneNo) = await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailTo, phoneNo);
             // The body is built and mailed only when an email address is present. An empty address
             // skips the whole email step.
             if (emailTo != "")
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
             var client = Utils.GetClientName();
             var emailTo = "";
             var phoneNo = "";
-            await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailTo, phoneNo);
+            (emailTo, phoneNo) = await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailTo, phoneNo);
             if (emailTo != "")
             {
                 string mssg = A.OTWB.B(3180796);
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             var client = Utils.GetClientName();
             var emailTo = "";
             var phoneNo = "";
-            await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailTo, phoneNo);
+            (emailTo, phoneNo) = await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailTo, phoneNo);
             if (emailTo != "")
             {
                 string mssg = A.OTWB.B(3181310);

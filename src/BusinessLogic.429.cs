@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string sendToEmail = "";
             string sendToPhoneNumber = "";
-            await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, sendToEmail, sendToPhoneNumber);
+            (sendToEmail, sendToPhoneNumber) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, sendToEmail, sendToPhoneNumber);
             if (sendToEmail != "")
             {
                 string mailSubject = "WsSynenexUserAccountsTrans Record Notification";
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string sendToEmail = "";
             string sendToPhoneNumber = "";
-            await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, sendToEmail, sendToPhoneNumber);
+            (sendToEmail, sendToPhoneNumber) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, sendToEmail, sendToPhoneNumber);
             if (sendToEmail != "")
             {
                 string mailSubject = "WsSynenexUserNameReset Record Notification";
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string sendToEmail = "";
             string sendToPhoneNumber = "";
-            await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, sendToEmail, sendToPhoneNumber);
+            (sendToEmail, sendToPhoneNumber) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, sendToEmail, sendToPhoneNumber);
             if (sendToEmail != "")
             {
                 string mailSubject = "PaymentGatewayRole Record Notification";
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string sendToEmail = "";
             string sendToPhoneNumber = "";
-            await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, sendToEmail, sendToPhoneNumber);
+            (sendToEmail, sendToPhoneNumber) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, sendToEmail, sendToPhoneNumber);
             if (sendToEmail != "")
             {
                 string mailSubject = "WsWrittenApi Record Notification";
@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string sendToEmail = "";
             string sendToPhoneNumber = "";
-            await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, sendToEmail, sendToPhoneNumber);
+            (sendToEmail, sendToPhoneNumber) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, sendToEmail, sendToPhoneNumber);
             if (sendToEmail != "")
             {
                 string mailSubject = "WsWrittenPayment Record Notification";

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             // Both addresses start empty. Each send below depends on its own address, so e-mail
             // and SMS can go out independently or not at all.
             string SMSAddress = "", EmailAddress = "";
-            await Utils.GetEmailSmsAddress(CmsValueAttachmentType._TableName, CmsValueAttachmentType.EntryID, EmailAddress, SMSAddress);
+            (EmailAddress, SMSAddress) = await Utils.GetEmailSmsAddress(CmsValueAttachmentType._TableName, CmsValueAttachmentType.EntryID, EmailAddress, SMSAddress);
 
            
 
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
 
             string SMSAddress = "", EmailAddress = "";
-            await Utils.GetEmailSmsAddress(SelectionPurpose._TableName, SelectionPurpose.EntryID, EmailAddress, SMSAddress);
+            (EmailAddress, SMSAddress) = await Utils.GetEmailSmsAddress(SelectionPurpose._TableName, SelectionPurpose.EntryID, EmailAddress, SMSAddress);
 
             if (EmailAddress != "")
             {
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
         {
             string ClientName = Utils.GetClientName();
             string SMSAddress = "", EmailAddress = "";
-            await Utils.GetEmailSmsAddress(SelectionRows._TableName, SelectionRows.EntryID, EmailAddress, SMSAddress);
+            (EmailAddress, SMSAddress) = await Utils.GetEmailSmsAddress(SelectionRows._TableName, SelectionRows.EntryID, EmailAddress, SMSAddress);
 
             if (EmailAddress != "")
             {
@@ -279,7 +279,7 @@ namespace ErpWeb.Services.Models
             // called.
             await CommonBusinessLogic.ValidateCustomer(CustomerPaymentGatewayCredentials.CustomerCustomerFK);
 
-            await Utils.GetEmailSmsAddress(CustomerPaymentGatewayCredentials._TableName, CustomerPaymentGatewayCredentials.EntryID, EmailAddress, SMSAddress);
+            (EmailAddress, SMSAddress) = await Utils.GetEmailSmsAddress(CustomerPaymentGatewayCredentials._TableName, CustomerPaymentGatewayCredentials.EntryID, EmailAddress, SMSAddress);
 
            
             if (EmailAddress != "")

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             string toMail = "";
             string SmsPhone = "";
 
-            await Utils.GetEmailSmsAddress(data._TableName, data.EntryID, toMail, SmsPhone);
+            (toMail, SmsPhone) = await Utils.GetEmailSmsAddress(data._TableName, data.EntryID, toMail, SmsPhone);
 
             if (toMail != "")
             {
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             string toMail = "";
             string SmsPhone = "";
 
-            await Utils.GetEmailSmsAddress(data._TableName, data.EntryID, toMail, SmsPhone);
+            (toMail, SmsPhone) = await Utils.GetEmailSmsAddress(data._TableName, data.EntryID, toMail, SmsPhone);
 
             if (toMail != "")
             {
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             string toMail = "";
             string SmsPhone = "";
 
-            await Utils.GetEmailSmsAddress(data._TableName, data.EntryID, toMail, SmsPhone);
+            (toMail, SmsPhone) = await Utils.GetEmailSmsAddress(data._TableName, data.EntryID, toMail, SmsPhone);
 
             if (toMail != "")
             {
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
             string toMail = "";
             string SmsPhone = "";
 
-            await Utils.GetEmailSmsAddress(data._TableName, data.EntryID, toMail, SmsPhone);
+            (toMail, SmsPhone) = await Utils.GetEmailSmsAddress(data._TableName, data.EntryID, toMail, SmsPhone);
 
             if (toMail != "")
             {
@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
             string toMail = "";
             string SmsPhone = "";
 
-            await Utils.GetEmailSmsAddress(data._TableName, data.EntryID, toMail, SmsPhone);
+            (toMail, SmsPhone) = await Utils.GetEmailSmsAddress(data._TableName, data.EntryID, toMail, SmsPhone);
 
             if (toMail != "")
             {

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             string sAlertUserPhone = "";
 
             //get alert users
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(StaffIssueAppraisal._TableName,
+            (sAlertUserEmail, sAlertUserPhone) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(StaffIssueAppraisal._TableName,
                                                                   StaffIssueAppraisal.EntryID,
                                                                   sAlertUserEmail,
                                                                   sAlertUserPhone);
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
             string sAlertUserPhone = "";
 
             //get alert users
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(EmployeePromotionsProcessingAction._TableName,
+            (sAlertUserEmail, sAlertUserPhone) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(EmployeePromotionsProcessingAction._TableName,
                                                                   EmployeePromotionsProcessingAction.EntryID,
                                                                   sAlertUserEmail,
                                                                   sAlertUserPhone);
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
             string sAlertUserPhone = "";
 
             //get alert users
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(EmployeePromotionsProcessingException._TableName,
+            (sAlertUserEmail, sAlertUserPhone) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(EmployeePromotionsProcessingException._TableName,
                                                                   EmployeePromotionsProcessingException.EntryID,
                                                                   sAlertUserEmail,
                                                                   sAlertUserPhone);
@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
             string sAlertUserPhone = "";
 
             //get alert users
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(OwnershipTitleType._TableName,
+            (sAlertUserEmail, sAlertUserPhone) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(OwnershipTitleType._TableName,
                                                                   OwnershipTitleType.EntryID,
                                                                   sAlertUserEmail,
                                                                   sAlertUserPhone);

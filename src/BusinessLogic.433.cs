@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
 
             // Mail and SMS are each sent only when the matching value is non-empty after this
             // call; both start as "".
-            await GetEmailSmsAddress(_TitleDocValidationAppnProcessing._TableName, _TitleDocValidationAppnProcessing.EntryID, Email, Mobile);
+            (Email, Mobile) = await GetEmailSmsAddress(_TitleDocValidationAppnProcessing._TableName, _TitleDocValidationAppnProcessing.EntryID, Email, Mobile);
             if (Email != "")
             {
                 string _MessageBody = "A new record has been created. The record is described below" + "<br/>";
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
             string Mobile = "";
             string Email = "";
 
-            await GetEmailSmsAddress(TitleDocValidationAppnProcessingAction._TableName, TitleDocValidationAppnProcessingAction.EntryID, Email, Mobile);
+            (Email, Mobile) = await GetEmailSmsAddress(TitleDocValidationAppnProcessingAction._TableName, TitleDocValidationAppnProcessingAction.EntryID, Email, Mobile);
             if (Email != "")
             {
                 string _MessageBody = "A new record has been created. The record is described below" + "<br/>";
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
             string Mobile = "";
             string Email = "";
 
-            await GetEmailSmsAddress(TitleDocValidationAppnProcessingException._TableName, TitleDocValidationAppnProcessingException.EntryID, Email, Mobile);
+            (Email, Mobile) = await GetEmailSmsAddress(TitleDocValidationAppnProcessingException._TableName, TitleDocValidationAppnProcessingException.EntryID, Email, Mobile);
             if (Email != "")
             {
                 string _MessageBody = "A new record has been created. The record is described below" + "<br/>";

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             var sms = "";
             // Recipients are looked up by table name and EntryID, so each record type can have its
             // own list.
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, sms);
+            (email, sms) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, sms);
 if (email != "")
             {
                 string body;
@@ -80,7 +80,7 @@ await Utils.SendSMS(sms, global::A.OTWB.B(3201128) + clientName + global::A.OTWB
         {
             var clientName = Utils.GetClientName(); var email = "";
             var sms = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, sms);
+            (email, sms) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, sms);
 if (email != "")
             {
                 string body;
@@ -113,7 +113,7 @@ await Utils.SendSMS(sms, global::A.OTWB.B(3201451) + clientName + global::A.OTWB
         {
             var clientName = Utils.GetClientName(); var email = "";
             var sms = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, sms);
+            (email, sms) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, sms);
 if (email != "")
             {
                 string body;

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             // branch runs.
             var _ClientName = GetClientName();
             string EmailAddress = "", SMSAddress = "";
-            await GetEmailSmsAddress(_CustomerBankTsa._TableName, _CustomerBankTsa.EntryID, EmailAddress, SMSAddress);
+            (EmailAddress, SMSAddress) = await GetEmailSmsAddress(_CustomerBankTsa._TableName, _CustomerBankTsa.EntryID, EmailAddress, SMSAddress);
 
             if (EmailAddress != "")
             {
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
         {
             var _ClientName = GetClientName();
             string EmailAddress = "", SMSAddress = "";
-            await GetEmailSmsAddress(_CustomerBankAccountGroup._TableName, _CustomerBankAccountGroup.EntryID, EmailAddress, SMSAddress);
+            (EmailAddress, SMSAddress) = await GetEmailSmsAddress(_CustomerBankAccountGroup._TableName, _CustomerBankAccountGroup.EntryID, EmailAddress, SMSAddress);
 
             if (EmailAddress != "")
             {
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
         {
             var _ClientName = GetClientName();
             string EmailAddress = "", SMSAddress = "";
-            await GetEmailSmsAddress(_PayRollProcessProcessing._TableName, _PayRollProcessProcessing.EntryID, EmailAddress, SMSAddress);
+            (EmailAddress, SMSAddress) = await GetEmailSmsAddress(_PayRollProcessProcessing._TableName, _PayRollProcessProcessing.EntryID, EmailAddress, SMSAddress);
 
             if (EmailAddress != "")
             {
@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
         {
             var _ClientName = GetClientName();
             string EmailAddress = "", SMSAddress = "";
-            await GetEmailSmsAddress(_PayRollProcessProcessingAction._TableName, _PayRollProcessProcessingAction.EntryID, EmailAddress, SMSAddress);
+            (EmailAddress, SMSAddress) = await GetEmailSmsAddress(_PayRollProcessProcessingAction._TableName, _PayRollProcessProcessingAction.EntryID, EmailAddress, SMSAddress);
 
             if (EmailAddress != "")
             {

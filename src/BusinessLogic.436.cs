@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             string ClientName = GetClientName();
             string Body = "";
             string MobileNo = "";
-            await Utils.GetEmailSmsAddress(Model._TableName, Model.EntryID, Body, MobileNo);
+            (Body, MobileNo) = await Utils.GetEmailSmsAddress(Model._TableName, Model.EntryID, Body, MobileNo);
             // The email table is built only when the lookup produced recipients. An empty Body
             // means no mail is sent.
             if (Body != "") {
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             string ClientName = GetClientName();
             string Body = "";
             string MobileNo = "";
-            await Utils.GetEmailSmsAddress(Model._TableName, Model.EntryID, Body, MobileNo);
+            (Body, MobileNo) = await Utils.GetEmailSmsAddress(Model._TableName, Model.EntryID, Body, MobileNo);
             if (Body != "") {
 
                 string TableData = global::A.OTWB.B(3204388);
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
             string ClientName = GetClientName();
             string Body = "";
             string MobileNo = "";
-            await Utils.GetEmailSmsAddress(Model._TableName, Model.EntryID, Body, MobileNo);
+            (Body, MobileNo) = await Utils.GetEmailSmsAddress(Model._TableName, Model.EntryID, Body, MobileNo);
             if (Body != "") {
 
                 string TableData = global::A.OTWB.B(3204772);
@@ -258,7 +258,7 @@ namespace ErpWeb.Services.Models
             string ClientName = GetClientName();
             string Body = "";
             string MobileNo = "";
-            await Utils.GetEmailSmsAddress(Model._TableName, Model.EntryID, Body, MobileNo);
+            (Body, MobileNo) = await Utils.GetEmailSmsAddress(Model._TableName, Model.EntryID, Body, MobileNo);
 
             if (MobileNo != "")
             {

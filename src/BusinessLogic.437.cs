@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             string email = "";
             string sms = "";
             // Both addresses start empty, and an empty value later skips that channel.
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, sms);
+            (email, sms) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, sms);
             if (email != "")
             {
                 // A key of zero or less means there is no parent pass, so nothing is forwarded.
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string email = "";
             string sms = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, sms);
+            (email, sms) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, sms);
             if (email != "")
             {
                 string body = "<TABLE >";
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string email = "";
             string sms = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, sms);
+            (email, sms) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, sms);
             if (email != "")
             {
                 string body = "<TABLE >";
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string email = "";
             string sms = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, sms);
+            (email, sms) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, sms);
             if (email != "")
             {
                 string body = "<TABLE >";
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string email = "";
             string sms = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, sms);
+            (email, sms) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, sms);
             if (email != "")
             {
                 string body = "<TABLE >";

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             string clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string emailAddress = "";
             string smsNumber = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(billingService._TableName, billingService.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(billingService._TableName, billingService.EntryID, emailAddress, smsNumber);
             if (emailAddress != "")
             {
                 var message = global::A.OTWB.B(3207369);
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             string clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string emailAddress = "";
             string smsNumber = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(discount._TableName, discount.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(discount._TableName, discount.EntryID, emailAddress, smsNumber);
             // The body is built only when there is an address to send it to.
             if (emailAddress != "")
             {
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             string clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string emailAddress = "";
             string smsNumber = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsNumber);
             // The body is built only when there is an address to send it to.
             if (emailAddress != "")
             {
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
             string clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string emailAddress = "";
             string smsNumber = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(payment._TableName, payment.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(payment._TableName, payment.EntryID, emailAddress, smsNumber);
             // The body is built only when there is an address to send it to.
             if (emailAddress != "")
             {

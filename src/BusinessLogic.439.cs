@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             // Looks up the notification targets for this table and entry. An empty address skips
             // the matching channel below, so email and SMS are decided independently of each
             // other.
-            await Utils.GetEmailSmsAddress(iv_PayrollServiceRecurring._TableName, iv_PayrollServiceRecurring.EntryID, lv_To, lv_ToMobile);
+            (lv_To, lv_ToMobile) = await Utils.GetEmailSmsAddress(iv_PayrollServiceRecurring._TableName, iv_PayrollServiceRecurring.EntryID, lv_To, lv_ToMobile);
 
             if (lv_To != "")
             {
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
             string lv_To = "";
             string lv_ToMobile = "";
 
-            await Utils.GetEmailSmsAddress(iv_PayrollServiceRecurringMembers._TableName, iv_PayrollServiceRecurringMembers.EntryID, lv_To, lv_ToMobile);
+            (lv_To, lv_ToMobile) = await Utils.GetEmailSmsAddress(iv_PayrollServiceRecurringMembers._TableName, iv_PayrollServiceRecurringMembers.EntryID, lv_To, lv_ToMobile);
 
             if (lv_To != "")
             {
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
             string lv_To = "";
             string lv_ToMobile = "";
 
-            await Utils.GetEmailSmsAddress(iv_PayrollServiceTax._TableName, iv_PayrollServiceTax.EntryID, lv_To, lv_ToMobile);
+            (lv_To, lv_ToMobile) = await Utils.GetEmailSmsAddress(iv_PayrollServiceTax._TableName, iv_PayrollServiceTax.EntryID, lv_To, lv_ToMobile);
 
             if (lv_To != "")
             {
@@ -247,7 +247,7 @@ namespace ErpWeb.Services.Models
             string lv_To = "";
             string lv_ToMobile = "";
 
-            await Utils.GetEmailSmsAddress(iv_BillPaymentInstruction._TableName, iv_BillPaymentInstruction.EntryID, lv_To, lv_ToMobile);
+            (lv_To, lv_ToMobile) = await Utils.GetEmailSmsAddress(iv_BillPaymentInstruction._TableName, iv_BillPaymentInstruction.EntryID, lv_To, lv_ToMobile);
 
             if (lv_To != "")
             {

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             string clientID = GetClientName();
 
             string email = ""; string phone = "";
-            await GetEmailSmsAddress(item._TableName, item.EntryID, email, phone);
+            (email, phone) = await GetEmailSmsAddress(item._TableName, item.EntryID, email, phone);
 
             //SendEmail
             if (email != "")
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
             string clientID = GetClientName();
 
             string email = ""; string phone = "";
-            await GetEmailSmsAddress(item._TableName, item.EntryID, email, phone);
+            (email, phone) = await GetEmailSmsAddress(item._TableName, item.EntryID, email, phone);
 
             //SendEmail
             if (email != "")

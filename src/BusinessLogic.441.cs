@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
 
             var AdminEmailAddress = "";
             var AdminCellNumber = "";
-            await Utils.GetEmailSmsAddress(dt._TableName, dt.EntryID, AdminEmailAddress, AdminCellNumber);
+            (AdminEmailAddress, AdminCellNumber) = await Utils.GetEmailSmsAddress(dt._TableName, dt.EntryID, AdminEmailAddress, AdminCellNumber);
 
             if (AdminEmailAddress != "")
             {
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
 
             var AdminEmailAddress = "";
             var AdminCellNumber = "";
-            await Utils.GetEmailSmsAddress(dt._TableName, dt.EntryID, AdminEmailAddress, AdminCellNumber);
+            (AdminEmailAddress, AdminCellNumber) = await Utils.GetEmailSmsAddress(dt._TableName, dt.EntryID, AdminEmailAddress, AdminCellNumber);
 
             if (AdminEmailAddress != "")
             {
@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
 
             var AdminEmailAddress = "";
             var AdminCellNumber = "";
-            await Utils.GetEmailSmsAddress(dt._TableName, dt.EntryID, AdminEmailAddress, AdminCellNumber);
+            (AdminEmailAddress, AdminCellNumber) = await Utils.GetEmailSmsAddress(dt._TableName, dt.EntryID, AdminEmailAddress, AdminCellNumber);
 
             if (AdminEmailAddress != "")
             {

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
 
 			// The lookup is keyed by table name and entry id. Each notification below is sent only
 			// when its address is non-empty.
-			await Utils.GetEmailSmsAddress(databaseModel._TableName, databaseModel.EntryID, EMAIL, Mobile);
+			(EMAIL, Mobile) = await Utils.GetEmailSmsAddress(databaseModel._TableName, databaseModel.EntryID, EMAIL, Mobile);
 
 			if (EMAIL != "")
 			{
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             string EMAIL = "";
             string Mobile = "";
 
-			await Utils.GetEmailSmsAddress(databaseModel._TableName, databaseModel.EntryID, EMAIL, Mobile);
+			(EMAIL, Mobile) = await Utils.GetEmailSmsAddress(databaseModel._TableName, databaseModel.EntryID, EMAIL, Mobile);
 
 			if (EMAIL != "")
 			{
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
 			string EMAIL = "";
             string Mobile = "";
 
-			await Utils.GetEmailSmsAddress(databaseModel._TableName, databaseModel.EntryID, EMAIL, Mobile);
+			(EMAIL, Mobile) = await Utils.GetEmailSmsAddress(databaseModel._TableName, databaseModel.EntryID, EMAIL, Mobile);
 
 			if (EMAIL != "")
 			{
@@ -330,7 +330,7 @@ namespace ErpWeb.Services.Models
 			string EMAIL = "";
 			string Mobile = "";
 
-			await Utils.GetEmailSmsAddress(databaseModel._TableName, databaseModel.EntryID, EMAIL, Mobile);
+			(EMAIL, Mobile) = await Utils.GetEmailSmsAddress(databaseModel._TableName, databaseModel.EntryID, EMAIL, Mobile);
 
 			if (EMAIL != "")
 			{

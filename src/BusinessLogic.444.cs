@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 			string ClientName = Utils.GetClientName();
 			string DestEmail = "";
 			string DestSMS = "";
-			await Utils.GetEmailSmsAddress(PlotOwnershipChangeFrom._TableName, PlotOwnershipChangeFrom.EntryID, DestEmail, DestSMS);
+			(DestEmail, DestSMS) = await Utils.GetEmailSmsAddress(PlotOwnershipChangeFrom._TableName, PlotOwnershipChangeFrom.EntryID, DestEmail, DestSMS);
 
 			if (DestEmail != "")
 			{
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
 			string ClientName = Utils.GetClientName();
 			string DestEmail = "";
 			string DestSMS = "";
-			await Utils.GetEmailSmsAddress(PlotOwnerShipChangeProcessing._TableName, PlotOwnerShipChangeProcessing.EntryID, DestEmail, DestSMS);
+			(DestEmail, DestSMS) = await Utils.GetEmailSmsAddress(PlotOwnerShipChangeProcessing._TableName, PlotOwnerShipChangeProcessing.EntryID, DestEmail, DestSMS);
 
 			if (DestEmail != "")
 			{
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
 			string ClientName = Utils.GetClientName();
 			string DestEmail = "";
 			string DestSMS = "";
-			await Utils.GetEmailSmsAddress(PlotOwnerShipChangeProcessingAction._TableName, PlotOwnerShipChangeProcessingAction.EntryID, DestEmail, DestSMS);
+			(DestEmail, DestSMS) = await Utils.GetEmailSmsAddress(PlotOwnerShipChangeProcessingAction._TableName, PlotOwnerShipChangeProcessingAction.EntryID, DestEmail, DestSMS);
 
 			if (DestEmail != "")
 			{

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
             string ToAddresses = "", ToContactNumbers = "";
             // Recipients are looked up by the record's table name and entry id, so who is notified
             // depends on registrations for that exact record.
-            await Utils.GetEmailSmsAddress(Model._TableName, Model.EntryID, ToAddresses, ToContactNumbers);
+            (ToAddresses, ToContactNumbers) = await Utils.GetEmailSmsAddress(Model._TableName, Model.EntryID, ToAddresses, ToContactNumbers);
             if (ToAddresses != "")
             {
                 switch (Action)
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
         {
             string ClientName = Utils.GetClientName();
             string ToAddresses = "", ToContactNumbers = "";
-            await Utils.GetEmailSmsAddress(Model._TableName, Model.EntryID, ToAddresses, ToContactNumbers);
+            (ToAddresses, ToContactNumbers) = await Utils.GetEmailSmsAddress(Model._TableName, Model.EntryID, ToAddresses, ToContactNumbers);
             if (ToAddresses != "")
             {
                 switch (Action)
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
         {
             string ClientName = Utils.GetClientName();
             string ToAddresses = "", ToContactNumbers = "";
-            await Utils.GetEmailSmsAddress(Model._TableName, Model.EntryID, ToAddresses, ToContactNumbers);
+            (ToAddresses, ToContactNumbers) = await Utils.GetEmailSmsAddress(Model._TableName, Model.EntryID, ToAddresses, ToContactNumbers);
             if (ToAddresses != "")
             {
                 switch (Action)
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
         {
             string ClientName = Utils.GetClientName();
             string ToAddresses = "", ToContactNumbers = "";
-            await Utils.GetEmailSmsAddress(Model._TableName, Model.EntryID, ToAddresses, ToContactNumbers);
+            (ToAddresses, ToContactNumbers) = await Utils.GetEmailSmsAddress(Model._TableName, Model.EntryID, ToAddresses, ToContactNumbers);
             if (ToAddresses != "")
             {
                 switch (Action)

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             var EmailAddress = ""; var SmsAddress = ""; var Message = ""; var Subject = "";
             // The addresses come from the notify settings for this table and entry, so each record
             // type only reaches the recipients set up for it.
-            await MyCode.Utils.GetEmailSmsAddress(LoanReconciliation._TableName, LoanReconciliation.EntryID, EmailAddress, SmsAddress); // joint Notify IDs
+            (EmailAddress, SmsAddress) = await MyCode.Utils.GetEmailSmsAddress(LoanReconciliation._TableName, LoanReconciliation.EntryID, EmailAddress, SmsAddress); // joint Notify IDs
             // Everything in this block runs only when an e-mail address is present. The SMS
             // further down is checked on its own, so a record can still get an SMS with no e-mail.
             if (EmailAddress != "")
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         {// create notification for all the current objects FK;
             var ClientName = MyCode.Utils.GetClientName();
             var EmailAddress = ""; var SmsAddress = ""; var Message = ""; var Subject = "";
-            await MyCode.Utils.GetEmailSmsAddress(NewsPaper._TableName, NewsPaper.EntryID, EmailAddress, SmsAddress); // joint Notify IDs
+            (EmailAddress, SmsAddress) = await MyCode.Utils.GetEmailSmsAddress(NewsPaper._TableName, NewsPaper.EntryID, EmailAddress, SmsAddress); // joint Notify IDs
             if (EmailAddress != "")
             {
                 switch (Action)
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
         {// create notification for all the current objects FK;
             var ClientName = MyCode.Utils.GetClientName();
             var EmailAddress = ""; var SmsAddress = ""; var Message = ""; var Subject = "";
-            await MyCode.Utils.GetEmailSmsAddress(ProbateAssetsBankAccounts._TableName, ProbateAssetsBankAccounts.EntryID, EmailAddress, SmsAddress); // joint Notify IDs
+            (EmailAddress, SmsAddress) = await MyCode.Utils.GetEmailSmsAddress(ProbateAssetsBankAccounts._TableName, ProbateAssetsBankAccounts.EntryID, EmailAddress, SmsAddress); // joint Notify IDs
             if (EmailAddress != "")
             {
                 switch (Action)
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
         {// create notification for all the current objects FK;
             var ClientName = MyCode.Utils.GetClientName();
             var EmailAddress = ""; var SmsAddress = ""; var Message = ""; var Subject = "";
-            await MyCode.Utils.GetEmailSmsAddress(ProbateAssetsBankAccountsDistribution._TableName, ProbateAssetsBankAccountsDistribution.EntryID, EmailAddress, SmsAddress); // joint Notify IDs
+            (EmailAddress, SmsAddress) = await MyCode.Utils.GetEmailSmsAddress(ProbateAssetsBankAccountsDistribution._TableName, ProbateAssetsBankAccountsDistribution.EntryID, EmailAddress, SmsAddress); // joint Notify IDs
             if (EmailAddress != "")
             {
                 switch (Action)

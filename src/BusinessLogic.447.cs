@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
             string _MasterName = Utils.GetClientName();
             string _EmailAddress = "";
             string _SMSAddress = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, _EmailAddress, _SMSAddress);
+            (_EmailAddress, _SMSAddress) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, _EmailAddress, _SMSAddress);
 
             // The mail and its body are built only when an email address is set, so a text alone
             // costs no string building.
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
             string _MasterName = Utils.GetClientName();
             string _EmailAddress = "";
             string _SMSAddress = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, _EmailAddress, _SMSAddress);
+            (_EmailAddress, _SMSAddress) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, _EmailAddress, _SMSAddress);
 
             if (_EmailAddress != "")
             {
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             string _MasterName = Utils.GetClientName();
             string _EmailAddress = "";
             string _SMSAddress = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, _EmailAddress, _SMSAddress);
+            (_EmailAddress, _SMSAddress) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, _EmailAddress, _SMSAddress);
 
             if (_EmailAddress != "")
             {
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
             string _MasterName = Utils.GetClientName();
             string _EmailAddress = "";
             string _SMSAddress = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, _EmailAddress, _SMSAddress);
+            (_EmailAddress, _SMSAddress) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, _EmailAddress, _SMSAddress);
 
             if (_EmailAddress != "")
             {

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             string clientName = MyCode.Utils.GetClientName();
             string email = "", sms = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(_data._TableName, _data.EntryID, email, sms);
+            (email, sms) = await MyCode.Utils.GetEmailSmsAddress(_data._TableName, _data.EntryID, email, sms);
 
             if (email != "")
             {
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
             string clientName = MyCode.Utils.GetClientName();
             string email = "", sms = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(_data._TableName, _data.EntryID, email, sms);
+            (email, sms) = await MyCode.Utils.GetEmailSmsAddress(_data._TableName, _data.EntryID, email, sms);
 
             if (email != "")
             {
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             string clientName = MyCode.Utils.GetClientName();
             string email = "", sms = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(_data._TableName, _data.EntryID, email, sms);
+            (email, sms) = await MyCode.Utils.GetEmailSmsAddress(_data._TableName, _data.EntryID, email, sms);
 
             if (email != "")
             {
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
             string clientName = MyCode.Utils.GetClientName();
             string email = "", sms = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(_data._TableName, _data.EntryID, email, sms);
+            (email, sms) = await MyCode.Utils.GetEmailSmsAddress(_data._TableName, _data.EntryID, email, sms);
 
             if (email != "")
             {

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 
 			string Email = "";
 			string Mobile = "";
-			await MyCode.Utils.GetEmailSmsAddress(p._TableName, p.EntryID, Email, Mobile);
+			(Email, Mobile) = await MyCode.Utils.GetEmailSmsAddress(p._TableName, p.EntryID, Email, Mobile);
 
 			// Mail and SMS are decided separately. Depending on which addresses are non-empty,
 			// either, both or neither is sent.
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 
 			string Email = "";
 			string Mobile = "";
-			await MyCode.Utils.GetEmailSmsAddress(p._TableName, p.EntryID, Email, Mobile);
+			(Email, Mobile) = await MyCode.Utils.GetEmailSmsAddress(p._TableName, p.EntryID, Email, Mobile);
 
 			if (Email != "")
 			{
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
 
 			string Email = "";
 			string Mobile = "";
-			await MyCode.Utils.GetEmailSmsAddress(p._TableName, p.EntryID, Email, Mobile);
+			(Email, Mobile) = await MyCode.Utils.GetEmailSmsAddress(p._TableName, p.EntryID, Email, Mobile);
 
 			if (Email != "")
 			{
@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models
 
 			string Email = "";
 			string Mobile = "";
-			await MyCode.Utils.GetEmailSmsAddress(p._TableName, p.EntryID, Email, Mobile);
+			(Email, Mobile) = await MyCode.Utils.GetEmailSmsAddress(p._TableName, p.EntryID, Email, Mobile);
 
 			if (Email != "")
 			{

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
 			string sendSms = "";
 
 			// get email address of client
-			await Utils.GetEmailSmsAddress(sender._TableName, sender.EntryID, sendTo, sendSms);
+			(sendTo, sendSms) = await Utils.GetEmailSmsAddress(sender._TableName, sender.EntryID, sendTo, sendSms);
 
 			// An empty address skips the mail. The text message below is checked on its own, so
 			// either can go out without the other.
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
 			string sendSms = "";
 
 			// get email address of client
-			await Utils.GetEmailSmsAddress(sender._TableName, sender.EntryID, sendTo, sendSms);
+			(sendTo, sendSms) = await Utils.GetEmailSmsAddress(sender._TableName, sender.EntryID, sendTo, sendSms);
 
 			if (sendTo != "")
 			{
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
 			string sendSms = "";
 
 			// get email address of client
-			await Utils.GetEmailSmsAddress(sender._TableName, sender.EntryID, sendTo, sendSms);
+			(sendTo, sendSms) = await Utils.GetEmailSmsAddress(sender._TableName, sender.EntryID, sendTo, sendSms);
 
 			if (sendTo != "")
 			{
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
 			string sendSms = "";
 
 			// get email address of client
-			await Utils.GetEmailSmsAddress(sender._TableName, sender.EntryID, sendTo, sendSms);
+			(sendTo, sendSms) = await Utils.GetEmailSmsAddress(sender._TableName, sender.EntryID, sendTo, sendSms);
 
 			if (sendTo != "")
 			{

@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             string _smsAddress = "";
             // Recipients are looked up by the record's table name and entry ID, so each record
             // type can have its own recipient list.
-            await GetEmailSmsAddress(_probateassetsvehicles._TableName, _probateassetsvehicles.EntryID, _emailAddress, _smsAddress); // Get email and sms addresses
+            (_emailAddress, _smsAddress) = await GetEmailSmsAddress(_probateassetsvehicles._TableName, _probateassetsvehicles.EntryID, _emailAddress, _smsAddress); // Get email and sms addresses
 
             // The e-mail goes only when an address was found. The SMS check below is separate, so
             // a record may send e-mail, SMS, both or neither.
@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
             string _clientname = GetClientName();
             string _emailAddress = "";
             string _smsAddress = "";
-            await GetEmailSmsAddress(_probateassetsvehiclesdistribution._TableName, _probateassetsvehiclesdistribution.EntryID, _emailAddress, _smsAddress); // Get email and sms addresses
+            (_emailAddress, _smsAddress) = await GetEmailSmsAddress(_probateassetsvehiclesdistribution._TableName, _probateassetsvehiclesdistribution.EntryID, _emailAddress, _smsAddress); // Get email and sms addresses
 
             if (_emailAddress != "")
             {
@@ -284,7 +284,7 @@ namespace ErpWeb.Services.Models
             string _clientname = GetClientName();
             string _emailAddress = "";
             string _smsAddress = "";
-            await GetEmailSmsAddress(_probateexpenses._TableName, _probateexpenses.EntryID, _emailAddress, _smsAddress); // Get email and sms addresses
+            (_emailAddress, _smsAddress) = await GetEmailSmsAddress(_probateexpenses._TableName, _probateexpenses.EntryID, _emailAddress, _smsAddress); // Get email and sms addresses
 
             if (_emailAddress != "")
             {
@@ -352,7 +352,7 @@ namespace ErpWeb.Services.Models
             string _clientname = GetClientName();
             string _emailAddress = "";
             string _smsAddress = "";
-            await GetEmailSmsAddress(_probateexpensesdistribution._TableName, _probateexpensesdistribution.EntryID, _emailAddress, _smsAddress); // Get email and sms addresses
+            (_emailAddress, _smsAddress) = await GetEmailSmsAddress(_probateexpensesdistribution._TableName, _probateexpensesdistribution.EntryID, _emailAddress, _smsAddress); // Get email and sms addresses
 
             if (_emailAddress != "")
             {

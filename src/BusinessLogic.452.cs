@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
             string rPhone = "";
 
             // The recipients are looked up by the record's table name and EntryID.
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(objProbateRole._TableName, objProbateRole.EntryID, rEmail, rPhone);
+            (rEmail, rPhone) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(objProbateRole._TableName, objProbateRole.EntryID, rEmail, rPhone);
 
             // The body is built and the mail sent only when rEmail is non-empty. An empty address
             // skips all of it, including the GetUserEmail call.
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
             string rEmail = "";
             string rPhone = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(objProbateParty._TableName, objProbateParty.EntryID, rEmail, rPhone);
+            (rEmail, rPhone) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(objProbateParty._TableName, objProbateParty.EntryID, rEmail, rPhone);
 
             if (rEmail != "")
             {
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             string rEmail = "";
             string rPhone = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(objPropertyOwnershipChangeFrom._TableName, objPropertyOwnershipChangeFrom.EntryID, rEmail, rPhone);
+            (rEmail, rPhone) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(objPropertyOwnershipChangeFrom._TableName, objPropertyOwnershipChangeFrom.EntryID, rEmail, rPhone);
 
             if (rEmail != "")
             {
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
             string rEmail = "";
             string rPhone = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(objPropertyOwnershipChangeTo._TableName, objPropertyOwnershipChangeTo.EntryID, rEmail, rPhone);
+            (rEmail, rPhone) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(objPropertyOwnershipChangeTo._TableName, objPropertyOwnershipChangeTo.EntryID, rEmail, rPhone);
 
             if (rEmail != "")
             {

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 
             // The lookup is keyed by the record's table name and EntryID. Mail is sent only when
             // emailAddress is not "", and SMS only when SmsAddress is not "".
-            await Utils.GetEmailSmsAddress(oPublicEventPermitProcessingException._TableName, oPublicEventPermitProcessingException.EntryID, emailAddress, SmsAddress);
+            (emailAddress, SmsAddress) = await Utils.GetEmailSmsAddress(oPublicEventPermitProcessingException._TableName, oPublicEventPermitProcessingException.EntryID, emailAddress, SmsAddress);
 
 
             if (emailAddress != "")
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string SmsAddress = "";
 
-            await Utils.GetEmailSmsAddress(oPublicEventPermitProcessingAction._TableName, oPublicEventPermitProcessingAction.EntryID, emailAddress, SmsAddress);
+            (emailAddress, SmsAddress) = await Utils.GetEmailSmsAddress(oPublicEventPermitProcessingAction._TableName, oPublicEventPermitProcessingAction.EntryID, emailAddress, SmsAddress);
 
 
             if (emailAddress != "")
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 
             string emailAddress = "";
             string SmsAddress = "";
-            await Utils.GetEmailSmsAddress(oPublicEventPermitProcessing._TableName, oPublicEventPermitProcessing.EntryID, emailAddress, SmsAddress);
+            (emailAddress, SmsAddress) = await Utils.GetEmailSmsAddress(oPublicEventPermitProcessing._TableName, oPublicEventPermitProcessing.EntryID, emailAddress, SmsAddress);
 
 
             if (emailAddress != "")
@@ -254,7 +254,7 @@ namespace ErpWeb.Services.Models
 
             string emailAddress = "";
             string SmsAddress = "";
-            await Utils.GetEmailSmsAddress(oPublicEventPermitAttachmentType._TableName, oPublicEventPermitAttachmentType.EntryID, emailAddress, SmsAddress);
+            (emailAddress, SmsAddress) = await Utils.GetEmailSmsAddress(oPublicEventPermitAttachmentType._TableName, oPublicEventPermitAttachmentType.EntryID, emailAddress, SmsAddress);
 
 
             if (emailAddress != "")

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
 			string clientName = MyCode.Utils.GetClientName();
 			string emailAddress = "";
 			string smsNumber = "";
-			await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
+			(emailAddress, smsNumber) = await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
 			if (emailAddress != "")
 			{
 				string body = global::A.OTWB.B(3240625);
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
 			string clientName = MyCode.Utils.GetClientName();
 			string emailAddress = "";
 			string smsNumber = "";
-			await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
+			(emailAddress, smsNumber) = await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
 			if (emailAddress != "")
 			{
 				string body = global::A.OTWB.B(3241028);
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
 			string clientName = MyCode.Utils.GetClientName();
 			string emailAddress = "";
 			string smsNumber = "";
-			await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
+			(emailAddress, smsNumber) = await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
 			if (emailAddress != "")
 			{
 				string body = global::A.OTWB.B(3241277);
@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
 			string clientName = MyCode.Utils.GetClientName();
 			string emailAddress = "";
 			string smsNumber = "";
-			await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
+			(emailAddress, smsNumber) = await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
 		}
 	}
 }

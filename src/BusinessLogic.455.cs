@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
             // Get email and SMS address
             string emailAddress = "";
             string smsAddress = "";
-            await MyCode.Utils.GetEmailSmsAddress(vehiclePlateNumberAppnProcessingAction._TableName, vehiclePlateNumberAppnProcessingAction.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await MyCode.Utils.GetEmailSmsAddress(vehiclePlateNumberAppnProcessingAction._TableName, vehiclePlateNumberAppnProcessingAction.EntryID, emailAddress, smsAddress);
 
             // The e-mail and SMS branches are independent. Either, both or neither may run,
             // depending on which address is non-empty.
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
             // Get email and SMS address
             string emailAddress = "";
             string smsAddress = "";
-            await MyCode.Utils.GetEmailSmsAddress(_Exception._TableName, _Exception.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await MyCode.Utils.GetEmailSmsAddress(_Exception._TableName, _Exception.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
             // Get email and SMS address
             string emailAddress = "";
             string smsAddress = "";
-            await MyCode.Utils.GetEmailSmsAddress(cmsClient._TableName, cmsClient.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await MyCode.Utils.GetEmailSmsAddress(cmsClient._TableName, cmsClient.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {
@@ -250,7 +250,7 @@ namespace ErpWeb.Services.Models
             // Get email and SMS address
             string emailAddress = "";
             string smsAddress = "";
-            await MyCode.Utils.GetEmailSmsAddress(cmsFile._TableName, cmsFile.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await MyCode.Utils.GetEmailSmsAddress(cmsFile._TableName, cmsFile.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 			string _Client = MyCode.Utils.GetClientName();
 			string _ToMail = "";
 			string _ToSMS = "";
-			await MyCode.Utils.GetEmailSmsAddress(_CmsFile._TableName, _CmsFile.EntryID, _ToMail, _ToSMS);
+			(_ToMail, _ToSMS) = await MyCode.Utils.GetEmailSmsAddress(_CmsFile._TableName, _CmsFile.EntryID, _ToMail, _ToSMS);
 
 			if (_ToMail != "")
 			{
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
 			string _Client = MyCode.Utils.GetClientName();
 			string _ToMail = "";
 			string _ToSMS = "";
-			await MyCode.Utils.GetEmailSmsAddress(_CmsHtml._TableName, _CmsHtml.EntryID, _ToMail, _ToSMS);
+			(_ToMail, _ToSMS) = await MyCode.Utils.GetEmailSmsAddress(_CmsHtml._TableName, _CmsHtml.EntryID, _ToMail, _ToSMS);
 
 			if (_ToMail != "")
 			{
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
 			string _Client = MyCode.Utils.GetClientName();
 			string _ToMail = "";
 			string _ToSMS = "";
-			await MyCode.Utils.GetEmailSmsAddress(_CmsSite._TableName, _CmsSite.EntryID, _ToMail, _ToSMS);
+			(_ToMail, _ToSMS) = await MyCode.Utils.GetEmailSmsAddress(_CmsSite._TableName, _CmsSite.EntryID, _ToMail, _ToSMS);
 
 			if (_ToMail != "")
 			{
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
 			string _Client = MyCode.Utils.GetClientName();
 			string _ToMail = "";
 			string _ToSMS = "";
-			await MyCode.Utils.GetEmailSmsAddress(_CmsValue._TableName, _CmsValue.EntryID, _ToMail, _ToSMS);
+			(_ToMail, _ToSMS) = await MyCode.Utils.GetEmailSmsAddress(_CmsValue._TableName, _CmsValue.EntryID, _ToMail, _ToSMS);
 
 			if (_ToMail != "")
 			{

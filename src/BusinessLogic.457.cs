@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             string toSMS = "";
             // The lookup is keyed by table name and entry ID, so each record type reaches its own
             // recipient settings.
-            await Utils.GetEmailSmsAddress(CollectionType._TableName, CollectionType.EntryID, toEmail, toSMS);
+            (toEmail, toSMS) = await Utils.GetEmailSmsAddress(CollectionType._TableName, CollectionType.EntryID, toEmail, toSMS);
 
             if (toEmail != "")
             {
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string toEmail = "";
             string toSMS = "";
-            await Utils.GetEmailSmsAddress(ExpectedFunding._TableName, ExpectedFunding.EntryID, toEmail, toSMS);
+            (toEmail, toSMS) = await Utils.GetEmailSmsAddress(ExpectedFunding._TableName, ExpectedFunding.EntryID, toEmail, toSMS);
 
             if (toEmail != "")
             {
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string toEmail = "";
             string toSMS = "";
-            await Utils.GetEmailSmsAddress(NfcCollection._TableName, NfcCollection.EntryID, toEmail, toSMS);
+            (toEmail, toSMS) = await Utils.GetEmailSmsAddress(NfcCollection._TableName, NfcCollection.EntryID, toEmail, toSMS);
 
             if (toEmail != "")
             {
@@ -290,7 +290,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string toEmail = "";
             string toSMS = "";
-            await Utils.GetEmailSmsAddress(NfcCollector._TableName, NfcCollector.EntryID, toEmail, toSMS);
+            (toEmail, toSMS) = await Utils.GetEmailSmsAddress(NfcCollector._TableName, NfcCollector.EntryID, toEmail, toSMS);
 
             if (toEmail != "")
             {

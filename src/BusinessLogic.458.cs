@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string Email = "";
             string Phone = "";
-            await Utils.GetEmailSmsAddress(Pricing._TableName, Pricing.EntryID, Email, Phone);
+            (Email, Phone) = await Utils.GetEmailSmsAddress(Pricing._TableName, Pricing.EntryID, Email, Phone);
             if (Email != "")
             {
                 string Body = "<b>SUBSCRIPTION FOR HOSTED SERVICES</b><p/>";
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string Email = "";
             string Phone = "";
-            await Utils.GetEmailSmsAddress(Service._TableName, Service.EntryID, Email, Phone);
+            (Email, Phone) = await Utils.GetEmailSmsAddress(Service._TableName, Service.EntryID, Email, Phone);
             if (Email != "")
             {
                 string Body = "<b>SUBSCRIBED SERVICES</b><p/>";
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string Email = "";
             string Phone = "";
-            await Utils.GetEmailSmsAddress(Service._TableName, Service.EntryID, Email, Phone);
+            (Email, Phone) = await Utils.GetEmailSmsAddress(Service._TableName, Service.EntryID, Email, Phone);
             if (Email != "")
             {
                 string Body = "<b>SUBSCRIBED SERVICE FEATURES</b><p/>";
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             string Phone = "";
             // The lookup key is a literal table name here, not the record's _TableName, so it must
             // match the name used where subscriber addresses are stored.
-            await Utils.GetEmailSmsAddress("SubscriptionSubscribers", Subscribe.EntryID, Email, Phone);
+            (Email, Phone) = await Utils.GetEmailSmsAddress("SubscriptionSubscribers", Subscribe.EntryID, Email, Phone);
             if (Email != "")
             {
                 // Create and Edit get their own headings, and every other action value falls

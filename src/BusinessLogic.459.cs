@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
             // message prefix.
             var clientName = MyCode.Utils.GetClientName();
             string emailAddress = "", phoneNumber = "";
-            await GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, phoneNumber);
+            (emailAddress, phoneNumber) = await GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, phoneNumber);
             if (emailAddress != "")
             {
                 if (CrudAction == CrudAction.Create) ;
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
         {
             var clientName = MyCode.Utils.GetClientName();
             string emailAddress = "", phoneNumber = "";
-            await GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, phoneNumber);
+            (emailAddress, phoneNumber) = await GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, phoneNumber);
             if (emailAddress != "")
             {
                 if (CrudAction == CrudAction.Create) ;
@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
         {
             var clientName = MyCode.Utils.GetClientName();
             string emailAddress = "", phoneNumber = "";
-            await GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, phoneNumber);
+            (emailAddress, phoneNumber) = await GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, phoneNumber);
             if (emailAddress != "")
             {
                 if (CrudAction == CrudAction.Create) ;

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string eMail = "";
             string sms = "";
-            await Utils.GetEmailSmsAddress(DataChangeRequestProcessing._TableName, DataChangeRequestProcessing.EntryID, eMail, sms);
+            (eMail, sms) = await Utils.GetEmailSmsAddress(DataChangeRequestProcessing._TableName, DataChangeRequestProcessing.EntryID, eMail, sms);
 
             if (eMail != "")
             {
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string eMail = "";
             string sms = "";
-            await Utils.GetEmailSmsAddress(DataChangeRequestProcessingAction._TableName, DataChangeRequestProcessingAction.EntryID, eMail, sms);
+            (eMail, sms) = await Utils.GetEmailSmsAddress(DataChangeRequestProcessingAction._TableName, DataChangeRequestProcessingAction.EntryID, eMail, sms);
 
             if (eMail != "")
             {
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string eMail = "";
             string sms = "";
-            await Utils.GetEmailSmsAddress(DataChangeRequestProcessingException._TableName, DataChangeRequestProcessingException.EntryID, eMail, sms);
+            (eMail, sms) = await Utils.GetEmailSmsAddress(DataChangeRequestProcessingException._TableName, DataChangeRequestProcessingException.EntryID, eMail, sms);
 
             if (eMail != "")
             {

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             string user_phones = "";
             // Both branches below test these two locals after this call. An empty string skips
             // that channel.
-            await Utils.GetEmailSmsAddress(Item._TableName, Item.EntryID, user_emails, user_phones);
+            (user_emails, user_phones) = await Utils.GetEmailSmsAddress(Item._TableName, Item.EntryID, user_emails, user_phones);
             if (user_emails != "")
             {
                 string subject = "";
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string user_emails = "";
             string user_phones = "";
-            await Utils.GetEmailSmsAddress(Item._TableName, Item.EntryID, user_emails, user_phones);
+            (user_emails, user_phones) = await Utils.GetEmailSmsAddress(Item._TableName, Item.EntryID, user_emails, user_phones);
             if (user_emails != "")
             {
                 string subject = "";
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string user_emails = "";
             string user_phones = "";
-            await Utils.GetEmailSmsAddress(Item._TableName, Item.EntryID, user_emails, user_phones);
+            (user_emails, user_phones) = await Utils.GetEmailSmsAddress(Item._TableName, Item.EntryID, user_emails, user_phones);
             if (user_emails != "")
             {
                 string subject = "";
@@ -260,7 +260,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string user_emails = "";
             string user_phones = "";
-            await Utils.GetEmailSmsAddress(Item._TableName, Item.EntryID, user_emails, user_phones);
+            (user_emails, user_phones) = await Utils.GetEmailSmsAddress(Item._TableName, Item.EntryID, user_emails, user_phones);
             if (user_emails != "")
             {
                 string subject = "";

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string toEmail = "";
             string toSMS = "";
-            await Utils.GetEmailSmsAddress(m._TableName, m.EntryID, toEmail, toSMS);
+            (toEmail, toSMS) = await Utils.GetEmailSmsAddress(m._TableName, m.EntryID, toEmail, toSMS);
 
             if (toEmail != "")
             {
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string toEmail = "";
             string toSMS = "";
-            await Utils.GetEmailSmsAddress(m._TableName, m.EntryID, toEmail, toSMS);
+            (toEmail, toSMS) = await Utils.GetEmailSmsAddress(m._TableName, m.EntryID, toEmail, toSMS);
 
             if (toEmail != "")
             {
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string toEmail = "";
             string toSMS = "";
-            await Utils.GetEmailSmsAddress(m._TableName, m.EntryID, toEmail, toSMS);
+            (toEmail, toSMS) = await Utils.GetEmailSmsAddress(m._TableName, m.EntryID, toEmail, toSMS);
 
             if (toEmail != "")
             {
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string toEmail = "";
             string toSMS = "";
-            await Utils.GetEmailSmsAddress(m._TableName, m.EntryID, toEmail, toSMS);
+            (toEmail, toSMS) = await Utils.GetEmailSmsAddress(m._TableName, m.EntryID, toEmail, toSMS);
 
             if (toEmail != "")
             {

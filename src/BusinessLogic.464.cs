@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             string _To = "";
             string _CCTo = "";
             // Notification email
-            await Utils.GetEmailSmsAddress(_PropertyOwnershipChangeProcessing._TableName, _PropertyOwnershipChangeProcessing.EntryID, _To, _CCTo);
+            (_To, _CCTo) = await Utils.GetEmailSmsAddress(_PropertyOwnershipChangeProcessing._TableName, _PropertyOwnershipChangeProcessing.EntryID, _To, _CCTo);
             if (_To != "")
             {
                 // Information summary
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             string _To = "";
             string _CCTo = "";
             // Notification email
-            await Utils.GetEmailSmsAddress(_PropertyOwnershipChangeProcessingAction._TableName, _PropertyOwnershipChangeProcessingAction.EntryID, _To, _CCTo);
+            (_To, _CCTo) = await Utils.GetEmailSmsAddress(_PropertyOwnershipChangeProcessingAction._TableName, _PropertyOwnershipChangeProcessingAction.EntryID, _To, _CCTo);
             if (_To != "")
             {
                 // Information summary
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             string _To = "";
             string _CCTo = "";
             // Notification email
-            await Utils.GetEmailSmsAddress(_PropertyOwnershipChangeProcessingException._TableName, _PropertyOwnershipChangeProcessingException.EntryID, _To, _CCTo);
+            (_To, _CCTo) = await Utils.GetEmailSmsAddress(_PropertyOwnershipChangeProcessingException._TableName, _PropertyOwnershipChangeProcessingException.EntryID, _To, _CCTo);
             if (_To != "")
             {
                 // Information summary

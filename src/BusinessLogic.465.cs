@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             var emailAddress = "";
             var smsNumber = "";
 
-            await Utils.GetEmailSmsAddress(userDeviceApp._TableName, userDeviceApp.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(userDeviceApp._TableName, userDeviceApp.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "")
             {
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
             var emailAddress = "";
             var smsNumber = "";
 
-            await Utils.GetEmailSmsAddress(userDeviceToken._TableName, userDeviceToken.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(userDeviceToken._TableName, userDeviceToken.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "")
             {
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
             var emailAddress = "";
             var smsNumber = "";
 
-            await Utils.GetEmailSmsAddress(payerPayee._TableName, payerPayee.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(payerPayee._TableName, payerPayee.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "")
             {

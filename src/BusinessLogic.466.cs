@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             var Clientname = Utils.GetClientName();
             var InternalEmail = "";
             var Whatsapp = "";
-            await Utils.GetEmailSmsAddress(DataValue._TableName, DataValue.EntryID, InternalEmail, Whatsapp);
+            (InternalEmail, Whatsapp) = await Utils.GetEmailSmsAddress(DataValue._TableName, DataValue.EntryID, InternalEmail, Whatsapp);
             if (InternalEmail != "")
             {
                 var msg = "";
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             var Clientname = Utils.GetClientName();
             var InternalEmail = "";
             var Whatsapp = "";
-            await Utils.GetEmailSmsAddress(DataValue._TableName, DataValue.EntryID, InternalEmail, Whatsapp);
+            (InternalEmail, Whatsapp) = await Utils.GetEmailSmsAddress(DataValue._TableName, DataValue.EntryID, InternalEmail, Whatsapp);
             if (InternalEmail != "")
             {
                 var msg = "";
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
             var Clientname = Utils.GetClientName();
             var InternalEmail = "";
             var Whatsapp = "";
-            await Utils.GetEmailSmsAddress(DataValue._TableName, DataValue.EntryID, InternalEmail, Whatsapp);
+            (InternalEmail, Whatsapp) = await Utils.GetEmailSmsAddress(DataValue._TableName, DataValue.EntryID, InternalEmail, Whatsapp);
             if (InternalEmail != "")
             {
                 var msg = "";
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
             var Clientname = Utils.GetClientName();
             var InternalEmail = "";
             var Whatsapp = "";
-            await Utils.GetEmailSmsAddress(DataValue._TableName, DataValue.EntryID, InternalEmail, Whatsapp);
+            (InternalEmail, Whatsapp) = await Utils.GetEmailSmsAddress(DataValue._TableName, DataValue.EntryID, InternalEmail, Whatsapp);
             if (InternalEmail != "")
             {
                 var msg = "";

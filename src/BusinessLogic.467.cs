@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "", smsToNumber = "";
             // Both notices depend on the two strings being non-empty after this call: mail needs
             // emailAddress and SMS needs smsToNumber, and each is sent independently of the other.
-            await GetEmailSmsAddress(PlayList_._TableName, PlayList_.EntryID, emailAddress, smsToNumber);
+            (emailAddress, smsToNumber) = await GetEmailSmsAddress(PlayList_._TableName, PlayList_.EntryID, emailAddress, smsToNumber);
 
             if (emailAddress != "")
             {
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
         {
             var clientName = GetClientName();
             string emailAddress = "", smsToNumber = "";
-            await GetEmailSmsAddress(VideoPlayList_._TableName, VideoPlayList_.EntryID, emailAddress, smsToNumber);
+            (emailAddress, smsToNumber) = await GetEmailSmsAddress(VideoPlayList_._TableName, VideoPlayList_.EntryID, emailAddress, smsToNumber);
 
             if (emailAddress != "")
             {
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         {
             var clientName = GetClientName();
             string emailAddress = "", smsToNumber = "";
-            await GetEmailSmsAddress(VideoUpoad_._TableName, VideoUpoad_.EntryID, emailAddress, smsToNumber);
+            (emailAddress, smsToNumber) = await GetEmailSmsAddress(VideoUpoad_._TableName, VideoUpoad_.EntryID, emailAddress, smsToNumber);
 
             if (emailAddress != "")
             {

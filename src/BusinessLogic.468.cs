@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             var email = "";
             var mobile = "";
-            await Utils.GetEmailSmsAddress(StaffIssueProgress._TableName, StaffIssueProgress.EntryID, email, mobile);
+            (email, mobile) = await Utils.GetEmailSmsAddress(StaffIssueProgress._TableName, StaffIssueProgress.EntryID, email, mobile);
 
             // Email and SMS are checked separately, so either can be sent without the other.
             if (email != "") /* send Email notification */

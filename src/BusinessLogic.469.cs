@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
 
             string emailAddress, smsAddress;
             emailAddress = ""; smsAddress = "";
-            await Utils.GetEmailSmsAddress(staffreportissuesattachmenttype._TableName, staffreportissuesattachmenttype.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(staffreportissuesattachmenttype._TableName, staffreportissuesattachmenttype.EntryID, emailAddress, smsAddress);
             if (emailAddress != "")
             {
                 string Subject;
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
 
             string emailAddress, smsAddress;
             emailAddress = ""; smsAddress = "";
-            await Utils.GetEmailSmsAddress(enginetype._TableName, enginetype.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(enginetype._TableName, enginetype.EntryID, emailAddress, smsAddress);
             if (emailAddress != "")
             {
                 string Subject;
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
 
             string emailAddress, smsAddress;
             emailAddress = ""; smsAddress = "";
-            await Utils.GetEmailSmsAddress(operationalarea._TableName, operationalarea.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(operationalarea._TableName, operationalarea.EntryID, emailAddress, smsAddress);
             if (emailAddress != "")
             {
                 string Subject;

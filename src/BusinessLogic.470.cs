@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             string toAddress = "", toSms = "";
             // Recipients are looked up per table and entry, so each record type can have its own
             // recipient list.
-            await GetEmailSmsAddress(item._TableName, item.EntryID, toAddress, toSms);
+            (toAddress, toSms) = await GetEmailSmsAddress(item._TableName, item.EntryID, toAddress, toSms);
             if (toAddress != "")
             {
                 if (action == CrudAction.Create) { }
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         {
             string clientName = GetClientName();
             string toAddress = "", toSms = "";
-            await GetEmailSmsAddress(item._TableName, item.EntryID, toAddress, toSms);
+            (toAddress, toSms) = await GetEmailSmsAddress(item._TableName, item.EntryID, toAddress, toSms);
             if (toAddress != "")
             {
                 if (action == CrudAction.Create) { }
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
         {
             string clientName = GetClientName();
             string toAddress = "", toSms = "";
-            await GetEmailSmsAddress(item._TableName, item.EntryID, toAddress, toSms);
+            (toAddress, toSms) = await GetEmailSmsAddress(item._TableName, item.EntryID, toAddress, toSms);
             if (toAddress != "")
             {
                 if (action == CrudAction.Create) { }
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
         {
             string clientName = GetClientName();
             string toAddress = "", toSms = "";
-            await GetEmailSmsAddress(item._TableName, item.EntryID, toAddress, toSms);
+            (toAddress, toSms) = await GetEmailSmsAddress(item._TableName, item.EntryID, toAddress, toSms);
             if (toAddress != "")
             {
                 if (action == CrudAction.Create) { }

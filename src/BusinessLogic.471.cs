@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
 
             // Addresses are looked up by table name and primary key, so each record type can have
             // its own recipients.
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(VesselCrewCertification._TableName, VesselCrewCertification.EntryID, StrEmail, StrMobileNo);
+            (StrEmail, StrMobileNo) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(VesselCrewCertification._TableName, VesselCrewCertification.EntryID, StrEmail, StrMobileNo);
 
             if (StrEmail != "")
             {
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             string StrEmail = "";
             string StrMobileNo = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(VesselCrewCertificationAttachment._TableName, VesselCrewCertificationAttachment.EntryID, StrEmail, StrMobileNo);
+            (StrEmail, StrMobileNo) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(VesselCrewCertificationAttachment._TableName, VesselCrewCertificationAttachment.EntryID, StrEmail, StrMobileNo);
 
             if (StrEmail != "")
             {
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             string StrEmail = "";
             string StrMobileNo = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(VesselCrewCertificationAttachmentType._TableName, VesselCrewCertificationAttachmentType.EntryID, StrEmail, StrMobileNo);
+            (StrEmail, StrMobileNo) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(VesselCrewCertificationAttachmentType._TableName, VesselCrewCertificationAttachmentType.EntryID, StrEmail, StrMobileNo);
 
             if (StrEmail != "")
             {
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
             string StrEmail = "";
             string StrMobileNo = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(VesselCrewQualification._TableName, VesselCrewQualification.EntryID, StrEmail, StrMobileNo);
+            (StrEmail, StrMobileNo) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(VesselCrewQualification._TableName, VesselCrewQualification.EntryID, StrEmail, StrMobileNo);
 
             if (StrEmail != "")
             {
@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
             string StrEmail = "";
             string StrMobileNo = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(VesselCrewRole._TableName, VesselCrewRole.EntryID, StrEmail, StrMobileNo);
+            (StrEmail, StrMobileNo) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(VesselCrewRole._TableName, VesselCrewRole.EntryID, StrEmail, StrMobileNo);
 
             if (StrEmail != "")
             {

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             string EmailTo = "";
             string PhoneTo = "";
             // Empty text means no recipient. The checks below compare against "" and not null.
-            await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, EmailTo, PhoneTo);
+            (EmailTo, PhoneTo) = await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, EmailTo, PhoneTo);
             if (EmailTo != "")
             {
                 string Subj = Strings.Empty;
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             
             string EmailTo = "";
             string PhoneTo = "";
-            await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, EmailTo, PhoneTo);
+            (EmailTo, PhoneTo) = await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, EmailTo, PhoneTo);
             if (EmailTo != "")
             {
                 string Subj = Strings.Empty;
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string EmailTo = "";
             string PhoneTo = "";
-            await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, EmailTo, PhoneTo);
+            (EmailTo, PhoneTo) = await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, EmailTo, PhoneTo);
             if (EmailTo != "")
             {
                 string Subj = Strings.Empty;
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string EmailTo = "";
             string PhoneTo = "";
-            await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, EmailTo, PhoneTo);
+            (EmailTo, PhoneTo) = await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, EmailTo, PhoneTo);
             if (EmailTo != "")
             {
                 string Subj = Strings.Empty;

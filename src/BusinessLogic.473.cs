@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
          var client = Utils.GetClientName();
          var to = "";
          var toSMS = "";
-         await Utils.GetEmailSmsAddress(vesselFlag._TableName, vesselFlag.EntryID, to, toSMS);
+         (to, toSMS) = await Utils.GetEmailSmsAddress(vesselFlag._TableName, vesselFlag.EntryID, to, toSMS);
 
          if (to != "")
          {
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
          var client = Utils.GetClientName();
          var to = "";
          var toSMS = "";
-         await Utils.GetEmailSmsAddress(vesselFlagAttachment._TableName, vesselFlagAttachment.EntryID, to, toSMS);
+         (to, toSMS) = await Utils.GetEmailSmsAddress(vesselFlagAttachment._TableName, vesselFlagAttachment.EntryID, to, toSMS);
 
          if (to != "")
          {
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
          var client = Utils.GetClientName();
          var to = "";
          var toSMS = "";
-         await Utils.GetEmailSmsAddress(vesselFlagAttachmentType._TableName, vesselFlagAttachmentType.EntryID, to, toSMS);
+         (to, toSMS) = await Utils.GetEmailSmsAddress(vesselFlagAttachmentType._TableName, vesselFlagAttachmentType.EntryID, to, toSMS);
 
          if (to != "")
          {

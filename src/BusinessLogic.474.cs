@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             var clientName = GetClientName();
             var email = "";
             var sms = "";
-            await GetEmailSmsAddress(b._TableName, b.EntryID, email, sms);
+            (email, sms) = await GetEmailSmsAddress(b._TableName, b.EntryID, email, sms);
             // Mail and SMS are guarded separately, so an empty address skips only that channel.
             // The calls are awaited in order, so an exception from the mail step ends the method
             // before the SMS step.
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             var clientName = GetClientName();
             var email = "";
             var sms = "";
-            await GetEmailSmsAddress(b._TableName, b.EntryID, email, sms);
+            (email, sms) = await GetEmailSmsAddress(b._TableName, b.EntryID, email, sms);
             if (email != "")
             {
                 var body = @"This is to inform you that a new Vessel Material data was created.<br>" + @"<br>EntryID: " + HtmlText(b.EntryID) + @"<br>";
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             var clientName = GetClientName();
             var email = "";
             var sms = "";
-            await GetEmailSmsAddress(b._TableName, b.EntryID, email, sms);
+            (email, sms) = await GetEmailSmsAddress(b._TableName, b.EntryID, email, sms);
             if (email != "")
             {
                 var body = @"This is to inform you that a new Vessel Name data was created.<br>" + @"<br>EntryID: " + HtmlText(b.EntryID) + @"<br>";
@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
             var clientName = GetClientName();
             var email = "";
             var sms = "";
-            await GetEmailSmsAddress(b._TableName, b.EntryID, email, sms);
+            (email, sms) = await GetEmailSmsAddress(b._TableName, b.EntryID, email, sms);
             if (email != "")
             {
                 // Each optional field below is added only when non-null, so the line order in the

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             string _clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string emailaddress = ""; 
             string mobilenumber = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_ssu._TableName, _ssu.EntryID, emailaddress, mobilenumber); 
+            (emailaddress, mobilenumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_ssu._TableName, _ssu.EntryID, emailaddress, mobilenumber); 
        
             if(emailaddress != "")
             {
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             string _clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string emailaddress = ""; 
             string mobilenumber = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_ssu._TableName, _ssu.EntryID, emailaddress, mobilenumber); 
+            (emailaddress, mobilenumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_ssu._TableName, _ssu.EntryID, emailaddress, mobilenumber); 
 
             if(emailaddress != "")
             {
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
             string _clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string emailaddress = ""; 
             string mobilenumber = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_ssu._TableName, _ssu.EntryID, emailaddress, mobilenumber); 
+            (emailaddress, mobilenumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_ssu._TableName, _ssu.EntryID, emailaddress, mobilenumber); 
 
             if(emailaddress != "")
             {

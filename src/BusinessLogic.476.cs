@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
 
             // ToAddress and ToNumber start empty. Each channel below runs only when its own value
             // is non-empty, so e-mail and SMS are independent of each other.
-            await Utils.GetEmailSmsAddress(p._TableName, p.EntryID, ToAddress, ToNumber);
+            (ToAddress, ToNumber) = await Utils.GetEmailSmsAddress(p._TableName, p.EntryID, ToAddress, ToNumber);
 
 
             //Automated Emailing of notifications
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
             //Mobile number for SMS notification
             string ToNumber = "";
 
-            await Utils.GetEmailSmsAddress(p._TableName, p.EntryID, ToAddress, ToNumber);
+            (ToAddress, ToNumber) = await Utils.GetEmailSmsAddress(p._TableName, p.EntryID, ToAddress, ToNumber);
 
             //Automated Emailing of notifications
             if (ToAddress != "")
@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
             //Mobile number for SMS notification
             string ToNumber = "";
 
-            await Utils.GetEmailSmsAddress(p._TableName, p.EntryID, ToAddress, ToNumber);
+            (ToAddress, ToNumber) = await Utils.GetEmailSmsAddress(p._TableName, p.EntryID, ToAddress, ToNumber);
 
 
             //Automated Emailing of notifications
@@ -260,7 +260,7 @@ namespace ErpWeb.Services.Models
             //Mobile number for SMS notification
             string ToNumber = "";
 
-            await Utils.GetEmailSmsAddress(p._TableName, p.EntryID, ToAddress, ToNumber);
+            (ToAddress, ToNumber) = await Utils.GetEmailSmsAddress(p._TableName, p.EntryID, ToAddress, ToNumber);
         }
 	}
 }

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             //EmailAddress
             string EmailAddress = "";
             string SmsNo = "";
-            await Utils.GetEmailSmsAddress(_VesselOwnershipAttachment._TableName, _VesselOwnershipAttachment.EntryID, EmailAddress, SmsNo);
+            (EmailAddress, SmsNo) = await Utils.GetEmailSmsAddress(_VesselOwnershipAttachment._TableName, _VesselOwnershipAttachment.EntryID, EmailAddress, SmsNo);
             if (EmailAddress != "")
             {
                 if (_action == Utils.CrudAction.Create)
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
             //EmailAddress
             string EmailAddress = "";
             string SmsNo = "";
-            await Utils.GetEmailSmsAddress(_VesselOwnershipAttachmentType._TableName, _VesselOwnershipAttachmentType.EntryID, EmailAddress, SmsNo);
+            (EmailAddress, SmsNo) = await Utils.GetEmailSmsAddress(_VesselOwnershipAttachmentType._TableName, _VesselOwnershipAttachmentType.EntryID, EmailAddress, SmsNo);
             if (EmailAddress != "")
             {
                 if (_action == Utils.CrudAction.Create)
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             //EmailAddress
             string EmailAddress = "";
             string SmsNo = "";
-            await Utils.GetEmailSmsAddress(_VesselRegister._TableName, _VesselRegister.EntryID, EmailAddress, SmsNo);
+            (EmailAddress, SmsNo) = await Utils.GetEmailSmsAddress(_VesselRegister._TableName, _VesselRegister.EntryID, EmailAddress, SmsNo);
             if (EmailAddress != "")
             {
                 if (_action == Utils.CrudAction.Create)
@@ -233,7 +233,7 @@ namespace ErpWeb.Services.Models
             //EmailAddress
             string EmailAddress = "";
             string SmsNo = "";
-            await Utils.GetEmailSmsAddress(_VesselRegisterAppn._TableName, _VesselRegisterAppn.EntryID, EmailAddress, SmsNo);
+            (EmailAddress, SmsNo) = await Utils.GetEmailSmsAddress(_VesselRegisterAppn._TableName, _VesselRegisterAppn.EntryID, EmailAddress, SmsNo);
             if (EmailAddress != "")
             {
                 if (_action == Utils.CrudAction.Create)

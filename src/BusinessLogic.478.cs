@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
 			string sendToMobile = "";
 			// Addresses are looked up by table name and entry ID. An empty e-mail address skips
 			// all mail, and an empty mobile number skips the SMS.
-			await Utils.GetEmailSmsAddress(record._TableName, record.EntryID, toEmailAddress, sendToMobile);
+			(toEmailAddress, sendToMobile) = await Utils.GetEmailSmsAddress(record._TableName, record.EntryID, toEmailAddress, sendToMobile);
 
 			if (toEmailAddress != "")
 			{
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
 
 			string toEmailAddress = "";
 			string sendToMobile = "";
-			await Utils.GetEmailSmsAddress(record._TableName, record.EntryID, toEmailAddress, sendToMobile);
+			(toEmailAddress, sendToMobile) = await Utils.GetEmailSmsAddress(record._TableName, record.EntryID, toEmailAddress, sendToMobile);
 
 			if (toEmailAddress != "")
 			{
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
 
 			string toEmailAddress = "";
 			string sendToMobile = "";
-			await Utils.GetEmailSmsAddress(record._TableName, record.EntryID, toEmailAddress, sendToMobile);
+			(toEmailAddress, sendToMobile) = await Utils.GetEmailSmsAddress(record._TableName, record.EntryID, toEmailAddress, sendToMobile);
 
 			if (toEmailAddress != "")
 			{
@@ -258,7 +258,7 @@ namespace ErpWeb.Services.Models
 
 			string toEmailAddress = "";
 			string sendToMobile = "";
-			await Utils.GetEmailSmsAddress(record._TableName, record.EntryID, toEmailAddress, sendToMobile);
+			(toEmailAddress, sendToMobile) = await Utils.GetEmailSmsAddress(record._TableName, record.EntryID, toEmailAddress, sendToMobile);
 			// Unlike the other overloads, an empty e-mail address returns here, so no SMS is sent
 			// either.
 			if (toEmailAddress == "") return;

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             var emailTo = "";
             var smsTo = "";
 
-            await MyCode.GetEmailSmsAddress(item._TableName, item.EntryID, emailTo, smsTo);
+            (emailTo, smsTo) = await MyCode.GetEmailSmsAddress(item._TableName, item.EntryID, emailTo, smsTo);
 
             if (emailTo != "")
             {
@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
             var emailTo = "";
             var smsTo = "";
 
-            await MyCode.GetEmailSmsAddress(item._TableName, item.EntryID, emailTo, smsTo);
+            (emailTo, smsTo) = await MyCode.GetEmailSmsAddress(item._TableName, item.EntryID, emailTo, smsTo);
 
             if (emailTo != "")
             {
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             var emailTo = "";
             var smsTo = "";
 
-            await MyCode.GetEmailSmsAddress(item._TableName, item.EntryID, emailTo, smsTo);
+            (emailTo, smsTo) = await MyCode.GetEmailSmsAddress(item._TableName, item.EntryID, emailTo, smsTo);
 
             if (emailTo != "")
             {
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             var emailTo = "";
             var smsTo = "";
 
-            await MyCode.GetEmailSmsAddress(item._TableName, item.EntryID, emailTo, smsTo);
+            (emailTo, smsTo) = await MyCode.GetEmailSmsAddress(item._TableName, item.EntryID, emailTo, smsTo);
 
             if (emailTo != "")
             {
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             var emailTo = "";
             var smsTo = "";
 
-            await MyCode.GetEmailSmsAddress(item._TableName, item.EntryID, emailTo, smsTo);
+            (emailTo, smsTo) = await MyCode.GetEmailSmsAddress(item._TableName, item.EntryID, emailTo, smsTo);
 
             if (emailTo != "")
             {

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
                 string custEmail = "", custSms = "";
                 // This handler passes the table name as a literal. The enquiry and
                 // merchant-request handlers pass entity._TableName instead.
-                await Utils.GetEmailSmsAddress("WsRmtgatewayfunctions", entity.WsRmtgatewayfunctionsId, custEmail, custSms);
+                (custEmail, custSms) = await Utils.GetEmailSmsAddress("WsRmtgatewayfunctions", entity.WsRmtgatewayfunctionsId, custEmail, custSms);
 
                 // An empty address means no e-mail goes out. The SMS check below is separate, so
                 // either channel can be sent alone.
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
                 //Get client mail addresses
                 string companyName = Utils.GetClientName();
                 string custEmail = "", custSms = "";
-                await Utils.GetEmailSmsAddress("WsRmtgatewayfunctions", entity.WsRmtgatewayfunctionsId, custEmail, custSms);
+                (custEmail, custSms) = await Utils.GetEmailSmsAddress("WsRmtgatewayfunctions", entity.WsRmtgatewayfunctionsId, custEmail, custSms);
 
                 if (custEmail != "")
                 {
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
                 //Get client mail addresses
                 string companyName = Utils.GetClientName();
                 string custEmail = "", custSms = "";
-                await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, custEmail, custSms);
+                (custEmail, custSms) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, custEmail, custSms);
                  
                 if (custEmail != "")
                 {
@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
                 //Get client mail addresses
                 string companyName = Utils.GetClientName();
                 string custEmail = "", custSms = "";
-                await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, custEmail, custSms);
+                (custEmail, custSms) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, custEmail, custSms);
 
                 if (custEmail != "")
                 {
@@ -282,7 +282,7 @@ namespace ErpWeb.Services.Models
                 //Get client mail addresses
                 string companyName = Utils.GetClientName();
                 string custEmail = "", custSms = "";
-                await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, custEmail, custSms);
+                (custEmail, custSms) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, custEmail, custSms);
  
                 if (custEmail != "")
                 {
@@ -346,7 +346,7 @@ namespace ErpWeb.Services.Models
                 //Get client mail addresses
                 string companyName = Utils.GetClientName();
                 string custEmail = "", custSms = "";
-                await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, custEmail, custSms);
+                (custEmail, custSms) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, custEmail, custSms);
 
                 if (custEmail != "")
                 {
@@ -405,7 +405,7 @@ namespace ErpWeb.Services.Models
                 //Get client mail addresses
                 string companyName = Utils.GetClientName();
                 string custEmail = "", custSms = "";
-                await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, custEmail, custSms); 
+                (custEmail, custSms) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, custEmail, custSms); 
 
                 if (custEmail != "")
                 {
@@ -454,7 +454,7 @@ namespace ErpWeb.Services.Models
                 //Get client mail addresses
                 string companyName = Utils.GetClientName();
                 string custEmail = "", custSms = "";
-                await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, custEmail, custSms);
+                (custEmail, custSms) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, custEmail, custSms);
 
                 if (custEmail != "")
                 {

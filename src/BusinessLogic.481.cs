@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             string _clientName = Utils.GetClientName();
             string _ToAddress = "";
             string _ToSms = "";
-            await Utils.GetEmailSmsAddress(_addMerchantIn._TableName, _addMerchantIn.EntryID, _ToAddress, _ToSms);
+            (_ToAddress, _ToSms) = await Utils.GetEmailSmsAddress(_addMerchantIn._TableName, _addMerchantIn.EntryID, _ToAddress, _ToSms);
 
             if (_ToAddress != "")
             {
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             string _clientName = Utils.GetClientName();
             string _ToAddress = "";
             string _ToSms = "";
-            await Utils.GetEmailSmsAddress(_addMerchantOut._TableName, _addMerchantOut.EntryID, _ToAddress, _ToSms);
+            (_ToAddress, _ToSms) = await Utils.GetEmailSmsAddress(_addMerchantOut._TableName, _addMerchantOut.EntryID, _ToAddress, _ToSms);
 
             if (_ToAddress != "")
             {
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
             string _clientName = Utils.GetClientName();
             string _ToAddress = "";
             string _ToSms = "";
-            await Utils.GetEmailSmsAddress(_bankEnquiryHdr._TableName, _bankEnquiryHdr.EntryID, _ToAddress, _ToSms);
+            (_ToAddress, _ToSms) = await Utils.GetEmailSmsAddress(_bankEnquiryHdr._TableName, _bankEnquiryHdr.EntryID, _ToAddress, _ToSms);
 
             if (_ToAddress != "")
             {
@@ -247,7 +247,7 @@ namespace ErpWeb.Services.Models
             string _clientName = Utils.GetClientName();
             string _ToAddress = "";
             string _ToSms = "";
-            await Utils.GetEmailSmsAddress(_bankEnquiryIn._TableName, _bankEnquiryIn.EntryID, _ToAddress, _ToSms);
+            (_ToAddress, _ToSms) = await Utils.GetEmailSmsAddress(_bankEnquiryIn._TableName, _bankEnquiryIn.EntryID, _ToAddress, _ToSms);
 
             if (_ToAddress != "")
             {

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             string sEmail = "";
             string sCellphone = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(oPar._TableName, oPar.EntryID, sEmail, sCellphone);
+            (sEmail, sCellphone) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(oPar._TableName, oPar.EntryID, sEmail, sCellphone);
 
             if (sEmail != "")
             {
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
             string sEmail = "";
             string sCellphone = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(oPar._TableName, oPar.EntryID, sEmail, sCellphone);
+            (sEmail, sCellphone) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(oPar._TableName, oPar.EntryID, sEmail, sCellphone);
 
             if (sEmail != "")
             {
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             string sEmail = "";
             string sCellphone = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(oPar._TableName, oPar.EntryID, sEmail, sCellphone);
+            (sEmail, sCellphone) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(oPar._TableName, oPar.EntryID, sEmail, sCellphone);
 
             if (sEmail != "")
             {
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
             string sEmail = "";
             string sCellphone = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(oPar._TableName, oPar.EntryID, sEmail, sCellphone);
+            (sEmail, sCellphone) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(oPar._TableName, oPar.EntryID, sEmail, sCellphone);
 
             if (sEmail != "")
             {

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 
             // The contact addresses are looked up by table name and entry id. E-mail and SMS are
             // checked separately, so one channel can fire without the other.
-            await MyCode.Utils.GetEmailSmsAddress(merchantsIn._TableName, merchantsIn.EntryID, email, sms);
+            (email, sms) = await MyCode.Utils.GetEmailSmsAddress(merchantsIn._TableName, merchantsIn.EntryID, email, sms);
             if (email != "")
             {
                 string message = global::A.OTWB.B(3308707);
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             string email = "";
             string sms = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(merchantsOut._TableName, merchantsOut.EntryID, email, sms);
+            (email, sms) = await MyCode.Utils.GetEmailSmsAddress(merchantsOut._TableName, merchantsOut.EntryID, email, sms);
             if (email != "")
             {
                 string message = global::A.OTWB.B(3309060);
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
             string email = "";
             string sms = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(linkAccountHdr._TableName, linkAccountHdr.EntryID, email, sms);
+            (email, sms) = await MyCode.Utils.GetEmailSmsAddress(linkAccountHdr._TableName, linkAccountHdr.EntryID, email, sms);
             if (email != "")
             {
                 string message = global::A.OTWB.B(3309391);
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
             string email = "";
             string sms = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(linkAccountIn._TableName, linkAccountIn.EntryID, email, sms);
+            (email, sms) = await MyCode.Utils.GetEmailSmsAddress(linkAccountIn._TableName, linkAccountIn.EntryID, email, sms);
             if (email != "")
             {
                 // This opens with the same heading text as the header notice, so the two mails

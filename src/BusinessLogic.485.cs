@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             var senderPhoneNumebr = "";
             // Both addresses start empty. Each notice below is sent only when its value is not the
             // empty string, so the e-mail and the SMS go out independently of each other.
-            await Utils.GetEmailSmsAddress(erpObject._TableName, erpObject.EntryID, senderEmailAddress, senderPhoneNumebr);
+            (senderEmailAddress, senderPhoneNumebr) = await Utils.GetEmailSmsAddress(erpObject._TableName, erpObject.EntryID, senderEmailAddress, senderPhoneNumebr);
             if (senderEmailAddress != "")
             {
                 var body = B(3312487);
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             var ClientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             var senderEmailAddress = "";
             var senderPhoneNumebr = "";
-            await Utils.GetEmailSmsAddress(erpObject._TableName, erpObject.EntryID, senderEmailAddress, senderPhoneNumebr);
+            (senderEmailAddress, senderPhoneNumebr) = await Utils.GetEmailSmsAddress(erpObject._TableName, erpObject.EntryID, senderEmailAddress, senderPhoneNumebr);
             if (senderEmailAddress != "")
             {
                 // Each method opens its body with a different value here, so the record type shows
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             var ClientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             var senderEmailAddress = "";
             var senderPhoneNumebr = "";
-            await Utils.GetEmailSmsAddress(erpObject._TableName, erpObject.EntryID, senderEmailAddress, senderPhoneNumebr);
+            (senderEmailAddress, senderPhoneNumebr) = await Utils.GetEmailSmsAddress(erpObject._TableName, erpObject.EntryID, senderEmailAddress, senderPhoneNumebr);
             if (senderEmailAddress != "")
             {
                 var body = B(3313177);
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
             var ClientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             var senderEmailAddress = "";
             var senderPhoneNumebr = "";
-            await Utils.GetEmailSmsAddress(erpObject._TableName, erpObject.EntryID, senderEmailAddress, senderPhoneNumebr);
+            (senderEmailAddress, senderPhoneNumebr) = await Utils.GetEmailSmsAddress(erpObject._TableName, erpObject.EntryID, senderEmailAddress, senderPhoneNumebr);
             if (senderEmailAddress != "")
             {
                 var body = "";

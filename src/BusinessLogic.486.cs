@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
 			var notificationReceivers = ""; 
 			var smsNotificationReceivers = "";
 
-			await GetEmailSmsAddress(parsWsRmtUnLinkAccountOut._TableName, parsWsRmtUnLinkAccountOut.EntryID, notificationReceivers, smsNotificationReceivers);
+			(notificationReceivers, smsNotificationReceivers) = await GetEmailSmsAddress(parsWsRmtUnLinkAccountOut._TableName, parsWsRmtUnLinkAccountOut.EntryID, notificationReceivers, smsNotificationReceivers);
 			if (notificationReceivers != "")
 			{
 				var bodyHTML = OTWB.B(3313575);
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
 			var notificationReceivers = ""; 
 			var smsNotificationReceivers = "";
 
-			await GetEmailSmsAddress(parsWsRmtValidateLinkAccountReqHdr._TableName, parsWsRmtValidateLinkAccountReqHdr.EntryID, notificationReceivers, smsNotificationReceivers);
+			(notificationReceivers, smsNotificationReceivers) = await GetEmailSmsAddress(parsWsRmtValidateLinkAccountReqHdr._TableName, parsWsRmtValidateLinkAccountReqHdr.EntryID, notificationReceivers, smsNotificationReceivers);
 			if (notificationReceivers != "")
 			{
 				var bodyHTML = OTWB.B(3313891);
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
 			var notificationReceivers = ""; 
 			var smsNotificationReceivers = "";
 
-			await GetEmailSmsAddress(parsWsRmtValidateLinkAccountReqIn._TableName, parsWsRmtValidateLinkAccountReqIn.EntryID, notificationReceivers, smsNotificationReceivers);
+			(notificationReceivers, smsNotificationReceivers) = await GetEmailSmsAddress(parsWsRmtValidateLinkAccountReqIn._TableName, parsWsRmtValidateLinkAccountReqIn.EntryID, notificationReceivers, smsNotificationReceivers);
 			if (notificationReceivers != "")
 			{
 				var bodyHTML = OTWB.B(3314265);
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
 			var notificationReceivers = ""; 
 			var smsNotificationReceivers = "";
 
-			await GetEmailSmsAddress(parsWsRmtValidateLinkAccountReqOut._TableName, parsWsRmtValidateLinkAccountReqOut.EntryID, notificationReceivers, smsNotificationReceivers);
+			(notificationReceivers, smsNotificationReceivers) = await GetEmailSmsAddress(parsWsRmtValidateLinkAccountReqOut._TableName, parsWsRmtValidateLinkAccountReqOut.EntryID, notificationReceivers, smsNotificationReceivers);
 			if (notificationReceivers != "")
 			{
 				var bodyHTML = OTWB.B(3314768);

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 
             string workflowEmailAddress = "";
             string workflowSMS = "";
-            await Utils.GetEmailSmsAddress(csvCacAffiliates._TableName, csvCacAffiliates.EntryID, workflowEmailAddress, workflowSMS);
+            (workflowEmailAddress, workflowSMS) = await Utils.GetEmailSmsAddress(csvCacAffiliates._TableName, csvCacAffiliates.EntryID, workflowEmailAddress, workflowSMS);
 
             if (workflowEmailAddress != "")
             {
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
 
             string workflowEmailAddress = "";
             string workflowSMS = "";
-            await Utils.GetEmailSmsAddress(csvCacCompany._TableName, csvCacCompany.EntryID, workflowEmailAddress, workflowSMS);
+            (workflowEmailAddress, workflowSMS) = await Utils.GetEmailSmsAddress(csvCacCompany._TableName, csvCacCompany.EntryID, workflowEmailAddress, workflowSMS);
 
             if (workflowEmailAddress != "")
             {
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
 
             string workflowEmailAddress = "";
             string workflowSMS = "";
-            await Utils.GetEmailSmsAddress(csvTaxTrans._TableName, csvTaxTrans.EntryID, workflowEmailAddress, workflowSMS);
+            (workflowEmailAddress, workflowSMS) = await Utils.GetEmailSmsAddress(csvTaxTrans._TableName, csvTaxTrans.EntryID, workflowEmailAddress, workflowSMS);
 
             if (workflowEmailAddress != "")
             {
@@ -240,7 +240,7 @@ namespace ErpWeb.Services.Models
 
             string workflowEmailAddress = "";
             string workflowSMS = "";
-            await Utils.GetEmailSmsAddress(allatiaAccountCorporate._TableName, allatiaAccountCorporate.EntryID, workflowEmailAddress, workflowSMS);
+            (workflowEmailAddress, workflowSMS) = await Utils.GetEmailSmsAddress(allatiaAccountCorporate._TableName, allatiaAccountCorporate.EntryID, workflowEmailAddress, workflowSMS);
 
             if (workflowEmailAddress != "")
             {

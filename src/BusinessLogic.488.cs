@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             string toAdd = "";
             string toPhone = "";
-            await Utils.GetEmailSmsAddress(bankAccount._TableName, bankAccount.EntryID, toAdd, toPhone);
+            (toAdd, toPhone) = await Utils.GetEmailSmsAddress(bankAccount._TableName, bankAccount.EntryID, toAdd, toPhone);
 
             if (toAdd != "")
             {
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             string toAdd = "";
             string toPhone = "";
-            await Utils.GetEmailSmsAddress(bankAccount._TableName, bankAccount.EntryID, toAdd, toPhone);
+            (toAdd, toPhone) = await Utils.GetEmailSmsAddress(bankAccount._TableName, bankAccount.EntryID, toAdd, toPhone);
 
             if (toAdd != "")
             {
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             string toAdd = "";
             string toPhone = "";
-            await Utils.GetEmailSmsAddress(signatory._TableName, signatory.EntryID, toAdd, toPhone);
+            (toAdd, toPhone) = await Utils.GetEmailSmsAddress(signatory._TableName, signatory.EntryID, toAdd, toPhone);
 
             if (toAdd != "")
             {
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             string toAdd = "";
             string toPhone = "";
-            await Utils.GetEmailSmsAddress(corporate._TableName, corporate.EntryID, toAdd, toPhone);
+            (toAdd, toPhone) = await Utils.GetEmailSmsAddress(corporate._TableName, corporate.EntryID, toAdd, toPhone);
 
             if (toAdd != "")
             {

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             string sysRef = "";
             // Recipients are looked up by the record's table name and entry ID. Every record type
             // resolves its contacts the same way.
-            await Utils.GetEmailSmsAddress(data._TableName, data.EntryID, msgTo, sysRef);
+            (msgTo, sysRef) = await Utils.GetEmailSmsAddress(data._TableName, data.EntryID, msgTo, sysRef);
             if (msgTo != "")
             {
 
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string msgTo = "";
             string sysRef = "";
-            await Utils.GetEmailSmsAddress(data._TableName, data.EntryID, msgTo, sysRef);
+            (msgTo, sysRef) = await Utils.GetEmailSmsAddress(data._TableName, data.EntryID, msgTo, sysRef);
             if (msgTo != "")
             {
 
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string msgTo = "";
             string sysRef = "";
-            await Utils.GetEmailSmsAddress(data._TableName, data.EntryID, msgTo, sysRef);
+            (msgTo, sysRef) = await Utils.GetEmailSmsAddress(data._TableName, data.EntryID, msgTo, sysRef);
             if (msgTo != "")
             {
 
@@ -263,7 +263,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string msgTo = "";
             string sysRef = "";
-            await Utils.GetEmailSmsAddress(data._TableName, data.EntryID, msgTo, sysRef);
+            (msgTo, sysRef) = await Utils.GetEmailSmsAddress(data._TableName, data.EntryID, msgTo, sysRef);
             if (msgTo != "")
             {
 
@@ -333,7 +333,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string msgTo = "";
             string sysRef = "";
-            await Utils.GetEmailSmsAddress(data._TableName, data.EntryID, msgTo, sysRef);
+            (msgTo, sysRef) = await Utils.GetEmailSmsAddress(data._TableName, data.EntryID, msgTo, sysRef);
             if (msgTo != "")
             {
 

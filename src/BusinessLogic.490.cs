@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 
             // Recipients are looked up by table name and EntryID. Each channel below runs only
             // when its address string is not empty, and the two are checked independently.
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(AllatiaCorporatePhone._TableName, AllatiaCorporatePhone.EntryID, MailCC, Mobile_Recipient);
+            (MailCC, Mobile_Recipient) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(AllatiaCorporatePhone._TableName, AllatiaCorporatePhone.EntryID, MailCC, Mobile_Recipient);
 
             // An empty MailCC skips the whole email body, including the GetUserEmail lookup.
             if (MailCC != "")
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             string MailCC = "";
             string Mobile_Recipient = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(AllatiaSignatoryAddress._TableName, AllatiaSignatoryAddress.EntryID, MailCC, Mobile_Recipient);
+            (MailCC, Mobile_Recipient) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(AllatiaSignatoryAddress._TableName, AllatiaSignatoryAddress.EntryID, MailCC, Mobile_Recipient);
 
             if (MailCC != "")
             {
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             string MailCC = "";
             string Mobile_Recipient = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(AllatiaSignatoryEmail._TableName, AllatiaSignatoryEmail.EntryID, MailCC, Mobile_Recipient);
+            (MailCC, Mobile_Recipient) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(AllatiaSignatoryEmail._TableName, AllatiaSignatoryEmail.EntryID, MailCC, Mobile_Recipient);
 
             if (MailCC != "")
             {
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
             string MailCC = "";
             string Mobile_Recipient = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(AllatiaSignatoryPhone._TableName, AllatiaSignatoryPhone.EntryID, MailCC, Mobile_Recipient);
+            (MailCC, Mobile_Recipient) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(AllatiaSignatoryPhone._TableName, AllatiaSignatoryPhone.EntryID, MailCC, Mobile_Recipient);
 
             if (MailCC != "")
             {
@@ -271,7 +271,7 @@ namespace ErpWeb.Services.Models
             string MailCC = "";
             string Mobile_Recipient = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(TaxTransBills._TableName, TaxTransBills.EntryID, MailCC, Mobile_Recipient);
+            (MailCC, Mobile_Recipient) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(TaxTransBills._TableName, TaxTransBills.EntryID, MailCC, Mobile_Recipient);
 
             if (MailCC != "")
             {

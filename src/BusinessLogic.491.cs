@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 
             var emailadds = "";
             string smsnums = "";
-            await Utils.GetEmailSmsAddress(info._TableName, info.EntryID, emailadds, smsnums);
+            (emailadds, smsnums) = await Utils.GetEmailSmsAddress(info._TableName, info.EntryID, emailadds, smsnums);
 
             // An empty string means there is no email recipient, and no message body is built.
             if (emailadds != "")
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
 
             var emailadds = "";
             string smsnums = "";
-            await Utils.GetEmailSmsAddress(info._TableName, info.EntryID, emailadds, smsnums);
+            (emailadds, smsnums) = await Utils.GetEmailSmsAddress(info._TableName, info.EntryID, emailadds, smsnums);
 
             if (emailadds != "")
             {
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
 
             var emailadds = "";
             string smsnums = "";
-            await Utils.GetEmailSmsAddress(info._TableName, info.EntryID, emailadds, smsnums);
+            (emailadds, smsnums) = await Utils.GetEmailSmsAddress(info._TableName, info.EntryID, emailadds, smsnums);
 
             if (emailadds != "")
             {
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
 
             var emailadds = "";
             string smsnums = "";
-            await Utils.GetEmailSmsAddress(info._TableName, info.EntryID, emailadds, smsnums);
+            (emailadds, smsnums) = await Utils.GetEmailSmsAddress(info._TableName, info.EntryID, emailadds, smsnums);
 
             if (emailadds != "")
             {

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
             var ProjectName = Utils.GetClientName();
             var EmailAddress = "";
             var SmsAddress = "";
-            await Utils.GetEmailSmsAddress(TaxTransDeposit._TableName, TaxTransDeposit.EntryID, EmailAddress, SmsAddress);
+            (EmailAddress, SmsAddress) = await Utils.GetEmailSmsAddress(TaxTransDeposit._TableName, TaxTransDeposit.EntryID, EmailAddress, SmsAddress);
             // The e-mail is built and sent only when EmailAddress is non-empty. This check and the
             // one for SmsAddress are independent, so either channel can go out without the other.
             if (EmailAddress != "")
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             var ProjectName = Utils.GetClientName();
             var EmailAddress = "";
             var SmsAddress = "";
-            await Utils.GetEmailSmsAddress(TaxTransPayee._TableName, TaxTransPayee.EntryID, EmailAddress, SmsAddress);
+            (EmailAddress, SmsAddress) = await Utils.GetEmailSmsAddress(TaxTransPayee._TableName, TaxTransPayee.EntryID, EmailAddress, SmsAddress);
             if (EmailAddress != "")
             {
                 var Message = "<b>Payee Details</b><br/>";
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
             var ProjectName = Utils.GetClientName();
             var EmailAddress = "";
             var SmsAddress = "";
-            await Utils.GetEmailSmsAddress(TaxTransPayeeNuban._TableName, TaxTransPayeeNuban.EntryID, EmailAddress, SmsAddress);
+            (EmailAddress, SmsAddress) = await Utils.GetEmailSmsAddress(TaxTransPayeeNuban._TableName, TaxTransPayeeNuban.EntryID, EmailAddress, SmsAddress);
             if (EmailAddress != "")
             {
                 var Message = "<b>Payee Nuban Details</b><br/>";
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             var ProjectName = Utils.GetClientName();
             var EmailAddress = "";
             var SmsAddress = "";
-            await Utils.GetEmailSmsAddress(TaxTransPayeeUrl._TableName, TaxTransPayeeUrl.EntryID, EmailAddress, SmsAddress);
+            (EmailAddress, SmsAddress) = await Utils.GetEmailSmsAddress(TaxTransPayeeUrl._TableName, TaxTransPayeeUrl.EntryID, EmailAddress, SmsAddress);
             if (EmailAddress != "")
             {
                 var Message = "<b>Payee Url Details</b><br/>";

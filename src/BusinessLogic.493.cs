@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
             string EmailDestination = "";
             string smsDestination = "";
 
-            await Services.MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, EmailDestination, smsDestination);
+            (EmailDestination, smsDestination) = await Services.MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, EmailDestination, smsDestination);
 
             if (EmailDestination != "")
             {
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             string EmailDestination = "";
             string smsDestination = "";
 
-            await Services.MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, EmailDestination, smsDestination);
+            (EmailDestination, smsDestination) = await Services.MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, EmailDestination, smsDestination);
 
             if (EmailDestination != "")
             {
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
             string EmailDestination = "";
             string smsDestination = "";
 
-            await Services.MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, EmailDestination, smsDestination);
+            (EmailDestination, smsDestination) = await Services.MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, EmailDestination, smsDestination);
 
             if (EmailDestination != "")
             {

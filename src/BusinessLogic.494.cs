@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
                 string clientName = GetClientName();
                 string email = "";
                 string mobile = "";
-                await GetEmailSmsAddress(news._TableName, news.EntryID, email, mobile);
+                (email, mobile) = await GetEmailSmsAddress(news._TableName, news.EntryID, email, mobile);
 
                 if (email != "")
                 {
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
                 string clientName = GetClientName();
                 string email = "";
                 string mobile = "";
-                await GetEmailSmsAddress(doc._TableName, doc.EntryID, email, mobile);
+                (email, mobile) = await GetEmailSmsAddress(doc._TableName, doc.EntryID, email, mobile);
 
                 if (email != "")
                 {
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
                 string clientName = GetClientName();
                 string email = "";
                 string mobile = "";
-                await GetEmailSmsAddress(l._TableName, l.EntryID, email, mobile);
+                (email, mobile) = await GetEmailSmsAddress(l._TableName, l.EntryID, email, mobile);
 
                 if (email != "")
                 {
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
                 string clientName = GetClientName();
                 string email = "";
                 string mobile = "";
-                await GetEmailSmsAddress(c._TableName, c.EntryID, email, mobile);
+                (email, mobile) = await GetEmailSmsAddress(c._TableName, c.EntryID, email, mobile);
 
                 if (email != "")
                 {

@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
             {
                 string _EmailAddress = "";
                 string _Msisdn = "";
-                await Utils.GetEmailSmsAddress(_VatCollection._TableName, _VatCollection.EntryID, _EmailAddress, _Msisdn);
+                (_EmailAddress, _Msisdn) = await Utils.GetEmailSmsAddress(_VatCollection._TableName, _VatCollection.EntryID, _EmailAddress, _Msisdn);
 
                 if (_EmailAddress != "")
                 {
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
 
             string _EmailAddress = "";
             string _Msisdn = "";
-            await Utils.GetEmailSmsAddress(_DuplicatedCorporate._TableName, _DuplicatedCorporate.EntryID, _EmailAddress, _Msisdn);
+            (_EmailAddress, _Msisdn) = await Utils.GetEmailSmsAddress(_DuplicatedCorporate._TableName, _DuplicatedCorporate.EntryID, _EmailAddress, _Msisdn);
 
             if (_EmailAddress != "")
             {
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
 
             string _EmailAddress = "";
             string _Msisdn = "";
-            await Utils.GetEmailSmsAddress(_DuplicatedNoncorporate._TableName, _DuplicatedNoncorporate.EntryID, _EmailAddress, _Msisdn);
+            (_EmailAddress, _Msisdn) = await Utils.GetEmailSmsAddress(_DuplicatedNoncorporate._TableName, _DuplicatedNoncorporate.EntryID, _EmailAddress, _Msisdn);
 
             if (_EmailAddress != "")
             {

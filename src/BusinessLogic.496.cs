@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
 
             // The lookup is keyed by table name and EntryID. The mail step and the SMS step each
             // run only when their own address is non-empty, and either can run without the other.
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, Email, Mobile);
+            (Email, Mobile) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, Email, Mobile);
             if (Email != "")
             {
                 if (item.WhtDeductionFK > 0)
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
             string Email = "";
             string Mobile = "";
 
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, Email, Mobile);
+            (Email, Mobile) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, Email, Mobile);
             if (Email != "")
             {
                 // body
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             string Email = "";
             string Mobile = "";
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, Email, Mobile);
+            (Email, Mobile) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, Email, Mobile);
             if (Email != "")
             {
                 // body
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
             string Email = "";
             string Mobile = "";
 
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, Email, Mobile);
+            (Email, Mobile) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, Email, Mobile);
             if (Email != "")
             {
                 // body
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
             string Email = "";
             string Mobile = "";
 
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, Email, Mobile);
+            (Email, Mobile) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, Email, Mobile);
             if (Email != "")
             {
                 // body

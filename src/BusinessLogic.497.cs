@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             string clientMobile = "";
 
             // The contact lookup is keyed by this record's table name and EntryID.
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, clientPassword, clientMobile);
+            (clientPassword, clientMobile) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, clientPassword, clientMobile);
 
             // E-mail and SMS are checked separately, so one post can send both, either or neither.
             if (clientPassword != "")
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             string clientPassword = "";
             string clientMobile = "";
 
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, clientPassword, clientMobile);
+            (clientPassword, clientMobile) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, clientPassword, clientMobile);
 
             if (clientPassword != "")
             {
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             string clientPassword = "";
             string clientMobile = "";
 
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, clientPassword, clientMobile);
+            (clientPassword, clientMobile) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, clientPassword, clientMobile);
 
             if (clientPassword != "")
             {
@@ -229,7 +229,7 @@ namespace ErpWeb.Services.Models
             string clientPassword = "";
             string clientMobile = "";
 
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, clientPassword, clientMobile);
+            (clientPassword, clientMobile) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, clientPassword, clientMobile);
 
             if (clientPassword != "")
             {
@@ -302,7 +302,7 @@ namespace ErpWeb.Services.Models
             string clientPassword = "";
             string clientMobile = "";
 
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, clientPassword, clientMobile);
+            (clientPassword, clientMobile) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, clientPassword, clientMobile);
 
             if (clientPassword != "")
             {

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
 
             // Both values start empty, and each channel below is sent only when its value is
             // non-empty.
-            await Utils.GetEmailSmsAddress(p._TableName, p.EntryID, NotificationEmailAddress, NotificationMobileNumber);
+            (NotificationEmailAddress, NotificationMobileNumber) = await Utils.GetEmailSmsAddress(p._TableName, p.EntryID, NotificationEmailAddress, NotificationMobileNumber);
 
             if (NotificationEmailAddress != "")
 
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             string NotificationEmailAddress = "";
             string NotificationMobileNumber = "";
 
-            await Utils.GetEmailSmsAddress(n._TableName, n.EntryID, NotificationEmailAddress, NotificationMobileNumber);
+            (NotificationEmailAddress, NotificationMobileNumber) = await Utils.GetEmailSmsAddress(n._TableName, n.EntryID, NotificationEmailAddress, NotificationMobileNumber);
 
             if (NotificationEmailAddress != "")
 
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             string NotificationEmailAddress = "";
             string NotificationMobileNumber = "";
 
-            await Utils.GetEmailSmsAddress(n._TableName, n.EntryID, NotificationEmailAddress, NotificationMobileNumber);
+            (NotificationEmailAddress, NotificationMobileNumber) = await Utils.GetEmailSmsAddress(n._TableName, n.EntryID, NotificationEmailAddress, NotificationMobileNumber);
 
             if (NotificationEmailAddress != "")
 
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
             string NotificationEmailAddress = "";
             string NotificationMobileNumber = "";
 
-            await Utils.GetEmailSmsAddress(n._TableName, n.EntryID, NotificationEmailAddress, NotificationMobileNumber);
+            (NotificationEmailAddress, NotificationMobileNumber) = await Utils.GetEmailSmsAddress(n._TableName, n.EntryID, NotificationEmailAddress, NotificationMobileNumber);
 
             if (NotificationEmailAddress != "")
 

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();            
             string mailTo = "";
             string smsTo = "";
-            await Utils.GetEmailSmsAddress(noncorporateduplicateallowed._TableName, noncorporateduplicateallowed.EntryID, mailTo, smsTo);
+            (mailTo, smsTo) = await Utils.GetEmailSmsAddress(noncorporateduplicateallowed._TableName, noncorporateduplicateallowed.EntryID, mailTo, smsTo);
 
             if (mailTo != "")
             {
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();         
             string mailTo = "";
             string smsTo = "";
-            await Utils.GetEmailSmsAddress(noncorporatedrivinglicense._TableName, noncorporatedrivinglicense.EntryID, mailTo, smsTo);
+            (mailTo, smsTo) = await Utils.GetEmailSmsAddress(noncorporatedrivinglicense._TableName, noncorporatedrivinglicense.EntryID, mailTo, smsTo);
 
             if (mailTo != "")
             {
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string mailTo = "";
             string smsTo = "";
-            await Utils.GetEmailSmsAddress(noncorporatedrivinglicenseattachment._TableName, noncorporatedrivinglicenseattachment.EntryID, mailTo, smsTo);
+            (mailTo, smsTo) = await Utils.GetEmailSmsAddress(noncorporatedrivinglicenseattachment._TableName, noncorporatedrivinglicenseattachment.EntryID, mailTo, smsTo);
 
             if (mailTo != "")
             {
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
 
             string mailTo = "";
             string smsTo = "";
-            await Utils.GetEmailSmsAddress(noncorporatedrivinglicenseattachmenttype._TableName, noncorporatedrivinglicenseattachmenttype.EntryID, mailTo, smsTo);
+            (mailTo, smsTo) = await Utils.GetEmailSmsAddress(noncorporatedrivinglicenseattachmenttype._TableName, noncorporatedrivinglicenseattachmenttype.EntryID, mailTo, smsTo);
             
             if (mailTo != "")
             {

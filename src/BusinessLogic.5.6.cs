@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             var email = string.Empty;
             var sms = string.Empty;
 
-            await MyCode.Utils.GetEmailSmsAddress(
+            (email, sms) = await MyCode.Utils.GetEmailSmsAddress(
                 correspondence._TableName,
                 correspondence.EntryID,
                 email,

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             var email = "";
             var mobile = "";
-            await Utils.GetEmailSmsAddress(StaffReportIssuesAttachmentType._TableName, StaffReportIssuesAttachmentType.EntryID, email, mobile);
+            (email, mobile) = await Utils.GetEmailSmsAddress(StaffReportIssuesAttachmentType._TableName, StaffReportIssuesAttachmentType.EntryID, email, mobile);
 
             // Email and SMS are checked separately, so either can be sent without the other.
             if (email != "") /* send Email notification */

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 
             // Get Email & SMS
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, EmailAddress, SMSAddress);
+            (EmailAddress, SMSAddress) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, EmailAddress, SMSAddress);
 
             if (EmailAddress != "")
             {

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             string phoneNumber = "";
             // The addresses are looked up by table name and entry id. Each channel below is
             // skipped while its address is empty.
-            await GetEmailSmsAddress(corporateGroupMembers._TableName, corporateGroupMembers.EntryID, email, phoneNumber);
+            (email, phoneNumber) = await GetEmailSmsAddress(corporateGroupMembers._TableName, corporateGroupMembers.EntryID, email, phoneNumber);
             if (email != "")
             {
                 if (crudAction == CrudAction.Create)
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 
             string email = "";
             string phoneNumber = "";
-            await GetEmailSmsAddress(corporateGroupMembersManagement._TableName, corporateGroupMembersManagement.EntryID, email, phoneNumber);
+            (email, phoneNumber) = await GetEmailSmsAddress(corporateGroupMembersManagement._TableName, corporateGroupMembersManagement.EntryID, email, phoneNumber);
             if (email != "")
             {
                 if (crudAction == CrudAction.Create) ;
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
 
             string email = "";
             string phoneNumber = "";
-            await GetEmailSmsAddress(customerGroup._TableName, customerGroup.EntryID, email, phoneNumber);
+            (email, phoneNumber) = await GetEmailSmsAddress(customerGroup._TableName, customerGroup.EntryID, email, phoneNumber);
             if (email != "")
             {
                 if (crudAction == CrudAction.Create) ;
@@ -253,7 +253,7 @@ namespace ErpWeb.Services.Models
 
             string email = "";
             string phoneNumber = "";
-            await GetEmailSmsAddress(customerGroupMembers._TableName, customerGroupMembers.EntryID, email, phoneNumber);
+            (email, phoneNumber) = await GetEmailSmsAddress(customerGroupMembers._TableName, customerGroupMembers.EntryID, email, phoneNumber);
             if (email != "")
             {
                 if (crudAction == CrudAction.Create) ;

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             var _Client = Utils.GetClientName();
             var _Result = "";
             string _ValidationRecipientMobile = "";
-            await Utils.GetEmailSmsAddress(_DTable._TableName, _DTable.EntryID, _Result, _ValidationRecipientMobile);
+            (_Result, _ValidationRecipientMobile) = await Utils.GetEmailSmsAddress(_DTable._TableName, _DTable.EntryID, _Result, _ValidationRecipientMobile);
             if (_Result != "")
             {
                 var _mSQL = "";
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
             var _Client = Utils.GetClientName();
             var _Result = "";
             string _ValidationRecipientMobile = "";
-            await Utils.GetEmailSmsAddress(_DTable._TableName, _DTable.EntryID, _Result, _ValidationRecipientMobile);
+            (_Result, _ValidationRecipientMobile) = await Utils.GetEmailSmsAddress(_DTable._TableName, _DTable.EntryID, _Result, _ValidationRecipientMobile);
             if (_Result != "")
             {
                 var _mSQL = "";
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
             var _Client = Utils.GetClientName();
             var _Result = "";
             string _ValidationRecipientMobile = "";
-            await Utils.GetEmailSmsAddress(_DTable._TableName, _DTable.EntryID, _Result, _ValidationRecipientMobile);
+            (_Result, _ValidationRecipientMobile) = await Utils.GetEmailSmsAddress(_DTable._TableName, _DTable.EntryID, _Result, _ValidationRecipientMobile);
             if (_Result != "")
             {
                 var _AppCode = "";
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
             var _Client = Utils.GetClientName();
             var _Result = "";
             string _ValidationRecipientMobile = "";
-            await Utils.GetEmailSmsAddress(_DTable._TableName, _DTable.EntryID, _Result, _ValidationRecipientMobile);
+            (_Result, _ValidationRecipientMobile) = await Utils.GetEmailSmsAddress(_DTable._TableName, _DTable.EntryID, _Result, _ValidationRecipientMobile);
             if (_Result != "")
             {
                 var _FSQL = "";

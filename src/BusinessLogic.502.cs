@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             string clientName = GetClientName();
             string text = "";
             string text2 = "";
-            await GetEmailSmsAddress(entity._TableName, entity.EntryID, text, text2);
+            (text, text2) = await GetEmailSmsAddress(entity._TableName, entity.EntryID, text, text2);
             if (text != "")
             {
                 if (action == CrudAction.Create)
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             string clientName = GetClientName();
             string text = "";
             string text2 = "";
-            await GetEmailSmsAddress(entity._TableName, entity.EntryID, text, text2);
+            (text, text2) = await GetEmailSmsAddress(entity._TableName, entity.EntryID, text, text2);
             if (text != "")
             {
                 if (action == CrudAction.Create)
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
             string clientName = GetClientName();
             string text = "";
             string text2 = "";
-            await GetEmailSmsAddress(entity._TableName, entity.EntryID, text, text2);
+            (text, text2) = await GetEmailSmsAddress(entity._TableName, entity.EntryID, text, text2);
             if (text != "")
             {
                 if (action == CrudAction.Create)

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             string _ClientName = Utils.GetClientName();
             string _EmailToAddress = "";
             string _MobilePhoneToNumber = "";
-            await Utils.GetEmailSmsAddress(CustomsDutyRate._TableName, CustomsDutyRate.EntryID, _EmailToAddress, _MobilePhoneToNumber);
+            (_EmailToAddress, _MobilePhoneToNumber) = await Utils.GetEmailSmsAddress(CustomsDutyRate._TableName, CustomsDutyRate.EntryID, _EmailToAddress, _MobilePhoneToNumber);
 
             if (_EmailToAddress != "")
             {
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
             string _ClientName = Utils.GetClientName();
             string _EmailToAddress = "";
             string _MobilePhoneToNumber = "";
-            await Utils.GetEmailSmsAddress(AddressBuildingLease._TableName, AddressBuildingLease.EntryID, _EmailToAddress, _MobilePhoneToNumber);
+            (_EmailToAddress, _MobilePhoneToNumber) = await Utils.GetEmailSmsAddress(AddressBuildingLease._TableName, AddressBuildingLease.EntryID, _EmailToAddress, _MobilePhoneToNumber);
 
             if (_EmailToAddress != "")
             {
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             string _ClientName = Utils.GetClientName();
             string _EmailToAddress = "";
             string _MobilePhoneToNumber = "";
-            await Utils.GetEmailSmsAddress(AddressLocationLease._TableName, AddressLocationLease.EntryID, _EmailToAddress, _MobilePhoneToNumber);
+            (_EmailToAddress, _MobilePhoneToNumber) = await Utils.GetEmailSmsAddress(AddressLocationLease._TableName, AddressLocationLease.EntryID, _EmailToAddress, _MobilePhoneToNumber);
 
             if (_EmailToAddress != "")
             {

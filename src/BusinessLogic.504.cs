@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             string _clientName = Utils.GetClientName();
             string SingleEmailCC = "";
             string SingleSMS = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, SingleEmailCC, SingleSMS);
+            (SingleEmailCC, SingleSMS) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, SingleEmailCC, SingleSMS);
 
             // Mail goes out only when SingleEmailCC is non-empty, and SMS only when SingleSMS is
             // non-empty, so either can be sent without the other.
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             string _clientName = Utils.GetClientName();
             string SingleEmailCC = "";
             string SingleSMS = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, SingleEmailCC, SingleSMS);
+            (SingleEmailCC, SingleSMS) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, SingleEmailCC, SingleSMS);
 
             if (SingleEmailCC != "")
             {
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             string _clientName = Utils.GetClientName();
             string SingleEmailCC = "";
             string SingleSMS = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, SingleEmailCC, SingleSMS);
+            (SingleEmailCC, SingleSMS) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, SingleEmailCC, SingleSMS);
 
             if (SingleEmailCC != "")
             {

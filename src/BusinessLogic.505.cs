@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
 			var clientName = MyCode.Utils.GetClientName();
 			string assignEmail = "";
 			string assignSms = string.Empty;
-			await MyCode.Utils.GetEmailSmsAddress(args._TableName, args.EntryID, assignEmail, assignSms);
+			(assignEmail, assignSms) = await MyCode.Utils.GetEmailSmsAddress(args._TableName, args.EntryID, assignEmail, assignSms);
 			if(assignEmail != "")
 			{
 				string notes = string.Empty;
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
 			var clientName = MyCode.Utils.GetClientName();
 			string assignEmail = "";
 			string assignSms = string.Empty;
-			await MyCode.Utils.GetEmailSmsAddress(args._TableName, args.EntryID, assignEmail, assignSms);
+			(assignEmail, assignSms) = await MyCode.Utils.GetEmailSmsAddress(args._TableName, args.EntryID, assignEmail, assignSms);
 			if(assignEmail != "")
 			{
 				string notes = string.Empty;
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
 			var clientName = MyCode.Utils.GetClientName();
 			string assignEmail = "";
 			string assignSms = string.Empty;
-			await MyCode.Utils.GetEmailSmsAddress(args._TableName, args.EntryID, assignEmail, assignSms);
+			(assignEmail, assignSms) = await MyCode.Utils.GetEmailSmsAddress(args._TableName, args.EntryID, assignEmail, assignSms);
 			if(assignEmail != "")
 			{
 				string notes = string.Empty;

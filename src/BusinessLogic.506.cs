@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             string SMSSendList = "";
 
             //Define the list of emails those who are supposed to receive the email  .
-            await Utils.GetEmailSmsAddress(objPortLocation._TableName, objPortLocation.EntryID, EmailSendList, SMSSendList);
+            (EmailSendList, SMSSendList) = await Utils.GetEmailSmsAddress(objPortLocation._TableName, objPortLocation.EntryID, EmailSendList, SMSSendList);
 
             if (EmailSendList != "")
             {
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             string SMSSendList = "";
 
             //Define the list of emails those who are supposed to receive the email  .
-            await Utils.GetEmailSmsAddress(objItemShipment._TableName, objItemShipment.EntryID, EmailSendList, SMSSendList);
+            (EmailSendList, SMSSendList) = await Utils.GetEmailSmsAddress(objItemShipment._TableName, objItemShipment.EntryID, EmailSendList, SMSSendList);
 
             if (EmailSendList != "")
             {
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             string SMSSendList = "";
 
             //Define the list of emails those who are supposed to receive the email  .
-            await Utils.GetEmailSmsAddress(objTalviniaWaiver._TableName, objTalviniaWaiver.EntryID, EmailSendList, SMSSendList);
+            (EmailSendList, SMSSendList) = await Utils.GetEmailSmsAddress(objTalviniaWaiver._TableName, objTalviniaWaiver.EntryID, EmailSendList, SMSSendList);
 
             if (EmailSendList != "")
             {
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
             string SMSSendList = "";
 
             //Define the list of emails those who are supposed to receive the email  .
-            await Utils.GetEmailSmsAddress(objTalviniaPurpose._TableName, objTalviniaPurpose.EntryID, EmailSendList, SMSSendList);
+            (EmailSendList, SMSSendList) = await Utils.GetEmailSmsAddress(objTalviniaPurpose._TableName, objTalviniaPurpose.EntryID, EmailSendList, SMSSendList);
 
             if (EmailSendList != "")
             {
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
             string SMSSendList = "";
 
             //Define the list of emails those who are supposed to receive the email  .
-            await Utils.GetEmailSmsAddress(objTalviniaItems._TableName, objTalviniaItems.EntryID, EmailSendList, SMSSendList);
+            (EmailSendList, SMSSendList) = await Utils.GetEmailSmsAddress(objTalviniaItems._TableName, objTalviniaItems.EntryID, EmailSendList, SMSSendList);
 
             if (EmailSendList != "")
             {

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             // string is empty.
             string emailAddress = "";
             string phoneNumber = "";
-            await Utils.GetEmailSmsAddress(instancePortLocation._TableName, instancePortLocation.EntryID, emailAddress, phoneNumber);
+            (emailAddress, phoneNumber) = await Utils.GetEmailSmsAddress(instancePortLocation._TableName, instancePortLocation.EntryID, emailAddress, phoneNumber);
             // Email Alert
             if (emailAddress != "")
             {
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = "";
             string phoneNumber = "";
-            await Utils.GetEmailSmsAddress(instancePrepaidParkingVehicle._TableName, instancePrepaidParkingVehicle.EntryID, emailAddress, phoneNumber);
+            (emailAddress, phoneNumber) = await Utils.GetEmailSmsAddress(instancePrepaidParkingVehicle._TableName, instancePrepaidParkingVehicle.EntryID, emailAddress, phoneNumber);
             // Email Alert
             if (emailAddress != "")
             {
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = "";
             string phoneNumber = "";
-            await Utils.GetEmailSmsAddress(instanceCustomsDuty._TableName, instanceCustomsDuty.EntryID, emailAddress, phoneNumber);
+            (emailAddress, phoneNumber) = await Utils.GetEmailSmsAddress(instanceCustomsDuty._TableName, instanceCustomsDuty.EntryID, emailAddress, phoneNumber);
             // Email Alert
             if (emailAddress != "")
             {
@@ -244,7 +244,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = "";
             string phoneNumber = "";
-            await Utils.GetEmailSmsAddress(instanceVehiclePlateAssigned._TableName, instanceVehiclePlateAssigned.EntryID, emailAddress, phoneNumber);
+            (emailAddress, phoneNumber) = await Utils.GetEmailSmsAddress(instanceVehiclePlateAssigned._TableName, instanceVehiclePlateAssigned.EntryID, emailAddress, phoneNumber);
             // Email Alert
             if (emailAddress != "")
             {

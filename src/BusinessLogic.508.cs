@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         {
             var xMail = ""; var xMobile = ""; 
             var x = MyCode.Utils.GetClientName();
-            await MyCode.Utils.GetEmailSmsAddress(xDa._TableName, xDa.EntryID, xMail, xMobile);
+            (xMail, xMobile) = await MyCode.Utils.GetEmailSmsAddress(xDa._TableName, xDa.EntryID, xMail, xMobile);
 
 
 
@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
         {
             var xMail = ""; var xMobile = "";
             var x = MyCode.Utils.GetClientName();
-            await MyCode.Utils.GetEmailSmsAddress(xDa._TableName, xDa.EntryID, xMail, xMobile);
+            (xMail, xMobile) = await MyCode.Utils.GetEmailSmsAddress(xDa._TableName, xDa.EntryID, xMail, xMobile);
 
             if (xMail != "")
             {
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
         {
             var xMail = ""; var xMobile = "";
             var x = MyCode.Utils.GetClientName();
-            await MyCode.Utils.GetEmailSmsAddress(xDa._TableName, xDa.EntryID, xMail, xMobile);
+            (xMail, xMobile) = await MyCode.Utils.GetEmailSmsAddress(xDa._TableName, xDa.EntryID, xMail, xMobile);
 
             if (xMail != "")
             {
@@ -195,7 +195,7 @@ Where A.TaxClearanceFK = " + xDa.TaxClearanceFK.ToString() + @"  ";
             var x = MyCode.Utils.GetClientName();
             // Recipients for actions come from the general parameter entry with id 0, not from the
             // action's own table.
-            await MyCode.Utils.GetEmailSmsAddress("ParameterGeneral", 0, xMail, xMobile);
+            (xMail, xMobile) = await MyCode.Utils.GetEmailSmsAddress("ParameterGeneral", 0, xMail, xMobile);
 
             if (xMail != "")
             {                

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
 
             string emailto = "";
             string mobileto = "";
-            await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailto, mobileto);
+            (emailto, mobileto) = await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailto, mobileto);
 
             if (emailto != "")
             {
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
 
             string emailto = "";
             string mobileto = "";
-            await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailto, mobileto);
+            (emailto, mobileto) = await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailto, mobileto);
 
             if (emailto != "")
             {
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 
             string emailto = "";
             string mobileto = "";
-            await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailto, mobileto);
+            (emailto, mobileto) = await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailto, mobileto);
 
             if (emailto != "")
             {
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
 
             string emailto = "";
             string mobileto = "";
-            await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailto, mobileto);
+            (emailto, mobileto) = await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailto, mobileto);
 
             if (emailto != "")
             {

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             string EmailNotifyAddress = "";
             string SmsNotifyAddress = "";
 
-            await Utils.GetEmailSmsAddress(_VerificationLog._TableName, _VerificationLog.EntryID, EmailNotifyAddress, SmsNotifyAddress);
+            (EmailNotifyAddress, SmsNotifyAddress) = await Utils.GetEmailSmsAddress(_VerificationLog._TableName, _VerificationLog.EntryID, EmailNotifyAddress, SmsNotifyAddress);
 
             // An empty address means no email goes out, and the body is not built.
             if (EmailNotifyAddress != "")
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             string EmailNotifyAddress = "";
             string SmsNotifyAddress = "";
             
-            await Utils.GetEmailSmsAddress(_VerificationPin._TableName, _VerificationPin.EntryID, EmailNotifyAddress, SmsNotifyAddress);
+            (EmailNotifyAddress, SmsNotifyAddress) = await Utils.GetEmailSmsAddress(_VerificationPin._TableName, _VerificationPin.EntryID, EmailNotifyAddress, SmsNotifyAddress);
 
             if (EmailNotifyAddress != "")
             {
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
             string EmailNotifyAddress = "";
             string SmsNotifyAddress = "";
             
-            await Utils.GetEmailSmsAddress(_VerificationPinAttempt._TableName, _VerificationPinAttempt.EntryID, EmailNotifyAddress, SmsNotifyAddress);
+            (EmailNotifyAddress, SmsNotifyAddress) = await Utils.GetEmailSmsAddress(_VerificationPinAttempt._TableName, _VerificationPinAttempt.EntryID, EmailNotifyAddress, SmsNotifyAddress);
 
             if (EmailNotifyAddress != "")
             {
@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
             string EmailNotifyAddress = "";
             string SmsNotifyAddress = "";
             
-            await Utils.GetEmailSmsAddress(_VerifyResource._TableName, _VerifyResource.EntryID, EmailNotifyAddress, SmsNotifyAddress);
+            (EmailNotifyAddress, SmsNotifyAddress) = await Utils.GetEmailSmsAddress(_VerifyResource._TableName, _VerifyResource.EntryID, EmailNotifyAddress, SmsNotifyAddress);
 
             if (EmailNotifyAddress != "")
             {

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             string Mobile = "";//someone must be notified via SMS of a new Record creation....
             // Both addresses are looked up for this table and entry before either message is
             // built, so the email and SMS branches below act on the same lookup.
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, Email, Mobile);
+            (Email, Mobile) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, Email, Mobile);
             if (Email != "")//someone must be notifiedof new Record creation
             {
                 string EmailBody;

@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "", phoneNumber = "";
             // The contact lookup is keyed by the entity's table name and entry ID, so each table
             // can have its own recipients.
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, phoneNumber);
+            (emailAddress, phoneNumber) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, phoneNumber);
 
             // E-mail and SMS are decided separately, so a record can get either, both or neither.
             if (emailAddress != "")
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
 
             string emailAddress = "", phoneNumber = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, phoneNumber);
+            (emailAddress, phoneNumber) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, phoneNumber);
 
             if (emailAddress != "")
             {
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
 
             string emailAddress = "", phoneNumber = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, phoneNumber);
+            (emailAddress, phoneNumber) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, phoneNumber);
 
             if (emailAddress != "")
             {

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 
       var emailAddress = "";
       var smsAddress = "";
-      await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, emailAddress, smsAddress);
+      (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, emailAddress, smsAddress);
 
       // Each channel is checked on its own, so the e-mail can go without the SMS and the other way
       // round.
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
 
       var emailAddress = "";
       var smsAddress = "";
-      await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, emailAddress, smsAddress);
+      (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, emailAddress, smsAddress);
 
       if (emailAddress != "")
       {
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
 
       var emailAddress = "";
       var smsAddress = "";
-      await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, emailAddress, smsAddress);
+      (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, emailAddress, smsAddress);
 
       if (emailAddress != "")
       {
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
 
       var emailAddress = "";
       var smsAddress = "";
-      await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, emailAddress, smsAddress);
+      (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, emailAddress, smsAddress);
 
       if (emailAddress != "")
       {

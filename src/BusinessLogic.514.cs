@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
             string Email = "";
             string Username = "";
 
-            await Utils.GetEmailSmsAddress(Entity._TableName, Entity.EntryID, Email, Username);
+            (Email, Username) = await Utils.GetEmailSmsAddress(Entity._TableName, Entity.EntryID, Email, Username);
 
             if (Email != "")
             {
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             string Email = "";
             string Username = "";
 
-            await Utils.GetEmailSmsAddress(Entity._TableName, Entity.EntryID, Email, Username);
+            (Email, Username) = await Utils.GetEmailSmsAddress(Entity._TableName, Entity.EntryID, Email, Username);
 
             if (Email != "")
             {
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
             string Email = "";
             string Username = "";
 
-            await Utils.GetEmailSmsAddress(Entity._TableName, Entity.EntryID, Email, Username);
+            (Email, Username) = await Utils.GetEmailSmsAddress(Entity._TableName, Entity.EntryID, Email, Username);
 
             if (Email != "")
             {
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
             string Email = "";
             string Username = "";
 
-            await Utils.GetEmailSmsAddress(Entity._TableName, Entity.EntryID, Email, Username);
+            (Email, Username) = await Utils.GetEmailSmsAddress(Entity._TableName, Entity.EntryID, Email, Username);
 
             if (Email != "")
             {
@@ -267,7 +267,7 @@ namespace ErpWeb.Services.Models
             string Email = "";
             string Username = "";
 
-            await Utils.GetEmailSmsAddress(Entity._TableName, Entity.EntryID, Email, Username);
+            (Email, Username) = await Utils.GetEmailSmsAddress(Entity._TableName, Entity.EntryID, Email, Username);
 
             if (Email != "")
             {

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             // both or neither.
             var ClientName = Utils.GetClientName();
             var ClientEmail = ""; var ClientMobile = "";
-            await Utils.GetEmailSmsAddress(instance._TableName, instance.EntryID, ClientEmail, ClientMobile);
+            (ClientEmail, ClientMobile) = await Utils.GetEmailSmsAddress(instance._TableName, instance.EntryID, ClientEmail, ClientMobile);
             if (!string.IsNullOrEmpty(ClientEmail))
             {
                 // Each line is "Field : value" ending in CRLF, so the body reads one field per
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
         {
             var ClientName = Utils.GetClientName();
             var ClientEmail = ""; var ClientMobile = "";
-            await Utils.GetEmailSmsAddress(instance._TableName, instance.EntryID, ClientEmail, ClientMobile);
+            (ClientEmail, ClientMobile) = await Utils.GetEmailSmsAddress(instance._TableName, instance.EntryID, ClientEmail, ClientMobile);
             if (!string.IsNullOrEmpty(ClientEmail))
             {
                 // An attachment sends no mail of its own; when it points at a goods received note
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         {
             var ClientName = Utils.GetClientName();
             var ClientEmail = ""; var ClientMobile = "";
-            await Utils.GetEmailSmsAddress(instance._TableName, instance.EntryID, ClientEmail, ClientMobile);
+            (ClientEmail, ClientMobile) = await Utils.GetEmailSmsAddress(instance._TableName, instance.EntryID, ClientEmail, ClientMobile);
             if (!string.IsNullOrEmpty(ClientEmail))
             {
                 var message = "GoodsReceivedNotesAttachmentType : " + "\r\n";
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             // Same pattern as the other notices, for a recently used menu entry.
             var ClientName = Utils.GetClientName();
             var ClientEmail = ""; var ClientMobile = "";
-            await Utils.GetEmailSmsAddress(instance._TableName, instance.EntryID, ClientEmail, ClientMobile);
+            (ClientEmail, ClientMobile) = await Utils.GetEmailSmsAddress(instance._TableName, instance.EntryID, ClientEmail, ClientMobile);
             if (!string.IsNullOrEmpty(ClientEmail))
             {
                 var message = "Mru : " + "\r\n";

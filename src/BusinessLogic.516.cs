@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         public async static Task Notify(ErpWeb.Services.MyCode.Utils.CrudAction crud, string notifiedUsers, bool notifySms, PhysicalVerification _PhysicalVerification)
         {
             string clientName = ErpWeb.Services.MyCode.Utils.GetClientName(), emailAddress = "", smsAddress = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_PhysicalVerification._TableName, _PhysicalVerification.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_PhysicalVerification._TableName, _PhysicalVerification.EntryID, emailAddress, smsAddress);
             if (emailAddress != "")
             {
                 string body = global::A.OTWB.B(3365508);
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
         public async static Task Notify(ErpWeb.Services.MyCode.Utils.CrudAction crud, string notifiedUsers, bool notifySms, PhysicalVerificationAttachment _PhysicalVerificationAttachment)
         {
             string clientName = ErpWeb.Services.MyCode.Utils.GetClientName(), emailAddress = "", smsAddress = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_PhysicalVerificationAttachment._TableName, _PhysicalVerificationAttachment.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_PhysicalVerificationAttachment._TableName, _PhysicalVerificationAttachment.EntryID, emailAddress, smsAddress);
             if (emailAddress != "")
             {
                 // An attachment sends no e-mail of its own. When it belongs to a verification (FK
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
         public async static Task Notify(ErpWeb.Services.MyCode.Utils.CrudAction crud, string notifiedUsers, bool notifySms, PhysicalVerificationAttachmentType _PhysicalVerificationAttachmentType)
         {
             string clientName = ErpWeb.Services.MyCode.Utils.GetClientName(), emailAddress = "", smsAddress = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_PhysicalVerificationAttachmentType._TableName, _PhysicalVerificationAttachmentType.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_PhysicalVerificationAttachmentType._TableName, _PhysicalVerificationAttachmentType.EntryID, emailAddress, smsAddress);
             if (emailAddress != "")
             {
                 string body = global::A.OTWB.B(3366155);

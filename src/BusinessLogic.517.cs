@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
             string smsAddress = "";
 
             ////Get system reporting preferences
-            await Utils.GetEmailSmsAddress(software._TableName, software.EntryID, EmailAddress, smsAddress);
+            (EmailAddress, smsAddress) = await Utils.GetEmailSmsAddress(software._TableName, software.EntryID, EmailAddress, smsAddress);
 
             if (EmailAddress != "" && EmailAddress != "")
             {
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             string smsAddress = "";
 
             ////Get system reporting preferences
-            await Utils.GetEmailSmsAddress(softwareLicenseDeployed._TableName, softwareLicenseDeployed.EntryID, EmailAddress, smsAddress);
+            (EmailAddress, smsAddress) = await Utils.GetEmailSmsAddress(softwareLicenseDeployed._TableName, softwareLicenseDeployed.EntryID, EmailAddress, smsAddress);
 
             if (EmailAddress != "" && EmailAddress != "")
             {
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
             string smsAddress = "";
 
             ////Get system reporting preferences
-            await Utils.GetEmailSmsAddress(softwareLicensePurchased._TableName, softwareLicensePurchased.EntryID, EmailAddress, smsAddress);
+            (EmailAddress, smsAddress) = await Utils.GetEmailSmsAddress(softwareLicensePurchased._TableName, softwareLicensePurchased.EntryID, EmailAddress, smsAddress);
 
             if (EmailAddress != "" && EmailAddress != "")
             {
@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
             string smsAddress = "";
 
             ////Get system reporting preferences
-            await Utils.GetEmailSmsAddress(xSysMenuCategory._TableName, xSysMenuCategory.EntryID, EmailAddress, smsAddress);
+            (EmailAddress, smsAddress) = await Utils.GetEmailSmsAddress(xSysMenuCategory._TableName, xSysMenuCategory.EntryID, EmailAddress, smsAddress);
 
             if (EmailAddress != "" && EmailAddress != "")
             {

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             string to_sms = "";
 
 
-            await MyCode.Utils.GetEmailSmsAddress(_BilledMeterCustomer._TableName, _BilledMeterCustomer.EntryID, to_email, to_sms);
+            (to_email, to_sms) = await MyCode.Utils.GetEmailSmsAddress(_BilledMeterCustomer._TableName, _BilledMeterCustomer.EntryID, to_email, to_sms);
 
             if (to_email != "")
             {
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
             string to_sms = "";
 
 
-            await MyCode.Utils.GetEmailSmsAddress(_BilledVehicle._TableName, _BilledVehicle.EntryID, to_email, to_sms);
+            (to_email, to_sms) = await MyCode.Utils.GetEmailSmsAddress(_BilledVehicle._TableName, _BilledVehicle.EntryID, to_email, to_sms);
 
             if (to_email != "")
             {
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
             string to_sms = "";
 
 
-            await MyCode.Utils.GetEmailSmsAddress(_BilledVehicleAttachment._TableName, _BilledVehicleAttachment.EntryID, to_email, to_sms);
+            (to_email, to_sms) = await MyCode.Utils.GetEmailSmsAddress(_BilledVehicleAttachment._TableName, _BilledVehicleAttachment.EntryID, to_email, to_sms);
 
             if (to_email != "")
             {

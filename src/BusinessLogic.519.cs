@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
             string subscriberPhone = "";
 
             // Get opt-in email and sms address from the role table
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, subscriberEmail, subscriberPhone);
+            (subscriberEmail, subscriberPhone) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, subscriberEmail, subscriberPhone);
 
             // Send Email
             if (subscriberEmail != "")
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
             string subscriberPhone = "";
 
             // Get opt-in email and sms address from the role table
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, subscriberEmail, subscriberPhone);
+            (subscriberEmail, subscriberPhone) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, subscriberEmail, subscriberPhone);
 
             // Send Email
             if (subscriberEmail != "")
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
             string subscriberPhone = "";
 
             // Get opt-in email and sms address from the role table
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, subscriberEmail, subscriberPhone);
+            (subscriberEmail, subscriberPhone) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, subscriberEmail, subscriberPhone);
 
             // Send Email
             if (subscriberEmail != "")
@@ -250,7 +250,7 @@ namespace ErpWeb.Services.Models
             string subscriberPhone = "";
 
             // Get opt-in email and sms address from the role table
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, subscriberEmail, subscriberPhone);
+            (subscriberEmail, subscriberPhone) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, subscriberEmail, subscriberPhone);
 
             // Send Email
             if (subscriberEmail != "")

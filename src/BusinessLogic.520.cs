@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             string TelNumbers = "";
             // The record's table name and entry ID choose which recipients and phone numbers
             // apply. Both values start empty, and an empty value skips that channel.
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(Table._TableName, Table.EntryID, To, TelNumbers);
+            (To, TelNumbers) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(Table._TableName, Table.EntryID, To, TelNumbers);
 
 
             if (To != "")
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
 
             string To = "";
             string TelNumbers = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(Table._TableName, Table.EntryID, To, TelNumbers);
+            (To, TelNumbers) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(Table._TableName, Table.EntryID, To, TelNumbers);
 
 
             if (To != "")
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
 
             string To = "";
             string TelNumbers = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(Table._TableName, Table.EntryID, To, TelNumbers);
+            (To, TelNumbers) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(Table._TableName, Table.EntryID, To, TelNumbers);
 
 
             if (To != "")
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
 
             string To = "";
             string TelNumbers = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(Table._TableName, Table.EntryID, To, TelNumbers);
+            (To, TelNumbers) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(Table._TableName, Table.EntryID, To, TelNumbers);
 
 
             if (To != "")
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
 
             string To = "";
             string TelNumbers = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(Table._TableName, Table.EntryID, To, TelNumbers);
+            (To, TelNumbers) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(Table._TableName, Table.EntryID, To, TelNumbers);
 
 
             if (To != "")

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
 			string clientName = MyCode.Utils.GetClientName();
 			string emailAddress = "";
 			string phoneNumber = "";
-			await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, phoneNumber);
+			(emailAddress, phoneNumber) = await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, phoneNumber);
 			// An empty address skips the whole email branch, so no body is built and no sender
 			// lookup runs.
 			if (emailAddress != "")
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
 			string clientName = MyCode.Utils.GetClientName();
 			string emailAddress = "";
 			string phoneNumber = "";
-			await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, phoneNumber);
+			(emailAddress, phoneNumber) = await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, phoneNumber);
 			if (emailAddress != "")
 			{
 				string body = global::A.OTWB.B(3372984);
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
 			string clientName = MyCode.Utils.GetClientName();
 			string emailAddress = "";
 			string phoneNumber = "";
-			await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, phoneNumber);
+			(emailAddress, phoneNumber) = await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, phoneNumber);
 			if (emailAddress != "")
 			{
 				string body = global::A.OTWB.B(3373690);
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
 			string clientName = MyCode.Utils.GetClientName();
 			string emailAddress = "";
 			string phoneNumber = "";
-			await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, phoneNumber);
+			(emailAddress, phoneNumber) = await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, phoneNumber);
 			if (emailAddress != "")
 			{
 				string body = global::A.OTWB.B(3374101);

@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string EmailAddress = "";
             string SMSNumber = "";
-            await Utils.GetEmailSmsAddress(VehicleRoadWorthiness._TableName, VehicleRoadWorthiness.EntryID, EmailAddress, SMSNumber);
+            (EmailAddress, SMSNumber) = await Utils.GetEmailSmsAddress(VehicleRoadWorthiness._TableName, VehicleRoadWorthiness.EntryID, EmailAddress, SMSNumber);
             // Mail is sent only when EmailAddress is not empty after the lookup above.
             if (EmailAddress != "")
             {
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string EmailAddress = "";
             string SMSNumber = "";
-            await Utils.GetEmailSmsAddress(VehicleRoadWorthinessAttachment._TableName, VehicleRoadWorthinessAttachment.EntryID, EmailAddress, SMSNumber);
+            (EmailAddress, SMSNumber) = await Utils.GetEmailSmsAddress(VehicleRoadWorthinessAttachment._TableName, VehicleRoadWorthinessAttachment.EntryID, EmailAddress, SMSNumber);
             if (EmailAddress != "")
             {
                 #region Email To Site
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string EmailAddress = "";
             string SMSNumber = "";
-            await Utils.GetEmailSmsAddress(VehicleRoadWorthinessAttachmentType._TableName, VehicleRoadWorthinessAttachmentType.EntryID, EmailAddress, SMSNumber);
+            (EmailAddress, SMSNumber) = await Utils.GetEmailSmsAddress(VehicleRoadWorthinessAttachmentType._TableName, VehicleRoadWorthinessAttachmentType.EntryID, EmailAddress, SMSNumber);
             if (EmailAddress != "")
             {
                 #region Email To Site

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             string msg;
             // The address lookup is keyed by the record's table name and EntryID, so all four
             // record types share this call unchanged.
-            await US.GetEmailSmsAddress(o._TableName, o.EntryID, email, sms);
+            (email, sms) = await US.GetEmailSmsAddress(o._TableName, o.EntryID, email, sms);
             if (email != "")
             {
                 msg = TRC(27166) +                              
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
             string email = "";
             string sms = "";
             string msg;
-            await US.GetEmailSmsAddress(o._TableName, o.EntryID, email, sms);
+            (email, sms) = await US.GetEmailSmsAddress(o._TableName, o.EntryID, email, sms);
             if (email != "")
             {
                 msg = TRC(27436) +                              
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
             string email = "";
             string sms = "";
             string msg;
-            await US.GetEmailSmsAddress(o._TableName, o.EntryID, email, sms);
+            (email, sms) = await US.GetEmailSmsAddress(o._TableName, o.EntryID, email, sms);
             if (email != "")
             {
                 msg = TRC(27598) +                              
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
             string email = "";
             string sms = "";
             string msg;
-            await US.GetEmailSmsAddress(o._TableName, o.EntryID, email, sms);
+            (email, sms) = await US.GetEmailSmsAddress(o._TableName, o.EntryID, email, sms);
             if (email != "")
             {
                 msg = TRC(27682) +                              

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 			string strSMSList = "";
 			// Recipients are looked up by table name and entry id. Each channel below runs only
 			// when its list is non-empty.
-			await Utils.GetEmailSmsAddress(stAdmissionApplicationAttachment._TableName, stAdmissionApplicationAttachment.EntryID, strSendToList, strSMSList);
+			(strSendToList, strSMSList) = await Utils.GetEmailSmsAddress(stAdmissionApplicationAttachment._TableName, stAdmissionApplicationAttachment.EntryID, strSendToList, strSMSList);
 			if (strSendToList != "")
 			{
 				// An FK of zero or less means no parent application, so nothing is forwarded.
@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
 			string strCompanyWebAddress = Utils.GetClientName();
 			string strSendToList = "";
 			string strSMSList = "";
-			await Utils.GetEmailSmsAddress(stAdmissionApplicationAttachmentType._TableName, stAdmissionApplicationAttachmentType.EntryID, strSendToList, strSMSList);
+			(strSendToList, strSMSList) = await Utils.GetEmailSmsAddress(stAdmissionApplicationAttachmentType._TableName, stAdmissionApplicationAttachmentType.EntryID, strSendToList, strSMSList);
 			if (strSendToList != "")
 			{
 					string Subj = "";
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
 			string strCompanyWebAddress = Utils.GetClientName();
 			string strSendToList = "";
 			string strSMSList = "";
-			await Utils.GetEmailSmsAddress(stAdmissionApplicationProcessing._TableName, stAdmissionApplicationProcessing.EntryID, strSendToList, strSMSList);
+			(strSendToList, strSMSList) = await Utils.GetEmailSmsAddress(stAdmissionApplicationProcessing._TableName, stAdmissionApplicationProcessing.EntryID, strSendToList, strSMSList);
 			if (strSendToList != "")
 			{
 					string Subj = "";
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
 			string strCompanyWebAddress = Utils.GetClientName();
 			string strSendToList = "";
 			string strSMSList = "";
-			await Utils.GetEmailSmsAddress(stAdmissionApplicationProcessingAction._TableName, stAdmissionApplicationProcessingAction.EntryID, strSendToList, strSMSList);
+			(strSendToList, strSMSList) = await Utils.GetEmailSmsAddress(stAdmissionApplicationProcessingAction._TableName, stAdmissionApplicationProcessingAction.EntryID, strSendToList, strSMSList);
 			if (strSendToList != "")
 			{
 				string strBody = strSendToList;

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 
 	string UserEmailAddress = "";
     string UserTelNo = "";
-    await GetEmailSmsAddress(_AdmissionApplicationProcessingAction._TableName, _AdmissionApplicationProcessingAction.EntryID, UserEmailAddress, UserTelNo);
+    (UserEmailAddress, UserTelNo) = await GetEmailSmsAddress(_AdmissionApplicationProcessingAction._TableName, _AdmissionApplicationProcessingAction.EntryID, UserEmailAddress, UserTelNo);
 
     if (UserEmailAddress != "")
     {
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
 
 	string UserEmailAddress = "";
     string UserTelNo = "";
-    await GetEmailSmsAddress(_AdmissionApplicationProcessingException._TableName, _AdmissionApplicationProcessingException.EntryID, UserEmailAddress, UserTelNo);
+    (UserEmailAddress, UserTelNo) = await GetEmailSmsAddress(_AdmissionApplicationProcessingException._TableName, _AdmissionApplicationProcessingException.EntryID, UserEmailAddress, UserTelNo);
 
     if (UserEmailAddress != "")
     {
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
 
 	string UserEmailAddress = "";
     string UserTelNo = "";
-    await GetEmailSmsAddress(_AppearanceRole._TableName, _AppearanceRole.EntryID, UserEmailAddress, UserTelNo);
+    (UserEmailAddress, UserTelNo) = await GetEmailSmsAddress(_AppearanceRole._TableName, _AppearanceRole.EntryID, UserEmailAddress, UserTelNo);
 
     if (UserEmailAddress != "")
     {
@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
 
 	string UserEmailAddress = "";
     string UserTelNo = "";
-    await GetEmailSmsAddress(_BailConditions._TableName, _BailConditions.EntryID, UserEmailAddress, UserTelNo);
+    (UserEmailAddress, UserTelNo) = await GetEmailSmsAddress(_BailConditions._TableName, _BailConditions.EntryID, UserEmailAddress, UserTelNo);
 
     if (UserEmailAddress != "")
     {

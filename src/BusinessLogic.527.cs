@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 
 			//Get email address base from Adress Book
 			string _EmailAddresses = ""; string _SmsNumbers = "";
-			await MyCode.Utils.GetEmailSmsAddress(a_rec._TableName, a_rec.EntryID, _EmailAddresses, _SmsNumbers);
+			(_EmailAddresses, _SmsNumbers) = await MyCode.Utils.GetEmailSmsAddress(a_rec._TableName, a_rec.EntryID, _EmailAddresses, _SmsNumbers);
 			// Email and SMS are decided separately, so either channel can go out without the
 			// other.
 			if (_EmailAddresses != "")
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
 
 			//Get email address base from Adress Book
 			string _EmailAddresses = ""; string _SmsNumbers = "";
-			await MyCode.Utils.GetEmailSmsAddress(a_rec._TableName, a_rec.EntryID, _EmailAddresses, _SmsNumbers);
+			(_EmailAddresses, _SmsNumbers) = await MyCode.Utils.GetEmailSmsAddress(a_rec._TableName, a_rec.EntryID, _EmailAddresses, _SmsNumbers);
 			if (_EmailAddresses != "")
 			{
 				//###Email
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
 
 			//Get email address base from Adress Book
 			string _EmailAddresses = ""; string _SmsNumbers = "";
-			await MyCode.Utils.GetEmailSmsAddress(a_rec._TableName, a_rec.EntryID, _EmailAddresses, _SmsNumbers);
+			(_EmailAddresses, _SmsNumbers) = await MyCode.Utils.GetEmailSmsAddress(a_rec._TableName, a_rec.EntryID, _EmailAddresses, _SmsNumbers);
 			if (_EmailAddresses != "")
 			{
 				//###Email

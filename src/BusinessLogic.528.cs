@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
 
             // Looks up the notification contacts for this table name and entry ID. An empty string
             // in either one disables that channel.
-            await Utils.GetEmailSmsAddress(_bailSurety._TableName, _bailSurety.EntryID, eAddress, mobileNumber);
+            (eAddress, mobileNumber) = await Utils.GetEmailSmsAddress(_bailSurety._TableName, _bailSurety.EntryID, eAddress, mobileNumber);
 
             if (eAddress != "")
             {
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             string eAddress = "";
             string mobileNumber = "";
 
-            await Utils.GetEmailSmsAddress(_caseParty._TableName, _caseParty.EntryID, eAddress, mobileNumber);
+            (eAddress, mobileNumber) = await Utils.GetEmailSmsAddress(_caseParty._TableName, _caseParty.EntryID, eAddress, mobileNumber);
 
             if (eAddress != "")
             {
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
             string eAddress = "";
             string mobileNumber = "";
 
-            await Utils.GetEmailSmsAddress(_caseHearingAttachment._TableName, _caseHearingAttachment.EntryID, eAddress, mobileNumber);
+            (eAddress, mobileNumber) = await Utils.GetEmailSmsAddress(_caseHearingAttachment._TableName, _caseHearingAttachment.EntryID, eAddress, mobileNumber);
 
             if (eAddress != "")
             {
@@ -246,7 +246,7 @@ namespace ErpWeb.Services.Models
             string eAddress = "";
             string mobileNumber = "";
 
-            await Utils.GetEmailSmsAddress(_caseHearingAttachmentType._TableName, _caseHearingAttachmentType.EntryID, eAddress, mobileNumber);
+            (eAddress, mobileNumber) = await Utils.GetEmailSmsAddress(_caseHearingAttachmentType._TableName, _caseHearingAttachmentType.EntryID, eAddress, mobileNumber);
 
             if (eAddress != "")
             {
@@ -314,7 +314,7 @@ namespace ErpWeb.Services.Models
             string eAddress = "";
             string mobileNumber = "";
 
-            await Utils.GetEmailSmsAddress(_caseHearingType._TableName, _caseHearingType.EntryID, eAddress, mobileNumber);
+            (eAddress, mobileNumber) = await Utils.GetEmailSmsAddress(_caseHearingType._TableName, _caseHearingType.EntryID, eAddress, mobileNumber);
 
             if (eAddress != "")
             {

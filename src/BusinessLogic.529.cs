@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             string stUserPhoneInform = string.Empty;
 
             #region emailandSms
-            await GetEmailSmsAddress(c._TableName, c.EntryID, stUserMailInform, stUserPhoneInform);
+            (stUserMailInform, stUserPhoneInform) = await GetEmailSmsAddress(c._TableName, c.EntryID, stUserMailInform, stUserPhoneInform);
             #endregion
 
             #region Email
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
             string stUserPhoneInform = string.Empty;
 
             #region emailandSms
-            await GetEmailSmsAddress(c._TableName, c.EntryID, stUserMailInform, stUserPhoneInform);
+            (stUserMailInform, stUserPhoneInform) = await GetEmailSmsAddress(c._TableName, c.EntryID, stUserMailInform, stUserPhoneInform);
             #endregion
 
             #region Email
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
             string stUserPhoneInform = string.Empty;
 
             #region emailandSms
-            await GetEmailSmsAddress(c._TableName, c.EntryID, stUserMailInform, stUserPhoneInform);
+            (stUserMailInform, stUserPhoneInform) = await GetEmailSmsAddress(c._TableName, c.EntryID, stUserMailInform, stUserPhoneInform);
             #endregion
 
             #region Email
@@ -311,7 +311,7 @@ namespace ErpWeb.Services.Models
                 string stUserPhoneInform = string.Empty;
 
                 #region emailandSms
-                await GetEmailSmsAddress(c._TableName, c.EntryID, stUserMailInform, stUserPhoneInform);
+                (stUserMailInform, stUserPhoneInform) = await GetEmailSmsAddress(c._TableName, c.EntryID, stUserMailInform, stUserPhoneInform);
                 #endregion
 
                 #region Email

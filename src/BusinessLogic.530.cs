@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             // Detained suspects look up the contact by the "Customer" table and the linked
             // noncorporate suspect, while the other notices look up by their own table name and
             // entry id.
-            await GetEmailSmsAddress("Customer", (int)entry.CaseSuspectCaseSuspectFK.SuspectFK, toEmail, toCell);
+            (toEmail, toCell) = await GetEmailSmsAddress("Customer", (int)entry.CaseSuspectCaseSuspectFK.SuspectFK, toEmail, toCell);
             if (toEmail != "")
             {
                 string mailBodyText = "<table>";
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             var toEmail = "";
             var toCell = "";
-            await GetEmailSmsAddress(entry._TableName, entry.EntryID, toEmail, toCell);
+            (toEmail, toCell) = await GetEmailSmsAddress(entry._TableName, entry.EntryID, toEmail, toCell);
             if (toEmail != "")
             {
                 string mailBodyText = "<table>";
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             var toEmail = "";
             var toCell = "";
-            await GetEmailSmsAddress(entry._TableName, entry.EntryID, toEmail, toCell);
+            (toEmail, toCell) = await GetEmailSmsAddress(entry._TableName, entry.EntryID, toEmail, toCell);
             if (toEmail != "")
             {
                 string mailBodyText = "<table>";
@@ -254,7 +254,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             var toEmail = "";
             var toCell = "";
-            await GetEmailSmsAddress(entry._TableName, entry.EntryID, toEmail, toCell);
+            (toEmail, toCell) = await GetEmailSmsAddress(entry._TableName, entry.EntryID, toEmail, toCell);
             if (toEmail != "")
             {
                 string mailBodyText = "<table>";
@@ -303,7 +303,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             var toEmail = "";
             var toCell = "";
-            await GetEmailSmsAddress(entry._TableName, entry.EntryID, toEmail, toCell);
+            (toEmail, toCell) = await GetEmailSmsAddress(entry._TableName, entry.EntryID, toEmail, toCell);
             if (toEmail != "")
             {
                 switch (action)

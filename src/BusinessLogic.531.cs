@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 
             // The addresses are looked up from the table name and entry ID. The e-mail block runs
             // only when email is not empty, and the SMS block only when mobileHp is not empty.
-            await Utils.GetEmailSmsAddress(detainedSuspect._TableName, detainedSuspect.EntryID, email, mobileHp);
+            (email, mobileHp) = await Utils.GetEmailSmsAddress(detainedSuspect._TableName, detainedSuspect.EntryID, email, mobileHp);
 
             if (email != "")
             {
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
             var email = "";
             var mobileHp = "";
 
-            await Utils.GetEmailSmsAddress(detainedSuspectAttachment._TableName, detainedSuspectAttachment.EntryID, email, mobileHp);
+            (email, mobileHp) = await Utils.GetEmailSmsAddress(detainedSuspectAttachment._TableName, detainedSuspectAttachment.EntryID, email, mobileHp);
 
             if (email != "")
             {
@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
             var email = "";
             var mobileHp = "";
 
-            await Utils.GetEmailSmsAddress(detainedSuspectAttachmentType._TableName, detainedSuspectAttachmentType.EntryID, email, mobileHp);
+            (email, mobileHp) = await Utils.GetEmailSmsAddress(detainedSuspectAttachmentType._TableName, detainedSuspectAttachmentType.EntryID, email, mobileHp);
 
             if (email != "")
             {
@@ -325,7 +325,7 @@ namespace ErpWeb.Services.Models
             var email = "";
             var mobileHp = "";
 
-            await Utils.GetEmailSmsAddress(detentionRequest._TableName, detentionRequest.EntryID, email, mobileHp);
+            (email, mobileHp) = await Utils.GetEmailSmsAddress(detentionRequest._TableName, detentionRequest.EntryID, email, mobileHp);
 
             if (email != "")
             {

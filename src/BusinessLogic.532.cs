@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             var phoneNumbers = "";// direct phone numbers
             var emailText = "";// email text
             var smsText = "";// sms text
-            await Utils.GetEmailSmsAddress(self._TableName, self.EntryID, emailAddresses, phoneNumbers);
+            (emailAddresses, phoneNumbers) = await Utils.GetEmailSmsAddress(self._TableName, self.EntryID, emailAddresses, phoneNumbers);
 
             if (emailAddresses != "")
             {
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             var phoneNumbers = "";// direct phone numbers
             var emailText = "";// email text
             var smsText = "";// sms text
-            await Utils.GetEmailSmsAddress(self._TableName, self.EntryID, emailAddresses, phoneNumbers);
+            (emailAddresses, phoneNumbers) = await Utils.GetEmailSmsAddress(self._TableName, self.EntryID, emailAddresses, phoneNumbers);
 
             if (emailAddresses != "")
             {
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
             var phoneNumbers = "";// direct phone numbers
             var emailText = "";// email text
             var smsText = "";// sms text
-            await Utils.GetEmailSmsAddress(self._TableName, self.EntryID, emailAddresses, phoneNumbers);
+            (emailAddresses, phoneNumbers) = await Utils.GetEmailSmsAddress(self._TableName, self.EntryID, emailAddresses, phoneNumbers);
 
             if (emailAddresses != "")
             {

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
 
             var Emails = "";
             var SMS = "";
-            await Utils.GetEmailSmsAddress(theEntity._TableName, theEntity.EntryID, Emails, SMS);
+            (Emails, SMS) = await Utils.GetEmailSmsAddress(theEntity._TableName, theEntity.EntryID, Emails, SMS);
             if (Emails != "")
             {
                 // Lines are joined with <br> because the body is HTML. Free-text fields go through
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
 
             var Emails = "";
             var SMS = "";
-            await Utils.GetEmailSmsAddress(theEntity._TableName, theEntity.EntryID, Emails, SMS);
+            (Emails, SMS) = await Utils.GetEmailSmsAddress(theEntity._TableName, theEntity.EntryID, Emails, SMS);
             if (Emails != "")
             {
                 //if record has parent/linked records within th scope eg NoncorporateWorkHistories, then notify parent
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
 
             var Emails = "";
             var SMS = "";
-            await Utils.GetEmailSmsAddress(theEntity._TableName, theEntity.EntryID, Emails, SMS);
+            (Emails, SMS) = await Utils.GetEmailSmsAddress(theEntity._TableName, theEntity.EntryID, Emails, SMS);
             if (Emails != "")
             {
                 var mailBody = @"NoncorporateWorkHistoryAttachmentType>> Id: " + theEntity.EntryID + @"<br>";
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
 
             var Emails = "";
             var SMS = "";
-            await Utils.GetEmailSmsAddress(theEntity._TableName, theEntity.EntryID, Emails, SMS);
+            (Emails, SMS) = await Utils.GetEmailSmsAddress(theEntity._TableName, theEntity.EntryID, Emails, SMS);
             if (Emails != "")
             {
                 string mailBody = @"SearchWarrant>> Id: " + theEntity.EntryID + @"<br>";

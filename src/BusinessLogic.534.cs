@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             sClientName = GetClientName();
             sEmailAddress = "";
             sMobileNumber = "";
-            await GetEmailSmsAddress(oDepartmentKpiActual._TableName, oDepartmentKpiActual.EntryID, sEmailAddress, sMobileNumber);
+            (sEmailAddress, sMobileNumber) = await GetEmailSmsAddress(oDepartmentKpiActual._TableName, oDepartmentKpiActual.EntryID, sEmailAddress, sMobileNumber);
             if (sEmailAddress != "")
             {
                 string sMessage, sFromAddress, sToAddress;
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
             sClientName = GetClientName();
             sEmailAddress = "";
             sMobileNumber = "";
-            await GetEmailSmsAddress(oEmployeeKpi._TableName, oEmployeeKpi.EntryID, sEmailAddress, sMobileNumber);
+            (sEmailAddress, sMobileNumber) = await GetEmailSmsAddress(oEmployeeKpi._TableName, oEmployeeKpi.EntryID, sEmailAddress, sMobileNumber);
             if (sEmailAddress != "")
             {
                 string sMessage, sFromAddress, sToAddress;
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             sClientName = GetClientName();
             sEmailAddress = "";
             sMobileNumber = "";
-            await GetEmailSmsAddress(oEmployeeKpiActual._TableName, oEmployeeKpiActual.EntryID, sEmailAddress, sMobileNumber);
+            (sEmailAddress, sMobileNumber) = await GetEmailSmsAddress(oEmployeeKpiActual._TableName, oEmployeeKpiActual.EntryID, sEmailAddress, sMobileNumber);
             if (sEmailAddress != "")
             {
                 string sMessage, sFromAddress, sToAddress;
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
             sClientName = GetClientName();
             sEmailAddress = "";
             sMobileNumber = "";
-            await GetEmailSmsAddress(oObjectsMenu._TableName, oObjectsMenu.EntryID, sEmailAddress, sMobileNumber);
+            (sEmailAddress, sMobileNumber) = await GetEmailSmsAddress(oObjectsMenu._TableName, oObjectsMenu.EntryID, sEmailAddress, sMobileNumber);
             if (sEmailAddress != "")
             {
                 string sMessage, sFromAddress, sToAddress;

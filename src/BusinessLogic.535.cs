@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             string SMSAddress = "";
 
             // The addresses are looked up by the record's table name and EntryID.
-            await MyCode.Utils.GetEmailSmsAddress(Form._TableName, Form.EntryID, EmailAddress, SMSAddress);
+            (EmailAddress, SMSAddress) = await MyCode.Utils.GetEmailSmsAddress(Form._TableName, Form.EntryID, EmailAddress, SMSAddress);
 
             //Email
             if (EmailAddress != "")
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             string EmailAddress = "";
             string SMSAddress = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(Form._TableName, Form.EntryID, EmailAddress, SMSAddress);
+            (EmailAddress, SMSAddress) = await MyCode.Utils.GetEmailSmsAddress(Form._TableName, Form.EntryID, EmailAddress, SMSAddress);
 
             //Email
             if (EmailAddress != "")
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             string EmailAddress = "";
             string SMSAddress = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(Form._TableName, Form.EntryID, EmailAddress, SMSAddress);
+            (EmailAddress, SMSAddress) = await MyCode.Utils.GetEmailSmsAddress(Form._TableName, Form.EntryID, EmailAddress, SMSAddress);
 
             //Email
             if (EmailAddress != "")
@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
             string EmailAddress = "";
             string SMSAddress = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(Form._TableName, Form.EntryID, EmailAddress, SMSAddress);
+            (EmailAddress, SMSAddress) = await MyCode.Utils.GetEmailSmsAddress(Form._TableName, Form.EntryID, EmailAddress, SMSAddress);
 
             //Email
             if (EmailAddress != "")
@@ -279,7 +279,7 @@ namespace ErpWeb.Services.Models
             string EmailAddress = "";
             string SMSAddress = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(Form._TableName, Form.EntryID, EmailAddress, SMSAddress);
+            (EmailAddress, SMSAddress) = await MyCode.Utils.GetEmailSmsAddress(Form._TableName, Form.EntryID, EmailAddress, SMSAddress);
 
             //Email
             if (EmailAddress != "")

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             var smsAddress = "";
             // Recipients are looked up by the record's table name and entry ID, so each record
             // type can have its own addresses.
-            await GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsAddress);
             // An empty address skips the email; the SMS below is checked separately, so either one
             // can go out without the other.
             if (emailAddress != "")
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             var clientName = GetClientName();
             var emailAddress = "";
             var smsAddress = "";
-            await GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             var emailAddress = "";
             var smsAddress = "";
 
-            await GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsAddress);
             if (emailAddress != "")
             {
                 // Optional text fields are added only when they are not null; an empty string

@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
 
             string ReceiverEmailAddress = "";
             string ReceiverMobileNumber = "";
-            await GetEmailSmsAddress(SysClientMenu._TableName, SysClientMenu.EntryID, ReceiverEmailAddress, ReceiverMobileNumber);
+            (ReceiverEmailAddress, ReceiverMobileNumber) = await GetEmailSmsAddress(SysClientMenu._TableName, SysClientMenu.EntryID, ReceiverEmailAddress, ReceiverMobileNumber);
 
 
 
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             string ReceiverEmailAddress = "";
             string ReceiverMobileNumber = "";
 
-            await GetEmailSmsAddress(xSysGateway._TableName, xSysGateway.EntryID, ReceiverEmailAddress, ReceiverMobileNumber);
+            (ReceiverEmailAddress, ReceiverMobileNumber) = await GetEmailSmsAddress(xSysGateway._TableName, xSysGateway.EntryID, ReceiverEmailAddress, ReceiverMobileNumber);
 
             if (ReceiverEmailAddress != "")
             {
@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
             string ReceiverEmailAddress = "";
             string ReceiverMobileNumber = "";
 
-            await GetEmailSmsAddress(Absenteeism._TableName, Absenteeism.EntryID, ReceiverEmailAddress, ReceiverMobileNumber);
+            (ReceiverEmailAddress, ReceiverMobileNumber) = await GetEmailSmsAddress(Absenteeism._TableName, Absenteeism.EntryID, ReceiverEmailAddress, ReceiverMobileNumber);
 
             if (ReceiverEmailAddress != "")
             {
@@ -278,7 +278,7 @@ namespace ErpWeb.Services.Models
             string ReceiverMobileNumber = "";
 
             // The parameter named Absenteeism holds a MedicalSpecialists record in this overload.
-            await GetEmailSmsAddress(Absenteeism._TableName, Absenteeism.EntryID, ReceiverEmailAddress, ReceiverMobileNumber);
+            (ReceiverEmailAddress, ReceiverMobileNumber) = await GetEmailSmsAddress(Absenteeism._TableName, Absenteeism.EntryID, ReceiverEmailAddress, ReceiverMobileNumber);
 
             if (ReceiverEmailAddress != "")
             {

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             string phoneNo = "";
             // Contacts are keyed by the record's table name and EntryID. An empty string for
             // either contact means that channel is skipped.
-            await Utils.GetEmailSmsAddress(_MedicalSpecialists._TableName, _MedicalSpecialists.EntryID, toEmail, phoneNo);
+            (toEmail, phoneNo) = await Utils.GetEmailSmsAddress(_MedicalSpecialists._TableName, _MedicalSpecialists.EntryID, toEmail, phoneNo);
 
             // The email is built and sent only when an address is present. The SMS check further
             // down does not depend on this branch.
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
 
             string toEmail = "";
             string phoneNo = "";
-            await Utils.GetEmailSmsAddress(_PatientProfileAttachment._TableName, _PatientProfileAttachment.EntryID, toEmail, phoneNo);
+            (toEmail, phoneNo) = await Utils.GetEmailSmsAddress(_PatientProfileAttachment._TableName, _PatientProfileAttachment.EntryID, toEmail, phoneNo);
 
             if (toEmail != "")
             {
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
 
             string toEmail = "";
             string phoneNo = "";
-            await Utils.GetEmailSmsAddress(_PatientProfileAttachmentType._TableName, _PatientProfileAttachmentType.EntryID, toEmail, phoneNo);
+            (toEmail, phoneNo) = await Utils.GetEmailSmsAddress(_PatientProfileAttachmentType._TableName, _PatientProfileAttachmentType.EntryID, toEmail, phoneNo);
 
             if (toEmail != "")
             {
@@ -253,7 +253,7 @@ namespace ErpWeb.Services.Models
             string toEmail = "";
             string phoneNo = "";
 
-            await Utils.GetEmailSmsAddress(_AcademicPeriod._TableName, _AcademicPeriod.EntryID, toEmail, phoneNo);
+            (toEmail, phoneNo) = await Utils.GetEmailSmsAddress(_AcademicPeriod._TableName, _AcademicPeriod.EntryID, toEmail, phoneNo);
 
             if (toEmail != "")
             {
@@ -328,7 +328,7 @@ namespace ErpWeb.Services.Models
 
             string toEmail = "";
             string phoneNo = "";
-            await Utils.GetEmailSmsAddress(_AdmissionStopReason._TableName, _AdmissionStopReason.EntryID, toEmail, phoneNo);
+            (toEmail, phoneNo) = await Utils.GetEmailSmsAddress(_AdmissionStopReason._TableName, _AdmissionStopReason.EntryID, toEmail, phoneNo);
 
             if (toEmail != "")
             {

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 
             string _SendToAddress = "", _SMSphone = "";
 
-            await Utils.GetEmailSmsAddress(_AdmissionStopReason._TableName, _AdmissionStopReason.EntryID, _SendToAddress, _SMSphone);
+            (_SendToAddress, _SMSphone) = await Utils.GetEmailSmsAddress(_AdmissionStopReason._TableName, _AdmissionStopReason.EntryID, _SendToAddress, _SMSphone);
 
             if (_SendToAddress != "")
             {
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
 
             string _SendToAddress = "", _SMSphone = "";
 
-            await Utils.GetEmailSmsAddress(_Amenity._TableName, _Amenity.EntryID, _SendToAddress, _SMSphone);
+            (_SendToAddress, _SMSphone) = await Utils.GetEmailSmsAddress(_Amenity._TableName, _Amenity.EntryID, _SendToAddress, _SMSphone);
 
             if (_SendToAddress != "")
             {
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 
             string _SendToAddress = "", _SMSphone = "";
 
-            await Utils.GetEmailSmsAddress(_CaseFilingFee._TableName, _CaseFilingFee.EntryID, _SendToAddress, _SMSphone);
+            (_SendToAddress, _SMSphone) = await Utils.GetEmailSmsAddress(_CaseFilingFee._TableName, _CaseFilingFee.EntryID, _SendToAddress, _SMSphone);
 
             if (_SendToAddress != "")
             {
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
 
             string _SendToAddress = "", _SMSphone = "";
 
-            await Utils.GetEmailSmsAddress(_ClassRegistration._TableName, _ClassRegistration.EntryID, _SendToAddress, _SMSphone);
+            (_SendToAddress, _SMSphone) = await Utils.GetEmailSmsAddress(_ClassRegistration._TableName, _ClassRegistration.EntryID, _SendToAddress, _SMSphone);
 
             if (_SendToAddress != "")
             {

@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string smsAddress = "";
 
-            await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string smsAddress = "";
 
-            await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {
@@ -237,7 +237,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string smsAddress = "";
 
-            await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {
@@ -326,7 +326,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string smsAddress = "";
 
-            await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             string ClientName = GetClientName();
 
             string eml = "", sms = ""; 
-            await GetEmailSmsAddress(_Entry._TableName, _Entry.EntryID, eml, sms);
+            (eml, sms) = await GetEmailSmsAddress(_Entry._TableName, _Entry.EntryID, eml, sms);
 
             if (eml != "") //prepare and send email
             {
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
             string ClientName = GetClientName();
 
             string eml = "", sms = ""; 
-            await GetEmailSmsAddress(_Entry._TableName, _Entry.EntryID, eml, sms);
+            (eml, sms) = await GetEmailSmsAddress(_Entry._TableName, _Entry.EntryID, eml, sms);
 
             if (eml != "") //prepare and send email
             {
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
             string eml = "", sms = ""; 
             // DegreeAward is keyed by DegreeAwardID rather than EntryID, both for the lookup and
             // in the body.
-            await GetEmailSmsAddress(_Entry._TableName, _Entry.DegreeAwardID, eml, sms);
+            (eml, sms) = await GetEmailSmsAddress(_Entry._TableName, _Entry.DegreeAwardID, eml, sms);
 
             if (eml != "") //prepare and send email
             {

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 			// The client name is upper-cased in the mail subject but used as is in the SMS prefix.
 			string myClientName = Utils.GetClientName();
 
-			await Utils.GetEmailSmsAddress(qItem._TableName, qItem.EntryID, myToEmailAddress, myToSMSAddress);
+			(myToEmailAddress, myToSMSAddress) = await Utils.GetEmailSmsAddress(qItem._TableName, qItem.EntryID, myToEmailAddress, myToSMSAddress);
 
 			// Nothing is mailed while the e-mail address is still empty.
 			if (myToEmailAddress != "")
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
 			string myToEmailAddress = "";
 			string myToSMSAddress = "";
 
-			await Utils.GetEmailSmsAddress(qItem._TableName, qItem.EntryID, myToEmailAddress, myToSMSAddress);
+			(myToEmailAddress, myToSMSAddress) = await Utils.GetEmailSmsAddress(qItem._TableName, qItem.EntryID, myToEmailAddress, myToSMSAddress);
 
 			if (myToEmailAddress != "")
 			{
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
 			string myToEmailAddress = "";
 			string myToSMSAddress = "";
 
-			await Utils.GetEmailSmsAddress(qItem._TableName, qItem.EntryID, myToEmailAddress, myToSMSAddress);
+			(myToEmailAddress, myToSMSAddress) = await Utils.GetEmailSmsAddress(qItem._TableName, qItem.EntryID, myToEmailAddress, myToSMSAddress);
 
 			if (myToEmailAddress != "")
 			{
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
 			string myToEmailAddress = "";
 			string myToSMSAddress = "";
 
-			await Utils.GetEmailSmsAddress(qItem._TableName, qItem.EntryID, myToEmailAddress, myToSMSAddress);
+			(myToEmailAddress, myToSMSAddress) = await Utils.GetEmailSmsAddress(qItem._TableName, qItem.EntryID, myToEmailAddress, myToSMSAddress);
 
 			if (myToEmailAddress != "")
 			{
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
 			string myToEmailAddress = "";
 			string myToSMSAddress = "";
 
-			await Utils.GetEmailSmsAddress(qItem._TableName, qItem.EntryID, myToEmailAddress, myToSMSAddress);
+			(myToEmailAddress, myToSMSAddress) = await Utils.GetEmailSmsAddress(qItem._TableName, qItem.EntryID, myToEmailAddress, myToSMSAddress);
 
 			if (myToEmailAddress != "")
 			{
@@ -263,7 +263,7 @@ namespace ErpWeb.Services.Models
 			string myToEmailAddress = "";
 			string myToSMSAddress = "";
 
-			await Utils.GetEmailSmsAddress(qItem._TableName, qItem.EntryID, myToEmailAddress, myToSMSAddress);
+			(myToEmailAddress, myToSMSAddress) = await Utils.GetEmailSmsAddress(qItem._TableName, qItem.EntryID, myToEmailAddress, myToSMSAddress);
 
 			if (myToEmailAddress != "")
 			{

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             string sPhoneRecipient = "";
 
             // Each channel is used only when its recipient string is non-empty after this lookup.
-            await MyCode.Utils.GetEmailSmsAddress(HotelRoomAmenity._TableName, HotelRoomAmenity.EntryID, sEmailRecipient, sPhoneRecipient);
+            (sEmailRecipient, sPhoneRecipient) = await MyCode.Utils.GetEmailSmsAddress(HotelRoomAmenity._TableName, HotelRoomAmenity.EntryID, sEmailRecipient, sPhoneRecipient);
 
             if (sEmailRecipient != "")
             {
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
             string sEmailRecipient = "";
             string sPhoneRecipient = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(HotelRoomCategory._TableName, HotelRoomCategory.EntryID, sEmailRecipient, sPhoneRecipient);
+            (sEmailRecipient, sPhoneRecipient) = await MyCode.Utils.GetEmailSmsAddress(HotelRoomCategory._TableName, HotelRoomCategory.EntryID, sEmailRecipient, sPhoneRecipient);
 
             if (sEmailRecipient != "")
             {
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             string sEmailRecipient = "";
             string sPhoneRecipient = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(JudicialCourt._TableName, JudicialCourt.EntryID, sEmailRecipient, sPhoneRecipient);
+            (sEmailRecipient, sPhoneRecipient) = await MyCode.Utils.GetEmailSmsAddress(JudicialCourt._TableName, JudicialCourt.EntryID, sEmailRecipient, sPhoneRecipient);
 
             if (sEmailRecipient != "")
             {
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
             string sEmailRecipient = "";
             string sPhoneRecipient = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(MedicalHospitalFee._TableName, MedicalHospitalFee.EntryID, sEmailRecipient, sPhoneRecipient);
+            (sEmailRecipient, sPhoneRecipient) = await MyCode.Utils.GetEmailSmsAddress(MedicalHospitalFee._TableName, MedicalHospitalFee.EntryID, sEmailRecipient, sPhoneRecipient);
 
             if (sEmailRecipient != "")
             {

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             var sEmailAddress = "";
             var sMobileNo = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, sEmailAddress, sMobileNo);
+            (sEmailAddress, sMobileNo) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, sEmailAddress, sMobileNo);
             
             if (sEmailAddress != "")
             {
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             var sEmailAddress = "";
             var sMobileNo = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, sEmailAddress, sMobileNo);
+            (sEmailAddress, sMobileNo) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, sEmailAddress, sMobileNo);
             
             if (sEmailAddress != "")
             {
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             var sEmailAddress = "";
             var sMobileNo = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, sEmailAddress, sMobileNo);
+            (sEmailAddress, sMobileNo) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, sEmailAddress, sMobileNo);
             
             if (sEmailAddress != "")
             {
@@ -273,7 +273,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             var sEmailAddress = "";
             var sMobileNo = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, sEmailAddress, sMobileNo);
+            (sEmailAddress, sMobileNo) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, sEmailAddress, sMobileNo);
             
             if (sEmailAddress != "")
             {

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             // An empty string means "no recipient": it skips that channel.
             string strUserEmail = "";
             string strUserPhone = "";
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, strUserEmail, strUserPhone);
+            (strUserEmail, strUserPhone) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, strUserEmail, strUserPhone);
             if (strUserEmail != "")
             {
                 string mailBody;
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
             string str = Utils.GetClientName();
             string strUserEmail = "";
             string strUserPhone = "";
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, strUserEmail, strUserPhone);
+            (strUserEmail, strUserPhone) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, strUserEmail, strUserPhone);
             if (strUserEmail != "")
             {
                 string mailBody;
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             string str = Utils.GetClientName();
             string strUserEmail = "";
             string strUserPhone = "";
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, strUserEmail, strUserPhone);
+            (strUserEmail, strUserPhone) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, strUserEmail, strUserPhone);
             if (strUserEmail != "")
             {
                 string mailBody;
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
             string str = Utils.GetClientName();
             string strUserEmail = "";
             string strUserPhone = "";
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, strUserEmail, strUserPhone);
+            (strUserEmail, strUserPhone) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, strUserEmail, strUserPhone);
             if (strUserEmail != "")
             {
                 string mailBody;
@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
             string str = Utils.GetClientName();
             string strUserEmail = "";
             string strUserPhone = "";
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, strUserEmail, strUserPhone);
+            (strUserEmail, strUserPhone) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, strUserEmail, strUserPhone);
             if (strUserEmail != "")
             {
                 string mailBody;

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             string sToClientEmailAddress = "";
             string sToClientMobileNumber = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(item._TableName, item.EntryID, sToClientEmailAddress, sToClientMobileNumber);
+            (sToClientEmailAddress, sToClientMobileNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(item._TableName, item.EntryID, sToClientEmailAddress, sToClientMobileNumber);
 
             if (sToClientEmailAddress != ""){
                 // Each body starts with the type name and entry ID so the message identifies the
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
             string sToClientEmailAddress = "";
             string sToClientMobileNumber = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(item._TableName, item.EntryID, sToClientEmailAddress, sToClientMobileNumber);
+            (sToClientEmailAddress, sToClientMobileNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(item._TableName, item.EntryID, sToClientEmailAddress, sToClientMobileNumber);
 
             if (sToClientEmailAddress != "")
             {
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
             string sToClientEmailAddress = "";
             string sToClientMobileNumber = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(item._TableName, item.EntryID, sToClientEmailAddress, sToClientMobileNumber);
+            (sToClientEmailAddress, sToClientMobileNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(item._TableName, item.EntryID, sToClientEmailAddress, sToClientMobileNumber);
 
             if (sToClientEmailAddress != "")
             {
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
             string sToClientEmailAddress = "";
             string sToClientMobileNumber = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(item._TableName, item.EntryID, sToClientEmailAddress, sToClientMobileNumber);
+            (sToClientEmailAddress, sToClientMobileNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(item._TableName, item.EntryID, sToClientEmailAddress, sToClientMobileNumber);
 
             if (sToClientEmailAddress != "")
             {
@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
             string sToClientEmailAddress = "";
             string sToClientMobileNumber = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(item._TableName, item.EntryID, sToClientEmailAddress, sToClientMobileNumber);
+            (sToClientEmailAddress, sToClientMobileNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(item._TableName, item.EntryID, sToClientEmailAddress, sToClientMobileNumber);
 
             if (sToClientEmailAddress != "")
             {

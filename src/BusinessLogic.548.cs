@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             string smsAddress = "";
 
             // SETUP THE DISTRIBUTION LIST
-            await GetEmailSmsAddress(parkinglocationattachmenttype._TableName, parkinglocationattachmenttype.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await GetEmailSmsAddress(parkinglocationattachmenttype._TableName, parkinglocationattachmenttype.EntryID, emailAddress, smsAddress);
 
             // The e-mail goes out only when the distribution list is non-empty. The SMS further
             // down is checked on its own, so either can be sent without the other.
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
             string smsAddress = "";
 
             // SETUP THE DISTRIBUTION LIST
-            await GetEmailSmsAddress(telecommastattachmenttype._TableName, telecommastattachmenttype.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await GetEmailSmsAddress(telecommastattachmenttype._TableName, telecommastattachmenttype.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             string smsAddress = "";
 
             // SETUP THE DISTRIBUTION LIST
-            await GetEmailSmsAddress(telecommast._TableName, telecommast.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await GetEmailSmsAddress(telecommast._TableName, telecommast.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {
@@ -246,7 +246,7 @@ namespace ErpWeb.Services.Models
             string smsAddress = "";
 
             // SETUP THE DISTRIBUTION LIST
-            await GetEmailSmsAddress(telecommastattachment._TableName, telecommastattachment.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await GetEmailSmsAddress(telecommastattachment._TableName, telecommastattachment.EntryID, emailAddress, smsAddress);
 
             // An attachment gets no e-mail of its own. When there is a distribution list, the
             // e-mail describes the owning mast instead.

@@ -27,7 +27,7 @@ public partial class BusinessLogic
         string smsNumber = "";
         // Looks up contacts by the entity's table name and entry ID, so each table and record pair
         // can have its own recipients.
-        await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entity._TableName,
+        (emailAddress, smsNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entity._TableName,
             entity.EntryID, emailAddress, smsNumber);
 
         if (emailAddress != "")
@@ -102,7 +102,7 @@ public partial class BusinessLogic
         string clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
         string emailAddress = "";
         string smsNumber = "";
-        await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entity._TableName,
+        (emailAddress, smsNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entity._TableName,
             entity.EntryID, emailAddress, smsNumber);
 
         if (emailAddress != "")
@@ -165,7 +165,7 @@ public partial class BusinessLogic
         string clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
         string emailAddress = "";
         string smsNumber = "";
-        await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entity._TableName,
+        (emailAddress, smsNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entity._TableName,
             entity.EntryID, emailAddress, smsNumber);
 
         if (emailAddress != "")
@@ -226,7 +226,7 @@ public partial class BusinessLogic
         string clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
         string emailAddress = "";
         string smsNumber = "";
-        await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entity._TableName,
+        (emailAddress, smsNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entity._TableName,
             entity.EntryID, emailAddress, smsNumber);
 
         if (emailAddress != "")

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 
             string details = null;
             string emailAddress = "", smsAddress = "";
-            await Utils.GetEmailSmsAddress(inv._TableName, inv.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(inv._TableName, inv.EntryID, emailAddress, smsAddress);
             if (emailAddress != "")
             {
                 details = "Invoice Tax Deducted detail: <br />";
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
 
             string details = null;
             string emailAddress = "", smsAddress = "";
-            await Utils.GetEmailSmsAddress(inv._TableName, inv.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(inv._TableName, inv.EntryID, emailAddress, smsAddress);
             if (emailAddress != "")
             {
                 details = "Invoice Tax Included detail: <br />";
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
 
             string details = null;
             string emailAddress = "", smsAddress = "";
-            await Utils.GetEmailSmsAddress(rev._TableName, rev.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(rev._TableName, rev.EntryID, emailAddress, smsAddress);
             if (emailAddress != "")
             {
                 details = "Revenue Bank Account detail: <br />";
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
 
             string details = null;
             string emailAddress = "", smsAddress = "";
-            await Utils.GetEmailSmsAddress(add._TableName, add.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(add._TableName, add.EntryID, emailAddress, smsAddress);
             if (emailAddress != "")
             {
                 details = "Addresses, Residence, Location and Group detail: <br />";

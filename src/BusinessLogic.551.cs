@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
             string emailaddress = "";
             string smsnumber = "";
 
-            await Utils.GetEmailSmsAddress(list._TableName, list.EntryID, emailaddress, smsnumber);
+            (emailaddress, smsnumber) = await Utils.GetEmailSmsAddress(list._TableName, list.EntryID, emailaddress, smsnumber);
 
             // Email
             if (emailaddress != "")
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             string emailaddress = "";
             string smsnumber = "";
 
-            await Utils.GetEmailSmsAddress(list._TableName, list.EntryID, emailaddress, smsnumber);
+            (emailaddress, smsnumber) = await Utils.GetEmailSmsAddress(list._TableName, list.EntryID, emailaddress, smsnumber);
 
             // Email
             if (emailaddress != "")
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
             string emailaddress = "";
             string smsnumber = "";
 
-            await Utils.GetEmailSmsAddress(list._TableName, list.EntryID, emailaddress, smsnumber);
+            (emailaddress, smsnumber) = await Utils.GetEmailSmsAddress(list._TableName, list.EntryID, emailaddress, smsnumber);
 
             // Email
             if (emailaddress != "")
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
             string emailaddress = "";
             string smsnumber = "";
 
-            await Utils.GetEmailSmsAddress(list._TableName, list.EntryID, emailaddress, smsnumber);
+            (emailaddress, smsnumber) = await Utils.GetEmailSmsAddress(list._TableName, list.EntryID, emailaddress, smsnumber);
 
             // Email
             if (emailaddress != "")

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             var toSMS = "";
             // Mail and SMS are sent independently, so either, both or neither may go out for one
             // change.
-            await Utils.GetEmailSmsAddress(entryData._TableName, entryData.EntryID, toMail, toSMS);
+            (toMail, toSMS) = await Utils.GetEmailSmsAddress(entryData._TableName, entryData.EntryID, toMail, toSMS);
 
             if (toMail != "")
             {
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             var toMail = "";
             var toSMS = "";
-            await Utils.GetEmailSmsAddress(entryData._TableName, entryData.EntryID, toMail, toSMS);
+            (toMail, toSMS) = await Utils.GetEmailSmsAddress(entryData._TableName, entryData.EntryID, toMail, toSMS);
 
             if (toMail != "")
             {
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             var toMail = "";
             var toSMS = "";
-            await Utils.GetEmailSmsAddress(entryData._TableName, entryData.EntryID, toMail, toSMS);
+            (toMail, toSMS) = await Utils.GetEmailSmsAddress(entryData._TableName, entryData.EntryID, toMail, toSMS);
 
             if (toMail != "")
             {
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
                 var clientName = Utils.GetClientName();
                 var toMail = "";
                 var toSMS = "";
-                await Utils.GetEmailSmsAddress("TimesheetHdr", entryData.EntryID, toMail, toSMS);
+                (toMail, toSMS) = await Utils.GetEmailSmsAddress("TimesheetHdr", entryData.EntryID, toMail, toSMS);
 
                 if (toMail != "")
                 {

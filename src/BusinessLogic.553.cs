@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             // The client name goes upper-cased into mail subjects and unchanged into SMS texts.
             string clientName = ErpWeb.Services.MyCode.Utils.GetClientName(),
                 emailAddress = "", smsNumber = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(caseHearing.TableName,
+            (emailAddress, smsNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(caseHearing.TableName,
                 caseHearing.EntryID, emailAddress, smsNumber);
             if (emailAddress != "")
             {
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
         {
             string clientName = ErpWeb.Services.MyCode.Utils.GetClientName(),
                 emailAddress = "", smsNumber = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(caseOutcome.TableName,
+            (emailAddress, smsNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(caseOutcome.TableName,
                 caseOutcome.EntryID, emailAddress, smsNumber);
             if (emailAddress != "")
             {
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
         {
             string clientName = ErpWeb.Services.MyCode.Utils.GetClientName(),
                 emailAddress = "", smsNumber = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(cbtSitting.TableName,
+            (emailAddress, smsNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(cbtSitting.TableName,
                 cbtSitting.EntryID, emailAddress, smsNumber);
             if (emailAddress != "")
             {
@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
         {
             string clientName = ErpWeb.Services.MyCode.Utils.GetClientName(),
                 emailAddress = "", smsNumber = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(schedule.TableName,
+            (emailAddress, smsNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(schedule.TableName,
                 schedule.EntryID, emailAddress, smsNumber);
             if (emailAddress != "")
             {
@@ -288,7 +288,7 @@ namespace ErpWeb.Services.Models
         {
             string clientName = ErpWeb.Services.MyCode.Utils.GetClientName(),
                 emailAddress = "", smsNumber = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(summon.TableName,
+            (emailAddress, smsNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(summon.TableName,
                 summon.EntryID, emailAddress, smsNumber);
             if (emailAddress != "")
             {
@@ -352,7 +352,7 @@ namespace ErpWeb.Services.Models
         {
             string clientName = ErpWeb.Services.MyCode.Utils.GetClientName(),
                 emailAddress = "", smsNumber = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(caseFilingAttachment._TableName,
+            (emailAddress, smsNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(caseFilingAttachment._TableName,
                 caseFilingAttachment.EntryID, emailAddress, smsNumber);
             if (emailAddress != "")
             {
@@ -383,7 +383,7 @@ namespace ErpWeb.Services.Models
         {
             string clientName = ErpWeb.Services.MyCode.Utils.GetClientName(),
                 emailAddress = "", smsNumber = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(attachmentType._TableName,
+            (emailAddress, smsNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(attachmentType._TableName,
                 attachmentType.EntryID, emailAddress, smsNumber);
             if (emailAddress != "")
             {
@@ -430,7 +430,7 @@ namespace ErpWeb.Services.Models
         {
             string clientName = ErpWeb.Services.MyCode.Utils.GetClientName(),
                 emailAddress = "", smsNumber = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(filingType._TableName,
+            (emailAddress, smsNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(filingType._TableName,
                 filingType.EntryID, emailAddress, smsNumber);
             if (emailAddress != "")
             {
@@ -470,7 +470,7 @@ namespace ErpWeb.Services.Models
         {
             string clientName = ErpWeb.Services.MyCode.Utils.GetClientName(),
                 emailAddress = "", smsNumber = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(caseFiling._TableName,
+            (emailAddress, smsNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(caseFiling._TableName,
                 caseFiling.EntryID, emailAddress, smsNumber);
             if (emailAddress != "")
             {

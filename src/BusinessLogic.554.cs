@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
 
             string Email = "", Phone = "";
-            await Utils.GetEmailSmsAddress(da._TableName, da.EntryID, Email, Phone);
+            (Email, Phone) = await Utils.GetEmailSmsAddress(da._TableName, da.EntryID, Email, Phone);
 
             if (Email != "")
             {
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
 
             string Email = "", Phone = "";
-            await Utils.GetEmailSmsAddress(da._TableName, da.EntryID, Email, Phone);
+            (Email, Phone) = await Utils.GetEmailSmsAddress(da._TableName, da.EntryID, Email, Phone);
 
             if (Email != "")
             {
@@ -274,7 +274,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
 
             string Email = "", Phone = "";
-            await Utils.GetEmailSmsAddress(da._TableName, da.EntryID, Email, Phone);
+            (Email, Phone) = await Utils.GetEmailSmsAddress(da._TableName, da.EntryID, Email, Phone);
 
             if (Email != "")
             {

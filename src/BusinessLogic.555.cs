@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
 
             // The lookup is keyed by the record's table name and entry ID. A channel whose address
             // stays empty is skipped.
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, mobile);
+            (emailAddress, mobile) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, mobile);
 
             if (emailAddress != "")
             {
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string mobile = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, mobile);
+            (emailAddress, mobile) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, mobile);
 
             if (emailAddress != "")
             {
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string mobile = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, mobile);
+            (emailAddress, mobile) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, mobile);
 
             if (emailAddress != "")
             {
@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string mobile = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, mobile);
+            (emailAddress, mobile) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailAddress, mobile);
 
             if (emailAddress != "")
             {

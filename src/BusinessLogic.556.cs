@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
             // The two address strings start empty, and each send step below runs only when its
             // string is non-empty. So when both stay empty, the method finishes without sending
             // anything.
-            await GetEmailSmsAddress(o._TableName, o.EntryID, pEmailId, pMobileNo);
+            (pEmailId, pMobileNo) = await GetEmailSmsAddress(o._TableName, o.EntryID, pEmailId, pMobileNo);
             if (pEmailId != "")
             {
                 var greeting = "Dear Sir / Madam,";
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             string clientName = GetClientName();
             string pEmailId = "";
             string pMobileNo = "";
-            await GetEmailSmsAddress(o._TableName, o.EntryID, pEmailId, pMobileNo);
+            (pEmailId, pMobileNo) = await GetEmailSmsAddress(o._TableName, o.EntryID, pEmailId, pMobileNo);
             if (pEmailId != "")
             {
                 var greeting = "Dear Sir / Madam,";
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             string clientName = GetClientName();
             string pEmailId = "";
             string pMobileNo = "";
-            await GetEmailSmsAddress(o._TableName, o.EntryID, pEmailId, pMobileNo);
+            (pEmailId, pMobileNo) = await GetEmailSmsAddress(o._TableName, o.EntryID, pEmailId, pMobileNo);
             if (pEmailId != "")
             {
                 var greeting = "Dear Sir / Madam,";
@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
             string clientName = GetClientName();
             string pMobileNo = "";
             string pEmailId = "";
-            await GetEmailSmsAddress(o._TableName, o.EntryID, pEmailId, pMobileNo);
+            (pEmailId, pMobileNo) = await GetEmailSmsAddress(o._TableName, o.EntryID, pEmailId, pMobileNo);
             if (pEmailId != "")
             {
                 var greeting = "Dear Sir / MAdam,";

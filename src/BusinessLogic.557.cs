@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
             string EmailAddress = "";
             string SMSAddress = "";
 
-            await Utils.GetEmailSmsAddress(oDefendantCounsel._TableName, oDefendantCounsel.EntryID, EmailAddress, SMSAddress);
+            (EmailAddress, SMSAddress) = await Utils.GetEmailSmsAddress(oDefendantCounsel._TableName, oDefendantCounsel.EntryID, EmailAddress, SMSAddress);
             // The e-mail is built and sent only when an e-mail address is present. The SMS is
             // checked separately below, so either one can go out without the other.
             if (EmailAddress != "")
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
             string EmailAddress = "";
             string SMSAddress = "";
 
-            await Utils.GetEmailSmsAddress(oDiagnosis._TableName, oDiagnosis.EntryID, EmailAddress, SMSAddress);
+            (EmailAddress, SMSAddress) = await Utils.GetEmailSmsAddress(oDiagnosis._TableName, oDiagnosis.EntryID, EmailAddress, SMSAddress);
             if (EmailAddress != "")
             {
                 switch (oActionType)
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
             string EmailAddress = "";
             string SMSAddress = "";
 
-            await Utils.GetEmailSmsAddress(oDiagnosisTreatment._TableName, oDiagnosisTreatment.EntryID, EmailAddress, SMSAddress);
+            (EmailAddress, SMSAddress) = await Utils.GetEmailSmsAddress(oDiagnosisTreatment._TableName, oDiagnosisTreatment.EntryID, EmailAddress, SMSAddress);
             if (EmailAddress != "")
             {
                 switch (oActionType)
@@ -267,7 +267,7 @@ namespace ErpWeb.Services.Models
             string EmailAddress = "";
             string SMSAddress = "";
 
-            await Utils.GetEmailSmsAddress(oEmployeeTerminatedProcessing._TableName, oEmployeeTerminatedProcessing.EntryID, EmailAddress, SMSAddress);
+            (EmailAddress, SMSAddress) = await Utils.GetEmailSmsAddress(oEmployeeTerminatedProcessing._TableName, oEmployeeTerminatedProcessing.EntryID, EmailAddress, SMSAddress);
             if (EmailAddress != "")
             {
                 switch (oActionType)

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string sendNotif = "";
             string smsRec = "";
-            await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, sendNotif, smsRec);
+            (sendNotif, smsRec) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, sendNotif, smsRec);
             if (sendNotif != "")
             {
                 switch (act)
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string sendNotif = "";
             string smsRec = "";
-            await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, sendNotif, smsRec);
+            (sendNotif, smsRec) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, sendNotif, smsRec);
             if (sendNotif != "")
             {
                 switch (act)
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string sendNotif = "";
             string smsRec = "";
-            await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, sendNotif, smsRec);
+            (sendNotif, smsRec) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, sendNotif, smsRec);
             if (sendNotif != "")
             {
                 switch (act)

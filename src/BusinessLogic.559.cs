@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             string email = "";
             string sms = "";
 
-            await Utils.GetEmailSmsAddress(Data._TableName, Data.EntryID, email, sms);
+            (email, sms) = await Utils.GetEmailSmsAddress(Data._TableName, Data.EntryID, email, sms);
 
             if (email != "")
             {
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
             string email = "";
             string sms = "";
 
-            await Utils.GetEmailSmsAddress(Data._TableName, Data.EntryID, email, sms);
+            (email, sms) = await Utils.GetEmailSmsAddress(Data._TableName, Data.EntryID, email, sms);
 
             if (email != "")
             {
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
             string email = "";
             string sms = "";
 
-            await Utils.GetEmailSmsAddress(Data._TableName, Data.EntryID, email, sms);
+            (email, sms) = await Utils.GetEmailSmsAddress(Data._TableName, Data.EntryID, email, sms);
 
             if (email != "")
             {
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
             string email = "";
             string sms = "";
 
-            await Utils.GetEmailSmsAddress(Data._TableName, Data.EntryID, email, sms);
+            (email, sms) = await Utils.GetEmailSmsAddress(Data._TableName, Data.EntryID, email, sms);
 
             if (email != "")
             {

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 
             string emailAddress = "";
             string smsNumber = "";
-            await Utils.GetEmailSmsAddress(row._TableName, row.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(row._TableName, row.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "")
             {
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
 
             string emailAddress = "";
             string smsNumber = "";
-            await Utils.GetEmailSmsAddress(row._TableName, row.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(row._TableName, row.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "")
             {
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
 
             string emailAddress = "";
             string smsNumber = "";
-            await Utils.GetEmailSmsAddress(row._TableName, row.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(row._TableName, row.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "")
             {
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
 
             string emailAddress = "";
             string smsNumber = "";
-            await Utils.GetEmailSmsAddress(row._TableName, row.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(row._TableName, row.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "")
             {

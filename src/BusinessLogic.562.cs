@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string email = "";
             string cell = "";
-            await Utils.GetEmailSmsAddress(t._TableName, t.EntryID, email, cell);
+            (email, cell) = await Utils.GetEmailSmsAddress(t._TableName, t.EntryID, email, cell);
 
             // Mail and SMS are tried independently, so a record can produce both, either, or
             // neither.
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string email = "";
             string cell = "";
-            await Utils.GetEmailSmsAddress(t._TableName, t.EntryID, email, cell);
+            (email, cell) = await Utils.GetEmailSmsAddress(t._TableName, t.EntryID, email, cell);
 
             if (email != "")
             {
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string email = "";
             string cell = "";
-            await Utils.GetEmailSmsAddress(t._TableName, t.EntryID, email, cell);
+            (email, cell) = await Utils.GetEmailSmsAddress(t._TableName, t.EntryID, email, cell);
             if (email != "")
             {
                 var msg = "<strong>一般信息</strong>";
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
         {
             string email = "";
             string cell = "";
-            await Utils.GetEmailSmsAddress(t._TableName, t.EntryID, email, cell);
+            (email, cell) = await Utils.GetEmailSmsAddress(t._TableName, t.EntryID, email, cell);
             if (email != "")
             {
                 string msg = "<strong>一般信息</strong>";

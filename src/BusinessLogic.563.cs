@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             string _SMSSenderAddress = "";
             // The e-mail and SMS addresses are looked up by table name and entry ID, so each
             // record type can have its own recipients.
-            await Utils.GetEmailSmsAddress(_PatientRegistration._TableName, _PatientRegistration.EntryID, _SMTPServerEmailAddress, _SMSSenderAddress);
+            (_SMTPServerEmailAddress, _SMSSenderAddress) = await Utils.GetEmailSmsAddress(_PatientRegistration._TableName, _PatientRegistration.EntryID, _SMTPServerEmailAddress, _SMSSenderAddress);
 
             string _TransactionType = "PATIENT REGISTRATION START";
 
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             string _ClientName = Utils.GetClientName();
             string _SMTPServerEmailAddress = "";
             string _SMSSenderAddress = "";
-            await Utils.GetEmailSmsAddress(_PatientTreatment._TableName, _PatientTreatment.EntryID, _SMTPServerEmailAddress, _SMSSenderAddress);
+            (_SMTPServerEmailAddress, _SMSSenderAddress) = await Utils.GetEmailSmsAddress(_PatientTreatment._TableName, _PatientTreatment.EntryID, _SMTPServerEmailAddress, _SMSSenderAddress);
 
             string _TransactionType = "DRUG ADMINISTERED TO PATIENT";
 
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
             string _ClientName = Utils.GetClientName();
             string _SMTPServerEmailAddress = "";
             string _SMSSenderAddress = "";
-            await Utils.GetEmailSmsAddress(_RacialGroup._TableName, _RacialGroup.EntryID, _SMTPServerEmailAddress, _SMSSenderAddress);
+            (_SMTPServerEmailAddress, _SMSSenderAddress) = await Utils.GetEmailSmsAddress(_RacialGroup._TableName, _RacialGroup.EntryID, _SMTPServerEmailAddress, _SMSSenderAddress);
 
             string _TransactionType = "RACIAL GROUP";
 
@@ -260,7 +260,7 @@ namespace ErpWeb.Services.Models
             string _ClientName = Utils.GetClientName();
             string _SMTPServerEmailAddress = "";
             string _SMSSenderAddress = "";
-            await Utils.GetEmailSmsAddress(_RulingType._TableName, _RulingType.EntryID, _SMTPServerEmailAddress, _SMSSenderAddress);
+            (_SMTPServerEmailAddress, _SMSSenderAddress) = await Utils.GetEmailSmsAddress(_RulingType._TableName, _RulingType.EntryID, _SMTPServerEmailAddress, _SMSSenderAddress);
 
             if (_SMTPServerEmailAddress != "")
             {

@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
             var _AccountEmail = "";
             var _AccountPhone = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(TreatmentProgram._TableName, TreatmentProgram.EntryID, _AccountEmail, _AccountPhone);
+            (_AccountEmail, _AccountPhone) = await MyCode.Utils.GetEmailSmsAddress(TreatmentProgram._TableName, TreatmentProgram.EntryID, _AccountEmail, _AccountPhone);
 
             // Mail goes out only when a non-empty address is held; an empty string means no mail.
             if (_AccountEmail != "")
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             var _AccountEmail = "";
             var _AccountPhone = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(TreatmentStopReason._TableName, TreatmentStopReason.EntryID, _AccountEmail, _AccountPhone);
+            (_AccountEmail, _AccountPhone) = await MyCode.Utils.GetEmailSmsAddress(TreatmentStopReason._TableName, TreatmentStopReason.EntryID, _AccountEmail, _AccountPhone);
 
             if (_AccountEmail != "")
             {
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             var _AccountEmail = "";
             var _AccountPhone = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(StaffActivityType._TableName, StaffActivityType.EntryID, _AccountEmail, _AccountPhone);
+            (_AccountEmail, _AccountPhone) = await MyCode.Utils.GetEmailSmsAddress(StaffActivityType._TableName, StaffActivityType.EntryID, _AccountEmail, _AccountPhone);
 
             if (_AccountEmail != "")
             {
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             var _AccountEmail = "";
             var _AccountPhone = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(RulingType._TableName, RulingType.EntryID, _AccountEmail, _AccountPhone);
+            (_AccountEmail, _AccountPhone) = await MyCode.Utils.GetEmailSmsAddress(RulingType._TableName, RulingType.EntryID, _AccountEmail, _AccountPhone);
 
             if (_AccountEmail != "")
             {
@@ -245,7 +245,7 @@ namespace ErpWeb.Services.Models
             var _AccountEmail = "";
             var _AccountPhone = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(StaffReportByCustomer._TableName, StaffReportByCustomer.EntryID, _AccountEmail, _AccountPhone);
+            (_AccountEmail, _AccountPhone) = await MyCode.Utils.GetEmailSmsAddress(StaffReportByCustomer._TableName, StaffReportByCustomer.EntryID, _AccountEmail, _AccountPhone);
 
             if (_AccountEmail != "")
             {
@@ -299,7 +299,7 @@ namespace ErpWeb.Services.Models
             var _AccountEmail = "";
             var _AccountPhone = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(StaffActivityReport._TableName, StaffActivityReport.EntryID, _AccountEmail, _AccountPhone);
+            (_AccountEmail, _AccountPhone) = await MyCode.Utils.GetEmailSmsAddress(StaffActivityReport._TableName, StaffActivityReport.EntryID, _AccountEmail, _AccountPhone);
 
             if (_AccountEmail != "")
             {

@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
 
             // The e-mail and SMS blocks below run only when the matching string is non-empty; each
             // channel is decided on its own.
-            await Utils.GetEmailSmsAddress(_Record._TableName, _Record.EntryID, _EmailAddress, _Phone);
+            (_EmailAddress, _Phone) = await Utils.GetEmailSmsAddress(_Record._TableName, _Record.EntryID, _EmailAddress, _Phone);
 
             // Constructing Email
             if (_EmailAddress != "")
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
                 _EmailAddress = "",
                 _Phone = "";
 
-            await Utils.GetEmailSmsAddress(_Record._TableName, _Record.EntryID, _EmailAddress, _Phone);
+            (_EmailAddress, _Phone) = await Utils.GetEmailSmsAddress(_Record._TableName, _Record.EntryID, _EmailAddress, _Phone);
 
             // Constructing Email
             if (_EmailAddress != "")
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
                 _EmailAddress = "",
                 _Phone = "";
 
-            await Utils.GetEmailSmsAddress(_Record._TableName, _Record.EntryID, _EmailAddress, _Phone);
+            (_EmailAddress, _Phone) = await Utils.GetEmailSmsAddress(_Record._TableName, _Record.EntryID, _EmailAddress, _Phone);
 
             // Constructing Email
             if (_EmailAddress != "")
@@ -254,7 +254,7 @@ namespace ErpWeb.Services.Models
                 _EmailAddress = "",
                 _Phone = "";
 
-            await Utils.GetEmailSmsAddress(_Record._TableName, _Record.EntryID, _EmailAddress, _Phone);
+            (_EmailAddress, _Phone) = await Utils.GetEmailSmsAddress(_Record._TableName, _Record.EntryID, _EmailAddress, _Phone);
 
             // Constructing Email
             if (_EmailAddress != "")

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             var client_Name = MyCode.Utils.GetClientName();
             string emailAddress = "";
             string smsAddress = "";
-            await MyCode.Utils.GetEmailSmsAddress(TaxPaymentTrendMonthly._TableName, TaxPaymentTrendMonthly.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await MyCode.Utils.GetEmailSmsAddress(TaxPaymentTrendMonthly._TableName, TaxPaymentTrendMonthly.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
             var client_Name = MyCode.Utils.GetClientName();
             string emailAddress = "";
             string smsAddress = "";
-            await MyCode.Utils.GetEmailSmsAddress(BiometricFace._TableName, BiometricFace.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await MyCode.Utils.GetEmailSmsAddress(BiometricFace._TableName, BiometricFace.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {
@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
             var client_Name = MyCode.Utils.GetClientName();
             string emailAddress = "";
             string smsAddress = "";
-            await MyCode.Utils.GetEmailSmsAddress(BiometricFaceAttachment._TableName, BiometricFaceAttachment.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await MyCode.Utils.GetEmailSmsAddress(BiometricFaceAttachment._TableName, BiometricFaceAttachment.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {
@@ -266,7 +266,7 @@ namespace ErpWeb.Services.Models
             var client_Name = MyCode.Utils.GetClientName();
             string emailAddress = "";
             string smsAddress = "";
-            await MyCode.Utils.GetEmailSmsAddress(BiometricFaceAttachmentType._TableName, BiometricFaceAttachmentType.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await MyCode.Utils.GetEmailSmsAddress(BiometricFaceAttachmentType._TableName, BiometricFaceAttachmentType.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 
             string EmailAddress = "";
             string SmsMobileNumber = "";
-            await  MyCode.Utils.GetEmailSmsAddress(biometricFaceAttachmentType._TableName,biometricFaceAttachmentType.EntryID,EmailAddress, SmsMobileNumber);
+            (EmailAddress, SmsMobileNumber) = await  MyCode.Utils.GetEmailSmsAddress(biometricFaceAttachmentType._TableName,biometricFaceAttachmentType.EntryID,EmailAddress, SmsMobileNumber);
             if (EmailAddress!="")
             {
                 string Message = "Details of the Biometric Face Attachment Type";
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
 
             string EmailAddress = "";
             string SmsMobileNumber = "";
-            await MyCode.Utils.GetEmailSmsAddress(biometricFaceProcessing._TableName, biometricFaceProcessing.EntryID, EmailAddress, SmsMobileNumber);
+            (EmailAddress, SmsMobileNumber) = await MyCode.Utils.GetEmailSmsAddress(biometricFaceProcessing._TableName, biometricFaceProcessing.EntryID, EmailAddress, SmsMobileNumber);
             if (EmailAddress != "")
             {
                 string Message = "Details of the Biometric Face Processing";
@@ -303,7 +303,7 @@ namespace ErpWeb.Services.Models
 
             string EmailAddress = "";
             string SmsMobileNumber = "";
-            await MyCode.Utils.GetEmailSmsAddress(biometricFaceProcessingAction._TableName, biometricFaceProcessingAction.EntryID, EmailAddress, SmsMobileNumber);
+            (EmailAddress, SmsMobileNumber) = await MyCode.Utils.GetEmailSmsAddress(biometricFaceProcessingAction._TableName, biometricFaceProcessingAction.EntryID, EmailAddress, SmsMobileNumber);
             if (EmailAddress != "")
             {
                 string Subject = "";

@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
             var sClientName = Utils.GetClientName();
             var sRecipients = "";
             var sSmsNumbers = "";
-            await Utils.GetEmailSmsAddress(o._TableName, o.EntryID, sRecipients, sSmsNumbers);
+            (sRecipients, sSmsNumbers) = await Utils.GetEmailSmsAddress(o._TableName, o.EntryID, sRecipients, sSmsNumbers);
             // The e-mail is built only when there are recipients. The SMS further down is decided
             // on its own, so either alert can go without the other.
             if (sRecipients != String.Empty)
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             var sClientName = Utils.GetClientName();
             var sRecipients = "";
             var sSmsNumbers = "";
-            await Utils.GetEmailSmsAddress(o._TableName, o.EntryID, sRecipients, sSmsNumbers);
+            (sRecipients, sSmsNumbers) = await Utils.GetEmailSmsAddress(o._TableName, o.EntryID, sRecipients, sSmsNumbers);
             if (sRecipients != String.Empty)
             {
                 var sTable = Resources.gsHTMLHeaderEmail;
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
             var sClientName = Utils.GetClientName();
             var sRecipients = "";
             var sSmsNumbers = "";
-            await Utils.GetEmailSmsAddress(o._TableName, o.EntryID, sRecipients, sSmsNumbers);
+            (sRecipients, sSmsNumbers) = await Utils.GetEmailSmsAddress(o._TableName, o.EntryID, sRecipients, sSmsNumbers);
             if (sRecipients != string.Empty)
             {
                 var sTable = Resources.gsHTMLHeaderEmail;

@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
             string _ClientName = MyCode.Utils.GetClientName();
             string _EmployeeEmail = "";
             string _TextSMS = "";
-            await MyCode.Utils.GetEmailSmsAddress(_DataRecord._TableName, _DataRecord.EntryID, _EmployeeEmail, _TextSMS);
+            (_EmployeeEmail, _TextSMS) = await MyCode.Utils.GetEmailSmsAddress(_DataRecord._TableName, _DataRecord.EntryID, _EmployeeEmail, _TextSMS);
             if (_EmployeeEmail != "")
             {
                 string _EmailBody = "Hello from HR group, ";
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             string _ClientName = MyCode.Utils.GetClientName();
             string _EmployeeEmail = "";
             string _TextSMS = "";
-            await MyCode.Utils.GetEmailSmsAddress(_DataRecord._TableName, _DataRecord.EntryID, _EmployeeEmail, _TextSMS);
+            (_EmployeeEmail, _TextSMS) = await MyCode.Utils.GetEmailSmsAddress(_DataRecord._TableName, _DataRecord.EntryID, _EmployeeEmail, _TextSMS);
 
 
             //*****************

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 
             // Contacts are looked up by table name and entry ID. The email and the SMS are each
             // sent only when their value is not empty, and each is handled on its own.
-            await Utils.GetEmailSmsAddress(_BiometricFingerProcessing._TableName, _BiometricFingerProcessing.EntryID, _Email, _CellNr);
+            (_Email, _CellNr) = await Utils.GetEmailSmsAddress(_BiometricFingerProcessing._TableName, _BiometricFingerProcessing.EntryID, _Email, _CellNr);
 
             if (_Email != "")
             {
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
             string _Email = "";
             string _CellNr = "";
 
-            await Utils.GetEmailSmsAddress(_BiometricFingerProcessingAction._TableName, _BiometricFingerProcessingAction.EntryID, _Email, _CellNr);
+            (_Email, _CellNr) = await Utils.GetEmailSmsAddress(_BiometricFingerProcessingAction._TableName, _BiometricFingerProcessingAction.EntryID, _Email, _CellNr);
 
             if (_Email != "")
             {
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
             string _Email = "";
             string _CellNr = "";
 
-            await Utils.GetEmailSmsAddress(_BiometricFingerProcessingException._TableName, _BiometricFingerProcessingException.EntryID, _Email, _CellNr);
+            (_Email, _CellNr) = await Utils.GetEmailSmsAddress(_BiometricFingerProcessingException._TableName, _BiometricFingerProcessingException.EntryID, _Email, _CellNr);
 
             if (_Email != "")
             {

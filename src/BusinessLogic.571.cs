@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 
                 string _NotificationTo = "", _SMSNotificationTo = "";
 
-                await MyCode.Utils.GetEmailSmsAddress(data._TableName, data.EntryID, _NotificationTo, _SMSNotificationTo);
+                (_NotificationTo, _SMSNotificationTo) = await MyCode.Utils.GetEmailSmsAddress(data._TableName, data.EntryID, _NotificationTo, _SMSNotificationTo);
 
                 // The email is only built when an address is present. The text message further
                 // down is checked on its own.
@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models
 
                 string _NotificationTo = "", _SMSNotificationTo = "";
 
-                await MyCode.Utils.GetEmailSmsAddress(data._TableName, data.EntryID, _NotificationTo, _SMSNotificationTo);
+                (_NotificationTo, _SMSNotificationTo) = await MyCode.Utils.GetEmailSmsAddress(data._TableName, data.EntryID, _NotificationTo, _SMSNotificationTo);
 
                 if (_NotificationTo != "")
                 {
@@ -311,7 +311,7 @@ namespace ErpWeb.Services.Models
 
                 string _NotificationTo = "", _SMSNotificationTo = "";
 
-                await MyCode.Utils.GetEmailSmsAddress(data._TableName, data.EntryID, _NotificationTo, _SMSNotificationTo);
+                (_NotificationTo, _SMSNotificationTo) = await MyCode.Utils.GetEmailSmsAddress(data._TableName, data.EntryID, _NotificationTo, _SMSNotificationTo);
 
                 if (_NotificationTo != "")
                 {

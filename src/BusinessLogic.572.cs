@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
 
 			// Each channel below runs only when its address is non-empty after this lookup, which
 			// is keyed by table name and entry ID.
-			await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, toAddress, clientsAdminEmail);
+			(toAddress, clientsAdminEmail) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, toAddress, clientsAdminEmail);
 
 			
 			// Email USER
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 			var clientsAdminEmail = "";
 
 
-			await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, toAddress, clientsAdminEmail);
+			(toAddress, clientsAdminEmail) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, toAddress, clientsAdminEmail);
 
 			// Email USER
 			if (toAddress != "")
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
 			var clientsAdminEmail = "";
 
 
-			await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, toAddress, clientsAdminEmail);
+			(toAddress, clientsAdminEmail) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, toAddress, clientsAdminEmail);
 
 			// Email USER
 			if (toAddress != "")
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
 			var clientsAdminEmail = "";
 
 
-			await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, toAddress, clientsAdminEmail);
+			(toAddress, clientsAdminEmail) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, toAddress, clientsAdminEmail);
 
 			// Email USER
 			if (toAddress != "")

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             string _clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string Email = "";
             string Mobile = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_AlertType._TableName, _AlertType.EntryID, Email, Mobile);
+            (Email, Mobile) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_AlertType._TableName, _AlertType.EntryID, Email, Mobile);
             /******EMAIL*****/
             if (Email != "")
             {
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             string _clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string Email = "";
             string Mobile = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_BankAccountBalanceAttachment._TableName, _BankAccountBalanceAttachment.EntryID, Email, Mobile);
+            (Email, Mobile) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_BankAccountBalanceAttachment._TableName, _BankAccountBalanceAttachment.EntryID, Email, Mobile);
             /******EMAIL*****/
             if (Email != "")
             {
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
             string _clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string Email = "";
             string Mobile = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_BankAccountBalanceAttachmentType._TableName, _BankAccountBalanceAttachmentType.EntryID, Email, Mobile);
+            (Email, Mobile) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_BankAccountBalanceAttachmentType._TableName, _BankAccountBalanceAttachmentType.EntryID, Email, Mobile);
             /******EMAIL*****/
             if (Email != "")
             {
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
             string _clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string Email = "";
             string Mobile = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_BankReconciliation._TableName, _BankReconciliation.EntryID, Email, Mobile);
+            (Email, Mobile) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_BankReconciliation._TableName, _BankReconciliation.EntryID, Email, Mobile);
             /******EMAIL*****/
             if (Email != "")
             {
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
             string Email = "";
             string Mobile = "";
             string AttachmentLinks = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_BankReconcilingItems._TableName, _BankReconcilingItems.EntryID, Email, Mobile);
+            (Email, Mobile) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_BankReconcilingItems._TableName, _BankReconcilingItems.EntryID, Email, Mobile);
             /******EMAIL*****/
             if (Email != "" &&
                  (

@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
                 string EmailAddress = "";
                 string SMSAddress = "";
 
-                await Utils.GetEmailSmsAddress(DirectLoanRequest._TableName, DirectLoanRequest.EntryID, EmailAddress, SMSAddress);
+                (EmailAddress, SMSAddress) = await Utils.GetEmailSmsAddress(DirectLoanRequest._TableName, DirectLoanRequest.EntryID, EmailAddress, SMSAddress);
 
                 if (EmailAddress != "")
                 {
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             string EmailAddress = "";
             string SMSAddress = "";
 
-            await Utils.GetEmailSmsAddress(DirectLoanRepayment._TableName, DirectLoanRepayment.EntryID, EmailAddress, SMSAddress);
+            (EmailAddress, SMSAddress) = await Utils.GetEmailSmsAddress(DirectLoanRepayment._TableName, DirectLoanRepayment.EntryID, EmailAddress, SMSAddress);
 
             if (EmailAddress != "")
             {
@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
                 string EmailAddress = "";
                 string SMSAddress = "";
 
-                await Utils.GetEmailSmsAddress(DirectLoanRequest._TableName, DirectLoanRequest.EntryID, EmailAddress, SMSAddress);
+                (EmailAddress, SMSAddress) = await Utils.GetEmailSmsAddress(DirectLoanRequest._TableName, DirectLoanRequest.EntryID, EmailAddress, SMSAddress);
 
                 if (EmailAddress != "")
                 {
@@ -321,7 +321,7 @@ namespace ErpWeb.Services.Models
                 string EmailAddress = "";
                 string SMSAddress = "";
 
-                await Utils.GetEmailSmsAddress(DirectLoanRequest._TableName, DirectLoanRequest.EntryID, EmailAddress, SMSAddress);
+                (EmailAddress, SMSAddress) = await Utils.GetEmailSmsAddress(DirectLoanRequest._TableName, DirectLoanRequest.EntryID, EmailAddress, SMSAddress);
 
                 if (EmailAddress != "")
                 {
@@ -421,7 +421,7 @@ namespace ErpWeb.Services.Models
                 string EmailAddress = "";
                 string SMSAddress = "";
 
-                await Utils.GetEmailSmsAddress(DirectLoanRepayment._TableName, DirectLoanRepayment.EntryID, EmailAddress, SMSAddress);
+                (EmailAddress, SMSAddress) = await Utils.GetEmailSmsAddress(DirectLoanRepayment._TableName, DirectLoanRepayment.EntryID, EmailAddress, SMSAddress);
 
                 if (EmailAddress != "")
                 {
@@ -496,7 +496,7 @@ namespace ErpWeb.Services.Models
                 string EmailAddress = "";
                 string SMSAddress = "";
 
-                await Utils.GetEmailSmsAddress(CustomerEntry._TableName, CustomerEntry.EntryID, EmailAddress, SMSAddress);
+                (EmailAddress, SMSAddress) = await Utils.GetEmailSmsAddress(CustomerEntry._TableName, CustomerEntry.EntryID, EmailAddress, SMSAddress);
 
                 if (EmailAddress != "")
                 {
@@ -575,7 +575,7 @@ namespace ErpWeb.Services.Models
             string EmailAddress = "";
             string SMSAddress = "";
 
-            await Utils.GetEmailSmsAddress(CustomerAlert._TableName, CustomerAlert.EntryID, EmailAddress, SMSAddress);
+            (EmailAddress, SMSAddress) = await Utils.GetEmailSmsAddress(CustomerAlert._TableName, CustomerAlert.EntryID, EmailAddress, SMSAddress);
 
             if (EmailAddress != "")
             {

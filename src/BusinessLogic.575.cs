@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 
    // Both addresses start as empty strings, and the checks below compare against the empty string,
    // so an empty value means that channel is skipped.
-   await GetEmailSmsAddress(pStaffLoanRequestGuarantor._TableName,pStaffLoanRequestGuarantor.EntryID,pClientEmailAddress, pClientSmsAddress);
+   (pClientEmailAddress, pClientSmsAddress) = await GetEmailSmsAddress(pStaffLoanRequestGuarantor._TableName,pStaffLoanRequestGuarantor.EntryID,pClientEmailAddress, pClientSmsAddress);
 
     if (pClientEmailAddress != "")
 { if (pAction == CrudAction.Create ) { }
@@ -72,7 +72,7 @@ public static async Task NotifyAfterPost(StaffLoanRequestAttachment pStaffLoanRe
 
   string pClientSmsAddress = "";
 
-   await GetEmailSmsAddress(pStaffLoanRequestAttachment._TableName,pStaffLoanRequestAttachment.EntryID,pClientEmailAddress, pClientSmsAddress);
+   (pClientEmailAddress, pClientSmsAddress) = await GetEmailSmsAddress(pStaffLoanRequestAttachment._TableName,pStaffLoanRequestAttachment.EntryID,pClientEmailAddress, pClientSmsAddress);
 
     if (pClientEmailAddress != "")
 { if (pAction == CrudAction.Create ) { }
@@ -108,7 +108,7 @@ public static async Task NotifyAfterPost(StaffLoanRequestAttachmentType pStaffLo
 
   string pClientSmsAddress = "";
 
-   await GetEmailSmsAddress(pStaffLoanRequestAttachmentType._TableName,pStaffLoanRequestAttachmentType.EntryID,pClientEmailAddress, pClientSmsAddress);
+   (pClientEmailAddress, pClientSmsAddress) = await GetEmailSmsAddress(pStaffLoanRequestAttachmentType._TableName,pStaffLoanRequestAttachmentType.EntryID,pClientEmailAddress, pClientSmsAddress);
 
     if (pClientEmailAddress != "")
 { if (pAction == CrudAction.Create ) { }
@@ -149,7 +149,7 @@ public static async Task NotifyAfterPost(UserDeviceMotion pUserDeviceMotion, Cru
 
   string pClientSmsAddress = "";
 
-   await GetEmailSmsAddress(pUserDeviceMotion._TableName,pUserDeviceMotion.EntryID,pClientEmailAddress, pClientSmsAddress);
+   (pClientEmailAddress, pClientSmsAddress) = await GetEmailSmsAddress(pUserDeviceMotion._TableName,pUserDeviceMotion.EntryID,pClientEmailAddress, pClientSmsAddress);
 
     if (pClientEmailAddress != "")
 { if (pAction == CrudAction.Create ) { }
@@ -197,7 +197,7 @@ public static async Task NotifyAfterPost(InvoiceItemAttachment pInvoiceItemAttac
 
   string pClientSmsAddress = "";
 
-   await GetEmailSmsAddress(pInvoiceItemAttachment._TableName,pInvoiceItemAttachment.EntryID,pClientEmailAddress, pClientSmsAddress);
+   (pClientEmailAddress, pClientSmsAddress) = await GetEmailSmsAddress(pInvoiceItemAttachment._TableName,pInvoiceItemAttachment.EntryID,pClientEmailAddress, pClientSmsAddress);
 
     if (pClientEmailAddress != "")
 { if (pAction == CrudAction.Create ) { }

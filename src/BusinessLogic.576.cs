@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
 			#region Email Notification Setup
 			string Email = "";
 			string PhoneNo = "";
-			await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(InvoiceItemAttachmentType._TableName, InvoiceItemAttachmentType.EntryID, Email, PhoneNo);
+			(Email, PhoneNo) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(InvoiceItemAttachmentType._TableName, InvoiceItemAttachmentType.EntryID, Email, PhoneNo);
 			// The e-mail goes out only when Email is non-empty at this point.
 			if (Email != "")
 			{
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
 			#region Email Notification Setup
 			string Email = "";
 			string PhoneNo = "";
-			await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(InvoiceItemCategory._TableName, InvoiceItemCategory.EntryID, Email, PhoneNo);
+			(Email, PhoneNo) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(InvoiceItemCategory._TableName, InvoiceItemCategory.EntryID, Email, PhoneNo);
 			if (Email != "")
 			{
 				string b = "<table border='0'>";
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
 			#region Email Notification Setup
 			string Email = "";
 			string PhoneNo = "";
-			await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(LicensedActivityRate._TableName, LicensedActivityRate.EntryID, Email, PhoneNo);
+			(Email, PhoneNo) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(LicensedActivityRate._TableName, LicensedActivityRate.EntryID, Email, PhoneNo);
 			if (Email != "")
 			{
 				var b = "<table border='0'>";
@@ -262,7 +262,7 @@ namespace ErpWeb.Services.Models
 			string PhoneNo = "";
 			// The lookup uses a fixed key and entry 0 instead of this record's table name and id.
 			// This means every exception record resolves to the same contacts.
-			await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress("ApplicationSubmittedProcessingExceptionS", 0, Email, PhoneNo);
+			(Email, PhoneNo) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress("ApplicationSubmittedProcessingExceptionS", 0, Email, PhoneNo);
 			if (Email != "")
 			{
 				string b = "<table border='0'>";

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             var          ClientName                                             = MyCode.Utils.GetClientName();
             // Emailx and SMSx are passed as plain string arguments. Whatever this call does, these
             // two locals keep the values assigned above unless reassigned later in this method.
-            await MyCode.Utils.GetEmailSmsAddress                               (applicationSubmittedProcessingException._TableName,
+            (Emailx, SMSx) = await MyCode.Utils.GetEmailSmsAddress                               (applicationSubmittedProcessingException._TableName,
                                                                                  applicationSubmittedProcessingException.EntryID,
                                                                                  Emailx,
                                                                                  SMSx);
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
             string Subject                                                      = "";
 
             var          ClientName                                             = MyCode.Utils.GetClientName();
-            await MyCode.Utils.GetEmailSmsAddress                               (billedStockItem._TableName,
+            (Emailx, SMSx) = await MyCode.Utils.GetEmailSmsAddress                               (billedStockItem._TableName,
                                                                                  billedStockItem.EntryID,
                                                                                  Emailx,
                                                                                  SMSx);
@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
             string Subject                                                      = "";
 
             var          ClientName                                             = MyCode.Utils.GetClientName();
-            await MyCode.Utils.GetEmailSmsAddress                               (customerIndustryClassification._TableName,
+            (Emailx, SMSx) = await MyCode.Utils.GetEmailSmsAddress                               (customerIndustryClassification._TableName,
                                                                                  customerIndustryClassification.EntryID,
                                                                                  Emailx,
                                                                                  SMSx);

@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
         {
             string ClientName = Utils.GetClientName();
             string CustomerEmail = "", CustomerPhone = "";
-            await Utils.GetEmailSmsAddress(_CustomerIdentification._TableName, _CustomerIdentification.EntryID, CustomerEmail, CustomerPhone);
+            (CustomerEmail, CustomerPhone) = await Utils.GetEmailSmsAddress(_CustomerIdentification._TableName, _CustomerIdentification.EntryID, CustomerEmail, CustomerPhone);
             if (CustomerEmail != "")
             {
                 string strMsgBody = B(3470434);

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             string ClientEmail = "";
             string ClientMobile = "";
 
-            await Utils.GetEmailSmsAddress(ET._TableName, ET.EntryID, ClientEmail, ClientMobile);
+            (ClientEmail, ClientMobile) = await Utils.GetEmailSmsAddress(ET._TableName, ET.EntryID, ClientEmail, ClientMobile);
 
             if (ClientEmail != "")
             {
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
             string ClientEmail = "";
             string ClientMobile = "";
 
-            await Utils.GetEmailSmsAddress(ICM._TableName, ICM.EntryID, ClientEmail, ClientMobile);
+            (ClientEmail, ClientMobile) = await Utils.GetEmailSmsAddress(ICM._TableName, ICM.EntryID, ClientEmail, ClientMobile);
 
             if (ClientEmail != "")
             {
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             string ClientEmail = "";
             string ClientMobile = "";
 
-            await Utils.GetEmailSmsAddress(IPE._TableName, IPE.EntryID, ClientEmail, ClientMobile);
+            (ClientEmail, ClientMobile) = await Utils.GetEmailSmsAddress(IPE._TableName, IPE.EntryID, ClientEmail, ClientMobile);
 
             if (ClientEmail != "")
             {
@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
             string ClientEmail = "";
             string ClientMobile = "";
 
-            await Utils.GetEmailSmsAddress(IRPE._TableName, IRPE.EntryID, ClientEmail, ClientMobile);
+            (ClientEmail, ClientMobile) = await Utils.GetEmailSmsAddress(IRPE._TableName, IRPE.EntryID, ClientEmail, ClientMobile);
 
             if (ClientEmail != "")
             {

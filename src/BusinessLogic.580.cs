@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
                                                     Utils.CrudAction action, string Source, bool Notify = true)
         {
             string cli = Utils.GetClientName(), emailAddress = "", cellNo = "";
-            await Utils.GetEmailSmsAddress(_exception._TableName, _exception.EntryID, emailAddress, cellNo);
+            (emailAddress, cellNo) = await Utils.GetEmailSmsAddress(_exception._TableName, _exception.EntryID, emailAddress, cellNo);
             if (emailAddress != "")
             {
                 string body, recipientNo, userMail;
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
                                                     Utils.CrudAction action, string Source, bool Notify = true)
         {
             string cli = Utils.GetClientName(), emailAddress = "", cellNo = "";
-            await Utils.GetEmailSmsAddress(_exception._TableName, _exception.EntryID, emailAddress, cellNo);
+            (emailAddress, cellNo) = await Utils.GetEmailSmsAddress(_exception._TableName, _exception.EntryID, emailAddress, cellNo);
             if (emailAddress != "")
             {
                 string body, recipientNo, userMail;
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
                                                     Utils.CrudAction action, string Source, bool Notify = true)
         {
             string cli = Utils.GetClientName(), emailAddress = "", cellNo = "";
-            await Utils.GetEmailSmsAddress(_exception._TableName, _exception.EntryID, emailAddress, cellNo);
+            (emailAddress, cellNo) = await Utils.GetEmailSmsAddress(_exception._TableName, _exception.EntryID, emailAddress, cellNo);
             if (emailAddress != "")
             {
                 string body, recipientNo, userMail;

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
 				var _Sms = "";
 				// The addresses are looked up by the record's table name and entry ID, so both
 				// fields must be set before this is called.
-				await Utils.GetEmailSmsAddress(MyRecord._TableName, MyRecord.EntryID, _Email, _Sms);
+				(_Email, _Sms) = await Utils.GetEmailSmsAddress(MyRecord._TableName, MyRecord.EntryID, _Email, _Sms);
 				if (_Email != "")
 				{
 					var _EmailMsg = "New Plot Encumberance rejected by processing due to error ";
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
 				string? ClientName = Utils.GetClientName();
 				var _Email = "";
 				var _Sms = "";
-				await Utils.GetEmailSmsAddress(MyRecord._TableName, MyRecord.EntryID, _Email, _Sms);
+				(_Email, _Sms) = await Utils.GetEmailSmsAddress(MyRecord._TableName, MyRecord.EntryID, _Email, _Sms);
 				if (_Email != "")
 				{
 					var _EmailMsg = "New Plot Ownership rejected by processing due to error ";
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 				string? ClientName = Utils.GetClientName();
 				var _Email = "";
 				var _Sms = "";
-				await Utils.GetEmailSmsAddress(MyRecord._TableName, MyRecord.EntryID, _Email, _Sms);
+				(_Email, _Sms) = await Utils.GetEmailSmsAddress(MyRecord._TableName, MyRecord.EntryID, _Email, _Sms);
 				if (_Email != "")
 				{
 					var _EmailMsg = "New Reversal Request rejected by processing due to error ";
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
 				string? ClientName = Utils.GetClientName();
 				var _Email = "";
 				var _Sms = "";
-				await Utils.GetEmailSmsAddress(MyRecord._TableName, MyRecord.EntryID, _Email, _Sms);
+				(_Email, _Sms) = await Utils.GetEmailSmsAddress(MyRecord._TableName, MyRecord.EntryID, _Email, _Sms);
 				if (_Email != "")
 				{
 					var _EmailMsg = "New Staff Loan Request rejected by processing due to error ";

@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
             //1. get email address
             string sendTo = "";
             string sendSms = "";
-            await Utils.GetEmailSmsAddress(e._TableName, e.EntryID, sendTo, sendSms);
+            (sendTo, sendSms) = await Utils.GetEmailSmsAddress(e._TableName, e.EntryID, sendTo, sendSms);
 
             //2. check if send email is granted
             if (sendTo != "")
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             //2. get email address
             string sendTo = "";
             string sendSms = "";
-            await Utils.GetEmailSmsAddress(e._TableName, e.EntryID, sendTo, sendSms);
+            (sendTo, sendSms) = await Utils.GetEmailSmsAddress(e._TableName, e.EntryID, sendTo, sendSms);
 
             //3. check if send email is granted
             if (sendTo != "")
@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
             //2. get email address
             string sendTo = "";
             string sendSms = "";
-            await Utils.GetEmailSmsAddress(e._TableName, e.EntryID, sendTo, sendSms);
+            (sendTo, sendSms) = await Utils.GetEmailSmsAddress(e._TableName, e.EntryID, sendTo, sendSms);
 
             //3. check if send email is granted
             if (sendTo != "")

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 
             // The lookup is keyed by the record's table name and EntryID. Both locals start as "",
             // which is the value the checks below test for.
-            await Utils.GetEmailSmsAddress(TaxRegistrationProcessing._TableName, TaxRegistrationProcessing.EntryID, EmailAddress, SmsNumber);
+            (EmailAddress, SmsNumber) = await Utils.GetEmailSmsAddress(TaxRegistrationProcessing._TableName, TaxRegistrationProcessing.EntryID, EmailAddress, SmsNumber);
 
             if (EmailAddress != "")
             {
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             string EmailAddress = "";
             string SmsNumber = "";
 
-            await Utils.GetEmailSmsAddress(TaxRegistrationProcessingAction._TableName, TaxRegistrationProcessingAction.EntryID, EmailAddress, SmsNumber);
+            (EmailAddress, SmsNumber) = await Utils.GetEmailSmsAddress(TaxRegistrationProcessingAction._TableName, TaxRegistrationProcessingAction.EntryID, EmailAddress, SmsNumber);
 
             if (EmailAddress != "")
             {
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
             string EmailAddress = "";
             string SmsNumber = "";
 
-            await Utils.GetEmailSmsAddress(TaxRegistrationProcessingException._TableName, TaxRegistrationProcessingException.EntryID, EmailAddress, SmsNumber);
+            (EmailAddress, SmsNumber) = await Utils.GetEmailSmsAddress(TaxRegistrationProcessingException._TableName, TaxRegistrationProcessingException.EntryID, EmailAddress, SmsNumber);
 
             if (EmailAddress != "")
             {
@@ -254,7 +254,7 @@ namespace ErpWeb.Services.Models
             string EmailAddress = "";
             string SmsNumber = "";
 
-            await Utils.GetEmailSmsAddress(VacancyProcessingException._TableName, VacancyProcessingException.EntryID, EmailAddress, SmsNumber);
+            (EmailAddress, SmsNumber) = await Utils.GetEmailSmsAddress(VacancyProcessingException._TableName, VacancyProcessingException.EntryID, EmailAddress, SmsNumber);
 
             if (EmailAddress != "")
             {

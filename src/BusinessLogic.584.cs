@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 				string clientname = Utils.GetClientName();
 				string email = "";
 				string mobile = "";
-				await Utils.GetEmailSmsAddress(vacancyexception._TableName, vacancyexception.EntryID, email, mobile);
+				(email, mobile) = await Utils.GetEmailSmsAddress(vacancyexception._TableName, vacancyexception.EntryID, email, mobile);
 				// The email is built and sent only when an address is present. The SMS check below
 				// is separate, so a text can go out even without an email.
 				if (email != "")
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
 				string clientname = Utils.GetClientName();
 				string email = "";
 				string mobile = "";
-				await Utils.GetEmailSmsAddress(assessmentbasis._TableName, assessmentbasis.EntryID, email, mobile);
+				(email, mobile) = await Utils.GetEmailSmsAddress(assessmentbasis._TableName, assessmentbasis.EntryID, email, mobile);
 				if (email != "")
 				{
 					if (crudaction == Utils.CrudAction.Create)
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
 				string clientname = Utils.GetClientName();
 				string email = "";
 				string mobile = "";
-				await Utils.GetEmailSmsAddress(expertiseassessment._TableName, expertiseassessment.EntryID, email, mobile);
+				(email, mobile) = await Utils.GetEmailSmsAddress(expertiseassessment._TableName, expertiseassessment.EntryID, email, mobile);
 				if (email != "")
 				{
 					if (crudaction == Utils.CrudAction.Create)
@@ -258,7 +258,7 @@ namespace ErpWeb.Services.Models
 				string clientname = Utils.GetClientName();
 				string email = "";
 				string mobile = "";
-				await Utils.GetEmailSmsAddress(vacancyattachment._TableName, vacancyattachment.EntryID, email, mobile);
+				(email, mobile) = await Utils.GetEmailSmsAddress(vacancyattachment._TableName, vacancyattachment.EntryID, email, mobile);
 				if (email != "")
 				{
 					if (crudaction == Utils.CrudAction.Create)
@@ -319,7 +319,7 @@ namespace ErpWeb.Services.Models
 				string clientname = Utils.GetClientName();
 				string email = "";
 				string mobile = "";
-				await Utils.GetEmailSmsAddress(vacancyattachmenttype._TableName, vacancyattachmenttype.EntryID, email, mobile);
+				(email, mobile) = await Utils.GetEmailSmsAddress(vacancyattachmenttype._TableName, vacancyattachmenttype.EntryID, email, mobile);
 				if (email != "")
 				{
 					if (crudaction == Utils.CrudAction.Create)

@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
             string adminEmail = "";
             string errorMessage = "";
 
-            await Utils.GetEmailSmsAddress(expertise._TableName, expertise.EntryID, adminEmail, errorMessage);
+            (adminEmail, errorMessage) = await Utils.GetEmailSmsAddress(expertise._TableName, expertise.EntryID, adminEmail, errorMessage);
             if (adminEmail != "")
             {
                 // Every field is written as a bold label followed by its value and a comma, so the
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             string adminEmail = "";
             string errorMessage = "";
 
-            await Utils.GetEmailSmsAddress(qualification._TableName, qualification.EntryID, adminEmail, errorMessage);
+            (adminEmail, errorMessage) = await Utils.GetEmailSmsAddress(qualification._TableName, qualification.EntryID, adminEmail, errorMessage);
             if (adminEmail != "")
             {
                 string strMessage = "<br />";
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
             string adminEmail = "";
             string errorMessage = "";
 
-            await Utils.GetEmailSmsAddress(recruited._TableName, recruited.EntryID, adminEmail, errorMessage);
+            (adminEmail, errorMessage) = await Utils.GetEmailSmsAddress(recruited._TableName, recruited.EntryID, adminEmail, errorMessage);
             if (adminEmail != "")
             {
                 string strMessage = "<br />";
@@ -229,7 +229,7 @@ namespace ErpWeb.Services.Models
             string adminEmail = "";
             string errorMessage = "";
 
-            await Utils.GetEmailSmsAddress(type._TableName, type.EntryID, adminEmail, errorMessage);
+            (adminEmail, errorMessage) = await Utils.GetEmailSmsAddress(type._TableName, type.EntryID, adminEmail, errorMessage);
             if (adminEmail != "")
             {
                 string strMessage = "<br />";
@@ -275,7 +275,7 @@ namespace ErpWeb.Services.Models
             string adminEmail = "";
             string errorMessage = "";
 
-            await Utils.GetEmailSmsAddress(location._TableName, location.EntryID, adminEmail, errorMessage);
+            (adminEmail, errorMessage) = await Utils.GetEmailSmsAddress(location._TableName, location.EntryID, adminEmail, errorMessage);
             if (adminEmail != "")
             {
                 string strMessage = "<br />";

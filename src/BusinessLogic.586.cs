@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             string email = "";
             string sms = "";
 
-            await Utils.GetEmailSmsAddress(_VacancyRecruited._TableName, _VacancyRecruited.EntryID, email, sms);
+            (email, sms) = await Utils.GetEmailSmsAddress(_VacancyRecruited._TableName, _VacancyRecruited.EntryID, email, sms);
 
             // The email is awaited before the SMS, so an exception from the lookup, the sender
             // address or SendMail ends the method and no SMS goes out.
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             string email = "";
             string sms = "";
 
-            await Utils.GetEmailSmsAddress(_BankDepositBeneficiaries._TableName, _BankDepositBeneficiaries.EntryID, email, sms);
+            (email, sms) = await Utils.GetEmailSmsAddress(_BankDepositBeneficiaries._TableName, _BankDepositBeneficiaries.EntryID, email, sms);
 
             if (email != "")
             {
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
             string email = "";
             string sms = "";
 
-            await Utils.GetEmailSmsAddress(_VehicleOwnershipChangeProcessingException._TableName, _VehicleOwnershipChangeProcessingException.EntryID, email, sms);
+            (email, sms) = await Utils.GetEmailSmsAddress(_VehicleOwnershipChangeProcessingException._TableName, _VehicleOwnershipChangeProcessingException.EntryID, email, sms);
 
             if (email != "")
             {
@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
 
             if (_PaymentChannel.CustomerEntity != null)
             {
-                await Utils.GetEmailSmsAddress(_PaymentChannel._TableName, _PaymentChannel.EntryID, email, sms);
+                (email, sms) = await Utils.GetEmailSmsAddress(_PaymentChannel._TableName, _PaymentChannel.EntryID, email, sms);
             }
 
             if (email != "")

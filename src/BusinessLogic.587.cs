@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models {
             var client = Utils.GetClientName();
             var userEmail = "";
             var userMob = "";
-            await Utils.GetEmailSmsAddress(aData._TableName, aData.EntryID, userEmail, userMob);
+            (userEmail, userMob) = await Utils.GetEmailSmsAddress(aData._TableName, aData.EntryID, userEmail, userMob);
 
             if (userEmail != "") {
                 var t = OTWB.B(3483290);
@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models {
             var client = Utils.GetClientName();
             var userEmail = "";
             var userMob = "";
-            await Utils.GetEmailSmsAddress(aData._TableName, aData.EntryID, userEmail, userMob);
+            (userEmail, userMob) = await Utils.GetEmailSmsAddress(aData._TableName, aData.EntryID, userEmail, userMob);
 
             if (userEmail != "") {
                 var t = OTWB.B(3483593);
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models {
             var client = Utils.GetClientName();
             var userEmail = "";
             var userMob = "";
-            await Utils.GetEmailSmsAddress(aData._TableName, aData.EntryID, userEmail, userMob);
+            (userEmail, userMob) = await Utils.GetEmailSmsAddress(aData._TableName, aData.EntryID, userEmail, userMob);
 
             if (userEmail != "") {
                 if (aData.ReversalRequestFK > 0) {
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models {
             var client = Utils.GetClientName();
             var userEmail = "";
             var userMob = "";
-            await Utils.GetEmailSmsAddress(aData._TableName, aData.EntryID, userEmail, userMob);
+            (userEmail, userMob) = await Utils.GetEmailSmsAddress(aData._TableName, aData.EntryID, userEmail, userMob);
 
             if (userEmail != "") {
                 var t = OTWB.B(3484199);

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             var _CompanyName = GetClientName();
             string _EmailSmsAddress = "";
             string _SmsAddress = "";
-            await GetEmailSmsAddress(_o._TableName, _o.EntryID, _EmailSmsAddress, _SmsAddress);
+            (_EmailSmsAddress, _SmsAddress) = await GetEmailSmsAddress(_o._TableName, _o.EntryID, _EmailSmsAddress, _SmsAddress);
 
             if (_EmailSmsAddress != "")
             {
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
             var _CompanyName = GetClientName();
             string _EmailSmsAddress = "";
             string _SmsAddress = "";
-            await GetEmailSmsAddress(_o._TableName, _o.EntryID, _EmailSmsAddress, _SmsAddress);
+            (_EmailSmsAddress, _SmsAddress) = await GetEmailSmsAddress(_o._TableName, _o.EntryID, _EmailSmsAddress, _SmsAddress);
 
             if (_EmailSmsAddress != "")
             {

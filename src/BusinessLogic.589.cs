@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
        
             var Email = "";
             string Mobile = "";
-           await Utils.GetEmailSmsAddress(entry._TableName,entry.EntryID, Email, Mobile);
+           (Email, Mobile) = await Utils.GetEmailSmsAddress(entry._TableName,entry.EntryID, Email, Mobile);
            if (Email != "")
             {
 
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
 
             var Email = "";
             string Mobile = "";
-           await Utils.GetEmailSmsAddress(entry._TableName,entry.EntryID, Email, Mobile);
+           (Email, Mobile) = await Utils.GetEmailSmsAddress(entry._TableName,entry.EntryID, Email, Mobile);
            if (Email != "")
             {
 

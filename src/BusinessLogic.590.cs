@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             string userEmailAddress = "";
             string userPhone = "";
 
-            await Utils.GetEmailSmsAddress(m._TableName, m.EntryID, userEmailAddress, userPhone);
+            (userEmailAddress, userPhone) = await Utils.GetEmailSmsAddress(m._TableName, m.EntryID, userEmailAddress, userPhone);
 
             // An empty string means no e-mail subscriber, and the body and mail are skipped.
             if (userEmailAddress != "")
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
             string userEmailAddress = "";
             string userPhone = "";
 
-            await Utils.GetEmailSmsAddress(m._TableName, m.EntryID, userEmailAddress, userPhone);
+            (userEmailAddress, userPhone) = await Utils.GetEmailSmsAddress(m._TableName, m.EntryID, userEmailAddress, userPhone);
 
             if (userEmailAddress != "")
             {
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             string userEmailAddress = "";
             string userPhone = "";
 
-            await Utils.GetEmailSmsAddress(m._TableName, m.EntryID, userEmailAddress, userPhone);
+            (userEmailAddress, userPhone) = await Utils.GetEmailSmsAddress(m._TableName, m.EntryID, userEmailAddress, userPhone);
 
             if (userEmailAddress != "")
             {
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             string userEmailAddress = "";
             string userPhone = "";
 
-            await Utils.GetEmailSmsAddress(m._TableName, m.EntryID, userEmailAddress, userPhone);
+            (userEmailAddress, userPhone) = await Utils.GetEmailSmsAddress(m._TableName, m.EntryID, userEmailAddress, userPhone);
 
             if (userEmailAddress != "")
             {
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
             string userEmailAddress = "";
             string userPhone = "";
 
-            await Utils.GetEmailSmsAddress(m._TableName, m.EntryID, userEmailAddress, userPhone);
+            (userEmailAddress, userPhone) = await Utils.GetEmailSmsAddress(m._TableName, m.EntryID, userEmailAddress, userPhone);
 
             if (userEmailAddress != "")
             {

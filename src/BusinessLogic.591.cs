@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string OfficialUserEmail = "";
             string OfficialUserMobile = "";
-            await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, OfficialUserEmail, OfficialUserMobile);
+            (OfficialUserEmail, OfficialUserMobile) = await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, OfficialUserEmail, OfficialUserMobile);
 
             // Email and SMS are independent, so either can be sent without the other.
             if (OfficialUserEmail != "")
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string OfficialUserEmail = "";
             string OfficialUserMobile = "";
-            await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, OfficialUserEmail, OfficialUserMobile);
+            (OfficialUserEmail, OfficialUserMobile) = await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, OfficialUserEmail, OfficialUserMobile);
 
             if (OfficialUserEmail != "")
             {
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string OfficialUserEmail = "";
             string OfficialUserMobile = "";
-            await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, OfficialUserEmail, OfficialUserMobile);
+            (OfficialUserEmail, OfficialUserMobile) = await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, OfficialUserEmail, OfficialUserMobile);
 
             if (OfficialUserEmail != "")
             {
@@ -229,7 +229,7 @@ namespace ErpWeb.Services.Models
             string OfficialUserEmail = "";
             string OfficialUserMobile = "";
             // The table name is a literal here rather than model._TableName.
-            await Utils.GetEmailSmsAddress("BoreHoleCriteria", model.EntryID, OfficialUserEmail, OfficialUserMobile);
+            (OfficialUserEmail, OfficialUserMobile) = await Utils.GetEmailSmsAddress("BoreHoleCriteria", model.EntryID, OfficialUserEmail, OfficialUserMobile);
 
             if (OfficialUserEmail != "")
             {

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             String emailAddress = "";
             String smsAddress = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress = "", smsAddress = "");
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress = "", smsAddress = "");
             // Mail is sent only when the address is not empty. The SMS branch below does not
             // depend on this branch.
             if (emailAddress != "")
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             String emailAddress = "";
             String smsAddress = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress = "", smsAddress = "");
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress = "", smsAddress = "");
             if (emailAddress != "")
             {
                 string _body, _to, _cc;
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             String emailAddress = "";
             String smsAddress = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress = "", smsAddress = "");
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress = "", smsAddress = "");
             if (emailAddress != "")
             {
                 string _body, _to, _cc;
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             String emailAddress = "";
             String smsAddress = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress = "", smsAddress = "");
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress = "", smsAddress = "");
             if (emailAddress != "")
             {
                 string _body, _to, _cc;
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             String emailAddress = "";
             String smsAddress = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress = "", smsAddress = "");
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress = "", smsAddress = "");
             if (emailAddress != "")
             {
                 string _body, _to, _cc;

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             string emailaddress = "";
             string smsaddress = "";
 
-            await Utils.GetEmailSmsAddress(BoreHoleUsageType._TableName, BoreHoleUsageType.EntryID, emailaddress, smsaddress);
+            (emailaddress, smsaddress) = await Utils.GetEmailSmsAddress(BoreHoleUsageType._TableName, BoreHoleUsageType.EntryID, emailaddress, smsaddress);
 
             // An empty address means no recipient of that kind. E-mail and SMS are checked
             // separately, so either, both or neither may be sent.
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             string emailaddress = "";
             string smsaddress = "";
 
-            await Utils.GetEmailSmsAddress(DiscountType._TableName, DiscountType.EntryID, emailaddress, smsaddress);
+            (emailaddress, smsaddress) = await Utils.GetEmailSmsAddress(DiscountType._TableName, DiscountType.EntryID, emailaddress, smsaddress);
 
             if (emailaddress != "")
             {
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
             string emailaddress = "";
             string smsaddress = "";
 
-            await Utils.GetEmailSmsAddress(InspectionTypeFees._TableName, InspectionTypeFees.EntryID, emailaddress, smsaddress);
+            (emailaddress, smsaddress) = await Utils.GetEmailSmsAddress(InspectionTypeFees._TableName, InspectionTypeFees.EntryID, emailaddress, smsaddress);
 
             if (emailaddress != "")
             {
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             string emailaddress = "";
             string smsaddress = "";
 
-            await Utils.GetEmailSmsAddress(InvoiceDiscount._TableName, InvoiceDiscount.EntryID, emailaddress, smsaddress);
+            (emailaddress, smsaddress) = await Utils.GetEmailSmsAddress(InvoiceDiscount._TableName, InvoiceDiscount.EntryID, emailaddress, smsaddress);
 
             if (emailaddress != "")
             {

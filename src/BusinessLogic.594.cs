@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
             string EmailToSend = "", SMSToSend = "";
             string TaskBody2;
             // Get user(s) to be notified and/or SMSed
-            await Utils.GetEmailSmsAddress ( _MeetingParticipants._TableName, _MeetingParticipants.EntryID, EmailToSend, SMSToSend );
+            (EmailToSend, SMSToSend) = await Utils.GetEmailSmsAddress ( _MeetingParticipants._TableName, _MeetingParticipants.EntryID, EmailToSend, SMSToSend );
             // Send Email before anything else
             if ( EmailToSend != "" )
             {
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             string EmailToSend = "", SMSToSend = "";
             string TaskBody2;
             // Get user(s) to be notified and/or SMSed
-            await Utils.GetEmailSmsAddress ( _MeetingToDos._TableName, _MeetingToDos.EntryID, EmailToSend, SMSToSend );
+            (EmailToSend, SMSToSend) = await Utils.GetEmailSmsAddress ( _MeetingToDos._TableName, _MeetingToDos.EntryID, EmailToSend, SMSToSend );
             // Send Email before anything else
             if ( EmailToSend != "" )
             {
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
             string EmailToSend = "", SMSToSend = "";
             string TaskBody2;
             // Get user(s) to be notified and/or SMSed
-            await Utils.GetEmailSmsAddress ( _VehicleDriver._TableName, _VehicleDriver.EntryID, EmailToSend, SMSToSend );
+            (EmailToSend, SMSToSend) = await Utils.GetEmailSmsAddress ( _VehicleDriver._TableName, _VehicleDriver.EntryID, EmailToSend, SMSToSend );
             // Send Email before anything else
             if ( EmailToSend != "" )
             {
@@ -313,7 +313,7 @@ namespace ErpWeb.Services.Models
             string EmailToSend = "", SMSToSend = "";
             string TaskBody2;
             // Get user(s) to be notified and/or SMSed
-            await Utils.GetEmailSmsAddress ( _VehicleParkingRate._TableName, _VehicleParkingRate.EntryID, EmailToSend, SMSToSend );
+            (EmailToSend, SMSToSend) = await Utils.GetEmailSmsAddress ( _VehicleParkingRate._TableName, _VehicleParkingRate.EntryID, EmailToSend, SMSToSend );
             // Send Email before anything else
             if ( EmailToSend != "" )
             {

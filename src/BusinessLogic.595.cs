@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             string EmailData = "";
             string SmsData = "";
             //get email sms address
-            await Utils.GetEmailSmsAddress(cls._TableName, cls.EntryID, EmailData, SmsData);
+            (EmailData, SmsData) = await Utils.GetEmailSmsAddress(cls._TableName, cls.EntryID, EmailData, SmsData);
             //send email
             if (EmailData != "")
             {
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             string EmailData = "";
             string SmsData = "";
             //get email sms address
-            await Utils.GetEmailSmsAddress(cls._TableName, cls.EntryID, EmailData, SmsData);
+            (EmailData, SmsData) = await Utils.GetEmailSmsAddress(cls._TableName, cls.EntryID, EmailData, SmsData);
             //send email
             if (EmailData != "")
             {
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             string EmailData = "";
             string SmsData = "";
             //get email sms address
-            await Utils.GetEmailSmsAddress(cls._TableName, cls.EntryID, EmailData, SmsData);
+            (EmailData, SmsData) = await Utils.GetEmailSmsAddress(cls._TableName, cls.EntryID, EmailData, SmsData);
             //send email
             if (EmailData != "")
             {
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
             string EmailData = "";
             string SmsData = "";
             //get email sms address
-            await Utils.GetEmailSmsAddress(cls._TableName, cls.EntryID, EmailData, SmsData);
+            (EmailData, SmsData) = await Utils.GetEmailSmsAddress(cls._TableName, cls.EntryID, EmailData, SmsData);
             //send email
             if (EmailData != "")
             {

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             var clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             var emailaddr = "";
             var mobileNo = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailaddr, mobileNo);
+            (emailaddr, mobileNo) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailaddr, mobileNo);
 
             if (emailaddr != "")
             {
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             var clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             var emailaddr = "";
             var mobileNo = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailaddr, mobileNo);
+            (emailaddr, mobileNo) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailaddr, mobileNo);
 
             if (emailaddr != "")
             {
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
             var clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             var emailaddr = "";
             var mobileNo = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailaddr, mobileNo);
+            (emailaddr, mobileNo) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailaddr, mobileNo);
 
             if (emailaddr != "")
             {
@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
             var clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             var emailaddr = "";
             var mobileNo = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailaddr, mobileNo);
+            (emailaddr, mobileNo) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailaddr, mobileNo);
 
             if (emailaddr != "")
             {

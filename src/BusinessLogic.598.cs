@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 
             var mailTo = "";
             var SMS_To = "";
-            await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, mailTo, SMS_To);
+            (mailTo, SMS_To) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, mailTo, SMS_To);
             
             if (mailTo != "")
             {
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
 
             var mailTo = "";
             var SMS_To = "";
-            await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, mailTo, SMS_To);
+            (mailTo, SMS_To) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, mailTo, SMS_To);
 
             if (mailTo != "")
             {
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
 
             var mailTo = "";
             var SMS_To = "";
-            await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, mailTo, SMS_To);
+            (mailTo, SMS_To) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, mailTo, SMS_To);
 
             if (mailTo != "")
             {
@@ -393,7 +393,7 @@ namespace ErpWeb.Services.Models
 
             var mailTo = "";
             var SMS_To = "";
-            await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, mailTo, SMS_To);
+            (mailTo, SMS_To) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, mailTo, SMS_To);
             
             if (mailTo != "")
             {

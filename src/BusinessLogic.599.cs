@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 
             string toEAddress = "";
             string toSmsAddress = "";
-            await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, toEAddress, toSmsAddress);
+            (toEAddress, toSmsAddress) = await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, toEAddress, toSmsAddress);
             if (toEAddress != "")
             {
 
@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
 
             string toEAddress = "";
             string toSmsAddress = "";
-            await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, toEAddress, toSmsAddress);
+            (toEAddress, toSmsAddress) = await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, toEAddress, toSmsAddress);
             if (toEAddress != "")
             {
 
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
 
             string toEAddress = "";
             string toSmsAddress = "";
-            await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, toEAddress, toSmsAddress);
+            (toEAddress, toSmsAddress) = await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, toEAddress, toSmsAddress);
             if (toEAddress != "")
             {
 
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
 
             string toEAddress = "";
             string toSmsAddress = "";
-            await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, toEAddress, toSmsAddress);
+            (toEAddress, toSmsAddress) = await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, toEAddress, toSmsAddress);
             if (toEAddress != "")
             {
 

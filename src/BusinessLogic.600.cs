@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string eMails = "";
             string sSMSNos = "";
-            await Utils.GetEmailSmsAddress(resource._TableName, resource.EntryID, eMails, sSMSNos);
+            (eMails, sSMSNos) = await Utils.GetEmailSmsAddress(resource._TableName, resource.EntryID, eMails, sSMSNos);
             if (eMails != "")
             {
                 string msgBody = "<hr />";
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string eMails = "";
             string sSMSNos = "";
-            await Utils.GetEmailSmsAddress(resource._TableName, resource.EntryID, eMails, sSMSNos);
+            (eMails, sSMSNos) = await Utils.GetEmailSmsAddress(resource._TableName, resource.EntryID, eMails, sSMSNos);
             if (eMails != "")
             {
                 if (resource.AffidavitFK > 0)
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string eMails = "";
             string sSMSNos = "";
-            await Utils.GetEmailSmsAddress(resource._TableName, resource.EntryID, eMails, sSMSNos);
+            (eMails, sSMSNos) = await Utils.GetEmailSmsAddress(resource._TableName, resource.EntryID, eMails, sSMSNos);
             if (eMails != "")
             {
                 string msgBody = "<hr />";

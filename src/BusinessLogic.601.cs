@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             string to = "";
             string sms_number = "";
 
-            await Utils.GetEmailSmsAddress(criminalTrackingList._TableName, criminalTrackingList.EntryID, to, sms_number);
+            (to, sms_number) = await Utils.GetEmailSmsAddress(criminalTrackingList._TableName, criminalTrackingList.EntryID, to, sms_number);
 
 
             // Everything in this block depends on a mail address, so the body is built only when
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             string to = "";
             string sms_number = "";
 
-            await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, to, sms_number);
+            (to, sms_number) = await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, to, sms_number);
 
 
             if (to != "")
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             string to = "";
             string sms_number = "";
 
-            await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, to, sms_number);
+            (to, sms_number) = await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, to, sms_number);
 
 
             if (to != "")
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
             string to = "";
             string sms_number = "";
 
-            await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, to, sms_number);
+            (to, sms_number) = await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, to, sms_number);
 
 
             if (to != "")

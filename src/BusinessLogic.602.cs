@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 
 			string TelNo = "",
 				CC = "";
-			await GetEmailSmsAddress(
+			(TelNo, CC) = await GetEmailSmsAddress(
 				ApplicationSubmittedAttachmentType._TableName,
 				ApplicationSubmittedAttachmentType.EntryID,
 				TelNo,
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
 
 			string TelNo = "",
 				CC = "";
-			await GetEmailSmsAddress(
+			(TelNo, CC) = await GetEmailSmsAddress(
 				ApplicationSubmittedItems._TableName,
 				ApplicationSubmittedItems.EntryID,
 				TelNo,
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
 
 			string TelNo = "",
 				CC = "";
-			await GetEmailSmsAddress(
+			(TelNo, CC) = await GetEmailSmsAddress(
 				ApplicationSubmittedProcessing._TableName,
 				ApplicationSubmittedProcessing.EntryID,
 				TelNo,

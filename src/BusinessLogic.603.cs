@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models {
             string email = "";
             string mobileNumber = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, mobileNumber);
+            (email, mobileNumber) = await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, mobileNumber);
             if (email != "") {
                 #region Setup Email Parameters
                 string subject;
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models {
 
             // The same pattern as appointment requests, with the OFOB texts and no attachment
             // links.
-            await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, mobileNumber);
+            (email, mobileNumber) = await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, mobileNumber);
             if (email != "") {
                 #region Setup Email Parameters
                 string subject;
@@ -249,7 +249,7 @@ namespace ErpWeb.Services.Models {
 
             // The same pattern as appointment requests, with the PFOB texts and no attachment
             // links.
-            await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, mobileNumber);
+            (email, mobileNumber) = await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, mobileNumber);
             if (email != "") {
                 #region Setup Email Parameters
                 string subject;

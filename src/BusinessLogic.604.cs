@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             string TargetEmailAddress = "";
             string TargetSmsAddress = "";
             // get email and sms addresses
-            await Utils.GetEmailSmsAddress(Attachment._TableName, Attachment.EntryID, TargetEmailAddress, TargetSmsAddress);
+            (TargetEmailAddress, TargetSmsAddress) = await Utils.GetEmailSmsAddress(Attachment._TableName, Attachment.EntryID, TargetEmailAddress, TargetSmsAddress);
 
             if (TargetEmailAddress != "")
             {
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
             string TargetEmailAddress = "";
             string TargetSmsAddress = "";
             // get email address
-            await Utils.GetEmailSmsAddress(AppointmentRequestAttachmentType._TableName, AppointmentRequestAttachmentType.EntryID, TargetEmailAddress, TargetSmsAddress);
+            (TargetEmailAddress, TargetSmsAddress) = await Utils.GetEmailSmsAddress(AppointmentRequestAttachmentType._TableName, AppointmentRequestAttachmentType.EntryID, TargetEmailAddress, TargetSmsAddress);
 
             if (TargetEmailAddress != "")
             {
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             string TargetEmailAddress = "";
             string TargetSmsAddress = "";
             // get email address
-            await Utils.GetEmailSmsAddress(AppointmentTypeAccountForPreppingService._TableName, AppointmentTypeAccountForPreppingService.EntryID, TargetEmailAddress, TargetSmsAddress);
+            (TargetEmailAddress, TargetSmsAddress) = await Utils.GetEmailSmsAddress(AppointmentTypeAccountForPreppingService._TableName, AppointmentTypeAccountForPreppingService.EntryID, TargetEmailAddress, TargetSmsAddress);
 
             if (TargetEmailAddress != "")
             {
@@ -241,7 +241,7 @@ namespace ErpWeb.Services.Models
             string TargetEmailAddress = "";
             string TargetSmsAddress = "";
             // get email address
-            await Utils.GetEmailSmsAddress(Appraisal._TableName, Appraisal.EntryID, TargetEmailAddress, TargetSmsAddress);
+            (TargetEmailAddress, TargetSmsAddress) = await Utils.GetEmailSmsAddress(Appraisal._TableName, Appraisal.EntryID, TargetEmailAddress, TargetSmsAddress);
 
             if (TargetEmailAddress != "")
                 switch (CrudAction)

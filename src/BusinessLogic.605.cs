@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             string _GarmeliaBuilderEmailAddress = "";
             string _TromaySMSAddress = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_Appraisal._TableName, _Appraisal.EntryID, _GarmeliaBuilderEmailAddress, _TromaySMSAddress);
+            (_GarmeliaBuilderEmailAddress, _TromaySMSAddress) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_Appraisal._TableName, _Appraisal.EntryID, _GarmeliaBuilderEmailAddress, _TromaySMSAddress);
 
             if (_GarmeliaBuilderEmailAddress != "")
             {
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             string _GarmeliaBuilderEmailAddress = "";
             string _TromaySMSAddress = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_Appraisal_Notes._TableName, _Appraisal_Notes.EntryID, _GarmeliaBuilderEmailAddress, _TromaySMSAddress);
+            (_GarmeliaBuilderEmailAddress, _TromaySMSAddress) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_Appraisal_Notes._TableName, _Appraisal_Notes.EntryID, _GarmeliaBuilderEmailAddress, _TromaySMSAddress);
 
             if (_GarmeliaBuilderEmailAddress != "")
             {
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             string _GarmeliaBuilderEmailAddress = "";
             string _TromaySMSAddress = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_Appraisal_Criteria._TableName, _Appraisal_Criteria.EntryID, _GarmeliaBuilderEmailAddress, _TromaySMSAddress);
+            (_GarmeliaBuilderEmailAddress, _TromaySMSAddress) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_Appraisal_Criteria._TableName, _Appraisal_Criteria.EntryID, _GarmeliaBuilderEmailAddress, _TromaySMSAddress);
 
             if (_GarmeliaBuilderEmailAddress != "")
             {
@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
             string _GarmeliaBuilderEmailAddress = "";
             string _TromaySMSAddress = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_Appraisal_Details._TableName, _Appraisal_Details.EntryID, _GarmeliaBuilderEmailAddress, _TromaySMSAddress);
+            (_GarmeliaBuilderEmailAddress, _TromaySMSAddress) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_Appraisal_Details._TableName, _Appraisal_Details.EntryID, _GarmeliaBuilderEmailAddress, _TromaySMSAddress);
 
             if (_GarmeliaBuilderEmailAddress != "")
             {

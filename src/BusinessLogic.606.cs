@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             string strEmailTemplate = "";
 
             //Get Email And Sms
-            await Utils.GetEmailSmsAddress(InObject._TableName, InObject.EntryID, strEmailAddress, strPhoneNo);
+            (strEmailAddress, strPhoneNo) = await Utils.GetEmailSmsAddress(InObject._TableName, InObject.EntryID, strEmailAddress, strPhoneNo);
 
             // The e-mail goes out only when an address was found. An empty address skips straight
             // to the SMS check, so either message can be sent without the other.
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
             string strEmailTemplate = "";
 
             //Get Email And Sms
-            await Utils.GetEmailSmsAddress(InObject._TableName, InObject.EntryID, strEmailAddress, strPhoneNo);
+            (strEmailAddress, strPhoneNo) = await Utils.GetEmailSmsAddress(InObject._TableName, InObject.EntryID, strEmailAddress, strPhoneNo);
 
             if (strEmailAddress != "")
             {
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
             string strEmailTemplate = "";
 
             //Get Email And Sms
-            await Utils.GetEmailSmsAddress(InObject._TableName, InObject.EntryID, strEmailAddress, strPhoneNo);
+            (strEmailAddress, strPhoneNo) = await Utils.GetEmailSmsAddress(InObject._TableName, InObject.EntryID, strEmailAddress, strPhoneNo);
 
             if (strEmailAddress != "")
             {
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             string strEmailTemplate = "";
 
             //Get Email And Sms
-            await Utils.GetEmailSmsAddress(InObject._TableName, InObject.EntryID, strEmailAddress, strPhoneNo);
+            (strEmailAddress, strPhoneNo) = await Utils.GetEmailSmsAddress(InObject._TableName, InObject.EntryID, strEmailAddress, strPhoneNo);
 
             if (strEmailAddress != "")
             {

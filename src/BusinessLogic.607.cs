@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
 
             // Looks up the recipients for this table and entry. Each channel below runs only when
             // its address is not the empty string.
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_BankDeposit._TableName, _BankDeposit.EntryID, EmailAddress, PhoneNumber);
+            (EmailAddress, PhoneNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_BankDeposit._TableName, _BankDeposit.EntryID, EmailAddress, PhoneNumber);
 
             if (EmailAddress != "")
             {
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             string EmailAddress = ""; 
             string PhoneNumber = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_BankAccountMandate._TableName, _BankAccountMandate.EntryID, EmailAddress, PhoneNumber);
+            (EmailAddress, PhoneNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_BankAccountMandate._TableName, _BankAccountMandate.EntryID, EmailAddress, PhoneNumber);
 
             if (EmailAddress != "")
             {
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
             string ClientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string EmailAddress = ""; string PhoneNumber = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_BankAccountMandateClass._TableName, _BankAccountMandateClass.EntryID, EmailAddress, PhoneNumber);
+            (EmailAddress, PhoneNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_BankAccountMandateClass._TableName, _BankAccountMandateClass.EntryID, EmailAddress, PhoneNumber);
 
             if (EmailAddress != "")
             {
@@ -241,7 +241,7 @@ namespace ErpWeb.Services.Models
             string ClientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string EmailAddress = ""; string PhoneNumber = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_BankAccountSignatory._TableName, _BankAccountSignatory.EntryID, EmailAddress, PhoneNumber);
+            (EmailAddress, PhoneNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_BankAccountSignatory._TableName, _BankAccountSignatory.EntryID, EmailAddress, PhoneNumber);
 
             if (EmailAddress != "")
             {

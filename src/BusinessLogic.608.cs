@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string EmailAddress = "";
             string MobileNo = "";
-            await Utils.GetEmailSmsAddress(bankTransaction._TableName, bankTransaction.EntryID, EmailAddress, MobileNo);
+            (EmailAddress, MobileNo) = await Utils.GetEmailSmsAddress(bankTransaction._TableName, bankTransaction.EntryID, EmailAddress, MobileNo);
             if (EmailAddress != "")
             {
                 string EmailBody = "<table>";
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string EmailAddress = "";
             string MobileNo = "";
-            await Utils.GetEmailSmsAddress(benefitInKind._TableName, benefitInKind.EntryID, EmailAddress, MobileNo);
+            (EmailAddress, MobileNo) = await Utils.GetEmailSmsAddress(benefitInKind._TableName, benefitInKind.EntryID, EmailAddress, MobileNo);
             if (EmailAddress != "")
             {
                 string EmailBody = "<table>";
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string EmailAddress = "";
             string MobileNo = "";
-            await Utils.GetEmailSmsAddress(benefitType  ._TableName, benefitType.EntryID, EmailAddress, MobileNo);
+            (EmailAddress, MobileNo) = await Utils.GetEmailSmsAddress(benefitType  ._TableName, benefitType.EntryID, EmailAddress, MobileNo);
             if (EmailAddress != "")
             {
                 string EmailBody = "<table>";

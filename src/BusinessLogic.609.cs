@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
             string ClientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string Email = "";
             string Smartphone = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_this._TableName, _this.EntryID, Email, Smartphone);
+            (Email, Smartphone) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_this._TableName, _this.EntryID, Email, Smartphone);
 
             if (Email != "")
             {
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             string ClientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string Email = "";
             string Smartphone = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_this._TableName, _this.EntryID, Email, Smartphone);
+            (Email, Smartphone) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_this._TableName, _this.EntryID, Email, Smartphone);
 
             if (Email != "")
             {
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
             string ClientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string Email = "";
             string Smartphone = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_this._TableName, _this.EntryID, Email, Smartphone);
+            (Email, Smartphone) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_this._TableName, _this.EntryID, Email, Smartphone);
 
             if (Email != "")
             {
@@ -248,7 +248,7 @@ namespace ErpWeb.Services.Models
             string ClientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string Email = "";
             string Smartphone = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_this._TableName, _this.EntryID, Email, Smartphone);
+            (Email, Smartphone) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_this._TableName, _this.EntryID, Email, Smartphone);
 
             if (Email != "")
             {

@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
             string Email_ = "";
             string Sms_ = "";
             // The recipient lookup is keyed on the record's table name and EntryID.
-            await MyCode.Utils.GetEmailSmsAddress(aBillBoardSizeAttachmentType._TableName, aBillBoardSizeAttachmentType.EntryID, Email_, Sms_);
+            (Email_, Sms_) = await MyCode.Utils.GetEmailSmsAddress(aBillBoardSizeAttachmentType._TableName, aBillBoardSizeAttachmentType.EntryID, Email_, Sms_);
 
             if (Email_ != "")
             {
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             string ClientName_ = MyCode.Utils.GetClientName();
             string Email_ = "";
             string Sms_ = "";
-            await MyCode.Utils.GetEmailSmsAddress(aBillComplaintNotes._TableName, aBillComplaintNotes.EntryID, Email_, Sms_);
+            (Email_, Sms_) = await MyCode.Utils.GetEmailSmsAddress(aBillComplaintNotes._TableName, aBillComplaintNotes.EntryID, Email_, Sms_);
 
             if (Email_ != "")
             {
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
             string ClientName_ = MyCode.Utils.GetClientName();
             string Email_ = "";
             string Sms_ = "";
-            await MyCode.Utils.GetEmailSmsAddress(aBillComplaintType._TableName, aBillComplaintType.EntryID, Email_, Sms_);
+            (Email_, Sms_) = await MyCode.Utils.GetEmailSmsAddress(aBillComplaintType._TableName, aBillComplaintType.EntryID, Email_, Sms_);
 
             if (Email_ != "")
             {

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             string strClient = MyCode.Utils.GetClientName();
             string strEmail = "";
             string strSMS = "";
-            await MyCode.Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, strEmail, strSMS);
+            (strEmail, strSMS) = await MyCode.Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, strEmail, strSMS);
             // Email and SMS are handled independently. An empty email address skips the summary
             // but still lets the SMS step run.
             if (strEmail != "")
@@ -118,7 +118,7 @@ if (obj.CurrencyFK.HasValue) strMessageFull += "<tr><td style='border: solid 1px
             string strClient = MyCode.Utils.GetClientName();
             string strEmail = "";
             string strSMS = "";
-            await MyCode.Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, strEmail, strSMS);
+            (strEmail, strSMS) = await MyCode.Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, strEmail, strSMS);
             if (strEmail != "")
             {
                 string strMessageFull = "";
@@ -180,7 +180,7 @@ if(obj.Notes  != null) strMessageFull +="<tr><td style='width:150px; border: sol
             string strClient = MyCode.Utils.GetClientName();
             string strEmail = "";
             string strSMS = "";
-            await MyCode.Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, strEmail, strSMS);
+            (strEmail, strSMS) = await MyCode.Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, strEmail, strSMS);
             if (strEmail != "")
             {
                 string strMessageFull = "";
@@ -240,7 +240,7 @@ if(obj.SysRef != null) strMessageFull += "<tr><td style='width:150px; border: so
             string strClient = MyCode.Utils.GetClientName();
             string strEmail = "";
             string strSMS = "";
-            await MyCode.Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, strEmail, strSMS);
+            (strEmail, strSMS) = await MyCode.Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, strEmail, strSMS);
             if (strEmail != "")
             {
                 string strMessageFull = "";

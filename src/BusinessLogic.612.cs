@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             string _MobileNumber = "";
             // The address lookup uses the record's table and entry id. E-mail and SMS are decided
             // separately, so either one can go out without the other.
-            await Utils.GetEmailSmsAddress(_BillProcess._TableName, _BillProcess.EntryID, _Emailaddress, _MobileNumber);
+            (_Emailaddress, _MobileNumber) = await Utils.GetEmailSmsAddress(_BillProcess._TableName, _BillProcess.EntryID, _Emailaddress, _MobileNumber);
             if (_Emailaddress != "")
             {
 
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             string _Emailaddress = "";
             string _MobileNumber = "";
 
-            await Utils.GetEmailSmsAddress(_BillProcessDetails._TableName, _BillProcessDetails.EntryID, _Emailaddress, _MobileNumber);
+            (_Emailaddress, _MobileNumber) = await Utils.GetEmailSmsAddress(_BillProcessDetails._TableName, _BillProcessDetails.EntryID, _Emailaddress, _MobileNumber);
             if (_Emailaddress != "")
             {
 
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
             string _Emailaddress = "";
             string _MobileNumber = "";
 
-            await Utils.GetEmailSmsAddress(_BillType._TableName, _BillType.EntryID, _Emailaddress, _MobileNumber);
+            (_Emailaddress, _MobileNumber) = await Utils.GetEmailSmsAddress(_BillType._TableName, _BillType.EntryID, _Emailaddress, _MobileNumber);
             if (_Emailaddress != "")
             {
 
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
 
             // The table key here is a literal string, whereas the other notices use the record's
             // _TableName.
-            await Utils.GetEmailSmsAddress("BilledCustomer", _BilledCustomer.EntryID, _Emailaddress, _MobileNumber);
+            (_Emailaddress, _MobileNumber) = await Utils.GetEmailSmsAddress("BilledCustomer", _BilledCustomer.EntryID, _Emailaddress, _MobileNumber);
             if (_Emailaddress != "")
             {
 

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "",
                    smsAddress = "";
 
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "",
                    smsAddress = "";
 
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "",
                    smsAddress = "";
 
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {
@@ -283,7 +283,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "",
                    smsAddress = "";
 
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {

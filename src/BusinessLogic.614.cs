@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             string emailTo = "", smsTo = "";
 
             // email address stored in server
-            await Utils.GetEmailSmsAddress(h._TableName, h.EntryID, emailTo, smsTo);
+            (emailTo, smsTo) = await Utils.GetEmailSmsAddress(h._TableName, h.EntryID, emailTo, smsTo);
 
             // The mail is built and sent only when emailTo is not empty. The text message is
             // checked separately against smsTo.

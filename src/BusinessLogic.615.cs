@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
 
             string mailTo = "";
             string smsTo = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(Births._TableName, Births.EntryID, mailTo, smsTo);
+            (mailTo, smsTo) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(Births._TableName, Births.EntryID, mailTo, smsTo);
 
             if (mailTo != "")
             {
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             string client = ErpWeb.Services.MyCode.Utils.GetClientName();
             string mailTo = "";
             string smsTo = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(Birthss._TableName, Birthss.EntryID, mailTo, smsTo);
+            (mailTo, smsTo) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(Birthss._TableName, Birthss.EntryID, mailTo, smsTo);
 
             if (mailTo != "")
             {
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
             string client = ErpWeb.Services.MyCode.Utils.GetClientName();
             string mailTo = "";
             string smsTo = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(Birthss._TableName, Birthss.EntryID, mailTo, smsTo);
+            (mailTo, smsTo) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(Birthss._TableName, Birthss.EntryID, mailTo, smsTo);
 
             if (mailTo != "")
             {
@@ -252,7 +252,7 @@ namespace ErpWeb.Services.Models
 
             string mailTo = "";
             string smsTo = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(Budgets._TableName, Budgets.EntryID, mailTo, smsTo);
+            (mailTo, smsTo) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(Budgets._TableName, Budgets.EntryID, mailTo, smsTo);
 
             if (mailTo != "")
             {

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 
         string _EmailAdd = "" ;
         string _SMSAdd = "" ;
-        await MyCode.Utils.GetEmailSmsAddress(Budget._TableName, Budget.EntryID, _EmailAdd, _SMSAdd);
+        (_EmailAdd, _SMSAdd) = await MyCode.Utils.GetEmailSmsAddress(Budget._TableName, Budget.EntryID, _EmailAdd, _SMSAdd);
 
         // Email and SMS are independent: an SMS still goes out when no email address is found, but
         // a failing SendMail throws before the SMS is sent.
@@ -77,7 +77,7 @@ public static async Task BudgetAnalysisAction(BudgetAnalysis BudgetAnalysis, MyC
 
         string _EmailAdd = "" ;
         string _SMSAdd = "" ;
-        await MyCode.Utils.GetEmailSmsAddress(BudgetAnalysis._TableName, BudgetAnalysis.EntryID, _EmailAdd, _SMSAdd);
+        (_EmailAdd, _SMSAdd) = await MyCode.Utils.GetEmailSmsAddress(BudgetAnalysis._TableName, BudgetAnalysis.EntryID, _EmailAdd, _SMSAdd);
 
         if (_EmailAdd != "" ) {
             string sTableLine = "Budget Analysis Detail<BR>";
@@ -114,7 +114,7 @@ public static async Task BudgetItemAction(BudgetItem BudgetItem, MyCode.Utils.Cr
 
         string _EmailAdd = "" ;
         string _SMSAdd = "" ;
-        await MyCode.Utils.GetEmailSmsAddress(BudgetItem._TableName, BudgetItem.EntryID, _EmailAdd, _SMSAdd);
+        (_EmailAdd, _SMSAdd) = await MyCode.Utils.GetEmailSmsAddress(BudgetItem._TableName, BudgetItem.EntryID, _EmailAdd, _SMSAdd);
 
         if (_EmailAdd != "" ) {
             string sTableLine = "Budget Item Detail<BR>";
@@ -146,7 +146,7 @@ public static async Task BuildingAction(Building Building, MyCode.Utils.CrudActi
 
         string _EmailAdd = "" ;
         string _SMSAdd = "" ;
-        await MyCode.Utils.GetEmailSmsAddress(Building._TableName, Building.EntryID, _EmailAdd, _SMSAdd);
+        (_EmailAdd, _SMSAdd) = await MyCode.Utils.GetEmailSmsAddress(Building._TableName, Building.EntryID, _EmailAdd, _SMSAdd);
 
         if (_EmailAdd != "" ) {
                 // This attachment work runs only when an email address is present, and before the

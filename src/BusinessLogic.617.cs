@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             string mobileList = "";
             // The e-mail and the SMS are tested on their own further down, so either, both or
             // neither may go out for one change.
-            await GetEmailSmsAddress(rec._TableName, rec.EntryID, emailList, mobileList);
+            (emailList, mobileList) = await GetEmailSmsAddress(rec._TableName, rec.EntryID, emailList, mobileList);
 
             if (emailList != "")
             {
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             string ClientName = GetClientName();
             string emailList = "";
             string mobileList = "";
-            await GetEmailSmsAddress(rec._TableName, rec.EntryID, emailList, mobileList);
+            (emailList, mobileList) = await GetEmailSmsAddress(rec._TableName, rec.EntryID, emailList, mobileList);
 
             if (emailList != "")
             {
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
             string ClientName = GetClientName();
             string emailList = "";
             string mobileList = "";
-            await GetEmailSmsAddress(rec._TableName, rec.EntryID, emailList, mobileList);
+            (emailList, mobileList) = await GetEmailSmsAddress(rec._TableName, rec.EntryID, emailList, mobileList);
 
             if (emailList != "")
             {
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
             string ClientName = GetClientName();
             string emailList = "";
             string mobileList = "";
-            await GetEmailSmsAddress(rec._TableName, rec.EntryID, emailList, mobileList);
+            (emailList, mobileList) = await GetEmailSmsAddress(rec._TableName, rec.EntryID, emailList, mobileList);
 
             if (emailList != "")
             {
@@ -257,7 +257,7 @@ namespace ErpWeb.Services.Models
             string mobileList = "";
             // The table name is a literal here rather than rec._TableName. It must match the name
             // under which subscribers are stored.
-            await GetEmailSmsAddress("CarriageMode", rec.EntryID, emailList, mobileList);
+            (emailList, mobileList) = await GetEmailSmsAddress("CarriageMode", rec.EntryID, emailList, mobileList);
 
             if (emailList != "")
             {

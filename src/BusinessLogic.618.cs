@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
             string entrySmsMobile = "";
             string entryEmailAddress = "";
 
-            await Utils.GetEmailSmsAddress(x._TableName, x.EntryID, entryEmailAddress, entrySmsMobile);
+            (entryEmailAddress, entrySmsMobile) = await Utils.GetEmailSmsAddress(x._TableName, x.EntryID, entryEmailAddress, entrySmsMobile);
 
             if (entryEmailAddress != "")
             {
@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
             string entrySmsMobile = "";
             string entryEmailAddress = "";
 
-            await Utils.GetEmailSmsAddress(x._TableName, x.EntryID, entryEmailAddress, entrySmsMobile);
+            (entryEmailAddress, entrySmsMobile) = await Utils.GetEmailSmsAddress(x._TableName, x.EntryID, entryEmailAddress, entrySmsMobile);
 
             if (entryEmailAddress != "")
             {
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             string entrySmsMobile = "";
             string entryEmailAddress = "";
 
-            await Utils.GetEmailSmsAddress(x._TableName, x.EntryID, entryEmailAddress, entrySmsMobile);
+            (entryEmailAddress, entrySmsMobile) = await Utils.GetEmailSmsAddress(x._TableName, x.EntryID, entryEmailAddress, entrySmsMobile);
 
             if (entryEmailAddress != "")
             {
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             string entrySmsMobile = "";
             string entryEmailAddress = "";
 
-            await Utils.GetEmailSmsAddress(x._TableName, x.EntryID, entryEmailAddress, entrySmsMobile);
+            (entryEmailAddress, entrySmsMobile) = await Utils.GetEmailSmsAddress(x._TableName, x.EntryID, entryEmailAddress, entrySmsMobile);
 
             if (entryEmailAddress != "")
             {
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
             string entrySmsMobile = "";
             string entryEmailAddress = "";
 
-            await Utils.GetEmailSmsAddress(x._TableName, x.EntryID, entryEmailAddress, entrySmsMobile);
+            (entryEmailAddress, entrySmsMobile) = await Utils.GetEmailSmsAddress(x._TableName, x.EntryID, entryEmailAddress, entrySmsMobile);
 
             if (entryEmailAddress != "")
             {

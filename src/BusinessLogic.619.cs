@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 
 			string sEmailAddress = "";
 			string sMobileNo = "";
-			await Utils.GetEmailSmsAddress(x._TableName, x.EntryID,  sEmailAddress,  sMobileNo);
+			(sEmailAddress, sMobileNo) = await Utils.GetEmailSmsAddress(x._TableName, x.EntryID,  sEmailAddress,  sMobileNo);
 
 			if (sEmailAddress != "")
 			{
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
 
 			string sEmailAddress = "";
 			string sMobileNo = "";
-			await Utils.GetEmailSmsAddress(x._TableName, x.EntryID,  sEmailAddress,  sMobileNo);
+			(sEmailAddress, sMobileNo) = await Utils.GetEmailSmsAddress(x._TableName, x.EntryID,  sEmailAddress,  sMobileNo);
 
 			if (sEmailAddress != "")
 			{
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
 
 			string sEmailAddress = "";
 			string sMobileNo = "";
-			await Utils.GetEmailSmsAddress(x._TableName, x.EntryID,  sEmailAddress,  sMobileNo);
+			(sEmailAddress, sMobileNo) = await Utils.GetEmailSmsAddress(x._TableName, x.EntryID,  sEmailAddress,  sMobileNo);
 
 			if (sEmailAddress != "")
 			{
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
 
 			string sEmailAddress = "";
 			string sMobileNo = "";
-			await Utils.GetEmailSmsAddress(x._TableName, x.EntryID,  sEmailAddress,  sMobileNo);
+			(sEmailAddress, sMobileNo) = await Utils.GetEmailSmsAddress(x._TableName, x.EntryID,  sEmailAddress,  sMobileNo);
 
 			if (sEmailAddress != "")
 			{

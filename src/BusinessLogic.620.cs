@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             ////send mail & sms
             string emailTo = "";
             string smsTo = "";
-            await Utils.GetEmailSmsAddress(cc._TableName, cc.EntryID, emailTo, smsTo);
+            (emailTo, smsTo) = await Utils.GetEmailSmsAddress(cc._TableName, cc.EntryID, emailTo, smsTo);
             if (emailTo != "")
             {
                 string body = "<b>تغيير إسم شركة</b>";
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             ////send mail & sms
             string emailToDB = "";
             string smsTo = "";
-            await Utils.GetEmailSmsAddress(cc._TableName, cc.EntryID, emailToDB, smsTo);
+            (emailToDB, smsTo) = await Utils.GetEmailSmsAddress(cc._TableName, cc.EntryID, emailToDB, smsTo);
             // An attachment gets no mail body of its own; it is reported through its parent
             // name-change record, and only when that parent key is positive.
             if (emailToDB != "")
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
             ////send mail & sms
             string emailToDB = "";
             string smsTo = "";
-            await Utils.GetEmailSmsAddress(cc._TableName, cc.EntryID, emailToDB, smsTo);
+            (emailToDB, smsTo) = await Utils.GetEmailSmsAddress(cc._TableName, cc.EntryID, emailToDB, smsTo);
             if (emailToDB != "")
             {
                 string body = "<b>أنواع المرفقات</b>";
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
             ////send mail & sms
             string emailToDB = "";
             string smsTo = "";
-            await Utils.GetEmailSmsAddress(cc._TableName, cc.EntryID, emailToDB, smsTo);
+            (emailToDB, smsTo) = await Utils.GetEmailSmsAddress(cc._TableName, cc.EntryID, emailToDB, smsTo);
             if (emailToDB != "")
             {
                 string body = "<b>أنواع الرسوم</b>";

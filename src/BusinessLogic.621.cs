@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             var clientName = GetClientName();
             var email = "";
             var phoneNo = "";
-            await GetEmailSmsAddress(tableName, dm.EntryID, email, phoneNo);
+            (email, phoneNo) = await GetEmailSmsAddress(tableName, dm.EntryID, email, phoneNo);
 
             if (email != "")
             {
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
             var clientName = GetClientName();
             var email = "";
             var phoneNo = "";
-            await GetEmailSmsAddress(tableName, dm.EntryID, email, phoneNo);
+            (email, phoneNo) = await GetEmailSmsAddress(tableName, dm.EntryID, email, phoneNo);
 
             if (email != "")
             {
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             var clientName = GetClientName();
             var email = "";
             var phoneNo = "";
-            await GetEmailSmsAddress(tableName, dm.EntryID, email, phoneNo);
+            (email, phoneNo) = await GetEmailSmsAddress(tableName, dm.EntryID, email, phoneNo);
 
             if (email != "")
             {
@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
             var clientName = GetClientName();
             var email = "";
             var phoneNo = "";
-            await GetEmailSmsAddress(tableName, dm.EntryID, email, phoneNo);
+            (email, phoneNo) = await GetEmailSmsAddress(tableName, dm.EntryID, email, phoneNo);
             if (email != "")
             {
                 // An attachment change sends no mail of its own: the parent report's mail is built

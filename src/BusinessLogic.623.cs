@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             string mailAddress = "";
             string smsAddress = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(C._TableName, C.EntryID, mailAddress, smsAddress);
+            (mailAddress, smsAddress) = await MyCode.Utils.GetEmailSmsAddress(C._TableName, C.EntryID, mailAddress, smsAddress);
 
             // An empty address means no mail recipients, so the whole mail body is skipped.
             if (mailAddress != "")
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             string mailAddress = "";
             string smsAddress = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(CA._TableName, CA.EntryID, mailAddress, smsAddress);
+            (mailAddress, smsAddress) = await MyCode.Utils.GetEmailSmsAddress(CA._TableName, CA.EntryID, mailAddress, smsAddress);
 
             if (mailAddress != "")
             {
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             string mailAddress = "";
             string smsAddress = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(CAT._TableName, CAT.EntryID, mailAddress, smsAddress);
+            (mailAddress, smsAddress) = await MyCode.Utils.GetEmailSmsAddress(CAT._TableName, CAT.EntryID, mailAddress, smsAddress);
 
             if (mailAddress != "")
             {

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             var emailAdd = "";
             var smsAdd = "";
-            await Utils.GetEmailSmsAddress(corporate._TableName, corporate.EntryID, emailAdd, smsAdd);
+            (emailAdd, smsAdd) = await Utils.GetEmailSmsAddress(corporate._TableName, corporate.EntryID, emailAdd, smsAdd);
 
 
             if (emailAdd != "")
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             var emailAdd = "";
             var smsAdd = "";
-            await Utils.GetEmailSmsAddress(contractType._TableName, contractType.EntryID, emailAdd, smsAdd);
+            (emailAdd, smsAdd) = await Utils.GetEmailSmsAddress(contractType._TableName, contractType.EntryID, emailAdd, smsAdd);
 
 
             if (emailAdd != "")
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             var emailAdd = "";
             var smsAdd = "";
-            await Utils.GetEmailSmsAddress(contract._TableName, contract.EntryID, emailAdd, smsAdd);
+            (emailAdd, smsAdd) = await Utils.GetEmailSmsAddress(contract._TableName, contract.EntryID, emailAdd, smsAdd);
 
 
             if (emailAdd != "")

@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
             string EmailAddr = "";
             string MobileNo = "";
 
-            await Utils.GetEmailSmsAddress(_CorporateAttachment._TableName, _CorporateAttachment.EntryID, EmailAddr, MobileNo);
+            (EmailAddr, MobileNo) = await Utils.GetEmailSmsAddress(_CorporateAttachment._TableName, _CorporateAttachment.EntryID, EmailAddr, MobileNo);
 
             if (EmailAddr != "")
             {
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             string EmailAddr = "";
             string MobileNo = "";
 
-            await Utils.GetEmailSmsAddress(_CorporateAttachmentType._TableName, _CorporateAttachmentType.EntryID, EmailAddr, MobileNo);
+            (EmailAddr, MobileNo) = await Utils.GetEmailSmsAddress(_CorporateAttachmentType._TableName, _CorporateAttachmentType.EntryID, EmailAddr, MobileNo);
 
             if (EmailAddr != "")
             {
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             string EmailAddr = "";
             string MobileNo = "";
 
-            await Utils.GetEmailSmsAddress(_CorporateFinancial._TableName, _CorporateFinancial.EntryID, EmailAddr, MobileNo);
+            (EmailAddr, MobileNo) = await Utils.GetEmailSmsAddress(_CorporateFinancial._TableName, _CorporateFinancial.EntryID, EmailAddr, MobileNo);
 
             if (EmailAddr != "")
             {
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
             string EmailAddr = "";
             string MobileNo = "";
 
-            await Utils.GetEmailSmsAddress(_CorporateFinancialDetails._TableName, _CorporateFinancialDetails.EntryID, EmailAddr, MobileNo);
+            (EmailAddr, MobileNo) = await Utils.GetEmailSmsAddress(_CorporateFinancialDetails._TableName, _CorporateFinancialDetails.EntryID, EmailAddr, MobileNo);
 
             if (EmailAddr != "")
             {

@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
             var smsAddress = "";
             // Recipients are looked up by table name and EntryID. The e-mail and SMS branches
             // below run independently, so either, both or neither may fire.
-            await Utils.GetEmailSmsAddress(corporateIdentification._TableName, corporateIdentification.EntryID,
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(corporateIdentification._TableName, corporateIdentification.EntryID,
                 emailAddress, smsAddress);
             // An empty address string means no e-mail recipients, so the whole HTML summary is
             // skipped.
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             var emailAddress = "";
             var smsAddress = "";
-            await Utils.GetEmailSmsAddress(corporateIdentificationAttachment._TableName, corporateIdentificationAttachment.EntryID,
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(corporateIdentificationAttachment._TableName, corporateIdentificationAttachment.EntryID,
                 emailAddress, smsAddress);
             if (emailAddress != "")
             {
@@ -251,7 +251,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             var emailAddress = "";
             var smsAddress = "";
-            await Utils.GetEmailSmsAddress(corporateIdentificationAttachmentType._TableName,
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(corporateIdentificationAttachmentType._TableName,
                 corporateIdentificationAttachmentType.EntryID, emailAddress, smsAddress);
             if (emailAddress != "")
             {
@@ -325,7 +325,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             var emailAddress = "";
             var smsAddress = "";
-            await Utils.GetEmailSmsAddress(corporateIndustryClassification._TableName,
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(corporateIndustryClassification._TableName,
                 corporateIndustryClassification.EntryID, emailAddress, smsAddress);
             if (emailAddress != "")
             {

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 
             string EmailAddress = "";
             string MobileNumber = "";
-            await Utils.GetEmailSmsAddress(CorporateIndustryClassification._TableName, CorporateIndustryClassification.EntryID, EmailAddress, MobileNumber);
+            (EmailAddress, MobileNumber) = await Utils.GetEmailSmsAddress(CorporateIndustryClassification._TableName, CorporateIndustryClassification.EntryID, EmailAddress, MobileNumber);
 
             if (EmailAddress != "")
             {
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
 
             string EmailAddress = "";
             string MobileNumber = "";
-            await Utils.GetEmailSmsAddress(CorporateLink._TableName, CorporateLink.EntryID, EmailAddress, MobileNumber);
+            (EmailAddress, MobileNumber) = await Utils.GetEmailSmsAddress(CorporateLink._TableName, CorporateLink.EntryID, EmailAddress, MobileNumber);
 
             if (EmailAddress != "")
             {
@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models
 
             string EmailAddress = "";
             string MobileNumber = "";
-            await Utils.GetEmailSmsAddress(CorporateLocation._TableName, CorporateLocation.EntryID, EmailAddress, MobileNumber);
+            (EmailAddress, MobileNumber) = await Utils.GetEmailSmsAddress(CorporateLocation._TableName, CorporateLocation.EntryID, EmailAddress, MobileNumber);
 
             if (EmailAddress != "")
             {

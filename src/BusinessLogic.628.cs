@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         public async Task CorporateTaxClassification(CorporateTaxClassification item, Utils.CrudAction oCrudAction)
         {
             string recipient = Utils.GetClientName(), copyTo = "", sms = "";
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, copyTo, sms);
+            (copyTo, sms) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, copyTo, sms);
 
             // Send Email notification if 'Notification Email' is NOT empty
             if (copyTo != "")
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
         public async Task CorporateType(CorporateType item, Utils.CrudAction oCrudAction, string sOption = "", bool bOption = false)
         {
             string recipient = Utils.GetClientName(), copyTo = "", sms = "";
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, copyTo, sms);
+            (copyTo, sms) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, copyTo, sms);
 
             // Send Email notification if 'Notification Email' is NOT empty
             if (copyTo != "")
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
         public async Task Correspondence(Correspondence item, Utils.CrudAction oCrudAction, string sOption = "", bool bOption = false)
         {
             string recipient = Utils.GetClientName(), copyTo = "", sms = "";
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, copyTo, sms);
+            (copyTo, sms) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, copyTo, sms);
 
             // Send Email notification if 'Notification Email' is NOT empty
             if (copyTo != "")

@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
 			string clientName = MyCode.Utils.GetClientName();
 			string emailAddress = "";
 			string smsAddress = "";
-			await MyCode.Utils.GetEmailSmsAddress(correspondenceAttachment._TableName, correspondenceAttachment.EntryID, emailAddress, smsAddress);
+			(emailAddress, smsAddress) = await MyCode.Utils.GetEmailSmsAddress(correspondenceAttachment._TableName, correspondenceAttachment.EntryID, emailAddress, smsAddress);
 			if (emailAddress != "")
 			{
 				if (crudAddEditRemove == MyCode.Utils.CrudAction.Create) { };
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
 			string clientName = MyCode.Utils.GetClientName();
 			string emailAddress = "";
 			string smsAddress = "";
-			await MyCode.Utils.GetEmailSmsAddress(correspondenceAttachmentType._TableName, correspondenceAttachmentType.EntryID, emailAddress, smsAddress);
+			(emailAddress, smsAddress) = await MyCode.Utils.GetEmailSmsAddress(correspondenceAttachmentType._TableName, correspondenceAttachmentType.EntryID, emailAddress, smsAddress);
 			if (emailAddress != "")
 			{
 				if (crudAddEditRemove == MyCode.Utils.CrudAction.Create) { };
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
 			string clientName = MyCode.Utils.GetClientName();
 			string emailAddress = "";
 			string smsAddress = "";
-			await MyCode.Utils.GetEmailSmsAddress(correspondenceContacts._TableName, correspondenceContacts.EntryID, emailAddress, smsAddress);
+			(emailAddress, smsAddress) = await MyCode.Utils.GetEmailSmsAddress(correspondenceContacts._TableName, correspondenceContacts.EntryID, emailAddress, smsAddress);
 			if (emailAddress != "")
 			{
 				if (crudAddEditRemove == MyCode.Utils.CrudAction.Create) { };
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
 			string clientName = MyCode.Utils.GetClientName();
 			string emailAddress = "";
 			string smsAddress = "";
-			await MyCode.Utils.GetEmailSmsAddress(correspondenceMode._TableName, correspondenceMode.EntryID, emailAddress, smsAddress);
+			(emailAddress, smsAddress) = await MyCode.Utils.GetEmailSmsAddress(correspondenceMode._TableName, correspondenceMode.EntryID, emailAddress, smsAddress);
 			if (emailAddress != "")
 			{
 				if (crudAddEditRemove == MyCode.Utils.CrudAction.Create) { };

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string ToEmailAddresses = "";
             string ToSmsNumbers = "";
-            await Utils.GetEmailSmsAddress(Course._TableName, Course.EntryID, ToEmailAddresses, ToSmsNumbers);
+            (ToEmailAddresses, ToSmsNumbers) = await Utils.GetEmailSmsAddress(Course._TableName, Course.EntryID, ToEmailAddresses, ToSmsNumbers);
             if (ToEmailAddresses != "")
             {
                 string MessageBody = "Dear Sir/Madam" + Environment.NewLine + Environment.NewLine;
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string ToEmailAddresses = "";
             string ToSmsNumbers = "";
-            await Utils.GetEmailSmsAddress(CourseAttachment._TableName, CourseAttachment.EntryID, ToEmailAddresses, ToSmsNumbers);
+            (ToEmailAddresses, ToSmsNumbers) = await Utils.GetEmailSmsAddress(CourseAttachment._TableName, CourseAttachment.EntryID, ToEmailAddresses, ToSmsNumbers);
             if (ToEmailAddresses != "")
             {
                 // With no parent course (CourseFK of zero or less), no e-mail is sent for the
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string ToEmailAddresses = "";
             string ToSmsNumbers = "";
-            await Utils.GetEmailSmsAddress(CourseAttachmentType._TableName, CourseAttachmentType.EntryID, ToEmailAddresses, ToSmsNumbers);
+            (ToEmailAddresses, ToSmsNumbers) = await Utils.GetEmailSmsAddress(CourseAttachmentType._TableName, CourseAttachmentType.EntryID, ToEmailAddresses, ToSmsNumbers);
             if (ToEmailAddresses != "")
             {
                 string MessageBody = "Dear Sir/Madam" + Environment.NewLine + Environment.NewLine;
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string ToEmailAddresses = "";
             string ToSmsNumbers = "";
-            await Utils.GetEmailSmsAddress(CourseAttendanceAttachment._TableName, CourseAttendanceAttachment.EntryID, ToEmailAddresses, ToSmsNumbers);
+            (ToEmailAddresses, ToSmsNumbers) = await Utils.GetEmailSmsAddress(CourseAttendanceAttachment._TableName, CourseAttendanceAttachment.EntryID, ToEmailAddresses, ToSmsNumbers);
             if (ToEmailAddresses != "")
             {
                 if (CourseAttendanceAttachment.CourseAttendanceFK > 0)

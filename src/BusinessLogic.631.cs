@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
 			var ClientName = Utils.GetClientName();
 			var Email = "";
 			var Mobile = "";
-			await Utils.GetEmailSmsAddress(CourseAttendanceAttachmentType._TableName, CourseAttendanceAttachmentType.EntryID, Email, Mobile);
+			(Email, Mobile) = await Utils.GetEmailSmsAddress(CourseAttendanceAttachmentType._TableName, CourseAttendanceAttachmentType.EntryID, Email, Mobile);
 			if (Email != "")
 			{
 				var MailBody = "<html><body>";
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
 			var ClientName = Utils.GetClientName();
 			var Email = "";
 			var Mobile = "";
-			await Utils.GetEmailSmsAddress(CourseAttendance._TableName, CourseAttendance.EntryID, Email, Mobile);
+			(Email, Mobile) = await Utils.GetEmailSmsAddress(CourseAttendance._TableName, CourseAttendance.EntryID, Email, Mobile);
 			if (Email != "")
 			{
 				var MailBody = "<html><body>";
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
 			var ClientName = Utils.GetClientName();
 			var Email = "";
 			var Mobile = "";
-			await Utils.GetEmailSmsAddress(CourseProceedings._TableName, CourseProceedings.EntryID, Email, Mobile);
+			(Email, Mobile) = await Utils.GetEmailSmsAddress(CourseProceedings._TableName, CourseProceedings.EntryID, Email, Mobile);
 			if (Email != "")
 			{
 				var MailBody = "<html><body>";
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
 			var ClientName = Utils.GetClientName();
 			var Email = "";
 			var Mobile = "";
-			await Utils.GetEmailSmsAddress(CourseRegistration._TableName, CourseRegistration.EntryID, Email, Mobile);
+			(Email, Mobile) = await Utils.GetEmailSmsAddress(CourseRegistration._TableName, CourseRegistration.EntryID, Email, Mobile);
 			if (Email != "")
 			{
 				var MailBody = "<html><body>";

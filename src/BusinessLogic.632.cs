@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             string sSmsTo = "";
 
             /// Get the present email-sms addresses, to alert the approver/CourseCoordinator
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_oCourseRegistration._TableName, _oCourseRegistration.EntryID, sEmailTo, sSmsTo);
+            (sEmailTo, sSmsTo) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_oCourseRegistration._TableName, _oCourseRegistration.EntryID, sEmailTo, sSmsTo);
 
             // The email and SMS branches are independent: either, both or neither may run,
             // depending only on whether each address string is non-empty.
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             string sEmailMessage = "";
 
             /// Get the present email(-sms) addresses, to alert the course coordinator
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_oCourseScheduling._TableName, _oCourseScheduling.EntryID, sEmailTo, sSmsTo);
+            (sEmailTo, sSmsTo) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_oCourseScheduling._TableName, _oCourseScheduling.EntryID, sEmailTo, sSmsTo);
 
             if (sEmailTo != "")
             {
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             string sSmsTo = "";
 
             /// Get the present email-sms addresses, to alert the approver/CourseCoordinator
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_oCourseToDoList._TableName, _oCourseToDoList.EntryID, sEmailTo, sSmsTo);
+            (sEmailTo, sSmsTo) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(_oCourseToDoList._TableName, _oCourseToDoList.EntryID, sEmailTo, sSmsTo);
 
             if (sEmailTo != "")
             {

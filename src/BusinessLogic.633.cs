@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             string toAddress = "", cellnumber = "";
 			// toAddress and cellnumber start empty, and each alert below runs only when its value
 			// is non-empty.
-			await Utils.GetEmailSmsAddress(poCourtFiling._TableName, poCourtFiling.EntryID, toAddress, cellnumber);
+			(toAddress, cellnumber) = await Utils.GetEmailSmsAddress(poCourtFiling._TableName, poCourtFiling.EntryID, toAddress, cellnumber);
 
             // Values typed by users are HTML-encoded because the body is HTML markup joined with
             // <br />. Numeric fields are appended as they are.
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
             var host = Utils.GetClientName();
 
             string toAddress = "", cellnumber = "";
-			await Utils.GetEmailSmsAddress(poCourt._TableName, poCourt.EntryID, toAddress, cellnumber);
+			(toAddress, cellnumber) = await Utils.GetEmailSmsAddress(poCourt._TableName, poCourt.EntryID, toAddress, cellnumber);
 
             if (toAddress != "") //email alert start
             {
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
             var host = Utils.GetClientName();
 
             string toAddress = "", cellnumber = "";
-			await Utils.GetEmailSmsAddress(poCourseVenue._TableName, poCourseVenue.EntryID, toAddress, cellnumber);
+			(toAddress, cellnumber) = await Utils.GetEmailSmsAddress(poCourseVenue._TableName, poCourseVenue.EntryID, toAddress, cellnumber);
 
             if (toAddress != "") //email alert start
             {

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             string ToEmail = "";
             string ToSMS = "";
 
-            await GetEmailSmsAddress(CourtFilingAttachment._TableName, CourtFilingAttachment.EntryID, ToEmail, ToSMS);
+            (ToEmail, ToSMS) = await GetEmailSmsAddress(CourtFilingAttachment._TableName, CourtFilingAttachment.EntryID, ToEmail, ToSMS);
 
             if (ToEmail != "")
             {
@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
             string ToEmail = "";
             string ToSMS = "";
 
-            await GetEmailSmsAddress(CourtFilingAttachmentType._TableName, CourtFilingAttachmentType.EntryID, ToEmail, ToSMS);
+            (ToEmail, ToSMS) = await GetEmailSmsAddress(CourtFilingAttachmentType._TableName, CourtFilingAttachmentType.EntryID, ToEmail, ToSMS);
 
             if (ToEmail != "")
             {
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
             string ToEmail = "";
             string ToSMS = "";
 
-            await GetEmailSmsAddress(CourtFilingType._TableName, CourtFilingType.EntryID, ToEmail, ToSMS);
+            (ToEmail, ToSMS) = await GetEmailSmsAddress(CourtFilingType._TableName, CourtFilingType.EntryID, ToEmail, ToSMS);
 
             if (ToEmail != "")
             {

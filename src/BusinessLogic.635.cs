@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
 			string _ClientName = GetClientName();
 			string _Email = "";
 			string _SMS = "";
-			await GetEmailSmsAddress(_Record._TableName, _Record.EntryID, _Email, _SMS);
+			(_Email, _SMS) = await GetEmailSmsAddress(_Record._TableName, _Record.EntryID, _Email, _SMS);
 			if (_Email != "")
 			{
 				if (_Record.CrimeReportingFK > 0) await NotifyAfterPost(_Record.CrimeReportingCrimeReportingFK, _Action, _Comment, ModifiedFromWebsite);
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
 			string _ClientName = GetClientName();
 			string _Email = "";
 			string _SMS = "";
-			await GetEmailSmsAddress(_Record._TableName, _Record.EntryID, _Email, _SMS);
+			(_Email, _SMS) = await GetEmailSmsAddress(_Record._TableName, _Record.EntryID, _Email, _SMS);
 			if (_Email != "")
 			{
 				string _Message = "<div>";
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
 			string _ClientName = GetClientName();
 			string _Email = "";
 			string _SMS = "";
-			await GetEmailSmsAddress(_Record._TableName, _Record.EntryID, _Email, _SMS);
+			(_Email, _SMS) = await GetEmailSmsAddress(_Record._TableName, _Record.EntryID, _Email, _SMS);
 			if (_Email != "")
 			{
 				string _Message = "<div>";
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
 				string _ClientName = GetClientName();
 				string _Email = "";
 				string _SMS = "";
-				await GetEmailSmsAddress(_Record._TableName, _Record.EntryID, _Email, _SMS);
+				(_Email, _SMS) = await GetEmailSmsAddress(_Record._TableName, _Record.EntryID, _Email, _SMS);
 				// No e-mail goes out when the client name is "dsip". For table name
 				// "CrimeReporting" an e-mail goes out only on Create.
 				if (_Email != "" && _ClientName != "dsip" && (_Record._TableName != "CrimeReporting" || _Action == CrudAction.Create))

@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models {
 		public static async Task NotifyAfterPost(Customer entityData, ErpWeb.Services.MyCode.Utils.CrudAction action, string emailAddress, bool ccAdmin) {
 			string clientNameString = ErpWeb.Services.MyCode.Utils.GetClientName();
 			string _PrefEmail = ""; string _PrefSms = "";
-			await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entityData._TableName, entityData.EntryID, _PrefEmail, _PrefSms);
+			(_PrefEmail, _PrefSms) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entityData._TableName, entityData.EntryID, _PrefEmail, _PrefSms);
 			if (_PrefEmail != "") {
 				if (action == ErpWeb.Services.MyCode.Utils.CrudAction.Create) { }
 				if (action == ErpWeb.Services.MyCode.Utils.CrudAction.Create) { }
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models {
 		public static async Task NotifyAfterPost(CustomerAttachment entityData, ErpWeb.Services.MyCode.Utils.CrudAction action, string emailAddress, bool ccAdmin) {
 			string clientNameString = ErpWeb.Services.MyCode.Utils.GetClientName();
 			string _PrefEmail = ""; string _PrefSms = "";
-			await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entityData._TableName, entityData.EntryID, _PrefEmail, _PrefSms);
+			(_PrefEmail, _PrefSms) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entityData._TableName, entityData.EntryID, _PrefEmail, _PrefSms);
 			if (_PrefEmail != "") {
 				if (action == ErpWeb.Services.MyCode.Utils.CrudAction.Create) { }
 				if (action == ErpWeb.Services.MyCode.Utils.CrudAction.Create) { }
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models {
 		public static async Task NotifyAfterPost(CustomerAttachmentType entityData, ErpWeb.Services.MyCode.Utils.CrudAction action, string emailAddress, bool ccAdmin) {
 			string clientNameString = ErpWeb.Services.MyCode.Utils.GetClientName();
 			string _PrefEmail = ""; string _PrefSms = "";
-			await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entityData._TableName, entityData.EntryID, _PrefEmail, _PrefSms);
+			(_PrefEmail, _PrefSms) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(entityData._TableName, entityData.EntryID, _PrefEmail, _PrefSms);
 			if (_PrefEmail != "") {
 				if (action == ErpWeb.Services.MyCode.Utils.CrudAction.Create) { }
 				if (action == ErpWeb.Services.MyCode.Utils.CrudAction.Create) { }

@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
             string Email = ""; string SMS = "";
             // The lookup is keyed by table name and entry ID, so each entity type uses its own
             // contact settings.
-            await GetEmailSmsAddress(CustomerBankAccount._TableName, CustomerBankAccount.EntryID, Email, SMS);
+            (Email, SMS) = await GetEmailSmsAddress(CustomerBankAccount._TableName, CustomerBankAccount.EntryID, Email, SMS);
             if (Email != "")
             {
                 // The mail body is built only when an e-mail address was found. The SMS block
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
             var ClientName = GetClientName();
 
             string Email = ""; string SMS = "";
-            await GetEmailSmsAddress(CustomerBankAccountBalance._TableName, CustomerBankAccountBalance.EntryID, Email, SMS);
+            (Email, SMS) = await GetEmailSmsAddress(CustomerBankAccountBalance._TableName, CustomerBankAccountBalance.EntryID, Email, SMS);
             if (Email != "")
             {
                 var mailbody = CustomMessages.NewCustomerBankAccountBalanceView;
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
             var ClientName = GetClientName();
 
             string Email = ""; string SMS = "";
-            await GetEmailSmsAddress(CustomerMandate._TableName, CustomerMandate.EntryID, Email, SMS);
+            (Email, SMS) = await GetEmailSmsAddress(CustomerMandate._TableName, CustomerMandate.EntryID, Email, SMS);
             if (Email != "")
             {
                 var mailbody = CustomMessages.NewCustomerMandateView;

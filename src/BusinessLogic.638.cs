@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             String currentClient = MyCode.Utils.GetClientName(), emailAddress = "", sms = "";
 
             // Recipients are looked up by the record's table name and entry id.
-            await MyCode.Utils.GetEmailSmsAddress(o._TableName, o.EntryID, emailAddress, sms);
+            (emailAddress, sms) = await MyCode.Utils.GetEmailSmsAddress(o._TableName, o.EntryID, emailAddress, sms);
 
             if (emailAddress != "")
             {
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
         {
             String currentClient = MyCode.Utils.GetClientName(), emailAddress = "", sms = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(o._TableName, o.EntryID, emailAddress, sms);
+            (emailAddress, sms) = await MyCode.Utils.GetEmailSmsAddress(o._TableName, o.EntryID, emailAddress, sms);
 
             if (emailAddress != "")
             {
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         {
             String currentClient = MyCode.Utils.GetClientName(), emailAddress = "", sms = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(o._TableName, o.EntryID, emailAddress, sms);
+            (emailAddress, sms) = await MyCode.Utils.GetEmailSmsAddress(o._TableName, o.EntryID, emailAddress, sms);
 
             if (emailAddress != "")
             {
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
 
             DataTable recipients = new DataTable();
 
-            await MyCode.Utils.GetEmailSmsAddress(o._TableName, o.EntryID, emailContent, sms);
+            (emailContent, sms) = await MyCode.Utils.GetEmailSmsAddress(o._TableName, o.EntryID, emailContent, sms);
 
             Console.WriteLine(global::A.OTWB.B(3579128), o.DepartmentFK, o.KeyPerformanceIndicatorFK);
             // This lookup decides whether the e-mail is built.

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             string EmailToString = "";
             string SMSToString = "";
 
-            await Utils.GetEmailSmsAddress(DownloadFolder._TableName, DownloadFolder.EntryID, EmailToString, SMSToString);
+            (EmailToString, SMSToString) = await Utils.GetEmailSmsAddress(DownloadFolder._TableName, DownloadFolder.EntryID, EmailToString, SMSToString);
 
             if (EmailToString != "")
             {
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
             string EmailToString = "";
             string SMSToString = "";
 
-            await Utils.GetEmailSmsAddress(DownloadFolderAttachment._TableName, DownloadFolderAttachment.EntryID, EmailToString, SMSToString);
+            (EmailToString, SMSToString) = await Utils.GetEmailSmsAddress(DownloadFolderAttachment._TableName, DownloadFolderAttachment.EntryID, EmailToString, SMSToString);
 
             if (EmailToString != "")
             {
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
             string EmailToString = "";
             string SMSToString = "";
 
-            await Utils.GetEmailSmsAddress(DownloadFolderAttachmentType._TableName, DownloadFolderAttachmentType.EntryID, EmailToString, SMSToString);
+            (EmailToString, SMSToString) = await Utils.GetEmailSmsAddress(DownloadFolderAttachmentType._TableName, DownloadFolderAttachmentType.EntryID, EmailToString, SMSToString);
 
             if (EmailToString != "")
             {
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
             string EmailToString = "";
             string SMSToString = "";
 
-            await Utils.GetEmailSmsAddress(DrivingLicense._TableName, DrivingLicense.EntryID, EmailToString, SMSToString);
+            (EmailToString, SMSToString) = await Utils.GetEmailSmsAddress(DrivingLicense._TableName, DrivingLicense.EntryID, EmailToString, SMSToString);
 
             if (EmailToString != "")
             {

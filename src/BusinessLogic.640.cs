@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             string toMobiles = "";
             // Both lists start empty. A list that is still empty after the lookup means that
             // channel is skipped.
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(row._TableName, row.EntryID, toEmails, toMobiles);
+            (toEmails, toMobiles) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(row._TableName, row.EntryID, toEmails, toMobiles);
 
             //----external notify
             if (toEmails != "")
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             string client = ErpWeb.Services.MyCode.Utils.GetClientName();
             string toEmails = "";
             string toMobiles = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(row._TableName, row.EntryID, toEmails, toMobiles);
+            (toEmails, toMobiles) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(row._TableName, row.EntryID, toEmails, toMobiles);
 
             //----external notify
             if (toEmails != "")
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
             string client = ErpWeb.Services.MyCode.Utils.GetClientName();
             string toEmails = "";
             string toMobiles = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(row._TableName, row.EntryID, toEmails, toMobiles);
+            (toEmails, toMobiles) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(row._TableName, row.EntryID, toEmails, toMobiles);
 
             //----external notify
             if (toEmails != "")
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
             string client = ErpWeb.Services.MyCode.Utils.GetClientName();
             string toEmails = "";
             string toMobiles = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(row._TableName, row.EntryID, toEmails, toMobiles);
+            (toEmails, toMobiles) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(row._TableName, row.EntryID, toEmails, toMobiles);
 
             //----external notify
             if (toEmails != "")

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             string _SmsAddress = "";
 
             //get emails for this entryID and user (changes nothing if record does not have its own email)
-            await GetEmailSmsAddress(Folder._TableName, Folder.EntryID, _UserEmail, _SmsAddress);
+            (_UserEmail, _SmsAddress) = await GetEmailSmsAddress(Folder._TableName, Folder.EntryID, _UserEmail, _SmsAddress);
 
             if (_UserEmail != "")
             {
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             string _SmsAddress = "";
 
             //get emails for this entryID and user (changes nothing if record does not have its own email)
-            await GetEmailSmsAddress(ReportList._TableName, ReportList.EntryID, _UserEmail, _SmsAddress);
+            (_UserEmail, _SmsAddress) = await GetEmailSmsAddress(ReportList._TableName, ReportList.EntryID, _UserEmail, _SmsAddress);
 
             if (_UserEmail != "")
             {
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
             string _SmsAddress = "";
 
             //get emails for this entryID and user (changes nothing if record does not have its own email)
-            await GetEmailSmsAddress(Report._TableName, Report.EntryID, _UserEmail, _SmsAddress);
+            (_UserEmail, _SmsAddress) = await GetEmailSmsAddress(Report._TableName, Report.EntryID, _UserEmail, _SmsAddress);
 
             if (_UserEmail != "")
             {
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
             string _SmsAddress = "";
 
             //get emails for this entryID and user (changes nothing if record does not have its own email)
-            await GetEmailSmsAddress(User._TableName, User.EntryID, _UserEmail, _SmsAddress);
+            (_UserEmail, _SmsAddress) = await GetEmailSmsAddress(User._TableName, User.EntryID, _UserEmail, _SmsAddress);
 
             if (_UserEmail != "")
             {

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 
             var EmailTo = "";
             var MobilePhoneNumber = "";
-            await GetEmailSmsAddress(MyView._TableName, MyView.EntryID, EmailTo, MobilePhoneNumber);
+            (EmailTo, MobilePhoneNumber) = await GetEmailSmsAddress(MyView._TableName, MyView.EntryID, EmailTo, MobilePhoneNumber);
 
             if (!EmailTo.Equals(""))
             {
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
 
             var EmailTo = "";
             var MobilePhoneNumber = "";
-            await GetEmailSmsAddress(MyView._TableName, MyView.EntryID, EmailTo, MobilePhoneNumber);
+            (EmailTo, MobilePhoneNumber) = await GetEmailSmsAddress(MyView._TableName, MyView.EntryID, EmailTo, MobilePhoneNumber);
 
             if (!EmailTo.Equals(""))
             {
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
 
             var EmailTo = "";
             var MobilePhoneNumber = "";
-            await GetEmailSmsAddress(MyView._TableName, MyView.EntryID, EmailTo, MobilePhoneNumber);
+            (EmailTo, MobilePhoneNumber) = await GetEmailSmsAddress(MyView._TableName, MyView.EntryID, EmailTo, MobilePhoneNumber);
 
             if (!EmailTo.Equals(""))
             {
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 
             var EmailTo = "";
             var MobilePhoneNumber = "";
-            await GetEmailSmsAddress(MyView._TableName, MyView.EntryID, EmailTo, MobilePhoneNumber);
+            (EmailTo, MobilePhoneNumber) = await GetEmailSmsAddress(MyView._TableName, MyView.EntryID, EmailTo, MobilePhoneNumber);
 
             if (!EmailTo.Equals(""))
             {

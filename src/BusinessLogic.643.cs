@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models {
       string clientName = Utils.GetClientName();
       string emailAddress = "";
       string smsAddress = "";
-      await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
+      (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
       if (emailAddress != "") {
         string subject = "New Node Team ";
         subject += " EntryID=" + entity.EntryID + global::A.OTWB.B(1490130);
@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models {
       string clientName = Utils.GetClientName();
       string emailAddress = "";
       string smsAddress = "";
-      await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
+      (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
       if (emailAddress != "") {
         string subject= "New Node Team Member ";
         subject += " EntryID=" + entity.EntryID + global::A.OTWB.B(1490130);
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models {
       string clientName = Utils.GetClientName();
       string emailAddress = "";
       string smsAddress = "";
-      await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
+      (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
       if (emailAddress != "") {
         string subject = global::A.OTWB.B(3587434);
         subject += " EntryID=" + entity.EntryID + global::A.OTWB.B(1490130);
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models {
       string clientName = Utils.GetClientName();
       string smsAddress = "";
       string emailAddress = "";
-      await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
+      (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
       if (emailAddress != "") {
         string subject = "Email Sent";
         subject += " EntryID=" + entity.EntryID + global::A.OTWB.B(1490130);

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             var recipientSMS = "";
             // The two recipient values decide what is sent. An empty address skips that channel,
             // and email and SMS are checked independently.
-            await Utils.GetEmailSmsAddress(record._TableName, record.EntryID, recipientEmail, recipientSMS);
+            (recipientEmail, recipientSMS) = await Utils.GetEmailSmsAddress(record._TableName, record.EntryID, recipientEmail, recipientSMS);
 
             if (recipientEmail != "")
             {
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
             var username = Utils.GetClientName();
             var recipientEmail = "";
             var recipientSMS = "";
-            await Utils.GetEmailSmsAddress(record._TableName, record.EntryID, recipientEmail, recipientSMS);
+            (recipientEmail, recipientSMS) = await Utils.GetEmailSmsAddress(record._TableName, record.EntryID, recipientEmail, recipientSMS);
 
             if (recipientEmail != "")
             {
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             var username = Utils.GetClientName();
             var recipientEmail = "";
             var recipientSMS = "";
-            await Utils.GetEmailSmsAddress(record._TableName, record.EntryID, recipientEmail, recipientSMS);
+            (recipientEmail, recipientSMS) = await Utils.GetEmailSmsAddress(record._TableName, record.EntryID, recipientEmail, recipientSMS);
 
             if (recipientEmail != "")
             {
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
             var username = Utils.GetClientName();
             var recipientEmail = "";
             var recipientSMS = "";
-            await Utils.GetEmailSmsAddress(record._TableName, record.EntryID, recipientEmail, recipientSMS);
+            (recipientEmail, recipientSMS) = await Utils.GetEmailSmsAddress(record._TableName, record.EntryID, recipientEmail, recipientSMS);
 
             if (recipientEmail != "")
             {

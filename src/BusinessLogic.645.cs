@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string EmailAddress = "";
             string SmsAddress = "";
-            await Utils.GetEmailSmsAddress(p._TableName, p.EntryID, EmailAddress, SmsAddress);
+            (EmailAddress, SmsAddress) = await Utils.GetEmailSmsAddress(p._TableName, p.EntryID, EmailAddress, SmsAddress);
 
             if (EmailAddress != "")
             {
@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string EmailAddress = "";
             string SmsAddress = "";
-            await Utils.GetEmailSmsAddress(p._TableName, p.EntryID, EmailAddress, SmsAddress);
+            (EmailAddress, SmsAddress) = await Utils.GetEmailSmsAddress(p._TableName, p.EntryID, EmailAddress, SmsAddress);
 
             if (EmailAddress != "")
             {
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string EmailAddress = "";
             string SmsAddress = "";
-            await Utils.GetEmailSmsAddress(p._TableName, p.EntryID, EmailAddress, SmsAddress);
+            (EmailAddress, SmsAddress) = await Utils.GetEmailSmsAddress(p._TableName, p.EntryID, EmailAddress, SmsAddress);
 
             if (EmailAddress != "")
             {
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             string SmsAddress = "";
             // The lookup key here is the literal "EmployeeCv", not p._TableName. This overload
             // sends only the SMS alert.
-            await Utils.GetEmailSmsAddress("EmployeeCv", p.EntryID, EmailAddress, SmsAddress);
+            (EmailAddress, SmsAddress) = await Utils.GetEmailSmsAddress("EmployeeCv", p.EntryID, EmailAddress, SmsAddress);
 
             if (SmsAddress != "")
             {

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string toEmail = "";
             string toPhone = "";
-            await Utils.GetEmailSmsAddress(EmployeeCv._TableName, EmployeeCv.EntryID, toEmail, toPhone);
+            (toEmail, toPhone) = await Utils.GetEmailSmsAddress(EmployeeCv._TableName, EmployeeCv.EntryID, toEmail, toPhone);
 
             if (toEmail != "")
             {
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string toEmail = "";
             string toPhone = "";
-            await Utils.GetEmailSmsAddress(EmployeeCvAttachment._TableName, EmployeeCvAttachment.EntryID, toEmail, toPhone);
+            (toEmail, toPhone) = await Utils.GetEmailSmsAddress(EmployeeCvAttachment._TableName, EmployeeCvAttachment.EntryID, toEmail, toPhone);
             if (toEmail != "")
             {
                 // The attachment has no e-mail of its own. When it belongs to a CV, the parent
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string toEmail = "";
             string toPhone = "";
-            await Utils.GetEmailSmsAddress(EmployeeCvAttachmentType._TableName, EmployeeCvAttachmentType.EntryID, toEmail, toPhone);
+            (toEmail, toPhone) = await Utils.GetEmailSmsAddress(EmployeeCvAttachmentType._TableName, EmployeeCvAttachmentType.EntryID, toEmail, toPhone);
             if (toEmail != "")
             {
                 string emailBody = $"<div dir='rtl' style='font-family: \"siemreg\", \"serif\";'><table dir='rtl' style='font-family: \"siemreg\", \"serif\";'>";
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string toEmail = "";
             string toPhone = "";
-            await Utils.GetEmailSmsAddress(EmployeeGuarantor._TableName, EmployeeGuarantor.EntryID, toEmail, toPhone);
+            (toEmail, toPhone) = await Utils.GetEmailSmsAddress(EmployeeGuarantor._TableName, EmployeeGuarantor.EntryID, toEmail, toPhone);
             if (toEmail != "")
             {
                 string emailBody = $"<div dir='rtl' style='font-family: \"siemreg\", \"serif\";'>";

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 			string EmailDestination = "";
 			string sSmsDestination = "";
 
-			await Utils.GetEmailSmsAddress(e._TableName, e.EntryID, EmailDestination, sSmsDestination);
+			(EmailDestination, sSmsDestination) = await Utils.GetEmailSmsAddress(e._TableName, e.EntryID, EmailDestination, sSmsDestination);
 
 			if (EmailDestination != "")
 			{
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
 			string EmailDestination = "";
 			string sSmsDestination = "";
 
-			await Utils.GetEmailSmsAddress(e._TableName, e.EntryID, EmailDestination, sSmsDestination);
+			(EmailDestination, sSmsDestination) = await Utils.GetEmailSmsAddress(e._TableName, e.EntryID, EmailDestination, sSmsDestination);
 
 			if (EmailDestination != "")
 			{
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 			string EmailDestination = "";
 			string sSmsDestination = "";
 
-			await Utils.GetEmailSmsAddress(e._TableName, e.EntryID, EmailDestination, sSmsDestination);
+			(EmailDestination, sSmsDestination) = await Utils.GetEmailSmsAddress(e._TableName, e.EntryID, EmailDestination, sSmsDestination);
 
 			if (EmailDestination != "")
 			{
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
 			string EmailDestination = "";
 			string sSmsDestination = "";
 
-			await Utils.GetEmailSmsAddress(e._TableName, e.EntryID, EmailDestination, sSmsDestination);
+			(EmailDestination, sSmsDestination) = await Utils.GetEmailSmsAddress(e._TableName, e.EntryID, EmailDestination, sSmsDestination);
 
 			if (EmailDestination != "")
 			{

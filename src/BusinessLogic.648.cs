@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             string name = Utils.GetClientName();
             string email = "";
             string mobile = "";
-            await Utils.GetEmailSmsAddress(EmployeePencom._TableName, EmployeePencom.EntryID, email, mobile);
+            (email, mobile) = await Utils.GetEmailSmsAddress(EmployeePencom._TableName, EmployeePencom.EntryID, email, mobile);
             if (email != "")
             {
 
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
             string name = Utils.GetClientName();
             string email = "";
             string mobile = "";
-            await Utils.GetEmailSmsAddress(EmployeePreviousWorkHistory._TableName, EmployeePreviousWorkHistory.EntryID, email, mobile);
+            (email, mobile) = await Utils.GetEmailSmsAddress(EmployeePreviousWorkHistory._TableName, EmployeePreviousWorkHistory.EntryID, email, mobile);
             if (email != "")
             {
 
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
             string name = Utils.GetClientName();
             string email = "";
             string mobile = "";
-            await Utils.GetEmailSmsAddress(EmployeePreviousWorkHistoryAttachment._TableName, EmployeePreviousWorkHistoryAttachment.EntryID, email, mobile);
+            (email, mobile) = await Utils.GetEmailSmsAddress(EmployeePreviousWorkHistoryAttachment._TableName, EmployeePreviousWorkHistoryAttachment.EntryID, email, mobile);
             if (email != "")
             {
                 // An attachment change sends its parent work-history summary with the attachment
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
             string name = Utils.GetClientName();
             string email = "";
             string mobile = "";
-            await Utils.GetEmailSmsAddress(EmployeePreviousWorkHistoryAttachmentType._TableName, EmployeePreviousWorkHistoryAttachmentType.EntryID, email, mobile);
+            (email, mobile) = await Utils.GetEmailSmsAddress(EmployeePreviousWorkHistoryAttachmentType._TableName, EmployeePreviousWorkHistoryAttachmentType.EntryID, email, mobile);
             if (email != "")
             {
                 string mailBody = "Auto Generated Email From " +name?.ToUpper()+ " Human Resource Data Management System<br /><br />";

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
 
             string EmailAdd = "";
             string MobileNo = "";
-            await Utils.GetEmailSmsAddress(PT._TableName, PT.EntryID, EmailAdd, MobileNo);
+            (EmailAdd, MobileNo) = await Utils.GetEmailSmsAddress(PT._TableName, PT.EntryID, EmailAdd, MobileNo);
 
             if (EmailAdd != "")
             {
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
 
             string EmailAdd = "";
             string MobileNo = "";
-            await Utils.GetEmailSmsAddress(PT._TableName, PT.EntryID, EmailAdd, MobileNo);
+            (EmailAdd, MobileNo) = await Utils.GetEmailSmsAddress(PT._TableName, PT.EntryID, EmailAdd, MobileNo);
 
             if (EmailAdd != "")
             {
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
 
             string EmailAdd = "";
             string MobileNo = "";
-            await Utils.GetEmailSmsAddress(PT._TableName, PT.EntryID, EmailAdd, MobileNo);
+            (EmailAdd, MobileNo) = await Utils.GetEmailSmsAddress(PT._TableName, PT.EntryID, EmailAdd, MobileNo);
 
             // Both queried and querying employees must have their Noncorporate record loaded; a
             // null link throws NullReferenceException here.

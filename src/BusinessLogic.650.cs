@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             clientName = MyCode.Utils.GetClientName();
             var emailAdd = "";
             var cellphoneNo = "";
-            await Utils.GetEmailSmsAddress(cmd._TableName, cmd.EntryID,
+            (emailAdd, cellphoneNo) = await Utils.GetEmailSmsAddress(cmd._TableName, cmd.EntryID,
                 emailAdd, cellphoneNo);
 
             if (emailAdd != "")
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             clientName = MyCode.Utils.GetClientName();
             var emailAdd = "";
             var cellphoneNo = "";
-            await Utils.GetEmailSmsAddress(cmd._TableName, cmd.EntryID,
+            (emailAdd, cellphoneNo) = await Utils.GetEmailSmsAddress(cmd._TableName, cmd.EntryID,
                 emailAdd, cellphoneNo);
 
             if (emailAdd != "")
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
             clientName = MyCode.Utils.GetClientName();
             var emailAdd = "";
             var cellphoneNo = "";
-            await Utils.GetEmailSmsAddress(cmd._TableName, cmd.EntryID,
+            (emailAdd, cellphoneNo) = await Utils.GetEmailSmsAddress(cmd._TableName, cmd.EntryID,
                 emailAdd, cellphoneNo);
 
             if (emailAdd != "")
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
             clientName = MyCode.Utils.GetClientName();
             var emailAdd = "";
             var cellphoneNo = "";
-            await Utils.GetEmailSmsAddress(cmd._TableName, cmd.EntryID,
+            (emailAdd, cellphoneNo) = await Utils.GetEmailSmsAddress(cmd._TableName, cmd.EntryID,
                 emailAdd, cellphoneNo);
 
             if (emailAdd != "")
@@ -276,7 +276,7 @@ namespace ErpWeb.Services.Models
             clientName = MyCode.Utils.GetClientName();
             var emailAdd = "";
             var cellphoneNo = "";
-            await Utils.GetEmailSmsAddress(cmd._TableName, cmd.EntryID,
+            (emailAdd, cellphoneNo) = await Utils.GetEmailSmsAddress(cmd._TableName, cmd.EntryID,
                 emailAdd, cellphoneNo);
 
             if (emailAdd != "")

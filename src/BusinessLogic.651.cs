@@ -24,9 +24,8 @@ namespace ErpWeb.Services.Models
             string EmailAddress = "";
             string MobileNumber = "";
 
-            // EmailAddress and MobileNumber go in by value, so this call does not change the
-            // locals tested below.
-            await Utils.GetEmailSmsAddress(EventsFare._TableName, EventsFare.EntryID, EmailAddress, MobileNumber);
+            // EmailAddress and MobileNumber take what the lookup gives, and are tested below.
+            (EmailAddress, MobileNumber) = await Utils.GetEmailSmsAddress(EventsFare._TableName, EventsFare.EntryID, EmailAddress, MobileNumber);
 
             if (EmailAddress != "")
             {
@@ -115,7 +114,7 @@ namespace ErpWeb.Services.Models
             string EmailAddress = "";
             string MobileNumber = "";
 
-            await Utils.GetEmailSmsAddress(ExpectedDuration._TableName, ExpectedDuration.EntryID, EmailAddress, MobileNumber);
+            (EmailAddress, MobileNumber) = await Utils.GetEmailSmsAddress(ExpectedDuration._TableName, ExpectedDuration.EntryID, EmailAddress, MobileNumber);
 
             if (EmailAddress != "")
             {
@@ -200,7 +199,7 @@ namespace ErpWeb.Services.Models
             string EmailAddress = "";
             string MobileNumber = "";
 
-            await Utils.GetEmailSmsAddress(EventsTicket._TableName, EventsTicket.EntryID, EmailAddress, MobileNumber);
+            (EmailAddress, MobileNumber) = await Utils.GetEmailSmsAddress(EventsTicket._TableName, EventsTicket.EntryID, EmailAddress, MobileNumber);
 
             if (EmailAddress != "")
             {
@@ -288,7 +287,7 @@ namespace ErpWeb.Services.Models
             string EmailAddress = "";
             string MobileNumber = "";
 
-            await Utils.GetEmailSmsAddress(ExchangeRate._TableName, ExchangeRate.EntryID, EmailAddress, MobileNumber);
+            (EmailAddress, MobileNumber) = await Utils.GetEmailSmsAddress(ExchangeRate._TableName, ExchangeRate.EntryID, EmailAddress, MobileNumber);
 
             if (EmailAddress != "")
             {

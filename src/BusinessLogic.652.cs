@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             string name = ErpWeb.Services.MyCode.Utils.GetClientName();
             string toaddress = "";
             string smsaddress = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, toaddress, smsaddress);
+            (toaddress, smsaddress) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, toaddress, smsaddress);
 
             // The e-mail and SMS branches are independent. Either can go out without the other,
             // and each depends only on its own address being non-empty.
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
             string name = ErpWeb.Services.MyCode.Utils.GetClientName();
             string toaddress = "";
             string smsaddress = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, toaddress, smsaddress);
+            (toaddress, smsaddress) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, toaddress, smsaddress);
 
             if (toaddress != "")
             {
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
             string name = ErpWeb.Services.MyCode.Utils.GetClientName();
             string toaddress = "";
             string smsaddress = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, toaddress, smsaddress);
+            (toaddress, smsaddress) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, toaddress, smsaddress);
 
             if (toaddress != "")
             {
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
             string name = ErpWeb.Services.MyCode.Utils.GetClientName();
             string toaddress = "";
             string smsaddress = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, toaddress, smsaddress);
+            (toaddress, smsaddress) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, toaddress, smsaddress);
 
             if (toaddress != "")
             {

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 
             // The contact lookup is keyed by table name and record ID, so each record type
             // resolves its contact through its own _TableName.
-            await Utils.GetEmailSmsAddress(FareType._TableName, FareType.EntryID, strAddressEmail, strAddressMobile);
+            (strAddressEmail, strAddressMobile) = await Utils.GetEmailSmsAddress(FareType._TableName, FareType.EntryID, strAddressEmail, strAddressMobile);
 
             // An empty address means there is no email contact. In that case the body is never
             // built and the current user's email is never fetched.
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
             string strAddressEmail = "";
             string strAddressMobile = "";
 
-            await Utils.GetEmailSmsAddress(FieldOfStudy._TableName, FieldOfStudy.EntryID, strAddressEmail, strAddressMobile);
+            (strAddressEmail, strAddressMobile) = await Utils.GetEmailSmsAddress(FieldOfStudy._TableName, FieldOfStudy.EntryID, strAddressEmail, strAddressMobile);
 
             if (strAddressEmail != "")
             {
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             string strAddressEmail = "";
             string strAddressMobile = "";
 
-            await Utils.GetEmailSmsAddress(FilingRole._TableName, FilingRole.EntryID, strAddressEmail, strAddressMobile);
+            (strAddressEmail, strAddressMobile) = await Utils.GetEmailSmsAddress(FilingRole._TableName, FilingRole.EntryID, strAddressEmail, strAddressMobile);
 
             if (strAddressEmail != "")
             {
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
             string strAddressEmail = "";
             string strAddressMobile = "";
 
-            await Utils.GetEmailSmsAddress(FilingType._TableName, FilingType.EntryID, strAddressEmail, strAddressMobile);
+            (strAddressEmail, strAddressMobile) = await Utils.GetEmailSmsAddress(FilingType._TableName, FilingType.EntryID, strAddressEmail, strAddressMobile);
 
             if (strAddressEmail != "")
             {
@@ -246,7 +246,7 @@ namespace ErpWeb.Services.Models
             string strAddressEmail = "";
             string strAddressMobile = "";
 
-            await Utils.GetEmailSmsAddress(FinancialItem._TableName, FinancialItem.EntryID, strAddressEmail, strAddressMobile);
+            (strAddressEmail, strAddressMobile) = await Utils.GetEmailSmsAddress(FinancialItem._TableName, FinancialItem.EntryID, strAddressEmail, strAddressMobile);
 
             if (strAddressEmail != "")
             {

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             string EmailAddresses = "";
             string SmsNumbers = "";
 
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID,EmailAddresses,SmsNumbers);
+            (EmailAddresses, SmsNumbers) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID,EmailAddresses,SmsNumbers);
 
             if (EmailAddresses != "")
             {
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
             string EmailAddresses = "";
             string SmsNumbers = "";
 
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, EmailAddresses, SmsNumbers);
+            (EmailAddresses, SmsNumbers) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, EmailAddresses, SmsNumbers);
 
             if (EmailAddresses != "")
             {
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
             string EmailAddresses = "";
             string SmsNumbers = "";
 
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, EmailAddresses, SmsNumbers);
+            (EmailAddresses, SmsNumbers) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, EmailAddresses, SmsNumbers);
 
             if (EmailAddresses != "")
             {
@@ -249,7 +249,7 @@ namespace ErpWeb.Services.Models
             string EmailAddresses = "";
             string SmsNumbers = "";
 
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, EmailAddresses, SmsNumbers);
+            (EmailAddresses, SmsNumbers) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, EmailAddresses, SmsNumbers);
 
             if (EmailAddresses != "")
             {

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             string mobile = "";
             // The address lookup is keyed by the schedule's table name and entry id, so both must
             // be set before calling.
-            await GetEmailSmsAddress(frequencyPerHour._TableName, frequencyPerHour.EntryID, emailId, mobile);
+            (emailId, mobile) = await GetEmailSmsAddress(frequencyPerHour._TableName, frequencyPerHour.EntryID, emailId, mobile);
             // The empty string marks "no address". A null would pass this check and reach
             // SendMail.
             if (emailId != "")
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
             string toCompany = GetClientName();
             string emailId = "";
             string mobile = "";
-            await GetEmailSmsAddress(frequencyPerMinute._TableName, frequencyPerMinute.EntryID, emailId, mobile);
+            (emailId, mobile) = await GetEmailSmsAddress(frequencyPerMinute._TableName, frequencyPerMinute.EntryID, emailId, mobile);
             if (emailId != "")
             {
                 string mailBody = "EntryID:" + frequencyPerMinute.EntryID + Environment.NewLine;
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             string toCompany = GetClientName();
             string emailId = "";
             string mobile = "";
-            await GetEmailSmsAddress(frequencyPerMonth._TableName, frequencyPerMonth.EntryID, emailId, mobile);
+            (emailId, mobile) = await GetEmailSmsAddress(frequencyPerMonth._TableName, frequencyPerMonth.EntryID, emailId, mobile);
             if (emailId != "")
             {
                 string mailBody = "EntryID:" + frequencyPerMonth.EntryID + Environment.NewLine;
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
             string toCompany = GetClientName();
             string emailId = "";
             string mobile = "";
-            await GetEmailSmsAddress(frequencyPerWeek._TableName, frequencyPerWeek.EntryID, emailId, mobile);
+            (emailId, mobile) = await GetEmailSmsAddress(frequencyPerWeek._TableName, frequencyPerWeek.EntryID, emailId, mobile);
             if (emailId != "")
             {
                 string mailBody = "EntryID:" + frequencyPerWeek.EntryID + Environment.NewLine;

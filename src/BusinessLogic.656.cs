@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             // Recipients are looked up per table and entry. The e-mail and text branches below are
             // independent: either, both or neither may send, depending on which address comes back
             // non-empty.
-            await Utils.GetEmailSmsAddress(Frequency._TableName, Frequency.EntryID, emailMe, txtMe);
+            (emailMe, txtMe) = await Utils.GetEmailSmsAddress(Frequency._TableName, Frequency.EntryID, emailMe, txtMe);
             if (emailMe != "")
             {
                 const string subject = "Fuelling Frequency";
@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
             string emailMe = "";
             string txtMe = "";
 
-            await Utils.GetEmailSmsAddress(FuelSupplier._TableName, FuelSupplier.EntryID, emailMe, txtMe);
+            (emailMe, txtMe) = await Utils.GetEmailSmsAddress(FuelSupplier._TableName, FuelSupplier.EntryID, emailMe, txtMe);
             if (emailMe != "")
             {
                 const string subject = "Fuel Supplier Minimum";
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             string emailMe = "";
             string txtMe = "";
 
-            await Utils.GetEmailSmsAddress(FuelSupplierOutlet._TableName, FuelSupplierOutlet.EntryID, emailMe, txtMe);
+            (emailMe, txtMe) = await Utils.GetEmailSmsAddress(FuelSupplierOutlet._TableName, FuelSupplierOutlet.EntryID, emailMe, txtMe);
             if (emailMe != "")
             {
                 const string subject = "Fuel Supplier Outlet";
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             string emailMe = "";
             string txtMe = "";
 
-            await Utils.GetEmailSmsAddress(FuelVoucherAllocation._TableName, FuelVoucherAllocation.EntryID, emailMe, txtMe);
+            (emailMe, txtMe) = await Utils.GetEmailSmsAddress(FuelVoucherAllocation._TableName, FuelVoucherAllocation.EntryID, emailMe, txtMe);
             if (emailMe != "")
             {
                 const string subject = "Fuel Voucher Allocation";

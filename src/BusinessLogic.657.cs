@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             // send email and SMS
             string emailAddress = "";
             string mobilePhone = "";
-            await MyCode.Utils.GetEmailSmsAddress(p._TableName, p.EntryID, emailAddress, mobilePhone);
+            (emailAddress, mobilePhone) = await MyCode.Utils.GetEmailSmsAddress(p._TableName, p.EntryID, emailAddress, mobilePhone);
             // E-mail and SMS are decided separately, so one, both or neither can be sent.
             if (emailAddress != "")
             {
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             // send email and SMS
             string emailAddress = "";
             string mobilePhone = "";
-            await MyCode.Utils.GetEmailSmsAddress(p._TableName, p.EntryID, emailAddress, mobilePhone);
+            (emailAddress, mobilePhone) = await MyCode.Utils.GetEmailSmsAddress(p._TableName, p.EntryID, emailAddress, mobilePhone);
             if (emailAddress != "")
             {
                 string emailBody = "New Entry\r\n";
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
             // send email and SMS
             string emailAddress = "";
             string mobilePhone = "";
-            await MyCode.Utils.GetEmailSmsAddress(p._TableName, p.EntryID, emailAddress, mobilePhone);
+            (emailAddress, mobilePhone) = await MyCode.Utils.GetEmailSmsAddress(p._TableName, p.EntryID, emailAddress, mobilePhone);
             if (emailAddress != "")
             {
                 string emailBody = "New Entry\r\n";
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
             // send email and SMS
             string emailAddress = "";
             string mobilePhone = "";
-            await MyCode.Utils.GetEmailSmsAddress(p._TableName, p.EntryID, emailAddress, mobilePhone);
+            (emailAddress, mobilePhone) = await MyCode.Utils.GetEmailSmsAddress(p._TableName, p.EntryID, emailAddress, mobilePhone);
             if (emailAddress != "")
             {
                 // Transaction notices list only the entry ID and author, with no amounts or

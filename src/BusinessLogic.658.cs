@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             string SmsAddress = "";
             Client = MyCode.Utils.GetClientName();
 
-            await MyCode.Utils.GetEmailSmsAddress(GLTrans._TableName, GLTrans.EntryID, EmailAddress, SmsAddress);
+            (EmailAddress, SmsAddress) = await MyCode.Utils.GetEmailSmsAddress(GLTrans._TableName, GLTrans.EntryID, EmailAddress, SmsAddress);
 
             if (EmailAddress != "")
             {
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
             string SmsAddress = "";
             Client = MyCode.Utils.GetClientName();
 
-            await MyCode.Utils.GetEmailSmsAddress(GLTransRecurring._TableName, GLTransRecurring.EntryID, EmailAddress, SmsAddress);
+            (EmailAddress, SmsAddress) = await MyCode.Utils.GetEmailSmsAddress(GLTransRecurring._TableName, GLTransRecurring.EntryID, EmailAddress, SmsAddress);
 
             if (EmailAddress != "")
             {
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             string SmsAddress = "";
             Client = MyCode.Utils.GetClientName();
 
-            await MyCode.Utils.GetEmailSmsAddress(GatePass._TableName, GatePass.EntryID, EmailAddress, SmsAddress);
+            (EmailAddress, SmsAddress) = await MyCode.Utils.GetEmailSmsAddress(GatePass._TableName, GatePass.EntryID, EmailAddress, SmsAddress);
 
             if (EmailAddress != "")
             {

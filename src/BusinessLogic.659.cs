@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             string clientName = GetClientName();
             string emailAddress = ""; string mobileNo = "";
 
-            await GetEmailSmsAddress(g._TableName, g.EntryID, emailAddress, mobileNo);
+            (emailAddress, mobileNo) = await GetEmailSmsAddress(g._TableName, g.EntryID, emailAddress, mobileNo);
 
             if (emailAddress != "")
             {
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
             string clientName = GetClientName();
             string emailAddress = ""; string mobileNo = "";
 
-            await GetEmailSmsAddress(g._TableName, g.EntryID, emailAddress, mobileNo);
+            (emailAddress, mobileNo) = await GetEmailSmsAddress(g._TableName, g.EntryID, emailAddress, mobileNo);
 
             if (emailAddress != "")
             {
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
             string clientName = GetClientName();
             string emailAddress = ""; string mobileNo = "";
 
-            await GetEmailSmsAddress(g._TableName, g.EntryID, emailAddress, mobileNo);
+            (emailAddress, mobileNo) = await GetEmailSmsAddress(g._TableName, g.EntryID, emailAddress, mobileNo);
 
             if (emailAddress != "")
             {

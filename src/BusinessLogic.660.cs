@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
             string SMSCellNo = "";
             // The lookup is keyed by the row's table name and EntryID, and both addresses start
             // empty before it runs.
-            await Utils.GetEmailSmsAddress(healthinsurancepremium._TableName, healthinsurancepremium.EntryID, EmailAddress, SMSCellNo);
+            (EmailAddress, SMSCellNo) = await Utils.GetEmailSmsAddress(healthinsurancepremium._TableName, healthinsurancepremium.EntryID, EmailAddress, SMSCellNo);
 
             // The e-mail body is built only when an address is present, so an empty address skips
             // the CC lookup as well as the send.
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string EmailAddress = "";
             string SMSCellNo = "";
-            await Utils.GetEmailSmsAddress(healthinsurancebenefit._TableName, healthinsurancebenefit.EntryID, EmailAddress, SMSCellNo);
+            (EmailAddress, SMSCellNo) = await Utils.GetEmailSmsAddress(healthinsurancebenefit._TableName, healthinsurancebenefit.EntryID, EmailAddress, SMSCellNo);
 
             if (EmailAddress != "")
             {
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string EmailAddress = "";
             string SMSCellNo = "";
-            await Utils.GetEmailSmsAddress(healthinsuranceplan._TableName, healthinsuranceplan.EntryID, EmailAddress, SMSCellNo);
+            (EmailAddress, SMSCellNo) = await Utils.GetEmailSmsAddress(healthinsuranceplan._TableName, healthinsuranceplan.EntryID, EmailAddress, SMSCellNo);
 
             if (EmailAddress != "")
             {
@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string EmailAddress = "";
             string SMSCellNo = "";
-            await Utils.GetEmailSmsAddress(healthinsurancehospital._TableName, healthinsurancehospital.EntryID, EmailAddress, SMSCellNo);
+            (EmailAddress, SMSCellNo) = await Utils.GetEmailSmsAddress(healthinsurancehospital._TableName, healthinsurancehospital.EntryID, EmailAddress, SMSCellNo);
 
             if (EmailAddress != "")
             {

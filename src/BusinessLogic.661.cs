@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
             string SmsTo = "";
             // MailTo and SmsTo start empty. A channel whose string is still empty when checked
             // below is skipped, and the other channel still runs on its own.
-            await Utils.GetEmailSmsAddress(_HealthInsurancePremium._TableName, _HealthInsurancePremium.EntryID, MailTo, SmsTo);
+            (MailTo, SmsTo) = await Utils.GetEmailSmsAddress(_HealthInsurancePremium._TableName, _HealthInsurancePremium.EntryID, MailTo, SmsTo);
             if (MailTo != "")
             {
                 // The heading always says updated. Create, Edit and Delete differ only in the By
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 
             string MailTo = "";
             string SmsTo = "";
-            await Utils.GetEmailSmsAddress(_HealthInsurance._TableName, _HealthInsurance.EntryID, MailTo, SmsTo);
+            (MailTo, SmsTo) = await Utils.GetEmailSmsAddress(_HealthInsurance._TableName, _HealthInsurance.EntryID, MailTo, SmsTo);
             if (MailTo != "")
             {
                 string Msg = "<DIV align=left class=style13><BR><STRONG>Health Insurance Subscription</STRONG> has just been <STRONG>updated</STRONG> ";
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
 
             string MailTo = "";
             string SmsTo = "";
-            await Utils.GetEmailSmsAddress(_healthinsurance._TableName, _healthinsurance.EntryID, MailTo, SmsTo);
+            (MailTo, SmsTo) = await Utils.GetEmailSmsAddress(_healthinsurance._TableName, _healthinsurance.EntryID, MailTo, SmsTo);
             if (MailTo != "")
             {
                 string Msg = "<DIV align=left class=style13><BR><STRONG>Health Insurance</STRONG> has just been <STRONG>updated</STRONG> ";
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
 
             string MailTo = "";
             string SmsTo = "";
-            await Utils.GetEmailSmsAddress(_HealthInsurancePayments._TableName, _HealthInsurancePayments.EntryID, MailTo, SmsTo);
+            (MailTo, SmsTo) = await Utils.GetEmailSmsAddress(_HealthInsurancePayments._TableName, _HealthInsurancePayments.EntryID, MailTo, SmsTo);
             if (MailTo != "")
             {
                 // Unlike the other three summaries, the heading shows the action itself, using the

@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
             string vClientName = Utils.GetClientName();
             vMobileNo1 = "";
             vMobileNo2 = "";
-            await Utils.GetEmailSmsAddress(iParam._TableName, iParam.EntryID, vMobileNo1, vMobileNo2);
+            (vMobileNo1, vMobileNo2) = await Utils.GetEmailSmsAddress(iParam._TableName, iParam.EntryID, vMobileNo1, vMobileNo2);
             // The mail and the SMS are decided separately: either one, both or neither may go out.
             if (vMobileNo1 != "")
             {
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
             string vClientName = Utils.GetClientName();
             vMobileNo1 = "";
             vMobileNo2 = "";
-            await Utils.GetEmailSmsAddress(iParam._TableName, iParam.EntryID, vMobileNo1, vMobileNo2);
+            (vMobileNo1, vMobileNo2) = await Utils.GetEmailSmsAddress(iParam._TableName, iParam.EntryID, vMobileNo1, vMobileNo2);
             if (vMobileNo1 != "")
             {
                 if (fAction == CrudAction.Create) { }
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             string vClientName = Utils.GetClientName();
             vMobileNo1 = "";
             vMobileNo2 = "";
-            await Utils.GetEmailSmsAddress(iParam._TableName, iParam.EntryID, vMobileNo1, vMobileNo2);
+            (vMobileNo1, vMobileNo2) = await Utils.GetEmailSmsAddress(iParam._TableName, iParam.EntryID, vMobileNo1, vMobileNo2);
             if (vMobileNo1 != "")
             {
                 if (fAction == CrudAction.Create) { }

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             //Send notification to Email/SMS Address
             var strEmailAddress = "";
             var strSmsAddress = "";
-            await MyCode.Utils.GetEmailSmsAddress(p._TableName, p.EntryID, strEmailAddress, strSmsAddress);
+            (strEmailAddress, strSmsAddress) = await MyCode.Utils.GetEmailSmsAddress(p._TableName, p.EntryID, strEmailAddress, strSmsAddress);
 
             if (strEmailAddress != "")
             {
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             //Send notification to Email/SMS Address
             var strEmailAddress = "";
             var strSmsAddress = "";
-            await MyCode.Utils.GetEmailSmsAddress(p._TableName, p.EntryID, strEmailAddress, strSmsAddress);
+            (strEmailAddress, strSmsAddress) = await MyCode.Utils.GetEmailSmsAddress(p._TableName, p.EntryID, strEmailAddress, strSmsAddress);
 
             if (strEmailAddress != "")
             {
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
             //Send notification to Email/SMS Address
             var strEmailAddress = "";
             var strSmsAddress = "";
-            await MyCode.Utils.GetEmailSmsAddress(p._TableName, p.EntryID, strEmailAddress, strSmsAddress);
+            (strEmailAddress, strSmsAddress) = await MyCode.Utils.GetEmailSmsAddress(p._TableName, p.EntryID, strEmailAddress, strSmsAddress);
 
             if (strEmailAddress != "")
             {

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
             var smsNumber = "";
             // Reads the configured contacts for this table and entry. An empty string means that
             // channel has no contact.
-            await Utils.GetEmailSmsAddress(oHotelStays._TableName, oHotelStays.EntryID, email, smsNumber);
+            (email, smsNumber) = await Utils.GetEmailSmsAddress(oHotelStays._TableName, oHotelStays.EntryID, email, smsNumber);
 
             if (email != "")
             {
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             var email = "";
             var smsNumber = "";
-            await Utils.GetEmailSmsAddress(oHotelStaysAttachment._TableName, oHotelStaysAttachment.EntryID, email, smsNumber);
+            (email, smsNumber) = await Utils.GetEmailSmsAddress(oHotelStaysAttachment._TableName, oHotelStaysAttachment.EntryID, email, smsNumber);
 
             if (email != "")
             {
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             var email = "";
             var smsNumber = "";
-            await Utils.GetEmailSmsAddress(oHotelStaysAttachmentType._TableName, oHotelStaysAttachmentType.EntryID, email, smsNumber);
+            (email, smsNumber) = await Utils.GetEmailSmsAddress(oHotelStaysAttachmentType._TableName, oHotelStaysAttachmentType.EntryID, email, smsNumber);
 
             if (email != "")
             {

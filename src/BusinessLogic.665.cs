@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             var send_to = "";
             var send_to_sms = "";
 
-            await Utils.GetEmailSmsAddress(identificationType._TableName, identificationType.EntryID, send_to, send_to_sms);
+            (send_to, send_to_sms) = await Utils.GetEmailSmsAddress(identificationType._TableName, identificationType.EntryID, send_to, send_to_sms);
 
             // An empty recipient skips only the email. The SMS check further down runs either way.
             if (send_to != "")
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
             var send_to = "";
             var send_to_sms = "";
 
-            await Utils.GetEmailSmsAddress(incomeSource._TableName, incomeSource.EntryID, send_to, send_to_sms);
+            (send_to, send_to_sms) = await Utils.GetEmailSmsAddress(incomeSource._TableName, incomeSource.EntryID, send_to, send_to_sms);
 
             if (send_to != "")
             {
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             var send_to = "";
             var send_to_sms = "";
 
-            await Utils.GetEmailSmsAddress(incorporationType._TableName, incorporationType.EntryID, send_to, send_to_sms);
+            (send_to, send_to_sms) = await Utils.GetEmailSmsAddress(incorporationType._TableName, incorporationType.EntryID, send_to, send_to_sms);
 
             if (send_to != "")
             {
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
             var send_to = "";
             var send_to_sms = "";
 
-            await Utils.GetEmailSmsAddress(industryClassification._TableName, industryClassification.EntryID, send_to, send_to_sms);
+            (send_to, send_to_sms) = await Utils.GetEmailSmsAddress(industryClassification._TableName, industryClassification.EntryID, send_to, send_to_sms);
 
             if (send_to != "")
             {

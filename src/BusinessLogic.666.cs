@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
             string _ClientName = MyCode.Utils.GetClientName();
             string _EmailTo = "";
             string _SmsTo = "";
-            await MyCode.Utils.GetEmailSmsAddress(_Inspection._TableName, _Inspection.EntryID, _EmailTo, _SmsTo);
+            (_EmailTo, _SmsTo) = await MyCode.Utils.GetEmailSmsAddress(_Inspection._TableName, _Inspection.EntryID, _EmailTo, _SmsTo);
             // The email is built and sent only when _EmailTo is non-empty. The SMS check below is
             // independent of it, so either channel can fire alone.
             if (_EmailTo != "")
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             string _ClientName = MyCode.Utils.GetClientName();
             string _EmailTo = "";
             string _SmsTo = "";
-            await MyCode.Utils.GetEmailSmsAddress(_InspectionAttachment._TableName, _InspectionAttachment.EntryID, _EmailTo, _SmsTo);
+            (_EmailTo, _SmsTo) = await MyCode.Utils.GetEmailSmsAddress(_InspectionAttachment._TableName, _InspectionAttachment.EntryID, _EmailTo, _SmsTo);
             if (_EmailTo != "")
             {
                 // An attachment sends no email of its own. It hands off to NotifyAfterPost for its
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
             string _ClientName = MyCode.Utils.GetClientName();
             string _EmailTo = "";
             string _SmsTo = "";
-            await MyCode.Utils.GetEmailSmsAddress(_InspectionAttachmentType._TableName, _InspectionAttachmentType.EntryID, _EmailTo, _SmsTo);
+            (_EmailTo, _SmsTo) = await MyCode.Utils.GetEmailSmsAddress(_InspectionAttachmentType._TableName, _InspectionAttachmentType.EntryID, _EmailTo, _SmsTo);
             if (_EmailTo != "")
             {
                 string _EmailBody = "> سوابق ثبت";
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
             string _ClientName = MyCode.Utils.GetClientName();
             string _EmailTo = "";
             string _SmsTo = "";
-            await MyCode.Utils.GetEmailSmsAddress(_InspectionTeamAgent._TableName, _InspectionTeamAgent.EntryID, _EmailTo, _SmsTo);
+            (_EmailTo, _SmsTo) = await MyCode.Utils.GetEmailSmsAddress(_InspectionTeamAgent._TableName, _InspectionTeamAgent.EntryID, _EmailTo, _SmsTo);
             if (_EmailTo != "")
             {
                 string _EmailBody = "> سوابق ثبت";

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = "";
             string smsNumber = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "")
             {
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = "";
             string smsNumber = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "")
             {
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = "";
             string smsNumber = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "")
             {
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = "";
             string smsNumber = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "")
             {

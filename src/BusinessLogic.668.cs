@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         public async Task NotifyInsuranceBrokerage(InsuranceBrokerage s1, ErpWeb.Services.MyCode.Utils.CrudAction a1)
         {
             string xClient = ErpWeb.Services.MyCode.Utils.GetClientName(), xWebAddr = "", xSMSAddr = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(s1._TableName, s1.EntryID, xWebAddr, xSMSAddr);
+            (xWebAddr, xSMSAddr) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(s1._TableName, s1.EntryID, xWebAddr, xSMSAddr);
 
             if (xWebAddr != "")
             {
@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
         public async Task NotifyInsuranceBrokerManager(InsuranceBrokerManager s1, ErpWeb.Services.MyCode.Utils.CrudAction a1, string s2, bool b1)
         {
             string xClient = ErpWeb.Services.MyCode.Utils.GetClientName(), xWebAddr = "", xSMSAddr = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(s1._TableName, s1.EntryID, xWebAddr, xSMSAddr);
+            (xWebAddr, xSMSAddr) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(s1._TableName, s1.EntryID, xWebAddr, xSMSAddr);
             if (xWebAddr != "")
             {
                 string xToMail = xWebAddr, xBcc, xCc;
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
         public async Task NotifyInsuranceBenefits(InsuranceBenefits s1, ErpWeb.Services.MyCode.Utils.CrudAction a1, string s2, bool b1)
         {
             string xClient = ErpWeb.Services.MyCode.Utils.GetClientName(), xWebAddr = "", xSMSAddr = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(s1._TableName, s1.EntryID, xWebAddr, xSMSAddr);
+            (xWebAddr, xSMSAddr) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(s1._TableName, s1.EntryID, xWebAddr, xSMSAddr);
 
             if (xWebAddr != "")
             {
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
         public async Task NotifyInsuranceCompany(InsuranceCompany s1, ErpWeb.Services.MyCode.Utils.CrudAction a1, string s2, bool b1)
         {
             string xClient = ErpWeb.Services.MyCode.Utils.GetClientName(), xWebAddr = "", xSMSAddr = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(s1._TableName, s1.EntryID, xWebAddr, xSMSAddr);
+            (xWebAddr, xSMSAddr) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(s1._TableName, s1.EntryID, xWebAddr, xSMSAddr);
 
             if (xWebAddr != "")
             {

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
                 SMSAddress = "";
             // Recipients are looked up by the record's table name and EntryID. E-mail and SMS are
             // each sent only when their own address string is non-empty.
-            await Utils.GetEmailSmsAddress(dt._TableName, dt.EntryID, EmailAddress, SMSAddress);
+            (EmailAddress, SMSAddress) = await Utils.GetEmailSmsAddress(dt._TableName, dt.EntryID, EmailAddress, SMSAddress);
 
             if (EmailAddress != "")
             {
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
             string itemEmailAddress = "",
                 SMSAddress = "";
             // The lookup uses the attachment's own table and EntryID, not the company's.
-            await Utils.GetEmailSmsAddress(dt._TableName, dt.EntryID, itemEmailAddress, SMSAddress);
+            (itemEmailAddress, SMSAddress) = await Utils.GetEmailSmsAddress(dt._TableName, dt.EntryID, itemEmailAddress, SMSAddress);
 
             // The parent is notified only when the attachment itself has e-mail recipients and its
             // company FK is positive.
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
             string EmailAddress = "",
                 SMSAddress = "";
             // Recipients are keyed on this attachment type's own table and EntryID.
-            await Utils.GetEmailSmsAddress(dt._TableName, dt.EntryID, EmailAddress, SMSAddress);
+            (EmailAddress, SMSAddress) = await Utils.GetEmailSmsAddress(dt._TableName, dt.EntryID, EmailAddress, SMSAddress);
 
             if (EmailAddress != "")
             {
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
             string EmailAddress = "",
                 SMSAddress = "";
             // Recipients are keyed on the manager record's own table and EntryID.
-            await Utils.GetEmailSmsAddress(dt._TableName, dt.EntryID, EmailAddress, SMSAddress);
+            (EmailAddress, SMSAddress) = await Utils.GetEmailSmsAddress(dt._TableName, dt.EntryID, EmailAddress, SMSAddress);
 
             if (EmailAddress != "")
             {

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             string mobile = "";
             // The e-mail and the text message are each sent only when the matching address is
             // non-empty.
-            await Utils.GetEmailSmsAddress(row._TableName, row.EntryID, emailAddress, mobile);
+            (emailAddress, mobile) = await Utils.GetEmailSmsAddress(row._TableName, row.EntryID, emailAddress, mobile);
 
             if (emailAddress != "")
             {
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
             string userName = Utils.GetClientName();
             string emailAddress = "";
             string mobile = "";
-            await Utils.GetEmailSmsAddress(row._TableName, row.EntryID, emailAddress, mobile);
+            (emailAddress, mobile) = await Utils.GetEmailSmsAddress(row._TableName, row.EntryID, emailAddress, mobile);
 
             if (emailAddress != "")
             {
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             string userName = Utils.GetClientName();
             string emailAddress = "";
             string mobile = "";
-            await Utils.GetEmailSmsAddress(row._TableName, row.EntryID, emailAddress, mobile);
+            (emailAddress, mobile) = await Utils.GetEmailSmsAddress(row._TableName, row.EntryID, emailAddress, mobile);
 
             if (emailAddress != "")
             {
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             string userName = Utils.GetClientName();
             string emailAddress = "";
             string mobile = "";
-            await Utils.GetEmailSmsAddress(row._TableName, row.EntryID, emailAddress, mobile);
+            (emailAddress, mobile) = await Utils.GetEmailSmsAddress(row._TableName, row.EntryID, emailAddress, mobile);
 
             if (emailAddress != "")
             {

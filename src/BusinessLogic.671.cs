@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             string email = "";
             string sms = "";
 
-            await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, email, sms);
+            (email, sms) = await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, email, sms);
 
             if (email != "")
             {
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
             string email = "";
             string sms = "";
 
-            await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, email, sms);
+            (email, sms) = await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, email, sms);
 
             if (email != "")
             {
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             string email = "";
             string sms = "";
 
-            await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, email, sms);
+            (email, sms) = await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, email, sms);
 
             if (email != "")
             {
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
             string email = "";
             string sms = "";
 
-            await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, email, sms);
+            (email, sms) = await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, email, sms);
 
             if (email != "")
             {

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 
             string emailAddress = "", smsNumber = "";
 
-            await Utils.GetEmailSmsAddress(investmentType._TableName, investmentType.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(investmentType._TableName, investmentType.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "")
             {

@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
             var clientName = MyCode.Utils.GetClientName();
             var folderNameHost = "";
             var mobileNumbers = "";
-            await MyCode.Utils.GetEmailSmsAddress(invoiceItem._TableName, invoiceItem.EntryID, folderNameHost, mobileNumbers);
+            (folderNameHost, mobileNumbers) = await MyCode.Utils.GetEmailSmsAddress(invoiceItem._TableName, invoiceItem.EntryID, folderNameHost, mobileNumbers);
 
             if (folderNameHost != "")
             {

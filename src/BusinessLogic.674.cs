@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             string ClientName = GetClientName();
             string Email = "";
             string MobileNo = "";
-            await GetEmailSmsAddress(InvoiceRequestAttachmentType._TableName, InvoiceRequestAttachmentType.EntryID, Email, MobileNo);
+            (Email, MobileNo) = await GetEmailSmsAddress(InvoiceRequestAttachmentType._TableName, InvoiceRequestAttachmentType.EntryID, Email, MobileNo);
             if (Email != "")
             {
                 string HtmlBody = "";
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
             string ClientName = GetClientName();
             string Email = "";
             string MobileNo = "";
-            await GetEmailSmsAddress(InvoiceRequestDetails._TableName, InvoiceRequestDetails.EntryID, Email, MobileNo);
+            (Email, MobileNo) = await GetEmailSmsAddress(InvoiceRequestDetails._TableName, InvoiceRequestDetails.EntryID, Email, MobileNo);
             if (Email != "")
             {
                 string HtmlBody = "";
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             string ClientName = GetClientName();
             string Email = "";
             string MobileNo = "";
-            await GetEmailSmsAddress(InvoiceRequestProcessing._TableName, InvoiceRequestProcessing.EntryID, Email, MobileNo);
+            (Email, MobileNo) = await GetEmailSmsAddress(InvoiceRequestProcessing._TableName, InvoiceRequestProcessing.EntryID, Email, MobileNo);
             if (Email != "")
             {
                 string HtmlBody = "";

@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             clientName = Utils.GetClientName();
             email = "";
             mobile = "";
-            await Utils.GetEmailSmsAddress(record._TableName, record.EntryID, email, mobile);
+            (email, mobile) = await Utils.GetEmailSmsAddress(record._TableName, record.EntryID, email, mobile);
             if (email != "")
             {
                 string body = "Dear Manager,<br> Please action<p>request quotes processing action</p>";

@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             string sSmsTo = "";
             string sEmailTo = "";
             
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, sEmailTo, sSmsTo);
+            (sEmailTo, sSmsTo) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, sEmailTo, sSmsTo);
 
             if (sEmailTo != "")
             {
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
             string sSmsTo = "";
             string sEmailTo = "";
 
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, sEmailTo, sSmsTo);
+            (sEmailTo, sSmsTo) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, sEmailTo, sSmsTo);
 
             if (sEmailTo != "")
             {

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             var databaseSms = "";
 
             // Get the emailAddress and smsAddress and append any client-specific additional information
-            await MyCode.Utils.GetEmailSmsAddress(jobApplicantAttachment._TableName, jobApplicantAttachment.EntryID, databaseEmail, databaseSms);
+            (databaseEmail, databaseSms) = await MyCode.Utils.GetEmailSmsAddress(jobApplicantAttachment._TableName, jobApplicantAttachment.EntryID, databaseEmail, databaseSms);
 
             // The attachment's own notice is passed on to the applicant's NotifyAfterPost
             // overload, and only when JobApplicantFK is above zero; zero or below means no
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             var databaseSms = "";
 
             // Get the emailAddress and smsAddress and append any client-specific additional information
-            await MyCode.Utils.GetEmailSmsAddress(jobApplicantAttachmentType._TableName, jobApplicantAttachmentType.EntryID, databaseEmail, databaseSms);
+            (databaseEmail, databaseSms) = await MyCode.Utils.GetEmailSmsAddress(jobApplicantAttachmentType._TableName, jobApplicantAttachmentType.EntryID, databaseEmail, databaseSms);
 
             if (databaseEmail != "")
             {
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
             var databaseSms = "";
 
             // Get the emailAddress and smsAddress and append any client-specific additional information
-            await MyCode.Utils.GetEmailSmsAddress(expertise._TableName, expertise.EntryID, databaseEmail, databaseSms);
+            (databaseEmail, databaseSms) = await MyCode.Utils.GetEmailSmsAddress(expertise._TableName, expertise.EntryID, databaseEmail, databaseSms);
 
             if (databaseEmail != "")
             {
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
             var databaseSms = "";
 
             // Get the emailAddress and smsAddress and append any client-specific additional information
-            await MyCode.Utils.GetEmailSmsAddress(expertiseArea._TableName, expertiseArea.EntryID, databaseEmail, databaseSms);
+            (databaseEmail, databaseSms) = await MyCode.Utils.GetEmailSmsAddress(expertiseArea._TableName, expertiseArea.EntryID, databaseEmail, databaseSms);
 
             if (databaseEmail != "")
             {
@@ -295,7 +295,7 @@ namespace ErpWeb.Services.Models
             var databaseSms = "";
 
             // Get the emailAddress and smsAddress and append any client-specific additional information
-            await MyCode.Utils.GetEmailSmsAddress(expertiseLevel._TableName, expertiseLevel.EntryID, databaseEmail, databaseSms);
+            (databaseEmail, databaseSms) = await MyCode.Utils.GetEmailSmsAddress(expertiseLevel._TableName, expertiseLevel.EntryID, databaseEmail, databaseSms);
 
             if (databaseEmail != "")
             {

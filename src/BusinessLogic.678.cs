@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             string CCed = "";
             string PhoneNumber = "";
             string[] _Attachments = System.Array.Empty<string>();
-            await GetEmailSmsAddress(O._TableName, O.EntryID, CCed, PhoneNumber);
+            (CCed, PhoneNumber) = await GetEmailSmsAddress(O._TableName, O.EntryID, CCed, PhoneNumber);
             string Email = CCed;
             // An empty CCed skips the whole e-mail, including the GetUserEmail lookup.
             if (CCed != "")
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
             string CCed = "";
             string PhoneNumber = "";
             string[] _Attachments = System.Array.Empty<string>();
-            await GetEmailSmsAddress(O._TableName, O.EntryID, CCed, PhoneNumber);
+            (CCed, PhoneNumber) = await GetEmailSmsAddress(O._TableName, O.EntryID, CCed, PhoneNumber);
             string Email = CCed;
             if (CCed != "")
             {
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             string CCed = "";
             string PhoneNumber = "";
             string[] _Attachments = System.Array.Empty<string>();
-            await GetEmailSmsAddress(O._TableName, O.EntryID, CCed, PhoneNumber);
+            (CCed, PhoneNumber) = await GetEmailSmsAddress(O._TableName, O.EntryID, CCed, PhoneNumber);
             string Email = CCed;
             if (CCed != "")
             {
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             string CCed = "";
             string PhoneNumber = "";
             string[] _Attachments = System.Array.Empty<string>();
-            await GetEmailSmsAddress(O._TableName, O.EntryID, CCed, PhoneNumber);
+            (CCed, PhoneNumber) = await GetEmailSmsAddress(O._TableName, O.EntryID, CCed, PhoneNumber);
             string Email = CCed;
             if (CCed != "")
             {
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
             string CCed = "";
             string PhoneNumber = "";
             string[] _Attachments = System.Array.Empty<string>();
-            await GetEmailSmsAddress(O._TableName, O.EntryID, CCed, PhoneNumber);
+            (CCed, PhoneNumber) = await GetEmailSmsAddress(O._TableName, O.EntryID, CCed, PhoneNumber);
             string Email = CCed;
             if (CCed != "")
             {

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             string emailAdds = "";
             string smsAdds = "";
 
-            await GetEmailSmsAddress(table._TableName, table.EntryID, emailAdds, smsAdds);
+            (emailAdds, smsAdds) = await GetEmailSmsAddress(table._TableName, table.EntryID, emailAdds, smsAdds);
 
             if (emailAdds != "")
             {
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
             string emailAdds = "";
             string smsAdds = "";
 
-            await GetEmailSmsAddress(table._TableName, table.EntryID, emailAdds, smsAdds);
+            (emailAdds, smsAdds) = await GetEmailSmsAddress(table._TableName, table.EntryID, emailAdds, smsAdds);
 
             if (emailAdds != "")
             {
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             string emailAdds = "";
             string smsAdds = "";
 
-            await GetEmailSmsAddress(table._TableName, table.EntryID, emailAdds, smsAdds);
+            (emailAdds, smsAdds) = await GetEmailSmsAddress(table._TableName, table.EntryID, emailAdds, smsAdds);
 
             if (emailAdds != "")
             {
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
             string emailAdds = "";
             string smsAdds = "";
 
-            await GetEmailSmsAddress(table._TableName, table.EntryID, emailAdds, smsAdds);
+            (emailAdds, smsAdds) = await GetEmailSmsAddress(table._TableName, table.EntryID, emailAdds, smsAdds);
 
             if (emailAdds != "")
             {

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string smsAuthorisationEmail1 = "";
             string mobileNumber1 = "";
-            await Utils.GetEmailSmsAddress(aObject._TableName, aObject.EntryID, smsAuthorisationEmail1, mobileNumber1);
+            (smsAuthorisationEmail1, mobileNumber1) = await Utils.GetEmailSmsAddress(aObject._TableName, aObject.EntryID, smsAuthorisationEmail1, mobileNumber1);
 
 
 
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string smsAuthorisationEmail1 = "";
             string mobileNumber1 = "";
-            await Utils.GetEmailSmsAddress(aObject._TableName, aObject.EntryID, smsAuthorisationEmail1, mobileNumber1);
+            (smsAuthorisationEmail1, mobileNumber1) = await Utils.GetEmailSmsAddress(aObject._TableName, aObject.EntryID, smsAuthorisationEmail1, mobileNumber1);
 
 
 
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string smsAuthorisationEmail1 = "";
             string mobileNumber1 = "";
-            await Utils.GetEmailSmsAddress(aObject._TableName, aObject.EntryID, smsAuthorisationEmail1, mobileNumber1);
+            (smsAuthorisationEmail1, mobileNumber1) = await Utils.GetEmailSmsAddress(aObject._TableName, aObject.EntryID, smsAuthorisationEmail1, mobileNumber1);
 
 
 

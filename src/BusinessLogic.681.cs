@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             string SendTo = "";
             string SendSMS_To = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(Item._TableName, Item.EntryID, SendTo, SendSMS_To);
+            (SendTo, SendSMS_To) = await MyCode.Utils.GetEmailSmsAddress(Item._TableName, Item.EntryID, SendTo, SendSMS_To);
 
             if (SendTo != "")
             {
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
             string SendTo = "";
             string SendSMS_To = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(Item._TableName, Item.EntryID, SendTo, SendSMS_To);
+            (SendTo, SendSMS_To) = await MyCode.Utils.GetEmailSmsAddress(Item._TableName, Item.EntryID, SendTo, SendSMS_To);
 
             if (SendTo != "")
             {

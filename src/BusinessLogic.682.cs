@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
                 smsNumber = "";
                 // Both addresses start as empty strings, and a channel is used only while its
                 // address is not empty.
-                await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailAddress, smsNumber);
+                (emailAddress, smsNumber) = await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailAddress, smsNumber);
                 if (emailAddress != "")
                 {
                     // Each field line ends with "]", and the Id line starts the body.
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
                 clientName = MyCode.Utils.GetClientName();
                 emailAddress = "";
                 smsNumber = "";
-                await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailAddress, smsNumber);
+                (emailAddress, smsNumber) = await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailAddress, smsNumber);
 
 
 
@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
                 string body = "", separator;
                 ICollection<LegalProceedingAttachment> attachments;
 
-                await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailAddress, smsNumber);
+                (emailAddress, smsNumber) = await MyCode.Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailAddress, smsNumber);
 
                 if (emailAddress != "")
                 {

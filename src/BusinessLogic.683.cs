@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             EmailNotificationPhoneNumber = "";
             // Both strings start empty, and each message is sent only if its string is non-empty
             // after the lookup.
-            await Utils.GetEmailSmsAddress(Party._TableName, Party.EntryID, Email, EmailNotificationPhoneNumber);
+            (Email, EmailNotificationPhoneNumber) = await Utils.GetEmailSmsAddress(Party._TableName, Party.EntryID, Email, EmailNotificationPhoneNumber);
 
             if (Email != "")
             {
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             var userID = Utils.GetClientName();
             Email = "";
             EmailNotificationPhoneNumber = "";
-            await Utils.GetEmailSmsAddress(Role._TableName, Role.EntryID, Email, EmailNotificationPhoneNumber);
+            (Email, EmailNotificationPhoneNumber) = await Utils.GetEmailSmsAddress(Role._TableName, Role.EntryID, Email, EmailNotificationPhoneNumber);
 
             if (Email != "")
             {
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             var userID = Utils.GetClientName();
             Email = "";
             EmailNotificationPhoneNumber = "";
-            await Utils.GetEmailSmsAddress(ApplicationID._TableName, ApplicationID.EntryID, Email, EmailNotificationPhoneNumber);
+            (Email, EmailNotificationPhoneNumber) = await Utils.GetEmailSmsAddress(ApplicationID._TableName, ApplicationID.EntryID, Email, EmailNotificationPhoneNumber);
 
             if (Email != "")
             {

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         {
             var client = GetClientName();
             string email = "", mobile = "";
-            await GetEmailSmsAddress(row._TableName, row.EntryID, email, mobile);
+            (email, mobile) = await GetEmailSmsAddress(row._TableName, row.EntryID, email, mobile);
             if (email != "")
             {
                 var msg = "Dear Sir/Madam. <br/>Please view the details of a licence application attachment type.<br/>";
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
         {
             var client = GetClientName();
             string email = "", mobile = "";
-            await GetEmailSmsAddress(row._TableName, row.EntryID, email, mobile);
+            (email, mobile) = await GetEmailSmsAddress(row._TableName, row.EntryID, email, mobile);
             if (email != "")
             {
                 var msg = "Dear Sir/Madam. <br/>Please view the details of an operational licence application.<br/>";
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
         {
             var client = GetClientName();
             string email = "", mobile = "";
-            await GetEmailSmsAddress(row._TableName, row.EntryID, email, mobile);
+            (email, mobile) = await GetEmailSmsAddress(row._TableName, row.EntryID, email, mobile);
             if (email != "")
             {
                 var msg = "Dear Sir/Madam. <br/>Please see the details of your business operational license application.<br/>";

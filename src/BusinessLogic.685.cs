@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
 
             // Both addresses start empty. Each channel below runs only when its address is
             // non-empty after this call.
-            await Utils.GetEmailSmsAddress(oRec._TableName, oRec.EntryID, StaffApplicantEmailAddress, StaffApplicantMobileNo);
+            (StaffApplicantEmailAddress, StaffApplicantMobileNo) = await Utils.GetEmailSmsAddress(oRec._TableName, oRec.EntryID, StaffApplicantEmailAddress, StaffApplicantMobileNo);
 
             if (StaffApplicantEmailAddress != "")
             {
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
             string StaffApplicantEmailAddress = "";
             string StaffApplicantMobileNo = "";
 
-            await Utils.GetEmailSmsAddress(oRec._TableName, oRec.EntryID, StaffApplicantEmailAddress, StaffApplicantMobileNo);
+            (StaffApplicantEmailAddress, StaffApplicantMobileNo) = await Utils.GetEmailSmsAddress(oRec._TableName, oRec.EntryID, StaffApplicantEmailAddress, StaffApplicantMobileNo);
 
             if (StaffApplicantEmailAddress != "")
             {

@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 
             string emailAddress = "";
             string smsAddress = "";
-            await GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsAddress);
             // E-mail and SMS are decided separately, so either, both or neither may be sent.
             if (emailAddress != "")
             {
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 
             string emailAddress = "";
             string smsAddress = "";
-            await GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsAddress);
             if (emailAddress != "")
             {
                 string strBody = $"LicensedCustomerActivity (Entry ID: {item.EntryID}<br />";
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 
             string emailAddress = "";
             string smsAddress = "";
-            await GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsAddress);
             if (emailAddress != "")
             {
                 string strBody = $"{item._TableName} (Entry ID: {item.EntryID}): ";
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
 
             string emailAddress = "";
             string smsAddress = "";
-            await GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsAddress);
             if (emailAddress != "")
             {
                 string strBody = $"LicensedActivity (Entry ID: {item.EntryID}<br />";

@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
             var email = "";
             var phone = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(e._TableName, e.EntryID, email, phone);
+            (email, phone) = await MyCode.Utils.GetEmailSmsAddress(e._TableName, e.EntryID, email, phone);
 
             //send email to personnel if any
             if (email != "")
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
             string email = "";
             string phone = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(e._TableName, e.EntryID, email, phone);
+            (email, phone) = await MyCode.Utils.GetEmailSmsAddress(e._TableName, e.EntryID, email, phone);
 
             //send email to personnel if any
             if (email != "")

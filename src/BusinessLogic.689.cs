@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             string smsAdd = "";
 
             //Get email and sms settings
-            await MyCode.Utils.GetEmailSmsAddress(linkBook._TableName, linkBook.EntryID, emailAdd, smsAdd);
+            (emailAdd, smsAdd) = await MyCode.Utils.GetEmailSmsAddress(linkBook._TableName, linkBook.EntryID, emailAdd, smsAdd);
 
             // The mail is only built and sent when an address is present. With an empty address
             // nothing is composed and no lookup of the sender is made.
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
             string smsAdd = "";
 
             //Get email and sms settings
-            await MyCode.Utils.GetEmailSmsAddress(resource._TableName, resource.EntryID, emailAdd, smsAdd);
+            (emailAdd, smsAdd) = await MyCode.Utils.GetEmailSmsAddress(resource._TableName, resource.EntryID, emailAdd, smsAdd);
 
             if (emailAdd != "")
             {
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             string smsAdd = "";
 
             //Get email and sms settings
-            await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAdd, smsAdd);
+            (emailAdd, smsAdd) = await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAdd, smsAdd);
 
             if (emailAdd != "")
             {

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
 
             string cellNo = "";
             string emailAddress = "";
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, cellNo);
+            (emailAddress, cellNo) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, cellNo);
 
             if (emailAddress != "")
             {
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
 
             string cellNo = "";
             string emailAddress = "";
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, cellNo);
+            (emailAddress, cellNo) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, cellNo);
 
             if (emailAddress != "")
             {
@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
 
             string cellNo = "";
             string emailAddress = "";
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, cellNo);
+            (emailAddress, cellNo) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, cellNo);
 
             if (emailAddress != "")
             {
@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models
 
             string cellNo = "";
             string emailAddress = "";
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, cellNo);
+            (emailAddress, cellNo) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, cellNo);
 
             if (emailAddress != "")
             {

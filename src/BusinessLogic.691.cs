@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             var _ClientName = Utils.GetClientName();
             var _Email = "";
             var _Phoneno = "";
-            await Utils.GetEmailSmsAddress(_LucBuildingAttachmentType._TableName, _LucBuildingAttachmentType.EntryID, _Email, _Phoneno);
+            (_Email, _Phoneno) = await Utils.GetEmailSmsAddress(_LucBuildingAttachmentType._TableName, _LucBuildingAttachmentType.EntryID, _Email, _Phoneno);
             if (_Email != "")
             {
                 var _HtmlMsg = "";
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             var _ClientName = Utils.GetClientName();
             var _Email = "";
             var _Phoneno = "";
-            await Utils.GetEmailSmsAddress(_LucCharge._TableName, _LucCharge.EntryID, _Email, _Phoneno);
+            (_Email, _Phoneno) = await Utils.GetEmailSmsAddress(_LucCharge._TableName, _LucCharge.EntryID, _Email, _Phoneno);
             if (_Email != "")
             {
                 var _HtmlMsg = "";
@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
             var _ClientName = Utils.GetClientName();
             var _Email = "";
             var _Phoneno = "";
-            await Utils.GetEmailSmsAddress(_LucRate._TableName, _LucRate.EntryID, _Email, _Phoneno);
+            (_Email, _Phoneno) = await Utils.GetEmailSmsAddress(_LucRate._TableName, _LucRate.EntryID, _Email, _Phoneno);
             if (_Email != "")
             {
                 var _HtmlMsg = "";

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             string userEmail = "";
             string userMobile = "";
 
-            await Utils.GetEmailSmsAddress(arg._TableName, arg.EntryID, userEmail, userMobile);
+            (userEmail, userMobile) = await Utils.GetEmailSmsAddress(arg._TableName, arg.EntryID, userEmail, userMobile);
 
             // Mail goes only when an address is known. The SMS below is checked on its own, so
             // either one can be sent without the other.
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             string userEmail = "";
             string userMobile = "";
 
-            await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, userEmail, userMobile);
+            (userEmail, userMobile) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, userEmail, userMobile);
 
             if (userEmail != "")
             {
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             string userEmail = "";
             string userMobile = "";
 
-            await Utils.GetEmailSmsAddress(arg._TableName, arg.EntryID, userEmail, userMobile);
+            (userEmail, userMobile) = await Utils.GetEmailSmsAddress(arg._TableName, arg.EntryID, userEmail, userMobile);
 
             if (userEmail != "")
             {
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
             string userEmail = "";
             string userMobile = "";
 
-            await Utils.GetEmailSmsAddress(arg._TableName, arg.EntryID, userEmail, userMobile);
+            (userEmail, userMobile) = await Utils.GetEmailSmsAddress(arg._TableName, arg.EntryID, userEmail, userMobile);
 
             if (userEmail != "")
             {

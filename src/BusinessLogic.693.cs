@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             string ClientName = MyCode.Utils.GetClientName();
             string MemberEmail = "";
             string MemberMobileNumber = "";
-            await MyCode.Utils.GetEmailSmsAddress(_MedicalProfile._TableName, _MedicalProfile.EntryID, MemberEmail, MemberMobileNumber);
+            (MemberEmail, MemberMobileNumber) = await MyCode.Utils.GetEmailSmsAddress(_MedicalProfile._TableName, _MedicalProfile.EntryID, MemberEmail, MemberMobileNumber);
 
             //SEND EMAIL
             if (MemberEmail != "")
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             string ClientName = MyCode.Utils.GetClientName();
             string MemberEmail = "";
             string MemberMobileNumber = "";
-            await MyCode.Utils.GetEmailSmsAddress(_MembershipCategory._TableName, _MembershipCategory.EntryID, MemberEmail, MemberMobileNumber);
+            (MemberEmail, MemberMobileNumber) = await MyCode.Utils.GetEmailSmsAddress(_MembershipCategory._TableName, _MembershipCategory.EntryID, MemberEmail, MemberMobileNumber);
 
             //SEND EMAIL
             if (MemberEmail != "")
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
             string ClientName = MyCode.Utils.GetClientName();
             string MemberEmail = "";
             string MemberMobileNumber = "";
-            await MyCode.Utils.GetEmailSmsAddress(_MembershipCategoryType._TableName, _MembershipCategoryType.EntryID, MemberEmail, MemberMobileNumber);
+            (MemberEmail, MemberMobileNumber) = await MyCode.Utils.GetEmailSmsAddress(_MembershipCategoryType._TableName, _MembershipCategoryType.EntryID, MemberEmail, MemberMobileNumber);
 
             //SEND EMAIL
             if (MemberEmail != "")
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
             string ClientName = MyCode.Utils.GetClientName();
             string MemberEmail = "";
             string MemberMobileNumber = "";
-            await MyCode.Utils.GetEmailSmsAddress(_MembershipCorporate._TableName, _MembershipCorporate.EntryID, MemberEmail, MemberMobileNumber);
+            (MemberEmail, MemberMobileNumber) = await MyCode.Utils.GetEmailSmsAddress(_MembershipCorporate._TableName, _MembershipCorporate.EntryID, MemberEmail, MemberMobileNumber);
 
             //SEND EMAIL
             if (MemberEmail != "")

@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
 
             // The address lookup is keyed by the record's table name and entry number.
-            await Utils.GetEmailSmsAddress(membership._TableName, membership.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(membership._TableName, membership.EntryID, emailAddress, smsAddress);
             if (emailAddress != "")
             {
                 switch (action)
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string smsAddress = "";
 
-            await Utils.GetEmailSmsAddress(billing._TableName, billing.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(billing._TableName, billing.EntryID, emailAddress, smsAddress);
             if (emailAddress != "")
             {
                 switch (action)
@@ -229,7 +229,7 @@ namespace ErpWeb.Services.Models
             string clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string emailAddress = "";
             string member_email = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(membership._TableName, membership.EntryID, emailAddress, member_email);
+            (emailAddress, member_email) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(membership._TableName, membership.EntryID, emailAddress, member_email);
 
             string memberName = Utils.FormatName(membership.NoncorporateMemberNoncorporateFKName, membership.NoncorporateMemberNoncorporateFK, "");
             string workingEmail = "";

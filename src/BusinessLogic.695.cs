@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             //Gets the other users requiring an email notification on this approval process 
             string _EmailAddress = "";
             string _SMSAddress = "";
-            await Utils.GetEmailSmsAddress(_Submission._TableName, _Submission.EntryID, _EmailAddress, _SMSAddress);
+            (_EmailAddress, _SMSAddress) = await Utils.GetEmailSmsAddress(_Submission._TableName, _Submission.EntryID, _EmailAddress, _SMSAddress);
 
             // An empty address means no email is sent. No error is raised in that case.
             if (_EmailAddress != "")
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             //Gets the other users requiring an email notification on this approval process 
             string _EmailAddress = "";
             string _SMSAddress = "";
-            await Utils.GetEmailSmsAddress(_Submission._TableName, _Submission.EntryID, _EmailAddress, _SMSAddress);
+            (_EmailAddress, _SMSAddress) = await Utils.GetEmailSmsAddress(_Submission._TableName, _Submission.EntryID, _EmailAddress, _SMSAddress);
 
             if (_EmailAddress != "")
             {
@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
             //Gets the other users requiring an email notification on this approval process 
             string _EmailAddress = "";
             string _SMSAddress = "";
-            await Utils.GetEmailSmsAddress(_Submission._TableName, _Submission.EntryID, _EmailAddress, _SMSAddress);
+            (_EmailAddress, _SMSAddress) = await Utils.GetEmailSmsAddress(_Submission._TableName, _Submission.EntryID, _EmailAddress, _SMSAddress);
 
             if (_EmailAddress != "")
             {

@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
             string emailString = "";
             string smsString = "";
             // Email and SMS are handled separately, so an empty value skips only that channel.
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(mr._TableName, mr.EntryID, emailString, smsString);
+            (emailString, smsString) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(mr._TableName, mr.EntryID, emailString, smsString);
             if (emailString != "")
             { 
                 string theMessage = "";
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             string clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string emailString = "";
             string smsString = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(mr._TableName, mr.EntryID, emailString, smsString);
+            (emailString, smsString) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(mr._TableName, mr.EntryID, emailString, smsString);
             if (emailString != "")
             {
                 // An attachment has no mail of its own; it triggers the mail for its parent
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             string clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string emailString = "";
             string smsString = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(missingitemreportattachmenttype._TableName, missingitemreportattachmenttype.EntryID, emailString, smsString);
+            (emailString, smsString) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(missingitemreportattachmenttype._TableName, missingitemreportattachmenttype.EntryID, emailString, smsString);
             if (emailString != "")
             {
 
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
             string clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string emailString = "";
             string smsString = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(mr._TableName, mr.EntryID, emailString, smsString);
+            (emailString, smsString) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(mr._TableName, mr.EntryID, emailString, smsString);
             if (emailString != "")
             {
                

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             string EmailAddress = "";
             string SMSAddress = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(DBRow._TableName, DBRow.EntryID, EmailAddress, SMSAddress);
+            (EmailAddress, SMSAddress) = await MyCode.Utils.GetEmailSmsAddress(DBRow._TableName, DBRow.EntryID, EmailAddress, SMSAddress);
 
             if (EmailAddress != "")
             {

@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             var sms = "";
             // Recipients are looked up by table name and entry id. An empty string means no
             // recipient, so that channel is skipped.
-            await Utils.GetEmailSmsAddress(position._TableName, position.EntryID, email, sms);
+            (email, sms) = await Utils.GetEmailSmsAddress(position._TableName, position.EntryID, email, sms);
             if (email != "")
             {
                 string emailInfo = "";
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             var email = "";
             var sms = "";
-            await Utils.GetEmailSmsAddress(position._TableName, position.EntryID, email, sms);
+            (email, sms) = await Utils.GetEmailSmsAddress(position._TableName, position.EntryID, email, sms);
             if (email != "")
             {
                 if (action == CrudAction.Create) { }
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             var email = "";
             var sms = "";
-            await Utils.GetEmailSmsAddress(position._TableName, position.EntryID, email, sms);
+            (email, sms) = await Utils.GetEmailSmsAddress(position._TableName, position.EntryID, email, sms);
             if (email != "")
             {
                 string emailInfo = "";
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
             var clientName = Utils.GetClientName();
             var email = "";
             var sms = "";
-            await Utils.GetEmailSmsAddress(position._TableName, position.EntryID, email, sms);
+            (email, sms) = await Utils.GetEmailSmsAddress(position._TableName, position.EntryID, email, sms);
             if (email != "")
             {
                 string emailInfo = "";

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             var U_EM = "";
             var U_SM = "";
 
-            await GetEmailSmsAddress(entity._TableName, entity.EntryID, U_EM, U_SM);
+            (U_EM, U_SM) = await GetEmailSmsAddress(entity._TableName, entity.EntryID, U_EM, U_SM);
 
             // The mail and the SMS are gated independently, so either can be sent without the
             // other.
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             var Client = GetClientName();
             var U_EM = "";
             var U_SM = "";
-            await GetEmailSmsAddress(entity._TableName, entity.EntryID, U_EM, U_SM);
+            (U_EM, U_SM) = await GetEmailSmsAddress(entity._TableName, entity.EntryID, U_EM, U_SM);
 
             if (U_EM != "")
             {
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
             var Client = GetClientName();
             var U_EM = "";
             var U_SM = "";
-            await GetEmailSmsAddress(entity._TableName, entity.EntryID, U_EM, U_SM);
+            (U_EM, U_SM) = await GetEmailSmsAddress(entity._TableName, entity.EntryID, U_EM, U_SM);
 
             if (U_EM != "")
             {
@@ -273,7 +273,7 @@ namespace ErpWeb.Services.Models
             var Client = GetClientName();
             var U_EM = "";
             var U_SM = "";
-            await GetEmailSmsAddress(entity._TableName, entity.EntryID, U_EM, U_SM);
+            (U_EM, U_SM) = await GetEmailSmsAddress(entity._TableName, entity.EntryID, U_EM, U_SM);
 
             if (U_EM != "")
             {

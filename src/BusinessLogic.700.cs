@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
 
             string Remarks = "";
             string MobileNo = "";
-            await MyCode.Utils.GetEmailSmsAddress(row._TableName, row.EntryID, Remarks, MobileNo);
+            (Remarks, MobileNo) = await MyCode.Utils.GetEmailSmsAddress(row._TableName, row.EntryID, Remarks, MobileNo);
 
             // Email goes out only when Remarks is non-empty. SMS goes out only when MobileNo is
             // non-empty. Both checks are independent.
@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
 
             string Remarks = "";
             string MobileNo = "";
-            await MyCode.Utils.GetEmailSmsAddress(row._TableName, row.EntryID, Remarks, MobileNo);
+            (Remarks, MobileNo) = await MyCode.Utils.GetEmailSmsAddress(row._TableName, row.EntryID, Remarks, MobileNo);
 
             if (Remarks != "")
             {
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
 
             string Remarks = "";
             string MobileNo = "";
-            await MyCode.Utils.GetEmailSmsAddress(row._TableName, row.EntryID, Remarks, MobileNo);
+            (Remarks, MobileNo) = await MyCode.Utils.GetEmailSmsAddress(row._TableName, row.EntryID, Remarks, MobileNo);
 
             if (Remarks != "")
             {
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
 
             string Remarks = "";
             string MobileNo = "";
-            await MyCode.Utils.GetEmailSmsAddress(row._TableName, row.EntryID, Remarks, MobileNo);
+            (Remarks, MobileNo) = await MyCode.Utils.GetEmailSmsAddress(row._TableName, row.EntryID, Remarks, MobileNo);
 
             if (Remarks != "")
             {

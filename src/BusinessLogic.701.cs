@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
             string EmailAddress = "";
             string MobileNumber = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(
+            (EmailAddress, MobileNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(
                 row._TableName, row.EntryID, EmailAddress, MobileNumber);
 
             // An e-mail is sent only when a recipient address is present. Otherwise the method
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             string EmailAddress = "";
             string MobileNumber = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(
+            (EmailAddress, MobileNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(
                 row._TableName, row.EntryID, EmailAddress, MobileNumber);
 
             if (EmailAddress != "")
@@ -282,7 +282,7 @@ namespace ErpWeb.Services.Models
             string EmailAddress = "";
             string MobileNumber = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(
+            (EmailAddress, MobileNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(
                 row._TableName, row.EntryID, EmailAddress, MobileNumber);
 
             if (EmailAddress != "")

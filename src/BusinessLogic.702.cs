@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string smsAddress = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(r._TableName, r.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await MyCode.Utils.GetEmailSmsAddress(r._TableName, r.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string smsAddress = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(r._TableName, r.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await MyCode.Utils.GetEmailSmsAddress(r._TableName, r.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string smsAddress = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(r._TableName, r.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await MyCode.Utils.GetEmailSmsAddress(r._TableName, r.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string smsAddress = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(r._TableName, r.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await MyCode.Utils.GetEmailSmsAddress(r._TableName, r.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = "";
             string mobileNo = "";
-            await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, emailAddress, mobileNo);
+            (emailAddress, mobileNo) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, emailAddress, mobileNo);
             if (emailAddress != "")
             {
                 string text = global::A.OTWB.B(3696442) + global::A.OTWB.B(2951020);
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = "";
             string mobileNo = "";
-            await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, emailAddress, mobileNo);
+            (emailAddress, mobileNo) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, emailAddress, mobileNo);
             if (emailAddress != "")
             {
                 string text = global::A.OTWB.B(3696715) + global::A.OTWB.B(2951020);
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = "";
             string mobileNo = "";
-            await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, emailAddress, mobileNo);
+            (emailAddress, mobileNo) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, emailAddress, mobileNo);
             if (emailAddress != "")
             {
                 string text = global::A.OTWB.B(3696949) + global::A.OTWB.B(2951020);
@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = "";
             string mobileNo = "";
-            await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, emailAddress, mobileNo);
+            (emailAddress, mobileNo) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, emailAddress, mobileNo);
             if (emailAddress != "")
             {
                 string text = global::A.OTWB.B(3697177) + global::A.OTWB.B(2951020);

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string _UserEmail = "";
             string _UserPhone = "";
-            await Utils.GetEmailSmsAddress(_OverTimeProcessingAction._TableName, _OverTimeProcessingAction.EntryID, _UserEmail, _UserPhone);
+            (_UserEmail, _UserPhone) = await Utils.GetEmailSmsAddress(_OverTimeProcessingAction._TableName, _OverTimeProcessingAction.EntryID, _UserEmail, _UserPhone);
             if (_UserEmail != "")
             {
                 if (_CrudAction == Utils.CrudAction.Create) { }
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string _UserEmail = "";
             string _UserPhone = "";
-            await Utils.GetEmailSmsAddress(_ParkingLocation._TableName, _ParkingLocation.EntryID, _UserEmail, _UserPhone);
+            (_UserEmail, _UserPhone) = await Utils.GetEmailSmsAddress(_ParkingLocation._TableName, _ParkingLocation.EntryID, _UserEmail, _UserPhone);
             if (_UserEmail != "")
             {
                 if (_CrudAction == Utils.CrudAction.Create) { }
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string _UserEmail = "";
             string _UserPhone = "";
-            await Utils.GetEmailSmsAddress(_ParkingLocationOwner._TableName, _ParkingLocationOwner.EntryID, _UserEmail, _UserPhone);
+            (_UserEmail, _UserPhone) = await Utils.GetEmailSmsAddress(_ParkingLocationOwner._TableName, _ParkingLocationOwner.EntryID, _UserEmail, _UserPhone);
             if (_UserEmail != "")
             {
                 if (_CrudAction == Utils.CrudAction.Create) { }

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             string Sms = "";
             // Recipients are looked up by table name and entry id. An empty address for a channel
             // means nothing is sent on that channel.
-            await MyCode.Utils.GetEmailSmsAddress(PayEntitlement._TableName, PayEntitlement.EntryID, Email, Sms);
+            (Email, Sms) = await MyCode.Utils.GetEmailSmsAddress(PayEntitlement._TableName, PayEntitlement.EntryID, Email, Sms);
 
             // E-mail and SMS are decided separately, so either, both or neither may go out.
             if (Email != "")
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             string ClientName = MyCode.Utils.GetClientName();
             string Email = "";
             string Sms = "";
-            await MyCode.Utils.GetEmailSmsAddress(PayGrade._TableName, PayGrade.EntryID, Email, Sms);
+            (Email, Sms) = await MyCode.Utils.GetEmailSmsAddress(PayGrade._TableName, PayGrade.EntryID, Email, Sms);
 
             if (Email != "")
             {//Email send block
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             string ClientName = MyCode.Utils.GetClientName();
             string Email = "";
             string Sms = "";
-            await MyCode.Utils.GetEmailSmsAddress(PayGradeAmount._TableName, PayGradeAmount.EntryID, Email, Sms);
+            (Email, Sms) = await MyCode.Utils.GetEmailSmsAddress(PayGradeAmount._TableName, PayGradeAmount.EntryID, Email, Sms);
 
             if (Email != "")
             {//Email send block
@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
             string ClientName = MyCode.Utils.GetClientName();
             string Email = "";
             string Sms = "";
-            await MyCode.Utils.GetEmailSmsAddress(PayGradeEmployee._TableName, PayGradeEmployee.EntryID, Email, Sms);
+            (Email, Sms) = await MyCode.Utils.GetEmailSmsAddress(PayGradeEmployee._TableName, PayGradeEmployee.EntryID, Email, Sms);
 
             if (Email != "")
             {//Email send block

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
             string strClientName = Utils.GetClientName();
             string strEmailAddress = "";
             string strSmsAddress = "";
-            await Utils.GetEmailSmsAddress(newO._TableName, newO.EntryID, strEmailAddress, strSmsAddress);
+            (strEmailAddress, strSmsAddress) = await Utils.GetEmailSmsAddress(newO._TableName, newO.EntryID, strEmailAddress, strSmsAddress);
 
             if (strEmailAddress != "")
             {
@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
             string strClientName = Utils.GetClientName();
             string strEmailAddress = "";
             string strSmsAddress = "";
-            await Utils.GetEmailSmsAddress(newO._TableName, newO.EntryID, strEmailAddress, strSmsAddress);
+            (strEmailAddress, strSmsAddress) = await Utils.GetEmailSmsAddress(newO._TableName, newO.EntryID, strEmailAddress, strSmsAddress);
 
             if (strEmailAddress != "")
             {
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             string strClientName = Utils.GetClientName();
             string strEmailAddress = "";
             string strSmsAddress = "";
-            await Utils.GetEmailSmsAddress(newO._TableName, newO.EntryID, strEmailAddress, strSmsAddress);
+            (strEmailAddress, strSmsAddress) = await Utils.GetEmailSmsAddress(newO._TableName, newO.EntryID, strEmailAddress, strSmsAddress);
 
             
             if (strEmailAddress != "")
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
             string strClientName = Utils.GetClientName();
             string strEmailAddress = "";
             string strSmsAddress = "";
-            await Utils.GetEmailSmsAddress(dP._TableName, dP.EntryID, strEmailAddress, strSmsAddress);
+            (strEmailAddress, strSmsAddress) = await Utils.GetEmailSmsAddress(dP._TableName, dP.EntryID, strEmailAddress, strSmsAddress);
 
             
             if (strEmailAddress != "")

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 
             string Email = "";
             string Sms = "";
-            await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, Email, Sms);
+            (Email, Sms) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, Email, Sms);
 
             if (Email != "")
             {
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
 
             string Email = "";
             string Sms = "";
-            await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, Email, Sms);
+            (Email, Sms) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, Email, Sms);
 
             if (Email != "")
             {
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
 
             string Email = "";
             string Sms = "";
-            await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, Email, Sms);
+            (Email, Sms) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, Email, Sms);
 
             if (Email != "")
             {
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
 
             string Email = "";
             string Sms = "";
-            await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, Email, Sms);
+            (Email, Sms) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, Email, Sms);
 
             if (Email != "")
             {

@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
             var _clientName = GetClientName();
             var _toEmail = "";
             var _toNumber = "";
-            await GetEmailSmsAddress(_passed._TableName, _passed.EntryID, _toEmail, _toNumber);
+            (_toEmail, _toNumber) = await GetEmailSmsAddress(_passed._TableName, _passed.EntryID, _toEmail, _toNumber);
 
             if (_toEmail != "")
             {
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
             var _clientName = GetClientName();
             var _toEmail = "";
             var _toNumber = "";
-            await GetEmailSmsAddress(_passed._TableName, _passed.EntryID, _toEmail, _toNumber);
+            (_toEmail, _toNumber) = await GetEmailSmsAddress(_passed._TableName, _passed.EntryID, _toEmail, _toNumber);
 
             if (_toEmail != "")
             {
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
             var _clientName = GetClientName();
             var _toEmail = "";
             var _toNumber = "";
-            await GetEmailSmsAddress(_passed._TableName, _passed.EntryID, _toEmail, _toNumber);
+            (_toEmail, _toNumber) = await GetEmailSmsAddress(_passed._TableName, _passed.EntryID, _toEmail, _toNumber);
 
             if (_toEmail != "")
             {
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
             var _clientName = GetClientName();
             var _toEmail = "";
             var _toNumber = "";
-            await GetEmailSmsAddress(_passed._TableName, _passed.EntryID, _toEmail, _toNumber);
+            (_toEmail, _toNumber) = await GetEmailSmsAddress(_passed._TableName, _passed.EntryID, _toEmail, _toNumber);
 
             if (_toEmail != "")
             {

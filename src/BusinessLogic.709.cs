@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
 
             string emailAddress = "";
             string smsAddress = "";
-            await Utils.GetEmailSmsAddress(PensionerVerification._TableName, PensionerVerification.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(PensionerVerification._TableName, PensionerVerification.EntryID, emailAddress, smsAddress);
             if (emailAddress != "")
             {
                 string messageBody = "";
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
 
             string emailAddress = "";
             string smsAddress = "";
-            await Utils.GetEmailSmsAddress(PensionerVerificationAttachment._TableName, PensionerVerificationAttachment.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(PensionerVerificationAttachment._TableName, PensionerVerificationAttachment.EntryID, emailAddress, smsAddress);
             if (emailAddress != "")
             {
                 // An attachment change sends the parent verification's full e-mail, so the
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
 
             string emailAddress = "";
             string smsAddress = "";
-            await Utils.GetEmailSmsAddress(PensionerVerificationAttachmentType._TableName, PensionerVerificationAttachmentType.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(PensionerVerificationAttachmentType._TableName, PensionerVerificationAttachmentType.EntryID, emailAddress, smsAddress);
             if (emailAddress != "")
             {
                 string messageBody = "";

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             var xClientName = Utils.GetClientName();
             var EmailToAddress = "";
             var SMSToAddress = "";
-            await Utils.GetEmailSmsAddress(li._TableName, li.EntryID, EmailToAddress, SMSToAddress);
+            (EmailToAddress, SMSToAddress) = await Utils.GetEmailSmsAddress(li._TableName, li.EntryID, EmailToAddress, SMSToAddress);
 
             if (EmailToAddress != "")
             {
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             var xClientName = Utils.GetClientName();
             var EmailToAddress = "";
             var SMSToAddress = "";
-            await Utils.GetEmailSmsAddress(li._TableName, li.EntryID, EmailToAddress, SMSToAddress);
+            (EmailToAddress, SMSToAddress) = await Utils.GetEmailSmsAddress(li._TableName, li.EntryID, EmailToAddress, SMSToAddress);
 
             if (EmailToAddress != "")
             {
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
             var xClientName = Utils.GetClientName();
             var EmailToAddress = "";
             var SMSToAddress = "";
-            await Utils.GetEmailSmsAddress(li._TableName, li.EntryID, EmailToAddress, SMSToAddress);
+            (EmailToAddress, SMSToAddress) = await Utils.GetEmailSmsAddress(li._TableName, li.EntryID, EmailToAddress, SMSToAddress);
 
             if (EmailToAddress != "")
             {
@@ -243,7 +243,7 @@ namespace ErpWeb.Services.Models
             var xClientName = Utils.GetClientName();
             var EmailToAddress = "";
             var SMSToAddress = "";
-            await Utils.GetEmailSmsAddress(li._TableName, li.EntryID, EmailToAddress, SMSToAddress);
+            (EmailToAddress, SMSToAddress) = await Utils.GetEmailSmsAddress(li._TableName, li.EntryID, EmailToAddress, SMSToAddress);
 
             if (EmailToAddress != "")
             {

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
             string clientName = MyCode.Utils.GetClientName();
             string emailAddress = "";
             string smsNumber = "";
-            await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "")
             {
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
             string clientName = MyCode.Utils.GetClientName();
             string emailAddress = "";
             string smsNumber = "";
-            await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "")
             {
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
             string clientName = MyCode.Utils.GetClientName();
             string emailAddress = "";
             string smsNumber = "";
-            await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "")
             {

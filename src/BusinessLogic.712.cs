@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
 
             string _EmailTo = "";
             string _SmsTo = "";
-            await Utils.GetEmailSmsAddress(_PlotSurveyAttachmentType._TableName, _PlotSurveyAttachmentType.EntryID, _EmailTo, _SmsTo);
+            (_EmailTo, _SmsTo) = await Utils.GetEmailSmsAddress(_PlotSurveyAttachmentType._TableName, _PlotSurveyAttachmentType.EntryID, _EmailTo, _SmsTo);
 
             if (_EmailTo != "")
             {
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
 
             string _EmailTo = "";
             string _SmsTo = "";
-            await Utils.GetEmailSmsAddress(_Poll._TableName, _Poll.EntryID, _EmailTo, _SmsTo);
+            (_EmailTo, _SmsTo) = await Utils.GetEmailSmsAddress(_Poll._TableName, _Poll.EntryID, _EmailTo, _SmsTo);
 
             if (_EmailTo != "")
             {
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
 
             string _EmailTo = "";
             string _SmsTo = "";
-            await Utils.GetEmailSmsAddress(_PollAnswer._TableName, _PollAnswer.EntryID, _EmailTo, _SmsTo);
+            (_EmailTo, _SmsTo) = await Utils.GetEmailSmsAddress(_PollAnswer._TableName, _PollAnswer.EntryID, _EmailTo, _SmsTo);
 
             if (_EmailTo != "")
             {
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
 
             string _EmailTo = "";
             string _SmsTo = "";
-            await Utils.GetEmailSmsAddress(_PollAnswerOption._TableName, _PollAnswerOption.EntryID, _EmailTo, _SmsTo);
+            (_EmailTo, _SmsTo) = await Utils.GetEmailSmsAddress(_PollAnswerOption._TableName, _PollAnswerOption.EntryID, _EmailTo, _SmsTo);
 
             if (_EmailTo != "")
             {
@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
 
             string _EmailTo = "";
             string _SmsTo = "";
-            await Utils.GetEmailSmsAddress(_PollQuestion._TableName, _PollQuestion.EntryID, _EmailTo, _SmsTo);
+            (_EmailTo, _SmsTo) = await Utils.GetEmailSmsAddress(_PollQuestion._TableName, _PollQuestion.EntryID, _EmailTo, _SmsTo);
 
             if (_EmailTo != "")
             {

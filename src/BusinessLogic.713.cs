@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             var clientName = MyCode.Utils.GetClientName();
             var strSend2 = "";
             var userName = "";
-            await MyCode.Utils.GetEmailSmsAddress(origRecord._TableName, origRecord.EntryID, strSend2, userName);
+            (strSend2, userName) = await MyCode.Utils.GetEmailSmsAddress(origRecord._TableName, origRecord.EntryID, strSend2, userName);
 
             if (strSend2 != "")
             {
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             var clientName = MyCode.Utils.GetClientName();
             var strSend2 = "";
             var userName = "";
-            await MyCode.Utils.GetEmailSmsAddress(origRecord._TableName, origRecord.EntryID, strSend2, userName);
+            (strSend2, userName) = await MyCode.Utils.GetEmailSmsAddress(origRecord._TableName, origRecord.EntryID, strSend2, userName);
 
             if (strSend2 != "")
             {
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
             var clientName = MyCode.Utils.GetClientName();
             var strSend2 = "";
             var userName = "";
-            await MyCode.Utils.GetEmailSmsAddress(origRecord._TableName, origRecord.EntryID, strSend2, userName);
+            (strSend2, userName) = await MyCode.Utils.GetEmailSmsAddress(origRecord._TableName, origRecord.EntryID, strSend2, userName);
 
             if (strSend2 != "")
             {
@@ -245,7 +245,7 @@ namespace ErpWeb.Services.Models
             var clientName = MyCode.Utils.GetClientName();
             var strSend2 = "";
             var userName = "";
-            await MyCode.Utils.GetEmailSmsAddress(origRecord._TableName, origRecord.EntryID, strSend2, userName);
+            (strSend2, userName) = await MyCode.Utils.GetEmailSmsAddress(origRecord._TableName, origRecord.EntryID, strSend2, userName);
 
             if (strSend2 != "")
             {
@@ -315,7 +315,7 @@ namespace ErpWeb.Services.Models
             var clientName = MyCode.Utils.GetClientName();
             var strSend2 = "";
             var userName = "";
-            await MyCode.Utils.GetEmailSmsAddress(origRecord._TableName, origRecord.EntryID, strSend2, userName);
+            (strSend2, userName) = await MyCode.Utils.GetEmailSmsAddress(origRecord._TableName, origRecord.EntryID, strSend2, userName);
 
             if (strSend2 != "")
             {

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             var ClientName = Utils.GetClientName();
             var Email = "";
             var PhoneNo = "";
-            await Utils.GetEmailSmsAddress(probateapplicant._TableName, probateapplicant.EntryID, Email, PhoneNo);
+            (Email, PhoneNo) = await Utils.GetEmailSmsAddress(probateapplicant._TableName, probateapplicant.EntryID, Email, PhoneNo);
             if (Email != "")
             {
                   string body = $"<b>ProbateApplicant Notification</b><br><br>";
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             var ClientName = Utils.GetClientName();
             var Email = "";
             var PhoneNo = "";
-            await Utils.GetEmailSmsAddress(probateattachment._TableName, probateattachment.EntryID, Email, PhoneNo);
+            (Email, PhoneNo) = await Utils.GetEmailSmsAddress(probateattachment._TableName, probateattachment.EntryID, Email, PhoneNo);
             if (Email != "")
       {
                   // Only a positive ProbateFK reaches the parent. Zero or a negative key skips the
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             var ClientName = Utils.GetClientName();
             var Email = "";
             var PhoneNo = "";
-            await Utils.GetEmailSmsAddress(probateattachmenttype._TableName, probateattachmenttype.EntryID, Email, PhoneNo);
+            (Email, PhoneNo) = await Utils.GetEmailSmsAddress(probateattachmenttype._TableName, probateattachmenttype.EntryID, Email, PhoneNo);
             if (Email != "")
             {
                   string body = $"<b>ProbateAttachmentType Notification</b><br><br>";
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             var ClientName = Utils.GetClientName();
             var Email = "";
             var PhoneNo = "";
-            await Utils.GetEmailSmsAddress(proceedingtype._TableName, proceedingtype.EntryID, Email, PhoneNo);
+            (Email, PhoneNo) = await Utils.GetEmailSmsAddress(proceedingtype._TableName, proceedingtype.EntryID, Email, PhoneNo);
             if (Email != "")
       {
                   string body = $"<b>ProceedingType Notification</b><br><br>";
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
             var ClientName = Utils.GetClientName();
             var Email = "";
             var PhoneNo = "";
-            await Utils.GetEmailSmsAddress(processingaction._TableName, processingaction.EntryID, Email, PhoneNo);
+            (Email, PhoneNo) = await Utils.GetEmailSmsAddress(processingaction._TableName, processingaction.EntryID, Email, PhoneNo);
             if (Email != "")
             {
                   // A crud action other than Create, Edit or Delete leaves this empty, and the

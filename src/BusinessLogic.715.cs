@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             var smsTo = "";
             // The body and subject below are only built and mailed when empTo is non-empty after
             // this call; the SMS likewise depends on smsTo.
-            await GetEmailSmsAddress(ProcessingAction._TableName, ProcessingAction.EntryID, empTo, smsTo);
+            (empTo, smsTo) = await GetEmailSmsAddress(ProcessingAction._TableName, ProcessingAction.EntryID, empTo, smsTo);
 
             if (empTo != "")
             {
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
 
             var empTo = "";
             var smsTo = "";
-            await GetEmailSmsAddress(Project._TableName, Project.EntryID, empTo, smsTo);
+            (empTo, smsTo) = await GetEmailSmsAddress(Project._TableName, Project.EntryID, empTo, smsTo);
 
             if (empTo != "")
             {
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
 
             var empTo = "";
             var smsTo = "";
-            await GetEmailSmsAddress(ProjectReportCC._TableName, ProjectReportCC.EntryID, empTo, smsTo);
+            (empTo, smsTo) = await GetEmailSmsAddress(ProjectReportCC._TableName, ProjectReportCC.EntryID, empTo, smsTo);
 
             if (empTo != "")
             {
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
 
             var empTo = "";
             var smsTo = "";
-            await GetEmailSmsAddress(ProjectReporting._TableName, ProjectReporting.EntryID, empTo, smsTo);
+            (empTo, smsTo) = await GetEmailSmsAddress(ProjectReporting._TableName, ProjectReporting.EntryID, empTo, smsTo);
 
             if (empTo != "")
             {

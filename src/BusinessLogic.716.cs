@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = "";
             string smsAddress = "";
-            await Utils.GetEmailSmsAddress(ProjectReporting._TableName, ProjectReporting.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(ProjectReporting._TableName, ProjectReporting.EntryID, emailAddress, smsAddress);
 
             // E-mail and SMS are decided separately, so either can go out without the other.
             if (emailAddress != "")
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = "";
             string smsAddress = "";
-            await Utils.GetEmailSmsAddress(ProjectReportingAttachment._TableName, ProjectReportingAttachment.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(ProjectReportingAttachment._TableName, ProjectReportingAttachment.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = "";
             string smsAddress = "";
-            await Utils.GetEmailSmsAddress(ProjectReportingAttachmentType._TableName, ProjectReportingAttachmentType.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(ProjectReportingAttachmentType._TableName, ProjectReportingAttachmentType.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             var EmailAddress = "";
             var SmSPhone = "";
 
-            await Utils.GetEmailSmsAddress(p._TableName, p.EntryID, EmailAddress, SmSPhone);
+            (EmailAddress, SmSPhone) = await Utils.GetEmailSmsAddress(p._TableName, p.EntryID, EmailAddress, SmSPhone);
             if (EmailAddress != "")
             {
                 var MainMsg = "This is to inform you that insurance type";
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
             var EmailAddress = "";
             var SmSPhone = "";
 
-            await Utils.GetEmailSmsAddress(p._TableName, p.EntryID, EmailAddress, SmSPhone);
+            (EmailAddress, SmSPhone) = await Utils.GetEmailSmsAddress(p._TableName, p.EntryID, EmailAddress, SmSPhone);
             if (EmailAddress != "")
             {
                 var MainMsg = "This is to inform you that property usage";
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
             var EmailAddress = "";
             var SmSPhone = "";
 
-            await Utils.GetEmailSmsAddress(q._TableName, q.EntryID, EmailAddress, SmSPhone);
+            (EmailAddress, SmSPhone) = await Utils.GetEmailSmsAddress(q._TableName, q.EntryID, EmailAddress, SmSPhone);
             if (EmailAddress != "")
             {
                 var MainMsg = "This is to inform you that Qualification";

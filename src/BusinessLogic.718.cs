@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 
             var _EmailAddress = ""; string _SmsPhoneNo = "";
 
-            await Utils.GetEmailSmsAddress(QualificationAttachment._TableName, QualificationAttachment.EntryID, _EmailAddress, _SmsPhoneNo);
+            (_EmailAddress, _SmsPhoneNo) = await Utils.GetEmailSmsAddress(QualificationAttachment._TableName, QualificationAttachment.EntryID, _EmailAddress, _SmsPhoneNo);
 
             if (_EmailAddress != "")
             {
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
 
             var _EmailAddress = ""; string _SmsPhoneNo = "";
 
-            await Utils.GetEmailSmsAddress(QualificationAttachmentType._TableName, QualificationAttachmentType.EntryID, _EmailAddress, _SmsPhoneNo);
+            (_EmailAddress, _SmsPhoneNo) = await Utils.GetEmailSmsAddress(QualificationAttachmentType._TableName, QualificationAttachmentType.EntryID, _EmailAddress, _SmsPhoneNo);
 
             if (_EmailAddress != "")
             {
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
 
             var _EmailAddress = ""; string _SmsPhoneNo = "";
 
-            await Utils.GetEmailSmsAddress(QualificationType._TableName, QualificationType.EntryID, _EmailAddress, _SmsPhoneNo);
+            (_EmailAddress, _SmsPhoneNo) = await Utils.GetEmailSmsAddress(QualificationType._TableName, QualificationType.EntryID, _EmailAddress, _SmsPhoneNo);
 
             if (_EmailAddress != "")
             {
@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
 
             var _EmailAddress = ""; string _SmsPhoneNo = "";
 
-            await Utils.GetEmailSmsAddress(QualificationVerification._TableName, QualificationVerification.EntryID, _EmailAddress, _SmsPhoneNo);
+            (_EmailAddress, _SmsPhoneNo) = await Utils.GetEmailSmsAddress(QualificationVerification._TableName, QualificationVerification.EntryID, _EmailAddress, _SmsPhoneNo);
 
             if (_EmailAddress != "")
             {

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             string strNotifySms = "";
             // The lookup is keyed by table name and EntryID, so each entity type and record can
             // resolve its own email address and SMS number.
-            await MyCode.Utils.GetEmailSmsAddress(oQualificationVerificationAttachment._TableName, oQualificationVerificationAttachment.EntryID, strNotifyEmail, strNotifySms);
+            (strNotifyEmail, strNotifySms) = await MyCode.Utils.GetEmailSmsAddress(oQualificationVerificationAttachment._TableName, oQualificationVerificationAttachment.EntryID, strNotifyEmail, strNotifySms);
             // An empty address means no email is sent for this record.
             if (strNotifyEmail != "")
             {
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             string strClientName = Utils.GetClientName();
             string strNotifyEmail = "";
             string strNotifySms = "";
-            await MyCode.Utils.GetEmailSmsAddress(oQualificationVerificationAttachmentType._TableName, oQualificationVerificationAttachmentType.EntryID, strNotifyEmail, strNotifySms);
+            (strNotifyEmail, strNotifySms) = await MyCode.Utils.GetEmailSmsAddress(oQualificationVerificationAttachmentType._TableName, oQualificationVerificationAttachmentType.EntryID, strNotifyEmail, strNotifySms);
             if (strNotifyEmail != "")
             {
                 //For HR Approval
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             string strClientName = Utils.GetClientName();
             string strNotifyEmail = "";
             string strNotifySms = "";
-            await MyCode.Utils.GetEmailSmsAddress(oRank._TableName, oRank.EntryID, strNotifyEmail, strNotifySms);
+            (strNotifyEmail, strNotifySms) = await MyCode.Utils.GetEmailSmsAddress(oRank._TableName, oRank.EntryID, strNotifyEmail, strNotifySms);
             if (strNotifyEmail != "")
             {
                 //For HR Approval
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
             string strClientName = Utils.GetClientName();
             string strNotifyEmail = "";
             string strNotifySms = "";
-            await MyCode.Utils.GetEmailSmsAddress(oRelationType._TableName, oRelationType.EntryID, strNotifyEmail, strNotifySms);
+            (strNotifyEmail, strNotifySms) = await MyCode.Utils.GetEmailSmsAddress(oRelationType._TableName, oRelationType.EntryID, strNotifyEmail, strNotifySms);
             if (strNotifyEmail != "")
             {
                 //For HR Approval
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
             string strClientName = Utils.GetClientName();
             string strNotifyEmail = "";
             string strNotifySms = "";
-            await MyCode.Utils.GetEmailSmsAddress(oRevenue._TableName, oRevenue.EntryID, strNotifyEmail, strNotifySms);
+            (strNotifyEmail, strNotifySms) = await MyCode.Utils.GetEmailSmsAddress(oRevenue._TableName, oRevenue.EntryID, strNotifyEmail, strNotifySms);
             if (strNotifyEmail != "")
             {
                 //For HR Approval

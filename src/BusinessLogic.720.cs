@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             var clientName = MyCode.Utils.GetClientName();
             var emailAddress = "";var smsAddress = "";
             // Lookup is keyed by table name and EntryID, so recipients can differ per record.
-            await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "") 
             {
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
         {
             var clientName = MyCode.Utils.GetClientName();
             var emailAddress = "";var smsAddress = "";
-            await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "") // send email
             {
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
         {
             var clientName = MyCode.Utils.GetClientName();
             var emailAddress = "";var smsAddress = "";
-            await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "") // send email
             {
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         {
             var clientName = MyCode.Utils.GetClientName();
             var emailAddress = "";var smsAddress = "";
-            await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "") // send email
             {

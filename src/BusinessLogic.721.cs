@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
             string _receiverEmail = "";
             string _receiverSMS = "";
 
-            await Utils.GetEmailSmsAddress(_draft._TableName, _draft.EntryID, _receiverEmail, _receiverSMS);
+            (_receiverEmail, _receiverSMS) = await Utils.GetEmailSmsAddress(_draft._TableName, _draft.EntryID, _receiverEmail, _receiverSMS);
             if (_receiverEmail != "")
             {
                 string _mailBody = OTWB.B(3738908);
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             string _receiverEmail = "";
             string _receiverSMS = "";
 
-            await Utils.GetEmailSmsAddress(_search._TableName, _search.EntryID, _receiverEmail, _receiverSMS);
+            (_receiverEmail, _receiverSMS) = await Utils.GetEmailSmsAddress(_search._TableName, _search.EntryID, _receiverEmail, _receiverSMS);
             if (_receiverEmail != "")
             {
                 string _mailBody = OTWB.B(3739205);
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
             string _receiverEmail = "";
             string _receiverSMS = "";
 
-            await Utils.GetEmailSmsAddress(_scheduledPayments._TableName, _scheduledPayments.EntryID, _receiverEmail, _receiverSMS);
+            (_receiverEmail, _receiverSMS) = await Utils.GetEmailSmsAddress(_scheduledPayments._TableName, _scheduledPayments.EntryID, _receiverEmail, _receiverSMS);
             if (_receiverEmail != "")
             {
                 string _mailBody = OTWB.B(3739497);
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
             string _receiverEmail = "";
             string _receiverSMS = "";
 
-            await Utils.GetEmailSmsAddress(_scheduledReport._TableName, _scheduledReport.EntryID, _receiverEmail, _receiverSMS);
+            (_receiverEmail, _receiverSMS) = await Utils.GetEmailSmsAddress(_scheduledReport._TableName, _scheduledReport.EntryID, _receiverEmail, _receiverSMS);
             if (_receiverEmail != "")
             {
                 string _mailBody = OTWB.B(3739577);

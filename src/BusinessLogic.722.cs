@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string phoneNumber = "";
 
-            await Utils.GetEmailSmsAddress(record._TableName, record.EntryID, emailAddress, phoneNumber);
+            (emailAddress, phoneNumber) = await Utils.GetEmailSmsAddress(record._TableName, record.EntryID, emailAddress, phoneNumber);
 
 
 
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string phoneNumber = "";
 
-            await Utils.GetEmailSmsAddress(record._TableName, record.EntryID, emailAddress, phoneNumber);
+            (emailAddress, phoneNumber) = await Utils.GetEmailSmsAddress(record._TableName, record.EntryID, emailAddress, phoneNumber);
 
 
 
@@ -237,7 +237,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string phoneNumber = "";
 
-            await Utils.GetEmailSmsAddress(record._TableName, record.EntryID, emailAddress, phoneNumber);
+            (emailAddress, phoneNumber) = await Utils.GetEmailSmsAddress(record._TableName, record.EntryID, emailAddress, phoneNumber);
 
             if (emailAddress != "")
             {
@@ -281,7 +281,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string phoneNumber = "";
 
-            await Utils.GetEmailSmsAddress(record._TableName, record.EntryID, emailAddress, phoneNumber);
+            (emailAddress, phoneNumber) = await Utils.GetEmailSmsAddress(record._TableName, record.EntryID, emailAddress, phoneNumber);
 
 
 

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             var ClientName = Utils.GetClientName();
             var Email = "";
             var Mobile = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, Email, Mobile);
+            (Email, Mobile) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, Email, Mobile);
             if (Email != "")
             {
                 var Description = OTWB.B(3742038);
@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
             var ClientName = Utils.GetClientName();
             var Email = "";
             var Mobile = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, Email, Mobile);
+            (Email, Mobile) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, Email, Mobile);
             if (Email != "")
             {
                 var Description = OTWB.B(3743113);
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             var ClientName = Utils.GetClientName();
             var Email = "";
             var Mobile = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, Email, Mobile);
+            (Email, Mobile) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, Email, Mobile);
             if (Email != "")
             {
                 // A foreign key of zero or below means there is no parent record, so no e-mail is
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
             var ClientName = Utils.GetClientName();
             var Email = "";
             var Mobile = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, Email, Mobile);
+            (Email, Mobile) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, Email, Mobile);
             if (Email != "")
             {
                 var Description = OTWB.B(3742481);

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             string ToEmailAdresses = "";
             string ToSmsNos = "";
 
-            await Utils.GetEmailSmsAddress(SecurityTpe._TableName, SecurityTpe.EntryID, ToEmailAdresses, ToSmsNos);   // Checks the Group to notify
+            (ToEmailAdresses, ToSmsNos) = await Utils.GetEmailSmsAddress(SecurityTpe._TableName, SecurityTpe.EntryID, ToEmailAdresses, ToSmsNos);   // Checks the Group to notify
 
             if (ToEmailAdresses != "")  // If N_OK do not send EMail
             {
@@ -67,7 +67,7 @@ if (Action == Utils.CrudAction.Delete) MsgBody += "<b>Deleted  By: </b>" + Secur
             string ToEmailAdresses = "";
             string ToSmsNos = "";
 
-            await Utils.GetEmailSmsAddress(SettlementTpe._TableName, SettlementTpe.EntryID, ToEmailAdresses, ToSmsNos);   // Checks the Group to notify
+            (ToEmailAdresses, ToSmsNos) = await Utils.GetEmailSmsAddress(SettlementTpe._TableName, SettlementTpe.EntryID, ToEmailAdresses, ToSmsNos);   // Checks the Group to notify
 
             if (ToEmailAdresses != "")  // If N_OK do not send EMail
             {
@@ -108,7 +108,7 @@ if (Action == Utils.CrudAction.Delete) MsgBody += "<b>Deleted  By: </b>" + Settl
             string ToEmailAdresses = "";
             string ToSmsNos = "";
 
-            await Utils.GetEmailSmsAddress(Setup._TableName, Setup.EntryID, ToEmailAdresses, ToSmsNos);   // Checks the Group to notify
+            (ToEmailAdresses, ToSmsNos) = await Utils.GetEmailSmsAddress(Setup._TableName, Setup.EntryID, ToEmailAdresses, ToSmsNos);   // Checks the Group to notify
 
             if (ToEmailAdresses != "")  // If N_OK do not send EMail
             {

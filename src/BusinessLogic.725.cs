@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
             string sms = ""; // send sms also
             // The lookup is keyed on the table name and EntryID, so each table can have its own
             // recipients.
-            await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, emailAddresss, sms);
+            (emailAddresss, sms) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, emailAddresss, sms);
 
             // The e-mail and the SMS are independent; either, both or neither may be sent.
             if (emailAddresss != "")
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
 
             string emailAddresss = ""; // email address to notify
             string sms = ""; // send sms also
-            await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, emailAddresss, sms);
+            (emailAddresss, sms) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, emailAddresss, sms);
 
             if (emailAddresss != "")
             {
@@ -254,7 +254,7 @@ namespace ErpWeb.Services.Models
 
             string emailAddresss = ""; // email address to notify
             string sms = ""; // send sms also
-            await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, emailAddresss, sms);
+            (emailAddresss, sms) = await Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, emailAddresss, sms);
 
             if (emailAddresss != "")
             {

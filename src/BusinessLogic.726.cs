@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
             var Email = "";
             var SMS = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, Email, SMS);
+            (Email, SMS) = await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, Email, SMS);
 
             // The e-mail and the text message are independent: the e-mail goes out only when Email
             // is not empty, then the SMS when SMS is not empty, so either, both or neither may be
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             var Email = "";
             var SMS = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, Email, SMS);
+            (Email, SMS) = await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, Email, SMS);
 
             if (Email != "")
             {
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
             var Email = "";
             var SMS = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, Email, SMS);
+            (Email, SMS) = await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, Email, SMS);
 
             if (Email != "")
             {
@@ -317,7 +317,7 @@ namespace ErpWeb.Services.Models
 			var Email = "";
 			var SMS = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, Email, SMS);
+            (Email, SMS) = await MyCode.Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, Email, SMS);
 
             if (Email != "")
             {

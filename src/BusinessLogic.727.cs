@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             string EmailFrom = "";
             string SMSFrom = "";
 
-            await Utils.GetEmailSmsAddress(OBJECT._TableName, OBJECT.EntryID, EmailFrom, SMSFrom);
+            (EmailFrom, SMSFrom) = await Utils.GetEmailSmsAddress(OBJECT._TableName, OBJECT.EntryID, EmailFrom, SMSFrom);
 
             if (EmailFrom != "")
             {
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             string sClient = Utils.GetClientName();
             string EmailFrom = "";
             string SMSFrom = "";
-            await Utils.GetEmailSmsAddress(OBJECT._TableName, OBJECT.EntryID, EmailFrom, SMSFrom);
+            (EmailFrom, SMSFrom) = await Utils.GetEmailSmsAddress(OBJECT._TableName, OBJECT.EntryID, EmailFrom, SMSFrom);
 
             if (EmailFrom != "")
             {
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             string sClient = Utils.GetClientName();
             string EmailFrom = "";
             string SMSFrom = "";
-            await Utils.GetEmailSmsAddress(OBJECT._TableName, OBJECT.EntryID, EmailFrom, SMSFrom);
+            (EmailFrom, SMSFrom) = await Utils.GetEmailSmsAddress(OBJECT._TableName, OBJECT.EntryID, EmailFrom, SMSFrom);
 
             if (EmailFrom != "")
             {

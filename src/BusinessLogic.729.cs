@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 			string clientName = Utils.GetClientName();
 			string emailAddress = "";
 			string smsNumber = "";
-			await Utils.GetEmailSmsAddress(sra._TableName, sra.EntryID, emailAddress, smsNumber);
+			(emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(sra._TableName, sra.EntryID, emailAddress, smsNumber);
 			if (emailAddress != "")
 			{
 				EmployeeProfile profile = await CommonBusinessLogic.GetProfileForEmployee(-1);
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
 			string clientName = Utils.GetClientName();
 			string emailAddress = "";
 			string smsNumber = "";
-			await Utils.GetEmailSmsAddress(sa._TableName, sa.EntryID, emailAddress, smsNumber);
+			(emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(sa._TableName, sa.EntryID, emailAddress, smsNumber);
 			if (emailAddress != "")
 			{
 				if (sa.StaffActivityReportFK > 0)

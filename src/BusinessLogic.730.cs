@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             var ClientInitials = ErpWeb.Services.MyCode.Utils.GetClientName();
             var ToList = "";
             var ToList1 = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(staffactivityreportattachmenttype._TableName, staffactivityreportattachmenttype.EntryID, ToList, ToList1);
+            (ToList, ToList1) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(staffactivityreportattachmenttype._TableName, staffactivityreportattachmenttype.EntryID, ToList, ToList1);
             if (ToList != "")
             {
                 // Every value that came from users is HTML-encoded before it is appended, because
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
             var ClientInitials = ErpWeb.Services.MyCode.Utils.GetClientName();
             var ToList = "";
             var ToList1 = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(staffattendance._TableName, staffattendance.EntryID, ToList, ToList1);
+            (ToList, ToList1) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(staffattendance._TableName, staffattendance.EntryID, ToList, ToList1);
             if (ToList != "")
             {
                 var html = "<center><H1> ORACLE ERP</H1></center><br>";
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             var ClientInitials = ErpWeb.Services.MyCode.Utils.GetClientName();
             var ToList = "";
             var ToList1 = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(staffattendanceattachment._TableName, staffattendanceattachment.EntryID, ToList, ToList1);
+            (ToList, ToList1) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(staffattendanceattachment._TableName, staffattendanceattachment.EntryID, ToList, ToList1);
             if (ToList != "")
             {
                 // An attachment change sends the full summary of its parent attendance, built with
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             var ClientInitials = ErpWeb.Services.MyCode.Utils.GetClientName();
             var ToList = "";
             var ToList1 = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(staffattendanceattachmenttype._TableName, staffattendanceattachmenttype.EntryID, ToList, ToList1);
+            (ToList, ToList1) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(staffattendanceattachmenttype._TableName, staffattendanceattachmenttype.EntryID, ToList, ToList1);
             if (ToList != "")
             {
                 var html = "<center><H1> ORACLE ERP</H1></center><br>";

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             string clientName = MyCode.Utils.GetClientName();
             string employeeEmailAddress = "";
             string employeeMobilePhoneNumber = "";
-            await MyCode.Utils.GetEmailSmsAddress(StaffAttendanceAttachmentType._TableName, StaffAttendanceAttachmentType.EntryID, employeeEmailAddress, employeeMobilePhoneNumber); //get email, mobile phone number of staff
+            (employeeEmailAddress, employeeMobilePhoneNumber) = await MyCode.Utils.GetEmailSmsAddress(StaffAttendanceAttachmentType._TableName, StaffAttendanceAttachmentType.EntryID, employeeEmailAddress, employeeMobilePhoneNumber); //get email, mobile phone number of staff
 
             // No e-mail is built or sent while the address is empty. The SMS check after this
             // block does not depend on it.
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             string clientName = MyCode.Utils.GetClientName();
             string employeeEmailAddress = "";
             string employeeMobilePhoneNumber = "";
-            await MyCode.Utils.GetEmailSmsAddress(StaffIssuesMonitoring._TableName, StaffIssuesMonitoring.EntryID, employeeEmailAddress, employeeMobilePhoneNumber); //get email, mobile phone number of staff
+            (employeeEmailAddress, employeeMobilePhoneNumber) = await MyCode.Utils.GetEmailSmsAddress(StaffIssuesMonitoring._TableName, StaffIssuesMonitoring.EntryID, employeeEmailAddress, employeeMobilePhoneNumber); //get email, mobile phone number of staff
 
             if (employeeEmailAddress != "")
             {
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
             string clientName = MyCode.Utils.GetClientName();
             string employeeEmailAddress = "";
             string employeeMobilePhoneNumber = "";
-            await MyCode.Utils.GetEmailSmsAddress(StaffLoanDetail._TableName, StaffLoanDetail.EntryID, employeeEmailAddress, employeeMobilePhoneNumber); //get email, mobile phone number of staff
+            (employeeEmailAddress, employeeMobilePhoneNumber) = await MyCode.Utils.GetEmailSmsAddress(StaffLoanDetail._TableName, StaffLoanDetail.EntryID, employeeEmailAddress, employeeMobilePhoneNumber); //get email, mobile phone number of staff
 
             if (employeeEmailAddress != "")
             {
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             string clientName = MyCode.Utils.GetClientName();
             string employeeEmailAddress = "";
             string employeeMobilePhoneNumber = "";
-            await MyCode.Utils.GetEmailSmsAddress(StaffLoanRepayment._TableName, StaffLoanRepayment.EntryID, employeeEmailAddress, employeeMobilePhoneNumber); //get email, mobile phone number of staff
+            (employeeEmailAddress, employeeMobilePhoneNumber) = await MyCode.Utils.GetEmailSmsAddress(StaffLoanRepayment._TableName, StaffLoanRepayment.EntryID, employeeEmailAddress, employeeMobilePhoneNumber); //get email, mobile phone number of staff
 
             // Here the SMS sits inside this block, so a repayment text goes out only when an
             // e-mail address is present too.

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             string email = "";
             string phone = "";
 
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, phone);
+            (email, phone) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, phone);
 
             if (email != "")
             {
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
             string email = "";
             string phone = "";
 
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, phone);
+            (email, phone) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, phone);
 
             if (email != "")
             {
@@ -286,7 +286,7 @@ namespace ErpWeb.Services.Models
             string email = "";
             string phone = "";
 
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, phone);
+            (email, phone) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, phone);
 
             if (email != "")
             {

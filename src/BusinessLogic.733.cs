@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 			string clientName = Utils.GetClientName();
 			string emailAddress = "";
 			string smsNumber = "";
-			await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
+			(emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
 			if (emailAddress != "")
 			{
 				string body = OTWB.B(3762456);
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
 			string clientName = Utils.GetClientName();
 			string emailAddress = "";
 			string smsNumber = "";
-			await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
+			(emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
 			if (emailAddress != "")
 			{
 				string body = OTWB.B(3762820);
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
 			string clientName = Utils.GetClientName();
 			string emailAddress = "";
 			string smsNumber = "";
-			await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
+			(emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
 			if (emailAddress != "")
 			{
 				string body = OTWB.B(3763484);

@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
 
             // The lookup is keyed by table name and entry id, so each record type can have its own
             // recipients.
-            await Utils.GetEmailSmsAddress(oStockSharesRegistrar._TableName, oStockSharesRegistrar.EntryID, strEmailAddress, strSMSNumber);
+            (strEmailAddress, strSMSNumber) = await Utils.GetEmailSmsAddress(oStockSharesRegistrar._TableName, oStockSharesRegistrar.EntryID, strEmailAddress, strSMSNumber);
 
             // An empty string means no e-mail recipient, and then no body is built.
             if (strEmailAddress != "")
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             var strEmailAddress = "";
             var strSMSNumber = "";
 
-            await Utils.GetEmailSmsAddress(oStockSharesSplit._TableName, oStockSharesSplit.EntryID, strEmailAddress, strSMSNumber);
+            (strEmailAddress, strSMSNumber) = await Utils.GetEmailSmsAddress(oStockSharesSplit._TableName, oStockSharesSplit.EntryID, strEmailAddress, strSMSNumber);
 
             if (strEmailAddress != "")
             {
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
             var strEmailAddress = "";
             var strSMSNumber = "";
 
-            await Utils.GetEmailSmsAddress(oSupplierCriteria._TableName, oSupplierCriteria.EntryID, strEmailAddress, strSMSNumber);
+            (strEmailAddress, strSMSNumber) = await Utils.GetEmailSmsAddress(oSupplierCriteria._TableName, oSupplierCriteria.EntryID, strEmailAddress, strSMSNumber);
 
             if (strEmailAddress != "")
             {
@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
             var strEmailAddress = "";
             var strSMSNumber = "";
 
-            await Utils.GetEmailSmsAddress(oSupplierRating._TableName, oSupplierRating.EntryID, strEmailAddress, strSMSNumber);
+            (strEmailAddress, strSMSNumber) = await Utils.GetEmailSmsAddress(oSupplierRating._TableName, oSupplierRating.EntryID, strEmailAddress, strSMSNumber);
 
             if (strEmailAddress != "")
             {

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             var toEmail = "";
             var phoneNumber = "";
 
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, toEmail, phoneNumber);
+            (toEmail, phoneNumber) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, toEmail, phoneNumber);
 
             if (toEmail != "")
             {
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             var toEmail = "";
             var phoneNumber = "";
 
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, toEmail, phoneNumber);
+            (toEmail, phoneNumber) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, toEmail, phoneNumber);
 
             if (toEmail != "")
             {
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
             var toEmail = "";
             var phoneNumber = "";
 
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, toEmail, phoneNumber);
+            (toEmail, phoneNumber) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, toEmail, phoneNumber);
 
             if (toEmail != "")
             {
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
             var toEmail = "";
             var phoneNumber = "";
 
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, toEmail, phoneNumber);
+            (toEmail, phoneNumber) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, toEmail, phoneNumber);
 
             if (toEmail != "")
             {

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
             var appName = GetClientName();
             string email = "", handPhone = "";
 
-            await GetEmailSmsAddress(objSupportAttachmentType._TableName, objSupportAttachmentType.EntryID, email, handPhone);
+            (email, handPhone) = await GetEmailSmsAddress(objSupportAttachmentType._TableName, objSupportAttachmentType.EntryID, email, handPhone);
 
             if (email != "")
             {
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
             var appName = GetClientName();
             string email = "", handPhone = "";
 
-            await GetEmailSmsAddress(objSuspension._TableName, objSuspension.EntryID, email, handPhone);
+            (email, handPhone) = await GetEmailSmsAddress(objSuspension._TableName, objSuspension.EntryID, email, handPhone);
 
             if (email != "")
             {
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             var appName = GetClientName();
             string email = "", handPhone = "";
 
-            await GetEmailSmsAddress(objSysMail._TableName, objSysMail.EntryID, email, handPhone);
+            (email, handPhone) = await GetEmailSmsAddress(objSysMail._TableName, objSysMail.EntryID, email, handPhone);
 
             if (email != "")
             {
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
             var appName = GetClientName();
             string email = "", handPhone = "";
 
-            await GetEmailSmsAddress(objTaxAgentCriteria._TableName, objTaxAgentCriteria.EntryID, email, handPhone);
+            (email, handPhone) = await GetEmailSmsAddress(objTaxAgentCriteria._TableName, objTaxAgentCriteria.EntryID, email, handPhone);
 
             if (email != "")
             {
@@ -245,7 +245,7 @@ namespace ErpWeb.Services.Models
             var appName = GetClientName();
             string email = "", handPhone = "";
 
-            await GetEmailSmsAddress(objTaxAgentRating._TableName, objTaxAgentRating.EntryID, email, handPhone);
+            (email, handPhone) = await GetEmailSmsAddress(objTaxAgentRating._TableName, objTaxAgentRating.EntryID, email, handPhone);
 
             if (email != "")
             {

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string smsNumber = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(mode._TableName, mode.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await MyCode.Utils.GetEmailSmsAddress(mode._TableName, mode.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "")
             {
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string smsNumber = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(mode._TableName, mode.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await MyCode.Utils.GetEmailSmsAddress(mode._TableName, mode.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "")
             {
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string smsNumber = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(mode._TableName, mode.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await MyCode.Utils.GetEmailSmsAddress(mode._TableName, mode.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "")
             {
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string smsNumber = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(mode._TableName, mode.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await MyCode.Utils.GetEmailSmsAddress(mode._TableName, mode.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "")
             {

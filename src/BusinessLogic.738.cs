@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             //read email/phone fields from source for notification
             string _eaddr = "";
             string _saddr = "";
-            await Utils.GetEmailSmsAddress(_o._TableName, _o.EntryID, _eaddr, _saddr);
+            (_eaddr, _saddr) = await Utils.GetEmailSmsAddress(_o._TableName, _o.EntryID, _eaddr, _saddr);
 
             if (_eaddr != "")
             {

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             string SmsTo = "";
             string ClientName = Services.MyCode.Utils.GetClientName();
             //Verify if oublish or not
-            await Services.MyCode.Utils.GetEmailSmsAddress(pParamObject._TableName, pParamObject.EntryID, EmailTo, SmsTo);
+            (EmailTo, SmsTo) = await Services.MyCode.Utils.GetEmailSmsAddress(pParamObject._TableName, pParamObject.EntryID, EmailTo, SmsTo);
             if (EmailTo != "")
             {
                 // A CrudAction other than these three leaves the subject empty and adds no "by"
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             string SmsTo = "";
             string ClientName = Services.MyCode.Utils.GetClientName();
             //Verify if oublish or not
-            await Services.MyCode.Utils.GetEmailSmsAddress(pParamObject._TableName, pParamObject.EntryID, EmailTo, SmsTo);
+            (EmailTo, SmsTo) = await Services.MyCode.Utils.GetEmailSmsAddress(pParamObject._TableName, pParamObject.EntryID, EmailTo, SmsTo);
             if (EmailTo != "")
             {
                 if (action == CrudAction.Create)

@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
 			string clientName = Utils.GetClientName();
 			string emailAddr = "";
 			string smsAddr = "";
-			await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddr, smsAddr);
+			(emailAddr, smsAddr) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddr, smsAddr);
 			if (emailAddr != "") {
 				string body = "<b>TAI Team Agent</b><br>";
 				body += "<b>EntryID=</b>" + item.EntryID.ToString() + "<br>";
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
 			string clientName = Utils.GetClientName();
 			string emailAddr = "";
 			string smsAddr = "";
-			await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddr, smsAddr);
+			(emailAddr, smsAddr) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddr, smsAddr);
 			if (emailAddr != "") {
 
 				string body = "<b>TAT Team Staff</b><br>";
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 			string clientName = Utils.GetClientName();
 			string emailAddr = "";
 			string smsAddr = "";
-			await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddr, smsAddr);
+			(emailAddr, smsAddr) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddr, smsAddr);
 			if (emailAddr != "") {
 
 				string body = "<b>TAA Tax Authority</b><br>";

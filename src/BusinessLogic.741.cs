@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             string url = Utils.GetClientName();
             string email = "";
             string mobile = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, mobile);
+            (email, mobile) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, mobile);
             if (email != "")
             {
                 string strBodyHTML = "<b>Tax Classification Entry:</b><br/>";
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
             string url = Utils.GetClientName();
             string email = "";
             string mobile = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, mobile);
+            (email, mobile) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, mobile);
             if (email != "")
             {
                 string strBodyHTML = "<b>Tax Category Entry:</b><br/>";
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
             string url = Utils.GetClientName();
             string email = "";
             string mobile = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, mobile);
+            (email, mobile) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, mobile);
             if (email != "")
             {
                 string strBodyHTML = "<b>Tax Filing Entry:</b><br/>";
@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
             string url = Utils.GetClientName();
             string email = "";
             string mobile = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, mobile);
+            (email, mobile) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, email, mobile);
             if (email != "")
             {
                 string action = "";

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
             string clientName = GetClientName();
             string emailAdd = "";
             string number = "";
-            await GetEmailSmsAddress(x._TableName, x.EntryID, emailAdd, number);
+            (emailAdd, number) = await GetEmailSmsAddress(x._TableName, x.EntryID, emailAdd, number);
 
             if (emailAdd != "")
             {
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
             string clientName = GetClientName();
             string emailAdd = "";
             string number = "";
-            await GetEmailSmsAddress(x._TableName, x.EntryID, emailAdd, number);
+            (emailAdd, number) = await GetEmailSmsAddress(x._TableName, x.EntryID, emailAdd, number);
 
             if (emailAdd != "")
             {
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
             string clientName = GetClientName();
             string emailAdd = "";
             string number = "";
-            await GetEmailSmsAddress(x._TableName, x.EntryID, emailAdd, number);
+            (emailAdd, number) = await GetEmailSmsAddress(x._TableName, x.EntryID, emailAdd, number);
 
             if (emailAdd != "")
             {
@@ -254,7 +254,7 @@ namespace ErpWeb.Services.Models
             string clientName = GetClientName();
             string emailAdd = "";
             string number = "";
-            await GetEmailSmsAddress(x._TableName, x.EntryID, emailAdd, number);
+            (emailAdd, number) = await GetEmailSmsAddress(x._TableName, x.EntryID, emailAdd, number);
 
             if (emailAdd != "")
             {
@@ -328,7 +328,7 @@ namespace ErpWeb.Services.Models
             string clientName = GetClientName();
             string emailAdd = "";
             string number = "";
-            await GetEmailSmsAddress(x._TableName, x.EntryID, emailAdd, number);
+            (emailAdd, number) = await GetEmailSmsAddress(x._TableName, x.EntryID, emailAdd, number);
 
             if (emailAdd != "")
             {

@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
 
             string subjectEmail = "";
             string subjectSMS = "";
-            await Utils.GetEmailSmsAddress(
+            (subjectEmail, subjectSMS) = await Utils.GetEmailSmsAddress(
                              entity._TableName,
                              entity.EntryID,
                              subjectEmail,
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
 
             string subjectEmail = "";
             string subjectSMS = "";
-            await Utils.GetEmailSmsAddress(
+            (subjectEmail, subjectSMS) = await Utils.GetEmailSmsAddress(
                              entity._TableName,
                              entity.EntryID,
                              subjectEmail,
@@ -305,7 +305,7 @@ namespace ErpWeb.Services.Models
 
             string subjectEmail = "";
             string subjectSMS = "";
-            await Utils.GetEmailSmsAddress(
+            (subjectEmail, subjectSMS) = await Utils.GetEmailSmsAddress(
                              entity._TableName,
                              entity.EntryID,
                              subjectEmail,

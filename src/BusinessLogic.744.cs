@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             var ClientName = Utils.GetClientName();
             var SendMailAddress = "";
             var SendSMSPhoneNumber = "";
-            await Utils.GetEmailSmsAddress(_TaxNotice._TableName, _TaxNotice.EntryID, SendMailAddress, SendSMSPhoneNumber);
+            (SendMailAddress, SendSMSPhoneNumber) = await Utils.GetEmailSmsAddress(_TaxNotice._TableName, _TaxNotice.EntryID, SendMailAddress, SendSMSPhoneNumber);
             if (SendMailAddress != "")
             {
 
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             var SendMailAddress = "";
             var SendSMSPhoneNumber = "";
 
-            await Utils.GetEmailSmsAddress(_TaxNoticeAttachment._TableName, _TaxNoticeAttachment.EntryID, SendMailAddress, SendSMSPhoneNumber);
+            (SendMailAddress, SendSMSPhoneNumber) = await Utils.GetEmailSmsAddress(_TaxNoticeAttachment._TableName, _TaxNoticeAttachment.EntryID, SendMailAddress, SendSMSPhoneNumber);
             if (SendMailAddress != "")
             {
 
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
             var SendMailAddress = "";
             var SendSMSPhoneNumber = "";
 
-            await Utils.GetEmailSmsAddress(_TaxNoticeAttachmentType._TableName, _TaxNoticeAttachmentType.EntryID, SendMailAddress, SendSMSPhoneNumber);
+            (SendMailAddress, SendSMSPhoneNumber) = await Utils.GetEmailSmsAddress(_TaxNoticeAttachmentType._TableName, _TaxNoticeAttachmentType.EntryID, SendMailAddress, SendSMSPhoneNumber);
             if (SendMailAddress != "")
             {
 
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
             var SendMailAddress = "";
             var SendSMSPhoneNumber = "";
 
-            await Utils.GetEmailSmsAddress(_TaxNoticeDelivery._TableName, _TaxNoticeDelivery.EntryID, SendMailAddress, SendSMSPhoneNumber);
+            (SendMailAddress, SendSMSPhoneNumber) = await Utils.GetEmailSmsAddress(_TaxNoticeDelivery._TableName, _TaxNoticeDelivery.EntryID, SendMailAddress, SendSMSPhoneNumber);
             if (SendMailAddress != "")
             {
 

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 			
 			string emailAddress = "";
 			string phoneNo = "";
-			await Utils.GetEmailSmsAddress(toBeSaved._TableName, toBeSaved.EntryID, emailAddress, phoneNo);
+			(emailAddress, phoneNo) = await Utils.GetEmailSmsAddress(toBeSaved._TableName, toBeSaved.EntryID, emailAddress, phoneNo);
 			
 			if (emailAddress != "")
 			{
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
 			
 			string emailAddress = "";
 			string phoneNo = "";
-			await Utils.GetEmailSmsAddress(toBeSaved._TableName, toBeSaved.EntryID, emailAddress, phoneNo);
+			(emailAddress, phoneNo) = await Utils.GetEmailSmsAddress(toBeSaved._TableName, toBeSaved.EntryID, emailAddress, phoneNo);
 			
 			if (emailAddress != "")
 			{
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
 			string phoneNo = "";
 			// The lookup key is a fixed string here, while the other notifications pass
 			// _TableName. It has to be kept in step with the table name by hand.
-			await Utils.GetEmailSmsAddress("TaxRate", toBeSaved.EntryID, emailAddress, phoneNo);
+			(emailAddress, phoneNo) = await Utils.GetEmailSmsAddress("TaxRate", toBeSaved.EntryID, emailAddress, phoneNo);
 			
 			if (emailAddress != "")
 			{

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             // The contacts are looked up by the record's table name and entry ID. The two locals
             // keep their empty defaults unless this call changes them, and an empty value means
             // that channel is skipped.
-            await MyCode.Utils.GetEmailSmsAddress(_taxRate._TableName, _taxRate.EntryID, email, sms);
+            (email, sms) = await MyCode.Utils.GetEmailSmsAddress(_taxRate._TableName, _taxRate.EntryID, email, sms);
 
             // The body is built only when there is an e-mail address, so nothing is gathered for
             // SMS-only contacts.
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
         string clientName = MyCode.Utils.GetClientName();
         string emailAddress = "";
         string sms = "";
-        await MyCode.Utils.GetEmailSmsAddress(_taxRemittanceAccount._TableName, _taxRemittanceAccount.EntryID, emailAddress, sms);
+        (emailAddress, sms) = await MyCode.Utils.GetEmailSmsAddress(_taxRemittanceAccount._TableName, _taxRemittanceAccount.EntryID, emailAddress, sms);
 
         if (emailAddress != "")
         {
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
             string clientName = MyCode.Utils.GetClientName();
             string emailAddress = "";
             string sms = "";
-            await MyCode.Utils.GetEmailSmsAddress(_taxTable._TableName, _taxTable.EntryID, emailAddress, sms);
+            (emailAddress, sms) = await MyCode.Utils.GetEmailSmsAddress(_taxTable._TableName, _taxTable.EntryID, emailAddress, sms);
 
             if (emailAddress != "")
             {
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
             string clientName = MyCode.Utils.GetClientName();
             string emailAddress = "";
             string sms = "";
-            await MyCode.Utils.GetEmailSmsAddress(_taxType._TableName, _taxType.EntryID, emailAddress, sms);
+            (emailAddress, sms) = await MyCode.Utils.GetEmailSmsAddress(_taxType._TableName, _taxType.EntryID, emailAddress, sms);
 
             if (emailAddress != "")
             {
@@ -241,7 +241,7 @@ namespace ErpWeb.Services.Models
             string clientName = MyCode.Utils.GetClientName();
             string emailAddress = "";
             string sms = "";
-            await MyCode.Utils.GetEmailSmsAddress(_taxableItemRate._TableName, _taxableItemRate.EntryID, emailAddress, sms);
+            (emailAddress, sms) = await MyCode.Utils.GetEmailSmsAddress(_taxableItemRate._TableName, _taxableItemRate.EntryID, emailAddress, sms);
 
             if (emailAddress != "")
             {

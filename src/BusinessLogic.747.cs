@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
              bool _Initiator = false)
         {
             string _DBClt = Utils.GetClientName(); string _Email = ""; string _Sms = "";
-            await Utils.GetEmailSmsAddress(_tblItemRates._TableName, _tblItemRates.EntryID, _Email, _Sms);
+            (_Email, _Sms) = await Utils.GetEmailSmsAddress(_tblItemRates._TableName, _tblItemRates.EntryID, _Email, _Sms);
             if (_Email != "")
             {
                 // Rows are appended in order, so the mail lists fields exactly as added here,
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
             bool _Initiator = false)
         {
             string _DBClt = Utils.GetClientName(); string _Email = ""; string _Sms = "";
-            await Utils.GetEmailSmsAddress(_tblItems._TableName, _tblItems.EntryID, _Email, _Sms);
+            (_Email, _Sms) = await Utils.GetEmailSmsAddress(_tblItems._TableName, _tblItems.EntryID, _Email, _Sms);
             if (_Email != "")
             {
                 string _Html = Utils.DivStart; ; _Html += Utils.RowStart + "InEntryID:" + Utils.Tab + _tblItems.EntryID + Utils.RowEnd;
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
     bool _Initiator = false)
         {
             string _DBClt = Utils.GetClientName(); string _Email = ""; string _Sms = "";
-            await Utils.GetEmailSmsAddress(_tblTermType._TableName, _tblTermType.EntryID, _Email, _Sms);
+            (_Email, _Sms) = await Utils.GetEmailSmsAddress(_tblTermType._TableName, _tblTermType.EntryID, _Email, _Sms);
             if (_Email != "")
             {
                 string _Html = Utils.DivStart; ; _Html += Utils.RowStart + "InEntryID:" + Utils.Tab + _tblTermType.EntryID + Utils.RowEnd;

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             string MailAddress = "";
             string SmsAddress = "";
             // The record is identified to the lookup only by its table name plus EntryID.
-            await Utils.GetEmailSmsAddress(TicketTenor._TableName, TicketTenor.EntryID, MailAddress, SmsAddress);
+            (MailAddress, SmsAddress) = await Utils.GetEmailSmsAddress(TicketTenor._TableName, TicketTenor.EntryID, MailAddress, SmsAddress);
             #region SendEmail
             // While MailAddress is empty, the whole e-mail block is skipped, including the user
             // e-mail lookup.
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
 
             string MailAddress = "";
             string SmsAddress = "";
-            await Utils.GetEmailSmsAddress(TicketType._TableName, TicketType.EntryID, MailAddress, SmsAddress);
+            (MailAddress, SmsAddress) = await Utils.GetEmailSmsAddress(TicketType._TableName, TicketType.EntryID, MailAddress, SmsAddress);
             #region SendEmail
             if (MailAddress != "")
             {
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
 
             string MailAddress = "";
             string SmsAddress = "";
-            await Utils.GetEmailSmsAddress(Title._TableName, Title.EntryID, MailAddress, SmsAddress);
+            (MailAddress, SmsAddress) = await Utils.GetEmailSmsAddress(Title._TableName, Title.EntryID, MailAddress, SmsAddress);
             #region SendEmail
             if (MailAddress != "")
             {
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
 
             string MailAddress = "";
             string SmsAddress = "";
-            await Utils.GetEmailSmsAddress(TrafficViolationCharge._TableName, TrafficViolationCharge.EntryID, MailAddress, SmsAddress);
+            (MailAddress, SmsAddress) = await Utils.GetEmailSmsAddress(TrafficViolationCharge._TableName, TrafficViolationCharge.EntryID, MailAddress, SmsAddress);
             #region SendEmail
             if (MailAddress != "")
             {
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
 
             string MailAddress = "";
             string SmsAddress = "";
-            await Utils.GetEmailSmsAddress(TrafficViolation._TableName, TrafficViolation.EntryID, MailAddress, SmsAddress);
+            (MailAddress, SmsAddress) = await Utils.GetEmailSmsAddress(TrafficViolation._TableName, TrafficViolation.EntryID, MailAddress, SmsAddress);
             #region SendEmail
             if (MailAddress != "")
             {

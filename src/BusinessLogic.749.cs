@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             string CompanyName = Utils.GetClientName();
 
             string Emails = "", MobileNos = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, Emails, MobileNos);
+            (Emails, MobileNos) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, Emails, MobileNos);
 
             if (Emails != "")
             {
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
 
             string Emails = "", MobileNos = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, Emails, MobileNos);
+            (Emails, MobileNos) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, Emails, MobileNos);
 
             if (Emails != "")
             {
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
 
             string Emails = "", MobileNos = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, Emails, MobileNos);
+            (Emails, MobileNos) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, Emails, MobileNos);
 
             if (Emails != "")
             {

@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
             string mClientName = Utils.GetClientName();
             string EmailAddress = "";
             string SMSNumber = "";
-            await Utils.GetEmailSmsAddress(Row._TableName, Row.EntryID, EmailAddress, SMSNumber);
+            (EmailAddress, SMSNumber) = await Utils.GetEmailSmsAddress(Row._TableName, Row.EntryID, EmailAddress, SMSNumber);
             if (EmailAddress != "")
             {
                 string mBody = "A new TransType was <b>SAVED</b><br /><br />";
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             string mClientName = Utils.GetClientName();
             string EmailAddress = "";
             string SMSNumber = "";
-            await Utils.GetEmailSmsAddress(Row._TableName, Row.EntryID, EmailAddress, SMSNumber);
+            (EmailAddress, SMSNumber) = await Utils.GetEmailSmsAddress(Row._TableName, Row.EntryID, EmailAddress, SMSNumber);
             if (EmailAddress != "")
             {
                 string mBody = "A new TransTypeCredit was <b>SAVED</b><br /><br />";
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
             string mClientName = Utils.GetClientName();
             string EmailAddress = "";
             string SMSNumber = "";
-            await Utils.GetEmailSmsAddress(Row._TableName, Row.EntryID, EmailAddress, SMSNumber);
+            (EmailAddress, SMSNumber) = await Utils.GetEmailSmsAddress(Row._TableName, Row.EntryID, EmailAddress, SMSNumber);
             if (EmailAddress != "")
             {
                 string mBody = "A new TransTypeDebit was <b>SAVED</b><br /><br />";
@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
             string mClientName = Utils.GetClientName();
             string EmailAddress = "";
             string SMSNumber = "";
-            await Utils.GetEmailSmsAddress(Row._TableName, Row.EntryID, EmailAddress, SMSNumber);
+            (EmailAddress, SMSNumber) = await Utils.GetEmailSmsAddress(Row._TableName, Row.EntryID, EmailAddress, SMSNumber);
             if (EmailAddress != "")
             {
                 string mBody = "A new Trip was <b>SAVED</b><br /><br />";

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
 
             string emailAddress = "";
             string smsNumber = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "")
             {
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
 
             string emailAddress = "";
             string smsNumber = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "")
             {
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
 
             string emailAddress = "";
             string smsNumber = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "")
             {
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
 
             string emailAddress = "";
             string smsNumber = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "")
             {
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
 
             string emailAddress = "";
             string smsNumber = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "")
             {

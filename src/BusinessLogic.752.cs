@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         {
             string ClientName = Utils.GetClientName();
             string Email = "", Mobile = "";
-            await Utils.GetEmailSmsAddress(T._TableName, T.EntryID, Email, Mobile);
+            (Email, Mobile) = await Utils.GetEmailSmsAddress(T._TableName, T.EntryID, Email, Mobile);
             if (Email != "")
             {
                 string MailBody = "<p><strong>UserData :</strong></p>";
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         {
             string ClientName = Utils.GetClientName();
             string Email = "", Mobile = "";
-            await Utils.GetEmailSmsAddress(T._TableName, T.EntryID, Email, Mobile);
+            (Email, Mobile) = await Utils.GetEmailSmsAddress(T._TableName, T.EntryID, Email, Mobile);
             if (Email != "")
             {
                 if (T.UserDataFK > 0) await NotifyAfterPost(T.UserDataUserDataFK, Action, message, SendMessageToChat);
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         {
             string ClientName = Utils.GetClientName();
             string Email = "", Mobile = "";
-            await Utils.GetEmailSmsAddress(T._TableName, T.EntryID, Email, Mobile);
+            (Email, Mobile) = await Utils.GetEmailSmsAddress(T._TableName, T.EntryID, Email, Mobile);
             if (Email != "")
             {
                 string MailBody = "<p><strong>UserDataAttachmentType :</strong></p>";
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
         {
             string ClientName = Utils.GetClientName();
             string Email = "", Mobile = "";
-            await Utils.GetEmailSmsAddress(T._TableName, T.EntryID, Email, Mobile);
+            (Email, Mobile) = await Utils.GetEmailSmsAddress(T._TableName, T.EntryID, Email, Mobile);
             if (Email != "")
             {
                 string MailBody = "EntryID:" + T.EntryID + "<br/>";

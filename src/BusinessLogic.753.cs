@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
 
             // Looks up the recipients for this table and entry. An empty string for either address
             // skips that channel.
-            await MyCode.Utils.GetEmailSmsAddress(run._TableName, run.EntryID, emailAddress1, smsAddress1);
+            (emailAddress1, smsAddress1) = await MyCode.Utils.GetEmailSmsAddress(run._TableName, run.EntryID, emailAddress1, smsAddress1);
 
             // The notice is composed only when an email recipient exists. The SMS below does not
             // depend on this branch.
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             string emailAddress1 = "";
             string smsAddress1 = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(run._TableName, run.EntryID, emailAddress1, smsAddress1);
+            (emailAddress1, smsAddress1) = await MyCode.Utils.GetEmailSmsAddress(run._TableName, run.EntryID, emailAddress1, smsAddress1);
 
             if (emailAddress1 != "")
             {
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
             string emailAddress1 = "";
             string smsAddress1 = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(run._TableName, run.EntryID, emailAddress1, smsAddress1);
+            (emailAddress1, smsAddress1) = await MyCode.Utils.GetEmailSmsAddress(run._TableName, run.EntryID, emailAddress1, smsAddress1);
 
             if (emailAddress1 != "")
             {
@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
             string emailAddress1 = "";
             string smsAddress1 = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(run._TableName, run.EntryID, emailAddress1, smsAddress1);
+            (emailAddress1, smsAddress1) = await MyCode.Utils.GetEmailSmsAddress(run._TableName, run.EntryID, emailAddress1, smsAddress1);
 
             if (emailAddress1 != "")
             {

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
 
 			// Looks up the stored contacts for this table and entry. Mail and SMS are checked
 			// separately, so either, both or neither may be sent.
-			await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailaddress, PhoneNo);
+			(emailaddress, PhoneNo) = await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailaddress, PhoneNo);
 			if (emailaddress != "")
 			{
 				string body = OTWB.B(3795130);
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
 			string clientName = Utils.GetClientName();
 
 			string PhoneNo = "", emailaddress = "";
-			await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailaddress, PhoneNo);
+			(emailaddress, PhoneNo) = await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailaddress, PhoneNo);
 			if (emailaddress != "")
 			{
 				string body = OTWB.B(3795579);
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
 
 			string PhoneNo = OTWB.B(9589), emailaddress = OTWB.B(9589);
 			
-			await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailaddress, PhoneNo);
+			(emailaddress, PhoneNo) = await Utils.GetEmailSmsAddress(entry._TableName, entry.EntryID, emailaddress, PhoneNo);
 			if (emailaddress != OTWB.B(9589))
 			{
 				

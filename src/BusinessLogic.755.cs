@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 
                         String emailAddress = "";
                         String smsAddress = "";
-                        await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsAddress);
+                        (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsAddress);
 
                         if (emailAddress != "")
                         {
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
 
                         String emailAddress = "";
                         String smsAddress = "";
-                        await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsAddress);
+                        (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsAddress);
 
                         if (emailAddress != "")
                         {
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
 
                         String emailAddress = "";
                         String smsAddress = "";
-                        await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsAddress);
+                        (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsAddress);
 
                         if (emailAddress != "")
                         {

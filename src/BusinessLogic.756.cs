@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             string SmsAddress = "";
             // Recipients are looked up per table and per record, using the entity's _TableName and
             // EntryID.
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(VehicleAccidentReportAttachmentType._TableName, VehicleAccidentReportAttachmentType.EntryID, EmailAddress, SmsAddress);
+            (EmailAddress, SmsAddress) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(VehicleAccidentReportAttachmentType._TableName, VehicleAccidentReportAttachmentType.EntryID, EmailAddress, SmsAddress);
 //Send Notification
             //Email
             if (EmailAddress != "")
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             string EmailAddress = "";
 //Get notification settings
             string SmsAddress = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(VehicleAccidentReportInvolving._TableName, VehicleAccidentReportInvolving.EntryID, EmailAddress, SmsAddress);
+            (EmailAddress, SmsAddress) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(VehicleAccidentReportInvolving._TableName, VehicleAccidentReportInvolving.EntryID, EmailAddress, SmsAddress);
 //Send Notification
             //Email
             if (EmailAddress != "")
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             string EmailAddress = "";
 //Get notification settings
             string SmsAddress = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(VehicleAccidentReportVictims._TableName, VehicleAccidentReportVictims.EntryID, EmailAddress, SmsAddress);
+            (EmailAddress, SmsAddress) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(VehicleAccidentReportVictims._TableName, VehicleAccidentReportVictims.EntryID, EmailAddress, SmsAddress);
 //Send Notification
             //Email
             if (EmailAddress != "")
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
             string EmailAddress = "";
 //Get notification settings
             string SmsAddress = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(VehicleAllocation._TableName, VehicleAllocation.EntryID, EmailAddress, SmsAddress);
+            (EmailAddress, SmsAddress) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(VehicleAllocation._TableName, VehicleAllocation.EntryID, EmailAddress, SmsAddress);
 //Send Notification
             //Email
             if (EmailAddress != "")

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             string EmailAddress = "";
             string SMSAddress = "";
 
-            await Utils.GetEmailSmsAddress(EventRow._TableName, EventRow.EntryID, EmailAddress, SMSAddress);
+            (EmailAddress, SMSAddress) = await Utils.GetEmailSmsAddress(EventRow._TableName, EventRow.EntryID, EmailAddress, SMSAddress);
             // The email is built only when an address is present; an empty string means no email
             // recipient.
             if (EmailAddress != "")
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             string EmailAddress = "";
             string SMSAddress = "";
 
-            await Utils.GetEmailSmsAddress(EventRow._TableName, EventRow.EntryID, EmailAddress, SMSAddress);
+            (EmailAddress, SMSAddress) = await Utils.GetEmailSmsAddress(EventRow._TableName, EventRow.EntryID, EmailAddress, SMSAddress);
             if (EmailAddress != "")
             {
                 // Compose email.
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             string EmailAddress = "";
             string SMSAddress = "";
 
-            await Utils.GetEmailSmsAddress(EventRow._TableName, EventRow.EntryID, EmailAddress, SMSAddress);
+            (EmailAddress, SMSAddress) = await Utils.GetEmailSmsAddress(EventRow._TableName, EventRow.EntryID, EmailAddress, SMSAddress);
             if (EmailAddress != "")
             {
                 // Compose email.
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
             string EmailAddress = "";
             string SMSAddress = "";
 
-            await Utils.GetEmailSmsAddress(EventRow._TableName, EventRow.EntryID, EmailAddress, SMSAddress);
+            (EmailAddress, SMSAddress) = await Utils.GetEmailSmsAddress(EventRow._TableName, EventRow.EntryID, EmailAddress, SMSAddress);
             if (EmailAddress != "")
             {
                 // Compose email.
@@ -243,7 +243,7 @@ namespace ErpWeb.Services.Models
             string EmailAddress = "";
             string SMSAddress = "";
 
-            await Utils.GetEmailSmsAddress(EventRow._TableName, EventRow.EntryID, EmailAddress, SMSAddress);
+            (EmailAddress, SMSAddress) = await Utils.GetEmailSmsAddress(EventRow._TableName, EventRow.EntryID, EmailAddress, SMSAddress);
             if (EmailAddress != "")
             {
                 // Compose email.
@@ -341,7 +341,7 @@ namespace ErpWeb.Services.Models
             string EmailAddress = "";
             string SMSAddress = "";
 
-            await Utils.GetEmailSmsAddress(EventRow._TableName, EventRow.EntryID, EmailAddress, SMSAddress);
+            (EmailAddress, SMSAddress) = await Utils.GetEmailSmsAddress(EventRow._TableName, EventRow.EntryID, EmailAddress, SMSAddress);
             if (EmailAddress != "")
             {
                 // Compose email.

@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
             var Cel = "";
             // The lookup is keyed by the record's table name and EntryID, so EntryID must already
             // hold the saved key when this runs.
-            await MyCode.Utils.GetEmailSmsAddress(m._TableName, m.EntryID, To, Cel);
+            (To, Cel) = await MyCode.Utils.GetEmailSmsAddress(m._TableName, m.EntryID, To, Cel);
             // An empty address means no e-mail is sent, and the record is not described anywhere.
             if (To != "")
             {
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
                 var Caption = MyCode.Utils.GetClientName();
                 var To = "";
                 var Cel = "";
-                await MyCode.Utils.GetEmailSmsAddress(m._TableName, m.EntryID, To, Cel);
+                (To, Cel) = await MyCode.Utils.GetEmailSmsAddress(m._TableName, m.EntryID, To, Cel);
                 if (To != "")
                 {
                     if (Action == MyCode.Utils.CrudAction.Create) { }
@@ -275,7 +275,7 @@ namespace ErpWeb.Services.Models
             var Caption = MyCode.Utils.GetClientName();
             var To = "";
             var Cel = "";
-            await MyCode.Utils.GetEmailSmsAddress(m._TableName, m.EntryID, To, Cel);
+            (To, Cel) = await MyCode.Utils.GetEmailSmsAddress(m._TableName, m.EntryID, To, Cel);
             if (To != "")
             {
                 if (Action == MyCode.Utils.CrudAction.Create) { }

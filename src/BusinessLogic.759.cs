@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             string SmsAddress = "";
             // Both addresses start empty, and each notice below goes out only when its address is
             // not empty.
-            await MyCode.Utils.GetEmailSmsAddress(Target._TableName, Target.EntryID, EmailAddress, SmsAddress);
+            (EmailAddress, SmsAddress) = await MyCode.Utils.GetEmailSmsAddress(Target._TableName, Target.EntryID, EmailAddress, SmsAddress);
             if (EmailAddress != "")
             {
                 string EmailBody = "<p>Dear Concern,</p>";
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
             string Client = MyCode.Utils.GetClientName();
             string EmailAddress = "";
             string SmsAddress = "";
-            await MyCode.Utils.GetEmailSmsAddress(Target._TableName, Target.EntryID, EmailAddress, SmsAddress);
+            (EmailAddress, SmsAddress) = await MyCode.Utils.GetEmailSmsAddress(Target._TableName, Target.EntryID, EmailAddress, SmsAddress);
             if (EmailAddress != "")
             {
                 string EmailBody = "<p>Dear Concern,</p>";
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
             string Client = MyCode.Utils.GetClientName();
             string EmailAddress = "";
             string SmsAddress = "";
-            await MyCode.Utils.GetEmailSmsAddress(Target._TableName, Target.EntryID, EmailAddress, SmsAddress);
+            (EmailAddress, SmsAddress) = await MyCode.Utils.GetEmailSmsAddress(Target._TableName, Target.EntryID, EmailAddress, SmsAddress);
             if (EmailAddress != "")
             {
                 string EmailBody = "<p>Dear Concern,</p>";

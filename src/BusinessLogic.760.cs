@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models {
             string recipientEmail = "";
             string recipientPhone = "";
 
-            await Utils.GetEmailSmsAddress(VehicleManufacturer._TableName, VehicleManufacturer.EntryID,
+            (recipientEmail, recipientPhone) = await Utils.GetEmailSmsAddress(VehicleManufacturer._TableName, VehicleManufacturer.EntryID,
                 recipientEmail, recipientPhone);
 
             //Send Email
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models {
             string recipientEmail = "";
             string recipientPhone = "";
 
-            await Utils.GetEmailSmsAddress(VehicleModel._TableName, VehicleModel.EntryID,
+            (recipientEmail, recipientPhone) = await Utils.GetEmailSmsAddress(VehicleModel._TableName, VehicleModel.EntryID,
                 recipientEmail, recipientPhone);
 
             //Send Email

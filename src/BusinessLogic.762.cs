@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
       var mobileNo = "";
       // Recipients are looked up by table name and entry ID. An empty address or number skips that
       // channel.
-      await Utils.GetEmailSmsAddress(data._TableName, data.EntryID, toEmail, mobileNo);
+      (toEmail, mobileNo) = await Utils.GetEmailSmsAddress(data._TableName, data.EntryID, toEmail, mobileNo);
       if (toEmail != "")
       {
         string messageBody;
@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
       var url = Utils.GetClientName();
       var toEmail = "";
       var mobileNo = "";
-      await Utils.GetEmailSmsAddress(data._TableName, data.EntryID, toEmail, mobileNo);
+      (toEmail, mobileNo) = await Utils.GetEmailSmsAddress(data._TableName, data.EntryID, toEmail, mobileNo);
       if (toEmail != "")
       {
         string messageBody;

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models {
 
 			#region 获取需要通知的人员的邮箱和手机
 
-			await MyCode.Utils.GetEmailSmsAddress(v._TableName, v.EntryID, email, sms);
+			(email, sms) = await MyCode.Utils.GetEmailSmsAddress(v._TableName, v.EntryID, email, sms);
 
 			#endregion
 
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models {
 
 			#region 获取需要通知的人员的邮箱和手机
 
-			await MyCode.Utils.GetEmailSmsAddress(v._TableName, v.EntryID, email, sms);
+			(email, sms) = await MyCode.Utils.GetEmailSmsAddress(v._TableName, v.EntryID, email, sms);
 
 			#endregion
 
@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models {
 
 			#region 获取需要通知的人员的邮箱和手机
 
-			await MyCode.Utils.GetEmailSmsAddress(v._TableName, v.EntryID, email, sms);
+			(email, sms) = await MyCode.Utils.GetEmailSmsAddress(v._TableName, v.EntryID, email, sms);
 
 			#endregion
 

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 
          string emailAddress = "";
          string smsAddress = "";
-         await Utils.GetEmailSmsAddress(r._TableName, r.EntryID, emailAddress, smsAddress);
+         (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(r._TableName, r.EntryID, emailAddress, smsAddress);
          // The mail is composed and sent only when a non-empty recipient address is present.
          if (emailAddress != "")
          {
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 
          string emailAddress = "";
          string smsAddress = "";
-         await Utils.GetEmailSmsAddress(r._TableName, r.EntryID, emailAddress, smsAddress);
+         (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(r._TableName, r.EntryID, emailAddress, smsAddress);
          if (emailAddress != "")
          {
             string body = "\r\n";

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 			string smsMobile = "";
 			// Recipients are looked up by the entity's table name together with its EntryID, so
 			// each record type can have its own list.
-			await Utils.GetEmailSmsAddress(vehicleTestAttachment._TableName, vehicleTestAttachment.EntryID, email, smsMobile);
+			(email, smsMobile) = await Utils.GetEmailSmsAddress(vehicleTestAttachment._TableName, vehicleTestAttachment.EntryID, email, smsMobile);
 
 			if(email != "")
 			{
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
 			string clientName = Utils.GetClientName();
 			string email = "";
 			string smsMobile = "";
-			await Utils.GetEmailSmsAddress(vehicleTestFee._TableName, vehicleTestFee.EntryID, email, smsMobile);
+			(email, smsMobile) = await Utils.GetEmailSmsAddress(vehicleTestFee._TableName, vehicleTestFee.EntryID, email, smsMobile);
 
 			if(email != "")
 			{
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
 			string clientName = Utils.GetClientName();
 			string email = "";
 			string smsMobile = "";
-			await Utils.GetEmailSmsAddress(vehicleTag._TableName, vehicleTag.EntryID, email, smsMobile);
+			(email, smsMobile) = await Utils.GetEmailSmsAddress(vehicleTag._TableName, vehicleTag.EntryID, email, smsMobile);
 
 			if(email != "")
 			{
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
 			string clientName = Utils.GetClientName();
 			string email = "";
 			string smsMobile = "";
-			await Utils.GetEmailSmsAddress(vehicleType._TableName, vehicleType.EntryID, email, smsMobile);
+			(email, smsMobile) = await Utils.GetEmailSmsAddress(vehicleType._TableName, vehicleType.EntryID, email, smsMobile);
 
 			if(email != "")
 			{
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
 			string clientName = Utils.GetClientName();
 			string email = "";
 			string smsMobile = "";
-			await Utils.GetEmailSmsAddress(vehiclesInvolved._TableName, vehiclesInvolved.EntryID, email, smsMobile);
+			(email, smsMobile) = await Utils.GetEmailSmsAddress(vehiclesInvolved._TableName, vehiclesInvolved.EntryID, email, smsMobile);
 
 			if(email != "")
 			{

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
             string sessionClient = MyCode.Utils.GetClientName();
             string toEmail = "";
             string toMobile = "";
-            await MyCode.Utils.GetEmailSmsAddress(inData._TableName, inData.EntryID, toEmail, toMobile);
+            (toEmail, toMobile) = await MyCode.Utils.GetEmailSmsAddress(inData._TableName, inData.EntryID, toEmail, toMobile);
             if (toEmail != "")
             {
                 string message = "<strong>Link: </strong>http://erpweb.example/VehiclesInvolved?page=vehiclesinvolved";
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             string sessionClient = MyCode.Utils.GetClientName();
             string toEmail = "";
             string toMobile = "";
-            await MyCode.Utils.GetEmailSmsAddress(inData._TableName, inData.EntryID, toEmail, toMobile);
+            (toEmail, toMobile) = await MyCode.Utils.GetEmailSmsAddress(inData._TableName, inData.EntryID, toEmail, toMobile);
             if (toEmail != "")
             {
                 // The attachment's e-mail is the parent record's full summary with its attachment
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             string sessionClient = MyCode.Utils.GetClientName();
             string toEmail = "";
             string toMobile = "";
-            await MyCode.Utils.GetEmailSmsAddress(inData._TableName, inData.EntryID, toEmail, toMobile);
+            (toEmail, toMobile) = await MyCode.Utils.GetEmailSmsAddress(inData._TableName, inData.EntryID, toEmail, toMobile);
             if (toEmail != "")
             {
                 string message = "<strong>Link: </strong>http://erpweb.example/VehiclesInvolvedAttachmentType?page=vehiclesinvolvedattachmenttype";
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
             string sessionClient = MyCode.Utils.GetClientName();
             string toEmail = "";
             string toMobile = "";
-            await MyCode.Utils.GetEmailSmsAddress(inData._TableName, inData.EntryID, toEmail, toMobile);
+            (toEmail, toMobile) = await MyCode.Utils.GetEmailSmsAddress(inData._TableName, inData.EntryID, toEmail, toMobile);
             if (toEmail != "")
             {
                 string message = "<strong>Link: </strong>http://erpweb.example/Vendor?page=vendor";

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             try
             {
                 strClient = MyCode.Utils.GetClientName();
-                await MyCode.Utils.GetEmailSmsAddress(vendorcard._TableName, vendorcard.EntryID, strEmailAddress, strMobileNumber);
+                (strEmailAddress, strMobileNumber) = await MyCode.Utils.GetEmailSmsAddress(vendorcard._TableName, vendorcard.EntryID, strEmailAddress, strMobileNumber);
                 // Mail and SMS are decided separately; an empty address or number skips that
                 // channel.
                 if (strEmailAddress != "")
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             try
             {
                 strClient = MyCode.Utils.GetClientName();
-                await MyCode.Utils.GetEmailSmsAddress(violationtype._TableName, violationtype.EntryID, strEmailAddress, strMobileNumber);
+                (strEmailAddress, strMobileNumber) = await MyCode.Utils.GetEmailSmsAddress(violationtype._TableName, violationtype.EntryID, strEmailAddress, strMobileNumber);
                 if (strEmailAddress != "")
                 {
                     if (crudaction == MyCode.Utils.CrudAction.Create) {} ;
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
             try
             {
                 strClient = MyCode.Utils.GetClientName();
-                await MyCode.Utils.GetEmailSmsAddress(visitor._TableName, visitor.EntryID, strEmailAddress, strMobileNumber);
+                (strEmailAddress, strMobileNumber) = await MyCode.Utils.GetEmailSmsAddress(visitor._TableName, visitor.EntryID, strEmailAddress, strMobileNumber);
                 if (strEmailAddress != "")
                 {
                     if (crudaction == MyCode.Utils.CrudAction.Create) { };

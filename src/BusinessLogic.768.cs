@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = "";
             string smsAddress = "";
-            await Utils.GetEmailSmsAddress(visitorAttachment._TableName, visitorAttachment.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(visitorAttachment._TableName, visitorAttachment.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {
@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = "";
             string smsAddress = "";
-            await Utils.GetEmailSmsAddress(visitorAttachmentType._TableName, visitorAttachmentType.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(visitorAttachmentType._TableName, visitorAttachmentType.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {

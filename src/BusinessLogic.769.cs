@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 			string sSubject = "";
 			string sSubjectSms = "";
 			// The subject and SMS text are looked up by table name and entry ID of this record.
-			await MyCode.Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, sSubject, sSubjectSms);
+			(sSubject, sSubjectSms) = await MyCode.Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, sSubject, sSubjectSms);
 			if (sSubject != "")
 			{
 				string sBody = OTWB.B(3821403);
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
 			string sClientName = MyCode.Utils.GetClientName();
 			string sSubject = "";
 			string sSubjectSms = "";
-			await MyCode.Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, sSubject, sSubjectSms);
+			(sSubject, sSubjectSms) = await MyCode.Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, sSubject, sSubjectSms);
 			if (sSubject != "")
 			{
 				string sBody = OTWB.B(3821739);
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
 			string sClientName = MyCode.Utils.GetClientName();
 			string sSubject = "";
 			string sSubjectSms = "";
-			await MyCode.Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, sSubject, sSubjectSms);
+			(sSubject, sSubjectSms) = await MyCode.Utils.GetEmailSmsAddress(obj._TableName, obj.EntryID, sSubject, sSubjectSms);
 			if (sSubject != "")
 			{
 				string sBody = OTWB.B(3822016);

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             string lClientName = Utils.GetClientName();
             string mgEmail = "";
             string mgSms = "";
-            await Utils.GetEmailSmsAddress(pObject._TableName, pObject.EntryID, mgEmail, mgSms);
+            (mgEmail, mgSms) = await Utils.GetEmailSmsAddress(pObject._TableName, pObject.EntryID, mgEmail, mgSms);
             if (mgEmail != "")
             {
                 string lMailBody = "";
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             string lClientName = Utils.GetClientName();
             string mgEmail = "";
             string mgSms = "";
-            await Utils.GetEmailSmsAddress(pObject._TableName, pObject.EntryID, mgEmail, mgSms);
+            (mgEmail, mgSms) = await Utils.GetEmailSmsAddress(pObject._TableName, pObject.EntryID, mgEmail, mgSms);
             if (mgEmail != "")
             {
                 // Only an attachment that points to a wedding (FK above zero) triggers the wedding
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
             string lClientName = Utils.GetClientName();
             string mgEmail = "";
             string mgSms = "";
-            await Utils.GetEmailSmsAddress(pObject._TableName, pObject.EntryID, mgEmail, mgSms);
+            (mgEmail, mgSms) = await Utils.GetEmailSmsAddress(pObject._TableName, pObject.EntryID, mgEmail, mgSms);
             if (mgEmail != "")
             {
                 string lMailBody = "";

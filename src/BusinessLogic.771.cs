@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
 
             // The lookup is keyed by table name and entry ID, so recipients can differ per table
             // and per record.
-            await MyCode.Utils.GetEmailSmsAddress(record._TableName, record.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await MyCode.Utils.GetEmailSmsAddress(record._TableName, record.EntryID, emailAddress, smsNumber);
 
 
             // E-mail and SMS are decided separately, so a record may produce either alert, both or
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             string smsNumber = "";
 
 
-            await MyCode.Utils.GetEmailSmsAddress(record._TableName, record.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await MyCode.Utils.GetEmailSmsAddress(record._TableName, record.EntryID, emailAddress, smsNumber);
 
 
             if (emailAddress != "")
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
             string smsNumber = "";
 
 
-            await MyCode.Utils.GetEmailSmsAddress(record._TableName, record.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await MyCode.Utils.GetEmailSmsAddress(record._TableName, record.EntryID, emailAddress, smsNumber);
 
 
             if (emailAddress != "")
@@ -244,7 +244,7 @@ namespace ErpWeb.Services.Models
             string smsNumber = "";
 
 
-            await MyCode.Utils.GetEmailSmsAddress(record._TableName, record.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await MyCode.Utils.GetEmailSmsAddress(record._TableName, record.EntryID, emailAddress, smsNumber);
 
 
             if (emailAddress != "")

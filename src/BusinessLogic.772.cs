@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             var toEmailAddress = "";
             var toSmsTelephone = "";
 
-            await GetEmailSmsAddress(model._TableName, model.EntryID, toEmailAddress, toSmsTelephone);
+            (toEmailAddress, toSmsTelephone) = await GetEmailSmsAddress(model._TableName, model.EntryID, toEmailAddress, toSmsTelephone);
             if (toEmailAddress != "")
             {
                 if (CrudAction == CrudAction.Create) { }
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
             var toEmailAddress = "";
             var toSmsTelephone = "";
 
-            await GetEmailSmsAddress(model._TableName, model.EntryID, toEmailAddress, toSmsTelephone);
+            (toEmailAddress, toSmsTelephone) = await GetEmailSmsAddress(model._TableName, model.EntryID, toEmailAddress, toSmsTelephone);
             if (toEmailAddress != "")
             {
                 if (CrudAction == CrudAction.Create) { }

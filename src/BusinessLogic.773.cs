@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         {
             var ClientName = GetClientName();
             string UserEmail = "", UserMobile = "";
-            await Utils.GetEmailSmsAddress(WhtOnRentRemittance._TableName, WhtOnRentRemittance.EntryID, UserEmail, UserMobile);
+            (UserEmail, UserMobile) = await Utils.GetEmailSmsAddress(WhtOnRentRemittance._TableName, WhtOnRentRemittance.EntryID, UserEmail, UserMobile);
             // An empty address means nothing is configured for this record, so the mail is
             // skipped. The SMS check below does not depend on this one.
             if (UserEmail != "")
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         {
             var ClientName = GetClientName();
             string UserEmail = "", UserMobile = "";
-            await Utils.GetEmailSmsAddress(XValidation._TableName, XValidation.EntryID, UserEmail, UserMobile);
+            (UserEmail, UserMobile) = await Utils.GetEmailSmsAddress(XValidation._TableName, XValidation.EntryID, UserEmail, UserMobile);
             if (UserEmail != "")
             {
                 string Subject = "ERP - " + ClientName.ToUpper() + " - XValidation Saved";
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
         {
             var ClientName = GetClientName();
             string UserEmail = "", UserMobile = "";
-            await Utils.GetEmailSmsAddress(AddressGroup._TableName, AddressGroup.EntryID, UserEmail, UserMobile);
+            (UserEmail, UserMobile) = await Utils.GetEmailSmsAddress(AddressGroup._TableName, AddressGroup.EntryID, UserEmail, UserMobile);
             if (UserEmail != "")
             {
                 string Subject = "ERP - " + ClientName.ToUpper() + " - Address Group Saved";

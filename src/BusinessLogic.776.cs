@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
             string strWebsiteNm = Utils.GetClientName();
             string sendToEmail = ""; string sendToMobile = "";
             // The recipient addresses are looked up by the record's table name and EntryID.
-            await Utils.GetEmailSmsAddress(PropertyValuationCode._TableName, PropertyValuationCode.EntryID, sendToEmail, sendToMobile);
+            (sendToEmail, sendToMobile) = await Utils.GetEmailSmsAddress(PropertyValuationCode._TableName, PropertyValuationCode.EntryID, sendToEmail, sendToMobile);
             // An empty string means no address, so the body is built and the mail is sent only
             // when there is a recipient. The mail and SMS branches are independent: either, both
             // or neither may run.

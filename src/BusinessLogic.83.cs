@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
             string strSms = "";     //full cell phone number
             // Email and text are each gated on their own variable, so a record can get an email
             // only, a text only, both or neither.
-            await Utils.GetEmailSmsAddress(cc._TableName, cc.EntryID, strEmail, strSms);  //method all data is nullable
+            (strEmail, strSms) = await Utils.GetEmailSmsAddress(cc._TableName, cc.EntryID, strEmail, strSms);  //method all data is nullable
 
 
             //email block
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             string strEmail = "";   //email
             string strSms = "";     //full cell phone number
             // The table name and EntryID identify the record whose contact details are looked up.
-            await Utils.GetEmailSmsAddress(cc._TableName, cc.EntryID, strEmail, strSms);  //method all data is nullable
+            (strEmail, strSms) = await Utils.GetEmailSmsAddress(cc._TableName, cc.EntryID, strEmail, strSms);  //method all data is nullable
 
 
             //email block
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
             string strEmail = "";   //email
             string strSms = "";     //full cell phone number
             // The contact lookup is keyed by this record's table name and EntryID.
-            await Utils.GetEmailSmsAddress(cc._TableName, cc.EntryID, strEmail, strSms);  //method all data is nullable
+            (strEmail, strSms) = await Utils.GetEmailSmsAddress(cc._TableName, cc.EntryID, strEmail, strSms);  //method all data is nullable
 
 
             //email block
@@ -290,7 +290,7 @@ namespace ErpWeb.Services.Models
             string strEmail = "";   //email
             string strSms = "";     //full cell phone number
             // The contact lookup uses this record's table name and EntryID.
-            await Utils.GetEmailSmsAddress(cc._TableName, cc.EntryID, strEmail, strSms);  //method all data is nullable
+            (strEmail, strSms) = await Utils.GetEmailSmsAddress(cc._TableName, cc.EntryID, strEmail, strSms);  //method all data is nullable
 
 
             //email block
@@ -362,7 +362,7 @@ namespace ErpWeb.Services.Models
             string strEmail = "";   //email
             string strSms = "";     //full cell phone number
             // The contact lookup uses this record's table name and EntryID.
-            await Utils.GetEmailSmsAddress(cc._TableName, cc.EntryID, strEmail, strSms);  //method all data is nullable
+            (strEmail, strSms) = await Utils.GetEmailSmsAddress(cc._TableName, cc.EntryID, strEmail, strSms);  //method all data is nullable
 
 
             //email block
@@ -435,7 +435,7 @@ namespace ErpWeb.Services.Models
             string strEmail = "";   //email
             string strSms = "";     //full cell phone number
             // The contact lookup uses this record's table name and EntryID.
-            await Utils.GetEmailSmsAddress(cc._TableName, cc.EntryID, strEmail, strSms);  //method all data is nullable
+            (strEmail, strSms) = await Utils.GetEmailSmsAddress(cc._TableName, cc.EntryID, strEmail, strSms);  //method all data is nullable
 
 
             //email block
@@ -506,7 +506,7 @@ namespace ErpWeb.Services.Models
             string strEmail = "";   //email
             string strSms = "";     //full cell phone number
             // The contact lookup uses this record's table name and EntryID.
-            await Utils.GetEmailSmsAddress(cc._TableName, cc.EntryID, strEmail, strSms);  //method all data is nullable
+            (strEmail, strSms) = await Utils.GetEmailSmsAddress(cc._TableName, cc.EntryID, strEmail, strSms);  //method all data is nullable
 
 
             //email block
@@ -580,7 +580,7 @@ namespace ErpWeb.Services.Models
             string strEmail = "";   //email
             string strSms = "";     //full cell phone number
             // The contact lookup uses this record's table name and EntryID.
-            await Utils.GetEmailSmsAddress(cc._TableName, cc.EntryID, strEmail, strSms);  //method all data is nullable
+            (strEmail, strSms) = await Utils.GetEmailSmsAddress(cc._TableName, cc.EntryID, strEmail, strSms);  //method all data is nullable
 
 
             //email block
@@ -665,7 +665,7 @@ namespace ErpWeb.Services.Models
             string strEmail = "";   //email
             string strSms = "";     //full cell phone number
             // The contact lookup uses this record's table name and EntryID.
-            await Utils.GetEmailSmsAddress(cc._TableName, cc.EntryID, strEmail, strSms);  //method all data is nullable
+            (strEmail, strSms) = await Utils.GetEmailSmsAddress(cc._TableName, cc.EntryID, strEmail, strSms);  //method all data is nullable
 
 
             //email block
@@ -740,7 +740,7 @@ namespace ErpWeb.Services.Models
             string strEmail = "";   //email
             string strSms = "";     //full cell phone number
             // The contact lookup uses this record's table name and EntryID.
-            await Utils.GetEmailSmsAddress(cc._TableName, cc.EntryID, strEmail, strSms);  //method all data is nullable
+            (strEmail, strSms) = await Utils.GetEmailSmsAddress(cc._TableName, cc.EntryID, strEmail, strSms);  //method all data is nullable
 
 
             //email block
@@ -813,7 +813,7 @@ namespace ErpWeb.Services.Models
             string strEmail = "";   //email
             string strSms = "";     //full cell phone number
             // The contact lookup uses this record's table name and EntryID.
-            await Utils.GetEmailSmsAddress(cc._TableName, cc.EntryID, strEmail, strSms);  //method all data is nullable
+            (strEmail, strSms) = await Utils.GetEmailSmsAddress(cc._TableName, cc.EntryID, strEmail, strSms);  //method all data is nullable
 
 
             //email block
@@ -884,7 +884,7 @@ namespace ErpWeb.Services.Models
             string strEmail = "";   //email
             string strSms = "";     //full cell phone number
             // The contact lookup uses this record's table name and EntryID.
-            await Utils.GetEmailSmsAddress(cc._TableName, cc.EntryID, strEmail, strSms);  //method all data is nullable
+            (strEmail, strSms) = await Utils.GetEmailSmsAddress(cc._TableName, cc.EntryID, strEmail, strSms);  //method all data is nullable
 
 
             //email block
@@ -955,7 +955,7 @@ namespace ErpWeb.Services.Models
             string strEmail = "";   //email
             string strSms = "";     //full cell phone number
             // The contact lookup uses this record's table name and EntryID.
-            await Utils.GetEmailSmsAddress(cc._TableName, cc.EntryID, strEmail, strSms);  //method all data is nullable
+            (strEmail, strSms) = await Utils.GetEmailSmsAddress(cc._TableName, cc.EntryID, strEmail, strSms);  //method all data is nullable
 
 
             //email block
@@ -1026,7 +1026,7 @@ namespace ErpWeb.Services.Models
             string strEmail = "";   //email
             string strSms = "";     //full cell phone number
             // The contact lookup uses this record's table name and EntryID.
-            await Utils.GetEmailSmsAddress(cc._TableName, cc.EntryID, strEmail, strSms);  //method all data is nullable
+            (strEmail, strSms) = await Utils.GetEmailSmsAddress(cc._TableName, cc.EntryID, strEmail, strSms);  //method all data is nullable
 
 
             //email block
@@ -1098,7 +1098,7 @@ namespace ErpWeb.Services.Models
             string strEmail = "";   //email
             string strSms = "";     //full cell phone number
             // The contact lookup uses this record's table name and EntryID.
-            await Utils.GetEmailSmsAddress(cc._TableName, cc.EntryID, strEmail, strSms);  //method all data is nullable
+            (strEmail, strSms) = await Utils.GetEmailSmsAddress(cc._TableName, cc.EntryID, strEmail, strSms);  //method all data is nullable
 
 
             //email block

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 		{
 			string ClientName = Utils.GetClientName();
 			string HeadMail = "", SMSTo = "";
-			await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, HeadMail, SMSTo);
+			(HeadMail, SMSTo) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, HeadMail, SMSTo);
 			if (HeadMail != "")
 			{
 				string Msg = ("" +
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
 
 			string ClientName = Utils.GetClientName();
 			string HeadMail = "", SMSTo = "";
-			await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, HeadMail, SMSTo);
+			(HeadMail, SMSTo) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, HeadMail, SMSTo);
 			if (HeadMail != "")
 			{
 				string Msg = ("" +
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
 
 			string ClientName = Utils.GetClientName();
 			string HeadMail = "", SMSTo = "";
-			await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, HeadMail, SMSTo);
+			(HeadMail, SMSTo) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, HeadMail, SMSTo);
 			if (HeadMail != "")
 			{
 				string Msg = ("" +
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
 		{
 			string ClientName = Utils.GetClientName();
 			string HeadMail = "", SMSTo = "";
-			await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, HeadMail, SMSTo);
+			(HeadMail, SMSTo) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, HeadMail, SMSTo);
 			if (HeadMail != "")
 			{
 				string Msg = ("" +

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
 
             string EmailAddress = "";
             string MobileNumber = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(oTransDetails._TableName, oTransDetails.EntryID, EmailAddress, MobileNumber);
+            (EmailAddress, MobileNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(oTransDetails._TableName, oTransDetails.EntryID, EmailAddress, MobileNumber);
 
             // When EmailAddress is empty, no body is built and no mail is sent.
             if (EmailAddress != "")
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
 
             string EmailAddress = "";
             string MobileNumber = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(oTransDetails._TableName, oTransDetails.EntryID, EmailAddress, MobileNumber);
+            (EmailAddress, MobileNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(oTransDetails._TableName, oTransDetails.EntryID, EmailAddress, MobileNumber);
 
             if (EmailAddress != "")
             {
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
 
             string EmailAddress = "";
             string MobileNumber = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(oTransDetails._TableName, oTransDetails.EntryID, EmailAddress, MobileNumber);
+            (EmailAddress, MobileNumber) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(oTransDetails._TableName, oTransDetails.EntryID, EmailAddress, MobileNumber);
 
             if (EmailAddress != "")
             {

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 
             // The record's table name and entry ID pick the email and SMS recipients. Each channel
             // below runs only when its address is not empty.
-            await Utils.GetEmailSmsAddress(_model._TableName, _model.EntryID, _emailTo, _smsTo);
+            (_emailTo, _smsTo) = await Utils.GetEmailSmsAddress(_model._TableName, _model.EntryID, _emailTo, _smsTo);
 
 
             #region email notification
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             string _emailTo = "";
             string _smsTo = "";
 
-            await Utils.GetEmailSmsAddress(_model._TableName, _model.EntryID, _emailTo, _smsTo);
+            (_emailTo, _smsTo) = await Utils.GetEmailSmsAddress(_model._TableName, _model.EntryID, _emailTo, _smsTo);
 
 
             #region email notification
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
             string _emailTo = "";
             string _smsTo = "";
 
-            await Utils.GetEmailSmsAddress(_model._TableName, _model.EntryID, _emailTo, _smsTo);
+            (_emailTo, _smsTo) = await Utils.GetEmailSmsAddress(_model._TableName, _model.EntryID, _emailTo, _smsTo);
 
 
             #region email notification
@@ -276,7 +276,7 @@ namespace ErpWeb.Services.Models
             string _emailTo = "";
             string _smsTo = "";
 
-            await Utils.GetEmailSmsAddress(_model._TableName, _model.EntryID, _emailTo, _smsTo);
+            (_emailTo, _smsTo) = await Utils.GetEmailSmsAddress(_model._TableName, _model.EntryID, _emailTo, _smsTo);
 
 
             #region email notification

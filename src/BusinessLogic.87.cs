@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             string ClientName = GetClientName();
             string recipients = "";
             string phoneNumbers = "";
-            await Utils.GetEmailSmsAddress(p._TableName, p.EntryID, recipients, phoneNumbers);
+            (recipients, phoneNumbers) = await Utils.GetEmailSmsAddress(p._TableName, p.EntryID, recipients, phoneNumbers);
             if (recipients != "") // If we have Email, then build the body and send mail
             {
                 string EmailBody = "Cash Flow Balance details:<br />";
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
             string ClientName = GetClientName();
             string recipients = "";
             string phoneNumbers = "";
-            await Utils.GetEmailSmsAddress(p._TableName, p.EntryID, recipients, phoneNumbers);
+            (recipients, phoneNumbers) = await Utils.GetEmailSmsAddress(p._TableName, p.EntryID, recipients, phoneNumbers);
             if (recipients != "") // If we have Email, then build the body and send mail
             {
                 string EmailBody = "Cash Flow details:<br />";
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
             string ClientName = GetClientName();
             string recipients = "";
             string phoneNumbers = "";
-            await Utils.GetEmailSmsAddress(p._TableName, p.EntryID, recipients, phoneNumbers);
+            (recipients, phoneNumbers) = await Utils.GetEmailSmsAddress(p._TableName, p.EntryID, recipients, phoneNumbers);
             if (recipients != "") // If we have Email, then build the body and send mail
             {
                 // Picks the subject label from the action. Any action other than Create, Edit or

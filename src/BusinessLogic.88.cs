@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
 
             // The mail and SMS parts below run only when these values are not empty. Each part is
             // checked on its own, so either can go out without the other.
-            await MyCode.Utils.GetEmailSmsAddress(CourierCharges._TableName, CourierCharges.EntryID, mail, Mobile);
+            (mail, Mobile) = await MyCode.Utils.GetEmailSmsAddress(CourierCharges._TableName, CourierCharges.EntryID, mail, Mobile);
 
             if (mail != "")
             {
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             string mail = "";
             string Mobile = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(CourierAgent._TableName, CourierAgent.EntryID, mail, Mobile);
+            (mail, Mobile) = await MyCode.Utils.GetEmailSmsAddress(CourierAgent._TableName, CourierAgent.EntryID, mail, Mobile);
 
             if (mail != "")
             {
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
             string mail = "";
             string Mobile = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(CourierCustomer._TableName, CourierCustomer.EntryID, mail, Mobile);
+            (mail, Mobile) = await MyCode.Utils.GetEmailSmsAddress(CourierCustomer._TableName, CourierCustomer.EntryID, mail, Mobile);
 
             if (mail != "")
             {

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             var toEmail = "";
             var toSms = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(x._TableName, x.EntryID, toEmail, toSms);
+            (toEmail, toSms) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(x._TableName, x.EntryID, toEmail, toSms);
 
 
             if (!string.IsNullOrEmpty(toEmail))
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             var toEmail = "";
             var toSms = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(x._TableName, x.EntryID, toEmail, toSms);
+            (toEmail, toSms) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(x._TableName, x.EntryID, toEmail, toSms);
 
 
             if (!string.IsNullOrEmpty(toEmail))
@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
             var toEmail = "";
             var toSms = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(x._TableName, x.EntryID, toEmail, toSms);
+            (toEmail, toSms) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(x._TableName, x.EntryID, toEmail, toSms);
 
 
             if (!string.IsNullOrEmpty(toEmail))

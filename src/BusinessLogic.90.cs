@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             var phone = "";
             // The table name and EntryID are passed so the lookup is keyed to this record type and
             // row.
-            await GetEmailSmsAddress(pickupDetails._TableName, pickupDetails.EntryID, email, phone);
+            (email, phone) = await GetEmailSmsAddress(pickupDetails._TableName, pickupDetails.EntryID, email, phone);
             if (email != "")
             {
                 #region EMAIL RECIPIENT

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             string receipientEmails = "";
             string receipientMobileNumbers = "";
 
-            await GetEmailSmsAddress(ppReport._TableName, ppReport.EntryID, receipientEmails, receipientMobileNumbers);
+            (receipientEmails, receipientMobileNumbers) = await GetEmailSmsAddress(ppReport._TableName, ppReport.EntryID, receipientEmails, receipientMobileNumbers);
 
             // E-mail and SMS are sent independently, each only when its own recipient string is
             // non-empty.
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             string receipientEmails = "";
             string receipientMobileNumbers = "";
 
-            await GetEmailSmsAddress(complianceReport._TableName, complianceReport.EntryID, receipientEmails, receipientMobileNumbers);
+            (receipientEmails, receipientMobileNumbers) = await GetEmailSmsAddress(complianceReport._TableName, complianceReport.EntryID, receipientEmails, receipientMobileNumbers);
 
             if (receipientEmails != "")
             {
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
             string receipientEmails = "";
             string receipientMobileNumbers = "";
 
-            await GetEmailSmsAddress(complianceReported._TableName, complianceReported.EntryID, receipientEmails, receipientMobileNumbers);
+            (receipientEmails, receipientMobileNumbers) = await GetEmailSmsAddress(complianceReported._TableName, complianceReported.EntryID, receipientEmails, receipientMobileNumbers);
 
             if (receipientEmails != "")
             {

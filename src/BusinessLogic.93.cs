@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             string clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string emailAddress = "";
             string smsNumber = "";
-            await GetEmailSmsAddress(donation._TableName, donation.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await GetEmailSmsAddress(donation._TableName, donation.EntryID, emailAddress, smsNumber);
             // The e-mail is built and sent only when the recipient address is non-empty. The SMS
             // branch below is tested separately, so either, both or neither may go out.
             if (emailAddress != "")
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
             string clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string emailAddress = "";
             string smsNumber = "";
-            await GetEmailSmsAddress(donationRequest._TableName, donationRequest.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await GetEmailSmsAddress(donationRequest._TableName, donationRequest.EntryID, emailAddress, smsNumber);
             if (emailAddress != "")
             {
                 string body = null;

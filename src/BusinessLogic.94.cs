@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             string Customer = Utils.GetClientName();
             string TargetEmail = "";
             string phonenum = "";
-            await Utils.GetEmailSmsAddress(ArchiveT._TableName, ArchiveT.EntryID, TargetEmail, phonenum);
+            (TargetEmail, phonenum) = await Utils.GetEmailSmsAddress(ArchiveT._TableName, ArchiveT.EntryID, TargetEmail, phonenum);
 
             #region Email
 
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             string Customer = Utils.GetClientName();
             string TargetEmail = "";
             string phonenum = "";
-            await Utils.GetEmailSmsAddress(ArchiveT._TableName, ArchiveT.EntryID, TargetEmail, phonenum);
+            (TargetEmail, phonenum) = await Utils.GetEmailSmsAddress(ArchiveT._TableName, ArchiveT.EntryID, TargetEmail, phonenum);
 
             #region Email
             if (TargetEmail != "")
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
             string Customer = Utils.GetClientName();
             string TargetEmail = "";
             string phonenum = "";
-            await Utils.GetEmailSmsAddress(ArchiveT._TableName, ArchiveT.EntryID, TargetEmail, phonenum);
+            (TargetEmail, phonenum) = await Utils.GetEmailSmsAddress(ArchiveT._TableName, ArchiveT.EntryID, TargetEmail, phonenum);
 
             #region Email
 
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
             string Customer = Utils.GetClientName();
             string TargetEmail = "";
             string phonenum = "";
-            await Utils.GetEmailSmsAddress("SqlChangeDeleteDetails", ArchiveT.EntryID, TargetEmail, phonenum);
+            (TargetEmail, phonenum) = await Utils.GetEmailSmsAddress("SqlChangeDeleteDetails", ArchiveT.EntryID, TargetEmail, phonenum);
 
             #region Email
 

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             //Notifications Email send to staff only
             string Email = "";
             string MobileNo = "";
-            await Utils.GetEmailSmsAddress(Details._TableName, Details.EntryID, Email, MobileNo);
+            (Email, MobileNo) = await Utils.GetEmailSmsAddress(Details._TableName, Details.EntryID, Email, MobileNo);
 
             // E-mail and SMS are decided independently. A blank e-mail still lets the SMS go out,
             // and a blank number still lets the e-mail go out.
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
             //Notifications Email send to staff only
             string Email = "";
             string MobileNo = "";
-            await Utils.GetEmailSmsAddress(Request._TableName, Request.EntryID, Email, MobileNo);
+            (Email, MobileNo) = await Utils.GetEmailSmsAddress(Request._TableName, Request.EntryID, Email, MobileNo);
 
             if (Email != "")
             {
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             //Notifications Email send to staff only
             string Email = "";
             string MobileNo = "";
-            await Utils.GetEmailSmsAddress(Hackney._TableName, Hackney.EntryID, Email, MobileNo);
+            (Email, MobileNo) = await Utils.GetEmailSmsAddress(Hackney._TableName, Hackney.EntryID, Email, MobileNo);
 
             if (Email != "")
             {
@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
             //Notifications Email send to staff only
             string Email = "";
             string MobileNo = "";
-            await Utils.GetEmailSmsAddress(Fee._TableName, Fee.EntryID, Email, MobileNo);
+            (Email, MobileNo) = await Utils.GetEmailSmsAddress(Fee._TableName, Fee.EntryID, Email, MobileNo);
 
             if (Email != "")
             {

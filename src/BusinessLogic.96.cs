@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
 
             var xSmsAddress = "";
             var xEmailAddress = "";
-            await Utils.GetEmailSmsAddress(P._TableName, P.EntryID, xEmailAddress, xSmsAddress);
+            (xEmailAddress, xSmsAddress) = await Utils.GetEmailSmsAddress(P._TableName, P.EntryID, xEmailAddress, xSmsAddress);
 
             if (xEmailAddress != "")
             {
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
 
             var xSmsAddress = "";
             var xEmailAddress = "";
-            await Utils.GetEmailSmsAddress(P._TableName, P.EntryID, xEmailAddress, xSmsAddress);
+            (xEmailAddress, xSmsAddress) = await Utils.GetEmailSmsAddress(P._TableName, P.EntryID, xEmailAddress, xSmsAddress);
 
             if (xEmailAddress != "")
             {
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
 
             var xSmsAddress = "";
             var xEmailAddress = "";
-            await Utils.GetEmailSmsAddress(P._TableName, P.EntryID, xEmailAddress, xSmsAddress);
+            (xEmailAddress, xSmsAddress) = await Utils.GetEmailSmsAddress(P._TableName, P.EntryID, xEmailAddress, xSmsAddress);
 
             if (xEmailAddress != "")
             {
@@ -278,7 +278,7 @@ namespace ErpWeb.Services.Models
 
             var xSmsAddress = "";
             var xEmailAddress = "";
-            await Utils.GetEmailSmsAddress(P._TableName, P.EntryID, xEmailAddress, xSmsAddress);
+            (xEmailAddress, xSmsAddress) = await Utils.GetEmailSmsAddress(P._TableName, P.EntryID, xEmailAddress, xSmsAddress);
 
             if (xEmailAddress != "")
             {

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             string ediToAddress = "";
             // Both addresses start empty. Each send below runs only if its address is non-empty
             // after this lookup.
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(maint._TableName, maint.EntryID, smsToAddress, ediToAddress);
+            (smsToAddress, ediToAddress) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(maint._TableName, maint.EntryID, smsToAddress, ediToAddress);
 
             if (smsToAddress != "")
             {
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             string clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string smsToAddress = "";
             string ediToAddress = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(progress._TableName, progress.EntryID, smsToAddress, ediToAddress);
+            (smsToAddress, ediToAddress) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(progress._TableName, progress.EntryID, smsToAddress, ediToAddress);
 
             if (smsToAddress != "")
             {
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
             string clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string smsToAddress = "";
             string ediToAddress = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(apiLog._TableName, apiLog.EntryID, smsToAddress, ediToAddress);
+            (smsToAddress, ediToAddress) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(apiLog._TableName, apiLog.EntryID, smsToAddress, ediToAddress);
 
             if (smsToAddress != "")
             {
@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
             string clientName = ErpWeb.Services.MyCode.Utils.GetClientName();
             string smsToAddress = "";
             string ediToAddress = "";
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(request._TableName, request.EntryID, smsToAddress, ediToAddress);
+            (smsToAddress, ediToAddress) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(request._TableName, request.EntryID, smsToAddress, ediToAddress);
 
             if (smsToAddress != "")
             {

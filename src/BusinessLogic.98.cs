@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
             string ClientName = GetClientName();
 
             string To = ""; string mobileAddress = "";
-            await Utils.GetEmailSmsAddress(_WsPmtGateWayRequest._TableName, _WsPmtGateWayRequest.EntryID, To, mobileAddress);
+            (To, mobileAddress) = await Utils.GetEmailSmsAddress(_WsPmtGateWayRequest._TableName, _WsPmtGateWayRequest.EntryID, To, mobileAddress);
 
             if (To != "")
             {
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
             string ClientName = GetClientName();
             string To = ""; string mobileAddress = "";
 
-            await Utils.GetEmailSmsAddress(_WsBankAccountBalance._TableName, _WsBankAccountBalance.EntryID, To, mobileAddress);
+            (To, mobileAddress) = await Utils.GetEmailSmsAddress(_WsBankAccountBalance._TableName, _WsBankAccountBalance.EntryID, To, mobileAddress);
 
             if (To != "")
             {
@@ -453,7 +453,7 @@ namespace ErpWeb.Services.Models
             string ClientName = GetClientName();
 
             string To = ""; string mobileAddress = "";
-            await Utils.GetEmailSmsAddress(_WsBankAccountStmt._TableName, _WsBankAccountStmt.EntryID, To, mobileAddress);
+            (To, mobileAddress) = await Utils.GetEmailSmsAddress(_WsBankAccountStmt._TableName, _WsBankAccountStmt.EntryID, To, mobileAddress);
 
             if (To != "")
             {
@@ -709,7 +709,7 @@ namespace ErpWeb.Services.Models
             string ClientName = GetClientName();
             string To = ""; string mobileAddress = "";
 
-            await Utils.GetEmailSmsAddress(_WsBankAccountStmtTrans._TableName, _WsBankAccountStmtTrans.EntryID, To, mobileAddress);
+            (To, mobileAddress) = await Utils.GetEmailSmsAddress(_WsBankAccountStmtTrans._TableName, _WsBankAccountStmtTrans.EntryID, To, mobileAddress);
 
             if (To != "")
             {

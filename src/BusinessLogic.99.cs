@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             string smsAddress = "";
             // Recipients are looked up by the record's table name and entry id, so each table and
             // record can have its own addresses.
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
 
             // An empty address means no email is sent. The text-message branch below is checked
             // separately and does not depend on this one.
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
         public async System.Threading.Tasks.Task CrudLogWsBankApi(WsBankApi entity, Utils.CrudAction action, string extraInfo = "", bool option = false)
         {
             string clientName = Utils.GetClientName(); string emailAddress = ""; string smsAddress = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName(); string emailAddress = "";
             string smsAddress = "";
 
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
 
             if (emailAddress != "")
             {
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
         public async System.Threading.Tasks.Task CrudLogWsUbaAccountStmtTrans(WsUbaAccountStmtTrans entity, Utils.CrudAction action, string extraInfo = "", bool option = false)
         {
             string clientName = Utils.GetClientName(); string emailAddress = ""; string smsAddress = "";
-            await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(entity._TableName, entity.EntryID, emailAddress, smsAddress);
         }
         #endregion CrudLogs
     }

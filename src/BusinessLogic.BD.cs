@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = "";
             string smsAddress = "";
-            await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailAddress, smsAddress);
 
             // SEND EMAIL
             //******************************************************************************
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = "";
             string smsAddress = "";
-            await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailAddress, smsAddress);
 
             // SEND EMAIL
             //******************************************************************************
@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = "";
             string smsAddress = "";
-            await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailAddress, smsAddress);
 
             // SEND EMAIL
             //******************************************************************************
@@ -289,7 +289,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string emailAddress = "";
             string smsAddress = "";
-            await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailAddress, smsAddress);
+            (emailAddress, smsAddress) = await Utils.GetEmailSmsAddress(model._TableName, model.EntryID, emailAddress, smsAddress);
 
             // SEND EMAIL
             //******************************************************************************

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             string mobileNo = "";
             // Both addresses start as "". Each branch below runs only if its value is no longer
             // empty.
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(record._TableName, record.EntryID, emailAddr, mobileNo);
+            (emailAddr, mobileNo) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(record._TableName, record.EntryID, emailAddr, mobileNo);
             if (emailAddr != "")
             {
                 //send notification email

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
             var ClientName = Utils.GetClientName();
             var EmailAddress = "";
             var MobileNumber = "";
-            await Utils.GetEmailSmsAddress(ContainerType._TableName, ContainerType.EntryID, EmailAddress, MobileNumber);
+            (EmailAddress, MobileNumber) = await Utils.GetEmailSmsAddress(ContainerType._TableName, ContainerType.EntryID, EmailAddress, MobileNumber);
             if (EmailAddress != "")
             {
                 //Email Details

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             var ClientName = Utils.GetClientName();
             var EmailAddress = "";
             var MobileNumber = "";
-            await Utils.GetEmailSmsAddress(ContainerTypeAttachment._TableName, ContainerTypeAttachment.EntryID, EmailAddress, MobileNumber);
+            (EmailAddress, MobileNumber) = await Utils.GetEmailSmsAddress(ContainerTypeAttachment._TableName, ContainerTypeAttachment.EntryID, EmailAddress, MobileNumber);
             if (EmailAddress != "")
             {
                 if (ContainerTypeAttachment.ContainerTypeFK > 0)

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
             var ClientName = Utils.GetClientName();
             var EmailAddress = "";
             var MobileNumber = "";
-            await Utils.GetEmailSmsAddress(ContentType._TableName, ContentType.EntryID, EmailAddress, MobileNumber);
+            (EmailAddress, MobileNumber) = await Utils.GetEmailSmsAddress(ContentType._TableName, ContentType.EntryID, EmailAddress, MobileNumber);
             if (EmailAddress != "")
             {
                 //Email Details

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         {
             string ClientName = Utils.GetClientName();
             string email = "", phoneNo = "";
-            await Utils.GetEmailSmsAddress(CourseAssignmentSubmitted._TableName, CourseAssignmentSubmitted.EntryID, email, phoneNo);
+            (email, phoneNo) = await Utils.GetEmailSmsAddress(CourseAssignmentSubmitted._TableName, CourseAssignmentSubmitted.EntryID, email, phoneNo);
             if (email != "")
             {
                 string paramsdata = "CourseAssignmentSubmitted ";

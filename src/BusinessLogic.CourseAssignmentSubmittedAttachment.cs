@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
         {
             string ClientName = Utils.GetClientName();
             string email = "", phoneNo = "";
-            await Utils.GetEmailSmsAddress(CourseAssignmentSubmittedAttachment._TableName, CourseAssignmentSubmittedAttachment.EntryID, email, phoneNo);
+            (email, phoneNo) = await Utils.GetEmailSmsAddress(CourseAssignmentSubmittedAttachment._TableName, CourseAssignmentSubmittedAttachment.EntryID, email, phoneNo);
             if (email != "")
             {
                 // A foreign key of zero or less means there is no parent, so nothing is forwarded.

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         {
             string ClientName = Utils.GetClientName();
             string email = "", phoneNo = "";
-            await Utils.GetEmailSmsAddress(CourseAssignmentSubmittedAttachmentType._TableName, CourseAssignmentSubmittedAttachmentType.EntryID, email, phoneNo);
+            (email, phoneNo) = await Utils.GetEmailSmsAddress(CourseAssignmentSubmittedAttachmentType._TableName, CourseAssignmentSubmittedAttachmentType.EntryID, email, phoneNo);
             if (email != "")
             {
                 string paramsdata = "CourseAssignmentSubmittedAttachmentType ";

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
             var emailAddress = "";
             var smsNumber = "";
             // Get email and SMS address
-            await MyCode.Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await MyCode.Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "")
             {
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
             var emailAddress = "";
             var smsNumber = "";
             // Get email and SMS address
-            await MyCode.Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await MyCode.Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "")
             {
@@ -276,7 +276,7 @@ namespace ErpWeb.Services.Models
             var emailAddress = "";
             var smsNumber = "";
             // Get email and SMS address
-            await MyCode.Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await MyCode.Utils.GetEmailSmsAddress(item._TableName, item.EntryID, emailAddress, smsNumber);
 
             if (emailAddress != "")
             {

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             var SiteName = Utils.GetClientName();
             var Email = "";
             var SMS = "";
-            await Utils.GetEmailSmsAddress(Execution._TableName, Execution.EntryID, Email, SMS);
+            (Email, SMS) = await Utils.GetEmailSmsAddress(Execution._TableName, Execution.EntryID, Email, SMS);
             // An empty address means this channel is not configured for the table and record, so
             // nothing is sent on it.
             if (Email != "")
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
             var SiteName = Utils.GetClientName();
             var Email = "";
             var SMS = "";
-            await Utils.GetEmailSmsAddress(Execution._TableName, Execution.EntryID, Email, SMS);
+            (Email, SMS) = await Utils.GetEmailSmsAddress(Execution._TableName, Execution.EntryID, Email, SMS);
             if (Email != "")
             {
                 // A zero or negative DivorceFK means no parent record, so no e-mail is sent for
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
             var SiteName = Utils.GetClientName();
             var Email = "";
             var SMS = "";
-            await Utils.GetEmailSmsAddress(Execution._TableName, Execution.EntryID, Email, SMS);
+            (Email, SMS) = await Utils.GetEmailSmsAddress(Execution._TableName, Execution.EntryID, Email, SMS);
             if (Email != "")
             {
                 string EmailBody = "";
@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
             var SiteName = Utils.GetClientName();
             var Email = "";
             var SMS = "";
-            await Utils.GetEmailSmsAddress(Execution._TableName, Execution.EntryID, Email, SMS);
+            (Email, SMS) = await Utils.GetEmailSmsAddress(Execution._TableName, Execution.EntryID, Email, SMS);
             if (Email != "")
             {
                 string EmailBody = "";

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
                 var clientName = GetClientName();
                 string strMailAddress = "";
                 string strMobileNo = "";
-                await GetEmailSmsAddress(objEnvironmentalNuisanceComplaint._TableName, objEnvironmentalNuisanceComplaint.EntryID, strMailAddress, strMobileNo);
+                (strMailAddress, strMobileNo) = await GetEmailSmsAddress(objEnvironmentalNuisanceComplaint._TableName, objEnvironmentalNuisanceComplaint.EntryID, strMailAddress, strMobileNo);
 
                 if (strMailAddress != "")
                 {
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
                 var clientName = GetClientName();
                 string strMailAddress = "";
                 string strMobileNo = "";
-                await GetEmailSmsAddress(objEnvironmentalNuisanceComplaintAttachment._TableName, objEnvironmentalNuisanceComplaintAttachment.EntryID, strMailAddress, strMobileNo);
+                (strMailAddress, strMobileNo) = await GetEmailSmsAddress(objEnvironmentalNuisanceComplaintAttachment._TableName, objEnvironmentalNuisanceComplaintAttachment.EntryID, strMailAddress, strMobileNo);
 
                 if (strMailAddress != "")
                 {
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
                 string strMailAddress = "";
                 string strMobileNo = "";
                 var clientName = GetClientName();
-                await GetEmailSmsAddress(objEnvironmentalNuisanceComplaintAttachmentType._TableName, objEnvironmentalNuisanceComplaintAttachmentType.EntryID, strMailAddress, strMobileNo);
+                (strMailAddress, strMobileNo) = await GetEmailSmsAddress(objEnvironmentalNuisanceComplaintAttachmentType._TableName, objEnvironmentalNuisanceComplaintAttachmentType.EntryID, strMailAddress, strMobileNo);
                 if (strMailAddress != "")
                 {
                     string strBody = string.Empty;
@@ -334,7 +334,7 @@ namespace ErpWeb.Services.Models
                 string strMailAddress = "";
                 string strMobileNo = "";
                 var clientName = GetClientName();
-                await GetEmailSmsAddress(objWebServiceLogging._TableName, objWebServiceLogging.EntryID, strMailAddress, strMobileNo);
+                (strMailAddress, strMobileNo) = await GetEmailSmsAddress(objWebServiceLogging._TableName, objWebServiceLogging.EntryID, strMailAddress, strMobileNo);
                 if (strMailAddress != "")
                 {
                     string strBody = string.Empty;

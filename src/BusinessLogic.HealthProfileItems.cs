@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
             string EmailAddress = "";
             string SMSAddress = "";
 
-            await Utils.GetEmailSmsAddress(Entity._TableName, Entity.EntryID, EmailAddress, SMSAddress);
+            (EmailAddress, SMSAddress) = await Utils.GetEmailSmsAddress(Entity._TableName, Entity.EntryID, EmailAddress, SMSAddress);
 
             if (EmailAddress != "")
             {
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             string EmailAddress = "";
             string SMSAddress = "";
 
-            await Utils.GetEmailSmsAddress(Entity._TableName, Entity.EntryID, EmailAddress, SMSAddress);
+            (EmailAddress, SMSAddress) = await Utils.GetEmailSmsAddress(Entity._TableName, Entity.EntryID, EmailAddress, SMSAddress);
 
             if (EmailAddress != "")
             {

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             string EmailAddress = "";
             string SMSAddress = "";
 
-            await Utils.GetEmailSmsAddress(Entity._TableName, Entity.EntryID, EmailAddress, SMSAddress);
+            (EmailAddress, SMSAddress) = await Utils.GetEmailSmsAddress(Entity._TableName, Entity.EntryID, EmailAddress, SMSAddress);
 
             if (EmailAddress != "")
             {

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             var noncorporateRelativesEmailSmsStatusInfo = "";
             // The lookup is keyed by the item's table name and EntryID. Both values start as "",
             // and the checks below compare against "".
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, noncorporateRelativesEmailSmsAddress, noncorporateRelativesEmailSmsStatusInfo);
+            (noncorporateRelativesEmailSmsAddress, noncorporateRelativesEmailSmsStatusInfo) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, noncorporateRelativesEmailSmsAddress, noncorporateRelativesEmailSmsStatusInfo);
 
             if (noncorporateRelativesEmailSmsAddress != "")
             {

@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
             // get email and send email
             var noncorporateTagEmailSmsAddress = "";
             var noncorporateTagEmailSmsStatusInfo = "";
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, noncorporateTagEmailSmsAddress, noncorporateTagEmailSmsStatusInfo);
+            (noncorporateTagEmailSmsAddress, noncorporateTagEmailSmsStatusInfo) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, noncorporateTagEmailSmsAddress, noncorporateTagEmailSmsStatusInfo);
 
             if (noncorporateTagEmailSmsAddress != "")
             {

@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
             var noncorporateTaxClassificationEmailSmsAddress = "";
             var noncorporateTaxClassificationEmailSmsStatusInfo = "";
             // The lookup key is the item's table name plus EntryID.
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, noncorporateTaxClassificationEmailSmsAddress, noncorporateTaxClassificationEmailSmsStatusInfo);
+            (noncorporateTaxClassificationEmailSmsAddress, noncorporateTaxClassificationEmailSmsStatusInfo) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, noncorporateTaxClassificationEmailSmsAddress, noncorporateTaxClassificationEmailSmsStatusInfo);
 
             if (noncorporateTaxClassificationEmailSmsAddress != "")
             {

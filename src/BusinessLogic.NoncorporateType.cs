@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             // get email and send email
             var noncorporateTypeEmailSmsAddress = "";
             var noncorporateTypeEmailSmsStatusInfo = "";
-            await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, noncorporateTypeEmailSmsAddress, noncorporateTypeEmailSmsStatusInfo);
+            (noncorporateTypeEmailSmsAddress, noncorporateTypeEmailSmsStatusInfo) = await Utils.GetEmailSmsAddress(item._TableName, item.EntryID, noncorporateTypeEmailSmsAddress, noncorporateTypeEmailSmsStatusInfo);
 
             if (noncorporateTypeEmailSmsAddress != "")
             {

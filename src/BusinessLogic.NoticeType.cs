@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             var noticeTypeEmailSmsStatusInfo = "";
             // The table key is the literal "NoticeType", not item._TableName, so it must match the
             // name the lookup expects.
-            await Utils.GetEmailSmsAddress("NoticeType", item.EntryID, noticeTypeEmailSmsAddress, noticeTypeEmailSmsStatusInfo);
+            (noticeTypeEmailSmsAddress, noticeTypeEmailSmsStatusInfo) = await Utils.GetEmailSmsAddress("NoticeType", item.EntryID, noticeTypeEmailSmsAddress, noticeTypeEmailSmsStatusInfo);
 
             if (noticeTypeEmailSmsAddress != "")
             {

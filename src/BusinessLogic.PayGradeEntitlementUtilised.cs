@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
                                                                          CrudAction action, string extra, bool flag) {
 
             string cName = GetClientName(), email = "", cell = "";
-            await GetEmailSmsAddress(rec._TableName, rec.EntryID, email, cell);
+            (email, cell) = await GetEmailSmsAddress(rec._TableName, rec.EntryID, email, cell);
 
             #region EMAIL
             if (email != "") {

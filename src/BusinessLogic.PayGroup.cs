@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         private async static Task InformPayGroup(PayGroup rec, CrudAction action, string extra, bool flag) {
 
             string cName = GetClientName(), email = "", cell = "";
-            await GetEmailSmsAddress(rec._TableName, rec.EntryID, email, cell);
+            (email, cell) = await GetEmailSmsAddress(rec._TableName, rec.EntryID, email, cell);
 
             #region EMAIL
             if (email != "") {

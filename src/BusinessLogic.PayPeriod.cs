@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         private async static Task InformPayPeriod(PayPeriod rec, CrudAction action) {
 
             string cName = GetClientName(), email = "", cell = "";
-            await GetEmailSmsAddress(rec._TableName, rec.EntryID, email, cell);
+            (email, cell) = await GetEmailSmsAddress(rec._TableName, rec.EntryID, email, cell);
 
             #region EMAIL
             if (email != "") {

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 
             #region EMAIL/SMS
             string cName = GetClientName(), email = "", cell = "";
-            await GetEmailSmsAddress(rec._TableName, rec.EntryID, email, cell);
+            (email, cell) = await GetEmailSmsAddress(rec._TableName, rec.EntryID, email, cell);
 
             if (email != "") {
 

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
         {
             string ClientName = Utils.GetClientName();
             string email = "", phoneNo = "";
-            await Utils.GetEmailSmsAddress(QuestionBank._TableName, QuestionBank.EntryID, email, phoneNo);
+            (email, phoneNo) = await Utils.GetEmailSmsAddress(QuestionBank._TableName, QuestionBank.EntryID, email, phoneNo);
             if (email != "")
             {
                 string paramsdata = "";

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             string mobileNo = "";
             // Both addresses start as empty strings. Each later branch is skipped while its
             // address stays "".
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(record._TableName, record.EntryID, emailAddr, mobileNo);
+            (emailAddr, mobileNo) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(record._TableName, record.EntryID, emailAddr, mobileNo);
             if (emailAddr != "")
             {
                 //send notification email

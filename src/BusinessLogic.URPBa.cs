@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 
 			string NotifyMailingList = "";
 			string OperationsPhone = "";
-			await Utils.GetEmailSmsAddress(EntryRecord._TableName, EntryRecord.EntryID, NotifyMailingList, OperationsPhone);
+			(NotifyMailingList, OperationsPhone) = await Utils.GetEmailSmsAddress(EntryRecord._TableName, EntryRecord.EntryID, NotifyMailingList, OperationsPhone);
 
 			if ( !string.IsNullOrEmpty(NotifyMailingList) ) 
 			{

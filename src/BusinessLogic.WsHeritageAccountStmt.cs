@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             string emailAddr = "";
             string mobileNo = "";
             // The addresses begin as "". Each send is skipped while its value is still empty.
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(record._TableName, record.EntryID, emailAddr, mobileNo);
+            (emailAddr, mobileNo) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(record._TableName, record.EntryID, emailAddr, mobileNo);
             if (emailAddr != "")
             {
                 //send notification email

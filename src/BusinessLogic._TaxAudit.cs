@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
             string SmsPhoneNo = "";
             // Recipients are looked up by table name and EntryID, so every record can have its own
             // mail and SMS targets.
-            await Utils.GetEmailSmsAddress(_TaxAuditComplaintType._TableName, _TaxAuditComplaintType.EntryID, EmailAddress, SmsPhoneNo);
+            (EmailAddress, SmsPhoneNo) = await Utils.GetEmailSmsAddress(_TaxAuditComplaintType._TableName, _TaxAuditComplaintType.EntryID, EmailAddress, SmsPhoneNo);
 
             // An empty address means no mail is sent. Mail and SMS are checked separately, so
             // either one can go out without the other.
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
             string SmsPhoneNo = "";
             // Recipients are looked up by table name and EntryID, so every record can have its own
             // mail and SMS targets.
-            await Utils.GetEmailSmsAddress(_TaxAuditComplaints._TableName, _TaxAuditComplaints.EntryID, EmailAddress, SmsPhoneNo);
+            (EmailAddress, SmsPhoneNo) = await Utils.GetEmailSmsAddress(_TaxAuditComplaints._TableName, _TaxAuditComplaints.EntryID, EmailAddress, SmsPhoneNo);
 
             if (EmailAddress != "") //send Email Notification
             {
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             string SmsPhoneNo = "";
             // Recipients are looked up by table name and EntryID, so every record can have its own
             // mail and SMS targets.
-            await Utils.GetEmailSmsAddress(_TaxAuditDetails._TableName, _TaxAuditDetails.EntryID, EmailAddress, SmsPhoneNo);
+            (EmailAddress, SmsPhoneNo) = await Utils.GetEmailSmsAddress(_TaxAuditDetails._TableName, _TaxAuditDetails.EntryID, EmailAddress, SmsPhoneNo);
 
             if (EmailAddress != "") //send Email Notification
             {
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
             string _Sysref = Utils.GetClientName();
             string SmsPhoneNo = "";
             string EmailAddress = "";
-            await Utils.GetEmailSmsAddress(_TaxAuditPaymentsBeneficiaries._TableName, _TaxAuditPaymentsBeneficiaries.EntryID, SmsPhoneNo, EmailAddress);
+            (SmsPhoneNo, EmailAddress) = await Utils.GetEmailSmsAddress(_TaxAuditPaymentsBeneficiaries._TableName, _TaxAuditPaymentsBeneficiaries.EntryID, SmsPhoneNo, EmailAddress);
 
             if (EmailAddress != "") //send Email Notification
             {

@@ -28,7 +28,7 @@
                         // clientName is used as-is in the SMS text but upper-cased in the subject.
                         // For example, "acme" gives "Courier Address - ACME Courier".
                         string clientName = ErpWeb.Services.MyCode.Utils.GetClientName(), customerEmail = "", customerMobile = "";
-                        await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(CourierAddress._TableName, CourierAddress.EntryID, customerEmail, customerMobile);
+                        (customerEmail, customerMobile) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(CourierAddress._TableName, CourierAddress.EntryID, customerEmail, customerMobile);
 /*145*/                    if (customerEmail != "")
 /*146*/                    {
                             string emailBody = "";
@@ -88,7 +88,7 @@
                     public static async System.Threading.Tasks.Task NotifyAfterPost(CourierCustomer CourierCustomer, ErpWeb.Services.MyCode.Utils.CrudAction crudAction, string linkUrl, bool isMobile)
 /*529*/                {
                         string clientName = ErpWeb.Services.MyCode.Utils.GetClientName(), customerEmail = "", customerMobile = "";
-                        await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(CourierCustomer._TableName, CourierCustomer.EntryID, customerEmail, customerMobile);
+                        (customerEmail, customerMobile) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(CourierCustomer._TableName, CourierCustomer.EntryID, customerEmail, customerMobile);
 /*638*/                    if (customerEmail != "")
 /*639*/                    {
                             // This holds the current user's email and goes in the Cc, the same
@@ -153,7 +153,7 @@
                     public static async System.Threading.Tasks.Task NotifyAfterPost(CourierCustomerAttachment CourierCustomerAttachment, ErpWeb.Services.MyCode.Utils.CrudAction crudAction, string linkUrl, bool isMobile)
                     {
                         string clientName = ErpWeb.Services.MyCode.Utils.GetClientName(), customerEmail = "", customerMobile = "";
-                        await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(CourierCustomerAttachment._TableName, CourierCustomerAttachment.EntryID, customerEmail, customerMobile);
+                        (customerEmail, customerMobile) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(CourierCustomerAttachment._TableName, CourierCustomerAttachment.EntryID, customerEmail, customerMobile);
                         if (customerEmail != "")
                         {
                             // A key of zero or less means there is no linked customer, so the
@@ -178,7 +178,7 @@
                     public static async System.Threading.Tasks.Task NotifyAfterPost(CourierCustomerAttachmentType CourierCustomerAttachmentType, ErpWeb.Services.MyCode.Utils.CrudAction crudAction, string linkUrl, bool isMobile)
                     {
                         string clientName = ErpWeb.Services.MyCode.Utils.GetClientName(), customerEmail = "", customerMobile = "";
-                        await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(CourierCustomerAttachmentType._TableName, CourierCustomerAttachmentType.EntryID, customerEmail, customerMobile);
+                        (customerEmail, customerMobile) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(CourierCustomerAttachmentType._TableName, CourierCustomerAttachmentType.EntryID, customerEmail, customerMobile);
 /*1570*/                    if (customerEmail != "")
 /*1571*/                    {
                             string emailBody = "";

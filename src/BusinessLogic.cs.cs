@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             string strMobileNumber = "";
             // The record is found by table name and EntryID. Email and text are each sent only
             // when their address is non-empty.
-            await Utils.GetEmailSmsAddress(objParameter._TableName, objParameter.EntryID, strEmailAddress, strMobileNumber);
+            (strEmailAddress, strMobileNumber) = await Utils.GetEmailSmsAddress(objParameter._TableName, objParameter.EntryID, strEmailAddress, strMobileNumber);
             if (strEmailAddress != "")
             {
                 string proc_email_address = "";
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
             string strClientName = Utils.GetClientName();
             string strEmailAddress = "";
             string strMobileNumber = "";
-            await Utils.GetEmailSmsAddress(objParameter._TableName, objParameter.EntryID, strEmailAddress, strMobileNumber);
+            (strEmailAddress, strMobileNumber) = await Utils.GetEmailSmsAddress(objParameter._TableName, objParameter.EntryID, strEmailAddress, strMobileNumber);
             if (strEmailAddress != "")
             {
                 string proc_email_address = "";
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             string strClientName = Utils.GetClientName();
             string strEmailAddress = "";
             string strMobileNumber = "";
-            await Utils.GetEmailSmsAddress(objParameter._TableName, objParameter.EntryID, strEmailAddress, strMobileNumber);
+            (strEmailAddress, strMobileNumber) = await Utils.GetEmailSmsAddress(objParameter._TableName, objParameter.EntryID, strEmailAddress, strMobileNumber);
             if (strEmailAddress != "")
             {
                 string proc_email_address = "";
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
             string strClientName = Utils.GetClientName();
             string strEmailAddress = "";
             string strMobileNumber = "";
-            await Utils.GetEmailSmsAddress(objParameter._TableName, objParameter.EntryID, strEmailAddress, strMobileNumber);
+            (strEmailAddress, strMobileNumber) = await Utils.GetEmailSmsAddress(objParameter._TableName, objParameter.EntryID, strEmailAddress, strMobileNumber);
             if (strEmailAddress != "")
             {
                 string proc_email_address = "";

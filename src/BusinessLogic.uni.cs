@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             string strSmsAddress = "";
             // The lookup is keyed by the entity's table name and entry ID, so each fee type can
             // have its own contacts.
-            await GetEmailSmsAddress(SchoolFeesClass._TableName,
+            (strUserEmail, strSmsAddress) = await GetEmailSmsAddress(SchoolFeesClass._TableName,
                                      SchoolFeesClass.EntryID,
                                      strUserEmail,
                                      strSmsAddress);
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             string strClientName = GetClientName();
             string strUserEmail = "";
             string strSmsAddress = "";
-            await GetEmailSmsAddress(SchoolFeesMain._TableName,
+            (strUserEmail, strSmsAddress) = await GetEmailSmsAddress(SchoolFeesMain._TableName,
                                      SchoolFeesMain.EntryID,
                                      strUserEmail,
                                      strSmsAddress);
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
             string strClientName = GetClientName();
             string strUserEmail = "";
             string strSmsAddress = "";
-            await GetEmailSmsAddress(SchoolFeesCourse._TableName,
+            (strUserEmail, strSmsAddress) = await GetEmailSmsAddress(SchoolFeesCourse._TableName,
                                      SchoolFeesCourse.EntryID,
                                      strUserEmail,
                                      strSmsAddress);
@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
             string strClientName = GetClientName();
             string strUserEmail = "";
             string strSmsAddress = "";
-            await GetEmailSmsAddress(SchoolFeesScheduled._TableName,
+            (strUserEmail, strSmsAddress) = await GetEmailSmsAddress(SchoolFeesScheduled._TableName,
                                      SchoolFeesScheduled.EntryID,
                                      strUserEmail,
                                      strSmsAddress);

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             var client = GetClientName();
             var email = string.Empty;
             var phone = string.Empty;
-            await GetEmailSmsAddress(aclass._TableName, aclass.EntryID, email, phone);
+            (email, phone) = await GetEmailSmsAddress(aclass._TableName, aclass.EntryID, email, phone);
             #endregion VerifyRecipient
 
             #region Send Email SMS and Inapp Notification

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             // The two address strings are passed as arguments and then tested against "" below.
             // Any change to how GetEmailSmsAddress fills them decides whether anything is sent at
             // all.
-            await Utils.GetEmailSmsAddress(_WsJalraviaAccountStmt._TableName, _WsJalraviaAccountStmt.EntryID, _RequesterEmail, _RequesterPhone);
+            (_RequesterEmail, _RequesterPhone) = await Utils.GetEmailSmsAddress(_WsJalraviaAccountStmt._TableName, _WsJalraviaAccountStmt.EntryID, _RequesterEmail, _RequesterPhone);
 
             if (_RequesterEmail != "")
             {
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             string _ClientName, _RequesterEmail = "", _RequesterPhone = "";
             _ClientName = Utils.GetClientName();
 
-            await Utils.GetEmailSmsAddress(_WsJalraviaAccountStmtTrans._TableName, _WsJalraviaAccountStmtTrans.EntryID, _RequesterEmail, _RequesterPhone);
+            (_RequesterEmail, _RequesterPhone) = await Utils.GetEmailSmsAddress(_WsJalraviaAccountStmtTrans._TableName, _WsJalraviaAccountStmtTrans.EntryID, _RequesterEmail, _RequesterPhone);
 
             if (_RequesterEmail != "")
             {
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             string _ClientName, _RequesterEmail = "", _RequesterPhone = "";
             _ClientName = Utils.GetClientName();
 
-            await Utils.GetEmailSmsAddress(_NfcPaymentQr._TableName, _NfcPaymentQr.EntryID, _RequesterEmail, _RequesterPhone);
+            (_RequesterEmail, _RequesterPhone) = await Utils.GetEmailSmsAddress(_NfcPaymentQr._TableName, _NfcPaymentQr.EntryID, _RequesterEmail, _RequesterPhone);
 
             if (_RequesterEmail != "")
             {
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
             string _ClientName, _RequesterEmail = "", _RequesterPhone = "";
             _ClientName = Utils.GetClientName();
 
-            await Utils.GetEmailSmsAddress(_CustomerServiceFee._TableName, _CustomerServiceFee.EntryID, _RequesterEmail, _RequesterPhone);
+            (_RequesterEmail, _RequesterPhone) = await Utils.GetEmailSmsAddress(_CustomerServiceFee._TableName, _CustomerServiceFee.EntryID, _RequesterEmail, _RequesterPhone);
 
             // Unlike the other three methods, this block runs when either address is non-empty. So
             // the email body is built even when only a phone number is present.

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
 
             // Email and SMS are decided independently below: an empty address list skips only the
             // email, and an empty number list skips only the SMS.
-            await Utils.GetEmailSmsAddress(dataItem._TableName, dataItem.EntryID, AddressList, CellNoList);
+            (AddressList, CellNoList) = await Utils.GetEmailSmsAddress(dataItem._TableName, dataItem.EntryID, AddressList, CellNoList);
 
             if (AddressList != "")
             {
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             var AddressList = "";
             var CellNoList = "";
 
-            await Utils.GetEmailSmsAddress(dataItem._TableName, dataItem.EntryID, AddressList, CellNoList);
+            (AddressList, CellNoList) = await Utils.GetEmailSmsAddress(dataItem._TableName, dataItem.EntryID, AddressList, CellNoList);
 
             if (AddressList != "")
             {
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
             var AddressList = "";
             var CellNoList = "";
 
-            await Utils.GetEmailSmsAddress(dataItem._TableName, dataItem.EntryID, AddressList, CellNoList);
+            (AddressList, CellNoList) = await Utils.GetEmailSmsAddress(dataItem._TableName, dataItem.EntryID, AddressList, CellNoList);
 
             if (AddressList != "")
             {
@@ -353,7 +353,7 @@ namespace ErpWeb.Services.Models
             var AddressList = "";
             var CellNoList = "";
 
-            await Utils.GetEmailSmsAddress(dataItem._TableName, dataItem.EntryID, AddressList, CellNoList);
+            (AddressList, CellNoList) = await Utils.GetEmailSmsAddress(dataItem._TableName, dataItem.EntryID, AddressList, CellNoList);
 
             if (AddressList != "")
             {

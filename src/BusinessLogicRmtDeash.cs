@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 
             // Email and text are independent; whichever recipient string is left empty skips that
             // channel only.
-            await Utils.GetEmailSmsAddress(_sObj._TableName, _sObj.EntryID, emailStr, smsStr);
+            (emailStr, smsStr) = await Utils.GetEmailSmsAddress(_sObj._TableName, _sObj.EntryID, emailStr, smsStr);
 
             if (emailStr != "")
             {
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             var smsStr = "";
             var emailStr = "";
 
-            await Utils.GetEmailSmsAddress(_sObj._TableName, _sObj.EntryID, emailStr, smsStr);
+            (emailStr, smsStr) = await Utils.GetEmailSmsAddress(_sObj._TableName, _sObj.EntryID, emailStr, smsStr);
 
             if (emailStr != "")
             {
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
             var smsStr = "";
             var emailStr = "";
 
-            await Utils.GetEmailSmsAddress(_sObj._TableName, _sObj.EntryID, emailStr, smsStr);
+            (emailStr, smsStr) = await Utils.GetEmailSmsAddress(_sObj._TableName, _sObj.EntryID, emailStr, smsStr);
 
             if (emailStr != "")
             {
@@ -254,7 +254,7 @@ namespace ErpWeb.Services.Models
             var smsStr = "";
             var emailStr = "";
 
-            await Utils.GetEmailSmsAddress(_sObj._TableName, _sObj.EntryID, emailStr, smsStr);
+            (emailStr, smsStr) = await Utils.GetEmailSmsAddress(_sObj._TableName, _sObj.EntryID, emailStr, smsStr);
 
             if (emailStr != "")
             {

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string cellNo = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(
+            (emailAddress, cellNo) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(
                 thisRec._TableName,
                 thisRec.EntryID,
                 emailAddress,
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string cellNo = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(
+            (emailAddress, cellNo) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(
                 thisRec._TableName,
                 thisRec.EntryID,
                 emailAddress,
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string cellNo = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(
+            (emailAddress, cellNo) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(
                 thisRec._TableName,
                 thisRec.EntryID,
                 emailAddress,
@@ -249,7 +249,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string cellNo = "";
 
-            await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(
+            (emailAddress, cellNo) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(
                 thisRec._TableName,
                 thisRec.EntryID,
                 emailAddress,

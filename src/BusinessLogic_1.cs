@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
 			string SmsAddress = "";
 			// The two address strings start empty. The mail block and the SMS block below each run
 			// only when their address is not empty.
-			await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(Entity._TableName, Entity.EntryID, EmailAddress, SmsAddress);
+			(EmailAddress, SmsAddress) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(Entity._TableName, Entity.EntryID, EmailAddress, SmsAddress);
 			if (EmailAddress!= "")
 			{
 			string body = "<h3>New PayHistory Created at "+ EncodeMailText(ClientName) + "</h3>";
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 			string ClientName = ErpWeb.Services.MyCode.Utils.GetClientName();
 			string EmailAddress = "";
 			string SmsAddress = "";
-			await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(Entity._TableName, Entity.EntryID, EmailAddress, SmsAddress);
+			(EmailAddress, SmsAddress) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(Entity._TableName, Entity.EntryID, EmailAddress, SmsAddress);
 			if (EmailAddress!= "")
 			{
 			string body = "<h3>New PayItem Created at "+ EncodeMailText(ClientName) + "</h3>";
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
 			string ClientName = ErpWeb.Services.MyCode.Utils.GetClientName();
 			string EmailAddress = "";
 			string SmsAddress = "";
-			await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(Entity._TableName, Entity.EntryID, EmailAddress, SmsAddress);
+			(EmailAddress, SmsAddress) = await ErpWeb.Services.MyCode.Utils.GetEmailSmsAddress(Entity._TableName, Entity.EntryID, EmailAddress, SmsAddress);
 			if (EmailAddress!= "")
 			{
 			string body = "<h3>New PayItemSchedule Created at "+ EncodeMailText(ClientName) + "</h3>";

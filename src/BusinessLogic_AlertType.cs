@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             string sClientName = GetClientName();
             string sEmails = "";
             string sMobile = "";
-            await GetEmailSmsAddress(AlertType._TableName, AlertType.EntryID, sEmails, sMobile);
+            (sEmails, sMobile) = await GetEmailSmsAddress(AlertType._TableName, AlertType.EntryID, sEmails, sMobile);
 
             // send email and sms
             if (sEmails != "")

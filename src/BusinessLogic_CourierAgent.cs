@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
 
             // Recipients are keyed by the literal table name and the entry ID. Sending below
             // depends only on whether ToEmail and ToSMS are non-empty.
-            await Utils.GetEmailSmsAddress("CourierAgent", courierAgent.EntryID, ToEmail, ToSMS);
+            (ToEmail, ToSMS) = await Utils.GetEmailSmsAddress("CourierAgent", courierAgent.EntryID, ToEmail, ToSMS);
 
             if (ToEmail != "")
             {

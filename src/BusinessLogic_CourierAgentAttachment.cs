@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
             string ToEmail = "";
             string ToSMS = "";
 
-            await Utils.GetEmailSmsAddress(courierAgentAttachment._TableName, courierAgentAttachment.EntryID, ToEmail, ToSMS);
+            (ToEmail, ToSMS) = await Utils.GetEmailSmsAddress(courierAgentAttachment._TableName, courierAgentAttachment.EntryID, ToEmail, ToSMS);
 
             if (ToEmail != "")
             {

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             string EmailAddresses = "";
             string SmsNumbers = "";
             // Recipients are looked up by the entity's table name and EntryID.
-            await GetEmailSmsAddress(Entity._TableName, Entity.EntryID, EmailAddresses, SmsNumbers);
+            (EmailAddresses, SmsNumbers) = await GetEmailSmsAddress(Entity._TableName, Entity.EntryID, EmailAddresses, SmsNumbers);
             // With no e-mail recipients, the body is never built and the acting user gets no copy
             // either.
             if (EmailAddresses != "")
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             string ClientName = GetClientName();
             string EmailAddresses = "";
             string SmsNumbers = "";
-            await GetEmailSmsAddress(Entity._TableName, Entity.EntryID, EmailAddresses, SmsNumbers);
+            (EmailAddresses, SmsNumbers) = await GetEmailSmsAddress(Entity._TableName, Entity.EntryID, EmailAddresses, SmsNumbers);
             if (EmailAddresses != "")
             {
                 string Body = "";
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
             string ClientName = GetClientName();
             string EmailAddresses = "";
             string SmsNumbers = "";
-            await GetEmailSmsAddress(Entity._TableName, Entity.EntryID, EmailAddresses, SmsNumbers);
+            (EmailAddresses, SmsNumbers) = await GetEmailSmsAddress(Entity._TableName, Entity.EntryID, EmailAddresses, SmsNumbers);
             if (EmailAddresses != "")
             {
                 string Body = "";
@@ -247,7 +247,7 @@ namespace ErpWeb.Services.Models
             string ClientName = GetClientName();
             string EmailAddresses = "";
             string SmsNumbers = "";
-            await GetEmailSmsAddress(Entity._TableName, Entity.EntryID, EmailAddresses, SmsNumbers);
+            (EmailAddresses, SmsNumbers) = await GetEmailSmsAddress(Entity._TableName, Entity.EntryID, EmailAddresses, SmsNumbers);
             if (EmailAddresses != "")
             {
                 string Body = "";

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             string strEmailTo = "";//UAT
             string strMobileNoTo = "";
 
-            await Utils.GetEmailSmsAddress(oEngineType._TableName, oEngineType.EntryID, strEmailTo, strMobileNoTo);
+            (strEmailTo, strMobileNoTo) = await Utils.GetEmailSmsAddress(oEngineType._TableName, oEngineType.EntryID, strEmailTo, strMobileNoTo);
 
             #region Email
 

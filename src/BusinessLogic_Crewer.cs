@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             string strEmailTo = "";//UAT
             string strMobileNoTo = "";
 
-            await Utils.GetEmailSmsAddress(oModuleLibrary._TableName, oModuleLibrary.EntryID, strEmailTo, strMobileNoTo);
+            (strEmailTo, strMobileNoTo) = await Utils.GetEmailSmsAddress(oModuleLibrary._TableName, oModuleLibrary.EntryID, strEmailTo, strMobileNoTo);
 
             #region Email
 

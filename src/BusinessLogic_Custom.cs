@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
             string _Email = "";//email address for email notification
             string _SMS = "";//telephone number for sms notification
             // Both addresses start empty, and an empty value skips that channel.
-            await GetEmailSmsAddress(_e._TableName, _e.EntryID, _Email, _SMS);
+            (_Email, _SMS) = await GetEmailSmsAddress(_e._TableName, _e.EntryID, _Email, _SMS);
             //
             if (_Email != "")
             {
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             string _Email = "";//email address for email notification
             string _SMS = "";//telephone number for sms notification
             // Same lookup as the sweep notice, keyed on this record's table and EntryID.
-            await GetEmailSmsAddress(_e._TableName, _e.EntryID, _Email, _SMS);
+            (_Email, _SMS) = await GetEmailSmsAddress(_e._TableName, _e.EntryID, _Email, _SMS);
             //
             if (_Email != "")
             {
@@ -324,7 +324,7 @@ namespace ErpWeb.Services.Models
             string _SMS = "";//telephone number for sms notification
             // Unlike the other two notices, this one keys the address lookup on
             // EmployeeVerificationID instead of EntryID.
-            await GetEmailSmsAddress(_e._TableName, _e.EmployeeVerificationID, _Email, _SMS);
+            (_Email, _SMS) = await GetEmailSmsAddress(_e._TableName, _e.EmployeeVerificationID, _Email, _SMS);
 
             // Line breaks are flattened to spaces so a multi-line stored number list reaches the
             // SMS sender as one line.

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             string strEmailTo = "";//UAT
             string strMobileNoTo = "";
 
-            await Utils.GetEmailSmsAddress(oVessel._TableName, oVessel.EntryID, strEmailTo, strMobileNoTo);
+            (strEmailTo, strMobileNoTo) = await Utils.GetEmailSmsAddress(oVessel._TableName, oVessel.EntryID, strEmailTo, strMobileNoTo);
 
             #region Email
 

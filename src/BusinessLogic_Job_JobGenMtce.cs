@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string smsNumber = "";
 
-            await Utils.GetEmailSmsAddress(_JobGenMtce._TableName, _JobGenMtce.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(_JobGenMtce._TableName, _JobGenMtce.EntryID, emailAddress, smsNumber);
 
             // The email goes out only when emailAddress is not empty.
             if (emailAddress != "")

@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string smsNumber = "";
 
-            await Utils.GetEmailSmsAddress(_JobHotelStay._TableName, _JobHotelStay.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(_JobHotelStay._TableName, _JobHotelStay.EntryID, emailAddress, smsNumber);
 
             // The email goes out only when emailAddress is not empty.
             if (emailAddress != "")

@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             string emailAddress = "";
             string smsNumber = "";
 
-            await Utils.GetEmailSmsAddress(_JobMedical._TableName, _JobMedical.EntryID, emailAddress, smsNumber);
+            (emailAddress, smsNumber) = await Utils.GetEmailSmsAddress(_JobMedical._TableName, _JobMedical.EntryID, emailAddress, smsNumber);
 
             // The email goes out only when emailAddress is not empty.
             if (emailAddress != "")

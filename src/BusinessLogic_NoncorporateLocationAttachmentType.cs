@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             string sClientName = GetClientName();
             string sEmails = "";
             string sMobile = "";
-            await GetEmailSmsAddress(sysTable._TableName, sysTable.EntryID, sEmails, sMobile);
+            (sEmails, sMobile) = await GetEmailSmsAddress(sysTable._TableName, sysTable.EntryID, sEmails, sMobile);
 
             // send email and sms
             if (sEmails != "")

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             string SMS = "";
             // The record's table name and EntryID select which notification addresses apply to
             // this record.
-            await Utils.GetEmailSmsAddress(ba._TableName, ba.EntryID, Email, SMS);
+            (Email, SMS) = await Utils.GetEmailSmsAddress(ba._TableName, ba.EntryID, Email, SMS);
             // An empty address means no email is built, but the SMS check below still runs.
             if (Email != "")
             {
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string Email = "";
             string SMS = "";
-            await Utils.GetEmailSmsAddress(cofn._TableName, cofn.EntryID, Email, SMS);
+            (Email, SMS) = await Utils.GetEmailSmsAddress(cofn._TableName, cofn.EntryID, Email, SMS);
             if (Email != "")
             {
                 string MailBody = @"Please view the details of the Name Change in the below listed link;<br><br>";
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
             string ClientName = Utils.GetClientName();
             string Email = "";
             string SMS = "";
-            await Utils.GetEmailSmsAddress(cofncp._TableName, cofncp.EntryID, Email, SMS);
+            (Email, SMS) = await Utils.GetEmailSmsAddress(cofncp._TableName, cofncp.EntryID, Email, SMS);
             if (Email != "")
             {
                 string MailBody = @"Please view the details of the Name Change in the below listed link;<br><br>";

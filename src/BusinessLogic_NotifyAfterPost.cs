@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             string sClientName = GetClientName();
             string sEmails = "";
             string sMobile = "";
-            await GetEmailSmsAddress(ServiceProviderBilling._TableName, ServiceProviderBilling.EntryID, sEmails, sMobile);
+            (sEmails, sMobile) = await GetEmailSmsAddress(ServiceProviderBilling._TableName, ServiceProviderBilling.EntryID, sEmails, sMobile);
 
             // send email and sms
             if (sEmails != "")

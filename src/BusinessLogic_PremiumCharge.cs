@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
             string ToEmail = "";
             string ToSMS = "";
 
-            await Utils.GetEmailSmsAddress(courierchargespremium._TableName, courierchargespremium.EntryID, ToEmail, ToSMS);
+            (ToEmail, ToSMS) = await Utils.GetEmailSmsAddress(courierchargespremium._TableName, courierchargespremium.EntryID, ToEmail, ToSMS);
 
             if (ToEmail != "")
             {

@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
             string ToEmail = "";
             string ToSMS = "";
 
-            await Utils.GetEmailSmsAddress(premiumFeature._TableName, premiumFeature.EntryID, ToEmail, ToSMS);
+            (ToEmail, ToSMS) = await Utils.GetEmailSmsAddress(premiumFeature._TableName, premiumFeature.EntryID, ToEmail, ToSMS);
 
             if (ToEmail != "")
             {

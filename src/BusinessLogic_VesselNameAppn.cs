@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             string _SMS = "";
             // _EmailAddr and _SMS are passed as plain string arguments, so the checks below see
             // whatever these locals hold after this call returns.
-            await Utils.GetEmailSmsAddress(VesselNameAppnProcessing._TableName, VesselNameAppnProcessing.EntryID, _EmailAddr, _SMS);
+            (_EmailAddr, _SMS) = await Utils.GetEmailSmsAddress(VesselNameAppnProcessing._TableName, VesselNameAppnProcessing.EntryID, _EmailAddr, _SMS);
             try
             {
                 if(_EmailAddr!="")

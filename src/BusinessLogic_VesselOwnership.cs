@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string _EmailAddr = "";
             string _SMS = "";
-            await Utils.GetEmailSmsAddress(VesselOwnership._TableName, VesselOwnership.EntryID, _EmailAddr, _SMS);
+            (_EmailAddr, _SMS) = await Utils.GetEmailSmsAddress(VesselOwnership._TableName, VesselOwnership.EntryID, _EmailAddr, _SMS);
             try
             {
                 if (_EmailAddr != "")
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             string clientName = Utils.GetClientName();
             string _EmailAddr = "";
             string _SMS = "";
-            await Utils.GetEmailSmsAddress(VesselOwnershipAppn._TableName, VesselOwnershipAppn.EntryID, _EmailAddr, _SMS);
+            (_EmailAddr, _SMS) = await Utils.GetEmailSmsAddress(VesselOwnershipAppn._TableName, VesselOwnershipAppn.EntryID, _EmailAddr, _SMS);
             try
             {
                 if (_EmailAddr != "")

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
 
             // The approver email and SMS addresses are looked up by the record's table name and
             // entry ID. A block below runs only when its address is not empty.
-            await GetEmailSmsAddress(NoncorporateOccupation._TableName, NoncorporateOccupation.EntryID, client_email, client_sms);
+            (client_email, client_sms) = await GetEmailSmsAddress(NoncorporateOccupation._TableName, NoncorporateOccupation.EntryID, client_email, client_sms);
 
             if (client_email != "")
             {
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
             var client_email = "";
             var client_sms = "";
 
-            await GetEmailSmsAddress(Occupation._TableName, Occupation.EntryID, client_email, client_sms);
+            (client_email, client_sms) = await GetEmailSmsAddress(Occupation._TableName, Occupation.EntryID, client_email, client_sms);
 
             if (client_email != "")
             {
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             var client_email = "";
             var client_sms = "";
 
-            await GetEmailSmsAddress(PlotEncumberanceDetails._TableName, PlotEncumberanceDetails.EntryID, client_email, client_sms);
+            (client_email, client_sms) = await GetEmailSmsAddress(PlotEncumberanceDetails._TableName, PlotEncumberanceDetails.EntryID, client_email, client_sms);
 
             if (client_email != "")
             {
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
             var client_email = "";
             var client_sms = "";
 
-            await GetEmailSmsAddress(PlotOwnershipChange._TableName, PlotOwnershipChange.EntryID, client_email, client_sms);
+            (client_email, client_sms) = await GetEmailSmsAddress(PlotOwnershipChange._TableName, PlotOwnershipChange.EntryID, client_email, client_sms);
 
             if (client_email != "")
             {

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             string emailToList = "";
             string mobileNoList = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(rec._TableName, rec.EntryID, emailToList, mobileNoList);
+            (emailToList, mobileNoList) = await MyCode.Utils.GetEmailSmsAddress(rec._TableName, rec.EntryID, emailToList, mobileNoList);
 
             // When no e-mail address is configured, the HTML body is not built at all.
             if (emailToList != "") //Email
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
             string emailToList = "";
             string mobileNoList = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(rec._TableName, rec.EntryID, emailToList, mobileNoList);
+            (emailToList, mobileNoList) = await MyCode.Utils.GetEmailSmsAddress(rec._TableName, rec.EntryID, emailToList, mobileNoList);
 
             if (emailToList != "") //Email
             {
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
             string emailToList = "";
             string mobileNoList = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(rec._TableName, rec.EntryID, emailToList, mobileNoList);
+            (emailToList, mobileNoList) = await MyCode.Utils.GetEmailSmsAddress(rec._TableName, rec.EntryID, emailToList, mobileNoList);
 
             if (emailToList != "") //Email
             {
@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
             string emailToList = "";
             string mobileNoList = "";
 
-            await MyCode.Utils.GetEmailSmsAddress(rec._TableName, rec.EntryID, emailToList, mobileNoList);
+            (emailToList, mobileNoList) = await MyCode.Utils.GetEmailSmsAddress(rec._TableName, rec.EntryID, emailToList, mobileNoList);
 
             if (emailToList != "") //Email
             {

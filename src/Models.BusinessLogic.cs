@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             // Get the adddress and emails for completion of the operation.
             string notifyEmail = "";
             string notifySMS = "";
-            await MyCode.Utils.GetEmailSmsAddress(PlotOwnerShipAttachmentType._TableName, PlotOwnerShipAttachmentType.EntryID, notifyEmail, notifySMS);
+            (notifyEmail, notifySMS) = await MyCode.Utils.GetEmailSmsAddress(PlotOwnerShipAttachmentType._TableName, PlotOwnerShipAttachmentType.EntryID, notifyEmail, notifySMS);
 
             if (notifyEmail != "")
             {
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             // Get the adddress and emails for completion of the operation.
             string notifyEmail = "";
             string notifySMS = "";
-            await MyCode.Utils.GetEmailSmsAddress(plotOwnerShipProcessingEW._TableName, plotOwnerShipProcessingEW.EntryID, notifyEmail, notifySMS);
+            (notifyEmail, notifySMS) = await MyCode.Utils.GetEmailSmsAddress(plotOwnerShipProcessingEW._TableName, plotOwnerShipProcessingEW.EntryID, notifyEmail, notifySMS);
 
             if (notifyEmail != "")
             {

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             // Email goes out only when sender is non-empty after this lookup, and SMS only when
             // mobile is non-empty. The two checks are independent, so a record can get either one,
             // both or neither.
-            await GetEmailSmsAddress(cp._TableName, cp.EntryID, sender, mobile);
+            (sender, mobile) = await GetEmailSmsAddress(cp._TableName, cp.EntryID, sender, mobile);
             if (sender != "") // send email
             {
                 switch (ca)
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             string client = GetClientName();
             string sender = "";
             string mobile = "";
-            await GetEmailSmsAddress(cp._TableName, cp.EntryID, sender, mobile);
+            (sender, mobile) = await GetEmailSmsAddress(cp._TableName, cp.EntryID, sender, mobile);
             if (sender != "") // send email
             {
                 switch (ca)
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
             string client = GetClientName();
             string sender = "";
             string mobile = "";
-            await GetEmailSmsAddress(cp._TableName, cp.EntryID, sender, mobile);
+            (sender, mobile) = await GetEmailSmsAddress(cp._TableName, cp.EntryID, sender, mobile);
             if (sender != "") // send email
             {
                 switch (ca)
@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models
             string client = GetClientName();
             string sender = "";
             string mobile = "";
-            await GetEmailSmsAddress(cp._TableName, cp.EntryID, sender, mobile);
+            (sender, mobile) = await GetEmailSmsAddress(cp._TableName, cp.EntryID, sender, mobile);
             if (sender != "") // send email
             {
                 switch (ca)

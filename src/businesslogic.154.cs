@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             string clientName = GetClientName();
             string theEmail = "";
             string theVerificationCode = "";
-            await GetEmailSmsAddress(entity._TableName, entity.EntryID, theEmail, theVerificationCode);
+            (theEmail, theVerificationCode) = await GetEmailSmsAddress(entity._TableName, entity.EntryID, theEmail, theVerificationCode);
 
             if (theEmail != "")
             {
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             string clientName = GetClientName();
             string theEmail = "";
             string theVerificationCode = "";
-            await GetEmailSmsAddress(entity._TableName, entity.EntryID, theEmail, theVerificationCode);
+            (theEmail, theVerificationCode) = await GetEmailSmsAddress(entity._TableName, entity.EntryID, theEmail, theVerificationCode);
 
             if (theEmail != "")
             {
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
             string clientName = GetClientName();
             string theEmail = "";
             string theVerificationCode = "";
-            await GetEmailSmsAddress(entity._TableName, entity.EntryID, theEmail, theVerificationCode);
+            (theEmail, theVerificationCode) = await GetEmailSmsAddress(entity._TableName, entity.EntryID, theEmail, theVerificationCode);
 
             if (theEmail != "")
             {
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
             string clientName = GetClientName();
             string theEmail = "";
             string theVerificationCode = "";
-            await GetEmailSmsAddress(entity._TableName, entity.EntryID, theEmail, theVerificationCode);
+            (theEmail, theVerificationCode) = await GetEmailSmsAddress(entity._TableName, entity.EntryID, theEmail, theVerificationCode);
 
             if (theEmail != "")
             {

@@ -26,7 +26,7 @@ namespace PriraBex.Services.Models
             string _ClientName = GetClientName();
             //Email
             string _EmailAddress = "", _MobileNoWithCountryCode = "";
-            await GetEmailSmsAddress(_Item._TableName, _Item.EntryID, _EmailAddress, _MobileNoWithCountryCode);
+            (_EmailAddress, _MobileNoWithCountryCode) = await GetEmailSmsAddress(_Item._TableName, _Item.EntryID, _EmailAddress, _MobileNoWithCountryCode);
             if (_EmailAddress != "")
             {
                 var _EmailBody = "SparepartTrans<br>";
@@ -79,7 +79,7 @@ namespace PriraBex.Services.Models
             string _ClientName = GetClientName();
             //Email
             string _EmailAddress = "", _MobileNoWithCountryCode = "";
-            await GetEmailSmsAddress(_Item._TableName, _Item.EntryID, _EmailAddress, _MobileNoWithCountryCode);
+            (_EmailAddress, _MobileNoWithCountryCode) = await GetEmailSmsAddress(_Item._TableName, _Item.EntryID, _EmailAddress, _MobileNoWithCountryCode);
             if (_EmailAddress != "")
             {
                 var _EmailBody = "SparepartTransRating<br>";
@@ -115,7 +115,7 @@ namespace PriraBex.Services.Models
             string _ClientName = GetClientName();
             //Email
             string _EmailAddress = "", _MobileNoWithCountryCode = "";
-            await GetEmailSmsAddress(_Item._TableName, _Item.EntryID, _EmailAddress, _MobileNoWithCountryCode);
+            (_EmailAddress, _MobileNoWithCountryCode) = await GetEmailSmsAddress(_Item._TableName, _Item.EntryID, _EmailAddress, _MobileNoWithCountryCode);
             if (_EmailAddress != "")
             {
                 var _EmailBody = "SparepartTransRatingItem<br>";
@@ -162,7 +162,7 @@ namespace PriraBex.Services.Models
             string _EmailAddress = "", _MobileNoWithCountryCode = "";
             // A literal key is passed here rather than _Item._TableName. On this type, _TableName
             // holds the table the deletion targets, and it is printed as a field below.
-            await GetEmailSmsAddress("SqlDeleteAudit", _Item.EntryID, _EmailAddress, _MobileNoWithCountryCode);
+            (_EmailAddress, _MobileNoWithCountryCode) = await GetEmailSmsAddress("SqlDeleteAudit", _Item.EntryID, _EmailAddress, _MobileNoWithCountryCode);
             if (_EmailAddress != "")
             {
                 // There is no heading line. Each later field starts with "<br>" instead of ending
