@@ -101,12 +101,10 @@ namespace ErpWeb.Services.Models
                 if (crudAction == Utils.CrudAction.Delete) EmailBody += "<strong>Entry Deleted By User ID:</strong> " + record.UpdatedBy + "<br>";
                 EmailBody += "<strong>WsUbn Authorization Token FK:</strong> " + record.WsUbnAuthorizationTokenFK + "<br>";
                 EmailBody += "<strong>Customer Bank Account FK:</strong> " + record.CustomerBankAccountFK + "<br>";
-                // "hh" is the 12-hour clock field and the format has no AM/PM marker, so the
-                // morning and evening of the same hour print alike.
-                EmailBody += "<strong>Request DatetIme:</strong> " + record.RequestDate.ToString("yyyy-MM-dd hh:mm:ss") + "<br>";
+                EmailBody += "<strong>Request DatetIme:</strong> " + record.RequestDate.ToString("yyyy-MM-dd HH:mm:ss") + "<br>";
                 // .Value is read only after the null check. Reading it when ResponseDate is empty
                 // would throw InvalidOperationException.
-                if (record.ResponseDate != null) EmailBody += "<strong>Response Datetime:</strong> " + record.ResponseDate.Value.ToString("yyyy-MM-dd hh:mm:ss") + "<br>";
+                if (record.ResponseDate != null) EmailBody += "<strong>Response Datetime:</strong> " + record.ResponseDate.Value.ToString("yyyy-MM-dd HH:mm:ss") + "<br>";
                 if (record.AccountCurrency != null) EmailBody += "<strong>Account Currency:</strong> " + record.AccountCurrency + "<br>";
                 if (record.AccountName != null) EmailBody += "<strong>Account Name:</strong> " + record.AccountName + "<br>";
                 if (record.AccountNo != null) EmailBody += "<strong>Account No:</strong> " + record.AccountNo + "<br>";
@@ -174,9 +172,8 @@ namespace ErpWeb.Services.Models
                 if (crudAction == Utils.CrudAction.Delete) EmailBody += "<strong>Entry Deleted By User ID:</strong> " + record.UpdatedBy + "<br>";
                 EmailBody += "<strong>WsUbn Authorization Token  FK:</strong> " + record.WsUbnAuthorizationTokenFK + "<br> ";
                 EmailBody += "<strong>Customer Bank Account FK:</strong> " + record.CustomerBankAccountFK + "<br> ";
-                // Like the balance dates, this uses the 12-hour "hh" with no AM/PM marker.
-                EmailBody += "<strong>Transaction Date:</strong> " + record.TransactionDate.ToString("yyyy-MM-dd hh:mm:ss") + "<br>";
-                EmailBody += "<strong>Value Date:</strong> " + record.ValueDate.ToString("yyyy-MM-dd hh:mm:ss") + "<br>";
+                EmailBody += "<strong>Transaction Date:</strong> " + record.TransactionDate.ToString("yyyy-MM-dd HH:mm:ss") + "<br>";
+                EmailBody += "<strong>Value Date:</strong> " + record.ValueDate.ToString("yyyy-MM-dd HH:mm:ss") + "<br>";
                 EmailBody += "<strong>Account Currency:</strong> " + record.AccountCurrency + "<br>";
                 EmailBody += "<strong>Account No:</strong> " + record.AccountNo + "<br>";
                 EmailBody += "<strong>Account Product:</strong> " + record.AccountProduct + "<br>";

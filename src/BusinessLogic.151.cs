@@ -99,11 +99,9 @@ namespace ErpWeb.Services.Models
                 if (_CacCompanyLien.LienEndDate.HasValue) _Body += "Lien End Date : " + _CacCompanyLien.LienEndDate.Value.ToString("dd/MM/yyyy") + "<br />";
                 if (_CacCompanyLien.ShareholdersApprovalFK.HasValue) _Body += "Shareholders Approval : " + _CacCompanyLien.ShareholdersApprovalFK.Value.ToString("0") + "<br />";
                 if (_CacCompanyLien.BodApproval.HasValue) _Body += "Bod Approval : " + _CacCompanyLien.BodApproval.Value.ToString("0") + "<br />";
-                // The "hh" format is a 12-hour clock with no AM/PM marker, so 14:05 and 02:05 both
-                // print as 02:05.
-                _Body += "Filing Date : " + _CacCompanyLien.FilingDate?.ToString("dd/MM/yyyy hh:mm") + "<br />";
+                _Body += "Filing Date : " + _CacCompanyLien.FilingDate?.ToString("dd/MM/yyyy HH:mm") + "<br />";
                 _Body += "Filed By : " + _CacCompanyLien.FiledBy + "<br />";
-                if (_CacCompanyLien.DateConfirmed.HasValue) _Body += "Date Confirmed : " + _CacCompanyLien.DateConfirmed.Value.ToString("dd/MM/yyyy hh:mm") + "<br />";
+                if (_CacCompanyLien.DateConfirmed.HasValue) _Body += "Date Confirmed : " + _CacCompanyLien.DateConfirmed.Value.ToString("dd/MM/yyyy HH:mm") + "<br />";
                 if (_CacCompanyLien.ConfirmedBy.HasValue) _Body += "Confirmed By : " + _CacCompanyLien.ConfirmedBy.Value.ToString("0") + "<br />";
                 if (_CacCompanyLien.BillDetailsFK.HasValue) _Body += "Bill Details : " + _CacCompanyLien.BillDetailsFK.Value.ToString("0") + "<br />";
                 if (_CacCompanyLien.SysRef!=null) _Body += "Sys Ref : " + _CacCompanyLien.SysRef + "<br />";
@@ -184,9 +182,9 @@ namespace ErpWeb.Services.Models
                 _Body += "Lien Holder FK : " + _CacCompanyLienHolders.LienHolderFK + "<br />";
                 _Body += "Date Started : " + _CacCompanyLienHolders.DateStarted.ToString("dd/MM/yyyy") + "<br />";
                 if (_CacCompanyLienHolders.DateStopped.HasValue) _Body += "Date Stopped : " + _CacCompanyLienHolders.DateStopped.Value.ToString("dd/MM/yyyy") + "<br />";
-                _Body += "Filing Date : " + _CacCompanyLienHolders.FilingDate.ToString("dd/MM/yyyy hh:mm") + "<br />";
+                _Body += "Filing Date : " + _CacCompanyLienHolders.FilingDate.ToString("dd/MM/yyyy HH:mm") + "<br />";
                 _Body += "Filed By : " + _CacCompanyLienHolders.FiledBy + "<br />";
-                if (_CacCompanyLienHolders.DateConfirmed.HasValue) _Body += "Date Confirmed : " + _CacCompanyLienHolders.DateConfirmed.Value.ToString("dd/MM/yyyy hh:mm") + "<br />";
+                if (_CacCompanyLienHolders.DateConfirmed.HasValue) _Body += "Date Confirmed : " + _CacCompanyLienHolders.DateConfirmed.Value.ToString("dd/MM/yyyy HH:mm") + "<br />";
                 if (_CacCompanyLienHolders.ConfirmedBy.HasValue) _Body += "Confirmed By : " + _CacCompanyLienHolders.ConfirmedBy.Value.ToString("0") + "<br />";
                 if (_CacCompanyLienHolders.BillDetailsFK.HasValue) _Body += "Bill Details : " + _CacCompanyLienHolders.BillDetailsFK.Value.ToString("0") + "<br />";
                 // AmountSecured is always shown and is rounded to a whole number, so 1500.6 prints
@@ -234,9 +232,9 @@ namespace ErpWeb.Services.Models
                 _Body += "Total Shares : " + _CacShareholder.TotalShares.ToString("0.00") + "<br />";
                 _Body += "Shares Alloted : " + _CacShareholder.SharesAlloted.ToString("0.00") + "<br />";
                 _Body += "Total Alloted : " + _CacShareholder.TotalAlloted.ToString("0.00") + "<br />";
-                _Body += "Filing Date : " + _CacShareholder.FilingDate.ToString("dd/MM/yyyy hh:mm") + "<br />";
+                _Body += "Filing Date : " + _CacShareholder.FilingDate.ToString("dd/MM/yyyy HH:mm") + "<br />";
                 _Body += "Filed By : " + _CacShareholder.FiledBy + "<br />";
-                if (_CacShareholder.DateConfirmed.HasValue) _Body += "Date Confirmed : " + _CacShareholder.DateConfirmed.Value.ToString("dd/MM/yyyy hh:mm") + "<br />";
+                if (_CacShareholder.DateConfirmed.HasValue) _Body += "Date Confirmed : " + _CacShareholder.DateConfirmed.Value.ToString("dd/MM/yyyy HH:mm") + "<br />";
                 if (_CacShareholder.ConfirmedBy.HasValue) _Body += "Confirmed By : " + _CacShareholder.ConfirmedBy.Value.ToString("0") + "<br />";
                 if (_CacShareholder.BillDetailsFK.HasValue) _Body += "Bill Details : " + _CacShareholder.BillDetailsFK.Value.ToString("0") + "<br />";
                 if (_CacShareholder.SysRef!=null) _Body += "Sys Ref : " + _CacShareholder.SysRef + "<br />";

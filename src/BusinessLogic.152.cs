@@ -97,9 +97,9 @@ namespace ErpWeb.Services.Models
 
                 MsgBody += $"Company: {CacShareholdersMeeting.CacCompanyFK}<br>";
                 if (CacShareholdersMeeting.CacMeetingTypeFK != null) MsgBody += $"Meeting Type: {CacShareholdersMeeting.CacMeetingTypeFK}<br>";
-                MsgBody += $"Meeting Date: {CacShareholdersMeeting.MeetingDate?.ToString("dd/MM/yyyy hh:mm")}<br>";
+                MsgBody += $"Meeting Date: {CacShareholdersMeeting.MeetingDate?.ToString("dd/MM/yyyy HH:mm")}<br>";
                 if (CacShareholdersMeeting.MeetingVenue != null) MsgBody += $"Venue: {HttpUtility.HtmlEncode(CacShareholdersMeeting.MeetingVenue)}<br>";
-                if (CacShareholdersMeeting.NextMeetingDate != null) MsgBody += $"Next Meeting Date: {((DateTime)CacShareholdersMeeting.NextMeetingDate).ToString("dd/MM/yyyy hh:mm")}<br>";
+                if (CacShareholdersMeeting.NextMeetingDate != null) MsgBody += $"Next Meeting Date: {((DateTime)CacShareholdersMeeting.NextMeetingDate).ToString("dd/MM/yyyy HH:mm")}<br>";
                 MsgBody += $"Filing Date: {CacShareholdersMeeting.FilingDate?.ToString("dd/MM/yyyy")}<br>";
                 MsgBody += $"Filed By: {HttpUtility.HtmlEncode(CacShareholdersMeeting.FiledBy)}<br>";
                 if (CacShareholdersMeeting.DateConfirmed != null) MsgBody += $"Date Confirmed: {((DateTime)CacShareholdersMeeting.DateConfirmed).ToString("dd/MM/yyyy")}<br>";

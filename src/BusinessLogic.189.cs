@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
                 if (row.IcePaymentFK.HasValue)
                     strBody += "IcePaymentFK " + row.IcePaymentFK.Value.ToString("dddd dd MMMM yyyy hh:mm") + "\n";
                 if (row.DateConfirmed.HasValue)
-                    strBody += "DateConfirmed " + row.DateConfirmed.Value.ToString("dddd dd MMMM yyyy hh:mm") + "\n";
+                    strBody += "DateConfirmed " + row.DateConfirmed.Value.ToString("dddd dd MMMM yyyy HH:mm") + "\n";
                 if (row.CustomerMandateFK.HasValue)
                     strBody += "DateConfirmed " + row.CustomerMandateFK.Value.ToString("dddd dd MMMM yyyy hh:mm") + "\n";
                 if (row.IppFundingAccountFK.HasValue)
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
                 strBody += "transRef " + row.transRef + "\n";
                 // The posting date is listed only once it has been set.
                 if (row.DatePosted.HasValue)
-                    strBody += "DatePosted " + row.DatePosted.Value.ToString("dddd dd MMMM yyyy hh:mm") + "\n";
+                    strBody += "DatePosted " + row.DatePosted.Value.ToString("dddd dd MMMM yyyy HH:mm") + "\n";
                 // The transaction ID and internal reference are listed only when present.
                 if (row.TransactionId is object)
                     strBody += "TransactionId " + row.TransactionId + "\n";
@@ -214,9 +214,9 @@ namespace ErpWeb.Services.Models
                 // The transaction and payment dates are each listed only when set, so a status
                 // received before payment shows neither.
                 if (row.transDate.HasValue)
-                    strBody += "transDate " + row.transDate.Value.ToString("dddd dd MMMM yyyy hh:mm") + "\n";
+                    strBody += "transDate " + row.transDate.Value.ToString("dddd dd MMMM yyyy HH:mm") + "\n";
                 if (row.paymentDate.HasValue)
-                    strBody += "paymentDate " + row.paymentDate.Value.ToString("dddd dd MMMM yyyy hh:mm") + "\n";
+                    strBody += "paymentDate " + row.paymentDate.Value.ToString("dddd dd MMMM yyyy HH:mm") + "\n";
                 strBody += "responseId " + row.responseId + "\n";
                 strBody += "responseCode " + row.responseCode + "\n";
                 strBody += "status " + row.status + "\n";
@@ -287,7 +287,7 @@ namespace ErpWeb.Services.Models
                 if (row.param2_value is object)
                     strBody += "param2_value " + row.param2_value + "\n";
                 if (row.DatePosted.HasValue)
-                    strBody += "DatePosted " + row.DatePosted.Value.ToString("dddd dd MMMM yyyy hh:mm") + "\n";
+                    strBody += "DatePosted " + row.DatePosted.Value.ToString("dddd dd MMMM yyyy HH:mm") + "\n";
                 if (row.SysRef is object)
                     strBody += "Solnerel Internal Reference " + row.SysRef + "\n";
                 if (row.TransactionId is object)

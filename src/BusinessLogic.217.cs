@@ -234,19 +234,17 @@ namespace ErpWeb.Services.Models
 
                 message += "(CaseFilingFK = " + caseHearing.CaseFilingFK + ")<p>";
                 message += "(HearingDate = " + caseHearing.HearingDate.ToString("dd/MM/yyyy") + ")<p>";
-                // The escaped colon is needed because TimeSpan custom formats treat an unescaped
-                // ":" as an error. A 9.5-hour value prints as 09:30.
-                message += "(HearingTime = " + caseHearing.HearingTime?.ToString(@"hh\:mm") + ")<p>";
-                if (caseHearing.HearingEndTime != null) message += "(HearingEndTime = " + caseHearing.HearingEndTime.Value.ToString(@"hh\:mm") + ")<p>";
-                message += "(BatchingTime = " + caseHearing.BatchingTime?.ToString(@"hh\:mm") + ")<p>";
-                message += "(BatchingEndTime = " + caseHearing.BatchingEndTime?.ToString(@"hh\:mm") + ")<p>";
+                message += "(HearingTime = " + caseHearing.HearingTime?.ToString(@"HH\:mm") + ")<p>";
+                if (caseHearing.HearingEndTime != null) message += "(HearingEndTime = " + caseHearing.HearingEndTime.Value.ToString(@"HH\:mm") + ")<p>";
+                message += "(BatchingTime = " + caseHearing.BatchingTime?.ToString(@"HH\:mm") + ")<p>";
+                message += "(BatchingEndTime = " + caseHearing.BatchingEndTime?.ToString(@"HH\:mm") + ")<p>";
                 // Comments is always added and encoded, so a null comment shows up as an empty
                 // value.
                 message += "(Comments = " + HttpUtility.HtmlEncode(caseHearing.Comments) + ")<p>";
                 if (caseHearing.CompletedOn != null) message += "(CompletedOn = " + caseHearing.CompletedOn.Value.ToString("dd/MM/yyyy") + ")<p>";
                 if (caseHearing.NextHearingDate != null) message += "(NextHearingDate = " + caseHearing.NextHearingDate.Value.ToString("dd/MM/yyyy") + ")<p>";
-                if (caseHearing.NextHearingTime != null) message += "(NextHearingTime = " + caseHearing.NextHearingTime.Value.ToString(@"hh\:mm") + ")<p>";
-                if (caseHearing.NextHearingEndTime != null) message += "(NextHearingEndTime = " + caseHearing.NextHearingEndTime.Value.ToString(@"hh\:mm") + ")<p>";
+                if (caseHearing.NextHearingTime != null) message += "(NextHearingTime = " + caseHearing.NextHearingTime.Value.ToString(@"HH\:mm") + ")<p>";
+                if (caseHearing.NextHearingEndTime != null) message += "(NextHearingEndTime = " + caseHearing.NextHearingEndTime.Value.ToString(@"HH\:mm") + ")<p>";
                 if (caseHearing.ResultFK != null) message += "(ResultFK = " + caseHearing.ResultFK.Value.ToString("C") + ")<p>";
 
                 //Get attachments

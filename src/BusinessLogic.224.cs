@@ -56,11 +56,11 @@ namespace ErpWeb.Services.Models
                 _Text += Resources.ResourceUI.BiometricFinger + ": " + _oBiometricFingerProcessing.BiometricFingerFK + "<br>";
                 _Text += Resources.ResourceUI.BiometricFingerProcessingAction_Label + ": " + _oBiometricFingerProcessing.BiometricFingerProcessingActionFK + "<br>";
                 _Text += Resources.ResourceUI.ActionBy_Label + ": " + HttpUtility.HtmlEncode(_oBiometricFingerProcessing.ActionBy) + "<br>";
-                _Text += Resources.ResourceUI.DateStarted_Label + ": " + _oBiometricFingerProcessing.DateStarted.ToString("dd/MM/yyyy hh:mm") + "<br>";
+                _Text += Resources.ResourceUI.DateStarted_Label + ": " + _oBiometricFingerProcessing.DateStarted.ToString("dd/MM/yyyy HH:mm") + "<br>";
                 // DateCompleted, Notes and SysRef lines appear only when the value is not null. An
                 // empty string still produces a label with nothing after it.
                 if (_oBiometricFingerProcessing.DateCompleted != null)
-                    _Text += Resources.ResourceUI.DateCompleted_Label + ": " + _oBiometricFingerProcessing.DateCompleted.Value.ToString("dd/MM/yyyy hh:mm") + "<br>";
+                    _Text += Resources.ResourceUI.DateCompleted_Label + ": " + _oBiometricFingerProcessing.DateCompleted.Value.ToString("dd/MM/yyyy HH:mm") + "<br>";
                 if (_oBiometricFingerProcessing.Notes != null)
                     _Text += Resources.ResourceUI.Notes + ": " + HttpUtility.HtmlEncode(_oBiometricFingerProcessing.Notes) + "<br>";
                 if (_oBiometricFingerProcessing.SysRef != null)
@@ -174,8 +174,7 @@ namespace ErpWeb.Services.Models
                 _Text += Resources.ResourceUI.BiometricIris_Label + ": " + _oBiometricIris.NoncorporateFK + "<br>";
                 _Text += Resources.ResourceUI.LeftIris_Label + ": " + HttpUtility.HtmlEncode(_oBiometricIris.LeftIris) + "<br>";
                 _Text += Resources.ResourceUI.RightIris_Label + ": " + HttpUtility.HtmlEncode(_oBiometricIris.RightIris) + "<br>";
-                // Dates use dd/MM/yyyy with hh, the 12-hour hour, and no AM/PM marker.
-                _Text += Resources.ResourceUI.DateEnrolled + ": " + _oBiometricIris.DateEnrolled.ToString("dd/MM/yyyy hh:mm") + "<br>";
+                _Text += Resources.ResourceUI.DateEnrolled + ": " + _oBiometricIris.DateEnrolled.ToString("dd/MM/yyyy HH:mm") + "<br>";
                 _Text += Resources.ResourceUI.EnrolledBy + ": " + HttpUtility.HtmlEncode(_oBiometricIris.EnrolledBy) + "<br>";
                 _Text += Resources.ResourceUI.BiometricIrisProcessing_Label5 + ": " + _oBiometricIris.EnrollmentLocationFK + "<br>";
                 if (_oBiometricIris.Notes != null)

@@ -54,9 +54,7 @@ namespace ErpWeb.Services.Models
                 // Free-text fields are HTML-encoded because the body is assembled as HTML markup.
                 // Numeric and date fields are appended as is.
                 strMsg += "TransRef=" + HttpUtility.HtmlEncode(ob.TransRef) + " <br/> ";
-                // "hh" is a 12-hour clock with no AM/PM marker, so 14:30 and 02:30 both print as
-                // 02:30.
-                strMsg += "TransDate=" + ob.TransDate?.ToString("dd-MMMM-yyyy hh:mm") + " <br/> ";
+                strMsg += "TransDate=" + ob.TransDate?.ToString("dd-MMMM-yyyy HH:mm") + " <br/> ";
 
                 // "0.##" drops trailing zeros and rounds to two decimals: 7 prints as "7", 12.50
                 // as "12.5" and 3.456 as "3.46".
@@ -152,7 +150,7 @@ namespace ErpWeb.Services.Models
                 if (ob.UnitsOfMeasureFK.HasValue)
                     strMsg += "UnitsOfMeasureFK=" + ob.UnitsOfMeasureFK.Value.ToString("0.##") + " <br/> ";
 
-                strMsg += "DateReceived : " + ob.DateReceived.ToString("dd-MMMM-yyyy hh:mm") + " <br/> ";
+                strMsg += "DateReceived : " + ob.DateReceived.ToString("dd-MMMM-yyyy HH:mm") + " <br/> ";
                 strMsg += "ReceivedBy : " + ob.ReceivedBy.ToString() + " <br/> ";
 
                 strMsg += "IsTestedOk : " + ob.IsTestedOk.ToString() + " <br/> ";
@@ -165,7 +163,7 @@ namespace ErpWeb.Services.Models
                 if (ob.BatchNo != null)
                     strMsg += "BatchNo : " + HttpUtility.HtmlEncode(ob.BatchNo) + " <br/> ";
                 if (ob.ExpiryDate.HasValue)
-                    strMsg += "ExpiryDate : " + ob.ExpiryDate.Value.ToString("dd-MMMM-yyyy hh:mm") + " <br/> ";
+                    strMsg += "ExpiryDate : " + ob.ExpiryDate.Value.ToString("dd-MMMM-yyyy HH:mm") + " <br/> ";
 
                 if (ob.AssetCode != null)
                     strMsg += "AssetCode : " + HttpUtility.HtmlEncode(ob.AssetCode) + " <br/> ";

@@ -41,8 +41,7 @@ namespace ErpWeb.Services.Models {
                 // Free text is HTML-encoded so characters like < or & in the comment appear as
                 // text and don't break the mail markup.
                 Body += $"<p><b>Notification:</b> {HttpUtility.HtmlEncode(EntityNotify.Comment)}</p>";
-                // "hh" is the 12-hour clock with no AM/PM marker, so 14:05 prints as 02:05.
-                Body += $"<p><b>Notification Effective Date:</b> {EntityNotify.NotificationEffectiveDate.ToString("yyyy/MM/dd hh:mm:ss")}</p>";
+                Body += $"<p><b>Notification Effective Date:</b> {EntityNotify.NotificationEffectiveDate.ToString("yyyy/MM/dd HH:mm:ss")}</p>";
 
                 var FromAddress = EmailAddress;
                 // The configured address is used as the sender, and the current user's address as
@@ -81,8 +80,8 @@ namespace ErpWeb.Services.Models {
                 Body += $"<p><b>Noncorporate:</b> {EntityNoncorporateLocation.NoncorporateFK}</p>";
                 // Shows the raw key next to the encoded address text, e.g. "12/<address>".
                 Body += $"<p><b>AddressLocation:</b> {EntityNoncorporateLocation.AddressLocationFK}/{HttpUtility.HtmlEncode(CommonBusinessLogic.GetAddressLocation(EntityNoncorporateLocation.AddressLocationAddressLocationFK))}</p>";
-                Body += $"<p><b>DateOccupied:</b> {EntityNoncorporateLocation.DateOccupied.ToString("yyyy/MM/dd hh:mm:ss")}</p>";
-                if (EntityNoncorporateLocation.DateVacated != null) Body += $"<p><b>DateVacated:</b> {EntityNoncorporateLocation.DateVacated.Value.ToString("yyyy/MM/dd hh:mm:ss")}</p>";
+                Body += $"<p><b>DateOccupied:</b> {EntityNoncorporateLocation.DateOccupied.ToString("yyyy/MM/dd HH:mm:ss")}</p>";
+                if (EntityNoncorporateLocation.DateVacated != null) Body += $"<p><b>DateVacated:</b> {EntityNoncorporateLocation.DateVacated.Value.ToString("yyyy/MM/dd HH:mm:ss")}</p>";
                 Body += $"<p><b>IsOffice:</b> {EntityNoncorporateLocation.IsOffice}</p>";
                 Body += $"<p><b>IsResidence:</b> {EntityNoncorporateLocation.IsResidence}</p>";
                 Body += $"<p><b>IsGuestHouse:</b> {EntityNoncorporateLocation.IsGuestHouse}</p>";
@@ -169,7 +168,7 @@ namespace ErpWeb.Services.Models {
                 Body += $"<p><b>Noncorporate:</b> {EntityNoncorporateMaritalProfile.NoncorporateFK}</p>";
                 Body += $"<p><b>MaritalStatusFK:</b> {EntityNoncorporateMaritalProfile.MaritalStatusFK}</p>";
                 // A null EffectiveDate leaves out the whole line instead of printing a blank date.
-                if (EntityNoncorporateMaritalProfile.EffectiveDate != null) Body += $"<p><b>EffectiveDate:</b> {EntityNoncorporateMaritalProfile.EffectiveDate.Value.ToString("yyyy/MM/dd hh:mm:ss")}</p>";
+                if (EntityNoncorporateMaritalProfile.EffectiveDate != null) Body += $"<p><b>EffectiveDate:</b> {EntityNoncorporateMaritalProfile.EffectiveDate.Value.ToString("yyyy/MM/dd HH:mm:ss")}</p>";
                 if (EntityNoncorporateMaritalProfile.Notes != null) Body += $"<p><b>Notes:</b> {HttpUtility.HtmlEncode(EntityNoncorporateMaritalProfile.Notes)}</p>";
                 if (EntityNoncorporateMaritalProfile.SysRef != null) Body += $"<p><b>SysRef:</b> {HttpUtility.HtmlEncode(EntityNoncorporateMaritalProfile.SysRef)}</p>";
                 if (EntityNoncorporateMaritalProfile.SpouseFK != null) Body += $"<p><b>SpouseFK:</b> {EntityNoncorporateMaritalProfile.SpouseFK.Value.ToString("00.##")}</p>";
@@ -218,8 +217,8 @@ namespace ErpWeb.Services.Models {
                 Body += $"<p><b>IsPrimary:</b> {EntityNoncorporateLink.IsPrimary}</p>";
                 // The verification code, when present, is written into the mail body as text.
                 if (EntityNoncorporateLink.VerificationCode != null) Body += $"<p><b>VerificationCode:</b> {HttpUtility.HtmlEncode(EntityNoncorporateLink.VerificationCode)}</p>";
-                if (EntityNoncorporateLink.DateVerificationCodeSent != null) Body += $"<p><b>DateVerificationCodeSent:</b> {EntityNoncorporateLink.DateVerificationCodeSent.Value.ToString("yyyy/MM/dd hh:mm:ss")}</p>";
-                if (EntityNoncorporateLink.DateCodeVerified != null) Body += $"<p><b>DateCodeVerified:</b> {EntityNoncorporateLink.DateCodeVerified.Value.ToString("yyyy/MM/dd hh:mm:ss")}</p>";
+                if (EntityNoncorporateLink.DateVerificationCodeSent != null) Body += $"<p><b>DateVerificationCodeSent:</b> {EntityNoncorporateLink.DateVerificationCodeSent.Value.ToString("yyyy/MM/dd HH:mm:ss")}</p>";
+                if (EntityNoncorporateLink.DateCodeVerified != null) Body += $"<p><b>DateCodeVerified:</b> {EntityNoncorporateLink.DateCodeVerified.Value.ToString("yyyy/MM/dd HH:mm:ss")}</p>";
                 if (EntityNoncorporateLink.CodeVerifiedBy != null) Body += $"<p><b>CodeVerifiedBy:</b> {EntityNoncorporateLink.CodeVerifiedBy.Value.ToString("00.##")}</p>";
                 if (EntityNoncorporateLink.SysRef != null) Body += $"<p><b>SysRef:</b> {HttpUtility.HtmlEncode(EntityNoncorporateLink.SysRef)}</p>";
 

@@ -55,11 +55,11 @@ namespace ErpWeb.Services.Models
                 message = message + "<span style='width:150px;display:table-cell;color:black'>" + "Session Count" + ":</span> " + ChatBotSession.SessionCount.ToString() + "<br />";
 
                 // Start Time
-                message = message + "<span style='width:150px;display:table-cell;color:black'>" + "Start Time" + ":</span> " + ChatBotSession.StartTime.ToString("yyyy-MM-dd hh:mm:ss") + "<br />";
+                message = message + "<span style='width:150px;display:table-cell;color:black'>" + "Start Time" + ":</span> " + ChatBotSession.StartTime.ToString("yyyy-MM-dd HH:mm:ss") + "<br />";
 
                 // End Time
                 if (ChatBotSession.EndTime != null)
-                    message = message + "<span style='width:150px;display:table-cell;color:black'>" + "End Time" + ":</span> " + ChatBotSession.EndTime.Value.ToString("yyyy-MM-dd hh:mm:ss") + "<br />";
+                    message = message + "<span style='width:150px;display:table-cell;color:black'>" + "End Time" + ":</span> " + ChatBotSession.EndTime.Value.ToString("yyyy-MM-dd HH:mm:ss") + "<br />";
 
                 // SysRef
                 if (ChatBotSession.SysRef != null) message = message + "<span style='width:150px;display:table-cell;color:black'>" + "System Reference" + ":</span> " + WebUtility.HtmlEncode(ChatBotSession.SysRef) + "<br />";

@@ -51,9 +51,9 @@ namespace ErpWeb.Services.Models
 				TemplateBody += "<p>BillItemFK: <b>" + obj.BillItemFK.ToString() + "</b></p>";
 				// Two decimals with thousands separators, e.g. 1234.5 shows as "1,234.50".
 				TemplateBody += "<p>Amount: <b>" + obj.Amount.ToString("#,##0.00") + "</b></p>";
-				TemplateBody += "<p>DateStarted: <b>" + obj.DateStarted.ToString("dd MMM yyyy hh:mm") + "</b></p>";
+				TemplateBody += "<p>DateStarted: <b>" + obj.DateStarted.ToString("dd MMM yyyy HH:mm") + "</b></p>";
 				// Optional fields are left out entirely when null rather than shown blank.
-				if (obj.DateStopped != null) TemplateBody += "<p>DateStopped: <b>" + obj.DateStopped.Value.ToString("dd MMM yyyy hh:mm") + "</b></p>";
+				if (obj.DateStopped != null) TemplateBody += "<p>DateStopped: <b>" + obj.DateStopped.Value.ToString("dd MMM yyyy HH:mm") + "</b></p>";
 				TemplateBody += "<p>OncePerYear: <b>" + obj.OncePerYear.ToString() + "</b></p>";
 				TemplateBody += "<p>OncePerAcademicPeriod: <b>" + obj.OncePerAcademicPeriod.ToString() + "</b></p>";
 				if (obj.SysRef != null) TemplateBody += "<p>SysRef: <b>" + obj.SysRef + "</b></p>";

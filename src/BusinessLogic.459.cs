@@ -82,15 +82,14 @@ namespace ErpWeb.Services.Models
                 if (item.OldValue != null) mailBody += $"OldValue  : {HttpUtility.HtmlEncode(item.OldValue)} <br />";
                 if (item.NewValue != null) mailBody += $"NewValue  : {HttpUtility.HtmlEncode(item.NewValue)} <br />";
                 mailBody += $@"RequestedBy: {HttpUtility.HtmlEncode(item.RequestedBy)}<br />";
-                // hh is the 12-hour hour with no AM/PM marker, so 14:05 is written as 02:05.
-                mailBody += $@"RequestedOn: {item.RequestedOn:yyyy/MM/dd hh:mm}<br />";
+                mailBody += $@"RequestedOn: {item.RequestedOn:yyyy/MM/dd HH:mm}<br />";
                 if (item.ReasonForChange != null) mailBody += $"ReasonForChange  : {HttpUtility.HtmlEncode(item.ReasonForChange)} <br />";
-                if (item.ChangedOn != null) mailBody += $"ChangedOn  : {item.ChangedOn.Value:yyyy/MM/dd hh:mm} <br />";
+                if (item.ChangedOn != null) mailBody += $"ChangedOn  : {item.ChangedOn.Value:yyyy/MM/dd HH:mm} <br />";
                 // These ids are written as integers, so they contain no characters that need HTML
                 // encoding.
                 if (item.ChangedBy != null) mailBody += $"ChangedBy  : {Convert.ToInt32(item.ChangedBy)} <br />";
                 if (item.SysRef != null) mailBody += $"SysRef  : {HttpUtility.HtmlEncode(item.SysRef)} <br />";
-                if (item.RejectedOn != null) mailBody += $"RejectedOn  : {item.RejectedOn.Value:yyyy/MM/dd hh:mm} <br />";
+                if (item.RejectedOn != null) mailBody += $"RejectedOn  : {item.RejectedOn.Value:yyyy/MM/dd HH:mm} <br />";
                 if (item.RejectedBy != null) mailBody += $"RejectedBy  : {Convert.ToInt32(item.RejectedBy)} <br />";
                 if (item.BatchId != null) mailBody += $"BatchId  : {HttpUtility.HtmlEncode(item.BatchId)} <br />";
                 mailBody += "<br />";

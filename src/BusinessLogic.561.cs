@@ -232,9 +232,7 @@ namespace ErpWeb.Services.Models
                 // Complaint details are free text and are HTML-encoded before being added to the
                 // body.
                 Msg += "ComplaintDetails: " + HttpUtility.HtmlEncode(m.ComplaintDetails) + "<br>";
-                // "hh" is the 12-hour clock and the pattern has no AM/PM marker, so a start at
-                // 14:05:09 and one at 02:05:09 both print the time as "02:05:09".
-                Msg += "DateStarted: " + m.DateStarted.ToString("dd MMMM yyyy/hh:mm:ss") + "<br>";
+                Msg += "DateStarted: " + m.DateStarted.ToString("dd MMMM yyyy/HH:mm:ss") + "<br>";
                 if (m.SysRef != null) Msg += "SysRef: " + HttpUtility.HtmlEncode(m.SysRef) + "<br>";
 
                 string MsgTo = EmailAdd;

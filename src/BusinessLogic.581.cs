@@ -41,10 +41,10 @@ namespace ErpWeb.Services.Models
 					// field.
 					_EmailMsg = _EmailMsg + "Plot Encumberance ID:" + MyRecord.PlotEncumberanceFK.ToString() + "<br>";
 					_EmailMsg = _EmailMsg + "Exception Type ID:" + MyRecord.ExceptionTypeFK.ToString() + "<br>";
-					_EmailMsg = _EmailMsg + "Date Raised:" + MyRecord.DateRaised.ToString("dd-MMM-yyyy hh:mm:ss") + "<br>";
+					_EmailMsg = _EmailMsg + "Date Raised:" + MyRecord.DateRaised.ToString("dd-MMM-yyyy HH:mm:ss") + "<br>";
 					// Optional fields get a line only when set, so an unresolved exception shows
 					// no resolved date or resolution notes.
-					if (MyRecord.DateResolved != null) _EmailMsg = _EmailMsg + "Date Resolved:" + MyRecord.DateResolved.Value.ToString("dd-MMM-yyyy hh:mm:ss") + "<br>";
+					if (MyRecord.DateResolved != null) _EmailMsg = _EmailMsg + "Date Resolved:" + MyRecord.DateResolved.Value.ToString("dd-MMM-yyyy HH:mm:ss") + "<br>";
 					_EmailMsg = _EmailMsg + "Exception Notes:" + MyRecord.ExceptionNotes + "<br>";
 					if (MyRecord.ResolutionNotes != null) _EmailMsg = _EmailMsg + "Resolution Notes:" + MyRecord.ResolutionNotes + "<br>";
 					if (MyRecord.SysRef != null) _EmailMsg = _EmailMsg + "SysRef:" + MyRecord.SysRef + "<br>";
@@ -104,8 +104,8 @@ namespace ErpWeb.Services.Models
 					
 					_EmailMsg = _EmailMsg + "PlotOwnerShip ID:" + MyRecord.PlotOwnerShipFK.ToString() + "<br>";
 					_EmailMsg = _EmailMsg + "Exception Type ID:" + MyRecord.ExceptionTypeFK.ToString() + "<br>";
-					_EmailMsg = _EmailMsg + "Date Raised:" + MyRecord.DateRaised.ToString("dd-MMM-yyyy hh:mm:ss") + "<br>";
-					if (MyRecord.DateResolved != null) _EmailMsg = _EmailMsg + "Date Resolved:" + MyRecord.DateResolved.Value.ToString("dd-MMM-yyyy hh:mm:ss") + "<br>";
+					_EmailMsg = _EmailMsg + "Date Raised:" + MyRecord.DateRaised.ToString("dd-MMM-yyyy HH:mm:ss") + "<br>";
+					if (MyRecord.DateResolved != null) _EmailMsg = _EmailMsg + "Date Resolved:" + MyRecord.DateResolved.Value.ToString("dd-MMM-yyyy HH:mm:ss") + "<br>";
 					_EmailMsg = _EmailMsg + "Exception Notes:" + MyRecord.ExceptionNotes + "<br>";
 					if (MyRecord.ResolutionNotes != null) _EmailMsg = _EmailMsg + "Resolution Notes:" + MyRecord.ResolutionNotes + "<br>";
 					if (MyRecord.SysRef != null) _EmailMsg = _EmailMsg + "SysRef:" + MyRecord.SysRef + "<br>";
@@ -156,8 +156,8 @@ namespace ErpWeb.Services.Models
 					
 					_EmailMsg = _EmailMsg + "Reversal Request ID:" + MyRecord.ReversalRequestFK.ToString() + "<br>";
 					_EmailMsg = _EmailMsg + "Exception Type ID:" + MyRecord.ExceptionTypeFK.ToString() + "<br>";
-					_EmailMsg = _EmailMsg + "Date Raised:" + MyRecord.DateRaised.ToString("dd-MMM-yyyy hh:mm:ss") + "<br>";
-					if (MyRecord.DateResolved != null) _EmailMsg = _EmailMsg + "Date Resolved:" + MyRecord.DateResolved.Value.ToString("dd-MMM-yyyy hh:mm:ss") + "<br>";
+					_EmailMsg = _EmailMsg + "Date Raised:" + MyRecord.DateRaised.ToString("dd-MMM-yyyy HH:mm:ss") + "<br>";
+					if (MyRecord.DateResolved != null) _EmailMsg = _EmailMsg + "Date Resolved:" + MyRecord.DateResolved.Value.ToString("dd-MMM-yyyy HH:mm:ss") + "<br>";
 					_EmailMsg = _EmailMsg + "Exception Notes:" + MyRecord.ExceptionNotes + "<br>";
 					if (MyRecord.ResolutionNotes != null) _EmailMsg = _EmailMsg + "Resolution Notes:" + MyRecord.ResolutionNotes + "<br>";
 					if (MyRecord.SysRef != null) _EmailMsg = _EmailMsg + "SysRef:" + MyRecord.SysRef + "<br>";
@@ -206,8 +206,8 @@ namespace ErpWeb.Services.Models
 					
 					_EmailMsg = _EmailMsg + "Staff Loan Request  ID:" + MyRecord.StaffLoanRequestFK.ToString() + "<br>";
 					_EmailMsg = _EmailMsg + "Exception Type ID:" + MyRecord.ExceptionTypeFK.ToString() + "<br>";
-					_EmailMsg = _EmailMsg + "Date Raised:" + MyRecord.DateRaised.ToString("dd-MMM-yyyy hh:mm:ss") + "<br>";
-					if (MyRecord.DateResolved != null) _EmailMsg = _EmailMsg + "Date Resolved:" + MyRecord.DateResolved.Value.ToString("dd-MMM-yyyy hh:mm:ss") + "<br>";
+					_EmailMsg = _EmailMsg + "Date Raised:" + MyRecord.DateRaised.ToString("dd-MMM-yyyy HH:mm:ss") + "<br>";
+					if (MyRecord.DateResolved != null) _EmailMsg = _EmailMsg + "Date Resolved:" + MyRecord.DateResolved.Value.ToString("dd-MMM-yyyy HH:mm:ss") + "<br>";
 					_EmailMsg = _EmailMsg + "Exception Notes:" + MyRecord.ExceptionNotes + "<br>";
 					if (MyRecord.ResolutionNotes != null) _EmailMsg = _EmailMsg + "Resolution Notes:" + MyRecord.ResolutionNotes + "<br>";
 					if (MyRecord.SysRef != null) _EmailMsg = _EmailMsg + "SysRef:" + MyRecord.SysRef + "<br>";

@@ -88,9 +88,9 @@ namespace ErpWeb.Services.Models
                 if (PT.FromRankFK.HasValue) EmailBody += "From Rank: " + PT.FromRankFK.Value.ToString("N0") + "<br/>";
                 if (PT.ToRankFK.HasValue) EmailBody += "To Rank: " + PT.ToRankFK.Value.ToString("N0") + "<br/>";
                 if (PT.ReviewedBy.HasValue) EmailBody += "Reviewed By: " + PT.ReviewedBy.Value.ToString("N0") + "<br/>";
-                if (PT.ReviewedOn.HasValue) EmailBody += "Reviewed On: " + PT.ReviewedOn.Value.ToString("dd-MM-yyyy hh:mm:ss") + "<br/>";
+                if (PT.ReviewedOn.HasValue) EmailBody += "Reviewed On: " + PT.ReviewedOn.Value.ToString("dd-MM-yyyy HH:mm:ss") + "<br/>";
                 if (PT.ApprovedBy.HasValue) EmailBody += "Approved By: " + PT.ApprovedBy.Value.ToString("N0") + "<br/>";
-                if (PT.ApprovedOn.HasValue) EmailBody += "Approved On: " + PT.ApprovedOn.Value.ToString("dd-MM-yyyy hh:mm:ss") + "<br/>";
+                if (PT.ApprovedOn.HasValue) EmailBody += "Approved On: " + PT.ApprovedOn.Value.ToString("dd-MM-yyyy HH:mm:ss") + "<br/>";
                 if (PT.ChangesCount.HasValue) EmailBody += "Changes Count: " + PT.ChangesCount.Value.ToString("N0") + "<br/>";
                 EmailBody += "<br/>";
 

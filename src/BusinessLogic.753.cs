@@ -50,9 +50,9 @@ namespace ErpWeb.Services.Models
                 smsService = smsService + ", <i/6> " + run.DeviceID + " <2> ";
                 // The dates use day-month-year order regardless of culture. EndDate is added only
                 // when it has a value.
-                smsService = smsService + ", <1> " + run.StartDate.ToString("dd-MM-yyyy hh:mm:ss") + " <2> ";
+                smsService = smsService + ", <1> " + run.StartDate.ToString("dd-MM-yyyy HH:mm:ss") + " <2> ";
                 if (run.EndDate != null)
-                    smsService = smsService + ", <1> " + run.EndDate.Value.ToString("dd-MM-yyyy hh:mm:ss") + " <2> ";
+                    smsService = smsService + ", <1> " + run.EndDate.Value.ToString("dd-MM-yyyy HH:mm:ss") + " <2> ";
                 smsService = smsService + ", <i/6> " + run.MobileNo + " <2> ";
                 if (run.GoogleStreetName!=null)
                     smsService = smsService + ", <i/6> " + run.GoogleStreetName + " <2> ";

@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
                 body += "<b>SenderFK: </b>" + record.SenderFK.ToString() + "<br/>";
                 // Fixed pattern, so the text does not depend on the server culture, e.g.
                 // "2024-03-05 02:07:09".
-                body += "<b>TimeSent: </b>" + record.TimeSent.ToString("yyyy-MM-dd hh:mm:ss") + "<br/>";
+                body += "<b>TimeSent: </b>" + record.TimeSent.ToString("yyyy-MM-dd HH:mm:ss") + "<br/>";
                 // Free text is HTML-encoded because the body is sent as HTML; a "<" in a message
                 // shows literally instead of becoming markup.
                 body += "<b>ChatMessage: </b>" + HttpUtility.HtmlEncode(record.ChatMessage) + "<br/>";
