@@ -272,7 +272,7 @@ namespace ErpWeb.Services.Models
                 if (dd.ReviewedBy != null) eMailMessage += "ReviewComments: " + dd.ReviewComments + "<br/>";
                 // ReviewStatesFK is printed only when it is set.
                 if (dd.ReviewStatesFK != null) eMailMessage += "ReviewStatesFK: " + dd.ReviewStatesFK + "<br/>";
-                if (dd.ReviewedBy != null) eMailMessage += "ReviewedBy: " + dd.ReviewedBy.Value.ToString("INT") + "<br/>";
+                if (dd.ReviewedBy != null) eMailMessage += "ReviewedBy: " + dd.ReviewedBy.Value.ToString() + "<br/>";
                 if (dd.ReviewedOn != null) eMailMessage += "ReviewedOn: " + dd.ReviewedOn.Value.ToString("yyyy-MM-dd") + "<br/>";
                 if (dd.ApprovedBy != null) eMailMessage += "ApprovedBy: " + dd.ApprovedBy.Value.ToString("#,####,##0.00") + "<br/>";
                 if (dd.ApprovedOn != null) eMailMessage += "ApprovedOn: " + dd.ApprovedOn.Value.ToString("yyyy-MM-dd") + "<br/>";

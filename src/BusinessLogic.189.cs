@@ -74,13 +74,13 @@ namespace ErpWeb.Services.Models
                 // Nullable fields are appended only when they hold a value, so calling .Value here
                 // cannot throw.
                 if (row.IcePaymentFK.HasValue)
-                    strBody += "IcePaymentFK " + row.IcePaymentFK.Value.ToString("dddd dd MMMM yyyy hh:mm") + "\n";
+                    strBody += "IcePaymentFK " + row.IcePaymentFK.Value.ToString() + "\n";
                 if (row.DateConfirmed.HasValue)
                     strBody += "DateConfirmed " + row.DateConfirmed.Value.ToString("dddd dd MMMM yyyy HH:mm") + "\n";
                 if (row.CustomerMandateFK.HasValue)
-                    strBody += "DateConfirmed " + row.CustomerMandateFK.Value.ToString("dddd dd MMMM yyyy hh:mm") + "\n";
+                    strBody += "DateConfirmed " + row.CustomerMandateFK.Value.ToString() + "\n";
                 if (row.IppFundingAccountFK.HasValue)
-                    strBody += "IppFundingAccountFK " + row.IppFundingAccountFK.Value.ToString("dddd dd MMMM yyyy hh:mm") + "\n";
+                    strBody += "IppFundingAccountFK " + row.IppFundingAccountFK.Value.ToString() + "\n";
 
                 // The looked-up record contact is the sender, and the signed-in user's e-mail is
                 // the recipient.

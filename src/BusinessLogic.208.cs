@@ -219,8 +219,8 @@ namespace ErpWeb.Services.Models
 				if (CrudAction == Utils.CrudAction.Delete) description += "UpdatedBy: " + HttpUtility.HtmlEncode(DetainedSuspect.UpdatedBy) + "<br/>";
 				description += "JudicialCaseFK: " + DetainedSuspect.JudicialCaseFK + "<br/>";
 				description += "SuspectFK: " + DetainedSuspect.SuspectFK + "<br/>";
-				if (DetainedSuspect.CaseInvitationFK.HasValue) description += "CaseInvitationFK: " + DetainedSuspect.CaseInvitationFK.Value.ToString("MMM dd, yyyy HH:mm") + "<br/>";
-				if (DetainedSuspect.DetainedFK.HasValue) description += "DetainedFK: " + DetainedSuspect.DetainedFK.Value.ToString("MMM dd, yyyy HH:mm") + "<br/>";
+				if (DetainedSuspect.CaseInvitationFK.HasValue) description += "CaseInvitationFK: " + DetainedSuspect.CaseInvitationFK.Value.ToString() + "<br/>";
+				if (DetainedSuspect.DetainedFK.HasValue) description += "DetainedFK: " + DetainedSuspect.DetainedFK.Value.ToString() + "<br/>";
 				if (DetainedSuspect.PrisonAssigned != null) description += "PrisonAssigned: " + HttpUtility.HtmlEncode(DetainedSuspect.PrisonAssigned) + "<br/>";
 				description += "OffenseCategory: " + HttpUtility.HtmlEncode(DetainedSuspect.OffenseCategory) + "<br/>";
 				description += "OffenseType: " + HttpUtility.HtmlEncode(DetainedSuspect.OffenseType) + "<br/>";

@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
                 // Optional fields are added only when set, so a null value leaves no empty label
                 // in the mail.
                 if (_CI.IssuedBy != null)
-                    _body += "IssuedBy : " + _CI.IssuedBy.Value.ToString("ui") + "<br/>";
+                    _body += "IssuedBy : " + _CI.IssuedBy.Value.ToString() + "<br/>";
 
                 if (_CI.RefCode != null)
                     _body += "RefCode : " + HttpUtility.HtmlEncode(_CI.RefCode) + "<br/>";
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
                 _body += "ExpiryDate : " + _CI.ExpiryDate?.ToString("d") + "<br/>";
 
                 if (_CI.StateOfIssue != null)
-                    _body += "StateOfIssue : " + _CI.StateOfIssue.Value.ToString("ui") + "<br/>";
+                    _body += "StateOfIssue : " + _CI.StateOfIssue.Value.ToString() + "<br/>";
 
                 if (_CI.SysRef != null)
                     _body += "SysRef : " + HttpUtility.HtmlEncode(_CI.SysRef) + "<br/>";
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
                     _body += "DateCodeVerified : " + _CL.DateCodeVerified.Value.ToString("d") + "<br/>";
 
                 if (_CL.CodeVerifiedBy != null)
-                    _body += "CodeVerifiedBy : " + _CL.CodeVerifiedBy.Value.ToString("ui") + "<br/>";
+                    _body += "CodeVerifiedBy : " + _CL.CodeVerifiedBy.Value.ToString() + "<br/>";
 
                 if (_CL.SysRef != null)
                     _body += "SysRef : " + HttpUtility.HtmlEncode(_CL.SysRef) + "<br/>";
@@ -245,7 +245,7 @@ namespace ErpWeb.Services.Models
                     _body += "DateCodeVerified : " + _CL.DateCodeVerified.Value.ToString("d") + "<br/>";
 
                 if (_CL.CodeVerifiedBy != null)
-                    _body += "CodeVerifiedBy : " + _CL.CodeVerifiedBy.Value.ToString("ui") + "<br/>";
+                    _body += "CodeVerifiedBy : " + _CL.CodeVerifiedBy.Value.ToString() + "<br/>";
 
                 if (_CL.Address1 != null)
                     _body += "Address1 : " + HttpUtility.HtmlEncode(_CL.Address1) + "<br/>";
@@ -263,7 +263,7 @@ namespace ErpWeb.Services.Models
                     _body += "PostCode : " + HttpUtility.HtmlEncode(_CL.PostCode) + "<br/>";
 
                 if (_CL.TownCityStateFK != null)
-                    _body += "TownCityStateFK : " + _CL.TownCityStateFK.Value.ToString("ui") + "<br/>";
+                    _body += "TownCityStateFK : " + _CL.TownCityStateFK.Value.ToString() + "<br/>";
 
                 if (_CL.SysRef != null)
                     _body += "SysRef : " + HttpUtility.HtmlEncode(_CL.SysRef) + "<br/>";

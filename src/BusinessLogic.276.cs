@@ -145,8 +145,8 @@ namespace ErpWeb.Services.Models
                 HtmlBody += "<p>InvoiceItemFK: " + it.InvoiceItemFK.ToString() + "</p>";
                 HtmlBody += "<p>UnitPrice: " + it.UnitPrice.ToString() + "</p>";
                 HtmlBody += "<p>Quantity: " + it.Quantity.ToString() + "</p>";
-                if (it.UnitsOfMeasureFK != null) HtmlBody += "<p>UnitsOfMeasureFK: " + it.UnitsOfMeasureFK.Value.ToString("MM/dd/yyyy HH:mm:ss") + "</p>";
-                if (it.ApprovedBy != null) HtmlBody += "<p>ApprovedBy: " + it.ApprovedBy.Value.ToString("MM/dd/yyyy HH:mm:ss") + "</p>";
+                if (it.UnitsOfMeasureFK != null) HtmlBody += "<p>UnitsOfMeasureFK: " + it.UnitsOfMeasureFK.Value.ToString() + "</p>";
+                if (it.ApprovedBy != null) HtmlBody += "<p>ApprovedBy: " + it.ApprovedBy.Value.ToString() + "</p>";
                 if (it.DateApproved != null) HtmlBody += "<p>DateApproved: " + it.DateApproved.Value.ToString("MM/dd/yyyy HH:mm:ss") + "</p>";
                 // IsApprovalComplete is always printed. The nullable fields above appear only when
                 // they have a value.

@@ -197,10 +197,8 @@ namespace ErpWeb.Services.Models
                     strBody += "Deleted by : " + HttpUtility.HtmlEncode(Obj.UpdatedBy) + "<br/>";
     
                 strBody += "Pickup Schedule : " + Obj.EntryID + "<br/>";
-                // Only hour and minute are shown on a 24-hour clock, e.g. half past two in the
-                // afternoon gives "14:30". The date part of StartTime and EndTime is not shown.
-                strBody += "Start Time : " + Obj.StartTime.ToString("HH:mm") + "<br/>";
-                strBody += "End Time : " + Obj.EndTime.ToString("HH:mm") + "<br/>";
+                strBody += "Start Time : " + Obj.StartTime.ToString() + "<br/>";
+                strBody += "End Time : " + Obj.EndTime.ToString() + "<br/>";
                 if (Obj.SysRef != null)
                     strBody += "System Ref : " + HttpUtility.HtmlEncode(Obj.SysRef) + "<br/>";
                 

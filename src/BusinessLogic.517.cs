@@ -114,9 +114,8 @@ namespace ErpWeb.Services.Models
                 // Day comes before month. The "/" in this pattern is replaced by the current
                 // culture's date separator, so the output can differ between servers.
                 _bodyText = _bodyText + "Date Deployed: " + softwareLicenseDeployed.DateDeployed.ToString("dd/MM/yyyy") + "<br>";
-                // AllocatedTo is nullable and is printed with the same day-first date pattern only
-                // when it has a value.
-                if(softwareLicenseDeployed.AllocatedTo != null) _bodyText = _bodyText + "Allocated To: " + softwareLicenseDeployed.AllocatedTo.Value.ToString("dd/MM/yyyy") + "<br>";
+                // AllocatedTo is nullable and is printed only when it has a value.
+                if(softwareLicenseDeployed.AllocatedTo != null) _bodyText = _bodyText + "Allocated To: " + softwareLicenseDeployed.AllocatedTo.Value.ToString() + "<br>";
                 if (softwareLicenseDeployed.Notes != null) _bodyText = _bodyText + "Notes: " + HtmlText(softwareLicenseDeployed.Notes) + "<br>";
                 if (softwareLicenseDeployed.SysRef != null) _bodyText = _bodyText + "SysRef: " + HtmlText(softwareLicenseDeployed.SysRef) + "<br>";
 

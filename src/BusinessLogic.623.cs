@@ -51,9 +51,9 @@ namespace ErpWeb.Services.Models
                 // CurrencyCurrencyFK record must then be available.
                 if (C.CurrencyFK != null) mailBody += "<br />CurrencyFK = " + C.CurrencyFK + ":" + HttpUtility.HtmlEncode(C.CurrencyCurrencyFK.CurrencyName);
                 mailBody += "<br />ContractExecutionDate = " + C.ContractExecutionDate?.ToString("MM/dd/yyyy");
-                if (C.Location != null) mailBody += "<br />Location = " + C.Location.Value.ToString("toggleYesNo");
-                if (C.RenewalFrequency != null) mailBody += "<br />RenewalFrequency = " + C.RenewalFrequency.Value.ToString("toggleYesNo");
-                if (C.CertifiedBy != null) mailBody += "<br />CertifiedBy = " + C.CertifiedBy.Value.ToString("toggleYesNo");
+                if (C.Location != null) mailBody += "<br />Location = " + C.Location.Value.ToString();
+                if (C.RenewalFrequency != null) mailBody += "<br />RenewalFrequency = " + C.RenewalFrequency.Value.ToString();
+                if (C.CertifiedBy != null) mailBody += "<br />CertifiedBy = " + C.CertifiedBy.Value.ToString();
                 if (C.SysRef != null) mailBody += "<br />SysRef = " + HttpUtility.HtmlEncode(C.SysRef);
 
                 //**********************************-Attachments-*****************************************

@@ -137,9 +137,9 @@ namespace ErpWeb.Services.Models
                 // The optional fields below are added only when they hold a value. A missing field
                 // leaves no empty label in the mail.
                 if (entry.PolicyNumber != null) body += "<b>PolicyNumber:</b>" + entry.PolicyNumber + "<br/>";
-                if (entry.BillDetailsFK != null) body += "<b>BillDetailsFK:</b>" + entry.BillDetailsFK.Value.ToString("yyyy-MM-dd hh:mm") + "<br/>";
+                if (entry.BillDetailsFK != null) body += "<b>BillDetailsFK:</b>" + entry.BillDetailsFK.Value.ToString() + "<br/>";
                 if (entry.SysRef != null) body += "<b>SysRef:</b>" + entry.SysRef + "<br/>";
-                if (entry.InsuranceBrokerFK != null) body += "<b>InsuranceBrokerFK:</b>" + entry.InsuranceBrokerFK.Value.ToString("yyyy-MM-dd hh:mm") + "<br/>";
+                if (entry.InsuranceBrokerFK != null) body += "<b>InsuranceBrokerFK:</b>" + entry.InsuranceBrokerFK.Value.ToString() + "<br/>";
 
                 string ccAddresses = email;
 

@@ -176,9 +176,7 @@ namespace ErpWeb.Services.Models
                 if (expertise.ExpertiseType != null) edittedItem = edittedItem + "Expertisetype : " + expertise.ExpertiseType + ", " + Environment.NewLine;
                 edittedItem = edittedItem + "Expertiselevelfk : " + expertise.ExpertiseLevelFK.ToString() + ", " + Environment.NewLine;
                 if (expertise.EquivalentYears != null) edittedItem = edittedItem + "Equivalentyears : " + expertise.EquivalentYears.ToString() + ", " + Environment.NewLine;
-                // Certification is written with a 24-hour clock, so an afternoon time shows an
-                // hour of 13 to 23 with no AM/PM marker.
-                if (expertise.Certification != null) edittedItem = edittedItem + "Certification : " + expertise.Certification.Value.ToString("yyyy-MM-dd HH:mm:ss") + ", " + Environment.NewLine;
+                if (expertise.Certification != null) edittedItem = edittedItem + "Certification : " + expertise.Certification.Value.ToString() + ", " + Environment.NewLine;
                 if (expertise.Notes != null) edittedItem = edittedItem + "Notes : " + expertise.Notes + ", " + Environment.NewLine;
                 if (expertise.SysRef != null) edittedItem = edittedItem + "Sysref : " + expertise.SysRef + ", " + Environment.NewLine;
 

@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
                 if (e.CustomerCustomerFK.CorporateFK != null) body += "Corporate : " + HtmlText(e.CustomerCustomerFK.CorporateCorporateFK.CorporateFullName) + "<br/>";
                 if (e.CustomerCustomerFK.NoncorporateFK != null) body += "Noncorporate Customer : " + HtmlText(e.CustomerCustomerFK.NoncorporateNoncorporateFK.NoncorporateFullName) + "<br/>";
                 body += "LicensedActivityTypeFK : " + HtmlText(e.LicensedActivityTypeFK) + "<br/>";
-                if (e.ActivityLocationFK != null) body += "ActivityLocation : " + e.ActivityLocationFK.Value.ToString("dd-MM-yyy hh:mm:ss") + "<br/>";
+                if (e.ActivityLocationFK != null) body += "ActivityLocation : " + e.ActivityLocationFK.Value.ToString() + "<br/>";
                 if (e.LicenseID != null) body += "LicenseID : " + HtmlText(e.LicenseID) + "<br/>";
                 if (e.Notes != null) body += "Notes : " + HtmlText(e.Notes) + "<br/>";
                 if (e.SysRef != null) body += "SysRef : " + HtmlText(e.SysRef) + "<br/>";

@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
                 // DrivenBy is nullable, and reading Value on a null would throw
                 // InvalidOperationException, so the line is skipped instead.
                 if(EventRow.DrivenBy != null)
-                    emailBody += "<strong>Driven By: </strong>" + EventRow.DrivenBy.Value.ToString("dd MMM yyyy") + "<br/>";
+                    emailBody += "<strong>Driven By: </strong>" + EventRow.DrivenBy.Value.ToString() + "<br/>";
                 emailBody += "<strong>Date Allocated: </strong>" + EventRow.DateAllocated.ToString("dd MMM yyyy") + "<br/>";
                 // DateRetrieved stays null until the vehicle is returned, so the line is left out
                 // when there is no value.
@@ -264,7 +264,7 @@ namespace ErpWeb.Services.Models
                     emailBody += "<strong>Vehicle Inspection Submitted FK: </strong> " + EventRow.VehicleInspectionSubmittedFK.Value.ToString() + "<br/>";
                 emailBody += "<strong>Loanee FK: </strong>" + EventRow.LoaneeFK.ToString() + "<br/>";
                 if (EventRow.InspectedBy != null)
-                    emailBody += "<strong>Inspected By: </strong>" + EventRow.InspectedBy.Value.ToString("dd MMM yyyy") + "<br/>";
+                    emailBody += "<strong>Inspected By: </strong>" + EventRow.InspectedBy.Value.ToString() + "<br/>";
                 if (EventRow.InspectionDate != null)
                     emailBody += "<strong>Inspection Date: </strong>" + EventRow.InspectionDate.Value.ToString("dd MMM yyyy") + "<br/>";
                 // Notes may be null here, so the line is omitted rather than printed empty.

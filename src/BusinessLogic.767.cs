@@ -46,10 +46,10 @@ namespace ErpWeb.Services.Models
                     strMailBody += @"<tr><th>" + nameof(vendorcard.VendorFK) + "</th><td>" + vendorcard.VendorFK.ToString() + "</td></tr>";
                     // Nullable fields get a row only when they hold a value. A missing value drops
                     // the whole row rather than leaving an empty cell.
-                    if (vendorcard.TransactionLimitDr.HasValue) strMailBody += @"<tr><th>" + nameof(vendorcard.TransactionLimitDr) + "</th><td>" + vendorcard.TransactionLimitDr.Value.ToString("NUMBER_FORMAT") + "</td></tr>";
-                    if (vendorcard.TransactionLimitCr.HasValue) strMailBody += @"<tr><th>" + nameof(vendorcard.TransactionLimitCr) + "</th><td>" + vendorcard.TransactionLimitCr.Value.ToString("NUMBER_FORMAT") + "</td></tr>";
-                    if (vendorcard.DailyLimitDr.HasValue) strMailBody += @"<tr><th>" + nameof(vendorcard.DailyLimitDr) + "</th><td>" + vendorcard.DailyLimitDr.Value.ToString("NUMBER_FORMAT") + "</td></tr>";
-                    if (vendorcard.DailyLimitCr.HasValue) strMailBody += @"<tr><th>" + nameof(vendorcard.DailyLimitCr) + "</th><td>" + vendorcard.DailyLimitCr.Value.ToString("NUMBER_FORMAT") + "</td></tr>";
+                    if (vendorcard.TransactionLimitDr.HasValue) strMailBody += @"<tr><th>" + nameof(vendorcard.TransactionLimitDr) + "</th><td>" + vendorcard.TransactionLimitDr.Value.ToString() + "</td></tr>";
+                    if (vendorcard.TransactionLimitCr.HasValue) strMailBody += @"<tr><th>" + nameof(vendorcard.TransactionLimitCr) + "</th><td>" + vendorcard.TransactionLimitCr.Value.ToString() + "</td></tr>";
+                    if (vendorcard.DailyLimitDr.HasValue) strMailBody += @"<tr><th>" + nameof(vendorcard.DailyLimitDr) + "</th><td>" + vendorcard.DailyLimitDr.Value.ToString() + "</td></tr>";
+                    if (vendorcard.DailyLimitCr.HasValue) strMailBody += @"<tr><th>" + nameof(vendorcard.DailyLimitCr) + "</th><td>" + vendorcard.DailyLimitCr.Value.ToString() + "</td></tr>";
                     // Text fields are HTML-encoded so markup in them shows as text in the HTML
                     // mail. Ids and numbers are written without encoding.
                     if (vendorcard.SysRef != null) strMailBody += @"<tr><th>" + nameof(vendorcard.SysRef) + "</th><td>" + HttpUtility.HtmlEncode(vendorcard.SysRef) + "</td></tr>";
@@ -187,11 +187,11 @@ namespace ErpWeb.Services.Models
                     // TagId and DeviceID always get a row, which is empty when the value is null.
                     strMailBody += @"<tr><th>" + nameof(visitor.TagId) + "</th><td>" + HttpUtility.HtmlEncode(visitor.TagId) + "</td></tr>";
                     strMailBody += @"<tr><th>" + nameof(visitor.DeviceID) + "</th><td>" + HttpUtility.HtmlEncode(visitor.DeviceID) + "</td></tr>";
-                    if (visitor.NfcCardFK.HasValue) strMailBody += @"<tr><th>" + nameof(visitor.NfcCardFK) + "</th><td>" + visitor.NfcCardFK.Value.ToString("NUMBER_FORMAT") + "</td></tr>";
-                    if (visitor.UserDeviceFK.HasValue) strMailBody += @"<tr><th>" + nameof(visitor.UserDeviceFK) + "</th><td>" + visitor.UserDeviceFK.Value.ToString("NUMBER_FORMAT") + "</td></tr>";
+                    if (visitor.NfcCardFK.HasValue) strMailBody += @"<tr><th>" + nameof(visitor.NfcCardFK) + "</th><td>" + visitor.NfcCardFK.Value.ToString() + "</td></tr>";
+                    if (visitor.UserDeviceFK.HasValue) strMailBody += @"<tr><th>" + nameof(visitor.UserDeviceFK) + "</th><td>" + visitor.UserDeviceFK.Value.ToString() + "</td></tr>";
                     if (visitor.GoogleStreetName != null) strMailBody += @"<tr><th>" + nameof(visitor.GoogleStreetName) + "</th><td>" + HttpUtility.HtmlEncode(visitor.GoogleStreetName) + "</td></tr>";
-                    if (visitor.Lat.HasValue) strMailBody += @"<tr><th>" + nameof(visitor.Lat) + "</th><td>" + visitor.Lat.Value.ToString("NUMBER_FORMAT") + "</td></tr>";
-                    if (visitor.Lng.HasValue) strMailBody += @"<tr><th>" + nameof(visitor.Lng) + "</th><td>" + visitor.Lng.Value.ToString("NUMBER_FORMAT") + "</td></tr>";
+                    if (visitor.Lat.HasValue) strMailBody += @"<tr><th>" + nameof(visitor.Lat) + "</th><td>" + visitor.Lat.Value.ToString() + "</td></tr>";
+                    if (visitor.Lng.HasValue) strMailBody += @"<tr><th>" + nameof(visitor.Lng) + "</th><td>" + visitor.Lng.Value.ToString() + "</td></tr>";
                     // EntryTime is always shown; ExitTime only once it is set.
                     strMailBody += @"<tr><th>" + nameof(visitor.EntryTime) + "</th><td>" + visitor.EntryTime.ToString("UK") + "</td></tr>";
                     if (visitor.ExitTime.HasValue) strMailBody += @"<tr><th>" + nameof(visitor.ExitTime) + "</th><td>" + visitor.ExitTime.Value.ToString("UK") + "</td></tr>";
