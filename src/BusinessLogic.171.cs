@@ -186,9 +186,7 @@ namespace ErpWeb.Services.Models
                         a == MyCode.Utils.CrudAction.Delete ? $"Deleted by user: {System.Web.HttpUtility.HtmlEncode(q.UpdatedBy)}<br>" : "";
 
                 body += $"NfcCardFK:{q.NfcCardFK}<br>";
-                // The "000" format shows no decimal places, so any fractional part of the amount
-                // is rounded away in the mail.
-                body += $"ExpectedAmount:{q.ExpectedAmount.ToString("000")}<br>";
+                body += $"ExpectedAmount:{q.ExpectedAmount.ToString()}<br>";
                 // Only year and month are shown because the expected date is reported at month
                 // precision.
                 body += $"ExpectedDate:{q.ExpectedDate?.ToString("yyyy-MM")}<br>";

@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
                 // zeros. For example, 1234 becomes "000001234", and longer numbers are kept whole.
                 if (input.PayerNuban != null) mailBody = mailBody + " Payer Name (NUBAN) = " + input.PayerNuban.Value.ToString("000000000") + " <br/>";
                 if (input.PayeeNuban != null) mailBody = mailBody + " Payee Name (NUBAN) = " + input.PayeeNuban.Value.ToString("000000000") + " <br/>";
-                if (input.AmountPaid != null) mailBody = mailBody + " Amount Paid = " + input.AmountPaid.Value.ToString("000000000") + " <br/>";
+                if (input.AmountPaid != null) mailBody = mailBody + " Amount Paid = " + input.AmountPaid.Value.ToString() + " <br/>";
                 // Dates use a fixed day-month-year pattern. For example, 5 March 2021 at 14:07:09
                 // becomes "05 Mar 2021 14:07:09".
                 if (input.DatePaid != null) mailBody = mailBody + " Date Paid = " + input.DatePaid.Value.ToString("dd MMM yyyy HH:mm:ss") + " <br/>";

@@ -107,9 +107,8 @@ namespace ErpWeb.Services.Models
                 // The label reads "GoogleStreeName" as written. Anything matching on that text
                 // must use this spelling.
                 if (obj.GoogleStreetName != null) message += "GoogleStreeName: " + obj.GoogleStreetName + Environment.NewLine;
-                // ToString("0") rounds the coordinate to a whole number, so 51.507 prints as "52".
-                if (obj.Lat != null) message += "AddressLineLat: " + obj.Lat.Value.ToString("0") + Environment.NewLine;
-                if (obj.Lng != null) message += "AddressLineLng: " + obj.Lng.Value.ToString("0") + Environment.NewLine;
+                if (obj.Lat != null) message += "AddressLineLat: " + obj.Lat.Value.ToString() + Environment.NewLine;
+                if (obj.Lng != null) message += "AddressLineLng: " + obj.Lng.Value.ToString() + Environment.NewLine;
                 message += "BuildingNameOrNumber: " + obj.BuildingNameOrNumber + Environment.NewLine;
                 // Unlike the other optional numbers, this uses the default ToString, so decimals
                 // are kept.
@@ -157,8 +156,8 @@ namespace ErpWeb.Services.Models
                 message += Environment.NewLine + "StreetNumber: " + obj.StreetNumber.ToString();
                 if (obj.LocationName != null) message += Environment.NewLine + "LocationName: " + obj.LocationName;
                 if (obj.GoogleStreetName != null) message += Environment.NewLine + "GoogleStreeName: " + obj.GoogleStreetName;
-                if (obj.Lat != null) message += Environment.NewLine + "AddressLineLat: " + obj.Lat.Value.ToString("0");
-                if (obj.Lng != null) message += Environment.NewLine + "AddressLineLng: " + obj.Lng.Value.ToString("0");
+                if (obj.Lat != null) message += Environment.NewLine + "AddressLineLat: " + obj.Lat.Value.ToString();
+                if (obj.Lng != null) message += Environment.NewLine + "AddressLineLng: " + obj.Lng.Value.ToString();
                 message += Environment.NewLine + "BuildingNameOrNumber: " + obj.BuildingNameOrNumber;
                 if (obj.BuildingFootPrintSquareMeter != null) message += Environment.NewLine + "BuildingFootPrintSquareMeter: " + obj.BuildingFootPrintSquareMeter.ToString();
                 if (obj.FloorCount != null) message += Environment.NewLine + "FloorCount: " + obj.FloorCount.Value.ToString("0");

@@ -76,8 +76,8 @@ namespace ErpWeb.Services.Models
                 if (staffattendance.NfcCardFK != null) html += "<b>NfcCardFK</b>: " + staffattendance.NfcCardFK.Value.ToString("n0") + "<br>";
                 if (staffattendance.UserDeviceFK != null) html += "<b>UserDeviceFK</b>: " + staffattendance.UserDeviceFK.Value.ToString("n0") + "<br>";
                 if (staffattendance.GoogleStreetName != null) html += "<b>Address</b>: " + HttpUtility.HtmlEncode(staffattendance.GoogleStreetName) + "<br>";
-                if (staffattendance.Lat != null) html += "<b>Lat</b>: " + staffattendance.Lat.Value.ToString("n0") + "<br>";
-                if (staffattendance.Lng != null) html += "<b>Lng</b>: " + staffattendance.Lng.Value.ToString("n0") + "<br>";
+                if (staffattendance.Lat != null) html += "<b>Lat</b>: " + staffattendance.Lat.Value.ToString() + "<br>";
+                if (staffattendance.Lng != null) html += "<b>Lng</b>: " + staffattendance.Lng.Value.ToString() + "<br>";
                 // Times use a 12-hour clock with an AM/PM marker, so the email does not show
                 // seconds.
                 html += "<b>EntryTime</b>: " + staffattendance.EntryTime.ToString("dd-MMM-yyyy hh:mm tt") + "<br>";
