@@ -119,10 +119,10 @@ namespace ErpWeb.Services.Models
                                 // string. Replacing "+" with "%20" makes it valid in a path, so
                                 // "bill scan.pdf" becomes "bill%20scan.pdf".
                                 string Link = UrlPath + "/" + (HttpUtility.UrlEncode(BillDeliveryAttachment.Filename)).Replace("+", "%20");
-                                // The same URL serves as the link target and as a cid image
+                                // The same URL serves as the link target and as the image
                                 // source. Each attachment shows as a 100-pixel-wide thumbnail in
                                 // one table row.
-                                EmailBody = EmailBody + "<td><a target='_blank' href='" + Link + "'>" + "<img src='cid:" + Link + "' width='100' />" + "</a></td>";
+                                EmailBody = EmailBody + "<td><a target='_blank' href='" + Link + "'>" + "<img src='" + Link + "' width='100' />" + "</a></td>";
                                 Link = null;
                             }
                         }

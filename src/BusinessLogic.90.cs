@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
                                 // literal spaces, so "my file.png" stays "my file.png" while other
                                 // reserved characters stay escaped.
                                 var pickupDetailsAttachmentUrl = pickupDetailsfileWebPath + @"/" + HttpUtility.UrlEncode(pickupDetailsAttachment.Filename).Replace("+", " ");
-                                body = body + @" <img src=""cid:" + pickupDetailsAttachmentUrl + @""" alt=""" + pickupDetailsAttachmentUrl + @""" width=""960"" style=""margin-bottom:30px;"">";
+                                body = body + @" <img src=""" + pickupDetailsAttachmentUrl + @""" alt=""" + pickupDetailsAttachmentUrl + @""" width=""960"" style=""margin-bottom:30px;"">";
                                 pickupDetailsAttachmentUrl = null;
                             }
                         }
