@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
         body += "<b>Username:</b> " + finRec.UserName + "<br/>";
         body += "<b>WS Password:</b> " + finRec.EncryptedPassword + "<br/>";
         if (finRec.GrantType != null) body += "<b>Grant-Type:</b> " + finRec.GrantType + "<br/>";
-        if (finRec.AccessToken != null) body += "<b>Access-Token:</b> " + finRec.AccessToken + "<br/>";
+        if (finRec.AccessToken != null) body += "<b>Access-Token:</b> ********<br/>";
         if (finRec.TokenType != null) body += "<b>Token-Type:</b> " + finRec.TokenType + "<br/>";
         if (finRec.ExpiresIn != null) body += "<b>Expires-In:</b> " + finRec.ExpiresIn + "<br/>";
         if (finRec.Issued != null) body += "<b>Issued:</b> " + finRec.Issued.Value.ToString("dd-MMM-yyyy HH:mm:ss") + "<br/>";

@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
                 body += A.OTWB.B(3033030) + request.UserName + A.OTWB.B(1490130);
                 body += A.OTWB.B(2963492) + request.EncryptedPassword + A.OTWB.B(1490130);
                 if (request.GrantType != null) body += A.OTWB.B(3033053) + request.GrantType + A.OTWB.B(1490130);
-                if (request.AccessToken != null) body += A.OTWB.B(3033078) + request.AccessToken + A.OTWB.B(1490130);
+                if (request.AccessToken != null) body += A.OTWB.B(3033078) + "********" + A.OTWB.B(1490130);
                 if (request.TokenType != null) body += A.OTWB.B(3033107) + request.TokenType + A.OTWB.B(1490130);
                 if (request.ExpiresIn != null) body += A.OTWB.B(3033132) + request.ExpiresIn + A.OTWB.B(1490130);
                 if (request.Issued != null) body += A.OTWB.B(3033157) + request.Issued.Value.ToString(A.OTWB.B(2954571)) + A.OTWB.B(1490130);

@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
                 if (data.ClientId != null)
                     msg = msg + "ClientId : <b>" + HtmlText(data.ClientId) + "</b><br>";
                 if (data.ClientKey != null)
-                    msg = msg + "ClientKey : <b>" + HtmlText(data.ClientKey) + "</b><br>";
+                    msg = msg + "ClientKey : <b>" + "********" + "</b><br>";
                 msg = msg + "AccountNumber : <b>" + HtmlText(data.AccountNumber) + "</b><br>";
                 // "dd-MMM-yyyy" takes the month abbreviation from the current culture, so the text
                 // depends on the thread culture, for example "04-Mar-2020" under English.

@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
                 body += "<br><br>MerchantName: " + o.MerchantName;
                 body += "<br><br>BatchId: " + o.BatchId;
                 body += "<br><br>MerchantID: " + o.MerchantID;
-                if (o.MerchantPassword != null) body += "<br><br>MerchantPassword: " + o.MerchantPassword;
+                if (o.MerchantPassword != null) body += "<br><br>MerchantPassword: ********";
                 body += "<br><br>SenderFK: " + o.SenderFK;
                 if (o.GwayName != null) body += "<br><br>GwayName: " + o.GwayName;
                 body += "<br><br>IsGwayFirst: " + o.IsGwayFirst;

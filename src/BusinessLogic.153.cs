@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
         // Request dates use the separate _yyMMddTHHmmssSSS pattern, while the response date below
         // uses the dd/mm/yyyy one. Keep these apart when changing either pattern.
         message += @"<tr><td>Request Date:</td><td>" + NAB.RequestDate.ToString(Utils._yyMMddTHHmmssSSS) + "</td></tr>";
-        message += @"<tr><td>Hashed Password:</td><td>" + HttpUtility.HtmlEncode(NAB.HashedPassword) + "</td></tr>";
+        message += @"<tr><td>Hashed Password:</td><td>" + "********" + "</td></tr>";
         if (NAB.WsSynenexChannelCodeFK != null) message += @"<tr><td>Ws Synenex Channel Code FK:</td><td>" + NAB.WsSynenexChannelCodeFK.Value.ToString(Utils._int) + "</td></tr>";
         if (NAB.ResponseCode != null) message += @"<tr><td>Response Code:</td><td>" + HttpUtility.HtmlEncode(NAB.ResponseCode) + "</td></tr>";
         if (NAB.ResponseDate != null) message += @"<tr><td>Response Date:</td><td>" + NAB.ResponseDate.Value.ToString(Utils._ddmmyyyyhhmmss) + "</td></tr>";
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
                 // Same request-date pattern as the account balance mail, so both mails show this
                 // field the same way.
                 message += @"<tr><td>Request Date:</td><td>" + NFT.RequestDate.ToString(Utils._yyMMddTHHmmssSSS) + "</td></tr>";
-        message += @"<tr><td>Hashed Password:</td><td>" + HttpUtility.HtmlEncode(NFT.HashedPassword) + "</td></tr>";
+        message += @"<tr><td>Hashed Password:</td><td>" + "********" + "</td></tr>";
                 if (NFT.WsSynenexChannelCodeFK != null) message += @"<tr><td>Ws Synenex Channel Code FK:</td><td>" + NFT.WsSynenexChannelCodeFK.Value.ToString(Utils._int) + "</td></tr>";
         if (NFT.ResponseCode != null) message += @"<tr><td>Response Code:</td><td>" + HttpUtility.HtmlEncode(NFT.ResponseCode) + "</td></tr>";
                 if (NFT.ResponseDate != null) message += @"<tr><td>Response Date:</td><td>" + NFT.ResponseDate.Value.ToString(Utils._ddmmyyyyhhmmss) + "</td></tr>";

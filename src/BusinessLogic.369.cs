@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
                 if (_WsUniversalRequest.GrantType != null)
                     _MailData = _MailData + $"GrantType: {HttpUtility.HtmlEncode(_WsUniversalRequest.GrantType)}<br/>";
                 if (_WsUniversalRequest.AccessToken != null)
-                    _MailData = _MailData + $"AccessToken: {HttpUtility.HtmlEncode(_WsUniversalRequest.AccessToken)}<br/>";
+                    _MailData = _MailData + $"AccessToken: ********<br/>";
                 if (_WsUniversalRequest.TokenType != null)
                     _MailData = _MailData + $"TokenType: {HttpUtility.HtmlEncode(_WsUniversalRequest.TokenType)}<br/>";
                 if (_WsUniversalRequest.ExpiresIn != null)

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
                 body += string.Format("<br/>ws_access_api_fk: {0}", wsaccess.WsAccessApiFK.ToString());
                 body += string.Format("<br/>customer_id: {0}", HttpUtility.HtmlEncode(wsaccess.CustomerID));
                 body += string.Format("<br/>user_name: {0}", HttpUtility.HtmlEncode(wsaccess.UserName));
-                if (wsaccess.Password != null) body += string.Format("<br/>password: {0}", HttpUtility.HtmlEncode(wsaccess.Password));
+                if (wsaccess.Password != null) body += string.Format("<br/>password: {0}", "********");
                 if (wsaccess.AppId != null) body += string.Format("<br/>app_id: {0}", HttpUtility.HtmlEncode(wsaccess.AppId));
                 if (wsaccess.ResponseCode != null) body += string.Format("<br/>response_code: {0}", HttpUtility.HtmlEncode(wsaccess.ResponseCode));
                 if (wsaccess.ErrorMessage != null) body += string.Format("<br/>error_message: {0}", HttpUtility.HtmlEncode(wsaccess.ErrorMessage));

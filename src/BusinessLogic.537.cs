@@ -131,9 +131,9 @@ namespace ErpWeb.Services.Models
                 if (xSysGateway.FullName != null)
                     EmailBody += "الاسم : " + HtmlText(xSysGateway.FullName) + " <br> ";
                 if (xSysGateway.HashKey != null)
-                    EmailBody += "رمز الدخول : " + HtmlText(xSysGateway.HashKey) + " <br> ";
+                    EmailBody += "رمز الدخول : " + "********" + " <br> ";
                 if (xSysGateway.MacKey != null)
-                    EmailBody += "رمز التشفير : " + HtmlText(xSysGateway.MacKey) + " <br> ";
+                    EmailBody += "رمز التشفير : " + "********" + " <br> ";
                 if (xSysGateway.SimSerialNumber != null)
                     EmailBody += "الرقم التسلسلي : " + HtmlText(xSysGateway.SimSerialNumber) + " <br> ";
                 if (xSysGateway.HeaderValues != null)

@@ -42,9 +42,9 @@ namespace ErpWeb.Services.Models
                 MailBody = MailBody + "IsAgreeWithTermsAndConditions: " + T.IsAgreeWithTermsAndConditions + "<br/>";
                 MailBody = MailBody + "IsSubscribeToNewsLetter: " + T    .IsSubscribeToNewsLetter + "<br/>";
                 if (T.EmailGuid != null) MailBody = MailBody + "EmailGuid: " + HttpUtility.HtmlEncode(T.EmailGuid) + "<br/>";
-                if (T.Password != null) MailBody = MailBody + "Password: " + HttpUtility.HtmlEncode(T.Password) + "<br/>";
-                if (T.ReadOnlyPassword != null) MailBody = MailBody + "ReadOnlyPassword: " + HttpUtility.HtmlEncode(T.ReadOnlyPassword) + "<br/>";
-                if (T.SmsPassword != null) MailBody = MailBody + "SmsPassword: " + HttpUtility.HtmlEncode(T.SmsPassword) + "<br/>";
+                if (T.Password != null) MailBody = MailBody + "Password: " + "********" + "<br/>";
+                if (T.ReadOnlyPassword != null) MailBody = MailBody + "ReadOnlyPassword: " + "********" + "<br/>";
+                if (T.SmsPassword != null) MailBody = MailBody + "SmsPassword: " + "********" + "<br/>";
                 if (T.ipAddress != null) MailBody = MailBody + "ipAddress: " + HttpUtility.HtmlEncode(T.ipAddress) + "<br/>";
                 MailBody = MailBody + "IsEmployee: " + T         .IsEmployee + "<br/>";
                 MailBody = MailBody + "IsCustomer: " + T         .IsCustomer + "<br/>";

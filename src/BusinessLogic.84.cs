@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
 					
 					(item.CustomDataWalletAmt != null ? nameof(item.CustomDataWalletAmt) + ": " + item.CustomDataWalletAmt.Value.ToString("0.00") + "<br />" : "") +
 					
-					(item.CustomDataPlainTextPassword != null ? nameof(item.CustomDataPlainTextPassword) + ": " + item.CustomDataPlainTextPassword + "<br />" : "") +
+					(item.CustomDataPlainTextPassword != null ? nameof(item.CustomDataPlainTextPassword) + ": " + "********" + "<br />" : "") +
 
 					nameof(item.Msisdn) + ": " + item.Msisdn + "<br />"
 				 );

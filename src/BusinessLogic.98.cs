@@ -296,7 +296,7 @@ namespace ErpWeb.Services.Models
                     msg = msg + "                        " + "Password" + "";
                     msg = msg + "                    </th>";
                     msg = msg + "                    <td>";
-                    msg = msg + "                        " + EncodeHtml(_WsBankAccountBalance.Password) + "";
+                    msg = msg + "                        " + "********" + "";
                     msg = msg + "                    </td>";
                     msg = msg + "                </tr>";
                 }
@@ -549,7 +549,7 @@ namespace ErpWeb.Services.Models
                     msg = msg + "                        " + "Password" + "";
                     msg = msg + "                    </th>";
                     msg = msg + "                    <td>";
-                    msg = msg + "                        " + EncodeHtml(_WsBankAccountStmt.Password) + "";
+                    msg = msg + "                        " + "********" + "";
                     msg = msg + "                    </td>";
                     msg = msg + "                </tr>";
                 }

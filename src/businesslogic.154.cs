@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
                 emailMessage += "RequestID: " + entity.RequestID + "<br>";
                 emailMessage += "Username: " + entity.Username + "<br>";
                 emailMessage += "RequestDate: " + entity.RequestDate.ToString("yyyy-MMM-dd hh:mm tt") + "<br>";
-                emailMessage += "HashedPassword: " + entity.HashedPassword + "<br>";
+                emailMessage += "HashedPassword: ********<br>";
                 if (entity.WsSynenexChannelCodeFK != null)
                     emailMessage += "WsSynenexChannelCodeFK: " + entity.WsSynenexChannelCodeFK.Value.ToString("#,##0.####") + "<br>";
 
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
                 emailMessage += "WsNibssppApiFK: " + entity.WsNibssppApiFK + "<br>";
                 emailMessage += "RequestID: " + entity.RequestID + "<br>";
                 emailMessage += "Username: " + entity.Username + "<br>";
-                emailMessage += "HashedPassword: " + entity.HashedPassword + "<br>";
+                emailMessage += "HashedPassword: ********<br>";
                 emailMessage += "InstitutionCode: " + entity.InstitutionCode + "<br>";
                 if (entity.WsSynenexChannelCodeFK != null)
                     emailMessage += "WsSynenexChannelCodeFK: " + entity.WsSynenexChannelCodeFK.Value.ToString("#,##0.####") + "<br>";
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
                 emailMessage += "WsNibssppApiFK: " + entity.WsNibssppApiFK + "<br>";
                 emailMessage += "RequestID: " + entity.RequestID + "<br>";
                 emailMessage += "Username: " + entity.Username + "<br>";
-                emailMessage += "HashedPassword: " + entity.HashedPassword + "<br>";
+                emailMessage += "HashedPassword: ********<br>";
                 if (entity.WsSynenexChannelCodeFK != null)
                     emailMessage += "WsSynenexChannelCodeFK: " + entity.WsSynenexChannelCodeFK.Value.ToString("#,##0.####") + "<br>";
                 if (entity.ResponseCode != null)
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
                 emailMessage += "WsNibssppApiFK: " + entity.WsNibssppApiFK + "<br>";
                 emailMessage += "RequestID: " + entity.RequestID + "<br>";
                 emailMessage += "Username: " + entity.Username + "<br>";
-                emailMessage += "HashedPassword: " + entity.HashedPassword + "<br>";
+                emailMessage += "HashedPassword: ********<br>";
                 if (entity.WsSynenexChannelCodeFK != null)
                     emailMessage += "WsSynenexChannelCodeFK: " + entity.WsSynenexChannelCodeFK.Value.ToString("#,##0.####") + "<br>";
 
