@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
                         message += "<p>Attachments included: Only valid for 48hrs";
 
                         var fileServer = HttpContext.Current.Server.MapPath("/filedocs");
-                        var hostInfo = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/";
+                        var hostInfo = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/filedocs";
                         var docDir = serverdir.Replace(fileServer, hostInfo).Replace("\\", "/");
 
                         // The attachment list is fetched a second time here; the first fetch was
@@ -253,7 +253,7 @@ namespace ErpWeb.Services.Models
                         message += "<p>Attachments included: Only valid for 48hrs";
 
                         var fileServer = HttpContext.Current.Server.MapPath("/filedocs");
-                        var hostInfo = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/";
+                        var hostInfo = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/filedocs";
                         var docDir = serverdir.Replace(fileServer, hostInfo).Replace("\\", "/");
 
                         var files = await obj.MaintenanceAttachmentMaintenanceFKs("Attachments");

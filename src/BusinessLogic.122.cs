@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
                         emailBody += "<br/>Media Files:<br/>";
 
                         var sourcePath = HttpContext.Current.Server.MapPath(@"~/FileStore/");
-                        var mediaUrl = $"{HttpContext.Current.Request.Url.Scheme}://{HttpContext.Current.Request.Url.Authority}/";
+                        var mediaUrl = $"{HttpContext.Current.Request.Url.Scheme}://{HttpContext.Current.Request.Url.Authority}/FileStore/";
                         var mediaDirUrl = mediaDirPath
                             .Replace(sourcePath, mediaUrl)
                             .Replace(@"\", @"/");

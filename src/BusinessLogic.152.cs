@@ -125,8 +125,9 @@ namespace ErpWeb.Services.Models
                         MsgBody += "\r\nAttachments:";
 
                         String MapPathUploadPath = System.Web.HttpContext.Current.Server.MapPath("~/Areas/CompanyRegistry/UploadFiles");
-                        String ScheemeBase = System.Web.HttpContext.Current.Request.Url.Scheme + "://" + System.Web.HttpContext.Current.Request.Url.Authority + "/";
-                        // The physical upload root is swapped for the request's scheme and host,
+                        String ScheemeBase = System.Web.HttpContext.Current.Request.Url.Scheme + "://" + System.Web.HttpContext.Current.Request.Url.Authority + "/Areas/CompanyRegistry/UploadFiles";
+                        // The physical upload root is swapped for the request's scheme, host and
+                        // /Areas/CompanyRegistry/UploadFiles,
                         // and backslashes become forward slashes, so the record's folder under
                         // UploadFiles turns into a web path that recipients can open from the
                         // e-mail.

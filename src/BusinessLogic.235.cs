@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
 
                         string FileNamesMapPathNoFilename = System.Web.HttpContext.Current.Server.MapPath(@"~/img/Attachments/");
 
-                        string FileNamesPathNoFilename = System.Web.HttpContext.Current.Request.Url.Scheme + @"://" + System.Web.HttpContext.Current.Request.Url.Authority + "/";
+                        string FileNamesPathNoFilename = System.Web.HttpContext.Current.Request.Url.Scheme + @"://" + System.Web.HttpContext.Current.Request.Url.Authority + "/img/Attachments/";
 
                         string FileNamesPath = strServerDirMapPath.Replace(FileNamesMapPathNoFilename, FileNamesPathNoFilename).Replace(@"\", "/");
 

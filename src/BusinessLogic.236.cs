@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
                     {
                         bodyHeader += @"<p>New attachments added:</p>";
                         string mapPath = HttpContext.Current.Server.MapPath(@"~/Fileman");
-                        string baseUrl = HttpContext.Current.Request.Url.Scheme + @"://" + HttpContext.Current.Request.Url.Authority + @"/";
+                        string baseUrl = HttpContext.Current.Request.Url.Scheme + @"://" + HttpContext.Current.Request.Url.Authority + @"/Fileman";
                         string FilesUrl = sourceDir.Replace(mapPath, baseUrl).Replace(@"\", @"/");
                         ICollection<AllegedCriminalsAttachment> OdAllegedCriminalsAttachments = await item.AllegedCriminalsAttachmentAllegedCriminalsFKs("");
                         foreach (var AllegedCriminalsAttachment in OdAllegedCriminalsAttachments)
@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
                     {
                         bodyHeader += @"<p>New attachments added:</p>";
                         string mapPath = HttpContext.Current.Server.MapPath(@"~/Fileman");
-                        string baseUrl = HttpContext.Current.Request.Url.Scheme + @"://" + HttpContext.Current.Request.Url.Authority + @"/";
+                        string baseUrl = HttpContext.Current.Request.Url.Scheme + @"://" + HttpContext.Current.Request.Url.Authority + @"/Fileman";
                         // Same mapping as the other attachment block: the physical Fileman root is
                         // replaced by the request's base URL and the separators become "/". Files
                         // are looked up under the clientName + "Uploads" folder here, not a

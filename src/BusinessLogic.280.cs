@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
                     {
                         body += "<p><b>Attachments:</b></p>";
                         var serverpath = System.Web.HttpContext.Current.Server.MapPath("/Documents/");
-                        var localPath = System.Web.HttpContext.Current.Request.Url.Scheme + "://" + System.Web.HttpContext.Current.Request.Url.Authority + "/";
+                        var localPath = System.Web.HttpContext.Current.Request.Url.Scheme + "://" + System.Web.HttpContext.Current.Request.Url.Authority + "/Documents/";
                         var httpFilePath = fileDir.Replace(serverpath, localPath).Replace(@"\", "/");
                         var doclist22 = await x.LegalProceedingAttachmentLegalProceedingFKs("");
                         foreach (var item2 in doclist22)
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
                     {
                         body += "<p><b>Attachments:</b></p>";
                         var serverpath = System.Web.HttpContext.Current.Server.MapPath("/Documents/");
-                        var localPath = System.Web.HttpContext.Current.Request.Url.Scheme + "://" + System.Web.HttpContext.Current.Request.Url.Authority + "/";
+                        var localPath = System.Web.HttpContext.Current.Request.Url.Scheme + "://" + System.Web.HttpContext.Current.Request.Url.Authority + "/Documents/";
                         var httpFilePath = fileDir.Replace(serverpath, localPath).Replace(@"\", "/");
                         var doclist22 = await x.LicenseApplicationAttachmentLicenseApplicationFKs("");
                         foreach (var item2 in doclist22)

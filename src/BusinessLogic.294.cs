@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
                     {
                         mailBody += "<hr/> Attachments : <br/>";
                         var basePath = System.Web.HttpContext.Current.Server.MapPath("~/ErpRFolder/ReportAttachFiles");
-                        var httpHost = System.Web.HttpContext.Current.Request.Url.Scheme + "://" + System.Web.HttpContext.Current.Request.Url.Authority + @"/";
+                        var httpHost = System.Web.HttpContext.Current.Request.Url.Scheme + "://" + System.Web.HttpContext.Current.Request.Url.Authority + @"/ErpRFolder/ReportAttachFiles";
                         var fuleLinkBasePath = fullDestPath.Replace(basePath, httpHost).Replace(@"\", "/");
                         var PayrollFilingDetailsAttchmentArray = await Obj.PayrollFilingAttachmentPayrollFilingFKs("Filename");
 
@@ -274,7 +274,7 @@ namespace ErpWeb.Services.Models
                     if (Directory.Exists(fullDestPath))
                     {
                         var basePath = System.Web.HttpContext.Current.Server.MapPath("~/ErpRFolder/ReportAttachFiles");
-                        var httpHost = System.Web.HttpContext.Current.Request.Url.Scheme + "://" + System.Web.HttpContext.Current.Request.Url.Authority + @"/";
+                        var httpHost = System.Web.HttpContext.Current.Request.Url.Scheme + "://" + System.Web.HttpContext.Current.Request.Url.Authority + @"/ErpRFolder/ReportAttachFiles";
                         var fuleLinkBasePath = fullDestPath.Replace(basePath, httpHost).Replace(@"\", "/");
                         var PayrollFilingDetailsAttchmentArray = await Obj.PensionerAttachmentPensionerFKs
                             ("Filename");

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
                     {
                         bod = bod + "<br/>Attachment URL Array:";
                         string SSSS = HttpContext.Current.Server.MapPath("~/Files/");
-                        string request = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/";
+                        string request = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/Files/";
                         string wwwrootFileURL = wwwrootFileFolder.Replace(SSSS, request).Replace(@"\", "/");
                         foreach (ProjectReportingAttachment uu in await p.ProjectReportingAttachmentProjectReportingFKs("GetPixelMediaAttachmentAbsoluteUrlArray"))
                             if (uu != null)

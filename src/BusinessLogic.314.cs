@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
                         // Built from the current request's scheme and host, so links point at
                         // whatever host served this request. This needs a live HttpContext;
                         // outside a request, HttpContext.Current is null.
-                        var _BaseUrl = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/";
+                        var _BaseUrl = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/uploads/";
                         var _AttachmentsDir = _dirUrl.Replace(_ServerRoot, _BaseUrl).Replace(@"\", "/");
                         foreach (var _file in await _TaxNotice.TaxNoticeAttachmentTaxNoticeFKs())
                         {
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
                     {
                         _Message += "</br>";
                         var _ServerRoot = HttpContext.Current.Server.MapPath($"~/uploads/");
-                        var _BaseUrl = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/";
+                        var _BaseUrl = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/uploads/";
                         var _AttachmentsDir = _dirUrl.Replace(_ServerRoot, _BaseUrl).Replace(@"\", "/");
                         foreach (var _file in await _TrafficViolation.TrafficViolationAttachmentTrafficViolationFKs())
                         {

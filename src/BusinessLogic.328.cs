@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 					{
 						Body += ErpWeb.Services.Resources.ResourceAttachment.LinkText;
 						string UploadFromPath = System.Web.HttpContext.Current.Server.MapPath("/Uploads/");
-						string Protocol = System.Web.HttpContext.Current.Request.Url.Scheme + "://" + System.Web.HttpContext.Current.Request.Url.Authority + "/";
+						string Protocol = System.Web.HttpContext.Current.Request.Url.Scheme + "://" + System.Web.HttpContext.Current.Request.Url.Authority + "/Uploads/";
 						var DisplayPath = Dir.Replace(UploadFromPath, Protocol).Replace(@"\", "/");
 						var TodoChatAttachments2 = await todoChat.TodoChatAttachmentTodoChatFKs(ErpWeb.Services.Resources.ResourceTodoChatAttachmentsController.NewTodoChatAttachmentNotification_summary);
 						foreach (var TodoChatAttachment in TodoChatAttachments2)

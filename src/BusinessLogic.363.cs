@@ -58,9 +58,9 @@ namespace ErpWeb.Services.Models {
                         strMsgBody += "<br>";
 
                         var PhyNet = HttpContext.Current.Server.MapPath("~/Images");
-                        var NetPath = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/";
-                        // The physical ~/Images root is replaced by the current request's scheme
-                        // and authority, and backslashes become forward slashes, so links use
+                        var NetPath = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/Images";
+                        // The physical ~/Images root is replaced by the current request's scheme,
+                        // authority and /Images, and backslashes become forward slashes, so links use
                         // whatever host served this request.
                         var Attachments = PhyPath.Replace(PhyNet, NetPath).Replace("\\", "/");
 
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models {
                         strMsgBody += "<br>";
 
                         var PhyNet = HttpContext.Current.Server.MapPath("~/Images");
-                        var NetPath = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/";
+                        var NetPath = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/Images";
                         var Attachments = PhyPath.Replace(PhyNet, NetPath).Replace("\\", "/");
 
                         maintenanceAttachment = await maintenance.MaintenanceAttachmentMaintenanceFKs();

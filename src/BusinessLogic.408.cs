@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
                     {
                         body += $"<br/>attachment_sub_heading:<br />";
                         var appRootPath = HttpContext.Current.Server.MapPath($"~/Attachments");
-                        var baseUrl = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/";
+                        var baseUrl = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/Attachments";
                         var photoUrlTemplate = attachmentRootPath.Replace(appRootPath, baseUrl).Replace(@"\", "/");
 
                         foreach (var attachment in (await wsaccess.SentChatAttachmentSentChatFKs("EntryID")))

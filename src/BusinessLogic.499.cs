@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
                         body += "</table>";
 
                         string sMapPathFrom = System.Web.HttpContext.Current.Server.MapPath("~/SOA_Clients/");
-                        string sFullPathTo = System.Web.HttpContext.Current.Request.Url.Scheme + "://" + System.Web.HttpContext.Current.Request.Url.Authority + "/";
+                        string sFullPathTo = System.Web.HttpContext.Current.Request.Url.Scheme + "://" + System.Web.HttpContext.Current.Request.Url.Authority + "/SOA_Clients/";
                         string attDirFull = attname.Replace(sMapPathFrom, sFullPathTo).Replace(@"\", "/");
 
                         ICollection<NoncorporateDrivingLicenseAttachment> attachmentsOfDrivingLicense = await noncorporatedrivinglicense.NoncorporateDrivingLicenseAttachmentNoncorporateDrivingLicenseFKs();

@@ -532,7 +532,7 @@ namespace ErpWeb.Services.Models
                             .MapPath(@"~/Uploads");
                         string requestUrl = HttpContext.Current.Request
                             .Url.Scheme + @"://" + HttpContext.Current.Request.Url
-                            .Authority + @"/";
+                            .Authority + @"/Uploads";
                         string urlPath = currentPath.Replace
                             (serverPath, requestUrl).Replace(@"\", @"/");
                         ICollection<CaseFilingAttachment> attachmentFiles = await caseFiling

@@ -118,10 +118,11 @@ namespace ErpWeb.Services.Models
                         message += $"<tr><td>Attachment(s): ";
 
                         string root = HttpContext.Current.Server.MapPath("~/content/images/Uploads/PatientCareAttachment/");
-                        string host = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/";
+                        string host = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/content/images/Uploads/PatientCareAttachment/";
                         // The physical folder is turned into a URL by swapping the mapped root for
                         // the request host and flipping backslashes. For client "clinicA" and
-                        // entry 42, the result is "{scheme}://{authority}/clinicA/42".
+                        // entry 42, the result is
+                        // "{scheme}://{authority}/content/images/Uploads/PatientCareAttachment/clinicA/42".
                         var thisdir = folder.Replace(root, host).Replace(@"\", "/");
 
                         var thesefiles = await row.PatientCareAttachmentPatientCareFKs("Filename");

@@ -81,9 +81,9 @@ namespace ErpWeb.Services.Models
                     {
                         s = s + "<br><strong>Attachments: </strong><br>";
                         var BaseDir = HttpContext.Current.Server.MapPath("~/SysData");
-                        var BaseUrl = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/";
+                        var BaseUrl = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/SysData";
                         // Turns the physical folder path into a link. The SysData root is swapped
-                        // for the site's scheme and host, and backslashes become forward slashes.
+                        // for the site's scheme, host and /SysData, and backslashes become forward slashes.
                         var Destination = Source.Replace(BaseDir, BaseUrl).Replace(@"\", "/");
                         var _BillBoardBookingAttachments = await _this.BillBoardBookingAttachmentBillBoardBookingFKs("List");
                         foreach (var item in _BillBoardBookingAttachments)

@@ -67,9 +67,9 @@ namespace ErpWeb.Services.Models
                         // Scheme and authority come from the current request, so the links point
                         // at the host that served it. This needs HttpContext.Current, so the code
                         // must run within a request.
-                        string baseUrl = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/"; //hold the server's url address to use the links later on
+                        string baseUrl = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/Uploads/ChangeOfNameCorporateAttachment/"; //hold the server's url address to use the links later on
 
-                        // The part of uploadPath that matches mapPath becomes the site root URL,
+                        // The part of uploadPath that matches mapPath becomes the same folder's URL,
                         // and backslashes become slashes so the result can be used as a link
                         // prefix.
                         string path = uploadPath.Replace(mapPath, baseUrl).Replace(@"\", "/");

@@ -72,9 +72,9 @@ namespace ErpWeb.Services.Models
                      FileAttachments = null; string _AttachmentsDir = HttpContext.Current.Server.MapPath("~\\AppFiles\\" + ClientName + "/" + Course.EntryID.ToString()); if (System.IO.Directory.Exists(_AttachmentsDir))
                     {
                         // The public link is built by swapping the physical AppFiles root for the
-                        // request's scheme and authority, then turning backslashes into forward
+                        // request's scheme, authority and /AppFiles, then turning backslashes into forward
                         // slashes, so each link follows the on-disk folder layout under AppFiles.
-                        MessageBody += Environment.NewLine; string _AppFilesDir = System.Web.HttpContext.Current.Server.MapPath("~/AppFiles"); string ThisPgPath = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + @"/"; string WebFilesDir = _AttachmentsDir.Replace(_AppFilesDir, ThisPgPath).Replace(@"\", "/"); 
+                        MessageBody += Environment.NewLine; string _AppFilesDir = System.Web.HttpContext.Current.Server.MapPath("~/AppFiles"); string ThisPgPath = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + @"/AppFiles"; string WebFilesDir = _AttachmentsDir.Replace(_AppFilesDir, ThisPgPath).Replace(@"\", "/"); 
                         // Entries that are null or whose file is no longer on disk are left out.
                         // UrlEncode writes a space as '+', which a URL path does not read as a
                         // space, so it is swapped for "%20". For example, "My File.pdf" becomes

@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
                     {
                         mailBody += "<br /><br /><b>Click to download document attachments:</b><br/>";
                         var pathToMap = HttpContext.Current.Server.MapPath("~/Documents/");
-                        string currWeb = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/";
+                        string currWeb = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/Documents/";
                         string currLink = folder.Replace(pathToMap, currWeb).Replace(@"\", "/");
                         // The attachment list is queried again here rather than reused from the
                         // check above.

@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 
                         // Links use the scheme and host of the request that triggered the save, so
                         // they point at whatever host the user reached.
-                        string baseUrl = System.Web.HttpContext.Current.Request.Url.Scheme + "://" + System.Web.HttpContext.Current.Request.Url.Authority + "/";
+                        string baseUrl = System.Web.HttpContext.Current.Request.Url.Scheme + "://" + System.Web.HttpContext.Current.Request.Url.Authority + "/AppFiles/";
 
                         string relativeUrl = locationAttachment.Replace(basePath, baseUrl).Replace("\\", "/");
 

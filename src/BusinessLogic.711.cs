@@ -105,9 +105,9 @@ namespace ErpWeb.Services.Models
                     {
                         body += "<br />Attachment(s):<br />";
                         string rootPath = System.Web.HttpContext.Current.Server.MapPath("~/DataFiles");
-                        string rootUrl = System.Web.HttpContext.Current.Request.Url.Scheme + "://" + System.Web.HttpContext.Current.Request.Url.Authority + "/";
-                        // The physical DataFiles root becomes the site root URL, so "DataFiles" is
-                        // not part of the link. Backslashes become forward slashes so the path can
+                        string rootUrl = System.Web.HttpContext.Current.Request.Url.Scheme + "://" + System.Web.HttpContext.Current.Request.Url.Authority + "/DataFiles";
+                        // The physical DataFiles root becomes the site's /DataFiles URL, so "DataFiles"
+                        // stays in the link. Backslashes become forward slashes so the path can
                         // be used as a URL.
                         string folderUrl = folderPath.Replace(rootPath, rootUrl).Replace(@"\", "/");
 

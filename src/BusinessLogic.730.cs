@@ -99,9 +99,9 @@ namespace ErpWeb.Services.Models
                         var RootServerUploadFolderPath = HttpContext.Current.Server.MapPath(@"~/Content/jsc");
                         // The base URL comes from the current request, so this must run inside an
                         // HTTP request. Outside one, HttpContext.Current is null.
-                        var AppUri = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + @"/";
+                        var AppUri = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + @"/Content/jsc";
                         // The part of the physical path below ~/Content/jsc is appended to the
-                        // site base URL, and backslashes become forward slashes to form a link
+                        // site base URL plus /Content/jsc, and backslashes become forward slashes to form a link
                         // prefix.
                         var FilePath1 = StorageFolderPath.Replace(RootServerUploadFolderPath, AppUri).Replace("\\", @"/");
                         var StaffAttendanceAttachmentStaffAttendances1 = await staffattendance.StaffAttendanceAttachmentStaffAttendanceFKs("");

@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
                         mailMessageBody = mailMessageBody + "<p><u>Uploaded file links:</u></p>";
 
                         var rootPath = System.Web.HttpContext.Current.Server.MapPath("~/Uploads");
-                        var mapUrl = System.Web.HttpContext.Current.Request.Url.Scheme + "://" + System.Web.HttpContext.Current.Request.Url.Authority + "/";
+                        var mapUrl = System.Web.HttpContext.Current.Request.Url.Scheme + "://" + System.Web.HttpContext.Current.Request.Url.Authority + "/Uploads";
                         var filePathToUrl = filePath.Replace(rootPath, mapUrl).Replace(@"\", "/");
 
                         _TaxNoticeAttachmentCollection = await _TaxNotice.TaxNoticeAttachmentTaxNoticeFKs("Read");

@@ -87,10 +87,10 @@ namespace ErpWeb.Services.Models
 
                         // Reads HttpContext.Current.Request, so this must run while a web request
                         // is being served.
-                        string imgUrlBase = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/";
+                        string imgUrlBase = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/wwwroot";
 
                         // Maps the physical upload folder to a link by replacing the wwwroot path
-                        // with the current request's scheme and host, then turning backslashes
+                        // with the current request's scheme, host and /wwwroot, then turning backslashes
                         // into forward slashes.
                         string attUrlBase = folPath.Replace(basePath, imgUrlBase).Replace(@"\", "/");
 

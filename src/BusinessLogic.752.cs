@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
                     {
                         MailBody = MailBody + "<p><strong>Attached Documents :</strong><br/>";
                         string FilePath = HttpContext.Current.Server.MapPath("/Uploads/");
-                        string UrlPath = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/";
+                        string UrlPath = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/Uploads/";
                         string SharableLink = Path.Replace(FilePath, UrlPath).Replace(@"\", "/");
 
                         var T_UserDataAttachmentUserDataFKs2 = await T.UserDataAttachmentUserDataFKs();

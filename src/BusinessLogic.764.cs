@@ -59,9 +59,9 @@ namespace ErpWeb.Services.Models
                   // From here the body mixes CRLF text lines with HTML anchors and breaks.
                   body += @"<br/>Attachments: <br/>";
                   string rootPath = System.Web.HttpContext.Current.Server.MapPath("~/IntranetDocuments");
-                  string urlPath = System.Web.HttpContext.Current.Request.Url.Scheme + "://" + System.Web.HttpContext.Current.Request.Url.Authority + @"/";
+                  string urlPath = System.Web.HttpContext.Current.Request.Url.Scheme + "://" + System.Web.HttpContext.Current.Request.Url.Authority + @"/IntranetDocuments";
                   // Turns the physical folder into a URL. The IntranetDocuments root prefix is
-                  // swapped for scheme and host, then backslashes become forward slashes. This
+                  // swapped for scheme, host and /IntranetDocuments, then backslashes become forward slashes. This
                   // relies on both MapPath results sharing the same prefix.
                   string resultPath = filePath.Replace(rootPath, urlPath).Replace(@"\", @"/");
                   attachments = await r.VehicleTestAttachmentVehicleTestFKs("00000000-0000-0000-0000-000000000000");

@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
                         _body += "<br/>";
 
                         var Full_Path = System.Web.HttpContext.Current.Server.MapPath("~/Uploads/");
-                        var BaseUrl = System.Web.HttpContext.Current.Request.Url.Scheme + "://" + System.Web.HttpContext.Current.Request.Url.Authority + "/";
+                        var BaseUrl = System.Web.HttpContext.Current.Request.Url.Scheme + "://" + System.Web.HttpContext.Current.Request.Url.Authority + "/Uploads/";
                         string LpoAttachmentsFolder = physicalLpoAttachmentsFolder.Replace(Full_Path, BaseUrl).Replace("\\", "/");
 
 

@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
                         body = body + @"<b>Attachment(s)</b><br/>";
                         string pickupDetailsFolderWebLink = HttpContext.Current.Server.MapPath(@"\PickupDetails");
                         string domainName = HttpContext.Current.Request.Url.Scheme + @"://" + HttpContext.Current.Request.Url.Authority + @"/";
-                        string pickupDetailsfileWebPath = pickupDetailsFilepath.Replace(pickupDetailsFolderWebLink, domainName).Replace("\\", @"/");
+                        string pickupDetailsfileWebPath = pickupDetailsFilepath.Replace(pickupDetailsFolderWebLink, domainName + "PickupDetails").Replace("\\", @"/");
                         // The attachment list is fetched again here, ordered by Filename, because
                         // the first result was discarded above.
                         foreach (var pickupDetailsAttachment in await pickupDetails.PickupDetailsAttachmentPickupDetailsFKs("Filename ASC"))

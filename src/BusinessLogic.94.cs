@@ -67,11 +67,10 @@ namespace ErpWeb.Services.Models
                         // MapPath and Request depend on HttpContext.Current, so this code must run
                         // with the request context still available after the awaits above.
                         string localhost = HttpContext.Current.Server.MapPath("~/Uploads/");
-                        string hosting = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/";
-                        // The physical Uploads root is replaced with the site's scheme and
-                        // authority, and backslashes become slashes. A folder such as
-                        // ...\Uploads\Sparepart\X\42 becomes {site}/Sparepart/X/42, which only
-                        // works if Uploads is served at the site root.
+                        string hosting = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/Uploads/";
+                        // The physical Uploads root is replaced with the site's scheme,
+                        // authority and /Uploads/, and backslashes become slashes. A folder such as
+                        // ...\Uploads\Sparepart\X\42 becomes {site}/Uploads/Sparepart/X/42.
                         string hostingdir = dir.Replace(localhost, hosting).Replace("\\", "/");
                         foreach (var item in await ArchiveT.SparepartAttachmentSparepartFKs(""))
                         {

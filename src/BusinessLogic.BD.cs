@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
                                "</a>: <br>";
 
                         var rootDir = HttpContext.Current.Server.MapPath("~/UploadCore/Attachments");
-                        var baseDir = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + @"/";
+                        var baseDir = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + @"/UploadCore/Attachments";
                         var fileDir = attachmentsPath.Replace(rootDir, baseDir).Replace(@"\", @"/");
 
                         var aaa = await model.TitleDocValidationAppnAttachmentTitleDocValidationAppnFKs("Alert Email");

@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
                     {
                         Details += "<br/><span style='font-weight:bold'>Uploaded attachments:</span> ";
                         var PhysicalPath = HttpContext.Current.Server.MapPath("~/Uploads/");
-                        var UrlPath = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/";
+                        var UrlPath = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/Uploads/";
                         var Root = BasePath.Replace(PhysicalPath, UrlPath).Replace(@"\", "/");
 
 

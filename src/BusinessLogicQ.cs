@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
                     {
                         Body += "View Photos: <br />";
                         string SearchValue = HttpContext.Current.Server.MapPath("/WebDocs/");
-                        string ReplaceWith = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/";
+                        string ReplaceWith = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/WebDocs/";
                         string NewLink = AttachmentLink.Replace(SearchValue, ReplaceWith).Replace("\\", "/");
 
                         // The attachment list is fetched a second time here because the first

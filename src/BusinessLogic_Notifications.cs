@@ -57,8 +57,8 @@ namespace ErpWeb.Services.Models
                         string publicAttachmentPath = HttpContext.Current.Server.MapPath($@"~/Archive/Attachments");
                         // The scheme and host come from the current request, so links point at
                         // whichever host served this call. This needs a live HttpContext.
-                        string webAbsolutePath = HttpContext.Current.Request.Url.Scheme + @"://" + HttpContext.Current.Request.Url.Authority + @"/";
-                        // The physical attachments root is swapped for the site root, and
+                        string webAbsolutePath = HttpContext.Current.Request.Url.Scheme + @"://" + HttpContext.Current.Request.Url.Authority + @"/Archive/Attachments";
+                        // The physical attachments root is swapped for its URL under the site, and
                         // backslashes become forward slashes, to turn the folder path into a URL
                         // path.
                         string attachmentUrlPath = attachmentPath.Replace(publicAttachmentPath, webAbsolutePath).Replace(@"\", @"/");
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
                     {
                         MailBody += @"<br><br>Attachments:<br>";
                         string publicAttachmentPath = HttpContext.Current.Server.MapPath($@"~/Archive/Attachments");
-                        string webAbsolutePath = HttpContext.Current.Request.Url.Scheme + @"://" + HttpContext.Current.Request.Url.Authority + @"/";
+                        string webAbsolutePath = HttpContext.Current.Request.Url.Scheme + @"://" + HttpContext.Current.Request.Url.Authority + @"/Archive/Attachments";
                         string attachmentUrlPath = attachmentPath.Replace(publicAttachmentPath, webAbsolutePath).Replace(@"\", @"/");
                         ChangeOfNameAttachments = await cofn.ChangeOfNameAttachmentChangeOfNameFKs();
                         foreach (var attachment in ChangeOfNameAttachments)
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
                     {
                         MailBody += @"<br><br>Attachments:<br>";
                         string publicAttachmentPath = HttpContext.Current.Server.MapPath($@"~/Archive/Attachments");
-                        string webAbsolutePath = HttpContext.Current.Request.Url.Scheme + @"://" + HttpContext.Current.Request.Url.Authority + @"/";
+                        string webAbsolutePath = HttpContext.Current.Request.Url.Scheme + @"://" + HttpContext.Current.Request.Url.Authority + @"/Archive/Attachments";
                         // Uses the same path-to-URL mapping as the other two notices. Any change
                         // to the folder layout must be made in all three places.
                         string attachmentUrlPath = attachmentPath.Replace(publicAttachmentPath, webAbsolutePath).Replace(@"\", @"/");
