@@ -130,11 +130,10 @@ namespace ErpWeb.Services.Models
                             // Null rows and rows whose file is not on disk are skipped, so the
                             // e-mail links only to files that exist when it is sent.
                             if (_CacCompanyLienAttachmentCacCompanyLienFK == null || !File.Exists(Path.Combine(_DataPath, _CacCompanyLienAttachmentCacCompanyLienFK.Filename))) continue;
-                            // UrlEncode writes spaces as "+", and this changes them back to
-                            // spaces. So "my file.pdf" becomes "my+file.pdf" and then "my
-                            // file.pdf", while other characters stay percent-encoded, so "&" stays
-                            // "%26".
-                            var _LinkFilePath = _VirtualPath + @"/" + HttpUtility.UrlEncode(_CacCompanyLienAttachmentCacCompanyLienFK.Filename).Replace(@"+", @" ");
+                            // UrlEncode writes spaces as "+", and this changes them to %20. So
+                            // "my file.pdf" becomes "my+file.pdf" and then "my%20file.pdf", while
+                            // other characters stay percent-encoded, so "&" stays "%26".
+                            var _LinkFilePath = _VirtualPath + @"/" + HttpUtility.UrlEncode(_CacCompanyLienAttachmentCacCompanyLienFK.Filename).Replace(@"+", @"%20");
                             // The same URL is used both as the href and as the visible link text.
                             _Body += @"<a href="""+ _LinkFilePath + @""" target=""_blank"">" + _LinkFilePath + @"</a><br />";
                             _LinkFilePath = null;

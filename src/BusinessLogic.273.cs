@@ -166,10 +166,10 @@ namespace ErpWeb.Services.Models
 							// files that exist.
 							if (item == null || !File.Exists(Path.Combine(attachmentsFilesNamesFolderName, item.Filename))) continue;
 
-							// UrlEncode turns spaces into '+'. These are turned back into spaces
-							// so that a file name such as "my file.pdf" keeps its space in the
-							// link text and href.
-							var attachmentName = erp2ReplacedResult + "/" + HttpUtility.UrlEncode(item.Filename).Replace(@"+", " ");
+							// UrlEncode turns spaces into '+'. These are turned into %20 so
+							// that a file name such as "my file.pdf" keeps its space (as %20) in
+							// the link text and href.
+							var attachmentName = erp2ReplacedResult + "/" + HttpUtility.UrlEncode(item.Filename).Replace(@"+", "%20");
 							// Both the href and the visible text are HTML-encoded, so quotes or
 							// angle brackets in a file name cannot break the anchor markup.
 							strMailBody += "<br/>" + "<a href='" + HttpUtility.HtmlEncode(attachmentName) + "'>" + HttpUtility.HtmlEncode(attachmentName) + "</a>";

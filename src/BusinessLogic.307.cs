@@ -198,10 +198,10 @@ namespace ErpWeb.Services.Models
                             // lists only files that can be served.
                             if (!System.IO.File.Exists(Path.Combine(Uploadfolder, UPLOAD.Filename))) continue;
                             {
-                                // UrlEncode turns spaces into '+'. Mapping '+' back to a space
-                                // keeps the original spacing in the link, so "a b.pdf" is shown as
-                                // "a b.pdf" and not "a+b.pdf".
-                                var Attachment = stream3 + "/" + HttpUtility.UrlEncode(UPLOAD.Filename).Replace("+", @" ");
+                                // UrlEncode turns spaces into '+'. Mapping '+' to %20 keeps the
+                                // spaces in the link, so "a b.pdf" is linked as "a%20b.pdf" and
+                                // not "a+b.pdf".
+                                var Attachment = stream3 + "/" + HttpUtility.UrlEncode(UPLOAD.Filename).Replace("+", @"%20");
                                 // The URL is encoded once for the href attribute and once for the
                                 // visible text, so file names cannot break the markup.
                                 Message += $"<p><a href='{HttpUtility.HtmlAttributeEncode(Attachment)}' target='_blank'>{HttpUtility.HtmlEncode(Attachment)}</a></p> <br />";

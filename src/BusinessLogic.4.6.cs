@@ -71,9 +71,9 @@ namespace ErpWeb.Services.Models
                             // Files that are listed but missing from disk are left out.
                             if (pdfFieldsAttachment != null && System.IO.File.Exists(System.IO.Path.Combine(pdfFieldsFilepath, pdfFieldsAttachment.Filename)))
                             {
-                                // Spaces produced as + by UrlEncode are restored to literal
-                                // spaces. Other characters stay percent-encoded.
-                                var pdfFieldsAttachmentUrl = pdfFieldsfileWebPath + @"/" + HttpUtility.UrlEncode(pdfFieldsAttachment.Filename).Replace("+", " ");
+                                // Spaces produced as + by UrlEncode are written as %20.
+                                // Other characters stay percent-encoded.
+                                var pdfFieldsAttachmentUrl = pdfFieldsfileWebPath + @"/" + HttpUtility.UrlEncode(pdfFieldsAttachment.Filename).Replace("+", "%20");
                                 body = body + @" <img src=""" + pdfFieldsAttachmentUrl + @""" alt=""" + HttpUtility.HtmlEncode(pdfFieldsAttachment.Filename) + @""" width=""960"" style=""margin-bottom:30px;"">";
                                 pdfFieldsAttachmentUrl = null;
                             }

@@ -85,11 +85,11 @@ namespace ErpWeb.Services.Models
                             // without a file are left out of the list without notice.
                             if (File.Exists(Path.Combine(_LocalPath, item.Filename)))
                             {
-                                // UrlEncode writes spaces as '+', and the Replace turns them back
-                                // into spaces. A literal '+' in a file name is encoded as %2b, so
-                                // it is not affected. For example, "my report.pdf" stays "my
-                                // report.pdf" and "a+b.pdf" becomes "a%2bb.pdf".
-                                string FileOnlineAddress = _RemotePath + "/" + HttpUtility.UrlEncode(item.Filename).Replace("+", " ");
+                                // UrlEncode writes spaces as '+', and the Replace turns them into
+                                // %20. A literal '+' in a file name is encoded as %2b, so
+                                // it is not affected. For example, "my report.pdf" becomes
+                                // "my%20report.pdf" and "a+b.pdf" becomes "a%2bb.pdf".
+                                string FileOnlineAddress = _RemotePath + "/" + HttpUtility.UrlEncode(item.Filename).Replace("+", "%20");
                                 // The href is attribute-encoded and the link text is HTML-encoded,
                                 // so quotes or angle brackets in a file name cannot break the
                                 // markup.

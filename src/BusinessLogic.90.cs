@@ -74,10 +74,10 @@ namespace ErpWeb.Services.Models
                             // only files that exist.
                             if (pickupDetailsAttachment != null && System.IO.File.Exists(System.IO.Path.Combine(pickupDetailsFilepath, pickupDetailsAttachment.Filename)))
                             {
-                                // UrlEncode writes spaces as +, and they are turned back into
-                                // literal spaces, so "my file.png" stays "my file.png" while other
+                                // UrlEncode writes spaces as +, and they are turned into %20,
+                                // so "my file.png" becomes "my%20file.png" while other
                                 // reserved characters stay escaped.
-                                var pickupDetailsAttachmentUrl = pickupDetailsfileWebPath + @"/" + HttpUtility.UrlEncode(pickupDetailsAttachment.Filename).Replace("+", " ");
+                                var pickupDetailsAttachmentUrl = pickupDetailsfileWebPath + @"/" + HttpUtility.UrlEncode(pickupDetailsAttachment.Filename).Replace("+", "%20");
                                 body = body + @" <img src=""" + pickupDetailsAttachmentUrl + @""" alt=""" + pickupDetailsAttachmentUrl + @""" width=""960"" style=""margin-bottom:30px;"">";
                                 pickupDetailsAttachmentUrl = null;
                             }

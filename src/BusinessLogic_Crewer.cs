@@ -77,9 +77,9 @@ namespace ErpWeb.Services.Models
                             // This keeps the list to files that exist.
                             if (oVessels == null || !System.IO.File.Exists(System.IO.Path.Combine(UploadFilePath, oVessels.Filename))) continue;
 
-                            // The "+" that UrlEncode produces for spaces is put back to a space in
-                            // the visible link.
-                            string sFile = newPath + "/" + System.Web.HttpUtility.UrlEncode(oVessels.Filename).Replace("+", " ");
+                            // The "+" that UrlEncode produces for spaces is turned into %20 in
+                            // the link.
+                            string sFile = newPath + "/" + System.Web.HttpUtility.UrlEncode(oVessels.Filename).Replace("+", "%20");
 
                             strDetail += AppSceEn.OTW.MailTemplate_EntryAttachmentItem(sFile, sFile);
                         }

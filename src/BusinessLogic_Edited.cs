@@ -91,9 +91,9 @@ namespace ErpWeb.Services.Models
                         {
                             if (oVessels == null || !System.IO.File.Exists(System.IO.Path.Combine(UploadFilePath, oVessels.Filename))) continue;
 
-                            // UrlEncode turns spaces into "+". These are turned back into spaces,
-                            // so "a b.pdf" becomes "a b.pdf" in the link, not "a+b.pdf".
-                            string sFile = newPath + "/" + System.Web.HttpUtility.UrlEncode(oVessels.Filename).Replace("+", " ");
+                            // UrlEncode turns spaces into "+". These are turned into %20,
+                            // so "a b.pdf" becomes "a%20b.pdf" in the link, not "a+b.pdf".
+                            string sFile = newPath + "/" + System.Web.HttpUtility.UrlEncode(oVessels.Filename).Replace("+", "%20");
 
                             strDetail += AppSceEn.OTW.MailTemplate_EntryAttachmentItem(sFile, sFile);
                         }
