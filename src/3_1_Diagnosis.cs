@@ -288,7 +288,7 @@ namespace ErpWeb.Services.Models
         public string Notes_2 { get; set; }
 
         public string Search() {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1.HasValue ? "," + Utils.valNull(EntryID_1.ToString(), true) : "") + (!EntryID_2.HasValue ? "" : "," + Utils.valNull(EntryID_2.ToString(), true)) + (DiagnosisName_1 == null ? "" : "," + Utils.valNull(DiagnosisName_1)) + (ParentFK_1 == null ? "" : "," + Utils.valNull(ParentFK_1.ToString(), true)) + (ParentFK_2 == null ? "" : "," + Utils.valNull(ParentFK_2.ToString(), true)) + (IsInfectious_1 == null ? "" : "," + Utils.valNull(IsInfectious_1.ToString(), true));
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(EntryID_1?.ToString(), true) + "," + Utils.valNull(EntryID_2?.ToString(), true) + "," + Utils.valNull(DiagnosisName_1) + "," + Utils.valNull(ParentFK_1?.ToString(), true) + "," + Utils.valNull(ParentFK_2?.ToString(), true) + "," + Utils.valNull(IsInfectious_1?.ToString(), true);
         }
 
 

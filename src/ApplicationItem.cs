@@ -237,7 +237,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return Constants.exec + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + (!EntryID_1.HasValue ? "" : ", " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : "," + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (ApplicationItemName_1 == null ? "" : "," + MyCode.Utils.valNull(ApplicationItemName_1, false)) + (!ObjectsFK_1.HasValue ? "" : "," + MyCode.Utils.valNull(ObjectsFK_1.ToString(), true)) + (!ObjectsFK_2.HasValue ? "" : "," + MyCode.Utils.valNull(ObjectsFK_2.ToString(), true)) + (ColWhere_1 == null ? "" : "," + MyCode.Utils.valNull(ColWhere_1, false)) + (ColSelect_1 == null ? "" : "," + MyCode.Utils.valNull(ColSelect_1, false));
+            return Constants.exec + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + MyCode.Utils.valNull(EntryID_1?.ToString(), true) + "," + MyCode.Utils.valNull(EntryID_2?.ToString(), true) + "," + MyCode.Utils.valNull(ApplicationItemName_1, false) + "," + MyCode.Utils.valNull(ObjectsFK_1?.ToString(), true) + "," + MyCode.Utils.valNull(ObjectsFK_2?.ToString(), true) + "," + MyCode.Utils.valNull(ColWhere_1, false) + "," + MyCode.Utils.valNull(ColSelect_1, false);
         }
         public string ApplicationItemName_1 { get { return _ApplicationItemName_1; } set { _ApplicationItemName_1 = value; } }
         public string ColSelect_1 { get { return _ColSelect_1; } set { _ColSelect_1 = value; } }

@@ -84,23 +84,23 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP
                 + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
                 "," + Utils.GetSessionValue(Sessions.SessionID) + "" +
-                "" + (EntryID_1.HasValue ? "," + Utils.valNull(EntryID_1.ToString(), true) : "") +
-                "" + (EntryID_2.HasValue ? "," + Utils.valNull(EntryID_2.ToString(), true) : "") +
-                "" + (ApplicationTypeFK_1.HasValue ? "," + Utils.valNull(ApplicationTypeFK_1.ToString(), true) : "") +
-                "" + (ApplicationTypeFK_2.HasValue ? "," + Utils.valNull(ApplicationTypeFK_2.ToString(), true) : "") +
-                "" + (ProcessingActionFK_1.HasValue ? "," + Utils.valNull(ProcessingActionFK_1.ToString(), true) : "") +
-                "" + (ProcessingActionFK_2.HasValue ? "," + Utils.valNull(ProcessingActionFK_2.ToString(), true) : "") +
-                "" + (ParentFK_1.HasValue ? "," + Utils.valNull(ParentFK_1.ToString(), true) : "") +
-                "" + (ParentFK_2.HasValue ? "," + Utils.valNull(ParentFK_2.ToString(), true) : "") +
-                "" + (ActionBy_1.HasValue ? "," + Utils.valNull(ActionBy_1.ToString(), true) : "") +
-                "" + (ActionBy_2.HasValue ? "," + Utils.valNull(ActionBy_2.ToString(), true) : "") +
-                "" + (ActionRequired_1 != null ? "," + Utils.valNull(ActionRequired_1.ToString(), false) : "") +
-                "" + (ExpectedDuration_1.HasValue ? "," + Utils.valNull(ExpectedDuration_1.ToString(), true) : "") +
-                "" + (ExpectedDuration_2.HasValue ? "," + Utils.valNull(ExpectedDuration_2.ToString(), true) : "") +
-                "" + (DurationUnit_1.HasValue ? "," + Utils.valNull(DurationUnit_1.ToString(), true) : "") +
-                "" + (DurationUnit_2.HasValue ? "," + Utils.valNull(DurationUnit_2.ToString(), true) : "") +
-                "" + (SortOrder_1 != null ? "," + Utils.valNull(SortOrder_1.ToString(), false) : "") +
-                "" + (IsRequired_1.HasValue ? "," + Utils.valNull(IsRequired_1.ToString(), true) : "") 
+                "" + "," + Utils.valNull(EntryID_1?.ToString(), true) +
+                "" + "," + Utils.valNull(EntryID_2?.ToString(), true) +
+                "" + "," + Utils.valNull(ApplicationTypeFK_1?.ToString(), true) +
+                "" + "," + Utils.valNull(ApplicationTypeFK_2?.ToString(), true) +
+                "" + "," + Utils.valNull(ProcessingActionFK_1?.ToString(), true) +
+                "" + "," + Utils.valNull(ProcessingActionFK_2?.ToString(), true) +
+                "" + "," + Utils.valNull(ParentFK_1?.ToString(), true) +
+                "" + "," + Utils.valNull(ParentFK_2?.ToString(), true) +
+                "" + "," + Utils.valNull(ActionBy_1?.ToString(), true) +
+                "" + "," + Utils.valNull(ActionBy_2?.ToString(), true) +
+                "" + "," + Utils.valNull(ActionRequired_1?.ToString(), false) +
+                "" + "," + Utils.valNull(ExpectedDuration_1?.ToString(), true) +
+                "" + "," + Utils.valNull(ExpectedDuration_2?.ToString(), true) +
+                "" + "," + Utils.valNull(DurationUnit_1?.ToString(), true) +
+                "" + "," + Utils.valNull(DurationUnit_2?.ToString(), true) +
+                "" + "," + Utils.valNull(SortOrder_1?.ToString(), false) +
+                "" + "," + Utils.valNull(IsRequired_1?.ToString(), true) 
                 ;
         }
     }

@@ -129,23 +129,23 @@ namespace ErpWeb.Services.Models
             string toReturn = "";
             toReturn += " " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") + "";
             
-	        toReturn += EntryID_1 == null ? "" : "," + Utils.valNull(EntryID_1.ToString(), true);
-	        toReturn += EntryID_2 == null ? "" : "," + Utils.valNull(EntryID_2.ToString(), true);
-	        toReturn += BankDepositFK_1 == null ? "" : "," + Utils.valNull(BankDepositFK_1.ToString(), true);
-	        toReturn += BankDepositFK_2 == null ? "" : "," + Utils.valNull(BankDepositFK_2.ToString(), true);
-	        toReturn += Beneficiary_1 == null ? "" : "," + Utils.valNull(Beneficiary_1.ToString(), true);
-	        toReturn += Beneficiary_2 == null ? "" : "," + Utils.valNull(Beneficiary_2.ToString(), true);
-	        toReturn += Amount_1 == null ? "" : "," + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true);
-	        toReturn += Amount_2 == null ? "" : "," + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true);
-	        toReturn += RevenueFK_1 == null ? "" : "," + Utils.valNull(RevenueFK_1.ToString(), true);
-	        toReturn += RevenueFK_2 == null ? "" : "," + Utils.valNull(RevenueFK_2.ToString(), true);
-	        toReturn += AgencyCode_1 == null ? "" : "," + Utils.valNull(AgencyCode_1, false);
-	        toReturn += RevenueCode_1 == null ? "" : "," + Utils.valNull(RevenueCode_1, false);
-	        toReturn += PostingChartFK_1 == null ? "" : "," + Utils.valNull(PostingChartFK_1.ToString(), true);
-	        toReturn += PostingChartFK_2 == null ? "" : "," + Utils.valNull(PostingChartFK_2.ToString(), true);
-	        toReturn += Notes_1 == null ? "" : "," + Utils.valNull(Notes_1, false);
-	        toReturn += BankTransactionFK_1 == null ? "" : "," + Utils.valNull(BankTransactionFK_1.ToString(), true);
-	        toReturn += BankTransactionFK_2 == null ? "" : "," + Utils.valNull(BankTransactionFK_2.ToString(), true);
+	        toReturn += "," + Utils.valNull(EntryID_1?.ToString(), true);
+	        toReturn += "," + Utils.valNull(EntryID_2?.ToString(), true);
+	        toReturn += "," + Utils.valNull(BankDepositFK_1?.ToString(), true);
+	        toReturn += "," + Utils.valNull(BankDepositFK_2?.ToString(), true);
+	        toReturn += "," + Utils.valNull(Beneficiary_1?.ToString(), true);
+	        toReturn += "," + Utils.valNull(Beneficiary_2?.ToString(), true);
+	        toReturn += "," + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+	        toReturn += "," + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+	        toReturn += "," + Utils.valNull(RevenueFK_1?.ToString(), true);
+	        toReturn += "," + Utils.valNull(RevenueFK_2?.ToString(), true);
+	        toReturn += "," + Utils.valNull(AgencyCode_1, false);
+	        toReturn += "," + Utils.valNull(RevenueCode_1, false);
+	        toReturn += "," + Utils.valNull(PostingChartFK_1?.ToString(), true);
+	        toReturn += "," + Utils.valNull(PostingChartFK_2?.ToString(), true);
+	        toReturn += "," + Utils.valNull(Notes_1, false);
+	        toReturn += "," + Utils.valNull(BankTransactionFK_1?.ToString(), true);
+	        toReturn += "," + Utils.valNull(BankTransactionFK_2?.ToString(), true);
             
             return toReturn;
         }

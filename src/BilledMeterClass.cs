@@ -181,11 +181,11 @@ namespace ErpWeb.Services.Models
 			return "exec " + SysDataSP + 
 				"'','" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" + 
 				",'" + Utils.GetSessionValue(Sessions.SessionID) + "'" + 
-				"" + (!EntryID_1.HasValue ? "" : "," + Utils.valNull(EntryID_1.ToString(), true)) + 
-				"" + (!EntryID_2.HasValue ? "" : "," + Utils.valNull(EntryID_2.ToString(), true)) + 
-				"" + (BilledMeterClassName_1 == null ? "" : "," + Utils.valNull(BilledMeterClassName_1, false)) + 
-				"" + (!MeterClassRate_1.HasValue ? "" : "," + Utils.valNull(MeterClassRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
-				"" + (!MeterClassRate_2.HasValue ? "" : "," + Utils.valNull(MeterClassRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
+				"" + "," + Utils.valNull(EntryID_1?.ToString(), true) + 
+				"" + "," + Utils.valNull(EntryID_2?.ToString(), true) + 
+				"" + "," + Utils.valNull(BilledMeterClassName_1, false) + 
+				"" + "," + Utils.valNull(MeterClassRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + 
+				"" + "," + Utils.valNull(MeterClassRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + 
 				"";
 		}
 

@@ -25,10 +25,10 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP + " 'Search','BilledPropertyAttachmentType',"
 				+ Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," // EntryID of user (used by the database security filter @SecFilter).
 				+ Utils.GetSessionValue(Sessions.SessionID, "NULL") // tbUserSession.EntryID (used for table logging).
-				+ (EntryID_1 == null ? "" : "," + Utils.valNull(EntryID_1.ToString(), true))
-				+ (EntryID_2 == null ? "" : "," + Utils.valNull(EntryID_2.ToString(), true))
-				+ (BilledPropertyAttachmentTypeName_1 == null ? "" : "," + Utils.valNull(BilledPropertyAttachmentTypeName_1, false))
-				+ (IsRequired_1 == null ? "" : "," + Utils.valNull(IsRequired_1.ToString(), true));
+				+ "," + Utils.valNull(EntryID_1?.ToString(), true)
+				+ "," + Utils.valNull(EntryID_2?.ToString(), true)
+				+ "," + Utils.valNull(BilledPropertyAttachmentTypeName_1, false)
+				+ "," + Utils.valNull(IsRequired_1?.ToString(), true);
 		}
 		public string BilledPropertyAttachmentTypeName_1 { get { return _BilledPropertyAttachmentTypeName_1; } set { _BilledPropertyAttachmentTypeName_1 = value; } }
 		public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }

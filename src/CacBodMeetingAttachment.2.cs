@@ -333,17 +333,17 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " 1,"
                 + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
                 + Utils.GetSessionValue(Sessions.SessionID, "0")
-                + (EntryID_1 == null ? "" : "," + Utils.valNull(EntryID_1.ToString(), true))
-                + (EntryID_2 == null ? "" : "," + Utils.valNull(EntryID_2.ToString(), true))
-                + (CacBodMeetingFK_1 == null ? "" : "," + Utils.valNull(CacBodMeetingFK_1.ToString(), true))
-                + (CacBodMeetingFK_2 == null ? "" : "," + Utils.valNull(CacBodMeetingFK_2.ToString(), true))
-                + (Filename_1 == null ? "" : "," + Utils.valNull(Filename_1))
-                + (FileSize_1 == null ? "" : "," + Utils.valNull(FileSize_1.ToString(), true))
-                + (FileSize_2 == null ? "" : "," + Utils.valNull(FileSize_2.ToString(), true))
-                + (MimeType_1 == null ? "" : "," + Utils.valNull(MimeType_1))
-                + (Notes_1 == null ? "" : "," + Utils.valNull(Notes_1))
-                + (AttachmentType_1 == null ? "" : "," + Utils.valNull(AttachmentType_1.ToString(), true))
-                + (AttachmentType_2 == null ? "" : "," + Utils.valNull(AttachmentType_2.ToString(), true))
+                + "," + Utils.valNull(EntryID_1?.ToString(), true)
+                + "," + Utils.valNull(EntryID_2?.ToString(), true)
+                + "," + Utils.valNull(CacBodMeetingFK_1?.ToString(), true)
+                + "," + Utils.valNull(CacBodMeetingFK_2?.ToString(), true)
+                + "," + Utils.valNull(Filename_1)
+                + "," + Utils.valNull(FileSize_1?.ToString(), true)
+                + "," + Utils.valNull(FileSize_2?.ToString(), true)
+                + "," + Utils.valNull(MimeType_1)
+                + "," + Utils.valNull(Notes_1)
+                + "," + Utils.valNull(AttachmentType_1?.ToString(), true)
+                + "," + Utils.valNull(AttachmentType_2?.ToString(), true)
             ;
         }
         #endregion

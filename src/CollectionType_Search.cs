@@ -27,13 +27,13 @@ namespace ErpWeb.Services.Models
 	{
 		return	"exec " + SysDataSP
                     + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID)
-					+ (EntryID_1 == null ? "" : ("," + Utils.valNull(EntryID_1.ToString(),true)))
-					+ (EntryID_2 == null ? "" : ("," + Utils.valNull(EntryID_2.ToString(),true)))
-					+ (CollectionTypeName_1 == null ? "" : "," + Utils.valNull(CollectionTypeName_1.Replace("'", "''")))
-					+ (CurrencyFK_1 == null ? "" : ("," + Utils.valNull(CurrencyFK_1.ToString(),true)))
-					+ (CurrencyFK_2 == null ? "" : ("," + Utils.valNull(CurrencyFK_2.ToString(),true)))
-					+ (MaxAmount_1 == null ? "" : ("," + Utils.valNull(MaxAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)))
-					+ (MaxAmount_2 == null ? "" : ("," + Utils.valNull(MaxAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)));
+					+ "," + Utils.valNull(EntryID_1?.ToString(),true)
+					+ "," + Utils.valNull(EntryID_2?.ToString(),true)
+					+ "," + Utils.valNull(CollectionTypeName_1?.Replace("'", "''"))
+					+ "," + Utils.valNull(CurrencyFK_1?.ToString(),true)
+					+ "," + Utils.valNull(CurrencyFK_2?.ToString(),true)
+					+ "," + Utils.valNull(MaxAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)
+					+ "," + Utils.valNull(MaxAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "",true);
 	}
 	}
 }

@@ -116,26 +116,26 @@ namespace ErpWeb.Services.Models
 			string sysDataSP = (SysDataSP != null && m_sysDataSPPattern.IsMatch(SysDataSP)) ? SysDataSP : "";
 			// Arguments are positional, so this order must match the procedure's parameter list.
 			// The user and session IDs always come first and fall back to "0" when absent from the
-			// session. A null field adds no argument at all.
+			// session. A null field is sent as null, so every value keeps its place.
 			return "Exec " + sysDataSP + " "
 				+ Utils.GetSessionValue(Sessions.UserEntryID, "0")
 				+ "," + Utils.GetSessionValue(Sessions.SessionID, "0")
-				+ (this.EntryID_1 == null ? "" : "," + Utils.valNull(this.EntryID_1.ToString(), true))
-				+ (this.EntryID_2 == null ? "" : "," + Utils.valNull(this.EntryID_2.ToString(), true))
-				+ (this.NoncorporateFK_1 == null ? "" : "," + Utils.valNull(this.NoncorporateFK_1.ToString(), true))
-				+ (this.NoncorporateFK_2 == null ? "" : "," + Utils.valNull(this.NoncorporateFK_2.ToString(), true))
-				+ (this.CorporateFK_1 == null ? "" : "," + Utils.valNull(this.CorporateFK_1.ToString(), true))
-				+ (this.CorporateFK_2 == null ? "" : "," + Utils.valNull(this.CorporateFK_2.ToString(), true))
-				+ (this.DateResumed_1 == null ? "" : "," + Utils.valNull(Utils.ToDateString(this.DateResumed_1)))
-				+ (this.DateResumed_2 == null ? "" : "," + Utils.valNull(Utils.ToDateString(this.DateResumed_2)))
-				+ (this.RankFK_1 == null ? "" : "," + Utils.valNull(this.RankFK_1.ToString(), true))
-				+ (this.RankFK_2 == null ? "" : "," + Utils.valNull(this.RankFK_2.ToString(), true))
-				+ (this.DateLeft_1 == null ? "" : "," + Utils.valNull(Utils.ToDateString(this.DateLeft_1)))
-				+ (this.DateLeft_2 == null ? "" : "," + Utils.valNull(Utils.ToDateString(this.DateLeft_2)))
-				+ (this.AnnualGrossSalary_1 == null ? "" : "," + Utils.valNull(this.AnnualGrossSalary_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
-				+ (this.AnnualGrossSalary_2 == null ? "" : "," + Utils.valNull(this.AnnualGrossSalary_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
-				+ (this.CurrencyFK_1 == null ? "" : "," + Utils.valNull(this.CurrencyFK_1.ToString(), true))
-				+ (this.CurrencyFK_2 == null ? "" : "," + Utils.valNull(this.CurrencyFK_2.ToString(), true))
+				+ "," + Utils.valNull(this.EntryID_1?.ToString(), true)
+				+ "," + Utils.valNull(this.EntryID_2?.ToString(), true)
+				+ "," + Utils.valNull(this.NoncorporateFK_1?.ToString(), true)
+				+ "," + Utils.valNull(this.NoncorporateFK_2?.ToString(), true)
+				+ "," + Utils.valNull(this.CorporateFK_1?.ToString(), true)
+				+ "," + Utils.valNull(this.CorporateFK_2?.ToString(), true)
+				+ "," + Utils.valNull(Utils.ToDateString(this.DateResumed_1))
+				+ "," + Utils.valNull(Utils.ToDateString(this.DateResumed_2))
+				+ "," + Utils.valNull(this.RankFK_1?.ToString(), true)
+				+ "," + Utils.valNull(this.RankFK_2?.ToString(), true)
+				+ "," + Utils.valNull(Utils.ToDateString(this.DateLeft_1))
+				+ "," + Utils.valNull(Utils.ToDateString(this.DateLeft_2))
+				+ "," + Utils.valNull(this.AnnualGrossSalary_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)
+				+ "," + Utils.valNull(this.AnnualGrossSalary_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)
+				+ "," + Utils.valNull(this.CurrencyFK_1?.ToString(), true)
+				+ "," + Utils.valNull(this.CurrencyFK_2?.ToString(), true)
 				;
 		}
 	}

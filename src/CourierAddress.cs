@@ -303,16 +303,16 @@ namespace ErpWeb.Services.Models
                     + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)   //-- 0
                     + ","
                     + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)     //-- 0
-                    + (this.EntryID_1.HasValue ? "," + Utils.valNull(this.EntryID_1.ToString(), isNumeric: true) : "")
-                    + (!this.EntryID_2.HasValue ? "" : "," + Utils.valNull(this.EntryID_2.ToString(), isNumeric: true))
-                    + (!this.CourierStreetFK_1.HasValue ? "" : "," + Utils.valNull(this.CourierStreetFK_1.ToString(), isNumeric: true))
-                    + (!this.CourierStreetFK_2.HasValue ? "" : "," + Utils.valNull(this.CourierStreetFK_2.ToString(), isNumeric: true))
-                    + (this.FlatApt_1 == null ? "" : "," + Utils.valNull(this.FlatApt_1.ToString()))
-                    + (this.NearbyLandmark_1 == null ? "" : "," + Utils.valNull(this.NearbyLandmark_1.ToString()))
-                    + (!this.Lat_1.HasValue ? "" : "," + Utils.valNull(this.Lat_1?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true))
-                    + (!this.Lat_2.HasValue ? "" : "," + Utils.valNull(this.Lat_2?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true))
-                    + (!this.Lng_1.HasValue ? "" : "," + Utils.valNull(this.Lng_1?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true))
-                    + (!this.Lng_2.HasValue ? "" : "," + Utils.valNull(this.Lng_2?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true)) + ")"
+                    + "," + Utils.valNull(this.EntryID_1?.ToString(), isNumeric: true)
+                    + "," + Utils.valNull(this.EntryID_2?.ToString(), isNumeric: true)
+                    + "," + Utils.valNull(this.CourierStreetFK_1?.ToString(), isNumeric: true)
+                    + "," + Utils.valNull(this.CourierStreetFK_2?.ToString(), isNumeric: true)
+                    + "," + Utils.valNull(this.FlatApt_1?.ToString())
+                    + "," + Utils.valNull(this.NearbyLandmark_1?.ToString())
+                    + "," + Utils.valNull(this.Lat_1?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true)
+                    + "," + Utils.valNull(this.Lat_2?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true)
+                    + "," + Utils.valNull(this.Lng_1?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true)
+                    + "," + Utils.valNull(this.Lng_2?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true) + ")"
                     ;
         }
     }

@@ -150,21 +150,21 @@ namespace ErpWeb.Services.Models
             return "Exec " + SysDataSP + " 0,"
             + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ""
             + "," + Utils.GetSessionValue(Sessions.SessionID, "1")
-            + (string.IsNullOrEmpty(EntryID_1.ToString()) ? "" : "," + Utils.valNull(EntryID_1.ToString(), true) + "")
-            + (string.IsNullOrEmpty(EntryID_2.ToString()) ? "" : "," + Utils.valNull(EntryID_2.ToString(), true) + "")
-            + (string.IsNullOrEmpty(FromFK_1.ToString()) ? "" : "," + Utils.valNull(FromFK_1.ToString(), true) + "")
-            + (string.IsNullOrEmpty(FromFK_2.ToString()) ? "" : "," + Utils.valNull(FromFK_2.ToString(), true) + "")
-            + (string.IsNullOrEmpty(ToFK_1.ToString()) ? "" : "," + Utils.valNull(ToFK_1.ToString(), true) + "")
-            + (string.IsNullOrEmpty(ToFK_2.ToString()) ? "" : "," + Utils.valNull(ToFK_2.ToString(), true) + "")
-            + (string.IsNullOrEmpty(PremiumFeatureFK_1.ToString()) ? "" : "," + Utils.valNull(PremiumFeatureFK_1.ToString(), true) + "")
-            + (string.IsNullOrEmpty(PremiumFeatureFK_2.ToString()) ? "" : "," + Utils.valNull(PremiumFeatureFK_2.ToString(), true) + "")
-            + (string.IsNullOrEmpty(PremiumCharge_1.ToString()) ? "" : "," + Utils.valNull(PremiumCharge_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "")
-            + (string.IsNullOrEmpty(PremiumCharge_2.ToString()) ? "" : "," + Utils.valNull(PremiumCharge_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "")
-            + (string.IsNullOrEmpty(DateStopped_1.ToString()) ? "" : "," + Utils.valNull(Utils.ToDateString(DateStopped_1)) + "")
-            + (string.IsNullOrEmpty(DateStopped_2.ToString()) ? "" : "," + Utils.valNull(Utils.ToDateString(DateStopped_2)) + "")
-            + (string.IsNullOrEmpty(CurrencyFK_1.ToString()) ? "" : "," + Utils.valNull(CurrencyFK_1.ToString(), true) + "")
-            + (string.IsNullOrEmpty(CurrencyFK_2.ToString()) ? "" : "," + Utils.valNull(CurrencyFK_2.ToString(), true) + "")
-            + (Notes_1 == null ? "" : "," + Utils.valNull(Notes_1) + "")
+            + "," + Utils.valNull(EntryID_1?.ToString(), true) + ""
+            + "," + Utils.valNull(EntryID_2?.ToString(), true) + ""
+            + "," + Utils.valNull(FromFK_1?.ToString(), true) + ""
+            + "," + Utils.valNull(FromFK_2?.ToString(), true) + ""
+            + "," + Utils.valNull(ToFK_1?.ToString(), true) + ""
+            + "," + Utils.valNull(ToFK_2?.ToString(), true) + ""
+            + "," + Utils.valNull(PremiumFeatureFK_1?.ToString(), true) + ""
+            + "," + Utils.valNull(PremiumFeatureFK_2?.ToString(), true) + ""
+            + "," + Utils.valNull(PremiumCharge_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + ""
+            + "," + Utils.valNull(PremiumCharge_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + ""
+            + "," + Utils.valNull(Utils.ToDateString(DateStopped_1)) + ""
+            + "," + Utils.valNull(Utils.ToDateString(DateStopped_2)) + ""
+            + "," + Utils.valNull(CurrencyFK_1?.ToString(), true) + ""
+            + "," + Utils.valNull(CurrencyFK_2?.ToString(), true) + ""
+            + "," + Utils.valNull(Notes_1) + ""
             ;
         }
     }

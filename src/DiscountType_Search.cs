@@ -42,9 +42,9 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
 		    return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") +
-            			(EntryID_1 == null ? "" : "," + Utils.valNull(EntryID_1.ToString(), true)) +
-			(EntryID_2 == null ? "" : "," + Utils.valNull(EntryID_2.ToString(), true)) +
-			(DiscountTypeName_1 == null ? "" : ", " + Utils.valNull(DiscountTypeName_1, false));
+            			"," + Utils.valNull(EntryID_1?.ToString(), true) +
+			"," + Utils.valNull(EntryID_2?.ToString(), true) +
+			", " + Utils.valNull(DiscountTypeName_1, false);
         }
         #endregion
     }

@@ -200,11 +200,11 @@ namespace ErpWeb.Services.Models
 
         public string Search() { 
             return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) +           
-                (this.EntryID_1.HasValue ? "," + Utils.valNull(this.EntryID_1.ToString(), true) : "") + //x1
-                (this.EntryID_2.HasValue ? "," + Utils.valNull(this.EntryID_2.ToString(), true) : "") + //x2 
-                (this.InsuranceTypeFK_1.HasValue ? "," + Utils.valNull(this.InsuranceTypeFK_1.ToString(), true) : "") + //x3
-                (this.InsuranceTypeFK_2.HasValue ? "," + Utils.valNull(this.InsuranceTypeFK_2.ToString(), true) : "") + //x4 
-                (this.InsurancePlanName_1 == null ? "" : "," + Utils.valNull(this.InsurancePlanName_1, false)) + //x5
+                "," + Utils.valNull(this.EntryID_1?.ToString(), true) + //x1
+                "," + Utils.valNull(this.EntryID_2?.ToString(), true) + //x2 
+                "," + Utils.valNull(this.InsuranceTypeFK_1?.ToString(), true) + //x3
+                "," + Utils.valNull(this.InsuranceTypeFK_2?.ToString(), true) + //x4 
+                "," + Utils.valNull(this.InsurancePlanName_1, false) + //x5
                 ""; //search //x0 //Dto_Class_Search_Code
         }
     }//InsurancePlan_Search 

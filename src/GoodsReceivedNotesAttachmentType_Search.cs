@@ -32,10 +32,10 @@ namespace ErpWeb.Services.Models
             
         public string Search(){
         	return @"SELECT * FROM " + SysDataSP + "(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + "" 
-            + (EntryID_1.HasValue ? "," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
-            + (EntryID_2.HasValue ? "," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
-            + (GoodsReceivedNotesAttachmentTypeName_1 == null ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(GoodsReceivedNotesAttachmentTypeName_1, false))
-            + (IsRequired_1 == null ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1.ToString(), true)) + ")"
+            + "," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1?.ToString(), true)
+            + "," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2?.ToString(), true)
+            + "," + ErpWeb.Services.MyCode.Utils.valNull(GoodsReceivedNotesAttachmentTypeName_1, false)
+            + "," + ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1?.ToString(), true) + ")"
             ;
         }
     }

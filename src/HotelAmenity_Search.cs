@@ -174,35 +174,35 @@ namespace ErpWeb.Services.Models
         {
             string Search_SPname = Common.HotelAmenitySpHelper.Get_HotelAmenity_SP + SysDataSP;
             return (Search_SPname + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
-                (EntryID_1.HasValue ? "," + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
-                (EntryID_2.HasValue ? "," + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +
-                (HotelFK_1.HasValue ? "," + MyCode.Utils.valNull(HotelFK_1.ToString(), true) : "") +
-                (HotelFK_2.HasValue ? "," + MyCode.Utils.valNull(HotelFK_2.ToString(), true) : "") +
-                (AmenityFK_1.HasValue ? "," + MyCode.Utils.valNull(AmenityFK_1.ToString(), true) : "") +
-                (AmenityFK_2.HasValue ? "," + MyCode.Utils.valNull(AmenityFK_2.ToString(), true) : "") +
-                (Capacity_1.HasValue ? "," + MyCode.Utils.valNull(Capacity_1.ToString(), true) : "") +
-                (Capacity_2.HasValue ? "," + MyCode.Utils.valNull(Capacity_2.ToString(), true) : "") +
-                (DateSupplied_1.HasValue ? "," + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateSupplied_1)) : "") +
-                (DateSupplied_2.HasValue ? "," + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateSupplied_2)) : "") +
-                (DateRemoved_1.HasValue ? "," + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateRemoved_1)) : "") +
-                (DateRemoved_2.HasValue ? "," + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateRemoved_2)) : "") +
-                (Notes_1 != null ? "," + MyCode.Utils.valNull(Notes_1, false) : "") +
-                (Quantity_1.HasValue ? "," + MyCode.Utils.valNull(Quantity_1.ToString(), true) : "") +
-                (Quantity_2.HasValue ? "," + MyCode.Utils.valNull(Quantity_2.ToString(), true) : "") +
-                (NameOrSerialNo_1 != null ? "," + MyCode.Utils.valNull(NameOrSerialNo_1, false) : "") +
-                (IsRoomAmenity_1.HasValue ? "," + MyCode.Utils.valNull(IsRoomAmenity_1.ToString(), true) : "") +
-                (HourlyRate_1.HasValue ? "," + MyCode.Utils.valNull(HourlyRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
-                (HourlyRate_2.HasValue ? "," + MyCode.Utils.valNull(HourlyRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
-                (DailyRate_1.HasValue ? "," + MyCode.Utils.valNull(DailyRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
-                (DailyRate_2.HasValue ? "," + MyCode.Utils.valNull(DailyRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
-                (WeeklyRate_1.HasValue ? "," + MyCode.Utils.valNull(WeeklyRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
-                (WeeklyRate_2.HasValue ? "," + MyCode.Utils.valNull(WeeklyRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
-                (MonthlyRate_1.HasValue ? "," + MyCode.Utils.valNull(MonthlyRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
-                (MonthlyRate_2.HasValue ? "," + MyCode.Utils.valNull(MonthlyRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
-                (AnnualRate_1.HasValue ? "," + MyCode.Utils.valNull(AnnualRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
-                (AnnualRate_2.HasValue ? "," + MyCode.Utils.valNull(AnnualRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
-                (MinimumHours_1.HasValue ? "," + MyCode.Utils.valNull(MinimumHours_1.ToString(), true) : "") +
-                (MinimumHours_2.HasValue ? "," + MyCode.Utils.valNull(MinimumHours_2.ToString(), true) : ""));
+                "," + MyCode.Utils.valNull(EntryID_1?.ToString(), true) +
+                "," + MyCode.Utils.valNull(EntryID_2?.ToString(), true) +
+                "," + MyCode.Utils.valNull(HotelFK_1?.ToString(), true) +
+                "," + MyCode.Utils.valNull(HotelFK_2?.ToString(), true) +
+                "," + MyCode.Utils.valNull(AmenityFK_1?.ToString(), true) +
+                "," + MyCode.Utils.valNull(AmenityFK_2?.ToString(), true) +
+                "," + MyCode.Utils.valNull(Capacity_1?.ToString(), true) +
+                "," + MyCode.Utils.valNull(Capacity_2?.ToString(), true) +
+                "," + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateSupplied_1)) +
+                "," + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateSupplied_2)) +
+                "," + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateRemoved_1)) +
+                "," + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateRemoved_2)) +
+                "," + MyCode.Utils.valNull(Notes_1, false) +
+                "," + MyCode.Utils.valNull(Quantity_1?.ToString(), true) +
+                "," + MyCode.Utils.valNull(Quantity_2?.ToString(), true) +
+                "," + MyCode.Utils.valNull(NameOrSerialNo_1, false) +
+                "," + MyCode.Utils.valNull(IsRoomAmenity_1?.ToString(), true) +
+                "," + MyCode.Utils.valNull(HourlyRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+                "," + MyCode.Utils.valNull(HourlyRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+                "," + MyCode.Utils.valNull(DailyRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+                "," + MyCode.Utils.valNull(DailyRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+                "," + MyCode.Utils.valNull(WeeklyRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+                "," + MyCode.Utils.valNull(WeeklyRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+                "," + MyCode.Utils.valNull(MonthlyRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+                "," + MyCode.Utils.valNull(MonthlyRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+                "," + MyCode.Utils.valNull(AnnualRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+                "," + MyCode.Utils.valNull(AnnualRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+                "," + MyCode.Utils.valNull(MinimumHours_1?.ToString(), true) +
+                "," + MyCode.Utils.valNull(MinimumHours_2?.ToString(), true));
         }
     }
 }

@@ -209,24 +209,24 @@ namespace ErpWeb.Services.Models {
 					 "exec " + SysDataSP +
 					 " '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") +
 					 "', " + Utils.GetSessionValue(Sessions.SessionID, "1") +
-					 "" + (EntryID_1 == null ? "" : "," + Utils.valNull(EntryID_1.ToString(), true)) +
-					 "" + (EntryID_2 == null ? "" : "," + Utils.valNull(EntryID_2.ToString(), true)) +
-					 "" + (NoncorporateFK_1 == null ? "" : "," + Utils.valNull(NoncorporateFK_1.ToString(), true)) +
-					 "" + (NoncorporateFK_2 == null ? "" : "," + Utils.valNull(NoncorporateFK_2.ToString(), true)) +
-					 "" + (AddressCountryFK_1 == null ? "" : "," + Utils.valNull(AddressCountryFK_1.ToString(), true)) +
-					 "" + (AddressCountryFK_2 == null ? "" : "," + Utils.valNull(AddressCountryFK_2.ToString(), true)) +
-					 "" + (DrivingLicenseNumber_1 == null ? "" : "," + Utils.valNull(DrivingLicenseNumber_1, false)) +
-					 "" + (DateIssued_1 == null ? "" : "," + Utils.valNull(Utils.ToDateString(DateIssued_1))) +
-					 "" + (DateIssued_2 == null ? "" : "," + Utils.valNull(Utils.ToDateString(DateIssued_2))) +
-					 "" + (ExpiryDate_1 == null ? "" : "," + Utils.valNull(Utils.ToDateString(ExpiryDate_1))) +
-					 "" + (ExpiryDate_2 == null ? "" : "," + Utils.valNull(Utils.ToDateString(ExpiryDate_2))) +
-					 "" + (DateCancelled_1 == null ? "" : "," + Utils.valNull(Utils.ToDateString(DateCancelled_1))) +
-					 "" + (DateCancelled_2 == null ? "" : "," + Utils.valNull(Utils.ToDateString(DateCancelled_2))) +
-					 "" + (DateVerified_1 == null ? "" : "," + Utils.valNull(Utils.ToDateString(DateVerified_1))) +
-					 "" + (DateVerified_2 == null ? "" : "," + Utils.valNull(Utils.ToDateString(DateVerified_2))) +
-					 "" + (VerifiedBy_1 == null ? "" : "," + Utils.valNull(VerifiedBy_1.ToString(), true)) +
-					 "" + (VerifiedBy_2 == null ? "" : "," + Utils.valNull(VerifiedBy_2.ToString(), true)) +
-					 "" + (Notes_1 == null ? "" : "," + Utils.valNull(Notes_1, false));
+					 "" + "," + Utils.valNull(EntryID_1?.ToString(), true) +
+					 "" + "," + Utils.valNull(EntryID_2?.ToString(), true) +
+					 "" + "," + Utils.valNull(NoncorporateFK_1?.ToString(), true) +
+					 "" + "," + Utils.valNull(NoncorporateFK_2?.ToString(), true) +
+					 "" + "," + Utils.valNull(AddressCountryFK_1?.ToString(), true) +
+					 "" + "," + Utils.valNull(AddressCountryFK_2?.ToString(), true) +
+					 "" + "," + Utils.valNull(DrivingLicenseNumber_1, false) +
+					 "" + "," + Utils.valNull(Utils.ToDateString(DateIssued_1)) +
+					 "" + "," + Utils.valNull(Utils.ToDateString(DateIssued_2)) +
+					 "" + "," + Utils.valNull(Utils.ToDateString(ExpiryDate_1)) +
+					 "" + "," + Utils.valNull(Utils.ToDateString(ExpiryDate_2)) +
+					 "" + "," + Utils.valNull(Utils.ToDateString(DateCancelled_1)) +
+					 "" + "," + Utils.valNull(Utils.ToDateString(DateCancelled_2)) +
+					 "" + "," + Utils.valNull(Utils.ToDateString(DateVerified_1)) +
+					 "" + "," + Utils.valNull(Utils.ToDateString(DateVerified_2)) +
+					 "" + "," + Utils.valNull(VerifiedBy_1?.ToString(), true) +
+					 "" + "," + Utils.valNull(VerifiedBy_2?.ToString(), true) +
+					 "" + "," + Utils.valNull(Notes_1, false);
 				return qryStr;
 		  }
 	 }

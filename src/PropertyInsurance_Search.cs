@@ -206,38 +206,35 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Builds the procedure call text. It starts with the procedure name, then the current
 		/// user's entry ID and session ID from the session (empty string when absent), then the
-		/// filled-in criteria. Model validation is not run here, so a caller that skips validation
+		/// criteria, null where not filled in. Model validation is not run here, so a caller that skips validation
 		/// can pass an end value below its start.
 		/// </summary>
 		public string Search()
 		{
-			// Each criterion is appended only when it has a value, so an empty field leaves no
-			// placeholder and every later argument moves left one place. For example, with only
-			// EntryID_1 and BillDetailsFK_2 filled, just two values follow the session values, and
-			// nothing marks which fields they came from. Start and end of each field go next to
-			// each other, in the order listed here, and the receiving side reads them in that
-			// order.
+			// Every criterion is sent in its place, as null when it has no value, so each value
+			// stays on its own parameter. Start and end of each field go next to each other, in
+			// the order listed here, and the receiving side reads them in that order.
 			return "PartialView(" + SysDataSP + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "") + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "")
-				+ (EntryID_1 == null ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
-				+ (EntryID_2 == null ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
-				+ (AddressLocationFK_1 == null ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(AddressLocationFK_1.ToString(), true))
-				+ (AddressLocationFK_2 == null ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(AddressLocationFK_2.ToString(), true))
-				+ (PropertyOwnerFK_1 == null ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(PropertyOwnerFK_1.ToString(), true))
-				+ (PropertyOwnerFK_2 == null ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(PropertyOwnerFK_2.ToString(), true))
-				+ (BilledCustomerFK_1 == null ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(BilledCustomerFK_1.ToString(), true))
-				+ (BilledCustomerFK_2 == null ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(BilledCustomerFK_2.ToString(), true))
-				+ (InsuranceCompany_1 == null ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(InsuranceCompany_1.ToString(), true))
-				+ (InsuranceCompany_2 == null ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(InsuranceCompany_2.ToString(), true))
-				+ (PropertyInsuranceTypeFK_1 == null ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(PropertyInsuranceTypeFK_1.ToString(), true))
-				+ (PropertyInsuranceTypeFK_2 == null ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(PropertyInsuranceTypeFK_2.ToString(), true))
-				+ (CoverageStartDate_1 == null ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(CoverageStartDate_1)))
-				+ (CoverageStartDate_2 == null ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(CoverageStartDate_2)))
-				+ (CoverageExpiryDate_1 == null ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(CoverageExpiryDate_1)))
-				+ (CoverageExpiryDate_2 == null ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(CoverageExpiryDate_2)))
-				+ (InsuranceRef_1 == null ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(InsuranceRef_1, false))
-				+ (InsuranceRef_2 == null ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(InsuranceRef_2, false))
-				+ (BillDetailsFK_1 == null ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(BillDetailsFK_1.ToString(), true))
-				+ (BillDetailsFK_2 == null ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(BillDetailsFK_2.ToString(), true));
+				+ "," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1?.ToString(), true)
+				+ "," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2?.ToString(), true)
+				+ "," + ErpWeb.Services.MyCode.Utils.valNull(AddressLocationFK_1?.ToString(), true)
+				+ "," + ErpWeb.Services.MyCode.Utils.valNull(AddressLocationFK_2?.ToString(), true)
+				+ "," + ErpWeb.Services.MyCode.Utils.valNull(PropertyOwnerFK_1?.ToString(), true)
+				+ "," + ErpWeb.Services.MyCode.Utils.valNull(PropertyOwnerFK_2?.ToString(), true)
+				+ "," + ErpWeb.Services.MyCode.Utils.valNull(BilledCustomerFK_1?.ToString(), true)
+				+ "," + ErpWeb.Services.MyCode.Utils.valNull(BilledCustomerFK_2?.ToString(), true)
+				+ "," + ErpWeb.Services.MyCode.Utils.valNull(InsuranceCompany_1?.ToString(), true)
+				+ "," + ErpWeb.Services.MyCode.Utils.valNull(InsuranceCompany_2?.ToString(), true)
+				+ "," + ErpWeb.Services.MyCode.Utils.valNull(PropertyInsuranceTypeFK_1?.ToString(), true)
+				+ "," + ErpWeb.Services.MyCode.Utils.valNull(PropertyInsuranceTypeFK_2?.ToString(), true)
+				+ "," + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(CoverageStartDate_1))
+				+ "," + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(CoverageStartDate_2))
+				+ "," + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(CoverageExpiryDate_1))
+				+ "," + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(CoverageExpiryDate_2))
+				+ "," + ErpWeb.Services.MyCode.Utils.valNull(InsuranceRef_1, false)
+				+ "," + ErpWeb.Services.MyCode.Utils.valNull(InsuranceRef_2, false)
+				+ "," + ErpWeb.Services.MyCode.Utils.valNull(BillDetailsFK_1?.ToString(), true)
+				+ "," + ErpWeb.Services.MyCode.Utils.valNull(BillDetailsFK_2?.ToString(), true);
 		}
 	}
 }

@@ -186,15 +186,15 @@ namespace ErpWeb.Services.Models
 
 		public string Search() {
 			return "Exec " + SysDataSP + " -3," + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") +
-				(EntryID_1.HasValue ? "," + Utils.valNull(EntryID_1.ToString(), isNumeric: true) : "") +
-				(EntryID_2 == null ? "" : "," + Utils.valNull(EntryID_2.ToString(), isNumeric: true)) +
-				(ReportNameFK_1 == null ? "" : "," + Utils.valNull(ReportNameFK_1.ToString(), isNumeric: true)) +
-				(ReportNameFK_2 == null ? "" : "," + Utils.valNull(ReportNameFK_2.ToString(), isNumeric: true)) +
-				(Eid_1 == null ? "" : "," + Utils.valNull(Eid_1.ToString(), isNumeric: true)) +
-				(Eid_2 == null ? "" : "," + Utils.valNull(Eid_2.ToString(), isNumeric: true)) +
-				(DepartmentFK_1 == null ? "" : "," + Utils.valNull(DepartmentFK_1.ToString(), isNumeric: true)) +
-				(DepartmentFK_2 == null ? "" : "," + Utils.valNull(DepartmentFK_2.ToString(), isNumeric: true)) +
-				(ReportFullPath_1 == null ? "" : "," + Utils.valNull(ReportFullPath_1, isNumeric: false)) +
+				"," + Utils.valNull(EntryID_1?.ToString(), isNumeric: true) +
+				"," + Utils.valNull(EntryID_2?.ToString(), isNumeric: true) +
+				"," + Utils.valNull(ReportNameFK_1?.ToString(), isNumeric: true) +
+				"," + Utils.valNull(ReportNameFK_2?.ToString(), isNumeric: true) +
+				"," + Utils.valNull(Eid_1?.ToString(), isNumeric: true) +
+				"," + Utils.valNull(Eid_2?.ToString(), isNumeric: true) +
+				"," + Utils.valNull(DepartmentFK_1?.ToString(), isNumeric: true) +
+				"," + Utils.valNull(DepartmentFK_2?.ToString(), isNumeric: true) +
+				"," + Utils.valNull(ReportFullPath_1, isNumeric: false) +
 				"";
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.

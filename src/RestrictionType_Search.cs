@@ -36,9 +36,9 @@ namespace ErpWeb.Services.Models
     
     public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; } private string _SysDataSP = "dbo.usp_ModelCore_RestrictionType_";
     public string Search() =>    "select * from " + SysDataSP + "Search(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "" +
-    /*EntryID_1*/ ((EntryID_1.HasValue ? "," + Utils.valNull(EntryID_1.ToString(), true) : "")) + 
-    /*EntryID_2*/ ((EntryID_2.HasValue ? "," + Utils.valNull(EntryID_2.ToString(), true) : "")) + 
-    /*RestrictionTypeName_1*/ ((null != RestrictionTypeName_1 ? "," + Utils.valNull(RestrictionTypeName_1, false) : ""));
+    /*EntryID_1*/ ("," + Utils.valNull(EntryID_1?.ToString(), true)) + 
+    /*EntryID_2*/ ("," + Utils.valNull(EntryID_2?.ToString(), true)) + 
+    /*RestrictionTypeName_1*/ ("," + Utils.valNull(RestrictionTypeName_1, false));
     
   }
 }

@@ -79,21 +79,21 @@ namespace ErpWeb.Services.Models
                 SysDataSP + @" " +
 				ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", " +
 				ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
-				(EntryID_1 == null ? "" : @", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true)) +
-				(EntryID_2 == null ? "" : @", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true)) +
-				(RouteName_1 == null ? "" : @", " + ErpWeb.Services.MyCode.Utils.valNull(RouteName_1)) +
-				(StartLocation_1 == null ? "" : @", " + ErpWeb.Services.MyCode.Utils.valNull(StartLocation_1.ToString(),true)) +
-				(StartLocation_2 == null ? "" : @", " + ErpWeb.Services.MyCode.Utils.valNull(StartLocation_2.ToString(),true)) +
-				(EndLocation_1 == null ? "" : @", " + ErpWeb.Services.MyCode.Utils.valNull(EndLocation_1.ToString(),true)) +
-				(EndLocation_2 == null ? "" : @", " + ErpWeb.Services.MyCode.Utils.valNull(EndLocation_2.ToString(),true)) +
-				(StartLat_1 == null ? "" : @", " + ErpWeb.Services.MyCode.Utils.valNull(StartLat_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)) +
-				(StartLat_2 == null ? "" : @", " + ErpWeb.Services.MyCode.Utils.valNull(StartLat_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)) +
-				(StartLng_1 == null ? "" : @", " + ErpWeb.Services.MyCode.Utils.valNull(StartLng_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)) +
-				(StartLng_2 == null ? "" : @", " + ErpWeb.Services.MyCode.Utils.valNull(StartLng_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)) +
-				(EndLat_1 == null ? "" : @", " + ErpWeb.Services.MyCode.Utils.valNull(EndLat_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)) +
-				(EndLat_2 == null ? "" : @", " + ErpWeb.Services.MyCode.Utils.valNull(EndLat_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)) +
-				(EndLng_1 == null ? "" : @", " + ErpWeb.Services.MyCode.Utils.valNull(EndLng_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)) +
-				(EndLng_2 == null ? "" : @", " + ErpWeb.Services.MyCode.Utils.valNull(EndLng_2?.ToString(CultureInfo.InvariantCulture) ?? "",true))
+				@", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1?.ToString(),true) +
+				@", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2?.ToString(),true) +
+				@", " + ErpWeb.Services.MyCode.Utils.valNull(RouteName_1) +
+				@", " + ErpWeb.Services.MyCode.Utils.valNull(StartLocation_1?.ToString(),true) +
+				@", " + ErpWeb.Services.MyCode.Utils.valNull(StartLocation_2?.ToString(),true) +
+				@", " + ErpWeb.Services.MyCode.Utils.valNull(EndLocation_1?.ToString(),true) +
+				@", " + ErpWeb.Services.MyCode.Utils.valNull(EndLocation_2?.ToString(),true) +
+				@", " + ErpWeb.Services.MyCode.Utils.valNull(StartLat_1?.ToString(CultureInfo.InvariantCulture) ?? "",true) +
+				@", " + ErpWeb.Services.MyCode.Utils.valNull(StartLat_2?.ToString(CultureInfo.InvariantCulture) ?? "",true) +
+				@", " + ErpWeb.Services.MyCode.Utils.valNull(StartLng_1?.ToString(CultureInfo.InvariantCulture) ?? "",true) +
+				@", " + ErpWeb.Services.MyCode.Utils.valNull(StartLng_2?.ToString(CultureInfo.InvariantCulture) ?? "",true) +
+				@", " + ErpWeb.Services.MyCode.Utils.valNull(EndLat_1?.ToString(CultureInfo.InvariantCulture) ?? "",true) +
+				@", " + ErpWeb.Services.MyCode.Utils.valNull(EndLat_2?.ToString(CultureInfo.InvariantCulture) ?? "",true) +
+				@", " + ErpWeb.Services.MyCode.Utils.valNull(EndLng_1?.ToString(CultureInfo.InvariantCulture) ?? "",true) +
+				@", " + ErpWeb.Services.MyCode.Utils.valNull(EndLng_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)
                 ;
 
             return SQL; 

@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
         public string SysDataSP { private get { return strSysDataSP; } set { strSysDataSP = value; } }
         public string Search()
         {
-            return "EXEC " + SysDataSP + " 'SentChatAttachmentType_Search','" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'" + (EntryID_1.HasValue ? "," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2.HasValue ? "," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") + (SentChatAttachmentTypeName_1 != null ? "," + ErpWeb.Services.MyCode.Utils.valNull(SentChatAttachmentTypeName_1, false) : "") + (IsRequired_1.HasValue ? "," + ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1.ToString(), true) : "");
+            return "EXEC " + SysDataSP + " 'SentChatAttachmentType_Search','" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'" + "," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1?.ToString(), true) + "," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2?.ToString(), true) + "," + ErpWeb.Services.MyCode.Utils.valNull(SentChatAttachmentTypeName_1, false) + "," + ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1?.ToString(), true);
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int? EntryID_1 { get; set; }

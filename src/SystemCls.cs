@@ -239,11 +239,11 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID)
-                 + (!EntryID_1.HasValue ? "" : ", " + Utils.valNull(this.EntryID_1.ToString(), true)) 
-                 + (!EntryID_2.HasValue ? "" : ", " + Utils.valNull(this.EntryID_2.ToString(), true)) 
-                 + (TaxCategoryName_1 == null ? "" : ", " + Utils.valNull(this.TaxCategoryName_1, false)) 
-                 + (!ParentFK_1.HasValue ? "" : ", " + Utils.valNull(this.ParentFK_1.ToString(), true)) 
-                 + (!ParentFK_2.HasValue ? "" : ", " + Utils.valNull(this.ParentFK_2.ToString(), true)) 
+                 + ", " + Utils.valNull(this.EntryID_1?.ToString(), true) 
+                 + ", " + Utils.valNull(this.EntryID_2?.ToString(), true) 
+                 + ", " + Utils.valNull(this.TaxCategoryName_1, false) 
+                 + ", " + Utils.valNull(this.ParentFK_1?.ToString(), true) 
+                 + ", " + Utils.valNull(this.ParentFK_2?.ToString(), true) 
  ;
         }
         #endregion Methods

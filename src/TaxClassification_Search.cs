@@ -47,12 +47,12 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) +
-                (!EntryID_1.HasValue ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true))
-              + (!EntryID_2.HasValue ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true))
-              + (!ParentFK_1.HasValue ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(this.ParentFK_1.ToString(), true))
-              + (!ParentFK_2.HasValue ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(this.ParentFK_2.ToString(), true))
-              + (ClassName_1 == null ? "" : "," + Utils.valNull(this.ClassName_1))
-              + (Notes_1 == null ? "" : "," + Utils.valNull(this.Notes_1))
+                "," + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1?.ToString(), true)
+              + "," + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2?.ToString(), true)
+              + "," + ErpWeb.Services.MyCode.Utils.valNull(this.ParentFK_1?.ToString(), true)
+              + "," + ErpWeb.Services.MyCode.Utils.valNull(this.ParentFK_2?.ToString(), true)
+              + "," + Utils.valNull(this.ClassName_1)
+              + "," + Utils.valNull(this.Notes_1)
 		      + "";
         }
 	}

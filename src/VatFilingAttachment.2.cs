@@ -441,13 +441,13 @@ using System.Globalization;
 		public string Search()
 		{
 			return $"dbo.{SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}" +
-			 $"{((EntryID_1.HasValue) ? "','VATFilingAttachment'," + Utils.valNull(EntryID_1.ToString(),true) : "")}{((EntryID_2.HasValue) ? "," + Utils.valNull(EntryID_2.ToString(),true) : "")}" +
-			 $"{((VatFilingFK_1.HasValue) ? "," + Utils.valNull(VatFilingFK_1.ToString(),true) : "")}{((VatFilingFK_2.HasValue) ? "," + Utils.valNull(VatFilingFK_2.ToString(),true) : "")}" +
-			 $"{(Filename_1 == null ? "" : "," + Utils.valNull(Filename_1, false))}" +
-			 $"{((FileSize_1.HasValue) ? "," + Utils.valNull(FileSize_1.ToString(),true) : "")}{((FileSize_2.HasValue) ? "," + Utils.valNull(FileSize_2.ToString(),true) : "")}" +
-			 $"{(MimeType_1 == null ? "" : "," + Utils.valNull(MimeType_1, false))}" +
-			 $"{(Notes_1 == null ? "" : "," + Utils.valNull(Notes_1, false))}" +
-			 $"{((AttachmentType_1.HasValue) ? "," + Utils.valNull(AttachmentType_1.ToString(),true) : "")}{((AttachmentType_2.HasValue) ? "," + Utils.valNull(AttachmentType_2.ToString(),true) : "")}";
+			 $"{"','VATFilingAttachment'," + Utils.valNull(EntryID_1?.ToString(),true)}{"," + Utils.valNull(EntryID_2?.ToString(),true)}" +
+			 $"{"," + Utils.valNull(VatFilingFK_1?.ToString(),true)}{"," + Utils.valNull(VatFilingFK_2?.ToString(),true)}" +
+			 $"{"," + Utils.valNull(Filename_1, false)}" +
+			 $"{"," + Utils.valNull(FileSize_1?.ToString(),true)}{"," + Utils.valNull(FileSize_2?.ToString(),true)}" +
+			 $"{"," + Utils.valNull(MimeType_1, false)}" +
+			 $"{"," + Utils.valNull(Notes_1, false)}" +
+			 $"{"," + Utils.valNull(AttachmentType_1?.ToString(),true)}{"," + Utils.valNull(AttachmentType_2?.ToString(),true)}";
 		}       
 	}
 }

@@ -9,10 +9,10 @@ namespace ErpWeb.Services.Models
         {
         }
         public string Search() => "EXEC [dbo].[VehicleInspectionAttachmentType_SELECT] " + SysDataSP + "," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",'" + (Utils.GetSessionValue(Sessions.SessionID, "0")) + "'"
-                        + (!EntryID_1.HasValue ? "" : "," + Utils.valNull(EntryID_1.ToString(), true))
-                        + (!EntryID_2.HasValue ? "" : "," + Utils.valNull(EntryID_2.ToString(), true))
-                        + (VehicleInspectionAttachmentTypeName_1 == null ? "" : "," + Utils.valNull(VehicleInspectionAttachmentTypeName_1))
-                        + (!IsRequired_1.HasValue ? "" : "," + Utils.valNull(IsRequired_1.ToString(), true));
+                        + "," + Utils.valNull(EntryID_1?.ToString(), true)
+                        + "," + Utils.valNull(EntryID_2?.ToString(), true)
+                        + "," + Utils.valNull(VehicleInspectionAttachmentTypeName_1)
+                        + "," + Utils.valNull(IsRequired_1?.ToString(), true);
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }

@@ -11,10 +11,10 @@ namespace ErpWeb.Services.Models {
         // SELECT: Search parameters
         public string Search() {
             return "select * from " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'"
-                + (EntryID_1.HasValue ? "," + Utils.valNull(EntryID_1.ToString(), true) : "")
-                + (EntryID_2.HasValue ? "," + Utils.valNull(EntryID_2.ToString(), true) : "")
-				+ (VehiclePlateNumberAppnAttachmentTypeName_1 != null ? "," + Utils.valNull(VehiclePlateNumberAppnAttachmentTypeName_1) : "")
-				+ (IsRequired_1.HasValue ? "," + Utils.valNull(IsRequired_1.ToString(), true) : "") + ")";
+                + "," + Utils.valNull(EntryID_1?.ToString(), true)
+                + "," + Utils.valNull(EntryID_2?.ToString(), true)
+				+ "," + Utils.valNull(VehiclePlateNumberAppnAttachmentTypeName_1)
+				+ "," + Utils.valNull(IsRequired_1?.ToString(), true) + ")";
 		}
         #endregion
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.

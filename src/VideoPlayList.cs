@@ -104,14 +104,14 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXEC " + SysDataSP + ".VideoPlayList " + Utils.GetSessionValue(Sessions.UserEntryID, "577658185") + "," + Utils.GetSessionValue(Sessions.SessionID, "577658185")
-                + (EntryID_1 == null ? "" : ",null,16798," + Utils.valNull(EntryID_1.ToString(), true))
-                + (EntryID_2 == null ? "" : "," + Utils.valNull(EntryID_2.ToString(), true))
-                + (PlayListFK_1 == null ? "" : "," + Utils.valNull(PlayListFK_1.ToString(), true))
-                + (PlayListFK_2 == null ? "" : "," + Utils.valNull(PlayListFK_2.ToString(), true))
-                + (VideoId_1 == null ? "" : "," + Utils.valNull(VideoId_1.ToString(), true))
-                + (VideoId_2 == null ? "" : "," + Utils.valNull(VideoId_2.ToString(), true))
-                + (PlayCount_1 == null ? "" : "," + Utils.valNull(PlayCount_1.ToString(), true))
-                + (PlayCount_2 == null ? "" : "," + Utils.valNull(PlayCount_2.ToString(), true));
+                + ",null,16798," + Utils.valNull(EntryID_1?.ToString(), true)
+                + "," + Utils.valNull(EntryID_2?.ToString(), true)
+                + "," + Utils.valNull(PlayListFK_1?.ToString(), true)
+                + "," + Utils.valNull(PlayListFK_2?.ToString(), true)
+                + "," + Utils.valNull(VideoId_1?.ToString(), true)
+                + "," + Utils.valNull(VideoId_2?.ToString(), true)
+                + "," + Utils.valNull(PlayCount_1?.ToString(), true)
+                + "," + Utils.valNull(PlayCount_2?.ToString(), true);
         }
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }

@@ -102,12 +102,12 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXEC " + SysDataSP + ".VideoUpoad " + Utils.GetSessionValue(Sessions.UserEntryID, "577658185") + "," + Utils.GetSessionValue(Sessions.SessionID, "577658185")
-                + (EntryID_1 == null ? "" : ",null,16833," + Utils.valNull(EntryID_1.ToString(), true))
-                + (EntryID_2 == null ? "" : "," + Utils.valNull(EntryID_2.ToString(), true))
-                + (GarvaliaDeviceFK_1 == null ? "" : "," + Utils.valNull(GarvaliaDeviceFK_1.ToString(), true))
-                + (GarvaliaDeviceFK_2 == null ? "" : "," + Utils.valNull(GarvaliaDeviceFK_2.ToString(), true))
-                + (VideoId_1 == null ? "" : "," + Utils.valNull(VideoId_1.ToString(), true))
-                + (VideoId_2 == null ? "" : "," + Utils.valNull(VideoId_2.ToString(), true));
+                + ",null,16833," + Utils.valNull(EntryID_1?.ToString(), true)
+                + "," + Utils.valNull(EntryID_2?.ToString(), true)
+                + "," + Utils.valNull(GarvaliaDeviceFK_1?.ToString(), true)
+                + "," + Utils.valNull(GarvaliaDeviceFK_2?.ToString(), true)
+                + "," + Utils.valNull(VideoId_1?.ToString(), true)
+                + "," + Utils.valNull(VideoId_2?.ToString(), true);
         }
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }

@@ -873,16 +873,16 @@ FROM tbWsElvedorApi AS this
           + "0," 
           + Utils.GetSessionValue(Sessions.UserEntryID) + "," 
           + Utils.GetSessionValue(Sessions.SessionID) 
-          + (!EntryID_1.HasValue ? "" : "," + Utils.valNull(EntryID_1.ToString(), true)) 
-          + (!EntryID_2.HasValue ? "" : "," + Utils.valNull(EntryID_2.ToString(), true)) 
-          + (FunctionName_1 == null ? "" : "," + Utils.valNull(FunctionName_1, false)) 
-          + (HttpEndPoint_1 == null ? "" : "," + Utils.valNull(HttpEndPoint_1, false)) 
-          + (HttpMethod_1 == null ? "" : "," + Utils.valNull(HttpMethod_1, false)) 
-          + (XmlRoot_1 == null ? "" : "," + Utils.valNull(XmlRoot_1, false)) 
-          + (XmlRootUser_1 == null ? "" : "," + Utils.valNull(XmlRootUser_1, false)) 
-          + (XmlRootTrans_1 == null ? "" : "," + Utils.valNull(XmlRootTrans_1, false)) 
-          + (Notes_1 == null ? "" : "," + Utils.valNull(Notes_1, false)) 
-          + (HttpResponseEndPoint_1 == null ? "" : "," + Utils.valNull(HttpResponseEndPoint_1, false));
+          + "," + Utils.valNull(EntryID_1?.ToString(), true) 
+          + "," + Utils.valNull(EntryID_2?.ToString(), true) 
+          + "," + Utils.valNull(FunctionName_1, false) 
+          + "," + Utils.valNull(HttpEndPoint_1, false) 
+          + "," + Utils.valNull(HttpMethod_1, false) 
+          + "," + Utils.valNull(XmlRoot_1, false) 
+          + "," + Utils.valNull(XmlRootUser_1, false) 
+          + "," + Utils.valNull(XmlRootTrans_1, false) 
+          + "," + Utils.valNull(Notes_1, false) 
+          + "," + Utils.valNull(HttpResponseEndPoint_1, false);
 
             return x;
         }

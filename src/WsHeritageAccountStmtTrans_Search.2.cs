@@ -180,31 +180,31 @@ public String Search()
 				{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "Ignore")},
 				0,
 				{MyCode.Utils.GetSessionValue(Sessions.SessionID, "Ignore") }
-				{ (EntryID_1 == null  ? "" :  ", " + MyCode.Utils.valNull("" + (EntryID_1 == null ? "null" : EntryID_1.ToString()), true )) }
-				{ (EntryID_2 == null  ? "" :  ", " + MyCode.Utils.valNull("" + (EntryID_2 == null ? "null" : EntryID_2.ToString()), true )) }
-				{ (WsHeritageAccountStmtFK_1 == null  ? "" :  ", " + MyCode.Utils.valNull("" + (WsHeritageAccountStmtFK_1 == null ? "null" : WsHeritageAccountStmtFK_1.ToString()), true )) }
-				{ (WsHeritageAccountStmtFK_2 == null  ? "" :  ", " + MyCode.Utils.valNull("" + (WsHeritageAccountStmtFK_2 == null ? "null" : WsHeritageAccountStmtFK_2.ToString()), true )) }
-				{ (TransactionId_1 == null  ? "" :  ", " + MyCode.Utils.valNull("" + (TransactionId_1 == null ? "null" : TransactionId_1), false )) }
-				{ (Debit_1 == null  ? "" :  ", " + MyCode.Utils.valNull("" + (Debit_1 == null ? "null" : Debit_1.ToString()), true )) }
-				{ (Debit_2 == null  ? "" :  ", " + MyCode.Utils.valNull("" + (Debit_2 == null ? "null" : Debit_2.ToString()), true )) }
-				{ (Credit_1 == null  ? "" :  ", " + MyCode.Utils.valNull("" + (Credit_1 == null ? "null" : Credit_1.ToString()), true )) }
-				{ (Credit_2 == null  ? "" :  ", " + MyCode.Utils.valNull("" + (Credit_2 == null ? "null" : Credit_2.ToString()), true )) }
-				{ (TranParticular_1 == null  ? "" :  ", " + MyCode.Utils.valNull("" + (TranParticular_1 == null ? "null" : TranParticular_1), false )) }
-				{ (TransDate_1 == null  ? "" :  ", " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransDate_1))) }
-				{ (TransDate_2 == null  ? "" :  ", " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransDate_2))) }
-				{ (ValueDate_1 == null  ? "" :  ", " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ValueDate_1))) }
-				{ (ValueDate_2 == null  ? "" :  ", " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ValueDate_2))) }
-				{ (DrTranBalance_1 == null  ? "" :  ", " + MyCode.Utils.valNull("" + (DrTranBalance_1 == null ? "null" : DrTranBalance_1.ToString()), true )) }
-				{ (DrTranBalance_2 == null  ? "" :  ", " + MyCode.Utils.valNull("" + (DrTranBalance_2 == null ? "null" : DrTranBalance_2.ToString()), true )) }
-				{ (TransPartyBankSortcode_1 == null  ? "" :  ", " + MyCode.Utils.valNull("" + (TransPartyBankSortcode_1 == null ? "null" : TransPartyBankSortcode_1), false )) }
-				{ (TransPartyBankAccountNumber_1 == null  ? "" :  ", " + MyCode.Utils.valNull("" + (TransPartyBankAccountNumber_1 == null ? "null" : TransPartyBankAccountNumber_1), false )) }
-				{ (TransPartyEmailCsv_1 == null  ? "" :  ", " + MyCode.Utils.valNull("" + (TransPartyEmailCsv_1 == null ? "null" : TransPartyEmailCsv_1), false )) }
-				{ (TransPartyPhoneCsv_1 == null  ? "" :  ", " + MyCode.Utils.valNull("" + (TransPartyPhoneCsv_1 == null ? "null" : TransPartyPhoneCsv_1), false )) }
-				{ (BankUniqueID_1 == null  ? "" :  ", " + MyCode.Utils.valNull("" + (BankUniqueID_1 == null ? "null" : BankUniqueID_1), false )) }
-				{ (TransPartyBankAccountFK_1 == null  ? "" :  ", " + MyCode.Utils.valNull("" + (TransPartyBankAccountFK_1 == null ? "null" : TransPartyBankAccountFK_1.ToString()), true )) }
-				{ (TransPartyBankAccountFK_2 == null  ? "" :  ", " + MyCode.Utils.valNull("" + (TransPartyBankAccountFK_2 == null ? "null" : TransPartyBankAccountFK_2.ToString()), true )) }
-				{ (CrTranBalance_1 == null  ? "" :  ", " + MyCode.Utils.valNull("" + (CrTranBalance_1 == null ? "null" : CrTranBalance_1.ToString()), true )) }
-				{ (CrTranBalance_2 == null  ? "" :  ", " + MyCode.Utils.valNull("" + (CrTranBalance_2 == null ? "null" : CrTranBalance_2.ToString()), true )) }
+				{ ", " + MyCode.Utils.valNull("" + (EntryID_1 == null ? "null" : EntryID_1.ToString()), true ) }
+				{ ", " + MyCode.Utils.valNull("" + (EntryID_2 == null ? "null" : EntryID_2.ToString()), true ) }
+				{ ", " + MyCode.Utils.valNull("" + (WsHeritageAccountStmtFK_1 == null ? "null" : WsHeritageAccountStmtFK_1.ToString()), true ) }
+				{ ", " + MyCode.Utils.valNull("" + (WsHeritageAccountStmtFK_2 == null ? "null" : WsHeritageAccountStmtFK_2.ToString()), true ) }
+				{ ", " + MyCode.Utils.valNull(TransactionId_1, false ) }
+				{ ", " + MyCode.Utils.valNull("" + (Debit_1 == null ? "null" : Debit_1.ToString()), true ) }
+				{ ", " + MyCode.Utils.valNull("" + (Debit_2 == null ? "null" : Debit_2.ToString()), true ) }
+				{ ", " + MyCode.Utils.valNull("" + (Credit_1 == null ? "null" : Credit_1.ToString()), true ) }
+				{ ", " + MyCode.Utils.valNull("" + (Credit_2 == null ? "null" : Credit_2.ToString()), true ) }
+				{ ", " + MyCode.Utils.valNull(TranParticular_1, false ) }
+				{ ", " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransDate_1)) }
+				{ ", " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransDate_2)) }
+				{ ", " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ValueDate_1)) }
+				{ ", " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ValueDate_2)) }
+				{ ", " + MyCode.Utils.valNull("" + (DrTranBalance_1 == null ? "null" : DrTranBalance_1.ToString()), true ) }
+				{ ", " + MyCode.Utils.valNull("" + (DrTranBalance_2 == null ? "null" : DrTranBalance_2.ToString()), true ) }
+				{ ", " + MyCode.Utils.valNull(TransPartyBankSortcode_1, false ) }
+				{ ", " + MyCode.Utils.valNull(TransPartyBankAccountNumber_1, false ) }
+				{ ", " + MyCode.Utils.valNull(TransPartyEmailCsv_1, false ) }
+				{ ", " + MyCode.Utils.valNull(TransPartyPhoneCsv_1, false ) }
+				{ ", " + MyCode.Utils.valNull(BankUniqueID_1, false ) }
+				{ ", " + MyCode.Utils.valNull("" + (TransPartyBankAccountFK_1 == null ? "null" : TransPartyBankAccountFK_1.ToString()), true ) }
+				{ ", " + MyCode.Utils.valNull("" + (TransPartyBankAccountFK_2 == null ? "null" : TransPartyBankAccountFK_2.ToString()), true ) }
+				{ ", " + MyCode.Utils.valNull("" + (CrTranBalance_1 == null ? "null" : CrTranBalance_1.ToString()), true ) }
+				{ ", " + MyCode.Utils.valNull("" + (CrTranBalance_2 == null ? "null" : CrTranBalance_2.ToString()), true ) }
 				 ";
 return OldSQL;
 }
