@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
 //FONKSIYONLAR
 		public static string ALL(string search = "", int pageNo=1, int pageSize=25)
 		{
-			return $@"{"exec dbo.sys_data "}@sys_sp= '{SysDataSP}', @sys_json ="+
+			return $@"{"exec dbo.sys_data "}@sys_sp= '{SysDataSP}', @sys_json = NULL, "+
 				$"@UserEntryID='{ Utils.GetSessionValue(Sessions.UserEntryID) }'," +
 				$"@SessionID='{ Utils.GetSessionValue(Sessions.SessionID) }' "+
 				$", @SearchString=" + Utils.valNull(search) + "" +
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static string RowFirst(int id, string search = "")
 		{
-			return $@"{"exec dbo.sys_data "}@sys_sp= '{SysDataSP}', @sys_json ="+
+			return $@"{"exec dbo.sys_data "}@sys_sp= '{SysDataSP}', @sys_json = NULL, "+
 				$"@UserEntryID='{ Utils.GetSessionValue(Sessions.UserEntryID) }'," +
 				$"@SessionID='{ Utils.GetSessionValue(Sessions.SessionID) }' "+
 				$", @SearchString=" + Utils.valNull(search) + "" +
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static string RowLast(int id, string search = "")
 		{
-			return $@"{"exec dbo.sys_data "}@sys_sp= '{SysDataSP}', @sys_json ="+
+			return $@"{"exec dbo.sys_data "}@sys_sp= '{SysDataSP}', @sys_json = NULL, "+
 				$"@UserEntryID='{ Utils.GetSessionValue(Sessions.UserEntryID) }'," +
 				$"@SessionID='{ Utils.GetSessionValue(Sessions.SessionID) }' "+
 				$", @SearchString=" + Utils.valNull(search) + "" +
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
-			return $@"{"exec dbo.sys_data "}@sys_sp= '{SysDataSP}', @sys_json ="+
+			return $@"{"exec dbo.sys_data "}@sys_sp= '{SysDataSP}', @sys_json = NULL, "+
 				$"@UserEntryID='{ Utils.GetSessionValue(Sessions.UserEntryID) }'," +
 				$"@SessionID='{ Utils.GetSessionValue(Sessions.SessionID) }' "+
 				$", @SearchString=" + Utils.valNull(search) + "" +
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static string RowNext(int id, string search = "")
 		{
-			return $@"{"exec dbo.sys_data "}@sys_sp= '{SysDataSP}', @sys_json ="+
+			return $@"{"exec dbo.sys_data "}@sys_sp= '{SysDataSP}', @sys_json = NULL, "+
 				$"@UserEntryID='{ Utils.GetSessionValue(Sessions.UserEntryID) }'," +
 				$"@SessionID='{ Utils.GetSessionValue(Sessions.SessionID) }' "+
 				$", @SearchString=" + Utils.valNull(search) + "" +

@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in BuildingAttachment.2.cs
 		public static string ALL(string search = "", int pageNo=1, int pageSize=25)
 		{
-			return $@"{"exec dbo.sys_data "}@sys_sp= '{SysDataSP}', @sys_json ="+
+			return $@"{"exec dbo.sys_data "}@sys_sp= '{SysDataSP}', @sys_json = NULL, "+
 				$"@UserEntryID='{ Utils.GetSessionValue(Sessions.UserEntryID) }'," +
 				$"@SessionID='{ Utils.GetSessionValue(Sessions.SessionID) }' "+
 				$", @SearchString=" + Utils.valNull(search) + 
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static string RowFirst(int id, string search = "")
 		{
-			return $@"{"exec dbo.sys_data "}@sys_sp= '{SysDataSP}', @sys_json ="+
+			return $@"{"exec dbo.sys_data "}@sys_sp= '{SysDataSP}', @sys_json = NULL, "+
 				$"@UserEntryID='{ Utils.GetSessionValue(Sessions.UserEntryID) }'," +
 				$"@SessionID='{ Utils.GetSessionValue(Sessions.SessionID) }' "+
 				$", @SearchString=" + Utils.valNull(search) + 
@@ -240,7 +240,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static string RowLast(int id, string search = "")
 		{
-			return $@"{"exec dbo.sys_data "}@sys_sp= '{SysDataSP}', @sys_json ="+
+			return $@"{"exec dbo.sys_data "}@sys_sp= '{SysDataSP}', @sys_json = NULL, "+
 				$"@UserEntryID='{ Utils.GetSessionValue(Sessions.UserEntryID) }'," +
 				$"@SessionID='{ Utils.GetSessionValue(Sessions.SessionID) }' "+
 				$", @SearchString=" + Utils.valNull(search) + 
@@ -248,7 +248,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
-			return $@"{"exec dbo.sys_data "}@sys_sp= '{SysDataSP}', @sys_json ="+
+			return $@"{"exec dbo.sys_data "}@sys_sp= '{SysDataSP}', @sys_json = NULL, "+
 				$"@UserEntryID='{ Utils.GetSessionValue(Sessions.UserEntryID) }'," +
 				$"@SessionID='{ Utils.GetSessionValue(Sessions.SessionID) }' "+
 				$", @SearchString=" + Utils.valNull(search) + 
@@ -256,7 +256,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static string RowNext(int id, string search = "")
 		{
-			return $@"{"exec dbo.sys_data "}@sys_sp= '{SysDataSP}', @sys_json ="+
+			return $@"{"exec dbo.sys_data "}@sys_sp= '{SysDataSP}', @sys_json = NULL, "+
 				$"@UserEntryID='{ Utils.GetSessionValue(Sessions.UserEntryID) }'," +
 				$"@SessionID='{ Utils.GetSessionValue(Sessions.SessionID) }' "+
 				$", @SearchString=" + Utils.valNull(search) + 

@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			return 
-				$"{"exec dbo.sys_data "}@sys_sp= '{SysDataSP}', @sys_json ="+
+				$"{"exec dbo.sys_data "}@sys_sp= '{SysDataSP}', @sys_json = NULL, "+
 				$"@UserEntryID='{ Utils.GetSessionValue(Sessions.UserEntryID) }'," +
 				$"@SessionID='{ Utils.GetSessionValue(Sessions.SessionID) }' "+
 				$"{(this.EntryID_1.HasValue	? ",@EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(),true) : "")}" +
