@@ -57,5 +57,17 @@ namespace ErpWeb.Services.Tests {
 			Assert.Equal(new DateTime(2026, 4, 1, 9, 30, 0), stored.CreatedOn);
 			Assert.Equal(1, await Utils.M("AttachmentsType", "EntryID = " + stored.EntryID));
 		}
+
+		[Fact]
+		public async Task ARecordChangeNoticeTextsTheNumberListedForItsTable() {
+			var type = new TaxNoticeAttachmentType { EntryID = 41, TaxNoticeAttachmentTypeName = "Receipt", CreatedBy = 1 };
+			(await Utils.I("dbo.NotifyRecipient", "TableName, SmsAddress", Utils.valNull(type._TableName) + ", '+15550100041'",
+				"SmsAddress = '+15550100041'", "TableName = " + Utils.valNull(type._TableName))).Close();
+			await BusinessLogic.NotifyAfterPost(type, Utils.CrudAction.Create, "", false);
+			string folder = Environment.GetEnvironmentVariable("STANDIN_HTTP_DATA");
+			string sent = Assert.Single(Directory.GetFiles(folder, "*.json"),
+				f => Uri.UnescapeDataString((string)JObject.Parse(File.ReadAllText(f))["query"] ?? "").Contains("to=+15550100041&"));
+			File.Delete(sent); // SendSmsCallsTheGatewayWithNumberAndText expects the gateway's only request
+		}
 	}
 }
