@@ -45,5 +45,15 @@ namespace ErpWeb.Services.Tests {
 			var value = new DeathsAttachment_Search { Filename_1 = "a&b=c.pdf" }.Search().Split('&').Single(p => p.StartsWith("Filename_1="));
 			Assert.Equal("Filename_1='a&b=c.pdf'", System.Uri.UnescapeDataString(value));
 		}
+
+		// A search's positional arguments keep their places when filters are unset (unset ones were left out, so each later
+		// value moved onto another parameter).
+		[Fact]
+		public void ASearchsPositionalArgumentsKeepTheirPlaces() {
+			string[] arguments = new BilledPropertyAttachment_Search { Filename_1 = "deed.pdf", AttachmentType_2 = 3 }.Search().Split(',');
+			Assert.Equal(15, arguments.Length);
+			Assert.Equal("'deed.pdf'", arguments[8]);
+			Assert.Equal("3", arguments[14]);
+		}
 	}
 }
