@@ -234,17 +234,17 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXEC " + SysDataSP + " AdmissionApplicationAttachment , " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) 
-                + 					(EntryID_1.HasValue ? ", " + Utils.valNull(EntryID_1.ToString(), true) : "")
-					+ 					(EntryID_2.HasValue ? ", " + Utils.valNull(EntryID_2.ToString(), true) : "")
-					+ 					(AdmissionApplicationFK_1.HasValue ? ", " + Utils.valNull(AdmissionApplicationFK_1.ToString(), true) : "")
-					+ 					(AdmissionApplicationFK_2.HasValue ? ", " + Utils.valNull(AdmissionApplicationFK_2.ToString(), true) : "")
-					+ 					(Filename_1 != null ? ", " + Utils.valNull(Filename_1.ToString(), false) : "")
-					+ 					(FileSize_1.HasValue ? ", " + Utils.valNull(FileSize_1.ToString(), true) : "")
-					+ 					(FileSize_2.HasValue ? ", " + Utils.valNull(FileSize_2.ToString(), true) : "")
-					+ 					(MimeType_1 != null ? ", " + Utils.valNull(MimeType_1.ToString(), false) : "")
-					+ 					(Notes_1 != null ? ", " + Utils.valNull(Notes_1.ToString(), false) : "")
-					+ 					(AttachmentType_1.HasValue ? ", " + Utils.valNull(AttachmentType_1.ToString(), true) : "")
-					+ 					(AttachmentType_2.HasValue ? ", " + Utils.valNull(AttachmentType_2.ToString(), true) : "")
+                + 					", " + Utils.valNull(EntryID_1?.ToString(), true)
+					+ 					", " + Utils.valNull(EntryID_2?.ToString(), true)
+					+ 					", " + Utils.valNull(AdmissionApplicationFK_1?.ToString(), true)
+					+ 					", " + Utils.valNull(AdmissionApplicationFK_2?.ToString(), true)
+					+ 					", " + Utils.valNull(Filename_1?.ToString(), false)
+					+ 					", " + Utils.valNull(FileSize_1?.ToString(), true)
+					+ 					", " + Utils.valNull(FileSize_2?.ToString(), true)
+					+ 					", " + Utils.valNull(MimeType_1?.ToString(), false)
+					+ 					", " + Utils.valNull(Notes_1?.ToString(), false)
+					+ 					", " + Utils.valNull(AttachmentType_1?.ToString(), true)
+					+ 					", " + Utils.valNull(AttachmentType_2?.ToString(), true)
 					;
         }
     }

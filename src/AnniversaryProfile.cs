@@ -127,17 +127,17 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			return "[" + (SysDataSP ?? "").Replace("]", "]]") + "] " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " + Utils.GetSessionValue(Sessions.SessionID, "") + ""
-			 + (EntryID_1 == null?"": ", " + Utils.valNull(EntryID_1.ToString(), true)) 
-			 + (EntryID_2 == null?"": ", " + Utils.valNull(EntryID_2.ToString(), true)) 
-			 + (NoncorporateFK_1 == null?"": ", " + Utils.valNull(NoncorporateFK_1.ToString(), true)) 
-			 + (NoncorporateFK_2 == null?"": ", " + Utils.valNull(NoncorporateFK_2.ToString(), true)) 
-			 + (AnniversaryTypeFK_1 == null?"": ", " + Utils.valNull(AnniversaryTypeFK_1.ToString(), true)) 
-			 + (AnniversaryTypeFK_2 == null?"": ", " + Utils.valNull(AnniversaryTypeFK_2.ToString(), true)) 
-			 + (EffectiveDate_1 == null?"": ", " + Utils.valNull(Utils.ToDateString(EffectiveDate_1))) 
-			 + (EffectiveDate_2 == null?"": ", " + Utils.valNull(Utils.ToDateString(EffectiveDate_2))) 
-			 + (FrequencyFK_1 == null?"": ", " + Utils.valNull(FrequencyFK_1.ToString(), true)) 
-			 + (FrequencyFK_2 == null?"": ", " + Utils.valNull(FrequencyFK_2.ToString(), true)) 
-			 + (Notes_1 == null?"": ", " + Utils.valNull(Notes_1, false)) 
+			 + ", " + Utils.valNull(EntryID_1?.ToString(), true) 
+			 + ", " + Utils.valNull(EntryID_2?.ToString(), true) 
+			 + ", " + Utils.valNull(NoncorporateFK_1?.ToString(), true) 
+			 + ", " + Utils.valNull(NoncorporateFK_2?.ToString(), true) 
+			 + ", " + Utils.valNull(AnniversaryTypeFK_1?.ToString(), true) 
+			 + ", " + Utils.valNull(AnniversaryTypeFK_2?.ToString(), true) 
+			 + ", " + Utils.valNull(Utils.ToDateString(EffectiveDate_1)) 
+			 + ", " + Utils.valNull(Utils.ToDateString(EffectiveDate_2)) 
+			 + ", " + Utils.valNull(FrequencyFK_1?.ToString(), true) 
+			 + ", " + Utils.valNull(FrequencyFK_2?.ToString(), true) 
+			 + ", " + Utils.valNull(Notes_1, false) 
 			 + "";
 		}
 		#endregion

@@ -338,16 +338,16 @@ public class AssignedTask_Search
 				   ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",  " +
 				   ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
 
-				   (this.EntryID_1 != null ? ", " + Utils.valNull(this.EntryID_1.ToString(), true)  : "") +
-				   (this.EntryID_2 != null ? ", " + Utils.valNull(this.EntryID_2.ToString(), true)  : "") +
-				   (this.AssignedTaskName_1 != null ? ", " + Utils.valNull(this.AssignedTaskName_1, false)  : "") +
-					                   (this.ProjectFK_1 != null ? ", " + Utils.valNull(this.ProjectFK_1.ToString(), true) : "") +
-					                   (this.ProjectFK_2 != null ? ", " + Utils.valNull(this.ProjectFK_2.ToString(), true) : "") +
-				   (this.SysRef_1 != null ? ", " + Utils.valNull(this.SysRef_1, false)  : "") +
-					                   (this.SupportFK_1 != null ? ", " + Utils.valNull(this.SupportFK_1.ToString(), true) : "") +
-					                   (this.SupportFK_2 != null ? ", " + Utils.valNull(this.SupportFK_2.ToString(), true) : "") +
-					                   (this.UrgencyFK_1 != null ? ", " + Utils.valNull(this.UrgencyFK_1.ToString(), true) : "") +
-					                   (this.UrgencyFK_2 != null ? ", " + Utils.valNull(this.UrgencyFK_2.ToString(), true) : "");
+				   ", " + Utils.valNull(this.EntryID_1?.ToString(), true) +
+				   ", " + Utils.valNull(this.EntryID_2?.ToString(), true) +
+				   ", " + Utils.valNull(this.AssignedTaskName_1, false) +
+					                   ", " + Utils.valNull(this.ProjectFK_1?.ToString(), true) +
+					                   ", " + Utils.valNull(this.ProjectFK_2?.ToString(), true) +
+				   ", " + Utils.valNull(this.SysRef_1, false) +
+					                   ", " + Utils.valNull(this.SupportFK_1?.ToString(), true) +
+					                   ", " + Utils.valNull(this.SupportFK_2?.ToString(), true) +
+					                   ", " + Utils.valNull(this.UrgencyFK_1?.ToString(), true) +
+					                   ", " + Utils.valNull(this.UrgencyFK_2?.ToString(), true);
 		}
 
 

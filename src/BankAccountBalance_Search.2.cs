@@ -120,25 +120,25 @@ namespace ErpWeb.Services.Models
             string StoredProcedureExec = SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID);
             StoredProcedureExec += ", " + Utils.GetSessionValue(Sessions.SessionID);
 
-            StoredProcedureExec += EntryID_1 == null ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true);
-            StoredProcedureExec += EntryID_2 == null ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true);
-            StoredProcedureExec += CustomerBankAccountFK_1 == null ? "" : ", " + Utils.valNull(CustomerBankAccountFK_1.ToString(), true);
-            StoredProcedureExec += CustomerBankAccountFK_2 == null ? "" : ", " + Utils.valNull(CustomerBankAccountFK_2.ToString(), true);
-            StoredProcedureExec += TransDate_1 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(TransDate_1));
-            StoredProcedureExec += TransDate_2 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(TransDate_2));
-            StoredProcedureExec += DrTotalBankBalance_1 == null ? "" : ", " + Utils.valNull(DrTotalBankBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true);
-            StoredProcedureExec += DrTotalBankBalance_2 == null ? "" : ", " + Utils.valNull(DrTotalBankBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true);
-            StoredProcedureExec += CrTotalBankBalance_1 == null ? "" : ", " + Utils.valNull(CrTotalBankBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true);
-            StoredProcedureExec += CrTotalBankBalance_2 == null ? "" : ", " + Utils.valNull(CrTotalBankBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true);
-            StoredProcedureExec += DrAvailBankBalance_1 == null ? "" : ", " + Utils.valNull(DrAvailBankBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true);
-            StoredProcedureExec += DrAvailBankBalance_2 == null ? "" : ", " + Utils.valNull(DrAvailBankBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true);
-            StoredProcedureExec += Notes_1 == null ? "" : ", " + Utils.valNull(Notes_1, false);
-            StoredProcedureExec += CrAvailBankBalance_1 == null ? "" : ", " + Utils.valNull(CrAvailBankBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true);
-            StoredProcedureExec += CrAvailBankBalance_2 == null ? "" : ", " + Utils.valNull(CrAvailBankBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true);
-            StoredProcedureExec += DrSystemBalance_1 == null ? "" : ", " + Utils.valNull(DrSystemBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true);
-            StoredProcedureExec += DrSystemBalance_2 == null ? "" : ", " + Utils.valNull(DrSystemBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true);
-            StoredProcedureExec += CrSystemBalance_1 == null ? "" : ", " + Utils.valNull(CrSystemBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true);
-            StoredProcedureExec += CrSystemBalance_2 == null ? "" : ", " + Utils.valNull(CrSystemBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            StoredProcedureExec += ", " + Utils.valNull(EntryID_1?.ToString(), true);
+            StoredProcedureExec += ", " + Utils.valNull(EntryID_2?.ToString(), true);
+            StoredProcedureExec += ", " + Utils.valNull(CustomerBankAccountFK_1?.ToString(), true);
+            StoredProcedureExec += ", " + Utils.valNull(CustomerBankAccountFK_2?.ToString(), true);
+            StoredProcedureExec += ", " + Utils.valNull(Utils.ToDateString(TransDate_1));
+            StoredProcedureExec += ", " + Utils.valNull(Utils.ToDateString(TransDate_2));
+            StoredProcedureExec += ", " + Utils.valNull(DrTotalBankBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            StoredProcedureExec += ", " + Utils.valNull(DrTotalBankBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            StoredProcedureExec += ", " + Utils.valNull(CrTotalBankBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            StoredProcedureExec += ", " + Utils.valNull(CrTotalBankBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            StoredProcedureExec += ", " + Utils.valNull(DrAvailBankBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            StoredProcedureExec += ", " + Utils.valNull(DrAvailBankBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            StoredProcedureExec += ", " + Utils.valNull(Notes_1, false);
+            StoredProcedureExec += ", " + Utils.valNull(CrAvailBankBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            StoredProcedureExec += ", " + Utils.valNull(CrAvailBankBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            StoredProcedureExec += ", " + Utils.valNull(DrSystemBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            StoredProcedureExec += ", " + Utils.valNull(DrSystemBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            StoredProcedureExec += ", " + Utils.valNull(CrSystemBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            StoredProcedureExec += ", " + Utils.valNull(CrSystemBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 
 
             return StoredProcedureExec;

@@ -49,10 +49,10 @@ namespace ErpWeb.Services.Models {
         }
         public string Search() {
             return "SELECT * FROM [dbo].[" + SysDataSP + "] (" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0")
-                + ((!EntryID_1.HasValue) ? "" : "," + Utils.valNull(EntryID_1.ToString(), true) + "")
-                + ((!EntryID_2.HasValue) ? "" : "," + Utils.valNull(EntryID_2.ToString(), true) + "")
-                + ((BilledCustomerAttachmentTypeName_1 == null) ? "" : "," + Utils.valNull(BilledCustomerAttachmentTypeName_1, false) + "")
-                + ((!IsRequired_1.HasValue) ? "" : "," + Utils.valNull(IsRequired_1.ToString(), true) + "");
+                + "," + Utils.valNull(EntryID_1?.ToString(), true) + ""
+                + "," + Utils.valNull(EntryID_2?.ToString(), true) + ""
+                + "," + Utils.valNull(BilledCustomerAttachmentTypeName_1, false) + ""
+                + "," + Utils.valNull(IsRequired_1?.ToString(), true) + "";
         }
   
     }

@@ -153,20 +153,20 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") +
-                    (EntryID_1.HasValue ? ", " + Utils.valNull(EntryID_1.ToString(), true) : "") +
-                    (EntryID_2.HasValue ? ", " + Utils.valNull(EntryID_2.ToString(), true) : "") +
-                    (ContractAwardFK_1.HasValue ? ", " + Utils.valNull(ContractAwardFK_1.ToString(), true) : "") +
-                    (ContractAwardFK_2.HasValue ? ", " + Utils.valNull(ContractAwardFK_2.ToString(), true) : "") +
-                    (AwardeeFK_1.HasValue ? ", " + Utils.valNull(AwardeeFK_1.ToString(), true) : "") +
-                    (AwardeeFK_2.HasValue ? ", " + Utils.valNull(AwardeeFK_2.ToString(), true) : "") +
-                    (DateStarted_1.HasValue ? ", " + Utils.valNull(Utils.ToDateString(DateStarted_1.Value)) : "") +
-                    (DateStarted_2.HasValue ? ", " + Utils.valNull(Utils.ToDateString(DateStarted_2.Value)) : "") +
-                    (DateStopped_1.HasValue ? ", " + Utils.valNull(Utils.ToDateString(DateStopped_1.Value)) : "") +
-                    (DateStopped_2.HasValue ? ", " + Utils.valNull(Utils.ToDateString(DateStopped_2.Value)) : "") +
-                    (ContractSum_1.HasValue ? ", " + Utils.valNull(ContractSum_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
-                    (ContractSum_2.HasValue ? ", " + Utils.valNull(ContractSum_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
-                    (ContractAwardRoleFK_1.HasValue ? ", " + Utils.valNull(ContractAwardRoleFK_1.ToString(), true) : "") +
-                    (ContractAwardRoleFK_2.HasValue ? ", " + Utils.valNull(ContractAwardRoleFK_2.ToString(), true) : "")
+                    ", " + Utils.valNull(EntryID_1?.ToString(), true) +
+                    ", " + Utils.valNull(EntryID_2?.ToString(), true) +
+                    ", " + Utils.valNull(ContractAwardFK_1?.ToString(), true) +
+                    ", " + Utils.valNull(ContractAwardFK_2?.ToString(), true) +
+                    ", " + Utils.valNull(AwardeeFK_1?.ToString(), true) +
+                    ", " + Utils.valNull(AwardeeFK_2?.ToString(), true) +
+                    ", " + Utils.valNull(Utils.ToDateString(DateStarted_1)) +
+                    ", " + Utils.valNull(Utils.ToDateString(DateStarted_2)) +
+                    ", " + Utils.valNull(Utils.ToDateString(DateStopped_1)) +
+                    ", " + Utils.valNull(Utils.ToDateString(DateStopped_2)) +
+                    ", " + Utils.valNull(ContractSum_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+                    ", " + Utils.valNull(ContractSum_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+                    ", " + Utils.valNull(ContractAwardRoleFK_1?.ToString(), true) +
+                    ", " + Utils.valNull(ContractAwardRoleFK_2?.ToString(), true)
                    ;
         }
     }

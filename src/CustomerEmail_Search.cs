@@ -151,27 +151,27 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "new") + 
                 ", " + Utils.GetSessionValue(Sessions.SessionID, "new") +
-                (EntryID_1 == null ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true)) +
-                (EntryID_2 == null ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true)) +
-                (CustomerFK_1 == null ? "" : ", " + Utils.valNull(CustomerFK_1.ToString(), true)) +
-                (CustomerFK_2 == null ? "" : ", " + Utils.valNull(CustomerFK_2.ToString(), true)) +
-                (EmailAddress_1 == null ? "" : ", " + Utils.valNull(EmailAddress_1, false)) + 
-                (DateUsageStarted_1 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(DateUsageStarted_1))) +
-                (DateUsageStarted_2 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(DateUsageStarted_2))) +
-                (DateUsageStopped_1 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(DateUsageStopped_1))) +
-                (DateUsageStopped_2 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(DateUsageStopped_2))) +
-                (IsSuspended_1 == null ? "" : ", " + Utils.valNull(IsSuspended_1.ToString(), true)) + 
-                (IsPersonalEmail_1 == null ? "" : ", " + Utils.valNull(IsPersonalEmail_1.ToString(), true)) + 
-                (IsmailingList_1 == null ? "" : ", " + Utils.valNull(IsmailingList_1.ToString(), true)) + 
-                (VerificationCode_1 == null ? "" : ", " + Utils.valNull(VerificationCode_1, false)) + 
-                (DateVerificationCodeSent_1 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(DateVerificationCodeSent_1))) +
-                (DateVerificationCodeSent_2 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(DateVerificationCodeSent_2))) +
-                (DateCodeVerified_1 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(DateCodeVerified_1))) +
-                (DateCodeVerified_2 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(DateCodeVerified_2))) +
-                (CodeVerifiedBy_1 == null ? "" : ", " + Utils.valNull(CodeVerifiedBy_1.ToString(), true)) +
-                (CodeVerifiedBy_2 == null ? "" : ", " + Utils.valNull(CodeVerifiedBy_2.ToString(), true)) +
-                (Notes_1 == null ? "" : ", " + Utils.valNull(Notes_1, false)) + 
-                (EmailPassword_1 == null ? "" : ", " + Utils.valNull(EmailPassword_1, false));
+                ", " + Utils.valNull(EntryID_1?.ToString(), true) +
+                ", " + Utils.valNull(EntryID_2?.ToString(), true) +
+                ", " + Utils.valNull(CustomerFK_1?.ToString(), true) +
+                ", " + Utils.valNull(CustomerFK_2?.ToString(), true) +
+                ", " + Utils.valNull(EmailAddress_1, false) + 
+                ", " + Utils.valNull(Utils.ToDateString(DateUsageStarted_1)) +
+                ", " + Utils.valNull(Utils.ToDateString(DateUsageStarted_2)) +
+                ", " + Utils.valNull(Utils.ToDateString(DateUsageStopped_1)) +
+                ", " + Utils.valNull(Utils.ToDateString(DateUsageStopped_2)) +
+                ", " + Utils.valNull(IsSuspended_1?.ToString(), true) + 
+                ", " + Utils.valNull(IsPersonalEmail_1?.ToString(), true) + 
+                ", " + Utils.valNull(IsmailingList_1?.ToString(), true) + 
+                ", " + Utils.valNull(VerificationCode_1, false) + 
+                ", " + Utils.valNull(Utils.ToDateString(DateVerificationCodeSent_1)) +
+                ", " + Utils.valNull(Utils.ToDateString(DateVerificationCodeSent_2)) +
+                ", " + Utils.valNull(Utils.ToDateString(DateCodeVerified_1)) +
+                ", " + Utils.valNull(Utils.ToDateString(DateCodeVerified_2)) +
+                ", " + Utils.valNull(CodeVerifiedBy_1?.ToString(), true) +
+                ", " + Utils.valNull(CodeVerifiedBy_2?.ToString(), true) +
+                ", " + Utils.valNull(Notes_1, false) + 
+                ", " + Utils.valNull(EmailPassword_1, false);
         }
     }
 }

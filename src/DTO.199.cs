@@ -217,16 +217,16 @@ namespace ErpWeb.Services.Models
 				" " + Utils.GetSessionValue(Sessions.UserEntryID) + "" + 
 				", 5" +
 				", " + Utils.GetSessionValue(Sessions.SessionID) + "" + 
-				((!EntryID_1.HasValue) ? "" :               ", " +Utils.valNull(EntryID_1.ToString(), true) ) + 
-				((!EntryID_2.HasValue) ? "" :               ", " +Utils.valNull(EntryID_2.ToString(), true) ) + 
-				((!WsElvedorApiFK_1.HasValue) ? "" :            ", " +Utils.valNull(WsElvedorApiFK_1.ToString(), true) ) + 
-				((!WsElvedorApiFK_2.HasValue) ? "" :            ", " +Utils.valNull(WsElvedorApiFK_2.ToString(), true) ) + 
-				((Bankcode_1 == null) ? "" :                ", " +Utils.valNull(Bankcode_1, false) ) + 
-				((AccountNumber_1 == null) ? "" :               ", " +Utils.valNull(AccountNumber_1, false) ) + 
-				((Hash_1 == null) ? "" :                        ", " +Utils.valNull(Hash_1, false) ) + 
-				((Responsecode_1 == null) ? "" :                ", " +Utils.valNull(Responsecode_1, false) ) + 
-				((Responsedesc_1 == null) ? "" :                ", " +Utils.valNull(Responsedesc_1, false) ) + 
-				((AccountName_1 == null) ? "" :                 ", " +Utils.valNull(AccountName_1, false) );
+				", " +Utils.valNull(EntryID_1?.ToString(), true) + 
+				", " +Utils.valNull(EntryID_2?.ToString(), true) + 
+				", " +Utils.valNull(WsElvedorApiFK_1?.ToString(), true) + 
+				", " +Utils.valNull(WsElvedorApiFK_2?.ToString(), true) + 
+				", " +Utils.valNull(Bankcode_1, false) + 
+				", " +Utils.valNull(AccountNumber_1, false) + 
+				", " +Utils.valNull(Hash_1, false) + 
+				", " +Utils.valNull(Responsecode_1, false) + 
+				", " +Utils.valNull(Responsedesc_1, false) + 
+				", " +Utils.valNull(AccountName_1, false);
         }
     }
 

@@ -136,12 +136,12 @@ namespace ErpWeb.Services.Models
             return "Exec " + SysDataSP + 
               " 0, " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
               ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
-            (EntryID_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
-            + (EntryID_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
-            + (RequestDate_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(RequestDate_1)))
-            + (RequestDate_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(RequestDate_2)))
-            + (RequestqFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(RequestqFK_1.ToString(), true))
-            + (RequestqFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(RequestqFK_2.ToString(), true))
+            ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1?.ToString(), true)
+            + ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2?.ToString(), true)
+            + ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(RequestDate_1))
+            + ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(RequestDate_2))
+            + ", " + ErpWeb.Services.MyCode.Utils.valNull(RequestqFK_1?.ToString(), true)
+            + ", " + ErpWeb.Services.MyCode.Utils.valNull(RequestqFK_2?.ToString(), true)
             + ""; }
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }

@@ -74,14 +74,14 @@ namespace ErpWeb.Services.Models
             return "Select * FROM [dbo].[" + (SysDataSP ?? "").Replace("]", "]]") + "] '"
                         + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
 
-                        + (EntryID_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
-                        + (EntryID_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
+                        + ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1?.ToString(), true)
+                        + ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2?.ToString(), true)
 
-                        + (DepartmentStandardNameFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(DepartmentStandardNameFK_1.ToString(), true))
-                        + (DepartmentStandardNameFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(DepartmentStandardNameFK_2.ToString(), true))
+                        + ", " + ErpWeb.Services.MyCode.Utils.valNull(DepartmentStandardNameFK_1?.ToString(), true)
+                        + ", " + ErpWeb.Services.MyCode.Utils.valNull(DepartmentStandardNameFK_2?.ToString(), true)
 
-                        + (DepartmentFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(DepartmentFK_1.ToString(), true))
-                        + (DepartmentFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(DepartmentFK_2.ToString(), true))
+                        + ", " + ErpWeb.Services.MyCode.Utils.valNull(DepartmentFK_1?.ToString(), true)
+                        + ", " + ErpWeb.Services.MyCode.Utils.valNull(DepartmentFK_2?.ToString(), true)
                 ;
         }
     }

@@ -172,30 +172,30 @@ namespace ErpWeb.Services.Models
       return "EXEC " + SysDataSP + " " +
       Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
       Utils.GetSessionValue(Sessions.SessionID) +
-      (!EntryID_1.HasValue ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true)) +
-      (EntryID_2.HasValue ? ", " + Utils.valNull(EntryID_2.ToString(), true) : "") +
-      (!RequestedBy_1.HasValue ? "" : ", " + Utils.valNull(RequestedBy_1.ToString(), true)) +
-      (!RequestedBy_2.HasValue ? "" : ", " + Utils.valNull(RequestedBy_2.ToString(), true)) +
-      (!DonationPurposeFK_1.HasValue ? "" : ", " + Utils.valNull(DonationPurposeFK_1.ToString(), true)) +
-      (!DonationPurposeFK_2.HasValue ? "" : ", " + Utils.valNull(DonationPurposeFK_2.ToString(), true)) +
-      (!TargetAmount_1.HasValue ? "" : ", " + Utils.valNull(TargetAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
-      (!TargetAmount_2.HasValue ? "" : ", " + Utils.valNull(TargetAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
-      (!MinAmountPerDonor_1.HasValue ? "" : ", " + Utils.valNull(MinAmountPerDonor_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
-      (!MinAmountPerDonor_2.HasValue ? "" : ", " + Utils.valNull(MinAmountPerDonor_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
-      (!MaxAmountPerDonor_1.HasValue ? "" : ", " + Utils.valNull(MaxAmountPerDonor_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
-      (!MaxAmountPerDonor_2.HasValue ? "" : ", " + Utils.valNull(MaxAmountPerDonor_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
-      (!DonationFrequency_1.HasValue ? "" : ", " + Utils.valNull(DonationFrequency_1.ToString(), true)) +
-      (!DonationFrequency_2.HasValue ? "" : ", " + Utils.valNull(DonationFrequency_2.ToString(), true)) +
-      (!CanExceedTarget_1.HasValue ? "" : ", " + Utils.valNull(CanExceedTarget_1.ToString(), true)) +
-      (!StartDate_1.HasValue ? "" : ", " + Utils.valNull(Utils.ToDateString(StartDate_1))) +
-      (!StartDate_2.HasValue ? "" : ", " + Utils.valNull(Utils.ToDateString(StartDate_2))) +
-      (!StopDate_1.HasValue ? "" : ", " + Utils.valNull(Utils.ToDateString(StopDate_1))) +
-      (!StopDate_2.HasValue ? "" : ", " + Utils.valNull(Utils.ToDateString(StopDate_2))) +
-      (!TargetGroupFK_1.HasValue ? "" : ", " + Utils.valNull(TargetGroupFK_1.ToString(), true)) +
-      (!TargetGroupFK_2.HasValue ? "" : ", " + Utils.valNull(TargetGroupFK_2.ToString(), true)) +
-      (!TrackExpenditure_1.HasValue ? "" : ", " + Utils.valNull(TrackExpenditure_1.ToString(), true)) +
-      (!CurrencyFK_1.HasValue ? "" : ", " + Utils.valNull(CurrencyFK_1.ToString(), true)) +
-      (!CurrencyFK_2.HasValue ? "" : ", " + Utils.valNull(CurrencyFK_2.ToString(), true)) +
+      ", " + Utils.valNull(EntryID_1?.ToString(), true) +
+      ", " + Utils.valNull(EntryID_2?.ToString(), true) +
+      ", " + Utils.valNull(RequestedBy_1?.ToString(), true) +
+      ", " + Utils.valNull(RequestedBy_2?.ToString(), true) +
+      ", " + Utils.valNull(DonationPurposeFK_1?.ToString(), true) +
+      ", " + Utils.valNull(DonationPurposeFK_2?.ToString(), true) +
+      ", " + Utils.valNull(TargetAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+      ", " + Utils.valNull(TargetAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+      ", " + Utils.valNull(MinAmountPerDonor_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+      ", " + Utils.valNull(MinAmountPerDonor_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+      ", " + Utils.valNull(MaxAmountPerDonor_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+      ", " + Utils.valNull(MaxAmountPerDonor_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+      ", " + Utils.valNull(DonationFrequency_1?.ToString(), true) +
+      ", " + Utils.valNull(DonationFrequency_2?.ToString(), true) +
+      ", " + Utils.valNull(CanExceedTarget_1?.ToString(), true) +
+      ", " + Utils.valNull(Utils.ToDateString(StartDate_1)) +
+      ", " + Utils.valNull(Utils.ToDateString(StartDate_2)) +
+      ", " + Utils.valNull(Utils.ToDateString(StopDate_1)) +
+      ", " + Utils.valNull(Utils.ToDateString(StopDate_2)) +
+      ", " + Utils.valNull(TargetGroupFK_1?.ToString(), true) +
+      ", " + Utils.valNull(TargetGroupFK_2?.ToString(), true) +
+      ", " + Utils.valNull(TrackExpenditure_1?.ToString(), true) +
+      ", " + Utils.valNull(CurrencyFK_1?.ToString(), true) +
+      ", " + Utils.valNull(CurrencyFK_2?.ToString(), true) +
     "";
     }
   } // class DonationRequest_Search // Search

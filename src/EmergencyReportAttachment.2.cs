@@ -297,17 +297,17 @@ namespace ErpWeb.Services.Models
             return "SELECT *" 
                 + " FROM "  + SysDataSP + "(4"
                 + ", " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ""
-                + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + "" + (!EntryID_1.HasValue ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true))
-				+ (!EntryID_2.HasValue ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true))
-				+ (!EmergencyReportFK_1.HasValue ? "" : ", " + Utils.valNull(EmergencyReportFK_1.ToString(), true))
-				+ (!EmergencyReportFK_2.HasValue ? "" : ", " + Utils.valNull(EmergencyReportFK_2.ToString(), true))
-				+ (Filename_1 == null ? "" : ", " + Utils.valNull(Filename_1))
-				+ (!FileSize_1.HasValue ? "" : ", " + Utils.valNull(FileSize_1.ToString(), true))
-				+ (!FileSize_2.HasValue ? "" : ", " + Utils.valNull(FileSize_2.ToString(), true))
-				+ (MimeType_1 == null ? "" : ", " + Utils.valNull(MimeType_1))
-				+ (Notes_1 == null ? "" : ", " + Utils.valNull(Notes_1))
-				+ (!AttachmentType_1.HasValue ? "" : ", " + Utils.valNull(AttachmentType_1.ToString(), true))
-				+ (!AttachmentType_2.HasValue ? "" : ", " + Utils.valNull(AttachmentType_2.ToString(), true)) + ")";
+                + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + "" + ", " + Utils.valNull(EntryID_1?.ToString(), true)
+				+ ", " + Utils.valNull(EntryID_2?.ToString(), true)
+				+ ", " + Utils.valNull(EmergencyReportFK_1?.ToString(), true)
+				+ ", " + Utils.valNull(EmergencyReportFK_2?.ToString(), true)
+				+ ", " + Utils.valNull(Filename_1)
+				+ ", " + Utils.valNull(FileSize_1?.ToString(), true)
+				+ ", " + Utils.valNull(FileSize_2?.ToString(), true)
+				+ ", " + Utils.valNull(MimeType_1)
+				+ ", " + Utils.valNull(Notes_1)
+				+ ", " + Utils.valNull(AttachmentType_1?.ToString(), true)
+				+ ", " + Utils.valNull(AttachmentType_2?.ToString(), true) + ")";
 
         }
 

@@ -73,15 +73,15 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM " + SysDataSP 
                 + "('" + Utils.GetSessionValue(Sessions.UserEntryID) 
                 + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'"
-                + (!EntryID_1.HasValue ? "" : "," + Utils.valNull( EntryID_1.ToString() ,true))
-                + (!EntryID_2.HasValue ? "" : "," + Utils.valNull( EntryID_2.ToString() ,true))
-                + (!LicenseApplicationFK_1.HasValue ? "" : "," + Utils.valNull( LicenseApplicationFK_1.ToString() ,true))
-                + (!LicenseApplicationFK_2.HasValue ? "" : "," + Utils.valNull( LicenseApplicationFK_2.ToString() ,true))
-                + (!DateRevoked_1.HasValue ? "" : "," + Utils.valNull(Utils.ToDateString(DateRevoked_1)))
-                + (!DateRevoked_2.HasValue ? "" : "," + Utils.valNull(Utils.ToDateString(DateRevoked_2)))
-                + (!DateReinstated_1.HasValue ? "" : "," + Utils.valNull(Utils.ToDateString(DateReinstated_1)))
-                + (!DateReinstated_2.HasValue ? "" : "," + Utils.valNull(Utils.ToDateString(DateReinstated_2)))
-                + (RevocationReason_1==null ? "" : "," + Utils.valNull(RevocationReason_1,false))
+                + "," + Utils.valNull( EntryID_1?.ToString() ,true)
+                + "," + Utils.valNull( EntryID_2?.ToString() ,true)
+                + "," + Utils.valNull( LicenseApplicationFK_1?.ToString() ,true)
+                + "," + Utils.valNull( LicenseApplicationFK_2?.ToString() ,true)
+                + "," + Utils.valNull(Utils.ToDateString(DateRevoked_1))
+                + "," + Utils.valNull(Utils.ToDateString(DateRevoked_2))
+                + "," + Utils.valNull(Utils.ToDateString(DateReinstated_1))
+                + "," + Utils.valNull(Utils.ToDateString(DateReinstated_2))
+                + "," + Utils.valNull(RevocationReason_1,false)
                 + ")";
         }
     }

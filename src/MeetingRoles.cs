@@ -237,14 +237,14 @@ public partial class MeetingRoles_Search
             + " 'tbMeetingRoles'"
             + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
             + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
-            + (EntryID_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1 + "", true))
-            + (EntryID_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2 + "", true))
-            + (CorporateStaffingFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(CorporateStaffingFK_1 + "", true))
-            + (CorporateStaffingFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(CorporateStaffingFK_2 + "", true))
-            + (MeetingRoleFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(MeetingRoleFK_1 + "", true))
-            + (MeetingRoleFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(MeetingRoleFK_2 + "", true))
-            + (AddressLocationFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(AddressLocationFK_1 + "", true))
-            + (AddressLocationFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(AddressLocationFK_2 + "", true))
+            + ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1 + "", true)
+            + ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2 + "", true)
+            + ", " + ErpWeb.Services.MyCode.Utils.valNull(CorporateStaffingFK_1 + "", true)
+            + ", " + ErpWeb.Services.MyCode.Utils.valNull(CorporateStaffingFK_2 + "", true)
+            + ", " + ErpWeb.Services.MyCode.Utils.valNull(MeetingRoleFK_1 + "", true)
+            + ", " + ErpWeb.Services.MyCode.Utils.valNull(MeetingRoleFK_2 + "", true)
+            + ", " + ErpWeb.Services.MyCode.Utils.valNull(AddressLocationFK_1 + "", true)
+            + ", " + ErpWeb.Services.MyCode.Utils.valNull(AddressLocationFK_2 + "", true)
             );
         }
 } //MeetingRoles_Search

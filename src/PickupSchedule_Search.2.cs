@@ -60,15 +60,15 @@ namespace ErpWeb.Services.Models
 		public string Search()
         {
             return "SELECT * FROM " + SysDataSP + "('*S*Search', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID)
-			  + (!EntryID_1.HasValue ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true))
-			  + (!EntryID_2.HasValue ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true))
-			  + (ScheduleName_1 == null ? "" : ", " + Utils.valNull(ScheduleName_1, false))
-			  + (!StartTime_1.HasValue ? "" : ", " + Utils.valNull(StartTime_1.ToString(), true))
-			  + (!StartTime_2.HasValue ? "" : ", " + Utils.valNull(StartTime_2.ToString(), true))
-			  + (!EndTime_1.HasValue ? "" : ", " + Utils.valNull(EndTime_1.ToString(), true))
-			  + (!EndTime_2.HasValue ? "" : ", " + Utils.valNull(EndTime_2.ToString(), true))
-			  + (!StartMinute_1.HasValue ? "" : ", " + Utils.valNull(StartMinute_1.ToString(), true))
-			  + (!StartMinute_2.HasValue ? "" : ", " + Utils.valNull(StartMinute_2.ToString(), true)) + ")"
+			  + ", " + Utils.valNull(EntryID_1?.ToString(), true)
+			  + ", " + Utils.valNull(EntryID_2?.ToString(), true)
+			  + ", " + Utils.valNull(ScheduleName_1, false)
+			  + ", " + Utils.valNull(StartTime_1?.ToString(), true)
+			  + ", " + Utils.valNull(StartTime_2?.ToString(), true)
+			  + ", " + Utils.valNull(EndTime_1?.ToString(), true)
+			  + ", " + Utils.valNull(EndTime_2?.ToString(), true)
+			  + ", " + Utils.valNull(StartMinute_1?.ToString(), true)
+			  + ", " + Utils.valNull(StartMinute_2?.ToString(), true) + ")"
 			;	
         }
 		

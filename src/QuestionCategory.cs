@@ -110,9 +110,9 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "[" + _SysDataSP + "] '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
-                + (EntryID_1 != null ? ", " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2 != null ? ", " + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
-                + (QuestionCategoryName_1 != null ? ", " + MyCode.Utils.valNull(QuestionCategoryName_1.ToString(), false) : "")
-                + (ParentFK_1 != null ? ", " + MyCode.Utils.valNull(ParentFK_1.ToString(), true) : "") + (ParentFK_2 != null ? ", " + MyCode.Utils.valNull(ParentFK_2.ToString(), true) : "");
+                + ", " + MyCode.Utils.valNull(EntryID_1?.ToString(), true) + ", " + MyCode.Utils.valNull(EntryID_2?.ToString(), true)
+                + ", " + MyCode.Utils.valNull(QuestionCategoryName_1?.ToString(), false)
+                + ", " + MyCode.Utils.valNull(ParentFK_1?.ToString(), true) + ", " + MyCode.Utils.valNull(ParentFK_2?.ToString(), true);
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int? EntryID_1 { get; set; }

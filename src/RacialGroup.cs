@@ -165,9 +165,9 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return $@"exec dbo.{SysDataSP} 130, {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, {Utils.GetSessionValue(Sessions.SessionID, "-1")}"
-            + ((!EntryID_1.HasValue) ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true))
-            + ((!EntryID_2.HasValue) ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true))
-            + ((RacialGroupName_1 == null) ? "" : ", " + Utils.valNull(RacialGroupName_1))
+            + ", " + Utils.valNull(EntryID_1?.ToString(), true)
+            + ", " + Utils.valNull(EntryID_2?.ToString(), true)
+            + ", " + Utils.valNull(RacialGroupName_1)
             ;
         }
     }

@@ -63,12 +63,12 @@ namespace ErpWeb.Services.Models
             return $@"{SysDataSP}
  {"" + Utils.GetSessionValue(Sessions.UserEntryID)},
  {"" + Utils.GetSessionValue(Sessions.SessionID)}"
-                + (EntryID_1 == null ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true))
-                + (EntryID_2 == null ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true))
-                + (NoncorporateFK_1 == null ? "" : ", " + Utils.valNull(NoncorporateFK_1.ToString(), true))
-                + (NoncorporateFK_2 == null ? "" : ", " + Utils.valNull(NoncorporateFK_2.ToString(), true))
-                + (MenuName_1 == null ? "" : ", " + Utils.valNull(MenuName_1, false))
-                + (Notes_1 == null ? "" : ", " + Utils.valNull(Notes_1, false));
+                + ", " + Utils.valNull(EntryID_1?.ToString(), true)
+                + ", " + Utils.valNull(EntryID_2?.ToString(), true)
+                + ", " + Utils.valNull(NoncorporateFK_1?.ToString(), true)
+                + ", " + Utils.valNull(NoncorporateFK_2?.ToString(), true)
+                + ", " + Utils.valNull(MenuName_1, false)
+                + ", " + Utils.valNull(Notes_1, false);
         }
 
     }

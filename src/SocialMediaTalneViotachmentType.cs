@@ -182,16 +182,15 @@ namespace ErpWeb.Services.Models
         #region Procedures to get records
         public string Search()
         {
-            // Arguments are positional and skipped when null, so with EntryID_1 null the EntryID_2
-            // value lands in the @EntryID slot. EntryID_2 is sent while the other *_2 fields are
-            // not.
+            // Arguments are positional and sent as null when unset, so each value keeps its own
+            // slot. EntryID_2 is sent while the other *_2 fields are not.
             var sql = @"exec " + SysDataSP + " 'AllSearch'" +
             ", " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + // @LoginEntryID
             ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + // @SessionID
-            (EntryID_1 == null ? "" : ", " + Utils.valNull(EntryID_1.ToString(), isNumeric: true)) + // @EntryID
-            (EntryID_2 == null ? "" : ", " + Utils.valNull(EntryID_2.ToString(), isNumeric: true)) + // @EntryID2
-            (SocialMediaTalneViotachmentTypeName_1 == null ? "" : ", " + Utils.valNull(SocialMediaTalneViotachmentTypeName_1)) + // @SocialMediaTalneViotachmentTypeName
-            (IsRequired_1 == null ? "" : ", " + Utils.valNull(IsRequired_1.ToString(), isNumeric: true)) // @IsRequired
+            ", " + Utils.valNull(EntryID_1?.ToString(), isNumeric: true) + // @EntryID
+            ", " + Utils.valNull(EntryID_2?.ToString(), isNumeric: true) + // @EntryID2
+            ", " + Utils.valNull(SocialMediaTalneViotachmentTypeName_1) + // @SocialMediaTalneViotachmentTypeName
+            ", " + Utils.valNull(IsRequired_1?.ToString(), isNumeric: true) // @IsRequired
 ;
             return sql;
         }

@@ -121,11 +121,11 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
 	    return "select * from "+SysDataSP+"pSparePartCategory("+Utils.GetSessionValue(Sessions.UserEntryID) +", '"+Utils.GetSessionValue(Sessions.SessionID) + "'"
-            +(EntryID_1 == null? "" : ", "+Utils.valNull(EntryID_1.ToString(), true))
-            +(EntryID_2 == null? "" : ", "+Utils.valNull(EntryID_2.ToString(), true))
-            +(CategoryName_1 == null? "" : ", "+Utils.valNull(CategoryName_1, false))
-            +(ParentFK_1 == null? "" : ", "+Utils.valNull(ParentFK_1.ToString(), true))
-            +(ParentFK_2 == null? "" : ", "+ Utils.valNull(ParentFK_2.ToString(), true));
+            +", "+Utils.valNull(EntryID_1?.ToString(), true)
+            +", "+Utils.valNull(EntryID_2?.ToString(), true)
+            +", "+Utils.valNull(CategoryName_1, false)
+            +", "+Utils.valNull(ParentFK_1?.ToString(), true)
+            +", "+ Utils.valNull(ParentFK_2?.ToString(), true);
         }
     }
 }

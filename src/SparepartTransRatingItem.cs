@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
         
         public string Search()
         {
-            return "EXEC "+ SysDataSP +".[SparepartTransRatingItem_Search] "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.GetSessionValue(Sessions.SessionID)+ (EntryID_1==null?"":(", " + Utils.valNull(EntryID_1.ToString(),true)))+ (EntryID_2==null?"":(", " + Utils.valNull(EntryID_2.ToString(),true)))+ (SparepartTransRatingItemName_1==null?"":(", " + Utils.valNull(SparepartTransRatingItemName_1)))+"";
+            return "EXEC "+ SysDataSP +".[SparepartTransRatingItem_Search] "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.GetSessionValue(Sessions.SessionID)+ ", " + Utils.valNull(EntryID_1?.ToString(),true)+ ", " + Utils.valNull(EntryID_2?.ToString(),true)+ ", " + Utils.valNull(SparepartTransRatingItemName_1)+"";
             
         }
 

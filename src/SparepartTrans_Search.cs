@@ -77,44 +77,44 @@ namespace ErpWeb.Services.Models
 				      + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 					  + ", "
 						 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
-								+ (  EntryID_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true)  )  
-								 +   (EntryID_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true)  )  
+								+ ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1?.ToString(),true)  
+								 +   ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2?.ToString(),true)  
 								
-										+ ( SparepartFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(SparepartFK_1.ToString(),true)  )  
-										 +   (SparepartFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(SparepartFK_2.ToString(),true)  )  
+										+ ", " + ErpWeb.Services.MyCode.Utils.valNull(SparepartFK_1?.ToString(),true)  
+										 +   ", " + ErpWeb.Services.MyCode.Utils.valNull(SparepartFK_2?.ToString(),true)  
 										
-												+ ( SparepartPriceFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(SparepartPriceFK_1.ToString(),true)  )  
-												 +   (SparepartPriceFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(SparepartPriceFK_2.ToString(),true)  )  
+												+ ", " + ErpWeb.Services.MyCode.Utils.valNull(SparepartPriceFK_1?.ToString(),true)  
+												 +   ", " + ErpWeb.Services.MyCode.Utils.valNull(SparepartPriceFK_2?.ToString(),true)  
 												
-														+ ( Quantity_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(Quantity_1.ToString(),true)  )  
-														 +   (Quantity_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(Quantity_2.ToString(),true)  )  
+														+ ", " + ErpWeb.Services.MyCode.Utils.valNull(Quantity_1?.ToString(),true)  
+														 +   ", " + ErpWeb.Services.MyCode.Utils.valNull(Quantity_2?.ToString(),true)  
 														
-																+ ( TransDate_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(TransDate_1))  )  
-																 +   (TransDate_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(TransDate_2))  )  
+																+ ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(TransDate_1))  
+																 +   ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(TransDate_2))  
 																
-																		+ ( StartingAddressFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(StartingAddressFK_1.ToString(),true)  )  
-																		 +   (StartingAddressFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(StartingAddressFK_2.ToString(),true)  )  
+																		+ ", " + ErpWeb.Services.MyCode.Utils.valNull(StartingAddressFK_1?.ToString(),true)  
+																		 +   ", " + ErpWeb.Services.MyCode.Utils.valNull(StartingAddressFK_2?.ToString(),true)  
 																		
-																				+ ( DeliveryAddressFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(DeliveryAddressFK_1.ToString(),true)  )  
-																				 +   (DeliveryAddressFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(DeliveryAddressFK_2.ToString(),true)  )  
+																				+ ", " + ErpWeb.Services.MyCode.Utils.valNull(DeliveryAddressFK_1?.ToString(),true)  
+																				 +   ", " + ErpWeb.Services.MyCode.Utils.valNull(DeliveryAddressFK_2?.ToString(),true)  
 																				
-																						+ ( BatchOrderId_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(BatchOrderId_1,false)  )  
+																						+ ", " + ErpWeb.Services.MyCode.Utils.valNull(BatchOrderId_1,false)  
 																						 
 																						
-																								+ ( IcePaymentFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(IcePaymentFK_1.ToString(),true)  )  
-																								 +   (IcePaymentFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(IcePaymentFK_2.ToString(),true)  )  
+																								+ ", " + ErpWeb.Services.MyCode.Utils.valNull(IcePaymentFK_1?.ToString(),true)  
+																								 +   ", " + ErpWeb.Services.MyCode.Utils.valNull(IcePaymentFK_2?.ToString(),true)  
 																								
-																										+ ( PromoCode_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(PromoCode_1,false)  )  
+																										+ ", " + ErpWeb.Services.MyCode.Utils.valNull(PromoCode_1,false)  
 																										 
 																										
-																												+ ( SellerFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(SellerFK_1.ToString(),true)  )  
-																												 +   (SellerFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(SellerFK_2.ToString(),true)  )  
+																												+ ", " + ErpWeb.Services.MyCode.Utils.valNull(SellerFK_1?.ToString(),true)  
+																												 +   ", " + ErpWeb.Services.MyCode.Utils.valNull(SellerFK_2?.ToString(),true)  
 																												
-																														+ ( BuyerFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(BuyerFK_1.ToString(),true)  )  
-																														 +   (BuyerFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(BuyerFK_2.ToString(),true)  )  
+																														+ ", " + ErpWeb.Services.MyCode.Utils.valNull(BuyerFK_1?.ToString(),true)  
+																														 +   ", " + ErpWeb.Services.MyCode.Utils.valNull(BuyerFK_2?.ToString(),true)  
 																														
-																																+ ( TransactionPrice_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(TransactionPrice_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)  )  
-																																 +   (TransactionPrice_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(TransactionPrice_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)  )  
+																																+ ", " + ErpWeb.Services.MyCode.Utils.valNull(TransactionPrice_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)  
+																																 +   ", " + ErpWeb.Services.MyCode.Utils.valNull(TransactionPrice_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)  
 																																
 																																	;
 		}

@@ -303,21 +303,21 @@ namespace ErpWeb.Services.Models
                     SysDataSP + ".StockSharesPricingHistory_ALL N'" +
                      ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', N'" +
                     ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                     ((!EntryID_1.HasValue) ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
+                     "," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1?.ToString(), true) +
 
-                    ((!EntryID_2.HasValue) ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
+                    "," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2?.ToString(), true) +
 
-                    ((!StockSharesFK_1.HasValue) ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(StockSharesFK_1.ToString(), true)) +
+                    "," + ErpWeb.Services.MyCode.Utils.valNull(StockSharesFK_1?.ToString(), true) +
 
-                    ((!StockSharesFK_2.HasValue) ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(StockSharesFK_2.ToString(), true)) +
+                    "," + ErpWeb.Services.MyCode.Utils.valNull(StockSharesFK_2?.ToString(), true) +
 
-                    ((!QuotedPrice_1.HasValue) ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(QuotedPrice_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                    "," + ErpWeb.Services.MyCode.Utils.valNull(QuotedPrice_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
 
-                    ((!QuotedPrice_2.HasValue) ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(QuotedPrice_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                    "," + ErpWeb.Services.MyCode.Utils.valNull(QuotedPrice_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
 
-                    ((!QuoteDate_1.HasValue) ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(QuoteDate_1))) +
+                    "," + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(QuoteDate_1)) +
 
-                    ((!QuoteDate_2.HasValue) ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(QuoteDate_2))) +
+                    "," + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(QuoteDate_2)) +
 
                     ((Notes_1 == null) ? "" : ",N" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1))
                 ;

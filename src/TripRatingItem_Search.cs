@@ -22,9 +22,9 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " 'Search', " 
                 + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" 
                 + Utils.GetSessionValue(Sessions.SessionID) + "'" 
-                + (EntryID_1 == null ? "" : ", "  + Utils.valNull(EntryID_1.ToString(), true) + "")
-                + (EntryID_2 == null ? "" : ", "  + Utils.valNull(EntryID_2.ToString(), true) + "")
-                + (TripRatingItemName_1 == null ? "" : ", " + Utils.valNull(TripRatingItemName_1))
+                + ", "  + Utils.valNull(EntryID_1?.ToString(), true) + ""
+                + ", "  + Utils.valNull(EntryID_2?.ToString(), true) + ""
+                + ", " + Utils.valNull(TripRatingItemName_1)
                 ;
         }
 

@@ -187,20 +187,20 @@ namespace ErpWeb.Services.Models
 			return "SELECT * FROM " + SysDataSP + "ALL("
 				+ "" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1"))
 				+ ", " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))
-				+ ((this.EntryID_1 == null)? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true))
-				+ ((this.EntryID_2 == null)? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true))
-				+ ((this.RemittanceRef_1 == null)? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(this.RemittanceRef_1,false))
-				+ ((this.VatAmountRemitted_1 == null)? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(this.VatAmountRemitted_1?.ToString(CultureInfo.InvariantCulture) ?? "",true))
-				+ ((this.VatAmountRemitted_2 == null)? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(this.VatAmountRemitted_2?.ToString(CultureInfo.InvariantCulture) ?? "",true))
-				+ ((this.DateRemitted_1 == null)? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.DateRemitted_1)))
-				+ ((this.DateRemitted_2 == null)? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.DateRemitted_2)))
-				+ ((this.CurrencyFK_1 == null)? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(this.CurrencyFK_1.ToString(),true))
-				+ ((this.CurrencyFK_2 == null)? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(this.CurrencyFK_2.ToString(),true))
-				+ ((this.RemittedToFirsAccountFK_1 == null)? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(this.RemittedToFirsAccountFK_1.ToString(),true))
-				+ ((this.RemittedToFirsAccountFK_2 == null)? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(this.RemittedToFirsAccountFK_2.ToString(),true))
-				+ ((this.Notes_1 == null)? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(this.Notes_1,false))
-				+ ((this.VatFilingFK_1 == null)? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(this.VatFilingFK_1.ToString(),true))
-				+ ((this.VatFilingFK_2 == null)? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(this.VatFilingFK_2.ToString(),true));
+				+ ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1?.ToString(),true)
+				+ ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2?.ToString(),true)
+				+ ", " + ErpWeb.Services.MyCode.Utils.valNull(this.RemittanceRef_1,false)
+				+ ", " + ErpWeb.Services.MyCode.Utils.valNull(this.VatAmountRemitted_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)
+				+ ", " + ErpWeb.Services.MyCode.Utils.valNull(this.VatAmountRemitted_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)
+				+ ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.DateRemitted_1))
+				+ ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.DateRemitted_2))
+				+ ", " + ErpWeb.Services.MyCode.Utils.valNull(this.CurrencyFK_1?.ToString(),true)
+				+ ", " + ErpWeb.Services.MyCode.Utils.valNull(this.CurrencyFK_2?.ToString(),true)
+				+ ", " + ErpWeb.Services.MyCode.Utils.valNull(this.RemittedToFirsAccountFK_1?.ToString(),true)
+				+ ", " + ErpWeb.Services.MyCode.Utils.valNull(this.RemittedToFirsAccountFK_2?.ToString(),true)
+				+ ", " + ErpWeb.Services.MyCode.Utils.valNull(this.Notes_1,false)
+				+ ", " + ErpWeb.Services.MyCode.Utils.valNull(this.VatFilingFK_1?.ToString(),true)
+				+ ", " + ErpWeb.Services.MyCode.Utils.valNull(this.VatFilingFK_2?.ToString(),true);
 		}
 	}
 }

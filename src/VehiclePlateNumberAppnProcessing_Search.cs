@@ -148,38 +148,38 @@ namespace ErpWeb.Services.Models
 		#endif
 
 		/// <summary>
-		///Used for search ONLY! Concatenate query conditions based on on whether or not a value has been assigned to a variable.
+		///Used for search ONLY! Sends every query condition in its place, null where no value has been assigned to a variable.
 		///<para>See last line of code to verify that query string format conforms to T-SQL syntax</para> 
 		///</summary>
 		public string Search()
 		{
 			return ("EXEC " + this.SysDataSP + "apVehiclePlateNumberAppnProcessing_Search'" //Name of Stored Procedure
 			+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'"
-			+ (EntryID_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
+			+ ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1?.ToString(), true)
 			+
-			(EntryID_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
+			", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2?.ToString(), true)
 			+
-			(VehiclePlateNumberAppnFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(VehiclePlateNumberAppnFK_1.ToString(), true))
+			", " + ErpWeb.Services.MyCode.Utils.valNull(VehiclePlateNumberAppnFK_1?.ToString(), true)
 			+
-			(VehiclePlateNumberAppnFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(VehiclePlateNumberAppnFK_2.ToString(), true))
+			", " + ErpWeb.Services.MyCode.Utils.valNull(VehiclePlateNumberAppnFK_2?.ToString(), true)
 			+
-			(VehiclePlateNumberAppnProcessingActionFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(VehiclePlateNumberAppnProcessingActionFK_1.ToString(), true))
+			", " + ErpWeb.Services.MyCode.Utils.valNull(VehiclePlateNumberAppnProcessingActionFK_1?.ToString(), true)
 			+
-			(VehiclePlateNumberAppnProcessingActionFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(VehiclePlateNumberAppnProcessingActionFK_2.ToString(), true))
+			", " + ErpWeb.Services.MyCode.Utils.valNull(VehiclePlateNumberAppnProcessingActionFK_2?.ToString(), true)
 			+
-			(ActionBy_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ActionBy_1.ToString(), true))
+			", " + ErpWeb.Services.MyCode.Utils.valNull(ActionBy_1?.ToString(), true)
 			+
-			(ActionBy_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ActionBy_2.ToString(), true))
+			", " + ErpWeb.Services.MyCode.Utils.valNull(ActionBy_2?.ToString(), true)
 			+
-			(DateStarted_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStarted_1)))
+			", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStarted_1))
 			+
-			(DateStarted_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStarted_2)))
+			", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStarted_2))
 			+
-			(DateCompleted_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateCompleted_1)))
+			", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateCompleted_1))
 			+
-			(DateCompleted_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateCompleted_2)))
+			", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateCompleted_2))
 			+
-			(Notes_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false))
+			", " + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false)
 			);
 		}
 	}

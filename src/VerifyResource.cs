@@ -215,9 +215,9 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " 'S', " +
                    Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
                    Utils.GetSessionValue(Sessions.SessionID) +
-                   (EntryID_1.HasValue  ? ", " + Utils.valNull(EntryID_1.ToString(), true) : "") +
-                   (EntryID_2.HasValue  ? ", " + Utils.valNull(EntryID_2.ToString(), true) : "") +
-                   (VerifyResourceName_1 == null  ? "" : ", " + Utils.valNull(VerifyResourceName_1, false));
+                   ", " + Utils.valNull(EntryID_1?.ToString(), true) +
+                   ", " + Utils.valNull(EntryID_2?.ToString(), true) +
+                   ", " + Utils.valNull(VerifyResourceName_1, false);
         }
     }
     

@@ -103,23 +103,23 @@ namespace ErpWeb.Services.Models
         public string Search() { return ("EXEC " + SysDataSP) + " 0 ,"
                     + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
                     + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
-                    + (!EntryID_1.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
-                    + (!EntryID_2.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
-                    + (!WsHeritageAuthorizationTokenFK_1.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(WsHeritageAuthorizationTokenFK_1.ToString(), true))
-                    + (!WsHeritageAuthorizationTokenFK_2.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(WsHeritageAuthorizationTokenFK_2.ToString(), true))
-                    + (BatchId_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(BatchId_1, false))
-                    + (!CustomerBankAccountFK_1.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(CustomerBankAccountFK_1.ToString(), true))
-                    + (!CustomerBankAccountFK_2.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(CustomerBankAccountFK_2.ToString(), true))
-                    + (AccountNumber_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(AccountNumber_1, false))
-                    + (!StartDate_1.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(StartDate_1)))
-                    + (!StartDate_2.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(StartDate_2)))
-                    + (!EndDate_1.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(EndDate_1)))
-                    + (!EndDate_2.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(EndDate_2)))
-                    + (!RequestDate_1.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(RequestDate_1)))
-                    + (!RequestDate_2.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(RequestDate_2)))
-                    + (ResponseCode_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ResponseCode_1, false))
-                    + (ResponseMsg_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ResponseMsg_1, false))
-                    + (ResponseDesc_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ResponseDesc_1, false));
+                    + ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1?.ToString(), true)
+                    + ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2?.ToString(), true)
+                    + ", " + ErpWeb.Services.MyCode.Utils.valNull(WsHeritageAuthorizationTokenFK_1?.ToString(), true)
+                    + ", " + ErpWeb.Services.MyCode.Utils.valNull(WsHeritageAuthorizationTokenFK_2?.ToString(), true)
+                    + ", " + ErpWeb.Services.MyCode.Utils.valNull(BatchId_1, false)
+                    + ", " + ErpWeb.Services.MyCode.Utils.valNull(CustomerBankAccountFK_1?.ToString(), true)
+                    + ", " + ErpWeb.Services.MyCode.Utils.valNull(CustomerBankAccountFK_2?.ToString(), true)
+                    + ", " + ErpWeb.Services.MyCode.Utils.valNull(AccountNumber_1, false)
+                    + ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(StartDate_1))
+                    + ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(StartDate_2))
+                    + ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(EndDate_1))
+                    + ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(EndDate_2))
+                    + ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(RequestDate_1))
+                    + ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(RequestDate_2))
+                    + ", " + ErpWeb.Services.MyCode.Utils.valNull(ResponseCode_1, false)
+                    + ", " + ErpWeb.Services.MyCode.Utils.valNull(ResponseMsg_1, false)
+                    + ", " + ErpWeb.Services.MyCode.Utils.valNull(ResponseDesc_1, false);
         }
     }
 }

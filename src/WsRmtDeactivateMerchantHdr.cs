@@ -223,17 +223,17 @@ int? _SenderFK_2;
              return "exec " + SysDataSP + " "
                        + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                        + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
-                       + (!EntryID_1.HasValue ? "" :  ", " +  MyCode.Utils.valNull(EntryID_1.ToString(), true))
-                       + (!EntryID_2.HasValue ? "" :  ", " +  MyCode.Utils.valNull(EntryID_2.ToString(), true))
-                       + (!WsRmtGatewayFunctionsFK_1.HasValue ? "" :  ", " +  MyCode.Utils.valNull(WsRmtGatewayFunctionsFK_1.ToString(), true))
-                       + (!WsRmtGatewayFunctionsFK_2.HasValue ? "" :  ", " +  MyCode.Utils.valNull(WsRmtGatewayFunctionsFK_2.ToString(), true))
-                       + ((REQUEST_ID_1==null) ? "" :  ", " +  MyCode.Utils.valNull(REQUEST_ID_1  , false))
-                       + ((REQUEST_TS_1==null) ? "" :  ", " +  MyCode.Utils.valNull(REQUEST_TS_1  , false))
-                       + ((REQUEST_HASH_1==null) ? "" :  ", " +  MyCode.Utils.valNull(REQUEST_HASH_1  , false))
-                       + ((SenderName_1==null) ? "" :  ", " +  MyCode.Utils.valNull(SenderName_1  , false))
-                       + ((SenderId_1==null) ? "" :  ", " +  MyCode.Utils.valNull(SenderId_1  , false))
-                       + (!SenderFK_1.HasValue ? "" :  ", " +  MyCode.Utils.valNull(SenderFK_1.ToString(), true))
-                       + (!SenderFK_2.HasValue ? "" :  ", " +  MyCode.Utils.valNull(SenderFK_2.ToString(), true))
+                       + ", " +  MyCode.Utils.valNull(EntryID_1?.ToString(), true)
+                       + ", " +  MyCode.Utils.valNull(EntryID_2?.ToString(), true)
+                       + ", " +  MyCode.Utils.valNull(WsRmtGatewayFunctionsFK_1?.ToString(), true)
+                       + ", " +  MyCode.Utils.valNull(WsRmtGatewayFunctionsFK_2?.ToString(), true)
+                       + ", " +  MyCode.Utils.valNull(REQUEST_ID_1  , false)
+                       + ", " +  MyCode.Utils.valNull(REQUEST_TS_1  , false)
+                       + ", " +  MyCode.Utils.valNull(REQUEST_HASH_1  , false)
+                       + ", " +  MyCode.Utils.valNull(SenderName_1  , false)
+                       + ", " +  MyCode.Utils.valNull(SenderId_1  , false)
+                       + ", " +  MyCode.Utils.valNull(SenderFK_1?.ToString(), true)
+                       + ", " +  MyCode.Utils.valNull(SenderFK_2?.ToString(), true)
                    ;
         }
 //-------------------------------------------------------------

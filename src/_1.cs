@@ -127,49 +127,49 @@ namespace ErpWeb.Services.Models
                 + ", "
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
                 
-                + (EntryID_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
-                + (EntryID_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
+                + ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1?.ToString(), true)
+                + ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2?.ToString(), true)
                 
-                + (WsWrittenPaymentFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(WsWrittenPaymentFK_1.ToString(), true))
-                + (WsWrittenPaymentFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(WsWrittenPaymentFK_2.ToString(), true))
+                + ", " + ErpWeb.Services.MyCode.Utils.valNull(WsWrittenPaymentFK_1?.ToString(), true)
+                + ", " + ErpWeb.Services.MyCode.Utils.valNull(WsWrittenPaymentFK_2?.ToString(), true)
                 
-                + (Amount_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
-                + (Amount_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + ", " + ErpWeb.Services.MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)
+                + ", " + ErpWeb.Services.MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)
                 
-                + (PaymentDate_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(PaymentDate_1)))
-                + (PaymentDate_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(PaymentDate_2)))
+                + ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(PaymentDate_1))
+                + ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(PaymentDate_2))
                 
-                + (Reference_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(Reference_1, false))
+                + ", " + ErpWeb.Services.MyCode.Utils.valNull(Reference_1, false)
                 
-                + (Remarks_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(Remarks_1, false))
+                + ", " + ErpWeb.Services.MyCode.Utils.valNull(Remarks_1, false)
                 
-                + (BeneficiaryCode_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(BeneficiaryCode_1, false))
+                + ", " + ErpWeb.Services.MyCode.Utils.valNull(BeneficiaryCode_1, false)
                 
-                + (BeneficiaryName_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(BeneficiaryName_1, false))
+                + ", " + ErpWeb.Services.MyCode.Utils.valNull(BeneficiaryName_1, false)
                 
-                + (BeneficiaryAcctNumber_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(BeneficiaryAcctNumber_1, false))
+                + ", " + ErpWeb.Services.MyCode.Utils.valNull(BeneficiaryAcctNumber_1, false)
                 
-                + (BeneficiaryBankCode_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(BeneficiaryBankCode_1, false))
+                + ", " + ErpWeb.Services.MyCode.Utils.valNull(BeneficiaryBankCode_1, false)
                 
-                + (ResponseDescription_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ResponseDescription_1, false))
+                + ", " + ErpWeb.Services.MyCode.Utils.valNull(ResponseDescription_1, false)
                 
-                + (ResponseCode_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ResponseCode_1, false))
+                + ", " + ErpWeb.Services.MyCode.Utils.valNull(ResponseCode_1, false)
                 
-                + (BeneficiaryFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(BeneficiaryFK_1.ToString(), true))
-                + (BeneficiaryFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(BeneficiaryFK_2.ToString(), true))
+                + ", " + ErpWeb.Services.MyCode.Utils.valNull(BeneficiaryFK_1?.ToString(), true)
+                + ", " + ErpWeb.Services.MyCode.Utils.valNull(BeneficiaryFK_2?.ToString(), true)
                 
-                + (PaymentStatus_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(PaymentStatus_1, false))
+                + ", " + ErpWeb.Services.MyCode.Utils.valNull(PaymentStatus_1, false)
                 
-                + (LastStatusCheckDate_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(LastStatusCheckDate_1)))
-                + (LastStatusCheckDate_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(LastStatusCheckDate_2)))
+                + ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(LastStatusCheckDate_1))
+                + ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(LastStatusCheckDate_2))
                 
-                + (PaymentStatusRef_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(PaymentStatusRef_1, false))
+                + ", " + ErpWeb.Services.MyCode.Utils.valNull(PaymentStatusRef_1, false)
                 
-                + (SelectionRowsFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(SelectionRowsFK_1.ToString(), true))
-                + (SelectionRowsFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(SelectionRowsFK_2.ToString(), true))
+                + ", " + ErpWeb.Services.MyCode.Utils.valNull(SelectionRowsFK_1?.ToString(), true)
+                + ", " + ErpWeb.Services.MyCode.Utils.valNull(SelectionRowsFK_2?.ToString(), true)
                 
-                + (IcePaymentFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(IcePaymentFK_1.ToString(), true))
-                + (IcePaymentFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(IcePaymentFK_2.ToString(), true))
+                + ", " + ErpWeb.Services.MyCode.Utils.valNull(IcePaymentFK_1?.ToString(), true)
+                + ", " + ErpWeb.Services.MyCode.Utils.valNull(IcePaymentFK_2?.ToString(), true)
                 
 				;
 			
