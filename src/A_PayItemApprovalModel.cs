@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP + " 6,0,0,NULL,'', "
 				+ Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID)
-					+ ((EntryID_1 == null) ? "" : "," + Utils.valNull(EntryID_1.ToString(),true)) + ((EntryID_2 == null) ? "" : "," + Utils.valNull(EntryID_2.ToString(),true)) + ((PayItemFK_1 == null) ? "" : "," + Utils.valNull(PayItemFK_1.ToString(),true)) + ((PayItemFK_2 == null) ? "" : "," + Utils.valNull(PayItemFK_2.ToString(),true)) + ((EmployeeFK_1 == null) ? "" : "," + Utils.valNull(EmployeeFK_1.ToString(),true)) + ((EmployeeFK_2 == null) ? "" : "," + Utils.valNull(EmployeeFK_2.ToString(),true)) + ((pYear_1 == null) ? "" : "," + Utils.valNull(pYear_1.ToString(),true)) + ((pYear_2 == null) ? "" : "," + Utils.valNull(pYear_2.ToString(),true)) + ((pMonth_1 == null) ? "" : "," + Utils.valNull(pMonth_1.ToString(),true)) + ((pMonth_2 == null) ? "" : "," + Utils.valNull(pMonth_2.ToString(),true)) 
+					+ "," + Utils.valNull(EntryID_1?.ToString(),true) + "," + Utils.valNull(EntryID_2?.ToString(),true) + "," + Utils.valNull(PayItemFK_1?.ToString(),true) + "," + Utils.valNull(PayItemFK_2?.ToString(),true) + "," + Utils.valNull(EmployeeFK_1?.ToString(),true) + "," + Utils.valNull(EmployeeFK_2?.ToString(),true) + "," + Utils.valNull(pYear_1?.ToString(),true) + "," + Utils.valNull(pYear_2?.ToString(),true) + "," + Utils.valNull(pMonth_1?.ToString(),true) + "," + Utils.valNull(pMonth_2?.ToString(),true) 
 				;
 		}
 	}

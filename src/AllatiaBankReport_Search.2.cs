@@ -66,15 +66,15 @@ namespace ErpWeb.Services.Models
 		public string SysDataSP { private get {return _SysDataSP;} set {_SysDataSP = value;} }
 
 		/// <summary>
-		/// Builds the function call: call text, user entry, session, then each filled field in
+		/// Builds the function call: call text, user entry, session, then each field in
 		/// declaration order.
 		/// </summary>
 		public string Search()
 		{
-			// A null field adds nothing, not even its comma, so the argument count depends on
-			// which fields are filled. With only EntryID_1 set, the call carries four arguments.
+			// A null field is passed as null, so each field keeps its place and the call always
+			// carries thirteen arguments.
 			// "null" is passed as the fallback for missing session values.
-			return SysDataSP + ", " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + Utils.GetSessionValue(Sessions.SessionID, "null") + ((EntryID_1 == null) ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true)) + ((EntryID_2 == null) ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true)) + ((Id_1 == null) ? "" : ", " + Utils.valNull(Id_1.ToString(), true)) + ((Id_2 == null) ? "" : ", " + Utils.valNull(Id_2.ToString(), true)) + ((AllatiaBankId_1 == null) ? "" : ", " + Utils.valNull(AllatiaBankId_1.ToString(), true)) + ((AllatiaBankId_2 == null) ? "" : ", " + Utils.valNull(AllatiaBankId_2.ToString(), true)) + ((AllatiaBankFK_1 == null) ? "" : ", " + Utils.valNull(AllatiaBankFK_1.ToString(), true)) + ((AllatiaBankFK_2 == null) ? "" : ", " + Utils.valNull(AllatiaBankFK_2.ToString(), true)) + ((ReportingDate_1 == null) ? "" : ", " + Utils.valNull(Utils.ToDateString(ReportingDate_1))) + ((ReportingDate_2 == null) ? "" : ", " + Utils.valNull(Utils.ToDateString(ReportingDate_2))) + ")";
+			return SysDataSP + ", " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + Utils.valNull(EntryID_1?.ToString(), true) + ", " + Utils.valNull(EntryID_2?.ToString(), true) + ", " + Utils.valNull(Id_1?.ToString(), true) + ", " + Utils.valNull(Id_2?.ToString(), true) + ", " + Utils.valNull(AllatiaBankId_1?.ToString(), true) + ", " + Utils.valNull(AllatiaBankId_2?.ToString(), true) + ", " + Utils.valNull(AllatiaBankFK_1?.ToString(), true) + ", " + Utils.valNull(AllatiaBankFK_2?.ToString(), true) + ", " + Utils.valNull(Utils.ToDateString(ReportingDate_1)) + ", " + Utils.valNull(Utils.ToDateString(ReportingDate_2)) + ")";
 		}
 	}
 }

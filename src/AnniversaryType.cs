@@ -70,9 +70,9 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			return "[" + (SysDataSP ?? "").Replace("]", "]]") + "] " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " + Utils.GetSessionValue(Sessions.SessionID, "") + ""
-			 + (EntryID_1 == null?"": ", " + Utils.valNull(EntryID_1.ToString(), true)) 
-			 + (EntryID_2 == null?"": ", " + Utils.valNull(EntryID_2.ToString(), true)) 
-			 + (AnniversaryTypeName_1 == null?"": ", " + Utils.valNull(AnniversaryTypeName_1, false)) 
+			 + ", " + Utils.valNull(EntryID_1?.ToString(), true) 
+			 + ", " + Utils.valNull(EntryID_2?.ToString(), true) 
+			 + ", " + Utils.valNull(AnniversaryTypeName_1, false) 
 			 + "";
 		}
 		#endregion

@@ -20,9 +20,9 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "select * from " + SysDataSP + " ('" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                ((EntryID_1.HasValue)? ", " + Utils.valNull(EntryID_1.ToString(), true) : "")  +
-                ((EntryID_2.HasValue) ? ", " + Utils.valNull(EntryID_2.ToString(), true) : "") +
-                ((AssessmentTypeName_1 != null)? ", " + Utils.valNull(AssessmentTypeName_1, false) : "") + ")";
+                ", " + Utils.valNull(EntryID_1?.ToString(), true)  +
+                ", " + Utils.valNull(EntryID_2?.ToString(), true) +
+                ", " + Utils.valNull(AssessmentTypeName_1, false) + ")";
         }
         #endregion Generated Methods
         public string AssessmentTypeName_1 { get; set; }

@@ -398,17 +398,17 @@ namespace ErpWeb.Services.Models
         {
             return "sp" + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
 			+ Utils.GetSessionValue(Sessions.SessionID)
-                        + (!EntryID_1.HasValue ? "" : ", " + Utils.valNull(EntryID_1.ToString(),true))
-			+ (!EntryID_2.HasValue ? "" : ", " + Utils.valNull(EntryID_2.ToString(),true))
-			+ (BillProcessDetailsName_1 == null ? "" : ", " + Utils.valNull(BillProcessDetailsName_1))
-			+ (!BillProcessFK_1.HasValue ? "" : ", " + Utils.valNull(BillProcessFK_1.ToString(),true))
-			+ (!BillProcessFK_2.HasValue ? "" : ", " + Utils.valNull(BillProcessFK_2.ToString(),true))
-			+ (!ReviewedBy_1.HasValue ? "" : ", " + Utils.valNull(ReviewedBy_1.ToString(),true))
-			+ (!ReviewedBy_2.HasValue ? "" : ", " + Utils.valNull(ReviewedBy_2.ToString(),true))
-			+ (!ReviewedOn_1.HasValue ? "" : ", " + Utils.valNull(Utils.ToDateString(ReviewedOn_1)))
-			+ (!ReviewedOn_2.HasValue ? "" : ", " + Utils.valNull(Utils.ToDateString(ReviewedOn_2)))
-			+ (Notes_1 == null ? "" : ", " + Utils.valNull(Notes_1))
-			+ (!IsApproved_1.HasValue ? "" : ", " + Utils.valNull(IsApproved_1.ToString(),true))
+                        + ", " + Utils.valNull(EntryID_1?.ToString(),true)
+			+ ", " + Utils.valNull(EntryID_2?.ToString(),true)
+			+ ", " + Utils.valNull(BillProcessDetailsName_1)
+			+ ", " + Utils.valNull(BillProcessFK_1?.ToString(),true)
+			+ ", " + Utils.valNull(BillProcessFK_2?.ToString(),true)
+			+ ", " + Utils.valNull(ReviewedBy_1?.ToString(),true)
+			+ ", " + Utils.valNull(ReviewedBy_2?.ToString(),true)
+			+ ", " + Utils.valNull(Utils.ToDateString(ReviewedOn_1))
+			+ ", " + Utils.valNull(Utils.ToDateString(ReviewedOn_2))
+			+ ", " + Utils.valNull(Notes_1)
+			+ ", " + Utils.valNull(IsApproved_1?.ToString(),true)
             ;
         }
     }

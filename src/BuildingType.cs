@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         public string Search()
         {
-            return "exec " + SysDataSP + " 'all',null," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "" + ((!EntryID_1.HasValue) ? "" : "," + Utils.valNull(EntryID_1.ToString(), true)) + "" + ((!EntryID_2.HasValue) ? "" : "," + Utils.valNull(EntryID_2.ToString(), true)) + "" + ((BuildingTypeName_1 == null) ? "" : "," + Utils.valNull(BuildingTypeName_1, false)) + "";
+            return "exec " + SysDataSP + " 'all',null," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "" + "," + Utils.valNull(EntryID_1?.ToString(), true) + "" + "," + Utils.valNull(EntryID_2?.ToString(), true) + "" + "," + Utils.valNull(BuildingTypeName_1, false) + "";
 
         }
         public string BuildingTypeName_1 { get; set; }

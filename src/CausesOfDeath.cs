@@ -166,9 +166,9 @@ namespace ErpWeb.Services.Models
         {
             string sqlCommand = "EXECUTE " + SysDataSP + ".[CauseOfDeath_ALL] " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
                 Utils.GetSessionValue(Sessions.SessionID)
-                	+ (EntryID_1.HasValue ? ", " + Utils.valNull(EntryID_1.ToString(), isNumeric: true) : "")
-                	+ (EntryID_2.HasValue ? ", " + Utils.valNull(EntryID_2.ToString(), isNumeric: true) : "")
-                	+ (CauseOfDeathName_1 == null ? "" : ", " + Utils.valNull(CauseOfDeathName_1))
+                	+ ", " + Utils.valNull(EntryID_1?.ToString(), isNumeric: true)
+                	+ ", " + Utils.valNull(EntryID_2?.ToString(), isNumeric: true)
+                	+ ", " + Utils.valNull(CauseOfDeathName_1)
                 ;
             return sqlCommand;
         }

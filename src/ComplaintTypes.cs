@@ -165,7 +165,7 @@ public string SysDataSP { private get; set; } = "ueComplaintTypesSysData";
 		
 	public string Search()
 		{
-			return @"exec " + SysDataSP + " 'Search', " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +  (EntryID_1.HasValue ? ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2.HasValue ? ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") + (ComplaintTypeName_1 != null ? ", " + ErpWeb.Services.MyCode.Utils.valNull(ComplaintTypeName_1, false) : "");
+			return @"exec " + SysDataSP + " 'Search', " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +  ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1?.ToString(), true) + ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2?.ToString(), true) + ", " + ErpWeb.Services.MyCode.Utils.valNull(ComplaintTypeName_1, false);
 		}
 
 	}

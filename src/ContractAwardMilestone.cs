@@ -116,9 +116,9 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") +
-                    (EntryID_1.HasValue ? ", " + Utils.valNull(EntryID_1.ToString(), true) : "") +
-                    (EntryID_2.HasValue ? ", " + Utils.valNull(EntryID_2.ToString(), true) : "") +
-                    (MilestoneName_1 != null ? ", " + Utils.valNull(MilestoneName_1, false) : "")
+                    ", " + Utils.valNull(EntryID_1?.ToString(), true) +
+                    ", " + Utils.valNull(EntryID_2?.ToString(), true) +
+                    ", " + Utils.valNull(MilestoneName_1, false)
                    ;
         }
         public int? EntryID_1 { get; set; }

@@ -205,10 +205,10 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " "
                        + Utils.GetSessionValue(Sessions.UserEntryID) 
                        + ", " + Utils.GetSessionValue(Sessions.SessionID)
-                        + (EntryID_1 == null        ? "" : ", " + Utils.valNull(EntryID_1.ToString(),true))
-                        + (EntryID_2 == null        ? "" : ", " + Utils.valNull(EntryID_2.ToString(),true))
-                        + (CourierCustomerAttachmentTypeName_1 == null         ? "" : ", " + Utils.valNull(CourierCustomerAttachmentTypeName_1))
-                        + (IsRequired_1 == null        ? "" : ", " + Utils.valNull(IsRequired_1.ToString(),true))
+                        + ", " + Utils.valNull(EntryID_1?.ToString(),true)
+                        + ", " + Utils.valNull(EntryID_2?.ToString(),true)
+                        + ", " + Utils.valNull(CourierCustomerAttachmentTypeName_1)
+                        + ", " + Utils.valNull(IsRequired_1?.ToString(),true)
                     ;
         }
         public string CourierCustomerAttachmentTypeName_1 { get { return _CourierCustomerAttachmentTypeName_1; } set { _CourierCustomerAttachmentTypeName_1 = value; } }

@@ -32,18 +32,18 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "exec " + _SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                (EntryID_1 == null ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true)) +
-                    (EntryID_2 == null ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true)) +
-                    (CourseAssignmentFK_1 == null ? "" : ", " + Utils.valNull(CourseAssignmentFK_1.ToString(), true)) +
-                    (CourseAssignmentFK_2 == null ? "" : ", " + Utils.valNull(CourseAssignmentFK_2.ToString(), true)) +
-                    (QuestionBankFK_1 == null ? "" : ", " + Utils.valNull(QuestionBankFK_1.ToString(), true)) +
-                    (QuestionBankFK_2 == null ? "" : ", " + Utils.valNull(QuestionBankFK_2.ToString(), true)) +
-                    (MultipleChoiceCount_1 == null ? "" : ", " + Utils.valNull(MultipleChoiceCount_1.ToString(), true)) +
-                    (MultipleChoiceCount_2 == null ? "" : ", " + Utils.valNull(MultipleChoiceCount_2.ToString(), true)) +
-                    (CorrectAnswerPoints_1 == null ? "" : ", " + Utils.valNull(CorrectAnswerPoints_1.ToString(), true)) +
-                    (CorrectAnswerPoints_2 == null ? "" : ", " + Utils.valNull(CorrectAnswerPoints_2.ToString(), true)) +
-                    (WrongAnswerPoints_1 == null ? "" : ", " + Utils.valNull(WrongAnswerPoints_1.ToString(), true)) +
-                    (WrongAnswerPoints_2 == null ? "" : ", " + Utils.valNull(WrongAnswerPoints_2.ToString(), true)) +
+                ", " + Utils.valNull(EntryID_1?.ToString(), true) +
+                    ", " + Utils.valNull(EntryID_2?.ToString(), true) +
+                    ", " + Utils.valNull(CourseAssignmentFK_1?.ToString(), true) +
+                    ", " + Utils.valNull(CourseAssignmentFK_2?.ToString(), true) +
+                    ", " + Utils.valNull(QuestionBankFK_1?.ToString(), true) +
+                    ", " + Utils.valNull(QuestionBankFK_2?.ToString(), true) +
+                    ", " + Utils.valNull(MultipleChoiceCount_1?.ToString(), true) +
+                    ", " + Utils.valNull(MultipleChoiceCount_2?.ToString(), true) +
+                    ", " + Utils.valNull(CorrectAnswerPoints_1?.ToString(), true) +
+                    ", " + Utils.valNull(CorrectAnswerPoints_2?.ToString(), true) +
+                    ", " + Utils.valNull(WrongAnswerPoints_1?.ToString(), true) +
+                    ", " + Utils.valNull(WrongAnswerPoints_2?.ToString(), true) +
                     "";
         }
 

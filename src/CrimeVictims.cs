@@ -207,12 +207,12 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP + " '"
                                 + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '"
                                 + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'"
-                                + (this.EntryID_1 == null ? "" : ", " + MyCode.Utils.valNull( this.EntryID_1.ToString(), true)) + ""
-                                + (this.EntryID_2 == null ? "" : ", " + MyCode.Utils.valNull( this.EntryID_2.ToString(), true)) + ""
-                                + (this.CrimeReportingFK_1 == null ? "" : ", " + MyCode.Utils.valNull( this.CrimeReportingFK_1.ToString(), true)) + ""
-                                + (this.CrimeReportingFK_2 == null ? "" : ", " + MyCode.Utils.valNull( this.CrimeReportingFK_2.ToString(), true)) + ""
-                                + (this.Victim_1 == null ? "" : ", " + MyCode.Utils.valNull( this.Victim_1.ToString(), true)) + ""
-                                + (this.Victim_2 == null ? "" : ", " + MyCode.Utils.valNull( this.Victim_2.ToString(), true));
+                                + ", " + MyCode.Utils.valNull( this.EntryID_1?.ToString(), true) + ""
+                                + ", " + MyCode.Utils.valNull( this.EntryID_2?.ToString(), true) + ""
+                                + ", " + MyCode.Utils.valNull( this.CrimeReportingFK_1?.ToString(), true) + ""
+                                + ", " + MyCode.Utils.valNull( this.CrimeReportingFK_2?.ToString(), true) + ""
+                                + ", " + MyCode.Utils.valNull( this.Victim_1?.ToString(), true) + ""
+                                + ", " + MyCode.Utils.valNull( this.Victim_2?.ToString(), true);
         }
         
         public int? CrimeReportingFK_1 { get; set; }

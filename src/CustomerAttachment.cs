@@ -382,10 +382,10 @@ public CustomerAttachmentType_Search(){}
 public string Search()
 { 
 	return "select * from " + SysDataSP + "_SelectAllX(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
-	+ (!EntryID_1.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) )
-	+ (!EntryID_2.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) )
-	+ (CustomerAttachmentTypeName_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(CustomerAttachmentTypeName_1, false) )
-	+ (!IsRequired_1.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1.ToString(), true) ); 
+	+ ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1?.ToString(), true)
+	+ ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2?.ToString(), true)
+	+ ", " + ErpWeb.Services.MyCode.Utils.valNull(CustomerAttachmentTypeName_1, false)
+	+ ", " + ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1?.ToString(), true); 
 }
 
 	public string SysDataSP { get; set; }

@@ -89,38 +89,38 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			return "execute " + SysDataSP + "'SEARCH', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID)
-+ (EntryID_1 != null ? ", " + Utils.valNull(EntryID_1.ToString(), true) : "")
-+ (EntryID_2 != null ? ", " + Utils.valNull(EntryID_2.ToString(), true) : "")
++ ", " + Utils.valNull(EntryID_1?.ToString(), true)
++ ", " + Utils.valNull(EntryID_2?.ToString(), true)
 
-+ (CustomerMandateFK_1 != null ? ", " + Utils.valNull(CustomerMandateFK_1.ToString(), true) : "")
-+ (CustomerMandateFK_2 != null ? ", " + Utils.valNull(CustomerMandateFK_2.ToString(), true) : "")
++ ", " + Utils.valNull(CustomerMandateFK_1?.ToString(), true)
++ ", " + Utils.valNull(CustomerMandateFK_2?.ToString(), true)
 
-+ (StartDate_1 != null ? ", " + Utils.valNull(Utils.ToDateString(StartDate_1)) : "")
-+ (StartDate_2 != null ? ", " + Utils.valNull(Utils.ToDateString(StartDate_2)) : "")
++ ", " + Utils.valNull(Utils.ToDateString(StartDate_1))
++ ", " + Utils.valNull(Utils.ToDateString(StartDate_2))
 
-+ (EndDate_1 != null ? ", " + Utils.valNull(Utils.ToDateString(EndDate_1)) : "")
-+ (EndDate_2 != null ? ", " + Utils.valNull(Utils.ToDateString(EndDate_2)) : "")
++ ", " + Utils.valNull(Utils.ToDateString(EndDate_1))
++ ", " + Utils.valNull(Utils.ToDateString(EndDate_2))
 
-+ (LimitPerTransaction_1 != null ? ", " + Utils.valNull(LimitPerTransaction_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
-+ (LimitPerTransaction_2 != null ? ", " + Utils.valNull(LimitPerTransaction_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
++ ", " + Utils.valNull(LimitPerTransaction_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)
++ ", " + Utils.valNull(LimitPerTransaction_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)
 
-+ (LimitPerDay_1 != null ? ", " + Utils.valNull(LimitPerDay_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
-+ (LimitPerDay_2 != null ? ", " + Utils.valNull(LimitPerDay_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
++ ", " + Utils.valNull(LimitPerDay_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)
++ ", " + Utils.valNull(LimitPerDay_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)
 
-+ (LimitPerWeek_1 != null ? ", " + Utils.valNull(LimitPerWeek_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
-+ (LimitPerWeek_2 != null ? ", " + Utils.valNull(LimitPerWeek_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
++ ", " + Utils.valNull(LimitPerWeek_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)
++ ", " + Utils.valNull(LimitPerWeek_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)
 
-+ (LimitPerMonth_1 != null ? ", " + Utils.valNull(LimitPerMonth_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
-+ (LimitPerMonth_2 != null ? ", " + Utils.valNull(LimitPerMonth_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
++ ", " + Utils.valNull(LimitPerMonth_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)
++ ", " + Utils.valNull(LimitPerMonth_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)
 
-+ (LimitPerYear_1 != null ? ", " + Utils.valNull(LimitPerYear_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
-+ (LimitPerYear_2 != null ? ", " + Utils.valNull(LimitPerYear_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
++ ", " + Utils.valNull(LimitPerYear_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)
++ ", " + Utils.valNull(LimitPerYear_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)
 
-+ (ApprovedBy_1 != null ? ", " + Utils.valNull(ApprovedBy_1.ToString(), true) : "")
-+ (ApprovedBy_2 != null ? ", " + Utils.valNull(ApprovedBy_2.ToString(), true) : "")
++ ", " + Utils.valNull(ApprovedBy_1?.ToString(), true)
++ ", " + Utils.valNull(ApprovedBy_2?.ToString(), true)
 
-+ (ApprovedOn_1 != null ? ", " + Utils.valNull(Utils.ToDateString(ApprovedOn_1)) : "")
-+ (ApprovedOn_2 != null ? ", " + Utils.valNull(Utils.ToDateString(ApprovedOn_2)) : "")
++ ", " + Utils.valNull(Utils.ToDateString(ApprovedOn_1))
++ ", " + Utils.valNull(Utils.ToDateString(ApprovedOn_2))
 
 ;
 		}

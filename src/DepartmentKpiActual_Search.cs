@@ -100,23 +100,22 @@ namespace ErpWeb.Services.Models
         }
 
         /// <summary>
-        /// Only bounds that have a value are appended, so the procedure receives a variable-length
-        /// list and has to tell the fields apart by count and position. Omitting EntryID_1 shifts
-        /// every later value one place left.
+        /// Every bound is appended, null when it has no value, so the procedure receives a
+        /// fixed-length list and tells the fields apart by position.
         /// </summary>
         public string Search()
         {
             return @"{""SPName"":""" + SysDataSP
                     + @""" ,""V"": [" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
-                    + (EntryID_1.HasValue ? @", " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
-                    + (EntryID_2.HasValue ? @", " + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
-                    + (DepartmentKpiFK_1.HasValue ? @", " + MyCode.Utils.valNull(DepartmentKpiFK_1.ToString(), true) : "")
-                    + (DepartmentKpiFK_2.HasValue ? @", " + MyCode.Utils.valNull(DepartmentKpiFK_2.ToString(), true) : "")
-                    + (ActualQuantity_1.HasValue ? @", " + MyCode.Utils.valNull(ActualQuantity_1.ToString(), true) : "")
-                    + (ActualQuantity_2.HasValue ? @", " + MyCode.Utils.valNull(ActualQuantity_2.ToString(), true) : "")
-                    + (ActualDate_1.HasValue ? @", " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ActualDate_1)) : "")
-                    + (ActualDate_2.HasValue ? @", " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ActualDate_2)) : "")
-                    + (Notes_1 != null ? @", " + MyCode.Utils.valNull(Notes_1, false) : "")
+                    + @", " + MyCode.Utils.valNull(EntryID_1?.ToString(), true)
+                    + @", " + MyCode.Utils.valNull(EntryID_2?.ToString(), true)
+                    + @", " + MyCode.Utils.valNull(DepartmentKpiFK_1?.ToString(), true)
+                    + @", " + MyCode.Utils.valNull(DepartmentKpiFK_2?.ToString(), true)
+                    + @", " + MyCode.Utils.valNull(ActualQuantity_1?.ToString(), true)
+                    + @", " + MyCode.Utils.valNull(ActualQuantity_2?.ToString(), true)
+                    + @", " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ActualDate_1))
+                    + @", " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ActualDate_2))
+                    + @", " + MyCode.Utils.valNull(Notes_1, false)
                     + @"]}";
         }
 

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "" + "EXEC " + SysDataSP + "  " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, true) + "" + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, true) + "" + (EntryID_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), isNumeric: true) + "") + (EntryID_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), isNumeric: true) + "") + (DocumentDownloadAttachmentTypeName_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(DocumentDownloadAttachmentTypeName_1, isNumeric: false) + "") + (IsRequired_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1.ToString(), isNumeric: true) + "") + "";
+            return "" + "EXEC " + SysDataSP + "  " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, true) + "" + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, true) + "" + ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1?.ToString(), isNumeric: true) + "" + ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2?.ToString(), isNumeric: true) + "" + ", " + ErpWeb.Services.MyCode.Utils.valNull(DocumentDownloadAttachmentTypeName_1, isNumeric: false) + "" + ", " + ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1?.ToString(), isNumeric: true) + "" + "";
 
         }
         #endregion #Report Search

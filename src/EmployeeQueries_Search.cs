@@ -48,18 +48,18 @@ namespace ErpWeb.Services.Models
       return "EXEC " + SysDataSP + " 'SEARCH'" +
         ", " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
         ", " + Utils.GetSessionValue(Sessions.SessionID, "NULL") +
-        (!EntryID_1.HasValue ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true)) +
-        (!EntryID_2.HasValue ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true)) +
-        (!EmployeeQueriedFK_1.HasValue ? "" : ", " + Utils.valNull(EmployeeQueriedFK_1.ToString(), true)) +
-        (!EmployeeQueriedFK_2.HasValue ? "" : ", " + Utils.valNull(EmployeeQueriedFK_2.ToString(), true)) +
-        (!QueriedByFK_1.HasValue ? "" : ", " + Utils.valNull(QueriedByFK_1.ToString(), true)) +
-        (!QueriedByFK_2.HasValue ? "" : ", " + Utils.valNull(QueriedByFK_2.ToString(), true)) +
-        (!QueriedOn_1.HasValue ? "" : ", " + Utils.valNull(Utils.ToDateString(QueriedOn_1))) +
-        (!QueriedOn_2.HasValue ? "" : ", " + Utils.valNull(Utils.ToDateString(QueriedOn_2))) +
-        (QueySubject_1 == null ? "" : ", " + Utils.valNull(QueySubject_1, false)) +
-        (QueySubject_2 == null ? "" : ", " + Utils.valNull(QueySubject_2, false)) +
-        (QueryNotes_1 == null ? "" : ", " + Utils.valNull(QueryNotes_1, false)) +
-        (QueryNotes_2 == null ? "" : ", " + Utils.valNull(QueryNotes_2, false));
+        ", " + Utils.valNull(EntryID_1?.ToString(), true) +
+        ", " + Utils.valNull(EntryID_2?.ToString(), true) +
+        ", " + Utils.valNull(EmployeeQueriedFK_1?.ToString(), true) +
+        ", " + Utils.valNull(EmployeeQueriedFK_2?.ToString(), true) +
+        ", " + Utils.valNull(QueriedByFK_1?.ToString(), true) +
+        ", " + Utils.valNull(QueriedByFK_2?.ToString(), true) +
+        ", " + Utils.valNull(Utils.ToDateString(QueriedOn_1)) +
+        ", " + Utils.valNull(Utils.ToDateString(QueriedOn_2)) +
+        ", " + Utils.valNull(QueySubject_1, false) +
+        ", " + Utils.valNull(QueySubject_2, false) +
+        ", " + Utils.valNull(QueryNotes_1, false) +
+        ", " + Utils.valNull(QueryNotes_2, false);
     }
 
     #endregion

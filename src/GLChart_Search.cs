@@ -18,20 +18,20 @@ namespace ErpWeb.Services.Models
                 SysDataSP +
                 ", " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
                 ", " + Utils.GetSessionValue(Sessions.SessionID, "-1") +
-                (EntryID_1 == null ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true)) + 
-                (EntryID_2 == null ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true)) + 
-                (ParentFK_1 == null ? "" : ", " + Utils.valNull(ParentFK_1.ToString(), true)) + 
-                (ParentFK_2 == null ? "" : ", " + Utils.valNull(ParentFK_2.ToString(), true)) + 
-                (AccountCode_1 == null ? "" : ", " + Utils.valNull(AccountCode_1, false)) + 
-                (AccountName_1 == null ? "" : ", " + Utils.valNull(AccountName_1, false)) + 
-                (ClosedDate_1 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(ClosedDate_1))) + 
-                (ClosedDate_2 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(ClosedDate_2))) + 
-                (DetailsTable_1 == null ? "" : ", " + Utils.valNull(DetailsTable_1, false)) + 
-                (IsPostingAllowed_1 == null ? "" : ", " + Utils.valNull(IsPostingAllowed_1.ToString(), true)) + 
-                (IsExpense_1 == null ? "" : ", " + Utils.valNull(IsExpense_1.ToString(), true)) + 
-                (IsRevenue_1 == null ? "" : ", " + Utils.valNull(IsRevenue_1.ToString(), true)) + 
-                (IsAsset_1 == null ? "" : ", " + Utils.valNull(IsAsset_1.ToString(), true)) + 
-                (IsLiability_1 == null ? "" : ", " + Utils.valNull(IsLiability_1.ToString(), true)) + ")";
+                ", " + Utils.valNull(EntryID_1?.ToString(), true) + 
+                ", " + Utils.valNull(EntryID_2?.ToString(), true) + 
+                ", " + Utils.valNull(ParentFK_1?.ToString(), true) + 
+                ", " + Utils.valNull(ParentFK_2?.ToString(), true) + 
+                ", " + Utils.valNull(AccountCode_1, false) + 
+                ", " + Utils.valNull(AccountName_1, false) + 
+                ", " + Utils.valNull(Utils.ToDateString(ClosedDate_1)) + 
+                ", " + Utils.valNull(Utils.ToDateString(ClosedDate_2)) + 
+                ", " + Utils.valNull(DetailsTable_1, false) + 
+                ", " + Utils.valNull(IsPostingAllowed_1?.ToString(), true) + 
+                ", " + Utils.valNull(IsExpense_1?.ToString(), true) + 
+                ", " + Utils.valNull(IsRevenue_1?.ToString(), true) + 
+                ", " + Utils.valNull(IsAsset_1?.ToString(), true) + 
+                ", " + Utils.valNull(IsLiability_1?.ToString(), true) + ")";
         }
     } // GLChart_Search Service Class
 } // namespace 

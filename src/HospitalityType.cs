@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
         { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
         public string Search() {
-            return $"EXEC  {_SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID,"-1")}, {Utils.GetSessionValue(Sessions.SessionID, "-1")}{( (EntryID_1.HasValue) ? ", " + Utils.valNull(EntryID_1.ToString(), true) : "") }{( (EntryID_2.HasValue) ? " , " + Utils.valNull(EntryID_2.ToString(), true) : "") }{( (HospitalityTypeName_1 != null) ? " , " + Utils.valNull(HospitalityTypeName_1, false) :"")}" ;
+            return $"EXEC  {_SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID,"-1")}, {Utils.GetSessionValue(Sessions.SessionID, "-1")}{", " + Utils.valNull(EntryID_1?.ToString(), true) }{" , " + Utils.valNull(EntryID_2?.ToString(), true) }{" , " + Utils.valNull(HospitalityTypeName_1, false)}" ;
         }
     }
 }

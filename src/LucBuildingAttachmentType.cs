@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID,"-1")},{Utils.GetSessionValue(Sessions.SessionID,"-1")}" 
-				+$@"{(EntryID_1==null? "" : "," + Utils.valNull(EntryID_1.ToString(), true))}{(EntryID_2==null? "" : "," + Utils.valNull(EntryID_2.ToString(), true))}{(LucBuildingAttachmentTypeName_1==null? "" : ",'" + Utils.valNull(LucBuildingAttachmentTypeName_1, false))}{(IsRequired_1==null? "" : ",'" + Utils.valNull(IsRequired_1.ToString(), true))}" 
+				+$@"{"," + Utils.valNull(EntryID_1?.ToString(), true)}{"," + Utils.valNull(EntryID_2?.ToString(), true)}{(LucBuildingAttachmentTypeName_1==null? "" : ",'" + Utils.valNull(LucBuildingAttachmentTypeName_1, false))}{(IsRequired_1==null? "" : ",'" + Utils.valNull(IsRequired_1.ToString(), true))}" 
 			+"";
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.

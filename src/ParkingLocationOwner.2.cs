@@ -310,16 +310,16 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return @"exec " + SysDataSP + @" " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", " + Utils.GetSessionValue(Sessions.SessionID, "0") +
-        (EntryID_1 == null ? "" : @", " + Utils.valNull(EntryID_1.ToString(), true)) +
-        (EntryID_2 == null ? "" : @", " + Utils.valNull(EntryID_2.ToString(), true)) +
-        (ParkingLocationFK_1 == null ? "" : @", " + Utils.valNull(ParkingLocationFK_1.ToString(), true)) +
-        (ParkingLocationFK_2 == null ? "" : @", " + Utils.valNull(ParkingLocationFK_2.ToString(), true)) +
-        (OwnerManager_1 == null ? "" : @", " + Utils.valNull(OwnerManager_1.ToString(), true)) +
-        (OwnerManager_2 == null ? "" : @", " + Utils.valNull(OwnerManager_2.ToString(), true)) +
-        (OwnershipStartDate_1 == null ? "" : @", " + Utils.valNull(Utils.ToDateString(OwnershipStartDate_1))) +
-        (OwnershipStartDate_2 == null ? "" : @", " + Utils.valNull(Utils.ToDateString(OwnershipStartDate_2))) +
-        (OwnershipEndDate_1 == null ? "" : @", " + Utils.valNull(Utils.ToDateString(OwnershipEndDate_1))) +
-        (OwnershipEndDate_2 == null ? "" : @", " + Utils.valNull(Utils.ToDateString(OwnershipEndDate_2)));
+        @", " + Utils.valNull(EntryID_1?.ToString(), true) +
+        @", " + Utils.valNull(EntryID_2?.ToString(), true) +
+        @", " + Utils.valNull(ParkingLocationFK_1?.ToString(), true) +
+        @", " + Utils.valNull(ParkingLocationFK_2?.ToString(), true) +
+        @", " + Utils.valNull(OwnerManager_1?.ToString(), true) +
+        @", " + Utils.valNull(OwnerManager_2?.ToString(), true) +
+        @", " + Utils.valNull(Utils.ToDateString(OwnershipStartDate_1)) +
+        @", " + Utils.valNull(Utils.ToDateString(OwnershipStartDate_2)) +
+        @", " + Utils.valNull(Utils.ToDateString(OwnershipEndDate_1)) +
+        @", " + Utils.valNull(Utils.ToDateString(OwnershipEndDate_2));
         }
 
         #endregion

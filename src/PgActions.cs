@@ -126,10 +126,10 @@ namespace ErpWeb.Services.Models
             return "Exec " + SysDataSP + 
               " 0, " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
               ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
-            (EntryID_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
-            + (EntryID_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
-            + (Href_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(Href_1))
-            + (Title_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(Title_1))
+            ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1?.ToString(), true)
+            + ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2?.ToString(), true)
+            + ", " + ErpWeb.Services.MyCode.Utils.valNull(Href_1)
+            + ", " + ErpWeb.Services.MyCode.Utils.valNull(Title_1)
             + ""; }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int? EntryID_1 { get; set; }

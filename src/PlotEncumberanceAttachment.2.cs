@@ -599,17 +599,17 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + Utils.GetSessionValue(Sessions.SessionID) + "'"
-        + (EntryID_1 == null ? "" : (", " + Utils.valNull(EntryID_1.ToString(), true)))
-        + (EntryID_2 == null ? "" : (", " + Utils.valNull(EntryID_2.ToString(), true)))
-        + (PlotEncumberanceFK_1 == null ? "" : (", " + Utils.valNull(PlotEncumberanceFK_1.ToString(), true)))
-        + (PlotEncumberanceFK_2 == null ? "" : (", " + Utils.valNull(PlotEncumberanceFK_2.ToString(), true)))
-        + (Filename_1 == null ? "" : (", " + Utils.valNull(Filename_1, false)))
-        + (FileSize_1 == null ? "" : (", " + Utils.valNull(FileSize_1.ToString(), true)))
-        + (FileSize_2 == null ? "" : (", " + Utils.valNull(FileSize_2.ToString(), true)))
-        + (MimeType_1 == null ? "" : (", " + Utils.valNull(MimeType_1, false)))
-        + (Notes_1 == null ? "" : (", " + Utils.valNull(Notes_1, false)))
-        + (AttachmentType_1 == null ? "" : (", " + Utils.valNull(AttachmentType_1.ToString(), true)))
-        + (AttachmentType_2 == null ? "" : (", " + Utils.valNull(AttachmentType_2.ToString(), true)));
+        + ", " + Utils.valNull(EntryID_1?.ToString(), true)
+        + ", " + Utils.valNull(EntryID_2?.ToString(), true)
+        + ", " + Utils.valNull(PlotEncumberanceFK_1?.ToString(), true)
+        + ", " + Utils.valNull(PlotEncumberanceFK_2?.ToString(), true)
+        + ", " + Utils.valNull(Filename_1, false)
+        + ", " + Utils.valNull(FileSize_1?.ToString(), true)
+        + ", " + Utils.valNull(FileSize_2?.ToString(), true)
+        + ", " + Utils.valNull(MimeType_1, false)
+        + ", " + Utils.valNull(Notes_1, false)
+        + ", " + Utils.valNull(AttachmentType_1?.ToString(), true)
+        + ", " + Utils.valNull(AttachmentType_2?.ToString(), true);
         }
     }
 }

@@ -102,25 +102,25 @@ namespace ErpWeb.Services.Models
 
 
             return "exec " + SysDataSP + "'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
-                       (EntryID_1.HasValue ? ", " + Utils.valNull(EntryID_1.ToString(), true) : "") +
-                       (EntryID_2.HasValue ? ", " + Utils.valNull(EntryID_2.ToString(), true) : "") +
-                       (LandLayoutFK_1.HasValue ? ", " + Utils.valNull(LandLayoutFK_1.ToString(), true) : "") +
-                       (LandLayoutFK_2.HasValue ? ", " + Utils.valNull(LandLayoutFK_2.ToString(), true) : "") +
-                       (PlotNo_1 != null ? ", " + Utils.valNull(PlotNo_1, false) : "") +
-                       (PlotAreaSqFt_1.HasValue ? ", " + Utils.valNull(PlotAreaSqFt_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
-                       (PlotAreaSqFt_2.HasValue ? ", " + Utils.valNull(PlotAreaSqFt_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
-                       (PlotAreaSqM_1.HasValue ? ", " + Utils.valNull(PlotAreaSqM_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
-                       (PlotAreaSqM_2.HasValue ? ", " + Utils.valNull(PlotAreaSqM_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
-                       (DateOfGrant_1.HasValue ? ", " + Utils.valNull(Utils.ToDateString(DateOfGrant_1)) : "") +
-                       (DateOfGrant_2.HasValue ? ", " + Utils.valNull(Utils.ToDateString(DateOfGrant_2)) : "") +
-                       (PeriodOfGrantYears_1.HasValue ? ", " + Utils.valNull(PeriodOfGrantYears_1.ToString(), true) : "") +
-                       (PeriodOfGrantYears_2.HasValue ? ", " + Utils.valNull(PeriodOfGrantYears_2.ToString(), true) : "") +
-                       (PeriodOfGrantMonths_1.HasValue ? ", " + Utils.valNull(PeriodOfGrantMonths_1.ToString(), true) : "") +
-                       (PeriodOfGrantMonths_2.HasValue ? ", " + Utils.valNull(PeriodOfGrantMonths_2.ToString(), true) : "") +
-                       (FileRef_1 != null ? ", " + Utils.valNull(FileRef_1, false) : "") +
-                       (Notes_1 != null ? ", " + Utils.valNull(Notes_1, false) : "") +
-                       (IsLeasehold_1.HasValue ? ", " + Utils.valNull(IsLeasehold_1.ToString(), true) : "") +
-                       (IsFreehold_1.HasValue ? ", " + Utils.valNull(IsFreehold_1.ToString(), true) : "");
+                       ", " + Utils.valNull(EntryID_1?.ToString(), true) +
+                       ", " + Utils.valNull(EntryID_2?.ToString(), true) +
+                       ", " + Utils.valNull(LandLayoutFK_1?.ToString(), true) +
+                       ", " + Utils.valNull(LandLayoutFK_2?.ToString(), true) +
+                       ", " + Utils.valNull(PlotNo_1, false) +
+                       ", " + Utils.valNull(PlotAreaSqFt_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+                       ", " + Utils.valNull(PlotAreaSqFt_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+                       ", " + Utils.valNull(PlotAreaSqM_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+                       ", " + Utils.valNull(PlotAreaSqM_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+                       ", " + Utils.valNull(Utils.ToDateString(DateOfGrant_1)) +
+                       ", " + Utils.valNull(Utils.ToDateString(DateOfGrant_2)) +
+                       ", " + Utils.valNull(PeriodOfGrantYears_1?.ToString(), true) +
+                       ", " + Utils.valNull(PeriodOfGrantYears_2?.ToString(), true) +
+                       ", " + Utils.valNull(PeriodOfGrantMonths_1?.ToString(), true) +
+                       ", " + Utils.valNull(PeriodOfGrantMonths_2?.ToString(), true) +
+                       ", " + Utils.valNull(FileRef_1, false) +
+                       ", " + Utils.valNull(Notes_1, false) +
+                       ", " + Utils.valNull(IsLeasehold_1?.ToString(), true) +
+                       ", " + Utils.valNull(IsFreehold_1?.ToString(), true);
         }
     }
 }

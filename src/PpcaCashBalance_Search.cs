@@ -124,32 +124,32 @@ namespace ErpWeb.Services.Models
 
         /// <summary>
         /// Builds the query text that calls the PpcaCashBalance routine under the SysDataSP prefix.
-        /// The current user and session always come first, followed by whichever bounds are set.
+        /// The current user and session always come first, followed by every bound, null when not set.
         /// </summary>
         public string Search()
         {
            // Arguments are appended in a fixed order: user entry ID, session ID, then each field's
-           // start bound before its end bound. A null bound adds nothing, not even its comma, so
-           // only bounds that were given reach the routine.
+           // start bound before its end bound. A null bound is passed as null, so every bound
+           // keeps its place.
            return " SELECT * from " + SysDataSP + "PpcaCashBalance ( " +
                 "" + Utils.GetSessionValue(Sessions.UserEntryID) +
 				", " + Utils.GetSessionValue(Sessions.SessionID) +
-				(EntryID_1 == null ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true)) +
-				(EntryID_2 == null ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true)) +
-				(CustomerBankAccountFK_1 == null ? "" : ", " + Utils.valNull(CustomerBankAccountFK_1.ToString(), true)) +
-				(CustomerBankAccountFK_2 == null ? "" : ", " + Utils.valNull(CustomerBankAccountFK_2.ToString(), true)) +
-				(BalanceDate_1 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(BalanceDate_1))) +
-				(BalanceDate_2 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(BalanceDate_2))) +
-				(BalanceOnHand_1 == null ? "" : ", " + Utils.valNull(BalanceOnHand_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
-				(BalanceOnHand_2 == null ? "" : ", " + Utils.valNull(BalanceOnHand_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
-				(AmountReceivedInPeriod_1 == null ? "" : ", " + Utils.valNull(AmountReceivedInPeriod_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
-				(AmountReceivedInPeriod_2 == null ? "" : ", " + Utils.valNull(AmountReceivedInPeriod_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
-				(TopupAmountInPeriod_1 == null ? "" : ", " + Utils.valNull(TopupAmountInPeriod_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
-				(TopupAmountInPeriod_2 == null ? "" : ", " + Utils.valNull(TopupAmountInPeriod_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
-				(ConfirmedBy_1 == null ? "" : ", " + Utils.valNull(ConfirmedBy_1.ToString(), true)) +
-				(ConfirmedBy_2 == null ? "" : ", " + Utils.valNull(ConfirmedBy_2.ToString(), true)) +
-				(ReconciledBy_1 == null ? "" : ", " + Utils.valNull(ReconciledBy_1.ToString(), true)) +
-				(ReconciledBy_2 == null ? "" : ", " + Utils.valNull(ReconciledBy_2.ToString(), true));
+				", " + Utils.valNull(EntryID_1?.ToString(), true) +
+				", " + Utils.valNull(EntryID_2?.ToString(), true) +
+				", " + Utils.valNull(CustomerBankAccountFK_1?.ToString(), true) +
+				", " + Utils.valNull(CustomerBankAccountFK_2?.ToString(), true) +
+				", " + Utils.valNull(Utils.ToDateString(BalanceDate_1)) +
+				", " + Utils.valNull(Utils.ToDateString(BalanceDate_2)) +
+				", " + Utils.valNull(BalanceOnHand_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+				", " + Utils.valNull(BalanceOnHand_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+				", " + Utils.valNull(AmountReceivedInPeriod_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+				", " + Utils.valNull(AmountReceivedInPeriod_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+				", " + Utils.valNull(TopupAmountInPeriod_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+				", " + Utils.valNull(TopupAmountInPeriod_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+				", " + Utils.valNull(ConfirmedBy_1?.ToString(), true) +
+				", " + Utils.valNull(ConfirmedBy_2?.ToString(), true) +
+				", " + Utils.valNull(ReconciledBy_1?.ToString(), true) +
+				", " + Utils.valNull(ReconciledBy_2?.ToString(), true);
         }
 
 

@@ -40,9 +40,9 @@ namespace ErpWeb.Services.Models
             return $@"{SysDataSP}
  {"" + Utils.GetSessionValue(Sessions.UserEntryID)},
  {"" + Utils.GetSessionValue(Sessions.SessionID)}"
-                + (EntryID_1 == null ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true))
-                + (EntryID_2 == null ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true))
-                + (PriorityName_1 == null ? "" : ", " + Utils.valNull(PriorityName_1, false));
+                + ", " + Utils.valNull(EntryID_1?.ToString(), true)
+                + ", " + Utils.valNull(EntryID_2?.ToString(), true)
+                + ", " + Utils.valNull(PriorityName_1, false);
         }
 
     }

@@ -88,19 +88,19 @@ namespace ErpWeb.Services.Models
 				"(select @out_var := `out_var`), " +
 				"" + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
 				"" + Utils.GetSessionValue(Sessions.SessionID) + ", " +
-				(EntryID_1.HasValue == false ? "" : "" + Utils.valNull(EntryID_1.ToString(), true)) +
-				(EntryID_2.HasValue == false ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true)) +
-				(ProbateFK_1.HasValue == false ? "" : ", " + Utils.valNull(ProbateFK_1.ToString(), true)) +
-				(ProbateFK_2.HasValue == false ? "" : ", " + Utils.valNull(ProbateFK_2.ToString(), true)) +
-				(OwedTo_1.HasValue == false ? "" : ", " + Utils.valNull(OwedTo_1.ToString(), true)) +
-				(OwedTo_2.HasValue == false ? "" : ", " + Utils.valNull(OwedTo_2.ToString(), true)) +
-				(AmountPayable_1.HasValue == false ? "" : ", " + Utils.valNull(AmountPayable_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
-				(AmountPayable_2.HasValue == false ? "" : ", " + Utils.valNull(AmountPayable_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
-				(DateDue_1.HasValue == false ? "" : ", " + Utils.valNull(Utils.ToDateString(DateDue_1))) +
-				(DateDue_2.HasValue == false ? "" : ", " + Utils.valNull(Utils.ToDateString(DateDue_2))) +
-				(Notes_1 == null ? "" : ", " + Utils.valNull(Notes_1, false)) +
-				(ProbateAttachmentFK_1.HasValue == false ? "" : ", " + Utils.valNull(ProbateAttachmentFK_1.ToString(), true)) +
-				(ProbateAttachmentFK_2.HasValue == false ? "" : ", " + Utils.valNull(ProbateAttachmentFK_2.ToString(), true));
+				"" + Utils.valNull(EntryID_1?.ToString(), true) +
+				", " + Utils.valNull(EntryID_2?.ToString(), true) +
+				", " + Utils.valNull(ProbateFK_1?.ToString(), true) +
+				", " + Utils.valNull(ProbateFK_2?.ToString(), true) +
+				", " + Utils.valNull(OwedTo_1?.ToString(), true) +
+				", " + Utils.valNull(OwedTo_2?.ToString(), true) +
+				", " + Utils.valNull(AmountPayable_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+				", " + Utils.valNull(AmountPayable_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+				", " + Utils.valNull(Utils.ToDateString(DateDue_1)) +
+				", " + Utils.valNull(Utils.ToDateString(DateDue_2)) +
+				", " + Utils.valNull(Notes_1, false) +
+				", " + Utils.valNull(ProbateAttachmentFK_1?.ToString(), true) +
+				", " + Utils.valNull(ProbateAttachmentFK_2?.ToString(), true);
 		}
 	}
 }

@@ -81,17 +81,17 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXEC dbo." + SysDataSP + " 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") +
-                    (!EntryID_1.HasValue ? "" : ", " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
-                    (!EntryID_2.HasValue ? "" : ", " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
-                    (!SearchWarrantFK_1.HasValue ? "" : ", " + MyCode.Utils.valNull(SearchWarrantFK_1.ToString(), true)) +
-                    (!SearchWarrantFK_2.HasValue ? "" : ", " + MyCode.Utils.valNull(SearchWarrantFK_2.ToString(), true)) +
-(Filename_1 == null ? "" : ", " + MyCode.Utils.valNull(Filename_1, false)) +
-                    (!FileSize_1.HasValue ? "" : ", " + MyCode.Utils.valNull(FileSize_1.ToString(), true)) +
-                    (!FileSize_2.HasValue ? "" : ", " + MyCode.Utils.valNull(FileSize_2.ToString(), true)) +
-(MimeType_1 == null ? "" : ", " + MyCode.Utils.valNull(MimeType_1, false)) +
-(Notes_1 == null ? "" : ", " + MyCode.Utils.valNull(Notes_1, false)) +
-                    (!AttachmentType_1.HasValue ? "" : ", " + MyCode.Utils.valNull(AttachmentType_1.ToString(), true)) +
-                    (!AttachmentType_2.HasValue ? "" : ", " + MyCode.Utils.valNull(AttachmentType_2.ToString(), true));
+                    ", " + MyCode.Utils.valNull(EntryID_1?.ToString(), true) +
+                    ", " + MyCode.Utils.valNull(EntryID_2?.ToString(), true) +
+                    ", " + MyCode.Utils.valNull(SearchWarrantFK_1?.ToString(), true) +
+                    ", " + MyCode.Utils.valNull(SearchWarrantFK_2?.ToString(), true) +
+", " + MyCode.Utils.valNull(Filename_1, false) +
+                    ", " + MyCode.Utils.valNull(FileSize_1?.ToString(), true) +
+                    ", " + MyCode.Utils.valNull(FileSize_2?.ToString(), true) +
+", " + MyCode.Utils.valNull(MimeType_1, false) +
+", " + MyCode.Utils.valNull(Notes_1, false) +
+                    ", " + MyCode.Utils.valNull(AttachmentType_1?.ToString(), true) +
+                    ", " + MyCode.Utils.valNull(AttachmentType_2?.ToString(), true);
         }
     }
 

@@ -121,12 +121,12 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
 	    return "select * from "+SysDataSP+"pSparePartCategoryList("+Utils.GetSessionValue(Sessions.UserEntryID) +", '"+Utils.GetSessionValue(Sessions.SessionID) + "'"
-            +(EntryID_1 == null? "" : ", "+Utils.valNull(EntryID_1.ToString(), true))
-            +(EntryID_2 == null? "" : ", "+Utils.valNull(EntryID_2.ToString(), true))
-            +(SparepartFK_1 == null? "" : ", "+Utils.valNull(SparepartFK_1.ToString(), true))
-            +(SparepartFK_2 == null? "" : ", "+Utils.valNull(SparepartFK_2.ToString(), true))
-            +(SparePartCategoryFK_1 == null? "" : ", "+Utils.valNull(SparePartCategoryFK_1.ToString(), true))
-            +(SparePartCategoryFK_2 == null? "" : ", "+Utils.valNull(SparePartCategoryFK_2.ToString(), true))+")";
+            +", "+Utils.valNull(EntryID_1?.ToString(), true)
+            +", "+Utils.valNull(EntryID_2?.ToString(), true)
+            +", "+Utils.valNull(SparepartFK_1?.ToString(), true)
+            +", "+Utils.valNull(SparepartFK_2?.ToString(), true)
+            +", "+Utils.valNull(SparePartCategoryFK_1?.ToString(), true)
+            +", "+Utils.valNull(SparePartCategoryFK_2?.ToString(), true)+")";
         }
     }
 }

@@ -310,17 +310,17 @@ namespace ErpWeb.Services.Models
             return "EXEC [dbo].[" + SysDataSP + "] 'SEARCH', " +
                     "'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', " +
                     "'" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                    (EntryID_1.HasValue == false ? "" : ", '" + Utils.valNull(EntryID_1.ToString(), true) + "'") +
-                    (EntryID_2.HasValue == false ? "" : ", '" + Utils.valNull(EntryID_2.ToString(), true) + "'") +
-                    (SparepartFK_1.HasValue == false ? "" : ", '" + Utils.valNull(SparepartFK_1.ToString(), true) + "'") +
-                    (SparepartFK_2.HasValue == false ? "" : ", '" + Utils.valNull(SparepartFK_2.ToString(), true) + "'") +
-                    (Filename_1 == null ? "" : ", " + Utils.valNull(Filename_1, false)) +
-                    (FileSize_1.HasValue == false ? "" : ", '" + Utils.valNull(FileSize_1.ToString(), true) + "'") +
-                    (FileSize_2.HasValue == false ? "" : ", '" + Utils.valNull(FileSize_2.ToString(), true) + "'") +
-                    (MimeType_1 == null ? "" : ", " + Utils.valNull(MimeType_1, false)) +
-                    (Notes_1 == null ? "" : ", " + Utils.valNull(Notes_1, false)) +
-                    (AttachmentType_1.HasValue == false ? "" : ", '" + Utils.valNull(AttachmentType_1.ToString(), true) + "'") +
-                    (AttachmentType_2.HasValue == false ? "" : ", '" + Utils.valNull(AttachmentType_2.ToString(), true) + "'");
+                    ", " + Utils.valNull(EntryID_1?.ToString(), false) +
+                    ", " + Utils.valNull(EntryID_2?.ToString(), false) +
+                    ", " + Utils.valNull(SparepartFK_1?.ToString(), false) +
+                    ", " + Utils.valNull(SparepartFK_2?.ToString(), false) +
+                    ", " + Utils.valNull(Filename_1, false) +
+                    ", " + Utils.valNull(FileSize_1?.ToString(), false) +
+                    ", " + Utils.valNull(FileSize_2?.ToString(), false) +
+                    ", " + Utils.valNull(MimeType_1, false) +
+                    ", " + Utils.valNull(Notes_1, false) +
+                    ", " + Utils.valNull(AttachmentType_1?.ToString(), false) +
+                    ", " + Utils.valNull(AttachmentType_2?.ToString(), false);
         }
         #endregion
     }

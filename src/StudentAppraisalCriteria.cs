@@ -94,8 +94,8 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "[" + _SysDataSP + "] '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
-                + (EntryID_1 != null ? ", " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2 != null ? ", " + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
-                + (CriteriaName_1 != null ? ", " + MyCode.Utils.valNull(CriteriaName_1.ToString(), false) : "");
+                + ", " + MyCode.Utils.valNull(EntryID_1?.ToString(), true) + ", " + MyCode.Utils.valNull(EntryID_2?.ToString(), true)
+                + ", " + MyCode.Utils.valNull(CriteriaName_1, false);
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public string CriteriaName_1 { get; set; }

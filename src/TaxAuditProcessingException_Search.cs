@@ -90,23 +90,23 @@ namespace ErpWeb.Services.Models
 				Utils.GetSessionValue(Sessions.SessionID, "0");
 
 
-            sSQL += (EntryID_1 == null) ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true);
-            sSQL += (EntryID_2 == null) ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true);
+            sSQL += ", " + Utils.valNull(EntryID_1?.ToString(), true);
+            sSQL += ", " + Utils.valNull(EntryID_2?.ToString(), true);
 
-            sSQL += (TaxAuditFK_1 == null) ? "" : ", " + Utils.valNull(TaxAuditFK_1.ToString(), true);
-            sSQL += (TaxAuditFK_2 == null) ? "" : ", " + Utils.valNull(TaxAuditFK_2.ToString(), true);
+            sSQL += ", " + Utils.valNull(TaxAuditFK_1?.ToString(), true);
+            sSQL += ", " + Utils.valNull(TaxAuditFK_2?.ToString(), true);
 
-            sSQL += (ExceptionTypeFK_1 == null) ? "" : ", " + Utils.valNull(ExceptionTypeFK_1.ToString(), true);
-            sSQL += (ExceptionTypeFK_2 == null) ? "" : ", " + Utils.valNull(ExceptionTypeFK_2.ToString(), true);
+            sSQL += ", " + Utils.valNull(ExceptionTypeFK_1?.ToString(), true);
+            sSQL += ", " + Utils.valNull(ExceptionTypeFK_2?.ToString(), true);
 
-            sSQL += (DateRaised_1 == null) ? "" : ", " + Utils.valNull(Utils.ToDateString(DateRaised_1));
-            sSQL += (DateRaised_2 == null) ? "" : ", " + Utils.valNull(Utils.ToDateString(DateRaised_2));
+            sSQL += ", " + Utils.valNull(Utils.ToDateString(DateRaised_1));
+            sSQL += ", " + Utils.valNull(Utils.ToDateString(DateRaised_2));
 
-            sSQL += (DateResolved_1 == null) ? "" : ", " + Utils.valNull(Utils.ToDateString(DateResolved_1));
-            sSQL += (DateResolved_2 == null) ? "" : ", " + Utils.valNull(Utils.ToDateString(DateResolved_2));
+            sSQL += ", " + Utils.valNull(Utils.ToDateString(DateResolved_1));
+            sSQL += ", " + Utils.valNull(Utils.ToDateString(DateResolved_2));
 
-            sSQL += (ExceptionNotes_1 == null) ? "" : ", " + Utils.valNull(ExceptionNotes_1, false);
-            sSQL += (ResolutionNotes_1 == null) ? "" : ", " + Utils.valNull(ResolutionNotes_1, false);
+            sSQL += ", " + Utils.valNull(ExceptionNotes_1, false);
+            sSQL += ", " + Utils.valNull(ResolutionNotes_1, false);
 
 
             return sSQL;

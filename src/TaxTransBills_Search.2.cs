@@ -97,18 +97,18 @@ namespace ErpWeb.Services.Models
             s += " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0");
             s += ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0");
 
-            s += (!EntryID_1.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true));
-            s += (!EntryID_2.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true));
-            s += (!TaxTransPayeeFK_1.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(TaxTransPayeeFK_1.ToString(), true));
-            s += (!TaxTransPayeeFK_2.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(TaxTransPayeeFK_2.ToString(), true));
-            s += (!CustomerEmailFK_1.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(CustomerEmailFK_1.ToString(), true));
-            s += (!CustomerEmailFK_2.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(CustomerEmailFK_2.ToString(), true));
-            s += (!InvoiceDate_1.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString((InvoiceDate_1))));
-            s += (!InvoiceDate_2.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString((InvoiceDate_2))));
-            s += (!InvoiceAmount_1.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(InvoiceAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true));
-            s += (!InvoiceAmount_2.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(InvoiceAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
-            s += InvoiceRef_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(InvoiceRef_1, false);
-            s += Notes_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false);
+            s += ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1?.ToString(), true);
+            s += ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2?.ToString(), true);
+            s += ", " + ErpWeb.Services.MyCode.Utils.valNull(TaxTransPayeeFK_1?.ToString(), true);
+            s += ", " + ErpWeb.Services.MyCode.Utils.valNull(TaxTransPayeeFK_2?.ToString(), true);
+            s += ", " + ErpWeb.Services.MyCode.Utils.valNull(CustomerEmailFK_1?.ToString(), true);
+            s += ", " + ErpWeb.Services.MyCode.Utils.valNull(CustomerEmailFK_2?.ToString(), true);
+            s += ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString((InvoiceDate_1)));
+            s += ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString((InvoiceDate_2)));
+            s += ", " + ErpWeb.Services.MyCode.Utils.valNull(InvoiceAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            s += ", " + ErpWeb.Services.MyCode.Utils.valNull(InvoiceAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            s += ", " + ErpWeb.Services.MyCode.Utils.valNull(InvoiceRef_1, false);
+            s += ", " + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false);
 
             return s;
         }

@@ -171,7 +171,7 @@ FROM tbTopupGloChannel";
 
         public string Search()
         {
-            return "CALL " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" + ((!EntryID_1.HasValue) ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true)) + ((!EntryID_2.HasValue) ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true)) + ((Channel_1 == null) ? "" : ", " + Utils.valNull(Channel_1, false)) + ")";
+            return "CALL " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" + ", " + Utils.valNull(EntryID_1?.ToString(), true) + ", " + Utils.valNull(EntryID_2?.ToString(), true) + ", " + Utils.valNull(Channel_1, false) + ")";
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public string Channel_1 { get { return _Channel_1; } set { _Channel_1 = value; } }

@@ -197,7 +197,7 @@ FROM tbTopupGloClient";
 
         public string Search()
         {
-            return "CALL " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" + ((!EntryID_1.HasValue) ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true)) + ((!EntryID_2.HasValue) ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true)) + ((ClientId_1 == null) ? "" : ", " + Utils.valNull(ClientId_1, false)) + ((ClientReference_1 == null) ? "" : ", " + Utils.valNull(ClientReference_1, false)) + ((!ClientRequestTimeout_1.HasValue) ? "" : ", " + Utils.valNull(ClientRequestTimeout_1.ToString(), true)) + ((!ClientRequestTimeout_2.HasValue) ? "" : ", " + Utils.valNull(ClientRequestTimeout_2.ToString(), true)) + ")";
+            return "CALL " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" + ", " + Utils.valNull(EntryID_1?.ToString(), true) + ", " + Utils.valNull(EntryID_2?.ToString(), true) + ", " + Utils.valNull(ClientId_1, false) + ", " + Utils.valNull(ClientReference_1, false) + ", " + Utils.valNull(ClientRequestTimeout_1?.ToString(), true) + ", " + Utils.valNull(ClientRequestTimeout_2?.ToString(), true) + ")";
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public string ClientId_1 { get { return _ClientId_1; } set { _ClientId_1 = value; } }

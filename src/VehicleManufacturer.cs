@@ -126,9 +126,9 @@ private String _CreatedOn_1 = null;
 		public string Search()
 		{
 			return "{ call " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID,"0") + "','" + Utils.GetSessionValue(Sessions.SessionID,"0") + "'"
-				+ ((EntryID_1 == null) ? "" : ", " + Utils.valNull(EntryID_1.ToString(),true))
-				+ ((EntryID_2 == null) ? "" : "," + Utils.valNull(EntryID_2.ToString(), true))
-				+ ((ManufacturerName_1 == null) ? "" : ", " + Utils.valNull(ManufacturerName_1,false)) + ")}";
+				+ ", " + Utils.valNull(EntryID_1?.ToString(),true)
+				+ "," + Utils.valNull(EntryID_2?.ToString(), true)
+				+ ", " + Utils.valNull(ManufacturerName_1,false) + ")}";
 		}
 					
 
