@@ -74,16 +74,16 @@ namespace ErpWeb.Services.Models
 			return SysDataSP
 				+ " " + Utils.GetSessionValue(Sessions.UserEntryID, "null")
 				+ ", " + Utils.GetSessionValue(Sessions.SessionID, "null")
-				+ (!EntryID_1.HasValue ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true))
-				+ (!EntryID_2.HasValue ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true))
-				+ (CountryName_1 == null ? "" : ", " + Utils.valNull(CountryName_1, false))
-				+ (OfficialLanguage_1 == null ? "" : ", " + Utils.valNull(OfficialLanguage_1, false))
-				+ (!CurrencyFK_1.HasValue ? "" : ", " + Utils.valNull(CurrencyFK_1.ToString(), true))
-				+ (!CurrencyFK_2.HasValue ? "" : ", " + Utils.valNull(CurrencyFK_2.ToString(), true))
-				+ (!TimezoneFromGMT_1.HasValue ? "" : ", " + Utils.valNull(TimezoneFromGMT_1.ToString(), true))
-				+ (!TimezoneFromGMT_2.HasValue ? "" : ", " + Utils.valNull(TimezoneFromGMT_2.ToString(), true))
-				+ (!PhoneCountryCode_1.HasValue ? "" : ", " + Utils.valNull(PhoneCountryCode_1.ToString(), true))
-				+ (!PhoneCountryCode_2.HasValue ? "" : ", " + Utils.valNull(PhoneCountryCode_2.ToString(), true))
+				+ ", " + Utils.valNull(EntryID_1?.ToString(), true)
+				+ ", " + Utils.valNull(EntryID_2?.ToString(), true)
+				+ ", " + Utils.valNull(CountryName_1, false)
+				+ ", " + Utils.valNull(OfficialLanguage_1, false)
+				+ ", " + Utils.valNull(CurrencyFK_1?.ToString(), true)
+				+ ", " + Utils.valNull(CurrencyFK_2?.ToString(), true)
+				+ ", " + Utils.valNull(TimezoneFromGMT_1?.ToString(), true)
+				+ ", " + Utils.valNull(TimezoneFromGMT_2?.ToString(), true)
+				+ ", " + Utils.valNull(PhoneCountryCode_1?.ToString(), true)
+				+ ", " + Utils.valNull(PhoneCountryCode_2?.ToString(), true)
 				;
 		}
 

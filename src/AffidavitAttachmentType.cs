@@ -108,10 +108,10 @@ $"&UpdatedOn={(UpdatedOn == null ? "" : "" + $"{UpdatedOn}" + "")}" +
         {
             string strSql =
                 $"SELECT * FROM [{(SysDataSP ?? "").Replace("]", "]]").Replace(".", "].[")}]({Utils.GetSessionValue(Sessions.UserEntryID, "0")}, '{Utils.GetSessionValue(Sessions.SessionID, "0")}'" +
-                (EntryID_1.HasValue ? ", " + Utils.valNull(EntryID_1.ToString(), true) : "") +
-                (EntryID_2.HasValue ? ", " + Utils.valNull(EntryID_2.ToString(), true) : "") +
-                (DivorceAttachmentTypeName_1 == null ? "" : ", " + Utils.valNull(DivorceAttachmentTypeName_1, false)) +
-                (IsRequired_1.HasValue ? ", " + Utils.valNull(IsRequired_1.ToString(), true) : "");
+                ", " + Utils.valNull(EntryID_1?.ToString(), true) +
+                ", " + Utils.valNull(EntryID_2?.ToString(), true) +
+                ", " + Utils.valNull(DivorceAttachmentTypeName_1, false) +
+                ", " + Utils.valNull(IsRequired_1?.ToString(), true);
             return strSql;
         }
         public string DivorceAttachmentTypeName_1 { get; set; }

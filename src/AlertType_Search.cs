@@ -37,9 +37,9 @@ namespace ErpWeb.Services.Models
             return @"EXEC " + SysDataSP +
                 " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                 ", '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                        /*EntryID_1*/ (EntryID_1 == null ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true)) +
-                        /*EntryID_2*/ (EntryID_2 == null ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true)) +
-                        /*AlertTypeName_1*/ (AlertTypeName_1 == null ? "" : ", " + Utils.valNull(AlertTypeName_1, false));
+                        /*EntryID_1*/ ", " + Utils.valNull(EntryID_1?.ToString(), true) +
+                        /*EntryID_2*/ ", " + Utils.valNull(EntryID_2?.ToString(), true) +
+                        /*AlertTypeName_1*/ ", " + Utils.valNull(AlertTypeName_1, false);
 
         }
 		#endregion

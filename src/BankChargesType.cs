@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
     }
 
     /// <summary>
-    /// Range filters for the AllSearch call; any null field is dropped from the argument list.
+    /// Range filters for the AllSearch call; any null field is sent as null in its place.
     /// </summary>
     public class BankChargesType_Search
     {
@@ -197,18 +197,17 @@ namespace ErpWeb.Services.Models
         #region Procedures to get records
         public string Search()
         {
-            // Positional and null-skipping, so leaving an earlier filter null shifts later values
-            // into the wrong parameters; with IsTurnoverBased_1 null, IsFixedCharge_1 fills
-            // @IsTurnoverBased. Only EntryID_2 of the *_2 fields is sent.
+            // Positional: every filter is sent in its place, as null when unset, so each value
+            // stays on its own parameter. Only EntryID_2 of the *_2 fields is sent.
             var sql = @"exec " + SysDataSP + " 'AllSearch'" +
             ", " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + // @LoginEntryID
             ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + // @SessionID
-            (EntryID_1 == null ? "" : ", " + Utils.valNull(EntryID_1.ToString(), isNumeric: true)) + // @EntryID
-            (EntryID_2 == null ? "" : ", " + Utils.valNull(EntryID_2.ToString(), isNumeric: true)) + // @EntryID2
-            (BankChargesTypeName_1 == null ? "" : ", " + Utils.valNull(BankChargesTypeName_1)) + // @BankChargesTypeName
-            (IsTurnoverBased_1 == null ? "" : ", " + Utils.valNull(IsTurnoverBased_1.ToString(), isNumeric: true)) + // @IsTurnoverBased
-            (IsFixedCharge_1 == null ? "" : ", " + Utils.valNull(IsFixedCharge_1.ToString(), isNumeric: true)) + // @IsFixedCharge
-            (IsPenalty_1 == null ? "" : ", " + Utils.valNull(IsPenalty_1.ToString(), isNumeric: true)) // @IsPenalty
+            ", " + Utils.valNull(EntryID_1?.ToString(), isNumeric: true) + // @EntryID
+            ", " + Utils.valNull(EntryID_2?.ToString(), isNumeric: true) + // @EntryID2
+            ", " + Utils.valNull(BankChargesTypeName_1) + // @BankChargesTypeName
+            ", " + Utils.valNull(IsTurnoverBased_1?.ToString(), isNumeric: true) + // @IsTurnoverBased
+            ", " + Utils.valNull(IsFixedCharge_1?.ToString(), isNumeric: true) + // @IsFixedCharge
+            ", " + Utils.valNull(IsPenalty_1?.ToString(), isNumeric: true) // @IsPenalty
 ;
             return sql;
         }

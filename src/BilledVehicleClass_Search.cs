@@ -44,11 +44,11 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP + "_read " +
 				Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
 				Utils.GetSessionValue(Sessions.SessionID) +
-				(!EntryID_1.HasValue ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true)) +
-				(!EntryID_2.HasValue ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true)) +
-				(BilledVehicleClassName_1 == null ? "" : ", " + Utils.valNull(BilledVehicleClassName_1, false)) +
-				(!VehicleClassRate_1.HasValue ? "" : ", " + Utils.valNull(VehicleClassRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
-				(!VehicleClassRate_2.HasValue ? "" : ", " + Utils.valNull(VehicleClassRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+				", " + Utils.valNull(EntryID_1?.ToString(), true) +
+				", " + Utils.valNull(EntryID_2?.ToString(), true) +
+				", " + Utils.valNull(BilledVehicleClassName_1, false) +
+				", " + Utils.valNull(VehicleClassRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+				", " + Utils.valNull(VehicleClassRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
 			"";
 		}
 	}

@@ -163,10 +163,10 @@ namespace ErpWeb.Services.Models
             return "CALL " + SysDataSP + "("
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
-                + (EntryID_1 == null ? "" : (", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)))
-+ (EntryID_2 == null ? "" : (", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)))
-+ (BoreHoleAttachmentTypeName_1 == null ? "" : (", " + ErpWeb.Services.MyCode.Utils.valNull(BoreHoleAttachmentTypeName_1, false)))
-+ (IsRequired_1 == null ? "" : (", " + ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1.ToString(), true)))
+                + ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1?.ToString(), true)
++ ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2?.ToString(), true)
++ ", " + ErpWeb.Services.MyCode.Utils.valNull(BoreHoleAttachmentTypeName_1, false)
++ ", " + ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1?.ToString(), true)
             + ")";
         }
     }//End Class BoreHoleAttachmentType_Search

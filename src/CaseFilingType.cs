@@ -191,9 +191,9 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			return "EXEC [dbo]." + SysDataSP + " 'CaseFilingType', '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
-				(!EntryID_1.HasValue? "" : ", " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) + "" + 
-				(!EntryID_2.HasValue? "" : ", " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
-				(FilingTypeName_1 == null? "" : ", " + MyCode.Utils.valNull(FilingTypeName_1));
+				", " + MyCode.Utils.valNull(EntryID_1?.ToString(), true) + "" + 
+				", " + MyCode.Utils.valNull(EntryID_2?.ToString(), true) +
+				", " + MyCode.Utils.valNull(FilingTypeName_1);
 		}
 
 		#endregion

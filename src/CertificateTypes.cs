@@ -164,9 +164,9 @@ namespace ErpWeb.Services.Models
         {
             string sqlCommand = "EXECUTE " + SysDataSP + ".[CertificateType_ALL] " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
                 Utils.GetSessionValue(Sessions.SessionID)
-                	+ (EntryID_1.HasValue ? ", " + Utils.valNull(EntryID_1.ToString(), isNumeric: true) : "")
-                	+ (EntryID_2.HasValue ? ", " + Utils.valNull(EntryID_2.ToString(), isNumeric: true) : "")
-                	+ (CertificateTypeName_1 == null ? "" : ", " + Utils.valNull(CertificateTypeName_1))
+                	+ ", " + Utils.valNull(EntryID_1?.ToString(), isNumeric: true)
+                	+ ", " + Utils.valNull(EntryID_2?.ToString(), isNumeric: true)
+                	+ ", " + Utils.valNull(CertificateTypeName_1)
                 ;
             return sqlCommand;
         }

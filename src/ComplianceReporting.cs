@@ -160,13 +160,13 @@ namespace ErpWeb.Services.Models
         {
             return 
             "EXEC " + SysDataSP + " 'SEARCH', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + 
-            (!EntryID_1.HasValue ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true)) + 
-            (!EntryID_2.HasValue ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true)) + 
-            (!ComplianceReportFK_1.HasValue ? "" : ", " + Utils.valNull(ComplianceReportFK_1.ToString(), true)) + 
-            (!ComplianceReportFK_2.HasValue ? "" : ", " + Utils.valNull(ComplianceReportFK_2.ToString(), true)) + 
-            (!RequestedFrom_1.HasValue ? "" : ", " + Utils.valNull(RequestedFrom_1.ToString(), true)) + 
-            (!RequestedFrom_2.HasValue ? "" : ", " + Utils.valNull(RequestedFrom_2.ToString(), true)) + 
-            (Notes_1 == null ? "" : ", " + Utils.valNull(Notes_1) + "");
+            ", " + Utils.valNull(EntryID_1?.ToString(), true) + 
+            ", " + Utils.valNull(EntryID_2?.ToString(), true) + 
+            ", " + Utils.valNull(ComplianceReportFK_1?.ToString(), true) + 
+            ", " + Utils.valNull(ComplianceReportFK_2?.ToString(), true) + 
+            ", " + Utils.valNull(RequestedFrom_1?.ToString(), true) + 
+            ", " + Utils.valNull(RequestedFrom_2?.ToString(), true) + 
+            ", " + Utils.valNull(Notes_1) + "";
         }
 
         [Display(Name = "EntryID")]

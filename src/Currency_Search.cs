@@ -43,20 +43,20 @@ namespace ErpWeb.Services.Models
                 "[" + SysDataSP + "]" +
                 " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                 ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
-                (EntryID_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
-                (EntryID_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
-                (CurrencyName_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyName_1, false)) +
-                (Code_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(Code_1, false)) +
-                (CurrencyMajor_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyMajor_1, false)) +
-                (CurrencyMinor_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyMinor_1, false)) +
-                (CurrencyMajorSymbol_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyMajorSymbol_1, false)) +
-                (CurrencyMinorSymbol_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyMinorSymbol_1, false)) +
-                (CurrencyMajorNameLong_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyMajorNameLong_1, false)) +
-                (CurrencyMajorNameShort_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyMajorNameShort_1, false)) +
-                (CurrencyMinorNameLong_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyMinorNameLong_1, false)) +
-                (CurrencyMinorNameShort_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyMinorNameShort_1, false)) +
-                (AddressCountryFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(AddressCountryFK_1.ToString(), true)) +
-                (AddressCountryFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(AddressCountryFK_2.ToString(), true));
+                ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1?.ToString(), true) +
+                ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2?.ToString(), true) +
+                ", " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyName_1, false) +
+                ", " + ErpWeb.Services.MyCode.Utils.valNull(Code_1, false) +
+                ", " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyMajor_1, false) +
+                ", " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyMinor_1, false) +
+                ", " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyMajorSymbol_1, false) +
+                ", " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyMinorSymbol_1, false) +
+                ", " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyMajorNameLong_1, false) +
+                ", " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyMajorNameShort_1, false) +
+                ", " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyMinorNameLong_1, false) +
+                ", " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyMinorNameShort_1, false) +
+                ", " + ErpWeb.Services.MyCode.Utils.valNull(AddressCountryFK_1?.ToString(), true) +
+                ", " + ErpWeb.Services.MyCode.Utils.valNull(AddressCountryFK_2?.ToString(), true);
 
 
         }

@@ -58,10 +58,10 @@ namespace ErpWeb.Services.Models
             return "Select * FROM [dbo].[" + (SysDataSP ?? "").Replace("]", "]]") + "] '"
                         + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
 
-                        + (EntryID_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
-                        + (EntryID_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
+                        + ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1?.ToString(), true)
+                        + ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2?.ToString(), true)
 
-                        + (StandardName_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(StandardName_1, false))
+                        + ", " + ErpWeb.Services.MyCode.Utils.valNull(StandardName_1, false)
 
                 ;
         }

@@ -59,12 +59,12 @@ namespace ErpWeb.Services.Models
             where += ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID);
             where += ", 2, ";
             where += ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID);
-            where += (EntryID_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true));
-            where += (EntryID_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true));
-            where += (EquipmentName_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EquipmentName_1, false));
-            where += (GoodsReceivedNotesFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(GoodsReceivedNotesFK_1.ToString(), true));
-            where += (GoodsReceivedNotesFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(GoodsReceivedNotesFK_2.ToString(), true));
-            where += (SerialNumber_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(SerialNumber_1, false));
+            where += ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1?.ToString(), true);
+            where += ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2?.ToString(), true);
+            where += ", " + ErpWeb.Services.MyCode.Utils.valNull(EquipmentName_1, false);
+            where += ", " + ErpWeb.Services.MyCode.Utils.valNull(GoodsReceivedNotesFK_1?.ToString(), true);
+            where += ", " + ErpWeb.Services.MyCode.Utils.valNull(GoodsReceivedNotesFK_2?.ToString(), true);
+            where += ", " + ErpWeb.Services.MyCode.Utils.valNull(SerialNumber_1, false);
             return where;
         }
     }

@@ -232,7 +232,7 @@ namespace  ErpWeb.Services.Models
         
             public string Search()
             {
-                return "exec " + SysDataSP+ "ServiceMenuAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.GetSessionValue(Sessions.SessionID, "")+ (EntryID_1 != null ? ", '', 0, 0, " + Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2 != null ? ", " + Utils.valNull(EntryID_2.ToString(), true) : "") + (ServiceMenuName_1 == null ? "" : ", " + Utils.valNull(ServiceMenuName_1, false));
+                return "exec " + SysDataSP+ "ServiceMenuAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.GetSessionValue(Sessions.SessionID, "")+ ", '', 0, 0, " + Utils.valNull(EntryID_1?.ToString(), true) + ", " + Utils.valNull(EntryID_2?.ToString(), true) + ", " + Utils.valNull(ServiceMenuName_1, false);
             }
 
 

@@ -63,12 +63,12 @@ namespace ErpWeb.Services.Models
 			"EXEC " + SysDataSP + " " + 
 			MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
 			MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
-			(EntryID_1 == null ? "" : ", " + MyCode.Utils.valNull(EntryID_1.ToString(), true))  + (EntryID_2 == null ? "" : ", " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + 
-			(DeviceID_1 == null ? "" : ", " + MyCode.Utils.valNull(DeviceID_1, false)) + 
-			(EmailAddress_1 == null ? "" : ", " + MyCode.Utils.valNull(EmailAddress_1, false)) + 
-			(IpAddress_1 == null ? "" : ", " + MyCode.Utils.valNull(IpAddress_1, false)) + 
-			(DeviceFcmToken_1 == null ? "" : ", " + MyCode.Utils.valNull(DeviceFcmToken_1, false)) + 
-			(Phone_1 == null ? "" : ", " + MyCode.Utils.valNull(Phone_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))  + (Phone_2 == null ? "" : ", " + MyCode.Utils.valNull(Phone_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
+			", " + MyCode.Utils.valNull(EntryID_1?.ToString(), true)  + ", " + MyCode.Utils.valNull(EntryID_2?.ToString(), true) + 
+			", " + MyCode.Utils.valNull(DeviceID_1, false) + 
+			", " + MyCode.Utils.valNull(EmailAddress_1, false) + 
+			", " + MyCode.Utils.valNull(IpAddress_1, false) + 
+			", " + MyCode.Utils.valNull(DeviceFcmToken_1, false) + 
+			", " + MyCode.Utils.valNull(Phone_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)  + ", " + MyCode.Utils.valNull(Phone_2?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 	}
 			public string DeviceFcmToken_1 { get { return _DeviceFcmToken_1; } set { _DeviceFcmToken_1 = value; } }
 			public string DeviceID_1 { get { return _DeviceID_1; } set { _DeviceID_1 = value; } }

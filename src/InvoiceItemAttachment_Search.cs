@@ -26,17 +26,17 @@ namespace ErpWeb.Services.Models
         public String Search()
 		{
             return ""
-            + "EXEC " + SysDataSP + " 7, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + (!EntryID_1.HasValue ? "" : ", " + MyCode.Utils.valNull(EntryID_1.ToString(), true))
-            + (!EntryID_2.HasValue ? "" : ", " + MyCode.Utils.valNull(EntryID_2.ToString(), true))
-            + (!InvoiceItemFK_1.HasValue ? "" : ", " + MyCode.Utils.valNull(InvoiceItemFK_1.ToString(), true))
-            + (!InvoiceItemFK_2.HasValue ? "" : ", " + MyCode.Utils.valNull(InvoiceItemFK_2.ToString(), true))
-            + (Filename_1 == null ? "" : ", " + MyCode.Utils.valNull(Filename_1, false))
-            + (!FileSize_1.HasValue ? "" : ", " + MyCode.Utils.valNull(FileSize_1.ToString(), true))
-            + (!FileSize_2.HasValue ? "" : ", " + MyCode.Utils.valNull(FileSize_2.ToString(), true))
-            + (MimeType_1 == null ? "" : ", " + MyCode.Utils.valNull(MimeType_1, false))
-            + (Notes_1 == null ? "" : ", " + MyCode.Utils.valNull(Notes_1, false))
-            + (!AttachmentType_1.HasValue ? "" : ", " + MyCode.Utils.valNull(AttachmentType_1.ToString(), true))
-            + (!AttachmentType_2.HasValue ? "" : ", " + MyCode.Utils.valNull(AttachmentType_2.ToString(), true))
+            + "EXEC " + SysDataSP + " 7, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(EntryID_1?.ToString(), true)
+            + ", " + MyCode.Utils.valNull(EntryID_2?.ToString(), true)
+            + ", " + MyCode.Utils.valNull(InvoiceItemFK_1?.ToString(), true)
+            + ", " + MyCode.Utils.valNull(InvoiceItemFK_2?.ToString(), true)
+            + ", " + MyCode.Utils.valNull(Filename_1, false)
+            + ", " + MyCode.Utils.valNull(FileSize_1?.ToString(), true)
+            + ", " + MyCode.Utils.valNull(FileSize_2?.ToString(), true)
+            + ", " + MyCode.Utils.valNull(MimeType_1, false)
+            + ", " + MyCode.Utils.valNull(Notes_1, false)
+            + ", " + MyCode.Utils.valNull(AttachmentType_1?.ToString(), true)
+            + ", " + MyCode.Utils.valNull(AttachmentType_2?.ToString(), true)
             + ""
             ;
 		}

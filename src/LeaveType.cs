@@ -202,8 +202,8 @@ namespace ErpWeb.Services.Models {
             + ".LeaveType_Search "
             + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
             + Utils.GetSessionValue(Sessions.SessionID)
-            + (EntryID_1 == null ? "" : ", " + Utils.valNull(EntryID_1.ToString(), isNumeric: true)) + ""
-            + (EntryID_2 == null ? "" : ", " + Utils.valNull(EntryID_2.ToString(), isNumeric: true)) + ""
+            + ", " + Utils.valNull(EntryID_1?.ToString(), isNumeric: true) + ""
+            + ", " + Utils.valNull(EntryID_2?.ToString(), isNumeric: true) + ""
             + (LeaveTypeName_1 == null ? "" : ", N'" + (LeaveTypeName_1 ?? "").Replace("'", "''") + "'");
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.

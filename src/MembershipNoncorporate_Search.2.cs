@@ -80,18 +80,18 @@ namespace ErpWeb.Services.Models
                 + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
                 + ","
                 + Utils.GetSessionValue(Sessions.SessionID, "-1")
-                 + (EntryID_1 != null ? "," + Utils.valNull(EntryID_1.ToString(), true) : "")
-                 + (EntryID_2 != null ? "," + Utils.valNull(EntryID_2.ToString(), true) : "")
-                 + (MemberNoncorporateFK_1 != null ? "," + Utils.valNull(MemberNoncorporateFK_1.ToString(), true) : "")
-                 + (MemberNoncorporateFK_2 != null ? "," + Utils.valNull(MemberNoncorporateFK_2.ToString(), true) : "")
-                 + (AssociationFK_1 != null ? "," + Utils.valNull(AssociationFK_1.ToString(), true) : "")
-                 + (AssociationFK_2 != null ? "," + Utils.valNull(AssociationFK_2.ToString(), true) : "")
-                 + (DateJoined_1 != null ? "," + Utils.valNull(Utils.ToDateString(DateJoined_1)) : "")
-                 + (DateJoined_2 != null ? "," + Utils.valNull(Utils.ToDateString(DateJoined_2)) : "")
-                 + (MembershipCategoryFK_1 != null ? "," + Utils.valNull(MembershipCategoryFK_1.ToString(), true) : "")
-                 + (MembershipCategoryFK_2 != null ? "," + Utils.valNull(MembershipCategoryFK_2.ToString(), true) : "")
-                 + (DateLeft_1 != null ? "," + Utils.valNull(Utils.ToDateString(DateLeft_1)) : "")
-                 + (DateLeft_2 != null ? "," + Utils.valNull(Utils.ToDateString(DateLeft_2)) : "");
+                 + "," + Utils.valNull(EntryID_1?.ToString(), true)
+                 + "," + Utils.valNull(EntryID_2?.ToString(), true)
+                 + "," + Utils.valNull(MemberNoncorporateFK_1?.ToString(), true)
+                 + "," + Utils.valNull(MemberNoncorporateFK_2?.ToString(), true)
+                 + "," + Utils.valNull(AssociationFK_1?.ToString(), true)
+                 + "," + Utils.valNull(AssociationFK_2?.ToString(), true)
+                 + "," + Utils.valNull(Utils.ToDateString(DateJoined_1))
+                 + "," + Utils.valNull(Utils.ToDateString(DateJoined_2))
+                 + "," + Utils.valNull(MembershipCategoryFK_1?.ToString(), true)
+                 + "," + Utils.valNull(MembershipCategoryFK_2?.ToString(), true)
+                 + "," + Utils.valNull(Utils.ToDateString(DateLeft_1))
+                 + "," + Utils.valNull(Utils.ToDateString(DateLeft_2));
             return sql;
         }
     }

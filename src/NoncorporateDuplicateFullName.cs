@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         public string Search()
         {
-            return $"exec {SysDataSP}_tbNoncorporateDuplicateFullName_Search '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}'{(EntryID_1 != null ? ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), isNumeric: true) : "")}{(EntryID_2 != null ? ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), isNumeric: true) : "")}{(NoncorporateFullName_1 != null ? ", " + ErpWeb.Services.MyCode.Utils.valNull(NoncorporateFullName_1) : "")}";
+            return $"exec {SysDataSP}_tbNoncorporateDuplicateFullName_Search '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}'{", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1?.ToString(), isNumeric: true)}{", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2?.ToString(), isNumeric: true)}{", " + ErpWeb.Services.MyCode.Utils.valNull(NoncorporateFullName_1)}";
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int? EntryID_1 { get; set; }

@@ -14,15 +14,15 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return $@"SELECT * FROM [dbo].[{SysDataSP}]({MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") }, {MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") }"
-                + (this.EntryID_1.HasValue ? ", " + MyCode.Utils.valNull(this.EntryID_1.ToString(), true) : "")
-                + (this.EntryID_2.HasValue ? ", " + MyCode.Utils.valNull(this.EntryID_2.ToString(), true) : "")
-                + (this.UserDataFK_1.HasValue ? ", " + MyCode.Utils.valNull(this.UserDataFK_1.ToString(), true) : "")
-                + (this.UserDataFK_2.HasValue ? ", " + MyCode.Utils.valNull(this.UserDataFK_2.ToString(), true) : "")
-                + (this.Notice_1 != null ? ", " + MyCode.Utils.valNull(this.Notice_1, false) : "")
-                + (this.DateRead_1.HasValue ? ", " + MyCode.Utils.valNull(this.DateRead_1.ToDateString()) : "")
-                + (this.DateRead_2.HasValue ? ", " + MyCode.Utils.valNull(this.DateRead_2.ToDateString()) : "")
-                + (this.DateIssued_1.HasValue ? ", " + MyCode.Utils.valNull(this.DateIssued_1.ToDateString()) : "")
-                + (this.DateIssued_2.HasValue ? ", " + MyCode.Utils.valNull(this.DateIssued_2.ToDateString()) : "");
+                + ", " + MyCode.Utils.valNull(this.EntryID_1?.ToString(), true)
+                + ", " + MyCode.Utils.valNull(this.EntryID_2?.ToString(), true)
+                + ", " + MyCode.Utils.valNull(this.UserDataFK_1?.ToString(), true)
+                + ", " + MyCode.Utils.valNull(this.UserDataFK_2?.ToString(), true)
+                + ", " + MyCode.Utils.valNull(this.Notice_1, false)
+                + ", " + MyCode.Utils.valNull(this.DateRead_1.ToDateString())
+                + ", " + MyCode.Utils.valNull(this.DateRead_2.ToDateString())
+                + ", " + MyCode.Utils.valNull(this.DateIssued_1.ToDateString())
+                + ", " + MyCode.Utils.valNull(this.DateIssued_2.ToDateString());
         }
     }
 }

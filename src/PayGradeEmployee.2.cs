@@ -131,21 +131,21 @@ namespace ErpWeb.Services.Models
         {
             string sp = SysDataSP + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + Utils.GetSessionValue(Sessions.SessionID, "null");
 
-            sp += (EntryID_1 != null ? ", " + Utils.valNull(EntryID_1.ToString(), isNumeric: true) : "");
-            sp += (EntryID_2 != null ? ", " + Utils.valNull(EntryID_2.ToString(), isNumeric: true) : "");
-            sp += (EmployeeFK_1 != null ? ", " + Utils.valNull(EmployeeFK_1.ToString(), isNumeric: true) : "");
-            sp += (EmployeeFK_2 != null ? ", " + Utils.valNull(EmployeeFK_2.ToString(), isNumeric: true) : "");
-            sp += (PayGradeFK_1 != null ? ", " + Utils.valNull(PayGradeFK_1.ToString(), isNumeric: true) : "");
-            sp += (PayGradeFK_2 != null ? ", " + Utils.valNull(PayGradeFK_2.ToString(), isNumeric: true) : "");
-            sp += (GradeLevel_1 != null ? ", " + Utils.valNull(GradeLevel_1.ToString()) : "");
-            sp += (StartDate_1 != null ? ", " + Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(StartDate_1)) : "");
-            sp += (StartDate_2 != null ? ", " + Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(StartDate_2)) : "");
-            sp += (EndDate_1 != null ? ", " + Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(EndDate_1)) : "");
-            sp += (EndDate_2 != null ? ", " + Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(EndDate_2)) : "");
-            sp += (PayItemFK_1 != null ? ", " + Utils.valNull(PayItemFK_1.ToString(), isNumeric: true) : "");
-            sp += (PayItemFK_2 != null ? ", " + Utils.valNull(PayItemFK_2.ToString(), isNumeric: true) : "");
-            sp += (EmployeePromotionsFK_1 != null ? ", " + Utils.valNull(EmployeePromotionsFK_1.ToString(), isNumeric: true) : "");
-            sp += (EmployeePromotionsFK_2 != null ? ", " + Utils.valNull(EmployeePromotionsFK_2.ToString(), isNumeric: true) : "");
+            sp += ", " + Utils.valNull(EntryID_1?.ToString(), isNumeric: true);
+            sp += ", " + Utils.valNull(EntryID_2?.ToString(), isNumeric: true);
+            sp += ", " + Utils.valNull(EmployeeFK_1?.ToString(), isNumeric: true);
+            sp += ", " + Utils.valNull(EmployeeFK_2?.ToString(), isNumeric: true);
+            sp += ", " + Utils.valNull(PayGradeFK_1?.ToString(), isNumeric: true);
+            sp += ", " + Utils.valNull(PayGradeFK_2?.ToString(), isNumeric: true);
+            sp += ", " + Utils.valNull(GradeLevel_1?.ToString());
+            sp += ", " + Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(StartDate_1));
+            sp += ", " + Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(StartDate_2));
+            sp += ", " + Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(EndDate_1));
+            sp += ", " + Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(EndDate_2));
+            sp += ", " + Utils.valNull(PayItemFK_1?.ToString(), isNumeric: true);
+            sp += ", " + Utils.valNull(PayItemFK_2?.ToString(), isNumeric: true);
+            sp += ", " + Utils.valNull(EmployeePromotionsFK_1?.ToString(), isNumeric: true);
+            sp += ", " + Utils.valNull(EmployeePromotionsFK_2?.ToString(), isNumeric: true);
 
 
             return sp;

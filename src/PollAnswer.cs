@@ -81,14 +81,14 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             string returnString = "EXEC " + SysDataSP + " '" + (Utils.GetSessionValue(Sessions.UserEntryID)) + "', '" + (Utils.GetSessionValue(Sessions.SessionID)) + "'";
-            returnString = returnString + (!EntryID_1.HasValue ? "" : ", '" + Utils.valNull(EntryID_1.ToString(), true) + "'");
-            returnString = returnString + (!EntryID_2.HasValue ? "" : ", '" + Utils.valNull(EntryID_2.ToString(), true) + "'");
-            returnString = returnString + (!PollAnswerOptionFK_1.HasValue ? "" : ", '" + Utils.valNull(PollAnswerOptionFK_1.ToString(), true) + "'");
-            returnString = returnString + (!PollAnswerOptionFK_2.HasValue ? "" : ", '" + Utils.valNull(PollAnswerOptionFK_2.ToString(), true) + "'");
-            returnString = returnString + (ipAddress_1 == null ? "" : ", " + Utils.valNull(ipAddress_1));
-            returnString = returnString + (!NonCorporateFK_1.HasValue ? "" : ", '" + Utils.valNull(NonCorporateFK_1.ToString(), true) + "'");
-            returnString = returnString + (!NonCorporateFK_2.HasValue ? "" : ", '" + Utils.valNull(NonCorporateFK_2.ToString(), true) + "'");
-            returnString = returnString + (Notes_1 == null ? "" : ", " + Utils.valNull(Notes_1));
+            returnString = returnString + ", " + Utils.valNull(EntryID_1?.ToString(), true);
+            returnString = returnString + ", " + Utils.valNull(EntryID_2?.ToString(), true);
+            returnString = returnString + ", " + Utils.valNull(PollAnswerOptionFK_1?.ToString(), true);
+            returnString = returnString + ", " + Utils.valNull(PollAnswerOptionFK_2?.ToString(), true);
+            returnString = returnString + ", " + Utils.valNull(ipAddress_1);
+            returnString = returnString + ", " + Utils.valNull(NonCorporateFK_1?.ToString(), true);
+            returnString = returnString + ", " + Utils.valNull(NonCorporateFK_2?.ToString(), true);
+            returnString = returnString + ", " + Utils.valNull(Notes_1);
 
             return returnString;
         }

@@ -43,13 +43,13 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXEC " + SysDataSP + " 'SEARCH', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID)
-                + (EntryID_1.HasValue ? ", " + Utils.valNull(EntryID_1.ToString(), true) : "")
-                + (EntryID_2.HasValue ? ", " + Utils.valNull(EntryID_2.ToString(), true) : "")
-                + (PropertyUsageName_1 != null ? ", " + Utils.valNull(PropertyUsageName_1) : "")
-                + (MillRate_1.HasValue ? ", " + Utils.valNull(MillRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
-                + (MillRate_2.HasValue ? ", " + Utils.valNull(MillRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
-                + (ParentFK_1.HasValue ? ", " + Utils.valNull(ParentFK_1.ToString(), true) : "")
-                + (ParentFK_2.HasValue ? ", " + Utils.valNull(ParentFK_2.ToString(), true) : "")
+                + ", " + Utils.valNull(EntryID_1?.ToString(), true)
+                + ", " + Utils.valNull(EntryID_2?.ToString(), true)
+                + ", " + Utils.valNull(PropertyUsageName_1)
+                + ", " + Utils.valNull(MillRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)
+                + ", " + Utils.valNull(MillRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)
+                + ", " + Utils.valNull(ParentFK_1?.ToString(), true)
+                + ", " + Utils.valNull(ParentFK_2?.ToString(), true)
                 + "";
         }
         #endregion

@@ -213,14 +213,14 @@ namespace ErpWeb.Services.Models
     public string Search()
     {
       return "Select * from " + this.SysDataSP + " (" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
-        (this.EntryID_1.HasValue ? ", " + MyCode.Utils.valNull(this.EntryID_1.ToString(), true) : "") +
-        (!this.EntryID_2.HasValue ? "" : ", " + MyCode.Utils.valNull(this.EntryID_2.ToString(), true)) +
-        (this.QueueName_1 == null ? "" : ", " + MyCode.Utils.valNull(this.QueueName_1, false)) +
-        (!this.OwnerFK_1.HasValue ? "" : ", " + MyCode.Utils.valNull(this.OwnerFK_1.ToString(), true)) +
-        (!this.OwnerFK_2.HasValue ? "" : ", " + MyCode.Utils.valNull(this.OwnerFK_2.ToString(), true)) +
-        (this.SortOrder_1 == null ? "" : ", " + MyCode.Utils.valNull(this.SortOrder_1, false)) +
-        (!this.IsInternal_1.HasValue ? "" : ", " + MyCode.Utils.valNull(this.IsInternal_1.ToString(), true)) +
-        (this.QueueRequirements_1 == null ? "" : ", " + MyCode.Utils.valNull(this.QueueRequirements_1, false)) +
+        ", " + MyCode.Utils.valNull(this.EntryID_1?.ToString(), true) +
+        ", " + MyCode.Utils.valNull(this.EntryID_2?.ToString(), true) +
+        ", " + MyCode.Utils.valNull(this.QueueName_1, false) +
+        ", " + MyCode.Utils.valNull(this.OwnerFK_1?.ToString(), true) +
+        ", " + MyCode.Utils.valNull(this.OwnerFK_2?.ToString(), true) +
+        ", " + MyCode.Utils.valNull(this.SortOrder_1, false) +
+        ", " + MyCode.Utils.valNull(this.IsInternal_1?.ToString(), true) +
+        ", " + MyCode.Utils.valNull(this.QueueRequirements_1, false) +
         ")";
     }
   }

@@ -108,10 +108,10 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
 			return "SELECT * from " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID) + "." + Utils.GetSessionValue(Sessions.SessionID) + "'" +
-				(EntryID_1==null ? "" : "," + Utils.valNull(EntryID_1.ToString(), true))+ 
-				(EntryID_2==null ? "" : "," + Utils.valNull(EntryID_2.ToString(), true))+ 
-				(RecipientTypeName_1==null ? "" : "," + Utils.valNull(RecipientTypeName_1, false))+ 
-				(IsRequired_1==null ? "" : "," + Utils.valNull(IsRequired_1.ToString(), true)) + ")";
+				"," + Utils.valNull(EntryID_1?.ToString(), true)+ 
+				"," + Utils.valNull(EntryID_2?.ToString(), true)+ 
+				"," + Utils.valNull(RecipientTypeName_1, false)+ 
+				"," + Utils.valNull(IsRequired_1?.ToString(), true) + ")";
 		}
     }
 	

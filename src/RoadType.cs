@@ -189,9 +189,9 @@ namespace ErpWeb.Services.Models
                   "SELECT * FROM " + SysDataSP + "(" 
                     + Utils.GetSessionValue(Sessions.UserEntryID) + ", " 
                     + Utils.GetSessionValue(Sessions.SessionID) + "" 
-                    + (EntryID_1.HasValue ? ", " + Utils.valNull(EntryID_1.ToString(), isNumeric: true) + "" : "")
-                    + (EntryID_2.HasValue ? ", " + Utils.valNull(EntryID_2.ToString(), isNumeric: true) + "" : "")
-                    + (RoadTypeName_1 != null ? ", " + Utils.valNull(RoadTypeName_1, isNumeric: false) + "" : "") + ")";
+                    + ", " + Utils.valNull(EntryID_1?.ToString(), isNumeric: true) + ""
+                    + ", " + Utils.valNull(EntryID_2?.ToString(), isNumeric: true) + ""
+                    + ", " + Utils.valNull(RoadTypeName_1, isNumeric: false) + "" + ")";
             return sql;
         }
 

@@ -118,27 +118,26 @@ namespace ErpWeb.Services.Models
         {
             // Order matters: the user entry ID and the session ID always come first, with "0"
             // given as the default for each. Each range then follows, start before end, in the
-            // fixed field order below. A null bound adds nothing, not even its comma. For example,
-            // with only EntryID_2 and Amount_1 set, the text holds the procedure name, the two
-            // session values and then just two more arguments. Numbers pass through valNull with
+            // fixed field order below. A null bound is sent as null in its place, so every value
+            // stays on its own parameter. Numbers pass through valNull with
             // true, while dates go through ToDateString and valNull without it.
             return SysDataSP
                 + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + ", " + Utils.GetSessionValue(Sessions.SessionID, "0")
-                + (EntryID_1 == null ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true))
-                + (EntryID_2 == null ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true))
-                + (SchoolYearFK_1 == null ? "" : ", " + Utils.valNull(SchoolYearFK_1.ToString(), true))
-                + (SchoolYearFK_2 == null ? "" : ", " + Utils.valNull(SchoolYearFK_2.ToString(), true))
-                + (AcademicPeriodFK_1 == null ? "" : ", " + Utils.valNull(AcademicPeriodFK_1.ToString(), true))
-                + (AcademicPeriodFK_2 == null ? "" : ", " + Utils.valNull(AcademicPeriodFK_2.ToString(), true))
-                + (BillItemFK_1 == null ? "" : ", " + Utils.valNull(BillItemFK_1.ToString(), true))
-                + (BillItemFK_2 == null ? "" : ", " + Utils.valNull(BillItemFK_2.ToString(), true))
-                + (Amount_1 == null ? "" : ", " + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
-                + (Amount_2 == null ? "" : ", " + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
-                + (DateStarted_1 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(DateStarted_1)))
-                + (DateStarted_2 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(DateStarted_2)))
-                + (DateStopped_1 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(DateStopped_1)))
-                + (DateStopped_2 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(DateStopped_2)))
+                + ", " + Utils.valNull(EntryID_1?.ToString(), true)
+                + ", " + Utils.valNull(EntryID_2?.ToString(), true)
+                + ", " + Utils.valNull(SchoolYearFK_1?.ToString(), true)
+                + ", " + Utils.valNull(SchoolYearFK_2?.ToString(), true)
+                + ", " + Utils.valNull(AcademicPeriodFK_1?.ToString(), true)
+                + ", " + Utils.valNull(AcademicPeriodFK_2?.ToString(), true)
+                + ", " + Utils.valNull(BillItemFK_1?.ToString(), true)
+                + ", " + Utils.valNull(BillItemFK_2?.ToString(), true)
+                + ", " + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)
+                + ", " + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)
+                + ", " + Utils.valNull(Utils.ToDateString(DateStarted_1))
+                + ", " + Utils.valNull(Utils.ToDateString(DateStarted_2))
+                + ", " + Utils.valNull(Utils.ToDateString(DateStopped_1))
+                + ", " + Utils.valNull(Utils.ToDateString(DateStopped_2))
                 ;
         }
     }//class

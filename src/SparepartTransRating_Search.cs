@@ -53,20 +53,20 @@ namespace ErpWeb.Services.Models
 				      + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 					  + ", "
 						 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
-								+ (  EntryID_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true)  )  
-								 +   (EntryID_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true)  )  
+								+ ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1?.ToString(),true)  
+								 +   ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2?.ToString(),true)  
 								
-										+ ( SparepartTransFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(SparepartTransFK_1.ToString(),true)  )  
-										 +   (SparepartTransFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(SparepartTransFK_2.ToString(),true)  )  
+										+ ", " + ErpWeb.Services.MyCode.Utils.valNull(SparepartTransFK_1?.ToString(),true)  
+										 +   ", " + ErpWeb.Services.MyCode.Utils.valNull(SparepartTransFK_2?.ToString(),true)  
 										
-												+ ( SparepartTransRatingItemFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(SparepartTransRatingItemFK_1.ToString(),true)  )  
-												 +   (SparepartTransRatingItemFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(SparepartTransRatingItemFK_2.ToString(),true)  )  
+												+ ", " + ErpWeb.Services.MyCode.Utils.valNull(SparepartTransRatingItemFK_1?.ToString(),true)  
+												 +   ", " + ErpWeb.Services.MyCode.Utils.valNull(SparepartTransRatingItemFK_2?.ToString(),true)  
 												
-														+ ( Rating_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(Rating_1.ToString(),true)  )  
-														 +   (Rating_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(Rating_2.ToString(),true)  )  
+														+ ", " + ErpWeb.Services.MyCode.Utils.valNull(Rating_1?.ToString(),true)  
+														 +   ", " + ErpWeb.Services.MyCode.Utils.valNull(Rating_2?.ToString(),true)  
 														
-																+ ( RatedBy_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(RatedBy_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)  )  
-																 +   (RatedBy_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(RatedBy_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)  )  
+																+ ", " + ErpWeb.Services.MyCode.Utils.valNull(RatedBy_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)  
+																 +   ", " + ErpWeb.Services.MyCode.Utils.valNull(RatedBy_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)  
 																
 																	;
 		}

@@ -471,16 +471,16 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return $"select * from {SysDataSP}('dbo.fnSupportActions()', {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}"
-				+ ((EntryID_1 == null) ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true))
-				+ ((EntryID_2 == null) ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true))
-				+ ((SupportFK_1 == null) ? "" : ", " + Utils.valNull(SupportFK_1.ToString(), true))
-				+ ((SupportFK_2 == null) ? "" : ", " + Utils.valNull(SupportFK_2.ToString(), true))
-				+ ((ActionTaken_1 == null) ? "" : ", " + Utils.valNull(ActionTaken_1))
-				+ ((DataChangeRequestFK_1 == null) ? "" : ", " + Utils.valNull(DataChangeRequestFK_1.ToString(), true))
-				+ ((DataChangeRequestFK_2 == null) ? "" : ", " + Utils.valNull(DataChangeRequestFK_2.ToString(), true))
-				+ ((SqlChangeRequestFK_1 == null) ? "" : ", " + Utils.valNull(SqlChangeRequestFK_1.ToString(), true))
-				+ ((SqlChangeRequestFK_2 == null) ? "" : ", " + Utils.valNull(SqlChangeRequestFK_2.ToString(), true))
-				+ ((IsResolvedCompletely_1 == null) ? "" : ", " + Utils.valNull(IsResolvedCompletely_1.ToString(), true)) + ")";
+				+ ", " + Utils.valNull(EntryID_1?.ToString(), true)
+				+ ", " + Utils.valNull(EntryID_2?.ToString(), true)
+				+ ", " + Utils.valNull(SupportFK_1?.ToString(), true)
+				+ ", " + Utils.valNull(SupportFK_2?.ToString(), true)
+				+ ", " + Utils.valNull(ActionTaken_1)
+				+ ", " + Utils.valNull(DataChangeRequestFK_1?.ToString(), true)
+				+ ", " + Utils.valNull(DataChangeRequestFK_2?.ToString(), true)
+				+ ", " + Utils.valNull(SqlChangeRequestFK_1?.ToString(), true)
+				+ ", " + Utils.valNull(SqlChangeRequestFK_2?.ToString(), true)
+				+ ", " + Utils.valNull(IsResolvedCompletely_1?.ToString(), true) + ")";
         }
     }
 

@@ -205,19 +205,19 @@ namespace ErpWeb.Services.Models
             TitleDocValidationAppnProcessing_Search d = this;
             return "Exec " + SysDataSP + ' ' + Utils.GetSessionValue(Sessions.UserEntryID, null) + ", '" + Utils.GetSessionValue(Sessions.SessionID, null) + "'"
             + ", 'Model.TitleDocValidationAppnProcessing', 'Search'"
-            + (d.EntryID_1 == null ? "" : ", " + Utils.valNull(d.EntryID_1.ToString(), true))
-            + (d.EntryID_2 == null ? "" : ", " + Utils.valNull(d.EntryID_2.ToString(), true))
-            + (d.TitleDocValidationAppnFK_1 == null ? "" : ", " + Utils.valNull(d.TitleDocValidationAppnFK_1.ToString(), true))
-            + (d.TitleDocValidationAppnFK_2 == null ? "" : ", " + Utils.valNull(d.TitleDocValidationAppnFK_2.ToString(), true))
-            + (d.TitleDocValidationAppnProcessingActionFK_1 == null ? "" : ", " + Utils.valNull(d.TitleDocValidationAppnProcessingActionFK_1.ToString(), true))
-            + (d.TitleDocValidationAppnProcessingActionFK_2 == null ? "" : ", " + Utils.valNull(d.TitleDocValidationAppnProcessingActionFK_2.ToString(), true))
-            + (d.ActionBy_1 == null ? "" : ", " + Utils.valNull(d.ActionBy_1.ToString(), true))
-            + (d.ActionBy_2 == null ? "" : ", " + Utils.valNull(d.ActionBy_2.ToString(), true))
-            + (d.DateStarted_1 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(d.DateStarted_1)))
-            + (d.DateStarted_2 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(d.DateStarted_2)))
-            + (d.DateCompleted_1 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(d.DateCompleted_1)))
-            + (d.DateCompleted_2 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(d.DateCompleted_2)))
-            + (d.Notes_1 == null ? "" : ", " + Utils.valNull(d.Notes_1, false))
+            + ", " + Utils.valNull(d.EntryID_1?.ToString(), true)
+            + ", " + Utils.valNull(d.EntryID_2?.ToString(), true)
+            + ", " + Utils.valNull(d.TitleDocValidationAppnFK_1?.ToString(), true)
+            + ", " + Utils.valNull(d.TitleDocValidationAppnFK_2?.ToString(), true)
+            + ", " + Utils.valNull(d.TitleDocValidationAppnProcessingActionFK_1?.ToString(), true)
+            + ", " + Utils.valNull(d.TitleDocValidationAppnProcessingActionFK_2?.ToString(), true)
+            + ", " + Utils.valNull(d.ActionBy_1?.ToString(), true)
+            + ", " + Utils.valNull(d.ActionBy_2?.ToString(), true)
+            + ", " + Utils.valNull(Utils.ToDateString(d.DateStarted_1))
+            + ", " + Utils.valNull(Utils.ToDateString(d.DateStarted_2))
+            + ", " + Utils.valNull(Utils.ToDateString(d.DateCompleted_1))
+            + ", " + Utils.valNull(Utils.ToDateString(d.DateCompleted_2))
+            + ", " + Utils.valNull(d.Notes_1, false)
             ;
         }
     }

@@ -28,11 +28,11 @@ namespace ErpWeb.Services.Models
             return "EXEC " + this.SysDataSP
                 + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
                 + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
-                + "'" + (EntryID_1.HasValue ? ",'" + MyCode.Utils.valNull(EntryID_1.ToString(), true) + "'" : "")
-                + (EntryID_2.HasValue ? ",'" + MyCode.Utils.valNull(EntryID_2.ToString(), true) + "'" : "")
-                + (ChatUserFK_1.HasValue ? ",'" + MyCode.Utils.valNull(ChatUserFK_1.ToString(), true) + "'" : "")
-                + (ChatUserFK_2.HasValue ? ",'" + MyCode.Utils.valNull(ChatUserFK_2.ToString(), true) + "'" : "")
-                + (GroupName_1 != null ? "," + MyCode.Utils.valNull(GroupName_1, false) : "")
+                + "'" + "," + MyCode.Utils.valNull(EntryID_1?.ToString(), true)
+                + "," + MyCode.Utils.valNull(EntryID_2?.ToString(), true)
+                + "," + MyCode.Utils.valNull(ChatUserFK_1?.ToString(), true)
+                + "," + MyCode.Utils.valNull(ChatUserFK_2?.ToString(), true)
+                + "," + MyCode.Utils.valNull(GroupName_1, false)
             ;
             }
     }
@@ -153,12 +153,12 @@ namespace ErpWeb.Services.Models
             return "EXEC " + this.SysDataSP
                 + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
                 + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
-                + "'" + (EntryID_1.HasValue ? ",'" + MyCode.Utils.valNull(EntryID_1.ToString(), true) + "'" : "")
-                + (EntryID_2.HasValue ? ",'" + MyCode.Utils.valNull(EntryID_2.ToString(), true) + "'" : "")
-                + (TodoGroupFK_1.HasValue ? ",'" + MyCode.Utils.valNull(TodoGroupFK_1.ToString(), true) + "'" : "")
-                + (TodoGroupFK_2.HasValue ? ",'" + MyCode.Utils.valNull(TodoGroupFK_2.ToString(), true) + "'" : "")
-                + (Member_1.HasValue ? ",'" + MyCode.Utils.valNull(Member_1.ToString(), true) + "'" : "")
-                + (Member_2.HasValue ? ",'" + MyCode.Utils.valNull(Member_2.ToString(), true) + "'" : "")
+                + "'" + "," + MyCode.Utils.valNull(EntryID_1?.ToString(), true)
+                + "," + MyCode.Utils.valNull(EntryID_2?.ToString(), true)
+                + "," + MyCode.Utils.valNull(TodoGroupFK_1?.ToString(), true)
+                + "," + MyCode.Utils.valNull(TodoGroupFK_2?.ToString(), true)
+                + "," + MyCode.Utils.valNull(Member_1?.ToString(), true)
+                + "," + MyCode.Utils.valNull(Member_2?.ToString(), true)
             ;
             }
     }

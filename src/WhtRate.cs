@@ -218,17 +218,17 @@ namespace ErpWeb.Services.Models
 			var q = "EXEC " + SysDataSP + " " +
 				Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
 				Utils.GetSessionValue(Sessions.SessionID, "1") +
-			(EntryID_1 != null ? ", " + Utils.valNull(EntryID_1.ToString(), true) : "") +
-			(EntryID_2 == null ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true)) +
-			(WhtTypeFK_1 == null ? "" : ", " + Utils.valNull(WhtTypeFK_1.ToString(), true)) +
-			(WhtTypeFK_2 == null ? "" : ", " + Utils.valNull(WhtTypeFK_2.ToString(), true)) +
-			(AppliedRate_1 == null ? "" : ", " + Utils.valNull(AppliedRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
-			(AppliedRate_2 == null ? "" : ", " + Utils.valNull(AppliedRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
-			(StartDate_1 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(StartDate_1))) +
-			(StartDate_2 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(StartDate_2))) +
-			(EndDate_1 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(EndDate_1))) +
-			(EndDate_2 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(EndDate_2))) +
-			(IsCorporate_1 == null ? "" : ", " + Utils.valNull(IsCorporate_1.ToString(), true));
+			", " + Utils.valNull(EntryID_1?.ToString(), true) +
+			", " + Utils.valNull(EntryID_2?.ToString(), true) +
+			", " + Utils.valNull(WhtTypeFK_1?.ToString(), true) +
+			", " + Utils.valNull(WhtTypeFK_2?.ToString(), true) +
+			", " + Utils.valNull(AppliedRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+			", " + Utils.valNull(AppliedRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+			", " + Utils.valNull(Utils.ToDateString(StartDate_1)) +
+			", " + Utils.valNull(Utils.ToDateString(StartDate_2)) +
+			", " + Utils.valNull(Utils.ToDateString(EndDate_1)) +
+			", " + Utils.valNull(Utils.ToDateString(EndDate_2)) +
+			", " + Utils.valNull(IsCorporate_1?.ToString(), true);
 			return q;
 		}
 	}

@@ -171,9 +171,9 @@ namespace ErpWeb.Services.Models
 			var q = "EXEC " + SysDataSP + " " +
 				Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
 				Utils.GetSessionValue(Sessions.SessionID, "1") +
-			(EntryID_1 != null ? ", " + Utils.valNull(EntryID_1.ToString(), true) : "") +
-			(EntryID_2 == null ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true)) +
-			(WhtTypeName_1 == null ? "" : ", " + Utils.valNull(WhtTypeName_1, false));
+			", " + Utils.valNull(EntryID_1?.ToString(), true) +
+			", " + Utils.valNull(EntryID_2?.ToString(), true) +
+			", " + Utils.valNull(WhtTypeName_1, false);
 			return q;
 		}
 	}

@@ -122,28 +122,28 @@ namespace ErpWeb.Services.Models{
         public string Search()
         {
                         return "CALL " + SysDataSP + "('Search', '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'" +
-                               (!EntryID_1.HasValue ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true)) +
-                               (!EntryID_2.HasValue ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true)) +
-                               (!WsEcoGetStatementFK_1.HasValue ? "" : ", " + Utils.valNull(WsEcoGetStatementFK_1.ToString(), true)) +
-                               (!WsEcoGetStatementFK_2.HasValue ? "" : ", " + Utils.valNull(WsEcoGetStatementFK_2.ToString(), true)) +
-                               (!TransAmount_1.HasValue ? "" : ", " + Utils.valNull(TransAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
-                               (!TransAmount_2.HasValue ? "" : ", " + Utils.valNull(TransAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
-                               (Narration_1 == null ? "" : ", " + Utils.valNull(Narration_1, false)) +
-                               (TransType_1 == null ? "" : ", " + Utils.valNull(TransType_1, false)) +
-                               (!TransactionDate_1.HasValue ? "" : ", " + Utils.valNull(Utils.ToDateString(TransactionDate_1))) +
-                               (!TransactionDate_2.HasValue ? "" : ", " + Utils.valNull(Utils.ToDateString(TransactionDate_2))) +
-                               (!ValueDate_1.HasValue ? "" : ", " + Utils.valNull(Utils.ToDateString(ValueDate_1))) +
-                               (!ValueDate_2.HasValue ? "" : ", " + Utils.valNull(Utils.ToDateString(ValueDate_2))) +
-                               (!Balance_1.HasValue ? "" : ", " + Utils.valNull(Balance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
-                               (!Balance_2.HasValue ? "" : ", " + Utils.valNull(Balance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
-                               (TransactionReference_1 == null ? "" : ", " + Utils.valNull(TransactionReference_1, false)) +
-                               (TransPartyBankSortcode_1 == null ? "" : ", " + Utils.valNull(TransPartyBankSortcode_1, false)) +
-                               (TransPartyBankAccountNumber_1 == null ? "" : ", " + Utils.valNull(TransPartyBankAccountNumber_1, false)) +
-                               (TransPartyEmailCsv_1 == null ? "" : ", " + Utils.valNull(TransPartyEmailCsv_1, false)) +
-                               (TransPartyPhoneCsv_1 == null ? "" : ", " + Utils.valNull(TransPartyPhoneCsv_1, false)) +
-                               (BankUniqueID_1 == null ? "" : ", " + Utils.valNull(BankUniqueID_1, false)) +
-                               (!TransPartyBankAccountFK_1.HasValue ? "" : ", " + Utils.valNull(TransPartyBankAccountFK_1.ToString(), true)) +
-                               (!TransPartyBankAccountFK_2.HasValue ? "" : ", " + Utils.valNull(TransPartyBankAccountFK_2.ToString(), true)) + ")";
+                               ", " + Utils.valNull(EntryID_1?.ToString(), true) +
+                               ", " + Utils.valNull(EntryID_2?.ToString(), true) +
+                               ", " + Utils.valNull(WsEcoGetStatementFK_1?.ToString(), true) +
+                               ", " + Utils.valNull(WsEcoGetStatementFK_2?.ToString(), true) +
+                               ", " + Utils.valNull(TransAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+                               ", " + Utils.valNull(TransAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+                               ", " + Utils.valNull(Narration_1, false) +
+                               ", " + Utils.valNull(TransType_1, false) +
+                               ", " + Utils.valNull(Utils.ToDateString(TransactionDate_1)) +
+                               ", " + Utils.valNull(Utils.ToDateString(TransactionDate_2)) +
+                               ", " + Utils.valNull(Utils.ToDateString(ValueDate_1)) +
+                               ", " + Utils.valNull(Utils.ToDateString(ValueDate_2)) +
+                               ", " + Utils.valNull(Balance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+                               ", " + Utils.valNull(Balance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+                               ", " + Utils.valNull(TransactionReference_1, false) +
+                               ", " + Utils.valNull(TransPartyBankSortcode_1, false) +
+                               ", " + Utils.valNull(TransPartyBankAccountNumber_1, false) +
+                               ", " + Utils.valNull(TransPartyEmailCsv_1, false) +
+                               ", " + Utils.valNull(TransPartyPhoneCsv_1, false) +
+                               ", " + Utils.valNull(BankUniqueID_1, false) +
+                               ", " + Utils.valNull(TransPartyBankAccountFK_1?.ToString(), true) +
+                               ", " + Utils.valNull(TransPartyBankAccountFK_2?.ToString(), true) + ")";
         }
     }
 }

@@ -113,24 +113,24 @@ public string KYCLevel_2 { get; set; }
                         @" Exec " + SysDataSP + @" @A0 out," +
                         Utils.GetSessionValue(Sessions.UserEntryID, "null") + @"," +
                         Utils.GetSessionValue(Sessions.SessionID, "null") + @"," +
-                            (EntryID_1.HasValue ? "  " + Utils.valNull(EntryID_1.ToString(), true) : "") + 
-                            (EntryID_2.HasValue ? " , " + Utils.valNull(EntryID_2.ToString(), true) : "") +
-								(WsNibssppApiFK_1.HasValue ? " ,  " + Utils.valNull(WsNibssppApiFK_1.ToString(), true) : "") +
-								(WsNibssppApiFK_2.HasValue ? " , " + Utils.valNull(WsNibssppApiFK_2.ToString(), true) : "") +
-								(RequestID_1 != null ? ", " + Utils.valNull(RequestID_1, false) : "") +
-								(Username_1 != null ? ", " + Utils.valNull(Username_1, false) : "") +
-								(HashedPassword_1 != null ? ", " + Utils.valNull(HashedPassword_1, false) : "") +
-								(InstitutionCode_1.HasValue ? " ,       " + Utils.valNull(InstitutionCode_1.ToString(), true) : "") +
-								(InstitutionCode_2.HasValue ? " , " + Utils.valNull(InstitutionCode_2.ToString(), true) : "") +
-								(WsSynenexChannelCodeFK_1.HasValue ? " , " + Utils.valNull(WsSynenexChannelCodeFK_1.ToString(), true) : "") +
-								(WsSynenexChannelCodeFK_2.HasValue ? " , " + Utils.valNull(WsSynenexChannelCodeFK_2.ToString(), true) : "") +
-								(AccountNumber_1 != null ? ", " + Utils.valNull(AccountNumber_1, false) : "") +
-								(ResponseCode_1 != null ? ", " + Utils.valNull(ResponseCode_1, false) : "") +
-								(ResponseDate_1.HasValue ? ", " + Utils.valNull(Utils.ToDateString(ResponseDate_1)) : "") +
-								(ResponseDate_2.HasValue ? ", " + Utils.valNull(Utils.ToDateString(ResponseDate_2)) : "") +
-								(AccountName_1 != null ? ", " + Utils.valNull(AccountName_1, false) : "") +
-								(BankVerificationNumber_1 != null ? ", " + Utils.valNull(BankVerificationNumber_1, false) : "") +
-								(KYCLevel_1 != null ? ", " + Utils.valNull(KYCLevel_1, false) : "") +
+                            "  " + Utils.valNull(EntryID_1?.ToString(), true) + 
+                            " , " + Utils.valNull(EntryID_2?.ToString(), true) +
+								" ,  " + Utils.valNull(WsNibssppApiFK_1?.ToString(), true) +
+								" , " + Utils.valNull(WsNibssppApiFK_2?.ToString(), true) +
+								", " + Utils.valNull(RequestID_1, false) +
+								", " + Utils.valNull(Username_1, false) +
+								", " + Utils.valNull(HashedPassword_1, false) +
+								" ,       " + Utils.valNull(InstitutionCode_1?.ToString(), true) +
+								" , " + Utils.valNull(InstitutionCode_2?.ToString(), true) +
+								" , " + Utils.valNull(WsSynenexChannelCodeFK_1?.ToString(), true) +
+								" , " + Utils.valNull(WsSynenexChannelCodeFK_2?.ToString(), true) +
+								", " + Utils.valNull(AccountNumber_1, false) +
+								", " + Utils.valNull(ResponseCode_1, false) +
+								", " + Utils.valNull(Utils.ToDateString(ResponseDate_1)) +
+								", " + Utils.valNull(Utils.ToDateString(ResponseDate_2)) +
+								", " + Utils.valNull(AccountName_1, false) +
+								", " + Utils.valNull(BankVerificationNumber_1, false) +
+								", " + Utils.valNull(KYCLevel_1, false) +
 							""; 
 
             return s;
