@@ -111,7 +111,7 @@ $"&UpdatedOn={(UpdatedOn == null ? "" : "" + $"{UpdatedOn}" + "")}" +
                 ", " + Utils.valNull(EntryID_1?.ToString(), true) +
                 ", " + Utils.valNull(EntryID_2?.ToString(), true) +
                 ", " + Utils.valNull(DivorceAttachmentTypeName_1, false) +
-                ", " + Utils.valNull(IsRequired_1?.ToString(), true);
+                ", " + Utils.valNull(IsRequired_1?.ToString(), true) + ")";
             return strSql;
         }
         public string DivorceAttachmentTypeName_1 { get; set; }

@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models {
                 + "," + Utils.valNull(EntryID_1?.ToString(), true) + ""
                 + "," + Utils.valNull(EntryID_2?.ToString(), true) + ""
                 + "," + Utils.valNull(BilledCustomerAttachmentTypeName_1, false) + ""
-                + "," + Utils.valNull(IsRequired_1?.ToString(), true) + "";
+                + "," + Utils.valNull(IsRequired_1?.ToString(), true) + ")";
         }
   
     }

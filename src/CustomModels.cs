@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             (!this.QuestionBankFK_1.HasValue ? "" : $",{Utils.valNull(this.QuestionBankFK_1.ToString(), true)}") +
             (!this.QuestionBankFK_2.HasValue ? "" : $",{Utils.valNull(this.QuestionBankFK_2.ToString(), true)}") +
             (!this.QuestionBankOptionFK_1.HasValue ? "" : $",{Utils.valNull(this.QuestionBankOptionFK_1.ToString(), true)}") +
-            (!this.QuestionBankOptionFK_2.HasValue ? "" : $",{Utils.valNull(this.QuestionBankOptionFK_2.ToString(), true)}");
+            (!this.QuestionBankOptionFK_2.HasValue ? "" : $",{Utils.valNull(this.QuestionBankOptionFK_2.ToString(), true)}") + ")";
         }
     }
     [Table("tbQuestionBankOption", Schema = "dbo")]
@@ -312,7 +312,7 @@ namespace ErpWeb.Services.Models
             (!this.EntryID_2.HasValue ? "" : $",{Utils.valNull(this.EntryID_2.ToString(), true)}") +
             (!this.QuestionBankFK_1.HasValue ? "" : $",{Utils.valNull(this.QuestionBankFK_1.ToString(), true)}") +
             (!this.QuestionBankFK_2.HasValue ? "" : $",{Utils.valNull(this.QuestionBankFK_2.ToString(), true)}") +
-            (this.AnswerOption_1 == null ? "" : $",{Utils.valNull(this.AnswerOption_1, false)}");
+            (this.AnswerOption_1 == null ? "" : $",{Utils.valNull(this.AnswerOption_1, false)}") + ")";
         }
     }
 }

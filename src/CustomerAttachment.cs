@@ -385,7 +385,7 @@ public string Search()
 	+ ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1?.ToString(), true)
 	+ ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2?.ToString(), true)
 	+ ", " + ErpWeb.Services.MyCode.Utils.valNull(CustomerAttachmentTypeName_1, false)
-	+ ", " + ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1?.ToString(), true); 
+	+ ", " + ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1?.ToString(), true) + ")"; 
 }
 
 	public string SysDataSP { get; set; }

@@ -247,7 +247,7 @@ namespace ErpWeb.Services.Models
 				",\r\n" + Utils.valNull(NoncorporateTypeFK_1 == null ? "" : NoncorporateTypeFK_1.ToString(), true) +
 				",\r\n" + Utils.valNull(NoncorporateTypeFK_2 == null ? "" : NoncorporateTypeFK_2.ToString(), true) +
 				",\r\n" + Utils.valNull(Utils.ToDateString(DateAchieved_1)) +
-				",\r\n" + Utils.valNull(Utils.ToDateString(DateAchieved_2));
+				",\r\n" + Utils.valNull(Utils.ToDateString(DateAchieved_2)) + ")";
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
 		public DateTime? DateAchieved_1 { get { return _DateAchieved_1; } set { _DateAchieved_1 = value; } }

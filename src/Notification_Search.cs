@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
                 + ", " + MyCode.Utils.valNull(this.DateRead_1.ToDateString())
                 + ", " + MyCode.Utils.valNull(this.DateRead_2.ToDateString())
                 + ", " + MyCode.Utils.valNull(this.DateIssued_1.ToDateString())
-                + ", " + MyCode.Utils.valNull(this.DateIssued_2.ToDateString());
+                + ", " + MyCode.Utils.valNull(this.DateIssued_2.ToDateString()) + ")";
         }
     }
 }

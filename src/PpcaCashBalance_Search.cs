@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
 				", " + Utils.valNull(ConfirmedBy_1?.ToString(), true) +
 				", " + Utils.valNull(ConfirmedBy_2?.ToString(), true) +
 				", " + Utils.valNull(ReconciledBy_1?.ToString(), true) +
-				", " + Utils.valNull(ReconciledBy_2?.ToString(), true);
+				", " + Utils.valNull(ReconciledBy_2?.ToString(), true) + ")";
         }
 
 

@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
 				", " + Utils.valNull(Utils.ToDateString(DateDue_2)) +
 				", " + Utils.valNull(Notes_1, false) +
 				", " + Utils.valNull(ProbateAttachmentFK_1?.ToString(), true) +
-				", " + Utils.valNull(ProbateAttachmentFK_2?.ToString(), true);
+				", " + Utils.valNull(ProbateAttachmentFK_2?.ToString(), true) + ")";
 		}
 	}
 }

@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
 + "," + Utils.valNull(Utils.ToDateString(DateProcessed_2)) 
 + "," + Utils.valNull(ReplacementFK_1?.ToString(), true) 
 + "," + Utils.valNull(ReplacementFK_2?.ToString(), true) 
-+ "," + Utils.valNull(Notes_1, false);
++ "," + Utils.valNull(Notes_1, false) + ")";
         }
     }
 }

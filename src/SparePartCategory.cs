@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
             +", "+Utils.valNull(EntryID_2?.ToString(), true)
             +", "+Utils.valNull(CategoryName_1, false)
             +", "+Utils.valNull(ParentFK_1?.ToString(), true)
-            +", "+ Utils.valNull(ParentFK_2?.ToString(), true);
+            +", "+ Utils.valNull(ParentFK_2?.ToString(), true) + ")";
         }
     }
 }

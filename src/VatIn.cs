@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models // VatIn
                 + (!this.SettlementTypeFK_1.HasValue ? "" : ", settlementtypefk_=" + Utils.valNull(this.SettlementTypeFK_1.ToString(), true))
                 + (!this.SettlementTypeFK_2.HasValue ? "" : ", settlementtypefk_=" + Utils.valNull(this.SettlementTypeFK_2.ToString(), true))
                 + (!this.IceCheckFK_1.HasValue ? "" : ", icecheckfk_=" + Utils.valNull(this.IceCheckFK_1.ToString(), true))
-                + (!this.IceCheckFK_2.HasValue ? "" : ", icecheckfk_=" + Utils.valNull(this.IceCheckFK_2.ToString(), true));
+                + (!this.IceCheckFK_2.HasValue ? "" : ", icecheckfk_=" + Utils.valNull(this.IceCheckFK_2.ToString(), true)) + ")";
 
         }
     }

@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
 				+ ", " + ErpWeb.Services.MyCode.Utils.valNull(this.RemittedToFirsAccountFK_2?.ToString(),true)
 				+ ", " + ErpWeb.Services.MyCode.Utils.valNull(this.Notes_1,false)
 				+ ", " + ErpWeb.Services.MyCode.Utils.valNull(this.VatFilingFK_1?.ToString(),true)
-				+ ", " + ErpWeb.Services.MyCode.Utils.valNull(this.VatFilingFK_2?.ToString(),true);
+				+ ", " + ErpWeb.Services.MyCode.Utils.valNull(this.VatFilingFK_2?.ToString(),true) + ")";
 		}
 	}
 }

@@ -229,7 +229,7 @@ namespace ErpWeb.Services.Models
                 (CoverageExpiryDate_2 == null ? "" : ",@CoverageExpiryDate_2=" + Utils.valNull(Utils.ToDateString(CoverageExpiryDate_2))) +
                 (InsuranceRef_1 == null ? "" : ",@InsuranceRef_1=" + Utils.valNull(InsuranceRef_1)) +
                 (BillDetailsFK_1 == null ? "" : ",@BillDetailsFK_1=" + Utils.valNull(BillDetailsFK_1.ToString(), true)) +
-                (BillDetailsFK_2 == null ? "" : ",@BillDetailsFK_2=" + Utils.valNull(BillDetailsFK_2.ToString(), true));
+                (BillDetailsFK_2 == null ? "" : ",@BillDetailsFK_2=" + Utils.valNull(BillDetailsFK_2.ToString(), true)) + ")";
 
         }
     }

@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models {
                 + (MimeType_1 != null ? ",N'MimeType'," + MyCode.Utils.valNull(MimeType_1) : "") 
                 + (Notes_1 != null ? ",N'Notes'," + MyCode.Utils.valNull(Notes_1) : "") 
                 + (AttachmentType_1.HasValue ? ",N'AttachmentType'," + MyCode.Utils.valNull(AttachmentType_1.ToString(), true) : "") 
-                + (AttachmentType_2.HasValue ? ",N'AttachmentType2'," + MyCode.Utils.valNull(AttachmentType_2.ToString(), true) : "");
+                + (AttachmentType_2.HasValue ? ",N'AttachmentType2'," + MyCode.Utils.valNull(AttachmentType_2.ToString(), true) : "") + ")";
         }
 
     }
