@@ -145,10 +145,8 @@ Where A.TaxClearanceFK = " + xDa.TaxClearanceFK.ToString() + @"  ";
                     XMsg = XMsg + MyCode.Utils.HtmlTableFromDataTable(dtTran, "", "border:1px dashed");
                 }
 
-                // The slip query is made by text replacement on xSql, so it depends on the exact
-                // phrase "TaxClearanceProcessing A"; renaming that table or alias in the query
-                // above silently stops the swap.
-                dtTran = await MyCode.Utils.GetDTAsync(xSql.Replace("TaxClearanceProcessing A", "TaxClearanceSlip A"), false);
+                // The slip query selects the TaxClearanceSlip columns for the same clearance.
+                dtTran = await MyCode.Utils.GetDTAsync("Select A.* FROm TaxClearanceSlip A Where A.TaxClearanceFK = " + xDa.TaxClearanceFK.ToString() + "  ", false);
                 if (dtTran == null || dtTran.Rows.Count == 0)
                 {
                     XMsg = XMsg + $"<hr>No Slip Details Refer";
