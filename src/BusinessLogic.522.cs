@@ -254,6 +254,7 @@ namespace ErpWeb.Services.Models
             // never reaches the caller.
             try
             {
+                (EmailAddress, SMSNumber) = await Utils.GetEmailSmsAddress(VehicleRoadWorthinessFee._TableName, VehicleRoadWorthinessFee.EntryID, EmailAddress, SMSNumber);
                 if (EmailAddress != "")
                 {
                     #region Email To Site
