@@ -106,9 +106,9 @@ namespace ErpWeb.Services.Models
 					Subj += "<p>Admission Application Processing</p>";
 					Subj += Utils.HtmlTableFromDataTable(tblAdmissionApplicationProcessing);
 				}
-					// The query above is reused with only the table name swapped. The same FK
-					// filter and DELETED = 0 apply, and only row 0 of the result is read below.
-					var tblAdmissionApplication = await Utils.GetDTAsync(strSQL.Replace("ADMISSIONAPPLICATIONPROCESSING", "ADMISSIONAPPLICATION"), false, "", "");
+					// The query above is reused with the table name swapped and the filter moved to
+					// the entry id. DELETED = 0 still applies, and only row 0 of the result is read below.
+					var tblAdmissionApplication = await Utils.GetDTAsync(strSQL.Replace("OA.ADMISSIONAPPLICATIONFK", "OA.ENTRYID").Replace("ADMISSIONAPPLICATIONPROCESSING", "ADMISSIONAPPLICATION"), false, "", "");
 					if (tblAdmissionApplication == null || tblAdmissionApplication.Rows.Count == 0)
 				{
 					Subj += "<p>Admission application Not Found, might be deleted</p>";
