@@ -81,9 +81,9 @@ namespace ErpWeb.Services.Models
 				}
 
 				//Display more details
-				_dt = await MyCode.Utils.GetDTAsync(SQL.Replace(";", @" UNION SELECT * FROM advtblbailrequestprocess Order By EntryID;"));
+				_dt = await MyCode.Utils.GetDTAsync("SELECT * FROM advtblbailrequestprocess WHERE EntryID = " + a_rec.BailRequestProcessingActionFK.ToString() + " Order By EntryID;");
 
-				// Rows[0] below is the first row of this combined result, and its ActionRequired,
+				// Rows[0] below is the process row of this record's action, and its ActionRequired,
 				// EntryID, EmailTo and EmailCc columns drive the per-process email.
 				if (_dt == null || _dt.Rows.Count == 0)
 				{
