@@ -10,6 +10,14 @@ namespace ErpWeb.Services.Models
 {
     public partial class BusinessLogic
     {
+        private static string CrudActionVerb(CrudAction crudAction)
+        {
+            if (crudAction == CrudAction.Create) return "Created";
+            if (crudAction == CrudAction.Edit) return "Updated";
+            if (crudAction == CrudAction.Delete) return "Deleted";
+            return crudAction.ToString();
+        }
+
         /// <summary>
         /// UNIT CompanyGetHearingTypes CRUD NOTIFICATION
         /// </summary>
@@ -31,7 +39,7 @@ namespace ErpWeb.Services.Models
             // non-empty, so a record can trigger one, both or neither.
             if (!string.IsNullOrEmpty(stUserMailInform))
             {
-                StringBuilder inforHolder = new StringBuilder("001. Case Hearing Type has been Deleted. Details of the Case Hearing Type:<br>");
+                StringBuilder inforHolder = new StringBuilder("001. Case Hearing Type has been " + CrudActionVerb(crudAction) + ". Details of the Case Hearing Type:<br>");
                 inforHolder.Append("Entry ID: " + c.EntryID.ToString() + "<br>");
 
                 // These checks are exclusive. Any CrudAction other than these three adds no actor
@@ -62,7 +70,7 @@ namespace ErpWeb.Services.Models
                 string st_MobileNos = stUserPhoneInform;
                 // Keep the SMS text short. It only points to the email and includes the client
                 // name.
-                string st_Message = "001. Case Hearing Type has been Deleted. Please refer to your email for more information - " + UserId + ". Thank you.";
+                string st_Message = "001. Case Hearing Type has been " + CrudActionVerb(crudAction) + ". Please refer to your email for more information - " + UserId + ". Thank you.";
                 await SendSMS(st_MobileNos, st_Message, "", "0", "", "");
             }
             #endregion
@@ -99,7 +107,7 @@ namespace ErpWeb.Services.Models
             #region Email
             if (!string.IsNullOrEmpty(stUserMailInform))
             {
-                StringBuilder inforHolder = new StringBuilder("017. Case Investigating Police Officer has been Deleted by Mr. / Mrs. / Ms. " + UserId + ". Details of the Case Investigating Police Officer:<br>");
+                StringBuilder inforHolder = new StringBuilder("017. Case Investigating Police Officer has been " + CrudActionVerb(crudAction) + " by Mr. / Mrs. / Ms. " + UserId + ". Details of the Case Investigating Police Officer:<br>");
                 inforHolder.Append("Entry ID: " + c.EntryID.ToString() + "<br>");
 
                 // These checks are exclusive. A delete reports UpdatedBy, and other CrudAction
@@ -137,7 +145,7 @@ namespace ErpWeb.Services.Models
             {
                 // Send an SMS
                 string st_MobileNos = stUserPhoneInform;
-                string st_Message = "017. Case Investigating Police Officer has been Deleted by Mr. / Mrs. / Ms. " + UserId + ". Please refer to your email for more information. Thank you.";
+                string st_Message = "017. Case Investigating Police Officer has been " + CrudActionVerb(crudAction) + " by Mr. / Mrs. / Ms. " + UserId + ". Please refer to your email for more information. Thank you.";
                 await SendSMS(st_MobileNos, st_Message, "", "0", "", "");
             }
             #endregion
@@ -177,7 +185,7 @@ namespace ErpWeb.Services.Models
             #region Email
             if (!string.IsNullOrEmpty(stUserMailInform))
             {
-                StringBuilder inforHolder = new StringBuilder("007. Case Invitation Deleted by Mr. / Mrs. / Ms. " + UserId + ". Details of the Case Invitation:<br>");
+                StringBuilder inforHolder = new StringBuilder("007. Case Invitation " + CrudActionVerb(crudAction) + " by Mr. / Mrs. / Ms. " + UserId + ". Details of the Case Invitation:<br>");
                 inforHolder.Append("Entry ID: " + c.EntryID.ToString() + "<br>");
 
                 // These checks are exclusive. A delete reports UpdatedBy, and other CrudAction
@@ -278,7 +286,7 @@ namespace ErpWeb.Services.Models
             {
                 // Send an SMS
                 string st_MobileNos = stUserPhoneInform;
-                string st_Message = "007. Case Invitation Deleted by Mr. / Mrs. / Ms. " + UserId + ". Please refer to your email for more information. Thank you.";
+                string st_Message = "007. Case Invitation " + CrudActionVerb(crudAction) + " by Mr. / Mrs. / Ms. " + UserId + ". Please refer to your email for more information. Thank you.";
                 await SendSMS(st_MobileNos, st_Message, "", "0", "", "");
             }
             #endregion
@@ -317,7 +325,7 @@ namespace ErpWeb.Services.Models
                 #region Email
                 if (!string.IsNullOrEmpty(stUserMailInform))
                 {
-                    StringBuilder inforHolder = new StringBuilder("008. Case Invitation Attachment Deleted by Mr. / Mrs. / Ms. " + UserId + ". Details of the Case Invitation Attachment:<br>");
+                    StringBuilder inforHolder = new StringBuilder("008. Case Invitation Attachment " + CrudActionVerb(crudAction) + " by Mr. / Mrs. / Ms. " + UserId + ". Details of the Case Invitation Attachment:<br>");
                     inforHolder.Append("Entry ID: " + c.EntryID.ToString() + "<br>");
 
                     // These checks are exclusive. A delete reports UpdatedBy, and other CrudAction
@@ -350,7 +358,7 @@ namespace ErpWeb.Services.Models
                 {
                     // Send an SMS
                     string st_MobileNos = stUserPhoneInform;
-                    string st_Message = "008. Case Invitation Attachment Deleted by Mr. / Mrs. / Ms. " + UserId + ". Please refer to your email for more information. Thank you.";
+                    string st_Message = "008. Case Invitation Attachment " + CrudActionVerb(crudAction) + " by Mr. / Mrs. / Ms. " + UserId + ". Please refer to your email for more information. Thank you.";
                     // As with the mail, the await waits for SendSMS itself, not just for the work
                     // item to be queued.
                     await Task.Run(() => SendSMS(st_MobileNos, st_Message, "", "0", "", ""));
