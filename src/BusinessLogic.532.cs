@@ -66,13 +66,13 @@ namespace ErpWeb.Services.Models
                 // ExceptionType row never appear in either task table.
                 SQL += "INNER JOIN dbo.ExceptionType d WITH(NOLOCK) ON a.ExceptionTypeFK = d.EntryID ";
                 SQL += "INNER JOIN dbo.DetentionRequest b WITH(NOLOCK) ON a.DetentionRequestFK = b.EntryID ";
-                // The task join has no condition tied to row a. Every processing row is paired
-                // with every task of any processing row under the same DetentionRequestFK, so one
-                // request with 2 processing rows and 3 tasks gives 6 rows.
-                SQL = SQL + "LEFT OUTER JOIN dbo.DetentionRequestProcessingTask e WITH(NOLOCK) ON e.DetentionRequestProcessingFK IN(SELECT EntryID FROM dbo.DetentionRequestProcessing WITH(NOLOCK) WHERE DetentionRequestFK = " + self.DetentionRequestFK.ToString() + ") ";
+                // Each processing row is paired only with its own tasks, and only processing rows
+                // under the same DetentionRequestFK are listed.
+                SQL = SQL + "LEFT OUTER JOIN dbo.DetentionRequestProcessingTask e WITH(NOLOCK) ON e.DetentionRequestProcessingFK = a.EntryID ";
                 // When no task matches, ISNULL maps the missing ProcessingActionFK to 0.
                 // ProcessingAction is then null unless a ProcessingAction row has EntryID 0.
                 SQL += "LEFT OUTER JOIN dbo.ProcessingAction c WITH(NOLOCK) ON ISNULL(e.ProcessingActionFK, 0) = c.EntryID ";
+                SQL = SQL + "WHERE a.DetentionRequestFK = " + self.DetentionRequestFK.ToString() + " ";
 
                 var DT = await Utils.GetDTAsync(SQL);
 
