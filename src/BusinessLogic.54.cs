@@ -336,7 +336,7 @@ namespace ErpWeb.Services.Models
             string completionDate ="";
             // Only the newest reversal of the member is checked, ordered by reversalId descending.
             // Any status other than Confirmed or Rejected blocks a new request.
-            var recentReversalId  = (await GeneralHelpers.GetListSQLCommand("SELECT reversalId, status, reversaldate  FROM ReversalRequest WHERE memberid = @memberId order by reversalId desc ", new { memberId = cc.MemberId })).FirstOrDefault();
+            var recentReversalId  = (await GeneralHelpers.GetListSQLCommand("SELECT reversalId, status, reversaldate, lastUpdated, addedDate  FROM ReversalRequest WHERE memberid = @memberId order by reversalId desc ", new { memberId = cc.MemberId })).FirstOrDefault();
             if (recentReversalId != null && recentReversalId.status != "Confirmed" && recentReversalId.status != "Rejected" )
             {
                 throw new GeneralHelpers.ExceptionHandler("You have a prior reversal transaction initiated on: " + recentReversalId.reversaldate+ " that is yet to be completed");
@@ -353,7 +353,7 @@ namespace ErpWeb.Services.Models
                 // not block.
                 if (!priorComplete)
                 {
-                    completionDate = Convert.ToString(recentReversalId.lastUpdated == null ? recentReversalId.addedDate : recentReversalId.lastupdated);
+                    completionDate = Convert.ToString(recentReversalId.lastUpdated == null ? recentReversalId.addedDate : recentReversalId.lastUpdated);
 
                 }
                 else
@@ -361,9 +361,9 @@ namespace ErpWeb.Services.Models
                     // When the prior month is complete, only a request finished within the last 32
                     // days blocks. For example, on day 40, a request finished on day 10 (30 days
                     // back) blocks, while one finished on day 5 (35 days back) does not.
-                    if ((recentReversalId.status.ToString() == "Confirmed" || recentReversalId.status.ToString() == "Rejected") && (DateTime.Now.AddDays(-32.0) <= (recentReversalId.lastUpdated == null ? recentReversalId.addedDate : recentReversalId.lastupdated)))
+                    if ((recentReversalId.status.ToString() == "Confirmed" || recentReversalId.status.ToString() == "Rejected") && (DateTime.Now.AddDays(-32.0) <= (recentReversalId.lastUpdated == null ? recentReversalId.addedDate : recentReversalId.lastUpdated)))
                     {
-                        completionDate = Convert.ToString((recentReversalId.lastUpdated == null ? recentReversalId.addedDate : recentReversalId.lastupdated));
+                        completionDate = Convert.ToString((recentReversalId.lastUpdated == null ? recentReversalId.addedDate : recentReversalId.lastUpdated));
                       
                     }
                 }
@@ -428,7 +428,7 @@ namespace ErpWeb.Services.Models
             "CASE WHEN EXISTS  " +
             "( SELECT 1 " +
             "FROM StaffLoanRepayments " +
-            "WHERE memberId IN (SELECT memberId FROM UserMember WHERE userId = @currentMemberId)) " +
+            "WHERE memberId IN (SELECT memberId FROM UserMember WHERE userId = @currentUserId)) " +
             "THEN 1 ELSE 0 END END", new { currentUserId = LoginServices.GetCurrentUser().UserId, currentMemberId = LoginServices.GetCurrentMember().MemberID }); 
 
             // Any open, active or waiting repayment blocks a new request. Pending requests block
@@ -918,7 +918,7 @@ namespace ErpWeb.Services.Models
                 var mdl = cc;
                 if (mdl.UploadSurveyPlan)
                 {
-                    if (action == CrudAction.Edit)
+                    if (action == CrudAction.Post)
                     {
                         await VacancyHelpers.ProcessSurveyPlan(vacancyId: Convert.ToInt32(mdl.VacancyId));
 
@@ -1031,7 +1031,7 @@ namespace ErpWeb.Services.Models
                             {
                                 if (ifHeDoUntalNextYear.Count < 5)
                                 {
-                                    if (Convert.ToString(otyphandlerevel) != ifHeDoUntalNextYear[0].ugCategory)
+                                    if (Convert.ToString(otyphandlerevel?.ugCategory) != ifHeDoUntalNextYear[0].ugCategory)
                                     {
                                         throw new GeneralHelpers.ExceptionHandler($"Can't create this expertise, Because individual is an '{ifHeDoUntalBefore.ugCategory}' and still within thr cooling period");
 
@@ -1359,14 +1359,14 @@ namespace ErpWeb.Services.Models
             // Only the first active or initiated channel amount for the merchant is added to the
             // new amount.
             var dbDT = await GeneralServices.GetObjectListAsync<dynamic>(@"SELECT amountInDigit FROM PaymentChannel WHERE [status] IN ('" + InPayeace.Active.ToString() + @"', '" + InPayeace.Initiated.ToString() + "') AND merchantCode = @merchantCode", new { merchantCode = cc.MerchantCode });
-            var value = await GeneralServices.GetObjectAsync<dynamic>(@"SELECT paymentPlatform FROM SettingForPaymentPlatform WHERE isActive=-1");
+            var value = (await GeneralServices.GetObjectAsync<dynamic>(@"SELECT paymentPlatform FROM SettingForPaymentPlatform WHERE isActive=-1"))?.paymentPlatform;
             var nReq = dbDT.FirstOrDefault();
             if (value != null)
             {
                 // A limit of 0 or below turns the check off. Otherwise the existing amount plus
                 // the new one must not exceed the limit. For example, with a limit of 1000, 600
                 // existing plus 500 new gives 1100 and is refused.
-                if (Int32.Parse(value) > 0 && (cc.AmountInDigit + (nReq == null ? 0 : nReq.amountInDigit)) > Convert.ToDecimal(value))
+                if (Convert.ToInt32(value) > 0 && (cc.AmountInDigit + (nReq == null ? 0 : nReq.amountInDigit)) > Convert.ToDecimal(value))
                 {
                     throw new GeneralHelpers.ExceptionHandler(@"Max Bank balance limit can not be greater than the set limit of " + UI.Money((value * 100) + "."));
                 }
