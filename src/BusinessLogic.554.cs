@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
                     if (Directory.Exists(attachmentDir))
                     {
                         Message += "<b>Attachment (click to preview): </b>" + "<br>";
-                        var imageDir = HttpContext.Current.Server.MapPath("~/Images");
+                        var imageDir = HttpContext.Current.Server.MapPath("~/");
                         var protocol = HttpContext.Current.Request.Url.Scheme;
                         var domain = HttpContext.Current.Request.Url.Authority;
                         var httpPath = protocol + "://" + domain + "/";
