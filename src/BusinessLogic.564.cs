@@ -217,10 +217,10 @@ namespace ErpWeb.Services.Models
                 }
             }
 
-            // An activity date later than the report's StartDate is refused; an equal date passes.
-            if (StaffReportByCustomer.ActivityDate > StaffReportByCustomer.StaffActivityReportStaffActivityReportFK.StartDate)
+            // An activity date later than the report's EndDate is refused; an equal date passes.
+            if (StaffReportByCustomer.ActivityDate > StaffReportByCustomer.StaffActivityReportStaffActivityReportFK.EndDate)
             {
-                throw new Exception("Activity Date is " + StaffReportByCustomer.ActivityDate.ToString() + ". It is beyond staff report period which is " + StaffReportByCustomer.StaffActivityReportStaffActivityReportFK.StartDate.ToString());
+                throw new Exception("Activity Date is " + StaffReportByCustomer.ActivityDate.ToString() + ". It is beyond staff report period which is " + StaffReportByCustomer.StaffActivityReportStaffActivityReportFK.EndDate.ToString());
             }
 
 
