@@ -54,9 +54,9 @@ namespace ErpWeb.Services.Models
                 string strSQL = "";
                 strSQL += @" SELECT	 'Please find below details for the standard prints available for processing' as Details ";
                 strSQL += @" FROM	BiometricFinger as a ";
-                // BiometricFingerFK is put into the query text twice, once in the outer filter and
-                // once in the subquery. Both must change together.
-                strSQL += @" WHERE	a.EntryID = " + _BiometricFingerProcessing.BiometricFingerFK.ToString() + @" ";
+                // BiometricFingerFK is put into the query text once, in the subquery that finds
+                // the staff member.
+                strSQL += @" WHERE	1 = 1 ";
                 strSQL += @" AND	a.Archive = 0 ";
                 strSQL += @" AND	a.StaffMemberStaffMemberFK in ";
                 strSQL += @"			( ";
