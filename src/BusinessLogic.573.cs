@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
             if (Email != "" &&
                  (
                     (Action == ErpWeb.Services.MyCode.Utils.CrudAction.Create && MyCode.Utils.GetBoolValue("mBankReconcilingItems.OnInsert")) ||
-                    (Action == ErpWeb.Services.MyCode.Utils.CrudAction.Create && MyCode.Utils.GetBoolValue("mBankReconcilingItems.OnUpdate")) ||
+                    (Action == ErpWeb.Services.MyCode.Utils.CrudAction.Edit && MyCode.Utils.GetBoolValue("mBankReconcilingItems.OnUpdate")) ||
                     (Action == ErpWeb.Services.MyCode.Utils.CrudAction.Create)
                  ))
 
