@@ -79,7 +79,8 @@ namespace ErpWeb.Services.Models
 
         private static async Task ValidateACLRole(ACLRole entity, ErpWeb.Services.MyCode.Utils.CrudAction action)
         {
-            throw new Exception("roleName_NotNull");
+            if (string.IsNullOrEmpty(entity.RoleName))
+                throw new Exception("roleName_NotNull");
         }
 
         private static async Task NotifyACLRole(ACLRole entity, ErpWeb.Services.MyCode.Utils.CrudAction action, string emailAddr, bool isEmail)
