@@ -432,8 +432,8 @@ namespace ErpWeb.Services.Models
 
         public static async Task AddressStreet_BeforeInsert(AddressStreet obj)
         {
-            // Insert runs only the adjoining-street rules and sends no notice. Update and delete
-            // send notices but do not run the rules.
+            // Insert runs only the adjoining-street rules and sends no notice. Update runs the
+            // rules and sends a notice; delete sends a notice but does not run the rules.
             await CheckBusinessRules(obj, Utils.CrudAction.Create);
         }
 
@@ -446,6 +446,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task AddressStreet_BeforeUpdate(AddressStreet obj)
         {
+            await CheckBusinessRules(obj, Utils.CrudAction.Edit);
             await SendEmailAndSMS(obj, Utils.CrudAction.Edit);
         }
 
