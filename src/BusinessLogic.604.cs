@@ -251,14 +251,14 @@ namespace ErpWeb.Services.Models
                         String HTMLText =
                         "You have been deployed for a service deployment order. Please refer to the dashboard to know more.";
 
-                        // Here the logged-in user's address is passed first and TargetEmailAddress
-                        // second, the reverse of the order used in the other overloads.
+                        // TargetEmailAddress is passed first and the logged-in user's address
+                        // second, the same order used in the other overloads.
                         string LoggedUserEmailAddress = await CommonBusinessLogic.GetUserEmail(); //this contains the address of the logged the in user.
 
                         // announce to validator
                         await Utils.SendMail(
-                            LoggedUserEmailAddress,
                             TargetEmailAddress,
+                            LoggedUserEmailAddress,
                             "",
                             "",
                             HTMLText,
