@@ -266,8 +266,8 @@ public partial class BusinessLogic
                 fromAddress,
                 "",
                 "",
-                body,
-                " automated transaction notification from " + client.ToUpper() + approvalLinkButton, true, "", new string[] { });
+                body + approvalLinkButton,
+                " automated transaction notification from " + client.ToUpper() + " - Container Type", true, "", new string[] { });
             toAddress = null;
             fromAddress = null;
             body = null;
