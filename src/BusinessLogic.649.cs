@@ -133,10 +133,10 @@ namespace ErpWeb.Services.Models
 
             // Each address is added with "&&" as separator, unless it is already in the list; the
             // check is a substring match, so an address inside a longer one counts as present.
-            if (!EmailAdd.Contains(EmpEmail))
+            if (EmpEmail != null && !EmailAdd.Contains(EmpEmail))
                 EmailAdd += "&&" + EmpEmail;
 
-            if (!EmailAdd.Contains(QueriedByEmail))
+            if (QueriedByEmail != null && !EmailAdd.Contains(QueriedByEmail))
                 EmailAdd += "&&" + QueriedByEmail;
 
             // Any address appended above makes the list non-empty, so this branch is taken
