@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
                 if (action == CrudAction.Delete) emailBody += $"Delete Author ID: {p.UpdatedBy}\r\n";
                 emailBody += $"Fuel Supplier Outlet: {p.FuelSupplierOutlet}\r\n";
                 emailBody += $"Fuel Voucher Allocation FK: {p.FuelVoucherAllocationFK}\r\n";
-                emailBody += $"Usage Date: {p.UsageDate.ToString("MM/yy/yyyy")}\r\n";
+                emailBody += $"Usage Date: {p.UsageDate.ToString("dd/MM/yyyy")}\r\n";
                 emailBody += $"Amount Consumed: {p.AmountConsumed.ToString("#,##0")}\r\n";
                 emailBody += $"Encrypted Card PIN: {p.EncryptedCardPIN}\r\n";
                 if (p.SysRef != null) emailBody += $"Reference: {p.SysRef}\r\n";
