@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
                     {
                         strBody = strBody + "<r><br />List of Attachments</br><ol>";
 
-                        var strHomeFilePath = HttpContext.Current.Server.MapPath(@"~/Home");
+                        var strHomeFilePath = HttpContext.Current.Server.MapPath(@"~/");
                         var strBaseUrl = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + @"/";
 
                         // ReSharper disable once StringLiteralTypo
