@@ -180,8 +180,9 @@ namespace ErpWeb.Services.Models
                     body = body + $@"{"st"}" + s1.Email + $@"{"tr2"}";
                 if (s1.PhoneNo != null)
                     body = body + $@"{"su"}" + s1.PhoneNo + $@"{"tr2"}";
-                if (ErpWeb.Services.MyCode.Utils.GetJSONCache("Address").Where(x => x.Key.ToString() == s1.AddressFK.ToString()).Select(x => x.ToList).FirstOrDefault().List.FirstOrDefault().Value.ToString() != "")
-                    body = body + $@"{"sv"}" + ErpWeb.Services.MyCode.Utils.GetJSONCache("Address").Where(x => x.Key.ToString() == s1.AddressFK.ToString()).Select(x => x.ToList).FirstOrDefault().List.FirstOrDefault().Value.ToString() + $@"{"tr2"}";
+                string xAddress = ErpWeb.Services.MyCode.Utils.GetJSONCache("Address").Where(x => x.Key.ToString() == s1.AddressFK.ToString()).Select(x => x.ToList).FirstOrDefault()?.List.FirstOrDefault().Value.ToString() ?? "";
+                if (xAddress != "")
+                    body = body + $@"{"sv"}" + xAddress + $@"{"tr2"}";
                 body = body + $@"{"sw"}" + s1.Remarks + $@"{"tr2"}";
                 if (s1.SysRef != null)
                     body = body + $@"{"tr9"}" + s1.SysRef + $@"{"tr2"}";
