@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
 
                 // The body is built as HTML, so every text value is encoded before it is added.
                 var encodedScreenName = HttpUtility.HtmlEncode(screenName);
-                var body = (d == MyCode.Utils.CrudAction.Create ? $"New {encodedScreenName} Created" : d == MyCode.Utils.CrudAction.Create ? $"{encodedScreenName} Created" : $"{encodedScreenName} Deleted") + $"<br><br><br>InvoiceItemFK: {HttpUtility.HtmlEncode(invoiceItem.EntryID)}";
+                var body = (d == MyCode.Utils.CrudAction.Create ? $"New {encodedScreenName} Created" : d == MyCode.Utils.CrudAction.Edit ? $"{encodedScreenName} Updated" : $"{encodedScreenName} Deleted") + $"<br><br><br>InvoiceItemFK: {HttpUtility.HtmlEncode(invoiceItem.EntryID)}";
                 if (d == MyCode.Utils.CrudAction.Create) body += $"<br>CreatedBy: {HttpUtility.HtmlEncode(invoiceItem.CreatedBy)}";
                 if (d == MyCode.Utils.CrudAction.Edit) body += $"<br>UpdatedBy: {HttpUtility.HtmlEncode(invoiceItem.UpdatedBy)}";
                 if (d == MyCode.Utils.CrudAction.Delete) body += $"<br>UpdatedBy: {HttpUtility.HtmlEncode(invoiceItem.UpdatedBy)}";
