@@ -66,9 +66,9 @@ namespace ErpWeb.Services.Models
             sEmailText = sEmailText + "Customer : " + fullName + " (" + sEmail + ")<br>";
 
             if (entity.WhtDeducted.HasValue) sEmailText = sEmailText + "WhtDeducted : " + entity.WhtDeducted.Value.ToString("#0.0000") + "<br>";
-            // The settlement's own bank account is printed without a check, so it must be loaded,
-            // along with its bank name record and bank.
-            sEmailText = sEmailText + "BankAccountFK : " + entity.BankAccountBankAccountFK.BankNameBankNameFK.BankBankFK.BankName + " " + entity.BankAccountBankAccountFK.BankNameBankNameFK.BranchName + " " + entity.BankAccountBankAccountFK.AccountNumber + "<br>";
+            // The settlement's own bank account is printed only when present; then its bank name
+            // record and bank must be loaded.
+            if (entity.BankAccountBankAccountFK != null) sEmailText = sEmailText + "BankAccountFK : " + entity.BankAccountBankAccountFK.BankNameBankNameFK.BankBankFK.BankName + " " + entity.BankAccountBankAccountFK.BankNameBankNameFK.BranchName + " " + entity.BankAccountBankAccountFK.AccountNumber + "<br>";
                // The customer bank account is listed twice: here as bank, branch and number, and
                // further down as its raw key.
                if (entity.CustomerBankAccountCustomerBankAccountFK != null) sEmailText = sEmailText + "CustomerBankAccountFK : " + entity.CustomerBankAccountCustomerBankAccountFK.BankNameBankNameFK.BankBankFK.BankName + " " + entity.CustomerBankAccountCustomerBankAccountFK.BankNameBankNameFK.BranchName + " " + entity.CustomerBankAccountCustomerBankAccountFK.AccountNumber + "<br>";
