@@ -310,7 +310,7 @@ namespace ErpWeb.Services.Models
                 edittedItem = edittedItem + "Sysref : " + expertiseLevel.SysRef + ", " + Environment.NewLine;
 
                 var sendMailToEmail = await CommonBusinessLogic.GetUserEmail();
-                await MyCode.Utils.SendMail("", sendMailToEmail, "", "", edittedItem, "Notification from " + MyCode.Utils.GetClientName().ToUpper() + ": New Expertise Level has been Edited", true, "");
+                await MyCode.Utils.SendMail(databaseEmail, sendMailToEmail, "", "", edittedItem, "Notification from " + MyCode.Utils.GetClientName().ToUpper() + ": New Expertise Level has been Edited", true, "");
 
             }
 
