@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
                     inner join Erp.[User] au with(nolock) on t.ActionBy = au.EntryID
                     Inner Join ApprovalProcessingAction ap with (nolock) on t.LeaveScheduleProcessingActionFK = ap.EntryID
                     Inner Join ProcessingAction pa with (nolock) on ap.ProcessingActionFK = pa.EntryID
-                    where t.EntryID = " + Item.LeaveScheduleFK.ToString();
+                    where t.EntryID = " + Item.EntryID.ToString();
 
                 DataTable Dt_1 = await MyCode.Utils.GetDTAsync(Query, false, "", "");
 
