@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
                 // record is created.
                 var company = ctx.NONCMPXQLF.FirstOrDefault(x => x.CMPID == cc.WRKHSTCID);
                 if(action == CrudAction.CREATE && company == null)
-                    cc.Errors.Add($"{cc.WRKHSTCL.CMPNAME} جهة العمل {cc.WRKHSTCID} غير صحيحة");
+                    cc.Errors.Add($"{cc.WRKHSTCL?.CMPNAME} جهة العمل {cc.WRKHSTCID} غير صحيحة");
                 // Compares the value against _Orig, so _Orig must hold the values as loaded before
                 // the edit.
                 if (action == CrudAction.UPDATE && cc.WRKHSTCID != cc._Orig.WRKHSTCID)
