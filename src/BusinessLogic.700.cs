@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
                             if (item == null || !File.Exists(Path.Combine(TempTcodeFolderPath, item.Filename))) continue;
 
                             //attachment path
-                            string WpFullPath = WpFilePath + "/" + HttpUtility.UrlEncode(item.Filename).Replace("%2f", "/"); //i.e. this item.Filename is too a path/file_name
+                            string WpFullPath = WpFilePath + "/" + Uri.EscapeDataString(item.Filename).Replace("%2F", "/"); //i.e. this item.Filename is too a path/file_name
                             // The URL goes inside single-quoted src and href attributes, so it is
                             // attribute-encoded after URL encoding.
                             string WpFullPathAttr = HttpUtility.HtmlAttributeEncode(WpFullPath);
