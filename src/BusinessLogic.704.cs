@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             // rejects the save; the trailing "&" closes the filter pair.
             var isDuplicate = await CRUD.OverTimeProcessingAction("SortOrder=" + _OverTimeProcessingAction.SortOrder + "&", 1, 10);
             // A null result counts as no duplicate.
-            if (isDuplicate != null && isDuplicate.Count > 0) throw new Exception("Duplicate data found!");
+            if (isDuplicate != null && isDuplicate.Any(x => x != null && x.EntryID != _OverTimeProcessingAction.EntryID)) throw new Exception("Duplicate data found!");
         }
 
         /// <summary>
