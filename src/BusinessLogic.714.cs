@@ -195,19 +195,17 @@ namespace ErpWeb.Services.Models
                   if (crudAction == Utils.CrudAction.Edit) body = body + "UpdatedBy :" + processingaction.UpdatedBy.ToString() + "<br>";
                   if (crudAction == Utils.CrudAction.Delete) body = body + "UpdatedBy :" + processingaction.UpdatedBy.ToString() + "<br>";
                   body = body + "ProcessingActionName :" + processingaction.ProcessingActionName + "<br>";
-                  // Each cast in this block needs its field to hold a value. A null here throws
-                  // before SendMail runs, so no mail goes out, and because the throw leaves the
-                  // method the SMS step is not reached either.
-                  body = body + "DateOfCall :" + ((DateTime)processingaction.DateOfCall).ToShortDateString() + "<br>";
-                  body = body + "TimeOfCall :" + ((int)processingaction.TimeOfCall).ToString() + "<br>";
-                  body = body + "ProcessingActionTypeFK :" + ((int)processingaction.ProcessingActionTypeFK).ToString() + "<br>";
-                  body = body + "ProbateFK :" + ((int)processingaction.ProbateFK).ToString() + "<br>";
-                  body = body + "ApplicantFK :" + ((int)processingaction.ApplicantFK).ToString() + "<br>";
-                  body = body + "ProbateProcessingStatusFK :" + ((int)processingaction.ProbateProcessingStatusFK).ToString() + "<br>";
-                  body = body + "NextDueDate :" + ((DateTime)processingaction.NextDueDate).ToShortDateString() + "<br>";
-                  body = body + "ProbateAttachmentFK :" + ((int)processingaction.ProbateAttachmentFK).ToString() + "<br>";
-                  body = body + "ProbateProceedingFK :" + ((int)processingaction.ProbateProceedingFK).ToString() + "<br>";
-                  body = body + "DateRequired :" + ((DateTime)processingaction.DateRequired).ToShortDateString() + "<br>";
+                  // A field in this block that holds no value is shown blank in the mail body.
+                  body = body + "DateOfCall :" + string.Format("{0:d}", processingaction.DateOfCall) + "<br>";
+                  body = body + "TimeOfCall :" + processingaction.TimeOfCall.ToString() + "<br>";
+                  body = body + "ProcessingActionTypeFK :" + processingaction.ProcessingActionTypeFK.ToString() + "<br>";
+                  body = body + "ProbateFK :" + processingaction.ProbateFK.ToString() + "<br>";
+                  body = body + "ApplicantFK :" + processingaction.ApplicantFK.ToString() + "<br>";
+                  body = body + "ProbateProcessingStatusFK :" + processingaction.ProbateProcessingStatusFK.ToString() + "<br>";
+                  body = body + "NextDueDate :" + string.Format("{0:d}", processingaction.NextDueDate) + "<br>";
+                  body = body + "ProbateAttachmentFK :" + processingaction.ProbateAttachmentFK.ToString() + "<br>";
+                  body = body + "ProbateProceedingFK :" + processingaction.ProbateProceedingFK.ToString() + "<br>";
+                  body = body + "DateRequired :" + string.Format("{0:d}", processingaction.DateRequired) + "<br>";
 
 
                   var sendto = Email;
