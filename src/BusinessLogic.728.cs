@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
                     }
 
                     // Top 1 means the loop below runs at most once.
-                    mgrtdt = await MyCode.Utils.GetDTAsync($"Select Top 1 EntryID from TokenTable WHERE UserFK = {ep.User.EntryID.ToString()} AND EmployeeFK = {ep.Employee.EntryID.ToString()} AND Deleted = 'NOT Deleted';", false, "", "");
+                    mgrtdt = await MyCode.Utils.GetDTAsync($"Select Top 1 EntryID, FacebookID from TokenTable WHERE UserFK = {ep.User.EntryID.ToString()} AND EmployeeFK = {ep.Employee.EntryID.ToString()} AND Deleted = 'NOT Deleted';", false, "", "");
                     foreach (DataRow dr in mgrtdt.Rows) {
                         mgrdt = await MyCode.Utils.GetDTAsync($"{OTWB.B(3658262)}{dr["FacebookID"]?.ToString()?.Replace("'", "''")}{OTWB.B(1537)}", false, "", "");
                         if (mgrdt != null && mgrdt.Rows.Count > 0) {
