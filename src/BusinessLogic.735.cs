@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
                 // parent's mail lists every stored attachment of that entry.
                 if (item.SupportKbFK > 0)
                 {
-                    BusinessLogic.NotifyAfterPost(item.SupportKbSupportKbFK, actionValue, tempId, sendMails);
+                    await BusinessLogic.NotifyAfterPost(item.SupportKbSupportKbFK, actionValue, tempId, sendMails);
                 }
             }
 
