@@ -114,10 +114,10 @@ namespace ErpWeb.Services.Models
                         // passes the checks.
                         strBody += @"<p class=""strong"">Files attached:</p><p style=""max-width:320px"">";
 
-                        string tempFilesPath = HttpContext.Current.Server.MapPath(@"~\Temp\");
-                        string completeFilePath = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + @"/";
-                        // Any part of the physical path equal to the Temp folder's path is swapped
-                        // for the site's scheme-and-host base. Backslashes become forward slashes
+                        string tempFilesPath = HttpContext.Current.Server.MapPath("~/");
+                        string completeFilePath = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + VirtualPathUtility.ToAbsolute("~/");
+                        // Any part of the physical path equal to the application root's path is swapped
+                        // for the site's base URL. Backslashes become forward slashes
                         // so the result can serve as a link path.
                         string addedPath = serverMapPath.Replace(tempFilesPath, completeFilePath).Replace(@"\", "/");
 
