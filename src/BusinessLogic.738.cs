@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
             if (_ca == Utils.CrudAction.Create) { } if (_ca == Utils.CrudAction.Edit) { } if (_ca == Utils.CrudAction.Delete) { }
 
             if (string.IsNullOrEmpty(_o.SortOrder)) throw new System.Exception("Sıra numarası boş geçilemez.");
-            var _l = await CRUD.TaxAuditProcessingAction("AND SortOrder=N'" + _o.SortOrder.Replace("'", "''") + "'", 1, 10);
+            var _l = await CRUD.TaxAuditProcessingAction("AND SortOrder=N'" + _o.SortOrder.Replace("'", "''") + "' AND EntryID<>" + _o.EntryID.ToString(), 1, 10);
             if (_l != null && _l.Count != 0) throw new System.Exception("Aynı sıra numarasından bir daha girilemez.");
         }
 
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
 
             var _sortOrder = _o.TaxAuditProcessingActionTaxAuditProcessingActionFK.SortOrder;
 
-            var _taa = await DTO.TaxAuditProcessingAction("AND SortOrder>" + SortOrderLiteral(_sortOrder));
+            var _taa = await DTO.TaxAuditProcessingAction("AND SortOrder<" + SortOrderLiteral(_sortOrder));
             foreach (var _la in _taa)
             {
                 var _lp = await DTO.TaxAuditProcessing("AND TaxAuditFK=" + _o.TaxAuditFK.ToString() + " AND ParentRef=" + SortOrderLiteral(_la.SortOrder) + " AND ProcessingActionFK=" + _la.ProcessingActionFK);
