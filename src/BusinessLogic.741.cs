@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
                     strBodyHTML = strBodyHTML + "<b>    Notes: </b>" + HttpUtility.HtmlEncode(entity.Notes) + "<br/>";
                 strBodyHTML = strBodyHTML + "<br/><br/>";
 
-                var processActions = await DTO.TaxFilingProcessingAction("TaxFilingFK = ");
+                var processActions = await DTO.TaxFilingProcessingAction("SELECT * FROM tbTaxFilingProcessingAction WHERE EntryID IN (SELECT TaxFilingProcessingActionFK FROM tbTaxFilingProcessing WHERE TaxFilingFK = " + entity.EntryID + ")");
                 // Only these four properties reach the table builder, so other columns of the
                 // processing actions stay out of the mail.
                 var items = from p in processActions
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
                             };
                 strBodyHTML = strBodyHTML + Utils.HtmlTableFromList(items, "<b>", "</b>");
                 strBodyHTML = strBodyHTML + "<br/>";
-                var attachments = await entity.TaxFilingAttachmentTaxFilingFKs("TaxFilingFK = ");
+                var attachments = await entity.TaxFilingAttachmentTaxFilingFKs("");
                 if (attachments.Any())
                 {
                     // Links are built only when the filing has attachment rows and its folder
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
                         string root = HttpContext.Current.Server.MapPath("~/");
                         string baseurl = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/";
                         string siteurl = attachmentpath.Replace(root, baseurl).Replace("\\", "/");
-                        var ffs = await entity.TaxFilingAttachmentTaxFilingFKs("TaxFilingFK = ");
+                        var ffs = await entity.TaxFilingAttachmentTaxFilingFKs("");
                         foreach (var att in ffs)
                         {
                             // Null rows and rows whose file is missing from the folder are
