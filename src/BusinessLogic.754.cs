@@ -154,9 +154,9 @@ namespace ErpWeb.Services.Models
 				// The count comes from its own Register() call, separate from the list walked
 				// below.
 				body += OTWB.B(8846) + entry.Register().Count + OTWB.B(1770) + Environment.NewLine;
-				// The seed list only gives the variable its element type. The next line replaces
-				// it, so its placeholder element never reaches the body.
-				var itemArr = new[] { new { DataName = "", FieldName = "", DispOrder = 0, Caption = "" } }.ToList();
+				// The seed list is empty and only gives the variable its element type. The next
+				// line replaces it.
+				var itemArr = entry.Register().Take(0).ToList();
 				itemArr = entry.Register().ToList();
 				foreach (var itemx in itemArr)
 				{
@@ -208,10 +208,9 @@ namespace ErpWeb.Services.Models
 				{
 					body += OTWB.B(14101) + item2x.ItemIndex + OTWB.B(151);
 					body += OTWB.B(27663) + item2x.dueFK + OTWB.B(151);
-					body += OTWB.B(5830) + item2x.dueFK + OTWB.B(151);
-					body += OTWB.B(1829) + item2x.number + OTWB.B(151);
-					body += OTWB.B(25793) + item2x.accured + OTWB.B(151);
-					body += OTWB.B(637) + item2x.used + OTWB.B(151);
+					body += OTWB.B(5830) + item2x.number + OTWB.B(151);
+					body += OTWB.B(1829) + item2x.accured + OTWB.B(151);
+					body += OTWB.B(25793) + item2x.used + OTWB.B(151);
 					body += OTWB.B(637) + item2x.left + OTWB.B(151);
 					body += OTWB.B(2824) + Environment.NewLine;
 				}
