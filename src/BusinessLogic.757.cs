@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
                 if (action == Utils.CrudAction.Create) { }
                 if (action == Utils.CrudAction.Create) { }
                 if (action == Utils.CrudAction.Create) { }
-                string emailBody = "<strong>Movement Type: </strong> " + "Allocation" + ", <strong>Action: </strong> " + "New" + "<br/>";
+                string emailBody = "<strong>Movement Type: </strong> " + "Allocation" + ", <strong>Action: </strong> " + (action == Utils.CrudAction.Create ? "New" : action.ToString()) + "<br/>";
                 emailBody += "<strong>ID: </strong>" + EventRow.EntryID.ToString() + "<br/>";
                 if (action == Utils.CrudAction.Create)
                     emailBody += "<strong>Created By: </strong>" + EventRow.CreatedBy.ToString() + "<br/>";
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
                 if (action == Utils.CrudAction.Create) { }
                 if (action == Utils.CrudAction.Create) { }
                 if (action == Utils.CrudAction.Create) { }
-                string emailBody = "<strong>Movement Type: </strong> " + "Allocation" + ", <strong>Action: </strong> " + "New" + "<br/>";
+                string emailBody = "<strong>Movement Type: </strong> " + "Allocation" + ", <strong>Action: </strong> " + (action == Utils.CrudAction.Create ? "New" : action.ToString()) + "<br/>";
                 emailBody += "<strong>ID: </strong>" + EventRow.EntryID.ToString() + "<br/>";
                 if (action == Utils.CrudAction.Create)
                     emailBody += "<strong>Created By: </strong>" + EventRow.CreatedBy.ToString() + "<br/>";
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
                 if (action == Utils.CrudAction.Create) { }
                 if (action == Utils.CrudAction.Create) { }
                 if (action == Utils.CrudAction.Create) { }
-                string emailBody = "<strong>Movement Type: </strong> " + "Allocation" + ", <strong>Action: </strong> " + "New" + "<br/>";
+                string emailBody = "<strong>Movement Type: </strong> " + "Allocation" + ", <strong>Action: </strong> " + (action == Utils.CrudAction.Create ? "New" : action.ToString()) + "<br/>";
                 emailBody += "<strong>ID: </strong>" + EventRow.EntryID.ToString() + "<br/>";
                 if (action == Utils.CrudAction.Create)
                     emailBody += "<strong>Created By: </strong>" + EventRow.CreatedBy.ToString() + "<br/>";
@@ -250,7 +250,7 @@ namespace ErpWeb.Services.Models
                 if (action == Utils.CrudAction.Create) { }
                 if (action == Utils.CrudAction.Edit) { }
                 if (action == Utils.CrudAction.Delete) { }
-                string emailBody = "<strong>Movement Type: </strong> " + "Allocation" + ", <strong>Action: </strong> " + "New" + "<br/>";
+                string emailBody = "<strong>Movement Type: </strong> " + "Allocation" + ", <strong>Action: </strong> " + (action == Utils.CrudAction.Create ? "New" : action.ToString()) + "<br/>";
                 emailBody += "<strong>ID: </strong>" + EventRow.EntryID.ToString() + "<br/>";
                 if (action == Utils.CrudAction.Create)
                     emailBody += "<strong>Created By: </strong>" + EventRow.CreatedBy.ToString() + "<br/>";
@@ -348,7 +348,7 @@ namespace ErpWeb.Services.Models
                 if (action == Utils.CrudAction.Create) { }
                 if (action == Utils.CrudAction.Edit) { }
                 if (action == Utils.CrudAction.Delete) { }
-                string emailBody = "<strong>Movement Type: </strong> " + "Allocation" + ", <strong>Action: </strong> " + "New" + "<br/>";
+                string emailBody = "<strong>Movement Type: </strong> " + "Allocation" + ", <strong>Action: </strong> " + (action == Utils.CrudAction.Create ? "New" : action.ToString()) + "<br/>";
                 emailBody += "<strong>ID: </strong>" + EventRow.EntryID.ToString() + "<br/>";
                 if (action == Utils.CrudAction.Create)
                     emailBody += "<strong>Created By: </strong>" + EventRow.CreatedBy.ToString() + "<br/>";
