@@ -62,8 +62,8 @@ namespace ErpWeb.Services.Models
                     if (Directory.Exists(LibraryPath))
                     {
                         EmailBody += "<p><b>Attached: </b>";
-                        string ServerPath = HttpContext.Current.Server.MapPath("~");
-                        string BaseAddress = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/";
+                        string ServerPath = HttpContext.Current.Server.MapPath("~/..");
+                        string BaseAddress = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + VirtualPathUtility.ToAbsolute("~/../");
                         // Where LibraryPath contains ServerPath, that part becomes the site's base
                         // address, and backslashes then become URL slashes.
                         string MediaPath = LibraryPath.Replace(ServerPath, BaseAddress).Replace("\\", "/");
