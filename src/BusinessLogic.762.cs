@@ -157,15 +157,14 @@ namespace ErpWeb.Services.Models
       var currentSortOrder = inst.VehicleOwnershipChangeProcessingActionVehicleOwnershipChangeProcessingActionFK.SortOrder;
       // The sort order is put into the filter text as-is. If no actions come back, the loop below
       // does nothing and this check passes.
-      var expectedActions = await DTO.VehicleOwnershipChangeProcessingAction("ChangeTypeFK= " + currentSortOrder);
+      var expectedActions = await DTO.VehicleOwnershipChangeProcessingAction("SELECT * FROM tbVehicleOwnershipChangeProcessingAction WHERE SortOrder < " + currentSortOrder);
       var actions = expectedActions;
       expectedActions = null;
       foreach (var action in actions)
       {
-        // Each expected action needs a processing record on this same ownership change with the
-        // same sort order and processing action. The first one missing throws, and its name goes
-        // into the message.
-        var processingActions = await DTO.VehicleOwnershipChangeProcessing("VehicleOwnershipChangeFK = " + inst.VehicleOwnershipChangeFK + " and VehicleOwnershipChangeProcessingActionVehicleOwnershipChangeProcessingActionFK.SortOrder=" + action.SortOrder + " and VehicleOwnershipChangeProcessingActionVehicleOwnershipChangeProcessingActionFK.ProcessingActionFK =" + action.ProcessingActionFK);
+        // Each earlier action needs a processing record for it on this same ownership change.
+        // The first one missing throws, and its name goes into the message.
+        var processingActions = await DTO.VehicleOwnershipChangeProcessing("SELECT * FROM tbVehicleOwnershipChangeProcessing WHERE VehicleOwnershipChangeFK = " + inst.VehicleOwnershipChangeFK + " and VehicleOwnershipChangeProcessingActionFK = " + action.EntryID);
         if (processingActions.Count == 0)
         {
           processingActions = null;
