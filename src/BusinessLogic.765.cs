@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
 
 				#endregion getEmailBody
 
-				await Utils.SendMail("", email, "", "", emailBody, Utils.GetClientName().ToUpper() + " - CMS: VehiclesInvolved", true, "");
+				await Utils.SendMail(email, await CommonBusinessLogic.GetUserEmail(), "", "", emailBody, Utils.GetClientName().ToUpper() + " - CMS: VehiclesInvolved", true, "");
 			}
 			if(smsMobile != "") await Utils.SendSMS(smsMobile, "There was a change in the " + clientName + " CMS", "", "OTHER", "", "");
 
