@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
                             // survive in the link. Encoded underscores are put back as plain
                             // underscores.
                             string fullWebPath = webAbsolutePath + "/" +
-                                System.Web.HttpUtility.UrlEncode(attch.Filename).Replace("%5f", "_");
+                                System.Uri.EscapeDataString(attch.Filename).Replace("%5f", "_");
 
                             // The link goes into an HTML attribute and into the visible text, so
                             // each gets its own encoding: attribute encoding for href, HTML
