@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
                     if (Directory.Exists(MappedFromPath))
                     {
                         paramsdata += "&AddedFile=Yes";
-                        MappedToPath = HttpContext.Current.Server.MapPath("~/clientattachments/"); ;
+                        MappedToPath = HttpContext.Current.Server.MapPath("~/"); ;
                         FromPath = HttpContext.Current.Request.Url.Scheme + @"://" + HttpContext.Current.Request.Url.Authority + @"/";
                         ToPath = MappedFromPath.Replace(MappedToPath, FromPath).Replace(@"\", "/");
                         foreach (CourseAssignmentSubmittedAttachment item in await CourseAssignmentSubmitted.CourseAssignmentSubmittedAttachmentCourseAssignmentSubmittedFKs())
