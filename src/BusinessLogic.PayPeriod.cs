@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
 
                 string u = await GetUserEmail();
 
-                await SendMail(eMssg, u, "", "", mssg,
+                await SendMail(email, u, "", "", mssg,
                                "NEW PAY PERIOD AT " + cName.ToUpper(), true, "");
             }
             #endregion
