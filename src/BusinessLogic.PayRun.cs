@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
 
                 string u = await GetUserEmail();
 
-                await SendMail(eMssg, u, "", "", mssg,
+                await SendMail(email, u, "", "", mssg,
                                "NEW PAY RUN AT " + cName.ToUpper(), true, "");
             }
             #endregion
