@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
 
                 string u = await GetUserEmail();
 
-                await SendMail(eMssg, u, "", "", mssg,
+                await SendMail(email, u, "", "", mssg,
                                "NEW PAY TYPE AT " + cName.ToUpper(), true, "");
             }
             #endregion
