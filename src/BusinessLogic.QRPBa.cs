@@ -58,10 +58,10 @@ namespace ErpWeb.Services.Models
 					{
 						EmailMsg += "<div style='padding:3px 20px;text-align:left'><p style='text-align:left'><h3 style='text-align:left'><b>Attachments:</b></h3><ul style='text-align:left'>";
 
-						var selectedDirectoryUrl = System.Web.HttpContext.Current.Server.MapPath("~/Api/");
-						var url = System.Web.HttpContext.Current.Request.Url.Scheme + "://" + System.Web.HttpContext.Current.Request.Url.Authority + "/";
-						// Turns the disk path into a link by replacing the Api folder's disk
-						// prefix with the request's scheme and host, and backslashes with slashes.
+						var selectedDirectoryUrl = System.Web.HttpContext.Current.Server.MapPath("~/");
+						var url = System.Web.HttpContext.Current.Request.Url.Scheme + "://" + System.Web.HttpContext.Current.Request.Url.Authority + VirtualPathUtility.ToAbsolute("~/");
+						// Turns the disk path into a link by replacing the application root's disk
+						// prefix with the request's scheme, host and application path, and backslashes with slashes.
 						var fileUrl = selectedDirectoryPath.Replace(selectedDirectoryUrl, url).Replace(@"\", "/");
 						
 						foreach (var file in await EntryRecord.PlotAttachmentPlotFKs())
