@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
                     if (Directory.Exists(MappedFromPath))
                     {
                         paramsdata += "&AddedFile=Yes";
-                        MappedToPath = HttpContext.Current.Server.MapPath("~/clientattachments/"); ;
+                        MappedToPath = MappedFromPath;
                         // This base URL already ends in the entry's own folder, unlike the one
                         // built for submissions.
                         FromPath = HttpContext.Current.Request.Url.Scheme + @"://" + HttpContext.Current.Request.Url.Authority + "/QuestionBankAttachmentFiles/" + ClientName + @"/" + QuestionBank.EntryID.ToString();
