@@ -35,6 +35,7 @@ namespace ErpWeb.Services.Models
             _changeSet += @",""Notes"":""" + WeddingRegistrationFee.Notes + "\"";
             if (WeddingRegistrationFee.SysRef != null)
                 _changeSet += @",""SysRef"":""" + WeddingRegistrationFee.SysRef + "\"";
+            _changeSet += "}";
 
             var clientName = MyCode.Utils.GetClientName();
             string cEmail = await CommonBusinessLogic.GetUserEmail();
