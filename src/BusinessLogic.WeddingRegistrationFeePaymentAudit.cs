@@ -40,6 +40,7 @@ namespace ErpWeb.Services.Models
                 _changeSet += @",""Notes"":""" + WeddingRegistrationFeePayment.Notes + "\"";
             if (WeddingRegistrationFeePayment.SysRef != null)
                 _changeSet += @",""SysRef"":""" + WeddingRegistrationFeePayment.SysRef + "\"";
+            _changeSet += "}";
 
             var clientName = MyCode.Utils.GetClientName();
             string cEmail = await CommonBusinessLogic.GetUserEmail();
