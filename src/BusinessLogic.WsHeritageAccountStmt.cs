@@ -61,8 +61,8 @@ namespace ErpWeb.Services.Models
                 string toList = emailAddr;
                 // The logged-in user receives a copy.
                 string ccList = await CommonBusinessLogic.GetUserEmail();
-                await ErpWeb.Services.MyCode.Utils.SendMail(toList, ccList, "", "", body,
-                    "ENTRYFORM " + ClientName.ToUpper() + " <noreply@erp.example>",
+                await ErpWeb.Services.MyCode.Utils.SendMail(toList, ccList, "", "ENTRYFORM " + ClientName.ToUpper() + " <noreply@erp.example>", body,
+                    subject,
                     true, "", new string[] { });
 
                 toList = null;
