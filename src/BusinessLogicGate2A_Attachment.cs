@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 
         /// <summary>
         /// The e-mail describes the parent feedback record, with its fields and stored images, not
-        /// the attachment row. comment and isBatch are only passed on.
+        /// the attachment row. comment and isBatch are not used.
         /// </summary>
         public static async Task NotifyAfterPost(VisitorFeedbackAttachment aclass, CrudAction action /* <- ErpWeb.Services.MyCode.Utils.CrudAction.Create, for example*/, string comment = null, bool isBatch = false)
         {
@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             {
                 // A key of zero or less means there is no parent record, so no e-mail is sent.
                 if (aclass.VisitorFeedbackFK > 0)
-                    await NotifyAfterPost(aclass.VisitorFeedbackVisitorFeedbackFK, action, comment, isBatch);
+                    await NotifyAfterPost(aclass.VisitorFeedbackVisitorFeedbackFK, action);
             }
 
             if (phone != string.Empty)
