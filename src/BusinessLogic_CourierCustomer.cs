@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
                             // longer on disk; neither produces a link.
                             if (Attachment != null && File.Exists(Path.Combine(CourierCustomerPhysicalPath, Attachment.Filename)))
                             {
-                                string AbsoluteFileUrl = AbsoluteFormat + "/" + HttpUtility.UrlEncode(Attachment.Filename).Replace("+", "%2520");
+                                string AbsoluteFileUrl = AbsoluteFormat + "/" + HttpUtility.UrlEncode(Attachment.Filename).Replace("+", "%20");
                                 // The URL is HtmlEncoded because it goes inside a single-quoted
                                 // href and is also shown as the link text.
                                 string EncodedFileUrl = HttpUtility.HtmlEncode(AbsoluteFileUrl);
