@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
                         // This turns the physical folder into a URL by replacing the site root
                         // with the request's scheme and host. If the root prefix does not match,
                         // the path is left unchanged.
-                        string newPath = UploadFilePath.Replace(sMappath, sRelativepath).Replace("//", "/");
+                        string newPath = UploadFilePath.Replace(sMappath, sRelativepath).Replace("//", "/").Replace(System.Web.HttpContext.Current.Request.Url.Scheme + ":/", System.Web.HttpContext.Current.Request.Url.Scheme + "://");
 
 
                         foreach (VesselCrewCertificationAttachment oVessels in await oModuleLibrary.VesselCrewCertificationAttachmentVesselCrewCertificationFKs("EntryID,Filename"))
