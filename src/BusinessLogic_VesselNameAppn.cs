@@ -101,12 +101,13 @@ namespace ErpWeb.Services.Models
                             // notes become "No Comments Provided".
                             string _Comnts = (dtVesselNameAppnProcessingAction.Rows[0]["Notes"].ToString() == "" ? @"No Comments Provided" : dtVesselNameAppnProcessingAction.Rows[0]["Notes"].ToString());
 
-                            // This call passes the comments text as the first argument and the
-                            // row's Short_Description as the third. This differs from the main
-                            // notice below.
-                            await Utils.SendMail(_Comnts, 
+                            _MsgAction += @"<div><strong>Comments: </strong>" + HttpUtility.HtmlEncode(_Comnts) + @"</div>";
+
+                            // This call sends the short notice, with the comments in its body,
+                            // to the looked-up e-mail address.
+                            await Utils.SendMail(_EmailAddr, 
                                             await CommonBusinessLogic.GetUserEmail(),
-                                            dtVesselNameAppnProcessingAction.Rows[0]["Short_Description"].ToString(), "", _MsgAction, @"JALTAVEL-ERPIS: " + clientName.ToUpper() + @" - New Vessel Name Appn Processing (" + dtVesselNameAppnProcessingAction.Rows[0]["PreferredNameStatus"]?.ToString(), true, null, null);
+                                            "", "", _MsgAction, @"JALTAVEL-ERPIS: " + clientName.ToUpper() + @" - New Vessel Name Appn Processing (" + dtVesselNameAppnProcessingAction.Rows[0]["PreferredNameStatus"]?.ToString(), true, null, null);
                             _Comnts = null;
                             _MsgAction = null;
                         }
