@@ -237,10 +237,8 @@ namespace ErpWeb.Services.Models
                         }
                         _Dir = null;
                     }
-                    // Unlike the other notices, the first argument here is the current user's
-                    // e-mail rather than the looked-up address. The looked-up address only decides
-                    // whether this e-mail is sent at all.
-                    string _SendMailSender = await CommonBusinessLogic.GetUserEmail();
+                    // As in the other notices, the first argument here is the looked-up address.
+                    string _SendMailSender = _EmailAddr;
                     await Utils.SendMail(_SendMailSender, 
                                             await CommonBusinessLogic.GetUserEmail(),
                                             "", "",
