@@ -140,26 +140,28 @@ namespace ErpWeb.Services.Models
 
 
 			Q += EntryID_1 == null ? "" : "\n\t, EntryID BETWEEN " + Utils.valNull(EntryID_1.ToString(), true);
-			Q += EntryID_2 == null ? "" : " AND " + Utils.valNull(EntryID_2.ToString(), true);
+			Q += EntryID_1 == null || EntryID_2 == null ? "" : " AND " + Utils.valNull(EntryID_2.ToString(), true);
 
 			Q += BusinessRuleFK_1 == null ? "" : "\n\t, BusinessRuleFK BETWEEN " + Utils.valNull(BusinessRuleFK_1.ToString(), true);
-			Q += BusinessRuleFK_2 == null ? "" : " AND " + Utils.valNull(BusinessRuleFK_2.ToString(), true);
+			Q += BusinessRuleFK_1 == null || BusinessRuleFK_2 == null ? "" : " AND " + Utils.valNull(BusinessRuleFK_2.ToString(), true);
 
 			Q += ReasonForOverride_1 == null ? "" : "\n\t, ReasonForOverride BETWEEN " + Utils.valNull(ReasonForOverride_1, false);
+			Q += ReasonForOverride_1 == null || ReasonForOverride_2 == null ? "" : " AND " + Utils.valNull(ReasonForOverride_2, false);
 
 			Q += ExpiryDate_1 == null ? "" : "\n\t, ExpiryDate BETWEEN " + Utils.valNull(Utils.ToDateString(ExpiryDate_1));
-			Q += ExpiryDate_2 == null ? "" : " AND " + Utils.valNull(Utils.ToDateString(ExpiryDate_2));
+			Q += ExpiryDate_1 == null || ExpiryDate_2 == null ? "" : " AND " + Utils.valNull(Utils.ToDateString(ExpiryDate_2));
 
 			Q += RequestedBy_1 == null ? "" : "\n\t, RequestedBy BETWEEN " + Utils.valNull(RequestedBy_1.ToString(), true);
-			Q += RequestedBy_2 == null ? "" : " AND " + Utils.valNull(RequestedBy_2.ToString(), true);
+			Q += RequestedBy_1 == null || RequestedBy_2 == null ? "" : " AND " + Utils.valNull(RequestedBy_2.ToString(), true);
 
 			Q += ReviewedBy_1 == null ? "" : "\n\t, ReviewedBy BETWEEN " + Utils.valNull(ReviewedBy_1.ToString(), true);
-			Q += ReviewedBy_2 == null ? "" : " AND " + Utils.valNull(ReviewedBy_2.ToString(), true);
+			Q += ReviewedBy_1 == null || ReviewedBy_2 == null ? "" : " AND " + Utils.valNull(ReviewedBy_2.ToString(), true);
 
 			Q += ApprovedBy_1 == null ? "" : "\n\t, ApprovedBy BETWEEN " + Utils.valNull(ApprovedBy_1.ToString(), true);
-			Q += ApprovedBy_2 == null ? "" : " AND " + Utils.valNull(ApprovedBy_2.ToString(), true);
+			Q += ApprovedBy_1 == null || ApprovedBy_2 == null ? "" : " AND " + Utils.valNull(ApprovedBy_2.ToString(), true);
 
 			Q += ClientName_1 == null ? "" : "\n\t, ClientName BETWEEN " + Utils.valNull(ClientName_1, false);
+			Q += ClientName_1 == null || ClientName_2 == null ? "" : " AND " + Utils.valNull(ClientName_2, false);
 
 
 			return Q;
