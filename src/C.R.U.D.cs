@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
                 " Left Join Core_Config C On C.REF_ID = E.BranchFK AND C.REF_Table = 'Core_Branches' " +
                 " Where E.IsDeleted = 0 And E.BusinessObjectFK = " + P_1 +
                 " And E.BranchFK = " + P_2 +
-                " And (CONVERT(VARCHAR(10), E.[Date],23)) = " + P_3);
+                " And (CONVERT(VARCHAR(10), E.[Date],23)) = " + MyCode.Utils.SingleQuotesExceptNull(P_3));
             return DTO.StockSharesRegistrar(_sqlDataReader);
         }
         public static async Task<List<StockSharesRegistrar>> StockSharesRegistrar(string P_1, int P_2, int P_3)
@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<StockSharesRegistrar>> StockSharesRegistrar(string P_1, string P_2, int P_3, int P_4, int P_5)
         {
             SqlDataReader _sqlDataReader = await MyCode.Utils.V(ErpWeb.Services.Models.StockSharesRegistrar.ALL(P_1, P_4, P_5) +
-                " And (CONVERT(VARCHAR(10), [Date],23)) >= cast(EOMONTH(convert(date, '" + (P_2 ?? "").Replace("'", "''") + "'),-" + P_3.ToString(CultureInfo.InvariantCulture));
+                " And (CONVERT(VARCHAR(10), [Date],23)) >= cast(EOMONTH(convert(date, '" + (P_2 ?? "").Replace("'", "''") + "'),-" + P_3.ToString(CultureInfo.InvariantCulture) + ") as date)");
             return DTO.StockSharesRegistrar(_sqlDataReader);
         }
         public static async Task<List<StockSharesRegistrar>> StockSharesRegistrar(string P_1, int P_2, int P_3, string P_4)
