@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
 
             var dr = await Utils.V("SELECT * FROM InvoiceProcessingException WHERE InvoiceFK = " + InvoiceFK
                 + " AND ExceptionTypeFK = " + ExceptionTypeFK
-                + " AND DateRaised = " + DateRaised);
+                + " AND DateRaised = " + Utils.SingleQuotesExceptNull(DateRaised));
             return DTO.InvoiceProcessingException(dr);
         }
 
