@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
                 }
 
                 sql = sql + " WHERE [EntryID] = " + SingleQuotesExceptNull(r["EntryID"].ToString().Trim()) + "";
-                int affected = await Utils.M("[dbo].[TicketType]", sql.Substring(5).Replace(" ", ""));
+                int affected = await Utils.M(sql);
                 if (affected < 0)
                     throw new Exception("Failed With No Reason For Updating Object.");
             }
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception($"{ex.Message}");
 
             }
-            return TicketType(o.EntryID).Result;
+            return await TicketType(o.EntryID);
         }
 
     }
