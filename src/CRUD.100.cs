@@ -49,12 +49,12 @@ namespace ErpWeb.Services.Models
         {
             if (GlobalSearchValue.ToLower() != "null" && !Int32.TryParse(GlobalSearchValue, out int IntValue))
                 throw new Exception("Invalid GlobalSearchValue");
-            if (ActiveUserFK.ToLower() != "null" && !DateTime.TryParse(ActiveUserFK, out DateTime DateTimeValue))
+            if (ActiveUserFK.ToLower() != "null" && !Int32.TryParse(ActiveUserFK, out int ActiveUserValue))
                 throw new Exception("Invalid ActiveUserFK");
             SqlDataReader rdr = await Utils.V($@"
 SELECT TOP (2000)
     VW.*
-FROM zIssueVW VW.[Table] = {GlobalSearchValue} AND VW.ActiveUserFK = {ActiveUserFK}
+FROM zIssueVW VW WHERE VW.[Table] = {GlobalSearchValue} AND VW.ActiveUserFK = {ActiveUserFK}
             "); return DTO.BoreHoleIssue(rdr);
         }
         public static async Task<List<BoreHoleIssue>> BoreHoleIssue(string SearchType, int PageNumber, int SortColumn)
