@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
                 if (tmpUserData == null || tmpUserData.Count == 0 || !tmpUserData[0].IsActive || tmpUserData[0].IsDeleted)
                     return a;
                 var dt1 = await ErpWeb.Services.MyCode.Utils.GetDTAsync("SELECT dbo.fnIsUserInRoles(" + cNew.UpdatedBy.Value.ToString() + @",'Accounts Supervisors') +
-(CASE WHEN EXISTS (SELECT * FROM dbo.Users a INNER JOIN dbo.UsersRoles b ON a.EntryID=b.Users_UserFK INNER JOIN dbo.Roles c ON a.EntryID=c.EntryID WHERE a.EntryID=" +
+(CASE WHEN EXISTS (SELECT * FROM dbo.Users a INNER JOIN dbo.UsersRoles b ON a.EntryID=b.Users_UserFK INNER JOIN dbo.Roles c ON b.Roles_RoleFK=c.EntryID WHERE a.EntryID=" +
  a.CreatedBy.Value.ToString()+ " AND c.RoleName IN ('Accounts Supervisors')) THEN 'true' ELSE 'false' END)", false, "", "");
                 if (dt1 == null || dt1.Rows.Count == 0 || dt1.Rows[0][0].ToString() == "false")
 #pragma warning disable CA2208 // Instantiate argument exceptions correctly
