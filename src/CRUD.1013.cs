@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
                 entryId = "null";
             }
 
-            keys = keys + (","
+            keys = keys + (" AND EntryID="
                             + entryId);
 
             return await Utils.M("[SysApplyUpdateToCourseAssignmentSubmitted]"
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
 
             CourseAssignmentSubmitted existing = await CourseAssignmentSubmittedCheck(item);
             newValue = Utils.valNull(item.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
-            keys = keys + ","
+            keys = keys + " AND EntryID="
                 + newValue;
 
             newValue = Utils.valNull(item.CourseAssignmentDetailsFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
                     return existing;
                 }
 
-                List<UserData> users = await DTO.UserData("SELECT dbo.[fnGetAllUsers](" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + existing.CreatedBy.Value + "," + 1 + "," + 1);
+                List<UserData> users = await DTO.UserData("SELECT dbo.[fnGetAllUsers](" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + existing.CreatedBy.Value + "," + 1 + "," + 1 + ")");
                 if (users != null && users.Count > 0 && users[0].IsActive == true && users[0].IsDeleted == false)
                 {
                     DataTable table = await Utils.GetDTAsync("SELECT top 1 FirstName FROM Users WHERE EntryID = " + item.UpdatedBy.Value + " AND dbo.fnIsValidDownLineCode(CreatedBy, " + existing.CreatedBy.Value + ") = 1");
