@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
         private static async Task<QuestionBank> FindNew(int pkID)
         {
             List<QuestionBank> lll;
-            lll = QuestionBank(pkID).Result;
+            lll = await QuestionBank(pkID);
             if (lll == null || !(lll.Count == 1)) throw new Exception(A.OTWB.B(1492669));
             return lll[0];
         }
