@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<QuestionBankAttachmentType>> QuestionBankAttachmentType(int EntryID)
         {
-            SqlDataReader dr = await MyCode.Utils.V((Models.QuestionBankAttachmentType.ALL("", 1, 25)));
+            SqlDataReader dr = await MyCode.Utils.V("SELECT * FROM QuestionBankAttachmentType WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
             List<QuestionBankAttachmentType> QuestionBankAttachmentTypes =
                 DTO.QuestionBankAttachmentType(dr);
 
