@@ -19,8 +19,8 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsEcoGetBalance>> WsEcoGetBalanceByKey(string wsEcoApiFK, string accountNumber, string balanceDate)
         {
-            int parsedApiFK;
-            DateTime parsedBalanceDate;
+            int parsedApiFK = 0;
+            DateTime parsedBalanceDate = DateTime.MinValue;
             if (wsEcoApiFK.ToLower() != "" && !int.TryParse(wsEcoApiFK, out parsedApiFK))
             {
                 throw new Exception("The api reference is not a valid number.");
@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("The balance date is not a valid date.");
             }
-            SqlDataReader reader = await Utils.V(@"SELECT * from WsEcoGetBalance WHERE WsEcoApiFK = " + wsEcoApiFK + @" and AccountNumber = " + SingleQuotesExceptNull(accountNumber) + @" and BalanceDate = " + balanceDate);
+            SqlDataReader reader = await Utils.V(@"SELECT * from WsEcoGetBalance WHERE WsEcoApiFK " + (wsEcoApiFK == "" ? "IS NULL" : "= " + parsedApiFK.ToString(CultureInfo.InvariantCulture)) + @" and AccountNumber = " + SingleQuotesExceptNull(accountNumber) + @" and BalanceDate " + (balanceDate == "" ? "IS NULL" : "= '" + parsedBalanceDate.ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture) + "'"));
             return DTO.WsEcoGetBalance(reader);
         }
 
