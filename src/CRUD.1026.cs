@@ -76,6 +76,7 @@ namespace ErpWeb.Services.Models
             int row,
             int maximumRows)
         {
+            if (!string.IsNullOrEmpty(transType) && !System.Text.RegularExpressions.Regex.IsMatch(transType, @"^[A-Za-z0-9_\.\[\]]+$")) throw new Exception("Invalid column name");
             var dr = await Utils.V(WsEcoGetStatement.ALL(bankAccountFK, pageNo: row, pageSize: maximumRows)
                 + global::A.OTWB.B(1493668) + transType
                 + global::A.OTWB.B(1493675) + bal.ToString(CultureInfo.InvariantCulture)
