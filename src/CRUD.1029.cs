@@ -197,6 +197,7 @@ namespace ErpWeb.Services.Models
             int p4  // Max rows to be displayed on the page
         )
         {
+            if (!string.IsNullOrEmpty(p1) && !int.TryParse(p1, out _) && !System.Text.RegularExpressions.Regex.IsMatch(p1, @"^[A-Za-z0-9_\.\[\]]+$")) throw new ArgumentException(nameof(p1));
             var rdr = await Utils.V(ErpWeb.Services.Models.SchoolFeesClass.ALL(p0, p3, p4) + B(1493668) + p1 + B(1493675) + p2.ToString(CultureInfo.InvariantCulture));
             return DTO.SchoolFeesClass(rdr);
         }
