@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             BoreHoleUsageType Orig = null;
             Orig = await GetOriginal(C);
             FldVal = Utils.valNull(C.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            CondStr += $@" AND HistoryID = {FldVal}";
+            CondStr += $@" AND EntryID = {FldVal}";
             FldVal = Utils.valNull(C.BoreHoleUsageTypeName);
             var Orig_BoreHoleUsageTypeName = Utils.valNull(Orig.BoreHoleUsageTypeName);
             if (FldVal != Orig_BoreHoleUsageTypeName) UpdValues += $@", BoreHoleUsageTypeName = {FldVal}";
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
             await GetOriginal(C);
             FldVal = C.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(FldVal)) FldVal = "''";
-            CondStr += $@" AND HistoryID = {FldVal}";
+            CondStr += $@" AND EntryID = {FldVal}";
             var RowsAffected = await Utils.M(
                 @"BorewellUsageType",
                 CondStr.Substring(5).Replace("WHERE", ""));
