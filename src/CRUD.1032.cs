@@ -22,57 +22,57 @@ namespace ErpWeb.Services.Models
             SchoolFeesYear gOriginal = await PreDelete(record);
 
             StrFrom = Utils.valNull(record.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            keys += ",Entry ID='" + StrFrom;
+            keys += " AND EntryID=" + StrFrom;
 
             StrFrom = Utils.valNull(record.SchoolYearFK.ToString(CultureInfo.InvariantCulture), true);
             StrTo = Utils.valNull(gOriginal.SchoolYearFK.ToString(CultureInfo.InvariantCulture), true);
             if (StrFrom != StrTo)
-                changes += ",School Year FK From '" + StrFrom;
+                changes += ", SchoolYearFK=" + StrFrom;
 
             StrFrom = Utils.valNull(record.BillItemFK.ToString(CultureInfo.InvariantCulture), true);
             StrTo = Utils.valNull(gOriginal.BillItemFK.ToString(CultureInfo.InvariantCulture), true);
             if (StrFrom != StrTo)
-                changes += ",Bill Item FK From '" + StrFrom;
+                changes += ", BillItemFK=" + StrFrom;
 
             StrFrom = Utils.valNull(record.Amount.ToString(CultureInfo.InvariantCulture), true);
             StrTo = Utils.valNull(gOriginal.Amount.ToString(CultureInfo.InvariantCulture), true);
             if (StrFrom != StrTo)
-                changes += ",Amount From '" + StrFrom;
+                changes += ", Amount=" + StrFrom;
 
             StrFrom = Utils.valNull(Utils.ToDateString(record.DateStarted));
             StrTo = Utils.valNull(Utils.ToDateString(gOriginal.DateStarted));
             if (StrFrom != StrTo)
-                changes += ",Date Started From '" + StrFrom;
+                changes += ", DateStarted=" + StrFrom;
 
             StrFrom = Utils.valNull(Utils.ToDateString(record.DateStopped));
             StrTo = Utils.valNull(Utils.ToDateString(gOriginal.DateStopped));
             if (StrFrom != StrTo)
-                changes += ",Date Stopped From '" + StrFrom;
+                changes += ", DateStopped=" + StrFrom;
 
             StrFrom = Utils.valNull(record.OncePerYear.ToString(CultureInfo.InvariantCulture), true);
             StrTo = Utils.valNull(gOriginal.OncePerYear.ToString(CultureInfo.InvariantCulture), true);
             if (StrFrom != StrTo)
-                changes += ",Once per Year From '" + StrFrom;
+                changes += ", OncePerYear=" + StrFrom;
 
             StrFrom = Utils.valNull(record.OncePerAcademicPeriod.ToString(CultureInfo.InvariantCulture), true);
             StrTo = Utils.valNull(gOriginal.OncePerAcademicPeriod.ToString(CultureInfo.InvariantCulture), true);
             if (StrFrom != StrTo)
-                changes += ",Once per Bill From '" + StrFrom;
+                changes += ", OncePerAcademicPeriod=" + StrFrom;
 
             StrFrom = Utils.valNull(record.UpdatedBy.ToString(), true);
             StrTo = Utils.valNull(gOriginal.UpdatedBy.ToString(), true);
             if (StrFrom != StrTo)
-                changes += ",Updated By From '" + StrFrom;
+                changes += ", UpdatedBy=" + StrFrom;
 
             StrFrom = Utils.valNull(Utils.ToDateString(record.UpdatedOn));
             StrTo = Utils.valNull(Utils.ToDateString(gOriginal.UpdatedOn));
             if (StrFrom != StrTo)
-                changes += ",Updated On From '" + StrFrom;
+                changes += ", UpdatedOn=" + StrFrom;
 
             StrFrom = Utils.valNull(record.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             StrTo = Utils.valNull(gOriginal.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (StrFrom != StrTo)
-                changes += ",Is Deleted From '" + StrFrom;
+                changes += ", IsDeleted=" + StrFrom;
 
             #endregion
             if (changes != "")
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
             {
                 entryId = "null";
             }
-            keys += ",Entry ID='" + entryId;
+            keys += " AND EntryID=" + entryId;
 
             #endregion
 
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
                     var createdBy = await DTO.UserData("Select * FROM Sec.UserData(" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",0," + Utils.GetSessionValue(Sessions.SessionID, "null") + ") WHERE EntryID=" + original.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND IsDeleted<>" + 1.ToString());
                     if (createdBy != null && createdBy.Count > 0 && createdBy[0].IsActive && !createdBy[0].IsDeleted)
                     {
-                        var dt = await Utils.GetDTAsync("Select OwnerGroupFK FROM Config.SysUser WHERE EntryID=" + record.UpdatedBy.Value.ToString() + " AND EntryID IN (SELECT CreatedBy FROM Peanut.SchoolFeesYear WHERE EntryID=" + original.CreatedBy.Value.ToString() + ")", false, "", "");
+                        var dt = await Utils.GetDTAsync("Select OwnerGroupFK FROM Config.SysUser WHERE EntryID=" + record.UpdatedBy.Value.ToString() + " AND EntryID IN (SELECT CreatedBy FROM Peanut.SchoolFeesYear WHERE EntryID=" + record.EntryID.ToString(CultureInfo.InvariantCulture) + ")", false, "", "");
                         if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "0")
                         {
                             throw new Exception(Resource1.InvalidPleaseContactTheSystemAdministratorForMoreInformation);
@@ -159,9 +159,9 @@ namespace ErpWeb.Services.Models
 
             return DTO.SchoolFeesYear(
                 await Utils.V("EXEC [Config].[SysUserPopulateSingle] " +
-                "@Param1N'" + param1 +
-                "',@Param2N'" + param2 +
-                "',@Param3N'" + param3));
+                "@Param1=N'" + param1 +
+                "',@Param2=N'" + param2 +
+                "',@Param3=N'" + param3 + "'"));
         }
         public async static Task<List<SchoolFeesYear>> SchoolFeesYear()
         {
