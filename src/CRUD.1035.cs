@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<HotelAttachmentType>> TSP(int id)
         {
-            SqlDataReader sqlDataReader = await Utils.V("HotelAttachmentTypeTableGAL 5008" + id.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader sqlDataReader = await Utils.V("HotelAttachmentTypeTableGAL 5008, @Id=" + id.ToString(CultureInfo.InvariantCulture));
             #region data-rows
             var dbObjects = DTO.HotelAttachmentType(sqlDataReader);
             #endregion
