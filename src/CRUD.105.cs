@@ -136,8 +136,8 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InspectionTypeFees>> getInspectionTypeFees(string InspectionTypeFK, string FinanceChargeFK, string chkActive, int pageNo, string Searchtxt, int pageSize)
         {
-            int fromRecord = (pageNo * 10) - 10;
-            int toRecord = 10;
+            int fromRecord = (pageNo * pageSize) - pageSize;
+            int toRecord = pageNo * pageSize;
             if (pageNo == 1)
             {
                 fromRecord = 0;
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 
             if (pageNo > 1)
             {
-                toRecord = pageSize;
+                toRecord = pageNo * pageSize;
                 fromRecord = fromRecord + 1;
             }
             string SQL = "SELECT TB.rn, TB.EntryID, TB.InspectionTypeEntryID, TB.InspectionType, TB.Name, TB.FeeFrequencyEntryID, TB.FeeFrequency, " +
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
                 " inspectiontypefees.PostingChartFK, ChartofaccountPosting1.AccountingSubCode AS PostingAccountingSubCode, ChartofaccountPosting1.Description AS PostingDescription,  " +
                 " inspectiontypefees.RegistrationFK, ChartofaccountFinRegistered1.AccountingSubCode AS FinancingRegAccountingSubCode, ChartofaccountFinRegistered1.Description AS FinancingRegDescription,  " +
                 " inspectiontypefees.AmortizationFK, ChartofaccountFinDeferred1.AccountingSubCode AS FinAccountingSubCode, ChartofaccountFinDeferred1.Description AS FinDescription,  " +
-                " inspectiontypefees.RegNotRegFK, ChartofaccountFinNotRegistered1.AccountingSubCode AS RegNotRegisteredAccountingSubCode, ChartofaccountFinRegistered1.Description AS RegNotRegisteredDescription,  " +
+                " inspectiontypefees.RegNotRegFK, ChartofaccountFinNotRegistered1.AccountingSubCode AS RegNotRegisteredAccountingSubCode, ChartofaccountFinNotRegistered1.Description AS RegNotRegisteredDescription,  " +
                 " inspectiontypefees.FinReceivableChartFK, ChartofaccountFinReceivable1.AccountingSubCode AS FinReceivableAccountingSubCode, ChartofaccountFinReceivable1.Description AS FinReceivableDescription,  " +
                 " inspectiontypefees.VATTypeFK, vattype.abbreviation AS VATTypeAbbreviation, vattype.Description AS VatTypeDescription, inspectiontypefees.CreatedByFK," +
                 " userdata4.Name AS CreatedByName, inspectiontypefees.CreatedOn, inspectiontypefees.UpdatedByFK, userdata3.Name AS UpdatedByName, inspectiontypefees.UpdatedOn, Count(*) Over () AS TotalRecords, Sum( 1  * Case When inspectiontypefees.IsActive = 1 Then 1 else 0 End) Over () TotalActive, " +
