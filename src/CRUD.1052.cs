@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             if (dateFrom.ToLower() != "null" && !DateTime.TryParse(dateFrom, out date)) throw new Exception("Error Employee Attendance invalid date from");
             if (dateTo.ToLower() != "null" && !DateTime.TryParse(dateTo, out date)) throw new Exception("Error Employee Attendance invalid date to");
 
-            SqlDataReader c = await MyCode.Utils.V("exec EmployeeAttendanceByPeriod @EmployeeFK=" + employeeFK + ", @DateFrom='" + dateFrom.Replace("'", "''") + "', @DateTo='" + dateTo.Replace("'", "''") + "'");
+            SqlDataReader c = await MyCode.Utils.V("exec EmployeeAttendanceByPeriod @EmployeeFK=" + employeeFK + ", @DateFrom=" + (dateFrom.ToLower() == "null" ? "null" : "'" + dateFrom.Replace("'", "''") + "'") + ", @DateTo=" + (dateTo.ToLower() == "null" ? "null" : "'" + dateTo.Replace("'", "''") + "'"));
             return DTO.EmployeeAttendance(c);
         }
 
