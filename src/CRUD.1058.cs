@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             }
             return DTO.RoadType(
                await Utils.V("SELECT * FROM roadTypeMaster " 
-                                    + "WHERE RoadTypeMasterFK IN(" + Utils.SingleQuotesExceptNull(searchText)
+                                    + "WHERE RoadTypeMasterFK IN(" + Utils.SingleQuotesExceptNull(searchText) + ")"
                 )
             );
         }
