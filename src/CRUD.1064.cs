@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             if (_IsToExcel.ToLower() != "null" && !Int32.TryParse(_IsToExcel, out _))
                 throw new Exception("invalid value for _IsToExcel in GetUnitForDesktop");
 
-            SqlDataReader r = await Utils.V("exec sp_GetExpectedDeposit " + _PageNumber + ", " + _PageSize + ", " + _DateFrom + ", " + _DateTo + ", " + _ColumnFilterCode + ", " + Utils.SingleQuotesExceptNull(_ColumnFilterText) + ", " + _IsToExcel + ";");
+            SqlDataReader r = await Utils.V("exec sp_GetExpectedDeposit " + _PageNumber + ", " + _PageSize + ", " + Utils.SingleQuotesExceptNull(_DateFrom) + ", " + Utils.SingleQuotesExceptNull(_DateTo) + ", " + _ColumnFilterCode + ", " + Utils.SingleQuotesExceptNull(_ColumnFilterText) + ", " + _IsToExcel + ";");
             return DTO.ExpectedDeposit(r);
         }
 
