@@ -41,6 +41,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ProcessingFeePayrollService>> SearchProcessingFeePayrollService(string filter, string fieldName, int value, int skip, int take)
         {
+            if (!string.IsNullOrEmpty(fieldName) && !System.Text.RegularExpressions.Regex.IsMatch(fieldName, @"^[A-Za-z0-9_\.\[\]]+$")) throw new Exception("Invalid column name");
             var Reader = await Utils.V(Models.ProcessingFeePayrollService.ALL(filter, skip, take) + OTWB.B(1493668) + fieldName + OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture)); return DTO.ProcessingFeePayrollService(Reader);
         }
 
