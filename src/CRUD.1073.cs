@@ -46,9 +46,17 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<RentalRate>> RentalRateGetAll(string searchString, string property, int propertyValue, int page, int pageSize)
 		{
 			SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(Models.RentalRate.ALL(searchString, page, pageSize) +
-				OTWB.B(1493668) + property + OTWB.B(1493675) + propertyValue.ToString(CultureInfo.InvariantCulture));
+				OTWB.B(1493668) + RentalRatePlainColumnName(property) + OTWB.B(1493675) + propertyValue.ToString(CultureInfo.InvariantCulture));
 			List<RentalRate> list = DTO.RentalRate(dr);
 			return list;
+		}
+
+		private static string RentalRatePlainColumnName(string name)
+		{
+			if (string.IsNullOrEmpty(name)) throw new ArgumentException(nameof(name));
+			foreach (char c in name)
+				if (!char.IsLetterOrDigit(c) && c != '_' && c != '.') throw new ArgumentException(nameof(name));
+			return name;
 		}
 
 		public static async Task<List<RentalRate>> RentalRateGetAll(string searchString, int page, int pageSize, string anOrderParameter)
