@@ -134,51 +134,51 @@ namespace ErpWeb.Services.Models
             DataPlan pmb4 = await CheckBeforeUpdate(pm);
 
             NewVal = Utils.valNull(pm.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            SQLKey += "0" + ", " + NewVal;
+            SQLKey += " and EntryID = " + NewVal;
 
             #region Fields
 
             NewVal = Utils.valNull(pm.MobileNetworkFK.ToString(CultureInfo.InvariantCulture), true);
             OldVal = Utils.valNull(pmb4.MobileNetworkFK.ToString(CultureInfo.InvariantCulture), true);
 
-            if (OldVal != NewVal) SQL += ", " + "MobileNetworkFK" + NewVal;
+            if (OldVal != NewVal) SQL += ", " + "MobileNetworkFK = " + NewVal;
 
 
             NewVal = Utils.valNull(pm.DataPlanName);
             OldVal = Utils.valNull(pmb4.DataPlanName);
 
-            if (OldVal != NewVal) SQL += ", " + "DataPlanName" + NewVal;
+            if (OldVal != NewVal) SQL += ", " + "DataPlanName = " + NewVal;
 
 
             NewVal = Utils.valNull(pm.Price.ToString(CultureInfo.InvariantCulture), true);
             OldVal = Utils.valNull(pmb4.Price.ToString(CultureInfo.InvariantCulture), true);
 
-            if (OldVal != NewVal) SQL += ", " + "Price" + NewVal;
+            if (OldVal != NewVal) SQL += ", " + "Price = " + NewVal;
 
 
             NewVal = Utils.valNull(pm.Notes);
             OldVal = Utils.valNull(pmb4.Notes);
 
-            if (OldVal != NewVal) SQL += ", " + "Notes" + NewVal;
+            if (OldVal != NewVal) SQL += ", " + "Notes = " + NewVal;
 
 
             NewVal = Utils.valNull(pm.UpdatedBy.ToString(), true);
             OldVal = Utils.valNull(pmb4.UpdatedBy.ToString(), true);
 
-            if (OldVal != NewVal) SQL += ", " + "UpdatedBy" + NewVal;
+            if (OldVal != NewVal) SQL += ", " + "UpdatedBy = " + NewVal;
 
 
 
             NewVal = Utils.valNull(Utils.ToDateString(pm.UpdatedOn));
             OldVal = Utils.valNull(Utils.ToDateString(pmb4.UpdatedOn));
 
-            if (OldVal != NewVal) SQL += ", " + "UpdatedOn" + NewVal;
+            if (OldVal != NewVal) SQL += ", " + "UpdatedOn = " + NewVal;
 
 
             NewVal = Utils.valNull(pm.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             OldVal = Utils.valNull(pmb4.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
 
-            if (OldVal != NewVal) SQL += ", " + "IsDeleted" + NewVal;
+            if (OldVal != NewVal) SQL += ", " + "IsDeleted = " + NewVal;
 
 
             #endregion
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
             if (SQL == "") return null;
 
 
-            SqlDataReader _rd = await Utils.K("InsertAuditTrail", SQL.Substring(2), SQLKey.Substring(5).Replace("''", "null"));
+            SqlDataReader _rd = await Utils.K("tbDataPlan", SQL.Substring(2), SQLKey.Substring(5).Replace("''", "null"));
 
             #endregion
 
@@ -209,9 +209,9 @@ namespace ErpWeb.Services.Models
 
             #endregion
 
-            SQL += "0" + ", " + NewVal;
+            SQL += " and EntryID = " + NewVal;
 
-            return await Utils.M("InsertAuditTrail", SQL.Substring(5).Replace("''", "null"));
+            return await Utils.M("tbDataPlan", SQL.Substring(5).Replace("''", "null"));
 
         }
 
