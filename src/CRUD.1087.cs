@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             if (StartDate.ToLower() != "0") if (!DateTime.TryParse(StartDate, out DateTime y)) throw new Exception("Error: Invalid 'StartDate' value passed");
             return DTO.WsUniversalRequestTrans(await Utils.V("SELECT * FROM [$Prefix$_WebServices].[dbo].[WsUniversalRequestTrans] WITH (NOLOCK) WHERE StatusCode >0 AND IsDeleted = 0 AND CustomerFK=" + Customer +
                 " AND VehicleFK=" + Vehicle +
-                " AND InsuranceStartDate=" + StartDate));
+                " AND InsuranceStartDate=" + (StartDate.ToLower() == "0" ? "0" : "'" + StartDate + "'")));
         }
         public static async Task<List<WsUniversalRequestTrans>> WsUniversalRequestTrans(String Data, int WsUniversalRequestPinFK, int StatusCode)
         {
