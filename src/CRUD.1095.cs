@@ -71,9 +71,7 @@ namespace ErpWeb.Services.Models
         #region Read
         public static async Task<List<WsTsaRcMdaCollection>> WsTsaRcMdaCollection(int EntryID)
         {
-            return DTO.WsTsaRcMdaCollection(await V(@"
-            EXEC GetRenewalListByCompanyRenewalFK " + EntryID.ToString(CultureInfo.InvariantCulture)
-            ));
+            return await WsTsaRcMdaCollection(EntryID.ToString(CultureInfo.InvariantCulture), ErpWeb.Services.MyCode.Utils.ErpNull);
         }
         public static async Task<List<WsTsaRcMdaCollection>> WsTsaRcMdaCollection(string EntryID, string AllData)
         {
