@@ -147,7 +147,7 @@ WHERE QuestionBankAnswer.QuestionBankFK={QuestionBankFK.ToString(CultureInfo.Inv
 SELECT QuestionBankAnswer.*,QuestionBank.IsMultipleChoice 
 FROM QuestionBankAnswer 
 LEFT JOIN QuestionBank ON QuestionBankAnswer.QuestionBankFK=QuestionBank.EntryID 
-WHERE {ID}");
+WHERE QuestionBankAnswer.EntryID={ID}");
             return DTO.QuestionBankAnswer(DR);
         }
 
