@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> config = await DTO.Config("UserFK=" + model.UpdatedBy.Value.ToString() + " and ConfigKey='EditOthersRecords'");
                 if (config != null && config.Count > 0) return oldModel;
-                List<UserData> users = await DTO.UserData("exec spUserData @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @EntryID=" + oldModel.CreatedBy.Value.ToString() + ", @PageNumber=" + 1.ToString() + ", @PageSize=" + 1.ToString());
+                List<UserData> users = await DTO.UserData("exec spUserData @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ", @EntryID=" + oldModel.CreatedBy.Value.ToString() + ", @PageNumber=" + 1.ToString() + ", @PageSize=" + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
                     DataTable dt = await Utils.GetDTAsync("select dbo.fnIsSuperior(" + model.UpdatedBy.Value.ToString() + ", " + oldModel.CreatedBy.Value.ToString() + ")", false, "", "");
