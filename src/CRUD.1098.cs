@@ -170,7 +170,7 @@ public static async Task<List<WsCalrariaBulkTransfer>> WsCalrariaBulkTransfer(In
 			  throw new Exception("String format error ");
             }
         }
-		var Reader = await ErpWeb.Services.MyCode.Utils.V(SELECT_QUERY_BASE+" WHERE " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(filterfields) + " IN (" + filtervalues);
+		var Reader = await ErpWeb.Services.MyCode.Utils.V(SELECT_QUERY_BASE+" WHERE " + filterfields + " IN (" + filtervalues + ")");
 		return DTO.WsCalrariaBulkTransfer(Reader);
 }
         public static async Task<List<WsCalrariaBulkTransfer>> WsCalrariaBulkTransfer(string tableAlias, string filterAlias, Int32 EntryID, Int32 pageNumber, Int32 pageSize)
