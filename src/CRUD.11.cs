@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Globalization;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using static ErpWeb.Services.MyCode.Utils;
 using A;
@@ -89,6 +90,7 @@ namespace ErpWeb.Services.Models
         #region Filter
         public async static Task<List<FuelType>> FuelTypeFilter(string filter, string sortColumn, int sortOrder, int pageNumber, int pageSize)
         {
+            if (sortColumn != null && !Regex.IsMatch(sortColumn, @"^[\w.]*\z")) throw new ArgumentException(nameof(sortColumn));
             return DTO.FuelType(await V(ErpWeb.Services.Models.FuelType.ALL(filter, pageNumber, pageSize) + StringTable.Get(1493668) + sortColumn + StringTable.Get(1493675) + sortOrder.ToString(CultureInfo.InvariantCulture)));
         }
         #endregion
