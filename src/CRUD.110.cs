@@ -190,6 +190,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<MeetingParticipants>> MeetingParticipants(string lang, string Field, int Entry, int From, int To)
         {
             //get the DS
+            if (string.IsNullOrEmpty(Field) || !Field.All(c => char.IsLetterOrDigit(c) || c == '_' || c == '.')) throw new ArgumentException("Invalid field name", nameof(Field));
             string query = Models.MeetingParticipants.ALL(lang, From, To) + " WHERE " + Field + " = " + Entry.ToString(CultureInfo.InvariantCulture);
 
             SqlDataReader drd = await Utils.V(query);
