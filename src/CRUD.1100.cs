@@ -42,6 +42,13 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TripRating>> TripRating(string search, string fieldName, int fieldValue, int pageNumber, int pageSize)
         {
+            foreach (char c in fieldName ?? "")
+            {
+                if (!char.IsLetterOrDigit(c) && c != '_' && c != '.')
+                {
+                    throw new ArgumentException("Invalid field name.", nameof(fieldName));
+                }
+            }
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.TripRating.ALL(search, pageNumber, pageSize) + global::A.OTWB.B(1493668) + fieldName + global::A.OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.TripRating(reader);
         }
