@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             CustomSQLCol += ", UpdatedOn";
             CustomSQLUpd += ", UpdatedOn=" + val;
 
-            val = "10";
+            val = "0";
             CustomSQLVal += ", " + val;
             CustomSQLCol += ", IsDeleted";
             CustomSQLUpd += ", IsDeleted=" + val;
