@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
                     if (lu != null && lu.Count > 0 && lu[0].IsActive == true && lu[0].IsDeleted == false)
                     {
 
-                        var susp = await MyCode.Utils.GetDTAsync("SELECT COUNT(*) FROM SuspendedPeople where susp_[closed]=1\r\nand susp_closed_by=" + (int)sql.UpdatedBy + " and " +
+                        var susp = await MyCode.Utils.GetDTAsync("SELECT COUNT(*) FROM SuspendedPeople where susp_closed=1\r\nand susp_closed_by=" + (int)sql.UpdatedBy + " and " +
                                                                "susp_employee_manager=" + (int)current_sql.CreatedBy + "\r\n");
                         if (susp==null || susp.Rows.Count==0 || (susp.Rows[0][0].ToString()=="1"))
                         {
