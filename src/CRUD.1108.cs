@@ -107,43 +107,43 @@ namespace ErpWeb.Services.Models
 
             sFrom = MyCode.Utils.valNull(sqlChangeRequestDetails.SqlChangeRequestFK.ToString(CultureInfo.InvariantCulture), true);
             sTo = MyCode.Utils.valNull(sqlChangeRequestDetailsO.SqlChangeRequestFK.ToString(CultureInfo.InvariantCulture), true);
-            if (sFrom != sTo) DiffStr = DiffStr + "<br/>SqlChangeRequestFK: " + sFrom;
+            if (sFrom != sTo) DiffStr = DiffStr + ", SqlChangeRequestFK=" + sFrom;
 
             sFrom = MyCode.Utils.valNull(sqlChangeRequestDetails.SqlNotes);
             sTo = MyCode.Utils.valNull(sqlChangeRequestDetailsO.SqlNotes);
-            if (sFrom != sTo) DiffStr = DiffStr + "<br/>SqlNotes: " + sFrom;
+            if (sFrom != sTo) DiffStr = DiffStr + ", SqlNotes=" + sFrom;
 
             sFrom = MyCode.Utils.valNull(sqlChangeRequestDetails.SqlCount.ToString(), true);
             sTo = MyCode.Utils.valNull(sqlChangeRequestDetailsO.SqlCount.ToString(), true);
-            if (sFrom != sTo) DiffStr = DiffStr + "<br/>SqlCount: " + sFrom;
+            if (sFrom != sTo) DiffStr = DiffStr + ", SqlCount=" + sFrom;
 
             sFrom = MyCode.Utils.valNull(sqlChangeRequestDetails.ChangeSql);
             sTo = MyCode.Utils.valNull(sqlChangeRequestDetailsO.ChangeSql);
-            if (sFrom != sTo) DiffStr = DiffStr + "<br/>ChangeSql: " + sFrom;
+            if (sFrom != sTo) DiffStr = DiffStr + ", ChangeSql=" + sFrom;
 
             sFrom = MyCode.Utils.valNull(sqlChangeRequestDetails.ArchiveSql);
             sTo = MyCode.Utils.valNull(sqlChangeRequestDetailsO.ArchiveSql);
-            if (sFrom != sTo) DiffStr = DiffStr + "<br/>ArchiveSql: " + sFrom;
+            if (sFrom != sTo) DiffStr = DiffStr + ", ArchiveSql=" + sFrom;
 
             sFrom = MyCode.Utils.valNull(sqlChangeRequestDetails.ExecutedBy.ToString(), true);
             sTo = MyCode.Utils.valNull(sqlChangeRequestDetailsO.ExecutedBy.ToString(), true);
-            if (sFrom != sTo) DiffStr = DiffStr + "<br/>ExecutedBy: " + sFrom;
+            if (sFrom != sTo) DiffStr = DiffStr + ", ExecutedBy=" + sFrom;
 
             sFrom = MyCode.Utils.valNull(sqlChangeRequestDetails.ExecutionResult);
             sTo = MyCode.Utils.valNull(sqlChangeRequestDetailsO.ExecutionResult);
-            if (sFrom != sTo) DiffStr = DiffStr + "<br/>ExecutionResult: " + sFrom;
+            if (sFrom != sTo) DiffStr = DiffStr + ", ExecutionResult=" + sFrom;
 
             sFrom = MyCode.Utils.valNull(sqlChangeRequestDetails.UpdatedBy.ToString(), true);
             sTo = MyCode.Utils.valNull(sqlChangeRequestDetailsO.UpdatedBy.ToString(), true);
-            if (sFrom != sTo) DiffStr = DiffStr + "<br/>UpdatedBy: " + sFrom;
+            if (sFrom != sTo) DiffStr = DiffStr + ", UpdatedBy=" + sFrom;
 
             sFrom = MyCode.Utils.valNull(MyCode.Utils.ToDateString(sqlChangeRequestDetails.UpdatedOn));
             sTo = MyCode.Utils.valNull(MyCode.Utils.ToDateString(sqlChangeRequestDetailsO.UpdatedOn));
-            if (sFrom != sTo) DiffStr = DiffStr + "<br/>UpdatedOn: " + sFrom;
+            if (sFrom != sTo) DiffStr = DiffStr + ", UpdatedOn=" + sFrom;
 
             sFrom = MyCode.Utils.valNull(sqlChangeRequestDetails.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             sTo = MyCode.Utils.valNull(sqlChangeRequestDetailsO.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-            if (sFrom != sTo) DiffStr = DiffStr + "<br/>IsDeleted: " + sFrom;
+            if (sFrom != sTo) DiffStr = DiffStr + ", IsDeleted=" + sFrom;
 
             if (DiffStr == "") return null;
 
