@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
 
                         if (IsAdmin)
                         {
-                            DataTable dtDefaultUser = await Utils.GetDTAsync("SELECT TOP 1 IsUserAdmin FROM [dbo].[User] WHERE UserEntryID IN (" + obj.UpdatedBy.Value.ToString() + "," + dtObject.CreatedBy.Value.ToString() + ")", false, "", "");
+                            DataTable dtDefaultUser = await Utils.GetDTAsync("SELECT TOP 1 IsUserAdmin FROM [dbo].[User] WHERE UserEntryID = " + obj.UpdatedBy.Value.ToString(CultureInfo.InvariantCulture), false, "", "");
                             if (dtDefaultUser == null || dtDefaultUser.Rows.Count == 0 || dtDefaultUser.Rows[0][0].ToString() == "0")
                             {
                                 throw new Exception("OUT:Anda Tidak Diperkenankan Merubah/Menghapus Data Ini, Kecuali Data Ini Dibuat Oleh Anda Sendiri");
