@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.Linq;
 using System.Net.Mail;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Web;
 using System.Web.Hosting;
@@ -28,15 +29,23 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<SqlDeleteAudit>> GetSqlDeleteAuditsPageSorted(string searchString, int pageNumber, int items, string sortOrder)
         {
-            SqlDataReader objReader = await Utils.V(SqlDeleteAudit.ALL(searchString, pageNumber, items) + sortOrder);
+            SqlDataReader objReader = await Utils.V(SqlDeleteAudit.ALL(searchString, pageNumber, items) + CheckSortOrder(sortOrder));
             List<SqlDeleteAudit> finalResut = DTO.SqlDeleteAudit(objReader);
             return finalResut;
         }
         public static async Task<List<SqlDeleteAudit>> GetSqlDeleteAuditsPageOffset(string searchString, string sortOrder, int page, int rows, int pageIndex)
         {
-            SqlDataReader objReader = await Utils.V(SqlDeleteAudit.ALL(searchString, rows, pageIndex) + " order by " + sortOrder + " offset " + page.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader objReader = await Utils.V(SqlDeleteAudit.ALL(searchString, rows, pageIndex) + " order by " + CheckSortOrder(sortOrder) + " offset " + page.ToString(System.Globalization.CultureInfo.InvariantCulture));
             List<SqlDeleteAudit> finalResut = DTO.SqlDeleteAudit(objReader);
             return finalResut;
+        }
+        private static string CheckSortOrder(string sortOrder)
+        {
+            if (!string.IsNullOrEmpty(sortOrder) && !Regex.IsMatch(sortOrder, @"^\s*(order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*\s*$", RegexOptions.IgnoreCase))
+            {
+                throw new Exception("Invalid sort order");
+            }
+            return sortOrder;
         }
         public static async Task<List<SqlDeleteAudit>> GetSqlDeleteAuditById(int Id)
         {
