@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
                     DataTable rules_tbl = await Utils.GetDTAsync("SELECT [" + item.UpdatedBy.Value.ToString() + "] as allowed from [List_RowLevelSecurity] WHERE [TableFormID] = " + i0.CreatedBy.Value.ToString() + " and TableName='users'", false, "", "");
-                    if (rules_tbl == null || rules_tbl.Rows.Count == 0 || rules_tbl.Rows[0][0].ToString() == "false") { throw new Exception("USER IS NOT ALLOWED TO UPDATE ANOTHER USER'S RECORD!"); }; rules_tbl = null;
+                    if (rules_tbl == null || rules_tbl.Rows.Count == 0 || string.Equals(rules_tbl.Rows[0][0].ToString(), "false", StringComparison.OrdinalIgnoreCase)) { throw new Exception("USER IS NOT ALLOWED TO UPDATE ANOTHER USER'S RECORD!"); }; rules_tbl = null;
                 }//if
             }//if
 
