@@ -177,11 +177,11 @@ namespace ErpWeb.Services.Models
             // Department names must match exactly, including case.
             if (deptA.DepartmentName != deptB) throw new Exception("The flow at this point requires an officer from the responsible department to process this case");
 
-            // Check if the next processing action already exists
+            // Check if the prior processing actions have been done
             string sortOrder = (e.TaxRegistrationProcessingActionTaxRegistrationProcessingActionFK.SortOrder);
             // SortOrder is a string that is placed into the filter text as it is.
-            var r = await DTO.TaxRegistrationProcessingAction("SELECT * FROM tbTaxRegistrationProcessingAction WHERE SortOrder > " + sortOrder);
-            // Every action with a higher SortOrder needs a processing row for this registration
+            var r = await DTO.TaxRegistrationProcessingAction("SELECT * FROM tbTaxRegistrationProcessingAction WHERE SortOrder < " + sortOrder);
+            // Every action with a lower SortOrder needs a processing row for this registration
             // with the same SortOrder and action. The first one missing stops validation and names
             // that action.
             foreach (TaxRegistrationProcessingAction rr in r)
