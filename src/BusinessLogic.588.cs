@@ -49,11 +49,11 @@ namespace ErpWeb.Services.Models
 
             var _b = _o.ReversalRequestProcessingActionReversalRequestProcessingActionFK.SortOrder;
 
-            List<ReversalRequestProcessingAction> _x = await DTO.ReversalRequestProcessingAction("SELECT * FROM tbReversalRequestProcessingAction WHERE SortOrder = " + _b);
+            List<ReversalRequestProcessingAction> _x = _b == null ? new List<ReversalRequestProcessingAction>() : await DTO.ReversalRequestProcessingAction("SELECT * FROM tbReversalRequestProcessingAction WHERE SortOrder < " + _b);
 
             foreach (var _v in _x)
             {
-                List<ReversalRequestProcessing> _y = await DTO.ReversalRequestProcessing(" where ReversalRequestFK = " + _o.ReversalRequestFK.ToString() + " and ProcessingActionFK = " + _v.SortOrder);
+                List<ReversalRequestProcessing> _y = await DTO.ReversalRequestProcessing("SELECT * FROM tbReversalRequestProcessing WHERE ReversalRequestFK = " + _o.ReversalRequestFK.ToString() + " and ReversalRequestProcessingActionFK = " + _v.EntryID.ToString());
 
                 if (_y.Count == 0)
                 {
