@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public async Task SendEmailSmsInsert(Deployment o, MyCode.Utils.CrudAction crudAction, string _PrimaryKey, bool _forUploadFile, string _json, params string[] ccMail)
         {
-            String currentClient = MyCode.Utils.GetClientName(), emailContent = "", sms = "";
+            String currentClient = MyCode.Utils.GetClientName(), emailContent = "", emailAddress = "", sms = "";
 
             List<Deployment> deploymentOSA = new List<Deployment>();
 
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
 
             DataTable recipients = new DataTable();
 
-            (emailContent, sms) = await MyCode.Utils.GetEmailSmsAddress(o._TableName, o.EntryID, emailContent, sms);
+            (emailAddress, sms) = await MyCode.Utils.GetEmailSmsAddress(o._TableName, o.EntryID, emailAddress, sms);
 
             Console.WriteLine(global::A.OTWB.B(3579128), o.DepartmentFK, o.KeyPerformanceIndicatorFK);
             // This lookup decides whether the e-mail is built.
@@ -299,7 +299,7 @@ namespace ErpWeb.Services.Models
                        @o._TableName + CommonBusinessLogic._EmailTemplate_UrlAddress_Deployment + "\"" + global::A.OTWB.B(9686) +
                        global::A.OTWB.B(3579600) + global::A.OTWB.B(1489876) + global::A.OTWB.B(1490515);
 
-                String emailTo = emailContent;
+                String emailTo = emailAddress;
                 String userEmail = await CommonBusinessLogic.GetUserEmail();
                 await MyCode.Utils.SendMail(emailTo, userEmail, "", "", emailContent, global::A.OTWB.B(1490557) + currentClient.ToUpper() + global::A.OTWB.B(3580038), true);
                 emailTo = null;
