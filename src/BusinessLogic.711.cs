@@ -120,8 +120,8 @@ namespace ErpWeb.Services.Models
                             if (fileItemObj == null || !System.IO.File.Exists(System.IO.Path.Combine(folderPath, fileItemObj.Filename)))
                                 continue;
                             // The file name is URL-encoded so spaces or symbols in it do not break
-                            // the link.
-                            string url = folderUrl + "/" + System.Web.HttpUtility.UrlEncode(fileItemObj.Filename).Replace(" ", "%20");
+                            // the link; UrlEncode turns spaces into "+", so they become %20.
+                            string url = folderUrl + "/" + System.Web.HttpUtility.UrlEncode(fileItemObj.Filename).Replace("+", "%20");
                             // The href sits in single quotes, so the URL is attribute-encoded
                             // there. It is HTML-encoded again as the visible link text.
                             body += "<a href='" + System.Web.HttpUtility.HtmlAttributeEncode(url) + "'>" + System.Web.HttpUtility.HtmlEncode(url) + "</a><br />";
