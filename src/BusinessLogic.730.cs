@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
                             // skipped, so only existing files get a link.
                             if (staffattendanceattachment == null) continue;
                             if (!File.Exists(Path.Combine(StorageFolderPath, staffattendanceattachment.Filename))) continue;
-                            var FilePath = FilePath1 + "/" + HttpUtility.UrlEncode(staffattendanceattachment.Filename).Replace("%20", "_");
+                            var FilePath = FilePath1 + "/" + HttpUtility.UrlEncode(staffattendanceattachment.Filename).Replace("+", "%20");
                             // The href is attribute-encoded and the visible text is HTML-encoded,
                             // so a filename cannot close the tag.
                             html += "<a href = '" + HttpUtility.HtmlAttributeEncode(FilePath) + @"'>" + HttpUtility.HtmlEncode(FilePath) + "</a><br/>";
