@@ -183,19 +183,18 @@ namespace ErpWeb.Services.Models
             var _sortOrderNum = entity.TaxFilingProcessingActionTaxFilingProcessingActionFK.SortOrder;
 
             // Ensure the steps are approved in order.
-            var _taxFilingProcessingActions = await DTO.TaxFilingProcessingAction($"SELECT * FROM tbTaxFilingProcessingAction WHERE SortOrder>={_sortOrderNum}");
+            var _taxFilingProcessingActions = await DTO.TaxFilingProcessingAction($"SELECT * FROM tbTaxFilingProcessingAction WHERE SortOrder<{_sortOrderNum}");
 
             // An empty action list means no ordering check is made.
             foreach (var _taxFilingProcessingAction in _taxFilingProcessingActions)
             {
 
-                // For each action the query returns, this filing must already have a processing
-                // row with the same SortOrder and ProcessingActionFK; the first action without one
-                // ends the approval with its name in the message.
-                var _tfProcessing = await DTO.TaxFilingProcessing("Where TaxFilingFK=" 
-                    + entity.TaxFilingFK + " And SortOrder=" 
-                    + _taxFilingProcessingAction.SortOrder +
-                    " And ProcessingActionFK=" + _taxFilingProcessingAction.ProcessingActionFK);
+                // For each earlier action the query returns, this filing must already have a
+                // processing row for that action; the first action without one ends the approval
+                // with its name in the message.
+                var _tfProcessing = await DTO.TaxFilingProcessing("SELECT * FROM tbTaxFilingProcessing WHERE TaxFilingFK=" 
+                    + entity.TaxFilingFK + " And TaxFilingProcessingActionFK=" 
+                    + _taxFilingProcessingAction.EntryID);
 
                 if (_tfProcessing.Count == 0) throw new Exception("All Steps prior to "
                     + _taxFilingProcessingAction.ProcessingActionProcessingActionFK.ProcessingActionName + " must have been approved in order");
