@@ -193,8 +193,8 @@ namespace ErpWeb.Services.Models
                     if (visitor.Lat.HasValue) strMailBody += @"<tr><th>" + nameof(visitor.Lat) + "</th><td>" + visitor.Lat.Value.ToString() + "</td></tr>";
                     if (visitor.Lng.HasValue) strMailBody += @"<tr><th>" + nameof(visitor.Lng) + "</th><td>" + visitor.Lng.Value.ToString() + "</td></tr>";
                     // EntryTime is always shown; ExitTime only once it is set.
-                    strMailBody += @"<tr><th>" + nameof(visitor.EntryTime) + "</th><td>" + visitor.EntryTime.ToString("UK") + "</td></tr>";
-                    if (visitor.ExitTime.HasValue) strMailBody += @"<tr><th>" + nameof(visitor.ExitTime) + "</th><td>" + visitor.ExitTime.Value.ToString("UK") + "</td></tr>";
+                    strMailBody += @"<tr><th>" + nameof(visitor.EntryTime) + "</th><td>" + visitor.EntryTime.ToString() + "</td></tr>";
+                    if (visitor.ExitTime.HasValue) strMailBody += @"<tr><th>" + nameof(visitor.ExitTime) + "</th><td>" + visitor.ExitTime.Value.ToString() + "</td></tr>";
                     if (visitor.Purpose != null) strMailBody += @"<tr><th>" + nameof(visitor.Purpose) + "</th><td>" + HttpUtility.HtmlEncode(visitor.Purpose) + "</td></tr>";
                     if (visitor.GatePassID != null) strMailBody += @"<tr><th>" + nameof(visitor.GatePassID) + "</th><td>" + HttpUtility.HtmlEncode(visitor.GatePassID) + "</td></tr>";
                     if (visitor.HostMobile != null) strMailBody += @"<tr><th>" + nameof(visitor.HostMobile) + "</th><td>" + HttpUtility.HtmlEncode(visitor.HostMobile) + "</td></tr>";
