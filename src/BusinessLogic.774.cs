@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
         /// <summary>Sub-Module: Affidavit Fee and Payment</summary>
         public async Task AffidavitPayment(AffidavitPayment affPayment, CrudAction crudAction, string ipAddress = "::1", bool sendNotification = false)
         {
+            if (!sendNotification) return;
             // Only the final SendMail call is affected by anything below. moduleName, actionName
             // and messageJson are set but never passed to it.
             string moduleName = CONSTANTS.MSG_SYSTEM_MODULE_AFFIDAVIT;
@@ -58,6 +59,7 @@ namespace ErpWeb.Services.Models
             if (affPayment.ReceiptRef != null) notification = notification + "\"ReceiptRef\":\"" + affPayment.ReceiptRef + "\",";
             if (affPayment.Notes != null) notification = notification + "\"Notes\":\"" + affPayment.Notes + "\",";
             if (affPayment.SysRef != null) notification = notification + "\"SysRef\":\"" + affPayment.SysRef + "\",";
+            notification = notification.TrimEnd(',') + "}";
             // The client name is upper-cased for the footer, so a null name throws
             // NullReferenceException before any mail is sent.
             string clientName = Utils.GetClientName();
@@ -84,6 +86,7 @@ namespace ErpWeb.Services.Models
         /// <summary>Sub-Module: Birth Registration Fee and Payment</summary>
         public async Task BirthRegistrationBooking(BirthRegistrationFee brFee, CrudAction crudAction, string ipAddress = "::1", bool sendNotification = false)
         {
+            if (!sendNotification) return;
             // Uses the same birth module name, messages and footer as BirthRegistrationPayment, so
             // a mail cannot be told apart from a payment mail by its footer.
             string moduleName = CONSTANTS.MSG_SYSTEM_MODULE_BIRTH;
@@ -116,11 +119,12 @@ namespace ErpWeb.Services.Models
             notification = notification + "\"Amount\":" + brFee.Amount.ToString(CURRENCY_FORMAT) + ",";
             // DueDate appears only when set, and WebGUID only when non-null.
             if (brFee.DueDate.HasValue) notification = notification + "\"DueDate\":\"" + brFee.DueDate.Value.ToString(DATE_FORMAT) + "\",";
-            if (brFee.WebGUID != null) notification = notification + "\"WebGUID\":" + brFee.WebGUID + ",";
+            if (brFee.WebGUID != null) notification = notification + "\"WebGUID\":\"" + brFee.WebGUID + "\",";
             // A fee always writes Notes, even when null, whereas the payment methods leave Notes
             // out when null.
             notification = notification + "\"Notes\":\"" + brFee.Notes + "\",";
             if (brFee.SysRef != null) notification = notification + "\"SysRef\":\"" + brFee.SysRef + "\",";
+            notification = notification.TrimEnd(',') + "}";
             string clientName = Utils.GetClientName();
 
             string adapterEmail = await CommonBusinessLogic.GetUserEmail();
@@ -141,6 +145,7 @@ namespace ErpWeb.Services.Models
         /// <summary>Sub-Module: Birth Registration Fee and Payment</summary>
         public async Task BirthRegistrationPayment(BirthRegistrationPayment brPayment, CrudAction crudAction, string ipAddress = "::1", bool sendNotification = false)
         {
+            if (!sendNotification) return;
             // Shares module name, messages and footer with BirthRegistrationBooking.
             string moduleName = CONSTANTS.MSG_SYSTEM_MODULE_BIRTH;
             string actionName = "Created";
@@ -178,6 +183,7 @@ namespace ErpWeb.Services.Models
             if (brPayment.ReceiptRef != null) notification = notification + "\"ReceiptRef\":\"" + brPayment.ReceiptRef + "\",";
             if (brPayment.Notes != null) notification = notification + "\"Notes\":\"" + brPayment.Notes + "\",";
             if (brPayment.SysRef != null) notification = notification + "\"SysRef\":\"" + brPayment.SysRef + "\",";
+            notification = notification.TrimEnd(',') + "}";
             string clientName = Utils.GetClientName();
 
             // Same recipient rule as the affidavit notice: the address comes from GetUserEmail.
@@ -200,6 +206,7 @@ namespace ErpWeb.Services.Models
         /// <summary>Sub-Module: death Registration Fee and Payment</summary>
         public async Task DeathRegistrationBooking(DeathRegistrationFee drFee, CrudAction crudAction, string ipAddress = "::1", bool sendNotification = false)
         {
+            if (!sendNotification) return;
             // Uses the same death module name, messages and footer as DeathRegistrationPayment.
             string moduleName = CONSTANTS.MSG_SYSTEM_MODULE_DEATH;
             string actionName = "Created";
@@ -228,10 +235,11 @@ namespace ErpWeb.Services.Models
             notification = notification + "\"DeathsFK\":" + drFee.DeathsFK.ToString() + ",";
             notification = notification + "\"Amount\":" + drFee.Amount.ToString(CURRENCY_FORMAT) + ",";
             if (drFee.DueDate.HasValue) notification = notification + "\"DueDate\":\"" + drFee.DueDate.Value.ToString(DATE_FORMAT) + "\",";
-            if (drFee.WebGUID != null) notification = notification + "\"WebGUID\":" + drFee.WebGUID + ",";
+            if (drFee.WebGUID != null) notification = notification + "\"WebGUID\":\"" + drFee.WebGUID + "\",";
             // Notes is always written for a fee; a null value leaves just the key.
             notification = notification + "\"Notes\":\"" + drFee.Notes + "\",";
             if (drFee.SysRef != null) notification = notification + "\"SysRef\":\"" + drFee.SysRef + "\",";
+            notification = notification.TrimEnd(',') + "}";
             // A null client name makes ToUpper below throw before the mail is sent.
             string clientName = Utils.GetClientName();
 
@@ -254,6 +262,7 @@ namespace ErpWeb.Services.Models
         /// <summary>Sub-Module: death Registration Fee and Payment</summary>
         public async Task DeathRegistrationPayment(DeathRegistrationPayment drPayment, CrudAction crudAction, string ipAddress = "::1", bool sendNotification = false)
         {
+            if (!sendNotification) return;
             // Shares module name, messages and footer with DeathRegistrationBooking.
             string moduleName = CONSTANTS.MSG_SYSTEM_MODULE_DEATH;
             string actionName = "Created";
@@ -291,6 +300,7 @@ namespace ErpWeb.Services.Models
             if (drPayment.ReceiptRef != null) notification = notification + "\"ReceiptRef\":\"" + drPayment.ReceiptRef + "\",";
             if (drPayment.Notes != null) notification = notification + "\"Notes\":\"" + drPayment.Notes + "\",";
             if (drPayment.SysRef != null) notification = notification + "\"SysRef\":\"" + drPayment.SysRef + "\",";
+            notification = notification.TrimEnd(',') + "}";
             string clientName = Utils.GetClientName();
 
             // The recipient is whatever GetUserEmail returns; any exception from it or from
