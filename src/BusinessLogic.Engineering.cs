@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
                             // record's folder.
                             if (Rec is null || !File.Exists(Path.Combine(path, Rec.Filename)))
                                 continue;
-                            var PStr = pPath + "/" + HttpUtility.UrlEncode(Rec.Filename).Replace("%20", " ");
+                            var PStr = pPath + "/" + HttpUtility.UrlEncode(Rec.Filename).Replace("+", "%20");
                             EmailBody = EmailBody + "<a href='" + PStr + "'>" + PStr + "</a>" + "<br />";
                         }
                     }
@@ -247,7 +247,7 @@ namespace ErpWeb.Services.Models
                             // only files lying directly in this folder are linked.
                             if (Rec is null || !File.Exists((path + "/" + Path.GetFileName(Rec.Filename))))
                                 continue;
-                            var PStr = pPath + "/" + HttpUtility.UrlEncode(Rec.Filename).Replace("%20", " ");
+                            var PStr = pPath + "/" + HttpUtility.UrlEncode(Rec.Filename).Replace("+", "%20");
                             EmailBody = EmailBody + "<a href='" + PStr + "'>" + PStr + "</a>" + "<br />";
                         }
                     }
