@@ -216,14 +216,14 @@ namespace ErpWeb.Services.Models
             string _Sysref = Utils.GetClientName();
             string SmsPhoneNo = "";
             string EmailAddress = "";
-            (SmsPhoneNo, EmailAddress) = await Utils.GetEmailSmsAddress(_TaxAuditPaymentsBeneficiaries._TableName, _TaxAuditPaymentsBeneficiaries.EntryID, SmsPhoneNo, EmailAddress);
+            (EmailAddress, SmsPhoneNo) = await Utils.GetEmailSmsAddress(_TaxAuditPaymentsBeneficiaries._TableName, _TaxAuditPaymentsBeneficiaries.EntryID, EmailAddress, SmsPhoneNo);
 
             if (EmailAddress != "") //send Email Notification
             {
                 Action_Type _actiontype = CommonBusinessLogic.GetActionType(Action);
 
                 //Call API to log Audit
-                string strAudit = @"{""ModuleDetailTitle"" : ""}";
+                string strAudit = @"{""ModuleDetailTitle"" : """",";
                 strAudit = strAudit + @"""ActionOn"" :"""+ _TaxAuditPaymentsBeneficiaries._TableName  + @""",";
                 strAudit = strAudit + @"""TableFk"" :" + _TaxAuditPaymentsBeneficiaries.EntryID.ToString() + @",";
                 strAudit = strAudit + @"""TableColumn"" :""Nothing"",";
