@@ -19,6 +19,7 @@ public partial class CRUD
 	}
 	public static async Task<List<VehicleParking>> VehicleParkingTable(string criterion, string fieldName, int fieldValue, int skip, int take)
 	{
+			if (string.IsNullOrEmpty(fieldName) || !fieldName.All(c => char.IsLetterOrDigit(c) || c == '_' || c == '.' || c == '[' || c == ']')) throw new Exception("precondition failed: fieldName must be a column name");
 			return DTO.VehicleParking(await Utils.V(ErpWeb.Services.Models.VehicleParking.ALL(criterion, skip, take) + " and " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture)));
 	}
 	public static async Task<List<VehicleParking>> VehicleParkingTable(string stid, int skip, int take, string loadOptions)
@@ -36,7 +37,7 @@ public partial class CRUD
 	{
 			if (id.ToLower() != "null" && !int.TryParse(id, out var idInt)) throw new Exception("precondition failed: id must be null or an integer");
 			if (createdOn.ToLower() != "null" && !DateTime.TryParse(createdOn, out var createdOnDate)) throw new Exception("precondition failed: createdOn must be null or a date string");
-			return DTO.VehicleParking(await Utils.V("select top 1 * from VehicleParking where EntryID" + (id.ToLower() == "null" ? " IS NULL" : " = " + id) + " and CreatedOn" + (createdOn.ToLower() == "null" ? " IS NULL" : " = " + createdOn)));
+			return DTO.VehicleParking(await Utils.V("select top 1 * from VehicleParking where EntryID" + (id.ToLower() == "null" ? " IS NULL" : " = " + id) + " and CreatedOn" + (createdOn.ToLower() == "null" ? " IS NULL" : " = " + Utils.valNull(createdOn))));
 	}
 	private static async Task<VehicleParking> VehicleParkingCheckOwnership(VehicleParking vehicleParking)
 	{
@@ -48,7 +49,7 @@ public partial class CRUD
 			{
 				var config = await DTO.Config("select c.EntryID from config c join UserData ud on ud.Designation = c.EntryID where ud.EntryID = " + vehicleParking.UpdatedBy.Value.ToString() + " and IsControlledPerUser = 1");
 				if (config != null && config.Count > 0) return existingClient;
-				var userData = await DTO.UserData("select top 1 * from UserData where CCDepartment_FK = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " and EntryID = " + existingClient.CreatedBy.Value.ToString() + " and IsActive = " + 1.ToString() + " and IsDeleted = " + 0.ToString());
+				var userData = await DTO.UserData("select top 1 * from UserData where CCDepartment_FK = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID = " + Utils.valNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + " and EntryID = " + existingClient.CreatedBy.Value.ToString() + " and IsActive = " + 1.ToString() + " and IsDeleted = " + 0.ToString());
 				if (userData != null && userData.Count > 0 && userData[0].IsActive && !userData[0].IsDeleted)
 				{
 					var dtUpdatedBy = await Utils.GetDTAsync("select dbo.GetAdminControlStatus( " + vehicleParking.UpdatedBy.Value.ToString() + " , " + existingClient.CreatedBy.Value.ToString() + " ) ", false, "", "");
