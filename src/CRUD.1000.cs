@@ -98,11 +98,11 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid date!");
 
             SqlDataReader sqlRdr = await Utils.
-                V("EXEC app.spBilledMeterItem @FirstFK = " + firstFK
-                + ", @SecondFK = " + secondFK
-                + ", @ThirdFK = " + thirdFK
-                + ", @FourthFK = " + fourthFK
-                + ", @OnDate = " + onDate);
+                V("EXEC app.spBilledMeterItem @FirstFK = " + (firstFK == "" ? "NULL" : firstFK)
+                + ", @SecondFK = " + (secondFK == "" ? "NULL" : secondFK)
+                + ", @ThirdFK = " + (thirdFK == "" ? "NULL" : thirdFK)
+                + ", @FourthFK = " + (fourthFK == "" ? "NULL" : fourthFK)
+                + ", @OnDate = " + (onDate == "" ? "NULL" : "'" + onDate + "'"));
             List<BilledMeterItem> collection = DTO.BilledMeterItem(sqlRdr);
             return collection;
         }
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
                 RowNumberOfLastRowOnCurrentPage,
                 RowsPerPage)
 
-                + " ORDER BY " + SafeSortExpression(SortExpression)
+                + (string.IsNullOrWhiteSpace(SafeSortExpression(SortExpression)) ? "" : " ORDER BY " + SafeSortExpression(SortExpression))
                 + " -- page " + PageIndex.ToString(CultureInfo.InvariantCulture));
             List<BilledMeterItem> collection = DTO.BilledMeterItem(sqlRdr);
             return collection;
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
                 RowNumberOfLastRowOnCurrentPage,
                 RowsPerPage)
 
-                + " ORDER BY " + SafeSortExpression(SortExpression));
+                + (string.IsNullOrWhiteSpace(SafeSortExpression(SortExpression)) ? "" : " ORDER BY " + SafeSortExpression(SortExpression)));
             List<ClassAssignment> collection = DTO.ClassAssignment(sqlRdr);
             return collection;
         }
@@ -270,11 +270,11 @@ namespace ErpWeb.Services.Models
             FieldNames += ",CreatedOn"; FieldValues += "," + FieldValue;
             hideDetails += ",CreatedOn=" + FieldValue;
             
-            FieldValue = "";
+            FieldValue = "N''";
             FieldNames += ",ClassName"; FieldValues += "," + FieldValue;
             hideDetails += ",ClassName=" + FieldValue;
             
-            FieldValue = "";
+            FieldValue = "N''";
             FieldNames += ",VisibleFieldNames"; FieldValues += "," + FieldValue;
             hideDetails += ",VisibleFieldNames=" + FieldValue;
             
@@ -294,7 +294,7 @@ namespace ErpWeb.Services.Models
 
 
             SqlDataReader sqlRdr = await Utils.I("app.ClassAssignment",
-                FieldNames.Substring(2), FieldValues.Substring(2), hideDetails.Substring(2),
+                FieldNames.Substring(1), FieldValues.Substring(1), hideDetails.Substring(1),
                 FieldNameValues.Substring(5).Replace(",[", ",app.[").ToString());
 
             return DTO.ClassAssignment(sqlRdr);
@@ -357,13 +357,13 @@ UPDATE app.ClassAssignment SET
 ,UpdatedOn = " + Utils.valNull(Utils.ToDateString(DateTime.Now)) + @"
 WHERE EntryID = " + EntryID;
 
-            SqlDataReader sqlRdr = await Utils.V(sql);
-
             ClassAssignment entry = new ClassAssignment();
             entry.EntryID = EntryID;
-            BusinessLogic.ValidateBeforePost(
+            await BusinessLogic.ValidateBeforePost(
                 entry, 
                 Utils.CrudAction.Delete);
+
+            SqlDataReader sqlRdr = await Utils.V(sql);
 
             return DTO.ClassAssignment(sqlRdr)[0];
         }
