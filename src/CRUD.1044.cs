@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Incorrect Parameter: EntryID");
             }
-            SqlDataReader reader = await Utils.V("SELECT ParentTable.* FROM Formq AS ParentTable WHERE FormqAttachmentTypeID ='" + FormqAttachmentTypeID + "' AND EntryID" + (EntryID.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(EntryID)));
+            SqlDataReader reader = await Utils.V("SELECT ParentTable.* FROM FormqAttachment AS ParentTable WHERE AttachmentType" + (FormqAttachmentTypeID.ToLower() == "null" ? " IS NULL" : " = " + FormqAttachmentTypeID) + " AND EntryID" + (EntryID.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(EntryID)));
             return DTO.FormqAttachment(reader);
         }
 
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Invalid Parameter: FormqTypeID");
             }
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.FormqAttachment.ALL(Keywords, PageNumber, PageLimit) + " AND ParentTable.FormqTypeID" + (FormqTypeID.ToLower() == "null" ? " IS NULL" : " = " + FormqTypeID) + " AND ParentTable.FormqAttachmentID != " + FormqAttachmentID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.FormqAttachment.ALL(Keywords, PageNumber, PageLimit) + " AND ParentTable.FormqTypeID" + (string.IsNullOrEmpty(FormqTypeID) || FormqTypeID.ToLower() == "null" ? " IS NULL" : " = " + FormqTypeID) + " AND ParentTable.FormqAttachmentID != " + FormqAttachmentID.ToString(CultureInfo.InvariantCulture));
             return DTO.FormqAttachment(reader);
         }
 
