@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             WsTsaRcAPI dbRcd = await CheckRecordAccess(obj);
 
             newValue = ErpWeb.Services.MyCode.Utils.valNull(obj.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            sqlWhere = sqlWhere + "," + newValue;
+            sqlWhere = sqlWhere + ",EntryID=" + newValue;
 
             newValue = ErpWeb.Services.MyCode.Utils.valNull(obj.FunctionName);
             oldValue = ErpWeb.Services.MyCode.Utils.valNull(dbRcd.FunctionName);
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             pKey = obj.EntryID.ToString(CultureInfo.InvariantCulture);
 
             if (string.IsNullOrEmpty(pKey)) pKey = "NULL";
-            sqlWhere = sqlWhere + "," + pKey;
+            sqlWhere = sqlWhere + ",EntryID=" + pKey;
 
             int rc = await ErpWeb.Services.MyCode.Utils.M("WsTsaRc", sqlWhere.Substring(1).Replace(",", " AND "));
             return rc;
@@ -153,13 +153,13 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsTsaRcAPI>> WsTsaRcAPI(string sqlWhere, string orderBy, int BoundedToUserID, int RowsPerPage, int PageNo)
         {
-            var oReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsTsaRcAPI.ALL(sqlWhere, RowsPerPage, PageNo) + " AND " + orderBy + " AND COALESCE(BoundedToUserID,1)=" + BoundedToUserID.ToString(CultureInfo.InvariantCulture));
+            var oReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsTsaRcAPI.ALL(sqlWhere, PageNo, RowsPerPage) + " AND " + orderBy + " AND COALESCE(BoundedToUserID,1)=" + BoundedToUserID.ToString(CultureInfo.InvariantCulture));
             return DTO.WsTsaRcAPI(oReader);
         }
 
         public static async Task<List<WsTsaRcAPI>> WsTsaRcAPI(string sqlWhere, int RowsPerPage, int PageNo, string orderBy)
         {
-            var oReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsTsaRcAPI.ALL(sqlWhere, RowsPerPage, PageNo) + orderBy);
+            var oReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsTsaRcAPI.ALL(sqlWhere, PageNo, RowsPerPage) + orderBy);
             return DTO.WsTsaRcAPI(oReader);
         }
         #endregion
