@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
                     var userData = await DTO.UserData($"Select * from [User] Where EntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "null")} and SessionID = {Utils.GetSessionValue(Sessions.SessionID, "null")} And UserRoleFK = {serverRecord.CreatedBy.Value.ToString()} And IsDeleted = {0} And IsActive = {1}");
                     if (userData != null && userData.Count > 0 && userData[0].IsActive && !userData[0].IsDeleted)
                     {
-                        DataTable result = await Utils.GetDTAsync($"Select CHARINDEX('{ProcessingFeePayroll.UpdatedBy.Value.ToString()}',(Select [UserSupervisors] From [User] Where EntryID = {serverRecord.CreatedBy.Value.ToString()}))", false, "", "");
+                        DataTable result = await Utils.GetDTAsync($"Select CHARINDEX(',{ProcessingFeePayroll.UpdatedBy.Value.ToString()},',',' + REPLACE((Select [UserSupervisors] From [User] Where EntryID = {serverRecord.CreatedBy.Value.ToString()}),' ','') + ',')", false, "", "");
                         if (result == null || result.Rows.Count == 0 || result.Rows[0][0].ToString() == "0")
                         {
                             throw new Exception("SYSTEM.SecType");
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("userID is not a number");
             }
 
-            SqlDataReader reader = await Utils.V("declare @PageNum int = " + PageNum + ";declare @UserSessionID int = " + userID + ";select * from (select *, ROW_NUMBER() OVER(ORDER BY EntryID ASC) AS 'RowNumber' from (" + sWhere + ")x) as tb Where RowNumber > (@PageNum-1)*" + RecsPerPag);
+            SqlDataReader reader = await Utils.V("declare @PageNum int = " + PageNum + ";declare @UserSessionID int = " + userID + ";select * from (select *, ROW_NUMBER() OVER(ORDER BY EntryID ASC) AS 'RowNumber' from (" + sWhere + ")x) as tb Where RowNumber > (@PageNum-1)*" + RecsPerPag + " And RowNumber <= @PageNum*" + RecsPerPag);
             return DTO.ProcessingFeePayroll(reader);
         }
 
