@@ -35,14 +35,21 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehicleInsuranceRate>> VehicleInsuranceRate(string Filter, string SortExpression, int SortValue, int StartRowIndex, int MaximumRows)
         {
-            var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VehicleInsuranceRate.ALL(Filter, StartRowIndex, MaximumRows) + "" + SortExpression + "" + SortValue.ToString(CultureInfo.InvariantCulture));
+            var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VehicleInsuranceRate.ALL(Filter, StartRowIndex, MaximumRows) + "" + CheckOrderText(SortExpression) + "" + SortValue.ToString(CultureInfo.InvariantCulture));
             return DTO.VehicleInsuranceRate(reader);
         }
 
         public static async Task<List<VehicleInsuranceRate>> VehicleInsuranceRate(string Filter, int StartRowIndex, int MaximumRows, string OrderBy)
         {
-            var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VehicleInsuranceRate.ALL(Filter, StartRowIndex, MaximumRows) + OrderBy);
+            var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VehicleInsuranceRate.ALL(Filter, StartRowIndex, MaximumRows) + CheckOrderText(OrderBy));
             return DTO.VehicleInsuranceRate(reader);
+        }
+
+        private static string CheckOrderText(string s)
+        {
+            if (s != null && s.Any(ch => !(char.IsLetterOrDigit(ch) || char.IsWhiteSpace(ch) || ch == '_' || ch == ',' || ch == '.' || ch == '[' || ch == ']')))
+                throw new Exception("ERR-451:");
+            return s;
         }
 
         public static async Task<List<VehicleInsuranceRate>> VehicleInsuranceRate(string VehicleSearchTerms, string YearFrom, string YearTo, string amtFrom, string amtTo)
@@ -58,10 +65,10 @@ namespace ErpWeb.Services.Models
             if (YearTo.ToLower() != Constants._NIL && !int.TryParse(YearTo, out iIgnore))
                 throw new Exception("ERR-563:YearTo");
 
-            if (amtFrom.ToLower() != Constants._NIL && !DateTime.TryParse(amtFrom, out _))
+            if (amtFrom.ToLower() != Constants._NIL && !decimal.TryParse(amtFrom, out _))
                 throw new Exception("ERR-113:amtFrom");
 
-            if (amtTo.ToLower() != Constants._NIL && !DateTime.TryParse(amtTo, out _))
+            if (amtTo.ToLower() != Constants._NIL && !decimal.TryParse(amtTo, out _))
                 throw new Exception("ERR-564:amtTo");
 
             var reader = await ErpWeb.Services.MyCode.Utils.V("EXEC dbo.VehicleInsuranceRate_ALL @VehicleSearchTerms='" + VehicleSearchTerms + "',@YearFrom='" + YearFrom + "',@YearTo='" + YearTo + "',@amtFrom='" + amtFrom + "',@amtTo='" + amtTo + "'");
@@ -87,7 +94,7 @@ namespace ErpWeb.Services.Models
             //SECURITY
             if (C.UpdatedBy.HasValue && selectedRecordFirst.CreatedBy.HasValue && selectedRecordFirst.CreatedBy.Value != C.UpdatedBy.Value)
             {
-                var U = await DTO.Config("SELECT * FROM dbo.Config WHERE IsActive=1 AND IsDeleted=0 AND State=0 AND Name='VehicleInsuranceRate' AND UpdatedP LIKE '%" + C.UpdatedBy.Value.ToString() + "%' AND EntryID NOT IN()");
+                var U = await DTO.Config("SELECT * FROM dbo.Config WHERE IsActive=1 AND IsDeleted=0 AND State=0 AND Name='VehicleInsuranceRate' AND UpdatedP LIKE '%" + C.UpdatedBy.Value.ToString() + "%'");
                 if (U == null || U.Count == 0)
                 {
                     var U2 = await DTO.UserData("SELECT * FROM dbo.UserData WHERE IsActive=1 AND UserData.EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, Constants._NIL) + " AND SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, Constants._NIL) + " AND UserID=" + selectedRecordFirst.CreatedBy.Value.ToString() + " AND U.EmployeeEntryID=" + 1.ToString() + " AND U2.EmployeeEntryID=" + 1.ToString()); //Security logic with organization struct
