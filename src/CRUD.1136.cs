@@ -69,8 +69,8 @@ namespace ErpWeb.Services.Models
 SELECT * FROM UserData with(nolock)
 WHERE EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,
 "0") + @"
-AND SessionId = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,
-"0") + @"
+AND SessionId = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,
+"0")) + @"
 AND CustomerId = " + existing.CreatedBy.Value + @"
 AND Active = " + 1 + @"
 AND Deleted = " + 0);
