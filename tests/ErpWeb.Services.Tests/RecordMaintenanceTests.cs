@@ -30,5 +30,29 @@ namespace ErpWeb.Services.Tests {
 			Assert.True(Assert.Single(await CRUD.Hospital(read.EntryID)).IsSuspended);
 			Assert.Equal(1, await Utils.M("Hospital", "EntryID = " + read.EntryID));
 		}
+
+		[Fact]
+		public async Task ADataPlansEditChangesItsRowAloneAndItsDeleteRemovesIt() {
+			int[] ids = new int[2];
+			for (int i = 0; i < 2; i++)
+				using (var created = await Utils.I("tbDataPlan", "DataPlanName, Price, MobileNetworkFK, SysRef", "N'Daily', 5, 3, " + Utils.valNull("plan-" + i),
+					"Price = 5", "SysRef = " + Utils.valNull("plan-" + i))) {
+					Assert.True(created.Read());
+					ids[i] = Utils.GetDBInt32(created["EntryID"]);
+				}
+			DataPlan first = Assert.Single(await CRUD.DataPlan(ids[0]));
+			DataPlan plan = Assert.Single(await CRUD.DataPlan(ids[1]));
+			plan.Price = 7.5m;
+			await CRUD.Edit(plan);
+			DataPlan stored = Assert.Single(await CRUD.DataPlan(ids[1]));
+			Assert.Equal(7.5m, stored.Price);
+			Assert.NotEqual(plan.SysRowVersion, stored.SysRowVersion);
+			Assert.Equal(first.SysRowVersion, Assert.Single(await CRUD.DataPlan(ids[0])).SysRowVersion);
+			Assert.Equal(5m, Assert.Single(await CRUD.DataPlan(ids[0])).Price);
+
+			Assert.Equal(1, await CRUD.Delete(stored));
+			Assert.Empty(await CRUD.DataPlan(ids[1]));
+			Assert.Equal(1, await Utils.M("tbDataPlan", "EntryID = " + ids[0]));
+		}
 	}
 }
