@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
 
                             // The file name is URL-encoded so that reserved characters in it do
                             // not break the href.
-                            var thislink = link + "/" + HttpUtility.UrlEncode(fileEntry.Filename).Replace("%20", " ");
+                            var thislink = link + "/" + HttpUtility.UrlEncode(fileEntry.Filename).Replace("+", "%20");
                             msgBody = msgBody + "<br/><a href=\"" + thislink + "\">" + thislink + "</a>";
                             thislink = null;
                         }

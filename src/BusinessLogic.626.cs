@@ -115,6 +115,7 @@ namespace ErpWeb.Services.Models
                                 // use HttpUtility.UrlEncode for converting %2F for directory encoding and %2E for dot encoding to supprot html5/css3 "content" attribute
                                 var file = urlBaseFileLocation + @"/" + HttpUtility
                                     .UrlEncode(corporateIdentificationAttachment.Filename)
+                                    .Replace("+", "%20")
                                     .Replace("%2E", "%252E"); // %2E is encoded as %252E, will be decoded back to %2E by email browser (%25 is encoding of percent sign)
                                 // The file URL is used as both the image source and the alt text,
                                 // so a client that blocks images still shows the link.

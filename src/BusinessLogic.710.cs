@@ -147,11 +147,11 @@ namespace ErpWeb.Services.Models
                             if (!File.Exists(
                                     Path.Combine(physicalPath, file.Filename))) continue;
 
-                            // Space becomes "+", so "my file.pdf" becomes "my+file.pdf".
+                            // UrlEncode turns a space into "+", so "+" becomes %20: "my file.pdf" becomes "my%20file.pdf".
                             var serverFile =
                                 basePath + "/" + HttpUtility
                                     .UrlEncode(file.Filename)
-                                    .Replace("%20", "+");
+                                    .Replace("+", "%20");
                             // HTML-encoding keeps a quote in the name from ending the
                             // single-quoted href.
                             var encodedServerFile = HttpUtility.HtmlEncode(serverFile);

@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
 
                             // The file name is URL-encoded so characters such as & or # don't cut
                             // the link short; "a&b.pdf" becomes "a%26b.pdf".
-                            var filePath = folderPath + "/" + HttpUtility.UrlEncode(attachment.Filename).Replace(" ", "%20");
+                            var filePath = folderPath + "/" + HttpUtility.UrlEncode(attachment.Filename).Replace("+", "%20");
 
                             eMailBodyx += "<a href='" + filePath + "'>" + filePath + "</a>";
                             filePath = null;
