@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
                         string sMappath = System.Web.HttpContext.Current.Server.MapPath("/");
                         string sRelativepath = System.Web.HttpContext.Current.Request.Url.Scheme + "://" + System.Web.HttpContext.Current.Request.Url.Authority + "/";
 
-                        string newPath = UploadFilePath.Replace(sMappath, sRelativepath).Replace("//", "/");
+                        string newPath = UploadFilePath.Replace(sMappath, sRelativepath).Replace("//", "/").Replace(System.Web.HttpContext.Current.Request.Url.Scheme + ":/", System.Web.HttpContext.Current.Request.Url.Scheme + "://");
 
 
                         // The attachment query runs a second time here. Rows that are null, or
