@@ -69,7 +69,8 @@ namespace ErpWeb.Services.Models
         {
             if (ColumnName.ToLower() != "template" && ColumnName.Length > 500)                throw new Exception("Invalid column!");
             if (EntryId.ToLower() != "template" && !int.TryParse(EntryId, out int id))                throw new Exception("Invalid integer");
-            var reader = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM tblPlayList  WHERE " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ColumnName) + " = " + EntryId);
+            if (!string.IsNullOrEmpty(ColumnName) && !Regex.IsMatch(ColumnName, @"^[A-Za-z0-9_\.\[\]]+$")) throw new Exception("Invalid column name");
+            var reader = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM tblPlayList  WHERE " + ColumnName + " = " + EntryId);
             return DTO.PlayList(reader);
         }
 

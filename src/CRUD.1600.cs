@@ -202,7 +202,8 @@ namespace ErpWeb.Services.Models
 
             }
 
-            SqlDataReader reader = await Utils.V("SELECT * FROM evvivan_Unit.Building WHERE " + Utils.SingleQuotesExceptNull(ColName) + "=" + ColValue);
+            if (!string.IsNullOrEmpty(ColName) && !System.Text.RegularExpressions.Regex.IsMatch(ColName, @"^[A-Za-z0-9_\.\[\]]+$")) throw new Exception("Invalid column name");
+            SqlDataReader reader = await Utils.V("SELECT * FROM evvivan_Unit.Building WHERE " + ColName + "=" + ColValue);
 
             return DTO.Building(reader);
         }  

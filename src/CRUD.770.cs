@@ -23,8 +23,9 @@ namespace ErpWeb.Services.Models
         {
             if (SearchText.ToLower() != "null" && !int.TryParse(SearchText, out int SearchNumber)) { throw new Exception("Field is invalid"); }
             if (Field.ToLower() != "null" && Field.Length > 150) { throw new Exception("Field is invalid. Please provide valid field"); }
+            if (!string.IsNullOrEmpty(Field) && !System.Text.RegularExpressions.Regex.IsMatch(Field, @"^[A-Za-z0-9_\.\[\]]+$")) { throw new Exception("Invalid column name"); }
             SqlDataReader SDR = await V(@"SELECT TOP 10000 * FROM ViewBillingServiceRecurring
-                                                    WHERE " + SearchText + " LIKE " + SingleQuotesExceptNull(Field));
+                                                    WHERE " + SearchText + " LIKE " + Field);
             return DTO.BillingServiceRecurring(SDR);
         }
         public async static Task<List<BillingServiceRecurring>> GetMany(string Title, int paging, int pageSizeCase, string Filter)
