@@ -343,10 +343,8 @@ namespace ErpWeb.Services.Models
                 if (issued.CustomerAccountNumber != null) message += @"<tr class='tblcodetr'><td class='tblcodetd' style='text-align: left;'>NQR Account Number</td><td class='tblcodetd'>__CustomerAccountNumber</td></tr>".Replace("__CustomerAccountNumber", HttpUtility.HtmlEncode(issued.CustomerAccountNumber));
                 if (issued.BankNameFK.HasValue) message += @"<tr class='tblcodetr'><td class='tblcodetd' style='text-align: left;'>Bank Name FK</td><td class='tblcodetd'>__BankNameFK</td></tr>".Replace("__BankNameFK", issued.BankNameFK.Value.ToString("0"));
 
-                // Only attachment rows with Status=1 count when deciding whether to add the
-                // Attachments row.
-                var attachments = await issued.NqrIssuedAttachmentNqrIssuedFKs(@"Where Status=1");
-                // The Attachments row is added only when at least one active attachment row exists
+                var attachments = await issued.NqrIssuedAttachmentNqrIssuedFKs("");
+                // The Attachments row is added only when at least one attachment row exists
                 // and the entry's folder exists. If either is missing, the mail carries no
                 // attachment row at all.
                 if (attachments.Any())
@@ -371,7 +369,7 @@ namespace ErpWeb.Services.Models
 
                         // The list is queried again here, with the same filter, to build the
                         // links.
-                        var filecollection = await issued.NqrIssuedAttachmentNqrIssuedFKs(@"Where Status=1");
+                        var filecollection = await issued.NqrIssuedAttachmentNqrIssuedFKs("");
                         foreach (var f in filecollection)
                         {
                             // Null entries in the collection are skipped rather than allowed to

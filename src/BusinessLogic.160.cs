@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
                 htmlMessage += Utils.HtmlTableFromList(_TitleDocValidationAppnProcessingAction_, "", "");
 
                 htmlMessage += $"<br/><strong>TitleDocValidationAppnAttachment:</strong>";
-                if ((await model.TitleDocValidationAppnAttachmentTitleDocValidationAppnFKs(" WHERE IsDeleted=0")).Any())
+                if ((await model.TitleDocValidationAppnAttachmentTitleDocValidationAppnFKs(" AND IsDeleted=0")).Any())
                 {
                     // Attachments are read from a folder per client name and entry, under
                     // ~/TitleDocValidationAppn.
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
 
                         // A link is written only for an attachment row that is not null and whose
                         // file exists in the folder. Other rows are skipped without a message.
-                        foreach (TitleDocValidationAppnAttachment attachment in (await model.TitleDocValidationAppnAttachmentTitleDocValidationAppnFKs(" WHERE IsDeleted=0")))
+                        foreach (TitleDocValidationAppnAttachment attachment in (await model.TitleDocValidationAppnAttachmentTitleDocValidationAppnFKs(" AND IsDeleted=0")))
                         {
                             if (attachment != null)
                             {

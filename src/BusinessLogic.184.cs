@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
 
                 // Only attachments not marked deleted are counted, and the link section appears
                 // only when at least one exists.
-                var fileRecs = await target.VesselFlagAttachmentVesselFlagFKs("DeletedBy == null");
+                var fileRecs = await target.VesselFlagAttachmentVesselFlagFKs("IsDeleted = 0");
                 if (fileRecs.Any())
                 {
                     fileRecs = null; // not required
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
                         var appUrl = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/";
                         var fileUrl = rootPath.Replace(serverRootPath, appUrl).Replace("\\", "/");
 
-                        foreach (var item in await target.VesselFlagAttachmentVesselFlagFKs("DeletedBy == null"))
+                        foreach (var item in await target.VesselFlagAttachmentVesselFlagFKs("IsDeleted = 0"))
                         {
                             // Attachment rows whose file is missing on disk are skipped, so every
                             // listed link points at an existing file.
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
 
                 htmlMessage += "<br>";
 
-                var fileRecs = await target.VesselNameAppnAttachmentVesselNameAppnFKs("DeletedBy == null");
+                var fileRecs = await target.VesselNameAppnAttachmentVesselNameAppnFKs("IsDeleted = 0");
 
                 // The attachment section comes after the history table, so links always sit at the
                 // end of the message.
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
                         var appUrl = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/";
                         var fileUrl = rootPath.Replace(serverRootPath, appUrl).Replace("\\", "/");
 
-                        foreach (var item in await target.VesselNameAppnAttachmentVesselNameAppnFKs("DeletedBy == null"))
+                        foreach (var item in await target.VesselNameAppnAttachmentVesselNameAppnFKs("IsDeleted = 0"))
                         {
                             if (item == null || !System.IO.File.Exists(Path.Combine(rootPath, item.Filename))) { continue; }
 

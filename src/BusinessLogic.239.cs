@@ -250,8 +250,8 @@ namespace ErpWeb.Services.Models
 
 
                 // Get the attachments.
-                var bankAccountBalanceAttachments = await bankAccountBalance.BankAccountBalanceAttachmentBankAccountBalanceFKs("IsActive == true");
-                // Checks that at least one active attachment exists before touching the file
+                var bankAccountBalanceAttachments = await bankAccountBalance.BankAccountBalanceAttachmentBankAccountBalanceFKs("");
+                // Checks that at least one attachment exists before touching the file
                 // system. The list is queried again below for the loop.
                 if(bankAccountBalanceAttachments.Any())
                 {
@@ -268,9 +268,8 @@ namespace ErpWeb.Services.Models
                         var url = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/";
                         var downloadBaseFolderUrl = directoryPath.Replace(serverBaseFolder, url).Replace(@"\", "/");
 
-                        // Uses the same "IsActive == true" filter as the check above, so both
-                        // queries select the same set of rows.
-                        var bankAccountBalanceAttachmentFks = await bankAccountBalance.BankAccountBalanceAttachmentBankAccountBalanceFKs("IsActive == true");
+                        // Reads the same rows as the check above.
+                        var bankAccountBalanceAttachmentFks = await bankAccountBalance.BankAccountBalanceAttachmentBankAccountBalanceFKs("");
                         foreach (var bankAccountBalanceAttachment in bankAccountBalanceAttachmentFks)
                         {
                             if (bankAccountBalanceAttachment != null)

@@ -73,9 +73,9 @@ namespace ErpWeb.Services.Models
                 // Numeric and date fields are added as they are.
                 if (obj.SysRef != null) body += "<br>Document Reference : " + HttpUtility.HtmlEncode(obj.SysRef);
 
-                var attachments = await obj.EnvironmentalNuisanceComplaintAttachmentEnvironmentalNuisanceComplaintFKs("WHERE 1=1 AND IsArchived=0 ORDER BY EntryID ");
+                var attachments = await obj.EnvironmentalNuisanceComplaintAttachmentEnvironmentalNuisanceComplaintFKs("ORDER BY EntryID ");
                 // The attachment section is built only when the complaint has at least one
-                // non-archived attachment row.
+                // attachment row.
                 if (attachments.Any())
                 {
                     attachments = null;
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 
                         string sdocUrl = singleSignOnFolderPath.Replace(serrverMapPath, urlRootServer).Replace(@"\", @"/");
 
-                        var attc = await obj.EnvironmentalNuisanceComplaintAttachmentEnvironmentalNuisanceComplaintFKs("WHERE 1=1 AND IsArchived=0 ORDER BY EntryID ");
+                        var attc = await obj.EnvironmentalNuisanceComplaintAttachmentEnvironmentalNuisanceComplaintFKs("ORDER BY EntryID ");
                         foreach (var item in attc)
                         {
                             if (item != null)

@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
             }
 
             // Check if all exceptions have been resolved
-            var exc = await e.CustomerTaxAuthorityTaxRegistrationFK.TaxRegistrationProcessingExceptionCustomerTaxAuthorityFKs("DateResolved == null");
+            var exc = await e.CustomerTaxAuthorityTaxRegistrationFK.TaxRegistrationProcessingExceptionCustomerTaxAuthorityFKs("DateResolved IS NULL");
             // One unresolved exception on the registration, meaning DateResolved is null, is
             // enough to block the case.
             if (exc.Any())

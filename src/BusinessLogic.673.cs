@@ -257,9 +257,8 @@ namespace ErpWeb.Services.Models
 
 
 
-            // Exceptions at this action or any earlier one block completion while their status is
-            // marked RuleIsOpenStatus = 1.
-            var invoiceProcessingExceptions = await invoiceProcessing.InvoiceInvoiceFK.InvoiceProcessingExceptionInvoiceFKs(@"WHERE InvoiceProcessingExceptionInvoiceFK.InvoiceProcessingActionFK <= " + invoiceProcessing.InvoiceProcessingActionFK + " AND InvoiceProcessingExceptionInvoiceFK.ExceptionStatusFK IN (SELECT SortOrder FROM dbo.InvoiceProcessingException_ExceptionStatus WHERE RuleIsOpenStatus = 1)");
+            // An open exception on the invoice (DateResolved is null) blocks completion.
+            var invoiceProcessingExceptions = await invoiceProcessing.InvoiceInvoiceFK.InvoiceProcessingExceptionInvoiceFKs("DateResolved IS NULL");
             if (invoiceProcessingExceptions.Any())
             {
                 invoiceProcessingExceptions = null;

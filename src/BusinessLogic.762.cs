@@ -171,9 +171,9 @@ namespace ErpWeb.Services.Models
           throw new Exception("Preceding Action In Processing Sector is Not Completed yet, Please Complete it First (" + action.ProcessingActionProcessingActionFK.ProcessingActionName);
         }
       }
-      // A processing exception with an empty retMsg counts as pending, and any one of them blocks
+      // A processing exception with no DateResolved counts as pending, and any one of them blocks
       // the step.
-      var exceptions = await inst.VehicleOwnershipChangeVehicleOwnershipChangeFK.VehicleOwnershipChangeProcessingExceptionVehicleOwnershipChangeFKs("retMsg =''");
+      var exceptions = await inst.VehicleOwnershipChangeVehicleOwnershipChangeFK.VehicleOwnershipChangeProcessingExceptionVehicleOwnershipChangeFKs(" AND DateResolved IS NULL");
       if (exceptions.Any())
       {
         exceptions = null;
