@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
 
             if (item.UpdatedBy != null && existing.CreatedBy != null && (existing.CreatedBy.Value != item.UpdatedBy.Value))
             {
-                if (await DTO.Config("Select * from Config where EntryID = " + item.UpdatedBy.Value + " And IsActive = 0 And IsDeleted = 0") != null)
+                if ((await DTO.Config("Select * from Config where EntryID = " + item.UpdatedBy.Value + " And IsActive = 0 And IsDeleted = 0"))?.Count > 0)
                 {
                     return existing;
                 }

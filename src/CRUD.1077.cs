@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> objConfigs;
                 objConfigs = await DTO.Config("SELECT * FROM ConfigTable WHERE IsActive=1 AND UserID=" + _WsRechargeAPI.UpdatedBy.Value.ToString() + " AND DataType='WsRechargeAPI_UserModify'");
-                if (objConfigs is not null)
+                if (objConfigs is not null && objConfigs.Count > 0)
                     return returnValue;
 
                 List<UserData> objUserData;

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             if (X.UpdatedBy != null && _ServerRow.CreatedBy != null)
                 if (_ServerRow.CreatedBy.Value != X.UpdatedBy.Value)
                 {
-                    if (await DTO.Config("Select Top 1 * FROM ConfigTable WITH (NOLOCK) WHERE RowType=2 AND (IsDeleted = 0 or IsDeleted is null) AND EntryID = " + X.UpdatedBy.Value.ToString() + " AND Ref1 ='AllowSeeOtherEmpRecords' AND Ref2=1") != null)
+                    if ((await DTO.Config("Select Top 1 * FROM ConfigTable WITH (NOLOCK) WHERE RowType=2 AND (IsDeleted = 0 or IsDeleted is null) AND EntryID = " + X.UpdatedBy.Value.ToString() + " AND Ref1 ='AllowSeeOtherEmpRecords' AND Ref2=1"))?.Count > 0)
                         return _ServerRow;
                     List<UserData> _Lst = await DTO.UserData("Select Top 1 UT.EntryID,org.Ref4 [CompanyCode],UT.Name,UT.LoginName,UT.Password,ut.SessionID from UserTable UT WITH (NOLOCK) INNER JOIN UserTable org WITH (NOLOCK) ON ut.OrgEntityFK=org.EntryID WHERE UT.EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " AND UT.SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "0") + "' AND (UT.IsDeleted = 0 or UT.IsDeleted is null) AND UT.SessionID is not null AND UT.[Status]='Enabled' AND EXISTS (Select 1 from UserTable cr WITH (NOLOCK) WHERE cr.OrgEntityFK=UT.OrgEntityFK AND cr.EntryID=" + _ServerRow.CreatedBy.Value.ToString() + ") AND UT.StatusCode=" + "1" + " AND org.StatusCode=" + "1");
                     if (_Lst != null && _Lst.Count > 0)

@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
             if (item.UpdatedBy.HasValue && i0.CreatedBy.HasValue && (i0.CreatedBy.Value != item.UpdatedBy.Value))
             {
                 List<Config> cList = await DTO.Config("Role_Name='SuperAdmin' AND ID__User=" + item.UpdatedBy.Value.ToString() + "");
-                if (null != cList)
+                if (null != cList && cList.Count > 0)
                 {
                     // SuperAdmins bypass assigned user UPDATE permissions
                     return i0;

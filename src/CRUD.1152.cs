@@ -107,7 +107,7 @@ List<DateRequestq> DateRequestqass=await DateRequestq(T.EntryID);
 						var configResult=await DTO.Config("SELECT * FROM [Config] WHERE [IsActive] = 1 AND [IsDeleted] = 0 AND [UserEntryID] = "+T.UpdatedBy.Value.ToString()+" AND [Config] LIKE \"DataPointLimit\"");
 						List<Config> _Config =configResult;
 						configResult=null;
-						if (_Config != null)
+						if (_Config != null && _Config.Count > 0)
 						return dbRDR;
 						var userResult=await DTO.UserData("SELECT * FROM UserData("+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")+","+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")+") WHERE [IsActive] = 1 AND [IsDeleted] = 0 AND [EntryID] = "+dbRDR.CreatedBy.Value.ToString()+" AND COALESCE([DataView],1) <= "+1.ToString()+" AND COALESCE([DataEdit],1) <= "+1.ToString());
 						List<UserData> _UserData =userResult;

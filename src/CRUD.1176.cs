@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
 
             if (RePayment.UpdatedBy == null || dto.CreatedBy == null
                 || dto.CreatedBy.Value == RePayment.UpdatedBy.Value ||
-                ((await DTO.Config(OTWB.B(14533) + RePayment.UpdatedBy.Value.ToString() + OTWB.B(14705))) != null))
+                ((await DTO.Config(OTWB.B(14533) + RePayment.UpdatedBy.Value.ToString() + OTWB.B(14705)))?.Count > 0))
                 return dto;
 
 

@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
                         "select ConfigValue From Config Where Active=1 and ConfigName=IsSupervisorEmpFK and ConfigValue like '%" +
                         item.UpdatedBy.Value + "%'");
                 List<Config> list4 = list3;
-                if (list4 == null)
+                if (list4 == null || list4.Count == 0)
                 {
                     List<UserData> list5 = await DTO.UserData(
                         "select us.UserEntryKey,us.LoginName,us.RoleName,us.IsAdmin,us.IsActive,us.IsDeleted,us.UpdatedOn, us.UserFullName from UserData as us join LineManageFactory as lfact on us.UserEntryKey = lfact.EmpFK Join ([User] u inner join EmployeeData as eu on u.EntryID = eu.UserFK) On u.Entryid=" +

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
 
             if (item.UpdatedBy.HasValue && B.CreatedBy.HasValue && B.CreatedBy.Value != item.UpdatedBy.Value)
             {
-                if (await DTO.Config(global::A.OTWB.B(14533) + item.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705)) == null)
+                if (((await DTO.Config(global::A.OTWB.B(14533) + item.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705)))?.Count ?? 0) == 0)
                 {
                     var UData = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + B.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + (int)Utils.CheckPointAction.Create + global::A.OTWB.B(16477) + (int)Utils.AuthorizationType.OwnerData);
                     if (UData != null && UData.Count > 0 && UData[0].IsActive && !UData[0].IsDeleted)

@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
                 List<Config> list1 = await DTO.Config(OTWB.B(14533) + data.UpdatedBy.Value.ToString() + OTWB.B(14705));
                 List<Config> configList1 = list1;
                 list1 = null;
-                if (configList1 != null)
+                if (configList1 != null && configList1.Count > 0)
                     return agentRoleList2;
                 List<UserData> list2 = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + agentRoleList2.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
                 List<UserData> userDataList1 = list2;

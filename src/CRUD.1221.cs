@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
 				List<Config> m1 = await DTO.Config(@"AND EmployeeFK=" + DTOObject.UpdatedBy.Value.ToString() + @" AND IsDeleted =0");
 				List<Config> config = m1;
 				m1 = null;
-				if (config == null)
+				if (config == null || config.Count == 0)
 				{
 					List<UserData> m2 = await DTO.UserData(@"AND EmployeeEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + @" AND UserGUID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + @"' AND OwnerEmployeeFK=" + oldEntry.CreatedBy.Value.ToString() + @" AND ErrorNum = " + "1" + @" AND pReturnData = " + "1");
 					List<UserData> SecurityUser = m2;

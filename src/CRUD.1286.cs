@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
                 List<Config> temp3 = await DTO.Config("AND Config.Code IN (14533," + rec.UpdatedBy.Value.ToString() + ",14705)");
                 List<Config> temp2 = temp3;
                 temp3 = null;
-                if (temp2 == null)
+                if (temp2 == null || temp2.Count == 0)
                 {
                     List<UserData> temp4 = await DTO.UserData(" AND dbo.fnAuditCreator(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, @"NULL") + ",'" + MyCode.Utils.GetSessionValue(Sessions.SessionID, @"NULL") + "'," + dbrec.CreatedBy.Value.ToString() + ") = " + ((Int16)1).ToString() + "  AND Users.EntryID = " + ((Int16)1).ToString());
                     List<UserData> temp5 = temp4;

@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
                 loadedConfigs = await DTO.Config(global::A.OTWB.B(14533) + skillsRank.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
                 configs = loadedConfigs;
                 loadedConfigs = null;
-                if( configs == null ){
+                if( configs == null || configs.Count == 0 ){
                     loadedUsers = await DTO.UserData(global::A.OTWB.B(393123) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + current.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                     users = loadedUsers;
                     loadedUsers = null;

@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
                 C_O2 = await DTO.Config(" AND (EntryID = " + A_O.UpdatedBy.Value.ToString() + ")");
                 var C_O3 = C_O2;
                 C_O2 = null;
-                if (C_O3 == null)
+                if (C_O3 == null || C_O3.Count == 0)
                 {
                     List<UserData> C_O4;
                     C_O4 = await DTO.UserData(" AND (EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ") AND (SessionID = N'" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "') AND (EntryID IN (SELECT DISTINCT UserFK FROM dbo.GsysUserPermission WHERE (RoleFK IN (SELECT RoleFK FROM dbo.GsysRoleResponsibility WHERE (UserFK = " + C_bck.CreatedBy.Value.ToString() + "))) AND (AllowEdit = 1))) AND (IsActive = " + 1.ToString() + ") AND IsDeleted <> " + 1.ToString());

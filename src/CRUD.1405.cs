@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
                 List<Config> configs = await DTO.Config(OTWB.B(14533) + user.UpdatedBy.Value.ToString() + OTWB.B(14705));
                 List<Config> config = configs;
                 configs = null;
-                if (config != null) { return current; }
+                if (config != null && config.Count > 0) { return current; }
                 List<UserData> userDatas = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + current.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
                 List<UserData> userData = userDatas;
                 userDatas = null;

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
             if (Item.SysRowVersion != Existing.SysRowVersion)
                 throw new Exception("Error: There is different version of this record before");
 
-            if (Item.UpdatedBy.HasValue && Existing.CreatedBy.HasValue && Existing.CreatedBy.Value != Item.UpdatedBy.Value && await DTO.Config("GranUpdateDeleteUser" + Item.UpdatedBy.Value.ToString() + "") is null)
+            if (Item.UpdatedBy.HasValue && Existing.CreatedBy.HasValue && Existing.CreatedBy.Value != Item.UpdatedBy.Value && ((await DTO.Config("GranUpdateDeleteUser" + Item.UpdatedBy.Value.ToString() + ""))?.Count ?? 0) == 0)
             {
                 var EID = MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"-1");
                 var SID = MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1");

@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
                     await ConfigTask;
                     List<Config> Configs = ConfigTask.Result;
 
-                    if (Configs == null)
+                    if (Configs == null || Configs.Count == 0)
                     {
                         var UserTask = DTO.UserData(global::A.OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + Record.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                         await UserTask;

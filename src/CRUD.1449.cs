@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
                 var B = await DTO.Config(global::A.OTWB.B(14533) + C.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
                 var E = B;
 
-                if (E == null)
+                if (E == null || E.Count == 0)
                 {
                     var P = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) +
                         Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + F.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) +

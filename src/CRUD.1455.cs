@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception(global::A.OTWB.B(1492740));
 
             if (LoanProvider.UpdatedBy.HasValue && _old.CreatedBy.HasValue && _old.CreatedBy.Value != LoanProvider.UpdatedBy.Value)
-                if (await DTO.Config(global::A.OTWB.B(14533) + LoanProvider.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705)) == null)
+                if (((await DTO.Config(global::A.OTWB.B(14533) + LoanProvider.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705)))?.Count ?? 0) == 0)
                 {
                     List<UserData> _obj = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + _old.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + (1).ToString() + global::A.OTWB.B(16477) + (1).ToString());
                     if ((_obj != null) && (_obj.Count > 0) && _obj[0].IsActive && !_obj[0].IsDeleted)

@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
                     List<Config> configList1 = await DTO.Config("  and Config.EntryID in (" + obj.UpdatedBy.Value.ToString() + ") ");
                     List<Config> configList2 = configList1;
                     configList1 = null;
-                    if (configList2 == null)
+                    if (configList2 == null || configList2.Count == 0)
                     {
                         List<UserData> userDataList1 = await DTO.UserData("with " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") + ",cta adc (resource_kind) as (values('auxiliar'),('modelo'),('firmware')),except01 adc1 (id_resource) as (select UpgradeRule_RefID from UpgradeRule where UpgradeRule.UpgradeRuleID = " + vehicleTest.CreatedBy.Value.ToString() + " union all select DowngradeRule_RefID from DowngradeRule where DowngradeRule.DowngradeRuleID = " + 1.ToString() + " union all select InactivateRule_RefID from InactivateRule where InactivateRule.InactivateRuleID = " + 1.ToString());
                         List<UserData> userDataList2 = userDataList1;

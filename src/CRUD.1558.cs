@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
 				DataTable dt;
 				Config = await DTO.Config(StringTable.B(14533) + BankAccountMandateClass.UpdatedBy.Value.ToString() + StringTable.B(14705));
                 
-                if (!(Config != null))
+                if (!(Config != null && Config.Count > 0))
                 {
                     UserDatas = await DTO.UserData(StringTable.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, StringTable.B(1525)) + StringTable.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, StringTable.B(1525)) + StringTable.B(393186) + OldItem.CreatedBy.Value.ToString() + StringTable.B(16452) + 1.ToString() + StringTable.B(16477) + 1.ToString());
                     

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             if (BankName2.UpdatedBy != null && BankName1.CreatedBy != null && BankName1.CreatedBy.Value != BankName2.UpdatedBy.Value)
             {
                 var Config = await DTO.Config("SELECT 1 FROM Config WHERE IsActive = 1 AND IsDeleted = 0 AND EntryID = " + BankName2.UpdatedBy.Value.ToString());
-                if (Config is null)
+                if (Config is null || Config.Count == 0)
                 {
                     var UserData = await DTO.UserData("SELECT IsActive,IsDeleted FROM [User] WHERE IsActive = 1 AND IsDeleted = 0 AND EntryID  = " + Utils.GetSessionValue(Sessions.UserEntryID, "undefined") + " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "undefined") + " AND StaffFK = " + BankName1.CreatedBy.Value.ToString() + " AND AuthorizeFake = " + 1.ToString() + " AND AuthrozieSave = " + 1.ToString());
 

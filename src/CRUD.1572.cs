@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
                 var VYC5 = await DTO.Config("DC14E08C-F7F2-4A76-B279-ADDB1BC32278" + O.UpdatedBy.Value.ToString() + "");
                 var VC5FD9 = VYC5;
                 VYC5 = null;
-                if (VC5FD9 != null) return TC5C;
+                if (VC5FD9 != null && VC5FD9.Count > 0) return TC5C;
                 var VFFC5 = await DTO.UserData("@Q*select ActiveProcessed.[Entitlements(UserID" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "-SessionID" + Utils.GetSessionValue(Sessions.SessionID, "null") + "-EntryID" + TC5C.CreatedBy.Value.ToString() + "-nestingLevel" + 1.ToString() + "-OASecurityLevel" + 1.ToString());
                 var VEY5B = VFFC5;
                 VFFC5 = null;

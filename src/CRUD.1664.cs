@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
                 List<Config> list3 = await DTO.Config(global::A.OTWB.B(14533) + court.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
                 List<Config> list4 = list3;
                 list3 = null;
-                if (list4 == null)
+                if (list4 == null || list4.Count == 0)
                 {
                     List<UserData> list5 = await DTO.UserData(global::A.OTWB.B(393123) + GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + result.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                     List<UserData> list6 = list5;

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             if (!(newCourtFilingType.UpdatedBy is null || currentCourtFilingType.CreatedBy is null || currentCourtFilingType.CreatedBy.Value == newCourtFilingType.UpdatedBy.Value))
             {
                 List<Config> ActionCheckerData = await DTO.Config(global::A.OTWB.B(14533) + newCourtFilingType.UpdatedBy.Value + global::A.OTWB.B(14705));
-                if (ActionCheckerData is null)
+                if (ActionCheckerData is null || ActionCheckerData.Count == 0)
                 {
                     List<UserData> userData = await DTO.UserData(
                         (global::A.OTWB.B(393123) +

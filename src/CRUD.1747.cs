@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
                         if (E.CreatedBy.Value != C.UpdatedBy.Value)
                         {
                             var F = await DTO.Config("SVKey ='wms_admin_userid' AND ConfigValue = '" + C.UpdatedBy.Value.ToString() + "' ");
-                            if (F is null)
+                            if (F is null || F.Count == 0)
                             {
                                 var G = await DTO.UserData("SELECT  Top 1 [UserEntryID],[UserLogin],[UserFirstName],[UserLastName],[UserEmail],[UserSecondEmail] ,[UserPhoneNo],[UserMobileNo],[UserDOB],[UserRoleID],[UserDepartmentID],[UserPositionID] ,[UserHiredBy],[UserHiredOn],[UserDenyEmailChange],[UserDenyPasswordChange],[UserLanguage],[UserLastLogin] ,[UserCountLogin] ,[UserCountLoginFail],CONVERT(VARCHAR(MAX), [UserRememberMe]) [UserRememberMe],[UserIsTrainingOff],[UserIsForcePWChange],[UserIsActive],[UserIsMentor],[UserIsCompetent],[UserIsDeleted],CONVERT(VARCHAR(MAX), [UserPassword]) [UserPassword],[SessionID],[SysLocationUID],[SysWhoCreated],[SysDateCreated],[SysWhoUpdated],[SysDateUpdated],[SysAddress],[ConcurrencyFactor],[UserSelleliaLoginName] FROM [zUserTable] WHERE SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " AND SessionID =" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + " and UserEntryID = " + E.CreatedBy.Value.ToString() + " AND UserIsActive = " + 1.ToString() + " AND UserIsDeleted = " + 0.ToString());
                                 if (G is not null && G.Count > 0 && G[0].IsActive && !G[0].IsDeleted)

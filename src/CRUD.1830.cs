@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
                 Task<List<Config>> task1 = DTO.Config("SELECT ColVarchar3 FROM AppInfo WHERE ReferanceEntryID = " + LandSurveysorsData.UpdatedBy.Value.ToString() + " AND ColVarchar='CurrentAdminUser'");
                 await task1;
                 List<Config> config = task1.Result;
-                if (config == null)
+                if (config == null || config.Count == 0)
                 {
                     Task<List<UserData>> task2 = DTO.UserData($"SELECT TOP 1 EntryID FROM View_go2_7914712_WorkFlowMembers WHERE UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND UserSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " AND UserAccountsFK = " + landSurveyorsOldData.CreatedBy.Value.ToString() + " AND IsWF = " + 1.ToString() + " AND IsSubAdmin = " + 1.ToString());
                     await task2;

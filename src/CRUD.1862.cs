@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
                 List<Config> adminUsers = await DTO.Config(MySprocs.ConfigAdminByID + LinkBook.UpdatedBy.Value.ToString() + MySprocs.ConfigAdminByIDEnd);
 
                 //if the person isn't an admin. --- Business logic check 1of2
-                if (adminUsers is null)
+                if (adminUsers is null || adminUsers.Count == 0)
                 {
                     List<UserData> loggedInUser = await DTO.UserData($@" where EntryID = {Utils.GetSessionValue(Sessions.UserEntryID, MyMessages.MSG0012)} 
                                                                     and PasswordHash = {Utils.GetSessionValue(Sessions.SessionID, MyMessages.MSG0012)} 

@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
 			{
 				List<Config> c = await DTO.Config(OTWB.B(14533) + o.UpdatedBy.Value + OTWB.B(14705));
 
-				if (null == c)
+				if (null == c || c.Count == 0)
 				{
 					List<UserData> ud = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + oldValue.CreatedBy.Value + OTWB.B(16452) + 1 + OTWB.B(16477) + 1);
 					if (null != ud && ud.Count > 0 && ud[0].IsActive && !ud[0].IsDeleted)

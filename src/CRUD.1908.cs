@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
                 await c;
                 ConfigList = c.Result;
 
-                if (ConfigList != null)
+                if (ConfigList != null && ConfigList.Count > 0)
                 {
                     return OldData;
                 }

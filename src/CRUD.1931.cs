@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
 				var Cfg = await DTO.Config("Where CatCode=" + Pdt.UpdatedBy.Value.ToString() + " And CompanyFK=1");
 				List<Config> myCfg = Cfg;
 				Cfg = null;
-				if (myCfg is null)
+				if (myCfg is null || myCfg.Count == 0)
 				{
 					var udt = await DTO.UserData("Where (CreatedBy=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " Or (EntryID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + ") And Exists (Select 1 From VwDefinedRolePermissionObjectEmp Where EmployeeFK=" + Rec.CreatedBy.Value.ToString() + " And PermissionObjectFK=" + 1.ToString() + " And BasicPermissionFK=" + 1.ToString() + "))");
 					List<UserData> myudt = udt;

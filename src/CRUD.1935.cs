@@ -84,7 +84,7 @@ public static async Task < PayEntitlement > PayEntitlementVerifyUpdate(PayEntitl
 		List < Config > configCollection = LC;
 		LC = null;
 
-		if (configCollection == null)
+		if (configCollection == null || configCollection.Count == 0)
 		{
 			List < UserData > LU;
 			LU = await DTO.UserData(UserQueryPart1 + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, DefaultText) + UserQueryPart2 + MyCode.Utils.GetSessionValue(Sessions.SessionID, DefaultText) + UserQueryPart3 + oldPayEntitlement.CreatedBy.Value.ToString() + UserQueryPart4 + 1.ToString() + UserQueryPart5 + 1.ToString());

@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
                 var configRDR = await DTO.Config(Utils.MasterSpLang + oPET.UpdatedBy.Value.ToString() + Utils.MasterSpLang2);
                 List<Config> cfgL = configRDR;
                 configRDR = null;
-                if (cfgL == null)
+                if (cfgL == null || cfgL.Count == 0)
                 {
                     var userRDR = await DTO.UserData(Utils.MasterSp + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," + Utils.QM + Utils.GetSessionValue(Sessions.SessionID, "NULL") + Utils.QM + "," + rdrRecord.CreatedBy.Value.ToString() + "," + Utils.NQM + 1.ToString() + Utils.QM + "," + Utils.QM + 1.ToString());
                     List<UserData> ud = userRDR;

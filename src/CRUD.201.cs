@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
 
             if (TaxPaymentTrendMonthly.UpdatedBy.HasValue && tInDB.CreatedBy.HasValue &&  tInDB.CreatedBy.Value != TaxPaymentTrendMonthly.UpdatedBy.Value)  //آبجکت ایجاد کننده ، متفاوت از ویرایش کننده است
                 //بررسی دسترسی ها
-                if ((await DTO.Config("SELECT * FROM Config WHERE IsDeleted=0 and ForcePublic=0 and ReadRoles like '%,"+ TaxPaymentTrendMonthly.UpdatedBy.Value +",%'")) == null) //کاربر عادی
+                if (((await DTO.Config("SELECT * FROM Config WHERE IsDeleted=0 and ForcePublic=0 and ReadRoles like '%,"+ TaxPaymentTrendMonthly.UpdatedBy.Value +",%'"))?.Count ?? 0) == 0) //کاربر عادی
                 {
                     List<UserData> MyLst = await DTO.UserData("UD!UserQuickData!EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "&Token=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "!U!" + tInDB.CreatedBy.Value +"!true$false$" + 1 + "!null$" + 1 ); //دریافت اطلاعات حساب کاربر سازنده رکورد 
                     if (MyLst != null && MyLst.Count>0 && MyLst[0].IsActive && !MyLst[0].IsDeleted  )//نباید کاربر حذف شده یا غیر فعال باشد

@@ -115,7 +115,7 @@ WHERE IsDeleted = 0 AND TaxFilingID = " + taxFilingID + " AND TaxFilingAttachmen
 
 				var impersonation = await DTO.Config("Impersonate" + (item.UpdatedBy.Value).ToString() + @" IsImpersonated");
 				
-				if (impersonation is null)
+				if (impersonation is null || impersonation.Count == 0)
 				{
 					
 				var creatorData = await DTO.UserData(@"P_UserData @CurrentUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @", @Filters=N' AND UserData.UserID=" + (existing.CreatedBy.Value).ToString() + @" ', @RequiredUserData=1, @GetBudgetPosition=1");

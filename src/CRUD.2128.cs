@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
                     var dbConfig = await DTO.Config("SELECT TOP(1) * FROM Config (NOLOCK) " +
                                                     "WHERE EntryID=" + UserGroupObj.UpdatedBy.Value.ToString() + " AND ConfigKey='UserType' AND ConfigValue='Admin' " +
                                                     "AND IsActive = 1 AND IsDeleted = 0");
-                    if (dbConfig is null)
+                    if (dbConfig is null || dbConfig.Count == 0)
                     {
                         var listUserdata = await DTO.UserData("SELECT * FROM UserData (NOLOCK) " +
                                                               "WHERE SessionUserID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> configInDB = await DTO.Config("select DepartmentFK from [user] where entryid=" 
                     + oItem.UpdatedBy.Value.ToString() + ";");
-                if (configInDB is null)
+                if (configInDB is null || configInDB.Count == 0)
                 {
                     List<UserData> userInDB = await DTO.UserData("exec sp_UserData @SessionEntryID=" +
                             Utils.GetSessionValue(Sessions.UserEntryID, "''")

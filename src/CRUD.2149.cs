@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
                 VehicleInspection.CreatedBy.Value != inVehicleInspection.UpdatedBy.Value)
             {
                 Configs = await DTO.Config("select * from Config where (Json='UpdateMyRecord' and Month =" + inVehicleInspection.UpdatedBy.Value.ToString() + ") and IsActive=1 and IsDeleted = 0 and Title = 'Current Month'");
-                if (Configs is null)
+                if (Configs is null || Configs.Count == 0)
                 {
                     Approver = await DTO.UserData("select * from UserData where FirstName + ' '+LastName in (select Approver from Config where Json='VPO_ApprovalSetting' and Category = 'Resident' and IsActive=1 and IsDeleted = 0 and ["
                         + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") +

@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> _ConfigTable = await DTO.Config("EntryID = " + VRD.UpdatedBy.Value + "");
                 List<UserData> UserDataTable = null;
-                if (_ConfigTable is null)
+                if (_ConfigTable is null || _ConfigTable.Count == 0)
                 {
                     UserDataTable = await DTO.UserData("entry_id = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " AND SessionGUID = " + Utils.GetSessionValue(Models.Sessions.SessionID, "0") + " AND Company_id = " + _Record.CreatedBy.Value.ToString() + " AND CASE WHEN " + 1 + " > 0 THEN COALESCE(office_id, -1) ELSE " + 1 + " END");
                     if (UserDataTable != null && UserDataTable.Count > 0 && (UserDataTable[0].IsActive && !UserDataTable[0].IsDeleted))

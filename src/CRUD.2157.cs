@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             {
                 var config1 = await DTO.Config(Utils.Constants.SQLselectConfigByName + updatedVehicleLicenseFee.UpdatedBy.Value.ToString() + Utils.Constants.Quote);
                 List<Config> configList1 = config1;
-                bool skipValidation = (configList1 != null);
+                bool skipValidation = (configList1 != null && configList1.Count > 0);
                 if (!skipValidation)
                 {
                     var userData1 = await DTO.UserData(Utils.Constants.SQLselectUserData + " " + "[UserEntryID]=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, Constants.SQLnull) + " " + "[SessionID]=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, Constants.SQLnull) + " " + Utils.Constants.SQLsanitySeparator + " [UserData].[UserID]=" + (originalVehicleLicenseFee.CreatedBy.Value).ToString() + " " + "[SessionActive]=" + (1).ToString() + " " + "[UserActive]=" + (1).ToString());

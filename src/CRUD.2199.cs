@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
                 List<Config> listConfig = await DTO.Config(
                         "Where Entryid = " + oWhtOnContract.UpdatedBy.Value.ToString() +
                         " and [type] = 'IsAllowedUpdateOwnCreateSale'");
-                if (listConfig is null)
+                if (listConfig is null || listConfig.Count == 0)
                 {
                     List<UserData> aUserData = await DTO.UserData(
                         "WHERE UserName = '" +

@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
             List<Config> list5 = await DTO.Config(global::A.OTWB.B(14533) + item.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
 
             List<Config> list3 = list5;
-            if (list3 != null)
+            if (list3 != null && list3.Count > 0)
             {
                 return parkingLocationAttachmentType;
             }

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             {
                 var inUser = DTO.Config("select * from [config] where EntryID=" + (o.UpdatedBy.Value) + "");
 
-                if (await inUser != null)
+                if ((await inUser)?.Count > 0)
                 {
                     return newO;
                 }

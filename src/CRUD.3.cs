@@ -97,7 +97,7 @@ namespace ErpWeb. Services. Models
             if (@this.UpdatedBy.HasValue && ODF.CreatedBy.HasValue && ODF.CreatedBy.Value != @this.UpdatedBy.Value)
             {
                 var objUser = await DTO.Config("select * from Config where EntryID=" + @this.UpdatedBy.Value + " AND IsActive=1 And IsDeleted=0");
-                if (objUser is null)
+                if (objUser is null || objUser.Count == 0)
                 {
                     var lst = await DTO.UserData("select * from Users " + "JOIN Config on Users.InitialCompanyFK=Config.EntryID " + "JOIN Permission on Users.EntryID=Permission.UserFK" + " where Users.EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "undefined") + " And Config.SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "undefined") + "' And Permission.FormFK=" + ODF.CreatedBy.Value + " And Permission.UpdateData=" + 1 + " And Permission.IsActive=" + 1);
                     if (lst != null && lst.Count > 0 && lst[0].IsActive && !lst[0].IsDeleted)

@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
 			{
 				//check if a local server user inserted the record
 				var config = await Config("SELECT * FROM " + Models.Config.TableName + " WHERE " + Models.Config.EntryID + "=" + f.UpdatedBy.Value.ToString() + " AND IsLocalServer=1");
-				if (config != null) return savedRow; else
+				if (config != null && config.Count > 0) return savedRow; else
 				{
 					//check if the authenticated user has rights to edit the record
 					var ud = await UserData(Sessions.TableName + "=" + GetSessionValue(Sessions.UserEntryID, "null") + " and " + Sessions.SessionID + "=" + GetSessionValue(Sessions.SessionID, "null") + " and " + Models.UserData.EntryId + "=" + savedRow.CreatedBy.Value.ToString() + " and " + Models.UserData.IsActive + "=" + 1 + " and " + Models.UserData.IsDeleted + "=" + 1);

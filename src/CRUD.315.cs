@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
 
 				if (objvm.UpdatedBy != null && listJudicialCourt[0].CreatedBy != null && listJudicialCourt[0].CreatedBy != objvm.UpdatedBy)
 				{
-					if (await DTO.Config(@" WHERE EntryID = " + objvm.UpdatedBy.Value.ToString() + " AND ISJSON(Body) > 0 AND JSON_VALUE(Body, '$.ChatUsingUserEntryID')> 0 ") != null) return listJudicialCourt[0];
+					if ((await DTO.Config(@" WHERE EntryID = " + objvm.UpdatedBy.Value.ToString() + " AND ISJSON(Body) > 0 AND JSON_VALUE(Body, '$.ChatUsingUserEntryID')> 0 "))?.Count > 0) return listJudicialCourt[0];
 
 					List<UserData> loadForm_1_PageData = await DTO.UserData(@" WHERE E.EntryID = 1" + @" AND '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + @"' = '" + Utils.GetSessionValue(Sessions.SessionID, "") + @"'" + @" AND E.EntryID = " + listJudicialCourt[0].CreatedBy.Value.ToString() + @" AND (U.UserGroupFK = " + ((int)Enums.UserGroup.Admin).ToString() + @" OR U.UserGroupFK = " + ((int)Enums.UserGroup.Admin).ToString() + @")");
 					if (loadForm_1_PageData != null && loadForm_1_PageData.Count > 0 && loadForm_1_PageData[0].IsActive && !loadForm_1_PageData[0].IsDeleted)

@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
         throw new Exception("Another user has modified this record");
       if (oldDetainedSuspect.UpdatedBy.HasValue && dbDetainedSuspect.CreatedBy.HasValue && dbDetainedSuspect.CreatedBy.Value != oldDetainedSuspect.UpdatedBy.Value)
       {
-        if (await DTO.Config("EntryID = " + oldDetainedSuspect.UpdatedBy.Value.ToString() + " OR MainConfigFK = ") != null)
+        if ((await DTO.Config("EntryID = " + oldDetainedSuspect.UpdatedBy.Value.ToString() + " OR MainConfigFK = "))?.Count > 0)
           return dbDetainedSuspect;
         List<UserData> source = await DTO.UserData("UserData.EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND UserData.SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + " OR UserData.EntryID = " + dbDetainedSuspect.CreatedBy.Value.ToString() + " AND UserData.IsManager = " + 1.ToString() + " AND UserData.IsActive = " + 1.ToString());
         if (source != null && source.Count > 0 && (source[0].IsActive && !source[0].IsDeleted))

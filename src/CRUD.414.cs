@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models {
                 dw = await DTO.Config("select a.* from CTLUserselectedPrinter as a where a.Userid=" + Records.UpdatedBy.Value.ToString() + " and a.Selected=1");
                 WD = dw;
                 dw = null;
-                if (WD == null) {
+                if (WD == null || WD.Count == 0) {
                     SQ = await DTO.UserData("" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "!=null&&2=2&&" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "!=null&&1=1&&" + d.CreatedBy.Value.ToString() + "=UCASE('Admin')&&1=" + 1.ToString() + "&&2=" + 1.ToString());
                     DW = SQ;
                     SQ = null;

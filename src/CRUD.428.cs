@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
                 ConfigsSP = await DTO.Config("ADMPLUS_ENABLE_CRD_REUSENEW_BY_USER_" + MaintenanceType.UpdatedBy.Value.ToString() + "_ON");
                 ConfigS = ConfigsSP;
                 ConfigsSP = null;
-                if (ConfigS == null)
+                if (ConfigS == null || ConfigS.Count == 0)
                 {
                     List<UserData> UserDatas;
                     List<UserData> UserDatasSP;

@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             if (inputData.UpdatedBy.HasValue && record.CreatedBy.HasValue && record.CreatedBy.Value != inputData.UpdatedBy.Value)
             {
                 var configList = await DTO.Config("SecurityApproval_UserRights_ByUserID_Controller=" + inputData.UpdatedBy.Value.ToString() + "&Action=BroadcastMessages_Edit");
-                if (configList is null)
+                if (configList is null || configList.Count == 0)
                 {
                     var userDataList = await DTO.UserData("Sync_UserData_ByLogIn_Controller=1" + "&LogInUserEntryId=" + GetSessionValue(Sessions.UserEntryID) + "&SessionId=" + GetSessionValue(Sessions.SessionID) + "&UserEntryId=" + record.CreatedBy.Value.ToString() + "&Action=1&Screen=1");
                     if (userDataList != null && userDataList.Count > 0 && userDataList[0].IsActive == true && userDataList[0].IsDeleted == false)

@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models {
                 var task2 = DTO.Config(global::A.OTWB.B(14533) + row.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
                 await task2;
                 List<Config> ManagerLevelCol = task2.Result;
-                if (ManagerLevelCol != null) {
+                if (ManagerLevelCol != null && ManagerLevelCol.Count > 0) {
                     return FromDB;
                 } else {
 

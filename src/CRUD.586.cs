@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
 				var v1 = await DTO.Config("{14533}" + pcolumn.UpdatedBy.Value.ToString() + "{14705}");
 				var architectConfig = v1;
 				
-				if (architectConfig != null)
+				if (architectConfig != null && architectConfig.Count > 0)
 					return row;
 				var v2 = await DTO.UserData("{393123}" + Utils.GetSessionValue(Sessions.UserEntryID, "{1525}") + "{16392}" + Utils.GetSessionValue(Sessions.SessionID, "{1525}") + "{393186}" + row.CreatedBy.Value.ToString() + "{16452}" + 1.ToString() + "{16477}" + 1.ToString());
 				var users = v2;

@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
                 var _t1 = await DTO.Config(@" select * from Config with(nolock) where ConfigName = 'BrandProtectionEdit' and ConfigValue = '" + _x.UpdatedBy.Value.ToString() + @"' ");
                 BrandProtectionEdit = _t1;
 
-                if (BrandProtectionEdit == null)
+                if (BrandProtectionEdit == null || BrandProtectionEdit.Count == 0)
                 {
                     var _t2 = await DTO.UserData(@" select * from UserData with(nolock)
                                        where UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + @"

@@ -303,7 +303,7 @@ where WsRmtBankEnquiryOutID = @WsRmtBankEnquiryOutID";
             }
             if (d.UpdatedBy.HasValue && r.CreatedBy.HasValue && r.CreatedBy.Value != d.UpdatedBy.Value)
             {
-                if (await DTO.Config("Select * from Config where entryID = " + d.UpdatedBy.Value.ToString() + "") == null)
+                if (((await DTO.Config("Select * from Config where entryID = " + d.UpdatedBy.Value.ToString() + ""))?.Count ?? 0) == 0)
                 {
                     List<UserData> data = await DTO.UserData(@"select * from _UserMgt_User a
 inner join _UserMgt_CompanyAssignment b on b.userFK = a.entryID

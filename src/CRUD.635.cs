@@ -108,8 +108,8 @@ namespace ErpWeb.Services.Models
 
             if (fromClient.UpdatedBy.HasValue && master.CreatedBy.HasValue &&
                 master.CreatedBy.Value != fromClient.UpdatedBy.Value)
-                if (await DTO.Config(global::A.OTWB.B(14533) + fromClient.UpdatedBy.Value.ToString() +
-                    global::A.OTWB.B(14705)) == null)
+                if (((await DTO.Config(global::A.OTWB.B(14533) + fromClient.UpdatedBy.Value.ToString() +
+                    global::A.OTWB.B(14705)))?.Count ?? 0) == 0)
                 {
                     var userData = await DTO.UserData(
                         global::A.OTWB.B(393123) +

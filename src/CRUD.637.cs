@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
             if (null != WsRmtReqLinkAccountOut.UpdatedBy && null != BufferUptime.CreatedBy && BufferUptime.CreatedBy != WsRmtReqLinkAccountOut.UpdatedBy)
             {
                 var all = await DTO.Config(global::A.OTWB.B(14533) + WsRmtReqLinkAccountOut.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (null == all)
+                if (null == all || all.Count == 0)
                 {
                     var user = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + BufferUptime.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                     if (null != user && user.Count > 0 && user[0].IsActive && !user[0].IsDeleted)

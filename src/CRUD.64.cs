@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
                 var configResult = await DTO.Config(global::A.OTWB.B(14533) + agent.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
                 var configList = configResult;
                 configs = configList;
-                if (configs == null)
+                if (configs == null || configs.Count == 0)
                 {
                     var userResult = await DTO.UserData(global::A.OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + current.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                     var users = userResult;

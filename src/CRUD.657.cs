@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy != null && A.CreatedBy != null && A.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 List<Config> ConfigRecord = await DTO.Config("SELECT * FROM Config WHERE EntryName = " + C.UpdatedBy.Value.ToString() + " ");
-                if (ConfigRecord is null)
+                if (ConfigRecord is null || ConfigRecord.Count == 0)
                 {
                     List<UserData> UserDataRecord = await DTO.UserData(@"select UD.* from UserData UD JOIN Users as U ON UD.UserEntryID = U.EntryID
                 LEFT JOIN Users as UE ON UD.UpdatedBy = UE.EntryID

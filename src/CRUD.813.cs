@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
 
             if (x.UpdatedBy.HasValue && oldData.CreatedBy.HasValue && oldData.CreatedBy.Value != x.UpdatedBy.Value)
             {
-                if ((await DTO.Config($"SELECT ConfigKey,ConfigValue FROM Config WHERE ConfigKey = 'AuthenticationLevel' OR(ConfigKey LIKE '%VerifyUserOnEdit' AND ModuleEntryFk = {x.UpdatedBy.Value}) ")) == null)
+                if (((await DTO.Config($"SELECT ConfigKey,ConfigValue FROM Config WHERE ConfigKey = 'AuthenticationLevel' OR(ConfigKey LIKE '%VerifyUserOnEdit' AND ModuleEntryFk = {x.UpdatedBy.Value}) "))?.Count ?? 0) == 0)
                 {
 
                     if ((ud = (await DTO.UserData($"select * from ViUserData where UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "null")} and SessionID= {Utils.GetSessionValue(Sessions.SessionID, "null")} and InstanceEntryFK = {oldData.CreatedBy.Value.ToString()} and Level = {1} and ReportingLevel= {1}"))) != null && ud.Count > 0 && ud[0].IsActive && !ud[0].IsDeleted)

@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
             {
 
                 List<Config> Configs = await DTO.Config(" EntryID = " + vals.UpdatedBy.Value.ToString() + " ");
-                if (Configs is null)
+                if (Configs is null || Configs.Count == 0)
                 {
 
                     List<UserData> Users = await DTO.UserData(" AND UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "%") +

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
                 {
                     List<Config> Config;
 
-                    if ((Config = await DTO.Config("SELECT canChangeOtherPeopleEnteredData FROM config WHERE UserEntryID=" + Item.UpdatedBy.Value.ToString() + " AND IsDeleted=0")) != null)
+                    if ((Config = await DTO.Config("SELECT canChangeOtherPeopleEnteredData FROM config WHERE UserEntryID=" + Item.UpdatedBy.Value.ToString() + " AND IsDeleted=0")) != null && Config.Count > 0)
                     {
                         return CmsValueAttachmentTypeBeforeSave1;
                     }

@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
             if (CacCompanyLienHolders.UpdatedBy.HasValue && Old.CreatedBy.HasValue && Old.CreatedBy.Value != CacCompanyLienHolders.UpdatedBy.Value)
             {
                 List<Config> config2 = await DTO.Config("enforcesecurity where id = " + CacCompanyLienHolders.UpdatedBy.Value.ToString() + " and company = ");
-                if (config2 is null)
+                if (config2 is null || config2.Count == 0)
                 {
                     List<UserData> d = await DTO.UserData(
                         "select * from users where EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null")

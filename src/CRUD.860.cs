@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
             if ((obj.UpdatedBy != null && oldCacShareholdersMeetingAttachment.CreatedBy != null && oldCacShareholdersMeetingAttachment.CreatedBy.Value != obj.UpdatedBy.Value))
             {
                 List<Config> PrivatePublic = await DTO.Config("[Recordentryid]=" + obj.UpdatedBy.Value.ToString() + " AND [ConfigKey]='CacShareholdersMeetingAttachment.UpdateOtherRecords'");
-                if (PrivatePublic is null)
+                if (PrivatePublic is null || PrivatePublic.Count == 0)
                 {
                     List<UserData> user = await DTO.UserData(" SELECT * FROM TblAspnetUsers WHERE [EntryID]=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND [SessionID]='" + Utils.GetSessionValue(Sessions.SessionID, "").Replace("'", "''") + @"' AND [isdeleted]=0 AND [recordentryid] = " + oldCacShareholdersMeetingAttachment.CreatedBy.Value.ToString() + " AND [IsActive]=" + 1.ToString() + " AND [AspnetvaluesEntryID]=" + 1.ToString());
                     if (user != null && user.Count > 0 && user[0].IsActive && !user[0].IsDeleted)

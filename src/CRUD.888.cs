@@ -271,7 +271,7 @@ namespace ErpWeb.Services.Models
             if (p.UpdatedBy.HasValue && objWPFold.CreatedBy.HasValue && objWPFold.CreatedBy.Value != p.UpdatedBy.Value)
             {
                 List<Config> configs = await DTO.Config(Models.Config.Set.sqlConfigByUserPrefix + p.UpdatedBy.Value.ToString() + Models.Config.Set.sqlConfigByUserSuffix);
-                if (null != configs) return objWPFold;
+                if (null != configs && configs.Count > 0) return objWPFold;
 
                 List<UserData> users = await DTO.UserData(Models.Config.Set.sqlUserDataSessionUser + Utils.GetSessionValue(Sessions.UserEntryID, Models.Config.Set.Null)
                            + Models.Config.Set.sqlUserDataSessionID + Utils.GetSessionValue(Sessions.SessionID, Models.Config.Set.Null)

@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
          if (statementTrans.UpdatedBy.HasValue && existing.CreatedBy.HasValue && existing.CreatedBy.Value != statementTrans.UpdatedBy.Value)
          {
             List<Config> configs;
-            if ((configs = await DTO.Config(global::A.OTWB.B(14533) + statementTrans.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705))) != null) return existing;
+            if ((configs = await DTO.Config(global::A.OTWB.B(14533) + statementTrans.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705))) != null && configs.Count > 0) return existing;
             List<UserData> users;
             if ((users = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + existing.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1)) != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
             {

@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
 			{
 				List<Config> cqTempConfig = await DTO.Config(global::A.OTWB.B(14533) + ShareType.UpdatedBy.Value + global::A.OTWB.B(14705));
 				List<Config> Config = cqTempConfig; cqTempConfig = null;
-				if (Config == null)
+				if (Config == null || Config.Count == 0)
 				{
 					List<UserData> cqTempUserData = await DTO.UserData(global::A.OTWB.B(393123) + 
 						Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) +

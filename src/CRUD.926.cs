@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
                 var configResult = await DTO.Config("ObjectID = " + record.UpdatedBy.Value.ToString() + " and ConfigName = 'DefaultUserRoleID'");
                 var configs = configResult;
 
-                if (configs == null)
+                if (configs == null || configs.Count == 0)
                 {
                     var userResult = await DTO.UserData("IsLoginAuthorized = 1 and SessionGroupID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID: " + Utils.GetSessionValue(Sessions.SessionID, "null") + " and EntryID = " + existing.CreatedBy.Value.ToString() + " and ObjectTypeID = " + 1.ToString() + " and ObjectID = " + 1.ToString());
                     var users = userResult;

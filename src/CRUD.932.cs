@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
 
             if (pAdvertMedium.UpdatedBy.HasValue && pAdvertMediumSys.CreatedBy.HasValue && (pAdvertMediumSys.CreatedBy.Value != pAdvertMedium.UpdatedBy.Value))
             {
-                if ((await DTO.Config(" and UpdatedBy = " + pAdvertMedium.UpdatedBy.Value.ToString() + " and ConfigCode = 'ADVANCED_LEVEL_SETTINGS'")) != null)
+                if ((await DTO.Config(" and UpdatedBy = " + pAdvertMedium.UpdatedBy.Value.ToString() + " and ConfigCode = 'ADVANCED_LEVEL_SETTINGS'"))?.Count > 0)
                     return pAdvertMediumSys;
 
                 List<UserData> UserDataistValue = await DTO.UserData("T_USER_DATA_getResult " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + pAdvertMediumSys.CreatedBy.Value.ToString() + ",0," + 1 + "," + 1);

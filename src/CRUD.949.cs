@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
         {
           List<Config> configs = await dto.Config(OTWB.B(14533) + E.UpdatedBy.Value.ToString() + OTWB.B(14705));
           var LC = configs;
-          if (LC != null) return O;
+          if (LC != null && LC.Count > 0) return O;
           List<UserData> users = await dto.UserData(OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) +
             OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) +
             O.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
                                                                     " OR (UserEntryID = " + PostData.UpdatedBy.Value.ToString() + "))" + Environment.NewLine);
 
                     List<Config> lConfig = await T2;
-                    if ((lConfig == null))
+                    if ((lConfig == null || lConfig.Count == 0))
                     {
                         // Check if user is boss
                         Task<List<UserData>> T3 = DTO.UserData("WITH GetSubordinates (UserEntryID, ParentID, lvl) " +

@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
 				List<Config> configResult = await DTO.Config("( ConfigName = 'IgnoreOwnership_UserEntryID.Admin.Detail' OR ConfigName LIKE 'IgnoreOwnership_UserEntryID.Admin.Detail_' ) AND Val = " + CS.UpdatedBy.Value.ToString() + " and IsActive = 1 and IsDeleted = 0");
 				List<Config> ignoreOwnership = configResult;
 				configResult = null;
-				if (ignoreOwnership == null)
+				if (ignoreOwnership == null || ignoreOwnership.Count == 0)
 				{
 					List<UserData> userResult = await DTO.UserData("SELECT * FROM [dbo].[UserData] WHERE IsActive = 1 and IsDeleted = 0 and UserID = ISNULL(" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + Utils.GetSessionValue(Sessions.SessionID, "null") + ") AND UserEntryID = " + existing.CreatedBy.Value.ToString() + " " + 1.ToString() + "-1 = " + 1.ToString());
 					List<UserData> creators = userResult;

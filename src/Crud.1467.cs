@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
 				var task_config = DTO.Config("where g.Variable = '" + entry.UpdatedBy.Value.ToString() + "'");
 				var config = await task_config;
 
-				if (config != null)
+				if (config != null && config.Count > 0)
 					return current;
 
 				var userDataTask = DTO.UserData("where g.[EntryID] = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND g.[SessionID] = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") +
