@@ -24,9 +24,9 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid EntryID sent: EntryID is not a number");
             }
 
-            if (CreatedBy.ToLower() != "" && !DateTime.TryParse(CreatedBy, out DateTime dtCreatedBy))
+            if (CreatedBy.ToLower() != "" && !int.TryParse(CreatedBy, out int intCreatedBy))
             {
-                throw new Exception("Invalid UpdatedBy sent: UpdatedBy is not a date");
+                throw new Exception("Invalid UpdatedBy sent: UpdatedBy is not a number");
             }
 
             SqlDataReader DR = await Utils.V("SELECT * FROM IcePaymentDate WHERE EntryID = " + EntryID + " OR CreatedBy = " + CreatedBy);

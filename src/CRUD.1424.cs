@@ -14,7 +14,6 @@ namespace ErpWeb.Services.Models
         public static async Task<List<HealthInsuranceSubscription>> HealthInsuranceSubscriptionGet(string EntryID, string HealthInsurancePlanFK, string PersonInNeedOfCareFK)
         {
             int i;
-            DateTime d;
 
             if (EntryID.ToLower() != "null")
             {
@@ -30,7 +29,7 @@ namespace ErpWeb.Services.Models
 
             if (PersonInNeedOfCareFK.ToLower() != "null")
             {
-                if (!DateTime.TryParse(PersonInNeedOfCareFK, out d))
+                if (!int.TryParse(PersonInNeedOfCareFK, out i))
                     throw new Exception("Invalid argument or value for PersonInNeedOfCareFK");
             }
 

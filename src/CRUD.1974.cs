@@ -128,9 +128,9 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PlotSurvey>> PlotSurveyByEntryID(string EntryID)
         {
-            if (EntryID.ToLower() != "null" && !DateTime.TryParse(EntryID, out _))
+            if (EntryID.ToLower() != "null" && !Int32.TryParse(EntryID, out _))
             {
-                throw new Exception("Invalid DateTime Format");
+                throw new Exception("Invalid EntryID");
             }
             SqlDataReader reader = await Utils.V("SELECT * FROM dbo.tbPlotSurvey WHERE 1=1 and EntryID = " + EntryID);
             return DTO.PlotSurvey(reader);

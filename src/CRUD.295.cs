@@ -25,8 +25,8 @@ namespace ErpWeb.Services.Models
         public async Task<List<CaseFilingFee>> GetCaseFilingFeeList(string StudentFK, string AcademicPeriodFK, string SchoolClassFK)
         {
             if (StudentFK.ToLower() != "null" && !int.TryParse(StudentFK, out int val)) throw new Exception("Student FK Invalid");
-            if (AcademicPeriodFK.ToLower() != "null" && !DateTime.TryParse(AcademicPeriodFK, out DateTime val1)) throw new Exception("Term Date From Invalid");
-            if (SchoolClassFK.ToLower() != "null" && !DateTime.TryParse(SchoolClassFK, out DateTime val2)) throw new Exception("Term Date To Invalid");
+            if (AcademicPeriodFK.ToLower() != "null" && !int.TryParse(AcademicPeriodFK, out int val1)) throw new Exception("Academic Period FK Invalid");
+            if (SchoolClassFK.ToLower() != "null" && !int.TryParse(SchoolClassFK, out int val2)) throw new Exception("School Class FK Invalid");
 
             SqlDataReader reader = await MyCode.Utils.V("select * FROM CaseFilingFee WHERE StudentFK" + (StudentFK.ToLower() == "null" ? " IS NULL" : "=" + StudentFK) + "  AND AcademicPeriodFK" + (AcademicPeriodFK.ToLower() == "null" ? " IS NULL" : " =  " + AcademicPeriodFK) + " AND SchoolClassFK" + (SchoolClassFK.ToLower() == "null" ? " IS NULL" : " = " + SchoolClassFK) + "");
             List<CaseFilingFee> list = DTO.CaseFilingFee(reader);

@@ -32,8 +32,8 @@ namespace ErpWeb.Services.Models {
             if (guestRegistrationID.ToLower() != "x" && !Int32.TryParse(guestRegistrationID, out converted)) {
                 throw new Exception("\"guestRegistrationID\" must be a valid integer or empty.");
             }
-            if (entryID.ToLower() != "x" && !DateTime.TryParse(entryID, out DateTime converted2)) {
-                throw new Exception("\"entryID\" must be a valid date or empty.");
+            if (entryID.ToLower() != "x" && !Int32.TryParse(entryID, out converted)) {
+                throw new Exception("\"entryID\" must be a valid integer or empty.");
             }
             var l = await Utils.V("EXEC [Acct].[sp_GuestStay_Search] " + hotelID + ", " + guestRegistrationID + ", " + entryID);
             return DTO.GuestStay(l);

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
       checked {
         if (userEntryID.ToLower() != "null" && !int.TryParse(userEntryID, out int _))
           throw new Exception("Inavlid parameter - " + nameof (userEntryID));
-        if (detainedSuspectFK.ToLower() != "null" && !DateTime.TryParse(detainedSuspectFK, out DateTime _))
+        if (detainedSuspectFK.ToLower() != "null" && !int.TryParse(detainedSuspectFK, out int _))
           throw new Exception("Inavlid parameter - " + nameof (detainedSuspectFK));
         var result = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM dbo.tblDetainedSuspect DetainedSuspect WHERE 1=1 AND DetainedSuspect.DetainedSuspectFK = " + userEntryID + " OR DetainedSuspect.EntryID = " + detainedSuspectFK);
         return DTO.DetainedSuspect(result);

@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
         {
             if (entryID.ToLower() != "null" && !int.TryParse(entryID, out var v))
                 throw new Exception("Error: ورودی شماره رکورد نامعتبر می باشد.");
-            if (participantBranchFK.ToLower() != "null" && !DateTime.TryParse(participantBranchFK, out var d))
+            if (participantBranchFK.ToLower() != "null" && !int.TryParse(participantBranchFK, out v))
                 throw new Exception("Error: ورودی شماره شعبه نامعتبر است.");
             if (userID.ToLower() != "null" && !int.TryParse(userID, out v))
                 throw new Exception("Error: ورودی شماره کاربر نامعتبر می باشد.");

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<DrivingLicenseAppn>> DrivingLicenseAppn(string EntryID, string CompanyID)
         {
             if (EntryID.ToLower() != "null" && !int.TryParse(EntryID, out int _)) { throw new Exception("invalid type EntryID input. Must be an integer. Or use 'NULL' to set Null value."); }
-            if (CompanyID.ToLower() != "null" && !DateTime.TryParse(CompanyID, out DateTime _)) { throw new Exception("invalid type CompanyID input. Must be a date. Or use 'NULL' to set Null value."); }
+            if (CompanyID.ToLower() != "null" && !int.TryParse(CompanyID, out int _)) { throw new Exception("invalid type CompanyID input. Must be an integer. Or use 'NULL' to set Null value."); }
 
             var r = await Utils.V("SELECT * FROM DrivingLicenseAppn where EntryID" + (EntryID.ToLower() == "null" ? " IS NULL" : " = " + EntryID) + " and CompanyID" + (CompanyID.ToLower() == "null" ? " IS NULL" : "=" + CompanyID) + "");
             return DTO.DrivingLicenseAppn(r);

@@ -291,7 +291,7 @@ namespace ErpWeb.Services.Models
 
             if (BillDate2.ToLower() != Constants.Texts.Null && !int.TryParse(BillDate2, out _)) throw new Exception(Constants.Exceptions.IntControl);
 
-            if (CustomerFK.ToLower() != Constants.Texts.Null && !DateTime.TryParse(CustomerFK, out _)) throw new Exception(Constants.Exceptions.DateControl);
+            if (CustomerFK.ToLower() != Constants.Texts.Null && !int.TryParse(CustomerFK, out _)) throw new Exception(Constants.Exceptions.IntControl);
 
             if (BillNo.ToLower() != Constants.Texts.Null && BillNo.Length > 50) throw new Exception(Constants.Exceptions.ExcessLengthFoundInField);
 
