@@ -83,20 +83,20 @@ namespace ErpWeb.Services.Models
         public static async Task<List<WsJalraviaAccountBalance>> WsJalraviaAccountBalance(string Keyword, string RequestType, int IdentifierType, int PageSize, int PageNo)
         {
             // Read from database
-            SqlDataReader l_dr = await MyCode.Utils.V(ErpWeb.Services.Models.WsJalraviaAccountBalance.ALL(Keyword, PageSize, PageNo) + " where requesttype='" + (RequestType ?? "").Replace("'", "''") + "' and IdentifierType=" + IdentifierType.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader l_dr = await MyCode.Utils.V(ErpWeb.Services.Models.WsJalraviaAccountBalance.ALL(Keyword, PageNo, PageSize) + " where requesttype='" + (RequestType ?? "").Replace("'", "''") + "' and IdentifierType=" + IdentifierType.ToString(CultureInfo.InvariantCulture));
             return DTO.WsJalraviaAccountBalance(l_dr);
         }
 
         public static async Task<List<WsJalraviaAccountBalance>> WsJalraviaAccountBalance(string Keyword, int PageSize, int PageNo)
         {
             // Read from database
-            SqlDataReader l_dr = await MyCode.Utils.V(ErpWeb.Services.Models.WsJalraviaAccountBalance.ALL(Keyword, PageSize, PageNo));
+            SqlDataReader l_dr = await MyCode.Utils.V(ErpWeb.Services.Models.WsJalraviaAccountBalance.ALL(Keyword, PageNo, PageSize));
             return DTO.WsJalraviaAccountBalance(l_dr);
         }
         public static async Task<List<WsJalraviaAccountBalance>> WsJalraviaAccountBalance(string Keyword, int PageSize, int PageNo, string SearchFor)
         {
             // Read from database
-            SqlDataReader l_dr = await MyCode.Utils.V(ErpWeb.Services.Models.WsJalraviaAccountBalance.ALL(Keyword, PageSize, PageNo) + SearchFor);
+            SqlDataReader l_dr = await MyCode.Utils.V(ErpWeb.Services.Models.WsJalraviaAccountBalance.ALL(Keyword, PageNo, PageSize) + SearchFor);
             return DTO.WsJalraviaAccountBalance(l_dr);
         }
         

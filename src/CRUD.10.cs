@@ -66,17 +66,17 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BankPaymentBeneficiaries>> BankPaymentBeneficiariesC(string Filter, int PageSize, int PageIndex)
 		{
-			SqlDataReader BankPaymentBeneficiariesDataSet = await Utils.V(ErpWeb.Services.Models.BankPaymentBeneficiaries.ALL(Filter, PageSize, PageIndex));
+			SqlDataReader BankPaymentBeneficiariesDataSet = await Utils.V(ErpWeb.Services.Models.BankPaymentBeneficiaries.ALL(Filter, PageIndex, PageSize));
 			return DTO.BankPaymentBeneficiaries(BankPaymentBeneficiariesDataSet);
 		}
         public static async Task<List<BankPaymentBeneficiaries>> BankPaymentBeneficiariesC(string Filter, string OrderBy, int SortOption, int PageSize, int PageIndex)
 		{
-			SqlDataReader BankPaymentBeneficiariesDataSet =await  Utils.V(ErpWeb.Services.Models.BankPaymentBeneficiaries.ALL(Filter, PageSize, PageIndex) + " ORDER BY " + OrderBy + " ASC, EntryID ASC" + SortOption.ToString(CultureInfo.InvariantCulture));
+			SqlDataReader BankPaymentBeneficiariesDataSet =await  Utils.V(ErpWeb.Services.Models.BankPaymentBeneficiaries.ALL(Filter, PageIndex, PageSize) + " ORDER BY " + OrderBy + " ASC, EntryID ASC" + SortOption.ToString(CultureInfo.InvariantCulture));
 			return DTO.BankPaymentBeneficiaries(BankPaymentBeneficiariesDataSet);
 		}
         public static async Task<List<BankPaymentBeneficiaries>> BankPaymentBeneficiariesC(string Filter, int PageSize, int PageIndex, string QuerySuffix)
 		{
-			SqlDataReader BankPaymentBeneficiariesDataSet = await Utils.V(ErpWeb.Services.Models.BankPaymentBeneficiaries.ALL(Filter, PageSize, PageIndex) + QuerySuffix);
+			SqlDataReader BankPaymentBeneficiariesDataSet = await Utils.V(ErpWeb.Services.Models.BankPaymentBeneficiaries.ALL(Filter, PageIndex, PageSize) + QuerySuffix);
 			return DTO.BankPaymentBeneficiaries(BankPaymentBeneficiariesDataSet);
 		}
 

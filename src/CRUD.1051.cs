@@ -32,19 +32,19 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AttendanceType>> AttendanceType_Read(string searchByColumn, int pagesize, int pagenumber)
         {
-            var readerOutput = await mc.V(Models.AttendanceType.ALL(searchByColumn, pagesize, pagenumber));
+            var readerOutput = await mc.V(Models.AttendanceType.ALL(searchByColumn, pagenumber, pagesize));
             return DTO.AttendanceType(readerOutput);
         }
 
         public static async Task<List<AttendanceType>> AttendanceType_Read(string searchByColumn, string filterColumn, int filterValue, int pagesize, int pagenumber)
         {
-            var readerOutput = await mc.V(Models.AttendanceType.ALL(searchByColumn, pagesize, pagenumber) + " WHERE " + filterColumn + " = " + filterValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            var readerOutput = await mc.V(Models.AttendanceType.ALL(searchByColumn, pagenumber, pagesize) + " WHERE " + filterColumn + " = " + filterValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.AttendanceType(readerOutput);
         }
 
         public static async Task<List<AttendanceType>> AttendanceType_Read(string searchByColumn, int pagesize, int pagenumber, string search)
         {
-            var readerOutput = await mc.V(Models.AttendanceType.ALL(searchByColumn, pagesize, pagenumber) + search);
+            var readerOutput = await mc.V(Models.AttendanceType.ALL(searchByColumn, pagenumber, pagesize) + search);
             return DTO.AttendanceType(readerOutput);
         }
 

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models { using System; using System.Collections.Generi
         }
         public static async Task<List<VehiclePlateLicenseRate>> VehiclePlateLicenseRate(string Fields, int take, int num)
         {
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(Models.VehiclePlateLicenseRate.ALL(Fields, take, num));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(Models.VehiclePlateLicenseRate.ALL(Fields, num, take));
             var list = DTO.VehiclePlateLicenseRate(reader);
             return list;
         }
@@ -42,13 +42,13 @@ namespace ErpWeb.Services.Models { using System; using System.Collections.Generi
             if (!string.IsNullOrEmpty(wherefield) && !Regex.IsMatch(wherefield, @"^[A-Za-z_][A-Za-z0-9_\.\[\]]*$"))
             { throw new Exception("Invalid field name."); }
 
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(Models.VehiclePlateLicenseRate.ALL(Fields, take, num) + OTWB.B(1493668) + wherefield + OTWB.B(1493675) + wherevalue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(Models.VehiclePlateLicenseRate.ALL(Fields, num, take) + OTWB.B(1493668) + wherefield + OTWB.B(1493675) + wherevalue.ToString(CultureInfo.InvariantCulture));
             var list = DTO.VehiclePlateLicenseRate(reader);
             return list;
         }
         public static async Task<List<VehiclePlateLicenseRate>> VehiclePlateLicenseRate(string Fields, int take, int num, string sortOrder)
         {
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(Models.VehiclePlateLicenseRate.ALL(Fields, take, num) + sortOrder);
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(Models.VehiclePlateLicenseRate.ALL(Fields, num, take) + sortOrder);
             var list = DTO.VehiclePlateLicenseRate(reader);
             return list;
         }

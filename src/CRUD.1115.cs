@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
         {
 
             //Search
-            return DTO.SparepartPrice(await Utils.V(ErpWeb.Services.Models.SparepartPrice.ALL(strSearch, intPageSize, intPageIndex)));
+            return DTO.SparepartPrice(await Utils.V(ErpWeb.Services.Models.SparepartPrice.ALL(strSearch, intPageIndex, intPageSize)));
         }
 
          
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
             strColumn = SparepartPriceSortColumn(strColumn);
 
             //Sort
-            return DTO.SparepartPrice(await Utils.V(ErpWeb.Services.Models.SparepartPrice.ALL(strSearch, intPageSize, intPageIndex) + " ORDER BY " + strColumn + " " + intDesc.ToString(CultureInfo.InvariantCulture))); 
+            return DTO.SparepartPrice(await Utils.V(ErpWeb.Services.Models.SparepartPrice.ALL(strSearch, intPageIndex, intPageSize) + " ORDER BY " + strColumn + " " + intDesc.ToString(CultureInfo.InvariantCulture))); 
         }
 
          

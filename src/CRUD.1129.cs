@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<SqlDeleteAudit>> GetSqlDeleteAuditsPageOffset(string searchString, string sortOrder, int page, int rows, int pageIndex)
         {
-            SqlDataReader objReader = await Utils.V(SqlDeleteAudit.ALL(searchString, rows, pageIndex) + " order by " + CheckSortOrder(sortOrder) + " offset " + page.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader objReader = await Utils.V(SqlDeleteAudit.ALL(searchString, pageIndex, rows) + " order by " + CheckSortOrder(sortOrder) + " offset " + page.ToString(System.Globalization.CultureInfo.InvariantCulture));
             List<SqlDeleteAudit> finalResut = DTO.SqlDeleteAudit(objReader);
             return finalResut;
         }

@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsBankAccountBalance>> WsBankAccountBalance(string Filters, int PageSize, int PageNum)
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WsBankAccountBalance.ALL(Filters, PageSize, PageNum));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WsBankAccountBalance.ALL(Filters, PageNum, PageSize));
             return DTO.WsBankAccountBalance(dr);
         }
     }

@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<GarvaliaAppLock>> GarvaliaAppLock(string SearchKey, int RowsPerPage, int Page)
         {
-            SqlDataReader sql = await Utils.V(ErpWeb.Services.Models.GarvaliaAppLock.ALL(SearchKey, RowsPerPage, Page));
+            SqlDataReader sql = await Utils.V(ErpWeb.Services.Models.GarvaliaAppLock.ALL(SearchKey, Page, RowsPerPage));
             var rc = DTO.GarvaliaAppLock(sql);
             return rc;
         }
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<GarvaliaAppLock>> GarvaliaAppLock(string SearchKey, int RowsPerPage, int Page, string OrderBy)
         {
-            SqlDataReader sql = await Utils.V(ErpWeb.Services.Models.GarvaliaAppLock.ALL(SearchKey, RowsPerPage, Page) + SafeOrderBy(OrderBy));
+            SqlDataReader sql = await Utils.V(ErpWeb.Services.Models.GarvaliaAppLock.ALL(SearchKey, Page, RowsPerPage) + SafeOrderBy(OrderBy));
             var rc = DTO.GarvaliaAppLock(sql);
             return rc;
         }

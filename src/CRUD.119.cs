@@ -138,12 +138,12 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AddressLocationUsage>> AddressLocationUsageBy(string aCriteria, string aFieldName, int aFilterValue, int nRecordCount, int nPageIndex)
         {
-            return DTO.AddressLocationUsage(await Services.MyCode.Utils.V(ErpWeb.Services.Models.AddressLocationUsage.ALL(aCriteria, nRecordCount, nPageIndex) + " AND " + aFieldName + "=" + aFilterValue.ToString(CultureInfo.InvariantCulture)));
+            return DTO.AddressLocationUsage(await Services.MyCode.Utils.V(ErpWeb.Services.Models.AddressLocationUsage.ALL(aCriteria, nPageIndex, nRecordCount) + " AND " + aFieldName + "=" + aFilterValue.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<AddressLocationUsage>> AddressLocationUsageByRange(string aCriteria, int pageSize, int pageNumber)
         {
-            return DTO.AddressLocationUsage(await Services.MyCode.Utils.V(ErpWeb.Services.Models.AddressLocationUsage.ALL(aCriteria, pageSize, pageNumber)));
+            return DTO.AddressLocationUsage(await Services.MyCode.Utils.V(ErpWeb.Services.Models.AddressLocationUsage.ALL(aCriteria, pageNumber, pageSize)));
         }
 
         public static async Task<List<AddressLocationUsage>> AddressLocationUsage(int EntryID)

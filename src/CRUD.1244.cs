@@ -208,12 +208,12 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NqrApplicationVm>> SELALL(string UserFK, int limit, int pageNo)
         {
-            return DTO.NqrApplicationVm(await Utils.V(Models.NqrApplication.ALL(UserFK, limit, pageNo)));
+            return DTO.NqrApplicationVm(await Utils.V(Models.NqrApplication.ALL(UserFK, pageNo, limit)));
         }
 
         public static async Task<List<NqrApplicationVm>> SELALLW(string EmailAddress, int limit, int pageNo, string where)
         {
-            return DTO.NqrApplicationVm(await Utils.V(Models.NqrApplication.ALL(EmailAddress, limit, pageNo) + " " + where));
+            return DTO.NqrApplicationVm(await Utils.V(Models.NqrApplication.ALL(EmailAddress, pageNo, limit) + " " + where));
         }
 
         public static async Task<List<NqrApplicationVm>> SELOFFSET(int limit, int pageNo, string where)
@@ -250,22 +250,22 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EtcCard>> SELCARD(string EmailAddress, int limit, int pageNo)
         {
-            return DTO.EtcCard(await Utils.V(EtcCard.ALL(EmailAddress, limit, pageNo)));
+            return DTO.EtcCard(await Utils.V(EtcCard.ALL(EmailAddress, pageNo, limit)));
         }
 
         public static async Task<List<EtcCard>> SELCARD2(string EmailAddress, int limit, int pageNo, string where)
         {
-            return DTO.EtcCard(await Utils.V(EtcCard.ALL(EmailAddress, limit, pageNo) + where));
+            return DTO.EtcCard(await Utils.V(EtcCard.ALL(EmailAddress, pageNo, limit) + where));
         }
 
         public static async Task<List<EtcCard>> SELCARD3(string EmailAddress, string where, int order, int limit, int pageNo)
         {
-            return DTO.EtcCard(await Utils.V(EtcCard.ALL(EmailAddress, limit, pageNo) + " " + where +  " order by " + order.ToString(CultureInfo.InvariantCulture)));
+            return DTO.EtcCard(await Utils.V(EtcCard.ALL(EmailAddress, pageNo, limit) + " " + where +  " order by " + order.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<EtcCard>> SELCARDTEST(string EmailAddress, int limit, int pageNo, string order)
         {
-            return DTO.EtcCard(await Utils.V(EtcCard.ALL(EmailAddress, limit, pageNo) + " order by " + order + ""));
+            return DTO.EtcCard(await Utils.V(EtcCard.ALL(EmailAddress, pageNo, limit) + " order by " + order + ""));
         }
 
     }

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<NqrIssued>> NqrIssuedWhere(string sWhere, int PageSize = 15, int PageNo = 1, string sortOrder = "")
         {
             SqlDataReader dr;
-            dr = await Utils.V(Models.NqrIssued.ALL(sWhere, PageSize, PageNo) + sortOrder);
+            dr = await Utils.V(Models.NqrIssued.ALL(sWhere, PageNo, PageSize) + sortOrder);
             return DTO.NqrIssued(dr);
         }
 

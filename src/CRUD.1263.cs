@@ -115,17 +115,17 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BankChargesType>> BankChargesType(string sOrderByFieldName, int pagesize, int pagenumber)
         {
-            return DTO.BankChargesType(await Utils.V(Models.BankChargesType.ALL(sOrderByFieldName, pagesize, pagenumber)));
+            return DTO.BankChargesType(await Utils.V(Models.BankChargesType.ALL(sOrderByFieldName, pagenumber, pagesize)));
         }
 
         public static async Task<List<BankChargesType>> BankChargesType(string sOrderByFieldName, string sFieldName, int nFieldValue, int pagesize, int pagenumber)
         {
-            return DTO.BankChargesType(await Utils.V(Models.BankChargesType.ALL(sOrderByFieldName, pagesize, pagenumber) + " AND " + sFieldName + " = " + nFieldValue.ToString(CultureInfo.InvariantCulture)));
+            return DTO.BankChargesType(await Utils.V(Models.BankChargesType.ALL(sOrderByFieldName, pagenumber, pagesize) + " AND " + sFieldName + " = " + nFieldValue.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<BankChargesType>> BankChargesType(string sOrderByFieldName, int pagesize, int pagenumber, string sWhere)
         {
-            return DTO.BankChargesType(await Utils.V(Models.BankChargesType.ALL(sOrderByFieldName, pagesize, pagenumber) + sWhere));
+            return DTO.BankChargesType(await Utils.V(Models.BankChargesType.ALL(sOrderByFieldName, pagenumber, pagesize) + sWhere));
         }
     }
     #endregion

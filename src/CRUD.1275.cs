@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<TravelHistory>> TravelHistory(string where, int rp, int page, string suffix = "")
         {
-            return DTO.TravelHistory(await Utils.V(ErpWeb.Services.Models.TravelHistory.ALL(where, rp, page) + suffix));
+            return DTO.TravelHistory(await Utils.V(ErpWeb.Services.Models.TravelHistory.ALL(where, page, rp) + suffix));
         }
 
         public static async Task<List<IceCheckMandate>> CreateIceCheckMandate(IceCheckMandate c)

@@ -35,19 +35,19 @@ namespace ErpWeb.Services.Models
 
         static public async Task<List<AssignedTaskDetails>> AssignedTaskDetails(string whereClause, string userFieldName, int userEntryID, int pageSize, int pageNumber)
         {
-            SqlDataReader dr = await V(Models.AssignedTaskDetails.ALL(whereClause, pageSize, pageNumber) + " WHERE isnull(IsDeleted,0) = 0 AND " + userFieldName + "=" + userEntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader dr = await V(Models.AssignedTaskDetails.ALL(whereClause, pageNumber, pageSize) + " WHERE isnull(IsDeleted,0) = 0 AND " + userFieldName + "=" + userEntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.AssignedTaskDetails(dr);
         }
 
         static public async Task<List<AssignedTaskDetails>> AssignedTaskDetails(string whereClause, int pageSize, int pageNumber)
         {
-            SqlDataReader dr = await V(Models.AssignedTaskDetails.ALL(whereClause, pageSize, pageNumber));
+            SqlDataReader dr = await V(Models.AssignedTaskDetails.ALL(whereClause, pageNumber, pageSize));
             return DTO.AssignedTaskDetails(dr);
         }
 
         static public async Task<List<AssignedTaskDetails>> AssignedTaskDetails(string whereClause, int pageSize, int pageNumber, string appendSql)
         {
-            SqlDataReader dr = await V(Models.AssignedTaskDetails.ALL(whereClause, pageSize, pageNumber) + appendSql);
+            SqlDataReader dr = await V(Models.AssignedTaskDetails.ALL(whereClause, pageNumber, pageSize) + appendSql);
             return DTO.AssignedTaskDetails(dr);
         }
 

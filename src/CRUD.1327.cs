@@ -27,15 +27,15 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<ProbateAssetsLifeInsurancePolicyDistribution>> ProbateAssetsLifeInsurancePolicyDistribution(string filterArray, int Top, int Page)
         {
-            return DTO.ProbateAssetsLifeInsurancePolicyDistribution(await Utils.V(Models.ProbateAssetsLifeInsurancePolicyDistribution.ALL(filterArray, Top, Page)));
+            return DTO.ProbateAssetsLifeInsurancePolicyDistribution(await Utils.V(Models.ProbateAssetsLifeInsurancePolicyDistribution.ALL(filterArray, Page, Top)));
         }
         public async Task<List<ProbateAssetsLifeInsurancePolicyDistribution>> ProbateAssetsLifeInsurancePolicyDistribution(string filterArray, string fieldName, int fieldValue, int Limit, int Page)
         {
-            return DTO.ProbateAssetsLifeInsurancePolicyDistribution(await Utils.V(Models.ProbateAssetsLifeInsurancePolicyDistribution.ALL(filterArray, Limit, Page) + " where " + fieldName + " in (" + fieldValue.ToString(CultureInfo.InvariantCulture)));
+            return DTO.ProbateAssetsLifeInsurancePolicyDistribution(await Utils.V(Models.ProbateAssetsLifeInsurancePolicyDistribution.ALL(filterArray, Page, Limit) + " where " + fieldName + " in (" + fieldValue.ToString(CultureInfo.InvariantCulture)));
         }
         public async Task<List<ProbateAssetsLifeInsurancePolicyDistribution>> ProbateAssetsLifeInsurancePolicyDistribution(string Filter, int Top, int Page, string Entry)
         {
-            return DTO.ProbateAssetsLifeInsurancePolicyDistribution(await Utils.V(Models.ProbateAssetsLifeInsurancePolicyDistribution.ALL(Filter, Top, Page) + Entry));
+            return DTO.ProbateAssetsLifeInsurancePolicyDistribution(await Utils.V(Models.ProbateAssetsLifeInsurancePolicyDistribution.ALL(Filter, Page, Top) + Entry));
         }
 
         public async Task<List<ProbateAssetsMovableItems>> Create(ProbateAssetsMovableItems instance)

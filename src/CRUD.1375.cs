@@ -43,19 +43,19 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<GuestRating>> GuestRating(string account, string n, int v, int t, int page)
         {
-            var dr = await MyCode.Utils.V(Models.GuestRating.ALL(account, t, page) + global::A.OTWB.B(1493668) + n + global::A.OTWB.B(1493675) + v.ToString(CultureInfo.InvariantCulture));
+            var dr = await MyCode.Utils.V(Models.GuestRating.ALL(account, page, t) + global::A.OTWB.B(1493668) + n + global::A.OTWB.B(1493675) + v.ToString(CultureInfo.InvariantCulture));
             return DTO.GuestRating(dr);
         }
        
         public static async Task<List<GuestRating>> GuestRating(string account, int t, int page, string n)
         {
-            var dr = await MyCode.Utils.V(Models.GuestRating.ALL(account, t, page) + n);
+            var dr = await MyCode.Utils.V(Models.GuestRating.ALL(account, page, t) + n);
             return DTO.GuestRating(dr);
         }
         
         public static async Task<List<GuestRating>> GuestRating(string account, int t, int page) 
         {
-            var dr = await MyCode.Utils.V(Models.GuestRating.ALL(account, t, page));
+            var dr = await MyCode.Utils.V(Models.GuestRating.ALL(account, page, t));
             return DTO.GuestRating(dr);
         }
         #endregion Guest Rating

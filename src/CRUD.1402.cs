@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
         }
         public static async System.Threading.Tasks.Task<List<CustomerMandateSignatory>> BasicGetData(string ColumnName, int PageSize, int PageNumber)
         {
-            System.Data.SqlClient.SqlDataReader rdr1 = await Utils.V(ErpWeb.Services.Models.CustomerMandateSignatory.ALL(ColumnName, PageSize, PageNumber));
+            System.Data.SqlClient.SqlDataReader rdr1 = await Utils.V(ErpWeb.Services.Models.CustomerMandateSignatory.ALL(ColumnName, PageNumber, PageSize));
             return DTO.CustomerMandateSignatory(rdr1);
         }
         public static async System.Threading.Tasks.Task<List<CustomerMandateSignatory>> BasicGetColumnName(string ColumnName, string SearchColumn, int search, int PageSize,
@@ -75,13 +75,13 @@ namespace ErpWeb.Services.Models
             {///Possible SQL Injection
                 throw new Exception("114");
             }
-            System.Data.SqlClient.SqlDataReader rdr1 = await Utils.V(ErpWeb.Services.Models.CustomerMandateSignatory.ALL(ColumnName, PageSize, PageNumber) + " AND " + SearchColumn + " = " + search.ToString(CultureInfo.InvariantCulture));
+            System.Data.SqlClient.SqlDataReader rdr1 = await Utils.V(ErpWeb.Services.Models.CustomerMandateSignatory.ALL(ColumnName, PageNumber, PageSize) + " AND " + SearchColumn + " = " + search.ToString(CultureInfo.InvariantCulture));
             return DTO.CustomerMandateSignatory(rdr1);
         }
         public static async System.Threading.Tasks.Task<List<CustomerMandateSignatory>> BasicGetDataWithCondition(string ColumnName, int PageSize, int PageNumber,
             string Condition)
         {
-            System.Data.SqlClient.SqlDataReader rdr1 = await Utils.V(ErpWeb.Services.Models.CustomerMandateSignatory.ALL(ColumnName, PageSize, PageNumber) + Condition);
+            System.Data.SqlClient.SqlDataReader rdr1 = await Utils.V(ErpWeb.Services.Models.CustomerMandateSignatory.ALL(ColumnName, PageNumber, PageSize) + Condition);
             return DTO.CustomerMandateSignatory(rdr1);
         }
         #endregion

@@ -31,13 +31,13 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmailReportList>> GetEmailReportList(string search, string filterValue, int id, int rowsPerPage, int page)
         {
-            SqlDataReader sqlDataReader = await Utils.V(EmailReportList.ALL(search, rowsPerPage, page) + OTWB.B(1493668) + filterValue + OTWB.B(1493675) + id.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader sqlDataReader = await Utils.V(EmailReportList.ALL(search, page, rowsPerPage) + OTWB.B(1493668) + filterValue + OTWB.B(1493675) + id.ToString(CultureInfo.InvariantCulture));
             return DTO.EmailReportList(sqlDataReader);
         }
 
         public static async Task<List<EmailReportList>> GetEmailReportListWithClause(string search, int rowsPerPage, int page, string extraClause)
         {
-            SqlDataReader sqlDataReader = await Utils.V(EmailReportList.ALL(search, rowsPerPage, page) + extraClause);
+            SqlDataReader sqlDataReader = await Utils.V(EmailReportList.ALL(search, page, rowsPerPage) + extraClause);
             return DTO.EmailReportList(sqlDataReader);
         }
 

@@ -172,18 +172,18 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InsuranceBenefits>> InsuranceBenefits(string filterwhere, int PageSize, int PageNumber)
         {
-            SqlDataReader dr = await Utils.V(Models.InsuranceBenefits.ALL(filterwhere, PageSize, PageNumber));
+            SqlDataReader dr = await Utils.V(Models.InsuranceBenefits.ALL(filterwhere, PageNumber, PageSize));
             return DTO.InsuranceBenefits(dr);
         }
         public static async Task<List<InsuranceBenefits>> InsuranceBenefits(string filterwhere, int PageSize, int PageNumber, string orderby)
         {
-            SqlDataReader dr = await Utils.V(Models.InsuranceBenefits.ALL(filterwhere, PageSize, PageNumber) + orderby);
+            SqlDataReader dr = await Utils.V(Models.InsuranceBenefits.ALL(filterwhere, PageNumber, PageSize) + orderby);
             return DTO.InsuranceBenefits(dr);
         }
 
         public static async Task<List<InsuranceBenefits>> InsuranceBenefits(string filterwhere, string orderby, int MaxRows, int PageSize, int PageNumber)
         {
-            SqlDataReader dr = await Utils.V(Models.InsuranceBenefits.ALL(filterwhere, PageSize, PageNumber) + B(1493668) + orderby + B(1493675) + MaxRows.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(Models.InsuranceBenefits.ALL(filterwhere, PageNumber, PageSize) + B(1493668) + orderby + B(1493675) + MaxRows.ToString(CultureInfo.InvariantCulture));
             return DTO.InsuranceBenefits(dr);
         }
 

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<NotifyPush>> NotifyPush(string spName, string q, int userid, int num, int pageIndex)
         {
-            System.Data.SqlClient.SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.NotifyPush.ALL(spName, num, pageIndex) + ";exec Fetch_NotifyPushCountAndPage " + q + ", " + userid.ToString(CultureInfo.InvariantCulture));
+            System.Data.SqlClient.SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.NotifyPush.ALL(spName, pageIndex, num) + ";exec Fetch_NotifyPushCountAndPage " + q + ", " + userid.ToString(CultureInfo.InvariantCulture));
             return DTO.NotifyPush(rdr);
         }
 

@@ -61,15 +61,15 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<TopupGloClient>> TopupGloClient(string filter, int take, int pageNumber)
         {
-            return DTO.TopupGloClient(await MyCode.Utils.V(ErpWeb.Services.Models.TopupGloClient.ALL(filter, take, pageNumber)));
+            return DTO.TopupGloClient(await MyCode.Utils.V(ErpWeb.Services.Models.TopupGloClient.ALL(filter, pageNumber, take)));
         }
         public static async Task<List<TopupGloClient>> TopupGloClient(string filter, string fieldName, int fieldValue, int take, int pageNumber)
         {
-            return DTO.TopupGloClient(await MyCode.Utils.V(ErpWeb.Services.Models.TopupGloClient.ALL(filter, take, pageNumber) + " ,@" + fieldName + "=" + fieldValue.ToString(CultureInfo.InvariantCulture)));
+            return DTO.TopupGloClient(await MyCode.Utils.V(ErpWeb.Services.Models.TopupGloClient.ALL(filter, pageNumber, take) + " ,@" + fieldName + "=" + fieldValue.ToString(CultureInfo.InvariantCulture)));
         }
         public static async Task<List<TopupGloClient>> TopupGloClient(string filter, int take, int pageNumber, string extra)
         {
-            return DTO.TopupGloClient(await MyCode.Utils.V(ErpWeb.Services.Models.TopupGloClient.ALL(filter, take, pageNumber) + extra));
+            return DTO.TopupGloClient(await MyCode.Utils.V(ErpWeb.Services.Models.TopupGloClient.ALL(filter, pageNumber, take) + extra));
         }
         #endregion
         #region TopupGloPrincipal

@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader reader = null;
 
 
-            reader = await Utils.V(ErpWeb.Services.Models.AddressLocationValuation.ALL(FilterWhereClause, PageSize, PageNumber)
+            reader = await Utils.V(ErpWeb.Services.Models.AddressLocationValuation.ALL(FilterWhereClause, PageNumber, PageSize)
                 + " AND " + IDColName + "=" + IDColValue.ToString(CultureInfo.InvariantCulture));
 
             
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader reader = null;
 
 
-            reader = await Utils.V(ErpWeb.Services.Models.AddressLocationValuation.ALL(FilterWhereClause, PageSize, PageNumber)
+            reader = await Utils.V(ErpWeb.Services.Models.AddressLocationValuation.ALL(FilterWhereClause, PageNumber, PageSize)
                 + AppendClause);
 
             
@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
         {
             SqlDataReader reader = null;
 
-            reader = await Utils.V(ErpWeb.Services.Models.AddressLocationValuation.ALL(FilterWhereClause, PageSize, PageNumber));
+            reader = await Utils.V(ErpWeb.Services.Models.AddressLocationValuation.ALL(FilterWhereClause, PageNumber, PageSize));
 
             return DTO.AddressLocationValuation(reader);
 

@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
 
 
             SqlDataReader dr = await V(
-                ErpWeb.Services.Models.AnniversaryType.ALL(_AnniversaryTypeName, _PageSize, _PageNo));
+                ErpWeb.Services.Models.AnniversaryType.ALL(_AnniversaryTypeName, _PageNo, _PageSize));
 
             return DTO.AnniversaryType(dr);
         }
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
             int _PageNo)
         {
             SqlDataReader dr = await V(
-                ErpWeb.Services.Models.AnniversaryType.ALL(_AnniversaryTypeName, _PageSize, _PageNo)
+                ErpWeb.Services.Models.AnniversaryType.ALL(_AnniversaryTypeName, _PageNo, _PageSize)
                     + ", @" + _ColumnName + "=" + _ColumnValue.ToString(CultureInfo.InvariantCulture));
 
             return DTO.AnniversaryType(dr);
@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
             string _ExtraParameters)
         {
             SqlDataReader dr = await V(
-                ErpWeb.Services.Models.AnniversaryType.ALL(_AnniversaryTypeName, _PageSize, _PageNo) + _ExtraParameters);
+                ErpWeb.Services.Models.AnniversaryType.ALL(_AnniversaryTypeName, _PageNo, _PageSize) + _ExtraParameters);
 
             return DTO.AnniversaryType(dr);
         }

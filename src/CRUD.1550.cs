@@ -99,15 +99,15 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<Approvals>> ApprovalsAll(string Filter, int PageSize, int PageIndex)
         {
-            return DTO.Approvals(await Utils.V(Models.Approvals.ALL(Filter, PageSize, PageIndex)));
+            return DTO.Approvals(await Utils.V(Models.Approvals.ALL(Filter, PageIndex, PageSize)));
         }
         public static async Task<List<Approvals>> ApprovalsAll(string Filter, int PageSize, int PageIndex, string OrderBy)
         {
-            return DTO.Approvals(await Utils.V(Models.Approvals.ALL(Filter, PageSize, PageIndex) + OrderBy));
+            return DTO.Approvals(await Utils.V(Models.Approvals.ALL(Filter, PageIndex, PageSize) + OrderBy));
         }
         public static async Task<List<Approvals>> ApprovalsPos(string Filter, string SortOrder, int EntryID, int PageSize, int PageIndex)
         {
-            return DTO.Approvals(await Utils.V(Models.Approvals.ALL(Filter,PageSize,PageIndex)+" OFFSET (SELECT X.rn-1 FROM (SELECT EntryID,ROW_NUMBER() OVER (ORDER BY " + SortOrder + ") rn FROM Approvals WHERE IsDeleted=0) X WHERE X.EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture) + ") ROWS FETCH NEXT " + PageSize.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY"));
+            return DTO.Approvals(await Utils.V(Models.Approvals.ALL(Filter,PageIndex,PageSize)+" OFFSET (SELECT X.rn-1 FROM (SELECT EntryID,ROW_NUMBER() OVER (ORDER BY " + SortOrder + ") rn FROM Approvals WHERE IsDeleted=0) X WHERE X.EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture) + ") ROWS FETCH NEXT " + PageSize.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY"));
         }
         public static async Task<List<Approvals>> Approvals(int EntryID)
         {

@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                return DTO.BankAccountBalance(await V(ErpWeb.Services.Models.BankAccountBalance.ALL(SearchText, RecordLimit, PageNumber) + global::A.OTWB.B(1493668) + FilterColumn + global::A.OTWB.B(1493675) + FilterValue.ToString(CultureInfo.InvariantCulture)));
+                return DTO.BankAccountBalance(await V(ErpWeb.Services.Models.BankAccountBalance.ALL(SearchText, PageNumber, RecordLimit) + global::A.OTWB.B(1493668) + FilterColumn + global::A.OTWB.B(1493675) + FilterValue.ToString(CultureInfo.InvariantCulture)));
             }
             catch
             {
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                return DTO.BankAccountBalance(await V(ErpWeb.Services.Models.BankAccountBalance.ALL(SearchText, RecordLimit, PageNumber)));
+                return DTO.BankAccountBalance(await V(ErpWeb.Services.Models.BankAccountBalance.ALL(SearchText, PageNumber, RecordLimit)));
             }
             catch
             {

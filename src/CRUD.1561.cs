@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BankPayment>> BankPayment(String Sort, Int32 PageSize, Int32 PageNumber)
         {
             List<BankPayment> _oJC;
-            SqlDataReader _oR1 = await Utils.V(Models.BankPayment.ALL(Sort, PageSize, PageNumber));
+            SqlDataReader _oR1 = await Utils.V(Models.BankPayment.ALL(Sort, PageNumber, PageSize));
             _oJC = DTO.BankPayment(_oR1);
             return _oJC;
         }

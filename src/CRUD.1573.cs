@@ -86,7 +86,7 @@ return DTO.BillComplaintType(r);
 
 public static async Task<List<BillComplaintType>> BillComplaintType(string BillComplaintTypeWhereClause, int pageSize, int pageNumber)
 {
-var r = await V(ErpWeb.Services.Models.BillComplaintType.ALL(BillComplaintTypeWhereClause, pageSize, pageNumber));
+var r = await V(ErpWeb.Services.Models.BillComplaintType.ALL(BillComplaintTypeWhereClause, pageNumber, pageSize));
 
 return DTO.BillComplaintType(r);
 
@@ -95,7 +95,7 @@ return DTO.BillComplaintType(r);
 
 public static async Task<List<BillComplaintType>> BillComplaintType(string BillComplaintTypeWhereClause, string OrderBy, int OrderDirection, int pageSize, int pageNumber)
 {
-var r = await V(ErpWeb.Services.Models.BillComplaintType.ALL(BillComplaintTypeWhereClause, pageSize, pageNumber) + ", '" + (OrderBy ?? "").Replace("'", "''") + "', " + OrderDirection.ToString(CultureInfo.InvariantCulture));
+var r = await V(ErpWeb.Services.Models.BillComplaintType.ALL(BillComplaintTypeWhereClause, pageNumber, pageSize) + ", '" + (OrderBy ?? "").Replace("'", "''") + "', " + OrderDirection.ToString(CultureInfo.InvariantCulture));
 
 return DTO.BillComplaintType(r);
 
@@ -104,7 +104,7 @@ return DTO.BillComplaintType(r);
 
 public static async Task<List<BillComplaintType>> BillComplaintType(string BillComplaintTypeWhereClause, int pageSize, int pageNumber, string OrderBy)
 {
-var r = await V(ErpWeb.Services.Models.BillComplaintType.ALL(BillComplaintTypeWhereClause, pageSize, pageNumber) + ", '" + (OrderBy ?? "").Replace("'", "''") + "'");
+var r = await V(ErpWeb.Services.Models.BillComplaintType.ALL(BillComplaintTypeWhereClause, pageNumber, pageSize) + ", '" + (OrderBy ?? "").Replace("'", "''") + "'");
 
 return DTO.BillComplaintType(r);
 

@@ -149,13 +149,13 @@ namespace ErpWeb.Services.Models
 
         public static async Task<System.Collections.Generic.List<BilledCustomer>> SearchBilledCustomer(string sSearch, int iPageSize, int iPageNumber)
         {
-            SqlDataReader SqlDR = await Utils.V(ErpWeb.Services.Models.BilledCustomer.ALL(sSearch, iPageSize, iPageNumber));
+            SqlDataReader SqlDR = await Utils.V(ErpWeb.Services.Models.BilledCustomer.ALL(sSearch, iPageNumber, iPageSize));
             return DTO.BilledCustomer(SqlDR);
         }
 
         public static async Task<System.Collections.Generic.List<BilledCustomer>> CustomSearchBilledCustomer(string sSearch, string sCustomSearch, int iCustomValue, int iPageSize, int iPageNumber)
         {
-            SqlDataReader SqlDR = await Utils.V(ErpWeb.Services.Models.BilledCustomer.ALL(sSearch, iPageSize, iPageNumber) + A.OTWB.B(1493668) + sCustomSearch + A.OTWB.B(1493675) + iCustomValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader SqlDR = await Utils.V(ErpWeb.Services.Models.BilledCustomer.ALL(sSearch, iPageNumber, iPageSize) + A.OTWB.B(1493668) + sCustomSearch + A.OTWB.B(1493675) + iCustomValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.BilledCustomer(SqlDR);
         }
     }

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                var sqlReader = await Utils.V(Models.ConfidentialReport.ALL(filter, pageSize, pageNumber));
+                var sqlReader = await Utils.V(Models.ConfidentialReport.ALL(filter, pageNumber, pageSize));
                 return DTO.ConfidentialReport(sqlReader);
             }
             catch (Exception)
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                var sqlReader = await Utils.V(Models.ConfidentialReport.ALL(filter, pageSize, pageNumber) + " AND " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture));
+                var sqlReader = await Utils.V(Models.ConfidentialReport.ALL(filter, pageNumber, pageSize) + " AND " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture));
                 return DTO.ConfidentialReport(sqlReader);
             }
             catch (Exception)
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                var sqlReader = await Utils.V(Models.ConfidentialReport.ALL(filter, pageSize, pageNumber) + order);
+                var sqlReader = await Utils.V(Models.ConfidentialReport.ALL(filter, pageNumber, pageSize) + order);
                 return DTO.ConfidentialReport(sqlReader);
             }
             catch (Exception)

@@ -32,15 +32,15 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ConfidentialReportAttachment>> ConfidentialReportAttachment(string search, int pageSize, int pageNo)
         {
-            return DTO.ConfidentialReportAttachment(await MyCode.Utils.V(Models.ConfidentialReportAttachment.ALL(search, pageSize, pageNo)));
+            return DTO.ConfidentialReportAttachment(await MyCode.Utils.V(Models.ConfidentialReportAttachment.ALL(search, pageNo, pageSize)));
         }
         public static async Task<List<ConfidentialReportAttachment>> ConfidentialReportAttachment(string search, string filterColumn, int filterValue, int pageSize, int pageNo)
         {
-            return DTO.ConfidentialReportAttachment(await MyCode.Utils.V($@"{Models.ConfidentialReportAttachment.ALL(search, pageSize, pageNo)} and {filterColumn} = {filterValue.ToString(CultureInfo.InvariantCulture)}"));
+            return DTO.ConfidentialReportAttachment(await MyCode.Utils.V($@"{Models.ConfidentialReportAttachment.ALL(search, pageNo, pageSize)} and {filterColumn} = {filterValue.ToString(CultureInfo.InvariantCulture)}"));
         }
         public static async Task<List<ConfidentialReportAttachment>> ConfidentialReportAttachment(string search, int pageSize, int pageNo, string filter)
         {
-            return DTO.ConfidentialReportAttachment(await MyCode.Utils.V(Models.ConfidentialReportAttachment.ALL(search, pageSize, pageNo) + filter));
+            return DTO.ConfidentialReportAttachment(await MyCode.Utils.V(Models.ConfidentialReportAttachment.ALL(search, pageNo, pageSize) + filter));
         }
 
         public static async Task<ConfidentialReportAttachment> GetConfidentialReportAttachmentForEdit(ConfidentialReportAttachment attachment)

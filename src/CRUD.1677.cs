@@ -96,14 +96,14 @@ namespace ErpWeb.Services.Models
         //return paged and filtered
         public static async Task<List<CrimeVictimsAttachmentType>> CrimeVictimsAttachmentType(string pstrCriteria, int pintPageSize, int pintPageNumber)
         {
-            SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.CrimeVictimsAttachmentType.ALL(pstrCriteria, pintPageSize, pintPageNumber));
+            SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.CrimeVictimsAttachmentType.ALL(pstrCriteria, pintPageNumber, pintPageSize));
 
             return DTO.CrimeVictimsAttachmentType(sdr);
         }
 
         public static async Task<List<CrimeVictimsAttachmentType>> CrimeVictimsAttachmentType(string pstrCriteria, string pstrWhere, int pintOrderBy, int pintPageSize, int pintPageNumber)
         {
-            SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.CrimeVictimsAttachmentType.ALL(pstrCriteria, pintPageSize, pintPageNumber) + B(1493668) + pstrWhere + B(1493675) + pintOrderBy.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.CrimeVictimsAttachmentType.ALL(pstrCriteria, pintPageNumber, pintPageSize) + B(1493668) + pstrWhere + B(1493675) + pintOrderBy.ToString(CultureInfo.InvariantCulture));
 
             return DTO.CrimeVictimsAttachmentType(sdr);
         }
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         //return paged, sorted and filtered
         public static async Task<List<CrimeVictimsAttachmentType>> CrimeVictimsAttachmentType(string pstrCriteria, int pintPageSize, int pintPageNumber, string pstrOrderBy)
         {
-            SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.CrimeVictimsAttachmentType.ALL(pstrCriteria, pintPageSize, pintPageNumber) + pstrOrderBy);
+            SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.CrimeVictimsAttachmentType.ALL(pstrCriteria, pintPageNumber, pintPageSize) + pstrOrderBy);
 
             return DTO.CrimeVictimsAttachmentType(sdr);
         }

@@ -117,18 +117,18 @@ AND [SysRowVersion] = (
 
         public static async Task<List<CustomerTaxAuthority>> GetCustomerTaxAuthority(string Columns, int pMaxRecords, int Page)
         {
-            SqlDataReader Records = await Utils.V(ErpWeb.Services.Models.CustomerTaxAuthority.ALL(Columns, pMaxRecords, Page));
+            SqlDataReader Records = await Utils.V(ErpWeb.Services.Models.CustomerTaxAuthority.ALL(Columns, Page, pMaxRecords));
             return DTO.CustomerTaxAuthority(Records);
         }
         public static async Task<List<CustomerTaxAuthority>> GetCustomerTaxAuthority(string Columns, string KeyColumn, int EntiryID, int pMax, int Page)
         {
-            SqlDataReader Records = await Utils.V(ErpWeb.Services.Models.CustomerTaxAuthority.ALL(Columns, pMax, Page) + " WHERE 1 = 1 AND " + KeyColumn + " = " + EntiryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader Records = await Utils.V(ErpWeb.Services.Models.CustomerTaxAuthority.ALL(Columns, Page, pMax) + " WHERE 1 = 1 AND " + KeyColumn + " = " + EntiryID.ToString(CultureInfo.InvariantCulture));
             return DTO.CustomerTaxAuthority(Records);
         }
 
         public static async Task<List<CustomerTaxAuthority>> GetCustomerTaxAuthority(string Columns, int pMax, int Page, string ExtraSQL)
         {
-            SqlDataReader Records = await Utils.V(ErpWeb.Services.Models.CustomerTaxAuthority.ALL(Columns, pMax, Page) + ExtraSQL);
+            SqlDataReader Records = await Utils.V(ErpWeb.Services.Models.CustomerTaxAuthority.ALL(Columns, Page, pMax) + ExtraSQL);
             return DTO.CustomerTaxAuthority(Records);
         }
 

@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DeathsAttachmentType>> DeathsAttachmentType(string strWhere, int top, int pageNumber)
         {
-            SqlDataReader sqlDataReader = await Utils.V(Models.DeathsAttachmentType.ALL(strWhere, top, pageNumber));
+            SqlDataReader sqlDataReader = await Utils.V(Models.DeathsAttachmentType.ALL(strWhere, pageNumber, top));
             return DTO.DeathsAttachmentType(sqlDataReader);
         }
 
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
             int planEntryId, int top, int pageNumber)
         {
             SqlDataReader sqlDataReader =
-                await Utils.V(Models.DeathsAttachmentType.ALL(strWhere, top, pageNumber) +
+                await Utils.V(Models.DeathsAttachmentType.ALL(strWhere, pageNumber, top) +
                               StringTable.Get(1493668) + strOrderBy +
                               StringTable.Get(1493675) + planEntryId.ToString(CultureInfo.InvariantCulture));
             return DTO.DeathsAttachmentType(sqlDataReader);
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
             string strOrderBy)
         {
             SqlDataReader sqlDataReader =
-                await Utils.V(Models.DeathsAttachmentType.ALL(strWhere, top, pageNumber) + strOrderBy);
+                await Utils.V(Models.DeathsAttachmentType.ALL(strWhere, pageNumber, top) + strOrderBy);
             return DTO.DeathsAttachmentType(sqlDataReader);
         }
     }

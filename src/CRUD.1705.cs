@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
             if (entryid != null && entryid.ToLower() != "null" && !int.TryParse(entryid, out int EntryID))
                 throw new Exception("Invalid EntryID");
 
-            SqlDataReader res = await Utils.V(EmailSent.ALL(entryid, PageSize, CurPage));
+            SqlDataReader res = await Utils.V(EmailSent.ALL(entryid, CurPage, PageSize));
             return DTO.EmailSent(res);
         }
 
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
         {
             if (entryid != null && entryid.ToLower() != "null" && !int.TryParse(entryid, out int EntryID))
                 throw new Exception("Invalid EntryID");
-            SqlDataReader res = await Utils.V(EmailSent.ALL(entryid, PageSize, CurPage) + " AND " + field + "=" + value.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader res = await Utils.V(EmailSent.ALL(entryid, CurPage, PageSize) + " AND " + field + "=" + value.ToString(CultureInfo.InvariantCulture));
             return DTO.EmailSent(res);
         }
 
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             if (entryid != null && entryid.ToLower() != "null" && !int.TryParse(entryid, out int EntryID))
                 throw new Exception("Invalid EntryID");
 
-            SqlDataReader res = await Utils.V(EmailSent.ALL(entryid, PageSize, CurPage) + where);
+            SqlDataReader res = await Utils.V(EmailSent.ALL(entryid, CurPage, PageSize) + where);
             return DTO.EmailSent(res);
         }
 

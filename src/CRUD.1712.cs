@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<Employee>> EmployeeAttachment(string q, string o, int d, int ps, int pn)
         {
-            SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.Employee.ALL(q, ps, pn) + " " + o + " " + d.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.Employee.ALL(q, pn, ps) + " " + o + " " + d.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.Employee(sdr);
         }
 
@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<Employee>> EmployeeAttachment(string q, int ps, int pn, string o)
         {
-            SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.Employee.ALL(q, ps, pn) + o);
+            SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.Employee.ALL(q, pn, ps) + o);
             return DTO.Employee(sdr);
         }
 
@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<Employee>> EmployeeAttachment(string q, int ps, int pn)
         {
-            SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.Employee.ALL(q, ps, pn));
+            SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.Employee.ALL(q, pn, ps));
             return DTO.Employee(sdr);
         }
 

@@ -54,9 +54,9 @@ namespace ErpWeb.Services.Models
             }
             return DTO.EmployeeCvAttachmentType(await Utils.V("exec spGlobalSearchEmployeeCvAttachmentType " + Utils.SingleQuotesExceptNull(value)));
         }
-        public static async Task<List<EmployeeCvAttachmentType>> EmployeeCvAttachmentType(string FilterWhereClause, int PerPage, int CurPage) { return DTO.EmployeeCvAttachmentType(await Utils.V(ErpWeb.Services.Models.EmployeeCvAttachmentType.ALL(FilterWhereClause, PerPage, CurPage))); }
-        public static async Task<List<EmployeeCvAttachmentType>> EmployeeCvAttachmentType(string FilterWhereClause, int PerPage, int CurPage, string OrderByClause) { return DTO.EmployeeCvAttachmentType(await Utils.V(ErpWeb.Services.Models.EmployeeCvAttachmentType.ALL(FilterWhereClause, PerPage, CurPage) + OrderByClause)); }
-        public static async Task<List<EmployeeCvAttachmentType>> EmployeeCvAttachmentType(string FilterWhereClause, string FilterContextColumn, int FilterContextEntryID, int PerPage, int CurPage) { return DTO.EmployeeCvAttachmentType(await Utils.V(ErpWeb.Services.Models.EmployeeCvAttachmentType.ALL(FilterWhereClause, PerPage, CurPage) + " and " + FilterContextColumn + " = " + FilterContextEntryID.ToString(CultureInfo.InvariantCulture))); }
+        public static async Task<List<EmployeeCvAttachmentType>> EmployeeCvAttachmentType(string FilterWhereClause, int PerPage, int CurPage) { return DTO.EmployeeCvAttachmentType(await Utils.V(ErpWeb.Services.Models.EmployeeCvAttachmentType.ALL(FilterWhereClause, CurPage, PerPage))); }
+        public static async Task<List<EmployeeCvAttachmentType>> EmployeeCvAttachmentType(string FilterWhereClause, int PerPage, int CurPage, string OrderByClause) { return DTO.EmployeeCvAttachmentType(await Utils.V(ErpWeb.Services.Models.EmployeeCvAttachmentType.ALL(FilterWhereClause, CurPage, PerPage) + OrderByClause)); }
+        public static async Task<List<EmployeeCvAttachmentType>> EmployeeCvAttachmentType(string FilterWhereClause, string FilterContextColumn, int FilterContextEntryID, int PerPage, int CurPage) { return DTO.EmployeeCvAttachmentType(await Utils.V(ErpWeb.Services.Models.EmployeeCvAttachmentType.ALL(FilterWhereClause, CurPage, PerPage) + " and " + FilterContextColumn + " = " + FilterContextEntryID.ToString(CultureInfo.InvariantCulture))); }
 
 
         public static async Task<List<EmployeeGuarantor>> InsertEmployeeGuarantor(EmployeeGuarantor x)

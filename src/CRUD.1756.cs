@@ -37,19 +37,19 @@ namespace ErpWeb.Services.Models
       
         public static async Task<List<FinancialItem>> FinancialItem(string pWhere, int pSize, int pNo)
         {          
-            SqlDataReader sdr = await V(Models.FinancialItem.ALL(pWhere, pSize, pNo));
+            SqlDataReader sdr = await V(Models.FinancialItem.ALL(pWhere, pNo, pSize));
             return DTO.FinancialItem(sdr);
         }
 
         public static async Task<List<FinancialItem>> FinancialItem(string pWhere, string pOrderBy, int pSortDirection, int pSize, int pNo)
         {
-            SqlDataReader sdr = await V(Models.FinancialItem.ALL(pWhere, pSize, pNo) + " Order by " + pOrderBy + " " + pSortDirection.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader sdr = await V(Models.FinancialItem.ALL(pWhere, pNo, pSize) + " Order by " + pOrderBy + " " + pSortDirection.ToString(CultureInfo.InvariantCulture));
             return DTO.FinancialItem(sdr);
         }
 
         public static async Task<List<FinancialItem>> FinancialItem(string pWhere, int pPageSize, int pPageNo, string pOrderBy)
         {
-            SqlDataReader sdr = await V(Models.FinancialItem.ALL(pWhere, pPageSize, pPageNo) + pOrderBy);
+            SqlDataReader sdr = await V(Models.FinancialItem.ALL(pWhere, pPageNo, pPageSize) + pOrderBy);
             return DTO.FinancialItem(sdr);
         }
 

@@ -36,15 +36,15 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<GLChart>> SearchTop(string Filter, string WhereClauseOnly, int ReferenceFK, int ItemsToListOnPg, int page)
         {
-            return DTO.GLChart(await Utils.V(Models.GLChart.ALL(Filter, ItemsToListOnPg, page) + " where " + WhereClauseOnly + " and ReferenceFK = " + ReferenceFK.ToString(CultureInfo.InvariantCulture)));
+            return DTO.GLChart(await Utils.V(Models.GLChart.ALL(Filter, page, ItemsToListOnPg) + " where " + WhereClauseOnly + " and ReferenceFK = " + ReferenceFK.ToString(CultureInfo.InvariantCulture)));
         }
         public static async Task<List<GLChart>> SearchTop(string WhereClauseOnly, int ItemsToListOnPg, int page, string ReferenceFK)
         {
-            return DTO.GLChart(await Utils.V(Models.GLChart.ALL(WhereClauseOnly, ItemsToListOnPg, page) + ReferenceFK));
+            return DTO.GLChart(await Utils.V(Models.GLChart.ALL(WhereClauseOnly, page, ItemsToListOnPg) + ReferenceFK));
         }
         public static async Task<List<GLChart>> SearchTop(string WhereClauseOnly, int ItemsToListOnPg, int page)
         {
-            return DTO.GLChart(await Utils.V(Models.GLChart.ALL(WhereClauseOnly, ItemsToListOnPg, page)));
+            return DTO.GLChart(await Utils.V(Models.GLChart.ALL(WhereClauseOnly, page, ItemsToListOnPg)));
         }
         public static async Task<GLChart> Delete(GLChart R)
         {

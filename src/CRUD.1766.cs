@@ -58,19 +58,19 @@ namespace ErpWeb.Services.Models
         public static async Task<List<GatePass>> GPListSorted
             (string SortExpression, int PageSize, int PageNo)
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.GatePass.ALL(SortExpression, PageSize, PageNo));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.GatePass.ALL(SortExpression, PageNo, PageSize));
             return DTO.GatePass(dr);
         }
         public static async Task<List<GatePass>> GPListFiltered
             (string SortExpression, string Filter, int Value, int PageSize, int PageNo)
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.GatePass.ALL(SortExpression, PageSize, PageNo) + OTWB.B(1493668) + Filter + OTWB.B(1493675) + Value.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.GatePass.ALL(SortExpression, PageNo, PageSize) + OTWB.B(1493668) + Filter + OTWB.B(1493675) + Value.ToString(CultureInfo.InvariantCulture));
             return DTO.GatePass(dr);
         }
         public static async Task<List<GatePass>> GPListLike
             (string SortExpression, int PageSize, int PageNo, string LIKE)
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.GatePass.ALL(SortExpression, PageSize, PageNo) + LIKE);
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.GatePass.ALL(SortExpression, PageNo, PageSize) + LIKE);
             return DTO.GatePass(dr);
         }
         #endregion

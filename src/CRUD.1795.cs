@@ -74,13 +74,13 @@ namespace ErpWeb.Services.Models
         public static async Task<List<Invoice>> InvoiceByCustomPaging(string booksetFK, int fetchRows, int pageNumber, string orderBy)
         {
             if (!Regex.IsMatch(orderBy ?? "", @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase)) throw new Exception("Given order by of Invoice is not valid");
-            System.Data.SqlClient.SqlDataReader sdr = await V(Models.Invoice.ALL(booksetFK, fetchRows, pageNumber) + orderBy);
+            System.Data.SqlClient.SqlDataReader sdr = await V(Models.Invoice.ALL(booksetFK, pageNumber, fetchRows) + orderBy);
             return DTO.Invoice(sdr);
         }
 
         public static async Task<List<Invoice>> InvoiceByCustomPaging(string booksetFK, int fetchRows, int pageNumber)
         {
-            System.Data.SqlClient.SqlDataReader sdr = await V(Models.Invoice.ALL(booksetFK, fetchRows, pageNumber));
+            System.Data.SqlClient.SqlDataReader sdr = await V(Models.Invoice.ALL(booksetFK, pageNumber, fetchRows));
             return DTO.Invoice(sdr);
         }
 

@@ -23,19 +23,19 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InvoiceProcessingAction>> GetFiltered(string wsw, int pageSize, int pageNum)
         {
-            var reader = await Utils.V(ErpWeb.Services.Models.InvoiceProcessingAction.ALL(wsw, pageSize, pageNum));
+            var reader = await Utils.V(ErpWeb.Services.Models.InvoiceProcessingAction.ALL(wsw, pageNum, pageSize));
             return DTO.InvoiceProcessingAction(reader);
         }
 
         public static async Task<List<InvoiceProcessingAction>> InvoiceProcessingAction(string wsw, string fieldName, int fieldValue, int pageSize, int pageNum)
         {
-            var reader = await Utils.V(ErpWeb.Services.Models.InvoiceProcessingAction.ALL(wsw, pageSize, pageNum) + " " + fieldName + " " + fieldValue.ToString(CultureInfo.InvariantCulture));
+            var reader = await Utils.V(ErpWeb.Services.Models.InvoiceProcessingAction.ALL(wsw, pageNum, pageSize) + " " + fieldName + " " + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.InvoiceProcessingAction(reader);
         }
 
         public static async Task<List<InvoiceProcessingAction>> InvoiceProcessingAction(string wsw, int pageSize, int pageNum, string suffix)
         {
-            var reader = await Utils.V(ErpWeb.Services.Models.InvoiceProcessingAction.ALL(wsw, pageSize, pageNum) + suffix);
+            var reader = await Utils.V(ErpWeb.Services.Models.InvoiceProcessingAction.ALL(wsw, pageNum, pageSize) + suffix);
             return DTO.InvoiceProcessingAction(reader);
         }
 

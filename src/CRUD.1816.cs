@@ -30,19 +30,19 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<IssueType>> IssueType(string EntryCode, int Count, int PageNo)
         {
-            System.Data.SqlClient.SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.IssueType.ALL(EntryCode, Count, PageNo));
+            System.Data.SqlClient.SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.IssueType.ALL(EntryCode, PageNo, Count));
             return DTO.IssueType(reader);
         }
 
         public static async Task<List<IssueType>> IssueType(string EntryCode, string CreatedBy, int EntryID, int Count, int PageNo)
         {
-            System.Data.SqlClient.SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.IssueType.ALL(EntryCode, Count, PageNo) + global::A.OTWB.B(1493668) + CreatedBy + global::A.OTWB.B(1493675) + EntryID.ToString(CultureInfo.InvariantCulture));
+            System.Data.SqlClient.SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.IssueType.ALL(EntryCode, PageNo, Count) + global::A.OTWB.B(1493668) + CreatedBy + global::A.OTWB.B(1493675) + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.IssueType(reader);
         }
 
         public static async Task<List<IssueType>> IssueType(string EntryCode, int Count, int PageNo, string InternalID)
         {
-            System.Data.SqlClient.SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.IssueType.ALL(EntryCode, Count, PageNo) + InternalID);
+            System.Data.SqlClient.SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.IssueType.ALL(EntryCode, PageNo, Count) + InternalID);
             return DTO.IssueType(reader);
         }
 

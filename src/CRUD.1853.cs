@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<LicenseApplicationProcessing>> LicenseApplicationProcessing(string likeValue, int pageSize, int pageNumber)
         {
             List<LicenseApplicationProcessing> Rslt = DTO.LicenseApplicationProcessing(
-                    await Utils.V(ErpWeb.Services.Models.LicenseApplicationProcessing.ALL(likeValue, pageSize, pageNumber))
+                    await Utils.V(ErpWeb.Services.Models.LicenseApplicationProcessing.ALL(likeValue, pageNumber, pageSize))
                     );
 
             return Rslt;
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             }
 
             List<LicenseApplicationProcessing> Rslt = DTO.LicenseApplicationProcessing(
-                     await Utils.V(ErpWeb.Services.Models.LicenseApplicationProcessing.ALL(likeValue, pageSize, pageNumber) + B(1493668) + columnName + B(1493675) + sortDirection.ToString())
+                     await Utils.V(ErpWeb.Services.Models.LicenseApplicationProcessing.ALL(likeValue, pageNumber, pageSize) + B(1493668) + columnName + B(1493675) + sortDirection.ToString())
                      );
 
             return Rslt;
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<LicenseApplicationProcessing>> LicenseApplicationProcessing(string likeValue, int pageSize, int pageNumber, string filterValue)
         {
             List<LicenseApplicationProcessing> Rslt = DTO.LicenseApplicationProcessing(
-                     await Utils.V(ErpWeb.Services.Models.LicenseApplicationProcessing.ALL(likeValue, pageSize, pageNumber) + filterValue)
+                     await Utils.V(ErpWeb.Services.Models.LicenseApplicationProcessing.ALL(likeValue, pageNumber, pageSize) + filterValue)
                      );
 
             return Rslt;

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LicensedActivity>> LicensedActivity(string WhereClause, int PageSize, int PageNumber)
         {
-            SqlDataReader mySqlDataReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.LicensedActivity.ALL(WhereClause, PageSize, PageNumber));
+            SqlDataReader mySqlDataReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.LicensedActivity.ALL(WhereClause, PageNumber, PageSize));
             return DTO.LicensedActivity(mySqlDataReader);
         }
 
@@ -53,13 +53,13 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LicensedActivity>> LicensedActivity(string WhereClause, string SortOn, int SortOrder, int PageSize, int PageNumber)
         {
-            SqlDataReader mySqlDataReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.LicensedActivity.ALL(WhereClause, PageSize, PageNumber) + "" + SortOn + "" + SortOrder.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader mySqlDataReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.LicensedActivity.ALL(WhereClause, PageNumber, PageSize) + "" + SortOn + "" + SortOrder.ToString(CultureInfo.InvariantCulture));
             return DTO.LicensedActivity(mySqlDataReader);
         }
 
         public static async Task<List<LicensedActivity>> LicensedActivity(string WhereClause, int PageSize, int PageNumber, string OrderByClause)
         {
-            SqlDataReader mySqlDataReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.LicensedActivity.ALL(WhereClause, PageSize, PageNumber) + OrderByClause);
+            SqlDataReader mySqlDataReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.LicensedActivity.ALL(WhereClause, PageNumber, PageSize) + OrderByClause);
             return DTO.LicensedActivity(mySqlDataReader);
         }
 

@@ -103,20 +103,20 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<NoticeType>> NoticeType(string WhereCondition, int pageSize, int startFromPageNo)
         {
-            SqlDataReader reader = await Utils.V(Models.NoticeType.ALL(WhereCondition, pageSize, startFromPageNo));
+            SqlDataReader reader = await Utils.V(Models.NoticeType.ALL(WhereCondition, startFromPageNo, pageSize));
             return DTO.NoticeType(reader);
         }
 
         public async static Task<List<NoticeType>> NoticeType(string WhereCondition, string OrderBy, int UserDataID, int pageSize, int startFromPageNo)
         {
-            SqlDataReader reader = await Utils.V(Models.NoticeType.ALL(WhereCondition, pageSize, startFromPageNo) + OTWB.B(1493668) + OrderBy
+            SqlDataReader reader = await Utils.V(Models.NoticeType.ALL(WhereCondition, startFromPageNo, pageSize) + OTWB.B(1493668) + OrderBy
                         + OTWB.B(1493675) + UserDataID.ToString(CultureInfo.InvariantCulture));
             return DTO.NoticeType(reader);
         }
 
         public async static Task<List<NoticeType>> NoticeType(string WhereCondition, int pageSize, int startFromPageNo, string OrderBy)
         {
-            SqlDataReader reader = await Utils.V(Models.NoticeType.ALL(WhereCondition, pageSize, startFromPageNo) + OrderBy);
+            SqlDataReader reader = await Utils.V(Models.NoticeType.ALL(WhereCondition, startFromPageNo, pageSize) + OrderBy);
             return DTO.NoticeType(reader);
         }
 

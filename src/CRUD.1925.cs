@@ -14,21 +14,21 @@ namespace ErpWeb.Services.Models
         #region Notifications :
         public static async Task<List<Notification>> Notification(string UserEntryID, int PageSize, int CurrentPage)
         {
-           string q = ErpWeb.Services.Models.Notification.ALL(UserEntryID, PageSize, CurrentPage);
+           string q = ErpWeb.Services.Models.Notification.ALL(UserEntryID, CurrentPage, PageSize);
             System.Data.SqlClient.SqlDataReader dr = await MC.V(q);
             List<Notification> tempNotification = DTO.Notification(dr);
             return tempNotification;
         }
         public static async Task<List<Notification>> Notification(string UserEntryID, string FieldName, int FieldValue, int PageSize, int CurrentPage)
         {
-            string q = ErpWeb.Services.Models.Notification.ALL(UserEntryID, PageSize, CurrentPage) + global::A.OTWB.B(1493668) + FieldName + global::A.OTWB.B(1493675) + FieldValue.ToString(CultureInfo.InvariantCulture);
+            string q = ErpWeb.Services.Models.Notification.ALL(UserEntryID, CurrentPage, PageSize) + global::A.OTWB.B(1493668) + FieldName + global::A.OTWB.B(1493675) + FieldValue.ToString(CultureInfo.InvariantCulture);
             SQL.SqlDataReader dr = await MC.V(q);
             List<Notification> tempNotification = DTO.Notification(dr);
             return tempNotification;
         }
         public static async Task<List<Notification>> Notification(string UserEntryID, int PageSize, int CurrentPage, string OrderBy)
         {
-            string q = ErpWeb.Services.Models.Notification.ALL(UserEntryID, PageSize, CurrentPage) + OrderBy;
+            string q = ErpWeb.Services.Models.Notification.ALL(UserEntryID, CurrentPage, PageSize) + OrderBy;
             System.Data.SqlClient.SqlDataReader dr = await MC.V(q);
             List<Notification> tempNotification = DTO.Notification(dr);
             return tempNotification;

@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ProjectReportingAttachmentType>> UNIQUEPARAMETERS(string id, int MaxRows, int Page)
         {
-            using (SqlDataReader D = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ProjectReportingAttachmentType.ALL(id, MaxRows, Page)))
+            using (SqlDataReader D = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ProjectReportingAttachmentType.ALL(id, Page, MaxRows)))
             {
                 return DTO.ProjectReportingAttachmentType(D);
             };
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ProjectReportingAttachmentType>> BYID(string id, string FieldName, int FieldID, int MaxRows, int Page)
         {
-            using (SqlDataReader D = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ProjectReportingAttachmentType.ALL(id, MaxRows, Page) + " e." + FieldName + " = " + FieldID.ToString(CultureInfo.InvariantCulture)))
+            using (SqlDataReader D = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ProjectReportingAttachmentType.ALL(id, Page, MaxRows) + " e." + FieldName + " = " + FieldID.ToString(CultureInfo.InvariantCulture)))
             {
                 return DTO.ProjectReportingAttachmentType(D);
             };
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ProjectReportingAttachmentType>> LOOKUPS(string id, int MaxRows, int Page, string SearchString)
         {
-            using (SqlDataReader D = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ProjectReportingAttachmentType.ALL(id, MaxRows, Page) + SearchString))
+            using (SqlDataReader D = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ProjectReportingAttachmentType.ALL(id, Page, MaxRows) + SearchString))
             {
                 return DTO.ProjectReportingAttachmentType(D);
             };

@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         /// <param name="PageIndex">Selected Page index</param>        
         public static async System.Threading.Tasks.Task<List<QualificationAttachment>> QualificationAttachment(string CriteriaStr, string SortString, int SortIndex, int PageSize, int PageIndex)
         {
-            SqlDataReader sqldrDTO = await Utils.V(Models.QualificationAttachment.ALL(CriteriaStr, PageSize, PageIndex) + " Order By " + SortString + ", " + SortIndex.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader sqldrDTO = await Utils.V(Models.QualificationAttachment.ALL(CriteriaStr, PageIndex, PageSize) + " Order By " + SortString + ", " + SortIndex.ToString(CultureInfo.InvariantCulture));
             return DTO.QualificationAttachment(sqldrDTO);
         }
         #endregion QualificationAttachment Paged

@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SkypeUser>> SkypeUsers(string filter, int ps, int pn)
         {
-            var rs = await Utils.V(ErpWeb.Services.Models.SkypeUser.ALL(filter, ps, pn)); //SELECT query
+            var rs = await Utils.V(ErpWeb.Services.Models.SkypeUser.ALL(filter, pn, ps)); //SELECT query
             return DTO.SkypeUser(rs);
         }
 

@@ -67,13 +67,13 @@ namespace ErpWeb.Services.Models {
         }
 
         public static async Task<List<ComplianceRecommendation>> ComplianceRecommendation(String Code, Int32 Size, Int32 Page) {
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.ComplianceRecommendation.ALL(Code, Size, Page));
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.ComplianceRecommendation.ALL(Code, Page, Size));
 
             return DTO.ComplianceRecommendation(reader);
         }
 
         public static async Task<List<ComplianceRecommendation>> ComplianceRecommendation(String Code, String Key, Int32 Limit, Int32 Size, Int32 Page) {
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.ComplianceRecommendation.ALL(Code, Size, Page) +
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.ComplianceRecommendation.ALL(Code, Page, Size) +
                 Literal("62043dcf57245c35158f6b32807c068585e7a7ce1482b86b0e6e0131419a245a") + Key?.Replace("'", "''") +
                 Literal("383b8abf49e13d25e3af5aa78098f1d6e8caec58b8279ac1f97383c6975a7f3c") + Limit.ToString(CultureInfo.InvariantCulture));
 
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models {
         }
 
         public static async Task<List<ComplianceRecommendation>> ComplianceRecommendation(String Code, Int32 Size, Int32 Page, String Filter) {
-            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.ComplianceRecommendation.ALL(Code, Size, Page) + Filter);
+            SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.ComplianceRecommendation.ALL(Code, Page, Size) + Filter);
 
             return DTO.ComplianceRecommendation(reader);
         }

@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
             )
         {
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(
-                ErpWeb.Services.Models.TaxCategory.ALL(RowOrder, PageSize, CurrentPage)
+                ErpWeb.Services.Models.TaxCategory.ALL(RowOrder, CurrentPage, PageSize)
                 );
 
             return DTO.TaxCategory(dr);
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             { throw new Exception("Invalid field name for this query."); }
 
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(
-                ErpWeb.Services.Models.TaxCategory.ALL(RowOrder, PageSize, CurrentPage) +
+                ErpWeb.Services.Models.TaxCategory.ALL(RowOrder, CurrentPage, PageSize) +
                 " Where " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture)
                 );
 
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             )
         {
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(
-                ErpWeb.Services.Models.TaxCategory.ALL(RowOrder, PageSize, CurrentPage) + Filter
+                ErpWeb.Services.Models.TaxCategory.ALL(RowOrder, CurrentPage, PageSize) + Filter
                 );
 
             return DTO.TaxCategory(dr);

@@ -46,17 +46,17 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<UserTaxAuthority>> UserTaxAuthorityByUserAndTaxAuthorityAndRowCountAndPageNumber(string inUser, int rowCount, int pageNumber)
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.UserTaxAuthority.ALL(inUser, rowCount, pageNumber));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.UserTaxAuthority.ALL(inUser, pageNumber, rowCount));
             return DTO.UserTaxAuthority(dr);
         }
         public static async Task<List<UserTaxAuthority>> UserTaxAuthorityByUser(string inUser, string inKey, int inValue, int rowCount, int pageNumber)
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.UserTaxAuthority.ALL(inUser, rowCount, pageNumber) + "" + inKey + "" + inValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.UserTaxAuthority.ALL(inUser, pageNumber, rowCount) + "" + inKey + "" + inValue.ToString(CultureInfo.InvariantCulture));
             return DTO.UserTaxAuthority(dr);
         }
         public static async Task<List<UserTaxAuthority>> UserTaxAuthorityByUserAndTaxAuthorityAndRowCountAndPageNumberAndv(string inUser, int rowCount, int pageNumber, string v)
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.UserTaxAuthority.ALL(inUser, rowCount, pageNumber) + v);
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.UserTaxAuthority.ALL(inUser, pageNumber, rowCount) + v);
             return DTO.UserTaxAuthority(dr);
         }
 

@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VehicleOwnershipChangeFeePayments>> VehicleOwnershipChangeFeePaymentsAsync(string filter, int pageSize, int pageNumber)
         {
             // Retrieve data as a SqlDataReader and then convert it to List<VehicleOwnershipChangeFeePayments>
-            var dt = await Utils.V(ErpWeb.Services.Models.VehicleOwnershipChangeFeePayments.ALL(filter, pageSize, pageNumber));
+            var dt = await Utils.V(ErpWeb.Services.Models.VehicleOwnershipChangeFeePayments.ALL(filter, pageNumber, pageSize));
             return DTO.VehicleOwnershipChangeFeePayments(dt);
         }
 
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VehicleOwnershipChangeFeePayments>> VehicleOwnershipChangeFeePaymentsAsync(string filter, string condition, int vehicleOwnershipChangeID, int pageSize, int pageNumber)
         {
             // Query string to fetch paginated vehicle ownership change fee payments based on vehicleOwnershipChangeID
-            var strQ = $"{ErpWeb.Services.Models.VehicleOwnershipChangeFeePayments.ALL(filter, pageSize, pageNumber)} WHERE {condition} AND VehicleOwnershipChange = {vehicleOwnershipChangeID.ToString(CultureInfo.InvariantCulture)}";
+            var strQ = $"{ErpWeb.Services.Models.VehicleOwnershipChangeFeePayments.ALL(filter, pageNumber, pageSize)} WHERE {condition} AND VehicleOwnershipChange = {vehicleOwnershipChangeID.ToString(CultureInfo.InvariantCulture)}";
 
             // Retrieve data as a SqlDataReader and then convert it to List<VehicleOwnershipChangeFeePayments>
             var dt = await Utils.V(strQ);
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VehicleOwnershipChangeFeePayments>> VehicleOwnershipChangeFeePaymentsAsync(string filter, int pageSize, int pageNumber, string extraClause)
         {
             // Retrieve data as a SqlDataReader and then convert it to List<VehicleOwnershipChangeFeePayments>
-            var dt = await Utils.V(ErpWeb.Services.Models.VehicleOwnershipChangeFeePayments.ALL(filter, pageSize, pageNumber) + extraClause);
+            var dt = await Utils.V(ErpWeb.Services.Models.VehicleOwnershipChangeFeePayments.ALL(filter, pageNumber, pageSize) + extraClause);
             return DTO.VehicleOwnershipChangeFeePayments(dt);
         }
 

@@ -63,9 +63,9 @@ SELECT dbo.GetTheCreatedByUpdatedBy({MVM.UpdatedBy.Value}, {Row.CreatedBy.Value}
 
             return DTO.StaffReportByCustomer(await Utils.V($@"SELECT * FROM StaffReportByCustomer WHERE CustomerFK={CustomerFK} AND StartOn>={StartOn} AND StopOn<={StopOn}"));
         }
-        public static async Task<List<StaffReportByCustomer>> StaffReportByCustomer(string CustomerFK, int Rows, int PageNumber) { return DTO.StaffReportByCustomer(await Utils.V(ErpWeb.Services.Models.StaffReportByCustomer.ALL(CustomerFK, Rows, PageNumber))); }
-        public static async Task<List<StaffReportByCustomer>> StaffReportByCustomer(string CustomerFK, string ValueField, int Value, int Rows, int PageNumber) { return DTO.StaffReportByCustomer(await Utils.V(ErpWeb.Services.Models.StaffReportByCustomer.ALL(CustomerFK, Rows, PageNumber) + $@" AND {ValueField}={Value.ToString(CultureInfo.InvariantCulture)}")); }
-        public static async Task<List<StaffReportByCustomer>> StaffReportByCustomer(string CustomerFK, int Rows, int PageNumber, string ValueField) { return DTO.StaffReportByCustomer(await Utils.V(ErpWeb.Services.Models.StaffReportByCustomer.ALL(CustomerFK, Rows, PageNumber) + ValueField)); }
+        public static async Task<List<StaffReportByCustomer>> StaffReportByCustomer(string CustomerFK, int Rows, int PageNumber) { return DTO.StaffReportByCustomer(await Utils.V(ErpWeb.Services.Models.StaffReportByCustomer.ALL(CustomerFK, PageNumber, Rows))); }
+        public static async Task<List<StaffReportByCustomer>> StaffReportByCustomer(string CustomerFK, string ValueField, int Value, int Rows, int PageNumber) { return DTO.StaffReportByCustomer(await Utils.V(ErpWeb.Services.Models.StaffReportByCustomer.ALL(CustomerFK, PageNumber, Rows) + $@" AND {ValueField}={Value.ToString(CultureInfo.InvariantCulture)}")); }
+        public static async Task<List<StaffReportByCustomer>> StaffReportByCustomer(string CustomerFK, int Rows, int PageNumber, string ValueField) { return DTO.StaffReportByCustomer(await Utils.V(ErpWeb.Services.Models.StaffReportByCustomer.ALL(CustomerFK, PageNumber, Rows) + ValueField)); }
         public static async Task<List<TreatmentProgram>> TreatmentProgram(TreatmentProgram MVM)
         {
             await BusinessLogic.ValidateBeforePost(MVM, Utils.CrudAction.Create);

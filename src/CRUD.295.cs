@@ -35,21 +35,21 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<CaseFilingFee>> GetCaseFilingFeeList(string Where, int Rows, int Page)
         {
-            SqlDataReader reader = await MyCode.Utils.V(CaseFilingFee.ALL(Where, Rows, Page));
+            SqlDataReader reader = await MyCode.Utils.V(CaseFilingFee.ALL(Where, Page, Rows));
             List<CaseFilingFee> list = DTO.CaseFilingFee(reader);
             return list;
         }
 
         public async Task<List<CaseFilingFee>> GetCaseFilingFeeList(string Where, int Rows, int Page, string AppendWhere)
         {
-            SqlDataReader reader = await MyCode.Utils.V(CaseFilingFee.ALL(Where, Rows, Page) + AppendWhere);
+            SqlDataReader reader = await MyCode.Utils.V(CaseFilingFee.ALL(Where, Page, Rows) + AppendWhere);
             List<CaseFilingFee> list = DTO.CaseFilingFee(reader);
             return list;
         }
 
         public async Task<List<CaseFilingFee>> GetCaseFilingFeeList(string Where, string OrderBy, int OrderDirection, int Rows, int Page)
         {
-            SqlDataReader reader = await MyCode.Utils.V(CaseFilingFee.ALL(Where, Rows, Page) + " and IsDeleted<>1 ORDER BY " + OrderBy + " " + OrderDirection.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await MyCode.Utils.V(CaseFilingFee.ALL(Where, Page, Rows) + " and IsDeleted<>1 ORDER BY " + OrderBy + " " + OrderDirection.ToString(CultureInfo.InvariantCulture));
             List<CaseFilingFee> list = DTO.CaseFilingFee(reader);
             return list;
         }

@@ -124,20 +124,20 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CRUD.297.cs
         public static async Task<List<CoursePrerequisite>> CoursePrerequisite(string strWhere, int iqueryPageSize, int iqueryPageNumber)
         {
-            var dt = await Utils.V(Models.CoursePrerequisite.ALL(strWhere, iqueryPageSize, iqueryPageNumber));
+            var dt = await Utils.V(Models.CoursePrerequisite.ALL(strWhere, iqueryPageNumber, iqueryPageSize));
             return DTO.CoursePrerequisite(dt);
         }
         #endif
 
         public static async Task<List<CoursePrerequisite>> CoursePrerequisite(string strWhere, string strField, int iValue, int iqueryPageSize, int iqueryPageNumber)
         {
-            var dt = await Utils.V(Models.CoursePrerequisite.ALL(strWhere, iqueryPageSize, iqueryPageNumber) + "" + strField + "" + iValue.ToString(CultureInfo.InvariantCulture));
+            var dt = await Utils.V(Models.CoursePrerequisite.ALL(strWhere, iqueryPageNumber, iqueryPageSize) + "" + strField + "" + iValue.ToString(CultureInfo.InvariantCulture));
             return DTO.CoursePrerequisite(dt);
         }
 
         public static async Task<List<CoursePrerequisite>> CoursePrerequisite(string strWhere, int iqueryPageSize = 200, int iqueryPageNumber = 1, string strAppend = "")
         {
-            var dt = await Utils.V(Models.CoursePrerequisite.ALL(strWhere, iqueryPageSize, iqueryPageNumber) + strAppend);
+            var dt = await Utils.V(Models.CoursePrerequisite.ALL(strWhere, iqueryPageNumber, iqueryPageSize) + strAppend);
             return DTO.CoursePrerequisite(dt);
         }
 

@@ -125,7 +125,7 @@ namespace ErpWeb. Services. Models
 
         public static async Task<List<EmployeeAttendanceDetails>> EmployeeAttendanceDetails(string txtFilter, int iPageSize, int iPageNo)
         {
-            var ODR = await Utils.V(ErpWeb.Services.Models.EmployeeAttendanceDetails.ALL(txtFilter, iPageSize, iPageNo));
+            var ODR = await Utils.V(ErpWeb.Services.Models.EmployeeAttendanceDetails.ALL(txtFilter, iPageNo, iPageSize));
             return DTO.EmployeeAttendanceDetails(ODR);
         }
 
@@ -143,13 +143,13 @@ namespace ErpWeb. Services. Models
 
         public static async Task<List<EmployeeAttendanceDetails>> EmployeeAttendanceDetails(string txtFilter, string ColumnName, int ColumnValue, int iPageSize, int iPageNo)
         {
-            var ODR = await Utils.V(ErpWeb.Services.Models.EmployeeAttendanceDetails.ALL(txtFilter, iPageSize, iPageNo) + "," + ColumnName + "," + ColumnValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            var ODR = await Utils.V(ErpWeb.Services.Models.EmployeeAttendanceDetails.ALL(txtFilter, iPageNo, iPageSize) + "," + ColumnName + "," + ColumnValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.EmployeeAttendanceDetails(ODR);
         }
 
         public static async Task<List<EmployeeAttendanceDetails>> EmployeeAttendanceDetails(string txtFilter, int iPageSize, int iPageNo, string sOrderBy)
         {
-            var ODR = await Utils.V(ErpWeb.Services.Models.EmployeeAttendanceDetails.ALL(txtFilter, iPageSize, iPageNo) + sOrderBy);
+            var ODR = await Utils.V(ErpWeb.Services.Models.EmployeeAttendanceDetails.ALL(txtFilter, iPageNo, iPageSize) + sOrderBy);
             return DTO.EmployeeAttendanceDetails(ODR);
         }
     }

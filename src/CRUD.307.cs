@@ -16,12 +16,12 @@ namespace ErpWeb.Services.Models {
         }
 
         public async static Task<List<GuestStay>> GuestStay(string filters, int itemsPerPage, int currentPage) {
-            var l = await Utils.V(Models.GuestStay.ALL(filters, itemsPerPage, currentPage));
+            var l = await Utils.V(Models.GuestStay.ALL(filters, currentPage, itemsPerPage));
             return DTO.GuestStay(l);
         }
 
         public async static Task<List<GuestStay>> GuestStay(string filters, string orderBy, int ascending, int itemsPerPage, int currentPage) {
-            var l = await Utils.V(Models.GuestStay.ALL(filters, itemsPerPage, currentPage) + ", " + orderBy + ", " + ascending.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            var l = await Utils.V(Models.GuestStay.ALL(filters, currentPage, itemsPerPage) + ", " + orderBy + ", " + ascending.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.GuestStay(l);
         }
 

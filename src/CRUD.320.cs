@@ -60,18 +60,18 @@ namespace ErpWeb.Services.Models
         }
          public async static Task<List<School>> School(string WhereClause,int PageSize=0, int PageIndex=1)
         {
-            return DTO.School(await ErpWeb.Services.MyCode.Utils.V(Models.School.ALL(WhereClause,PageSize, PageIndex)));
+            return DTO.School(await ErpWeb.Services.MyCode.Utils.V(Models.School.ALL(WhereClause,PageIndex, PageSize)));
 
         }
         public async static Task<List<School>> School(string WhereClause, string orderby, int orderdir, int PageSize, int PageIndex)
         {
-            return DTO.School(await ErpWeb.Services.MyCode.Utils.V(Models.School.ALL(WhereClause,PageSize, PageIndex)+ global::A.OTWB.B(1493668)+orderby
+            return DTO.School(await ErpWeb.Services.MyCode.Utils.V(Models.School.ALL(WhereClause,PageIndex, PageSize)+ global::A.OTWB.B(1493668)+orderby
             + global::A.OTWB.B(1493675)+orderdir.ToString(System.Globalization.CultureInfo.InvariantCulture)));
 
         }
          public async static Task<List<School>> School(string WhereClause,int PageSize,int PageIndex, string orderby)
         {
-            return DTO.School(await ErpWeb.Services.MyCode.Utils.V(Models.School.ALL(WhereClause,PageSize, PageIndex)+ orderby));
+            return DTO.School(await ErpWeb.Services.MyCode.Utils.V(Models.School.ALL(WhereClause,PageIndex, PageSize)+ orderby));
 
         }
          public async static Task<List<SchoolAccreditation>> CreateSchoolAccreditation(SchoolAccreditation i)

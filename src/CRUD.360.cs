@@ -31,17 +31,17 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<CaseHearingType>> CaseHearingType(string WhereClause, int PageSize, int PageNumber)
         {
-            return DTO.CaseHearingType(await Utils.V(ErpWeb.Services.Models.CaseHearingType.ALL(WhereClause, PageSize, PageNumber)));
+            return DTO.CaseHearingType(await Utils.V(ErpWeb.Services.Models.CaseHearingType.ALL(WhereClause, PageNumber, PageSize)));
         }
 
         public async static Task<List<CaseHearingType>> CaseHearingType(string WhereClause, string FilterColumn, int FilterValue, int PageSize, int PageNumber)
         {
-            return DTO.CaseHearingType(await Utils.V(ErpWeb.Services.Models.CaseHearingType.ALL(WhereClause, PageSize, PageNumber) + " AND " + FilterColumn + "=" + FilterValue.ToString(CultureInfo.InvariantCulture)));
+            return DTO.CaseHearingType(await Utils.V(ErpWeb.Services.Models.CaseHearingType.ALL(WhereClause, PageNumber, PageSize) + " AND " + FilterColumn + "=" + FilterValue.ToString(CultureInfo.InvariantCulture)));
         }
 
         public async static Task<List<CaseHearingType>> CaseHearingType(string WhereClause, int PageSize, int PageNumber, string OrderBy)
         {
-            return DTO.CaseHearingType(await Utils.V(ErpWeb.Services.Models.CaseHearingType.ALL(WhereClause, PageSize, PageNumber) + OrderBy));
+            return DTO.CaseHearingType(await Utils.V(ErpWeb.Services.Models.CaseHearingType.ALL(WhereClause, PageNumber, PageSize) + OrderBy));
         }
 
         public async static Task<CaseHearingType> ExistsBeforePost_CaseHearingType(CaseHearingType obj)

@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<CaseInvestigatingPoliceOfficer>> CaseInvestigatingPoliceOfficer_ReportAll(string _filter, int _take, int _page)
         {
-            var reader = await Utils.V(global::ErpWeb.Services.Models.CaseInvestigatingPoliceOfficer.ALL(_filter, _take, _page));
+            var reader = await Utils.V(global::ErpWeb.Services.Models.CaseInvestigatingPoliceOfficer.ALL(_filter, _page, _take));
             return DTO.CaseInvestigatingPoliceOfficer(reader);
         }
 
@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<CaseInvestigatingPoliceOfficer>> CaseInvestigatingPoliceOfficer_ReportAll(string _filter, int _take, int _page, string _orderBy)
         {
-            var reader = await Utils.V(ErpWeb.Services.Models.CaseInvestigatingPoliceOfficer.ALL(_filter, _take, _page) + " ORDER BY " + _orderBy);
+            var reader = await Utils.V(ErpWeb.Services.Models.CaseInvestigatingPoliceOfficer.ALL(_filter, _page, _take) + " ORDER BY " + _orderBy);
             return DTO.CaseInvestigatingPoliceOfficer(reader);
         }
 
@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<CaseInvestigatingPoliceOfficer>> CaseInvestigatingPoliceOfficer_ReportAll(string _filter, string _orderBy, int _orderDirection, int _take, int _page)
         {
-            var reader = await Utils.V(ErpWeb.Services.Models.CaseInvestigatingPoliceOfficer.ALL(_filter, _take, _page) + " ORDER BY " + _orderBy + " " + _orderDirection.ToString(CultureInfo.InvariantCulture));
+            var reader = await Utils.V(ErpWeb.Services.Models.CaseInvestigatingPoliceOfficer.ALL(_filter, _page, _take) + " ORDER BY " + _orderBy + " " + _orderDirection.ToString(CultureInfo.InvariantCulture));
             return DTO.CaseInvestigatingPoliceOfficer(reader);
         }
     }

@@ -26,17 +26,17 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CourierCustomerAddress>> CourierCustomerAddress(string autoRequired, int PageSize, int PageNum)
         {
-            var rdr = await Utils.V(ErpWeb.Services.Models.CourierCustomerAddress.ALL(autoRequired, PageSize, PageNum));
+            var rdr = await Utils.V(ErpWeb.Services.Models.CourierCustomerAddress.ALL(autoRequired, PageNum, PageSize));
             return DTO.CourierCustomerAddress(rdr);
         }
         public static async Task<List<CourierCustomerAddress>> CourierCustomerAddress(string autoRequired, string filterField, int filterValue, int PageSize, int PageNum)
         {
-            var rdr = await Utils.V(ErpWeb.Services.Models.CourierCustomerAddress.ALL(autoRequired, PageSize, PageNum) + " WHERE " + filterField + "=" + filterValue.ToString(CultureInfo.InvariantCulture));
+            var rdr = await Utils.V(ErpWeb.Services.Models.CourierCustomerAddress.ALL(autoRequired, PageNum, PageSize) + " WHERE " + filterField + "=" + filterValue.ToString(CultureInfo.InvariantCulture));
             return DTO.CourierCustomerAddress(rdr);
         }
         public static async Task<List<CourierCustomerAddress>> CourierCustomerAddress(string autoRequired, int PageSize, int PageNum, string sfilter)
         {
-            var rdr = await Utils.V(ErpWeb.Services.Models.CourierCustomerAddress.ALL(autoRequired, PageSize, PageNum) + sfilter);
+            var rdr = await Utils.V(ErpWeb.Services.Models.CourierCustomerAddress.ALL(autoRequired, PageNum, PageSize) + sfilter);
             return DTO.CourierCustomerAddress(rdr);
         }
         #endregion

@@ -14,14 +14,14 @@ namespace ErpWeb.Services.Models
         {
             string safeIds = string.Join(",", (ids ?? "").Split(',').Select(x => x.Trim()).Where(x => int.TryParse(x, out _)));
 
-            SqlDataReader reader = await Utils.V(Models.BilledVehicleAttachment.ALL(keyword, pageSize, page) + " and e.EntryID in (" + safeIds + ") order by EntryID desc" + value.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await Utils.V(Models.BilledVehicleAttachment.ALL(keyword, page, pageSize) + " and e.EntryID in (" + safeIds + ") order by EntryID desc" + value.ToString(CultureInfo.InvariantCulture));
             return DTO.BilledVehicleAttachment(reader);
         }
 
         public static async Task<List<BilledVehicleAttachment>> GetBilledVehicleAttachments(string keyword, int pageSize, int page)
         {
 
-            SqlDataReader reader = await Utils.V(Models.BilledVehicleAttachment.ALL(keyword, pageSize, page));
+            SqlDataReader reader = await Utils.V(Models.BilledVehicleAttachment.ALL(keyword, page, pageSize));
             return DTO.BilledVehicleAttachment(reader);
         }
 
@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BilledVehicleAttachment>> GetBilledVehicleAttachmentsWithCondition(string keyword, int pageSize, int page, string condition)
         {
 
-            SqlDataReader reader = await Utils.V(Models.BilledVehicleAttachment.ALL(keyword, pageSize, page) + condition);
+            SqlDataReader reader = await Utils.V(Models.BilledVehicleAttachment.ALL(keyword, page, pageSize) + condition);
             return DTO.BilledVehicleAttachment(reader);
         }
 

@@ -7,7 +7,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models {
     public partial class CRUD {
         public static async Task<List<GoodsIssuanceAuthorisation>> GoodsIssuanceAuthorisation(string CriteriaClause, int PageSize = 25, int PageNo = 1, string OrderByClause = "") {
-            List<GoodsIssuanceAuthorisation> d = DTO.GoodsIssuanceAuthorisation(await Utils.V(ErpWeb.Services.Models.GoodsIssuanceAuthorisation.ALL(CriteriaClause, PageSize, PageNo) + OrderByClause));
+            List<GoodsIssuanceAuthorisation> d = DTO.GoodsIssuanceAuthorisation(await Utils.V(ErpWeb.Services.Models.GoodsIssuanceAuthorisation.ALL(CriteriaClause, PageNo, PageSize) + OrderByClause));
             return d;
         }
         public static async Task<List<GoodsReceivedNotesAttachment>> GoodsReceivedNotesAttachmentCreate(GoodsReceivedNotesAttachment Arguments) {

@@ -119,12 +119,12 @@ WHERE GradeID" + (GradeId.ToLower() == "null" ? " IS NULL" : "=" + GradeId) + " 
         public static async Task<List<GoodsReceivedNotesAttachment>> GetGoodsReceivedNotesAttachments(String GradeID, String ModuleName, int EntryID, int pageSize, int pageIndex)
         {
             CheckGoodsReceivedNotesAttachmentGradeId(GradeID);
-            return DTO.GoodsReceivedNotesAttachment(await MyCode.Utils.V(Models.GoodsReceivedNotesAttachment.ALL(GradeID, pageSize, pageIndex) + @" and ModuleName='" + (ModuleName ?? "").Replace("'", "''") + "' ORDER BY EntryID DESC OFFSET " + EntryID.ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + pageSize.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY"));
+            return DTO.GoodsReceivedNotesAttachment(await MyCode.Utils.V(Models.GoodsReceivedNotesAttachment.ALL(GradeID, pageIndex, pageSize) + @" and ModuleName='" + (ModuleName ?? "").Replace("'", "''") + "' ORDER BY EntryID DESC OFFSET " + EntryID.ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + pageSize.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY"));
         }
         public static async Task<List<GoodsReceivedNotesAttachment>> Paged(String GradeID, int pageSize, int pageIndex, String ModuleName)
         {
             CheckGoodsReceivedNotesAttachmentGradeId(GradeID);
-            return DTO.GoodsReceivedNotesAttachment(await MyCode.Utils.V(Models.GoodsReceivedNotesAttachment.ALL(GradeID, pageSize, pageIndex) + @" and ModuleName='" + (ModuleName ?? "").Replace("'", "''") + "'"));
+            return DTO.GoodsReceivedNotesAttachment(await MyCode.Utils.V(Models.GoodsReceivedNotesAttachment.ALL(GradeID, pageIndex, pageSize) + @" and ModuleName='" + (ModuleName ?? "").Replace("'", "''") + "'"));
         }
                                 
         public static async Task<List<GoodsReceivedNotesAttachmentType>> Insert(GoodsReceivedNotesAttachmentType i)

@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                return DTO.FacilityType(await Utils.V(Models.FacilityType.ALL(Filter, PageSize, PageNo) + OrderByCommand));
+                return DTO.FacilityType(await Utils.V(Models.FacilityType.ALL(Filter, PageNo, PageSize) + OrderByCommand));
             }
             catch (Exception ex)
             {

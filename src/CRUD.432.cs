@@ -171,7 +171,7 @@ query+=global::A.OTWB.B(1492638) + entryID;
         /// <returns>PrepaidParking object</returns>
         public static async Task<List<PrepaidParking>> PrepaidParking(string filterCriteria, int pageSize, int pageNo)
         {
-            return DTO.PrepaidParking(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PrepaidParking.ALL(filterCriteria, pageSize, pageNo)));
+            return DTO.PrepaidParking(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PrepaidParking.ALL(filterCriteria, pageNo, pageSize)));
         }
 
         /// <summary>
@@ -185,7 +185,7 @@ query+=global::A.OTWB.B(1492638) + entryID;
         /// <returns>PrepaidParking object</returns>
         public static async Task<List<PrepaidParking>> PrepaidParking(string filterCriteria, string parentField, int ParkingID, int pageSize, int pageNo)
         {
-            return DTO.PrepaidParking(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PrepaidParking.ALL(filterCriteria, pageSize, pageNo) + global::A.OTWB.B(1493668) + parentField + global::A.OTWB.B(1493675) + ParkingID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.PrepaidParking(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PrepaidParking.ALL(filterCriteria, pageNo, pageSize) + global::A.OTWB.B(1493668) + parentField + global::A.OTWB.B(1493675) + ParkingID.ToString(CultureInfo.InvariantCulture)));
         }
 
 

@@ -102,15 +102,15 @@ namespace ErpWeb.Services.Models
         }
         internal async static Task<List<VehicleVerificationLog>> VehicleVerificationLogListing(string Filter, int PageSize, int CurrentPage)
         {
-            return DTO.VehicleVerificationLog(await Utils.V(Models.VehicleVerificationLog.ALL(Filter, PageSize, CurrentPage)));
+            return DTO.VehicleVerificationLog(await Utils.V(Models.VehicleVerificationLog.ALL(Filter, CurrentPage, PageSize)));
         }
         internal async static Task<List<VehicleVerificationLog>> LogListing(string Filter, int PageSize, int CurrentPage, string Condition)
         {
-            return DTO.VehicleVerificationLog(await Utils.V(Models.VehicleVerificationLog.ALL(Filter, PageSize, CurrentPage) + Condition));
+            return DTO.VehicleVerificationLog(await Utils.V(Models.VehicleVerificationLog.ALL(Filter, CurrentPage, PageSize) + Condition));
         }
         internal async static Task<List<VehicleVerificationLog>> LogListing(string Filter, string ChildCode, int ParentFK, int PageSize, int CurrentPage)
         {
-            return DTO.VehicleVerificationLog(await Utils.V(Models.VehicleVerificationLog.ALL(Filter, PageSize, CurrentPage) + " AND a.RefCode='" + ChildCode?.Replace("'", "''") + "' AND a.ParentFK=(SELECT ISNULL(Max(EntryID), 0) FROM tblVehicleVerification WHERE RefCode='" + ParentFK.ToString(CultureInfo.InvariantCulture)));
+            return DTO.VehicleVerificationLog(await Utils.V(Models.VehicleVerificationLog.ALL(Filter, CurrentPage, PageSize) + " AND a.RefCode='" + ChildCode?.Replace("'", "''") + "' AND a.ParentFK=(SELECT ISNULL(Max(EntryID), 0) FROM tblVehicleVerification WHERE RefCode='" + ParentFK.ToString(CultureInfo.InvariantCulture)));
         }
 
     }

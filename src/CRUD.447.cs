@@ -96,21 +96,21 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxClearanceProcessing>> TaxClearanceProcessing(string Keyword, int RowspPage, int PageNumber)
         {
-            var dt = await Utils.V(ErpWeb.Services.Models.TaxClearanceProcessing.ALL(Keyword, RowspPage, PageNumber));
+            var dt = await Utils.V(ErpWeb.Services.Models.TaxClearanceProcessing.ALL(Keyword, PageNumber, RowspPage));
             
             return DTO.TaxClearanceProcessing(dt);
         }
 
         public static async Task<List<TaxClearanceProcessing>> TaxClearanceProcessing(string Keyword, string like, int UserID, int RowspPage, int PageNumber)
         {
-            var dt = await Utils.V(ErpWeb.Services.Models.TaxClearanceProcessing.ALL(Keyword, RowspPage, PageNumber) + " " + like + " CreatedBy = " + UserID.ToString(CultureInfo.InvariantCulture));
+            var dt = await Utils.V(ErpWeb.Services.Models.TaxClearanceProcessing.ALL(Keyword, PageNumber, RowspPage) + " " + like + " CreatedBy = " + UserID.ToString(CultureInfo.InvariantCulture));
 
             return DTO.TaxClearanceProcessing(dt);
         }
 
         public static async Task<List<TaxClearanceProcessing>> TaxClearanceProcessing(string Keyword, int RowspPage, int PageNumber, string like = " and ")
         {
-            var dt = await Utils.V(ErpWeb.Services.Models.TaxClearanceProcessing.ALL(Keyword, RowspPage, PageNumber) + like);
+            var dt = await Utils.V(ErpWeb.Services.Models.TaxClearanceProcessing.ALL(Keyword, PageNumber, RowspPage) + like);
 
             return DTO.TaxClearanceProcessing(dt);
         }

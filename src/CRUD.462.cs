@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<AuditPlanWork>> AuditPlanWork(string AllWhere, int Rows,
             int PageIndex)
         {
-            SqlDataReader dr = await Utils.V(Models.AuditPlanWork.ALL(AllWhere, Rows, PageIndex));
+            SqlDataReader dr = await Utils.V(Models.AuditPlanWork.ALL(AllWhere, PageIndex, Rows));
             return DTO.AuditPlanWork(dr);
         }
 
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<AuditPlanWork>> AuditPlanWork(string AllWhere, int Rows,
             int PageIndex, string Sort)
         {
-            SqlDataReader dr = await Utils.V(Models.AuditPlanWork.ALL(AllWhere, Rows, PageIndex)
+            SqlDataReader dr = await Utils.V(Models.AuditPlanWork.ALL(AllWhere, PageIndex, Rows)
                 + Sort);
             return DTO.AuditPlanWork(dr);
         }
@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<AuditPlanWork>> AuditPlanWork(string AllWhere, string ColumnName,
             int Value, int Rows, int PageIndex)
         {
-            SqlDataReader dr = await Utils.V(Models.AuditPlanWork.ALL(AllWhere, Rows, PageIndex)
+            SqlDataReader dr = await Utils.V(Models.AuditPlanWork.ALL(AllWhere, PageIndex, Rows)
                 + " AND " + ColumnName + "=" + Value.ToString(CultureInfo.InvariantCulture));
             return DTO.AuditPlanWork(dr);
         }

@@ -48,19 +48,19 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TalviniaApplication>> TalviniaApplication(string Filter, int pageSize, int PageNumber, string strFilters)
         {
-            var reader = await Utils.V(ErpWeb.Services.Models.TalviniaApplication.ALL(Filter, pageSize, PageNumber) + strFilters);
+            var reader = await Utils.V(ErpWeb.Services.Models.TalviniaApplication.ALL(Filter, PageNumber, pageSize) + strFilters);
             return DTO.TalviniaApplication(reader);
         }
 
         public static async Task<List<TalviniaApplication>> TalviniaApplication(string Filter, int pageSize, int PageNumber)
         {
-            var reader = await Utils.V(ErpWeb.Services.Models.TalviniaApplication.ALL(Filter, pageSize, PageNumber));
+            var reader = await Utils.V(ErpWeb.Services.Models.TalviniaApplication.ALL(Filter, PageNumber, pageSize));
             return DTO.TalviniaApplication(reader);
         }
 
         public static async Task<List<TalviniaApplication>> TalviniaApplication(string Filter, string UserName, int CompanyId, int pageSize, int PageNumber)
         {
-            var reader = await Utils.V(ErpWeb.Services.Models.TalviniaApplication.ALL(Filter, pageSize, PageNumber) + " and talviniaEmployeeUser='" + (UserName ?? "").Replace("'", "''") + "' and CompanyID=" + CompanyId.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            var reader = await Utils.V(ErpWeb.Services.Models.TalviniaApplication.ALL(Filter, PageNumber, pageSize) + " and talviniaEmployeeUser='" + (UserName ?? "").Replace("'", "''") + "' and CompanyID=" + CompanyId.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.TalviniaApplication(reader);
         }
 

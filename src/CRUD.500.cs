@@ -60,19 +60,19 @@ namespace ErpWeb.Services.Models
 
         public async static System.Threading.Tasks.Task<List<Models.CpPatron>> TodasLasUserDatasByInicialConFiltro(string Inicial, int PageSize, int PageNumber)
         {
-            SqlDataReader dr = await Utils.V(Models.CpPatron.ALL(Inicial, PageSize, PageNumber));
+            SqlDataReader dr = await Utils.V(Models.CpPatron.ALL(Inicial, PageNumber, PageSize));
             return DTO.CpPatron(dr);
         }
 
         public async static System.Threading.Tasks.Task<List<Models.CpPatron>> TodasLasUserDatasByInicialConFiltro(string Inicial, int PageSize, int PageNumber, string cd3)
         {
-            SqlDataReader dr = await Utils.V(Models.CpPatron.ALL(Inicial, PageSize, PageNumber) + cd3);
+            SqlDataReader dr = await Utils.V(Models.CpPatron.ALL(Inicial, PageNumber, PageSize) + cd3);
             return DTO.CpPatron(dr);
         }
 
         public async static System.Threading.Tasks.Task<List<Models.CpPatron>> TodasLasUserDatasByCD5(string Inicial, string D3, int CD5, int PageSize, int PageNumber)
         {
-            SqlDataReader dr = await Utils.V(Models.CpPatron.ALL(Inicial, PageSize, PageNumber) + " WHERE D5='" + (D3 ?? "").Replace("'", "''") + "' AND CD5=" + CD5.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(Models.CpPatron.ALL(Inicial, PageNumber, PageSize) + " WHERE D5='" + (D3 ?? "").Replace("'", "''") + "' AND CD5=" + CD5.ToString(CultureInfo.InvariantCulture));
             return DTO.CpPatron(dr);
         }
 

@@ -89,12 +89,12 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<ChatAttachment>> ChatAttachment(string WhereClause, int PageSize, int PageIndex) // MIM186
         {
-            return DTO.ChatAttachment(await Utils.V(ErpWeb.Services.Models.ChatAttachment.ALL(WhereClause, PageSize, PageIndex))); // MIM188
+            return DTO.ChatAttachment(await Utils.V(ErpWeb.Services.Models.ChatAttachment.ALL(WhereClause, PageIndex, PageSize))); // MIM188
         }
 
         public static async System.Threading.Tasks.Task<List<ChatAttachment>> ChatAttachment(string WhereClause, string OrderBy, int IsCountOnly, int PageSize, int PageIndex) // MIM190
         {
-            return DTO.ChatAttachment(await Utils.V(ErpWeb.Services.Models.ChatAttachment.ALL(WhereClause, PageSize, PageIndex) + @" " + OrderBy + @" " + IsCountOnly.ToString(System.Globalization.CultureInfo.InvariantCulture))); // MIM192
+            return DTO.ChatAttachment(await Utils.V(ErpWeb.Services.Models.ChatAttachment.ALL(WhereClause, PageIndex, PageSize) + @" " + OrderBy + @" " + IsCountOnly.ToString(System.Globalization.CultureInfo.InvariantCulture))); // MIM192
         }
 
         public static async System.Threading.Tasks.Task<List<ChatAttachment>> ChatAttachment() // MIM194
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<ChatAttachment>> ChatAttachment(string WhereClause, int PageSize, int PageIndex, string OrderBy) // MIM198
         {
-            return DTO.ChatAttachment(await Utils.V(ErpWeb.Services.Models.ChatAttachment.ALL(WhereClause, PageSize, PageIndex) + OrderBy)); // MIM200
+            return DTO.ChatAttachment(await Utils.V(ErpWeb.Services.Models.ChatAttachment.ALL(WhereClause, PageIndex, PageSize) + OrderBy)); // MIM200
         }
     }
 }

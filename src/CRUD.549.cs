@@ -42,17 +42,17 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AllatiaBankReport>> AllatiaBankReport(string OrderBy, int rows, int page)
         {
-            return DTO.AllatiaBankReport(await MyCode.Utils.V(ErpWeb.Services.Models.AllatiaBankReport.ALL(OrderBy, rows, page)));
+            return DTO.AllatiaBankReport(await MyCode.Utils.V(ErpWeb.Services.Models.AllatiaBankReport.ALL(OrderBy, page, rows)));
         }
 
         public static async Task<List<AllatiaBankReport>> AllatiaBankReport(string OrderBy, string FieldName, int FieldValue, int rows, int page)
         {
-            return DTO.AllatiaBankReport(await MyCode.Utils.V(ErpWeb.Services.Models.AllatiaBankReport.ALL(OrderBy, rows, page) + " Where " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture)));
+            return DTO.AllatiaBankReport(await MyCode.Utils.V(ErpWeb.Services.Models.AllatiaBankReport.ALL(OrderBy, page, rows) + " Where " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<AllatiaBankReport>> AllatiaBankReport(string OrderBy, int rows, int page, string Condition)
         {
-            return DTO.AllatiaBankReport(await MyCode.Utils.V(ErpWeb.Services.Models.AllatiaBankReport.ALL(OrderBy, rows, page) + Condition));
+            return DTO.AllatiaBankReport(await MyCode.Utils.V(ErpWeb.Services.Models.AllatiaBankReport.ALL(OrderBy, page, rows) + Condition));
         }
 
         public static async Task<List<AllatiaBankReport>> Edit(AllatiaBankReport obj)

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<VesselEngine>> VesselEngine(string Vessel, int Hits, int Page)
         {
-            return DTO.VesselEngine(await Utils.V(ErpWeb.Services.Models.VesselEngine.ALL(Vessel, Hits, Page)));
+            return DTO.VesselEngine(await Utils.V(ErpWeb.Services.Models.VesselEngine.ALL(Vessel, Page, Hits)));
         }
 
         /// <summary>
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VesselEngine>> VesselEngine(string searchText, string sortBy, int sortDirection, int PageSize, int PageNumber)
         {
             string sortColumn = Regex.Replace(sortBy ?? "", @"[^\w\.]", "");
-            return DTO.VesselEngine(await Utils.V(ErpWeb.Services.Models.VesselEngine.ALL(searchText, PageSize, PageNumber) + B(1493668) + sortColumn + B(1493675) + sortDirection.ToString(CultureInfo.InvariantCulture)));
+            return DTO.VesselEngine(await Utils.V(ErpWeb.Services.Models.VesselEngine.ALL(searchText, PageNumber, PageSize) + B(1493668) + sortColumn + B(1493675) + sortDirection.ToString(CultureInfo.InvariantCulture)));
         }
 
         /// <summary>
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<VesselEngine>> VesselEngine(string searchText, int PageSize, int PageNumber, string filter)
         {
-            return DTO.VesselEngine(await Utils.V(ErpWeb.Services.Models.VesselEngine.ALL(searchText, PageSize, PageNumber) + filter));
+            return DTO.VesselEngine(await Utils.V(ErpWeb.Services.Models.VesselEngine.ALL(searchText, PageNumber, PageSize) + filter));
         }
 
         /// <summary>

@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
         SqlDataReader o = 
             await Utils.V(ErpWeb.Services.Models.VesselOwnershipAppnAttachmentType.ALL(
                                                     Where, 
-                                                    PageSize, PageNo));
+                                                    PageNo, PageSize));
 
         return DTO.VesselOwnershipAppnAttachmentType(o);            
     } 
@@ -135,8 +135,8 @@ namespace ErpWeb.Services.Models
                 int Top, int PageSize, int PageNo)
     {
         SqlDataReader o = 
-        await Utils.V(ErpWeb.Services.Models.VesselOwnershipAppnAttachmentType.ALL(Where, PageSize, 
-        PageNo) + global::A.OTWB.B(1493668) + SortExpression + 
+        await Utils.V(ErpWeb.Services.Models.VesselOwnershipAppnAttachmentType.ALL(Where, PageNo, 
+        PageSize) + global::A.OTWB.B(1493668) + SortExpression + 
         global::A.OTWB.B(1493675) + Top.ToString(CultureInfo.InvariantCulture));
 
         return DTO.VesselOwnershipAppnAttachmentType(o);            
@@ -148,8 +148,8 @@ namespace ErpWeb.Services.Models
                     int PageNo, string Filter)
     {
         SqlDataReader o = await Utils.V(
-                    ErpWeb.Services.Models.VesselOwnershipAppnAttachmentType.ALL(Where, PageSize, 
-                    PageNo) + Filter);
+                    ErpWeb.Services.Models.VesselOwnershipAppnAttachmentType.ALL(Where, PageNo, 
+                    PageSize) + Filter);
 
         return DTO.VesselOwnershipAppnAttachmentType(o);            
     }

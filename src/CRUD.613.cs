@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsRmtAccountEnquiryHdr>> WsRmtAccountEnquiryHdrGetAll(string token, int pageSize, int pageNum)
         {
-            var data = await MyCode.Utils.V(WsRmtAccountEnquiryHdr.ALL(token, pageSize, pageNum));
+            var data = await MyCode.Utils.V(WsRmtAccountEnquiryHdr.ALL(token, pageNum, pageSize));
             return DTO.WsRmtAccountEnquiryHdr(data);
 
         }
@@ -59,13 +59,13 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Invalid sort column!");
             }
-            var data = await MyCode.Utils.V(WsRmtAccountEnquiryHdr.ALL(token, pageSize, pageNum) + " order by " + orderBy + " desc OFFSET " + offset.ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + pageSize.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY");
+            var data = await MyCode.Utils.V(WsRmtAccountEnquiryHdr.ALL(token, pageNum, pageSize) + " order by " + orderBy + " desc OFFSET " + offset.ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + pageSize.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY");
             return DTO.WsRmtAccountEnquiryHdr(data);
 
         }
         public static async Task<List<WsRmtAccountEnquiryHdr>> WsRmtAccountEnquiryHdrGetAll(string token, int pageSize, int pageNum, string SearchString)
         {
-            var data = await MyCode.Utils.V(WsRmtAccountEnquiryHdr.ALL(token, pageSize, pageNum) + SearchString);
+            var data = await MyCode.Utils.V(WsRmtAccountEnquiryHdr.ALL(token, pageNum, pageSize) + SearchString);
             return DTO.WsRmtAccountEnquiryHdr(data);
 
         }

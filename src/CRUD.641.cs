@@ -28,13 +28,13 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<WsRmtSinglePaymentReqStatusHdr>> WsRmtSinglePaymentReqStatusHdr(string vwMode, int pageSize, int page)
         {
-            SqlDataReader oReader = await Utils.V(ErpWeb.Services.Models.WsRmtSinglePaymentReqStatusHdr.ALL(vwMode, pageSize, page));
+            SqlDataReader oReader = await Utils.V(ErpWeb.Services.Models.WsRmtSinglePaymentReqStatusHdr.ALL(vwMode, page, pageSize));
             return DTO.WsRmtSinglePaymentReqStatusHdr(oReader);
         }
 
         public static async System.Threading.Tasks.Task<List<WsRmtSinglePaymentReqStatusHdr>> WsRmtSinglePaymentReqStatusHdr(string vwMode, string fieldName, int fieldValue, int pageSize, int page)
         {
-            SqlDataReader oReader = await Utils.V(ErpWeb.Services.Models.WsRmtSinglePaymentReqStatusHdr.ALL(vwMode, pageSize, page) + " and " + QuoteColumnName(fieldName) + " = " + fieldValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader oReader = await Utils.V(ErpWeb.Services.Models.WsRmtSinglePaymentReqStatusHdr.ALL(vwMode, page, pageSize) + " and " + QuoteColumnName(fieldName) + " = " + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.WsRmtSinglePaymentReqStatusHdr(oReader);
         }
 
@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<WsRmtSinglePaymentReqStatusHdr>> WsRmtSinglePaymentReqStatusHdr(string vwMode, int pageSize, int page, string search)
         {
-            SqlDataReader oReader = await Utils.V(ErpWeb.Services.Models.WsRmtSinglePaymentReqStatusHdr.ALL(vwMode, pageSize, page) + search);
+            SqlDataReader oReader = await Utils.V(ErpWeb.Services.Models.WsRmtSinglePaymentReqStatusHdr.ALL(vwMode, page, pageSize) + search);
             return DTO.WsRmtSinglePaymentReqStatusHdr(oReader);
         }
 

@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
 		{
 
 			SqlDataReader DR;
-			DR = await Utils.V(ErpWeb.Services.Models.VisitorFeedbackDetails.ALL(TabName, ItemPerPage, PageNo));
+			DR = await Utils.V(ErpWeb.Services.Models.VisitorFeedbackDetails.ALL(TabName, PageNo, ItemPerPage));
 			return DTO.VisitorFeedbackDetails(DR);
 
 		}
@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
 			}
 
 			SqlDataReader DR;
-			DR = await Utils.V(ErpWeb.Services.Models.VisitorFeedbackDetails.ALL(TabName, ItemPerPage, PageNo) + " and " + RefTabName + "RefID=" + RefId.ToString(CultureInfo.InvariantCulture));
+			DR = await Utils.V(ErpWeb.Services.Models.VisitorFeedbackDetails.ALL(TabName, PageNo, ItemPerPage) + " and " + RefTabName + "RefID=" + RefId.ToString(CultureInfo.InvariantCulture));
 			return DTO.VisitorFeedbackDetails(DR);
 
 		}
@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
 		{
 
 			SqlDataReader DR;
-			DR = await Utils.V(ErpWeb.Services.Models.VisitorFeedbackDetails.ALL(TabName, ItemPerPage, PageNo) + Filter);
+			DR = await Utils.V(ErpWeb.Services.Models.VisitorFeedbackDetails.ALL(TabName, PageNo, ItemPerPage) + Filter);
 			return DTO.VisitorFeedbackDetails(DR);
 
 		}

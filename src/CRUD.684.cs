@@ -75,19 +75,19 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<WsRmtFirsPmtIn>> AllByFilters(string filterTxtCols, int pageSize, int requestedPage)
         {
-            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.WsRmtFirsPmtIn.ALL(filterTxtCols, pageSize, requestedPage));
+            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.WsRmtFirsPmtIn.ALL(filterTxtCols, requestedPage, pageSize));
             return DTO.WsRmtFirsPmtIn(rdr);
         }
 
         public async static Task<List<WsRmtFirsPmtIn>> AllByFilters(string filterTxtCols, string propVal, int sortOrder, int pageSize, int requestedPage)
         {
-            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.WsRmtFirsPmtIn.ALL(filterTxtCols, pageSize, requestedPage) + " WHERE (" + propVal + ") ORDER BY " + sortOrder.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.WsRmtFirsPmtIn.ALL(filterTxtCols, requestedPage, pageSize) + " WHERE (" + propVal + ") ORDER BY " + sortOrder.ToString(CultureInfo.InvariantCulture));
             return DTO.WsRmtFirsPmtIn(rdr);
         }
 
         public async static Task<List<WsRmtFirsPmtIn>> AllByFilters(string filterTxtCols, int pageSize, int requestedPage, string filterStmnt)
         {
-            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.WsRmtFirsPmtIn.ALL(filterTxtCols, pageSize, requestedPage) + filterStmnt);
+            SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.WsRmtFirsPmtIn.ALL(filterTxtCols, requestedPage, pageSize) + filterStmnt);
             return DTO.WsRmtFirsPmtIn(rdr);
         }
 

@@ -42,21 +42,21 @@ namespace ErpWeb.Services.Models
         public static async Task<List<HotelAmenityMtce>> HotelAmenityMtce(string Filter, string SortField, int SortOrder, int PageSize, int Page)
         {
             SortField = Regex.Replace(SortField ?? "", @"[^\w\.\[\]]", "");
-            var Dr = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.HotelAmenityMtce.ALL(Filter, PageSize, Page) + " ORDER BY " + SortField + " " + SortOrder.ToString(CultureInfo.InvariantCulture));
+            var Dr = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.HotelAmenityMtce.ALL(Filter, Page, PageSize) + " ORDER BY " + SortField + " " + SortOrder.ToString(CultureInfo.InvariantCulture));
             return DTO.HotelAmenityMtce(Dr);
         }
 
         // Find a range of HotelAmenityMtce records
         public static async Task<List<HotelAmenityMtce>> HotelAmenityMtce(string Filter, int PageSize, int Page)
         {
-            var Dr = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.HotelAmenityMtce.ALL(Filter, PageSize, Page));
+            var Dr = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.HotelAmenityMtce.ALL(Filter, Page, PageSize));
             return DTO.HotelAmenityMtce(Dr);
         }
 
         // Find a range of HotelAmenityMtce records followed by an extra SQL clause
         public static async Task<List<HotelAmenityMtce>> HotelAmenityMtce(string Filter, int PageSize, int Page, string OrderBy)
         {
-            var Dr = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.HotelAmenityMtce.ALL(Filter, PageSize, Page) + OrderBy);
+            var Dr = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.HotelAmenityMtce.ALL(Filter, Page, PageSize) + OrderBy);
             return DTO.HotelAmenityMtce(Dr);
         }
 

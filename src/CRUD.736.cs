@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                var a = await Utils.V(Models.NoncorporateOccupation.ALL(userText, pageSize, pageNumber));
+                var a = await Utils.V(Models.NoncorporateOccupation.ALL(userText, pageNumber, pageSize));
                 return DTO.NoncorporateOccupation(a);
             }
             catch (Exception a)
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                var a = await Utils.V(Models.NoncorporateOccupation.ALL(userText, pageSize, pageNumber) + extraConditions);
+                var a = await Utils.V(Models.NoncorporateOccupation.ALL(userText, pageNumber, pageSize) + extraConditions);
                 return DTO.NoncorporateOccupation(a);
             }
             catch (Exception a)
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                var a = await Utils.V(Models.NoncorporateOccupation.ALL(userText, pageSize, pageNumber) + OTWB.B(1493668) + keyField + OTWB.B(1493675) + keyValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
+                var a = await Utils.V(Models.NoncorporateOccupation.ALL(userText, pageNumber, pageSize) + OTWB.B(1493668) + keyField + OTWB.B(1493675) + keyValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
                 return DTO.NoncorporateOccupation(a);
             }
             catch (Exception a)

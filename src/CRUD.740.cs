@@ -71,19 +71,19 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<PlotOwnerShipChangeAttachment>> GetPlotOwnerShipChangeAttachment(string FilterClause, int pPageSize, int pCurrentPage)
 		{
-			SqlDataReader dataReaderTask = await Utils.V(ErpWeb.Services.Models.PlotOwnerShipChangeAttachment.ALL(FilterClause, pPageSize, pCurrentPage));
+			SqlDataReader dataReaderTask = await Utils.V(ErpWeb.Services.Models.PlotOwnerShipChangeAttachment.ALL(FilterClause, pCurrentPage, pPageSize));
 			return DTO.PlotOwnerShipChangeAttachment(dataReaderTask);
 		}
 
 		public static async Task<List<PlotOwnerShipChangeAttachment>> GetPlotOwnerShipChangeAttachment(string FilterClause, int pPageSize, int pCurrentPage, string pOrder)
 		{
-			SqlDataReader dataReaderTask = await Utils.V(ErpWeb.Services.Models.PlotOwnerShipChangeAttachment.ALL(FilterClause, pPageSize, pCurrentPage) + pOrder);
+			SqlDataReader dataReaderTask = await Utils.V(ErpWeb.Services.Models.PlotOwnerShipChangeAttachment.ALL(FilterClause, pCurrentPage, pPageSize) + pOrder);
 			return DTO.PlotOwnerShipChangeAttachment(dataReaderTask);
 		}
 
 		public static async Task<List<PlotOwnerShipChangeAttachment>> GetPlotOwnerShipChangeAttachment(string FilterClause, string pOrder, int pPageIndex, int pPageSize, int pCurrentPage)
 		{
-			SqlDataReader dataReaderTask = await Utils.V(ErpWeb.Services.Models.PlotOwnerShipChangeAttachment.ALL(FilterClause, pPageSize, pCurrentPage) + " " + pOrder + " LIMIT " + pPageIndex.ToString(CultureInfo.InvariantCulture));
+			SqlDataReader dataReaderTask = await Utils.V(ErpWeb.Services.Models.PlotOwnerShipChangeAttachment.ALL(FilterClause, pCurrentPage, pPageSize) + " " + pOrder + " LIMIT " + pPageIndex.ToString(CultureInfo.InvariantCulture));
 			return DTO.PlotOwnerShipChangeAttachment(dataReaderTask);
 		}
 

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 		internal static async Task<List<PlotOwnerShipChangeProcessingAction>> PlotOwnerShipChangeProcessingAction(string columns, string filterColumn, int filterValue, int pageSize, int pageNumber)
 		{
 			SqlDataReader dataReader = await MiroLio.Utils.V(
-				ErpWeb.Services.Models.PlotOwnerShipChangeProcessingAction.ALL(columns, pageSize, pageNumber) +
+				ErpWeb.Services.Models.PlotOwnerShipChangeProcessingAction.ALL(columns, pageNumber, pageSize) +
 				" WHERE " + filterColumn + " = " + filterValue.ToString(CultureInfo.InvariantCulture));
 			return DTO.PlotOwnerShipChangeProcessingAction(dataReader);
 		}
@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 		internal static async Task<List<PlotOwnerShipChangeProcessingAction>> PlotOwnerShipChangeProcessingAction(string columns, int pageSize, int pageNumber, string clause)
 		{
 			SqlDataReader dataReader = await MiroLio.Utils.V(
-				ErpWeb.Services.Models.PlotOwnerShipChangeProcessingAction.ALL(columns, pageSize, pageNumber) + clause);
+				ErpWeb.Services.Models.PlotOwnerShipChangeProcessingAction.ALL(columns, pageNumber, pageSize) + clause);
 			return DTO.PlotOwnerShipChangeProcessingAction(dataReader);
 		}
 

@@ -78,17 +78,17 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<PropertyOwnershipChangeTo>> PropertyOwnershipChangeTo(string FilterExp, int PageSize = ErpWeb.Services.MyCode.Utils.PageSizeDefault, int PageNumber = ErpWeb.Services.MyCode.Utils.PageNumberDefault)
         {
-            return DTO.PropertyOwnershipChangeTo(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PropertyOwnershipChangeTo.ALL(FilterExp, PageSize, PageNumber)));
+            return DTO.PropertyOwnershipChangeTo(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PropertyOwnershipChangeTo.ALL(FilterExp, PageNumber, PageSize)));
         }
 
         public async static Task<List<PropertyOwnershipChangeTo>> PropertyOwnershipChangeTo_ByField(string FilterExp, string FieldName, int FieldValue, int PageSize, int PageNumber)
         {
-            return DTO.PropertyOwnershipChangeTo(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PropertyOwnershipChangeTo.ALL(FilterExp, PageSize, PageNumber) + " AND [" + (FieldName ?? "").Replace("]", "]]") + "] = " + FieldValue.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+            return DTO.PropertyOwnershipChangeTo(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PropertyOwnershipChangeTo.ALL(FilterExp, PageNumber, PageSize) + " AND [" + (FieldName ?? "").Replace("]", "]]") + "] = " + FieldValue.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
 
         public async static Task<List<PropertyOwnershipChangeTo>> PropertyOwnershipChangeTo_WithSuffix(string FilterExp, int PageSize, int PageNumber, string Suffix)
         {
-            return DTO.PropertyOwnershipChangeTo(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PropertyOwnershipChangeTo.ALL(FilterExp, PageSize, PageNumber) + Suffix));
+            return DTO.PropertyOwnershipChangeTo(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PropertyOwnershipChangeTo.ALL(FilterExp, PageNumber, PageSize) + Suffix));
         }
 
         public async static Task<List<PublicEventPermit>> PublicEventPermit_Post(PublicEventPermit e)

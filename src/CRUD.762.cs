@@ -131,18 +131,18 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehiclePlateNumberAppnProcessingAction>> VehiclePlateNumberAppnProcessingAction(string pCriterion, int pageSize, int pageNo)
         {
-            return DTO.VehiclePlateNumberAppnProcessingAction(await Utils.V(ErpWeb.Services.Models.VehiclePlateNumberAppnProcessingAction.ALL(pCriterion, pageSize, pageNo)));
+            return DTO.VehiclePlateNumberAppnProcessingAction(await Utils.V(ErpWeb.Services.Models.VehiclePlateNumberAppnProcessingAction.ALL(pCriterion, pageNo, pageSize)));
         }
 
         public static async Task<List<VehiclePlateNumberAppnProcessingAction>> VehiclePlateNumberAppnProcessingAction(string pCriterion, string orderFld, int offset, int pageSize, int pageNo)
         {
-            return DTO.VehiclePlateNumberAppnProcessingAction(await Utils.V(ErpWeb.Services.Models.VehiclePlateNumberAppnProcessingAction.ALL(pCriterion, pageSize, pageNo) + " ORDER BY [" + (orderFld ?? "").Replace("]", "]]") + "] OFFSET " + offset.ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + pageSize.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY"));
+            return DTO.VehiclePlateNumberAppnProcessingAction(await Utils.V(ErpWeb.Services.Models.VehiclePlateNumberAppnProcessingAction.ALL(pCriterion, pageNo, pageSize) + " ORDER BY [" + (orderFld ?? "").Replace("]", "]]") + "] OFFSET " + offset.ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + pageSize.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY"));
         }
 
 
         public static async Task<List<VehiclePlateNumberAppnProcessingAction>> VehiclePlateNumberAppnProcessingAction(string pCriterion, int pageSize, int pageNo, string orderBy)
         {
-            return DTO.VehiclePlateNumberAppnProcessingAction(await Utils.V(ErpWeb.Services.Models.VehiclePlateNumberAppnProcessingAction.ALL(pCriterion, pageSize, pageNo) + orderBy));
+            return DTO.VehiclePlateNumberAppnProcessingAction(await Utils.V(ErpWeb.Services.Models.VehiclePlateNumberAppnProcessingAction.ALL(pCriterion, pageNo, pageSize) + orderBy));
         }		
 		#endregion
     }

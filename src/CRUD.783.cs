@@ -17,13 +17,13 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsGlobalPayTrans>> WsGlobalPayTrans(string Sort, int PageSize, int PageNo)
         {
-            SqlDataReader r = await MyCode.Utils.V(global::ErpWeb.Services.Models.WsGlobalPayTrans.ALL(Sort, PageSize, PageNo));
+            SqlDataReader r = await MyCode.Utils.V(global::ErpWeb.Services.Models.WsGlobalPayTrans.ALL(Sort, PageNo, PageSize));
             return DTO.WsGlobalPayTrans(r);
         }
 
         public static async Task<List<WsGlobalPayTrans>> Filter(string pAnd, string pOr, string Sort, int PageSize, int PageNo)
         {
-            SqlDataReader r = await MyCode.Utils.V(global::ErpWeb.Services.Models.WsGlobalPayTrans.ALL(Sort, PageSize, PageNo));
+            SqlDataReader r = await MyCode.Utils.V(global::ErpWeb.Services.Models.WsGlobalPayTrans.ALL(Sort, PageNo, PageSize));
             return DTO.WsGlobalPayTrans(r);
         }
 

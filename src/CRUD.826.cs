@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
         {
             SqlDataReader Rdr;
 
-            Rdr = (await MyCode.Utils.V(ErpWeb.Services.Models.CmsValueAttachment.ALL(where, pageSize, pageIndex)));
+            Rdr = (await MyCode.Utils.V(ErpWeb.Services.Models.CmsValueAttachment.ALL(where, pageIndex, pageSize)));
 
             return DTO.CmsValueAttachment(Rdr);
         }
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
         {
             SqlDataReader Rdr;
 
-            Rdr = (await MyCode.Utils.V(ErpWeb.Services.Models.CmsValueAttachment.ALL(where, pageSize, pageIndex) + " AND " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture)));
+            Rdr = (await MyCode.Utils.V(ErpWeb.Services.Models.CmsValueAttachment.ALL(where, pageIndex, pageSize) + " AND " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture)));
 
             return DTO.CmsValueAttachment(Rdr);
         }
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CmsValueAttachment>> CmsValueAttachmentAllPaged(string where, int pageSize, int pageIndex, string orderBy)
         {
             SqlDataReader Rdr;
-            Rdr = (await MyCode.Utils.V(ErpWeb.Services.Models.CmsValueAttachment.ALL(where, pageSize, pageIndex) + orderBy));
+            Rdr = (await MyCode.Utils.V(ErpWeb.Services.Models.CmsValueAttachment.ALL(where, pageIndex, pageSize) + orderBy));
 
             return DTO.CmsValueAttachment(Rdr);
         }

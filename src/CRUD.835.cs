@@ -161,12 +161,12 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsSynenexAccountBalance>> WsSynenexAccountBalance(string xmlWhere, int PageSize, int PageNumber)
         {
-            return DTO.WsSynenexAccountBalance(await Utils.V(ErpWeb.Services.Models.WsSynenexAccountBalance.ALL(xmlWhere, PageSize, PageNumber)));
+            return DTO.WsSynenexAccountBalance(await Utils.V(ErpWeb.Services.Models.WsSynenexAccountBalance.ALL(xmlWhere, PageNumber, PageSize)));
         }
 
         public static async Task<List<WsSynenexAccountBalance>> WsSynenexAccountBalance(string xmlWhere, string xColumn, int xCount, int PageSize, int PageNumber)
         {
-            return DTO.WsSynenexAccountBalance(await Utils.V(ErpWeb.Services.Models.WsSynenexAccountBalance.ALL(xmlWhere, PageSize, PageNumber) + " Where " + "[" + (xColumn ?? "").Replace("]", "]]") + "]" + " <= " + xCount.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+            return DTO.WsSynenexAccountBalance(await Utils.V(ErpWeb.Services.Models.WsSynenexAccountBalance.ALL(xmlWhere, PageNumber, PageSize) + " Where " + "[" + (xColumn ?? "").Replace("]", "]]") + "]" + " <= " + xCount.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
         #endregion
     }

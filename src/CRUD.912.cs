@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
         //ALL(SQL)
         internal static async Task<List<JobGenFuel>> JobGenFuel(string sql, int iPageSize, int iPage)
         {
-            SqlDataReader sqlReader = await Utils.V(ErpWeb.Services.Models.JobGenFuel.ALL(sql, iPageSize, iPage));
+            SqlDataReader sqlReader = await Utils.V(ErpWeb.Services.Models.JobGenFuel.ALL(sql, iPage, iPageSize));
             return DTO.JobGenFuel(sqlReader);
         }
     }

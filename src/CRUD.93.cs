@@ -31,19 +31,19 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BilledCustomerAttachmentType>> BilledCustomerAttachmentType(string str_wh, int RecordsPerPage, int CurrentPageIndex)
         {
-            SqlDataReader sqlDataReader = await V(ErpWeb.Services.Models.BilledCustomerAttachmentType.ALL(str_wh, RecordsPerPage, CurrentPageIndex));
+            SqlDataReader sqlDataReader = await V(ErpWeb.Services.Models.BilledCustomerAttachmentType.ALL(str_wh, CurrentPageIndex, RecordsPerPage));
             return DTO.BilledCustomerAttachmentType(sqlDataReader);
         }
 
         public static async Task<List<BilledCustomerAttachmentType>> BilledCustomerAttachmentType(string str_wh, string FieldName, int FieldValue, int RecordsPerPage, int CurrentPageIndex)
         {
-            SqlDataReader sqlDataReader = await V(ErpWeb.Services.Models.BilledCustomerAttachmentType.ALL(str_wh, RecordsPerPage, CurrentPageIndex) + " AND " + FieldName + "=" + FieldValue.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader sqlDataReader = await V(ErpWeb.Services.Models.BilledCustomerAttachmentType.ALL(str_wh, CurrentPageIndex, RecordsPerPage) + " AND " + FieldName + "=" + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.BilledCustomerAttachmentType(sqlDataReader);
         }
 
         public static async Task<List<BilledCustomerAttachmentType>> BilledCustomerAttachmentType(string str_wh, int RecordsPerPage, int CurrentPageIndex, string Sql_Ext)
         {
-            SqlDataReader sqlDataReader = await V(ErpWeb.Services.Models.BilledCustomerAttachmentType.ALL(str_wh, RecordsPerPage, CurrentPageIndex) + Sql_Ext);
+            SqlDataReader sqlDataReader = await V(ErpWeb.Services.Models.BilledCustomerAttachmentType.ALL(str_wh, CurrentPageIndex, RecordsPerPage) + Sql_Ext);
             return DTO.BilledCustomerAttachmentType(sqlDataReader);
         }
 

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsZbGetStatementTrans>> WsZbGetStatementTrans(string searchKeywords, int pageSize, int pageNo, string sortOrder)
         {
-            var sqlDataReader = await Utils.V(ErpWeb.Services.Models.WsZbGetStatementTrans.ALL(searchKeywords, pageSize, pageNo) + sortOrder);
+            var sqlDataReader = await Utils.V(ErpWeb.Services.Models.WsZbGetStatementTrans.ALL(searchKeywords, pageNo, pageSize) + sortOrder);
             return DTO.WsZbGetStatementTrans(sqlDataReader);
         }
         public static async Task<List<WsZbGetStatementTrans>> WsZbGetStatementTransByPage(string whereClause, string sortOrder, int startRowIndex, int pageNo, int pageSize)

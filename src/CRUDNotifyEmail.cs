@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NotifyEmail>> NotifyEmail(string gridId, int perPage, int pageNumber)
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.NotifyEmail.ALL(gridId, perPage, pageNumber));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.NotifyEmail.ALL(gridId, pageNumber, perPage));
             return DTO.NotifyEmail(dr);
         }
 
@@ -46,14 +46,14 @@ namespace ErpWeb.Services.Models
             if (!string.IsNullOrEmpty(fieldName) && !Regex.IsMatch(fieldName, @"^[A-Za-z0-9_\[\]\.]+$"))
                 throw new ArgumentException("Invalid field name.", nameof(fieldName));
 
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.NotifyEmail.ALL(gridId, perPage, pageNumber) +
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.NotifyEmail.ALL(gridId, pageNumber, perPage) +
                 " WHERE " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.NotifyEmail(dr);
         }
 
         public static async Task<List<NotifyEmail>> NotifyEmailForPost(string gridId, int perPage, int pageNumber, string addSql)
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.NotifyEmail.ALL(gridId, perPage, pageNumber) + addSql);
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.NotifyEmail.ALL(gridId, pageNumber, perPage) + addSql);
             return DTO.NotifyEmail(dr);
         }
 

@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BillReminderEmail>> BillReminderEmail(string AdvFilter, int pageSize, int pageNo)
         {
             return DTO.BillReminderEmail(
-                await Utils.V(ErpWeb.Services.Models.BillReminderEmail.ALL(AdvFilter, pageSize, pageNo)));
+                await Utils.V(ErpWeb.Services.Models.BillReminderEmail.ALL(AdvFilter, pageNo, pageSize)));
         }
 
         public static async Task<List<BillReminderEmail>> BillReminderEmailSearch(string keywords)
@@ -156,12 +156,12 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BillReminderEmail>> BillReminderEmail(string AdvFilter, string SortOrder, int FieldValue, int pageSize, int pageNo)
         {
             return DTO.BillReminderEmail( await Utils.V(
-                ErpWeb.Services.Models.BillReminderEmail.ALL(AdvFilter, pageSize, pageNo) +  $@" AND { SortOrder}" + " = " + FieldValue.ToString()));
+                ErpWeb.Services.Models.BillReminderEmail.ALL(AdvFilter, pageNo, pageSize) +  $@" AND { SortOrder}" + " = " + FieldValue.ToString()));
         }
 
         public static async Task<List<BillReminderEmail>> BillReminderEmail(string AdvFilter, int pageSize, int pageNo, string pSortOrder)
         {
-            return DTO.BillReminderEmail( await Utils.V(ErpWeb.Services.Models.BillReminderEmail.ALL(AdvFilter, pageSize, pageNo) + pSortOrder));
+            return DTO.BillReminderEmail( await Utils.V(ErpWeb.Services.Models.BillReminderEmail.ALL(AdvFilter, pageNo, pageSize) + pSortOrder));
         }
     }
 }

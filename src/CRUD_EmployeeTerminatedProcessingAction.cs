@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<EmployeeTerminatedProcessingAction>> EmployeeTerminatedProcessingAction(string parentFK, int pageSize, int pageIndex)
         {
-            return DTO.EmployeeTerminatedProcessingAction(await   Utils.V(ErpWeb.Services.Models.EmployeeTerminatedProcessingAction.ALL(parentFK, pageSize, pageIndex)));
+            return DTO.EmployeeTerminatedProcessingAction(await   Utils.V(ErpWeb.Services.Models.EmployeeTerminatedProcessingAction.ALL(parentFK, pageIndex, pageSize)));
         }
         public static async Task<List<EmployeeTerminatedProcessingAction>> EmployeeTerminatedProcessingAction(string actionRequired, string isRequired, string isDeleted)
         {
@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
         
         public static async Task<List<EmployeeTerminatedProcessingAction>> EmployeeTerminatedProcessingAction(string parentFK, string fieldName, int fieldValue, int pageSize, int pageIndex)
         {
-            return DTO.EmployeeTerminatedProcessingAction(await   Utils.V(ErpWeb.Services.Models.EmployeeTerminatedProcessingAction.ALL(parentFK, pageSize, pageIndex) + "&" + fieldName + "=" + fieldValue.ToString(CultureInfo.InvariantCulture)));
+            return DTO.EmployeeTerminatedProcessingAction(await   Utils.V(ErpWeb.Services.Models.EmployeeTerminatedProcessingAction.ALL(parentFK, pageIndex, pageSize) + "&" + fieldName + "=" + fieldValue.ToString(CultureInfo.InvariantCulture)));
         }
         
        

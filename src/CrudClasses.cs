@@ -16,17 +16,17 @@ namespace ErpWeb.Services.Models
         #region DetainedSuspectAttachmentType
         public static async Task<List<DetainedSuspectAttachmentType>> DetainedSuspectAttachmentType(string SessionVar, int Sys_page_size, int Sys_Page_No)
         {
-            SqlDataReader sqlDataReader = await Utils.V(Models.DetainedSuspectAttachmentType.ALL(SessionVar, Sys_page_size, Sys_Page_No));
+            SqlDataReader sqlDataReader = await Utils.V(Models.DetainedSuspectAttachmentType.ALL(SessionVar, Sys_Page_No, Sys_page_size));
             return DTO.DetainedSuspectAttachmentType(sqlDataReader);
         }
         public static async Task<List<DetainedSuspectAttachmentType>> DetainedSuspectAttachmentType(string SessionVar, string ListFilter, int ContinueAfter, int Sys_page_size, int Sys_Page_No)
         {
-            SqlDataReader sqlDataReader = await Utils.V(Models.DetainedSuspectAttachmentType.ALL(SessionVar, Sys_page_size, Sys_Page_No) + ", listFilter:\"" + ListFilter + "\", continueAfter:" + ContinueAfter.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader sqlDataReader = await Utils.V(Models.DetainedSuspectAttachmentType.ALL(SessionVar, Sys_Page_No, Sys_page_size) + ", listFilter:\"" + ListFilter + "\", continueAfter:" + ContinueAfter.ToString(CultureInfo.InvariantCulture));
             return DTO.DetainedSuspectAttachmentType(sqlDataReader);
         }
         public static async Task<List<DetainedSuspectAttachmentType>> DetainedSuspectAttachmentType(string SessionVar, int Sys_page_size, int Sys_Page_No, string IDsFilter)
         {
-            SqlDataReader sqlDataReader = await Utils.V(Models.DetainedSuspectAttachmentType.ALL(SessionVar, Sys_page_size, Sys_Page_No) + IDsFilter);
+            SqlDataReader sqlDataReader = await Utils.V(Models.DetainedSuspectAttachmentType.ALL(SessionVar, Sys_Page_No, Sys_page_size) + IDsFilter);
             return DTO.DetainedSuspectAttachmentType(sqlDataReader);
         }
         #endregion

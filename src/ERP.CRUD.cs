@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
 
             try
             {
-                SqlDataReader dr2 = await Utils.V(Models.UserDeviceToken.ALL(whereClause, pRowCount, pPageNo));
+                SqlDataReader dr2 = await Utils.V(Models.UserDeviceToken.ALL(whereClause, pPageNo, pRowCount));
                 temp = DTO.UserDeviceToken(dr2);
             }
             catch (Exception ex)
@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
 
             try
             {
-                SqlDataReader dr2 = await Utils.V(Models.UserDeviceToken.ALL(whereClause, pRowCount, pPageNo) + pOrderBy);
+                SqlDataReader dr2 = await Utils.V(Models.UserDeviceToken.ALL(whereClause, pPageNo, pRowCount) + pOrderBy);
                 temp = DTO.UserDeviceToken(dr2);
             }
             catch (Exception ex)
@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models
 
             try
             {
-                SqlDataReader dr2 = await Utils.V(Models.UserDeviceToken.ALL(whereClause, pRowCount, pPageNo) + " ORDER BY " + pOrderBy + " OFFSET " + pTotalRecords.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ROWS");
+                SqlDataReader dr2 = await Utils.V(Models.UserDeviceToken.ALL(whereClause, pPageNo, pRowCount) + " ORDER BY " + pOrderBy + " OFFSET " + pTotalRecords.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ROWS");
                 temp = DTO.UserDeviceToken(dr2);
             }
             catch (Exception ex)

@@ -23,19 +23,19 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BackupContact>> BackupContact(string sDefaultPageSize, int nPageSize, int nCurrentPage)
         {
-            SqlDataReader res = await MyCode.Utils.V(Models.BackupContact.ALL(sDefaultPageSize, nPageSize, nCurrentPage));
+            SqlDataReader res = await MyCode.Utils.V(Models.BackupContact.ALL(sDefaultPageSize, nCurrentPage, nPageSize));
             return DTO.BackupContact(res);
         }
 
         public static async Task<List<BackupContact>> BackupContact(string sDefaultPageSize, string sWhere, int nOrderBy, int nPageSize, int nCurrentPage)
         {
-            SqlDataReader res = await MyCode.Utils.V(Models.BackupContact.ALL(sDefaultPageSize, nPageSize, nCurrentPage) + " WHERE " + sWhere + " ORDER BY " + nOrderBy.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader res = await MyCode.Utils.V(Models.BackupContact.ALL(sDefaultPageSize, nCurrentPage, nPageSize) + " WHERE " + sWhere + " ORDER BY " + nOrderBy.ToString(CultureInfo.InvariantCulture));
             return DTO.BackupContact(res);
         }
 
         public static async Task<List<BackupContact>> BackupContact(string sDefaultPageSize, int nPageSize, int nCurrentPage, string sFilter)
         {
-            SqlDataReader res = await MyCode.Utils.V(Models.BackupContact.ALL(sDefaultPageSize, nPageSize, nCurrentPage) + sFilter);
+            SqlDataReader res = await MyCode.Utils.V(Models.BackupContact.ALL(sDefaultPageSize, nCurrentPage, nPageSize) + sFilter);
             return DTO.BackupContact(res);
         }
 
