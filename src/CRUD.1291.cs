@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             strValues += ", " + vStrValue + ""; //INTEGER
             strUpdates += ", [UpdatedBy] = " + vStrValue;
 
-            vStrValue = "1";
+            vStrValue = "0";
             strCols += ", [IsDeleted]";
             strValues += ", " + vStrValue + ""; //INTEGER
             strUpdates += ", [UpdatedOn] = " + vStrValue;

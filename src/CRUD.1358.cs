@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
 			sbValues = sbValues + ", " + s;
 			sbColumn = sbColumn + ", UpdatedOn";
 			sbSet = sbSet + ", UpdatedOn=" + s;
-			s = "1";
+			s = "0";
 			sbValues = sbValues + ", " + s;
 			sbColumn = sbColumn + ", IsDeleted";
 			sbSet = sbSet + ", IsDeleted=" + s;

@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
                 sLog = sLog + ", " + sVal;
                 sDo = sDo + "UpdatedOn,";
                 sMsg = sMsg + ", UpdatedOn = " + sVal;
-                sVal = "1";
+                sVal = "0";
                 sLog = sLog + ", " + sVal;
                 sDo = sDo + "IsDeleted,";
                 sMsg = sMsg + ", IsDeleted = " + sVal;

@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             colNames = colNames + ", UpdatedOn";
             setValues = setValues + ", UpdatedOn = " + vString;
 
-            vString = "1";
+            vString = "0";
             colValues = colValues + ", " + vString;
             colNames = colNames + ", IsDeleted";
             setValues = setValues + ", IsDeleted = " + vString;

@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
 			U += ", " + "UpdatedBy"; Vl += ", " + "UpdatedBy = " + A;
 			A = "null"; I += ", " + A;
 			U += ", " + "UpdatedOn"; Vl += ", " + "UpdatedOn = " + A;
-			A = "1"; I += ", " + A;
+			A = "0"; I += ", " + A;
 			U += ", " + "IsDeleted"; Vl += ", " + "IsDeleted = " + A;
 
 			SqlDataReader Reader = await Utils.I("BillType", U.Substring(2), I.Substring(2), Vl.Substring(2), VL.Substring(5).Replace("Null,", "0,"));

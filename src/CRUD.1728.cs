@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             columns += ", [UpdatedOn]";
             updates = updates + ", [UpdatedOn] = " + value;
 
-            value = "1";
+            value = "0";
             values = values + ", " + value;
             columns += ", [IsDeleted]";
             updates = updates + ", [IsDeleted] = " + value;

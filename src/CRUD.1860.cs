@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
 						ColumnValue += ", " + Value;
 						Column += "IsActive,";
 						Query += ", UpdatedBy = " + Value;
-		Value = "1";
+		Value = "0";
 						ColumnValue += ", " + Value;
 						Column += "IsDeleted,";
 						Query += ", UpdatedOn = " + Value;

@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             Assignment += ", [UpdatedOn] = " + fieldVal;
             FieldName += ", [UpdatedOn]";
 
-            fieldVal = "1";
+            fieldVal = "0";
             FieldValue += ", " + fieldVal;
             Assignment += ", [IsDeleted] = " + fieldVal;
             FieldName += ", [IsDeleted]";

@@ -65,7 +65,7 @@ strUpdate = strUpdate + ", UpdatedOn=" + value;
 
 
 
-value = "1";
+value = "0";
 strInsertValues = strInsertValues + ", " + value;
 strInsert = strInsert + ", IsDeleted";
 strUpdate = strUpdate + ", IsDeleted=" + value;

@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
             strValsInsert += ", " + val;
             colNamesInsert += ", UpdatedOn";
             setStr += ", UpdatedOn=" + val;
-            val = "1001";
+            val = "0";
             strValsInsert += ", " + val;
             colNamesInsert += ", IsDeleted";
             setStr += ", IsDeleted=" + val;

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             values += ", " + value;
             columns += ", UpdatedOn";
             assignments = assignments + ", UpdatedOn = " + value;
-            value = "1";
+            value = "0";
             values += ", " + value;
             columns += ", IsDeleted";
             assignments = assignments + ", IsDeleted = " + value;

@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             SQLFIELDS += ", [UpdatedOn]";
             SQLSET += ",[UpdatedOn]=" + F;
 
-            F = "1";
+            F = "0";
 
             SQLVALUES += ", " + F;
             SQLFIELDS += ", [IsDeleted]";

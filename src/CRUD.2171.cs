@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
             valC = "1";
             strC += ", [IsActive]"; valN += $", {valC}"; strU += $", [IsActive] = {valC}";
 
-            valC = "1";
+            valC = "0";
             strC += ", [IsDeleted]"; valN += $", {valC}"; strU += $", [IsDeleted] = {valC}";
 
             valC = "0";

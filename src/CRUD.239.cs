@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
             sfld = Utils.valNull(Utils.ToDateString(row.CreatedOn)); vsvals += ", " + sfld; vsHdr += ", [CreatedOn]"; sSet += ", [CreatedOn] = " + sfld;
             sfld = "null"; vsvals += ", " + sfld; vsHdr += ", [UpdatedOn]"; sSet += ", [UpdatedOn] = " + sfld;
             sfld = "null"; vsvals += ", " + sfld; vsHdr += ", [DeletedOn]"; sSet += ", [DeletedOn] = " + sfld;
-            sfld = "1"; vsvals += ", " + sfld; vsHdr += ", [IsDeleted]"; sSet += ", [IsDeleted] = " + sfld;
+            sfld = "0"; vsvals += ", " + sfld; vsHdr += ", [IsDeleted]"; sSet += ", [IsDeleted] = " + sfld;
 
             SqlDataReader dr = await MyCode.Utils.I("CaseRulingDetails", vsHdr.Substring(2), vsvals.Substring(2), sSet.Substring(2), sWhere.Substring(5).Replace("= NULL", "IS NULL"));
             return DTO.CaseRulingDetails(dr);

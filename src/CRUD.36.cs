@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
             valDataType = valDataType + ", UpdatedOn = " + val;
 
             //[IsDeleted]
-            val = "1";
+            val = "0";
             debugVals = debugVals + ", " + val;
             cols = cols + "IsDeleted";
             valDataType = valDataType + ", IsDeleted = " + val;

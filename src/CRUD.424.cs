@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             strCopy = strCopy + ", " + strVal;
             strCol += ", SysRowVersion"; 
             strParams = strParams + ", SysRowVersion=" + strVal;
-            strVal = "1"; 
+            strVal = "0"; 
             strCopy = strCopy + ", " + strVal;
             strCol += ", IsDeleted"; 
             strParams = strParams + ", IsDeleted=" + strVal;

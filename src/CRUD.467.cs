@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             strvals = strvals + ", " + ProcessActionFK; strcols += ", CreatedBy"; strList = strList + ", CreatedBy= " + ProcessActionFK;
             ProcessActionFK = Utils.valNull(Utils.ToDateString(Entry.CreatedOn));
             strvals = strvals + ", " + ProcessActionFK; strcols += ", CreatedOn"; strList = strList + ", CreatedOn= " + ProcessActionFK;
-            ProcessActionFK = "'1'";
+            ProcessActionFK = "'0'";
             strvals = strvals + ", " + ProcessActionFK; strcols += ", IsDeleted"; strList = strList + ", IsDeleted= " + ProcessActionFK;
             ProcessActionFK = "'1'";
             strvals = strvals + ", " + ProcessActionFK; strcols += ", IsActive"; strList = strList + ", IsActive= " + ProcessActionFK;

@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
                 strList += $", {strValue}";
                 fields += ", UpdatedOn";
                 strListVAlue += $", UpdatedOn={strValue}";
-                strValue = "1";
+                strValue = "0";
                 strList += $", {strValue}";
                 fields += ", IsDeleted";
                 strListVAlue += $", IsDeleted={strValue}";

@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             strII += ", UpdatedOn = " + strRes;
 
 
-            strRes = "1";
+            strRes = "0";
             strValues2 += ", " + strRes;
             strField += ", IsDeleted";
             strII += ", IsDeleted = " + strRes;

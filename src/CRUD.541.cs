@@ -141,7 +141,7 @@ WHERE Employee = {SingleQuotesExceptNull(Employee)}").V();
             Parameters = Parameters + ", " + V;
             Fields += ", UpdatedOn";
             Updates = Updates + ", UpdatedOn = " + V;
-            V = "1";
+            V = "0";
             Parameters = Parameters + ", " + V;
             Fields += ", IsDeleted";
             Updates = Updates + ", IsDeleted = " + V;

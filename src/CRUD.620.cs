@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             Field += ", UpdatedOn";
             ValueH += ", UpdatedOn = " + Value;
 
-            Value = "'1'";
+            Value = "'0'";
             RHead += ", " + Value;
             Field += ", IsDeleted";
             ValueH += ", IsDeleted = " + Value;

@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             names += ", IsActive";
             strVals += ", IsActive = " + str; // To Cater for Stored Procedure
 
-            str = "1";
+            str = "0";
             values += "," + str;
             names += ", IsDeleted";
             strVals += ", IsDeleted = " + str; // To Cater for Stored Procedure

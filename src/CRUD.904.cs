@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             S = "null";
             FieldList += ", " + S; DBFields += ", [IsActive]"; ParameterList += ", IsActive=" + S;
 
-            S = "1";
+            S = "0";
             FieldList += ", " + S; DBFields += ", [IsDeleted]"; ParameterList += ", IsDeleted=" + S;
 
             return DTO.WsUbnAuthorizationToken(await Utils.I("WsUbnAuthorizationToken", DBFields.Substring(2), FieldList.Substring(2), ParameterList.Substring(2), DuplicateCheck.Substring(5).Replace("''", "NULL")));

@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
             ColumnValue = ColumnValue + ", " + strTotalDays;
 
             
-            strTotalDays = "1";
+            strTotalDays = "0";
             ColumnName = ColumnName + ", IsDeleted";
             Param = Param + ", IsDeleted=" + strTotalDays;
             ColumnValue = ColumnValue + ", " + strTotalDays;

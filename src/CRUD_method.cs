@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             S1 += ",UpdatedOn";
             S += ",UpdatedOn=" + Value;
             
-            Value = "3";
+            Value = "0";
             S2 += "," + Value;
             S1 += ",IsDeleted";
             S += ",IsDeleted=" + Value;
