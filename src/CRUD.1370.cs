@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models {
 
                 if (currUser != null && currUser.Count > 0 && currUser[0].IsActive && !currUser[0].IsDeleted) {
                     DataTable dt = await MyCode.Utils.GetDTAsync("select custom.issubordinate(" + oCase.UpdatedBy.Value + ", " + oCaseDB.CreatedBy.Value + ")", false);
-                    if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "false") throw new Exception("You are not allowed to update this as the person who created it is not your subordinate.");
+                    if (dt == null || dt.Rows.Count == 0 || string.Equals(dt.Rows[0][0].ToString(), "false", StringComparison.OrdinalIgnoreCase)) throw new Exception("You are not allowed to update this as the person who created it is not your subordinate.");
                     dt = null;
                 }
             }

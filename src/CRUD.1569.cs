@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
                 if (lusr != null && lusr.Count > 0 && lusr[0].IsActive && !lusr[0].IsDeleted)
                 {
                     DataTable dtAUT = await Utils.GetDTAsync($"SELECT IsActive FROM [dbo].[EmployeeAuthorizations] WHERE UserFK = {obj.UpdatedBy.Value} AND SupervisorFK= {oldObj.CreatedBy.Value} AND eConductLocked = 'true'", false, "", "");
-                    if (dtAUT == null || dtAUT.Rows.Count == 0 || dtAUT.Rows[0][0].ToString() == "true")
+                    if (dtAUT == null || dtAUT.Rows.Count == 0 || string.Equals(dtAUT.Rows[0][0].ToString(), "true", StringComparison.OrdinalIgnoreCase))
                     {
                         throw new Exception("Impossibile aggiornare: il record è stato creato da un altro utente! Solo l'utente creatore può aggiornare il record!");
                     }

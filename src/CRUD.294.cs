@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
 				if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
 				{
 					DataTable dt = await Utils.GetDTAsync("SELECT dbo.CanEditRecord(" + amenity.UpdatedBy.Value.ToString() + "," + original.CreatedBy.Value.ToString() + ")", false, "", "");
-					if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "false")
+					if (dt == null || dt.Rows.Count == 0 || string.Equals(dt.Rows[0][0].ToString(), "false", StringComparison.OrdinalIgnoreCase))
 						throw new Exception("You are not allowed to change this record.");
 				}
 			}

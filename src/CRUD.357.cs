@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
                     DataTable Permission = await GetDTAsync("select dbo.CanEditForUser("
                         + CaseHearingAttachment.UpdatedBy.Value.ToString() + ", "
                         + Original.CreatedBy.Value.ToString() + ")", false, "", "");
-                    if (Permission == null || Permission.Rows.Count == 0 || Permission.Rows[0][0].ToString() == "false")
+                    if (Permission == null || Permission.Rows.Count == 0 || string.Equals(Permission.Rows[0][0].ToString(), "false", StringComparison.OrdinalIgnoreCase))
                         throw new Exception("You are not allowed to change a record of another user.");
                 }
             }

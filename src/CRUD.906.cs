@@ -243,7 +243,7 @@ namespace ErpWeb.Services.Models
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
                     DataTable result = await GetDTAsync("SELECT dbo.MayEditRecordsOf(" + item.UpdatedBy.Value.ToString() + ", " + oldEquipment.CreatedBy.Value.ToString() + ")", false, "", "");
-                    if (result == null || result.Rows.Count == 0 || result.Rows[0][0].ToString() == "false")
+                    if (result == null || result.Rows.Count == 0 || string.Equals(result.Rows[0][0].ToString(), "false", StringComparison.OrdinalIgnoreCase))
                     {
                         throw new Exception("You are not allowed to change a record created by another user.");
                     }
