@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
 
 			return SysDataSP
 				+ " " + Utils.GetSessionValue(Sessions.UserEntryID, "null")
-				+ ", " + Utils.GetSessionValue(Sessions.SessionID, "null")
+				+ ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
 				+ ", " + Utils.valNull(EntryID_1?.ToString(), true)
 				+ ", " + Utils.valNull(EntryID_2?.ToString(), true)
 				+ ", " + Utils.valNull(CountryName_1, false)

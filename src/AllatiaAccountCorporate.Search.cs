@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " 'AllatiaAccountCorporate-SEARCH'" +
 				 ", @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") +
-				 ", @HubZeebraAccountID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") +
+				 ", @HubZeebraAccountID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) +
 				 (EntryID_1 == null ? "" : ", @EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
 					(EntryID_2 == null ? "" : ", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
 					(Id_1 == null ? "" : ", @Id_1=" + ErpWeb.Services.MyCode.Utils.valNull(Id_1.ToString(), true)) +

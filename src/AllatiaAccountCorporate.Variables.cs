@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " 'AllatiaAccountCorporate-SEARCH', @EntryID=" +
 				 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") +
-				 ", @HubZeebraAccountID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") +
+				 ", @HubZeebraAccountID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) +
 				 ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
 				 ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
 				 ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " 'AllatiaAccountCorporate-SEARCH', @EntryID=" +
 				 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") +
-				 ", @HubZeebraAccountID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") +
+				 ", @HubZeebraAccountID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) +
 				 ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
 				 ", @RowFirst=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " 'AllatiaAccountCorporate-SEARCH', @EntryID=" +
 				 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") +
-				 ", @HubZeebraAccountID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") +
+				 ", @HubZeebraAccountID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) +
 				 ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
 				 ", @RowLast=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " 'AllatiaAccountCorporate-SEARCH', @EntryID=" +
 				 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") +
-				 ", @HubZeebraAccountID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") +
+				 ", @HubZeebraAccountID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) +
 				 ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
 				 ", @RowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " 'AllatiaAccountCorporate-SEARCH', @EntryID=" +
 				 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") +
-				 ", @HubZeebraAccountID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") +
+				 ", @HubZeebraAccountID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) +
 				 ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
 				 ", @RowNext=" + id.ToString(CultureInfo.InvariantCulture);
         }

@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
 			// A null field is passed as null, so each field keeps its place and the call always
 			// carries thirteen arguments.
 			// "null" is passed as the fallback for missing session values.
-			return SysDataSP + ", " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + Utils.valNull(EntryID_1?.ToString(), true) + ", " + Utils.valNull(EntryID_2?.ToString(), true) + ", " + Utils.valNull(Id_1?.ToString(), true) + ", " + Utils.valNull(Id_2?.ToString(), true) + ", " + Utils.valNull(AllatiaBankId_1?.ToString(), true) + ", " + Utils.valNull(AllatiaBankId_2?.ToString(), true) + ", " + Utils.valNull(AllatiaBankFK_1?.ToString(), true) + ", " + Utils.valNull(AllatiaBankFK_2?.ToString(), true) + ", " + Utils.valNull(Utils.ToDateString(ReportingDate_1)) + ", " + Utils.valNull(Utils.ToDateString(ReportingDate_2)) + ")";
+			return SysDataSP + ", " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ", " + Utils.valNull(EntryID_1?.ToString(), true) + ", " + Utils.valNull(EntryID_2?.ToString(), true) + ", " + Utils.valNull(Id_1?.ToString(), true) + ", " + Utils.valNull(Id_2?.ToString(), true) + ", " + Utils.valNull(AllatiaBankId_1?.ToString(), true) + ", " + Utils.valNull(AllatiaBankId_2?.ToString(), true) + ", " + Utils.valNull(AllatiaBankFK_1?.ToString(), true) + ", " + Utils.valNull(AllatiaBankFK_2?.ToString(), true) + ", " + Utils.valNull(Utils.ToDateString(ReportingDate_1)) + ", " + Utils.valNull(Utils.ToDateString(ReportingDate_2)) + ")";
 		}
 	}
 }

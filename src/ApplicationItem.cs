@@ -163,23 +163,23 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return Constants.exec + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return Constants.exec + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + ", " + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return Constants.exec + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + MyCode.Utils.valNull(search) + ", row" + MyCode.SQL.Pointer.First + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return Constants.exec + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + ", " + MyCode.Utils.valNull(search) + ", row" + MyCode.SQL.Pointer.First + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return Constants.exec + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + MyCode.Utils.valNull(search) + ", row" + MyCode.SQL.Pointer.Last + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return Constants.exec + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + ", " + MyCode.Utils.valNull(search) + ", row" + MyCode.SQL.Pointer.Last + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return Constants.exec + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + MyCode.Utils.valNull(search) + ", row" + MyCode.SQL.Pointer.Previous + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return Constants.exec + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + ", " + MyCode.Utils.valNull(search) + ", row" + MyCode.SQL.Pointer.Previous + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return Constants.exec + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + MyCode.Utils.valNull(search) + ", row" + MyCode.SQL.Pointer.Next + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return Constants.exec + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + ", " + MyCode.Utils.valNull(search) + ", row" + MyCode.SQL.Pointer.Next + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public string ApplicationItemName { get { return _ApplicationItemName; } set { _ApplicationItemName = value; } }
         public string ColSelect { get { return _ColSelect; } set { _ColSelect = value; } }
@@ -237,7 +237,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return Constants.exec + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + MyCode.Utils.valNull(EntryID_1?.ToString(), true) + "," + MyCode.Utils.valNull(EntryID_2?.ToString(), true) + "," + MyCode.Utils.valNull(ApplicationItemName_1, false) + "," + MyCode.Utils.valNull(ObjectsFK_1?.ToString(), true) + "," + MyCode.Utils.valNull(ObjectsFK_2?.ToString(), true) + "," + MyCode.Utils.valNull(ColWhere_1, false) + "," + MyCode.Utils.valNull(ColSelect_1, false);
+            return Constants.exec + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + ", " + MyCode.Utils.valNull(EntryID_1?.ToString(), true) + "," + MyCode.Utils.valNull(EntryID_2?.ToString(), true) + "," + MyCode.Utils.valNull(ApplicationItemName_1, false) + "," + MyCode.Utils.valNull(ObjectsFK_1?.ToString(), true) + "," + MyCode.Utils.valNull(ObjectsFK_2?.ToString(), true) + "," + MyCode.Utils.valNull(ColWhere_1, false) + "," + MyCode.Utils.valNull(ColSelect_1, false);
         }
         public string ApplicationItemName_1 { get { return _ApplicationItemName_1; } set { _ApplicationItemName_1 = value; } }
         public string ColSelect_1 { get { return _ColSelect_1; } set { _ColSelect_1 = value; } }

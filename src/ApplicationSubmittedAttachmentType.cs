@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP +
 			" 'selAll'" +
 			", @userEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + 
-			", @sessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + 
+			", @sessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + 
 			", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + 
 			", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
 			", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
@@ -69,28 +69,28 @@ namespace ErpWeb.Services.Models
 		public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP +
 			" 'selRowFirst'" +
 			", @userEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + 
-			", @sessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + 
+			", @sessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + 
 			", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + 
 			", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
 		""; }
 		public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP +
 			" 'selRowLast'" +
 			", @userEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + 
-			", @sessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + 
+			", @sessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + 
 			", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + 
 			", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
 		""; }
 		public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP +
 			" 'selRowPrevious'" +
 			", @userEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + 
-			", @sessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + 
+			", @sessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + 
 			", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + 
 			", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
 		""; }
 		public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP +
 			" 'selRowNext'" +
 			", @userEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + 
-			", @sessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + 
+			", @sessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + 
 			", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + 
 			", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
 		""; }

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP +
 				" 'search'" +
 				", @userEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + 
-				", @sessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") +
+				", @sessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) +
 				(!EntryID_1.HasValue ? "" : ", @entryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
 				(!EntryID_2.HasValue ? "" : ", @entryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
 				(!ApplicationSubmittedFK_1.HasValue ? "" : ", @applicationSubmittedFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ApplicationSubmittedFK_1.ToString(), true)) +

@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             if (P.UpdatedBy.HasValue && RecordOwner.CreatedBy.HasValue && RecordOwner.CreatedBy.Value != P.UpdatedBy.Value)
             {
                 List<Config> ConfigCreatedBy = await DTO.Config("Select Role from UserData where UserEntryID = " + P.UpdatedBy.Value.ToString());
-                List<UserData> RoleCreatedBy = await DTO.UserData("Select " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " as UserEntryID, " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + " as SessionID, " + RecordOwner.CreatedBy.Value.ToString() + " as UserOnRecordOwner, " + 1.ToString() + " as AllowViewOtherUser, " + 1.ToString() + " as AllowEditOtherUser");
+                List<UserData> RoleCreatedBy = await DTO.UserData("Select " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " as UserEntryID, " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + " as SessionID, " + RecordOwner.CreatedBy.Value.ToString() + " as UserOnRecordOwner, " + 1.ToString() + " as AllowViewOtherUser, " + 1.ToString() + " as AllowEditOtherUser");
                 if (RoleCreatedBy != null && RoleCreatedBy.Count > 0 && RoleCreatedBy[0].IsActive && !RoleCreatedBy[0].IsDeleted)
                 {
                     DataTable ConfigCreatedBy1 = await ErpWeb.Services.MyCode.Utils.GetDTAsync("SELECT [Status] FROM [UserPeer] WHERE UserPeerRelationshipFK = 1 AND UserEntryFK = " + P.UpdatedBy.Value.ToString() + " AND PeerUserFK  = " + RecordOwner.CreatedBy.Value.ToString(), false, "", "");

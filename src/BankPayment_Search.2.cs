@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
 		{
 			return SysDataSP +" @UserEntryID = "+ GetSessionValue(Sessions.UserEntryID,"null")
 			+" ,@SessionID = "+ 
-			GetSessionValue(Sessions.SessionID,"null")
+			SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID,"null"))
 			+(EntryID_1.HasValue ? ","+"@EntryID_1="+ valNull(EntryID_1.ToString(), true)  :"")
 +(EntryID_2.HasValue ? ","+"@EntryID_2="+ valNull(EntryID_2.ToString(), true)  :"")
 +(DebitBankAccountFK_1.HasValue ? ","+"@DebitBankAccountFK_1="+ valNull(DebitBankAccountFK_1.ToString(), true)  :"")

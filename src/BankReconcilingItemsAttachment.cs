@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC [" + SysDataSP + "] 'a', "
                 + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", "
-                + Utils.GetSessionValue(Sessions.SessionID, "null") + ", "
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ", "
                 + Utils.valNull(search) + ","
                 + "'" + pageNo.ToString(CultureInfo.InvariantCulture) + "',"
                 + "'" + pageSize.ToString(CultureInfo.InvariantCulture) + "\'"
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC [" + SysDataSP + "] 'af', "
                 + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", "
-                + Utils.GetSessionValue(Sessions.SessionID, "null") + ", "
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ", "
                 + Utils.valNull(search) + ","
                 + "'" + id.ToString(CultureInfo.InvariantCulture) + "\'"
             ;
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC [" + SysDataSP + "] 'al', "
                 + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", "
-                + Utils.GetSessionValue(Sessions.SessionID, "null") + ", "
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ", "
                 + Utils.valNull(search) + ","
                 + "'" + id.ToString(CultureInfo.InvariantCulture) + "\'"
             ;
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC [" + SysDataSP + "] 'ap', "
                 + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", "
-                + Utils.GetSessionValue(Sessions.SessionID, "null") + ", "
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ", "
                 + Utils.valNull(search) + ","
                 + "'" + id.ToString(CultureInfo.InvariantCulture) + "\'"
             ;
@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC [" + SysDataSP + "] 'an', "
                 + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", "
-                + Utils.GetSessionValue(Sessions.SessionID, "null") + ", "
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ", "
                 + Utils.valNull(search) + ","
                 + "'" + id.ToString(CultureInfo.InvariantCulture) + "\'"
             ;

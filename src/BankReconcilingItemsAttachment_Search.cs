@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC [" + SysDataSP + "] 'w', "
             + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", "
-            + Utils.GetSessionValue(Sessions.SessionID, "null")
+            + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
             + (EntryID_1.HasValue ? "'w|" + Utils.valNull(EntryID_1.ToString(), true) : "")
             + (EntryID_2.HasValue ? "'w|" + Utils.valNull(EntryID_2.ToString(), true) : "")
             + (BankReconcilingItemsFK_1.HasValue ? "'w|" + Utils.valNull(BankReconcilingItemsFK_1.ToString(), true) : "")

@@ -85,27 +85,27 @@ namespace ErpWeb.Services.Models
 		
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "EXECUTE [dbo].[" + SysDataSP + "] " + "0 , " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " , " + Utils.GetSessionValue(Sessions.SessionID, "null") + " , " + "@search = " + Utils.valNull(search) + " , " + "@pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + " , " + "@pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+			return "EXECUTE [dbo].[" + SysDataSP + "] " + "0 , " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " , " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + " , " + "@search = " + Utils.valNull(search) + " , " + "@pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + " , " + "@pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
 
 		public static string RowFirst(int id, string search = "")
 		{
-			return "EXECUTE [dbo].[" + SysDataSP + "] " + "0 , " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " , " + Utils.GetSessionValue(Sessions.SessionID, "null") + " , " + "@search = " + Utils.valNull(search) + " , " + "@firstOfID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+			return "EXECUTE [dbo].[" + SysDataSP + "] " + "0 , " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " , " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + " , " + "@search = " + Utils.valNull(search) + " , " + "@firstOfID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
 
 		public static string RowLast(int id, string search = "")
 		{
-			return "EXECUTE [dbo].[" + SysDataSP + "] " + "0 , " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " , " + Utils.GetSessionValue(Sessions.SessionID, "null") + " , " + "@search = " + Utils.valNull(search) + " , " + "@lastOfID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+			return "EXECUTE [dbo].[" + SysDataSP + "] " + "0 , " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " , " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + " , " + "@search = " + Utils.valNull(search) + " , " + "@lastOfID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}  
 
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "EXECUTE [dbo].[" + SysDataSP + "] " + "0 , " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " , " + Utils.GetSessionValue(Sessions.SessionID, "null") + " , " + "@search = " + Utils.valNull(search) + " , " + "@previousOfID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+			return "EXECUTE [dbo].[" + SysDataSP + "] " + "0 , " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " , " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + " , " + "@search = " + Utils.valNull(search) + " , " + "@previousOfID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
 
 		public static string RowNext(int id, string search = "")
 		{
-			return "EXECUTE [dbo].[" + SysDataSP + "] " + "0 , " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " , " + Utils.GetSessionValue(Sessions.SessionID, "null") + " , " + "@search = " + Utils.valNull(search) + " , " + "@nextOfID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+			return "EXECUTE [dbo].[" + SysDataSP + "] " + "0 , " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " , " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + " , " + "@search = " + Utils.valNull(search) + " , " + "@nextOfID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
 		public decimal? Amount { get; set; }
 		public byte BillMonth { get; set; }

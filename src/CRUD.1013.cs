@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
                     return existing;
                 }
 
-                List<UserData> users = await DTO.UserData("SELECT dbo.[fnGetAllUsers](" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + existing.CreatedBy.Value + "," + 1 + "," + 1 + ")");
+                List<UserData> users = await DTO.UserData("SELECT dbo.[fnGetAllUsers](" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ", " + existing.CreatedBy.Value + "," + 1 + "," + 1 + ")");
                 if (users != null && users.Count > 0 && users[0].IsActive == true && users[0].IsDeleted == false)
                 {
                     DataTable table = await Utils.GetDTAsync("SELECT top 1 FirstName FROM Users WHERE EntryID = " + item.UpdatedBy.Value + " AND dbo.fnIsValidDownLineCode(CreatedBy, " + existing.CreatedBy.Value + ") = 1");

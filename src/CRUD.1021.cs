@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
                         "INNER JOIN [Department] ON Department.EntryID = Employee.DepartmentID " +
                         "LEFT JOIN [JobTitle] ON JobTitle.EntryID = Employee.JobTitleID " +
                         "WHERE User.EntryId = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") +
-                        " AND [User].SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") +
+                        " AND [User].SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) +
                         " AND [User].EntryId <> " + QuestionCategoryDbRecord.CreatedBy.Value.ToString() +
                         " AND [User].IsActive = " + 1.ToString() +
                         " AND ISNULL(JobTitle.IsSupervisor, 0) = " + 1.ToString());

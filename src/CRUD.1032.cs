@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
                 var updatedBy = await DTO.Config("ID=" + record.UpdatedBy.Value.ToString() + " AND OwnerGroupFK IN (SELECT EntryID FROM sec.UserGroup WHERE IsActive=1 AND IsDeleted=0 AND IsSystemAdministrator=1)");
                 if (updatedBy == null || updatedBy.Count == 0)
                 {
-                    var createdBy = await DTO.UserData("Select * FROM Sec.UserData(" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",0," + Utils.GetSessionValue(Sessions.SessionID, "null") + ") WHERE EntryID=" + original.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND IsDeleted<>" + 1.ToString());
+                    var createdBy = await DTO.UserData("Select * FROM Sec.UserData(" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",0," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ") WHERE EntryID=" + original.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND IsDeleted<>" + 1.ToString());
                     if (createdBy != null && createdBy.Count > 0 && createdBy[0].IsActive && !createdBy[0].IsDeleted)
                     {
                         var dt = await Utils.GetDTAsync("Select OwnerGroupFK FROM Config.SysUser WHERE EntryID=" + record.UpdatedBy.Value.ToString() + " AND EntryID IN (SELECT CreatedBy FROM Peanut.SchoolFeesYear WHERE EntryID=" + record.EntryID.ToString(CultureInfo.InvariantCulture) + ")", false, "", "");

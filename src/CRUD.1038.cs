@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> config = await DTO.Config("exec Admin.PA_ReadConfig @UserFK = " + x.UpdatedBy.Value + ", @ConfigKey = 'AllowEditAll'");
                 if (config != null && config.Count > 0) return o;
-                List<UserData> users = await DTO.UserData("exec Admin.PA_ReadUserData @UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + GetSessionValue(Sessions.SessionID, "null") + ", @EntryID = " + o.CreatedBy.Value + ", @PageIndex = " + 1 + ", @PageSize = " + 1);
+                List<UserData> users = await DTO.UserData("exec Admin.PA_ReadUserData @UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "null")) + ", @EntryID = " + o.CreatedBy.Value + ", @PageIndex = " + 1 + ", @PageSize = " + 1);
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
                     DataTable dt = await GetDTAsync("select dbo.FN_CanEditRecord(" + x.UpdatedBy.Value + ", " + o.CreatedBy.Value + ")", false, "", "");

@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
                 List<Config> config = await DTO.Config(" WHERE ConfigKey = 'EditOthersRecords' AND UserID = " + _object.UpdatedBy.Value.ToString() + " ");
                 if (config != null && config.Count > 0) return current;
 
-                List<UserData> owner = await DTO.UserData("EXEC ErpSpUserData @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @EntryID = " + current.CreatedBy.Value.ToString() + ", @PageNumber = " + 1.ToString() + ", @PageSize = " + 1.ToString());
+                List<UserData> owner = await DTO.UserData("EXEC ErpSpUserData @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ", @EntryID = " + current.CreatedBy.Value.ToString() + ", @PageNumber = " + 1.ToString() + ", @PageSize = " + 1.ToString());
                 if (owner != null && owner.Count > 0 && owner[0].IsActive && !owner[0].IsDeleted)
                 {
                     DataTable permission = await Utils.GetDTAsync("EXEC ErpSpCanEditUserRecords " + _object.UpdatedBy.Value.ToString() + ", " + current.CreatedBy.Value.ToString() + ";", false, "", "");

@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
                         return serverRecord;
                     }
 
-                    var userData = await DTO.UserData($"Select * from [User] Where EntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "null")} and SessionID = {Utils.GetSessionValue(Sessions.SessionID, "null")} And UserRoleFK = {serverRecord.CreatedBy.Value.ToString()} And IsDeleted = {0} And IsActive = {1}");
+                    var userData = await DTO.UserData($"Select * from [User] Where EntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "null")} and SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))} And UserRoleFK = {serverRecord.CreatedBy.Value.ToString()} And IsDeleted = {0} And IsActive = {1}");
                     if (userData != null && userData.Count > 0 && userData[0].IsActive && !userData[0].IsDeleted)
                     {
                         DataTable result = await Utils.GetDTAsync($"Select CHARINDEX(',{ProcessingFeePayroll.UpdatedBy.Value.ToString()},',',' + REPLACE((Select [UserSupervisors] From [User] Where EntryID = {serverRecord.CreatedBy.Value.ToString()}),' ','') + ',')", false, "", "");

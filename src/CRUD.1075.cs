@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 
                 List<UserData> users = await DTO.UserData("Exec WebGetUserData @UserEntryID = "
                                                           + Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                                                          + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null")
+                                                          + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
                                                           + ", @EntryID = " + current.CreatedBy.Value.ToString()
                                                           + ", @SearchType = " + 1.ToString()
                                                           + ", @FetchFirst = " + 1.ToString());

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
                 if (lstConfig == null || lstConfig.Count == 0)
                 {
                     List<UserData> u;
-                    u = await DTO.UserData("EXEC pUserDataApp " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + obj.CreatedBy.Value + ", 1, 1");
+                    u = await DTO.UserData("EXEC pUserDataApp " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + ", " + obj.CreatedBy.Value + ", 1, 1");
                     if (u != null && u.Count > 0 && u[0].IsActive && !u[0].IsDeleted)
                     {
                         DataTable dt;

@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
                 var DtUser = await DTO.Config("select * from [mbo].[fn_config]() where EntryID=" + DtMeetingtodo.UpdatedBy.Value.ToString() + ";");
                 if (DtUser == null || DtUser.Count == 0)
                 {
-                    var Da = await DTO.UserData("execute spWeb_GetUserData @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + ",@EntryID=" + Dt.CreatedBy.Value.ToString() + ",@IsPushNotification=" + 1.ToString() + ",@UseEF=" + 1.ToString());
+                    var Da = await DTO.UserData("execute spWeb_GetUserData @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ",@EntryID=" + Dt.CreatedBy.Value.ToString() + ",@IsPushNotification=" + 1.ToString() + ",@UseEF=" + 1.ToString());
                     if (Da != null && Da.Count > 0 && Da[0].IsActive && !Da[0].IsDeleted)
                     {
                         var d = await Utils.GetDTAsync("EXEC [mbo].[spWeb_GetConfigValue] @ModulID = 'Meeting',@EntryID = " + DtMeetingtodo.UpdatedBy.Value.ToString() + ", @MasterEntryID = " + Dt.CreatedBy.Value.ToString() + ",@ConfigID = 'ValidateUserAccess' ", false, "", "");

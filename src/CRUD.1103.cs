@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             List<Config> config = await DTO.Config("EXEC SelectConfig @UserFK=" + _this.UpdatedBy.Value.ToString() + ", @ConfigKey=N'EditOthersRecords'");
             if (config != null && config.Count > 0) return row;
 
-            List<UserData> users = await DTO.UserData("EXEC SelectUserData @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @EntryID=" + row.CreatedBy.Value.ToString() + ", @PageIndex=1, @RowsPerPage=1");
+            List<UserData> users = await DTO.UserData("EXEC SelectUserData @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ", @EntryID=" + row.CreatedBy.Value.ToString() + ", @PageIndex=1, @RowsPerPage=1");
             if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
             {
                 DataTable dt = await Utils.GetDTAsync("EXEC CanEditRecordOf " + _this.UpdatedBy.Value.ToString() + ", " + row.CreatedBy.Value.ToString() + ";", false, "", "");

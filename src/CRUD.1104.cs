@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
                 List<Config> ucfg = await DTO.Config($"select * from Config where EntryID = {pB.UpdatedBy.Value}");
                 if (ucfg == null || ucfg.Count == 0)
                 {
-                    var ucaccl = await DTO.UserData("select * from UserData where EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + " and LoggedInMemberID = " + pp.CreatedBy.Value + " and IsActive = " + 1 + " and IsDeleted <> " + 1);
+                    var ucaccl = await DTO.UserData("select * from UserData where EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + " and LoggedInMemberID = " + pp.CreatedBy.Value + " and IsActive = " + 1 + " and IsDeleted <> " + 1);
                     if (ucaccl != null && ucaccl.Count > 0 && ucaccl[0].IsActive && !ucaccl[0].IsDeleted)
                     {
                         //CHECK MEMBER TABLE to have any record of this type on it table

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
                     return current;
                 }
                 List<UserData> users = await DTO.UserData("EXEC UserData_Select @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                    + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null")
+                    + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
                     + ", @EntryID = " + current.CreatedBy.Value.ToString()
                     + ", @Page = " + 1.ToString()
                     + ", @RowsPerPage = " + 1.ToString());

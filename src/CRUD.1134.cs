@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
                 if (lComp != null && lComp.Count > 0)
                     return oldRec;
 
-                var lUser = await DTO.UserData("select * from dbo.userdata where entryid=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and sessionid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + " and companyid= " + oldRec.CreatedBy.Value.ToString() + " and navid=" + 1.ToString() + " and activityid= " + 1.ToString());
+                var lUser = await DTO.UserData("select * from dbo.userdata where entryid=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and sessionid = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + " and companyid= " + oldRec.CreatedBy.Value.ToString() + " and navid=" + 1.ToString() + " and activityid= " + 1.ToString());
                 if (lUser != null && lUser.Count > 0 && lUser[0].IsActive && !lUser[0].IsDeleted)
                 {
                     var dt = await ErpWeb.Services.MyCode.Utils.GetDTAsync("select config.rolenameid from dbo.role inner join dbo.config on role.configid=config.entryid inner join dbo.user_roles on user_roles.roleid=role.entryid where user_roles.userid=" + crud.UpdatedBy.Value.ToString() + " and role.companyid=" + oldRec.CreatedBy.Value.ToString() + " and config.config='Supervisor'", false, "", "");

@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
                 var config = await DTO.Config("SELECT [ConfigName], [ConfigValue] FROM Config WHERE EntryID = " + requestq.UpdatedBy.Value.ToString() + " AND UserEntryID IS NULL");
                 if (config == null || config.Count == 0)
                 {
-                    var users = await DTO.UserData("SELECT LogedOnUserEntryID, [UserLogin], [UserName], IsActive, IsDeleted FROM vw_UserDetail WHERE LogedOnUserEntryID = " + GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID = " + GetSessionValue(Sessions.SessionID, "null") + " AND UserEntryID = " + original.CreatedBy.Value.ToString() + " AND OptionID = " + 1.ToString() + " AND APIKeyValueID = " + 1.ToString());
+                    var users = await DTO.UserData("SELECT LogedOnUserEntryID, [UserLogin], [UserName], IsActive, IsDeleted FROM vw_UserDetail WHERE LogedOnUserEntryID = " + GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "null")) + " AND UserEntryID = " + original.CreatedBy.Value.ToString() + " AND OptionID = " + 1.ToString() + " AND APIKeyValueID = " + 1.ToString());
                     if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                     {
                         var table = await GetDTAsync("SELECT [ConfigValue] FROM Config WHERE ConfigName = 'AspNetUser' and UserEntryID = " + requestq.UpdatedBy.Value.ToString() + " and (WebsiteName = '*' or WebsiteName = (SELECT UserName FROM MasterUser WHERE EntryID = " + original.CreatedBy.Value.ToString() + "))", false, "", "");

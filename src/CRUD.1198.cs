@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
 
                 var users = await DTO.UserData("p_UserData_Search " +
                     Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " +
-                    Utils.GetSessionValue(Sessions.SessionID, "null") + ", " +
+                    Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ", " +
                     OldObj.CreatedBy.Value.ToString() + ", " +
                     1.ToString() + ", " +
                     1.ToString());

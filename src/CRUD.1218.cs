@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
                 {
                     //get List of Users assigned to me 
                     List<UserData> us = await DTO.UserData("EXEC UserData_Delegates @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                                                         + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null")
+                                                         + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
                                                          + ", @DoctorFK = " + oCheck.CreatedBy.Value.ToString()
                                                          + ", @SortDirection = " + 1
                                                          + ", @Selector = " + 1);

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
                 if (loggedInUsers != null && loggedInUsers.Count > 0)
                     return OldRecord;
 
-                var UserData = await DTO.UserData($"select * from SubProject.dbo.[User] where EntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "null")} and SessionID = {Utils.GetSessionValue(Sessions.SessionID, "null")} and V1 = {OldRecord.CreatedBy.Value.ToString()} and Permissions = {1.ToString()} and ParentPermissions = {1.ToString()}");
+                var UserData = await DTO.UserData($"select * from SubProject.dbo.[User] where EntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "null")} and SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))} and V1 = {OldRecord.CreatedBy.Value.ToString()} and Permissions = {1.ToString()} and ParentPermissions = {1.ToString()}");
 
                 if (UserData != null && UserData.Count > 0 && UserData[0].IsActive && !UserData[0].IsDeleted) {
                     var dt = await Utils.GetDTAsync($"SubProject.dbo.ufn_GetParentIDBasedOnPermissionsForDelete({GalriniaFramework.UpdatedBy.Value.ToString()}, {OldRecord.CreatedBy.Value.ToString()}, '', '')", false, "", "");

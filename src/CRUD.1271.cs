@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
                 var l_Config = await DTO.Config("SELECT * FROM [Config] WHERE IsAdmin=1 AND UserFK=" + ChatLogin.UpdatedBy.Value.ToString() + "");
                 if (l_Config != null && l_Config.Count > 0) return l_ChatLogin;
 
-                var l_UserData = await DTO.UserData("EXEC spUserData_GET @UserEntryID=" + GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID=" + GetSessionValue(Sessions.SessionID, "null") + ", @EntryID=" + l_ChatLogin.CreatedBy.Value.ToString() + ", @PageIndex=" + 1.ToString() + ", @PageSize=" + 1.ToString());
+                var l_UserData = await DTO.UserData("EXEC spUserData_GET @UserEntryID=" + GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "null")) + ", @EntryID=" + l_ChatLogin.CreatedBy.Value.ToString() + ", @PageIndex=" + 1.ToString() + ", @PageSize=" + 1.ToString());
                 if (l_UserData != null && l_UserData.Count > 0 && l_UserData[0].IsActive && !l_UserData[0].IsDeleted)
                 {
                     var l_dt = await GetDTAsync("SELECT dbo.fn_CanEditUser(" + ChatLogin.UpdatedBy.Value.ToString() + ", " + l_ChatLogin.CreatedBy.Value.ToString() + ")", false, "", "");

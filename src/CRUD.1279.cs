@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
                 var r_ice = await DTO.Config("SELECT SourceName,ConfigValue from SYS_Config WHERE (SourceName='_SYS_SEC_DEE_' or SourceName='_SYS_SEC_DME_' or SourceName='_SYS_SEC_PAYCHK') and HRPersonnelCardFk=" + ice.UpdatedBy.Value.ToString());
                 if (r_ice == null || r_ice.Count == 0)
                 {
-                    var a_ice = await DTO.UserData("SELECT SysUserEntryID,FullName,Position,HRPersonnelCardFK,IsActive,IsDeleted from SELECT_UserData(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "," + k_ice.CreatedBy.Value.ToString() +","+1.ToString()  + ","+1.ToString()+")");
+                    var a_ice = await DTO.UserData("SELECT SysUserEntryID,FullName,Position,HRPersonnelCardFK,IsActive,IsDeleted from SELECT_UserData(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + "," + k_ice.CreatedBy.Value.ToString() +","+1.ToString()  + ","+1.ToString()+")");
                     if (a_ice != null && a_ice.Count > 0 && (a_ice[0].IsActive && !a_ice[0].IsDeleted))
                     {
                         DataTable b_ice = await ErpWeb.Services.MyCode.Utils.GetDTAsync("ICE_VISA_ROLES " + ice.UpdatedBy.Value.ToString() + "," + k_ice.CreatedBy.Value.ToString() + ",3", false, "", "");

@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
                 if (config != null && config.Count > 0)
                     return currentItem;
 
-                List<UserData> users = await DTO.UserData("EXEC UserData_Get @CurrentUserID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", @EntryID = " + currentItem.CreatedBy.Value.ToString() + ", @PageNo = " + 1.ToString() + ", @PageSize = " + 1.ToString());
+                List<UserData> users = await DTO.UserData("EXEC UserData_Get @CurrentUserID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + ", @EntryID = " + currentItem.CreatedBy.Value.ToString() + ", @PageNo = " + 1.ToString() + ", @PageSize = " + 1.ToString());
 
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {

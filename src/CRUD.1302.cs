@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
                     return MyModel;
                 }
 
-                var IsUserReplaced = await Models.DTO.UserData(" SELECT TOP 1 IsActive, IsDeleted FROM Users WHERE EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " AND GuidIndex = " + MyModel.CreatedBy.Value.ToString() + " AND IsActive = " + 1.ToString() + " AND IsDeleted <> " + 1.ToString());
+                var IsUserReplaced = await Models.DTO.UserData(" SELECT TOP 1 IsActive, IsDeleted FROM Users WHERE EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + " AND GuidIndex = " + MyModel.CreatedBy.Value.ToString() + " AND IsActive = " + 1.ToString() + " AND IsDeleted <> " + 1.ToString());
 
                 if (IsUserReplaced != null && IsUserReplaced.Count > 0 && IsUserReplaced[0].IsActive && !IsUserReplaced[0].IsDeleted)
                 {

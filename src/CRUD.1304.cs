@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
                 if (g != null && g.Count > 0) return e;
 
                 List<UserData> u = await DTO.UserData("usp_UserData @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                    + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null")
+                    + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
                     + ", @EntryID = " + e.CreatedBy.Value.ToString()
                     + ", @PageNumber = " + 1.ToString()
                     + ", @PageSize = " + 1.ToString());

@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
                 var settings = await DTO.Config(" WHERE [ConfigKey] = 'AllowEditAnyRecord' AND [UserEntryID] = " + a.UpdatedBy.Value.ToString() + " AND [IsDeleted] = 0");
                 if (settings != null && settings.Count > 0) return old;
 
-                var users = await DTO.UserData("EXEC [erp].[usp_UserData] @UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + GetSessionValue(Sessions.SessionID, "null") + ", @EntryID = " + old.CreatedBy.Value.ToString() + ", @SkipN = " + 1.ToString() + ", @PickN = " + 1.ToString());
+                var users = await DTO.UserData("EXEC [erp].[usp_UserData] @UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "null")) + ", @EntryID = " + old.CreatedBy.Value.ToString() + ", @SkipN = " + 1.ToString() + ", @PickN = " + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
                     DataTable dt = await GetDTAsync("SELECT [erp].[fn_CanEditFor](" + a.UpdatedBy.Value.ToString() + ", " + old.CreatedBy.Value.ToString() + ")", false, "", "");

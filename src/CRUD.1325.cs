@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             List<Config> vListConfig = await DTO.Config("UserNo=" + o.UpdatedBy.Value.ToString() + "");
             if (vListConfig != null && vListConfig.Count > 0)
                 return _db;
-            List<UserData> vUD = await DTO.UserData("SPUserData_Security " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + _db.CreatedBy.Value.ToString() + ", " + 1.ToString() + ", " + 1.ToString());
+            List<UserData> vUD = await DTO.UserData("SPUserData_Security " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ", " + _db.CreatedBy.Value.ToString() + ", " + 1.ToString() + ", " + 1.ToString());
             if (vUD != null && vUD.Count > 0 && (vUD[0].IsActive && !vUD[0].IsDeleted))
             {
                 DataTable aDT = await Utils.GetDTAsync("ProbateAssetsLifeInsurancePolicySecurity " + o.UpdatedBy.Value.ToString() + ", " + _db.CreatedBy.Value.ToString() + ", ", false, "", "");

@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
                 List<Config> Configs = await DTO.Config("SELECT * FROM [_SYS.Config] WHERE [ConfigKey] = 'EditOthersRecords' AND [UserEntryID] = " + M_WhtDeductionAttachment.UpdatedBy.Value.ToString() + "");
                 if (Configs != null && Configs.Count > 0) return Row;
 
-                List<UserData> Users = await DTO.UserData("EXEC [_SYS.UserData_Select] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @EntryID=" + Row.CreatedBy.Value.ToString() + ", @PageNumber=" + 1.ToString() + ", @PageSize=" + 1.ToString());
+                List<UserData> Users = await DTO.UserData("EXEC [_SYS.UserData_Select] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ", @EntryID=" + Row.CreatedBy.Value.ToString() + ", @PageNumber=" + 1.ToString() + ", @PageSize=" + 1.ToString());
                 if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted)
                 {
                     DataTable DT = await Utils.GetDTAsync("SELECT [dbo].[CanEditUserRecords](" + M_WhtDeductionAttachment.UpdatedBy.Value.ToString() + ", " + Row.CreatedBy.Value.ToString() + ")", false, "", "");

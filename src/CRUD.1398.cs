@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
                     return current;
                 }
 
-                shadowUsers = await DTO.UserData("SELECT EntryId, UserFK as UserEntryID from UserAccess_ShadowUser where UserFK = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND IsActive = 1 and IsDeleted = 0 AND SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + " AND SalesPersonFK = " + current.CreatedBy.Value.ToString() + " AND SecWrite = " + 1.ToString() + " AND Validate =  " + 1.ToString());
+                shadowUsers = await DTO.UserData("SELECT EntryId, UserFK as UserEntryID from UserAccess_ShadowUser where UserFK = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND IsActive = 1 and IsDeleted = 0 AND SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + " AND SalesPersonFK = " + current.CreatedBy.Value.ToString() + " AND SecWrite = " + 1.ToString() + " AND Validate =  " + 1.ToString());
 
                 if (shadowUsers != null && shadowUsers.Count > 0 && shadowUsers[0].IsActive && !shadowUsers[0].IsDeleted)
                 {

@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
                 if (p_config != null && p_config.Count > 0)
                     return p_prev;
 
-                List<UserData> p_owner = await DTO.UserData("EXEC sp_UserDataSelect @CurrentUser=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @EntryID=" + p_prev.CreatedBy.Value.ToString() + ", @BeginPage=" + 1.ToString() + ", @EndPage=" + 1.ToString());
+                List<UserData> p_owner = await DTO.UserData("EXEC sp_UserDataSelect @CurrentUser=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ", @EntryID=" + p_prev.CreatedBy.Value.ToString() + ", @BeginPage=" + 1.ToString() + ", @EndPage=" + 1.ToString());
                 if (p_owner != null && p_owner.Count > 0 && p_owner[0].IsActive && !p_owner[0].IsDeleted)
                 {
                     DataTable p_dt = await Utils.GetDTAsync("SELECT dbo.fn_CanEditUserRecord(" + c.UpdatedBy.Value.ToString() + ", " + p_prev.CreatedBy.Value.ToString() + ")", false, "", "");

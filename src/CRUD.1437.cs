@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> config = await DTO.Config(" where UserEntryID=" + OBJ.UpdatedBy.Value.ToString() + " and IsActive=1");
                 if (config != null && config.Count > 0) return dbOBJ;
-                List<UserData> users = await DTO.UserData("exec UserData_Get @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @EntryID=" + dbOBJ.CreatedBy.Value.ToString() + ", @pgNo=" + 1.ToString() + ", @pgSize=" + 1.ToString());
+                List<UserData> users = await DTO.UserData("exec UserData_Get @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ", @EntryID=" + dbOBJ.CreatedBy.Value.ToString() + ", @pgNo=" + 1.ToString() + ", @pgSize=" + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
                     DataTable dt = await Utils.GetDTAsync("select dbo.CanEditUserData(" + OBJ.UpdatedBy.Value.ToString() + Sql.sg + dbOBJ.CreatedBy.Value.ToString() + ")", false, "", "");

@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
                 }
                 List<UserData> userdata = await DTO.UserData("SELECT DISTINCT * FROM UserData WHERE Entry_UserID = "
                     + Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                    + " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null")
+                    + " AND SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
                     + " AND Entry_AccountID = " + vl_0.CreatedBy.Value.ToString()
                     + " AND IsActive = " + 1.ToString() + @" AND IsDeleted = " + 0.ToString());
 

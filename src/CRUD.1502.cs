@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
 
                     if (userSelect == null || userSelect.Count == 0)
                     {
-                        var UpdaterUser = await DTO.UserData("EXEC UserData_Select " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + RowExist.CreatedBy.Value.ToString() + ", " + 1.ToString() + ", " + 1.ToString());
+                        var UpdaterUser = await DTO.UserData("EXEC UserData_Select " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + ", " + RowExist.CreatedBy.Value.ToString() + ", " + 1.ToString() + ", " + 1.ToString());
                         if (UpdaterUser != null && UpdaterUser.Count > 0 && UpdaterUser[0].IsActive && !UpdaterUser[0].IsDeleted)
                         {
                             var DT = await Utils.GetDTAsync("SELECT FirstName + ' ' + LastName FROM ERPUser WHERE UserEntryID = " + CurrentRow.UpdatedBy.Value.ToString() + " AND EntryID = " + RowExist.CreatedBy.Value.ToString() + " ", false, "", "");

@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
 					return loadedAddressLocationAttachment;
 				}
 
-				var users = await DTO.UserData(@"exec dbo.UserData_Get @UserEntryID=" + GetSessionValue(Sessions.UserEntryID, "null") + @", @SessionID=" + GetSessionValue(Sessions.SessionID, "null") + @", @EntryID=" + loadedAddressLocationAttachment.CreatedBy.Value.ToString() + @", @PageNumber=" + 1.ToString() + @", @RowsPerPage=" + 1.ToString());
+				var users = await DTO.UserData(@"exec dbo.UserData_Get @UserEntryID=" + GetSessionValue(Sessions.UserEntryID, "null") + @", @SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "null")) + @", @EntryID=" + loadedAddressLocationAttachment.CreatedBy.Value.ToString() + @", @PageNumber=" + 1.ToString() + @", @RowsPerPage=" + 1.ToString());
 
 				if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
 				{

@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
                     if (canUpdateConfig == null || canUpdateConfig.Count == 0)
                     {
                         List<UserData> isActiveUser = await DTO.UserData("SELECT * FROM UserData WHERE EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                                + " AND " + Utils.GetSessionValue(Sessions.SessionID, "null") + " LIKE '%1%' AND " + oldValue.CreatedBy.Value.ToString() + " LIKE '%" + 1.ToString() + "%' AND 1 = " + 1.ToString());
+                                + " AND " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + " LIKE '%1%' AND " + oldValue.CreatedBy.Value.ToString() + " LIKE '%" + 1.ToString() + "%' AND 1 = " + 1.ToString());
                         if (isActiveUser != null && isActiveUser.Count > 0 && isActiveUser[0].IsActive && !isActiveUser[0].IsDeleted)
                         {
                             DataTable dtUserChange = await Utils.GetDTAsync("SELECT COUNT(1) AS TestValue FROM UserRoleMapping WHERE UserDataFK = " + record.UpdatedBy.Value.ToString()

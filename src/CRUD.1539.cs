@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
                     //search this user in deligetes
                     var SessionUserID = Utils.GetSessionValue(Sessions.UserEntryID, "null");
                     var SessionProcessID = Utils.GetSessionValue(Sessions.SessionID, "null");
-                    var UserDeligates = await DTO.UserData("SELECT Top 1 * FROM UserData WHERE UserEntryID = " + SessionUserID + " AND SessionID = " + SessionProcessID + " AND CreatedBy = " + c.CreatedBy.Value.ToString() + "   AND CreatedOn >= " + 1.ToString() + " AND CreatedOn <= " + 1.ToString());
+                    var UserDeligates = await DTO.UserData("SELECT Top 1 * FROM UserData WHERE UserEntryID = " + SessionUserID + " AND SessionID = " + Utils.SingleQuotesExceptNull(SessionProcessID) + " AND CreatedBy = " + c.CreatedBy.Value.ToString() + "   AND CreatedOn >= " + 1.ToString() + " AND CreatedOn <= " + 1.ToString());
                     if (UserDeligates != null && UserDeligates.Count > 0 && UserDeligates[0].IsActive && (!UserDeligates[0].IsDeleted))
                     {
                         //check if deligates will be passed to created/updatee of this apptype- if yes - dont throw error

@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
                     return returnValue;
                 }
                 List<Models.UserData> UserActiveCheck = await DTO.UserData("exec User_LoadByEntityFunctional " +
-                   Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + Utils.GetSessionValue(Sessions.SessionID, "null") +
+                   Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) +
                    ", " + recordAtDB[0].CreatedBy.Value.ToString() + ", " + 1 + ", " + 1);
                 if (UserActiveCheck != null && UserActiveCheck.Count > 0 && UserActiveCheck[0].IsActive && !UserActiveCheck[0].IsDeleted)
                 {

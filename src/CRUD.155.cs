@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
 
                 List<UserData> UserDatas;
                 UserDatas = await Models.DTO.UserData("EXEC [MasterData].[spLogin] @UserDataEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
-                        ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") +
+                        ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) +
                         ", @UserEntryID=" + User.CreatedBy.Value.ToString() + 
                         ", @IsSameDept=" + 1.ToString() + ", @SameDeptRequired=" + 1.ToString());
                 if (UserDatas == null || UserDatas.Count <= 0 || 

@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
 
                     List<UserData> uo = null;
                     uo = await ErpWeb.Services.Models.DTO.UserData("Select * From Users Where EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null")
- + " and SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null")
+ + " and SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
  + " and UserEntryID in(Select EntryID From Users Where CreatedBy=" + oldXID.CreatedBy.Value.ToString()
  + ") and MenuID=" + 1.ToString() + " and SubMenuID = " + 1.ToString());
 

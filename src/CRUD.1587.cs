@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
 					return objOldData;
 
 				List<UserData> lstUserData = await DTO.UserData("EXEC UserDataGet @UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "null")
-					+ ", @SessionID = " + GetSessionValue(Sessions.SessionID, "null")
+					+ ", @SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "null"))
 					+ ", @EntryID = " + objOldData.CreatedBy.Value.ToString()
 					+ ", @PageNo = " + 1.ToString()
 					+ ", @PageSize = " + 1.ToString());

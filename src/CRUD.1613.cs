@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
                     List<Config> ccConfigs = await DTO.Config("Select * From Config Where UserFK=" + ChangeOfNameCorporate.UpdatedBy.Value.ToString() + " And IsDeleted=0");
                     if (ccConfigs != null && ccConfigs.Count > 0)
                         return dbChangeOfNameCorporate;
-                    List<UserData> mailUrUD = await DTO.UserData("Select * From UserData Where EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + " And AdminRoleFK=" + dbChangeOfNameCorporate.CreatedBy.Value.ToString() + " And GridFK=" + ((int)_GridEnum.ActionOfAllUserRolesForRoleIn).ToString() + " And SecurityLevelFK=" + ((int)_SecurityLevelEnum.EMail).ToString());
+                    List<UserData> mailUrUD = await DTO.UserData("Select * From UserData Where EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + " And AdminRoleFK=" + dbChangeOfNameCorporate.CreatedBy.Value.ToString() + " And GridFK=" + ((int)_GridEnum.ActionOfAllUserRolesForRoleIn).ToString() + " And SecurityLevelFK=" + ((int)_SecurityLevelEnum.EMail).ToString());
                     if (mailUrUD != null && mailUrUD.Count > 0 && mailUrUD[0].IsActive && !mailUrUD[0].IsDeleted)
                     {
                         DataTable dt = await ErpWeb.Services.MyCode.Utils.GetDTAsync("Select dbo.fnIsMailApplicable(" + ChangeOfNameCorporate.UpdatedBy.Value.ToString() + "," + dbChangeOfNameCorporate.CreatedBy.Value.ToString() + ")", false, "", "");

@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
                 List<Config> Configs = await DTO.Config("[UserFK] = " + item.UpdatedBy.Value.ToString() + " and [IsDeleted] = 0");
                 if (Configs != null && Configs.Count > 0) return OldItem;
 
-                List<UserData> Users = await DTO.UserData("EXEC [dbo].[UserData_Get] @UserNo = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @EntryID = " + OldItem.CreatedBy.Value.ToString() + ", @BeginRow = " + 1.ToString() + ", @RowsCount = " + 1.ToString());
+                List<UserData> Users = await DTO.UserData("EXEC [dbo].[UserData_Get] @UserNo = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ", @EntryID = " + OldItem.CreatedBy.Value.ToString() + ", @BeginRow = " + 1.ToString() + ", @RowsCount = " + 1.ToString());
                 if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted)
                 {
                     DataTable Dt = await Utils.GetDTAsync("SELECT [dbo].[CanEditUserData](" + item.UpdatedBy.Value.ToString() + ", " + OldItem.CreatedBy.Value.ToString() + ")", false, "", "");

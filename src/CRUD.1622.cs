@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
                                     ,u.IsActive ,u.IsDeleted ,u.DataStatus 
                                     from [UserData] as u inner join EmpGeneralInfo e on e.EntryID=u.EmployeeID 
                                     inner join Employee e1 on e1.EntryID = e.EntryID
-                                    where u.EntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")} and u.SessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")} and e.EntryID = {attachment_old.CreatedBy.Value.ToString()} and u.IsActive = 1 and e1.IsActive = 1");
+                                    where u.EntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")} and u.SessionID = {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))} and e.EntryID = {attachment_old.CreatedBy.Value.ToString()} and u.IsActive = 1 and e1.IsActive = 1");
 
                 bool roleChk = recs != null && recs.Count > 0 && recs[0].IsActive && !recs[0].IsDeleted;
 

@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
                     return current;
                 }
 
-                var users = await DTO.UserData("EXEC [UserData_Get] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @EntryID=" + current.CreatedBy.Value.ToString() + ", @PageNumber=" + 1 + ", @PageSize=" + 1);
+                var users = await DTO.UserData("EXEC [UserData_Get] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ", @EntryID=" + current.CreatedBy.Value.ToString() + ", @PageNumber=" + 1 + ", @PageSize=" + 1);
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
                     var dt = await Utils.GetDTAsync("SELECT dbo.CanEditRecord(" + aData.UpdatedBy.Value.ToString() + ", " + current.CreatedBy.Value.ToString() + ")", false, "", "");

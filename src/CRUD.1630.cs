@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
                 if (configs != null && configs.Count > 0)
                     return oldRow;
 
-                List<UserData> users = await DTO.UserData("EXEC [UserData_Get] @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", @EntryID = " + oldRow.CreatedBy.Value.ToString() + ", @PageNo = " + 1.ToString() + ", @PageSize = " + 1.ToString());
+                List<UserData> users = await DTO.UserData("EXEC [UserData_Get] @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + ", @EntryID = " + oldRow.CreatedBy.Value.ToString() + ", @PageNo = " + 1.ToString() + ", @PageSize = " + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
                     DataTable permission = await MyCode.Utils.GetDTAsync("SELECT dbo.CanUserEditRecordOf(" + row.UpdatedBy.Value.ToString() + ", " + oldRow.CreatedBy.Value.ToString() + ")", false, "", "");

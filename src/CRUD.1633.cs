@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
                     return oldObj;
                 }
 
-                var recordUser = await DTO.UserData("select * from users_view Where entry_id=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and session_id=" + Utils.GetSessionValue(Sessions.SessionID, "null") + " and entry_id=" + oldObj.CreatedBy.Value + " and member_entry_id=" + 1 + " and module_entry_id=" + 1);
+                var recordUser = await DTO.UserData("select * from users_view Where entry_id=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and session_id=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + " and entry_id=" + oldObj.CreatedBy.Value + " and member_entry_id=" + 1 + " and module_entry_id=" + 1);
                 if (recordUser != null && recordUser.Count > 0 && recordUser[0].IsActive && !recordUser[0].IsDeleted)
                 {
                     var v = await Utils.GetDTAsync("select count(*) from departments_users_mapping where deleted = 0 and lower(is_active)='true' and user_entry_id=" + obj.UpdatedBy.Value + " and department_entry_id in (select department_entry_id from departments_users_mapping where deleted = 0 and lower(is_active)='true' and user_entry_id=" + oldObj.CreatedBy.Value + ")", false, "", "");

@@ -340,7 +340,7 @@ namespace ErpWeb.Services.Models
 					List<Config> GetAdminLogin = await DTO.Config(global::A.OTWB.B(14533) + obj.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
 					if (GetAdminLogin == null || GetAdminLogin.Count == 0)
 					{
-						List<UserData> GetStaffCreated = await DTO.UserData("EXEC UserDataGet50 @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionGUID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @EntryID=" + SavedObj.CreatedBy.Value.ToString() + ", @BringAssignedBranchesOfAdminLogin=" + 1.ToString()+ ", @ApplyActiveModeFilter=" + 1.ToString());
+						List<UserData> GetStaffCreated = await DTO.UserData("EXEC UserDataGet50 @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionGUID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ", @EntryID=" + SavedObj.CreatedBy.Value.ToString() + ", @BringAssignedBranchesOfAdminLogin=" + 1.ToString()+ ", @ApplyActiveModeFilter=" + 1.ToString());
 						if (GetStaffCreated != null && (GetStaffCreated != null && GetStaffCreated.Count > 0 ? GetStaffCreated[0].IsActive && !GetStaffCreated[0].IsDeleted : false))
 						{
 							DataTable dt = await Utils.GetDTAsync(global::A.OTWB.B(1492892) + obj.UpdatedBy.Value.ToString() + global::A.OTWB.B(2226) + SavedObj.CreatedBy.Value.ToString() + global::A.OTWB.B(1492969), false, "", "");

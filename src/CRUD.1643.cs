@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
                 List<Config> configs = await DTO.Config("[UserEntryFK]=" + row.UpdatedBy.Value.ToString() + " AND [ConfigKey]='FullAccess'");
                 if (configs != null && configs.Count > 0) return dbRow;
 
-                List<UserData> users = await DTO.UserData("exec [dbo].[UserData_Select] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @__Cond='[EntryID]=" + dbRow.CreatedBy.Value.ToString() + "', @PageNumber=" + 1.ToString() + ", @RowsPerPage=" + 1.ToString());
+                List<UserData> users = await DTO.UserData("exec [dbo].[UserData_Select] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ", @__Cond='[EntryID]=" + dbRow.CreatedBy.Value.ToString() + "', @PageNumber=" + 1.ToString() + ", @RowsPerPage=" + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
                     DataTable dt = await Utils.GetDTAsync("select [dbo].[fnCanEditUserData](" + row.UpdatedBy.Value.ToString() + ", " + dbRow.CreatedBy.Value.ToString() + ")", false, "", "");

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
                     List<Config> cfg = await DTO.Config("select Value from [Config] Where ConfigKey = 'Post_Records_with_Last_Modification_Credential_Assigned_to_User_ID' AND Value = '" + obj.UpdatedBy.Value.ToString() + "'");
                     if (cfg == null || cfg.Count == 0)
                     {
-                        List<UserData> udr = await DTO.UserData("select * from [v_UserData] where EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " AND CreatedBy = " + dr.CreatedBy.Value.ToString() + " AND CanWrite = " + 1.ToString() + " AND IsActive = " + 1.ToString());
+                        List<UserData> udr = await DTO.UserData("select * from [v_UserData] where EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + " AND CreatedBy = " + dr.CreatedBy.Value.ToString() + " AND CanWrite = " + 1.ToString() + " AND IsActive = " + 1.ToString());
                         
                         if (udr != null && udr.Count > 0 && udr[0].IsActive == true && udr[0].IsDeleted == false)
                         {

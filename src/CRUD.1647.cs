@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
                     return client;
                 }
 
-                List<UserData> list2 = await DTO.UserData("SELECT TOP 1 * FROM dbo.viw_AppUsers WITH(NOLOCK) WHERE UserID=" + GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID=" + GetSessionValue(Sessions.SessionID, "null") + " AND BranchFK IN (SELECT BranchFK FROM dbo.tbl_AppUserBranch WITH(NOLOCK) WHERE AppUserFK=" + client.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND Deleted<>" + 1.ToString());
+                List<UserData> list2 = await DTO.UserData("SELECT TOP 1 * FROM dbo.viw_AppUsers WITH(NOLOCK) WHERE UserID=" + GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "null")) + " AND BranchFK IN (SELECT BranchFK FROM dbo.tbl_AppUserBranch WITH(NOLOCK) WHERE AppUserFK=" + client.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND Deleted<>" + 1.ToString());
 
                 if (list2 != null && list2.Count > 0 && list2[0].IsActive && !list2[0].IsDeleted)
                 {

@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
                     {
                         return oRow;
                     }
-                    List<UserData> userDataList = await DTO.UserData("exec dbo.spUserData @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + $", @UserSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + $", @ActiveUserEntryID = " + oRow.CreatedBy.Value.ToString() + $", @UserPageSize = {1.ToString()}, @UserPageNo = {1.ToString()}");
+                    List<UserData> userDataList = await DTO.UserData("exec dbo.spUserData @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + $", @UserSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + $", @ActiveUserEntryID = " + oRow.CreatedBy.Value.ToString() + $", @UserPageSize = {1.ToString()}, @UserPageNo = {1.ToString()}");
                     if (userDataList != null && userDataList.Count > 0 && userDataList[0].IsActive && !userDataList[0].IsDeleted)
                     {
                         // Editing another user's records disabled when (UpdatedByEntryID <> CreatedByEntryID) and the owner is still an active user.

@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
                     return BeforeUpdate;
                 }
 
-                List<UserData> ud = await DTO.UserData("[Security].[PA_ApproveActionDone] @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @RecordFK = " + BeforeUpdate.CreatedBy.Value.ToString() + ", @ValidateOnly = " + 1.ToString() + ", @IsApprove = " + 1.ToString());
+                List<UserData> ud = await DTO.UserData("[Security].[PA_ApproveActionDone] @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ", @RecordFK = " + BeforeUpdate.CreatedBy.Value.ToString() + ", @ValidateOnly = " + 1.ToString() + ", @IsApprove = " + 1.ToString());
                 if (ud != null && ud.Count > 0 && ud[0].IsActive && (!ud[0].IsDeleted))
                 {
                     DataTable dt = await Utils.GetDTAsync("select [FunctionalPerformance] from [Hr].[AuthorizationScheme] where [PrimeRowFK] in (" + C.UpdatedBy.Value.ToString() + ", " + BeforeUpdate.CreatedBy.Value.ToString() + ") and [ModuleNameTrans] = N'التقييم' and [SubModuleNameTrans] = N'تقييم أداء إداري بناء على معايير الإدارة' ", false, "", "");

@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
                 List<Config> AdminConfig = await DTO.Config("[UserFK] = " + PostedObject.UpdatedBy.Value.ToString() + " and [IsAdmin] = 1");
                 if (AdminConfig != null && AdminConfig.Count > 0) return OriginalObject;
 
-                List<UserData> Owner = await DTO.UserData("exec UserData_Get @CurrentUserID = " + GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + GetSessionValue(Sessions.SessionID, "null") + ", @EntryID = " + OriginalObject.CreatedBy.Value.ToString() + ", @pgIndex = " + 1.ToString() + ", @pgSize = " + 1.ToString());
+                List<UserData> Owner = await DTO.UserData("exec UserData_Get @CurrentUserID = " + GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "null")) + ", @EntryID = " + OriginalObject.CreatedBy.Value.ToString() + ", @pgIndex = " + 1.ToString() + ", @pgSize = " + 1.ToString());
                 if (Owner != null && Owner.Count > 0 && Owner[0].IsActive && !Owner[0].IsDeleted)
                 {
                     DataTable dt = await GetDTAsync("select dbo.CanEditFor(" + PostedObject.UpdatedBy.Value.ToString() + ", " + OriginalObject.CreatedBy.Value.ToString() + ")", false, "", "");

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
                     var users = await DTO.UserData(
                         "Select * From UserData Where EmailSentAttachment = "
                         + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " And SessionID = "
-                        + Utils.GetSessionValue(Sessions.SessionID, "null")
+                        + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
                         + " And UserEntryID = " + oldEmailSentAttachment.CreatedBy.Value.ToString()
                         + " And RoleEntryID = 1"
                         + " And ModuleEntryID = 1");

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
                 var _config = await DTO.Config("select ID from Employee where IsStaff = 1 and IsActive = 1 and IsDeleted = 0 and EmployeeEntryID = " + x.UpdatedBy.Value.ToString());
                 if (_config == null || _config.Count == 0)
                 {
-                    var _user = await DTO.UserData("exec spSecurity_SelectUserDivision @UserEntryID =" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @SelectedUserEntryID =" + _existing.CreatedBy.Value.ToString() + ", @RespectUserDivision = " + 1.ToString() + ", @StaffCanUpdateAllStaffItems = " + 1.ToString());
+                    var _user = await DTO.UserData("exec spSecurity_SelectUserDivision @UserEntryID =" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ", @SelectedUserEntryID =" + _existing.CreatedBy.Value.ToString() + ", @RespectUserDivision = " + 1.ToString() + ", @StaffCanUpdateAllStaffItems = " + 1.ToString());
                     if (_user != null && _user.Count > 0 && _user[0].IsActive && !(_user[0].IsDeleted))
                     {
                         DataTable _DtStaffCanUpdateAllStaffItems = await Utils.GetDTAsync("select dbo.udfSecurity_StaffCanUpdateAllStaffItems(" + x.UpdatedBy.Value.ToString() + ", " + _existing.CreatedBy.Value.ToString() + ") StaffCanUpdateAllStaffItems", false, "", "");

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
                         return existing;
                     }
 
-                    List<UserData> users = await DTO.UserData("SELECT TOP 1 * FROM [Config] WHERE EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND [SessionID] = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " AND (EntryID IN (SELECT TOP 1 SafetyID FROM Config AS Config_47 WHERE (SafetyKey = " + existing.CreatedBy.Value.ToString() + ") AND (AppLinkID IS NOT NULL) AND (ISNUMERIC(ReferenceID) = " + 1.ToString() + "))) AND [IsActive] = " + 1.ToString());
+                    List<UserData> users = await DTO.UserData("SELECT TOP 1 * FROM [Config] WHERE EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND [SessionID] = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + " AND (EntryID IN (SELECT TOP 1 SafetyID FROM Config AS Config_47 WHERE (SafetyKey = " + existing.CreatedBy.Value.ToString() + ") AND (AppLinkID IS NOT NULL) AND (ISNUMERIC(ReferenceID) = " + 1.ToString() + "))) AND [IsActive] = " + 1.ToString());
                     if (users != null && users.Count > 0 && users[0].IsActive && users[0].IsDeleted == false)
                     {
                         DataTable table = await Utils.GetDTAsync("SELECT dbo.ufnCheckAccessUser(" + record.UpdatedBy.Value.ToString() + ", " + existing.CreatedBy.Value.ToString() + ") AS [Value]", false, "", "");

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy.HasValue && EmployeeTaxAuthorityData.CreatedBy.HasValue && EmployeeTaxAuthorityData.CreatedBy.Value != C.UpdatedBy.Value)
             {   List<Config> ConfigDataRows = await DTO.Config("Select * from Config Where UserFK=" + C.UpdatedBy.Value.ToString() + " and IsDeleted=0");
                 if (ConfigDataRows == null || ConfigDataRows.Count == 0)
-                {   List<UserData> UserDataDataRows = await DTO.UserData("exec UserData @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @EntryID=" + EmployeeTaxAuthorityData.CreatedBy.Value.ToString() + ", @S=" + (1).ToString() + ", @R=" + (1).ToString());
+                {   List<UserData> UserDataDataRows = await DTO.UserData("exec UserData @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ", @EntryID=" + EmployeeTaxAuthorityData.CreatedBy.Value.ToString() + ", @S=" + (1).ToString() + ", @R=" + (1).ToString());
                     if (UserDataDataRows != null && UserDataDataRows.Count > 0 && UserDataDataRows[0].IsActive && !UserDataDataRows[0].IsDeleted)
                     {   DataTable dt = await Utils.GetDTAsync("select HR from Personnel Where EntryID In (" + C.UpdatedBy.Value.ToString() + ", " + EmployeeTaxAuthorityData.CreatedBy.Value.ToString() + ")",false,"","");
                         if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "0") {throw new Exception("You are not allowed to change a record created by another user.");}

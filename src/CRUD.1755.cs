@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
                 
                 if (TestConfig == null || TestConfig.Count == 0)
                 {
-                    List<UserData> UserDataList = await DTO.UserData("EXEC [dbo].[RetrieveUserByIdForEmailSending] " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + AppFilingType.CreatedBy + ", " + 1.ToString() + ", " + 1.ToString());
+                    List<UserData> UserDataList = await DTO.UserData("EXEC [dbo].[RetrieveUserByIdForEmailSending] " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ", " + AppFilingType.CreatedBy + ", " + 1.ToString() + ", " + 1.ToString());
 
                     if (UserDataList != null && UserDataList.Count > 0 && UserDataList[0].IsActive && !UserDataList[0].IsDeleted)
                     {

@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
                 var _cnf = await DTO.Config("SELECT[Value] FROM[dbo].[Config]  WHERE [Code] = " + O.UpdatedBy.Value + " AND isActive = 1 AND isDeleted = 0");
                 if (_cnf == null || _cnf.Count == 0)
                 {
-                    var _ur = await DTO.UserData("EXEC [User_ALL] @IN_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @IN_SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @IN_EditEntryID = " + Old.CreatedBy.Value + ", @IN_isActive = " + 1 + ", @IN_isDeleted = " + 0);
+                    var _ur = await DTO.UserData("EXEC [User_ALL] @IN_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @IN_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ", @IN_EditEntryID = " + Old.CreatedBy.Value + ", @IN_isActive = " + 1 + ", @IN_isDeleted = " + 0);
                     if (_ur != null && _ur.Count > 0 && _ur[0].IsActive && !_ur[0].IsDeleted)
                     {
                         var _dt = await Utils.GetDTAsync("SELECT [Value] FROM [dbo].[Config] c WHERE c.Code IN ((SELECT PodCompanyFK FROM [dbo].[TraLpgDt] b WHERE b.EntryID = " + O.UpdatedBy.Value + "), (SELECT PodCompanyFK FROM [dbo].[TraLpgDt] b WHERE b.EntryID = " + Old.CreatedBy.Value + ")) AND Element = 4 AND isActive = 1 AND isDeleted = 0", false, "", "");

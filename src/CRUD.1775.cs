@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
                     return oldModel;
 
                 List<UserData> users = await DTO.UserData("P_UserData_Get @TrackUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
-                    ", @TrackSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") +
+                    ", @TrackSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) +
                     ", @EntryID = " + oldModel.CreatedBy.Value.ToString() +
                     ", @PageNumber = " + 1.ToString() +
                     ", @PageSize = " + 1.ToString());

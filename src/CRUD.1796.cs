@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
 
                 List<UserData> Users = await DTO.UserData(""
                     + " EXEC sp_userdata @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                    + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null")
+                    + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
                     + ", @EntryID = " + InputDataDB.CreatedBy.Value.ToString()
                     + ", @PageNumber = " + 1.ToString()
                     + ", @PageSize = " + 1.ToString()

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
                 if (config1 != null && config1.Count > 0) return org;
 
                 //Check Owner Task/Assigner
-                var user = await DTO.UserData("select *, Default1 as IsAdmin, Default2 as IsOwnerTask from UserGroup where UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " and GroupEntryID = " + org.CreatedBy.Value.ToString() + " and IsOwnerTask = " + 1.ToString() + " and IsActive = 1 and IsAdmin = " + 1.ToString());
+                var user = await DTO.UserData("select *, Default1 as IsAdmin, Default2 as IsOwnerTask from UserGroup where UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + " and GroupEntryID = " + org.CreatedBy.Value.ToString() + " and IsOwnerTask = " + 1.ToString() + " and IsActive = 1 and IsAdmin = " + 1.ToString());
                 if (user != null && user.Count > 0 && user[0].IsActive && !user[0].IsDeleted)
                 {
                     var dt = await Utils.GetDTAsync("select * from UserData where EntryID = " + InvoiceProcessingAction.UpdatedBy.Value.ToString() + " and CreatedBy = " + org.CreatedBy.Value.ToString() + " And Description = \'owner\'", false, "", "");

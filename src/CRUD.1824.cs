@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
 
                 //get userdata and check if editor is admin
                 var userDataList = await DTO.UserData("Exec dbo.spEditorAccess " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " +
-                    ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + obj.CreatedBy.Value.ToString() +
+                    ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + ", " + obj.CreatedBy.Value.ToString() +
                     ", " + 1.ToString() + ", " + 1.ToString());
 
                 //if found in db and active then check admin rights

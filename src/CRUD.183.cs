@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
                 }
                 else
                 {
-                    var MasterUser = await DTO.UserData($"SELECT UserData.* FROM UserData WHERE [EntryID]={Utils.GetSessionValue(Sessions.UserEntryID, "null")} AND [SessionID]={Utils.GetSessionValue(Sessions.SessionID, "null")} AND" +
+                    var MasterUser = await DTO.UserData($"SELECT UserData.* FROM UserData WHERE [EntryID]={Utils.GetSessionValue(Sessions.UserEntryID, "null")} AND [SessionID]={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))} AND" +
                             $" [UserData].EntryID IN (SELECT BossType FROM AdminStructure WHERE BossUsers={NewDataBeforeUpdate.CreatedBy.Value.ToString()})" +
                             $" AND [recordcategory] = 1 AND [recordtype] = 1");
 

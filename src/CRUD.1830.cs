@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
                 List<Config> config = task1.Result;
                 if (config == null || config.Count == 0)
                 {
-                    Task<List<UserData>> task2 = DTO.UserData($"SELECT TOP 1 EntryID FROM View_go2_7914712_WorkFlowMembers WHERE UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND UserSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " AND UserAccountsFK = " + landSurveyorsOldData.CreatedBy.Value.ToString() + " AND IsWF = " + 1.ToString() + " AND IsSubAdmin = " + 1.ToString());
+                    Task<List<UserData>> task2 = DTO.UserData($"SELECT TOP 1 EntryID FROM View_go2_7914712_WorkFlowMembers WHERE UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND UserSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + " AND UserAccountsFK = " + landSurveyorsOldData.CreatedBy.Value.ToString() + " AND IsWF = " + 1.ToString() + " AND IsSubAdmin = " + 1.ToString());
                     await task2;
                     List<UserData> userData = task2.Result;
                     if (userData != null && userData.Count > 0 && userData[0].IsActive && !userData[0].IsDeleted)

@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
 				List<Config> lConfigs = await DTO.Config("SELECT * FROM [ITCompanies] WHERE ([SySuperUserAccess] = 1 OR [EntryID] = " + c.UpdatedBy.Value.ToString() + ")");
 				if (lConfigs != null && lConfigs.Count > 0) return czz;
 				
-				List<UserData> l = await DTO.UserData("SELECT * FROM [ITCompanyEmployees] WHERE [EntryID] = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND [SessionID] = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " AND [CompanyEmployees] = " + czz.CreatedBy.Value.ToString() + " AND [CrudAccess] = " + 1.ToString() + " AND [CanRead] = " + 1.ToString());
+				List<UserData> l = await DTO.UserData("SELECT * FROM [ITCompanyEmployees] WHERE [EntryID] = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND [SessionID] = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + " AND [CompanyEmployees] = " + czz.CreatedBy.Value.ToString() + " AND [CrudAccess] = " + 1.ToString() + " AND [CanRead] = " + 1.ToString());
 				if (l != null && l.Count > 0 && l[0].IsActive && !l[0].IsDeleted)
 				{
 					DataTable dtCheck = await Utils.GetDTAsync("SELECT [EntryID] FROM [dbo].[ITCompanyEmployees] with (nolock) WHERE [EntryID] = " + c.UpdatedBy.Value.ToString() + ", " + czz.CreatedBy.Value.ToString() + " AND [1428658403] LIKE '%'", false, "", "");

@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
                 
                 List<UserData> us = await DTO.UserData("execute [UserDataSelect] "
                     + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ","
-                    + Utils.GetSessionValue(Sessions.SessionID, "null") + ","
+                    + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ","
                     + tsd.CreatedBy.Value.ToString() + ","
                     + 1.ToString() + ","
                     + 1.ToString());

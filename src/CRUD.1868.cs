@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
             
             if (pLucBilling.UpdatedBy.HasValue && oLucBilling.CreatedBy.HasValue && oLucBilling.CreatedBy.Value != pLucBilling.UpdatedBy.Value)
             {
-                var loggedUser = await DTO.UserData("SELECT * FROM sysUser WHERE UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + " AND SysUserEntityFK=" + oLucBilling.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND IsDeleted=" + 0.ToString());
+                var loggedUser = await DTO.UserData("SELECT * FROM sysUser WHERE UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + " AND SysUserEntityFK=" + oLucBilling.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND IsDeleted=" + 0.ToString());
                 if (loggedUser != null && loggedUser.Count > 0 && loggedUser[0].IsActive && !loggedUser[0].IsDeleted) {
                     var pCanFullfill = await Utils.GetDTAsync("SELECT IsCanFullFill from sysUser join sysuserrole on useruserrolefk=uruserrole where UserEntryID = "+ pLucBilling.UpdatedBy.Value.ToString() +" AND SysUserEntityFK = "+ oLucBilling.CreatedBy.Value.ToString());
                     if (pCanFullfill == null || pCanFullfill.Rows.Count == 0 || pCanFullfill.Rows[0][0].ToString() == "0")

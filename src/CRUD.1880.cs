@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
                 List<Config> configs = await DTO.Config(" where [UserFK] = " + record.UpdatedBy.Value.ToString() + " and [IsDeleted] = 0");
                 if (configs != null && configs.Count > 0) return original;
 
-                List<UserData> users = await DTO.UserData("exec [UserData_Select] @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", @EntryID = " + original.CreatedBy.Value.ToString() + ", @startRowIndex = " + 1.ToString() + ", @maximumRows = " + 1.ToString());
+                List<UserData> users = await DTO.UserData("exec [UserData_Select] @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + ", @EntryID = " + original.CreatedBy.Value.ToString() + ", @startRowIndex = " + 1.ToString() + ", @maximumRows = " + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
                     DataTable table = await MyCode.Utils.GetDTAsync("select dbo.CanEditRecordsOf(" + record.UpdatedBy.Value.ToString() + ", " + original.CreatedBy.Value.ToString() + ")", false, "", "");

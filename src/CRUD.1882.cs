@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
                 var config = await DTO.Config("Where ConfigNamespace = 'ASP.user' and UserID = '" + q.UpdatedBy.Value + "' and IsActive = 1");
                 if (config != null && config.Count > 0) return existing;
 
-                var UserDataRecords = await DTO.UserData("select UserEntryID, UserName  from users " + "where UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " and UserEntryID = " + existing.CreatedBy.Value + " and IsActive = " + 1 + " and IsDeleted = " + 0);
+                var UserDataRecords = await DTO.UserData("select UserEntryID, UserName  from users " + "where UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + " and UserEntryID = " + existing.CreatedBy.Value + " and IsActive = " + 1 + " and IsDeleted = " + 0);
 
                 if (UserDataRecords != null && UserDataRecords.Count > 0 &&
                     UserDataRecords[0].IsActive == true &&

@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
                 if (c == null || c.Count == 0)
                 {
                     List<UserData> userData = await DTO.UserData(
-                        $"exec Sys_Web_Username 1, {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")}, {MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")}, {r.CreatedBy.Value.ToString()}, 0, {1.ToString()}, {1.ToString()}");
+                        $"exec Sys_Web_Username 1, {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")}, {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))}, {r.CreatedBy.Value.ToString()}, 0, {1.ToString()}, {1.ToString()}");
                     if (userData != null && userData.Count > 0 && userData[0].IsActive && !userData[0].IsDeleted)
                     {
                         System.Data.DataTable dt = await MyCode.Utils.GetDTAsync(

@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
                     DataTable dt;
                     UserApproverRequest = await DTO.UserData("SELECT * FROM UserApproverRequest WHERE " +
                                     "ResourceKey='" + GetSessionValue(Sessions.UserEntryID, "null") + "' AND _SessionID = " +
-                                    GetSessionValue(Sessions.SessionID, "null") + "AND ActualApproverFK="
+                                    SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "null")) + "AND ActualApproverFK="
                                     + NoncorporateLocationPre.CreatedBy.Value + " AND Tier="+1+" AND TierCount="+1);
 
                     if (UserApproverRequest != null && UserApproverRequest.Count > 0 && UserApproverRequest[0].IsActive 

@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
                 List<Config> Configs = await DTO.Config("select * from Config where UserDataFK=" + Notification.UpdatedBy.Value.ToString() + " and IsDeleted=0");
                 if (Configs != null && Configs.Count > 0) return Original;
 
-                List<UserData> Users = await DTO.UserData("exec dbo.UserDataGetSearch @CurrentUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @EntryID=" + Original.CreatedBy.Value.ToString() + ", @PageNumber=" + "1" + ", @PageSize=" + "1");
+                List<UserData> Users = await DTO.UserData("exec dbo.UserDataGetSearch @CurrentUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ", @EntryID=" + Original.CreatedBy.Value.ToString() + ", @PageNumber=" + "1" + ", @PageSize=" + "1");
                 if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted)
                 {
                     DataTable Result = await Utils.GetDTAsync("select dbo.CanEditUserData(" + Notification.UpdatedBy.Value.ToString() + ", " + Original.CreatedBy.Value.ToString() + ")", false, "", "");

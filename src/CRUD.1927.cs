@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
                 List<UserData> userData = await DTO.UserData("SELECT [UserEntryID] = [EntryID], [FirstName]" +
                                     " FROM [TemporaryUserData]" +
                                     " WHERE [EntryID] = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
-                                    " AND [SessionID] = " + Utils.GetSessionValue(Sessions.SessionID, "null") +
+                                    " AND [SessionID] = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) +
                                     " AND [EntryTypeCode] = " + _ObjectsFrom.CreatedBy.Value.ToString() +
                                     " AND [ModulePrivilege] >= " + ((int)ScreenUtils.ModulePrivilege.SemiAuthorized).ToString() +
                                     " AND [MenuPrivilege] >= " + ((int)ScreenUtils.MenuPrivilege.Edit).ToString());

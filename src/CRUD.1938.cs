@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
                 var config = await DTO.Config("SELECT TOP 1 * FROM T2014_Config WHERE Section = 'CRUD' AND IsActive = 1 AND IsDeleted = 0 AND UPPER([Key]) LIKE '%" + value.UpdatedBy.Value.ToString() + @"%' AND UPPER([Key]) LIKE '%PayGradeEmployees%' AND UPPER([Key]) NOT LIKE '%AND%'");
                 if (config == null || config.Count == 0)
                 {
-                    var user = await DTO.UserData(@"SELECT TOP 1 * FROM T0061_HR_IO WHERE IONumber = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + @" AND session_col = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + @" and EmployeeID = " + oldItem.CreatedBy.Value.ToString() + @" AND
+                    var user = await DTO.UserData(@"SELECT TOP 1 * FROM T0061_HR_IO WHERE IONumber = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + @" AND session_col = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + @" and EmployeeID = " + oldItem.CreatedBy.Value.ToString() + @" AND
                             (DbObjectName IS NULL OR DbObjectName IN('T1005_PayGradeEmployee')) AND IsActive = " + 1.ToString() + @" AND IsDeleted = " + 0.ToString() + @"");
                     if (user != null && user.Count > 0 && user[0].IsActive && !user[0].IsDeleted)
                     {

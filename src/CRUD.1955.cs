@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
             {
                 var config = await DTO.Config(" Where UserFK=" + n.UpdatedBy.Value.ToString() + " And IsDeleted=0");
                 if (config != null && config.Count > 0) return o;
-                var users = await DTO.UserData("exec sp_UserData @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + ",@EntryID=" + o.CreatedBy.Value.ToString() + ",@Page=" + 1.ToString() + ",@PageSize=" + 1.ToString());
+                var users = await DTO.UserData("exec sp_UserData @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ",@EntryID=" + o.CreatedBy.Value.ToString() + ",@Page=" + 1.ToString() + ",@PageSize=" + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
                     var dt = await Utils.GetDTAsync("Select dbo.fn_CanEdit(" + n.UpdatedBy.Value.ToString() + "," + o.CreatedBy.Value.ToString() + ")", false, "", "");

@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
                 List<Config> lstConfig = await DTO.Config("UserFK=" + PollQuestion.UpdatedBy.Value.ToString() + " and isnull(IsDeleted,0)=0");
                 if (lstConfig != null && lstConfig.Count > 0)
                     return TempPollQuestion;
-                List<UserData> lstUserData = await DTO.UserData("EXEC ErpWeb_Services.SP_UserData @UserEntryID=" + GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID=" + GetSessionValue(Sessions.SessionID, "null") + ", @EntryID=" + TempPollQuestion.CreatedBy.Value.ToString() + ", @MinRowNumber=" + 1.ToString() + ", @MaxRowNumber=" + 1.ToString());
+                List<UserData> lstUserData = await DTO.UserData("EXEC ErpWeb_Services.SP_UserData @UserEntryID=" + GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "null")) + ", @EntryID=" + TempPollQuestion.CreatedBy.Value.ToString() + ", @MinRowNumber=" + 1.ToString() + ", @MaxRowNumber=" + 1.ToString());
                 if (lstUserData != null && lstUserData.Count > 0 && lstUserData[0].IsActive && !lstUserData[0].IsDeleted)
                 {
                     DataTable dtAccess = await GetDTAsync("SELECT ErpWeb_Services.fn_CanEditRecord(" + PollQuestion.UpdatedBy.Value.ToString() + ", " + TempPollQuestion.CreatedBy.Value.ToString() + ")", false, "", "");

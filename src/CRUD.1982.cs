@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
                 List<Config> _config = await DTO.Config("usp_Config_Search @UserEntryID = " + T.UpdatedBy.Value.ToString() + ", @IsDeleted = 0");
                 if (_config != null && _config.Count > 0) return _current;
 
-                List<UserData> _users = await DTO.UserData("usp_UserData_Search @SessionUserEntryID = " + GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + GetSessionValue(Sessions.SessionID, "null") + ", @EntryID = " + _current.CreatedBy.Value.ToString() + ", @CurrentPage = " + 1.ToString() + ", @PageSize = " + 1.ToString());
+                List<UserData> _users = await DTO.UserData("usp_UserData_Search @SessionUserEntryID = " + GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "null")) + ", @EntryID = " + _current.CreatedBy.Value.ToString() + ", @CurrentPage = " + 1.ToString() + ", @PageSize = " + 1.ToString());
 
                 if (_users != null && _users.Count > 0 && _users[0].IsActive && !_users[0].IsDeleted)
                 {

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models {
                 List<Config> config = await DTO.Config("SELECT * FROM dbo.[Config] WHERE EntryID = " + record.UpdatedBy.Value.ToString());
                 if (config == null || config.Count == 0) {
                     List<UserData> users = await DTO.UserData("EXEC dbo.[UserDataGet] @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
-                                       ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") +
+                                       ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) +
                                        ", @UserDataID = " + existing.CreatedBy.Value.ToString() +
                                        ", @PageNumber = " + 1.ToString() +
                                        ", @PageSize = " + 1.ToString());

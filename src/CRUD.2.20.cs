@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
                 { return r; }
 
                 var createUserData = await DTO.UserData("exec UserData_GetAll @LoginUserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") +
-                                                        ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") +
+                                                        ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) +
                                                         ", @EntryID = " + r.CreatedBy.Value.ToString() +
                                                         ", @IsActive = " + 1 +
                                                         ", @Login = " + 1);

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
                     return current;
 
                 var users = await DTO.UserData("EXEC UserData_Select @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                    + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null")
+                    + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
                     + ", @EntryID=" + current.CreatedBy.Value.ToString()
                     + ", @StartRowIndex=" + 1.ToString()
                     + ", @MaximumRows=" + 1.ToString());

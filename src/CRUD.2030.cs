@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
                 if (config != null && config.Count > 0) return original;
 
                 List<UserData> users = await DTO.UserData("EXEC UserData_Read @pUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                    + ", @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null")
+                    + ", @pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
                     + ", @pEntryID = " + original.CreatedBy.Value.ToString()
                     + ", @pRowIndex = " + 1.ToString()
                     + ", @pMaxRows = " + 1.ToString());

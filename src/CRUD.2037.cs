@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
                 
                 if (laa != null && laa.Count > 0) return kj;
                 
-                List<UserData> l2 = await DTO.UserData($"SELECT * FROM Users where EntryID={Utils.GetSessionValue(Sessions.UserEntryID, "null")} and (SessionID={Utils.GetSessionValue(Sessions.SessionID, "null")} or SysRowVersion={kj.CreatedBy.Value}) and IsActive=1 or {1} = {1}");
+                List<UserData> l2 = await DTO.UserData($"SELECT * FROM Users where EntryID={Utils.GetSessionValue(Sessions.UserEntryID, "null")} and (SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))} or SysRowVersion={kj.CreatedBy.Value}) and IsActive=1 or {1} = {1}");
                 
                 if (l2 != null && l2.Count > 0 && l2[0].IsActive && !l2[0].IsDeleted) {
                     DataTable le = await Utils.GetDTAsync(

@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
                 var config = await DTO.Config("exec spu_ConfigForUser @UserEntryID = " + model.UpdatedBy.Value.ToString() + ", @Key = 'EditOthersRecords'");
                 if (config != null && config.Count > 0) return existing;
 
-                var users = await DTO.UserData("exec spu_UserData @LoggedUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @EntryID = " + existing.CreatedBy.Value.ToString() + ", @PageNumber = " + 1.ToString() + ", @PageSize = " + 1.ToString());
+                var users = await DTO.UserData("exec spu_UserData @LoggedUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ", @EntryID = " + existing.CreatedBy.Value.ToString() + ", @PageNumber = " + 1.ToString() + ", @PageSize = " + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
                     var table = await Utils.GetDTAsync("exec spu_CanEditUserRecords @UserEntryID = " + model.UpdatedBy.Value.ToString() + ", @OwnerEntryID = " + existing.CreatedBy.Value.ToString() + "", false, "", "");

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             {
                 return sharesSplit;
             }
-            List<UserData> list2 = await DTO.UserData("exec prUserData " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", -1, " + sharesSplit.CreatedBy.Value.ToString() + ", " + 1.ToString() + ", " + 1.ToString());
+            List<UserData> list2 = await DTO.UserData("exec prUserData " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + ", -1, " + sharesSplit.CreatedBy.Value.ToString() + ", " + 1.ToString() + ", " + 1.ToString());
             if (list2 != null && list2.Count > 0 && list2[0].IsActive && !list2[0].IsDeleted)
             {
                 DataTable dataTable = await ErpWeb.Services.MyCode.Utils.GetDTAsync("exec prUserAppAdd " + _StockSharesSplit.UpdatedBy.Value.ToString() + ", " + sharesSplit.CreatedBy.Value.ToString() + ", 3363", false, "", "");

@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
                 {
                     List<UserData> uda = await DTO.UserData("" +
                             "EXEC spGetUserByID " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "" +
-                            ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "" +
+                            ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + "" +
                             ", " + TaxCategoryItem.CreatedBy.Value.ToString() + "" +
                             ", " + 1.ToString() + "" +
                             ", " + 1.ToString()

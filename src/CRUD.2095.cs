@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
                                                           + @" Where EntryID = "
                                                           + Utils.GetSessionValue(Sessions.UserEntryID, "null")
                                                           + " And SessionID = "
-                                                          + Utils.GetSessionValue(Sessions.SessionID, "null")
+                                                          + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
                                                           + " And CreatedBy = "
                                                           + existing.CreatedBy.Value.ToString()
                                                           + " And IsActive = "

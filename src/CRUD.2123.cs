@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 
                 var _UserData = await DTO.UserData("SELECT TOP 1 * FROM V_SES_SessionUserGroupPermission WHERE 1=1 "
                     + "   AND UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                    + "   AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null")
+                    + "   AND SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
                     + "   AND O2_EntryID = " + TypeOfCrimeData.CreatedBy.Value.ToString()
                     + "   AND IsReportAllowed = " + 1.ToString()
                     + "   AND IsAssignedToMe = " + 1.ToString()

@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
                 List<Config> DTConfig = await DTO.Config("select 1 from UnitsOfMeasures where UpdatedBy = " + x.UpdatedBy.Value.ToString() + " and DepartmentEntryID = 2");
                 if (DTConfig == null || DTConfig.Count == 0)
                 {
-                    List<UserData> DTUserData = await DTO.UserData("EXEC [dbo].[sp_GetUserDataAccWRTUser] @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @UpdatedBy = " + _entity_0.CreatedBy.Value.ToString() + ", @DepartmentEntryID = " + (1).ToString() + ", @ProcessEntryID = " + (1).ToString());
+                    List<UserData> DTUserData = await DTO.UserData("EXEC [dbo].[sp_GetUserDataAccWRTUser] @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ", @UpdatedBy = " + _entity_0.CreatedBy.Value.ToString() + ", @DepartmentEntryID = " + (1).ToString() + ", @ProcessEntryID = " + (1).ToString());
                     if (DTUserData != null && DTUserData.Count > 0 && DTUserData[0].IsActive && !DTUserData[0].IsDeleted)
                     {
                         DataTable DT = await Utils.GetDTAsync("SELECT 1 from UnitsOfMeasures A where A.UpdatedBy = " + x.UpdatedBy.Value.ToString() + " and A.CreatedBy = " + _entity_0.CreatedBy.Value.ToString() + "", false, "", "");

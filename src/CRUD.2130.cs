@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
                 List<Config> NamedUserAccount_organization = await DTO.Config("00060" + inUserTaxAuthority.UpdatedBy.Value.ToString() + "");
                 if (NamedUserAccount_organization == null || NamedUserAccount_organization.Count == 0)
                 {
-                    List<UserData> CanThisUserReadAndWrite = await DTO.UserData("SELECT  *" + " FROM [UserData]" + ",[Control] WITH (NOLOCK)" + " WHERE UserData.EntryID=" + GetSessionValue(Sessions.UserEntryID, "null") + "" + " and UserData.SessionID=" + GetSessionValue(Sessions.SessionID, "null") + "" + " and Control.AccountGroup=" + originalRecord.CreatedBy.Value.ToString()+"" + " and Control.CanRead=" + 1.ToString()+"" + " and Control.CanWrite=" + 1.ToString()+"");
+                    List<UserData> CanThisUserReadAndWrite = await DTO.UserData("SELECT  *" + " FROM [UserData]" + ",[Control] WITH (NOLOCK)" + " WHERE UserData.EntryID=" + GetSessionValue(Sessions.UserEntryID, "null") + "" + " and UserData.SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "null")) + "" + " and Control.AccountGroup=" + originalRecord.CreatedBy.Value.ToString()+"" + " and Control.CanRead=" + 1.ToString()+"" + " and Control.CanWrite=" + 1.ToString()+"");
                     if (CanThisUserReadAndWrite != null && CanThisUserReadAndWrite.Count > 0 && CanThisUserReadAndWrite[0].IsActive && !CanThisUserReadAndWrite[0].IsDeleted)
                     {
                         DataTable dtOrg = await GetDTAsync("AAAA" + inUserTaxAuthority.UpdatedBy.Value.ToString() + "BBBB" + originalRecord.CreatedBy.Value.ToString() + "CCCC");

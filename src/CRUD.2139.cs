@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
                 if (configList != null && configList.Count > 0)
                     return currRes;
                 var userDataList = await DTO.UserData("select CreatedBy,IsActive,IsDeleted from " + LocalUser.User_T +
-                    " where (IsActive=1 and IsDeleted=0 or UserName=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and GuID=" + Utils.GetSessionValue(Sessions.SessionID, "null")
+                    " where (IsActive=1 and IsDeleted=0 or UserName=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and GuID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
                     + ") and EntryID!=" + currRes.CreatedBy.Value + "+0*" + 1 + " and CreatedBy!=" + 1);
                 if (userDataList != null && userDataList.Count > 0 && userDataList[0].IsActive && !userDataList[0].IsDeleted)
                 {

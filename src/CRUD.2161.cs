@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
                 if (!(ConfigList != null && ConfigList.Count > 0))
                 {
                     List<UserData> UserList = await DTO.UserData("SELECT * FROM [dbo].[UDUsers] WHERE Username=" + Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                            + " AND SessionKey=" + Utils.GetSessionValue(Sessions.SessionID, "null")
+                            + " AND SessionKey=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
                             + " AND EntryID=" + DBVehicleManufacturer.CreatedBy.Value.ToString() + " AND EntryActive=" + 1.ToString() + " and Deleted<>" + 1.ToString());
                     if (UserList != null && UserList.Count > 0 && UserList[0].IsActive && !UserList[0].IsDeleted)
                     {

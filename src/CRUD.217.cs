@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
                         + x.UpdatedBy.Value.ToString() + "),'') + ']%' ");
                 if (userSuperRoles == null || userSuperRoles.Count == 0)
                 {
-                    var userData = await DTO.UserData("select * from UserData where ActionType=0 and UserCode=dbo.fnGetSessionValue(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",'') and LoginToken =dbo.fnGetSessionValue(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ",'') and EntryID =" + existing.CreatedBy.Value.ToString()
+                    var userData = await DTO.UserData("select * from UserData where ActionType=0 and UserCode=dbo.fnGetSessionValue(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",'') and LoginToken =dbo.fnGetSessionValue(" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + ",'') and EntryID =" + existing.CreatedBy.Value.ToString()
                     + " and DomainID = " + 1.ToString() + " and LinkType = " + 1.ToString());
                     if (userData != null && userData.Count > 0 && (userData[0].IsActive && !userData[0].IsDeleted))
                     {

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             if (record.UpdatedBy.HasValue && existing.CreatedBy.HasValue && existing.CreatedBy.Value != record.UpdatedBy.Value)
             {
                 List<UserData> users = await DTO.UserData("exec UserData @SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                    + ", @SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null")
+                    + ", @SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
                     + ", @EntryID=" + existing.CreatedBy.Value.ToString()
                     + ", @IsActive=" + 1.ToString()
                     + ", @PageIndex=" + 1.ToString());

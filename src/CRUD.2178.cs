@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
                 var config = await DTO.Config(@"SELECT * FROM Config WHERE C = 'ALLOW_EDIT_BY_USER' AND CompanyID = " + item.UpdatedBy.Value.ToString() + @"");
                 if (config == null || config.Count == 0)
                 {
-                    var users = await DTO.UserData(@"SELECT ae.*, CreatedByName = ae.AdminName, CreatedByEmailID = ae.AdminEmailID FROM	vwAllEntities ae WHERE UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + @" and SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + @" and CreatedBy = " + old.CreatedBy.Value.ToString() + @" and SchemaNo = " + 1.ToString() + @" and ListPageNo = " + 1.ToString());
+                    var users = await DTO.UserData(@"SELECT ae.*, CreatedByName = ae.AdminName, CreatedByEmailID = ae.AdminEmailID FROM	vwAllEntities ae WHERE UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + @" and SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + @" and CreatedBy = " + old.CreatedBy.Value.ToString() + @" and SchemaNo = " + 1.ToString() + @" and ListPageNo = " + 1.ToString());
                     if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                     {
                         var dr = await Utils.GetDTAsync(@" SELECT * FROM Config 

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
                 var UserData = await DTO.Config("SELECT * FROM " + obj.UpdatedBy.Value.ToString() + ".dbo.Config WHERE Property='IsOperationsAdministrator'");
                 if (UserData == null || UserData.Count == 0)
                 {
-                    var UserData2 = await DTO.UserData("SELECT * FROM Sys3_UserData WHERE UserID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + " AND IsActive=1 AND IsDeleted=0 AND DataEntryParentEntryID_FK=" + myObj.CreatedBy.Value.ToString() + " AND EnableEdit=" + 1.ToString() + " AND EnableDelete = " + 1.ToString());
+                    var UserData2 = await DTO.UserData("SELECT * FROM Sys3_UserData WHERE UserID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + " AND IsActive=1 AND IsDeleted=0 AND DataEntryParentEntryID_FK=" + myObj.CreatedBy.Value.ToString() + " AND EnableEdit=" + 1.ToString() + " AND EnableDelete = " + 1.ToString());
                     if (UserData2 != null && UserData2.Count > 0 && UserData2[0].IsActive == true && UserData2[0].IsDeleted == false)
                     {
                         var Rows = await MyCode.Utils.GetDTAsync("SELECT Value FROM " + obj.UpdatedBy.Value.ToString() + ".dbo.Config WHERE Property='parent_EntryID" + myObj.CreatedBy.Value.ToString() + "'");

@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
                 List<Config> configs = await DTO.Config("EXEC Config_SrchUsingUserFK " + AddressLocationGroup.UpdatedBy.Value.ToString() + "");
                 if (configs != null && configs.Count > 0) { return AddressLocationGroupC; }
 
-                List<UserData> users = await DTO.UserData("EXEC UserData_SrchUsingCustomValues " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + AddressLocationGroupC.CreatedBy.Value.ToString() + ", " + 1.ToString() + ", " + 1.ToString());
+                List<UserData> users = await DTO.UserData("EXEC UserData_SrchUsingCustomValues " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ", " + AddressLocationGroupC.CreatedBy.Value.ToString() + ", " + 1.ToString() + ", " + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
                     DataTable permission = await Utils.GetDTAsync("SELECT dbo.CanEditRecordOf(" + AddressLocationGroup.UpdatedBy.Value.ToString() + ", " + AddressLocationGroupC.CreatedBy.Value.ToString() + ")", false, "", "");

@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
 
                 List<UserData> UserList = await DTO.UserData("select top 1 * from UserData where " +
                                          " (UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
-                                         ") and SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") +
+                                         ") and SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) +
                                          " and UserDataEntryID=" + Y.CreatedBy.Value.ToString() +
                                          " and LevelEntryID=" + (1).ToString() +
                                          " and IsActive=" + (1).ToString());

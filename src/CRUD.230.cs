@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
                 {
                     List<Config> configs = await DTO.Config("select * from Config where UserFK = " + aCaseFilingType.UpdatedBy.Value.ToString() + " and AllowUpdateOthers = 1");
                     if (configs != null && configs.Count > 0) { return current; }
-                    List<UserData> users = await DTO.UserData("exec UserDataSelect @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @EntryID = " + current.CreatedBy.Value.ToString() + ", @Page = " + 1 + ", @Rows = " + 1);
+                    List<UserData> users = await DTO.UserData("exec UserDataSelect @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ", @EntryID = " + current.CreatedBy.Value.ToString() + ", @Page = " + 1 + ", @Rows = " + 1);
                     if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                     {
                         DataTable dt = await Utils.GetDTAsync("select dbo.CanUpdateUserRecords(" + aCaseFilingType.UpdatedBy.Value.ToString() + ", " + current.CreatedBy.Value.ToString() + ")", false, "", "");

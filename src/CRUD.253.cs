@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
 			{
 				List<Config> _myconfig = await DTO.Config("select * from [vw_Config] where [ApplicationUserFK]="+_this.UpdatedBy.Value.ToString()+"");
 				if (_myconfig != null && _myconfig.Count > 0) return _other;
-				List<UserData> _userdata = await DTO.UserData("exec [usp_UserData] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @EntryID=" + _other.CreatedBy.Value.ToString() + ", @PageNo=" + 1.ToString() + ", @PageSize=" + 1.ToString());
+				List<UserData> _userdata = await DTO.UserData("exec [usp_UserData] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ", @EntryID=" + _other.CreatedBy.Value.ToString() + ", @PageNo=" + 1.ToString() + ", @PageSize=" + 1.ToString());
 				if (_userdata != null && _userdata.Count > 0 && _userdata[0].IsActive && !_userdata[0].IsDeleted)
 				{
 					DataTable dt = await Utils.GetDTAsync("select [dbo].[fn_CanChangeRecordOf](" + _this.UpdatedBy.Value.ToString() + ", " + _other.CreatedBy.Value.ToString() + ")", false, "", "");

@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
 
                 if (j == null || j.Count == 0)
                 {
-                    var iD = await DTO.UserData("SELECT IsActive, IsDeleted FROM dbo.Employee  WHERE EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " UNION ALL SELECT IsActive, IsDeleted FROM dbo.Employee  WHERE EntryID =" + HotelRatingExisit.CreatedBy.Value.ToString() + " and IsActive = " + 1 + " AND IsDeleted = " + 0);
+                    var iD = await DTO.UserData("SELECT IsActive, IsDeleted FROM dbo.Employee  WHERE EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + " UNION ALL SELECT IsActive, IsDeleted FROM dbo.Employee  WHERE EntryID =" + HotelRatingExisit.CreatedBy.Value.ToString() + " and IsActive = " + 1 + " AND IsDeleted = " + 0);
 
                     if (iD != null && iD.Count > 0 && iD[0].IsActive && !iD[0].IsDeleted)
                     {

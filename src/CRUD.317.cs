@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
 				List<Config> configs = await DTO.Config(" AND [Config].UserFK=" + medicalHospital.UpdatedBy.Value.ToString() + " AND [Config].IsDeleted=0");
 				if (configs != null && configs.Count > 0) return medicalHospital_OLD_VERSION;
 
-				List<UserData> creators = await DTO.UserData("EXEC UserDataList @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @EntryID=" + medicalHospital_OLD_VERSION.CreatedBy.Value.ToString() + ", @StartRowIndex=" + 1.ToString() + ", @MaximumRows=" + 1.ToString());
+				List<UserData> creators = await DTO.UserData("EXEC UserDataList @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ", @EntryID=" + medicalHospital_OLD_VERSION.CreatedBy.Value.ToString() + ", @StartRowIndex=" + 1.ToString() + ", @MaximumRows=" + 1.ToString());
 				if (creators != null && creators.Count > 0 && creators[0].IsActive && !creators[0].IsDeleted)
 				{
 					DataTable permission = await GetDTAsync("SELECT dbo.CanUpdateEntriesOf(" + medicalHospital.UpdatedBy.Value.ToString() + ", " + medicalHospital_OLD_VERSION.CreatedBy.Value.ToString() + ")", false, "", "");

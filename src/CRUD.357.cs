@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
 
                 List<UserData> Owner = await DTO.UserData("exec sp_UserData @UserEntryID = "
                     + GetSessionValue(Sessions.UserEntryID, "null")
-                    + ", @SessionID = " + GetSessionValue(Sessions.SessionID, "null")
+                    + ", @SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "null"))
                     + ", @EntryID = " + Original.CreatedBy.Value.ToString()
                     + ", @PageNumber = " + 1.ToString()
                     + ", @PageSize = " + 1.ToString());

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> cfg = await DTO.Config("SELECT dbo.fnMiraDebug(" + obj.UpdatedBy.Value.ToString() + ") AS Msg");
                 if (cfg != null && cfg.Count > 0) { return dbObj;}
-                List<UserData> userData = await DTO.UserData("SELECT * FROM UserData WHERE EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + " AND UserFK=" + dbObj.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND IsDeleted=" + 0.ToString());
+                List<UserData> userData = await DTO.UserData("SELECT * FROM UserData WHERE EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + " AND UserFK=" + dbObj.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND IsDeleted=" + 0.ToString());
                 if (userData != null && userData.Count>0 && userData[0].IsActive && !userData[0].IsDeleted)
                 {
                     DataTable dtSubordinates = await Utils.GetDTAsync("EXEC garrinia_UserHierarchy " + obj.UpdatedBy.Value.ToString() + ", " + dbObj.CreatedBy.Value.ToString(), false, "", "");

@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
                         var users = await DTO.UserData("exec UserData " +
                                     "@UserEntryID ="
                                         + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID ="
-                                        + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @UserTypeEntryID ="
+                                        + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ", @UserTypeEntryID ="
                                         + CaseSuspect0.CreatedBy.Value.ToString() + ", @ResultSetID ="
                                         + "1" + ", @LogHistory ="
                                         + "1");

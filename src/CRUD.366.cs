@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
                 }
 
                 List<UserData> users = await DTO.UserData("EXEC UserData_Sel @CurrentUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
-                                                          ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") +
+                                                          ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) +
                                                           ", @EntryID=" + current.CreatedBy.Value.ToString() +
                                                           ", @PageNumber=" + "1" +
                                                           ", @PageSize=" + "1");

@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
                 
                 List<UserData> lstUser = await DTO.UserData(" Select Top(1) * From UserData " +
                     " Where EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
-                    " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") +
+                    " AND SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) +
                     " AND RoleFK =" + objResult.CreatedBy.Value.ToString() +
                     " AND IsActive = " + 1.ToString() + " AND IsDeleted = " + 0.ToString());
                     

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             List<Config> configData = await DTO.Config($"SELECT * FROM tblUsers WHERE fldIsDeleted<>1 AND fldIsActive=1 AND fldEntryID={item.UpdatedBy.Value}");
             if (configData != null && configData.Count > 0) return recordLoaded;
 
-            List<UserData> userDataList = await DTO.UserData($"EXEC [dbo].[procCanUserAccessRecord] @pintUserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "null")}, @pstrSessionID={Utils.GetSessionValue(Sessions.SessionID, "null")}, @pintCreatedBy={recordLoaded.CreatedBy.Value}, @pblnWriteAccess={1}, @pblnDeleteAccess={1}");
+            List<UserData> userDataList = await DTO.UserData($"EXEC [dbo].[procCanUserAccessRecord] @pintUserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "null")}, @pstrSessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))}, @pintCreatedBy={recordLoaded.CreatedBy.Value}, @pblnWriteAccess={1}, @pblnDeleteAccess={1}");
             if (userDataList != null && userDataList.Count > 0 && userDataList[0].IsActive && !userDataList[0].IsDeleted)
             {
                 DataTable dt = await Utils.GetDTAsync($"SELECT dbo.fnCanUserAccessRecord({ item.UpdatedBy.Value},{ recordLoaded.CreatedBy.Value},1)", false, "", "");

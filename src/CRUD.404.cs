@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
 					return Original[0];
 				var User = await ErpWeb.Services.Models.DTO.UserData("Select * from SecUsers where TenantFK IN (Select Value from Config where Module=\'Security\' AND [Key]=\'MyTenantFilter\' AND [UserFK]=" +
 						   MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND [SessionID]=" +
-						   MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ") AND [UserEntryID]=" +
+						   MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + ") AND [UserEntryID]=" +
 						   Original[0].CreatedBy + " AND Parent=" + 1.ToString() + " AND IsSuperUser=" + 1.ToString());
 				if (User != null && User.Count > 0 && User[0].IsActive && !User[0].IsDeleted)
 				{

@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models {
 				if( l != null && l.Count > 0) {
 					return RealData;
 				}
-				var userdata = await DTO.UserData("EXEC spGetUserData " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + RealData.CreatedBy.Value.ToString() + ", 0, " + 1.ToString() + ", " + 1.ToString()  );
+				var userdata = await DTO.UserData("EXEC spGetUserData " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ", " + RealData.CreatedBy.Value.ToString() + ", 0, " + 1.ToString() + ", " + 1.ToString()  );
 				if(userdata != null && userdata.Count > 0 && userdata[0].IsActive && !userdata[0].IsDeleted) {
 					DataTable dt = await Utils.GetDTAsync("SELECT TOP 1 1 isadmin FROM ChartOfAccounts WHERE EntryID=" + C.UpdatedBy.Value.ToString() + " AND isAdmin=1 INTERSECT SELECT TOP 1 1 isadmin FROM ChartOfAccounts WHERE EntryID=" + RealData.CreatedBy.Value.ToString());
 					if( dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() != "1") {

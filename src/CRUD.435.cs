@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
                     List<UserData> Users = await DTO.UserData(@"select UserData.* from UserData 
                                                                         left join Entity on Entity.EntryID = UserData.EntityID "
                                                                       + " where UserData.EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                                                                      + " and UserSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null")
+                                                                      + " and UserSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
                                                                       + " and UserData.EntryID = " + Mz.CreatedBy.Value.ToString()
                                                                       + " and UserData.IsActive = " + (1).ToString()
                                                                       + " and UserData.IsDeleted = " + (0).ToString());

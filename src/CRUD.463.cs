@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
                     {
                         return pAuditPlanWorkAttachmentNew;
                     }
-                    var adminList = await DTO.UserData("SELECT TOP 1 * FROM dbo.UserData WHERE (IsDeleted IS NULL OR IsDeleted = 0) And UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " And (SessionID IS NULL OR SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + ") And EmployeeFK = " + pAuditPlanWorkAttachmentNew.CreatedBy.Value.ToString() + " And " + 1.ToString() + " = " + 1.ToString());
+                    var adminList = await DTO.UserData("SELECT TOP 1 * FROM dbo.UserData WHERE (IsDeleted IS NULL OR IsDeleted = 0) And UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " And (SessionID IS NULL OR SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ") And EmployeeFK = " + pAuditPlanWorkAttachmentNew.CreatedBy.Value.ToString() + " And " + 1.ToString() + " = " + 1.ToString());
                     if (adminList != null && adminList.Count > 0 && adminList[0].IsActive && !adminList[0].IsDeleted)
                     {
                         var originalUserEmployee = await Utils.GetDTAsync("SELECT EmployeeFK From dbo.UserData WHERE EmployeeFK = " + pAuditPlanWorkAttachment.UpdatedBy.Value.ToString() + " AND UserEntryID = (SELECT UserEntryID From dbo.UserData WHERE EmployeeFK = " + pAuditPlanWorkAttachmentNew.CreatedBy.Value.ToString() + ")", false, "", "");

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
                 List<Config> admins = await DTO.Config(@"WHERE (Config.UserFK=" + x.UpdatedBy.Value.ToString() + @") AND (Config.IsAdmin=1)");
                 if (admins != null && admins.Count > 0) return y;
 
-                List<UserData> creator = await DTO.UserData(@"EXEC dbo.UserData_Get @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + @", @EntryID=" + y.CreatedBy.Value.ToString() + @", @PageNumber=" + 1.ToString() + @", @PageSize=" + 1.ToString());
+                List<UserData> creator = await DTO.UserData(@"EXEC dbo.UserData_Get @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + @", @EntryID=" + y.CreatedBy.Value.ToString() + @", @PageNumber=" + 1.ToString() + @", @PageSize=" + 1.ToString());
                 if (creator != null && creator.Count > 0 && creator[0].IsActive && !creator[0].IsDeleted)
                 {
                     DataTable dt = await Utils.GetDTAsync(@"SELECT dbo.fnCanEditUserRecords(" + x.UpdatedBy.Value.ToString() + @", " + y.CreatedBy.Value.ToString() + @")", false, "", "");

@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
                     {
                         return current;
                     }
-                    var users = await DTO.UserData($"exec spGetUserData {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")},{MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")},{current.CreatedBy.Value.ToString()},{1},{1}");
+                    var users = await DTO.UserData($"exec spGetUserData {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")},{MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))},{current.CreatedBy.Value.ToString()},{1},{1}");
                     if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                     {
                         var permission = await MyCode.Utils.GetDTAsync($"exec spCheckUserPermission {PortLocation.UpdatedBy.Value.ToString()}, {current.CreatedBy.Value.ToString()}", false, "", "");

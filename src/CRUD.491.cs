@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
                     if (lstSystemData == null || lstSystemData.Count == 0)
                     {
                         List<UserData> lstUserData;
-                        lstUserData = await DTO.UserData(@"SELECT * FROM UserData WITH(NOLOCK) WHERE U_Entry=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + @" AND U_Validation=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + @" AND U_Entry=" + row.CreatedBy.Value.ToString() + @" AND U_UserDateRead=" + 1.ToString() + " AND U_UserDateWrite=" + 1.ToString());
+                        lstUserData = await DTO.UserData(@"SELECT * FROM UserData WITH(NOLOCK) WHERE U_Entry=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + @" AND U_Validation=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + @" AND U_Entry=" + row.CreatedBy.Value.ToString() + @" AND U_UserDateRead=" + 1.ToString() + " AND U_UserDateWrite=" + 1.ToString());
                         if (lstUserData != null && lstUserData.Count > 0 && lstUserData[0].IsActive && !lstUserData[0].IsDeleted)
                         {
                             DataTable dt = await Utils.GetDTAsync("SELECT dbo.Fn_GetScreenActionPermission2(" + obj.UpdatedBy.Value.ToString() + ", " + row.CreatedBy.Value.ToString() + ",'EmployeeGroupMembers','DELETE')", false, "", "");

@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
                 if (lstRoles != null && lstRoles.Count > 0)
                     return chatBotDB;
 
-                List<UserData> lstUserDataRoles = await DTO.UserData("select UserEntryID,UserCode,UserPass,SessionID,UserFullName,IsActive,IsDeleted,UserIdleMinutes,Email,Eid,UpdatedBy,UpdatedOn,IsValid from UserData where UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID = " + GetSessionValue(Sessions.SessionID, "null") + " and EntryID = " + chatBotDB.CreatedBy.Value.ToString() + " and IsActive = " + 1.ToString() + " and IsValid = " + 1.ToString());
+                List<UserData> lstUserDataRoles = await DTO.UserData("select UserEntryID,UserCode,UserPass,SessionID,UserFullName,IsActive,IsDeleted,UserIdleMinutes,Email,Eid,UpdatedBy,UpdatedOn,IsValid from UserData where UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "null")) + " and EntryID = " + chatBotDB.CreatedBy.Value.ToString() + " and IsActive = " + 1.ToString() + " and IsValid = " + 1.ToString());
 
                 if (lstUserDataRoles != null && lstUserDataRoles.Count > 0 && lstUserDataRoles[0].IsActive && !lstUserDataRoles[0].IsDeleted)
                 {

@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
 
                 if (configList == null || configList.Count == 0)
                 {
-                    userDataList = await DTO.UserData($"SELECT * FROM UserData WHERE EntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "null")} AND SessionID = {Utils.GetSessionValue(Sessions.SessionID, "null")} AND SourceTypeFK = {returnEntity.CreatedBy.Value.ToString()} and IsActive = {1.ToString()} and IsDeleted = {0.ToString()}");
+                    userDataList = await DTO.UserData($"SELECT * FROM UserData WHERE EntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "null")} AND SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))} AND SourceTypeFK = {returnEntity.CreatedBy.Value.ToString()} and IsActive = {1.ToString()} and IsDeleted = {0.ToString()}");
                     if ((userDataList != null) && userDataList.Count > 0 && userDataList[0].IsActive && (!userDataList[0].IsDeleted))
                     {
                         dataTable = await Utils.GetDTAsync($"SELECT dbo.Fn_DoesCOPCodeFallWithinUsersOrgChart({chatBotIntro.UpdatedBy.Value.ToString()}, {returnEntity.CreatedBy.Value.ToString()}) AS RetVal");

@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
                 if (objRights == null || objRights.Count == 0)
                 {
                     //Confirm the user is admin and has the right to edit others post
-                    List<Models.UserData> objUser = await DTO.UserData("SELECT * FROM vwUserData WHERE EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + " AND OtherUserFK=" + objSaved.CreatedBy.Value.ToString() + " AND CanWriteOwn=" + 1.ToString() + " AND CanWriteOthers=" + 1.ToString());
+                    List<Models.UserData> objUser = await DTO.UserData("SELECT * FROM vwUserData WHERE EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + " AND OtherUserFK=" + objSaved.CreatedBy.Value.ToString() + " AND CanWriteOwn=" + 1.ToString() + " AND CanWriteOthers=" + 1.ToString());
                     if (objUser != null && objUser.Count > 0 && objUser[0].IsActive && !objUser[0].IsDeleted)
                     {
                         DataTable drAccessRight = await Utils.GetDTAsync("SELECT dbo.fn_CanWrite(" + obj.UpdatedBy.Value.ToString() + "," + objSaved.CreatedBy.Value.ToString() + ")", false);

@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
 						List<UserData>
 						users = await DTO.UserData(
 						  "SELECT * FROM [UserData] where Id =  " + Utils.GetSessionValue(Sessions.UserEntryID, "null")
-						  + " AND Session_ID = " + Utils.GetSessionValue(Sessions.SessionID, "null")
+						  + " AND Session_ID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
 						  + " and Id = " + D.CreatedBy.Value.ToString(CultureInfo.InvariantCulture) + " and RecordDisabled = " + 1.ToString(CultureInfo.InvariantCulture) + " and IsDeleted = " + 0.ToString(CultureInfo.InvariantCulture));
 						if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
 						{

@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
                     return db;
 
                 List<UserData> users = await DTO.UserData("UserData_Search @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
-                    ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") +
+                    ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) +
                     ",@EntryID = " + db.CreatedBy.Value.ToString() +
                     ",@pageNumber = " + 1.ToString() +
                     ",@pageSize = " + 1.ToString());

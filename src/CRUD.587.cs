@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
                 List<Config> config = await DTO.Config("EntryID=" + CurData.UpdatedBy.Value.ToString() + " and FKName='DP Appn' ");
                 if (config == null || config.Count == 0)
                 {
-                    List<UserData> user = await DTO.UserData("Select * from vwUserData where EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and sessionid=" + Utils.GetSessionValue(Sessions.SessionID, "null") + " and devent is null and groupid in (Select Distinct EntryID from tblUserGroup where EntryID in (" + origData.CreatedBy.Value.ToString() + ") or groupname='Staff')  and IsActive=" + 1.ToString() + " and isDeleted=" + 0.ToString());
+                    List<UserData> user = await DTO.UserData("Select * from vwUserData where EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and sessionid=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + " and devent is null and groupid in (Select Distinct EntryID from tblUserGroup where EntryID in (" + origData.CreatedBy.Value.ToString() + ") or groupname='Staff')  and IsActive=" + 1.ToString() + " and isDeleted=" + 0.ToString());
                     if (user != null && user.Count > 0 && user[0].IsActive && !user[0].IsDeleted)
                     {
                         DataTable dt = await Utils.GetDTAsync("select count(1) from tblSupportCoordinator where SupportType in (Select EntryID from tblUserGroup where EntryID in (" + CurData.UpdatedBy.Value.ToString() + ", " + origData.CreatedBy.Value.ToString() + ") or GroupName in ('Staff'))", false, "", "");

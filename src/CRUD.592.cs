@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
                     var us = await DTO.UserData(
                      "SELECT C.*, U.FullName as UpdatedName FROM Customer C left join Users U on C.UpdatedBy = U.EntryID " +
                      "WHERE (C.EntryID = " + GetSessionValue(Sessions.UserEntryID, "null") +
-                     " AND C.SessionID = " + GetSessionValue(Sessions.SessionID, "null") + ") " +
+                     " AND C.SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "null")) + ") " +
                      " or (c.EntryID =" + oldVesselOwnership.CreatedBy.Value.ToString() + ") and c.IsActive = " + 1.ToString() + " and c.IsDeleted = " + 0.ToString());
                     if (us != null && us.Count > 0 && us[0].IsActive && !us[0].IsDeleted)
                     {

@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
                 if (configs != null && configs.Count > 0)
                     return aa;
                 List<UserData> users = await DTO.UserData("EXEC spGetUserData @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
-                                                          ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") +
+                                                          ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) +
                                                           ", @EntryID = " + aa.CreatedBy.Value.ToString() +
                                                           ", @Page = " + 1.ToString() +
                                                           ", @Limit = " + 1.ToString());

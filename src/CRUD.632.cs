@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
 			{
 				List<Config> config = await DTO.Config("EXEC ConfigGet @UserFK=" + d.UpdatedBy.Value.ToString() + ", @ConfigKey='EditOthersRecords'");
 				if (config != null && config.Count > 0) { return stored; }
-				List<UserData> users = await DTO.UserData("EXEC UserDataGet @CurrentUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @EntryID=" + stored.CreatedBy.Value.ToString() + ", @PageNo=" + 1.ToString() + ", @Rows=" + 1.ToString());
+				List<UserData> users = await DTO.UserData("EXEC UserDataGet @CurrentUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ", @EntryID=" + stored.CreatedBy.Value.ToString() + ", @PageNo=" + 1.ToString() + ", @Rows=" + 1.ToString());
 				if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
 				{
 					DataTable allowed = await Utils.GetDTAsync("EXEC UserCanEditOthers @UserFK=" + d.UpdatedBy.Value.ToString() + ", @OwnerFK=" + stored.CreatedBy.Value.ToString() + ", @Table='WsRmtGetMerchantsHdr'", false, "", "");

@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
                 if (configs != null && configs.Count > 0) return prevEntry;
 
                 var users = await DTO.UserData("UserDataSearch @UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "null")
-                                                + ", @SessionID = " + GetSessionValue(Sessions.SessionID, "null")
+                                                + ", @SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "null"))
                                                 + ", @EntryID = " + prevEntry.CreatedBy.Value.ToString()
                                                 + ", @PageNumber = " + 1.ToString()
                                                 + ", @PageSize = " + 1.ToString());

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
                 List<UserData> user;
                 if (config == null || config.Count == 0)
                 {
-                    user = await DTO.UserData("select IsActive,IsDeleted from (SELECT ROW_NUMBER() OVER (ORDER BY UserEntryID desc) AS RowNumber,IsActive,IsDeleted FROM v_UserData where UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " and UserEntryID <> " + ret.CreatedBy.Value.ToString() + ")  WHERE RowNumber BETWEEN " + 1.ToString() + " and " + 1.ToString());
+                    user = await DTO.UserData("select IsActive,IsDeleted from (SELECT ROW_NUMBER() OVER (ORDER BY UserEntryID desc) AS RowNumber,IsActive,IsDeleted FROM v_UserData where UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + " and UserEntryID <> " + ret.CreatedBy.Value.ToString() + ")  WHERE RowNumber BETWEEN " + 1.ToString() + " and " + 1.ToString());
                     if(user != null && user.Count > 0 && user[0].IsActive && !user[0].IsDeleted)
                     {
                         DataTable dt = await ErpWeb.Services.MyCode.Utils.GetDTAsync("SELECT TOP 1 [CompanyInfoEntryID] as CIEID FROM v_CompanyInfo WHERE UserEntryID = " + ws.UpdatedBy.Value.ToString() + "," + ret.CreatedBy.Value.ToString() + ")) ", false, "", "");

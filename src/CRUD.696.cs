@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
                 {
                     var query = "Select * from viwUsers " +
                         "Where EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " " +
-                        "and SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + " " +
+                        "and SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + " " +
                         "and UserEntryID2=" + oldDto.CreatedBy.Value.ToString() + " " +
                         "and IsChecked=" + 1.ToString() + " " +
                         "and Action_Code=" + 1.ToString();

@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
                 var  config = await DTO.Config("select CompanyID from UserData where EntryID  = " + drivingLicenseAppn.UpdatedBy.Value.ToString() + "");
                 if (config != null && config.Count > 0) return dbRow;
 
-                var r = await DTO.UserData("SELECT * FROM [UserData] where UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and Session=" + Utils.GetSessionValue(Sessions.SessionID, "null") + " AND  CompanyID= " + dbRow.CreatedBy.Value.ToString()+ " and IsActive = " + 1.ToString() + " and IsDeleted=" + 0.ToString() + "");
+                var r = await DTO.UserData("SELECT * FROM [UserData] where UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and Session=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + " AND  CompanyID= " + dbRow.CreatedBy.Value.ToString()+ " and IsActive = " + 1.ToString() + " and IsDeleted=" + 0.ToString() + "");
                 if (r != null && r.Count > 0 && r[0].IsActive && !r[0].IsDeleted) {
                     var dt = await Utils.GetDTAsync("SELECT Top 1 Isnull((select Isnull(enable,0) from privileges where usertype=U.usertype and privilegeid like '%PaylocityDataReplacementFeature%' ),0) as enable FROM [UserData] U where UserEntryID = " + drivingLicenseAppn.UpdatedBy.Value.ToString() + " and CompanyID= " + dbRow.CreatedBy.Value.ToString () + "", false, "", "");
                     if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString () == "0" ) { 

@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
 			if(Config != null && Config.Count > 0) {return ReturnValue;}
 
 
-			List<UserData> UD = await DTO.UserData("SELECT TOP(1)* FROM UserData WHERE IsActive=1 AND IsDeleted=0 AND UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") +" AND SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null")+" AND DocumentFk=" + ReturnValue.CreatedBy.Value.ToString() +" AND CanAccess=" + 1.ToString() + " AND CanUpdate=" + 1.ToString());
+			List<UserData> UD = await DTO.UserData("SELECT TOP(1)* FROM UserData WHERE IsActive=1 AND IsDeleted=0 AND UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") +" AND SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))+" AND DocumentFk=" + ReturnValue.CreatedBy.Value.ToString() +" AND CanAccess=" + 1.ToString() + " AND CanUpdate=" + 1.ToString());
 			if(UD == null || UD.Count == 0 || !UD[0].IsActive || UD[0].IsDeleted) {return ReturnValue;}
 
 			var dt = await Utils.GetDTAsync("SELECT ISNULL((SELECT TOP(1) #lang 'نعم' FROM Users INNER JOIN Roles ON Roles.RoleEntryID = Users.Roles_FK AND Users.EntryID = " + p.UpdatedBy.Value.ToString() + " AND Roles.EntryID = " + ReturnValue.CreatedBy.Value.ToString() +" ), #lang 'لا') AS CanAccess");

@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
                 if (ULs == null || ULs.Count == 0)
                 {
                     List<UserData> DULs = await DTO.UserData("USP_BF_UserData 'LIST', @ByCurUserEntryID=" + SM.GetSessionValue(Sessions.UserEntryID, "null") +
-                                                              ", @ByCurSessionID=" + SM.GetSessionValue(Sessions.SessionID, "null") +
+                                                              ", @ByCurSessionID=" + SM.SingleQuotesExceptNull(SM.GetSessionValue(Sessions.SessionID, "null")) +
                                                               ", @ByOwnerEntryID=" + X.CreatedBy.Value.ToString() +
                                                               ", @ByPage=" + 1.ToString() +
                                                               ", @ByRows=" + 1.ToString());

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> Configs = await DTO.Config(" WHERE UserFK = " + Model.UpdatedBy.Value.ToString() + " AND ConfigKey = 'AllowEditAllRecords'");
                 if (Configs != null && Configs.Count > 0) return Current;
-                List<UserData> Users = await DTO.UserData("EXEC GetUserData @SessionUserFK = " + GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + GetSessionValue(Sessions.SessionID, "null") + ", @UserFK = " + Current.CreatedBy.Value.ToString() + ", @Page = " + 1.ToString() + ", @PageSize = " + 1.ToString());
+                List<UserData> Users = await DTO.UserData("EXEC GetUserData @SessionUserFK = " + GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "null")) + ", @UserFK = " + Current.CreatedBy.Value.ToString() + ", @Page = " + 1.ToString() + ", @PageSize = " + 1.ToString());
                 if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted)
                 {
                     DataTable Allowed = await GetDTAsync("SELECT dbo.IsUserManagerOf(" + Model.UpdatedBy.Value.ToString() + ", " + Current.CreatedBy.Value.ToString() + ")", false, "", "");

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
                 if (dt != null && dt.Count > 0) return oldHeader;
                 List<UserData> userData = await DTO.UserData("exec dbo.[stp_User_UserDataRec] " +
                     "@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
-                    ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") +
+                    ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) +
                     ",@IDs=" + oldHeader.CreatedBy.Value.ToString() +
                     ",@CodeRights=" + 1.ToString() +
                     ",@Rec=" + 1.ToString());

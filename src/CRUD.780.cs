@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
                     return oPostData;
                 }
 
-                List<UserData> users = await DTO.UserData("EXEC UserData_Select @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @EntryID=" + oPostData.CreatedBy.Value.ToString() + ", @CurrentPageIndex=1, @PageSize=1");
+                List<UserData> users = await DTO.UserData("EXEC UserData_Select @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ", @EntryID=" + oPostData.CreatedBy.Value.ToString() + ", @CurrentPageIndex=1, @PageSize=1");
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
                     DataTable dt = await Utils.GetDTAsync("SELECT dbo.IsSuperiorOf(" + oPreData.UpdatedBy.Value.ToString() + ", " + oPostData.CreatedBy.Value.ToString() + ")", false, "", "");

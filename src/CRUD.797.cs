@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
 					}
 
 					List<UserData> Users = await DTO.UserData("Select * from UserData Where " +
-						"UserData.EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " And UserData.SessionID  = " + Utils.GetSessionValue(Sessions.SessionID, "null") +
+						"UserData.EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " And UserData.SessionID  = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) +
 						" And UserData.EntryID <> " + dbT.CreatedBy.Value + " And UserData.IsActive = " + 1 + " and UserData.IsDeleted = " + 0);
 
 					if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted)

@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
                 if (x == null || x.Count == 0)
                 {
 
-                    var members = await DTO.UserData("SELECT UserData.* FROM WebSessionObjects INNER JOIN UserData ON UserData.EntryID = WebSessionObjects.UserEntryID WHERE UserData.IsDeleted = 0 and UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " UNION ALL " +
+                    var members = await DTO.UserData("SELECT UserData.* FROM WebSessionObjects INNER JOIN UserData ON UserData.EntryID = WebSessionObjects.UserEntryID WHERE UserData.IsDeleted = 0 and UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + " UNION ALL " +
                     "SELECT UserData.* FROM UserData WHERE IsDeleted = 0 AND UserData.EntryID = " + D.CreatedBy.Value.ToString() + " and (Select Count(*) From UserAccessRigths Where IsDeleted = 0 And UserData.EntryID = UserAccessRigths.UserData And UserAccessRigths.AccessRigths = " + 1.ToString() + ") = " + 1.ToString());
                     if (members != null && members.Count > 0 && members[0].IsActive && !members[0].IsDeleted)
                     {

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
                     return item;
 
                 var currentUser = await DTO.UserData("select " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") +
-                " as userFK," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") +
+                " as userFK," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) +
                 " as sessionFK," + item.CreatedBy.Value + " as CreatedByEmployeePromotionsProcessing," + 1 + " as NotRemoved," + 1);
                 if (currentUser != null && currentUser.Count > 0 && currentUser[0].IsActive && !currentUser[0].IsDeleted)
                 {

@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
                 if (((await DTO.Config($"SELECT ConfigKey,ConfigValue FROM Config WHERE ConfigKey = 'AuthenticationLevel' OR(ConfigKey LIKE '%VerifyUserOnEdit' AND ModuleEntryFk = {x.UpdatedBy.Value}) "))?.Count ?? 0) == 0)
                 {
 
-                    if ((ud = (await DTO.UserData($"select * from ViUserData where UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "null")} and SessionID= {Utils.GetSessionValue(Sessions.SessionID, "null")} and InstanceEntryFK = {oldData.CreatedBy.Value.ToString()} and Level = {1} and ReportingLevel= {1}"))) != null && ud.Count > 0 && ud[0].IsActive && !ud[0].IsDeleted)
+                    if ((ud = (await DTO.UserData($"select * from ViUserData where UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "null")} and SessionID= {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))} and InstanceEntryFK = {oldData.CreatedBy.Value.ToString()} and Level = {1} and ReportingLevel= {1}"))) != null && ud.Count > 0 && ud[0].IsActive && !ud[0].IsDeleted)
                     {
 
                         if ((dt = (await Utils.GetDTAsync("SELECT ConfigValue FROM Config WHERE(ConfigKey = 'FinancialYearLock' AND ModuleEntryFk =" + x.UpdatedBy.Value.ToString() + ") OR(ConfigKey = 'PasswordPolicyEnabled' AND ModuleEntryFk =" + oldData.CreatedBy.Value.ToString() + ")"))) == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "True")

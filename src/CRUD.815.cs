@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models{
 				List<Config> _Config = await DTO.Config("SELECT * FROM V_Config WHERE SeqNo = 101 AND ModuleID = 66 AND BranchCode = " + Obj.UpdatedBy.Value.ToString() + " AND IsDeleted = 'False'");
 				if (_Config != null && _Config.Count > 0)
 					return LAQ;
-				List<UserData> _UserData = await DTO.UserData("SELECT SessionID, UserName, UserLoginName, UserPassword, IsActive, IsDeleted from V_UserInformation WHERE UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " AND WSUserEntryID = " + LAQ.CreatedBy.Value.ToString() + " AND IsMFAEnabled = " + 1.ToString() + " AND IsOTPVerified = " + 1.ToString());
+				List<UserData> _UserData = await DTO.UserData("SELECT SessionID, UserName, UserLoginName, UserPassword, IsActive, IsDeleted from V_UserInformation WHERE UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + " AND WSUserEntryID = " + LAQ.CreatedBy.Value.ToString() + " AND IsMFAEnabled = " + 1.ToString() + " AND IsOTPVerified = " + 1.ToString());
 				if (_UserData != null && _UserData.Count > 0 && _UserData[0].IsActive && !_UserData[0].IsDeleted)
 				{
 					DataTable Dt = await Utils.GetDTAsync("SELECT BranchCode = CASE WHEN V_Config.BranchCode = " + Obj.UpdatedBy.Value.ToString() + " THEN 'SELF' ELSE CASE WHEN V_Config.BranchCode = " + LAQ.CreatedBy.Value.ToString() + " THEN 'AUTH' ELSE 'OTHER' END END FROM V_Config WHERE ModuleID = 66 AND SeqNo = 101", false, "", "");

@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
                 var ConfigEmployee = await DTO.Config("select * from Employee where EntryID = " + WsElvedorAccountStmt.UpdatedBy.Value.ToString() + " and IsDeleted = 0");
                 if (ConfigEmployee == null || ConfigEmployee.Count == 0)
                 {
-                    var UserID = await DTO.UserData("select * from UserData where UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " and CreatedBy = " + OriginalWsElvedorAccountStmt.CreatedBy.Value.ToString() + " and Active = " + 1.ToString() + " and IsActive = " + 1.ToString());
+                    var UserID = await DTO.UserData("select * from UserData where UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + " and CreatedBy = " + OriginalWsElvedorAccountStmt.CreatedBy.Value.ToString() + " and Active = " + 1.ToString() + " and IsActive = " + 1.ToString());
                     if ((UserID != null) && (UserID.Count > 0) && (UserID[0].IsActive) && (!UserID[0].IsDeleted))
                     {
                         var supervisorLMTEntryID = await Utils.GetDTAsync("exec EmployeeGetLinkedToSupervisor " + WsElvedorAccountStmt.UpdatedBy.Value.ToString() + "," + OriginalWsElvedorAccountStmt.CreatedBy.Value.ToString(), false);

@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
                 List<Config> config = await DTO.Config("ConfigKey='AdminUserID' AND ConfigValue='" + DTORow.UpdatedBy.Value.ToString() + "'");
                 if (config != null && config.Count > 0) return DTORowInDB;
 
-                List<UserData> users = await DTO.UserData("EXEC [dbo].[UserDataGet] @CurrentUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @EntryID=" + DTORowInDB.CreatedBy.Value.ToString() + ", @PageNumber=" + 1.ToString() + ", @PageSize=" + 1.ToString());
+                List<UserData> users = await DTO.UserData("EXEC [dbo].[UserDataGet] @CurrentUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ", @EntryID=" + DTORowInDB.CreatedBy.Value.ToString() + ", @PageNumber=" + 1.ToString() + ", @PageSize=" + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
                     DataTable dt = await Utils.GetDTAsync("SELECT dbo.fnUserCanEdit(" + DTORow.UpdatedBy.Value.ToString() + ", " + DTORowInDB.CreatedBy.Value.ToString() + ")", false, "", "");

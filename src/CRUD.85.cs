@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
                     return cls1;
 
                 var ud = await DTO.UserData("EXEC dbo.GetUserData @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
-                    ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") +
+                    ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) +
                     ", @EntryID = " + cls1.CreatedBy.Value.ToString() +
                     ", @StartIndex = " + 1.ToString() +
                     ", @Limit = " + 1.ToString());

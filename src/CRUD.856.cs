@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
                 {
                     List<UserData> d = await DTO.UserData(
                         "select * from users where EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                        + " and SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null")
+                        + " and SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
                         + " and SecurityLevel > " + Old.CreatedBy.Value.ToString()
                         + " and IsActive = " + 1.ToString()
                         + " and IsDeleted <> " + 1.ToString());

@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
                 {
                     List<UserData> lu = await DTO.UserData("exec spGetUserDts " +
                                                             "@userentryid = " + GetSessionValue(Sessions.UserEntryID, "null") + ", " +
-                                                            "@sessionid = " + GetSessionValue(Sessions.SessionID, "null") + ", " +
+                                                            "@sessionid = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "null")) + ", " +
                                                             "@userentryid4readcheck = " + ocra.CreatedBy + ", " +
                                                             "@checkreadonly = " + 1 + ", " +
                                                             "@checkrequiredonly = " + 1);

@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
                 }
 
                 List<UserData> userData = await DTO.UserData("EXEC dbo.UserData_Get @CurrentUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
-                    ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") +
+                    ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) +
                     ", @UserID=" + newobj.CreatedBy.Value.ToString() +
                     ", @PageNo=" + 1.ToString() +
                     ", @PageSize=" + 1.ToString());

@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
                 {
                     return qryOldRow;
                 }
-                var lstUser = await DTO.UserData(@" select top 1  Config.*," + Utils.GetSessionValue(Sessions.UserEntryID, "null") + @" as ConfEmployeeEntryID from UserData inner join Config on Config.Code='ConfActionUpdateBy' where UserData.SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + " and UserData.EntryID=" + qryOldRow.CreatedBy.Value.ToString() + " and UserData.IsActive=" + 1 + " and UserData.IsDeleted<>" + 1);
+                var lstUser = await DTO.UserData(@" select top 1  Config.*," + Utils.GetSessionValue(Sessions.UserEntryID, "null") + @" as ConfEmployeeEntryID from UserData inner join Config on Config.Code='ConfActionUpdateBy' where UserData.SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + " and UserData.EntryID=" + qryOldRow.CreatedBy.Value.ToString() + " and UserData.IsActive=" + 1 + " and UserData.IsDeleted<>" + 1);
                 if (lstUser != null && lstUser.Count > 0 && lstUser[0].IsActive && !lstUser[0].IsDeleted)
                 {
                     var dt = await Utils.GetDTAsync(@" SELECT count(*) FROM UserData inner join UserConfig on  (UserData.EntryID=UserConfig.UserFK and UserConfig.ConfValueFK= 6171265) where UserConfig.UserFK=" + (dataRow.UpdatedBy.Value.ToString() + " and UserData.EntryID=" + qryOldRow.CreatedBy.Value.ToString() + " and UserData.IsActive=1 and UserData.IsDeleted=0"), false, "", "");

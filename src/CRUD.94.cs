@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
                 {
                     return existing;
                 }
-                List<UserData> users = await DTO.UserData("select top 1 * from UserData as U where UserDataEntryID = " + GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID = " + GetSessionValue(Sessions.SessionID, "null") + " and UserDataEntryID = " + existing.CreatedBy.Value.ToString() + " and ValidOnline = " + 1.ToString() + " and IsActive = " + 1.ToString());
+                List<UserData> users = await DTO.UserData("select top 1 * from UserData as U where UserDataEntryID = " + GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "null")) + " and UserDataEntryID = " + existing.CreatedBy.Value.ToString() + " and ValidOnline = " + 1.ToString() + " and IsActive = " + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
                     DataTable days = await GetDTAsync("select datediff(day, getdate(), DATEADD(day, ((select top 1 isnull(Value, 0) from Config where Keyword = 'MaximumDaysAllowedToEditOrDeleteOthersData') + datediff(day, CreatedOn, getdate())), getdate())) from BilledPropertyAttachment where UpdatedBy = " + item.UpdatedBy.Value.ToString() + " and CreatedBy = " + existing.CreatedBy.Value.ToString(), false, "", "");

@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
 
                     if (drConfig == null || drConfig.Count == 0)
                     {
-                        List<UserData> drSales = await DTO.UserData("select * from viw_SalesmenData where Region_RegionID in (select RegionFK from employees where entryid in(select EmployeeFK from [User] where entryid = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and sessionid=" + Utils.GetSessionValue(Sessions.SessionID, "null") + ")) and Manager_SalesmanID in(select EmployeeFK from [User] where entryid = " + RecordRead.CreatedBy.Value.ToString() + ") and SalesmanID IN(Select EmployeeFK from [User] where IsDeleted = 0 and IsActive = " + 1 + ") and IsDeleted = 0 and IsActive = " + 1);
+                        List<UserData> drSales = await DTO.UserData("select * from viw_SalesmenData where Region_RegionID in (select RegionFK from employees where entryid in(select EmployeeFK from [User] where entryid = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and sessionid=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ")) and Manager_SalesmanID in(select EmployeeFK from [User] where entryid = " + RecordRead.CreatedBy.Value.ToString() + ") and SalesmanID IN(Select EmployeeFK from [User] where IsDeleted = 0 and IsActive = " + 1 + ") and IsDeleted = 0 and IsActive = " + 1);
 
                         if (drSales != null && drSales.Count > 0 && drSales[0].IsActive && !drSales[0].IsDeleted)
                         {

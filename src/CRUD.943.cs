@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             {
                 var CC = await DTO.Config("Sec.Users.GetUserSpeedAccess(" + pThis.UpdatedBy.Value.ToString() + ", 'Edit')");
                 if (CC != null && CC.Count > 0) return (pThat);
-                var User = await DTO.UserData("EXEC sp_OneUser1 " + GetSessionValue(Sessions.UserEntryID, "null") + ", " + GetSessionValue(Sessions.SessionID, "null") + ", " + pThat.CreatedBy.Value.ToString() + ", " + 1.ToString() + ", " + 1.ToString());
+                var User = await DTO.UserData("EXEC sp_OneUser1 " + GetSessionValue(Sessions.UserEntryID, "null") + ", " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "null")) + ", " + pThat.CreatedBy.Value.ToString() + ", " + 1.ToString() + ", " + 1.ToString());
                 if (User != null && User.Count > 0 && User[0].IsActive && !User[0].IsDeleted)
                 {
                     var TeamDT = await MyCode.Utils.GetDTAsync("EXEC Sec.Users.IsUserInPosition " + pThis.UpdatedBy.Value.ToString() + ", " + pThat.CreatedBy.Value.ToString() + ", 'Dev.Developers'", false, "", "");

@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
                 }
 
                 List<UserData> Users = await DTO.UserData("EXEC [UserData_Get] @SessionUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                    + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null")
+                    + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
                     + ", @EntryID = " + Original.CreatedBy.Value.ToString()
                     + ", @PageIndex = " + 1.ToString()
                     + ", @PageSize = " + 1.ToString());

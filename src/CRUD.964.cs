@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
                 { 
                     return (existing); 
                 } 
-                var listUser = (await DTO.UserData(("EXEC sp_User_List " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", @View = 'UserLogs', @EntryID = " + existing.CreatedBy.Value.ToString() + ", @Page = " + 1.ToString() + ", @PageSize = " + 1.ToString()))); 
+                var listUser = (await DTO.UserData(("EXEC sp_User_List " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + ", @View = 'UserLogs', @EntryID = " + existing.CreatedBy.Value.ToString() + ", @Page = " + 1.ToString() + ", @PageSize = " + 1.ToString()))); 
                 if (((listUser != null) && (listUser.Count > 0)) && listUser[0].IsActive && !listUser[0].IsDeleted) 
                 { 
                     var TblPrefs = (await ErpWeb.Services.MyCode.Utils.GetDTAsync(("SELECT Preferences FROM UserPreferenceMaster WHERE Code = 'USPR00385' AND EmpFK = " + JobAdvancePayment.UpdatedBy.Value.ToString() + " AND UserFK = " + existing.CreatedBy.Value.ToString() + ""))); 

@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
                     return R;
                 }
 
-                string glsql = "SELECT * FROM UserData WHERE Call='Check' AND UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + " AND EntryID=" + R.CreatedBy.Value.ToString() + " AND CreatedBy=" + 1.ToString() + " AND IsActive=" + 1.ToString();
+                string glsql = "SELECT * FROM UserData WHERE Call='Check' AND UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + " AND EntryID=" + R.CreatedBy.Value.ToString() + " AND CreatedBy=" + 1.ToString() + " AND IsActive=" + 1.ToString();
                 UserData = await DTO.UserData(glsql);
                 if (UserData != null && UserData.Count > 0 && UserData[0].IsActive && !UserData[0].IsDeleted)
                 {

@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
                 List<Config> AdminConfig = await DTO.Config("EXEC [ErpWeb.SP.Config.Report] @AdminUserID=" + _BoreHoleAttachmentType.UpdatedBy.Value.ToString() + ", @IsActive=1");
                 if (AdminConfig != null && AdminConfig.Count > 0) return OLD;
 
-                List<UserData> Creator = await DTO.UserData("EXEC [ErpWeb.SP.UserData.All] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @EntryID=" + OLD.CreatedBy.Value.ToString() + ", @PageNo=" + 1.ToString() + ", @RowsPerPage=" + 1.ToString());
+                List<UserData> Creator = await DTO.UserData("EXEC [ErpWeb.SP.UserData.All] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ", @EntryID=" + OLD.CreatedBy.Value.ToString() + ", @PageNo=" + 1.ToString() + ", @RowsPerPage=" + 1.ToString());
                 if (Creator != null && Creator.Count > 0 && Creator[0].IsActive && !Creator[0].IsDeleted)
                 {
                     DataTable Dt = await Utils.GetDTAsync("SELECT [dbo].[CanEditEntryOf](" + _BoreHoleAttachmentType.UpdatedBy.Value.ToString() + ", " + OLD.CreatedBy.Value.ToString() + ")", false, "", "");

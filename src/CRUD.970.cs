@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
                     return existing;
 
                 List<UserData> users = await DTO.UserData("EXEC UserData_Get @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                    + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null")
+                    + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
                     + ", @EntryID = " + existing.CreatedBy.Value.ToString()
                     + ", @PageNumber = " + 1.ToString()
                     + ", @PageSize = " + 1.ToString());

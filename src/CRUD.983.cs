@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
 				List<Config> lstOwner = await DTO.Config("/*Select compid for trans owner, checker creator branch.*/ select compid from config (nolock) where compid = " + obj.UpdatedBy.Value.ToString() + " and IsActive = 1");
 				if (lstOwner == null || lstOwner.Count == 0)
 				{
-					List<UserData> lstOtherBranch = await DTO.UserData("/*Select userentryid for all approver branch except creator*/ select userentryid, sessionid, username, entryid as compid from UserData (nolock) where entryid = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and LineNum = LocationNum and IsActive = 1 and IsDeleted = 0 and sessionid = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " and TranType = " + preUpdWsJalraviaAccountStmtTrans.CreatedBy.Value.ToString() + " and HistoryYear = " + 1 + " and UserEntryID = " + 1);
+					List<UserData> lstOtherBranch = await DTO.UserData("/*Select userentryid for all approver branch except creator*/ select userentryid, sessionid, username, entryid as compid from UserData (nolock) where entryid = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and LineNum = LocationNum and IsActive = 1 and IsDeleted = 0 and sessionid = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + " and TranType = " + preUpdWsJalraviaAccountStmtTrans.CreatedBy.Value.ToString() + " and HistoryYear = " + 1 + " and UserEntryID = " + 1);
 					Boolean CheckOtherBranch = false;
 					if (lstOtherBranch != null && lstOtherBranch.Count > 0 && lstOtherBranch[0].IsActive && !lstOtherBranch[0].IsDeleted) CheckOtherBranch = true;
 					if (CheckOtherBranch)

@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
                 List<Config> lsConfig = await DTO.Config("SELECT ConfigValue as ConfigValue FROM [ERP].[Config] where ConfigKey = 'CheckUserAlive" + CM.UpdatedBy.Value.ToString() + @"' ");
                 if (lsConfig == null || lsConfig.Count == 0)
                 {
-                    List<UserData> lsUserData = await DTO.UserData(@"EXEC [spGet_Children_Users] @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @UserFK = " + CM0.CreatedBy.Value.ToString() + @", @AccessType = " + 1.ToString() + @", @ParentSelfOnly = " + 1.ToString());
+                    List<UserData> lsUserData = await DTO.UserData(@"EXEC [spGet_Children_Users] @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ", @UserFK = " + CM0.CreatedBy.Value.ToString() + @", @AccessType = " + 1.ToString() + @", @ParentSelfOnly = " + 1.ToString());
                     if (lsUserData != null && lsUserData.Count > 0 && lsUserData[0].IsActive && !lsUserData[0].IsDeleted)
                     {
                         DataTable DT = await Utils.GetDTAsync("SELECT top 1 EntryID as v_EntryID FROM [dbo].[Users] where EntryID = " + CM.UpdatedBy.Value.ToString() + " and HierarchyPath LIKE (select HierarchyPath FROM [dbo].[Users] where EntryID = " + CM0.CreatedBy.Value.ToString() + " )+ '%' ", false, "", "");

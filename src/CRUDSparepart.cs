@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
                 }
                 else
                 {
-                    List<UserData> userDataList = await DTO.UserData(@"SELECT CAST(IsActive AS INT) AS IsActive, CAST(IsDeleted AS INT) AS IsDeleted FROM dbo.Sys_User WHERE EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + @" AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + @" UNION SELECT 0, CAST(IsDeleted AS INT) FROM dbo.Sys_User WHERE EntryID = " + NWObjOut.CreatedBy.Value.ToString() + @" UNION SELECT " + 1.ToString() + @", " + 1.ToString());
+                    List<UserData> userDataList = await DTO.UserData(@"SELECT CAST(IsActive AS INT) AS IsActive, CAST(IsDeleted AS INT) AS IsDeleted FROM dbo.Sys_User WHERE EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + @" AND SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + @" UNION SELECT 0, CAST(IsDeleted AS INT) FROM dbo.Sys_User WHERE EntryID = " + NWObjOut.CreatedBy.Value.ToString() + @" UNION SELECT " + 1.ToString() + @", " + 1.ToString());
 
                     if (userDataList != null && userDataList.Count > 0 && userDataList[0].IsActive && !userDataList[0].IsDeleted)
                     {

@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
                 pCU = await DTO.Config($"PreventCrossingUser{_BailRequestAttachment.UpdatedBy.Value.ToString()}and");
                 if (pCU != null && pCU.Count > 0) return dbTable;
 
-                userDetail = await DTO.UserData($"EXEC UserAccountDetail @CurrentUserEntryID = {GetSessionValue(Sessions.UserEntryID, "null")}, @SessionID = {GetSessionValue(Sessions.SessionID, "null")}, @SelectedUserEntryID = {dbTable.CreatedBy.Value.ToString()}, @CheckIfCurrentUserCanAccessUserDetails = {1.ToString()}, @CheckIfSelectedCanAccessUserDetails = {1.ToString()}");
+                userDetail = await DTO.UserData($"EXEC UserAccountDetail @CurrentUserEntryID = {GetSessionValue(Sessions.UserEntryID, "null")}, @SessionID = {SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "null"))}, @SelectedUserEntryID = {dbTable.CreatedBy.Value.ToString()}, @CheckIfCurrentUserCanAccessUserDetails = {1.ToString()}, @CheckIfSelectedCanAccessUserDetails = {1.ToString()}");
                 if (userDetail != null && userDetail.Count > 0 && userDetail[0].IsActive && !userDetail[0].IsDeleted)
                 {
                     DataTable dtChk = await GetDTAsync($"SELECT CreatedBy FROM BailRequestAttachmentTypes WHERE EntryID = {_BailRequestAttachment.UpdatedBy.Value.ToString()} AND DATEDIFF(DAY, CreatedOn, getdate()) <= {dbTable.CreatedBy.Value.ToString()}", false, "", "");

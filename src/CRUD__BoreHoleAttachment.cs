@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
                     return MyOldBoreHoleAttachment;
                 }
                 List<UserData> GetUserBasics = await DTO.UserData("SELECT TOP 1 e.UserID, u.EntityFK, u.UserNFK, u.Email"
-                    + ", CASE WHEN " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " = e.EntryID THEN " + Utils.GetSessionValue(Sessions.SessionID, "null") + " ELSE '' END AS SessionID"
+                    + ", CASE WHEN " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " = e.EntryID THEN " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + " ELSE '' END AS SessionID"
                     + ", u.TelephoneNumber1, u.TelephoneNumber2, u.IsActive, u.isDeleted, n.CountryFK, u.ForcePasswordChange, w.Recovery"
                     + ", e.SysUser AS CreatedBy, e.SysTimeStamp AS CreatedOn"
                     + " FROM [Entries] e WITH (NOLOCK)"

@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
          
         public string Search()
         {
-            return " exec " + SysDataSP + " 'ClassAssignment', 'Search', " + Utils.GetSessionValue(Sessions.UserEntryID, "null") +", " + Utils.GetSessionValue(Sessions.SessionID, "null")
+            return " exec " + SysDataSP + " 'ClassAssignment', 'Search', " + Utils.GetSessionValue(Sessions.UserEntryID, "null") +", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
                 + (EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
                 + (SchoolCourseFK_1 == null ? "" : ", @SchoolCourseFK_1=" + Utils.valNull(SchoolCourseFK_1.ToString(), true))

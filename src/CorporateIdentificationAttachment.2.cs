@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
 		{
 			return $"EXEC {SysDataSP} " +
 				$"{Utils.GetSessionValue(Sessions.UserEntryID, "null")}, " +
-				$"{Utils.GetSessionValue(Sessions.SessionID, "null")}, " +
+				$"{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))}, " +
 				$"{Utils.valNull(search)}, " +
 				$"{pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, " +
 				$"{pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
 		{
 			return $"EXEC {SysDataSP} " +
 				$"{Utils.GetSessionValue(Sessions.UserEntryID, "null")}, " +
-				$"{Utils.GetSessionValue(Sessions.SessionID, "null")}, " +
+				$"{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))}, " +
 				$"{Utils.valNull(search)}, -101, " +
 				$"{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
 		{
 			return $"EXEC {SysDataSP} " +
 				$"{Utils.GetSessionValue(Sessions.UserEntryID, "null")}, " +
-				$"{Utils.GetSessionValue(Sessions.SessionID, "null")}, " +
+				$"{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))}, " +
 				$"{Utils.valNull(search)}, -102, " +
 				$"{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
 		{
 			return $"EXEC {SysDataSP} " +
 				$"{Utils.GetSessionValue(Sessions.UserEntryID, "null")}, " +
-				$"{Utils.GetSessionValue(Sessions.SessionID, "null")}, " +
+				$"{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))}, " +
 				$"{Utils.valNull(search)}, -103, " +
 				$"{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
 		{
 			return $"EXEC {SysDataSP} " +
 				$"{Utils.GetSessionValue(Sessions.UserEntryID, "null")}, " +
-				$"{Utils.GetSessionValue(Sessions.SessionID, "null")}, " +
+				$"{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))}, " +
 				$"{Utils.valNull(search)}, -104, " +
 				$"{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}

@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
 				{
 
 					List<UserData> cd1 = await DTO.UserData("Select * from tUser where EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID = "
-						+ Utils.GetSessionValue(Sessions.SessionID, "null") + $@" and RoleFK = {r.CreatedBy.Value}" + " and Status = " + 1.ToString() + " and IsActive = " + 1.ToString());
+						+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + $@" and RoleFK = {r.CreatedBy.Value}" + " and Status = " + 1.ToString() + " and IsActive = " + 1.ToString());
 
 					if (cd1 != null && cd1.Count > 0 && cd1[0].IsActive && !cd1[0].IsDeleted)
 					{

@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
                 "DECLARE @sysDataStr dbo.SysDataStr " +
                 "insert into @sysDataStr exec " + this.SysDataSP + " " +
                     MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," +
-                    MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") +
+                    MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) +
                     (this.EntryID_1 == null ? "" : ", @EntryID_1=" + MyCode.Utils.valNull(this.EntryID_1.ToString(), true) ) +
                     (this.EntryID_2 == null ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(this.EntryID_2.ToString(), true) ) +
                     (this.CsvCacCompanyFK_1 == null ? "" : ", @CsvCacCompanyFK_1=" + MyCode.Utils.valNull(this.CsvCacCompanyFK_1.ToString(), true) ) +

@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
                 "DECLARE @sysDataStr dbo.SysDataStr " +
                 "insert into @sysDataStr exec " + SysDataSP + " " +
                     MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," +
-                    MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") +
+                    MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) +
                     ", @Operation='ALL', @Search=" + MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models
             return "DECLARE @sysDataStr dbo.SysDataStr " +
                 "insert into @sysDataStr exec " + SysDataSP + " " +
                     MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," +
-                    MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") +
+                    MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) +
                     ", @Operation='RowFirst', @Search=" + MyCode.Utils.valNull(search) + ", @Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -248,7 +248,7 @@ namespace ErpWeb.Services.Models
             return "DECLARE @sysDataStr dbo.SysDataStr " +
                 "insert into @sysDataStr exec " + SysDataSP + " " +
                     MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," +
-                    MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") +
+                    MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) +
                     ", @Operation='RowLast', @Search=" + MyCode.Utils.valNull(search) + ", @Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -261,7 +261,7 @@ namespace ErpWeb.Services.Models
             return "DECLARE @sysDataStr dbo.SysDataStr " +
                 "insert into @sysDataStr exec " + SysDataSP + " " +
                     MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," +
-                    MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") +
+                    MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) +
                     ", @Operation='RowPrevious', @Search=" + MyCode.Utils.valNull(search) + ", @Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -274,7 +274,7 @@ namespace ErpWeb.Services.Models
             return "DECLARE @sysDataStr dbo.SysDataStr " +
                 "insert into @sysDataStr exec " + SysDataSP + " " +
                     MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," +
-                    MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") +
+                    MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) +
                     ", @Operation='RowNext', @Search=" + MyCode.Utils.valNull(search) + ", @Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 

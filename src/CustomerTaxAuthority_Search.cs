@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM " + SysDataSP +
 
                 " WHERE UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") +
-                " AND SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")+
+                " AND SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))+
 
 (EntryID_1 == null ? "" : " And EntryID>="+ ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) 
              +(EntryID_2 == null ? "" : " And EntryID<="+ ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))

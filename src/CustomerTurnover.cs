@@ -156,7 +156,7 @@ public string _SelectSQL
             return "[" + SysDataSP + "]"
             + " " + 0
             + "," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-            + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+            + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
             + "," + MyCode.Utils.valNull(search)
             + "," + "1"
             + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -171,7 +171,7 @@ public string _SelectSQL
             return "[" + SysDataSP + "]"
                 + " " + 0
                 + "," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+                + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
                 + "," + MyCode.Utils.valNull(search)
                 + "," + 5
                 + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -184,7 +184,7 @@ public string _SelectSQL
             return "[" + SysDataSP + "]"
                 + " " + 0
                 + "," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+                + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
                 + "," + MyCode.Utils.valNull(search)
                 + "," + 8
                 + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -197,7 +197,7 @@ public string _SelectSQL
             return "[" + SysDataSP + "]"
                 + " " + 0
                 + "," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+                + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
                 + "," + MyCode.Utils.valNull(search)
                 + "," + 9
                 + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -210,7 +210,7 @@ public string _SelectSQL
             return "[" + SysDataSP + "]"
                 + " " + 0
                 + "," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+                + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
                 + "," + MyCode.Utils.valNull(search)
                 + "," + 10
                 + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -267,7 +267,7 @@ public string _SelectSQL
             return "[" + SysDataSP + "]"
                 + " " + 0
                 + "," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+                + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
                 + "," + ((!EntryID_1.HasValue) ? "null" : MyCode.Utils.valNull(EntryID_1.ToString(), true))
                 + "," + ((!EntryID_2.HasValue) ? "null" : MyCode.Utils.valNull(EntryID_2.ToString(), true))
                 + "," + ((!CustomerFK_1.HasValue) ? "null" : MyCode.Utils.valNull(CustomerFK_1.ToString(), true))

@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "exec " + SysDataSP + "DeploymentHours_Search   @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") +
+            return "exec " + SysDataSP + "DeploymentHours_Search   @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) +
                (EntryID_1 == null ? "" : ",@EntryID_1 = " + Utils.valNull(""+EntryID_1, true)) +
                (EntryID_2 == null ? "" : ",@EntryID_2 = " + Utils.valNull(""+EntryID_2, true)) +
                (DeploymentFK_1 == null ? "" : ",@DeploymentFK_1 = " + Utils.valNull(""+DeploymentFK_1, true)) +

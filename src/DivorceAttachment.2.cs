@@ -251,7 +251,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " " +
                 "@UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " +
-                "@Ses = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " +
+                "@Ses = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + ", " +
                 "@Search = " + MyCode.Utils.valNull(search) + ", " +
                 "@PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +
                 "@pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -269,7 +269,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " " +
                 "@UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " +
-                "@Ses = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " +
+                "@Ses = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + ", " +
                 "@Search = " + MyCode.Utils.valNull(search) + ", " +
                 "@RowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -286,7 +286,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " " +
                 "@UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " +
-                "@Ses = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " +
+                "@Ses = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + ", " +
                 "@Search = " + MyCode.Utils.valNull(search) + ", " +
                 "@RowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -303,7 +303,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " " +
                 "@UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " +
-                "@Ses = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " +
+                "@Ses = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + ", " +
                 "@Search = " + MyCode.Utils.valNull(search) + ", " +
                 "@RowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -320,7 +320,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " " +
                 "@UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " +
-                "@Ses = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " +
+                "@Ses = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + ", " +
                 "@Search = " + MyCode.Utils.valNull(search) + ", " +
                 "@RowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

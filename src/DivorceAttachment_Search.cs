@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " " +
                 "@UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " +
-                "@Ses = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") +
+                "@Ses = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) +
                 (EntryID_1.HasValue ? (", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) : "") +
                 (EntryID_2.HasValue ? (", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) : "") +
                 (DivorceFK_1.HasValue ? (", @DivorceFK_1 = " + MyCode.Utils.valNull(DivorceFK_1.ToString(), true)) : "") +

@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
-                ", " + Utils.GetSessionValue(Sessions.SessionID, "null") +
+                ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) +
 				", " + Utils.valNull(EntryID_1.ToString(), true) +
 				", " + Utils.valNull(EntryID_2.ToString(), true) +
 				", " + Utils.valNull(DivorceRegistrationFeeFK_1.ToString(), true) +

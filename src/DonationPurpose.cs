@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
         {
             string sql = "Exec [dbo]." + SysDataSP + "All"
                 + " @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+                + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
                 + ", @FilterValue=" + MyCode.Utils.valNull(search) + ""
                 + ", @CurrentPage=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
         {
             string sql = "Exec [dbo]." + SysDataSP + "All"
                 + " @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+                + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
                 + ", @FilterValue=" + MyCode.Utils.valNull(search)
                 + ", @RowStatus=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 ;
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
         {
             string sql = "Exec [dbo]." + SysDataSP + "All"
                 + " @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+                + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
                 + ", @FilterValue=" + MyCode.Utils.valNull(search)
                 + ", @RowEnd=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 ;
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
         {
             string sql = "Exec [dbo]." + SysDataSP + "All"
                 + " @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+                + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
                 + ", @FilterValue=" + MyCode.Utils.valNull(search)
                 + ", @RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 ;
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
         {
             string sql = "Exec [dbo]." + SysDataSP + "All"
                 + " @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+                + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
                 + ", @FilterValue=" + MyCode.Utils.valNull(search)
                 + ", @RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 ;

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         {
             string sql = "Exec [dbo]." + SysDataSP + "All"
                 + " @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+                + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
                 + (EntryID_1 == null ? "" : ", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true))
                 + (DonationPurposeName_1 == null ? "" : ", @DonationPurposeName_1=" + MyCode.Utils.valNull(DonationPurposeName_1, false))

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         {
             string sql = "Exec [dbo]." + SysDataSP + "All"
                 + " @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+                + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
                 + (EntryID_1 == null ? "" : ", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true))
                 + (DonorFK_1 == null ? "" : ", @DonorFK_1=" + MyCode.Utils.valNull(DonorFK_1.ToString(), true))

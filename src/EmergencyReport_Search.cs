@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
 			return  
 				"exec " + SysDataSP +
 				" @UserID="+Utils.GetSessionValue(Sessions.UserEntryID, "null")+
-				", @SessionID="+Utils.GetSessionValue(Sessions.SessionID, "null")+
+				", @SessionID="+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))+
 				(EntryID_1.HasValue==true?", @EntryID= "+Utils.valNull(EntryID_1.ToString(),true):"")+  
 				(EntryID_2.HasValue==true?", @EntryID_End= "+Utils.valNull(EntryID_2.ToString(),true):"")+  
 				(NonCorporateFK_1.HasValue==true?", @NonCorporateFK= "+Utils.valNull(NonCorporateFK_1.ToString(),true):"")+  

@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + "EmployeePromotionsProcessing_ALL   @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") +
+            return "exec " + SysDataSP + "EmployeePromotionsProcessing_ALL   @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) +
              ",@Search = " + Utils.valNull(search) +
              ",@PageNo = " + (pageNo).ToString(System.Globalization.CultureInfo.InvariantCulture) +
              ",@PageSize = " + (pageSize).ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -60,25 +60,25 @@ namespace ErpWeb.Services.Models
 
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + "EmployeePromotionsProcessing_Row  @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") +
+            return "exec " + SysDataSP + "EmployeePromotionsProcessing_Row  @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) +
              ",@Search = " + Utils.valNull(search) +
              ",@EntryID = " + (id).ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + "EmployeePromotionsProcessing_Row @Last = 1 ,@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") +
+            return "exec " + SysDataSP + "EmployeePromotionsProcessing_Row @Last = 1 ,@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) +
              ",@Search = " + Utils.valNull(search) +
              ",@EntryID = " + (id).ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + "EmployeePromotionsProcessing_Row @Previous = 1 ,@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") +
+            return "exec " + SysDataSP + "EmployeePromotionsProcessing_Row @Previous = 1 ,@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) +
              ",@Search = " + Utils.valNull(search) +
              ",@EntryID = " + (id).ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + "EmployeePromotionsProcessing_Row @Next = 1 ,@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") +
+            return "exec " + SysDataSP + "EmployeePromotionsProcessing_Row @Next = 1 ,@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) +
              ",@Search = " + Utils.valNull(search) +
              ",@EntryID = " + (id).ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

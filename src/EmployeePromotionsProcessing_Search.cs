@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in EmployeePromotionsProcessing_Search.2.cs
         public string Search()
         {
-            return "exec " + SysDataSP + "EmployeePromotionsProcessing_Search   @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") +
+            return "exec " + SysDataSP + "EmployeePromotionsProcessing_Search   @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) +
                (EntryID_1 == null ? "" : ",@EntryID_1 = " + Utils.valNull(""+EntryID_1, true)) +
                (EntryID_2 == null ? "" : ",@EntryID_2 = " + Utils.valNull(""+EntryID_2, true)) +
                (EmployeePromotionsFK_1 == null ? "" : ",@EmployeePromotionsFK_1 = " + Utils.valNull(""+EmployeePromotionsFK_1, true)) +

@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
                 List<Config> config = await DTO.Config("Where UserFK = " + BusinessLogicModel.UpdatedBy.Value.ToString() + " and IsDeleted = 0");
                 if (config != null && config.Count > 0)
                     return drWCpRiderClosing;
-                List<UserData> users = await DTO.UserData("exec UserData @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", @EntryID = " + drWCpRiderClosing.CreatedBy.Value.ToString() + ", @PageIndex = " + 1.ToString() + ", @PageSize = " + 1.ToString());
+                List<UserData> users = await DTO.UserData("exec UserData @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + ", @EntryID = " + drWCpRiderClosing.CreatedBy.Value.ToString() + ", @PageIndex = " + 1.ToString() + ", @PageSize = " + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
                     DataTable dt = await MyCode.Utils.GetDTAsync("Select dbo.CanEditUserRecords(" + BusinessLogicModel.UpdatedBy.Value.ToString() + ", " + drWCpRiderClosing.CreatedBy.Value.ToString() + ")", false, "", "");

@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
         public string Search() {
             return "exec " + SysDataSP
                 + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                + " , @LicEntryID = " + Utils.GetSessionValue(Sessions.SessionID, "null")
+                + " , @LicEntryID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
                 + (EntryID_1.HasValue ? (", @EntryID1 = " + Utils.valNull(EntryID_1.ToString(), true)) : "")
                 + (!EntryID_2.HasValue ? "" : (", @EntryID2 = " + Utils.valNull(EntryID_2.ToString(), true)))
                 + (!NoncorporateFK_1.HasValue ? "" : (", @NoncorporateFK1 = " + Utils.valNull(NoncorporateFK_1.ToString(), true)))

@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
         {
 			string sSearch = "execute " + SysDataSP
 			+ " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-			+ ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+			+ ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
 			+ (EntryID_1.HasValue ? (", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) : "")
 			+ (EntryID_2.HasValue ? (", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) : "")
 			+ (FormqDutyAssessmentFK_1.HasValue ? (", @FormqDutyAssessmentFK_1 = " + MyCode.Utils.valNull(FormqDutyAssessmentFK_1.ToString(), true)) : "")

@@ -153,27 +153,27 @@ namespace ErpWeb.Services.Models
 		/// <returns></returns>
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return $"EXEC {SysDataSP} @paramIndex=0, @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "null")}, @SessionID={Utils.GetSessionValue(Sessions.SessionID, "null")}, @Search={Utils.valNull(search)}, @PageNo={pageNo}, @PageSize={pageSize}";
+			return $"EXEC {SysDataSP} @paramIndex=0, @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "null")}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))}, @Search={Utils.valNull(search)}, @PageNo={pageNo}, @PageSize={pageSize}";
 		}
 		
 		public static string RowFirst(int id, string search = "")
 		{
-			return $"EXEC {SysDataSP} @paramIndex=-1, @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "null")}, @SessionID={Utils.GetSessionValue(Sessions.SessionID, "null")}, @Search={Utils.valNull(search)}, @SelectedId={id}";
+			return $"EXEC {SysDataSP} @paramIndex=-1, @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "null")}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))}, @Search={Utils.valNull(search)}, @SelectedId={id}";
 		}
 		
 		public static string RowLast(int id, string search = "")
 		{
-			return $"EXEC {SysDataSP} @paramIndex=-2, @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "null")}, @SessionID={Utils.GetSessionValue(Sessions.SessionID, "null")}, @Search={Utils.valNull(search)}, @SelectedId={id}";
+			return $"EXEC {SysDataSP} @paramIndex=-2, @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "null")}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))}, @Search={Utils.valNull(search)}, @SelectedId={id}";
 		}
 		
 		public static string RowPrevious(int id, string search = "")
 		{
-			return $"EXEC {SysDataSP} @paramIndex=-3, @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "null")}, @SessionID={Utils.GetSessionValue(Sessions.SessionID, "null")}, @Search={Utils.valNull(search)}, @SelectedId={id}";
+			return $"EXEC {SysDataSP} @paramIndex=-3, @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "null")}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))}, @Search={Utils.valNull(search)}, @SelectedId={id}";
 		}
 		
 		public static string RowNext(int id, string search = "")
 		{
-			return $"EXEC {SysDataSP} @paramIndex=-4, @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "null")}, @SessionID={Utils.GetSessionValue(Sessions.SessionID, "null")}, @Search={Utils.valNull(search)}, @SelectedId={id}";
+			return $"EXEC {SysDataSP} @paramIndex=-4, @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "null")}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))}, @Search={Utils.valNull(search)}, @SelectedId={id}";
 		}
 		#endregion
 

@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
             StringBuilder Stret = new StringBuilder();
             Stret.Append("[" + (SysDataSP ?? "").Replace("]", "]]") + "]");
             Stret.Append(" @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null"));
-            Stret.Append(",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"));
+            Stret.Append(",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")));
             Stret.Append((EntryID_1 == null ? "" : ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)));
             Stret.Append((EntryID_2 == null ? "" : ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)));
             Stret.Append((SectionFK_1 == null ? "" : ",@SectionFK_1=" + MyCode.Utils.valNull(SectionFK_1.ToString(), true)));

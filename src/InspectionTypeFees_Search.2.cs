@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
 		{
 			return @"Exec " + SysDataSP +
 " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null")+				
-" ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null")+			
+" ,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))+			
 (EntryID_1.HasValue ?  " ,@EntryID_1 = " +  Utils.valNull(EntryID_1.ToString(), true) : "")+
 (EntryID_2.HasValue ?  " ,@EntryID_2 = " +  Utils.valNull(EntryID_2.ToString(), true) : "")+
 (InspectionTypeFK_1.HasValue ?  " ,@InspectionTypeFK_1 = " +  Utils.valNull(InspectionTypeFK_1.ToString(), true) : "")+

@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {return  "exec " + SysDataSP + " "
                         + @" @UserEntryID = " +  MyCode.Utils.GetSessionValue(Sessions.UserEntryID ,"null") + @"
- ,@SessionID = " +  MyCode.Utils.GetSessionValue(Sessions.SessionID , "null")
+ ,@SessionID = " +  MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID , "null"))
  + (EntryID_1 == null ? "" : @"
  ,@EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true ))
  + (EntryID_2 == null ? "" : @"

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
 
                      if(D == null || D.Count == 0)
                      {
-                             List<UserData> E = await DTO.UserData("USP_L_UserData @Top = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + ", @ExceptEntryID = " + C.CreatedBy.Value.ToString() + ", @ParentEntryID =  " + 1.ToString() + ", @Status = " + 1.ToString());
+                             List<UserData> E = await DTO.UserData("USP_L_UserData @Top = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ", @ExceptEntryID = " + C.CreatedBy.Value.ToString() + ", @ParentEntryID =  " + 1.ToString() + ", @Status = " + 1.ToString());
                              
                              if(E != null && E.Count > 0 && E[0].IsActive && !E[0].IsDeleted)
                              {

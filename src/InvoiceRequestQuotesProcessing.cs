@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP
               + " @MDL='" + _modelName + "'"
               + ",@UID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-              + ",@SID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+              + ",@SID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
               + ",@SGY=" + MyCode.Utils.valNull(search)
               + ",@Pag=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
               + ",@PgS=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP
               + " @MDL='" + _modelName + "'"
               + ",@UID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-              + ",@SID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+              + ",@SID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
               + ",@SGY=" + MyCode.Utils.valNull(search)
               + ",@RID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP
               + " @MDL='" + _modelName + "'"
               + ",@UID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-              + ",@SID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+              + ",@SID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
               + ",@SGY=" + MyCode.Utils.valNull(search)
               + ",@LID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP
               + " @MDL='" + _modelName + "'"
               + ",@UID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-              + ",@SID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+              + ",@SID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
               + ",@SGY=" + MyCode.Utils.valNull(search)
               + ",@PID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP
               + " @MDL='" + _modelName + "'"
               + ",@UID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-              + ",@SID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+              + ",@SID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
               + ",@SGY=" + MyCode.Utils.valNull(search)
               + ",@NID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

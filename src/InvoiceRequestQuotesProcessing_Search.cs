@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
 
             return "EXEC " + SysDataSP + " @MDL='" + _modelName + "'"
           + ",@UID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-          + ",@SID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+          + ",@SID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
               + (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true))
               + (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true))
               + (!InvoiceRequestQuotesFK_1.HasValue ? "" : ",@InvoiceRequestQuotesFK_1=" + MyCode.Utils.valNull(InvoiceRequestQuotesFK_1.ToString(), true))

@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP + " @TableName=InvoiceRequestQuotes "
                             + ",@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                            + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null")
+                            + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
                             + (EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
                             + (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
                             + (InvoiceRequestFK_1 == null ? "" : ",@InvoiceRequestFK_1=" + Utils.valNull(InvoiceRequestFK_1.ToString(), true))

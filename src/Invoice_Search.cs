@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
 		{
 			return @" EXEC " + SysDataSP + @"
 			@UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")				
-				+ @", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")									
+				+ @", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))									
 				+ ((EntryID_1 == null) ? "" : @", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) 
 				+ ((EntryID_2 == null) ? "" : @", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) 
 				+ ((IsPayable_1 == null) ? "" : @", @IsPayable_1 = " + MyCode.Utils.valNull(IsPayable_1.ToString(), true)) 

@@ -177,35 +177,35 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return $"exec { SysDataSP } 'ListALL', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")}, {MyCode.Utils.valNull(search)}, {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $"exec { SysDataSP } 'ListALL', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))}, {MyCode.Utils.valNull(search)}, {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		/// <summary>
 		/// DTO Method - Get [dbo.sp_erp_data ListRowFirst]
 		/// </summary>
 		public static string RowFirst(int id, string search = "")
 		{
-			return $"exec { SysDataSP } 'ListRowFirst', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")}, {MyCode.Utils.valNull(search)}, { id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $"exec { SysDataSP } 'ListRowFirst', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))}, {MyCode.Utils.valNull(search)}, { id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		/// <summary>
 		/// DTO Method - Get [dbo.sp_erp_data ListRowLast]
 		/// </summary>
 		public static string RowLast(int id, string search = "")
 		{
-			return $"exec { SysDataSP } 'ListRowLast', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")}, {MyCode.Utils.valNull(search)}, { id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $"exec { SysDataSP } 'ListRowLast', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))}, {MyCode.Utils.valNull(search)}, { id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		/// <summary>
 		/// DTO Method - Get [dbo.sp_erp_data ListRowPrevious]
 		/// </summary>
 		public static string RowPrevious(int id, string search = "")
 		{
-			return $"exec { SysDataSP } 'ListRowPrevious', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")}, {MyCode.Utils.valNull(search)}, { id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $"exec { SysDataSP } 'ListRowPrevious', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))}, {MyCode.Utils.valNull(search)}, { id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		/// <summary>
 		/// DTO Method - Get [dbo.sp_erp_data ListRowNext]
 		/// </summary>
 		public static string RowNext(int id, string search = "")
 		{
-			return $"exec { SysDataSP } 'ListRowNext', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")}, {MyCode.Utils.valNull(search)}, { id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $"exec { SysDataSP } 'ListRowNext', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))}, {MyCode.Utils.valNull(search)}, { id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		public int AirlineFK { get; set; }
 		public decimal Amount { get; set; }

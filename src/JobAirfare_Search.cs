@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in JobAirfare_Search.2.cs
 		public string Search()
 		{ 
-			return $"exec { SysDataSP } 'ListSearch', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")}" +  
+			return $"exec { SysDataSP } 'ListSearch', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))}" +  
         			(EntryID_1.HasValue? $", {MyCode.Utils.valNull(EntryID_1.ToString(), true)}":"") +
         			(EntryID_2.HasValue? $", {MyCode.Utils.valNull(EntryID_2.ToString(), true)}":"") +
         			(JobFK_1.HasValue? $", {MyCode.Utils.valNull(JobFK_1.ToString(), true)}":"") +

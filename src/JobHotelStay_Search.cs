@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " @UserFk=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                + ", @SessionFk=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+                + ", @SessionFk=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
                 + (EntryID_1 == null ? "" : ", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true))
                 + (JobFK_1 == null ? "" : ", @JobFK_1=" + MyCode.Utils.valNull(JobFK_1.ToString(), true))

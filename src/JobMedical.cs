@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " @UserFk=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                + ", @SessionFk=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+                + ", @SessionFk=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
                 + ", @Search=" + MyCode.Utils.valNull(search)
                 + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " @UserFk=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                + ", @SessionFk=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+                + ", @SessionFk=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
                 + ", @Search=" + MyCode.Utils.valNull(search)
                 + ", @Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 ;
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " @UserFk=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                + ", @SessionFk=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+                + ", @SessionFk=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
                 + ", @Search=" + MyCode.Utils.valNull(search)
                 + ", @Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 ;
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " @UserFk=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                + ", @SessionFk=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+                + ", @SessionFk=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
                 + ", @Search=" + MyCode.Utils.valNull(search)
                 + ", @Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 ;
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " @UserFk=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                + ", @SessionFk=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+                + ", @SessionFk=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
                 + ", @Search=" + MyCode.Utils.valNull(search)
                 + ", @Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 ;

@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
         #region Single Search
         public string Search()
         {
-            return "EXEC " + SysDataSP + " @xEvent='SELECT-ALL', @iUser=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @xSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + "" + (EntryID_1==null?"":", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + (MaintenanceAttachmentTypeName_1==null?"": ", @MaintenanceAttachmentTypeName_1=" + Utils.valNull(MaintenanceAttachmentTypeName_1, false)) + (IsRequired_1 == null ? "" : ", @IsRequired_1=" + Utils.valNull(IsRequired_1.ToString(), true));
+            return "EXEC " + SysDataSP + " @xEvent='SELECT-ALL', @iUser=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @xSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + "" + (EntryID_1==null?"":", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + (MaintenanceAttachmentTypeName_1==null?"": ", @MaintenanceAttachmentTypeName_1=" + Utils.valNull(MaintenanceAttachmentTypeName_1, false)) + (IsRequired_1 == null ? "" : ", @IsRequired_1=" + Utils.valNull(IsRequired_1.ToString(), true));
         }
         #endregion
 

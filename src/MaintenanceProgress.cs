@@ -158,23 +158,23 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " @xEvent='SELECT-ALL', @iUser=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @xSessionID="+Utils.GetSessionValue(Sessions.SessionID,"null")+",@xSearch="+Utils.valNull(search)+", @iPageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @iPageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @xEvent='SELECT-ALL', @iUser=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @xSessionID="+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"null"))+",@xSearch="+Utils.valNull(search)+", @iPageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @iPageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @xEvent='SELECT-ROW-FIRST', @iUser=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @xSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + ",@xSearch=" + Utils.valNull(search) + ", @iEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @xEvent='SELECT-ROW-FIRST', @iUser=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @xSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ",@xSearch=" + Utils.valNull(search) + ", @iEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @xEvent='SELECT-ROW-LAST', @iUser=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @xSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + ",@xSearch=" + Utils.valNull(search) + ", @iEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @xEvent='SELECT-ROW-LAST', @iUser=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @xSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ",@xSearch=" + Utils.valNull(search) + ", @iEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @xEvent='SELECT-ROW-PREVIOUS', @iUser=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @xSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + ",@xSearch=" + Utils.valNull(search) + ", @iEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @xEvent='SELECT-ROW-PREVIOUS', @iUser=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @xSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ",@xSearch=" + Utils.valNull(search) + ", @iEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @xEvent='SELECT-ROW-NEXT', @iUser=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @xSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + ",@xSearch=" + Utils.valNull(search) + ", @iEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @xEvent='SELECT-ROW-NEXT', @iUser=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @xSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ",@xSearch=" + Utils.valNull(search) + ", @iEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }

@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in MeetingAttachmentType_Search.cs
         public string Search()
         {
-            return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "" + (!EntryID_1.HasValue ? "" : ",@EntryID_1="+ ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)+"") + (!EntryID_2.HasValue ? "" : ",@EntryID_2="+ ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)+"") + (MeetingAttachmentTypeName_1 == null  ? "" : ",@MeetingAttachmentTypeName_1=N" + ErpWeb.Services.MyCode.Utils.valNull(MeetingAttachmentTypeName_1, false)+"") + (!IsRequired_1.HasValue ? "" : ",@IsRequired_1="+ ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1.ToString(), true)+"");
+            return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + "" + (!EntryID_1.HasValue ? "" : ",@EntryID_1="+ ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)+"") + (!EntryID_2.HasValue ? "" : ",@EntryID_2="+ ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)+"") + (MeetingAttachmentTypeName_1 == null  ? "" : ",@MeetingAttachmentTypeName_1=N" + ErpWeb.Services.MyCode.Utils.valNull(MeetingAttachmentTypeName_1, false)+"") + (!IsRequired_1.HasValue ? "" : ",@IsRequired_1="+ ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1.ToString(), true)+"");
         }
         #endif
     }

@@ -54,32 +54,32 @@ namespace ErpWeb.Services.Models {
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 			return SysDataSP + "dbo.sp_MeetingMinutes_Select "
-			+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", "
+			+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + ", "
 			+ ErpWeb.Services.MyCode.Utils.valNull(search) + ", "
 			+ pageNo.ToString(CultureInfo.InvariantCulture) + ", "
 			+ pageSize.ToString(CultureInfo.InvariantCulture) + "";
 		}
 		public static string RowFirst(int id, string search = "") {
 			return SysDataSP + "dbo.sp_MeetingMinutes_Select "
-			+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", "
+			+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + ", "
 			+ ErpWeb.Services.MyCode.Utils.valNull(search) + ", "
 			+ "@RowFirst = " + id.ToString(CultureInfo.InvariantCulture) + "";
 		}
 		public static string RowLast(int id, string search = "") {
 			return SysDataSP + "dbo.sp_MeetingMinutes_Select "
-			+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", "
+			+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + ", "
 			+ ErpWeb.Services.MyCode.Utils.valNull(search) + ", "
 			+ "@RowLast = " + id.ToString(CultureInfo.InvariantCulture) + "";
 		}
 		public static string RowPrevious(int id, string search = "") {
 			return SysDataSP + "dbo.sp_MeetingMinutes_Select "
-			+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", "
+			+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + ", "
 			+ ErpWeb.Services.MyCode.Utils.valNull(search) + ", "
 			+ "@RowPrevious = " + id.ToString(CultureInfo.InvariantCulture) + "";
 		}
 		public static string RowNext(int id, string search = "") {
 			return SysDataSP + "dbo.sp_MeetingMinutes_Select "
-			+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", "
+			+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + ", "
 			+ ErpWeb.Services.MyCode.Utils.valNull(search) + ", "
 			+ "@RowNext = " + id.ToString(CultureInfo.InvariantCulture) + "";
 		}

@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models {
 
 		public string Search() {
 			string t = SysDataSP + "dbo.sp_MeetingMinutes_SearchResults "
-			+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+			+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
 			+ (EntryID_1.HasValue ? ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
 			+ (EntryID_2.HasValue ? ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
 			+ (MeetingFK_1.HasValue ? ", @MeetingFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(MeetingFK_1.ToString(), true) : "")

@@ -143,7 +143,7 @@ public partial class MeetingRoles
             + SysDataSP
             + " 'tbMeetingRoles'"
             + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-            + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+            + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
             + ", " + ErpWeb.Services.MyCode.Utils.valNull(search)
             + ", " + pageNo
             + ", " + pageSize
@@ -155,7 +155,7 @@ public partial class MeetingRoles
             + SysDataSP
             + " 'tbMeetingRoles'"
             + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-            + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+            + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
             + ", " + ErpWeb.Services.MyCode.Utils.valNull(search)
             + ", " + id
             );
@@ -166,7 +166,7 @@ public partial class MeetingRoles
             + SysDataSP
             + " 'tbMeetingRoles'"
             + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-            + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+            + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
             + ", " + ErpWeb.Services.MyCode.Utils.valNull(search)
             + ", " + id
             );
@@ -177,7 +177,7 @@ public partial class MeetingRoles
             + SysDataSP
             + " 'tbMeetingRoles'"
             + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-            + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+            + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
             + ", " + ErpWeb.Services.MyCode.Utils.valNull(search)
             + ", " + id
             );
@@ -188,7 +188,7 @@ public partial class MeetingRoles
             + SysDataSP
             + " 'tbMeetingRoles'"
             + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-            + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+            + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
             + ", " + ErpWeb.Services.MyCode.Utils.valNull(search)
             + ", " + id
             );
@@ -236,7 +236,7 @@ public partial class MeetingRoles_Search
             + SysDataSP
             + " 'tbMeetingRoles'"
             + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-            + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+            + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
             + ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1 + "", true)
             + ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2 + "", true)
             + ", " + ErpWeb.Services.MyCode.Utils.valNull(CorporateStaffingFK_1 + "", true)

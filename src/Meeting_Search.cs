@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models {
 		#if REPEAT // built in Meeting_Search.2.cs
 		public string Search() {
 			string t = SysDataSP + "dbo.sp_Meeting_SearchResults "
-			+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+			+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
 			+ (EntryID_1.HasValue ? ",@EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
 			+ (EntryID_2.HasValue ? ",@EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
 			+ (CorporateFK_1.HasValue ? ",@CorporateFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CorporateFK_1.ToString(), true) : "")

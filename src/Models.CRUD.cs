@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
 				var c2 = await DTO.Config("Select * From Users Where EntryID = " + company.UpdatedBy + " and ParentEntryID In (Select EntryID from Companies)");
 				if (c2 == null || c2.Count == 0)
 				{
-					var lUserData2 = await DTO.UserData("exec spGetUserRestricted " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ",'Users Where EntryID = " + companyInDb.CreatedBy + "'," + 1 + "," + 1);
+					var lUserData2 = await DTO.UserData("exec spGetUserRestricted " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + ",'Users Where EntryID = " + companyInDb.CreatedBy + "'," + 1 + "," + 1);
 					if (lUserData2 != null && lUserData2.Count > 0 && lUserData2[0].IsActive && !lUserData2[0].IsDeleted)
 					{
 						DataTable dt = await ErpWeb.Services.MyCode.Utils.GetDTAsync("SELECT dbo.fUserinGroup(" + company.UpdatedBy + ",'SysGroupPriviledges Where GroupEntryID in (Select GroupEntryID from SysGroupPriviledges Where UserEntryID=" + companyInDb.CreatedBy + ")')", false);

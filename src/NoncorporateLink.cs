@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
     {
     return "EXEC " + SysDataSP + " - 1"
     + ", @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null")
-    + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null")
+    + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
     + ", @Search=" + Utils.valNull(search)
     + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
     + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
     {
     return "EXEC " + SysDataSP + " - 1"
     + ", @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null")
-    + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null")
+    + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
     + ", @Search=" + Utils.valNull(search)
     + ", @PageNo=1, @SortStr='EntryID ASC', @OffSet=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
     {
     return "EXEC " + SysDataSP + " - 1"
     + ", @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null")
-    + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null")
+    + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
     + ", @Search=" + Utils.valNull(search)
     + ", @PageNo=1, @SortStr='EntryID DESC', @OffSet=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
     {
     return "EXEC " + SysDataSP + " - 1"
     + ", @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null")
-    + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null")
+    + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
     + ", @Search=" + Utils.valNull(search)
     + ", @PageNo=1, @SortStr='EntryID DESC', @LastID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
     {
     return "EXEC " + SysDataSP + " - 1"
     + ", @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null")
-    + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null")
+    + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
     + ", @Search=" + Utils.valNull(search)
     + ", @PageNo=1, @SortStr='EntryID ASC', @LastID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
@@ -270,7 +270,7 @@ namespace ErpWeb.Services.Models
     {
     return "EXEC " + SysDataSP + " - 1"
     + ", @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null")
-    + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null")
+    + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
     + (!this.EntryID_1.HasValue ? "" : ", @entryid_1=" + Utils.valNull(this.EntryID_1.ToString(), true))
     + (!this.EntryID_2.HasValue ? "" : ", @entryid_2=" + Utils.valNull(this.EntryID_2.ToString(), true))
     + (!this.NoncorporateFK_1.HasValue ? "" : ", @noncorporatefk_1=" + Utils.valNull(this.NoncorporateFK_1.ToString(), true))

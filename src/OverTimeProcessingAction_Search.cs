@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
 		{
 			return SysDataSP
 				+ " @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") 
-				+ ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null")
+				+ ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
 				+ (EntryID_1.HasValue ? ",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "")
 				+ (EntryID_2.HasValue ? ",@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "")
 				+ (ProcessingActionFK_1.HasValue ? ",@ProcessingActionFK_1 = " + Utils.valNull(ProcessingActionFK_1.ToString(), true) : "")

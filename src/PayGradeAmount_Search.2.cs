@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + this.SysDataSP
                 + " @UserFK = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                + ", @SessionFK = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+                + ", @SessionFK = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
                 + (EntryID_1 == null ? "" : (", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)))
                 + (EntryID_2 == null ? "" : (", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)))
                 + (PayGradeFK_1 == null ? "" : (", @PayGradeFK_1 = " + MyCode.Utils.valNull(PayGradeFK_1.ToString(), true)))

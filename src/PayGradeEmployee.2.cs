@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            string sp = SysDataSP + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + Utils.GetSessionValue(Sessions.SessionID, "null");
+            string sp = SysDataSP + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"));
 
             sp += ", " + Utils.valNull(EntryID_1?.ToString(), isNumeric: true);
             sp += ", " + Utils.valNull(EntryID_2?.ToString(), isNumeric: true);

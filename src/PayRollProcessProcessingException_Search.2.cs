@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP + 
 				" @iUserFk=" + GetSessionValue(Sessions.UserEntryID,"null")
-				+ ",@SessionID=" + GetSessionValue(Sessions.SessionID, "null")
+				+ ",@SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "null"))
 				+ (EntryID_1 == null ? "" : ",@EntryID_1=" + valNull(EntryID_1.ToString(),true))
 				+ (EntryID_2 == null ? "" : ",@EntryID_2=" + valNull(EntryID_2.ToString(),true))
 				+ (PayRollProcessFK_1 == null ? "" : ",@PayRollProcessFK_1=" + valNull(PayRollProcessFK_1.ToString(),true))

@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP +
                 " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
-                ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") +
+                ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) +
                 (EntryID_1.HasValue ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "") +
                 (EntryID_2.HasValue ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "") +
                 (ProbateFK_1.HasValue ? ", @ProbateFK_1 = " + Utils.valNull(ProbateFK_1.ToString(), true) : "") +

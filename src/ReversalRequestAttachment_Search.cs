@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             return
                 "exec " + SysDataSP + _SearchSP +
                 "@SessionUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
-                ",@SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "null") +
+                ",@SessionFK=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) +
                 (EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
                 (ReversalRequestFK_1 == null ? "" : ",@ReversalRequestFK_1=" + Utils.valNull(ReversalRequestFK_1.ToString(), true)) +

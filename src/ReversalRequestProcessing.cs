@@ -99,35 +99,35 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + _SearchSP +
                 "@SessionUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
-                ",@SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "null") +
+                ",@SessionFK=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) +
                 $",@_SearchString1={Utils.valNull(search)},@_PageNo={pageNo.ToString(CultureInfo.InvariantCulture)},@_PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP + _SearchSP +
                 "@SessionUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
-                ",@SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "null") +
+                ",@SessionFK=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) +
                 $",@_SearchString1={Utils.valNull(search)},@_Id={id.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowLast(int id, string search = "")
         {
             return "exec " + SysDataSP + _SearchSP +
                 "@SessionUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
-                ",@SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "null") +
+                ",@SessionFK=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) +
                 $",@_SearchString1={Utils.valNull(search)},@_IdGreaterThan={id.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowPrevious(int id, string search = "")
         {
             return "exec " + SysDataSP + _SearchSP +
                 "@SessionUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
-                ",@SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "null") +
+                ",@SessionFK=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) +
                 $",@_SearchString1={Utils.valNull(search)},@_IdSmallerThan={id.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowNext(int id, string search = "")
         {
             return "exec " + SysDataSP + _SearchSP +
                 "@SessionUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
-                ",@SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "null") +
+                ",@SessionFK=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) +
                 $",@_SearchString1={Utils.valNull(search)},@_IdGreaterThan={id.ToString(CultureInfo.InvariantCulture)}";
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.

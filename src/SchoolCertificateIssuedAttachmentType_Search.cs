@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         {
             String search = "exec " + SysDataSP
                 + " @EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+                + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
                 + (EntryID_1 == null ? "" : ", @EntryID_1 = " +  ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ", @EntryID_2 = " +  ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
                 + (SchoolCertificateIssuedAttachmentTypeName_1 == null ? "" : ", @SchoolCertificateIssuedAttachmentTypeName_1 = " +  ErpWeb.Services.MyCode.Utils.valNull(SchoolCertificateIssuedAttachmentTypeName_1, false))

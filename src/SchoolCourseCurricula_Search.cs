@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
         	return "exec " + this.SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-        	+ ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+        	+ ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
         	
                                                             + (EntryID_1 == null ? "" : ",@EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true))
                                                             + (EntryID_2 == null ? "" : ",@EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true))

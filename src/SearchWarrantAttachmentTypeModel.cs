@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " @RetryNo = 0, @sysProcedure = 0, @sysUnitTest = 0, @sysLoginEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                + ", @sysSessionEntryID = " + Utils.GetSessionValue(Sessions.SessionID, "null")
+                + ", @sysSessionEntryID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
                 + ", @sysRowVersionSearch = " + Utils.valNull(search)
                 + ", @sysPageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ", @sysPageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " @RetryNo = 0, @sysProcedure = 0, @sysUnitTest = 0, @sysLoginEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                + ", @sysSessionEntryID = " + Utils.GetSessionValue(Sessions.SessionID, "null")
+                + ", @sysSessionEntryID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
                 + ", @sysRowVersionSearch = " + Utils.valNull(search)
                 + ", @sysRowFirstEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " @RetryNo = 0, @sysProcedure = 0, @sysUnitTest = 0, @sysLoginEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                + ", @sysSessionEntryID = " + Utils.GetSessionValue(Sessions.SessionID, "null")
+                + ", @sysSessionEntryID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
                 + ", @sysRowVersionSearch = " + Utils.valNull(search)
                 + ", @sysRowLastEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " @RetryNo = 0, @sysProcedure = 0, @sysUnitTest = 0, @sysLoginEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                + ", @sysSessionEntryID = " + Utils.GetSessionValue(Sessions.SessionID, "null")
+                + ", @sysSessionEntryID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
                 + ", @sysRowVersionSearch = " + Utils.valNull(search)
                 + ", @sysRowPreviousEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " @RetryNo = 0, @sysProcedure = 0, @sysUnitTest = 0, @sysLoginEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                + ", @sysSessionEntryID = " + Utils.GetSessionValue(Sessions.SessionID, "null")
+                + ", @sysSessionEntryID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
                 + ", @sysRowVersionSearch = " + Utils.valNull(search)
                 + ", @sysRowNextEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -263,7 +263,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " @RetryNo = 0, @sysProcedure = 0, @sysUnitTest = 0, @sysLoginEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                + ", @sysSessionEntryID = " + Utils.GetSessionValue(Sessions.SessionID, "null")
+                + ", @sysSessionEntryID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
                 + (!EntryID_1.HasValue ? "" : ", @EntryID = " + Utils.valNull(EntryID_1.ToString(), true))
                 + (!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
                 + (SearchWarrantAttachmentTypeName_1 == null ? "" : ", @SearchWarrantAttachmentTypeName = " + Utils.valNull(SearchWarrantAttachmentTypeName_1, false))

@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models {
 		{
 			return "exec " + SysDataSP
 				+ " @EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-				+ ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+				+ ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
 				+ ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search)
 				+ ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
 				+ ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models {
 		public static string RowFirst(int id, string search = "")
 		{return "exec " + SysDataSP
 				+ " @EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-				+ ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+				+ ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
 				+ ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search)
 				+ ", @EntryID_FirstRow = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
 			;
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models {
 		public static string RowLast(int id, string search = "")
 		{return "exec " + SysDataSP
 				+ " @EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-				+ ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+				+ ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
 				+ ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search)
 				+ ", @EntryID_LastRow = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
 			;
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models {
 		public static string RowPrevious(int id, string search = "")
 		{return "exec " + SysDataSP
 				+ " @EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-				+ ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+				+ ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
 				+ ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search)
 				+ ", @EntryID_PreviousRow = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
 			;
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models {
 		public static string RowNext(int id, string search = "")
 		{return "exec " + SysDataSP
 				+ " @EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-				+ ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+				+ ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
 				+ ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search)
 				+ ", @EntryID_NextRow = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
 			;

@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
         {
             string search = SysDataSP + " @ModelAction=3" +
               ",@UserIDFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") +
-              ",@SessionIDFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") +
+              ",@SessionIDFK=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) +
               (EntryID_1 != null ? ",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
               (EntryID_2 != null ? ",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +
               (SentChatFK_1 != null ? ",@SentChatFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(SentChatFK_1.ToString(), true) : "") +
@@ -334,7 +334,7 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP + " @ModelAction=4" +
                   ",@UserIDFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") +
-                  ",@SessionIDFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") +
+                  ",@SessionIDFK=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) +
                   ",@SearchAllFilter=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
                   ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
                   ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) +
@@ -342,25 +342,25 @@ namespace ErpWeb.Services.Models
         }
         public static string RowFirst(int id, string search = "") => SysDataSP + " @ModelAction=5" +
                   ",@UserIDFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") +
-                  ",@SessionIDFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") +
+                  ",@SessionIDFK=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) +
                   ",@SearchAllFilter=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
                   ",@EntryIDActual=" + id.ToString(CultureInfo.InvariantCulture) +
             "";
         public static string RowLast(int id, string search = "") => SysDataSP + " @ModelAction=6" +
                   ",@UserIDFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") +
-                  ",@SessionIDFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") +
+                  ",@SessionIDFK=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) +
                   ",@SearchAllFilter=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
                   ",@EntryIDActual=" + id.ToString(CultureInfo.InvariantCulture) +
             "";
         public static string RowPrevious(int id, string search = "") => SysDataSP + " @ModelAction=7" +
                   ",@UserIDFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") +
-                  ",@SessionIDFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") +
+                  ",@SessionIDFK=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) +
                   ",@SearchAllFilter=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
                   ",@EntryIDActual=" + id.ToString(CultureInfo.InvariantCulture) +
             "";
         public static string RowNext(int id, string search = "") => SysDataSP + " @ModelAction=8" +
                   ",@UserIDFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") +
-                  ",@SessionIDFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") +
+                  ",@SessionIDFK=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) +
                   ",@SearchAllFilter=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
                   ",@EntryIDActual=" + id.ToString(CultureInfo.InvariantCulture) +
             "";

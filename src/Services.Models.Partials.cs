@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
         public string SysDataSP {private get; set;} = "ERPLIB.sp_AddressBuilding_Search";   
         #endif
         public string Search() {   
-            return  $" EXEC { SysDataSP } @ActUserEntryID = { MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") }, @SessionID = { MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") }" +   
+            return  $" EXEC { SysDataSP } @ActUserEntryID = { MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") }, @SessionID = { MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) }" +   
                     (   
                         EntryID_1 == null ? "" : $" ,@EntryID_1 = { MyCode.Utils.valNull(EntryID_1.ToString(), true) }"   
                     ) +   

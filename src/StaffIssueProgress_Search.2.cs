@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP
              + " " + Utils.GetSessionValue(Sessions.UserEntryID, "null")
-             + ", " + Utils.GetSessionValue(Sessions.SessionID, "null")
+             + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
              + (EntryID_1.HasValue                 ? ", @EntryID_1 ="                 + Utils.valNull(EntryID_1.ToString()             , true) : "")
              + (EntryID_2.HasValue                 ? ", @EntryID_2 ="                 + Utils.valNull(EntryID_2.ToString()             , true) : "")
              + (StaffIssueAssignmentFK_1.HasValue  ? ", @StaffIssueAssignmentFK_1="  + Utils.valNull(StaffIssueAssignmentFK_1.ToString(), true) : "")

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
   public string Search()
   {
    return SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") 
-    + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null")
+    + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
     + (EntryID_1.HasValue ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "")
     + (EntryID_2.HasValue ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "")
     + (StaffActivityReportFK_1.HasValue ? ", @StaffActivityReportFK_1 = " + Utils.valNull(StaffActivityReportFK_1.ToString(), true) : "")

@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
                 if (config != null && config.Count > 0) return dear; //real owner can do what ever he/she wishes
                 List<UserData> dd = await DTO.UserData("EXEC dbo.UsersAccessOnOff " +
                    Utils.GetSessionValue(Sessions.UserEntryID, "null") +
-                   ", " + Utils.GetSessionValue(Sessions.SessionID, "null") +
+                   ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) +
                    ", " + dear.CreatedBy.Value.ToString() +
                    ", " + 1 +
                    ", " + 1);

@@ -109,11 +109,11 @@ public override string ToString() { return ToStringUrlParameters(withParents:fal
 		public static string SysDataSP { private get { return _GetSP; } set { _GetSP = value; } }
 
 		// call default spTableDataGet
-		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return string.Format("EXEC {0} @EntryID1={1}, @SessionID={2}, @Search={3}, @PageNo={4}, @PageSize={5}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID, "null"), Utils.GetSessionValue(Sessions.SessionID, "null"), Utils.valNull(search), pageNo, pageSize); } 
-		public static string RowFirst(int id, string search = "") { return string.Format("EXEC {0} @EntryID1={1}, @SessionID={2}, @Search={3}, @RowFirst={4}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID, "null"), Utils.GetSessionValue(Sessions.SessionID, "null"), Utils.valNull(search), id); }
-		public static string RowLast(int id, string search = "") { return string.Format("EXEC {0} @EntryID1={1}, @SessionID={2}, @Search={3}, @RowLast={4}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID, "null"), Utils.GetSessionValue(Sessions.SessionID, "null"), Utils.valNull(search), id); }
-		public static string RowPrevious(int id, string search = "") { return string.Format("EXEC {0} @EntryID1={1}, @SessionID={2}, @Search={3}, @RowPrevious={4}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID, "null"), Utils.GetSessionValue(Sessions.SessionID, "null"), Utils.valNull(search), id); }
-		public static string RowNext(int id, string search = "") { return string.Format("EXEC {0} @EntryID1={1}, @SessionID={2}, @Search={3}, @RowNext={4}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID, "null"), Utils.GetSessionValue(Sessions.SessionID, "null"), Utils.valNull(search), id); }
+		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return string.Format("EXEC {0} @EntryID1={1}, @SessionID={2}, @Search={3}, @PageNo={4}, @PageSize={5}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID, "null"), Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")), Utils.valNull(search), pageNo, pageSize); } 
+		public static string RowFirst(int id, string search = "") { return string.Format("EXEC {0} @EntryID1={1}, @SessionID={2}, @Search={3}, @RowFirst={4}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID, "null"), Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")), Utils.valNull(search), id); }
+		public static string RowLast(int id, string search = "") { return string.Format("EXEC {0} @EntryID1={1}, @SessionID={2}, @Search={3}, @RowLast={4}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID, "null"), Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")), Utils.valNull(search), id); }
+		public static string RowPrevious(int id, string search = "") { return string.Format("EXEC {0} @EntryID1={1}, @SessionID={2}, @Search={3}, @RowPrevious={4}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID, "null"), Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")), Utils.valNull(search), id); }
+		public static string RowNext(int id, string search = "") { return string.Format("EXEC {0} @EntryID1={1}, @SessionID={2}, @Search={3}, @RowNext={4}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID, "null"), Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")), Utils.valNull(search), id); }
     	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
     	public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
     	public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
@@ -160,7 +160,7 @@ public override string ToString() { return ToStringUrlParameters(withParents:fal
 		// call default spTableDataGet
 		public string Search()
 		{
-			return string.Format("EXEC {0} @EntryID1={1}, @SessionID={2}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID, "null"), Utils.GetSessionValue(Sessions.SessionID, "null"))
+			return string.Format("EXEC {0} @EntryID1={1}, @SessionID={2}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID, "null"), Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")))
 
 							+(EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), isNumeric:true))
 							+(EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), isNumeric:true))
@@ -287,11 +287,11 @@ public override string ToString() { return ToStringUrlParameters(withParents:fal
 		public static string SysDataSP { private get { return _GetSP; } set { _GetSP = value; } }
 
 		// call default spTableDataGet
-		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return string.Format("EXEC {0} @EntryID1={1}, @SessionID={2}, @Search={3}, @PageNo={4}, @PageSize={5}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID, "null"), Utils.GetSessionValue(Sessions.SessionID, "null"), Utils.valNull(search), pageNo, pageSize); } 
-		public static string RowFirst(int id, string search = "") { return string.Format("EXEC {0} @EntryID1={1}, @SessionID={2}, @Search={3}, @RowFirst={4}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID, "null"), Utils.GetSessionValue(Sessions.SessionID, "null"), Utils.valNull(search), id); }
-		public static string RowLast(int id, string search = "") { return string.Format("EXEC {0} @EntryID1={1}, @SessionID={2}, @Search={3}, @RowLast={4}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID, "null"), Utils.GetSessionValue(Sessions.SessionID, "null"), Utils.valNull(search), id); }
-		public static string RowPrevious(int id, string search = "") { return string.Format("EXEC {0} @EntryID1={1}, @SessionID={2}, @Search={3}, @RowPrevious={4}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID, "null"), Utils.GetSessionValue(Sessions.SessionID, "null"), Utils.valNull(search), id); }
-		public static string RowNext(int id, string search = "") { return string.Format("EXEC {0} @EntryID1={1}, @SessionID={2}, @Search={3}, @RowNext={4}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID, "null"), Utils.GetSessionValue(Sessions.SessionID, "null"), Utils.valNull(search), id); }
+		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return string.Format("EXEC {0} @EntryID1={1}, @SessionID={2}, @Search={3}, @PageNo={4}, @PageSize={5}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID, "null"), Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")), Utils.valNull(search), pageNo, pageSize); } 
+		public static string RowFirst(int id, string search = "") { return string.Format("EXEC {0} @EntryID1={1}, @SessionID={2}, @Search={3}, @RowFirst={4}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID, "null"), Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")), Utils.valNull(search), id); }
+		public static string RowLast(int id, string search = "") { return string.Format("EXEC {0} @EntryID1={1}, @SessionID={2}, @Search={3}, @RowLast={4}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID, "null"), Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")), Utils.valNull(search), id); }
+		public static string RowPrevious(int id, string search = "") { return string.Format("EXEC {0} @EntryID1={1}, @SessionID={2}, @Search={3}, @RowPrevious={4}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID, "null"), Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")), Utils.valNull(search), id); }
+		public static string RowNext(int id, string search = "") { return string.Format("EXEC {0} @EntryID1={1}, @SessionID={2}, @Search={3}, @RowNext={4}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID, "null"), Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")), Utils.valNull(search), id); }
     	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
     	public string ConfigMaxValue { get { return _ConfigMaxValue; } set { _ConfigMaxValue = value; } }
     	public string ConfigMinValue { get { return _ConfigMinValue; } set { _ConfigMinValue = value; } }

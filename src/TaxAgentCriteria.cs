@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec "+ SysDataSP +" "
             + "@_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ","
-            + "@_SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + ","
+            + "@_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ","
             + "@search = " + Utils.valNull(search) + ","
             + "@_pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ","
             + "@_pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " "
             + "@_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ","
-            + "@_SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + ","
+            + "@_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ","
             + "@search = " + Utils.valNull(search) + ","
             + "@toFind=first, @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " "
                 + "@_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ","
-                + "@_SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + ","
+                + "@_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ","
                 + "@search = " + Utils.valNull(search) + ","
                 + "@toFind=last, @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " "
                 + "@_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ","
-                + "@_SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + ","
+                + "@_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ","
                 + "@search = " + Utils.valNull(search) + ","
                 + "@toFind=previous, @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " "
                 + "@_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ","
-                + "@_SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + ","
+                + "@_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ","
                 + "@search = " + Utils.valNull(search) + ","
                 + "@toFind=next, @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec "+ SysDataSP +" "
                 + "@_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ","
-                + "@_SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null")
+                + "@_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
                 + (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
                 + (CriteriaName_1 == null ? "" : ", @CriteriaName_1 = " + Utils.valNull(CriteriaName_1, false));

@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec "+ SysDataSP +" "
             + "@_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ","
-            + "@_SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + ","
+            + "@_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ","
             + "@search = " + Utils.valNull(search) + ","
             + "@_pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ","
             + "@_pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " "
             + "@_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ","
-            + "@_SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + ","
+            + "@_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ","
             + "@search = " + Utils.valNull(search) + ","
             + "@toFind=first, @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " "
                 + "@_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ","
-                + "@_SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + ","
+                + "@_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ","
                 + "@search = " + Utils.valNull(search) + ","
                 + "@toFind=last, @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " "
                 + "@_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ","
-                + "@_SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + ","
+                + "@_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ","
                 + "@search = " + Utils.valNull(search) + ","
                 + "@toFind=previous, @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " "
                 + "@_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ","
-                + "@_SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + ","
+                + "@_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ","
                 + "@search = " + Utils.valNull(search) + ","
                 + "@toFind=next, @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 

@@ -82,7 +82,7 @@ public string Search()
 		{
 			return @"Execute " + SysDataSP
 				+ @" " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-				+ @", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+				+ @", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
 				+ (EntryID_1 != null ? ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
 				+ (EntryID_2 != null ? ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
 				+ (TaxAuthorityName_1 != null ? ", @TaxAuthorityName_1 = " + ErpWeb.Services.MyCode.Utils.valNull(TaxAuthorityName_1, false) : "")

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             return "exec "
                 + ProcedureName(SysDataSP)
                 + " @LoggedInEntryFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                + " ,@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+                + " ,@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
                 + ((EntryID_1.HasValue) ? " ,@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
                 + ((EntryID_2.HasValue) ? " ,@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
                 + ((TaxNoticeFK_1.HasValue) ? " ,@TaxNoticeFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(TaxNoticeFK_1.ToString(), true) : "")

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec "+ SysDataSP +" "
                 + "@_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ","
-                + "@_SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null")
+                + "@_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
                 + (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
                 + (CustomerFK_1 == null ? "" : ", @CustomerFK_1 = " + Utils.valNull(CustomerFK_1.ToString(), true))

@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models {
         public static string ALL(string search="", int pageNo=1, int pageSize=25) {
             return "EXEC " + SysDataSP + " "
                 + Utils.GetSessionValue(Sessions.UserEntryID,"null") + ","
-                + Utils.GetSessionValue(Sessions.SessionID, "null") + ","
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ","
                 +"@WHERE=" + Utils.valNull(search) + ","
                 +"@RowFirst=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ","
                 +"@RowLast=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models {
         public static string RowFirst(int id, string search = "") {
             return "EXEC " + SysDataSP + " "
                 + Utils.GetSessionValue(Sessions.UserEntryID,"null") + ","
-                + Utils.GetSessionValue(Sessions.SessionID, "null") + ","
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ","
                 + "@WHERE=" + Utils.valNull(search) + ","
                 +"@RowFirstID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models {
         public static string RowLast(int id, string search = "") {
             return "EXEC " + SysDataSP + " "
                 + Utils.GetSessionValue(Sessions.UserEntryID,"null") + ","
-                + Utils.GetSessionValue(Sessions.SessionID, "null") + ","
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ","
                 + "@WHERE=" + Utils.valNull(search) + ","
                 +"@RowLastID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models {
         public static string RowPrevious(int id, string search = "") {
             return "EXEC " + SysDataSP + " "
                 + Utils.GetSessionValue(Sessions.UserEntryID,"null") + ","
-                + Utils.GetSessionValue(Sessions.SessionID, "null") + ","
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ","
                 + "@WHERE=" + Utils.valNull(search) + ","
                 +"@RowPreviousID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models {
         public static string RowNext(int id, string search = "") {
             return "EXEC " + SysDataSP + " "
                 + Utils.GetSessionValue(Sessions.UserEntryID,"null") + ","
-                + Utils.GetSessionValue(Sessions.SessionID, "null") + ","
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ","
                 + "@WHERE=" + Utils.valNull(search) + ","
                 +"@RowNextID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models {
         {
             return "EXEC " + SysDataSP + " "
                 + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ","
-                + Utils.GetSessionValue(Sessions.SessionID, "null")
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
                             + (!EntryID_1.HasValue ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
             + (!EntryID_2.HasValue ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
             + (!ProcessingActionFK_1.HasValue ? "" : ", @ProcessingActionFK_1=" + Utils.valNull(ProcessingActionFK_1.ToString(), true))

@@ -437,7 +437,7 @@ namespace ErpWeb.Services.Models
 		{
 			string search = SysDataSP +
 				" @entriesFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") +
-				",@sessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") +
+				",@sessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) +
 				"" + (!_EntryID_1.HasValue? "" : ", @EntryID_1=" + MyCode.Utils.valNull( _EntryID_1.ToString(),true)) +
 				"" + (!_EntryID_2.HasValue? "" : ", @EntryID_2=" + MyCode.Utils.valNull( _EntryID_2.ToString(),true)) +
 				"" + (!_SenderFK_1.HasValue? "" : ", @SenderFK_1=" + MyCode.Utils.valNull( _SenderFK_1.ToString(),true)) +

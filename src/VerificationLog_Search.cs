@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
             var CommandText = "";
             CommandText += " Exec [" + (SysDataSP ?? "").Replace("]", "]]") + "]"
                         + "   @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ""
-                        + "  ,@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + ""
+                        + "  ,@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + ""
                         + (EntryID_1== null? "" : "  ,@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
                         + (EntryID_2== null? "" : "  ,@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
                         + (VerifyResourceFK_1== null? "" : "  ,@VerifyResourceFK_1=" + Utils.valNull(VerifyResourceFK_1.ToString(), true))

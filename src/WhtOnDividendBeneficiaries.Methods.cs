@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
                 if (setting != null && setting.Count > 0)
                     return rowCheck;
 
-                List<UserData> users = await DTO.UserData("sp_UserData 'ONE', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + rowCheck.CreatedBy.Value.ToString() + ", " + 1.ToString() + ", " + 1.ToString());
+                List<UserData> users = await DTO.UserData("sp_UserData 'ONE', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + ", " + rowCheck.CreatedBy.Value.ToString() + ", " + 1.ToString() + ", " + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
                     // check view access

@@ -157,7 +157,7 @@ public string SysDataSP { private get { return _SysDataSP; } set{ _SysDataSP = v
 				{
 					var sWh = "exec "+ SysDataSP + ".[SelWsBankAccountStmt] " 
 					+ "@UserEntryFK =" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") 
-					+ ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+					+ ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
 					+ (!EntryID_1.HasValue ? "" : " ,@EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true))
 + (!EntryID_2.HasValue ? "" : " ,@EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true))
 + (!WsBankApiFK_1.HasValue ? "" : " ,@WsBankApiFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(WsBankApiFK_1.ToString(),true))

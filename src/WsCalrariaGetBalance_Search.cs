@@ -260,7 +260,7 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP
                 + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+                + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
 
 
                 + (EntryID_1 != null ? (", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true) ) : "")

@@ -302,7 +302,7 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP
                 + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+                + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
                 + ", @Search = " + MyCode.Utils.valNull(search)
                 + ", @Page = " + pageNo.ToString(CultureInfo.InvariantCulture)
                 + ", @Rows = " + pageSize.ToString(CultureInfo.InvariantCulture)
@@ -313,7 +313,7 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP
                 + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+                + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
                 + ", @Search = " + MyCode.Utils.valNull(search)
                 + ", @FindFirst = " + id.ToString(CultureInfo.InvariantCulture)
                 ;
@@ -323,7 +323,7 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP
                 + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+                + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
                 + ", @Search = " + MyCode.Utils.valNull(search)
                 + ", @FindLast = " + id.ToString(CultureInfo.InvariantCulture)
                 ;
@@ -333,7 +333,7 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP
                 + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+                + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
                 + ", @Search = " + MyCode.Utils.valNull(search)
                 + ", @FindPrevious = " + id.ToString(CultureInfo.InvariantCulture)
                 ;
@@ -343,7 +343,7 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP
                 + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+                + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
                 + ", @Search = " + MyCode.Utils.valNull(search)
                 + ", @FindNext = " + id.ToString(CultureInfo.InvariantCulture)
                 ;

@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 		{
 			return $"exec {SysDataSP}"
 				 + $" @UserId={Utils.GetSessionValue(Sessions.UserEntryID, "null")}"
-				 + $", @SessionID={Utils.GetSessionValue(Sessions.SessionID, "null")}"
+				 + $", @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))}"
 				 + (EntryID_1.HasValue ? $", @EntryID_1={Utils.valNull(EntryID_1.ToString(), true)}" : "")
 				 + (EntryID_2.HasValue ? $", @EntryID_2={Utils.valNull(EntryID_2.ToString(), true)}" : "")
 				 + (WsElvedorApiFK_1.HasValue ? $", @WsElvedorApiFK_1={Utils.valNull(WsElvedorApiFK_1.ToString(), true)}" : "")

@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
 			return "exec " +
 				SysDataSP +
 				" " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") +
-				" , " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") +
+				" , " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) +
 				" " + (EntryID_1.HasValue ? "    ,@EntryID1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
 				+ (EntryID_2.HasValue ? "    ,@EntryID2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
 				+ (FunctionName_1 != null ? "    ,@FunctionName1=" + MyCode.Utils.valNull(FunctionName_1, false) : "")

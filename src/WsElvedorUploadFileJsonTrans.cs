@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
       + "tbWsElvedorUploadFileJson_Search @UserEntryID = "
       + Utils.GetSessionValue(Sessions.UserEntryID, "null")
       + ",@SessionID = "
-      + Utils.GetSessionValue(Sessions.SessionID, "null")
+      + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
       + (EntryID_1 == null ? "" : ",@EntryID_1 = " + Utils.valNull((EntryID_1).ToString(), true))
       + (EntryID_2 == null ? "" : ",@EntryID_2 = " + Utils.valNull((EntryID_2).ToString(), true))
       + (WsElvedorApiFK_1 == null ? "" : ",@WsElvedorApiFK_1 = " + Utils.valNull((WsElvedorApiFK_1).ToString(), true))
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
       + "tbWsElvedorUploadFileJsonTrans_ALL @UserEntryID = "
       + Utils.GetSessionValue(Sessions.UserEntryID, "null")
       + ",@SessionID = "
-      + Utils.GetSessionValue(Sessions.SessionID, "null")
+      + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
       + ",@Search = " + Utils.valNull(search)
       + ",@PageNo = " + pageNo.ToString(global::System.Globalization.CultureInfo.InvariantCulture)
       + ",@PageSize = " + pageSize.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
       + "tbWsElvedorUploadFileJsonTrans_ALL @UserEntryID = "
       + Utils.GetSessionValue(Sessions.UserEntryID, "null")
       + ",@SessionID = "
-      + Utils.GetSessionValue(Sessions.SessionID, "null")
+      + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
       + ",@Search = " + Utils.valNull(search)
       + ",@SelectRow = 1, @SelectFirstID = " + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
     }
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
       + "tbWsElvedorUploadFileJsonTrans_ALL @UserEntryID = "
       + Utils.GetSessionValue(Sessions.UserEntryID, "null")
       + ",@SessionID = "
-      + Utils.GetSessionValue(Sessions.SessionID, "null")
+      + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
       + ",@Search = " + Utils.valNull(search)
       + ",@SelectRow = -1, @SelectLastID = " + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
     }
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
       + "tbWsElvedorUploadFileJsonTrans_ALL @UserEntryID = "
       + Utils.GetSessionValue(Sessions.UserEntryID, "null")
       + ",@SessionID = "
-      + Utils.GetSessionValue(Sessions.SessionID, "null")
+      + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
       + ",@Search = " + Utils.valNull(search)
       + ",@SelectRow = -2, @SelectPreviousID = " + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
     }
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
       + "tbWsElvedorUploadFileJsonTrans_ALL @UserEntryID = "
       + Utils.GetSessionValue(Sessions.UserEntryID, "null")
       + ",@SessionID = "
-      + Utils.GetSessionValue(Sessions.SessionID, "null")
+      + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
       + ",@Search = " + Utils.valNull(search)
       + ",@SelectRow = 2, @SelectNextID = " + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
     }

@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             string query = $"";
-            query += $"EXEC {this.SysDataSP} @P_SessionUserFK = {Utils.GetSessionValue(Sessions.UserEntryID, "null")}, @P_SessionID = {Utils.GetSessionValue(Sessions.SessionID, "null")}";
+            query += $"EXEC {this.SysDataSP} @P_SessionUserFK = {Utils.GetSessionValue(Sessions.UserEntryID, "null")}, @P_SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))}";
             query += this.EntryID_1 == null ? "" : $",@P_EntryID = {Utils.valNull(this.EntryID_1.ToString(), isNumeric: true)}";
             query += this.EntryID_2 == null ? "" : $",@r2_EntryID = {Utils.valNull(this.EntryID_2.ToString(), isNumeric: true)}";
             query += this.WsFidelityApiFK_1 == null ? "" : $",@P_WsFidelityApiFK = {Utils.valNull(this.WsFidelityApiFK_1.ToString(), isNumeric: true)}";

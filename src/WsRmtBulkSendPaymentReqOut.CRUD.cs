@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
 			if (obj.UpdatedBy.HasValue && o.CreatedBy.HasValue && o.CreatedBy.Value != obj.UpdatedBy.Value) 
             {
 if ((await DTO.Config($"select top 1 Entryid from ErpWeb.Config where ApplicationName = 'SecuritySettings_For{obj.UpdatedBy.Value.ToString()}' and RecordStatus = 'Schedule'"))?.Count > 0) return o;
-List<UserData> userData = await DTO.UserData($"EXEC ErpWeb.CurrentUser_GetUserRoleScope @UserEntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")}, @SessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")}, " +
+List<UserData> userData = await DTO.UserData($"EXEC ErpWeb.CurrentUser_GetUserRoleScope @UserEntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")}, @SessionID = {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))}, " +
             $"@DataEntryCreatedBy = {o.CreatedBy.Value.ToString()}, @GrantScope = {1}, @ReportScope = {1}");
                 if (userData != null && userData.Count > 0 && userData[0].IsActive && !userData[0].IsDeleted)
                 {

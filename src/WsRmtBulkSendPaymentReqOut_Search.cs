@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in WsRmtBulkSendPaymentReqOut_Search.2.cs
 		public string Search()
 		{
-			string _ret = "exec " + SysDataSP + " @SysData='[{\"_SchemaName\":\"dbo\",\"_TableName\":\"vwWsRmtBulkSendPaymentReqOut_Search\",\"Columns\":\"[_rowID],[_rowTotal],[EntryID],[WsRmtBulkSendPaymentReqHdrFK],[authorizationId],[transRef],[transDate],[paymentDate],[responseId],[responseCode],[status],[responseDescription],[PmtsinfRef],[Amount],[Threatlevel]\"}]',@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") +
+			string _ret = "exec " + SysDataSP + " @SysData='[{\"_SchemaName\":\"dbo\",\"_TableName\":\"vwWsRmtBulkSendPaymentReqOut_Search\",\"Columns\":\"[_rowID],[_rowTotal],[EntryID],[WsRmtBulkSendPaymentReqHdrFK],[authorizationId],[transRef],[transDate],[paymentDate],[responseId],[responseCode],[status],[responseDescription],[PmtsinfRef],[Amount],[Threatlevel]\"}]',@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) +
 				(EntryID_1 == null ? "" : ", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
 				(EntryID_2 == null ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
 				(WsRmtBulkSendPaymentReqHdrFK_1 == null ? "" : ", @WsRmtBulkSendPaymentReqHdrFK_1=" + MyCode.Utils.valNull(WsRmtBulkSendPaymentReqHdrFK_1.ToString(), true)) +

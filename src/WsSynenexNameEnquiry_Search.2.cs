@@ -112,7 +112,7 @@ public string KYCLevel_2 { get; set; }
             s = @"Declare @A0 int" +
                         @" Exec " + SysDataSP + @" @A0 out," +
                         Utils.GetSessionValue(Sessions.UserEntryID, "null") + @"," +
-                        Utils.GetSessionValue(Sessions.SessionID, "null") + @"," +
+                        Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + @"," +
                             "  " + Utils.valNull(EntryID_1?.ToString(), true) + 
                             " , " + Utils.valNull(EntryID_2?.ToString(), true) +
 								" ,  " + Utils.valNull(WsNibssppApiFK_1?.ToString(), true) +

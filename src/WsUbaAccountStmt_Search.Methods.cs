@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return " EXEC " + SysDataSP + " @iErpUserEntryFk = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                    + ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+                    + ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
                     + ((EntryID_1.HasValue) ? ",@iEntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
                     + ((EntryID_2.HasValue) ? ",@iEntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
                     + ((WsUbaApiFK_1.HasValue) ? ",@iWsUbaApiFK_1 = " + MyCode.Utils.valNull(WsUbaApiFK_1.ToString(), true) : "")

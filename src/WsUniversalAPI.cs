@@ -144,7 +144,7 @@ public partial class WsUniversalAPI
             + SysDataSP
             + " 'tbWsUniversalAPI'"
             + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-            + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+            + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
             + ", " + ErpWeb.Services.MyCode.Utils.valNull(search)
             + ", " + pageNo
             + ", " + pageSize
@@ -156,7 +156,7 @@ public partial class WsUniversalAPI
             + SysDataSP
             + " 'tbWsUniversalAPI'"
             + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-            + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+            + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
             + ", " + ErpWeb.Services.MyCode.Utils.valNull(search)
             + ", " + id
             );
@@ -167,7 +167,7 @@ public partial class WsUniversalAPI
             + SysDataSP
             + " 'tbWsUniversalAPI'"
             + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-            + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+            + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
             + ", " + ErpWeb.Services.MyCode.Utils.valNull(search)
             + ", " + id
             );
@@ -178,7 +178,7 @@ public partial class WsUniversalAPI
             + SysDataSP
             + " 'tbWsUniversalAPI'"
             + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-            + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+            + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
             + ", " + ErpWeb.Services.MyCode.Utils.valNull(search)
             + ", " + id
             );
@@ -189,7 +189,7 @@ public partial class WsUniversalAPI
             + SysDataSP
             + " 'tbWsUniversalAPI'"
             + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")
-            + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
+            + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null"))
             + ", " + ErpWeb.Services.MyCode.Utils.valNull(search)
             + ", " + id
             );

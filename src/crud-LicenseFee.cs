@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
             {
                 List<UserData> lUsers = await DTO.UserData(
                     "EXEC UserData_Get @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                    + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null")
+                    + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
                     + ", @EntryID=" + objOld.CreatedBy.Value.ToString()
                     + ", @Page=" + 1.ToString()
                     + ", @Rows=" + 1.ToString());

@@ -69,7 +69,7 @@ namespace PriraBex.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return " EXEC " + sysDataSP
-             + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @UserSessionFK = " + Utils.GetSessionValue(Sessions.SessionID, "null")
+             + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @UserSessionFK = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
              + ", @Search = " + Utils.valNull(search)
              + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
              + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -77,25 +77,25 @@ namespace PriraBex.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return " EXEC " + sysDataSP
-             + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @UserSessionFK = " + Utils.GetSessionValue(Sessions.SessionID, "null")
+             + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @UserSessionFK = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
              + ", @Search = " + Utils.valNull(search) + " --Showed-firstEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
             return " EXEC " + sysDataSP
-             + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @UserSessionFK = " + Utils.GetSessionValue(Sessions.SessionID, "null")
+             + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @UserSessionFK = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
              + ", @Search = " + Utils.valNull(search) + " --Showed-lastEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
             return " EXEC " + sysDataSP
-             + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @UserSessionFK = " + Utils.GetSessionValue(Sessions.SessionID, "null")
+             + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @UserSessionFK = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
              + ", @Search = " + Utils.valNull(search) + " --Showed-previousEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
             return " EXEC " + sysDataSP
-             + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @UserSessionFK = " + Utils.GetSessionValue(Sessions.SessionID, "null")
+             + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @UserSessionFK = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
              + ", @Search = " + Utils.valNull(search) + " --Showed-nextEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 

@@ -29,7 +29,7 @@ namespace PriraBex.Services.Models
         {
             string search = " EXEC " + SysDataSP
              + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null")
-             + ", @UserSessionFK = " + Utils.GetSessionValue(Sessions.SessionID, "null")
+             + ", @UserSessionFK = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))
              + (!EntryID_1.HasValue ? "" : ", @EntryID_1 =" + Utils.valNull(EntryID_1.ToString(), true))
              + (!EntryID_2.HasValue ? "" : ", @EntryID_2 =" + Utils.valNull(EntryID_2.ToString(), true))
              + (!CashFlowFK_1.HasValue ? "" : ", @CashFlowFK_1 =" + Utils.valNull(CashFlowFK_1.ToString(), true))

@@ -121,7 +121,7 @@ namespace PriraBex.Services.Models
             // the text ends in ", @EntryID_1  =" followed by valNull's result for "5". Dates go
             // through ToDateString and call valNull without the true flag that the other values
             // pass.
-            return "DECLARE @spp sql_variant; Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",  " + Utils.GetSessionValue(Sessions.SessionID, "null") +
+            return "DECLARE @spp sql_variant; Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",  " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) +
                     (EntryID_1 == null ? "" : ", @EntryID_1  =" + Utils.valNull(EntryID_1.ToString(), true)) +
  (EntryID_2 == null ? "" : ", @EntryID_2  =" + Utils.valNull(EntryID_2.ToString(), true)) +
  (CourseFK_1 == null ? "" : ", @CourseFK_1  =" + Utils.valNull(CourseFK_1.ToString(), true)) +
