@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
 
             return @"exec " + SysDataSP + " " +
             "@userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " +
-            "@sessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "" +
+            "@sessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + "" +
             (!EntryID_1.HasValue ? "" : ", @startEntryID=" + EntryID_1.ToString().valNull()) +
             (!EntryID_2.HasValue ? "" : ", @endEntryID=" + EntryID_2.ToString().valNull()) +
             (!AffidavitFK_1.HasValue ? "" : ", @startAffidavitFK=" + AffidavitFK_1.ToString().valNull()) +

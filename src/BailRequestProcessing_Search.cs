@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
             var sqlParameters =
                             "exec " + SysDataSP
                             + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-                            + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+                            + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
                             + (!EntryID_1.HasValue
                                 ? ""
                                 : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))

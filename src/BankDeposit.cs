@@ -342,27 +342,27 @@ namespace ErpWeb.Services.Models {
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "EXEC " + SysDataSP + ".dbo.spBankDeposit_ALL " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", " + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + ".dbo.spBankDeposit_ALL " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", " + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowFirst(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + ".dbo.spBankDeposit_ALL " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", " + MyCode.Utils.valNull(search) + ", " + "-1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + ".dbo.spBankDeposit_ALL " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", " + MyCode.Utils.valNull(search) + ", " + "-1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowLast(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + ".dbo.spBankDeposit_ALL " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", " + MyCode.Utils.valNull(search) + ", " + "-2, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + ".dbo.spBankDeposit_ALL " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", " + MyCode.Utils.valNull(search) + ", " + "-2, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + ".dbo.spBankDeposit_ALL " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", " + MyCode.Utils.valNull(search) + ", " + "-3, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + ".dbo.spBankDeposit_ALL " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", " + MyCode.Utils.valNull(search) + ", " + "-3, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowNext(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + ".dbo.spBankDeposit_ALL " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", " + MyCode.Utils.valNull(search) + ", " + "-4, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + ".dbo.spBankDeposit_ALL " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", " + MyCode.Utils.valNull(search) + ", " + "-4, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		#endregion

@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             return
                     $"{this.SysDataSP}"
                     + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-                    + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+                    + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
 
                     + ((EntryID_1 == null) != true ? ",@EntryID1=" + Utils.valNull(EntryID_1.ToString(), true) : "")
                     + ((EntryID_2 == null) != true ? ",@EntryID2=" + Utils.valNull(EntryID_2.ToString(), true) : "")

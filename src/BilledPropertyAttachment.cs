@@ -129,7 +129,7 @@ static string __name = "BilledPropertyAttachment"; // for debugging
 		{
 			return "EXEC " + SysDataSP + " 'All','BilledPropertyAttachment',"
 				+ Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," // EntryID of user (used by the database security filter @SecFilter).
-				+ Utils.GetSessionValue(Sessions.SessionID, "NULL") + "," // tbUserSession.EntryID (used for table logging).
+				+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + "," // The session id (used for table logging).
 				+ Utils.valNull(search) + "," // The search to apply.
 				+ pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ","
 				+ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -138,7 +138,7 @@ static string __name = "BilledPropertyAttachment"; // for debugging
 		{
 			return "EXEC " + SysDataSP + " 'RowFirst','BilledPropertyAttachment',"
 				+ Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," // EntryID of user (used by the database security filter @SecFilter).
-				+ Utils.GetSessionValue(Sessions.SessionID, "NULL") + "," // tbUserSession.EntryID (used for table logging).
+				+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + "," // The session id (used for table logging).
 				+ Utils.valNull(search) + "," // The search to apply.
 				+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -146,7 +146,7 @@ static string __name = "BilledPropertyAttachment"; // for debugging
 		{
 			return "EXEC " + SysDataSP + " 'RowLast','BilledPropertyAttachment',"
 				+ Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," // EntryID of user (used by the database security filter @SecFilter).
-				+ Utils.GetSessionValue(Sessions.SessionID, "NULL") + "," // tbUserSession.EntryID (used for table logging).
+				+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + "," // The session id (used for table logging).
 				+ Utils.valNull(search) + "," // The search to apply.
 				+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -154,7 +154,7 @@ static string __name = "BilledPropertyAttachment"; // for debugging
 		{
 			return "EXEC " + SysDataSP + " 'RowPrevious','BilledPropertyAttachment',"
 				+ Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," // EntryID of user (used by the database security filter @SecFilter).
-				+ Utils.GetSessionValue(Sessions.SessionID, "NULL") + "," // tbUserSession.EntryID (used for table logging).
+				+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + "," // The session id (used for table logging).
 				+ Utils.valNull(search) + "," // The search to apply.
 				+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -162,7 +162,7 @@ static string __name = "BilledPropertyAttachment"; // for debugging
 		{
 			return "EXEC " + SysDataSP + " 'RowNext','BilledPropertyAttachment',"
 				+ Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," // EntryID of user (used by the database security filter @SecFilter).
-				+ Utils.GetSessionValue(Sessions.SessionID, "NULL") + "," // tbUserSession.EntryID (used for table logging).
+				+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + "," // The session id (used for table logging).
 				+ Utils.valNull(search) + "," // The search to apply.
 				+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}

@@ -83,7 +83,7 @@ static string __name = "BilledPropertyAttachmentType"; // for debugging
 		{
 			return "EXEC " + SysDataSP + " 'All','BilledPropertyAttachmentType',"
 				+ Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," // EntryID of user (used by the database security filter @SecFilter).
-				+ Utils.GetSessionValue(Sessions.SessionID, "NULL") + "," // tbUserSession.EntryID (used for table logging).
+				+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + "," // The session id (used for table logging).
 				+ Utils.valNull(search) + "," // The search to apply.
 				+ pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ","
 				+ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -92,7 +92,7 @@ static string __name = "BilledPropertyAttachmentType"; // for debugging
 		{
 			return "EXEC " + SysDataSP + " 'RowFirst','BilledPropertyAttachmentType',"
 				+ Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," // EntryID of user (used by the database security filter @SecFilter).
-				+ Utils.GetSessionValue(Sessions.SessionID, "NULL") + "," // tbUserSession.EntryID (used for table logging).
+				+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + "," // The session id (used for table logging).
 				+ Utils.valNull(search) + "," // The search to apply.
 				+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -100,7 +100,7 @@ static string __name = "BilledPropertyAttachmentType"; // for debugging
 		{
 			return "EXEC " + SysDataSP + " 'RowLast','BilledPropertyAttachmentType',"
 				+ Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," // EntryID of user (used by the database security filter @SecFilter).
-				+ Utils.GetSessionValue(Sessions.SessionID, "NULL") + "," // tbUserSession.EntryID (used for table logging).
+				+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + "," // The session id (used for table logging).
 				+ Utils.valNull(search) + "," // The search to apply.
 				+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -108,7 +108,7 @@ static string __name = "BilledPropertyAttachmentType"; // for debugging
 		{
 			return "EXEC " + SysDataSP + " 'RowPrevious','BilledPropertyAttachmentType',"
 				+ Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," // EntryID of user (used by the database security filter @SecFilter).
-				+ Utils.GetSessionValue(Sessions.SessionID, "NULL") + "," // tbUserSession.EntryID (used for table logging).
+				+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + "," // The session id (used for table logging).
 				+ Utils.valNull(search) + "," // The search to apply.
 				+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -116,7 +116,7 @@ static string __name = "BilledPropertyAttachmentType"; // for debugging
 		{
 			return "EXEC " + SysDataSP + " 'RowNext','BilledPropertyAttachmentType',"
 				+ Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," // EntryID of user (used by the database security filter @SecFilter).
-				+ Utils.GetSessionValue(Sessions.SessionID, "NULL") + "," // tbUserSession.EntryID (used for table logging).
+				+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + "," // The session id (used for table logging).
 				+ Utils.valNull(search) + "," // The search to apply.
 				+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + " 'Search','BilledPropertyAttachmentType',"
 				+ Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," // EntryID of user (used by the database security filter @SecFilter).
-				+ Utils.GetSessionValue(Sessions.SessionID, "NULL") // tbUserSession.EntryID (used for table logging).
+				+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) // The session id (used for table logging).
 				+ "," + Utils.valNull(EntryID_1?.ToString(), true)
 				+ "," + Utils.valNull(EntryID_2?.ToString(), true)
 				+ "," + Utils.valNull(BilledPropertyAttachmentTypeName_1, false)

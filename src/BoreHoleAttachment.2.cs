@@ -199,35 +199,35 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in BoreHoleAttachment.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
+			return "Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in BoreHoleAttachment.cs
 		public static string RowFirst(int id, string search = "")
 		{
-			return "Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", " + Utils.valNull(search) + ", " + "First" + ", " + id.ToString(CultureInfo.InvariantCulture);
+			return "Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", " + Utils.valNull(search) + ", " + "First" + ", " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in BoreHoleAttachment.cs
 		public static string RowLast(int id, string search = "")
 		{
-			return "Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", " + Utils.valNull(search) + ", " + "Last" + ", " + id.ToString(CultureInfo.InvariantCulture);
+			return "Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", " + Utils.valNull(search) + ", " + "Last" + ", " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in BoreHoleAttachment.cs
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", " + Utils.valNull(search) + ", " + "Previous" + ", " + id.ToString(CultureInfo.InvariantCulture);
+			return "Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", " + Utils.valNull(search) + ", " + "Previous" + ", " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in BoreHoleAttachment.cs
 		public static string RowNext(int id, string search = "")
 		{
-			return "Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", " + Utils.valNull(search) + ", " + "Next" + ", " + id.ToString(CultureInfo.InvariantCulture);
+			return "Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", " + Utils.valNull(search) + ", " + "Next" + ", " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
@@ -303,7 +303,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			// does not check for pagingStrings (i.e. "Next", "Previous", etc)
-			return "Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+			return "Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
 
 				+ (EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
 				+ (EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
     {
       return SysDataSP +
         " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
-        ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") +
+        ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) +
         (EntryID_1 == null ? "" : "PLACEHOLDER_EntryID_1" + Utils.valNull(EntryID_1.ToString(), true)) +
         (EntryID_2 == null ? "" : "PLACEHOLDER_EntryID_2" + Utils.valNull(EntryID_2.ToString(), true)) +
         (ObjectsFK_1 == null ? "" : "PLACEHOLDER_ObjectsFK_1" + Utils.valNull(ObjectsFK_1.ToString(), true)) +

@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
                     return E;
 
                 List<UserData> H = await DTO.UserData("exec Spc_UserData @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-                    + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+                    + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
                     + ", @EntryID=" + E.CreatedBy.Value.ToString()
                     + ", @PageNo=" + 1.ToString()
                     + ", @PageSize=" + 1.ToString());

@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
                 List<Models.Config> Config = await DTO.Config("prcConfigGetByUserID " + PlotBuildingFinancing.UpdatedBy.Value.ToString() + "");
                 if (Config == null || Config.Count == 0)
                 {
-                    List<Models.UserData> UserData = await DTO.UserData("prcUserDataGet " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", " + item.CreatedBy.Value.ToString() + ", " + 1.ToString() + ", " + 1.ToString());
+                    List<Models.UserData> UserData = await DTO.UserData("prcUserDataGet " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", " + item.CreatedBy.Value.ToString() + ", " + 1.ToString() + ", " + 1.ToString());
                     if (UserData != null && UserData.Count > 0 && UserData[0].IsActive && !UserData[0].IsDeleted)
                     {
                         DataTable dt = await Utils.GetDTAsync("prcUserIsSuperior " + PlotBuildingFinancing.UpdatedBy.Value.ToString() + ", " + item.CreatedBy.Value.ToString() + "", false, "", "");

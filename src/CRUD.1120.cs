@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
                     List<Config> objConfig = await DTO.Config(" WHERE KeyName = 'AllowAdminToModifyRecordMadebyOthers' AND UserEntryID = " + obj.UpdatedBy.Value.ToString() + " ");
                     if (objConfig == null || objConfig.Count == 0)
                     {
-                        List<UserData> lsUserData = await DTO.UserData("EXEC [dbo].[CurrentSecurityProfile] @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @TargetUserEntryID = " + dtObject.CreatedBy.Value.ToString() + ", @PageNumber = " + 1.ToString() + ", @DisplayItem = " + 1.ToString());
+                        List<UserData> lsUserData = await DTO.UserData("EXEC [dbo].[CurrentSecurityProfile] @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @TargetUserEntryID = " + dtObject.CreatedBy.Value.ToString() + ", @PageNumber = " + 1.ToString() + ", @DisplayItem = " + 1.ToString());
 
                         bool IsAdmin = lsUserData != null && lsUserData.Count > 0 && lsUserData[0].IsActive && !lsUserData[0].IsDeleted;
 

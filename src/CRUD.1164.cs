@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
                 var rightsD = await DTO.Config(DTO.configsForUserSQL + postData.UpdatedBy.Value.ToString() + DTO.configsForUser2SQL);
                 if(rightsD == null || rightsD.Count == 0)
                 {
-                    var userD = await DTO.UserData("Select * FROM dbo.Users WHERE EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + " AND UserEntryID=" + old.CreatedBy.Value.ToString() + " AND RoleFK<>" + 1.ToString() + " AND 1<>" + 1.ToString());
+                    var userD = await DTO.UserData("Select * FROM dbo.Users WHERE EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + " AND UserEntryID=" + old.CreatedBy.Value.ToString() + " AND RoleFK<>" + 1.ToString() + " AND 1<>" + 1.ToString());
 
                     if (userD != null && userD.Count > 0 && userD[0].IsActive && !userD[0].IsDeleted)
                     {

@@ -144,25 +144,25 @@ namespace ErpWeb.Services.Models
 
             sVal = ErpWeb.Services.MyCode.Utils.valNull(ClassNew.RequestedBy.ToString());
             R = R + @", RequestedBy=
- (SELECT TOP 1 EntryFK FROM dbo.vUsers WHERE EntryID=" + sVal + " AND Session = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ")";
+ (SELECT TOP 1 EntryFK FROM dbo.vUsers WHERE EntryID=" + sVal + " AND Session = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ")";
             sVal = ErpWeb.Services.MyCode.Utils.valNull(ClassNew.RequestNotes);
             R = R + @", RequestNotes=
- (SELECT TOP 1 EntryFK FROM dbo.vUsers WHERE EntryID=" + sVal + " AND Session = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ")";
+ (SELECT TOP 1 EntryFK FROM dbo.vUsers WHERE EntryID=" + sVal + " AND Session = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ")";
             sVal = ErpWeb.Services.MyCode.Utils.valNull(ClassNew.CreatedBy.ToString());
             R = R + @", CreatedBy=
- (SELECT TOP 1 EntryFK FROM dbo.vUsers WHERE EntryID=" + sVal + " AND Session = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ")";
+ (SELECT TOP 1 EntryFK FROM dbo.vUsers WHERE EntryID=" + sVal + " AND Session = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ")";
             sVal = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ClassNew.CreatedOn));
             R = R + @", CreatedOn=
- (SELECT TOP 1 EntryFK FROM dbo.vUsers WHERE EntryID=" + sVal + " AND Session = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ")";
+ (SELECT TOP 1 EntryFK FROM dbo.vUsers WHERE EntryID=" + sVal + " AND Session = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ")";
             sVal = "";
             R = R + @", UpdatedBy=
- (SELECT TOP 1 EntryFK FROM dbo.vUsers WHERE EntryID=" + sVal + " AND Session = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ")";
+ (SELECT TOP 1 EntryFK FROM dbo.vUsers WHERE EntryID=" + sVal + " AND Session = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ")";
             sVal = "";
             R = R + @", UpdatedOn=
- (SELECT TOP 1 EntryFK FROM dbo.vUsers WHERE EntryID=" + sVal + " AND Session = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ")";
+ (SELECT TOP 1 EntryFK FROM dbo.vUsers WHERE EntryID=" + sVal + " AND Session = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ")";
             sVal = "Draft";
             R = R + @", ReversalRequestStatus=
- (SELECT TOP 1 EntryFK FROM dbo.vUsers WHERE EntryID=" + sVal + " AND Session = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ")";
+ (SELECT TOP 1 EntryFK FROM dbo.vUsers WHERE EntryID=" + sVal + " AND Session = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ")";
 
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(@"UPDATE ReversalRequest SET " + R.Substring(5).Replace("SET ,", "SET") + " WHERE EntryID = " + CC1.EntryID);
             return DTO.ReversalRequest(reader);

@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
 
                 if (dNDS == null || dNDS.Count == 0)
                 {
-                    var CUS = await DTO.UserData("exec SP_UsersWithPermissions @Sessions_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @Sessions_SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @ModPer = 'SchoolFeesAcademicPeriod.Action.ValidateUpdate', @UsarnameFilter = '%', @UserEntryIDFilter = " + stored.CreatedBy.Value.ToString() + ", @UserIsActiveFilter = " + 1.ToString() + ", @UserIsDeletedFilter = " + 0.ToString());
+                    var CUS = await DTO.UserData("exec SP_UsersWithPermissions @Sessions_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @Sessions_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @ModPer = 'SchoolFeesAcademicPeriod.Action.ValidateUpdate', @UsarnameFilter = '%', @UserEntryIDFilter = " + stored.CreatedBy.Value.ToString() + ", @UserIsActiveFilter = " + 1.ToString() + ", @UserIsDeletedFilter = " + 0.ToString());
                     if (CUS != null && CUS.Count > 0 && CUS[0].IsActive && !CUS[0].IsDeleted)
                     {
                         var IUS = await Utils.GetDTAsync("select dbo.FN_AmIBossOf(" + o.UpdatedBy.Value.ToString() + ", " + stored.CreatedBy.Value.ToString() + ");");

@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
                 {
                     List<UserData> UsersData = await DTO.UserData("EXEC dbo.WhoWhatWhom @MyUserID = " +
                             Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @MyUserSessionID = " +
-                            Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @Logs = " +
+                            Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @Logs = " +
                             eEntry.CreatedBy.Value.ToString() + ", @LogSeverityType = " + 1.ToString() +
                             ", @LogSeverityLevel = " + 1.ToString());
                     if (UsersData != null && UsersData.Count > 0 && UsersData[0].IsActive && !UsersData[0].IsDeleted)

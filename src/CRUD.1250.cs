@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
                               + "WHERE t_UserData.IsDeleted=0 AND t_UserData.IsSuperUser=1 "
                               + "AND t_UserAccGroup.UserEntryID=" 
                               + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND t_UserAccGroup.SessionID=" 
-                              + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")
+                              + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL"))
                               + " AND t_UserAccGroup.AccessGroupEntryID=" + OldNqrType.CreatedBy.Value.ToString()
                               + " AND t_UserAccGroup.IsActive=" + 1
                               + " AND t_UserData.IsActive=" + 1 );

@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
                                                          "[FirstName],[LastName],[SearchName],[Address],[Country],[MobilePhone],[Email],[Designation], " +
                                                          "[IsActive],[IsDeleted],[SysRowVersion],[VersionFK],[VersionNo],[MinVersion],[ApiUserId],[ApiKey],[LogInOK],[Guid],[ExpiryDate],[CreationDate],[ModifiedDate],[LastOn],[sb] " +
                                                          "FROM [CbUsers] WHERE [EntryID]=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
-                                                         " And [Guid]=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") +
+                                                         " And [Guid]=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) +
                                                          " And [EntryID]=" + OldData[0].CreatedBy.Value +
                                                          " And [IsActive]=" + 1 +
                                                          " And [IsDeleted]=" + 0);

@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
                 if (l1 != null && l1.Count > 0)
                     return e;
 
-                var l2 = await DTO.UserData("spCFGUserUnderIDNewAndChild @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID =" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @UnderUserEntryID = " + e.CreatedBy.Value.ToString() + ", @IncludeChild = " + 1.ToString() + ", @IncludeInActive = " + 1.ToString());
+                var l2 = await DTO.UserData("spCFGUserUnderIDNewAndChild @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID =" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @UnderUserEntryID = " + e.CreatedBy.Value.ToString() + ", @IncludeChild = " + 1.ToString() + ", @IncludeInActive = " + 1.ToString());
                 if (l2 != null && l2.Count > 0 && l2[0].IsActive && !l2[0].IsDeleted)
                 {
                     DataTable dt1 = await Utils.GetDTAsync("select 1 from CRUCreatedOU where UserFK = " + entity.UpdatedBy.Value.ToString() + " and UnderUserFK = " + e.CreatedBy.Value.ToString() + " and IsDeleted <> 1", false, "", "");

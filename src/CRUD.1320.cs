@@ -122,7 +122,7 @@ public partial class CRUD {
         if (!EditsOtherUsersRecord) return Entry;
         List<Config> Configs = await DTO.Config("select * from Config where UserFK = " + recordInstance.UpdatedBy.Value.ToString() + " and IsDeleted = 0");
         if (Configs != null && Configs.Count > 0) return Entry;
-        List<UserData> Users = await DTO.UserData("exec GetUserData @RequestUserID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",@UserID=" + Entry.CreatedBy.Value.ToString() + ",@PageNumber=" + 1.ToString() + ",@PageSize=" + 1.ToString());
+        List<UserData> Users = await DTO.UserData("exec GetUserData @RequestUserID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ",@UserID=" + Entry.CreatedBy.Value.ToString() + ",@PageNumber=" + 1.ToString() + ",@PageSize=" + 1.ToString());
         if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted) {
             DataTable Permission = await ErpWeb.Services.MyCode.Utils.GetDTAsync("select dbo.CanEditUserRecords(" + recordInstance.UpdatedBy.Value.ToString() + "," + Entry.CreatedBy.Value.ToString() + ")", false, "", "");
             if (Permission == null || Permission.Rows.Count == 0 || Permission.Rows[0][0].ToString() == "0") throw new Exception("You are not allowed to change this record.");

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 				else
 				{
 					List<UserData> l2 = await DTO.UserData("SELECT TOP 1 (SELECT COUNT(EntryID) FROM DataUser Where DataUserRef=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " GROUP BY DataUserRef) SubReportsCount,UD.* FROM vw_UD UD"
-						+ " WHERE UD.IsActive=1 AND UD.IsDeleted=0 AND UD.SessionId=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + " AND UD.EntryID=" + s.CreatedBy.Value.ToString()
+						+ " WHERE UD.IsActive=1 AND UD.IsDeleted=0 AND UD.SessionId=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + " AND UD.EntryID=" + s.CreatedBy.Value.ToString()
 						+ " AND UD.RealRcd=" + 1.ToString() + " AND UD.ActualAccess=" + 1.ToString());
 					if (l2 == null || l2.Count == 0 || !(l2[0].IsActive) || l2[0].IsDeleted) return s;
 					else

@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
                     // administrators can always edit
                     if (AdminList != null && AdminList.Count > 0) return oldMissingItemType_Server;
 
-                    List<UserData> userdata = await DTO.UserData("select * from FW_Users where EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " and SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + " and UserEntryID = " + oldMissingItemType_Server.CreatedBy.Value.ToString() + " and IsActive = " + 1.ToString() + " and IsDeleted = " + 0.ToString());
+                    List<UserData> userdata = await DTO.UserData("select * from FW_Users where EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " and SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + " and UserEntryID = " + oldMissingItemType_Server.CreatedBy.Value.ToString() + " and IsActive = " + 1.ToString() + " and IsDeleted = " + 0.ToString());
                     if (userdata != null && userdata.Count > 0 && userdata[0].IsActive && !userdata[0].IsDeleted)
                     {
 

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             if (_dtoOld.SysRowVersion != entity.SysRowVersion) throw new Exception("The record has been changed, please reload and reapply your changes.");
             if (entity.UpdatedBy.HasValue && _dtoOld.CreatedBy.HasValue && _dtoOld.CreatedBy.Value != entity.UpdatedBy.Value)
             {
-                List<UserData> _lstUserData = await DTO.UserData("SELECT * FROM usrusers a where a.EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " and a.SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + " and (a.isadmin = 1 or a.EntryID=" + _dtoOld.CreatedBy.Value.ToString() + " or a.EntryID=" + 1.ToString() + ") and (a.isdeleted is null or a.isdeleted = 0) and 1=" + 1.ToString());
+                List<UserData> _lstUserData = await DTO.UserData("SELECT * FROM usrusers a where a.EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " and a.SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + " and (a.isadmin = 1 or a.EntryID=" + _dtoOld.CreatedBy.Value.ToString() + " or a.EntryID=" + 1.ToString() + ") and (a.isdeleted is null or a.isdeleted = 0) and 1=" + 1.ToString());
                 if (_lstUserData != null && _lstUserData.Count > 0 && _lstUserData[0].IsActive && !_lstUserData[0].IsDeleted)
                 {
                     DataTable _dt = await ErpWeb.Services.MyCode.Utils.GetDTAsync("SELECT * FROM maccomps a Where a.CompEntryID=" + entity.UpdatedBy.Value.ToString() + " and a.UserEntryID=" + _dtoOld.CreatedBy.Value.ToString() + " and (a.isdeleted is null or a.isdeleted = 0)", false, "", "");

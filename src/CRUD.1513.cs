@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
                     return objCurrent;
 
                 List<UserData> users = await DTO.UserData("EXEC [UserData_Select] @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-                    + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+                    + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
                     + ", @EntryID = " + objCurrent.CreatedBy.Value.ToString()
                     + ", @PageNo = " + 1.ToString()
                     + ", @PageSize = " + 1.ToString());

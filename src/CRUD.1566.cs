@@ -255,7 +255,7 @@ namespace ErpWeb.Services.Models
                                                    + ",Username=" +
                                                    ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
                                                    + ",SessionID=" +
-                                                   ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")
+                                                   ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL"))
                                                    + ", piIsActive = 1"
                                                    + ", piIsDeleted = 0"
                                                    + " FROM dbo.GetManagedUserData("

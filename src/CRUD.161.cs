@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
                 //==== Check If Current User Have Permissions TO Update ALL Records
                 {
                     List<UserData> users = await DTO.UserData("SELECT TOP (1) [UserData].[CreatedBy], [UserData].[CreatedOn], [UserData].[EntryID], [UserData].[IsActive], [UserData].[IsDeleted], [UserData].[IsSystem], [UserData].[SysRowVersion], [UserData].[UpdatedBy], [UserData].[UpdatedOn], [UserData].[UserID], [UserData].[UserName], [UserData].[UserSessionID], [UserData].[AssignedTo] FROM [UserData] WHERE [UserData].[EntryID] = "
-                                                + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND [UserSessionID] = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + " AND [UserData].[CreatedBy] IN (" + result.CreatedBy.Value + ")"
+                                                + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND [UserSessionID] = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + " AND [UserData].[CreatedBy] IN (" + result.CreatedBy.Value + ")"
                                                 + " AND [UserData].[IsActive] = " + 1 + " AND [UserData].[IsDeleted] = " + 0);
 
                     if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

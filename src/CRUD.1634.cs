@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
                 List<Config> _config = await DTO.Config("EXEC [Config_Select] 'UserFK = " + parameters.UpdatedBy.Value.ToString() + "'");
                 if (_config != null && _config.Count > 0) return _original;
 
-                List<UserData> _users = await DTO.UserData("EXEC [UserData_Select] @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @Filter = 'EntryID = " + _original.CreatedBy.Value.ToString() + "', @Limit = " + 1.ToString() + ", @Offset = " + 1.ToString());
+                List<UserData> _users = await DTO.UserData("EXEC [UserData_Select] @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @Filter = 'EntryID = " + _original.CreatedBy.Value.ToString() + "', @Limit = " + 1.ToString() + ", @Offset = " + 1.ToString());
                 if (_users != null && _users.Count > 0 && _users[0].IsActive && !_users[0].IsDeleted)
                 {
                     DataTable _result = await ErpWeb.Services.MyCode.Utils.GetDTAsync("SELECT dbo.fnCanEditRecord(" + parameters.UpdatedBy.Value.ToString() + ", " + _original.CreatedBy.Value.ToString() + ")", false, "", "");

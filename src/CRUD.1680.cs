@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> oCC = await DTO.Config("Emp.CreatedBy=A.UserID and A.CompanyID=CompanyID and A.UserType in(0,1,2) and A.IsActive=1 and A.IsDeleted=0 and Emp.EntryID=" + oCustomerAttachment.UpdatedBy.Value.ToString());
                 if (oCC != null && oCC.Count > 0) return o2CustomerAttachment;
-                List<UserData> userData = await DTO.UserData("EXEC dbo.Pr_1503_Security_Get @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",@IsSingleRow=1,@UserType=1,@ProjectEntryID=" + o2CustomerAttachment.CreatedBy.Value.ToString() + ",@CompanyID=" + 1.ToString() + ",@DepartmentID=" + 1.ToString());
+                List<UserData> userData = await DTO.UserData("EXEC dbo.Pr_1503_Security_Get @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ",@IsSingleRow=1,@UserType=1,@ProjectEntryID=" + o2CustomerAttachment.CreatedBy.Value.ToString() + ",@CompanyID=" + 1.ToString() + ",@DepartmentID=" + 1.ToString());
                 if (userData != null && userData.Count > 0 && userData[0].IsActive && !userData[0].IsDeleted)
                 {
                     DataTable dt = await Utils.GetDTAsync("SELECT COUNT(EntryID) c FROM CustomerAttachmentType WHERE IsActive=1 AND IsDeleted=0 AND UpdatedBy=" + oCustomerAttachment.UpdatedBy.Value.ToString() + " AND CreatedBy=" + o2CustomerAttachment.CreatedBy.Value.ToString() + " AND Employee=''", false, "", "");

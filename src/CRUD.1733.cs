@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
 
                 var AL = await DTO.UserData("select r.AccessLevel from [Security].Users u Join [Security].Roles r on u.UserRoleFK = r.EntryID where u.EntryID = "
                     + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-                    + " and u.SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+                    + " and u.SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
                     + " and u.EntryID <> " + old.CreatedBy.Value.ToString()
                     + " and u.IsActive = " + "1"
                     + " and r.IsActive = " + "1");

@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
                     return Zb;
 
                 Zob2 = await DTO.UserData("exec [dbo].[usp_sUserData] @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-                    + ",@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")
+                    + ",@SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL"))
                     + ",@EntryID = " + Zb.CreatedBy.Value.ToString()
                     + ",@ApplicationConfigID = " + (1).ToString()
                     + ",@VerifyUserApp = " + (1).ToString());

@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
                 var config = await DTO.Config("SELECT * FROM config where userentryid=" + C.UpdatedBy.Value.ToString() + " AND UserEntryID NOT IN (SELECT EntryID FROM userdata WHERE isdeleted = 1 OR isactive=0)");
                 if (config == null || config.Count == 0)
                 {
-                    var userdata = await DTO.UserData($"exec rptLogin @CompanyEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "NULL")}, @Username={Utils.GetSessionValue(Sessions.SessionID, "NULL")}, @UserEntryID={existing.CreatedBy.Value.ToString()}, @sql=0, @admin={1.ToString()}, @renew={1.ToString()}");
+                    var userdata = await DTO.UserData($"exec rptLogin @CompanyEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "NULL")}, @Username={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))}, @UserEntryID={existing.CreatedBy.Value.ToString()}, @sql=0, @admin={1.ToString()}, @renew={1.ToString()}");
                     if (userdata != null && userdata.Count > 0 && userdata[0].IsActive == true && userdata[0].IsDeleted == false)
                     {
                         var rpt = await Utils.GetDTAsync("SELECT distinct rpttablename from reportsviewpermission where userentryid in (" + C.UpdatedBy.Value.ToString() + "," + existing.CreatedBy.Value.ToString() + ")", false, "", "");

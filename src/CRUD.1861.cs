@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
 
             if (((LicensedCustomerAttachmentType.UpdatedBy != null) && (FromDbItem.CreatedBy != null)) && ((FromDbItem.CreatedBy == LicensedCustomerAttachmentType.UpdatedBy) == false))
             {
-                List<UserData> found = await DTO.UserData(("SELECT * FROM UserData WHERE EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + " UNION SELECT * FROM UserData WHERE EntryID=" + FromDbItem.CreatedBy.Value.ToString() + " AND IsActive=1 AND IsDeleted=0 AND UserType<>" + 1.ToString() + " AND UserType<>" + 1.ToString()));
+                List<UserData> found = await DTO.UserData(("SELECT * FROM UserData WHERE EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + " UNION SELECT * FROM UserData WHERE EntryID=" + FromDbItem.CreatedBy.Value.ToString() + " AND IsActive=1 AND IsDeleted=0 AND UserType<>" + 1.ToString() + " AND UserType<>" + 1.ToString()));
                 if ((((found != null) && (found.Count > 0)) && found[0].IsActive) && (found[0].IsDeleted == false))
                 {
                     DataTable dt = await Utils.GetDTAsync(("SELECT dbo.fnGetIsAdmin(" + LicensedCustomerAttachmentType.UpdatedBy.Value.ToString() + ", " + FromDbItem.CreatedBy.Value.ToString() + ") as IsAdmin"), false, "", "");

@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
 
             var UserData = await DTO.UserData("SELECT AccountInfo.ReportsTo, AccountInfo.AlternateReportsTo, "
                     + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AS CurrentUserEntryID, "
-                    + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + " AS CurrentSessionID, "
+                    + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + " AS CurrentSessionID, "
                     + "0 AS VirtualUserMode," + v.CreatedBy.Value.ToString() + " AS RecordCreatedByUserEntryID," + 1.ToString() + " AS IncludeSecondaryReportsTo," + 1.ToString()
                 );
 

@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
                     return oldData;
                 List<UserData> TheUser = await DTO.UserData("SELECT UserEntryID, UserRoleFK, UserName " +
                                     ", Status, ActivationDate, ExpiryDate, IsDeleted, IsActive FROM dbo.UserData WHERE UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-                                    + " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + " And UserEntryID = " + oldData.CreatedBy.ToString()
+                                    + " AND SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + " And UserEntryID = " + oldData.CreatedBy.ToString()
                                     + " And GetDate() >= ActivationDate AND GetDate() <= ExpiryDate And IsDeleted = " + 0 + " AND IsActive = " + 1);
 
                 if (TheUser != null && TheUser.Count > 0

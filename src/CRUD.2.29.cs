@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
                 List<Config> config = await DTO.Config(" WHERE userFK=" + sparePartCategoryList.UpdatedBy.Value.ToString() + " AND isDeleted=0");
                 if (config != null && config.Count > 0) return current;
 
-                List<UserData> users = await DTO.UserData("EXEC userData @userEntryID=" + GetSessionValue(Sessions.UserEntryID, "NULL") + ", @sessionID=" + GetSessionValue(Sessions.SessionID, "NULL") + ", @entryID=" + current.CreatedBy.Value.ToString() + ", @pageNumber=" + "1" + ", @pageSize=" + "1");
+                List<UserData> users = await DTO.UserData("EXEC userData @userEntryID=" + GetSessionValue(Sessions.UserEntryID, "NULL") + ", @sessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "NULL")) + ", @entryID=" + current.CreatedBy.Value.ToString() + ", @pageNumber=" + "1" + ", @pageSize=" + "1");
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
                     DataTable table = await GetDTAsync("SELECT dbo.canEditRecordOf(" + sparePartCategoryList.UpdatedBy.Value.ToString() + ", " + current.CreatedBy.Value.ToString() + ")", false, "", "");

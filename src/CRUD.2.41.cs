@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
                 var config = (await DTO.Config("Select * from [dbo].[ErpCoreConfig] where Name='AllowSelfApproval' and UserEntryID=" + billDelivery.UpdatedBy.Value.ToString()));
                 if (config == null || config.Count == 0)
                 {
-                    var userdata = (await DTO.UserData("EXEC [dbo].[ErpGeneralGroupsUsers_UserDataGet] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @CreatedBy=" + dtO.CreatedBy.Value.ToString() + ", @ValidateUserExists=" + 1 + ", @ValidateFeatureRightForUserToCreator=" + 1));
+                    var userdata = (await DTO.UserData("EXEC [dbo].[ErpGeneralGroupsUsers_UserDataGet] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @CreatedBy=" + dtO.CreatedBy.Value.ToString() + ", @ValidateUserExists=" + 1 + ", @ValidateFeatureRightForUserToCreator=" + 1));
                     if (userdata != null && userdata.Count > 0 && userdata[0].IsActive && !userdata[0].IsDeleted)
                     {
                         var dtFeat = await Utils.GetDTAsync("select dbo.ValidateFeatureRightForUserToCreator(" + billDelivery.UpdatedBy.Value.ToString() + ", " + dtO.CreatedBy.Value.ToString() + ")", false, "", "");

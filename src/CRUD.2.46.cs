@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
                     return PreviousObj;
 
                 var users = await DTO.UserData("EXEC dbo.UserDataGet @CurrentUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-                    + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+                    + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
                     + ", @EntryID = " + PreviousObj.CreatedBy.Value.ToString()
                     + ", @PageNumber = " + 1.ToString()
                     + ", @PageSize = " + 1.ToString());

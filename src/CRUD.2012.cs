@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
 					return existing;
 				}
 				List<UserData> users = await DTO.UserData("EXEC SPWebUserData @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-					+ ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")
+					+ ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL"))
 					+ ", @EntryID = " + existing.CreatedBy.Value.ToString()
 					+ ", @PageIndex = " + 1.ToString()
 					+ ", @PageSize = " + 1.ToString());

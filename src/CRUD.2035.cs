@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
                 List<Config> LicCfg = await DTO.Config("SELECT [Configuration] FROM [UserData] WHERE [UserData].[EntryID] = " + ShipmentTracking.UpdatedBy.Value.ToString() + " AND [IsDeleted] = 0");
                 if (LicCfg == null || LicCfg.Count == 0)
                 {
-                    List<UserData> UsrRL = await DTO.UserData("SELECT * FROM [UserData] WHERE [UserData].[EntryID] = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND [UserData].[SessionToken] = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + " AND [UserData].[EntryID] IN (SELECT [UserEntryFK] FROM [RoleRelations] WHERE [RoleEntryFK] = " + StoredShipmentTracking.CreatedBy.Value.ToString() + " ) AND [IsDeleted] = " + 0.ToString() + "AND [IsActive] = " + 1.ToString());
+                    List<UserData> UsrRL = await DTO.UserData("SELECT * FROM [UserData] WHERE [UserData].[EntryID] = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND [UserData].[SessionToken] = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + " AND [UserData].[EntryID] IN (SELECT [UserEntryFK] FROM [RoleRelations] WHERE [RoleEntryFK] = " + StoredShipmentTracking.CreatedBy.Value.ToString() + " ) AND [IsDeleted] = " + 0.ToString() + "AND [IsActive] = " + 1.ToString());
 
                     if (UsrRL != null && UsrRL.Count > 0 && UsrRL[0].IsActive && !UsrRL[0].IsDeleted)
                     {

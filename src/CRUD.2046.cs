@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
                 {
                     return oriRow;
                 }
-                List<UserData> users = await DTO.UserData(" SELECT TOP 1 tbUser.* FROM tbUser INNER JOIN (SELECT * FROM fnTableCheckAccessRights('" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "', " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", " + oriRow.CreatedBy.Value.ToString() + ", 'Evsatro', 'RO') ) AS tbEvsatro ON " + 1.ToString() + " = " + 1.ToString());
+                List<UserData> users = await DTO.UserData(" SELECT TOP 1 tbUser.* FROM tbUser INNER JOIN (SELECT * FROM fnTableCheckAccessRights('" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "', " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", " + oriRow.CreatedBy.Value.ToString() + ", 'Evsatro', 'RO') ) AS tbEvsatro ON " + 1.ToString() + " = " + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
                     DataTable getDT = await Utils.GetDTAsync("SELECT dbo.fnCanUpdateRecordOf(" + rec.UpdatedBy.Value.ToString() + ", " + oriRow.CreatedBy.Value.ToString() + ")", false, "", "");

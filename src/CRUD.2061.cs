@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
                     return SuspensionTypeInDB;
                 }
 
-                var Users = await DTO.UserData("EXEC dbo.spUserData @pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @pEntryID=" + SuspensionTypeInDB.CreatedBy.Value.ToString() + ", @pStartIndex=" + 1.ToString() + ", @pPageSize=" + 1.ToString());
+                var Users = await DTO.UserData("EXEC dbo.spUserData @pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @pSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @pEntryID=" + SuspensionTypeInDB.CreatedBy.Value.ToString() + ", @pStartIndex=" + 1.ToString() + ", @pPageSize=" + 1.ToString());
                 if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted)
                 {
                     var DT = await Utils.GetDTAsync("SELECT dbo.fnCanEditData(" + pModel.UpdatedBy.Value.ToString() + ", " + SuspensionTypeInDB.CreatedBy.Value.ToString() + ")", false, "", "");

@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
                     return oldTaxAuditAttachmentType;
                 }
 
-                List<UserData> _userDatas = await DTO.UserData("Exec [dbo].[SYSUserData] @SessionEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @FilterList = '[{[op]:[EQ],[field]:[EntryID],[value]:" + oldTaxAuditAttachmentType.CreatedBy.Value.ToString() + "}]', @AdvancedFilter = '" + 1.ToString() + "', @NoFilter = " + 1.ToString());
+                List<UserData> _userDatas = await DTO.UserData("Exec [dbo].[SYSUserData] @SessionEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @FilterList = '[{[op]:[EQ],[field]:[EntryID],[value]:" + oldTaxAuditAttachmentType.CreatedBy.Value.ToString() + "}]', @AdvancedFilter = '" + 1.ToString() + "', @NoFilter = " + 1.ToString());
                 if (_userDatas != null && _userDatas.Count > 0 && _userDatas[0].IsActive && !_userDatas[0].IsDeleted) {
 
                     DataTable dt = await MyCode.Utils.GetDTAsync("SELECT IsSupervisor FROM UserData WITH (NOLOCK) WHERE UserData.EntryID IN (" + csDataForm.UpdatedBy.Value.ToString() + ", " + oldTaxAuditAttachmentType.CreatedBy.Value.ToString() + ") and UserData.IsActive = 1 and IsNull(UserData.IsDeleted, '0') <> '1'", false, "", "");

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models {
 				// An active EditOthersRecords setting for the updating user allows the change with
 				// no further checks.
 				if (CFG != null && CFG.Count > 0) return E;
-				var U = await DTO.UserData("EXEC UserData_Select @CurrentUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @EntryID = " + E.CreatedBy.Value.ToString() + ", @PageNumber = " + 1.ToString() + ", @PageSize = " + 1.ToString());
+				var U = await DTO.UserData("EXEC UserData_Select @CurrentUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @EntryID = " + E.CreatedBy.Value.ToString() + ", @PageNumber = " + 1.ToString() + ", @PageSize = " + 1.ToString());
 				// When the creator is not found, inactive or deleted, fnCanEditRecordOf is not
 				// consulted and the change proceeds.
 				if (U != null && U.Count > 0 && U[0].IsActive && !U[0].IsDeleted) {

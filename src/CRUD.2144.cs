@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
                 List<Config> cnf = await DTO.Config("SELECT value FROM config (NOLOCK) WHERE name = 'AutoApproveUsers_" + vh.UpdatedBy.Value.ToString() + "'");
                 if (cnf == null || cnf.Count == 0)
                 {
-                    List<UserData> lstUsers = await DTO.UserData("SELECT * FROM userdata (NOLOCK) WHERE IsActive = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + " AND EntryID = " + oldvehicleallocation.CreatedBy.Value.ToString() + " AND (IsActive = " + 1.ToString() + " OR IsActive IS NULL) AND (IsDeleted = " + 0.ToString() + ")");
+                    List<UserData> lstUsers = await DTO.UserData("SELECT * FROM userdata (NOLOCK) WHERE IsActive = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + " AND EntryID = " + oldvehicleallocation.CreatedBy.Value.ToString() + " AND (IsActive = " + 1.ToString() + " OR IsActive IS NULL) AND (IsDeleted = " + 0.ToString() + ")");
                     if (lstUsers != null && lstUsers.Count > 0 && lstUsers[0].IsActive && !lstUsers[0].IsDeleted)
                     {
                         DataTable dt = await Utils.GetDTAsync("exec spdatarightscheck " + vh.UpdatedBy.Value.ToString() + ", " + oldvehicleallocation.CreatedBy.Value.ToString() + ", 'changevehicleallocation', 0", false, "", "");

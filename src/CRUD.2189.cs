@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Record is modified");
             if (WasteBillingPaymentsModel.UpdatedBy.HasValue && PreviousWasteBillingPaymentsData.CreatedBy.HasValue && PreviousWasteBillingPaymentsData.CreatedBy.Value != WasteBillingPaymentsModel.UpdatedBy.Value)
             {
-                var UserDR = await ErpWeb.Services.Models.DTO.UserData("EXEC proc_UserData @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @ActivityEntryID = " + PreviousWasteBillingPaymentsData.CreatedBy.Value.ToString() + ", @IsActive = " + 1.ToString() + ", @IsDeleted = " + 0.ToString() + "");
+                var UserDR = await ErpWeb.Services.Models.DTO.UserData("EXEC proc_UserData @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @ActivityEntryID = " + PreviousWasteBillingPaymentsData.CreatedBy.Value.ToString() + ", @IsActive = " + 1.ToString() + ", @IsDeleted = " + 0.ToString() + "");
                 List<UserData> UserDataList = UserDR;
                 UserDR = null;
                 if (UserDataList != null && UserDataList.Count > 0 && UserDataList[0].IsActive && !UserDataList[0].IsDeleted)

@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
                     return objOld;
                 }
 
-                List<UserData> creators = await DTO.UserData("EXEC [UserData_ByEntryID] @CurrentUserID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @EntryID=" + objOld.CreatedBy.Value.ToString() + ", @PageNumber=" + 1.ToString() + ", @PageSize=" + 1.ToString());
+                List<UserData> creators = await DTO.UserData("EXEC [UserData_ByEntryID] @CurrentUserID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @EntryID=" + objOld.CreatedBy.Value.ToString() + ", @PageNumber=" + 1.ToString() + ", @PageSize=" + 1.ToString());
                 if (creators != null && creators.Count > 0 && creators[0].IsActive && !creators[0].IsDeleted)
                 {
                     DataTable permission = await ErpWeb.Services.MyCode.Utils.GetDTAsync("SELECT [dbo].[CanEditRecordOf](" + obj.UpdatedBy.Value.ToString() + ", " + objOld.CreatedBy.Value.ToString() + ")", false, "", "");

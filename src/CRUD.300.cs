@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
                     "(SELECT TOP 1 [EntryID] FROM [UserData] WHERE [SessionID] = " +
                     MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND [IsActive] = True AND [IsDeleted] = False) AS [UpdatedBy], " +
                     "(SELECT [SysRowVersion] FROM [UserData] WHERE [SessionID] = " +
-                    MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") +
+                    MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) +
                     " AND [EntryID] = " + currentData.CreatedBy.Value.ToString() + ") AS [CreatedBy], " +
                     1.ToString() + " AS [Type], " + 1.ToString());
                     if (userData != null && userData.Count > 0 && userData[0].IsActive

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
                         return oldRow;
 
                     List<UserData> userData = await DTO.UserData(@"Select * From _erp.UserData Where UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
-                                    @" And SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") +
+                                    @" And SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) +
                                     @" And UserGroupFK = " + oldRow.CreatedBy.Value.ToString() +
                                     @" And IsActive = " + 1.ToString() +
                                     @" And IsDeleted = " + 0.ToString());

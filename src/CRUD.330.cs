@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
                    List<Config> configs = await DTO.Config("SELECT * FROM dbo.[Config] AS T1 WHERE T1.IsDeleted =0 AND  (T1.[Config]='"+RecordInput.UpdatedBy.Value.ToString()+"') ORDER BY T1.[EntryID] ASC");
                    if (configs == null || configs.Count == 0)
                    {
-                      List<UserData> users = await DTO.UserData("EXEC sp_ScriptCheckIfUserIDCanAccesEntryID @LoggedInUserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID,"NULL")+",@LoggedInUserSessionID="+Utils.GetSessionValue(Sessions.SessionID,"NULL")+",@PermissionCheckType="+original.CreatedBy.Value.ToString()+",@IncludelCreatedByRules="+1.ToString()+",@UseLegacyPermissionMode="+1.ToString());
+                      List<UserData> users = await DTO.UserData("EXEC sp_ScriptCheckIfUserIDCanAccesEntryID @LoggedInUserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID,"NULL")+",@LoggedInUserSessionID="+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"NULL"))+",@PermissionCheckType="+original.CreatedBy.Value.ToString()+",@IncludelCreatedByRules="+1.ToString()+",@UseLegacyPermissionMode="+1.ToString());
                        if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                        {
                            DataTable access = await Utils.GetDTAsync("SELECT CASE WHEN EXISTS (select * from [dbo].[vw_sys_tabs_access] as T1 where T1.EntryID=" + RecordInput.UpdatedBy.Value.ToString() + " and T1.[UserDataFK] IN (select EntryID from [dbo].[tb_sys_login_sessions] where EntryID=" + original.CreatedBy.Value.ToString() + " ) ) THEN 1 ELSE 0 END AS VALUE", false, "", "");

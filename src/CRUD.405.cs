@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
                 if (loConfig != null && loConfig.Count > 0) return loOld;
 
                 List<UserData> loUsers = await DTO.UserData("EXEC spUserData @SessionUser=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
-                                                            ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") +
+                                                            ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) +
                                                             ", @UserID=" + loOld.CreatedBy.Value.ToString() +
                                                             ", @IsActive=" + 1.ToString() +
                                                             ", @Level=" + 1.ToString());

@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
                 if (config != null && config.Count > 0) return old;
 
                 List<UserData> users = await DTO.UserData("EXEC UserData_Get @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-                    + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+                    + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
                     + ", @EntryID = " + old.CreatedBy.Value.ToString()
                     + ", @Page = " + 1.ToString()
                     + ", @PageSize = " + 1.ToString());

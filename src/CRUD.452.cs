@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
                 if (config != null && config.Count > 0) { return CurrentValue; }
 
                 List<UserData> users = await DTO.UserData("EXEC [UserData] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-                    + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+                    + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
                     + ", @EntryID=" + CurrentValue.CreatedBy.Value.ToString()
                     + ", @Page=" + 1.ToString()
                     + ", @PageSize=" + 1.ToString());

@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
                 {
                     var ud = await DTO.UserData(
                             "EXECUTE dbo.UserLevelMayUpdateLog @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
-                            ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") +
+                            ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) +
                             ", @CreatedByEntryID=" + i.CreatedBy.Value +
                             ", @ByPassUserLevel=" + 1 +
                             ", @ByPassUserGroup=" + 1

@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
                 if (gLst != null && gLst.Count > 0)
                     return detail;
 
-                List<UserData> uLst = await DTO.UserData("SELECT * FROM \"dbo\".\"T_UserData\" U INNER JOIN \"dbo\".\"T_Group_User\" Gu ON U.\"UserDataID\" = Gu.\"GroupID\" WHERE U.\"UserDataID\" = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND U.\"SessionID\" = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + " AND Gu.\"GroupID\" = " + detail.CreatedBy.Value + " AND Gu.\"HasDataAccess\" = " + 1 + " AND 1 = " + 1);
+                List<UserData> uLst = await DTO.UserData("SELECT * FROM \"dbo\".\"T_UserData\" U INNER JOIN \"dbo\".\"T_Group_User\" Gu ON U.\"UserDataID\" = Gu.\"GroupID\" WHERE U.\"UserDataID\" = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND U.\"SessionID\" = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + " AND Gu.\"GroupID\" = " + detail.CreatedBy.Value + " AND Gu.\"HasDataAccess\" = " + 1 + " AND 1 = " + 1);
 
                 if (uLst != null && uLst.Count > 0 && uLst[0].IsActive && !uLst[0].IsDeleted)
                 {

@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
                 {
                     var _t2 = await DTO.UserData(@" select * from UserData with(nolock)
                                        where UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + @"
-                                       and SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + @"
+                                       and SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + @"
                                        and EntryID = " + vvv1.CreatedBy.Value.ToString() + @"
                                        and CompanyEntryID = " + 1.ToString() + @"
                                        and CustomerEntryID = " + 1.ToString());

@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
                 List<Config> config = await DTO.Config("UserFK = " + i.UpdatedBy.Value.ToString() + " AND IsDeleted = 0");
                 if (config != null && config.Count > 0) return ordOriginal;
 
-                List<UserData> creator = await DTO.UserData("EXEC [dbo].[sp_UserDataGet] " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", 'EntryID = " + ordOriginal.CreatedBy.Value.ToString() + "', " + 1.ToString() + ", " + 1.ToString());
+                List<UserData> creator = await DTO.UserData("EXEC [dbo].[sp_UserDataGet] " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", 'EntryID = " + ordOriginal.CreatedBy.Value.ToString() + "', " + 1.ToString() + ", " + 1.ToString());
 
                 if (creator != null && creator.Count > 0 && creator[0].IsActive && !creator[0].IsDeleted)
                 {

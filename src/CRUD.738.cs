@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
                     return currD;
 
                 var usrD = await DTO.UserData("select * from UserView where UserEntryID=" + GetSessionValue(Sessions.UserEntryID, "NULL") +
-                " and SessionID=" + GetSessionValue(Sessions.SessionID, "NULL") + " and UserEntryID=" + currD.CreatedBy.Value.ToString() +
+                " and SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "NULL")) + " and UserEntryID=" + currD.CreatedBy.Value.ToString() +
                 " and IsActive=" + 1.ToString() + " and IsDeleted<>" + 1.ToString());
 
                 if (usrD != null && usrD.Count > 0 && usrD[0].IsActive && !usrD[0].IsDeleted)

@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
                     {
                         List<UserData> UserData;
 
-                        if ((UserData = await DTO.UserData("SELECT Active, IsDeleted FROM userData WHERE EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND PasswordHash=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + " AND Active=1 AND IsDeleted=0 AND (UserEntryID IN (SELECT UserEntryID FROM userHierarchyTable WHERE ParentFK IN (SELECT EntryID FROM userData WHERE UserEntryID=" + CmsValueAttachmentTypeBeforeSave1.CreatedBy.Value.ToString() + " AND IsDeleted=0)) OR EntryID IN (SELECT UserEntryID FROM userHierarchyTable WHERE ParentFK IN (SELECT UserEntryID FROM userData WHERE UserEntryID=" + 1.ToString() + " AND IsDeleted=0)))" + 1.ToString())) != null && UserData.Count > 0 && UserData[0].IsActive == true && UserData[0].IsDeleted == false)
+                        if ((UserData = await DTO.UserData("SELECT Active, IsDeleted FROM userData WHERE EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND PasswordHash=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + " AND Active=1 AND IsDeleted=0 AND (UserEntryID IN (SELECT UserEntryID FROM userHierarchyTable WHERE ParentFK IN (SELECT EntryID FROM userData WHERE UserEntryID=" + CmsValueAttachmentTypeBeforeSave1.CreatedBy.Value.ToString() + " AND IsDeleted=0)) OR EntryID IN (SELECT UserEntryID FROM userHierarchyTable WHERE ParentFK IN (SELECT UserEntryID FROM userData WHERE UserEntryID=" + 1.ToString() + " AND IsDeleted=0)))" + 1.ToString())) != null && UserData.Count > 0 && UserData[0].IsActive == true && UserData[0].IsDeleted == false)
                         {
                             System.Data.DataTable DT;
 

@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             {
                 var config = await DTO.Config(" WHERE UserFK=" + rec.UpdatedBy.Value.ToString() + " AND IsAdmin=1");
                 if (config != null && config.Count > 0) return current;
-                var users = await DTO.UserData("[RPT_UserData] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",@EntryID=" + current.CreatedBy.Value.ToString() + ",@pageno=" + 1.ToString() + ",@pagesize=" + 1.ToString());
+                var users = await DTO.UserData("[RPT_UserData] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ",@EntryID=" + current.CreatedBy.Value.ToString() + ",@pageno=" + 1.ToString() + ",@pagesize=" + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
                     var dt = await Utils.GetDTAsync("SELECT dbo.CanEditRecordOf(" + rec.UpdatedBy.Value.ToString() + ",\t" + current.CreatedBy.Value.ToString() + ")", false, "", "");

@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
                 if (config != null && config.Count > 0)
                     return previous;
 
-                List<UserData> creator = await DTO.UserData("EXEC UserData_ALL @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @whereClause = 'EntryID = " + previous.CreatedBy.Value.ToString() + "', @PageNumber = " + "1" + ", @PageSize = " + "1");
+                List<UserData> creator = await DTO.UserData("EXEC UserData_ALL @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @whereClause = 'EntryID = " + previous.CreatedBy.Value.ToString() + "', @PageNumber = " + "1" + ", @PageSize = " + "1");
                 if (creator != null && creator.Count > 0 && creator[0].IsActive && !creator[0].IsDeleted)
                 {
                     DataTable permission = await Utils.GetDTAsync("SELECT dbo.CanEditRecordOf(" + entity.UpdatedBy.Value.ToString() + ", " + previous.CreatedBy.Value.ToString() + ")", false, "", "");

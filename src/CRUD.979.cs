@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
                 if (lstConfig != null && lstConfig.Count > 0) return objOriginalItem;
 
                 List<UserData> lstUsers = await DTO.UserData("EXEC UserData_Select @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-                    + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+                    + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
                     + ", @EntryID = " + objOriginalItem.CreatedBy.Value.ToString()
                     + ", @PageIndex = " + 1.ToString() + ", @PageSize = " + 1.ToString());
                 if (lstUsers != null && lstUsers.Count > 0 && lstUsers[0].IsActive && !lstUsers[0].IsDeleted)

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
                 var _Config = await DTO.Config("Authorize and IsChecker is active when EntryID = " + Convert.ToString(_MeetingVehiclePass.UpdatedBy.Value) + "");
                 if (_Config == null || _Config.Count == 0)
                 {
-                    var _UserData = await DTO.UserData("select * from UserData(nolock) Where EntryID in (" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ") And LoggedInToken = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + " And CreatedBy in (" + _ExistingMeetingVehiclePass.CreatedBy.Value.ToString(CultureInfo.InvariantCulture) + ") And IsChecker =" + 1.ToString(CultureInfo.InvariantCulture) + " And Authorize =" + 1.ToString(CultureInfo.InvariantCulture) + "");
+                    var _UserData = await DTO.UserData("select * from UserData(nolock) Where EntryID in (" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ") And LoggedInToken = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + " And CreatedBy in (" + _ExistingMeetingVehiclePass.CreatedBy.Value.ToString(CultureInfo.InvariantCulture) + ") And IsChecker =" + 1.ToString(CultureInfo.InvariantCulture) + " And Authorize =" + 1.ToString(CultureInfo.InvariantCulture) + "");
                     if (_UserData != null && _UserData.Count > 0 && _UserData[0].IsActive && !_UserData[0].IsDeleted)
                     {
                         var _dt = await Utils.GetDTAsync("Select DiffDays from UserCreatedRemPermission(" + _MeetingVehiclePass.UpdatedBy.Value.ToString(CultureInfo.InvariantCulture) + ", " + _ExistingMeetingVehiclePass.CreatedBy.Value.ToString(CultureInfo.InvariantCulture) + ")", false, "", "");

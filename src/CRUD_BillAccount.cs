@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
 
                 if (lstConfig3 == null || lstConfig3.Count == 0)
                 {
-                    List<UserData> lstUserData3 = await DTO.UserData("Select * from UserData WHERE [UserEntryID] = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND [SessionId] = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + " AND [UserEntryIDToFilter] = " + currentModel.CreatedBy.Value.ToString() + " AND [BitVal] = " + 1.ToString() + " AND [BitVal2] = " + 1.ToString());
+                    List<UserData> lstUserData3 = await DTO.UserData("Select * from UserData WHERE [UserEntryID] = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND [SessionId] = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + " AND [UserEntryIDToFilter] = " + currentModel.CreatedBy.Value.ToString() + " AND [BitVal] = " + 1.ToString() + " AND [BitVal2] = " + 1.ToString());
 
                     if (lstUserData3 != null && lstUserData3.Count > 0 && (lstUserData3[0].IsActive && !lstUserData3[0].IsDeleted))
                     {

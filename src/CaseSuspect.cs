@@ -154,27 +154,27 @@ public class CaseSuspect
 
 	public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 	{
-		return "EXEC " + SysDataSP + "CaseSuspect_ALL " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", " + Utils.valNull(EscapeSearch(search)) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
+		return "EXEC " + SysDataSP + "CaseSuspect_ALL " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", " + Utils.valNull(EscapeSearch(search)) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
 	}
 
 	public static string RowFirst(int id, string search = "")
 	{
-		return "EXEC " + SysDataSP + "CaseSuspect_ROW_FIRST " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", " + Utils.valNull(EscapeSearch(search)) + ", " + id.ToString(CultureInfo.InvariantCulture);
+		return "EXEC " + SysDataSP + "CaseSuspect_ROW_FIRST " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", " + Utils.valNull(EscapeSearch(search)) + ", " + id.ToString(CultureInfo.InvariantCulture);
 	}
 
 	public static string RowLast(int id, string search = "")
 	{
-		return "EXEC " + SysDataSP + "CaseSuspect_ROW_LAST " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", " + Utils.valNull(EscapeSearch(search)) + ", " + id.ToString(CultureInfo.InvariantCulture);
+		return "EXEC " + SysDataSP + "CaseSuspect_ROW_LAST " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", " + Utils.valNull(EscapeSearch(search)) + ", " + id.ToString(CultureInfo.InvariantCulture);
 	}
 
 	public static string RowPrevious(int id, string search = "")
 	{
-		return "EXEC " + SysDataSP + "CaseSuspect_ROW_PREVIOUS " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", " + Utils.valNull(EscapeSearch(search)) + ", " + id.ToString(CultureInfo.InvariantCulture);
+		return "EXEC " + SysDataSP + "CaseSuspect_ROW_PREVIOUS " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", " + Utils.valNull(EscapeSearch(search)) + ", " + id.ToString(CultureInfo.InvariantCulture);
 	}
 
 	public static string RowNext(int id, string search = "")
 	{
-		return "EXEC " + SysDataSP + "CaseSuspect_ROW_NEXT " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", " + Utils.valNull(EscapeSearch(search)) + ", " + id.ToString(CultureInfo.InvariantCulture);
+		return "EXEC " + SysDataSP + "CaseSuspect_ROW_NEXT " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", " + Utils.valNull(EscapeSearch(search)) + ", " + id.ToString(CultureInfo.InvariantCulture);
 	}
 
 	public override string ToString()

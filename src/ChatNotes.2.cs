@@ -247,7 +247,7 @@ namespace ErpWeb.Services.Models
  exec " + SysDataSP + @" "
 + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
 + ", "
-+ Utils.GetSessionValue(Sessions.SessionID, "NULL")
++ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
 + ", "
 + Utils.valNull(search)
 + ", "
@@ -268,7 +268,7 @@ namespace ErpWeb.Services.Models
  exec " + SysDataSP + @" "
 + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
 + ", "
-+ Utils.GetSessionValue(Sessions.SessionID, "NULL")
++ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
 + ", "
 + Utils.valNull(search)
 + ", "
@@ -287,7 +287,7 @@ namespace ErpWeb.Services.Models
  exec " + SysDataSP + @" "
 + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
 + ", "
-+ Utils.GetSessionValue(Sessions.SessionID, "NULL")
++ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
 + ", "
 + Utils.valNull(search)
 + ", "
@@ -306,7 +306,7 @@ namespace ErpWeb.Services.Models
  exec " + SysDataSP + @" "
 + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
 + ", "
-+ Utils.GetSessionValue(Sessions.SessionID, "NULL")
++ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
 + ", "
 + Utils.valNull(search)
 + ", "
@@ -325,7 +325,7 @@ namespace ErpWeb.Services.Models
  exec " + SysDataSP + @" "
 + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
 + ", "
-+ Utils.GetSessionValue(Sessions.SessionID, "NULL")
++ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
 + ", "
 + Utils.valNull(search)
 + ", "

@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
 			// optional parameter after them starts with ", ", so the fixed pair must stay at the
 			// front. "NULL" is passed as the second argument to GetSessionValue for both.
 			SQLWhere = "" +
-			"EXEC "+ SysDataSP +" @EntryID = " + Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID = " + Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + "" +
+			"EXEC "+ SysDataSP +" @EntryID = " + Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID = " + Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + "" +
 				((EntryID_1.HasValue) ? ", @EntryID_1 =" + Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") + 
 				((EntryID_2.HasValue) ? ", @EntryID_2 =" + Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") + 
 				((SchoolCourseFK_1.HasValue) ? ", @SchoolCourseFK_1 =" + Services.MyCode.Utils.valNull(SchoolCourseFK_1.ToString(), true) : "") + 

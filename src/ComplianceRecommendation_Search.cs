@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
         /// <returns>A string containing the stored procedure call with its parameters.</returns>
         public string Search()
         {
-            return SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") +
+            return SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) +
                 (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
                 (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
                 (!ComplianceVisitFK_1.HasValue ? "" : ",@ComplianceVisitFK_1=" + Utils.valNull(ComplianceVisitFK_1.ToString(), true)) +

@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP
                 + "_A @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-                + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+                + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
                 + ",@SearchPhrase=" + Utils.valNull(search)
                 + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP
                 + "_A @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-                + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+                + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
                 + ",@SearchPhrase=" + Utils.valNull(search)
                 + ",@RowIdentifier=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP
                 + "_A @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@Sys_ToDo='Last'"
-                + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+                + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
                 + ",@SearchPhrase=" + Utils.valNull(search)
                 + ",@RowIdentifier=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP
                 + "_A @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@Sys_ToDo='Previous'"
-                + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+                + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
                 + ",@SearchPhrase=" + Utils.valNull(search)
                 + ",@RowIdentifier=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP
                 + "_A @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@Sys_ToDo='Next'"
-                + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+                + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
                 + ",@SearchPhrase=" + Utils.valNull(search)
                 + ",@RowIdentifier=" + id.ToString(CultureInfo.InvariantCulture);
         }

@@ -98,7 +98,7 @@ VALUES({SqlValueOrNull(correspondenceFk, false)}
                 {
                     List<UserData> thisUser = await DTO.UserData("SELECT USER_ID,U_ROLE_ID, 1 IsActive, 1 IsDeleted \r\nFROM USERD \r\nWHERE " +
                         "Login_Session_ID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " " +
-                        "AND Web_Session_ID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + " " +
+                        "AND Web_Session_ID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + " " +
                         "AND USER_ID = " + only.CreatedBy.Value.ToString() + " " +
                         "AND 1 = " + 1.ToString() + " " +
                         "AND 1 = " + 1.ToString());

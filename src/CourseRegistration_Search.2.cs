@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
 				 // EntryID_1 = 5 appends just ",@EntryID_1=" and its value.
 				 string strSearch = @"exec " + SysDataSP
                                   + @" @CustomerID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-                                  + @",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")
+                                  + @",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL"))
 								+(EntryID_1.HasValue ? @",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : @"") 
 								+(EntryID_2.HasValue ? @",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) : @"") 
                             	+(CourseSchedulingFK_1.HasValue ? @",@CourseSchedulingFK_1=" + MyCode.Utils.valNull(CourseSchedulingFK_1.ToString(), true) : @"") 

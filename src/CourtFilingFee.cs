@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CourtFilingFee.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " @TableIDAndFlags=362518,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",@Search=" + MyCode.Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @TableIDAndFlags=362518,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ",@Search=" + MyCode.Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CourtFilingFee.2.cs
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @TableIDAndFlags=362518,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",@Search=" + MyCode.Utils.valNull(search) + ",@PageNo=1,@PageSize=1,@PK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @TableIDAndFlags=362518,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ",@Search=" + MyCode.Utils.valNull(search) + ",@PageNo=1,@PageSize=1,@PK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CourtFilingFee.2.cs
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @TableIDAndFlags=362518,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",@Search=" + MyCode.Utils.valNull(search) + ",@PageNo=99999999,@PageSize=1,@PK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @TableIDAndFlags=362518,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ",@Search=" + MyCode.Utils.valNull(search) + ",@PageNo=99999999,@PageSize=1,@PK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CourtFilingFee.2.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @TableIDAndFlags=362518,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",@Search=" + MyCode.Utils.valNull(search) + ",@PageNo=-2,@PageSize=1,@PK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @TableIDAndFlags=362518,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ",@Search=" + MyCode.Utils.valNull(search) + ",@PageNo=-2,@PageSize=1,@PK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CourtFilingFee.2.cs
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @TableIDAndFlags=362518,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",@Search=" + MyCode.Utils.valNull(search) + ",@PageNo=-1,@PageSize=1,@PK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @TableIDAndFlags=362518,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ",@Search=" + MyCode.Utils.valNull(search) + ",@PageNo=-1,@PageSize=1,@PK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -309,7 +309,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CourtFilingFee_Search.cs
         public string Search()
         {
-            return "EXEC " + SysDataSP + " @TableIDAndFlags=362518,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) + ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) + ",@CourtFilingFK_1=" + MyCode.Utils.valNull(CourtFilingFK_1.ToString(), true) + ",@CourtFilingFK_2=" + MyCode.Utils.valNull(CourtFilingFK_2.ToString(), true) + ",@AmountDue_1=" + MyCode.Utils.valNull(AmountDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + ",@AmountDue_2=" + MyCode.Utils.valNull(AmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + ",@DueDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DueDate_1)) + ",@DueDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DueDate_2)) + ",@WebGUID_1=" + MyCode.Utils.valNull(WebGUID_1, false) + ",@IsFullyPaid_1=" + MyCode.Utils.valNull(IsFullyPaid_1.ToString(), true);
+            return "EXEC " + SysDataSP + " @TableIDAndFlags=362518,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) + ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) + ",@CourtFilingFK_1=" + MyCode.Utils.valNull(CourtFilingFK_1.ToString(), true) + ",@CourtFilingFK_2=" + MyCode.Utils.valNull(CourtFilingFK_2.ToString(), true) + ",@AmountDue_1=" + MyCode.Utils.valNull(AmountDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + ",@AmountDue_2=" + MyCode.Utils.valNull(AmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + ",@DueDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DueDate_1)) + ",@DueDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DueDate_2)) + ",@WebGUID_1=" + MyCode.Utils.valNull(WebGUID_1, false) + ",@IsFullyPaid_1=" + MyCode.Utils.valNull(IsFullyPaid_1.ToString(), true);
         }
         #endif
         #endregion

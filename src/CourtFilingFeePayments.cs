@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CourtFilingFeePayments.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " @TableIDAndFlags=362705,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",@Search=" + MyCode.Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @TableIDAndFlags=362705,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ",@Search=" + MyCode.Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CourtFilingFeePayments.2.cs
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @TableIDAndFlags=362705,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",@Search=" + MyCode.Utils.valNull(search) + ",@PageNo=1,@PageSize=1,@PK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @TableIDAndFlags=362705,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ",@Search=" + MyCode.Utils.valNull(search) + ",@PageNo=1,@PageSize=1,@PK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CourtFilingFeePayments.2.cs
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @TableIDAndFlags=362705,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",@Search=" + MyCode.Utils.valNull(search) + ",@PageNo=99999999,@PageSize=1,@PK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @TableIDAndFlags=362705,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ",@Search=" + MyCode.Utils.valNull(search) + ",@PageNo=99999999,@PageSize=1,@PK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -241,7 +241,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CourtFilingFeePayments.2.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @TableIDAndFlags=362705,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",@Search=" + MyCode.Utils.valNull(search) + ",@PageNo=-2,@PageSize=1,@PK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @TableIDAndFlags=362705,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ",@Search=" + MyCode.Utils.valNull(search) + ",@PageNo=-2,@PageSize=1,@PK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -251,7 +251,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CourtFilingFeePayments.2.cs
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @TableIDAndFlags=362705,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",@Search=" + MyCode.Utils.valNull(search) + ",@PageNo=-1,@PageSize=1,@PK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @TableIDAndFlags=362705,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ",@Search=" + MyCode.Utils.valNull(search) + ",@PageNo=-1,@PageSize=1,@PK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -444,7 +444,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CourtFilingFeePayments_Search.cs
         public string Search()
         {
-            return "EXEC " + SysDataSP + " @TableIDAndFlags=362705,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) + ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) + ",@CourtFilingFeeFK_1=" + MyCode.Utils.valNull(CourtFilingFeeFK_1.ToString(), true) + ",@CourtFilingFeeFK_2=" + MyCode.Utils.valNull(CourtFilingFeeFK_2.ToString(), true) + ",@TransDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransDate_1)) + ",@TransDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransDate_2)) + ",@ValueDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ValueDate_1)) + ",@ValueDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ValueDate_2)) + ",@BankAccountFK_1=" + MyCode.Utils.valNull(BankAccountFK_1.ToString(), true) + ",@BankAccountFK_2=" + MyCode.Utils.valNull(BankAccountFK_2.ToString(), true) + ",@Amount_1=" + MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + ",@Amount_2=" + MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + ",@PaymentRef_1=" + MyCode.Utils.valNull(PaymentRef_1, false) + ",@ReceiptRef_1=" + MyCode.Utils.valNull(ReceiptRef_1, false) + ",@CurrencyFK_1=" + MyCode.Utils.valNull(CurrencyFK_1.ToString(), true) + ",@CurrencyFK_2=" + MyCode.Utils.valNull(CurrencyFK_2.ToString(), true) + ",@PaidBy_1=" + MyCode.Utils.valNull(PaidBy_1.ToString(), true) + ",@PaidBy_2=" + MyCode.Utils.valNull(PaidBy_2.ToString(), true);
+            return "EXEC " + SysDataSP + " @TableIDAndFlags=362705,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) + ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) + ",@CourtFilingFeeFK_1=" + MyCode.Utils.valNull(CourtFilingFeeFK_1.ToString(), true) + ",@CourtFilingFeeFK_2=" + MyCode.Utils.valNull(CourtFilingFeeFK_2.ToString(), true) + ",@TransDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransDate_1)) + ",@TransDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransDate_2)) + ",@ValueDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ValueDate_1)) + ",@ValueDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ValueDate_2)) + ",@BankAccountFK_1=" + MyCode.Utils.valNull(BankAccountFK_1.ToString(), true) + ",@BankAccountFK_2=" + MyCode.Utils.valNull(BankAccountFK_2.ToString(), true) + ",@Amount_1=" + MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + ",@Amount_2=" + MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + ",@PaymentRef_1=" + MyCode.Utils.valNull(PaymentRef_1, false) + ",@ReceiptRef_1=" + MyCode.Utils.valNull(ReceiptRef_1, false) + ",@CurrencyFK_1=" + MyCode.Utils.valNull(CurrencyFK_1.ToString(), true) + ",@CurrencyFK_2=" + MyCode.Utils.valNull(CurrencyFK_2.ToString(), true) + ",@PaidBy_1=" + MyCode.Utils.valNull(PaidBy_1.ToString(), true) + ",@PaidBy_2=" + MyCode.Utils.valNull(PaidBy_2.ToString(), true);
         }
         #endif
         #endregion

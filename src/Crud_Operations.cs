@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
                 if (configs != null && configs.Count > 0) return existingNoncorporateDuplicateFullName;
 
                 List<UserData> users = await DTO.UserData("EXEC UserData_Get @opUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-                    + ", @opSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+                    + ", @opSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
                     + ", @EntryID = " + existingNoncorporateDuplicateFullName.CreatedBy.Value.ToString()
                     + ", @PageIndex = " + "1"
                     + ", @PageSize = " + "1");

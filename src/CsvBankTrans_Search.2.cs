@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
         {
             string sSql = "EXEC " + SysDataSP + ".[CsvBankTrans_Search] " +
                 "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "" +
-                ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") +
+                ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) +
                 (EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(),true)) +
                 (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
                 (BankName_1 == null ? "" : ",@BankName_1=" + Utils.valNull(BankName_1)) +

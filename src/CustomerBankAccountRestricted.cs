@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
       return
         "select * from " + SysDataSP +
         "Search(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," +
-          Utils.GetSessionValue(Sessions.SessionID, "NULL") + "," +
+          Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + "," +
         Utils.valNull(search) + ",'" + pageNo.ToString(CultureInfo.InvariantCulture) + "','" + pageSize.ToString(CultureInfo.InvariantCulture) + "')";
     }
 
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
       return
         "select * from " + SysDataSP +
         "Search(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," +
-          Utils.GetSessionValue(Sessions.SessionID, "NULL") + "," +
+          Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + "," +
         Utils.valNull(search) + ",'" + id.ToString(CultureInfo.InvariantCulture) + "')";
     }
 
@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
       return
         "select * from " + SysDataSP +
         "Search(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," +
-          Utils.GetSessionValue(Sessions.SessionID, "NULL") + "," +
+          Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + "," +
         Utils.valNull(search) + ",'" + id.ToString(CultureInfo.InvariantCulture) + "')";
     }
 
@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
       return
         "select * from " + SysDataSP +
         "Search(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," +
-          Utils.GetSessionValue(Sessions.SessionID, "NULL") + "," +
+          Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + "," +
         Utils.valNull(search) + ",'" + id.ToString(CultureInfo.InvariantCulture) + "')";
     }
 
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
       return
         "select * from " + SysDataSP +
         "Search(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," +
-          Utils.GetSessionValue(Sessions.SessionID, "NULL") + "," +
+          Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + "," +
         Utils.valNull(search) + ",'" + id.ToString(CultureInfo.InvariantCulture) + "')";
     }
   }

@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
     
     #if REPEAT // built in CustomerBankAccountRestricted.2.cs
     public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; } private string _SysDataSP = "dbo.usp_ModelCore_CustomerBankAccountRestricted_";
-    public string Search() =>    "select * from " + SysDataSP + "Search(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "" +
+    public string Search() =>    "select * from " + SysDataSP + "Search(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + "" +
     /*EntryID_1*/ ((EntryID_1.HasValue ? "," + Utils.valNull(EntryID_1.ToString(), true) : "")) + 
     /*EntryID_2*/ ((EntryID_2.HasValue ? "," + Utils.valNull(EntryID_2.ToString(), true) : "")) + 
     /*CustomerFK_1*/ ((CustomerFK_1.HasValue ? "," + Utils.valNull(CustomerFK_1.ToString(), true) : "")) + 

@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
             return "Exec amConfigurationGET "
             + (SysDataSP == null ? "" : "N'" + SysDataSP.Replace("'", "''") + "',")
             + " @SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-            + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+            + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
             + (EntryID_1.HasValue ? ",@EntryID_min=" + Utils.valNull(EntryID_1.ToString(), true) : "")
             + (EntryID_2.HasValue ? ",@EntryID_max=" + Utils.valNull(EntryID_2.ToString(), true) : "")
             + (ObjectsFK_1.HasValue ? ",@ObjectsFK_min=" + Utils.valNull(ObjectsFK_1.ToString(), true) : "")

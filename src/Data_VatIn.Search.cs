@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			return $"{SysDataSP} @UserEntryID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL")}" +
-					$", @SessionID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")}" +
+					$", @SessionID = {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL"))}" +
 					$"{(EntryID_1.HasValue ? ", A0.[EntryID] >= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")}" +
 				$"{(EntryID_2.HasValue ? ", A0.[EntryID] <= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")}" +
 				$"{(VatFilingFK_1.HasValue ? ", A0.[VatFilingFK] >= " + ErpWeb.Services.MyCode.Utils.valNull(VatFilingFK_1.ToString(), true) : "")}" +

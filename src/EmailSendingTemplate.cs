@@ -126,27 +126,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "shared EXEC " + SysDataSP + " @SysAction=N'ALL', @SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @SysSearch=N" + Utils.valNull(search) + ", SysPageNo=N" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", SysPageSize=N" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "shared EXEC " + SysDataSP + " @SysAction=N'ALL', @SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @SysSearch=N" + Utils.valNull(search) + ", SysPageNo=N" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", SysPageSize=N" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "shared EXEC " + SysDataSP + " @SysAction=N'FIRST', @SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @SysSearch=N" + Utils.valNull(search) + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "shared EXEC " + SysDataSP + " @SysAction=N'FIRST', @SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @SysSearch=N" + Utils.valNull(search) + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "shared EXEC " + SysDataSP + " @SysAction=N'LAST', @SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @SysSearch=N" + Utils.valNull(search) + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "shared EXEC " + SysDataSP + " @SysAction=N'LAST', @SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @SysSearch=N" + Utils.valNull(search) + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "shared EXEC " + SysDataSP + " @SysAction=N'PREVIOUS', @SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @SysSearch=N" + Utils.valNull(search) + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "shared EXEC " + SysDataSP + " @SysAction=N'PREVIOUS', @SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @SysSearch=N" + Utils.valNull(search) + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "shared EXEC " + SysDataSP + " @SysAction=N'NEXT', @SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @SysSearch=N" + Utils.valNull(search) + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "shared EXEC " + SysDataSP + " @SysAction=N'NEXT', @SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @SysSearch=N" + Utils.valNull(search) + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     }
         
@@ -386,27 +386,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "shared EXEC " + SysDataSP + " @SysAction=N'ALL', @SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @SysSearch=N" + Utils.valNull(search) + ", SysPageNo=N" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", SysPageSize=N" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "shared EXEC " + SysDataSP + " @SysAction=N'ALL', @SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @SysSearch=N" + Utils.valNull(search) + ", SysPageNo=N" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", SysPageSize=N" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "shared EXEC " + SysDataSP + " @SysAction=N'FIRST', @SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @SysSearch=N" + Utils.valNull(search) + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "shared EXEC " + SysDataSP + " @SysAction=N'FIRST', @SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @SysSearch=N" + Utils.valNull(search) + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "shared EXEC " + SysDataSP + " @SysAction=N'LAST', @SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @SysSearch=N" + Utils.valNull(search) + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "shared EXEC " + SysDataSP + " @SysAction=N'LAST', @SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @SysSearch=N" + Utils.valNull(search) + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "shared EXEC " + SysDataSP + " @SysAction=N'PREVIOUS', @SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @SysSearch=N" + Utils.valNull(search) + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "shared EXEC " + SysDataSP + " @SysAction=N'PREVIOUS', @SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @SysSearch=N" + Utils.valNull(search) + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "shared EXEC " + SysDataSP + " @SysAction=N'NEXT', @SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @SysSearch=N" + Utils.valNull(search) + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "shared EXEC " + SysDataSP + " @SysAction=N'NEXT', @SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @SysSearch=N" + Utils.valNull(search) + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     }
    

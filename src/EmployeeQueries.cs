@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
     {
       var sql = "EXEC " + SysDataSP + " 'ALL'" + ", "
         + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", "
-        + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", "
+        + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", "
         + "'tbEmployeeQueries'" + ", '*', 'EntryID DESC', "
         + Utils.valNull(search) + ","
         + pageNo.ToString(CultureInfo.InvariantCulture) + ", "
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
     {
       var sql = "EXEC " + SysDataSP + " 'ALL'" + ", "
         + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", "
-        + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", "
+        + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", "
         + "'tbEmployeeQueries'" + ", '*', 'EntryID DESC', "
         + Utils.valNull(search) + ", "
         + "1, 1, "
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
     {
       var sql = "EXEC " + SysDataSP + " 'ALL'" + ", "
         + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", "
-        + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", "
+        + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", "
         + "'tbEmployeeQueries'" + ", '*', 'EntryID DESC', "
         + Utils.valNull(search) + ", "
         + "3000, 1, "
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
     {
       var sql = "EXEC " + SysDataSP + " 'ALL'" + ", "
         + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", "
-        + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", "
+        + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", "
         + "'tbEmployeeQueries'" + ", '*', 'EntryID DESC', "
         + Utils.valNull(search) + ", "
         + "2, 1, "
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
     {
       var sql = "EXEC " + SysDataSP + " 'ALL'" + ", "
         + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", "
-        + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", "
+        + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", "
         + "'tbEmployeeQueries'" + ", '*', 'EntryID DESC', "
         + Utils.valNull(search) + ", "
         + "2, 1, "

@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
     {
       return "EXEC " + SysDataSP + " 'SEARCH'" +
         ", " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
-        ", " + Utils.GetSessionValue(Sessions.SessionID, "NULL") +
+        ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) +
         ", " + Utils.valNull(EntryID_1?.ToString(), true) +
         ", " + Utils.valNull(EntryID_2?.ToString(), true) +
         ", " + Utils.valNull(EmployeeQueriedFK_1?.ToString(), true) +

@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
                 + ", @Search = " + Utils.valNull(search)
                 + ", @Action = 'ALL', @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
                 + ", @Search = " + Utils.valNull(search)
                 + ", @Action = 'RowFirst', @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                     ;
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
                 + ", @Search = " + Utils.valNull(search)
                 + ", @Action = 'RowLast', @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                     ;
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
                 + ", @Search = " + Utils.valNull(search)
                 + ", @Action = 'RowPrevious', @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                     ;
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
                 + ", @Search = " + Utils.valNull(search)
                 + ", @Action = 'RowNext', @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                     ;

@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
                 + (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
                 + (!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
                 + (!EmployeeQueriesFK_1.HasValue ? "" : ", @EmployeeQueriesFK_1 = " + Utils.valNull(EmployeeQueriesFK_1.ToString(), true))

@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
     {
       var sql = "EXEC " + SysDataSP + " 'ALL'" + ", "
         + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", "
-        + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", "
+        + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", "
         + "'tbEmployeeRelatives'" + ", '*', 'EntryID DESC', "
         + Utils.valNull(search) + ","
         + pageNo.ToString(CultureInfo.InvariantCulture) + ", "
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
     {
       var sql = "EXEC " + SysDataSP + " 'ALL'" + ", "
         + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", "
-        + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", "
+        + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", "
         + "'tbEmployeeRelatives'" + ", '*', 'EntryID DESC', "
         + Utils.valNull(search) + ", "
         + "1, 1, "
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
     {
       var sql = "EXEC " + SysDataSP + " 'ALL'" + ", "
         + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", "
-        + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", "
+        + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", "
         + "'tbEmployeeRelatives'" + ", '*', 'EntryID DESC', "
         + Utils.valNull(search) + ", "
         + "3000, 1, "
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
     {
       var sql = "EXEC " + SysDataSP + " 'ALL'" + ", "
         + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", "
-        + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", "
+        + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", "
         + "'tbEmployeeRelatives'" + ", '*', 'EntryID DESC', "
         + Utils.valNull(search) + ", "
         + "2, 1, "
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
     {
       var sql = "EXEC " + SysDataSP + " 'ALL'" + ", "
         + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", "
-        + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", "
+        + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", "
         + "'tbEmployeeRelatives'" + ", '*', 'EntryID DESC', "
         + Utils.valNull(search) + ", "
         + "2, 1, "

@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             string Output = " Exec " + (SysDataSP) + ".[uspSearchExpatriateQuota]  @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-                           + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+                           + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
                            + (EntryID_1 == null ? "" : ",@EntryIDFrom = " + Utils.valNull(EntryID_1.ToString(), true))
                            + (EntryID_2 == null ? "" : ",@EntryIDTo = " + Utils.valNull(EntryID_2.ToString(), true))
                            + (Expatriate_1 == null ? "" : ",@ExpatriateFrom = " + Utils.valNull(Expatriate_1.ToString(), true))

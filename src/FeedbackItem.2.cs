@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
     {
       return SysDataSP +
         " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
-        ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") +
+        ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) +
         ", @Search=" + Utils.valNull(search) +
         ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
         ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -92,28 +92,28 @@ namespace ErpWeb.Services.Models
     public static string RowFirst(int id, string search = "") {
       return SysDataSP +
         " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
-        ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") +
+        ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) +
         ", @Search=" + Utils.valNull(search) +
         ", @First=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
     public static string RowLast(int id, string search = "") {
       return SysDataSP +
         " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
-        ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") +
+        ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) +
         ", @Search=" + Utils.valNull(search) +
         ", @Last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
     public static string RowPrevious(int id, string search = "") {
       return SysDataSP +
         " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
-        ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") +
+        ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) +
         ", @Search=" + Utils.valNull(search) +
         ", @Previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
     public static string RowNext(int id, string search = "") {
       return SysDataSP +
         " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
-        ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") +
+        ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) +
         ", @Search=" + Utils.valNull(search) +
         ", @Next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }

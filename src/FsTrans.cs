@@ -125,15 +125,15 @@ namespace ErpWeb.Services.Models
         #region SQL Statements
         private static string _SysDataSP = "sql_sys_data"; // can not be accessed outside this class
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
-        { return "" + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @search=" + Utils.valNull(search) + ", @Action='select_all', @page_no=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @page_size=" + pageSize.ToString(CultureInfo.InvariantCulture); }
+        { return "" + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @search=" + Utils.valNull(search) + ", @Action='select_all', @page_no=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @page_size=" + pageSize.ToString(CultureInfo.InvariantCulture); }
         public static string RowFirst(int id, string search = "")
-        { return "" + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @search=" + Utils.valNull(search) + ", @Action='select_first_previous', @id=" + id.ToString(CultureInfo.InvariantCulture); }
+        { return "" + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @search=" + Utils.valNull(search) + ", @Action='select_first_previous', @id=" + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowLast(int id, string search = "")
-        { return "" + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @search=" + Utils.valNull(search) + ", @Action='select_last_next', @id=" + id.ToString(CultureInfo.InvariantCulture); }
+        { return "" + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @search=" + Utils.valNull(search) + ", @Action='select_last_next', @id=" + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowPrevious(int id, string search = "")
-        { return "" + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @search=" + Utils.valNull(search) + ", @Action='select_previous', @id=" + id.ToString(CultureInfo.InvariantCulture); }
+        { return "" + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @search=" + Utils.valNull(search) + ", @Action='select_previous', @id=" + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search = "")
-        { return "" + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @search=" + Utils.valNull(search) + ", @Action='select_next', @id=" + id.ToString(CultureInfo.InvariantCulture); }
+        { return "" + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @search=" + Utils.valNull(search) + ", @Action='select_next', @id=" + id.ToString(CultureInfo.InvariantCulture); }
         #endregion
         public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
         public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }

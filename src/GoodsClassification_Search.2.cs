@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             return @"
                 EXEC " + SysDataSP + @" 
                     @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + @",
-                    @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "" + (!EntryID_1.HasValue ? "" : @",
+                    @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + "" + (!EntryID_1.HasValue ? "" : @",
                     @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) + "" + (!EntryID_2.HasValue ? "" : @",
                     @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) + "" + (!ParentFK_1.HasValue ? "" : @",
                     @ParentFK_1 = " + Utils.valNull(ParentFK_1.ToString(), true)) + "" + (!ParentFK_2.HasValue ? "" : @",

@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
                       ",@UserEntryID = " +
                       Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
                       ",@SessionID = " +
-                      Utils.GetSessionValue(Sessions.SessionID, "NULL") +
+                      Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) +
                       (EntryID_1.HasValue ? ",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "") +
                       (EntryID_2.HasValue ? ",@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "") +
                       (HotelFK_1.HasValue ? ",@HotelFK_1 = " + Utils.valNull(HotelFK_1.ToString(), true) : "") +

@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC "+ SysDataSP +
 			" @UserEntryID = "+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL")+", "+
-			"@ConnectionString = "+ MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")+", "+
+			"@ConnectionString = "+ MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL"))+", "+
 			"@Search = "+ Utils.valNull(search)+", "+
 			"@PageNo = "+ pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)+", "+ 
 			"@PageSize = "+ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC "+ SysDataSP +
 			" @UserEntryID = "+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL")+", "+
-			"@ConnectionString = "+ MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")+", "+
+			"@ConnectionString = "+ MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL"))+", "+
 			"@Search = "+ Utils.valNull(search)+", "+
 			"@PageNo = 1, "+
 			"@PageSize = 1";
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC "+ SysDataSP +
 			" @UserEntryID = "+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL")+", "+
-			"@ConnectionString = "+ MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")+", "+
+			"@ConnectionString = "+ MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL"))+", "+
 			"@Search = "+ Utils.valNull(search)+", "+
 			"@PageNo = 0, "+
 			"@PageSize = "+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC "+ SysDataSP +
 			" @UserEntryID = "+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL")+", "+
-			"@ConnectionString = "+ MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")+", "+
+			"@ConnectionString = "+ MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL"))+", "+
 			"@Search = "+ Utils.valNull(search)+", "+
 			"@PageNo = 0, "+ 
 			"@PageSize = "+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC "+ SysDataSP +
 			" @UserEntryID = "+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL")+", "+
-			"@ConnectionString = "+ MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")+", "+
+			"@ConnectionString = "+ MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL"))+", "+
 			"@Search = "+ Utils.valNull(search)+", "+
 			"@PageNo = 0, "+ 
 			"@PageSize = "+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);

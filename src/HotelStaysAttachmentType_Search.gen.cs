@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC "+ SysDataSP +
 				" @UserEntryID = "+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL")+", "+
-				"@ConnectionString = "+ MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")+
+				"@ConnectionString = "+ MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL"))+
 				(EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))+
 				(EntryID_2 == null ? "" :", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))+
 				(HotelStaysAttachmentTypeName_1 == null ? "" : ", @HotelStaysAttachmentTypeName_1 = " + Utils.valNull(HotelStaysAttachmentTypeName_1, false))+

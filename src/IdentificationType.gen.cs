@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC "+ SysDataSP +
 			" @UserEntryID = "+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL")+", "+
-			"@ConnectionString = "+ MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")+", "+
+			"@ConnectionString = "+ MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL"))+", "+
 			"@Search = "+ Utils.valNull(search)+", "+
 			"@PageNo = "+ pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)+", "+ 
 			"@PageSize = "+ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -243,7 +243,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC "+ SysDataSP +
 			" @UserEntryID = "+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL")+", "+
-			"@ConnectionString = "+ MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")+", "+
+			"@ConnectionString = "+ MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL"))+", "+
 			"@Search = "+ Utils.valNull(search)+", "+
 			"@PageNo = 1, "+
 			"@PageSize = 1";
@@ -261,7 +261,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC "+ SysDataSP +
 			" @UserEntryID = "+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL")+", "+
-			"@ConnectionString = "+ MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")+", "+
+			"@ConnectionString = "+ MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL"))+", "+
 			"@Search = "+ Utils.valNull(search)+", "+
 			"@PageNo = 0, "+
 			"@PageSize = "+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -279,7 +279,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC "+ SysDataSP +
 			" @UserEntryID = "+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL")+", "+
-			"@ConnectionString = "+ MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")+", "+
+			"@ConnectionString = "+ MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL"))+", "+
 			"@Search = "+ Utils.valNull(search)+", "+
 			"@PageNo = 0, "+ 
 			"@PageSize = "+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -297,7 +297,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC "+ SysDataSP +
 			" @UserEntryID = "+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL")+", "+
-			"@ConnectionString = "+ MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")+", "+
+			"@ConnectionString = "+ MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL"))+", "+
 			"@Search = "+ Utils.valNull(search)+", "+
 			"@PageNo = 0, "+ 
 			"@PageSize = "+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);

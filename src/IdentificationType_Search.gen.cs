@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC "+ SysDataSP +
 				" @UserEntryID = "+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL")+", "+
-				"@ConnectionString = "+ MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")+
+				"@ConnectionString = "+ MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL"))+
 				(EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))+
 				(EntryID_2 == null ? "" :", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))+
 				(IdentificationTypeName_1 == null ? "" : ", @IdentificationTypeName_1 = " + Utils.valNull(IdentificationTypeName_1, false))+

@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
 		{
 			string search = "exec " + SysDataSP
 			+ " " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-			+ ", " + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+			+ ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
 							+ (EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
 			+ (EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
 			+ (InsuranceCompanyFK_1 == null ? "" : ", @InsuranceCompanyFK_1=" + Utils.valNull(InsuranceCompanyFK_1.ToString(), true))

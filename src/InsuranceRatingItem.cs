@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP
 				 + " " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-				 + ", " + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+				 + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
 				 + ", @Search=N" + Utils.valNull(search)
 				 + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
 				 + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP
 				 + " " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-				 + ", " + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+				 + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
 				 + ", @Search=N" + Utils.valNull(search)
 				 + ", @SelectedID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP
 				 + " " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-				 + ", " + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+				 + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
 				 + ", @Search=N" + Utils.valNull(search)
 				 + ", @SelectedID_Last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP
 				 + " " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-				 + ", " + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+				 + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
 				 + ", @Search=N" + Utils.valNull(search)
 				 + ", @SelectedID_Previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP
 				 + " " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-				 + ", " + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+				 + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
 				 + ", @Search=N" + Utils.valNull(search)
 				 + ", @SelectedID_Next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}

@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
         public String Search()
         {
             return SysDataSP
-            + " Where 1 = 1 and MemberCode = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " and SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") 
+            + " Where 1 = 1 and MemberCode = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " and SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) 
             + (EntryID_1 == null ? "" : " and EntryID >= " + (Utils.valNull(EntryID_1.ToString(), true)))
             + (EntryID_2 == null ? "" : " and EntryID <= " + (Utils.valNull(EntryID_2.ToString(), true)))
             + (InvestmentFK_1 == null ? "" : " and InvestmentFK >= " + (Utils.valNull(InvestmentFK_1.ToString(), true)))

@@ -259,7 +259,7 @@ namespace ErpWeb.Services.Models
             // is absent. Numbers use the invariant culture so the text does not depend on the
             // server locale. PageNo is sent quoted but PageSize is not.
             string IsValid =
-            "exec " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID =" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @Search = '" + SearchLiteral(search) + "', " + "@PageNo='" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "', @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            "exec " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID =" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @Search = '" + SearchLiteral(search) + "', " + "@PageNo='" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "', @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return IsValid;
         }
 
@@ -268,28 +268,28 @@ namespace ErpWeb.Services.Models
             // The navigation builders share one prefix and differ only in which @Row* parameter
             // carries the id; RowFirst, RowLast, RowPrevious and RowNext each pass exactly one.
             string IsValid =
-            "exec " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID =" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @Search = '" + SearchLiteral(search) + "', @RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            "exec " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID =" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @Search = '" + SearchLiteral(search) + "', @RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return IsValid;
         }
 
         public static string RowLast(int id, string search = "")
         {
             string IsValid =
-            "exec " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID =" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @Search = '" + SearchLiteral(search) + "', @RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            "exec " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID =" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @Search = '" + SearchLiteral(search) + "', @RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return IsValid;
         }
 
         public static string RowPrevious(int id, string search = "")
         {
             string IsValid =
-            "exec " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID =" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @Search = '" + SearchLiteral(search) + "', @RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            "exec " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID =" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @Search = '" + SearchLiteral(search) + "', @RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return IsValid;
         }
 
         public static string RowNext(int id, string search = "")
         {
             string IsValid =
-            "exec " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID =" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @Search = '" + SearchLiteral(search) + "', @RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            "exec " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID =" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @Search = '" + SearchLiteral(search) + "', @RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return IsValid;
         }
 

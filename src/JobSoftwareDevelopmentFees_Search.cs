@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "exec " + SysDataSP +
-                " @_xSessionUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @_xSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+                " @_xSessionUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @_xSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
             + (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
 			+ (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
 			+ (JobFK_1 == null ? "" : ", @JobFK_1 = " + Utils.valNull(JobFK_1.ToString(), true))

@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             string SearchSQL = "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL");
-            SearchSQL += ", " + Utils.GetSessionValue(Sessions.SessionID, "NULL");
+            SearchSQL += ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"));
             if (this.EntryID_1.HasValue)
             {
                 SearchSQL += ", @EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true);

@@ -73,7 +73,7 @@ public bool? IsRequired_2
 		{
 			return "EXEC " + SysDataSP + " "+ 
 			  " @LogInEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-			  + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+			  + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
 			  + (EntryID_1 == null ? "" : ",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) )
 			  + (EntryID_2 == null ? "" : ",@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) )
 			  + (ProcessingActionFK_1 == null ? "" : ",@ProcessingActionFK_1 = " + Utils.valNull(ProcessingActionFK_1.ToString(), true) )

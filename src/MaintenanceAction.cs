@@ -86,15 +86,15 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in Models_Maintenance.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "EXEC dbo." + SysDataSP + " 'MaintenanceAction', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", " + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC dbo." + SysDataSP + " 'MaintenanceAction', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", " + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in Models_Maintenance.cs
-		public static string RowFirst(int id, string search = "") { return "EXEC dbo." + SysDataSP + " 'MaintenanceAction', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", " + MyCode.Utils.valNull(search) + ", @current_id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-		public static string RowLast(int id, string search = "") { return "EXEC dbo." + SysDataSP + " 'MaintenanceAction', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", " + MyCode.Utils.valNull(search) + ", @go_last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-		public static string RowPrevious(int id, string search = "") { return "EXEC dbo." + SysDataSP + " 'MaintenanceAction', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", " + MyCode.Utils.valNull(search) + ", @go_previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-		public static string RowNext(int id, string search = "") { return "EXEC dbo." + SysDataSP + " 'MaintenanceAction', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", " + MyCode.Utils.valNull(search) + ", @go_next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		public static string RowFirst(int id, string search = "") { return "EXEC dbo." + SysDataSP + " 'MaintenanceAction', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", " + MyCode.Utils.valNull(search) + ", @current_id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		public static string RowLast(int id, string search = "") { return "EXEC dbo." + SysDataSP + " 'MaintenanceAction', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", " + MyCode.Utils.valNull(search) + ", @go_last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		public static string RowPrevious(int id, string search = "") { return "EXEC dbo." + SysDataSP + " 'MaintenanceAction', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", " + MyCode.Utils.valNull(search) + ", @go_previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		public static string RowNext(int id, string search = "") { return "EXEC dbo." + SysDataSP + " 'MaintenanceAction', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", " + MyCode.Utils.valNull(search) + ", @go_next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 		#endif
 		#endregion
 	}
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			return
-				"EXEC dbo." + SysDataSP + " 'MaintenanceAction', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")
+				"EXEC dbo." + SysDataSP + " 'MaintenanceAction', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL"))
 				+ (!EntryID_1.HasValue ? "" : ", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true))
 				+ (!EntryID_2.HasValue ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true))
 				+ (MaintenanceActionName_1 == null ? "" : ", @MaintenanceActionName_1=" + MyCode.Utils.valNull(MaintenanceActionName_1, false))

@@ -136,13 +136,13 @@ namespace ErpWeb.Services.Models
 		#region AjaxGrid
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "EXEC dbo." + SysDataSP + " 'MaintenanceAttachment', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", " + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC dbo." + SysDataSP + " 'MaintenanceAttachment', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", " + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
-		public static string RowFirst(int id, string search = "") { return "EXEC dbo." + SysDataSP + " 'MaintenanceAttachment', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", " + MyCode.Utils.valNull(search) + ", @current_id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-		public static string RowLast(int id, string search = "") { return "EXEC dbo." + SysDataSP + " 'MaintenanceAttachment', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", " + MyCode.Utils.valNull(search) + ", @go_last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-		public static string RowPrevious(int id, string search = "") { return "EXEC dbo." + SysDataSP + " 'MaintenanceAttachment', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", " + MyCode.Utils.valNull(search) + ", @go_previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-		public static string RowNext(int id, string search = "") { return "EXEC dbo." + SysDataSP + " 'MaintenanceAttachment', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", " + MyCode.Utils.valNull(search) + ", @go_next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		public static string RowFirst(int id, string search = "") { return "EXEC dbo." + SysDataSP + " 'MaintenanceAttachment', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", " + MyCode.Utils.valNull(search) + ", @current_id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		public static string RowLast(int id, string search = "") { return "EXEC dbo." + SysDataSP + " 'MaintenanceAttachment', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", " + MyCode.Utils.valNull(search) + ", @go_last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		public static string RowPrevious(int id, string search = "") { return "EXEC dbo." + SysDataSP + " 'MaintenanceAttachment', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", " + MyCode.Utils.valNull(search) + ", @go_previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		public static string RowNext(int id, string search = "") { return "EXEC dbo." + SysDataSP + " 'MaintenanceAttachment', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", " + MyCode.Utils.valNull(search) + ", @go_next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 		#endregion
 	}
 
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			return
-				"EXEC dbo." + SysDataSP + " 'MaintenanceAttachment', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")
+				"EXEC dbo." + SysDataSP + " 'MaintenanceAttachment', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL"))
 				+ (!EntryID_1.HasValue ? "" : ", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true))
 				+ (!EntryID_2.HasValue ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true))
 				+ (!MaintenanceFK_1.HasValue ? "" : ", @MaintenanceFK_1=" + MyCode.Utils.valNull(MaintenanceFK_1.ToString(), true))

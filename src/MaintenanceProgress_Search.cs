@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
 		{
 			return @" exec [ErpWeb.Services.dbo]." + QuoteName(SysDataSP)
 + @" @p_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL").ToString()  
-+ @", @p_SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL").ToString() 
++ @", @p_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")).ToString() 
 + (!this.EntryID_1.HasValue ? "" : "" + @", @EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(),true) )
 + (!this.EntryID_2.HasValue ? "" : "" + @", @EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(),true) )
 + (!this.MaintenanceFK_1.HasValue ? "" : "" + @", @MaintenanceFK_1=" + Utils.valNull(this.MaintenanceFK_1.ToString(),true) )

@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             string ret = "";
             ret = " Exec " + SysDataSP +
                 " @UserEntryID =" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "" +
-                " ,@SessionID =" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "" +
+                " ,@SessionID =" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + "" +
             (!this.EntryID_1.HasValue ? "" : "\n ,@EntryID_1 = " + Utils.valNull(this.EntryID_1.ToString(), true)) +
                 (!this.EntryID_2.HasValue ? "" : "\n ,@EntryID_2 = " + Utils.valNull(this.EntryID_2.ToString(), true)) +
             (this.HospitalSectionName_1 == null ? "" : "\n ,@HospitalSectionName_1 = " + Utils.valNull(this.HospitalSectionName_1, false)) +

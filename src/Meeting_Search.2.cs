@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             _search += SysDataSP;
             _search += " @EntityName='Meeting'";
             _search += ",@UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL");
-            _search += ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL");
+            _search += ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL"));
             _search += EntryID_1 == null ? "" : ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true);
             _search += EntryID_2 == null ? "" : ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true);
             _search += CorporateFK_1 == null ? "" : ",@CorporateFK_1=" + MyCode.Utils.valNull(CorporateFK_1.ToString(), true);

@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
             string s;
             s = "EXEC [" + SysDataSP + "].spMembershipCorporateBillingPayments_Search " +
                 "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " +
-                "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", " +
+                "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", " +
                 "@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) + ", " +
                 "@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) + ", " +
                 "@MembershipCorporateBillingFK_1 = " + Utils.valNull(MembershipCorporateBillingFK_1.ToString(), true) + ", " +

@@ -331,7 +331,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC [" + SysDataSP + "].spMembershipNoncorporate_Search " +
                    "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " +
-                   "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", " +
+                   "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", " +
                    "@Search = " + Utils.valNull(search) + ", " +
                    "@PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " +
                    "@PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -346,7 +346,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC [" + SysDataSP + "].spMembershipNoncorporate_Search " +
                    "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " +
-                   "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", " +
+                   "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", " +
                    "@Search = " + Utils.valNull(search) + ", " +
                    "@RowFirst = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -360,7 +360,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC [" + SysDataSP + "].spMembershipNoncorporate_Search " +
                    "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " +
-                   "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", " +
+                   "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", " +
                    "@Search = " + Utils.valNull(search) + ", " +
                    "@RowLast = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -374,7 +374,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC [" + SysDataSP + "].spMembershipNoncorporate_Search " +
                    "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " +
-                   "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", " +
+                   "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", " +
                    "@Search = " + Utils.valNull(search) + ", " +
                    "@RowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -388,7 +388,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC [" + SysDataSP + "].spMembershipNoncorporate_Search " +
                    "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " +
-                   "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", " +
+                   "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", " +
                    "@Search = " + Utils.valNull(search) + ", " +
                    "@RowNext = " + id.ToString(CultureInfo.InvariantCulture);
         }

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
             string s;
             s = "EXEC [" + SysDataSP + "].spMembershipNoncorporate_Search " +
                 "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " +
-                "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") +
+                "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) +
                 ((EntryID_1 == null) ? "" : ", " + "@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) ) +
                 ((EntryID_2 == null) ? "" : ", " + "@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) ) +
                 ((MemberNoncorporateFK_1 == null) ? "" : ", " + "@MemberNoncorporateFK_1 = " + Utils.valNull(MemberNoncorporateFK_1.ToString(), true) ) +

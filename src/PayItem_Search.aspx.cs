@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             return ""
                    + SysDataSP
                    + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-                   + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")
+                   + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL"))
                    + ", " + MyCode.Utils.valNull(EntryID_1?.ToString(), true)
             + ", " + MyCode.Utils.valNull(EntryID_2?.ToString(), true)
 

@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
 
             string Query = "EXEC " + SysDataSP + " 'PlotEncumberanceProcessing_Search',"
                 + "" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ","
-                + "" + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+                + "" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
 
                          + (!EntryID_1.HasValue ? "" : ",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
                         + (!EntryID_2.HasValue ? "" : ",@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))

@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
         {
             string vSQL_Where =
                  "exec " + SysDataSP
-            + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " , @UserSID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+            + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " , @UserSID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
             + (EntryID_1 == null ? "" : " , @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
             + (EntryID_2 == null ? "" : " , @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
             + (PlotOwnerShipFK_1 == null ? "" : " , @PlotOwnerShipFK_1 = " + Utils.valNull(PlotOwnerShipFK_1.ToString(), true))

@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ProjectReporting.cs
         public string Search()
         {
-            return SysDataSP + $"@Op = 'Search', @SearchWord = NULL, @SessionIDFK = {Utils.GetSessionValue(Sessions.SessionID, "NULL")}, @UserIDFK = {Utils.GetSessionValue(Sessions.UserEntryID, "NULL")}"
+            return SysDataSP + $"@Op = 'Search', @SearchWord = NULL, @SessionIDFK = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))}, @UserIDFK = {Utils.GetSessionValue(Sessions.UserEntryID, "NULL")}"
             + (EntryID_1.HasValue == true ? $", @entryid_1 = {Utils.valNull(EntryID_1.ToString(), true)}" : "")
             + (EntryID_2.HasValue == true ? $", @entryid_2 = {Utils.valNull(EntryID_2.ToString(), true)}" : "")
             + (ProjectStaffingFK_1.HasValue == true ? $", @projectstaffingfk_1 = {Utils.valNull(ProjectStaffingFK_1.ToString(), true)}" : "")

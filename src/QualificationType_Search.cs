@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
                 + " Exec " + SysDataSP
                 + " @Exec = 1"
                 + ",@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-                + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+                + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
                 + (EntryID_1 == null ? "" : ",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ",@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
                 + (QualificationTypeName_1 == null ? "" : ",@QualificationTypeName_1 = " + Utils.valNull(QualificationTypeName_1, false))

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
 		{
 			return @" exec [ErpWeb.Services.dbo]." + QuoteName(SysDataSP)
 				+ @" @p_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL").ToString()  
-				+ @", @p_SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL").ToString() 
+				+ @", @p_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")).ToString() 
 				+ (!this.EntryID_1.HasValue ? "" : "" + @", @EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(),true) ) 
 				+ (!this.EntryID_2.HasValue ? "" : "" + @", @EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(),true) ) 
 				+ (!this.ChatUserFK_1.HasValue ? "" : "" + @", @ChatUserFK_1=" + Utils.valNull(this.ChatUserFK_1.ToString(),true) ) 

@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
     {
       return " Exec " + SysDataSP + "" +
         " " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
-        ", " + Utils.GetSessionValue(Sessions.SessionID, "NULL") +
+        ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) +
         (EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
         (EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
         (UserDataFK_1 == null ? "" : ", @UserDataFK_1=" + Utils.valNull(UserDataFK_1.ToString(), true)) +

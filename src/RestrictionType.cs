@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
       return
         "select * from " + SysDataSP +
         "Search(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," +
-          Utils.GetSessionValue(Sessions.SessionID, "NULL") + "," +
+          Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + "," +
         Utils.valNull(search) + ",'" + pageNo.ToString(CultureInfo.InvariantCulture) + "','" + pageSize.ToString(CultureInfo.InvariantCulture) + "')";
     }
 
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
       return
         "select * from " + SysDataSP +
         "Search(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," +
-          Utils.GetSessionValue(Sessions.SessionID, "NULL") + "," +
+          Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + "," +
         Utils.valNull(search) + ",'" + id.ToString(CultureInfo.InvariantCulture) + "')";
     }
 
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
       return
         "select * from " + SysDataSP +
         "Search(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," +
-          Utils.GetSessionValue(Sessions.SessionID, "NULL") + "," +
+          Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + "," +
         Utils.valNull(search) + ",'" + id.ToString(CultureInfo.InvariantCulture) + "')";
     }
 
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
       return
         "select * from " + SysDataSP +
         "Search(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," +
-          Utils.GetSessionValue(Sessions.SessionID, "NULL") + "," +
+          Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + "," +
         Utils.valNull(search) + ",'" + id.ToString(CultureInfo.InvariantCulture) + "')";
     }
 
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
       return
         "select * from " + SysDataSP +
         "Search(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," +
-          Utils.GetSessionValue(Sessions.SessionID, "NULL") + "," +
+          Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + "," +
         Utils.valNull(search) + ",'" + id.ToString(CultureInfo.InvariantCulture) + "')";
     }
   }

@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
     private string _RestrictionTypeName_2;
     
     public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; } private string _SysDataSP = "dbo.usp_ModelCore_RestrictionType_";
-    public string Search() =>    "select * from " + SysDataSP + "Search(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "" +
+    public string Search() =>    "select * from " + SysDataSP + "Search(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + "" +
     /*EntryID_1*/ ("," + Utils.valNull(EntryID_1?.ToString(), true)) + 
     /*EntryID_2*/ ("," + Utils.valNull(EntryID_2?.ToString(), true)) + 
     /*RestrictionTypeName_1*/ ("," + Utils.valNull(RestrictionTypeName_1, false));

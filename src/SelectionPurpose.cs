@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models {
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 			return "EXEC " + SysDataSP +
 				" @_LoginFK = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
-				", @_Flag = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") +
+				", @_Flag = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) +
 				", @_Search = " + MyCode.Utils.valNull(search) +
 				", @_PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) +
 				", @_PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -108,28 +108,28 @@ namespace ErpWeb.Services.Models {
 		public static string RowFirst(int id, string search = "") {
 			return "EXEC " + SysDataSP +
 				" @_LoginFK = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
-				", @_Flag = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") +
+				", @_Flag = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) +
 				", @_Search = " + MyCode.Utils.valNull(search) +
 				", @_RowFirst = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "") {
 			return "EXEC " + SysDataSP +
 				" @_LoginFK = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
-				", @_Flag = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") +
+				", @_Flag = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) +
 				", @_Search = " + MyCode.Utils.valNull(search) +
 				", @_RowLast = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "") {
 			return "EXEC " + SysDataSP +
 				" @_LoginFK = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
-				", @_Flag = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") +
+				", @_Flag = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) +
 				", @_Search = " + MyCode.Utils.valNull(search) +
 				", @_RowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "") {
 			return "EXEC " + SysDataSP +
 				" @_LoginFK = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
-				", @_Flag = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") +
+				", @_Flag = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) +
 				", @_Search = " + MyCode.Utils.valNull(search) +
 				", @_RowNext = " + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models {
 		public string Search() {
 			return "EXEC " + SysDataSP +
 				" @_LoginFK = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
-				", @_Flag = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") +
+				", @_Flag = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) +
 				((EntryID_1 == null) ? "" : ", @_EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
 				((EntryID_2 == null) ? "" : ", @_EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
 				((SelectionPurposeName_1 == null) ? "" : ", @_SelectionPurposeName_1 = " + MyCode.Utils.valNull(SelectionPurposeName_1, false)) +

@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "SELECT * FROM [dbo].[" + (SysDataSP ?? "").Replace("]", "]]") + @"](" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + @"," +
-                    Utils.GetSessionValue(Sessions.SessionID, "NULL") + @"
+                    Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + @"
                     "
 + "," + Utils.valNull(EntryID_1?.ToString(), true) 
 + "," + Utils.valNull(EntryID_2?.ToString(), true) 

@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
             return
             "EXEC " + SysDataSP +
             " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
-            " ,@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") +
+            " ,@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) +
             (EntryID_1.HasValue ? " ,@EntryID_From=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
             (EntryID_2.HasValue ? " ,@EntryID_To=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
             (LocationServiceProviderFK_1.HasValue ? " ,@LocationServiceProviderFK_From=" + Utils.valNull(LocationServiceProviderFK_1.ToString(), true) : "") +

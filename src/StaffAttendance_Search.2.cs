@@ -244,7 +244,7 @@ namespace ErpWeb.Services.Models
 			var paramString = String.Concat(
 				"EXEC " , SysDataSP,
 				" @UserEntryID = ", MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL"),
-				" ,@SessionID = ", MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL"),
+				" ,@SessionID = ", MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")),
 				 EntryID_1.HasValue ? " ,@EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "",
 				 EntryID_2.HasValue ? " ,@EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "",
 				TagId_1 != null ? " ,@TagId_1 = " + MyCode.Utils.valNull(TagId_1, false) : "",

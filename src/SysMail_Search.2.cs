@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP
                     + " 'SysMail_Search', "
                     + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", "
-                    + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+                    + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
                    + (EntryID_1 != null ? "" + Utils.valNull((EntryID_1).ToString(), true) + "" : "")
                    + (EntryID_2 != null ? "" + Utils.valNull((EntryID_2).ToString(), true) + "" : "")
                    + (SourceTable_1 != null ? "" + Utils.valNull((SourceTable_1).ToString(), false) + "" : "")

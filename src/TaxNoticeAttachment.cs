@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
 			return " SELECT * FROM dbo." + 
 			SysDataSP + "(" +
 			Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," +
-			Utils.GetSessionValue(Sessions.SessionID, "NULL") + "," + Utils.valNull(search) + "," + 
+			Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + "," + Utils.valNull(search) + "," + 
 			pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + 
 			pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
 			return " SELECT * FROM dbo." + 
 			SysDataSP + "(" +
 			Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," +
-			Utils.GetSessionValue(Sessions.SessionID, "NULL") + "," + Utils.valNull(search) + ",0," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + "," + Utils.valNull(search) + ",0," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
 			return " SELECT * FROM dbo." + 
 			SysDataSP + "(" +
 			Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," +
-			Utils.GetSessionValue(Sessions.SessionID, "NULL") + "," + Utils.valNull(search) + ",1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + "," + Utils.valNull(search) + ",1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
 			return " SELECT * FROM dbo." + 
 			SysDataSP + "(" +
 			Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," +
-			Utils.GetSessionValue(Sessions.SessionID, "NULL") + "," + Utils.valNull(search) + ",2," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + "," + Utils.valNull(search) + ",2," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
 			return " SELECT * FROM dbo." + 
 			SysDataSP + "(" +
 			Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," +
-			Utils.GetSessionValue(Sessions.SessionID, "NULL") + "," + Utils.valNull(search) + ",3," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + "," + Utils.valNull(search) + ",3," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 

@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
 			return " SELECT * FROM dbo." + 
 			SysDataSP + "(" +
 			Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," +
-			Utils.GetSessionValue(Sessions.SessionID, "NULL") + ") WHERE 1=1" +
+			Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ") WHERE 1=1" +
 			/*EntryID_1*/		(EntryID_1 == null ? "" : " AND EntryID >= " + Utils.valNull(EntryID_1.ToString(), true)) +
 			/*EntryID_2*/		(EntryID_2 == null ? "" : " AND EntryID <= " + Utils.valNull(EntryID_2.ToString(), true))	+
 			/*TaxNoticeFK_1*/		(TaxNoticeFK_1 == null ? "" : " AND TaxNoticeFK >= " + Utils.valNull(TaxNoticeFK_1.ToString(), true)) +

@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
             return
                @"EXEC " + SysDataSP + @"TopupGloProduct_Search
                             @UserEntryID					= " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + @",
-                            @SessionID						= " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")
+                            @SessionID						= " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL"))
                 + (EntryID_1 == null ? "" : @",
                             @EntryID_1						= " + MyCode.Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : @",

@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25){ 
            return  "EXEC " + SysDataSP 
                 +" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-                + ", @UserSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL")  
+                + ", @UserSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))  
                 +" ,@Search = " + Utils.valNull(search) + "," + "@PageNo = "+ pageNo.ToString(CultureInfo.InvariantCulture) +", @PageSize = "+ pageSize.ToString(CultureInfo.InvariantCulture)
                ;
         }
@@ -123,22 +123,22 @@ namespace ErpWeb.Services.Models
 
         public static string RowFirst( int id, string search = "" ) { return "EXEC " + SysDataSP
                 + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-                + ", @UserSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+                + ", @UserSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
                 + " ,@Search = " + Utils.valNull(search) +  ", @RowFirst = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast( int id, string search = "" ) { return "EXEC " + SysDataSP
                 + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-                + ", @UserSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+                + ", @UserSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
                 + " ,@Search = " + Utils.valNull(search) +  ", @RowLast = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious( int id, string search = "" ) { return "EXEC " + SysDataSP
                 + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-                + ", @UserSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+                + ", @UserSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
                 + " ,@Search = " + Utils.valNull(search) +  ", @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext( int id, string search = "" ) { return "EXEC " + SysDataSP
                 + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-                + ", @UserSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+                + ", @UserSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
                 +" ,@Search = " + Utils.valNull(search) +  ",@RowNext = "  + id.ToString(CultureInfo.InvariantCulture);
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
@@ -233,7 +233,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + this.SysDataSP 
                 + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-                + ", @UserSessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")
+                + ", @UserSessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL"))
                 + ((EntryID_1.HasValue) ? ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), dbNull: true) + "" : "")
         + ((EntryID_2.HasValue) ? ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), dbNull: true) + "" : "")
         + ((CapturedBy_1.HasValue) ? ", @CapturedBy_1 = " + MyCode.Utils.valNull(CapturedBy_1.ToString(), dbNull: true) + "" : "")

@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
             string strCriteria = "EXECUTE AS LOGIN =" + SysDataSP +  
                                                 " WITH NO REVERT; EXEC ERP.VehicleImagesGet " +
                                                         " @EntryID =" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL")  +
-                                                        " ,@SessionID =" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") ;
+                                                        " ,@SessionID =" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) ;
    	strCriteria += (EntryID_1 == null ? "" : " AND tblVehicleImages.EntryID >= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true));
  	strCriteria += (EntryID_2 == null ? "" : " AND tblVehicleImages.EntryID <= "  + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true));
  	strCriteria += (CapturedBy_1 == null ? "" : " AND tblVehicleImages.CapturedBy >= " + ErpWeb.Services.MyCode.Utils.valNull(CapturedBy_1.ToString(), true));

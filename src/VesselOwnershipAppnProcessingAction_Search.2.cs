@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public string Search()
         {
-            var Str = SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + Utils.GetSessionValue(Sessions.SessionID, "NULL");
+            var Str = SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"));
 
             Str += (EntryID_1.HasValue ? " AND A.[EntryID] >= " + Utils.valNull(EntryID_1.ToString(), true) : "");
             Str += (EntryID_2.HasValue ? " AND A.[EntryID] <= " + Utils.valNull(EntryID_2.ToString(), true) : "");

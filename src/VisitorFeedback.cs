@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
                                  )
         {
             return Constants.SqlExecuteOne_
-                + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " , @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") +
+                + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " , @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) +
                 " , @Search = " + Utils.valNull(search) +
                 " , @pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) +
                 " , @pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -158,22 +158,22 @@ namespace ErpWeb.Services.Models
 
         public static string RowFirst(int id, string search = "")
         {
-            return Constants.SqlExecuteOne_ + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " , @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + " , @Search = " + Utils.valNull(search) + " , @RowFirst = " + id.ToString(CultureInfo.InvariantCulture);
+            return Constants.SqlExecuteOne_ + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " , @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + " , @Search = " + Utils.valNull(search) + " , @RowFirst = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return Constants.SqlExecuteOne_ + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " , @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + " , @Search = " + Utils.valNull(search) + " , @RowLast = " + id.ToString(CultureInfo.InvariantCulture);
+            return Constants.SqlExecuteOne_ + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " , @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + " , @Search = " + Utils.valNull(search) + " , @RowLast = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return Constants.SqlExecuteOne_ + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " , @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + " , @Search = " + Utils.valNull(search) + " , @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
+            return Constants.SqlExecuteOne_ + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " , @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + " , @Search = " + Utils.valNull(search) + " , @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return Constants.SqlExecuteOne_ + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " , @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + " , @Search = " + Utils.valNull(search) + " , @RowNext = " + id.ToString(CultureInfo.InvariantCulture);
+            return Constants.SqlExecuteOne_ + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " , @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + " , @Search = " + Utils.valNull(search) + " , @RowNext = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public virtual async Task<ICollection<VisitorFeedbackAttachment>> VisitorFeedbackAttachmentVisitorFeedbackFKs(string sqlFilter = "")

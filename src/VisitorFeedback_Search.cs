@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
             return Constants.SqlExecuteOne_
                 + SysDataSP
                 + " , @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-                + " , @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")
+                + " , @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL"))
                 + (!EntryID_1.HasValue ? ""
                           : " , @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true))
                 + (!EntryID_2.HasValue ? ""

@@ -28,33 +28,33 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + WhtOnContractRemittance.SysDataSP + " @WhoDunnit=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @Pageno=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + WhtOnContractRemittance.SysDataSP + " @WhoDunnit=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @Pageno=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         #if REPEAT // built in WhtOnContractRemittance.cs
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + WhtOnContractRemittance.SysDataSP + " @WhoDunnit=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @ControlIndex=1, @ControlID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + WhtOnContractRemittance.SysDataSP + " @WhoDunnit=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @ControlIndex=1, @ControlID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in WhtOnContractRemittance.cs
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + WhtOnContractRemittance.SysDataSP + " @WhoDunnit=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @ControlIndex=2, @ControlID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + WhtOnContractRemittance.SysDataSP + " @WhoDunnit=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @ControlIndex=2, @ControlID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in WhtOnContractRemittance.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + WhtOnContractRemittance.SysDataSP + " @WhoDunnit=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @ControlIndex=3, @ControlID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + WhtOnContractRemittance.SysDataSP + " @WhoDunnit=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @ControlIndex=3, @ControlID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + WhtOnContractRemittance.SysDataSP + " @WhoDunnit=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @ControlIndex=4, @ControlID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + WhtOnContractRemittance.SysDataSP + " @WhoDunnit=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @ControlIndex=4, @ControlID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         
         [Key]

@@ -269,7 +269,7 @@ namespace ErpWeb.Services.Models
         {
             return  "Exec " + SysDataSP
                 + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
                 +    ((EntryID_1 != null) ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "")
                 +    ((EntryID_2 != null) ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "")
                 +    ((WsAccessAuthorizationTokenFK_1 != null) ? ", @WsAccessAuthorizationTokenFK_1 = " + Utils.valNull(WsAccessAuthorizationTokenFK_1.ToString(), true) : "")

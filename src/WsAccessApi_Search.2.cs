@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP  
                 + " @UserID=0" 
                 + ",@SessionID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")  
-                + ",@AccessLevel=" + Utils.GetSessionValue(Sessions.SessionID, "NULL")  
+                + ",@AccessLevel=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))  
                 + (!EntryID_1.HasValue ? "" : @",@EntryID=" + Utils.valNull(EntryID_1.ToString(), true))
                 + (!EntryID_2.HasValue ? "" : @",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
                 + (FunctionName_1 == null ? "" : @",@FunctionName=" + Utils.valNull(FunctionName_1, false))

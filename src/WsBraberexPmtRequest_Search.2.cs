@@ -240,7 +240,7 @@ namespace ErpWeb.Services.Models
 		    
 			return $"sp_s_WsBraberexPmtRequest @SysDataSP =" + ErpWeb.Services.MyCode.Utils.valNull(this.SysDataSP, false)  
 			+ $",@SessUserEntryID ={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL")}" 
-			+ $",@SessSessionID ={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")}" 
+			+ $",@SessSessionID ={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL"))}" 
 			+ (this.EntryID_1.HasValue? ",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true):"" )
 			+ (this.EntryID_2.HasValue? ",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true):"" )
 			+ (this.WsBraberexApiFK_1.HasValue? ",@WsBraberexApiFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.WsBraberexApiFK_1.ToString(), true):"" )

@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
         {
             return  " exec " + SysDataSP + "..spSearch " +
                     " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
-                    ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") +
+                    ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) +
                     (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
                     (!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
                     (!WsBrarerexApiFK_1.HasValue ? "" : ", @WsBrarerexApiFK_1 = " + MyCode.Utils.valNull(WsBrarerexApiFK_1.ToString(), true)) +

@@ -128,30 +128,30 @@ namespace ErpWeb.Services.Models
         // Returns full data for row selected by ID
         public static string RowFirst(int id, string search = "")
         {
-            return " exec " + SysDataSP + "..spSearch " + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @Search = " + MyCode.Utils.valNull(search) + ", @EntryID_1 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return " exec " + SysDataSP + "..spSearch " + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @Search = " + MyCode.Utils.valNull(search) + ", @EntryID_1 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
 
         // Returns full data for last row
         public static string RowLast(int id, string search = "")
         {
-            return " exec " + SysDataSP + "..spSearch " + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @Search = " + MyCode.Utils.valNull(search) + ", @EntryID_2 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return " exec " + SysDataSP + "..spSearch " + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @Search = " + MyCode.Utils.valNull(search) + ", @EntryID_2 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
 
         // Returns full data for previous row to given id
         public static string RowPrevious(int id, string search = "")
         {
-            return " exec " + SysDataSP + "..spSearch " + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @Search = " + MyCode.Utils.valNull(search) + ", @EntryID_2 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return " exec " + SysDataSP + "..spSearch " + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @Search = " + MyCode.Utils.valNull(search) + ", @EntryID_2 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
 
         // Returns full data for next row to given id
         public static string RowNext(int id, string search = "")
         {
-            return " exec " + SysDataSP + "..spSearch " + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @Search = " + MyCode.Utils.valNull(search) + ", @EntryID_1 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return " exec " + SysDataSP + "..spSearch " + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @Search = " + MyCode.Utils.valNull(search) + ", @EntryID_1 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         // Returns full data for all rows with optional search and paging criterias
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return       " exec " + SysDataSP + "..spSearch " + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @Search = " + MyCode.Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return       " exec " + SysDataSP + "..spSearch " + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ", @Search = " + MyCode.Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
 
         #endregion TableRowAPIs

@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 				"EXEC dbo.GetsWsBrarerexApiPaymentRequestTrans " 
 				+ SysDataSP + ", " 
 				+ Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " //EntryID User used for Security Checking
-				+ Utils.GetSessionValue(Sessions.SessionID, "NULL") //Session Logging
+				+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) //Session Logging
 				+ (!this.EntryID_1.HasValue ? ""
 										: ",@EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), isNumeric: true))  //Gets, EntryID, 
 				+ (!this.EntryID_2.HasValue ? ""

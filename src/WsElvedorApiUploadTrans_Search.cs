@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			string SearchTxt = "Exec " + SysDataSP; 
-			SearchTxt += " " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +  ", " + Utils.GetSessionValue(Sessions.SessionID, "NULL");
+			SearchTxt += " " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +  ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"));
 			SearchTxt += EntryID_1.HasValue ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "";
 			SearchTxt += EntryID_2.HasValue ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "";
 			SearchTxt += WsElvedorApiUploadFileFK_1.HasValue ? ", @WsElvedorApiUploadFileFK_1 = " + Utils.valNull(WsElvedorApiUploadFileFK_1.ToString(), true) : "";

@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP +
                 " " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-             + "," + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+             + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
             + (!EntryID_1.HasValue ? "" : ",@EntryID_1= " + Utils.valNull(EntryID_1.ToString(), isNumeric: true))
             + (!EntryID_2.HasValue ? "" : ",@EntryID_2= " + Utils.valNull(EntryID_2.ToString(), isNumeric: true))
             + (!WsElvedorPayApiFK_1.HasValue ? "" : ",@WsElvedorPayApiFK_1= " + Utils.valNull(WsElvedorPayApiFK_1.ToString(), isNumeric: true))

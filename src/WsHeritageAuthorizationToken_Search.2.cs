@@ -259,7 +259,7 @@ namespace ErpWeb.Services.Models
         {
             return @"
  exec " + SysDataSP + @" " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
-@", " + Utils.GetSessionValue(Sessions.SessionID, "NULL") +
+@", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) +
 @", " + (EntryID_1 == null ? "NULL" : Utils.valNull(EntryID_1.ToString(), true)) +
 @", " + (EntryID_2 == null ? "NULL" : Utils.valNull(EntryID_2.ToString(), true)) +
 @", " + (WsheritageApiFK_1 == null ? "NULL" : Utils.valNull(WsheritageApiFK_1.ToString(), true)) +

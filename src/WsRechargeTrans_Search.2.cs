@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
         public string Search ()
         {
             return @"Exec " + this.SysDataSP +
-                   @" @WebLogInFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + @", @LoginSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + 
+                   @" @WebLogInFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + @", @LoginSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) + 
                    (this.EntryID_1.HasValue ? @", @EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true) : "") +
                    (this.EntryID_2.HasValue ? @", @EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true) : "") +
                    (this.WsRechargeRequestFK_1.HasValue ? @", @WsRechargeRequestFK_1=" + Utils.valNull(this.WsRechargeRequestFK_1.ToString(), true) : "") +

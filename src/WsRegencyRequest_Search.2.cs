@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
             return 
                 "Exec " + this.SysDataSP +
                 " @ActionType = 'Search', @xEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
-                ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") +
+                ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) +
                 (EntryID_1 == null ? "" : ", @EntryID_S = " + Utils.valNull(EntryID_1.ToString())) +
                 (EntryID_2 == null ? "" : ", @EntryID_E = "+Utils.valNull(EntryID_2.ToString())) +
                 (WsRegencyAPIFK_1 == null ? "" : ", @WsRegencyAPIFK_S = "+Utils.valNull(WsRegencyAPIFK_1.ToString())) +

@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
         {
             return " exec " + SysDataSP + ""
                        + " @usrIn = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-                       + " ,@sesIn = " + Utils.GetSessionValue(Sessions.SessionID, "NULL")
+                       + " ,@sesIn = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"))
                        + (!EntryID_1.HasValue ? "" : " ,@EntryID_1= " + Utils.valNull(EntryID_1.ToString(), true))
                        + (!EntryID_2.HasValue ? "" : " ,@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
                        + (!WsRmtSinglePaymentReqStatusHdrFK_1.HasValue ? "" : " ,@WsRmtSinglePaymentReqStatusHdrFK_1=" + Utils.valNull(WsRmtSinglePaymentReqStatusHdrFK_1.ToString(), true))

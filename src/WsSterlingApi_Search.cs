@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             string whereClause;
 
             whereClause = " WHERE @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL");
-            whereClause += " AND @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL");
+            whereClause += " AND @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL"));
 
             whereClause += EntryID_1 == null ? "" : " AND search.[EntryID] >= " + Utils.valNull(EntryID_1.ToString(), true);
             whereClause += EntryID_2 == null ? "" : " AND search.[EntryID] <= " + Utils.valNull(EntryID_2.ToString(), true);

@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
             return
 @" exec " + SysDataSP + @"
  @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + @"
-,@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")
+,@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL"))
 + (EntryID_1 == null ? "" : @"
 ,@EntryID1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true))
 + (EntryID_2 == null ? "" : @"

@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
             string Sql =
                 "Exec " + SysDataSP +
                 " @pUserName=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
-                ",@pSessionId=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") +
+                ",@pSessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) +
                 (EntryID_1 == null ? "" : ",@pEntryID_BetweenStart=" + Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : ",@pEntryID_BetweenEnd=" + Utils.valNull(EntryID_2.ToString(), true)) +
                 (WsTsaRcRequestFK_1 == null ? "" : ",@pWsTsaRcRequestFK_BetweenStart=" + Utils.valNull(WsTsaRcRequestFK_1.ToString(), true)) +

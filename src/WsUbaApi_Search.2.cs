@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
 		{
       return SysDataSP +
         "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
-        ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") +
+        ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "NULL")) +
         (this.EntryID_1 != null   ? ",@EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true) : "") +
         (this.EntryID_2 != null   ? ",@EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true) : "") +
         (this.FunctionName_1 != null ? ",@FunctionName_1=" + Utils.valNull(this.FunctionName_1, false) : "") +
