@@ -5,6 +5,10 @@ using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
 using Xunit;
 
+// One test at a time: Mono crashes now and then when two test threads load this project's assembly at once
+// (a fault of the runtime's loader, seen as a crash in the middle of a run).
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace ErpWeb.Services.Tests {
 	// The CRUD chain (CRUD -> Utils -> SQL Server stand-in -> DTO) as the program joins it, on tbHealthInsuranceBenefit.
 	public class CrudTests {
