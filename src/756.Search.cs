@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " " +
                     "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID,"0") + "" + "," +
-                    "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                    "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 
 
            (this.EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(this.EntryID_1.ToString(), true)) +

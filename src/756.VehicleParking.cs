@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
         {
                 return "EXEC " + VehicleParking.SysDataSP + " " +
                     "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID,"0") + "" + "," +
-                    "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + "" + "," +
+                    "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "" + "," +
  
                     "@Search = " + "" + Utils.valNull(search) + "" + ", " +
                     "@PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "" + "," +
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
         {
                 return "EXEC " + VehicleParking.SysDataSP + " " +
                     "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID,"0") + "" + "," +
-                    "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + "" + "," +
+                    "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "" + "," +
  
                     "@Search = " + "" + Utils.valNull(search) + "" + ", " +
                 // @ID
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
         {
                 return "EXEC " + VehicleParking.SysDataSP + " " +
                     "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID,"0") + "" + "," +
-                    "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + "" + "," +
+                    "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "" + "," +
  
                     "@Search = " + "" + Utils.valNull(search) + "" + ", " +
                 // @ID
@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
         {
                 return "EXEC " + VehicleParking.SysDataSP + " " +
                     "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID,"0") + "" + "," +
-                    "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + "" + "," +
+                    "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "" + "," +
  
                     "@Search = " + "" + Utils.valNull(search) + "" + ", " +
                 // @ID
@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
         {
                 return "EXEC " + VehicleParking.SysDataSP + " " +
                     "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID,"0") + "" + "," +
-                    "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + "" + "," +
+                    "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "" + "," +
  
                     "@Search = " + "" + Utils.valNull(search) + "" + ", " +
                 // @ID

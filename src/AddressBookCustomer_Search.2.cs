@@ -272,7 +272,7 @@ public partial class AddressBookCustomer_Search
             return "exec "
                                  + string.Join(".", SysDataSP.Split('.').Select(p => "[" + p.Replace("]", "]]") + "]")) + " "
                                 + "@UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "")
-                                + ", @SessionID = " + GetSessionValue(Sessions.SessionID, "")
+                                + ", @SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, ""))
                                 + (EntryID_1 == null ? "" : ", @EntryID_1 = " + valNull(EntryID_1.ToString(), true))
                                 + (EntryID_2 == null ? "" : ", @EntryID_2 = " + valNull(EntryID_2.ToString(), true))
                                 + (CustomerFK_1 == null ? "" : ", @CustomerFK_1 = " + valNull(CustomerFK_1.ToString(), true))

@@ -263,7 +263,7 @@ namespace ErpWeb.Services.Models
         /// <returns>System.String.</returns>
         public string Search() =>
 			$"Exec {SysDataSP} "
-			+$" {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {MyCode.Utils.GetSessionValue(Sessions.SessionID,"1")}"
+			+$" {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID,"1"))}"
 
 			+ (EntryID_1 == null ? "" : $", {MyCode.Utils.valNull(EntryID_1.ToString(), true)}")
 			+ (EntryID_2 == null ? "" : $", {MyCode.Utils.valNull(EntryID_2.ToString(), true)}")

@@ -290,7 +290,7 @@ namespace ErpWeb.Services.Models
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return $"Exec {SysDataSP} " +
-						$"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")}, " +
+						$"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))}, " +
 						$"{MyCode.Utils.valNull(search)}, " +
 						$"{pageNo.ToString(CultureInfo.InvariantCulture)}, " +
 						$"{pageSize.ToString(CultureInfo.InvariantCulture)}";
@@ -303,7 +303,7 @@ namespace ErpWeb.Services.Models
 		public static string RowFirst(int id, string search = "")
 		{
 			return $"Exec {SysDataSP} " +
-						$"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")}, " +
+						$"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))}, " +
 						$"{MyCode.Utils.valNull(search)}, " +
 						$"null,{id.ToString(CultureInfo.InvariantCulture)}";
 		}
@@ -315,7 +315,7 @@ namespace ErpWeb.Services.Models
 		public static string RowLast(int id, string search = "")
 		{
 			return $"Exec {SysDataSP} " +
-						$"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")}, " +
+						$"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))}, " +
 						$"{MyCode.Utils.valNull(search)}, " +
 						$"null,{id.ToString(CultureInfo.InvariantCulture)}";
 		}
@@ -327,7 +327,7 @@ namespace ErpWeb.Services.Models
 		public static string RowPrevious(int id, string search = "")
 		{
 			return $"Exec {SysDataSP} " +
-						$"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")}, " +
+						$"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))}, " +
 						$"{MyCode.Utils.valNull(search)}, " +
 						$"null,{id.ToString(CultureInfo.InvariantCulture)}";
 		}
@@ -339,7 +339,7 @@ namespace ErpWeb.Services.Models
 		public static string RowNext(int id, string search = "")
 		{
 			return $"Exec {SysDataSP} " +
-						$"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")}, " +
+						$"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))}, " +
 						$"{MyCode.Utils.valNull(search)}, " +
 						$"null,{id.ToString(CultureInfo.InvariantCulture)}";
         }

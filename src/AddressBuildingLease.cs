@@ -312,7 +312,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXECUTE " + SysDataSP + @"  
 			  @SysLoggedUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"
-			, @SysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + @"
+			, @SysSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + @"
 			, @Search = N" + Utils.valNull(search) + $@"
 			, @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"
 			, @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -322,7 +322,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXECUTE " + SysDataSP + @"  
 			  @SysLoggedUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"
-			, @SysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + @"
+			, @SysSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + @"
 			, @Search = N" + Utils.valNull(search) + $@"
 			, @FilterBy_EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -331,7 +331,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXECUTE " + SysDataSP + @"  
 			  @SysLoggedUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"
-			, @SysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + @"
+			, @SysSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + @"
 			, @Search = N" + Utils.valNull(search) + $@"
 			, @FilterBy_EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -340,7 +340,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXECUTE " + SysDataSP + @"  
 			  @SysLoggedUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"
-			, @SysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + @"
+			, @SysSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + @"
 			, @Search = N" + Utils.valNull(search) + $@"
 			, @FilterBy_EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -349,7 +349,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXECUTE " + SysDataSP + @"  
 			  @SysLoggedUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"
-			, @SysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + @"
+			, @SysSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + @"
 			, @Search = N" + Utils.valNull(search) + $@"
 			, @FilterBy_EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}

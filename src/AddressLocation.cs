@@ -1212,27 +1212,27 @@ namespace ErpWeb.Services.Models
     private AddressWard _AddressWardAddressWardFK = null;
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
-      string sql = " Exec " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") + ", @SearchString = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
+      string sql = " Exec " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ", @SearchString = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
       return sql;
     }
     public static string RowFirst(int id, string search = "")
     {
-      string sql = " Exec " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") + ", @SearchString = " + Utils.valNull(search) + ", @FirstIndex = " + id.ToString(CultureInfo.InvariantCulture);
+      string sql = " Exec " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ", @SearchString = " + Utils.valNull(search) + ", @FirstIndex = " + id.ToString(CultureInfo.InvariantCulture);
       return sql;
     }
     public static string RowLast(int id, string search = "")
     {
-      string sql = " Exec " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") + ", @SearchString = " + Utils.valNull(search) + ", @LastIndex = " + id.ToString(CultureInfo.InvariantCulture);
+      string sql = " Exec " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ", @SearchString = " + Utils.valNull(search) + ", @LastIndex = " + id.ToString(CultureInfo.InvariantCulture);
       return sql;
     }
     public static string RowPrevious(int id, string search = "")
     {
-      string sql = " Exec " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") + ", @SearchString = " + Utils.valNull(search) + ", @PreviousIndex = " + id.ToString(CultureInfo.InvariantCulture);
+      string sql = " Exec " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ", @SearchString = " + Utils.valNull(search) + ", @PreviousIndex = " + id.ToString(CultureInfo.InvariantCulture);
       return sql;
     }
     public static string RowNext(int id, string search = "")
     {
-      string sql = " Exec " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") + ", @SearchString = " + Utils.valNull(search) + ", @NextIndex = " + id.ToString(CultureInfo.InvariantCulture);
+      string sql = " Exec " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ", @SearchString = " + Utils.valNull(search) + ", @NextIndex = " + id.ToString(CultureInfo.InvariantCulture);
       return sql;
     }
     public int? AddressBuildingFK { get { return _addressBuildingFK; } set { _addressBuildingFK = value; } }

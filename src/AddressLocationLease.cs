@@ -307,27 +307,27 @@ WHERE t1.UserLoginFK = {0} AND t1.IsDeleted = 0 AND t3.IsDeleted = 0";
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " 'ALLAddressLocationLease', null, " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " 'ALLAddressLocationLease', null, " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " 'ALLAddressLocationLease', null, " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " 'ALLAddressLocationLease', null, " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " 'ALLAddressLocationLease', null, " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", 999999, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " 'ALLAddressLocationLease', null, " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " + Utils.valNull(search) + ", 999999, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " 'ALLAddressLocationLease', null, " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", -1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " 'ALLAddressLocationLease', null, " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " + Utils.valNull(search) + ", -1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " 'ALLAddressLocationLease', null, " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " 'ALLAddressLocationLease', null, " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " + Utils.valNull(search) + ", 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     }
 }

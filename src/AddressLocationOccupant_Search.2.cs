@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
             string sqlCmd =
                 "exec " + SysDataSP +
                 " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") +             // UserEntryID
-                "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +          // SessionID
+                "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) +          // SessionID
                 (!EntryID_1.HasValue ? "" : (@", @EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true))) +
                 (!EntryID_2.HasValue ? "" : (@", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true))) +
                 (!AddressLocationFK_1.HasValue ? "" : (@", @AddressLocationFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.AddressLocationFK_1.ToString(), true))) +

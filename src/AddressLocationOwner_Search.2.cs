@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
         {
             string sqlParameter = @"EXEC " + SysDataSP
                                     + "  @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                                    + ", @SQLSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0");
+                                    + ", @SQLSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"));
 
    	sqlParameter += (EntryID_1 == null ? "" : " , @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true));
 	sqlParameter += (EntryID_2 == null ? "" : " , @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true));

@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
             return 
             " exec " + SysDataSP + " " +
             " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-           + ", @UserSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")
+           + ", @UserSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))
            + (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true))
              + (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true))
               + (GoogleStreetName_1 == null ? "" : ",@GoogleStreetName_1=" + MyCode.Utils.valNull(GoogleStreetName_1, false))

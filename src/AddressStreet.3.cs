@@ -294,23 +294,23 @@ namespace ErpWeb.Services.Models
 
         public static String ALL(String search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         public static String RowFirst(int id, String search = "")
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + Utils.valNull(search) + ",null,null,2," + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," + Utils.valNull(search) + ",null,null,2," + id.ToString(CultureInfo.InvariantCulture);
         }
         public static String RowLast(int id, String search = "")
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + Utils.valNull(search) + ",null,null,3," + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," + Utils.valNull(search) + ",null,null,3," + id.ToString(CultureInfo.InvariantCulture);
         }
         public static String RowPrevious(int id, String search = "")
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + Utils.valNull(search) + ",null,null,4," + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," + Utils.valNull(search) + ",null,null,4," + id.ToString(CultureInfo.InvariantCulture);
         }
         public static String RowNext(int id, String search = "")
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + Utils.valNull(search) + ",null,null,5," + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," + Utils.valNull(search) + ",null,null,5," + id.ToString(CultureInfo.InvariantCulture);
         }
         #endregion "Stored Procedures"
         public int? AddressStreetFK { get; set; }

@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @pUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") 
+                + ", @pSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) 
                 + ", @pSearch=" + Utils.valNull(search) 
                 + ", @pPageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
                 + ", @pPageSize=" + pageSize.ToString(CultureInfo.InvariantCulture); 
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @pUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @pSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @pSearch=" + Utils.valNull(search)
                 + ", @pMethod='first'"
                 + ", @pEntryID=" + id.ToString(CultureInfo.InvariantCulture);
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @pUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @pSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @pSearch=" + Utils.valNull(search)
                 + ", @pMethod='last'"
                 + ", @pEntryID=" + id.ToString(CultureInfo.InvariantCulture); 
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @pUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @pSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @pSearch=" + Utils.valNull(search)
                 + ", @pMethod='prev'"
                 + ", @pEntryID=" + id.ToString(CultureInfo.InvariantCulture); 
@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @pUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @pSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @pSearch=" + Utils.valNull(search)
                 + ", @pMethod='next'"
                 + ", @pEntryID=" + id.ToString(CultureInfo.InvariantCulture); 

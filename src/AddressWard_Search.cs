@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             return @"
                     EXEC " + SysDataSP + @"
                         @SysUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                        + ", @SysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1")
+                        + ", @SysSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                         + (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
                         + (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
                         + (AddressLgaFK_1 == null ? "" : ", @AddressLgaFK_1 = " + Utils.valNull(AddressLgaFK_1.ToString(), true))

@@ -170,23 +170,23 @@ namespace ErpWeb.Services.Models
 		// Methods
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "EXEC "+ SysDataSP +" 'L',@_UserID="+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")+",@_UserSessionID="+ MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +",@_Search="+MyCode.Utils.valNull(search)+",@_PageNumber="+ pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +",@_PageSize="+ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) +"";
+			return "EXEC "+ SysDataSP +" 'L',@_UserID="+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")+",@_UserSessionID="+ MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) +",@_Search="+MyCode.Utils.valNull(search)+",@_PageNumber="+ pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +",@_PageSize="+ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) +"";
 		}
 		public static string RowFirst(int id, string search = "") // Or Last, Next, Previous
 		{
-			return "EXEC "+ SysDataSP +" 'F',@_UserID="+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")+",@_UserSessionID="+ MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +",@_Search="+MyCode.Utils.valNull(search) +",@_CurrentEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +"";
+			return "EXEC "+ SysDataSP +" 'F',@_UserID="+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")+",@_UserSessionID="+ MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) +",@_Search="+MyCode.Utils.valNull(search) +",@_CurrentEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +"";
 		}
 		public static string RowLast(int id, string search = "") // Or Last, Next, Previous
 		{
-			return "EXEC "+ SysDataSP +" 'LA',@_UserID="+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")+",@_UserSessionID="+ MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +",@_Search="+MyCode.Utils.valNull(search) +",@_CurrentEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +"";
+			return "EXEC "+ SysDataSP +" 'LA',@_UserID="+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")+",@_UserSessionID="+ MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) +",@_Search="+MyCode.Utils.valNull(search) +",@_CurrentEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +"";
 		}
 		public static string RowPrevious(int id, string search = "") // Or Last, Next, Previous
 		{
-			return "EXEC "+ SysDataSP +" 'P',@_UserID="+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")+",@_UserSessionID="+ MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +",@_Search="+MyCode.Utils.valNull(search) +",@_CurrentEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +"";
+			return "EXEC "+ SysDataSP +" 'P',@_UserID="+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")+",@_UserSessionID="+ MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) +",@_Search="+MyCode.Utils.valNull(search) +",@_CurrentEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +"";
 		}
 		public static string RowNext(int id, string search = "") // Or Last, Next, Previous
 		{
-			return "EXEC "+ SysDataSP +" 'N',@_UserID="+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")+",@_UserSessionID="+ MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +",@_Search="+MyCode.Utils.valNull(search) +",@_CurrentEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +"";
+			return "EXEC "+ SysDataSP +" 'N',@_UserID="+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")+",@_UserSessionID="+ MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) +",@_Search="+MyCode.Utils.valNull(search) +",@_CurrentEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +"";
 		}
 		#endregion
 		

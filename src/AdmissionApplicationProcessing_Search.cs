@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
 		{
             return "Exec " + this.SysDataSP + " @SearchCriteria=" +
             MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + 
-            @", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+            @", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))
             + (EntryID_1 == null ? "" : ", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true))
             + (EntryID_2 == null ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true))
             + (AdmissionApplicationFK_1 == null ? "" : ", @AdmissionApplicationFK_1=" + MyCode.Utils.valNull(AdmissionApplicationFK_1.ToString(), true))

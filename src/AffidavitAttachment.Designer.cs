@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC ERP_Data..[App_generatedData_Row_All] " + SysDataSP + ","
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ","
-                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")+ ","
+                + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))+ ","
                 + ErpWeb.Services.MyCode.Utils.valNull(search) + ","
                 + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ","
                 + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC ERP_Data..[App_generatedData_Row_First] " + SysDataSP + ","
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ","
-                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")+ ","
+                + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))+ ","
                 + ErpWeb.Services.MyCode.Utils.valNull(search) + ","
                 + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 ;
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC ERP_Data..[App_generatedData_Row_Last] " + SysDataSP + ","
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ","
-                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")+ ","
+                + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))+ ","
                 + ErpWeb.Services.MyCode.Utils.valNull(search) + ","
                 + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 ;
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC ERP_Data..[App_generatedData_Row_Previous] " + SysDataSP + ","
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ","
-                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")+ ","
+                + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))+ ","
                 + ErpWeb.Services.MyCode.Utils.valNull(search) + ","
                 + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 ;
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC ERP_Data..[App_generatedData_Row_Next] " + SysDataSP + ","
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ","
-                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")+ ","
+                + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))+ ","
                 + ErpWeb.Services.MyCode.Utils.valNull(search) + ","
                 + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 ;

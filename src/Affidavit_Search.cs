@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
             return "EXEC ERP_Data..[App_generatedData_Search] " + SysDataSP + ","
                 
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ","
-                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")
+                + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))
 
                 + (EntryID_1 == null ? "" : ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))

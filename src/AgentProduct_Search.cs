@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
 	 		return string.Concat(
 				" EXEC dbo.", SysDataSP,
 		 		" @UserEntryID=", Utils.GetSessionValue(Sessions.UserEntryID, "0"),
-				", @SessionID=", Utils.GetSessionValue(Sessions.SessionID, "0"),
+				", @SessionID=", Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")),
 				EntryID_1.HasValue ? ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "",
 				EntryID_2.HasValue ? ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "",
 				AgentProductName_1 == null ? "" : ", @AgentProductName_1=" + Utils.valNull(AgentProductName_1, false),

@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
 			return string.Concat(
 				" EXEC dbo.", SysDataSP,
 		 		" @UserEntryID=", Utils.GetSessionValue(Sessions.UserEntryID, "0"),
-				", @SessionID=", Utils.GetSessionValue(Sessions.SessionID, "0"),
+				", @SessionID=", Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")),
 				", @Search=", Utils.valNull(search),
 				", @PageNo=", pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture),
 				", @PageSize=", pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
 			return string.Concat(
 				" EXEC dbo.", SysDataSP,
 		 		" @UserEntryID=", Utils.GetSessionValue(Sessions.UserEntryID, "0"),
-				", @SessionID=", Utils.GetSessionValue(Sessions.SessionID, "0"),
+				", @SessionID=", Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")),
 				", @Search=", Utils.valNull(search),
 				", @RowFirst=", id.ToString(System.Globalization.CultureInfo.InvariantCulture)
 			);
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 			return string.Concat(
 				" EXEC dbo.", SysDataSP,
 		 		" @UserEntryID=", Utils.GetSessionValue(Sessions.UserEntryID, "0"),
-				", @SessionID=", Utils.GetSessionValue(Sessions.SessionID, "0"),
+				", @SessionID=", Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")),
 				", @Search=", Utils.valNull(search),
 				", @RowLast=", id.ToString(System.Globalization.CultureInfo.InvariantCulture)
 			);
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 			return string.Concat(
 				" EXEC dbo.", SysDataSP,
 		 		" @UserEntryID=", Utils.GetSessionValue(Sessions.UserEntryID, "0"),
-				", @SessionID=", Utils.GetSessionValue(Sessions.SessionID, "0"),
+				", @SessionID=", Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")),
 				", @Search=", Utils.valNull(search),
 				", @RowPrevious=", id.ToString(System.Globalization.CultureInfo.InvariantCulture)
 			);
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
 			return string.Concat(
 				" EXEC dbo.", SysDataSP,
 		 		" @UserEntryID=", Utils.GetSessionValue(Sessions.UserEntryID, "0"),
-				", @SessionID=", Utils.GetSessionValue(Sessions.SessionID, "0"),
+				", @SessionID=", Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")),
 				", @Search=", Utils.valNull(search),
 				", @RowNext=", id.ToString(System.Globalization.CultureInfo.InvariantCulture)
 			);

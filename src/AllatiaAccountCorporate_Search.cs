@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in AllatiaAccountCorporate.Search.cs
 		public string Search()
 		{
-			return   "exec " + SysDataSP + " F4546DE9_Search " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "1") +
+			return   "exec " + SysDataSP + " F4546DE9_Search " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +
 						   ( EntryID_1 == null ?"":", @EntryID_1 =" + Utils.valNull(EntryID_1.ToString(), true) )+ ( EntryID_2 == null ?"":", @EntryID_2 =" + Utils.valNull(EntryID_2.ToString(), true) )
 + ( Id_1 == null ?"":", @Id_1 =" + Utils.valNull(Id_1.ToString(), true) )+ ( Id_2 == null ?"":", @Id_2 =" + Utils.valNull(Id_2.ToString(), true) ) + ( AllatiaBankAccountId_1 == null ?"":", @AllatiaBankAccountId_1 =" + Utils.valNull(AllatiaBankAccountId_1.ToString(), true) )+ ( AllatiaBankAccountId_2 == null ?"":", @AllatiaBankAccountId_2 =" + Utils.valNull(AllatiaBankAccountId_2.ToString(), true) ) + ( AllatiaBankAccountFK_1 == null ?"":", @AllatiaBankAccountFK_1 =" + Utils.valNull(AllatiaBankAccountFK_1.ToString(), true) )+ ( AllatiaBankAccountFK_2 == null ?"":", @AllatiaBankAccountFK_2 =" + Utils.valNull(AllatiaBankAccountFK_2.ToString(), true) ) + ( CorporateFullname_1 == null ?"":", @CorporateFullname_1 =" + Utils.valNull(CorporateFullname_1, false) )+ ( CompanyRegNumber_1 == null ?"":", @CompanyRegNumber_1 =" + Utils.valNull(CompanyRegNumber_1, false) )+ ( CompanyTIN_1 == null ?"":", @CompanyTIN_1 =" + Utils.valNull(CompanyTIN_1, false) )
 ;

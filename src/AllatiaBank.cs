@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
             => $"EXEC {SysDataSP}"
              + $" @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "1")}"
-             + $" ,@SessionID = {Utils.GetSessionValue(Sessions.SessionID, "1")}"
+             + $" ,@SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}"
              + $" ,@search = {Utils.valNull(search)}"
              + $" ,@pageNo = {pageNo.ToString(CultureInfo.InvariantCulture)}"
              + $" ,@pageSize = {pageSize.ToString(CultureInfo.InvariantCulture)}"
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
             => $"EXEC {SysDataSP}"
              + $" @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "1")}"
-             + $" ,@SessionID = {Utils.GetSessionValue(Sessions.SessionID, "1")}"
+             + $" ,@SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}"
              + $" ,@search = {Utils.valNull(search)}"
              + $" ,@id = {id.ToString(CultureInfo.InvariantCulture)}"
 
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
             => $"EXEC {SysDataSP}"
              + $" @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "1")}"
-             + $" ,@SessionID = {Utils.GetSessionValue(Sessions.SessionID, "1")}"
+             + $" ,@SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}"
              + $" ,@search = {Utils.valNull(search)}"
              + $" ,@_id = {id.ToString(CultureInfo.InvariantCulture)}"
 
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
             => $"EXEC {SysDataSP}"
              + $" @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "1")}"
-             + $" ,@SessionID = {Utils.GetSessionValue(Sessions.SessionID, "1")}"
+             + $" ,@SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}"
              + $" ,@search = {Utils.valNull(search)}"
              + $" ,@id_ = {id.ToString(CultureInfo.InvariantCulture)}"
 
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
             => $"EXEC {SysDataSP}"
              + $" @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "1")}"
-             + $" ,@SessionID = {Utils.GetSessionValue(Sessions.SessionID, "1")}"
+             + $" ,@SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}"
              + $" ,@search = {Utils.valNull(search)}"
              + $" ,@_id = {id.ToString(CultureInfo.InvariantCulture)}"
 
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
         public string Search()
             => $"EXEC {SysDataSP}"
              + $" @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "1")}"
-             + $" ,@SessionID = {Utils.GetSessionValue(Sessions.SessionID, "1")}"
+             + $" ,@SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}"
 
              + (EntryID_1 == null ? "" : $",@EntryID_1 = {Utils.valNull(EntryID_1.ToString(), true)}" )
              + (EntryID_2 == null ? "" : $",@EntryID_2 = {Utils.valNull(EntryID_2.ToString(), true)}" ) 

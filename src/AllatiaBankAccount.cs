@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
             => $"EXEC {SysDataSP}"
              + $" @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "1")}"
-             + $" ,@SessionID = {Utils.GetSessionValue(Sessions.SessionID, "1")}"
+             + $" ,@SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}"
              + $" ,@search = {Utils.valNull(search)}"
              + $" ,@pageNo = {pageNo.ToString(CultureInfo.InvariantCulture)}"
              + $" ,@pageSize = {pageSize.ToString(CultureInfo.InvariantCulture)}"
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
             => $"EXEC {SysDataSP}"
              + $" @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "1")}"
-             + $" ,@SessionID = {Utils.GetSessionValue(Sessions.SessionID, "1")}"
+             + $" ,@SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}"
              + $" ,@search = {Utils.valNull(search)}"
              + $" ,@id = {id.ToString(CultureInfo.InvariantCulture)}"
 
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
             => $"EXEC {SysDataSP}"
              + $" @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "1")}"
-             + $" ,@SessionID = {Utils.GetSessionValue(Sessions.SessionID, "1")}"
+             + $" ,@SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}"
              + $" ,@search = {Utils.valNull(search)}"
              + $" ,@_id = {id.ToString(CultureInfo.InvariantCulture)}"
 
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
             => $"EXEC {SysDataSP}"
              + $" @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "1")}"
-             + $" ,@SessionID = {Utils.GetSessionValue(Sessions.SessionID, "1")}"
+             + $" ,@SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}"
              + $" ,@search = {Utils.valNull(search)}"
              + $" ,@id_ = {id.ToString(CultureInfo.InvariantCulture)}"
 
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
             => $"EXEC {SysDataSP}"
              + $" @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "1")}"
-             + $" ,@SessionID = {Utils.GetSessionValue(Sessions.SessionID, "1")}"
+             + $" ,@SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}"
              + $" ,@search = {Utils.valNull(search)}"
              + $" ,@_id = {id.ToString(CultureInfo.InvariantCulture)}"
 

@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") +
-                                    ", @SID=" + Utils.GetSessionValue(Sessions.SessionID, "1") +
+                                    ", @SID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +
                                     ", @Search=" + Utils.valNull(search) +
                                     ", @pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
                                     ", @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -127,28 +127,28 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") +
-                                    ", @SID=" + Utils.GetSessionValue(Sessions.SessionID, "1") +
+                                    ", @SID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +
                                     ", @Search=" + Utils.valNull(search) +
                                     ", @FirstId=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") +
-                                    ", @SID=" + Utils.GetSessionValue(Sessions.SessionID, "1") +
+                                    ", @SID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +
                                     ", @Search=" + Utils.valNull(search) +
                                     ", @LastId=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") +
-                                    ", @SID=" + Utils.GetSessionValue(Sessions.SessionID, "1") +
+                                    ", @SID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +
                                     ", @Search=" + Utils.valNull(search) +
                                     ", @PreviousId=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") +
-                                    ", @SID=" + Utils.GetSessionValue(Sessions.SessionID, "1") +
+                                    ", @SID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +
                                     ", @Search=" + Utils.valNull(search) +
                                     ", @NextId=" + id.ToString(CultureInfo.InvariantCulture);
         }

@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") +
-                                    ", @SID=" + Utils.GetSessionValue(Sessions.SessionID, "1") +
+                                    ", @SID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +
                                     (EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
                                     (EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
                                     (Id_1 == null ? "" : ", @Id_1=" + Utils.valNull(Id_1.ToString(), true)) +

@@ -104,26 +104,26 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in AllatiaSignatoryPhone.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "EXEC " + SysDataSP + ";11 @EntryID=" + GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + GetSessionValue(Sessions.SessionID, "1") + ",@SearchText=" + valNull(search) + ",@PageNumber=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+			return "EXEC " + SysDataSP + ";11 @EntryID=" + GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "1")) + ",@SearchText=" + valNull(search) + ",@PageNumber=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
 		#endif
 
 		#if REPEAT // built in AllatiaSignatoryPhone.2.cs
 		public static string RowFirst(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + ";12 @EntryID=" + GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + GetSessionValue(Sessions.SessionID, "1") + ",@SearchText=" + valNull(search) + ",@Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + ";12 @EntryID=" + GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "1")) + ",@SearchText=" + valNull(search) + ",@Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + ";13 @EntryID=" + GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + GetSessionValue(Sessions.SessionID, "1") + ",@SearchText=" + valNull(search) + ",@Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + ";13 @EntryID=" + GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "1")) + ",@SearchText=" + valNull(search) + ",@Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + ";14 @EntryID=" + GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + GetSessionValue(Sessions.SessionID, "1") + ",@SearchText=" + valNull(search) + ",@Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+			return "EXEC " + SysDataSP + ";14 @EntryID=" + GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "1")) + ",@SearchText=" + valNull(search) + ",@Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
 		public static string RowNext(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + ";15 @EntryID=" + GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + GetSessionValue(Sessions.SessionID, "1") + ",@SearchText=" + valNull(search) + ",@Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+			return "EXEC " + SysDataSP + ";15 @EntryID=" + GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "1")) + ",@SearchText=" + valNull(search) + ",@Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
 		#endif
 	}
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
 
 		public string Search()
 		{
-			return @"EXEC " + SysDataSP + @";11 @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+			return @"EXEC " + SysDataSP + @";11 @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
 				   + ((EntryID_1 == null)
 						  ? ""
 						  : @",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + ((EntryID_2 == null)

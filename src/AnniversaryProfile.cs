@@ -98,11 +98,11 @@ namespace ErpWeb.Services.Models
 		#endregion
 		
 		#region Sys *************************************************************************************************************************************
-		public static string ALL(string search = "",  int pageNo = 1, int pageSize = 25) { return "[" + SysDataSP + "] " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " + Utils.GetSessionValue(Sessions.SessionID, "") + ", " +Utils.valNull(search)+ ", " +pageNo.ToString(CultureInfo.InvariantCulture)+ ", " +pageSize.ToString(CultureInfo.InvariantCulture)+ "";}
-		public static string RowFirst(int id, string search = "") { return "[" + SysDataSP + "] " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " + Utils.GetSessionValue(Sessions.SessionID, "") + ", " +Utils.valNull(search)+ ", 'FIRST', " + id.ToString(CultureInfo.InvariantCulture)+ "";}
-		public static string RowLast(int id, string search = "") { return "[" + SysDataSP + "] " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " + Utils.GetSessionValue(Sessions.SessionID, "") + ", " +Utils.valNull(search)+ ", 'LAST', " + id.ToString(CultureInfo.InvariantCulture)+ "";}
-		public static string RowPrevious(int id, string search = "") { return "[" + SysDataSP + "] " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " + Utils.GetSessionValue(Sessions.SessionID, "") + ", " +Utils.valNull(search)+ ", 'PREVIOUS', " + id.ToString(CultureInfo.InvariantCulture)+ "";}
-		public static string RowNext(int id, string search = "") { return "[" + SysDataSP + "] " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " + Utils.GetSessionValue(Sessions.SessionID, "") + ", " +Utils.valNull(search)+ ", 'NEXT', " + id.ToString(CultureInfo.InvariantCulture)+ "";}
+		public static string ALL(string search = "",  int pageNo = 1, int pageSize = 25) { return "[" + SysDataSP + "] " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ", " +Utils.valNull(search)+ ", " +pageNo.ToString(CultureInfo.InvariantCulture)+ ", " +pageSize.ToString(CultureInfo.InvariantCulture)+ "";}
+		public static string RowFirst(int id, string search = "") { return "[" + SysDataSP + "] " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ", " +Utils.valNull(search)+ ", 'FIRST', " + id.ToString(CultureInfo.InvariantCulture)+ "";}
+		public static string RowLast(int id, string search = "") { return "[" + SysDataSP + "] " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ", " +Utils.valNull(search)+ ", 'LAST', " + id.ToString(CultureInfo.InvariantCulture)+ "";}
+		public static string RowPrevious(int id, string search = "") { return "[" + SysDataSP + "] " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ", " +Utils.valNull(search)+ ", 'PREVIOUS', " + id.ToString(CultureInfo.InvariantCulture)+ "";}
+		public static string RowNext(int id, string search = "") { return "[" + SysDataSP + "] " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ", " +Utils.valNull(search)+ ", 'NEXT', " + id.ToString(CultureInfo.InvariantCulture)+ "";}
 		#endregion
 	}
 	
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
 		#region Search ******************************************************************************************************************************************************	
 		public string Search()
 		{
-			return "[" + (SysDataSP ?? "").Replace("]", "]]") + "] " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " + Utils.GetSessionValue(Sessions.SessionID, "") + ""
+			return "[" + (SysDataSP ?? "").Replace("]", "]]") + "] " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ""
 			 + ", " + Utils.valNull(EntryID_1?.ToString(), true) 
 			 + ", " + Utils.valNull(EntryID_2?.ToString(), true) 
 			 + ", " + Utils.valNull(NoncorporateFK_1?.ToString(), true) 

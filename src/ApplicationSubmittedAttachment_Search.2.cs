@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
         {
             string sql = "Exec " + SysDataSP +
                         " @UserEntryId=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") +
-                        ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
+                        ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) +
                         (EntryID_1 == null ? "" : ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(),true)) +
                         (EntryID_2 == null ? "" : ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(),true)) +
                         (ApplicationSubmittedFK_1 == null ? "" : ",@ApplicationSubmittedFK_1=" + MyCode.Utils.valNull(ApplicationSubmittedFK_1.ToString(),true)) +

@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @Ope='ALL'" +
                                             ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "")+
-                                            ",@UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "")+
+                                            ",@UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))+
                                             ",@Search=" + Utils.valNull(search) +
                                             ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                                             ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @Ope='ROW_FIRST'" +
                                             ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "")+
-                                            ",@UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "")+
+                                            ",@UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))+
                                             ",@Search=" + Utils.valNull(search) +
                                             ",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @Ope='ROW_LAST'" +
                                             ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "")+
-                                            ",@UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "")+
+                                            ",@UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))+
                                             ",@Search=" + Utils.valNull(search) +
                                             ",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @Ope='ROW_PREVIOUS'" +
                                             ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
-                                            ",@UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") +
+                                            ",@UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) +
                                             ",@Search=" + Utils.valNull(search) +
                                             ",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @Ope='ROW_NEXT'" +
                                             ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
-                                            ",@UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") +
+                                            ",@UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) +
                                             ",@Search=" + Utils.valNull(search) +
                                             ",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

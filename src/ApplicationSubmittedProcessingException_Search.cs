@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @Ope='ALL'" +
                                             ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "")+
-                                            ",@UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") +
+                                            ",@UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) +
                                             (EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
                                             (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
                                             (ApplicationSubmittedFK_1 == null ? "" : ",@ApplicationSubmittedFK_1=" + Utils.valNull(ApplicationSubmittedFK_1.ToString(), true)) +

@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
             return @"
 EXEC " + SysDataSP + @" 
   @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @"
-, @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1")
+, @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
 + (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
 + (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
 + (ApplicationTypeFK_1 == null ? "" : ", @ApplicationTypeFK_1 = " + Utils.valNull(ApplicationTypeFK_1.ToString(), true))

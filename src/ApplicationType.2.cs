@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
             return @"
 EXEC " + SysDataSP + @" 
   @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @"
-, @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + @"
+, @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + @"
 , @SearchString = " + Utils.valNull(search) + @"
 , @CurrentPage = " + pageNo.ToString(CultureInfo.InvariantCulture) + @"
 , @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -216,7 +216,7 @@ EXEC " + SysDataSP + @"
             return @"
 EXEC " + SysDataSP + @" 
   @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @"
-, @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + @"
+, @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + @"
 , @SearchString = " + Utils.valNull(search) + @"
 , @First=1, @EntryID =" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -226,7 +226,7 @@ EXEC " + SysDataSP + @"
             return @"
 EXEC " + SysDataSP + @" 
   @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @"
-, @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + @"
+, @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + @"
 , @SearchString = " + Utils.valNull(search) + @"
 , @Last=1, @EntryID =" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -235,7 +235,7 @@ EXEC " + SysDataSP + @"
             return @"
 EXEC " + SysDataSP + @" 
   @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @"
-, @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + @"
+, @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + @"
 , @SearchString = " + Utils.valNull(search) + @"
 , @Previous=1, @EntryID =" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -244,7 +244,7 @@ EXEC " + SysDataSP + @"
             return @"
 EXEC " + SysDataSP + @" 
   @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @"
-, @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + @"
+, @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + @"
 , @SearchString = " + Utils.valNull(search) + @"
 , @Next=1, @EntryID =" + id.ToString(CultureInfo.InvariantCulture);
         }

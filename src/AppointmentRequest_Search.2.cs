@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + QuoteProcedureName(this.SysDataSP) +
                     " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                    + " ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
+                    + " ,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
 
                     + (!this.EntryID_1.HasValue ? "" : ",@EntryID_1 = " + Utils.valNull(this.EntryID_1.ToString(), true))
                     + (!this.EntryID_2.HasValue ? "" : ",@EntryID_2 = " + Utils.valNull(this.EntryID_2.ToString(), true))

@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Appraisal_Search.cs
         public string Search()
         {
-            return SysDataSP + " 'Menu','Search', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+            return SysDataSP + " 'Menu','Search', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
             (EntryID_1.HasValue ? ", @EntryID_1= " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
             (EntryID_2.HasValue ? ", @EntryID_2= " + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +
             (AppraiseeFK_1.HasValue ? ", @AppraiseeFK_1= " + MyCode.Utils.valNull(AppraiseeFK_1.ToString(), true) : "") +
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Appraisal_Search.cs
         public string Searchhod()
         {
-            return "AppraisalSearch " + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @EntryID_1= " + MyCode.Utils.valNull(EntryID_1.ToString(), true) + ", @EntryID_2= " + MyCode.Utils.valNull(EntryID_2.ToString(), true) + ", @AppraiseeFK_1= " + MyCode.Utils.valNull(AppraiseeFK_1.ToString(), true) + ", @AppraiseeFK_2= " + MyCode.Utils.valNull(AppraiseeFK_2.ToString(), true) + ", @AppraiserFK_1= " + MyCode.Utils.valNull(AppraiserFK_1.ToString(), true) + ", @AppraiserFK_2= " + MyCode.Utils.valNull(AppraiserFK_2.ToString(), true) + ", @DateAppraised_1= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateAppraised_1)) + ", @DateAppraised_2= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateAppraised_2)) + ", @Notes_1= " + MyCode.Utils.valNull(Notes_1, false);
+            return "AppraisalSearch " + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @EntryID_1= " + MyCode.Utils.valNull(EntryID_1.ToString(), true) + ", @EntryID_2= " + MyCode.Utils.valNull(EntryID_2.ToString(), true) + ", @AppraiseeFK_1= " + MyCode.Utils.valNull(AppraiseeFK_1.ToString(), true) + ", @AppraiseeFK_2= " + MyCode.Utils.valNull(AppraiseeFK_2.ToString(), true) + ", @AppraiserFK_1= " + MyCode.Utils.valNull(AppraiserFK_1.ToString(), true) + ", @AppraiserFK_2= " + MyCode.Utils.valNull(AppraiserFK_2.ToString(), true) + ", @DateAppraised_1= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateAppraised_1)) + ", @DateAppraised_2= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateAppraised_2)) + ", @Notes_1= " + MyCode.Utils.valNull(Notes_1, false);
         }
         #endif
     }

@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) =>
 			"Exec " + AssignedTaskDetails.SysDataSP + " " +
 			Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
-			Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
+			Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " +
 			Utils.valNull(search) + "," +
 			pageNo.ToString(CultureInfo.InvariantCulture) + "," +
 			pageSize.ToString(CultureInfo.InvariantCulture);
@@ -146,28 +146,28 @@ namespace ErpWeb.Services.Models
 		public static string RowFirst(int id, string search = "") =>
 			"Exec " + AssignedTaskDetails.SysDataSP + " " +
 			Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
-			Utils.GetSessionValue(Sessions.SessionID, "0") + "," +
+			Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," +
 			Utils.valNull(search) + "," +
 			"-1, -1, " + id.ToString(CultureInfo.InvariantCulture);
 
 		public static string RowLast(int id, string search = "") =>
 			"Exec " + AssignedTaskDetails.SysDataSP + " " +
 			Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
-			Utils.GetSessionValue(Sessions.SessionID, "0") + "," +
+			Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," +
 			Utils.valNull(search) + "," +
 			"1, -1, " + id.ToString(CultureInfo.InvariantCulture);
 
 		public static string RowPrevious(int id, string search = "") =>
 			"Exec " + AssignedTaskDetails.SysDataSP + " " +
 			Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
-			Utils.GetSessionValue(Sessions.SessionID, "0") + "," +
+			Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," +
 			Utils.valNull(search) + "," +
 			"11, -1, " + id.ToString(CultureInfo.InvariantCulture);
 
 		public static string RowNext(int id, string search = "") =>
 			"Exec " + AssignedTaskDetails.SysDataSP + " " +
 			Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
-			Utils.GetSessionValue(Sessions.SessionID, "0") + "," +
+			Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," +
 			Utils.valNull(search) + "," +
 			"12, -1, " + id.ToString(CultureInfo.InvariantCulture);
 

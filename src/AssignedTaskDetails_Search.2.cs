@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
 		public string Search() =>
 			"Exec " + this.SysDataSP + " " +
 			Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
-			Utils.GetSessionValue(Sessions.SessionID, "0") +
+			Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
 			(!this.EntryID_1.HasValue ? "" : "," + Utils.valNull(EntryID_1.ToString(), true)) +
 			(!this.EntryID_2.HasValue ? "" : "," + Utils.valNull(EntryID_2.ToString(), true)) +
 			(!this.AssignedTaskFK_1.HasValue ? "" : "," + Utils.valNull(AssignedTaskFK_1.ToString(), true)) +

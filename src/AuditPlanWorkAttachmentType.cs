@@ -149,12 +149,12 @@ namespace ErpWeb.Services.Models
 
         public static string SysDataSP { private get{ return _SysDataSP; } set{ _SysDataSP = value; } }
 
-        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "exec " + SysDataSP + " 'AuditPlanWorkAttachmentType_Select', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID, "") + ", " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "exec " + SysDataSP + " 'AuditPlanWorkAttachmentType_Select', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ", " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 
-        public static string RowFirst(int id, string search = "") { return "exec " + SysDataSP + " 'AuditPlanWorkAttachmentType_Select', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID, "") + ", " + Utils.valNull(search) + ", 0, 0, 'First', 'AuditPlanWorkAttachmentType', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-        public static string RowLast(int id, string search = "") { return "exec " + SysDataSP + " 'AuditPlanWorkAttachmentType_Select', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID, "") + ", " + Utils.valNull(search) + ", 0, 0, 'Last', 'AuditPlanWorkAttachmentType', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-        public static string RowPrevious(int id, string search = "") { return "exec " + SysDataSP + " 'AuditPlanWorkAttachmentType_Select', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID, "") + ", " + Utils.valNull(search) + ", 0, 0, 'Previous', 'AuditPlanWorkAttachmentType', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-        public static string RowNext(int id, string search = "") { return "exec " + SysDataSP + " 'AuditPlanWorkAttachmentType_Select', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID, "") + ", " + Utils.valNull(search) + ", 0, 0, 'Next', 'AuditPlanWorkAttachmentType', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowFirst(int id, string search = "") { return "exec " + SysDataSP + " 'AuditPlanWorkAttachmentType_Select', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ", " + Utils.valNull(search) + ", 0, 0, 'First', 'AuditPlanWorkAttachmentType', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowLast(int id, string search = "") { return "exec " + SysDataSP + " 'AuditPlanWorkAttachmentType_Select', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ", " + Utils.valNull(search) + ", 0, 0, 'Last', 'AuditPlanWorkAttachmentType', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowPrevious(int id, string search = "") { return "exec " + SysDataSP + " 'AuditPlanWorkAttachmentType_Select', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ", " + Utils.valNull(search) + ", 0, 0, 'Previous', 'AuditPlanWorkAttachmentType', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowNext(int id, string search = "") { return "exec " + SysDataSP + " 'AuditPlanWorkAttachmentType_Select', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ", " + Utils.valNull(search) + ", 0, 0, 'Next', 'AuditPlanWorkAttachmentType', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 
 
     }
@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " 'AuditPlanWorkAttachmentType_Select', " +
                 Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                Utils.GetSessionValue(Sessions.SessionID, "") +
+                Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) +
                 (this.EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true)) +
                 (this.EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true)) +
                 (this.AuditPlanWorkAttachmentTypeName_1 == null ? "" : ",@AuditPlanWorkAttachmentTypeName_1=" + Utils.valNull(this.AuditPlanWorkAttachmentTypeName_1) ) +

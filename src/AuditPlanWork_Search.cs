@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
     // can start with ", ". Reordering them would leave a stray leading comma.
     return "exec " +SysDataSP+" "
     + " @UserEntryID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")
-    + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
+    + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, ""))
  //---- Exact Numbers Search 
     + (EntryID_1 == null ? "" :", @EntryID="+ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
     + (EntryID_2 == null ? "" :", @EntryID_2="+ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))

@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             return
                 " EXECUTE " + SysDataSP +
                 " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
-                " @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + "," +
+                " @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," +
                 " @search = N" + Utils.valNull(search) + "," +
                 " @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)  + "," +
                 " @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) +
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
             return
                 " EXECUTE " + SysDataSP +
                 " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
-                " @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + "," +
+                " @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," +
                 " @search = N" + Utils.valNull(search) + "," +
                 " @idFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 "";
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             return
                 " EXECUTE " + SysDataSP +
                 " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
-                " @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + "," +
+                " @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," +
                 " @search = N" + Utils.valNull(search) + "," +
                  " @idLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)  +
                 "";
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
             return
                 " EXECUTE " + SysDataSP +
                 " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
-                " @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + "," +
+                " @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," +
                 " @search = N" + Utils.valNull(search) + "," +
                 " @idPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 "";
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
             return
                 " EXECUTE " + SysDataSP +
                 " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
-                " @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + "," +
+                " @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," +
                 " @search = N" + Utils.valNull(search) + "," +
                  " @idNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 "";
@@ -270,7 +270,7 @@ namespace ErpWeb.Services.Models
             return
                 " EXECUTE " + SysDataSP +
                 " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
-                " @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                " @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                  (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
                 (GarvaliaDeviceFK_1 == null ? "" : ", @GarvaliaDeviceFK_1 = " + Utils.valNull(GarvaliaDeviceFK_1.ToString(), true)) +

@@ -224,23 +224,23 @@ namespace ErpWeb.Services.Models {
 		public static string SysDataSP { private get; set; } = "dbo.spBailRequests";
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-			return $"exec " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + "@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + "@SearchArg=" + Utils.valNull(search) + ", " + "@PageNo=" + pageNo + ", " + "@PageSize=" + pageSize + "";
+			return $"exec " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + "@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " + "@SearchArg=" + Utils.valNull(search) + ", " + "@PageNo=" + pageNo + ", " + "@PageSize=" + pageSize + "";
 		} 
 
 		public static string RowFirst(int id, string search = "") {
-			return $"exec " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + "@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + "@SearchArg=" + Utils.valNull(search) + ", " + "@EntryID=" + id + "";
+			return $"exec " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + "@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " + "@SearchArg=" + Utils.valNull(search) + ", " + "@EntryID=" + id + "";
 		}
 
 		public static string RowLast(int id, string search = "") {
-			return $"exec " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + "@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + "@SearchArg=" + Utils.valNull(search) + ", " + "@EntryID_Last=" + id + "";
+			return $"exec " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + "@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " + "@SearchArg=" + Utils.valNull(search) + ", " + "@EntryID_Last=" + id + "";
 		}
 
 		public static string RowPrevious(int id, string search = "") {
-			return $"exec " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + "@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + "@SearchArg=" + Utils.valNull(search) + ", " + "@EntryID_Previous=" + id + "";
+			return $"exec " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + "@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " + "@SearchArg=" + Utils.valNull(search) + ", " + "@EntryID_Previous=" + id + "";
 		}
 
 		public static string RowNext(int id, string search = "") {
-			return $"exec " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + "@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + "@SearchArg=" + Utils.valNull(search) + ", " + "@EntryID_Next=" + id + "";
+			return $"exec " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + "@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " + "@SearchArg=" + Utils.valNull(search) + ", " + "@EntryID_Next=" + id + "";
 		}
 	
 	}

@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC " + SysDataSP + @" @pActionType = 'ALL'"
                 + @", @pUserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                + @", @pSessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+                + @", @pSessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + @", @pSearch = " + MyCode.Utils.valNull(search)
                 + @", @pPageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
                 + @", @pPageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC " + SysDataSP + @" @pActionType = 'FIRST'"
                 + @", @pUserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                + @", @pSessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+                + @", @pSessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + @", @pSearch = " + MyCode.Utils.valNull(search)
                 + @", @pID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC " + SysDataSP + @" @pActionType = 'LAST'"
                 + @", @pUserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                + @", @pSessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+                + @", @pSessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + @", @pSearch = " + MyCode.Utils.valNull(search)
                 + @", @pID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC " + SysDataSP + @" @pActionType = 'PREVIOUS'"
                 + @", @pUserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                + @", @pSessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+                + @", @pSessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + @", @pSearch = " + MyCode.Utils.valNull(search)
                 + @", @pID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC " + SysDataSP + @" @pActionType = 'NEXT'"
                 + @", @pUserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                + @", @pSessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+                + @", @pSessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + @", @pSearch = " + MyCode.Utils.valNull(search)
                 + @", @pID = " + id.ToString(CultureInfo.InvariantCulture);
         }

@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         {
             string sql = @"EXEC " + this.SysDataSP + @" @pActionType = 'SEARCH'"
                 + @", @pUserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                + @", @pSessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1");
+                + @", @pSessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"));
             sql = sql + (EntryID_1.HasValue ? @", @pEntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "");
             sql = sql + (EntryID_2.HasValue ? @", @pEntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "");
             sql = sql + (BailRequestAttachmentTypeName_1 != null ? @", @pBailRequestAttachmentTypeName_1 = " + Utils.valNull(BailRequestAttachmentTypeName_1) : "");

@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
         {
             string sql = @"EXEC " + this.SysDataSP + @" @pActionType = 'SEARCH'"
                 + @", @pUserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                + @", @pSessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1");
+                + @", @pSessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"));
             sql = sql + (EntryID_1.HasValue ? @", @pEntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "");
             sql = sql + (EntryID_2.HasValue ? @", @pEntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "");
             sql = sql + (BailRequestFK_1.HasValue ? @", @pBailRequestFK_1 = " + Utils.valNull(BailRequestFK_1.ToString(), true) : "");

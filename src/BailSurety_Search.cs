@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return @"exec " + this.SysDataSP + @" @search = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
+            return @"exec " + this.SysDataSP + @" @search = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
 
                 + (this.EntryID_1 == null ? "" : @", @EntryID_1 = " + Utils.valNull(this.EntryID_1.ToString(), true))
                 + (this.EntryID_2 == null ? "" : @", @EntryID_2 = " + Utils.valNull(this.EntryID_2.ToString(), true))

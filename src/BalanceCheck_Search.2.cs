@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             return String.Concat(
             " Exec ", SysDataSP,
            @" @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1"),
-           @" , @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1"),
+           @" , @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")),
             EntryID_1.HasValue ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), isNumeric: true) : "",
             EntryID_2.HasValue ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), isNumeric: true) : "",
             TagId_1 != null ? ", @TagId_1 = " + Utils.valNull(TagId_1, isNumeric: true) : "",

@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                   + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "")
-                  + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "")
+                  + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))
                   + ",@search=N" + Utils.valNull(search)
                   + ",@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                   + ",@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                   + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "")
-                  + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "")
+                  + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))
                   + ",@search=N" + Utils.valNull(search)
                   + ",@FirstEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                   + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "")
-                  + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "")
+                  + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))
                   + ",@search=N" + Utils.valNull(search)
                   + ",@LastEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                   + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "")
-                  + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "")
+                  + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))
                   + ",@search=N" + Utils.valNull(search)
                   + ",@PrevEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                   + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "")
-                  + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "")
+                  + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))
                   + ",@search=N" + Utils.valNull(search)
                   + ",@NextEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

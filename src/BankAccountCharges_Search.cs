@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "exec " + SysDataSP + " " + "null,"  + "@SessionEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionRef = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+            return "exec " + SysDataSP + " " + "null,"  + "@SessionEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionRef = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
             + (EntryID_1.HasValue ? ",@EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true) : "")
             + (EntryID_2.HasValue ? ",@EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true) : "")
             + (CustomerBankAccountFK_1.HasValue ? ",@CustomerBankAccountFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CustomerBankAccountFK_1.ToString(),true) : "")

@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
 		{
 			return " exec " + SysDataSP +
 				" @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
-				", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") +
+				", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) +
 				", @Search = " + MyCode.Utils.valNull(search) +
 				", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
 				", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) +
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 		{
 			return " exec " + SysDataSP +
 				" @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
-				", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") +
+				", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) +
 				", @Search = " + MyCode.Utils.valNull(search) +
 				", @RowFirst_EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
 				"";
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
 		{
 			return " exec " + SysDataSP +
 				" @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
-				", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") +
+				", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) +
 				", @Search = " + MyCode.Utils.valNull(search) +
 				", @RowLast_EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
 				"";
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
 		{
 			return " exec " + SysDataSP +
 				" @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
-				", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") +
+				", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) +
 				", @Search = " + MyCode.Utils.valNull(search) +
 				", @RowPrevious_EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
 				"";
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 		{
 			return " exec " + SysDataSP +
 				" @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
-				", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") +
+				", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) +
 				", @Search = " + MyCode.Utils.valNull(search) +
 				", @RowNext_EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
 				"";

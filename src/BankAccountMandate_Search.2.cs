@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
         {
             return " exec " + SysDataSP +
                 " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
-                ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") +
+                ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) +
                 (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
                 (!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
                 (!CustomerBankAccountFK_1.HasValue ? "" : ", @CustomerBankAccountFK_1 = " + MyCode.Utils.valNull(CustomerBankAccountFK_1.ToString(), true)) +

@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         {
             var sql = @"exec " + SysDataSP + " 'ALL'" +
             ", " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + // @LoginEntryID
-            ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + // @SessionID
+            ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + // @SessionID
             ", " + Utils.valNull(search) + // @Search
             ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + // @PageNo
             ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); // @PageSize
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
         {
             var sql = @"exec " + SysDataSP + " 'First'" +
             ", " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + // @LoginEntryID
-            ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + // @SessionID
+            ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + // @SessionID
             ", " + Utils.valNull(search) + // @Search
             ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); // @ID
             return sql;
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
         {
             var sql = @"exec " + SysDataSP + " 'Last'" +
             ", " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + // @LoginEntryID
-            ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + // @SessionID
+            ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + // @SessionID
             ", " + Utils.valNull(search) + // @Search
             ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); // @ID
             return sql;
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
         {
             var sql = @"exec " + SysDataSP + " 'Previous'" +
             ", " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + // @LoginEntryID
-            ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + // @SessionID
+            ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + // @SessionID
             ", " + Utils.valNull(search) + // @Search
             ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); // @ID
             return sql;
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
         {
             var sql = @"exec " + SysDataSP + " 'Next'" +
             ", " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + // @LoginEntryID
-            ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + // @SessionID
+            ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + // @SessionID
             ", " + Utils.valNull(search) + // @Search
             ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); // @ID
             return sql;
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
             // stays on its own parameter. Only EntryID_2 of the *_2 fields is sent.
             var sql = @"exec " + SysDataSP + " 'AllSearch'" +
             ", " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + // @LoginEntryID
-            ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + // @SessionID
+            ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + // @SessionID
             ", " + Utils.valNull(EntryID_1?.ToString(), isNumeric: true) + // @EntryID
             ", " + Utils.valNull(EntryID_2?.ToString(), isNumeric: true) + // @EntryID2
             ", " + Utils.valNull(BankChargesTypeName_1) + // @BankChargesTypeName

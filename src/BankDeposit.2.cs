@@ -505,22 +505,22 @@ namespace ErpWeb.Services.Models
 
         #if REPEAT // built in BankDeposit.cs
         public static string ALL(string search="", int pageNo=1, int pageSize=25) {
-            return "EXEC " + SysDataSP + " " + "@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + ", @SearchText=" + Utils.valNull(search) + ", @PageNo="+pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)+", @PageSize="+pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " " + "@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ", @SearchText=" + Utils.valNull(search) + ", @PageNo="+pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)+", @PageSize="+pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in BankDeposit.cs
         public static string RowFirst(int id, string search="") {
-            return "EXEC " + SysDataSP + " " + "@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + ", @SearchText=" + Utils.valNull(search) + ", @WhereClause=' Where tbBankDeposit.EntryID='+cast("+id.ToString(System.Globalization.CultureInfo.InvariantCulture)+" as varchar)";
+            return "EXEC " + SysDataSP + " " + "@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ", @SearchText=" + Utils.valNull(search) + ", @WhereClause=' Where tbBankDeposit.EntryID='+cast("+id.ToString(System.Globalization.CultureInfo.InvariantCulture)+" as varchar)";
         }
         public static string RowLast(int id, string search="") {
-            return "EXEC " + SysDataSP + " " + "@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + ", @SearchText=" + Utils.valNull(search) + ", @WhereClause=' Where tbBankDeposit.EntryID='+cast("+id.ToString(System.Globalization.CultureInfo.InvariantCulture)+" as varchar)";
+            return "EXEC " + SysDataSP + " " + "@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ", @SearchText=" + Utils.valNull(search) + ", @WhereClause=' Where tbBankDeposit.EntryID='+cast("+id.ToString(System.Globalization.CultureInfo.InvariantCulture)+" as varchar)";
         }
         public static string RowPrevious(int id, string search="") {
-            return "EXEC " + SysDataSP + " " + "@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + ", @SearchText=" + Utils.valNull(search) + ", @WhereClause=' Where tbBankDeposit.EntryID='+cast("+id.ToString(System.Globalization.CultureInfo.InvariantCulture)+" as varchar)";
+            return "EXEC " + SysDataSP + " " + "@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ", @SearchText=" + Utils.valNull(search) + ", @WhereClause=' Where tbBankDeposit.EntryID='+cast("+id.ToString(System.Globalization.CultureInfo.InvariantCulture)+" as varchar)";
         }
         public static string RowNext(int id, string search="") {
-            return "EXEC " + SysDataSP + " " + "@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + ", @SearchText=" + Utils.valNull(search) + ", @WhereClause=' Where tbBankDeposit.EntryID='+cast("+id.ToString(System.Globalization.CultureInfo.InvariantCulture)+" as varchar)";
+            return "EXEC " + SysDataSP + " " + "@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ", @SearchText=" + Utils.valNull(search) + ", @WhereClause=' Where tbBankDeposit.EntryID='+cast("+id.ToString(System.Globalization.CultureInfo.InvariantCulture)+" as varchar)";
         }
         #endif
     }

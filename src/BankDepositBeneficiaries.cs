@@ -244,7 +244,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return $"{"exec spGetListTable"}{SysDataSP}{" @UserFK="}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}{",@SessionFK="}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}{",@FilterClause="}{ErpWeb.Services.MyCode.Utils.valNull(search)}{",@PageNo="}{pageNo.ToString(CultureInfo.InvariantCulture)}{",@PageSize="}{pageSize.ToString(CultureInfo.InvariantCulture)}";
+			return $"{"exec spGetListTable"}{SysDataSP}{" @UserFK="}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}{",@SessionFK="}{ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))}{",@FilterClause="}{ErpWeb.Services.MyCode.Utils.valNull(search)}{",@PageNo="}{pageNo.ToString(CultureInfo.InvariantCulture)}{",@PageSize="}{pageSize.ToString(CultureInfo.InvariantCulture)}";
 		}
 
 		/// <summary>
@@ -252,7 +252,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static string RowFirst(int id, string search = "")
 		{
-			return $"{"exec spGetListTable"}{SysDataSP}{" @UserFK="}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}{",@SessionFK="}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}{",@FilterClause="}{ErpWeb.Services.MyCode.Utils.valNull(search)}{",@RowFirst="}{id.ToString(CultureInfo.InvariantCulture)}";
+			return $"{"exec spGetListTable"}{SysDataSP}{" @UserFK="}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}{",@SessionFK="}{ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))}{",@FilterClause="}{ErpWeb.Services.MyCode.Utils.valNull(search)}{",@RowFirst="}{id.ToString(CultureInfo.InvariantCulture)}";
 		}
 
 		/// <summary>
@@ -260,7 +260,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static string RowLast(int id, string search = "")
 		{
-			return $"{"exec spGetListTable"}{SysDataSP}{" @UserFK="}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}{",@SessionFK="}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}{",@FilterClause="}{ErpWeb.Services.MyCode.Utils.valNull(search)}{",@RowLast="}{id.ToString(CultureInfo.InvariantCulture)}";
+			return $"{"exec spGetListTable"}{SysDataSP}{" @UserFK="}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}{",@SessionFK="}{ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))}{",@FilterClause="}{ErpWeb.Services.MyCode.Utils.valNull(search)}{",@RowLast="}{id.ToString(CultureInfo.InvariantCulture)}";
 		}
 
 		/// <summary>
@@ -268,7 +268,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static string RowPrevious(int id, string search = "")
 		{
-			return $"{"exec spGetListTable"}{SysDataSP}{" @UserFK="}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}{",@SessionFK="}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}{",@FilterClause="}{ErpWeb.Services.MyCode.Utils.valNull(search)}{",@RowPrevious="}{id.ToString(CultureInfo.InvariantCulture)}";
+			return $"{"exec spGetListTable"}{SysDataSP}{" @UserFK="}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}{",@SessionFK="}{ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))}{",@FilterClause="}{ErpWeb.Services.MyCode.Utils.valNull(search)}{",@RowPrevious="}{id.ToString(CultureInfo.InvariantCulture)}";
 		}
 
 		/// <summary>
@@ -276,7 +276,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static string RowNext(int id, string search = "")
 		{
-			return $"{"exec spGetListTable"}{SysDataSP}{" @UserFK="}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}{",@SessionFK="}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}{",@FilterClause="}{ErpWeb.Services.MyCode.Utils.valNull(search)}{",@RowNext="}{id.ToString(CultureInfo.InvariantCulture)}";
+			return $"{"exec spGetListTable"}{SysDataSP}{" @UserFK="}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}{",@SessionFK="}{ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))}{",@FilterClause="}{ErpWeb.Services.MyCode.Utils.valNull(search)}{",@RowNext="}{id.ToString(CultureInfo.InvariantCulture)}";
 		}
 		#endregion
 		public string AgencyCode { get; set; }

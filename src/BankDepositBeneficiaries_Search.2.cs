@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             string toReturn = "";
-            toReturn += " " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") + "";
+            toReturn += " " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + "";
             
 	        toReturn += "," + Utils.valNull(EntryID_1?.ToString(), true);
 	        toReturn += "," + Utils.valNull(EntryID_2?.ToString(), true);

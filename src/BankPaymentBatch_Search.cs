@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         {
             return $" exec {QuoteProcedureName(SysDataSP)} " +
                    $" {Utils.GetSessionValue(Sessions.UserEntryID, "")} " +
-                   $" , {Utils.GetSessionValue(Sessions.SessionID, "")} " +
+                   $" , {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))} " +
                    $" {(EntryID_1.HasValue ? ", " + Utils.valNull(EntryID_1.ToString(), true) : "")} " +
                    $" {(EntryID_2.HasValue ? ", " + Utils.valNull(EntryID_2.ToString(), true) : "")} " +
                    $" {(BatchName_1 != null ? ", " + Utils.valNull(BatchName_1, false) : "")} " +

@@ -50,32 +50,32 @@ namespace ErpWeb.Services.Models
 		/// builds the exec statement of the data procedure for one page of the list
 		/// </summary>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25 ) { 
-             return        "exec " +SysDataSP+ " @SessionUserEntryID=" +Utils.GetSessionValue(Sessions.UserEntryID, "0")+ ",@SessionID=" +Utils.GetSessionValue(Sessions.SessionID, "0")
+             return        "exec " +SysDataSP+ " @SessionUserEntryID=" +Utils.GetSessionValue(Sessions.UserEntryID, "0")+ ",@SessionID=" +Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                          + ",@SearchString='" + SqlText(search) + "'"
                          + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture); 
         } 
 
         public static string RowFirst(int id , string search = "")  { 
-             return        "exec " +SysDataSP+ " @SessionUserEntryID=" +Utils.GetSessionValue(Sessions.UserEntryID, "0")+ ",@SessionID=" +Utils.GetSessionValue(Sessions.SessionID, "0")
+             return        "exec " +SysDataSP+ " @SessionUserEntryID=" +Utils.GetSessionValue(Sessions.UserEntryID, "0")+ ",@SessionID=" +Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                          + ",@SearchString='" + SqlText(search) + "'"
                          + ",@RowFirstID=" + id.ToString(CultureInfo.InvariantCulture); 
         }
 
         public static string RowLast (int id , string search = "")  {  
-             return        "exec " +SysDataSP+ " @SessionUserEntryID=" +Utils.GetSessionValue(Sessions.UserEntryID, "0")+ ",@SessionID=" +Utils.GetSessionValue(Sessions.SessionID, "0")
+             return        "exec " +SysDataSP+ " @SessionUserEntryID=" +Utils.GetSessionValue(Sessions.UserEntryID, "0")+ ",@SessionID=" +Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                          + ",@SearchString='" + SqlText(search) + "'"
                          + ",@RowLastID=" + id.ToString(CultureInfo.InvariantCulture);                        
         }
 
 
         public static string RowPrevious (int id , string search = "")  {     
-             return        "exec " +SysDataSP+ " @SessionUserEntryID=" +Utils.GetSessionValue(Sessions.UserEntryID, "0")+ ",@SessionID=" +Utils.GetSessionValue(Sessions.SessionID, "0")
+             return        "exec " +SysDataSP+ " @SessionUserEntryID=" +Utils.GetSessionValue(Sessions.UserEntryID, "0")+ ",@SessionID=" +Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                          + ",@SearchString='" + SqlText(search) + "'"
                          + ",@RowPreviousID=" + id.ToString(CultureInfo.InvariantCulture); 
         }  
 
         public static string RowNext (int id , string search = "")  {  
-             return         "exec " +SysDataSP+ " @SessionUserEntryID=" +Utils.GetSessionValue(Sessions.UserEntryID, "0")+ ",@SessionID=" +Utils.GetSessionValue(Sessions.SessionID, "0")
+             return         "exec " +SysDataSP+ " @SessionUserEntryID=" +Utils.GetSessionValue(Sessions.UserEntryID, "0")+ ",@SessionID=" +Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                          + ",@SearchString='" + SqlText(search) + "'"
                          + ",@RowNextID=" + id.ToString(CultureInfo.InvariantCulture);
         }  

@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC dbo.SP_BankTransaction_Search " + SysDataSP + " " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")  + ", " +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")  +
+                ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))  +
 	            (EntryID_1.HasValue ? ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
 	            (EntryID_2.HasValue ? ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +
 	            (SenderFK_1.HasValue ? ", " + ErpWeb.Services.MyCode.Utils.valNull(SenderFK_1.ToString(), true) : "") +

@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search="",int pageNo=1,int pageSize=25)
         {
-            return "exec " + SysDataSP + " 'BenefitInKind_ALL'"+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") 
+            return "exec " + SysDataSP + " 'BenefitInKind_ALL'"+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) 
             	+ ",@_SearchRowsView_BenefitInKind = N" + Utils.valNull(search)
             	+ ",@PageNumber="+ pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
             	+ ",@PageSize="+ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -168,28 +168,28 @@ namespace ErpWeb.Services.Models
 
         public static string RowFirst(int id,string search="")
         {
-            return "exec " + SysDataSP + " 'BenefitInKind_ROW_First'" + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") 
+            return "exec " + SysDataSP + " 'BenefitInKind_ROW_First'" + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) 
              	+ ",@_SearchRowsView_BenefitInKind = N" + Utils.valNull(search)
             	+ ",@_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id,string search="")
         {
-            return "exec " + SysDataSP + " 'BenefitInKind_ROW_Last'"+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") 
+            return "exec " + SysDataSP + " 'BenefitInKind_ROW_Last'"+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) 
              	+ ",@_SearchRowsView_BenefitInKind = N" + Utils.valNull(search)
             	+ ",@_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id,string search="")
         {
-            return "exec " + SysDataSP + " 'BenefitInKind_ROW_Previous'"+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") 
+            return "exec " + SysDataSP + " 'BenefitInKind_ROW_Previous'"+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) 
              	+ ",@_SearchRowsView_BenefitInKind = N" + Utils.valNull(search)
             	+ ",@_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id,string search="")
         {
-            return "exec " + SysDataSP + " 'BenefitInKind_ROW_Next'"+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") 
+            return "exec " + SysDataSP + " 'BenefitInKind_ROW_Next'"+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) 
             	+ ",@_SearchRowsView_BenefitInKind = N" + Utils.valNull(search)
             	+ ",@_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

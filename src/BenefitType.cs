@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in BenefitType.2.cs
         public static string ALL(string search="",int pageNo=1,int pageSize=25)
         {
-            return "exec " + SysDataSP + " 'BenefitType_ALL'"+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") 
+            return "exec " + SysDataSP + " 'BenefitType_ALL'"+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) 
             	+ ",@_SearchRowsView_BenefitType = N" + Utils.valNull(search)
             	+ ",@PageNumber="+ pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
             	+ ",@PageSize="+ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in BenefitType.2.cs
         public static string RowFirst(int id,string search="")
         {
-            return "exec " + SysDataSP + " 'BenefitType_ROW_First'" + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") 
+            return "exec " + SysDataSP + " 'BenefitType_ROW_First'" + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) 
              	+ ",@_SearchRowsView_BenefitType = N" + Utils.valNull(search)
             	+ ",@_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in BenefitType.2.cs
         public static string RowLast(int id,string search="")
         {
-            return "exec " + SysDataSP + " 'BenefitType_ROW_Last'"+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") 
+            return "exec " + SysDataSP + " 'BenefitType_ROW_Last'"+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) 
              	+ ",@_SearchRowsView_BenefitType = N" + Utils.valNull(search)
             	+ ",@_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in BenefitType.2.cs
         public static string RowPrevious(int id,string search="")
         {
-            return "exec " + SysDataSP + " 'BenefitType_ROW_Previous'"+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") 
+            return "exec " + SysDataSP + " 'BenefitType_ROW_Previous'"+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) 
              	+ ",@_SearchRowsView_BenefitType = N" + Utils.valNull(search)
             	+ ",@_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in BenefitType.2.cs
         public static string RowNext(int id,string search="")
         {
-            return "exec " + SysDataSP + " 'BenefitType_ROW_Next'"+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") 
+            return "exec " + SysDataSP + " 'BenefitType_ROW_Next'"+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) 
             	+ ",@_SearchRowsView_BenefitType = N" + Utils.valNull(search)
             	+ ",@_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

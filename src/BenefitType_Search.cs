@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 		public BenefitType_Search() { }
 		
 		public string Search() {
-			return "exec " + SysDataSP + " 'BenefitType_SEARCH',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") 
+			return "exec " + SysDataSP + " 'BenefitType_SEARCH',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) 
 		 	+ (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(),true) + "")
 			+ (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(),true) + "")
 			+ (BenefitTypeName_1 is null? "" : ",@BenefitTypeName_1=" + Utils.valNull(BenefitTypeName_1, false) + "");

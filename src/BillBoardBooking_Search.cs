@@ -232,7 +232,7 @@ public int? BillDetailsFK_2 { get; set; }
 				// value HasValue, so the empty defaults never reach the string.
 				return SysDataSP 
 						+ @" Where BranchFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-						+ @" And SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1")
+						+ @" And SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
 						+ (EntryID_1.HasValue?" And " + strEntryID_1:"")
 						+ (EntryID_2.HasValue?" And " + strEntryID_2:"")
 						+ (BillBoardRateFK_1.HasValue?" And " + strBillBoardRateFK_1:"")

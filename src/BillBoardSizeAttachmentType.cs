@@ -112,13 +112,13 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "" , int pageNo = 1 , int pageSize = 25)
         {
-            return  @"exec dbo.p00000_Model @ModeIn=N'list', @DataspaceIn=N'" + SysDataSP + @"', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + @", @UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + @", @search=" + Utils.valNull(search) + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return  @"exec dbo.p00000_Model @ModeIn=N'list', @DataspaceIn=N'" + SysDataSP + @"', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + @", @UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + @", @search=" + Utils.valNull(search) + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
 
-            return @"exec dbo.p00000_Model @ModeIn=N'first', @DataspaceIn=N'" + SysDataSP + @"', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + @", @UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + @", @search=" + Utils.valNull(search) + @"
+            return @"exec dbo.p00000_Model @ModeIn=N'first', @DataspaceIn=N'" + SysDataSP + @"', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + @", @UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + @", @search=" + Utils.valNull(search) + @"
 	, @EntryID_1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
              
         }
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
 
-            return @"exec dbo.p00000_Model @ModeIn=N'last', @DataspaceIn=N'" + SysDataSP + @"', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + @", @UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + @", @search=" + Utils.valNull(search) + @"
+            return @"exec dbo.p00000_Model @ModeIn=N'last', @DataspaceIn=N'" + SysDataSP + @"', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + @", @UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + @", @search=" + Utils.valNull(search) + @"
 	, @EntryID_1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
              
         }
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
 
-            return @"exec dbo.p00000_Model @ModeIn=N'previous', @DataspaceIn=N'" + SysDataSP + @"', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + @", @UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + @", @search=" + Utils.valNull(search) + @"
+            return @"exec dbo.p00000_Model @ModeIn=N'previous', @DataspaceIn=N'" + SysDataSP + @"', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + @", @UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + @", @search=" + Utils.valNull(search) + @"
 	, @EntryID_1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
              
         }
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
 
-            return @"exec dbo.p00000_Model @ModeIn=N'next', @DataspaceIn=N'" + SysDataSP + @"', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + @", @UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + @", @search=" + Utils.valNull(search) + @"
+            return @"exec dbo.p00000_Model @ModeIn=N'next', @DataspaceIn=N'" + SysDataSP + @"', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + @", @UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + @", @search=" + Utils.valNull(search) + @"
 	, @EntryID_1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
              
         }

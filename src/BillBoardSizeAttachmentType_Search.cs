@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         public string Search()
 {
     return 
-            @"exec dbo.p00000_Model @ModeIn=N'model', @DataspaceIn=N'" + SysDataSP + @"', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + @", @UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + @"" + 
+            @"exec dbo.p00000_Model @ModeIn=N'model', @DataspaceIn=N'" + SysDataSP + @"', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + @", @UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + @"" + 
 	(EntryID_1 != null ? ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") + 
 	(EntryID_2 != null ? ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "") + 
 	(BillBoardSizeAttachmentTypeName_1 != null ? ", @BillBoardSizeAttachmentTypeName_1=" + Utils.valNull(BillBoardSizeAttachmentTypeName_1, false) : "") + 

@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
         public string Search()
 {
     return 
-            @"exec dbo.p00000_Model @ModeIn=N'model', @DataspaceIn=N'" + SysDataSP + @"', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + @", @UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + @"" + 
+            @"exec dbo.p00000_Model @ModeIn=N'model', @DataspaceIn=N'" + SysDataSP + @"', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + @", @UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + @"" + 
 	(EntryID_1 != null ? ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") + 
 	(EntryID_2 != null ? ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "") + 
 	(BillBoardSizeFK_1 != null ? ", @BillBoardSizeFK_1=" + Utils.valNull(BillBoardSizeFK_1.ToString(), true) : "") + 

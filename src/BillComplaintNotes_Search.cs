@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 					"    select " 
 					+ SysDataSP 
 					+ "       @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") 
-					+ "	   ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") 
+					+ "	   ,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) 
 					+ ( EntryID_1.HasValue 
 							? "       ,@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) 
 							: "") 

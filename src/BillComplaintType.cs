@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
 				" select " 
 				+ SysDataSP 
 				+ "       @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") 
-				+ "	   ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") 
+				+ "	   ,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) 
 				+ "       ,@Search = " + Utils.valNull(search) 
 				+ "       ,@PageNo = " + Convert.ToString(pageNo,CultureInfo.InvariantCulture) 
 				+ "       ,@PageSize = " + Convert.ToString(pageSize,CultureInfo.InvariantCulture);
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
 				" select " 
 				+ SysDataSP 
 				+ "       @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") 
-				+ "	   ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") 
+				+ "	   ,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) 
 				+ "       ,@Search = " + Utils.valNull(search) 
 				+ "       ,@ID = " + Convert.ToString(id,CultureInfo.InvariantCulture)
 				+ "";
@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
 				" select " 
 				+ SysDataSP 
 				+ "       @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") 
-				+ "	   ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") 
+				+ "	   ,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) 
 				+ "       ,@Search = " + Utils.valNull(search) 
 				+ "       ,@LastID = " + Convert.ToString(id,CultureInfo.InvariantCulture)
 				+ "";
@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
 				" select " 
 				+ SysDataSP 
 				+ "       @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") 
-				+ "	   ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") 
+				+ "	   ,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) 
 				+ "       ,@Search = " + Utils.valNull(search) 
 				+ "       ,@PreviousID = " + Convert.ToString(id,CultureInfo.InvariantCulture)
 				+ "";
@@ -246,7 +246,7 @@ namespace ErpWeb.Services.Models
 				" select " 
 				+ SysDataSP 
 				+ "       @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") 
-				+ "	   ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") 
+				+ "	   ,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) 
 				+ "       ,@Search = " + Utils.valNull(search) 
 				+ "       ,@NextID = " + Convert.ToString(id,CultureInfo.InvariantCulture) 
 				+ "";

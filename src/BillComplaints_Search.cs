@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
         {
             return @"[BillComplaints].[usp_BillComplaints_Search] " + SysDataSP +
                    @" @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                   @",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                   @",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                    (EntryID_1.HasValue ? ",@EntryID=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
                    (EntryID_2.HasValue ? ",@EntryIDMax=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
                    (BilledCustomerFK_1.HasValue ? ",@BilledCustomerFK=" + Utils.valNull(BilledCustomerFK_1.ToString(), true) : "") +

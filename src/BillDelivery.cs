@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
 			return $"exec SelectBillDelivery_X " +
 			$"{SysDataSP}" +
 			$", {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}" +
-			$", {Utils.GetSessionValue(Sessions.SessionID, "-1")}" +
+			$", {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))}" +
 			$", {Utils.valNull(search)}" +
 			$", {pageNo.ToString(CultureInfo.InvariantCulture)}" +
 			$", {pageSize.ToString(CultureInfo.InvariantCulture)}";
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
 			return $"exec SelectBillDelivery_X " +
 			$"{SysDataSP}" +
 			$", {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}" +
-			$", {Utils.GetSessionValue(Sessions.SessionID, "-1")}" +
+			$", {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))}" +
 			$", {Utils.valNull(search)}" +
 			$", @RowFirstNumberOfId={id.ToString(CultureInfo.InvariantCulture)}";
 		}
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
 			return $"exec SelectBillDelivery_X " +
 			$"{SysDataSP}" +
 			$", {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}" +
-			$", {Utils.GetSessionValue(Sessions.SessionID, "-1")}" +
+			$", {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))}" +
 			$", {Utils.valNull(search)}" +
 			$", @RowLastNumberOfId={id.ToString(CultureInfo.InvariantCulture)}";
 		}
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
 			return $"exec SelectBillDelivery_X " +
 			$"{SysDataSP}" +
 			$", {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}" +
-			$", {Utils.GetSessionValue(Sessions.SessionID, "-1")}" +
+			$", {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))}" +
 			$", {Utils.valNull(search)}" +
 			$", @RowPreviousNumberOfId={id.ToString(CultureInfo.InvariantCulture)}";
 		}
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
 			return $"exec SelectBillDelivery_X " +
 			$"{SysDataSP}" +
 			$", {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}" +
-			$", {Utils.GetSessionValue(Sessions.SessionID, "-1")}" +
+			$", {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))}" +
 			$", {Utils.valNull(search)}" +
 			$", @RowNextNumberOfId={id.ToString(CultureInfo.InvariantCulture)}";
 		}
@@ -237,7 +237,7 @@ namespace ErpWeb.Services.Models
 			return $"exec SelectBillDelivery_X " +
 			$"{SysDataSP}" +
 			$", {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}" +
-			$", {Utils.GetSessionValue(Sessions.SessionID, "-1")}" +
+			$", {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))}" +
 			$"{(!EntryID_1.HasValue ? ", null" : ", " + Utils.valNull(EntryID_1?.ToString(), true) + "")}" +
 			$"{(!EntryID_2.HasValue ? ", null" : ", " + Utils.valNull(EntryID_2?.ToString(), true) + "")}" +
 			$"{(!BillHeaderFK_1.HasValue ? ", null" : ", " + Utils.valNull(BillHeaderFK_1?.ToString(), true) + "")}" +

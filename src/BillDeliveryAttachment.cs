@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
             int pageSize = 25)
         {
             return ""
-                + "EXEC " + SysDataSP + ".[BillDeliveryAttachment_SYS] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + "EXEC " + SysDataSP + ".[BillDeliveryAttachment_SYS] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @Search=" + Utils.valNull(search) + ""
                 + ", @GetTotalsOnly=0"
                 + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return ""
-                + "EXEC " + SysDataSP + ".[BillDeliveryAttachment_SYS] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + "EXEC " + SysDataSP + ".[BillDeliveryAttachment_SYS] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @Search=" + Utils.valNull(search) + ""
                 + ", @GetRowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
                 + ""
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return ""
-                + "EXEC " + SysDataSP + ".[BillDeliveryAttachment_SYS] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + "EXEC " + SysDataSP + ".[BillDeliveryAttachment_SYS] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @Search=" + Utils.valNull(search) + ""
                 + ", @GetRowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
                 + ""
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return ""
-                + "EXEC " + SysDataSP + ".[BillDeliveryAttachment_SYS] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + "EXEC " + SysDataSP + ".[BillDeliveryAttachment_SYS] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @Search=" + Utils.valNull(search) + ""
                 + ", @GetRowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
                 + ""
@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return ""
-                + "EXEC " + SysDataSP + ".[BillDeliveryAttachment_SYS] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + "EXEC " + SysDataSP + ".[BillDeliveryAttachment_SYS] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @Search=" + Utils.valNull(search) + ""
                 + ", @GetRowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
                 + ""

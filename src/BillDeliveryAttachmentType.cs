@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             int pageSize = 25)
         {
             return ""
-                + "EXEC " + SysDataSP + ".[BillDeliveryAttachmentType_SYS] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + "EXEC " + SysDataSP + ".[BillDeliveryAttachmentType_SYS] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @Search=" + Utils.valNull(search) + ""
                 + ", @GetTotalsOnly=0"
                 + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return ""
-                + "EXEC " + SysDataSP + ".[BillDeliveryAttachmentType_SYS] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + "EXEC " + SysDataSP + ".[BillDeliveryAttachmentType_SYS] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @Search=" + Utils.valNull(search) + ""
                 + ", @GetRowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
                 + ""
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return ""
-                + "EXEC " + SysDataSP + ".[BillDeliveryAttachmentType_SYS] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + "EXEC " + SysDataSP + ".[BillDeliveryAttachmentType_SYS] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @Search=" + Utils.valNull(search) + ""
                 + ", @GetRowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
                 + ""
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return ""
-                + "EXEC " + SysDataSP + ".[BillDeliveryAttachmentType_SYS] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + "EXEC " + SysDataSP + ".[BillDeliveryAttachmentType_SYS] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @Search=" + Utils.valNull(search) + ""
                 + ", @GetRowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
                 + ""
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return ""
-                + "EXEC " + SysDataSP + ".[BillDeliveryAttachmentType_SYS] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + "EXEC " + SysDataSP + ".[BillDeliveryAttachmentType_SYS] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @Search=" + Utils.valNull(search) + ""
                 + ", @GetRowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
                 + ""

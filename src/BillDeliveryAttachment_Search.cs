@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
         {
             return ""
                 + "EXEC " + SysDataSP + ".[BillDeliveryAttachment_SYS] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
-                ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + 
+                ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + 
                 (EntryID_1 == null ? "" :  ", @EntryID_From=" +Utils.valNull(EntryID_1.ToString(), isNumeric: true))  
                 + (EntryID_2 == null ? "" : ", @EntryID_To=" + Utils.valNull(EntryID_2.ToString(), isNumeric: true))  
                 + (BillDeliveryFK_1 == null ? "" : ", @BillDeliveryFKbetweenFrom=" + Utils.valNull(BillDeliveryFK_1.ToString(), isNumeric: true))  

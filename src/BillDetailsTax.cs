@@ -542,7 +542,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP +
                     " @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
-                    ",@_SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") +
+                    ",@_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) +
                     ",@_Search=" + Utils.valNull(search) +
                     ",@_PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
                     ",@_PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -551,7 +551,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP +
                     " @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
-                    ",@_SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") +
+                    ",@_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) +
                     ",@_Search=" + Utils.valNull(search) +
                     ",@_First=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -559,7 +559,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP +
             " @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
-            ",@_SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") +
+            ",@_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) +
             ",@_Search=" + Utils.valNull(search) +
             ",@_Last=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -567,7 +567,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP +
             " @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
-            ",@_SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") +
+            ",@_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) +
             ",@_Search=" + Utils.valNull(search) +
                     ",@_Previous=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -575,7 +575,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP +
             " @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
-            ",@_SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") +
+            ",@_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) +
             ",@_Search=" + Utils.valNull(search) +
             ",@_Next=" + id.ToString(CultureInfo.InvariantCulture);
         }

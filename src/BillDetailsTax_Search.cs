@@ -312,7 +312,7 @@ namespace ErpWeb.Services.Models
 
                         "@_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
 
-                        ",@_SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "")  +
+                        ",@_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))  +
 
                         (EntryID_1.HasValue ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
 

@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
             parts[2] = " '0', '', @UserFK=";
             parts[3] = Utils.GetSessionValue(Sessions.UserEntryID, "0");
             parts[4] = ", @SessionFK=";
-            parts[5] = Utils.GetSessionValue(Sessions.SessionID, "0");
+            parts[5] = Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"));
             parts[6] = !EntryID_1.HasValue ? "" : ", @EntryID_C1=" + Utils.valNull(EntryID_1.ToString(), true);
             parts[7] = !EntryID_2.HasValue ? "" : ", @EntryID_C2=" + Utils.valNull(EntryID_2.ToString(), true);
             parts[8] = !BillHeaderFK_1.HasValue ? "" : ", @BillHeaderFK_C1=" + Utils.valNull(BillHeaderFK_1.ToString(), true);

@@ -365,7 +365,7 @@ namespace ErpWeb.Services.Models
             return "{ call " + SysDataSP +
             "(\r\n" + "@p_Source_ID" + " = " + "select" +
             ",\r\n" + "@p_UserEntryId" + " = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
-            ",\r\n" + "@p_SessionID" + " = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") +
+            ",\r\n" + "@p_SessionID" + " = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) +
             (!this.EntryID_1.HasValue ? "" : ",\r\n" + "@EntryID_1" + " = " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true)) +
             (!this.EntryID_2.HasValue ? "" : ",\r\n" + "@EntryID_2" + " = " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true)) +
             (this.BillGroupName_1 == null ? "" : ",\r\n" + "@BillGroupName_1" + " = " + "N" + ErpWeb.Services.MyCode.Utils.valNull(BillGroupName_1, false)) +

@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             string string_result = "EXEC " + SysDataSP + " @EntityFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                                             + " , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+                                             + " , @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))
                                              + ( EntryID_1 != null ? " , @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
                                              + ( EntryID_2 != null ? " , @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
                                              + ( BillRef_1 != null ? " , @BillRef_1=$$" + MyCode.Utils.valNull(BillRef_1, isNumeric: false) : "")

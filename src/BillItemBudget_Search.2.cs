@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
 			string srch = "";
 			srch = $@"EXECUTE {SysDataSP}   
               @UserEntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")},
-              @SessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}
+              @SessionID = {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))}
               {(EntryID_1.HasValue ? $", @EntryID = {MyCode.Utils.valNull(EntryID_1.ToString(), true)}" : "")}
              {(EntryID_2.HasValue ? $", @EntryID2 = {MyCode.Utils.valNull(EntryID_2.ToString(), true)}" : "")}
             {(BillItemFK_1.HasValue ? $", @BillItemFK = {MyCode.Utils.valNull(BillItemFK_1.ToString(), true)}" : "")}

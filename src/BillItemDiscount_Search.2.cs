@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXECUTE [dbo].[" + (SysDataSP ?? "").Replace("]", "]]") + "] " +
             "  @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") +
-            ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") +
+            ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +
             (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
             (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
             (BillItemFK_1 == null ? "" : ", @BillItemFK_1 = " + Utils.valNull(BillItemFK_1.ToString(), true)) +

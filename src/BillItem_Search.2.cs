@@ -426,7 +426,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			string selectString = "exec " + SysDataSP
-				+ " @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "")
+				+ " @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " ,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))
 
 				+ (EntryID_1 != null ? " and BillItem.EntryID >= " + Utils.valNull(EntryID_1.ToString(), true) : "")
 				+ (EntryID_2 != null ? " and BillItem.EntryID <= " + Utils.valNull(EntryID_2.ToString(), true) : "")

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
             string SearchFilter =
                 "exec " + SysDataSP +
                 " @UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "-1") +
-                ", @SessionID = " + GetSessionValue(Sessions.SessionID, "-1") +
+                ", @SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "-1")) +
 
                 (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + valNull(EntryID_1.ToString(), true)) +
                 (!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + valNull(EntryID_2.ToString(), true)) +

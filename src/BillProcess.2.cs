@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP +
                             " @UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "-1") +
-                            ", @SessionID = " + GetSessionValue(Sessions.SessionID, "-1") +
+                            ", @SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "-1")) +
                             ", @ModelName = 'BillProcesses'" +
                             ", @Filter = " + valNull(search) +
                             ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) +
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP +
                             " @UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "-1") +
-                            ", @SessionID = " + GetSessionValue(Sessions.SessionID, "-1") +
+                            ", @SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "-1")) +
                             ", @ModelName = 'BillProcesses'" +
                             ", @Filter = " + valNull(search) +
                             ", @RowFirst = " + id.ToString(CultureInfo.InvariantCulture);
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP +
                             " @UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "-1") +
-                            ", @SessionID = " + GetSessionValue(Sessions.SessionID, "-1") +
+                            ", @SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "-1")) +
                             ", @ModelName = 'BillProcesses'" +
                             ", @Filter = " + valNull(search) +
                             ", @RowLast = " + id.ToString(CultureInfo.InvariantCulture);
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP +
                             " @UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "-1") +
-                            ", @SessionID = " + GetSessionValue(Sessions.SessionID, "-1") +
+                            ", @SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "-1")) +
                             ", @ModelName = 'BillProcesses'" +
                             ", @Filter = " + valNull(search) +
                             ", @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP +
                             " @UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "-1") +
-                            ", @SessionID = " + GetSessionValue(Sessions.SessionID, "-1") +
+                            ", @SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "-1")) +
                             ", @ModelName = 'BillProcesses'" +
                             ", @Filter = " + valNull(search) +
                             ", @RowNext = " + id.ToString(CultureInfo.InvariantCulture);

@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models {
         #region Search
         private string _SysDataSP = "spA_UserExecute ";
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
-        public string Search() { return SysDataSP + Utils.GetSessionValue(Sessions.UserEntryID, "1")+ ", " + Utils.GetSessionValue(Sessions.SessionID, "1")+ ", \"Search\"" + ", " + Utils.valNull(EntryID_1?.ToString(), true) + ", " + Utils.valNull(EntryID_2?.ToString(), true) + ", " + Utils.valNull(BillProviderName_1) + ", " + Utils.valNull(CustomerFK_1?.ToString(), true) + ", " + Utils.valNull(CustomerFK_2?.ToString(), true); }
+        public string Search() { return SysDataSP + Utils.GetSessionValue(Sessions.UserEntryID, "1")+ ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))+ ", \"Search\"" + ", " + Utils.valNull(EntryID_1?.ToString(), true) + ", " + Utils.valNull(EntryID_2?.ToString(), true) + ", " + Utils.valNull(BillProviderName_1) + ", " + Utils.valNull(CustomerFK_1?.ToString(), true) + ", " + Utils.valNull(CustomerFK_2?.ToString(), true); }
         #endregion
     }
 }

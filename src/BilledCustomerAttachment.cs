@@ -205,31 +205,31 @@ namespace ErpWeb.Services.Models {
         
         #if REPEAT // built in BilledCustomerAttachment.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-            return "SELECT * FROM [dbo].[" + SysDataSP + "] (" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + Utils.valNull(search) + ",NULL," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "SELECT * FROM [dbo].[" + SysDataSP + "] (" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," + Utils.valNull(search) + ",NULL," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in BilledCustomerAttachment.2.cs
         public static string RowFirst(int id, string search = "") {
-            return "SELECT * FROM [dbo].[" + SysDataSP + "] (" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + Utils.valNull(search) + ",0," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "SELECT * FROM [dbo].[" + SysDataSP + "] (" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," + Utils.valNull(search) + ",0," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in BilledCustomerAttachment.2.cs
         public static string RowLast(int id, string search = "") {
-            return "SELECT * FROM [dbo].[" + SysDataSP + "] (" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + Utils.valNull(search) + ",2," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "SELECT * FROM [dbo].[" + SysDataSP + "] (" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," + Utils.valNull(search) + ",2," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in BilledCustomerAttachment.2.cs
         public static string RowPrevious(int id, string search = "") {
-            return "SELECT * FROM [dbo].[" + SysDataSP + "] (" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + Utils.valNull(search) + ",-1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "SELECT * FROM [dbo].[" + SysDataSP + "] (" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," + Utils.valNull(search) + ",-1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in BilledCustomerAttachment.2.cs
         public static string RowNext(int id, string search = "") {
-            return "SELECT * FROM [dbo].[" + SysDataSP + "] (" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + Utils.valNull(search) + ",1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "SELECT * FROM [dbo].[" + SysDataSP + "] (" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," + Utils.valNull(search) + ",1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
     }

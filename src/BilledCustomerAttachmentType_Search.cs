@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models {
             get { return _isRequired_2; }
         }
         public string Search() {
-            return "SELECT * FROM [dbo].[" + SysDataSP + "] (" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0")
+            return "SELECT * FROM [dbo].[" + SysDataSP + "] (" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + "," + Utils.valNull(EntryID_1?.ToString(), true) + ""
                 + "," + Utils.valNull(EntryID_2?.ToString(), true) + ""
                 + "," + Utils.valNull(BilledCustomerAttachmentTypeName_1, false) + ""

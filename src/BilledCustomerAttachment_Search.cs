@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models {
             get { return _attachmentType_2; }
         }
         public string Search() {
-            return "SELECT * FROM [dbo].[" + SysDataSP + "] (" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0")
+            return "SELECT * FROM [dbo].[" + SysDataSP + "] (" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ((!EntryID_1.HasValue) ? "" : "," + Utils.valNull(EntryID_1.ToString(), true) + "")
                 + ((!EntryID_2.HasValue) ? "" : "," + Utils.valNull(EntryID_2.ToString(), true) + "")
                 + ((!BilledCustomerFK_1.HasValue) ? "" : "," + Utils.valNull(BilledCustomerFK_1.ToString(), true) + "")

@@ -638,7 +638,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in BilledCustomerItem_Search.cs
         public string Search()
         {
-            return SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",  @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") +
+            return SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",  @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) +
             (EntryID_1.HasValue ? ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
             (EntryID_2.HasValue ? ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
             (ParentFK_1.HasValue ? ", @ParentFK_1=" + Utils.valNull(ParentFK_1.ToString(), true) : "") +

@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @EntryID = -1" +
                 ",@UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "-1") +
-                ",@SessionID = " + GetSessionValue(Sessions.SessionID, "-1") +
+                ",@SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "-1")) +
                 ",@Search = N" + valNull(search) + 
                 ",@PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) +
                 ",@PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture) +
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @EntryID = -1" +
                 ",@UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "-1") +
-                ",@SessionID = " + GetSessionValue(Sessions.SessionID, "-1") +
+                ",@SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "-1")) +
                 ",@Search = N" + valNull(search) + 
                 ",@First = " + id.ToString(CultureInfo.InvariantCulture) +
                 "";
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @EntryID = -1" +
                 ",@UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "-1") +
-                ",@SessionID = " + GetSessionValue(Sessions.SessionID, "-1") +
+                ",@SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "-1")) +
                 ",@Search = N" + valNull(search) + 
                 ",@Last = " + id.ToString(CultureInfo.InvariantCulture) +
                 "";
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @EntryID = -1" +
                 ",@UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "-1") +
-                ",@SessionID = " + GetSessionValue(Sessions.SessionID, "-1") +
+                ",@SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "-1")) +
                 ",@Search = N" + valNull(search) + 
                 ",@Previous = " + id.ToString(CultureInfo.InvariantCulture) +
                 "";
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @EntryID = -1" +
                 ",@UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "-1") +
-                ",@SessionID = " + GetSessionValue(Sessions.SessionID, "-1") +
+                ",@SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "-1")) +
                 ",@Search = N" + valNull(search) + 
                 ",@Next = " + id.ToString(CultureInfo.InvariantCulture) +
                 "";
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @EntryID = -1" +
                 ",@UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "-1") +
-                ",@SessionID = " + GetSessionValue(Sessions.SessionID, "-1") +
+                ",@SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "-1")) +
                 (EntryID_1 == null        ? "" : ",@EntryID_1 = " + valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null        ? "" : ",@EntryID_2 = " + valNull(EntryID_2.ToString(), true)) +
                 (BilledMeterFK_1 == null     ? "" : ",@BilledMeterFK_1 = " + valNull(BilledMeterFK_1.ToString(), true)) +

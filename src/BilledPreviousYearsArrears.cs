@@ -165,20 +165,20 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; } // use this for different data sp
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-            return Cons.DBE + SysDataSP + ".[dbo].[spBilledPreviousYearsArrears_Bio_AllX] @nUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @nSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", @sSearch=" + MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return Cons.DBE + SysDataSP + ".[dbo].[spBilledPreviousYearsArrears_Bio_AllX] @nUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @nSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @sSearch=" + MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
 
         public static string RowFirst(int id, string search = "") {
-            return Cons.DBE + SysDataSP + ".[dbo].[spBilledPreviousYearsArrears_Bio_AllX] @nUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @nSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", @sSearch=" + MyCode.Utils.valNull(search) + ", @FirstRowAroundID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return Cons.DBE + SysDataSP + ".[dbo].[spBilledPreviousYearsArrears_Bio_AllX] @nUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @nSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @sSearch=" + MyCode.Utils.valNull(search) + ", @FirstRowAroundID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowLast(int id, string search = "") {
-            return Cons.DBE + SysDataSP + ".[dbo].[spBilledPreviousYearsArrears_Bio_AllX] @nUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @nSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", @sSearch=" + MyCode.Utils.valNull(search) + ", @LastRowAroundID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return Cons.DBE + SysDataSP + ".[dbo].[spBilledPreviousYearsArrears_Bio_AllX] @nUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @nSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @sSearch=" + MyCode.Utils.valNull(search) + ", @LastRowAroundID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowPrevious(int id, string search = "") {
-            return Cons.DBE + SysDataSP + ".[dbo].[spBilledPreviousYearsArrears_Bio_AllX] @nUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @nSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", @sSearch=" + MyCode.Utils.valNull(search) + ", @PreviousRowAroundID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return Cons.DBE + SysDataSP + ".[dbo].[spBilledPreviousYearsArrears_Bio_AllX] @nUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @nSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @sSearch=" + MyCode.Utils.valNull(search) + ", @PreviousRowAroundID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowNext(int id, string search = "") {
-            return Cons.DBE + SysDataSP + ".[dbo].[spBilledPreviousYearsArrears_Bio_AllX] @nUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @nSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", @sSearch=" + MyCode.Utils.valNull(search) + ", @NextRowAroundID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return Cons.DBE + SysDataSP + ".[dbo].[spBilledPreviousYearsArrears_Bio_AllX] @nUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @nSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @sSearch=" + MyCode.Utils.valNull(search) + ", @NextRowAroundID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public decimal AccountID { get; set; }
         public string AccountNumber { get; set; }

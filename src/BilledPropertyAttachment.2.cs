@@ -231,35 +231,35 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in BilledPropertyAttachment.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + BilledPropertyAttachment.SysDataSP + " @userEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @sessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search = " + MyCode.Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + BilledPropertyAttachment.SysDataSP + " @userEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @sessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @search = " + MyCode.Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in BilledPropertyAttachment.cs
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + BilledPropertyAttachment.SysDataSP + " @userEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @sessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search = " + MyCode.Utils.valNull(search) + ", @firstRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + BilledPropertyAttachment.SysDataSP + " @userEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @sessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @search = " + MyCode.Utils.valNull(search) + ", @firstRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in BilledPropertyAttachment.cs
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + BilledPropertyAttachment.SysDataSP + " @userEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @sessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search = " + MyCode.Utils.valNull(search) + ", @lastRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + BilledPropertyAttachment.SysDataSP + " @userEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @sessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @search = " + MyCode.Utils.valNull(search) + ", @lastRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in BilledPropertyAttachment.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + BilledPropertyAttachment.SysDataSP + " @userEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @sessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search = " + MyCode.Utils.valNull(search) + ", @previousRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + BilledPropertyAttachment.SysDataSP + " @userEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @sessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @search = " + MyCode.Utils.valNull(search) + ", @previousRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in BilledPropertyAttachment.cs
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + BilledPropertyAttachment.SysDataSP + " @userEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @sessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search = " + MyCode.Utils.valNull(search) + ", @nextRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + BilledPropertyAttachment.SysDataSP + " @userEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @sessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @search = " + MyCode.Utils.valNull(search) + ", @nextRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
     }

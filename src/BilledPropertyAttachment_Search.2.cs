@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in BilledPropertyAttachment_Search.cs
         public string Search()
         {
-            string s = "EXEC " + SysDataSP + " @userEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @sessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0");
+            string s = "EXEC " + SysDataSP + " @userEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @sessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"));
             s += EntryID_1.HasValue ? ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true) + "" : "";
             s += EntryID_2.HasValue ? ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true) + "" : "";
             s += BilledPropertyFK_1.HasValue ? ", @BilledPropertyFK_1 = " + MyCode.Utils.valNull(BilledPropertyFK_1.ToString(), true) + "" : "";

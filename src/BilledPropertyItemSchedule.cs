@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + " @userEntryID="
 				+ Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @sessionID="
-				+ Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search="
+				+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @search="
 				+ Utils.valNull(search) + ", @pageNo="
 				+ pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize="
 				+ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + " @userEntryID="
 				+ Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @sessionID="
-				+ Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search="
+				+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @search="
 				+ Utils.valNull(search) + ", @EntryId="
 				+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + " @userEntryID="
 				+ Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @sessionID="
-				+ Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search="
+				+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @search="
 				+ Utils.valNull(search) + ", @EntryId="
 				+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + " @userEntryID="
 				+ Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @sessionID="
-				+ Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search="
+				+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @search="
 				+ Utils.valNull(search) + ", @EntryId="
 				+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + " @userEntryID="
 				+ Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @sessionID="
-				+ Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search="
+				+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @search="
 				+ Utils.valNull(search) + ", @EntryId="
 				+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 		public string Search() 
 		{
 			string rtn = ""
-				+ "EXEC " + SysDataSP + " @userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @sessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+				+ "EXEC " + SysDataSP + " @userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @sessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
 				+ (EntryID_1 == null           ? "" : ", @EntryID_1="           + Utils.valNull(EntryID_1.ToString(), true))
 				+ (EntryID_2 == null           ? "" : ", @EntryID_2="           + Utils.valNull(EntryID_2.ToString(), true))
 				+ (BilledPropertyFK_1 == null  ? "" : ", @BilledPropertyFK_1="  + Utils.valNull(BilledPropertyFK_1.ToString(), true))

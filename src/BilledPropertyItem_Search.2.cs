@@ -951,7 +951,7 @@ namespace ErpWeb.Services.Models
         {
             string s = "exec " + SysDataSP + Environment.NewLine +
                 "@LoggedInUserFK =" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + Environment.NewLine +
-                ",@token =" + Utils.GetSessionValue(Sessions.SessionID, "0");
+                ",@token =" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"));
 
             s += EntryID_1 == null ? "" : @",@id1=" + Utils.valNull(EntryID_1.ToString(), true);
             s += EntryID_2 == null ? "" : @",@id2=" + Utils.valNull(EntryID_2.ToString(), true);

@@ -202,23 +202,23 @@ public partial class BillingServiceAttachment
 
 
 public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
- return "EXEC "+SysDataSP+" " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") +", "+ErpWeb.Services.MyCode.Utils.valNull(search) +", "+pageNo.ToString(CultureInfo.InvariantCulture)+", "+pageSize.ToString(CultureInfo.InvariantCulture);
+ return "EXEC "+SysDataSP+" " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) +", "+ErpWeb.Services.MyCode.Utils.valNull(search) +", "+pageNo.ToString(CultureInfo.InvariantCulture)+", "+pageSize.ToString(CultureInfo.InvariantCulture);
 }
 
 public static string RowFirst(int id, string search = "") {
- return "EXEC "+SysDataSP+" " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") +", "+ErpWeb.Services.MyCode.Utils.valNull(search) +", @First, "+id.ToString(CultureInfo.InvariantCulture)+"";
+ return "EXEC "+SysDataSP+" " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) +", "+ErpWeb.Services.MyCode.Utils.valNull(search) +", @First, "+id.ToString(CultureInfo.InvariantCulture)+"";
 }
 
 public static string RowLast(int id, string search = "") {
- return "EXEC "+SysDataSP+" " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") +", "+ErpWeb.Services.MyCode.Utils.valNull(search) +", @Last, "+id.ToString(CultureInfo.InvariantCulture)+"";
+ return "EXEC "+SysDataSP+" " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) +", "+ErpWeb.Services.MyCode.Utils.valNull(search) +", @Last, "+id.ToString(CultureInfo.InvariantCulture)+"";
 }
 
 public static string RowPrevious(int id, string search = "") {
- return "EXEC "+SysDataSP+" " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") +", "+ErpWeb.Services.MyCode.Utils.valNull(search) +", @Previous, "+id.ToString(CultureInfo.InvariantCulture)+"";
+ return "EXEC "+SysDataSP+" " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) +", "+ErpWeb.Services.MyCode.Utils.valNull(search) +", @Previous, "+id.ToString(CultureInfo.InvariantCulture)+"";
 }
 
 public static string RowNext(int id, string search = "") {
- return "EXEC "+SysDataSP+" " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") +", "+ErpWeb.Services.MyCode.Utils.valNull(search) +", @Next, "+id.ToString(CultureInfo.InvariantCulture)+"";
+ return "EXEC "+SysDataSP+" " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) +", "+ErpWeb.Services.MyCode.Utils.valNull(search) +", @Next, "+id.ToString(CultureInfo.InvariantCulture)+"";
 }
 
 }
@@ -315,7 +315,7 @@ public partial class BillingServiceAttachment_Search
         #if REPEAT // built in tbBillingServiceAttachment.cs
         public string Search()
         {
-            return "EXEC "+SysDataSP+" " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + (!EntryID_1.HasValue ? "" :", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))+(!EntryID_2.HasValue ? "" :", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))+(!BillingServiceFK_1.HasValue ? "" :", " + ErpWeb.Services.MyCode.Utils.valNull(BillingServiceFK_1.ToString(), true))+(!BillingServiceFK_2.HasValue ? "" :", " + ErpWeb.Services.MyCode.Utils.valNull(BillingServiceFK_2.ToString(), true))+(Filename_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(Filename_1, false)) +(!FileSize_1.HasValue ? "" :", " + ErpWeb.Services.MyCode.Utils.valNull(FileSize_1.ToString(), true))+(!FileSize_2.HasValue ? "" :", " + ErpWeb.Services.MyCode.Utils.valNull(FileSize_2.ToString(), true))+(MimeType_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(MimeType_1, false)) +(Notes_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false)) +(!AttachmentType_1.HasValue ? "" :", " + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_1.ToString(), true))+(!AttachmentType_2.HasValue ? "" :", " + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), true));
+            return "EXEC "+SysDataSP+" " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + (!EntryID_1.HasValue ? "" :", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))+(!EntryID_2.HasValue ? "" :", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))+(!BillingServiceFK_1.HasValue ? "" :", " + ErpWeb.Services.MyCode.Utils.valNull(BillingServiceFK_1.ToString(), true))+(!BillingServiceFK_2.HasValue ? "" :", " + ErpWeb.Services.MyCode.Utils.valNull(BillingServiceFK_2.ToString(), true))+(Filename_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(Filename_1, false)) +(!FileSize_1.HasValue ? "" :", " + ErpWeb.Services.MyCode.Utils.valNull(FileSize_1.ToString(), true))+(!FileSize_2.HasValue ? "" :", " + ErpWeb.Services.MyCode.Utils.valNull(FileSize_2.ToString(), true))+(MimeType_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(MimeType_1, false)) +(Notes_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false)) +(!AttachmentType_1.HasValue ? "" :", " + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_1.ToString(), true))+(!AttachmentType_2.HasValue ? "" :", " + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), true));
         }
         #endif
 }

@@ -280,7 +280,7 @@ namespace ErpWeb.Services.Models
             return (
     "exec " + this.SysDataSP
     + " @SearchLogin = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")
-    + " , @SearchSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
+    + " , @SearchSessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, ""))
         + ((EntryID_1 == null) ? "" : " , @SearchEntryID = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) )
         + ((EntryID_2 == null) ? "" : " , @EndEntryID = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) )
         + ((BillerFK_1 == null) ? "" : " , @SearchBillerFK = " + ErpWeb.Services.MyCode.Utils.valNull(BillerFK_1.ToString(), true) )

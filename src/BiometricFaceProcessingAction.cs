@@ -212,23 +212,23 @@ namespace ErpWeb.Services.Models
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "EXEC " + SysDataSP + " @jsonOUT OUT, @Operation='All', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ",@Option='BiometricFaceProcessingAction',@Filter=" + Utils.valNull(search) + ",@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+			return "EXEC " + SysDataSP + " @jsonOUT OUT, @Operation='All', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ",@Option='BiometricFaceProcessingAction',@Filter=" + Utils.valNull(search) + ",@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
 		public static string RowFirst(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @jsonOUT OUT, @Operation='Row-First', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ",@Option='BiometricFaceProcessingAction',@Filter=" + Utils.valNull(search) + ",@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+			return "EXEC " + SysDataSP + " @jsonOUT OUT, @Operation='Row-First', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ",@Option='BiometricFaceProcessingAction',@Filter=" + Utils.valNull(search) + ",@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
 		public static string RowLast(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @jsonOUT OUT, @Operation='Row-Last', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ",@Option='BiometricFaceProcessingAction',@Filter=" + Utils.valNull(search) + ",@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+			return "EXEC " + SysDataSP + " @jsonOUT OUT, @Operation='Row-Last', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ",@Option='BiometricFaceProcessingAction',@Filter=" + Utils.valNull(search) + ",@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @jsonOUT OUT, @Operation='Row-Previous', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ",@Option='BiometricFaceProcessingAction',@Filter=" + Utils.valNull(search) + ",@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+			return "EXEC " + SysDataSP + " @jsonOUT OUT, @Operation='Row-Previous', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ",@Option='BiometricFaceProcessingAction',@Filter=" + Utils.valNull(search) + ",@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
 		public static string RowNext(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @jsonOUT OUT, @Operation='Row-Next', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ",@Option='BiometricFaceProcessingAction',@Filter=" + Utils.valNull(search) + ",@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+			return "EXEC " + SysDataSP + " @jsonOUT OUT, @Operation='Row-Next', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ",@Option='BiometricFaceProcessingAction',@Filter=" + Utils.valNull(search) + ",@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
 		#endregion
 		public string RefEntryDTitle { get; set; }

@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models {
       // text does not depend on the server locale.
       return "exec " + SysDataSP + " "
                   + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"-1") + ","
-                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"-1") + ",'"
+                  + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"-1")) + ",'"
                   + SqlLiteralText(search) + "',"
                   + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ","
                   + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -251,7 +251,7 @@ namespace ErpWeb.Services.Models {
     {
       return "exec " + SysDataSP + " "
                   + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"-1") + ","
-                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"-1") + ",'"
+                  + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"-1")) + ",'"
                   + SqlLiteralText(search) 
                   + "',-1,1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
@@ -260,7 +260,7 @@ namespace ErpWeb.Services.Models {
     {
       return "exec " + SysDataSP + " "
                   + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"-1") + ","
-                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"-1") + ",'"
+                  + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"-1")) + ",'"
                   + SqlLiteralText(search) 
                   + "',-2,1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
@@ -269,7 +269,7 @@ namespace ErpWeb.Services.Models {
     {
       return "exec " + SysDataSP + " "
                   + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"-1") + ","
-                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"-1") + ",'"
+                  + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"-1")) + ",'"
                   + SqlLiteralText(search) 
                   + "',-1,2," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
@@ -278,7 +278,7 @@ namespace ErpWeb.Services.Models {
     {
       return "exec " + SysDataSP + " "
                   + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"-1") + ","
-                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"-1") + ",'"
+                  + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"-1")) + ",'"
                   + SqlLiteralText(search) 
                   + "',-2,2," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }

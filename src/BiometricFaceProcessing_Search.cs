@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
         {
             string sQuery = "execute " + SysDataSP + " @MethodName = 'BiometricFaceProcessing_Search'" +
                               ",@TakenBy = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") +
-                              ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") +
+                              ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +
                               (EntryID_1.HasValue ? ",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "") +
                               (EntryID_2.HasValue ? ",@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "") +
                               (BiometricFaceFK_1.HasValue ? ",@BiometricFaceFK_1 = " + Utils.valNull(BiometricFaceFK_1.ToString(), true) : "") +

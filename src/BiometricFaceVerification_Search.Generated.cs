@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			return " exec " + this.SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
-				",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "")
+				",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))
 + (EntryID_1.HasValue ? ",@EntryID=" + Utils.valNull(EntryID_1.ToString(), true) : "")
 + (EntryID_2.HasValue ? ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "")
 + (BiometricFaceFK_1.HasValue ? ",@BiometricFaceFK=" + Utils.valNull(BiometricFaceFK_1.ToString(), true) : "")

@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
 		{
 			string result = "EXEC " + SysDataSP;
 			result += " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1");
-			result += " ,@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1");
+			result += " ,@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"));
 			result += ((EntryID_1==null) ? "" : " ,@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true));
 			result += ((EntryID_2==null) ? "" : " ,@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true));
 			result += ((NoncorporateFK_1==null) ? "" : " ,@NoncorporateFK_1=" + Utils.valNull(NoncorporateFK_1.ToString(), true));

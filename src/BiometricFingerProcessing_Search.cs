@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
         {
             string strSearchData = SysDataSP
                 + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-                + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")
+                + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))
                                 + (EntryID_1.HasValue ? " , @EntryID = " + EntryID_1.ToString().valNull(true) : "")
                 + (EntryID_2.HasValue ? " , @EntryID_1 = " + EntryID_2.ToString().valNull(true) : "")
                 + (BiometricFingerFK_1.HasValue ? " , @BiometricFingerFK = " + BiometricFingerFK_1.ToString().valNull(true) : "")

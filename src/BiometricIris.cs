@@ -143,19 +143,19 @@ namespace ErpWeb.Services.Models
 
 		public async virtual Task<ICollection<BiometricIrisAttachment>> BiometricIrisAttachmentBiometricIrisFKs(string sqlFilter = "")
 		{
-			string SQL = "exec " + BiometricIrisAttachment.SysDataSP + " @sysMode='x', @sysSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @sysUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @pageNumber=1, @pageSize=999999, @wc=N' BiometricIrisFK = " + EntryID.ToString(CultureInfo.InvariantCulture) + " " + Utils.valNull(sqlFilter);
+			string SQL = "exec " + BiometricIrisAttachment.SysDataSP + " @sysMode='x', @sysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @sysUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @pageNumber=1, @pageSize=999999, @wc=N' BiometricIrisFK = " + EntryID.ToString(CultureInfo.InvariantCulture) + " " + Utils.valNull(sqlFilter);
 			return DTO.BiometricIrisAttachment(await Utils.V(SQL));
 		}
 
 		public async virtual Task<ICollection<BiometricIrisProcessing>> BiometricIrisProcessingBiometricIrisFKs(string sqlFilter = "")
 		{
-			string SQL = "exec " + BiometricIrisProcessing.SysDataSP + " @sysMode='x', @sysSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @sysUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @pageNumber=1, @pageSize=999999, @wc=N' BiometricIrisFK = " + EntryID.ToString(CultureInfo.InvariantCulture) + " " + Utils.valNull(sqlFilter);
+			string SQL = "exec " + BiometricIrisProcessing.SysDataSP + " @sysMode='x', @sysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @sysUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @pageNumber=1, @pageSize=999999, @wc=N' BiometricIrisFK = " + EntryID.ToString(CultureInfo.InvariantCulture) + " " + Utils.valNull(sqlFilter);
 			return DTO.BiometricIrisProcessing(await Utils.V(SQL));
 		}
 
 		public async virtual Task<ICollection<BiometricIrisProcessingException>> BiometricIrisProcessingExceptionBiometricIrisFKs(string sqlFilter = "")
 		{
-			string SQL = "exec " + BiometricIrisProcessingException.SysDataSP + " @sysMode='x', @sysSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @sysUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @pageNumber=1, @pageSize=999999, @wc=N' BiometricIrisFK = " + EntryID.ToString(CultureInfo.InvariantCulture) + " " + Utils.valNull(sqlFilter);
+			string SQL = "exec " + BiometricIrisProcessingException.SysDataSP + " @sysMode='x', @sysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @sysUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @pageNumber=1, @pageSize=999999, @wc=N' BiometricIrisFK = " + EntryID.ToString(CultureInfo.InvariantCulture) + " " + Utils.valNull(sqlFilter);
 			return DTO.BiometricIrisProcessingException(await Utils.V(SQL));
 		}
 
@@ -180,27 +180,27 @@ namespace ErpWeb.Services.Models
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "exec " + BiometricIris.SysDataSP + " @sysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @sysUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @sysMode = 'all', @wc = N" + Utils.valNull(search) + ", @pageNumber = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+			return "exec " + BiometricIris.SysDataSP + " @sysSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @sysUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @sysMode = 'all', @wc = N" + Utils.valNull(search) + ", @pageNumber = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowFirst(int id, string search = "")
 		{
-			return "exec " + BiometricIris.SysDataSP + " @sysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @sysUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @sysMode = 'first', @wc = N" + Utils.valNull(search) + ", @entryid = " + id.ToString(CultureInfo.InvariantCulture);
+			return "exec " + BiometricIris.SysDataSP + " @sysSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @sysUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @sysMode = 'first', @wc = N" + Utils.valNull(search) + ", @entryid = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowLast(int id, string search = "")
 		{
-			return "exec " + BiometricIris.SysDataSP + " @sysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @sysUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @sysMode = 'last', @wc = N" + Utils.valNull(search) + ", @entryid = " + id.ToString(CultureInfo.InvariantCulture);
+			return "exec " + BiometricIris.SysDataSP + " @sysSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @sysUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @sysMode = 'last', @wc = N" + Utils.valNull(search) + ", @entryid = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "exec " + BiometricIris.SysDataSP + " @sysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @sysUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @sysMode = 'prev', @wc = N" + Utils.valNull(search) + ", @entryid = " + id.ToString(CultureInfo.InvariantCulture);
+			return "exec " + BiometricIris.SysDataSP + " @sysSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @sysUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @sysMode = 'prev', @wc = N" + Utils.valNull(search) + ", @entryid = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowNext(int id, string search = "")
 		{
-			return "exec " + BiometricIris.SysDataSP + " @sysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @sysUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @sysMode = 'next', @wc = N" + Utils.valNull(search) + ", @entryid = " + id.ToString(CultureInfo.InvariantCulture);
+			return "exec " + BiometricIris.SysDataSP + " @sysSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @sysUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @sysMode = 'next', @wc = N" + Utils.valNull(search) + ", @entryid = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 	}

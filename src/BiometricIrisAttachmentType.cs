@@ -101,19 +101,19 @@ namespace ErpWeb.Services.Models {
 		public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-			return "Exec " + SysDataSP + " 'tbBiometricIrisAttachmentType', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "Exec " + SysDataSP + " 'tbBiometricIrisAttachmentType', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowFirst(int id, string search = "") {
-			return "Exec " + SysDataSP + " 'tbBiometricIrisAttachmentType', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", " + Utils.valNull(search) + ", " + "1, 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "Exec " + SysDataSP + " 'tbBiometricIrisAttachmentType', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", " + Utils.valNull(search) + ", " + "1, 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "") {
-			return "Exec " + SysDataSP + " 'tbBiometricIrisAttachmentType', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", " + Utils.valNull(search) + ", " + "9, 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "Exec " + SysDataSP + " 'tbBiometricIrisAttachmentType', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", " + Utils.valNull(search) + ", " + "9, 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "") {
-			return "Exec " + SysDataSP + " 'tbBiometricIrisAttachmentType', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", " + Utils.valNull(search) + ", " + "4, 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "Exec " + SysDataSP + " 'tbBiometricIrisAttachmentType', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", " + Utils.valNull(search) + ", " + "4, 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "") {
-			return "Exec " + SysDataSP + " 'tbBiometricIrisAttachmentType', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", " + Utils.valNull(search) + ", " + "5, 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "Exec " + SysDataSP + " 'tbBiometricIrisAttachmentType', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", " + Utils.valNull(search) + ", " + "5, 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		#endregion // Sql queries (using stored procedure name)

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models {
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
 		public string Search() {
-			return "Exec " + SysDataSP + " 'tbBiometricIrisAttachmentType', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "-1")
+			return "Exec " + SysDataSP + " 'tbBiometricIrisAttachmentType', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
 				+ ((EntryID_1.HasValue) ? " ,'EntryID=" + Utils.valNull(EntryID_1.ToString(), true) : "")
 		 + ((EntryID_2.HasValue) ? " ,'EntryID<=" + Utils.valNull(EntryID_2.ToString(), true) : "")
 		 + ((BiometricIrisAttachmentTypeName_1 != null) ? " ,'BiometricIrisAttachmentTypeName like " + Utils.valNull(BiometricIrisAttachmentTypeName_1) : "")

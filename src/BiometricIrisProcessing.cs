@@ -136,22 +136,22 @@ namespace ErpWeb.Services.Models { using global::System;
         private static string SqlText(string value) { return ("" + value).Replace("'", "''"); }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {  
-	        return $"{SysDataSP}@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")},@SessionID={Utils.GetSessionValue(Sessions.SessionID, "0")},@Table='BiometricIrisProcessing',@FldsSelect='*',@Search='{SqlText(search)}',@Opts=N'PageNo={pageNo},PageSize={pageSize}'";
+	        return $"{SysDataSP}@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")},@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))},@Table='BiometricIrisProcessing',@FldsSelect='*',@Search='{SqlText(search)}',@Opts=N'PageNo={pageNo},PageSize={pageSize}'";
         }
         
         public static string RowFirst(int id, string search = "") {  
-	        return $"{SysDataSP}@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")},@SessionID={Utils.GetSessionValue(Sessions.SessionID, "0")},@Table='BiometricIrisProcessing',@FldsSelect='*',@Search='{SqlText(search)}',@Opts=N'First={id}'";
+	        return $"{SysDataSP}@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")},@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))},@Table='BiometricIrisProcessing',@FldsSelect='*',@Search='{SqlText(search)}',@Opts=N'First={id}'";
         }
         
         public static string RowLast(int id, string search = "") {  
-	        return $"{SysDataSP}@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")},@SessionID={Utils.GetSessionValue(Sessions.SessionID, "0")},@Table='BiometricIrisProcessing',@FldsSelect='*',@Search='{SqlText(search)}',@Opts=N'Last={id}'";
+	        return $"{SysDataSP}@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")},@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))},@Table='BiometricIrisProcessing',@FldsSelect='*',@Search='{SqlText(search)}',@Opts=N'Last={id}'";
         }
         
         public static string RowPrevious(int id, string search = "") {  
-	        return $"{SysDataSP}@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")},@SessionID={Utils.GetSessionValue(Sessions.SessionID, "0")},@Table='BiometricIrisProcessing',@FldsSelect='*',@Search='{SqlText(search)}',@Opts=N'Previous={id}'";
+	        return $"{SysDataSP}@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")},@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))},@Table='BiometricIrisProcessing',@FldsSelect='*',@Search='{SqlText(search)}',@Opts=N'Previous={id}'";
         }
     
         public static string RowNext(int id, string search = "") {  
-	        return $"{SysDataSP}@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")},@SessionID={Utils.GetSessionValue(Sessions.SessionID, "0")},@Table='BiometricIrisProcessing',@FldsSelect='*',@Search='{SqlText(search)}',@Opts=N'Next={id}'";
+	        return $"{SysDataSP}@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")},@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))},@Table='BiometricIrisProcessing',@FldsSelect='*',@Search='{SqlText(search)}',@Opts=N'Next={id}'";
         }
 }}

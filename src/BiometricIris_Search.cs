@@ -158,7 +158,7 @@ public class BiometricIris_Search
 			return "EXEC " +
 				QuoteProcedureName(SysDataSP) + 
 				" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-				" ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") +
+				" ,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
           		(EntryID_1 == null ? "" : " ,@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
           		(EntryID_2 == null ? "" : " ,@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
           		(NoncorporateFK_1 == null ? "" : " ,@NoncorporateFK_1 = " + Utils.valNull(NoncorporateFK_1.ToString(), true)) +

@@ -302,7 +302,7 @@ namespace ErpWeb.Services.Models {
         /// </summary>
         #if REPEAT // built in BoreHole.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-            return ("exec " + ErpWeb.Services.Models.BoreHole.SysDataSP + " 0, " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", \'" + SearchLiteral(search) + "\', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            return ("exec " + ErpWeb.Services.Models.BoreHole.SysDataSP + " 0, " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", \'" + SearchLiteral(search) + "\', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
         #endif
         
@@ -312,25 +312,25 @@ namespace ErpWeb.Services.Models {
         
         #if REPEAT // built in BoreHole.cs
         public static string RowFirst(int id, string search = "") {
-            return ("exec " + ErpWeb.Services.Models.BoreHole.SysDataSP + " 1, " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", \'" + SearchLiteral(search) + "\', 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            return ("exec " + ErpWeb.Services.Models.BoreHole.SysDataSP + " 1, " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", \'" + SearchLiteral(search) + "\', 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
         #endif
         
         #if REPEAT // built in BoreHole.cs
         public static string RowLast(int id, string search = "") {
-            return ("exec " + ErpWeb.Services.Models.BoreHole.SysDataSP + " 2, " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", \'" + SearchLiteral(search) + "\', 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            return ("exec " + ErpWeb.Services.Models.BoreHole.SysDataSP + " 2, " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", \'" + SearchLiteral(search) + "\', 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
         #endif
         
         #if REPEAT // built in BoreHole.cs
         public static string RowPrevious(int id, string search = "") {
-            return ("exec " + ErpWeb.Services.Models.BoreHole.SysDataSP + " 3, " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", \'" + SearchLiteral(search) + "\', 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            return ("exec " + ErpWeb.Services.Models.BoreHole.SysDataSP + " 3, " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", \'" + SearchLiteral(search) + "\', 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
         #endif
         
         #if REPEAT // built in BoreHole.cs
         public static string RowNext(int id, string search = "") {
-            return ("exec " + ErpWeb.Services.Models.BoreHole.SysDataSP + " 4, " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", \'" + SearchLiteral(search) + "\', 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            return ("exec " + ErpWeb.Services.Models.BoreHole.SysDataSP + " 4, " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", \'" + SearchLiteral(search) + "\', 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
         #endif
         

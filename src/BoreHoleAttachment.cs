@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
 
             return "CALL " + SysDataSP + "("
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
-                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
+                + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", "
                 + "\"" + ErpWeb.Services.MyCode.Utils.valNull(search) + "\", "
                 + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", "
                 + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "") {
             return "CALL " + SysDataSP + "("
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
-                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
+                + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", "
                 + "\"" + ErpWeb.Services.MyCode.Utils.valNull(search) + "\", "
                 + "1, 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "") {
             return "CALL " + SysDataSP + "("
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
-                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
+                + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", "
                 + "\"" + ErpWeb.Services.MyCode.Utils.valNull(search) + "\", "
                 + "-1, 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "") {
             return "CALL " + SysDataSP + "("
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
-                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
+                + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", "
                 + "\"" + ErpWeb.Services.MyCode.Utils.valNull(search) + "\", "
                 + "-2, " + "1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "") {
             return "CALL " + SysDataSP + "("
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
-                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
+                + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", "
                 + "\"" + ErpWeb.Services.MyCode.Utils.valNull(search) + "\", "
                 + "2, " + "1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
         public string Search() {
             return "CALL " + SysDataSP + "("
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
-                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + (EntryID_1 == null ? "" : (", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)))
 + (EntryID_2 == null ? "" : (", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)))
                 + (BoreHoleFK_1 == null ? "" : (", " + ErpWeb.Services.MyCode.Utils.valNull(BoreHoleFK_1.ToString(), true)))

@@ -114,7 +114,7 @@ FROM
         {
             return "EXEC " + SysDataSP +
                 "  @EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ", @Search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                 ", @Task = 'ALL'" + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -125,7 +125,7 @@ FROM
         {
             return "EXEC " + SysDataSP +
                 "  @EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ", @Search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                 ", @Task = 'ROW.FIRST'" + ", @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -135,7 +135,7 @@ FROM
         {
             return "EXEC " + SysDataSP +
                 "  @EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ", @Search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                 ", @Task = 'ROW.LAST'" + ", @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -145,7 +145,7 @@ FROM
         {
             return "EXEC " + SysDataSP +
                 "  @EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ", @Search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                 ", @Task = 'ROW.PREVIOUS'" + ", @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -155,7 +155,7 @@ FROM
         {
             return "EXEC " + SysDataSP +
                 "  @EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ", @Search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                 ", @Task = 'ROW.NEXT'" + ", @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

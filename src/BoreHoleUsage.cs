@@ -111,7 +111,7 @@ FROM
         {
             return "EXEC " + SysDataSP +
                 "  @EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ", @Search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                 ", @Task = 'ALL'" + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -122,7 +122,7 @@ FROM
         {
             return "EXEC " + SysDataSP +
                 "  @EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ", @Search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                 ", @Task = 'ROW.FIRST'" + ", @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -132,7 +132,7 @@ FROM
         {
             return "EXEC " + SysDataSP +
                 "  @EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ", @Search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                 ", @Task = 'ROW.LAST'" + ", @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -142,7 +142,7 @@ FROM
         {
             return "EXEC " + SysDataSP +
                 "  @EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ", @Search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                 ", @Task = 'ROW.PREVIOUS'" + ", @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -152,7 +152,7 @@ FROM
         {
             return "EXEC " + SysDataSP +
                 "  @EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ", @Search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                 ", @Task = 'ROW.NEXT'" + ", @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return SysDataSP
-               + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
+               + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                + (!EntryID_1.HasValue ? "" : ",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
                + (!EntryID_2.HasValue ? "" : ",@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
                + (!BilledPropertyFK_1.HasValue ? "" : ",@BilledPropertyFK_1 = " + Utils.valNull(BilledPropertyFK_1.ToString(), true))

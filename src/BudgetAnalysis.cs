@@ -160,7 +160,7 @@ public partial class BudgetAnalysis
     {
         return "EXEC " + SysDataSP + " @Action='All'"
                     + ",@SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"-1")
-                    + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"-1")
+                    + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"-1"))
                     + ",@Search=" + Utils.valNull(search)
                     + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
                     + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
@@ -171,7 +171,7 @@ public partial class BudgetAnalysis
     {
         return "EXEC " + SysDataSP + " @Action='RowFirst'"
                     + ",@SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"-1")
-                    + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"-1")
+                    + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"-1"))
                     + ",@Search=" + Utils.valNull(search)
                     + ",@EntryID=" + id.ToString(CultureInfo.InvariantCulture)
                     ;
@@ -181,7 +181,7 @@ public partial class BudgetAnalysis
     {
         return "EXEC " + SysDataSP + " @Action='RowLast'"
                     + ",@SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"-1")
-                    + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"-1")
+                    + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"-1"))
                     + ",@Search=" + Utils.valNull(search)
                     + ",@EntryID=" + id.ToString(CultureInfo.InvariantCulture)
                     ;
@@ -191,7 +191,7 @@ public partial class BudgetAnalysis
     {
         return "EXEC " + SysDataSP + " @Action='RowPrevious'"
                     + ",@SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"-1")
-                    + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"-1")
+                    + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"-1"))
                     + ",@Search=" + Utils.valNull(search)
                     + ",@EntryID=" + id.ToString(CultureInfo.InvariantCulture)
                     ;
@@ -201,7 +201,7 @@ public partial class BudgetAnalysis
     {
         return "EXEC " + SysDataSP + " @Action='RowNext'"
                     + ",@SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"-1")
-                    + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"-1")
+                    + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"-1"))
                     + ",@Search=" + Utils.valNull(search)
                     + ",@EntryID=" + id.ToString(CultureInfo.InvariantCulture)
                     ;
@@ -277,7 +277,7 @@ public partial class BudgetAnalysis_Search
     {
         return "EXEC " + SysDataSP + " @Action='Search'"
             +",@SessionUserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"-1")
-            +",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"-1")
+            +",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"-1"))
             + (EntryID_1 == null ? "" : ",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true))
             + (EntryID_2 == null ? "" : ",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true))
             + (BudgetFK_1 == null ? "" : ",@BudgetFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(BudgetFK_1.ToString(),true))

@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
     {
       return "execute " + SysDataSP + " default" + 
       "," + Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-      "," + Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+      "," + Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
       "," + Services.MyCode.Utils.valNull(search) +
       "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
     {
       return "execute " + SysDataSP + " default" + 
       "," + Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-      "," + Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+      "," + Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
       "," + Services.MyCode.Utils.valNull(search) +
       ", Row_First," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
     {
       return "execute " + SysDataSP + " default" + 
       "," + Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-      "," + Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+      "," + Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
       "," + Services.MyCode.Utils.valNull(search) +
       ", Row_Last," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
     {
       return "execute " + SysDataSP + " default" + 
       "," + Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-      "," + Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+      "," + Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
       "," + Services.MyCode.Utils.valNull(search) +
       ", Row_Previous," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
     {
       return "execute " + SysDataSP + " default" + 
       "," + Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-      "," + Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+      "," + Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
       "," + Services.MyCode.Utils.valNull(search) +
       ", Row_Next," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }

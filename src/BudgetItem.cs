@@ -138,7 +138,7 @@ public partial class BudgetItem
     {
         return "EXEC " + SysDataSP + " @Action='All'"
                     + ",@SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"-1")
-                    + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"-1")
+                    + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"-1"))
                     + ",@Search=" + Utils.valNull(search)
                     + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
                     + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
@@ -149,7 +149,7 @@ public partial class BudgetItem
     {
         return "EXEC " + SysDataSP + " @Action='RowFirst'"
                     + ",@SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"-1")
-                    + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"-1")
+                    + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"-1"))
                     + ",@Search=" + Utils.valNull(search)
                     + ",@EntryID=" + id.ToString(CultureInfo.InvariantCulture)
                     ;
@@ -159,7 +159,7 @@ public partial class BudgetItem
     {
         return "EXEC " + SysDataSP + " @Action='RowLast'"
                     + ",@SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"-1")
-                    + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"-1")
+                    + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"-1"))
                     + ",@Search=" + Utils.valNull(search)
                     + ",@EntryID=" + id.ToString(CultureInfo.InvariantCulture)
                     ;
@@ -169,7 +169,7 @@ public partial class BudgetItem
     {
         return "EXEC " + SysDataSP + " @Action='RowPrevious'"
                     + ",@SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"-1")
-                    + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"-1")
+                    + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"-1"))
                     + ",@Search=" + Utils.valNull(search)
                     + ",@EntryID=" + id.ToString(CultureInfo.InvariantCulture)
                     ;
@@ -179,7 +179,7 @@ public partial class BudgetItem
     {
         return "EXEC " + SysDataSP + " @Action='RowNext'"
                     + ",@SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"-1")
-                    + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"-1")
+                    + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"-1"))
                     + ",@Search=" + Utils.valNull(search)
                     + ",@EntryID=" + id.ToString(CultureInfo.InvariantCulture)
                     ;

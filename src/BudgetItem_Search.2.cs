@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
     {
       return "execute " + SysDataSP + " default"+
       "," + Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-      "," + Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+      "," + Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
       (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + Services.MyCode.Utils.valNull(EntryID_1.ToString(),true))+ 
       (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))+ 
       (BudgetItemName_1 == null ? "" : ",@BudgetItemName_1=" + Services.MyCode.Utils.valNull(BudgetItemName_1, false))+ 

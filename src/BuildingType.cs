@@ -60,23 +60,23 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + " 'all',null," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",null,null,null,null,null,null,null,null," + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture) + "";
+            return "exec " + SysDataSP + " 'all',null," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",null,null,null,null,null,null,null,null," + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture) + "";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 'first',null," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",null,null,null,null,null,null,null,null," + Utils.valNull(search) + ",null,null," + id.ToString(CultureInfo.InvariantCulture) + "";
+            return "exec " + SysDataSP + " 'first',null," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",null,null,null,null,null,null,null,null," + Utils.valNull(search) + ",null,null," + id.ToString(CultureInfo.InvariantCulture) + "";
         }
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 'last',null," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",null,null,null,null,null,null,null,null," + Utils.valNull(search) + ",null,null," + id.ToString(CultureInfo.InvariantCulture) + "";
+            return "exec " + SysDataSP + " 'last',null," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",null,null,null,null,null,null,null,null," + Utils.valNull(search) + ",null,null," + id.ToString(CultureInfo.InvariantCulture) + "";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 'previous',null," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",null,null,null,null,null,null,null,null," + Utils.valNull(search) + ",null,null," + id.ToString(CultureInfo.InvariantCulture) + "";
+            return "exec " + SysDataSP + " 'previous',null," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",null,null,null,null,null,null,null,null," + Utils.valNull(search) + ",null,null," + id.ToString(CultureInfo.InvariantCulture) + "";
         }
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 'next',null," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",null,null,null,null,null,null,null,null," + Utils.valNull(search) + ",null,null," + id.ToString(CultureInfo.InvariantCulture) + "";
+            return "exec " + SysDataSP + " 'next',null," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",null,null,null,null,null,null,null,null," + Utils.valNull(search) + ",null,null," + id.ToString(CultureInfo.InvariantCulture) + "";
         }
 
         public string BuildingTypeName { get; set; }
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         public string Search()
         {
-            return "exec " + SysDataSP + " 'all',null," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "" + "," + Utils.valNull(EntryID_1?.ToString(), true) + "" + "," + Utils.valNull(EntryID_2?.ToString(), true) + "" + "," + Utils.valNull(BuildingTypeName_1, false) + "";
+            return "exec " + SysDataSP + " 'all',null," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "" + "," + Utils.valNull(EntryID_1?.ToString(), true) + "" + "," + Utils.valNull(EntryID_2?.ToString(), true) + "" + "," + Utils.valNull(BuildingTypeName_1, false) + "";
 
         }
         public string BuildingTypeName_1 { get; set; }

@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
 		{
 			string Q = "EXEC " + QuoteProcedureName(SysDataSP) + " 'SEARCH','BusinessRuleOverride'"
 					   + " , " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-					   + " , " + Utils.GetSessionValue(Sessions.SessionID, "0");
+					   + " , " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"));
 
 
 			Q += EntryID_1 == null ? "" : "\n\t, EntryID BETWEEN " + Utils.valNull(EntryID_1.ToString(), true);

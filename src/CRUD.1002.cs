@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
                 }
                 else
                 {
-                    List<UserData> UsersList = await DTO.UserData(@"Select * From UserData Where EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + @" Exec PermissionForReset " + Utils.GetSessionValue(Sessions.SessionID, "") + @", " + TargetRow.CreatedBy.Value.ToString() + @", " + 1.ToString() + @", " + 1.ToString());
+                    List<UserData> UsersList = await DTO.UserData(@"Select * From UserData Where EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + @" Exec PermissionForReset " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + @", " + TargetRow.CreatedBy.Value.ToString() + @", " + 1.ToString() + @", " + 1.ToString());
                     bool Validated = false;
                     if (UsersList != null && UsersList.Count > 0 && UsersList[0].IsActive && UsersList[0].IsDeleted == false)
                     {

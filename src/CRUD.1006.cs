@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
                     if (loginUser == null || loginUser.Count == 0)
                     {
                          var specUser = await DTO.UserData("Select * from dbo.userdata where EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") +
-                                                          " and SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + " and UserEntryID="+  fromDb.CreatedBy.Value +
+                                                          " and SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + " and UserEntryID="+  fromDb.CreatedBy.Value +
                                                            " and IsActive=" + 1 + " AND IsDeleted=" + 0);
                          if (specUser != null && specUser.Count>0 && specUser[0].IsActive && !specUser[0].IsDeleted)
                          {

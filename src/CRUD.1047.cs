@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
                 List<Config> SupervisorID = await DTO.Config("exec sp_getReportingManager " + C.UpdatedBy.Value.ToString() + ",0");
                 if (SupervisorID == null || SupervisorID.Count == 0)
                 {
-                    List<UserData> L1 = await DTO.UserData("select SupervisorID=isnull(SupervisorID,1) from Table_Users where Employee_ID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + " and Table_Users.SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + " and Table_Users.EntryID=" + O.CreatedBy.Value.ToString() + " and InActive=" + 1.ToString() + " and Deleted=" + 1.ToString());
+                    List<UserData> L1 = await DTO.UserData("select SupervisorID=isnull(SupervisorID,1) from Table_Users where Employee_ID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + " and Table_Users.SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + " and Table_Users.EntryID=" + O.CreatedBy.Value.ToString() + " and InActive=" + 1.ToString() + " and Deleted=" + 1.ToString());
                     if (L1 != null && L1.Count > 0 && L1[0].IsActive && !L1[0].IsDeleted)
                     {
                         DataTable dt1 = await Utils.GetDTAsync("select UserName from Table_Users where EntryID=" + C.UpdatedBy.Value.ToString() + " and exists(select * from Table_Users where SupervisorID=EntryID and EntryID=" + O.CreatedBy.Value.ToString() + ")", false, "", "");

@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
                         return x;
                     }
 
-                    var SYSDS = await DTO.UserData("select userdatalist.* from userdatalist where userentryid=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " and sessionid=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + " and dataentryid=" + x.CreatedBy.Value.ToString() + " and screenid=" + Screens.DiscountType.ToString() + " and USERDATALIST.DataTypeID=" + UserDataTypes.UserEntries.ToString());
+                    var SYSDS = await DTO.UserData("select userdatalist.* from userdatalist where userentryid=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " and sessionid=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + " and dataentryid=" + x.CreatedBy.Value.ToString() + " and screenid=" + Screens.DiscountType.ToString() + " and USERDATALIST.DataTypeID=" + UserDataTypes.UserEntries.ToString());
                     if (SYSDS != null && SYSDS.Count > 0 && SYSDS[0].IsActive == true && SYSDS[0].IsDeleted == false)
                     {
                         DataTable DT = await MyCode.Utils.GetDTAsync("select count(*) from reporting.userdatalists where reportid=" + DBReports.Screens.DiscountType + " and userentryid=" + C.UpdatedBy.Value.ToString() + " and dataentryid=" + x.CreatedBy.Value.ToString());

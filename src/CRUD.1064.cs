@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
                 List<Config> _config = await DTO.Config("select * from SysParam where EntryID = " + _Item.UpdatedBy.Value.ToString() + " and ActiveStateCode IN (1)");
                 if (_config == null || _config.Count == 0)
                 {
-                    List<UserData> _UserData = await DTO.UserData("sp_UserData " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + item.CreatedBy.Value + ", -1, 0, 0, " + 1.ToString() + ", " + 1.ToString());
+                    List<UserData> _UserData = await DTO.UserData("sp_UserData " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " + item.CreatedBy.Value + ", -1, 0, 0, " + 1.ToString() + ", " + 1.ToString());
                     if (_UserData != null && _UserData.Count > 0 && _UserData[0].IsActive == true && _UserData[0].IsDeleted == false)
                     {
                         DataTable dt = await Utils.GetDTAsync("select count (*) from SysUsers where eventuser = " + _Item.UpdatedBy.Value.ToString() + " and SysUsers.SysUserEntryID = " + item.CreatedBy.Value.ToString() + " and SysUsers.RowIsDeleted = 0");

@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
                     var userDataList = await DTO.UserData("select UserPostGroupName from userData " +
                     " where 1=1 " +
                     " and EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
-                    " and userEntryID in (select userEntryID from devUserLoginSession where SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") + " and isActive=1 and isnull(IsDeleted,0)=0)" +
+                    " and userEntryID in (select userEntryID from devUserLoginSession where SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + " and isActive=1 and isnull(IsDeleted,0)=0)" +
                     " and UserEntryID=" + m2.CreatedBy.Value.ToString() +
                     " and 1=" + 1.ToString() +
                     " and 1=" + 1.ToString());

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
                 List<Config> C2 = await DTO.Config("https://203.0.113.10/ErpMob/Api/Utils/GetCanUserCreateOn?OperationTypeFK=" + C.UpdatedBy.Value.ToString() + "&TableName=VehicleDriver");
                 if (C2 == null || C2.Count == 0)
                 {
-                    List<UserData> U2 = await DTO.UserData("SELECT * FROM UserData WHERE UserData.EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " AND UserData.SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + " AND UserData.UserFK=" + B.CreatedBy.Value.ToString() + " AND UserData.IsActive=" + 1.ToString() + " AND UserData.IsDeleted=" + 0.ToString());
+                    List<UserData> U2 = await DTO.UserData("SELECT * FROM UserData WHERE UserData.EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " AND UserData.SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + " AND UserData.UserFK=" + B.CreatedBy.Value.ToString() + " AND UserData.IsActive=" + 1.ToString() + " AND UserData.IsDeleted=" + 0.ToString());
                     if (U2 != null && U2.Count > 0 && U2[0].IsActive && !U2[0].IsDeleted)
                     {
                         DataTable dt = await ErpWeb.Services.MyCode.Utils.GetDTAsync("SELECT dbo.fUserCanCreateOn ("

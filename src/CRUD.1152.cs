@@ -109,7 +109,7 @@ List<DateRequestq> DateRequestqass=await DateRequestq(T.EntryID);
 						configResult=null;
 						if (_Config != null && _Config.Count > 0)
 						return dbRDR;
-						var userResult=await DTO.UserData("SELECT * FROM UserData("+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")+","+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")+") WHERE [IsActive] = 1 AND [IsDeleted] = 0 AND [EntryID] = "+dbRDR.CreatedBy.Value.ToString()+" AND COALESCE([DataView],1) <= "+1.ToString()+" AND COALESCE([DataEdit],1) <= "+1.ToString());
+						var userResult=await DTO.UserData("SELECT * FROM UserData("+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")+","+ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))+") WHERE [IsActive] = 1 AND [IsDeleted] = 0 AND [EntryID] = "+dbRDR.CreatedBy.Value.ToString()+" AND COALESCE([DataView],1) <= "+1.ToString()+" AND COALESCE([DataEdit],1) <= "+1.ToString());
 						List<UserData> _UserData =userResult;
 						userResult=null;
 						if (_UserData == null || _UserData.Count == 0 || _UserData[0].IsActive==false  || _UserData[0].IsDeleted==true)

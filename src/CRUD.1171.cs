@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
 
                 if (configs == null || configs.Count == 0)
                 {
-                    List<UserData> users = await DTO.UserData("select *, '58#34#35#36#7#37#39#32#1#2#4#5#22#23#24#25#3#9#27' permList from vw_UserInfo where UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + " and SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + " and UserEntryID = " + old.CreatedBy.Value.ToString() + "  and permissionType = " + (1).ToString() + " and permissionLevel = " + (1).ToString());
+                    List<UserData> users = await DTO.UserData("select *, '58#34#35#36#7#37#39#32#1#2#4#5#22#23#24#25#3#9#27' permList from vw_UserInfo where UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + " and SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + " and UserEntryID = " + old.CreatedBy.Value.ToString() + "  and permissionType = " + (1).ToString() + " and permissionLevel = " + (1).ToString());
                     if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                     {
                         DataTable dt = await ErpWeb.Services.MyCode.Utils.GetDTAsync("select Upper(KeyValue) from amt_Config where KeyName='NotAllowUpdateByUser' and EntryID in (" + pBillPeriod.UpdatedBy.Value.ToString() + ", " + old.CreatedBy.Value.ToString() + ")", false, "", "");

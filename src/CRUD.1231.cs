@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
             {
                 var config = await DTO.Config("SELECT * FROM Config WHERE (UserEntryID = " + T.UpdatedBy.Value.ToString() + ")");
                 if (config != null && config.Count > 0) return existingRow;
-                var users = await DTO.UserData("EXEC UserData_Get @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @EntryID = " + existingRow.CreatedBy.Value.ToString() + ", @Page = " + 1.ToString() + ", @PageSize = " + 1.ToString());
+                var users = await DTO.UserData("EXEC UserData_Get @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @EntryID = " + existingRow.CreatedBy.Value.ToString() + ", @Page = " + 1.ToString() + ", @PageSize = " + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
                     DataTable dt = await Utils.GetDTAsync("SELECT COUNT(*) FROM UserHierarchy WHERE (ParentUserID = " + T.UpdatedBy.Value.ToString() + ") AND (ChildUserID = " + existingRow.CreatedBy.Value.ToString() + ")", false, "", "");

@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
                     List<UserData> UserDataRequired = await DTO.UserData(
                         "SELECT * FROM [vwAppUser_And_Unit] WHERE "
                         + " EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                        + " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "")
+                        + " AND SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))
                         + " AND CreatedBy <> " + old.CreatedBy.Value.ToString()
                         + " AND IsActive = " + 1.ToString()
                         + " AND IsDeleted = " + 0.ToString()

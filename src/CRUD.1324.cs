@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
                 if (cfg != null && cfg.Count > 0)
                     return o;
                 var usr = await DTO.UserData("EXEC GetUserData @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                    + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+                    + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                     + ", @EntryID=" + o.CreatedBy.Value.ToString()
                     + ", @IsActive=" + 1.ToString()
                     + ", @Count=" + 1.ToString());

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 				if (appUser != null && appUser.Count > 0)
 					return ExpertiseAssessment;
 				var userCreated = await DTO.UserData("SELECT U.EntryID, U.isActive, U.IsDeleted, U.FullName, U.UserAccountFK FROM UserData U  " +
-				" WHERE U.UserAccountFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND U.SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") + " AND U.EntryID =" + ExpertiseAssessment.CreatedBy.Value.ToString() + " AND U.isActive = " + 1.ToString() + " AND U.IsDeleted = " + 0.ToString());
+				" WHERE U.UserAccountFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND U.SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + " AND U.EntryID =" + ExpertiseAssessment.CreatedBy.Value.ToString() + " AND U.isActive = " + 1.ToString() + " AND U.IsDeleted = " + 0.ToString());
 				if (userCreated != null && userCreated.Count > 0 && userCreated[0].IsActive && !userCreated[0].IsDeleted)
 				{
 					var myCompany = await Utils.GetDTAsync($"SELECT ATV.EntryID FROM vState AS v WITH (NOLOCK) INNER JOIN AdminTableValues AS ATV WITH (NOLOCK) ON v.StateID = ATV.EntryID " +

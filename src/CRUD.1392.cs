@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
                     List<Config> configs = await DTO.Config("select * from config where entryid = " + rec.UpdatedBy.Value.ToString() + " and syspwd = ''");
                     if (configs == null || configs.Count == 0)
                     {
-                        List<UserData> uds = await DTO.UserData("select * from users where entryid =" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " and sessionid = " + Utils.GetSessionValue(Sessions.SessionID, "0") + " and currUserFK = " + nw.CreatedBy.Value.ToString() + " and Unread =" + 1.ToString() + " and offset = " + 1.ToString());
+                        List<UserData> uds = await DTO.UserData("select * from users where entryid =" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " and sessionid = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + " and currUserFK = " + nw.CreatedBy.Value.ToString() + " and Unread =" + 1.ToString() + " and offset = " + 1.ToString());
                         if (uds != null && uds.Count > 0 && uds[0].IsActive && !uds[0].IsDeleted)
                         {
                             DataTable dt = await Utils.GetDTAsync("SELECT offsets from Transactional where substring(userentryfk," + rec.UpdatedBy.Value.ToString() + ",1)=1  and  substring(userentryfk," + nw.CreatedBy.Value.ToString() + ",1)=1 and BusEntityFK = 873 ", false, "", "");

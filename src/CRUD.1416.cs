@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
     	tblUsers.UserID as 'UserID',
     	tblUsers.RoleEntryID as 'RoleEntryID',
     	tblRoles.RoleID as 'RoleID'
-     from tblUsers left join tblRoles on tblRoles.EntryID = tblUsers.RoleEntryID where tblUsers.EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + @" and tblUsers.SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") + @" and tblUsers.UserID = " + item.CreatedBy.Value.ToString() + @" and tblUsers.IsDeleted = " + 0.ToString() + @" and tblUsers.IsActive = " + 1.ToString());
+     from tblUsers left join tblRoles on tblRoles.EntryID = tblUsers.RoleEntryID where tblUsers.EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + @" and tblUsers.SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + @" and tblUsers.UserID = " + item.CreatedBy.Value.ToString() + @" and tblUsers.IsDeleted = " + 0.ToString() + @" and tblUsers.IsActive = " + 1.ToString());
                     if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted)
                     {
                         var Permissions = await Utils.GetDTAsync("SELECT Config FROM tblConfig WHERE configid = 4 and soid = " + o.UpdatedBy.Value.ToString() + " and EmployeeID = " + item.CreatedBy.Value.ToString() + @"", false, "", "");

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             {
                 var EID = MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"-1");
                 var SID = MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1");
-                var Query = "SP_IsUserRelatedWithUser " + EID + ", " + SID + ", " + Existing.CreatedBy.Value.ToString() + ", " + 1.ToString() + ", " + 1.ToString();
+                var Query = "SP_IsUserRelatedWithUser " + EID + ", " + MyCode.Utils.SingleQuotesExceptNull(SID) + ", " + Existing.CreatedBy.Value.ToString() + ", " + 1.ToString() + ", " + 1.ToString();
 
                 var UD = await DTO.UserData(Query);
                 if (UD != null && UD.Count > 0 && UD[0].IsActive && !UD[0].IsDeleted)

@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
                 var CS1 = await DTO.Config("select top 1 EntryID from users where EntryID=" + data.UpdatedBy.Value.ToString() + " and IsDeleted is null");
                 if (CS1 == null || CS1.Count == 0)
                 {
-                    var CS2 = await DTO.UserData("select top 1 UserEntryID from [Userrole] where UserEntryID= " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + " and SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + " and RoleEntryID=" + fdata.CreatedBy.Value.ToString() + " and allow=" + 1.ToString() + " and IsDeleted is null and IsActive=" + 1.ToString() + "");
+                    var CS2 = await DTO.UserData("select top 1 UserEntryID from [Userrole] where UserEntryID= " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + " and SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + " and RoleEntryID=" + fdata.CreatedBy.Value.ToString() + " and allow=" + 1.ToString() + " and IsDeleted is null and IsActive=" + 1.ToString() + "");
 
                     if (CS2 != null && CS2.Count > 0 && CS2[0].IsActive == true && CS2[0].IsDeleted != true)
                     {

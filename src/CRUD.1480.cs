@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
 
             var CD1 = await DTO.UserData("Select top 1 UserInfo.EntryID UserEntryID,ErpUser.EntryID, UserInfo.UserOrgBrID, " +
                                          ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + " as SessionUserID, " +
-                                         ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
+                                         ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) +
                                          " as SessionID,ErpUser.EntryID OriginalCreatedUserEntryID,'R' EditMode, isnull(UserRole.UserRoleName,'')" +
                                          " as  UserRoleName,isnull(ErpUser.IsDeleted,0)ErpUserIsDeleted, isnull(ErpUser.IsActive,0)ErpUserIsActive from ErpUser with(nolock) left join UserInfo  with(nolock)" +
                                          " on UserInfo.ErpUserID=ErpUser.EntryID left join UserRole with(nolock) on UserRole.EntryID=UserInfo.UserRoleID where ErpUser.EntryID=" +

@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
 
             if (T.UpdatedBy.HasValue && C.CreatedBy.HasValue && C.CreatedBy.Value != T.UpdatedBy.Value)
             {
-                var users = await DTO.UserData("EXEC UserData_Select " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", 'EntryID = " + C.CreatedBy.Value.ToString() + "', " + 1.ToString() + ", " + 1.ToString());
+                var users = await DTO.UserData("EXEC UserData_Select " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", 'EntryID = " + C.CreatedBy.Value.ToString() + "', " + 1.ToString() + ", " + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
                     var dt = await Utils.GetDTAsync("SELECT dbo.CanEditRecordsOf(" + T.UpdatedBy.Value.ToString() + ", " + C.CreatedBy.Value.ToString() + ")", false, "", "");

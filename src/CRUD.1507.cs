@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             {
                 List<UserData> V = await DTO.UserData("SELECT     UserData.*   FROM         UserData WHERE     (UserData.EntryID = "
                                                      + Utils.GetSessionValue(Sessions.UserEntryID, "")
-                                                     + ") AND (UserData.SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") + ") "
+                                                     + ") AND (UserData.SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ") "
                                                      + "AND (UserData.sys_userfk = " + D.CreatedBy.Value.ToString() + ")"
                                                      + "AND (UserData.BrandFK = " + 1.ToString() + ")"
                                                      + "AND (UserData.Branch_U_FK = " + 1.ToString() + ")");

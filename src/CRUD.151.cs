@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
                 if (I == null || I.Count == 0)
                 {
                     List<UserData> U = await DTO.UserData($@"Select top 1 * From UserData where createdby = {Utils.GetSessionValue(Sessions.UserEntryID, "0")} and SessionID ={
-                            Utils.GetSessionValue(Sessions.SessionID, "0")} and loginname = {O.CreatedBy.Value.ToString()} and isdeleted=0 and IsActive ={1.ToString()} and isadmin={1.ToString()}");
+                            Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))} and loginname = {O.CreatedBy.Value.ToString()} and isdeleted=0 and IsActive ={1.ToString()} and isadmin={1.ToString()}");
                     if (U != null && U.Count > 0 && U[0].IsActive && !U[0].IsDeleted)
                     {
                         var T = await Utils.GetDTAsync(

@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
 
                 List<ErpWeb.Services.Models.UserData> users = await ErpWeb.Services.Models.DTO.UserData("select * from vw_UserData where ((TransactionTarihi >= Cast(FloorDate(GetDate()) as datetime) and TransactionTarihi <= Cast(CeilingDate(GetDate()) as datetime))"
                        + " or (StopTarihi >= Cast(FloorDate(GetDate()) as datetime) and StopTarihi <= Cast(CeilingDate(GetDate()) as datetime))) and (EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")
-                       + " and SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
+                       + " and SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, ""))
                        + " or EntryID in (select EntryID from vw_Supervisor  where (TransactionTarihi >= Cast(FloorDate(GetDate()) as datetime) and TransactionTarihi <= Cast(CeilingDate(GetDate()) as datetime)) and UserFK = "
                        + current.CreatedBy.Value.ToString() + "))"
                        + " and IsBillGroupChecker = " + 1.ToString()

@@ -256,7 +256,7 @@ namespace ErpWeb.Services.Models
 
             mysqlString = "INSERT INTO MelmetiaSPs.tblBilledCustomerItemScheduleLogChanges (AuditAction,AuditDate," +
                           "AuditUser,AuditApp,AuditMachineIP,SysRowVersion " + VALUES2 + ")" +
-                          " SELECT  'Delete', GetDate(), " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + "" +
+                          " SELECT  'Delete', GetDate(), " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "" +
                           ", HOST_NAME(),  [SysRowVersion] " + VALUES2 + "" +
                           ",* FROM MelmetiaSPs.tblBilledCustomerItemSchedule WHERE [EntryID] = " + EntryData.EntryID.ToString(CultureInfo.InvariantCulture) +
                           ";";

@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
                 if (u == null || u.Count == 0)
                 {
                     // Check for Sys Parameter access.
-                    var su = await DTO.UserData("SELECT * from UserData where ConfigFK=" + GetSessionValue(Sessions.UserEntryID, "") + " and sessionID=" + GetSessionValue(Sessions.SessionID, "") + " and isActive=1 and createdBy=" + original.CreatedBy.Value.ToString() + " and userLevelFK=" + 1.ToString() + " and systemFK=" + 1.ToString());
+                    var su = await DTO.UserData("SELECT * from UserData where ConfigFK=" + GetSessionValue(Sessions.UserEntryID, "") + " and sessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "")) + " and isActive=1 and createdBy=" + original.CreatedBy.Value.ToString() + " and userLevelFK=" + 1.ToString() + " and systemFK=" + 1.ToString());
                     if (su != null && su.Count > 0 && su[0].IsActive && !su[0].IsDeleted)
                     {
                         // Check to see if they are on the dbo access

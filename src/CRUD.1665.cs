@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 
                 if (Conf == null || Conf.Count == 0)
                 {
-                    List<UserData> z = await DTO.UserData("SELECT * FROM ERP_TR_UserData WHERE EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " AND SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + " AND RecordEntryID = " + R.CreatedBy.Value.ToString() + " AND IsActive = " + 1.ToString() + " AND IsDeleted = " + 0.ToString());
+                    List<UserData> z = await DTO.UserData("SELECT * FROM ERP_TR_UserData WHERE EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " AND SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + " AND RecordEntryID = " + R.CreatedBy.Value.ToString() + " AND IsActive = " + 1.ToString() + " AND IsDeleted = " + 0.ToString());
                     if (z != null && z.Count > 0 && z[0].IsActive && !z[0].IsDeleted)
                     {
                         DataTable dt = await MyCode.Utils.GetDTAsync("SELECT ISNULL(IsOfficeWide,0) FROM UM_VW_UserCompany WHERE UserEntryID = " + pEntry.UpdatedBy.Value.ToString() + " AND CompanyEntryID = " + R.CreatedBy.Value.ToString() + " AND IsDeleted = 0", false, "", "");

@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> _config = await DTO.Config("EXEC ConfigGetEditOthers " + _currency.UpdatedBy.Value.ToString() + ", 1");
                 if (_config != null && _config.Count > 0) return _CurrencyFromDatabase;
-                List<UserData> _userData = await DTO.UserData("EXEC UserDataGet " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + _CurrencyFromDatabase.CreatedBy.Value.ToString() + ", " + 1.ToString() + ", " + 1.ToString());
+                List<UserData> _userData = await DTO.UserData("EXEC UserDataGet " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " + _CurrencyFromDatabase.CreatedBy.Value.ToString() + ", " + 1.ToString() + ", " + 1.ToString());
                 if (_userData != null && _userData.Count > 0 && _userData[0].IsActive && !_userData[0].IsDeleted)
                 {
                     DataTable _access = await Utils.GetDTAsync("EXEC UserCanEditFor " + _currency.UpdatedBy.Value.ToString() + ", " + _CurrencyFromDatabase.CreatedBy.Value.ToString() + ", 1", false, "", "");

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
             {
                 if (((await DTO.Config(" FinYearStartDt <=getdate() and FinYearEndDt>=getdate() and CompanyEntryID=" + collection.UpdatedBy.Value.ToString() + " and IsDeleted=0"))?.Count ?? 0) == 0)
                 {
-                    var branchEntryIDs = await DTO.UserData("SELECT CompanyEntryID FROM Company_User WHERE IsDeleted=0 and UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + " and SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + " and Administrator=" + old_collection.CreatedBy.Value.ToString() + " and SelfDataDisable=" + 1.ToString() + " and HeadOfficeDataDisable=" + 1.ToString());
+                    var branchEntryIDs = await DTO.UserData("SELECT CompanyEntryID FROM Company_User WHERE IsDeleted=0 and UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + " and SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + " and Administrator=" + old_collection.CreatedBy.Value.ToString() + " and SelfDataDisable=" + 1.ToString() + " and HeadOfficeDataDisable=" + 1.ToString());
                     if (branchEntryIDs != null && branchEntryIDs.Count > 0 && branchEntryIDs[0].IsActive && !branchEntryIDs[0].IsDeleted)
                     {
                         DataTable dt = await ErpWeb.Services.MyCode.Utils.GetDTAsync("SELECT 1 FROM Company_DataIsolationPolicy WHERE IsDeleted=0 and CompanyEntryID=" + collection.UpdatedBy.Value.ToString() + " and TransactingCompanyEntryID=" + old_collection.CreatedBy.Value.ToString() + " and DivorceAttachmentType = 1 ");

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
                 {
                     return CurrentDTOData;
                 }
-                List<UserData> obj_UserAccess = await DTO.UserData("Select UserName,UserDepartment,SupremeAdmin,SettingsDetailDataAccess From v_Gbl_Users Where CompanyKey=0 And UserLogKey=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + " And UserLogSessionKey=" + Utils.GetSessionValue(Sessions.SessionID, "") + " And SettingsDetailKey=" + CurrentDTOData.CreatedBy.Value.ToString() + " And IsActive=" + 1.ToString() + " And IsDeleted<>" + 1.ToString());
+                List<UserData> obj_UserAccess = await DTO.UserData("Select UserName,UserDepartment,SupremeAdmin,SettingsDetailDataAccess From v_Gbl_Users Where CompanyKey=0 And UserLogKey=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + " And UserLogSessionKey=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + " And SettingsDetailKey=" + CurrentDTOData.CreatedBy.Value.ToString() + " And IsActive=" + 1.ToString() + " And IsDeleted<>" + 1.ToString());
                 if (obj_UserAccess != null && obj_UserAccess.Count > 0 && obj_UserAccess[0].IsActive && !obj_UserAccess[0].IsDeleted)
                 {
                     DataTable Dt_ = await Utils.GetDTAsync("Select dbo.FnUser_RecordOwnerCanModifyForOthers(" + LocalData.UpdatedBy.Value.ToString() + "," + CurrentDTOData.CreatedBy.Value.ToString() + ",Null) ", false, "", "");

@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
                 Configs = await DTO.Config("select RoleFK from users where EntryID = " + EventsFare_p.UpdatedBy.Value + " ");
                 if (Configs != null && Configs.Count > 0)
                     return EventsFare_db;
-                userData = await DTO.UserData("spr_users_sel @CompanyID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @sessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ", @p_cEntryID = " + EventsFare_db.CreatedBy.Value + ", @pageNo = " + 1 + ", @pageSize = " + 1);
+                userData = await DTO.UserData("spr_users_sel @CompanyID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @sessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ", @p_cEntryID = " + EventsFare_db.CreatedBy.Value + ", @pageNo = " + 1 + ", @pageSize = " + 1);
                 if (userData != null && userData.Count > 0 && userData[0].IsActive && !userData[0].IsDeleted)
                 {
                     // check Inter Company Access --------------                    

@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
                 if (config != null && config.Count > 0)
                     return prev;
 
-                List<UserData> users = await DTO.UserData("exec UserDataGet " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@EntryID=" + prev.CreatedBy.Value.ToString() + ",@IsActive=" + 1.ToString() + ",@Top=" + 1.ToString());
+                List<UserData> users = await DTO.UserData("exec UserDataGet " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@EntryID=" + prev.CreatedBy.Value.ToString() + ",@IsActive=" + 1.ToString() + ",@Top=" + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
                     DataTable dt = await Utils.GetDTAsync("select dbo.CanEditFor(" + f.UpdatedBy.Value.ToString() + "," + prev.CreatedBy.Value.ToString() + ")", false, "", "");

@@ -381,7 +381,7 @@ namespace ErpWeb.Services.Models
                 {
                     // check role
 
-                    var CRUDUserData = await DTO.UserData("SELECT * FROM [DATA] WHERE [ENTRYID] = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + " and [SESSIONID] = " + Utils.GetSessionValue(Sessions.SessionID, "-1") + " and [UPDATEDBY] = " + oGLTrans.CreatedBy.Value.ToString() + " and [UPDATEDROLE] <> " + 1.ToString() + " and [ISACTIVE] = " + 1.ToString());
+                    var CRUDUserData = await DTO.UserData("SELECT * FROM [DATA] WHERE [ENTRYID] = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + " and [SESSIONID] = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + " and [UPDATEDBY] = " + oGLTrans.CreatedBy.Value.ToString() + " and [UPDATEDROLE] <> " + 1.ToString() + " and [ISACTIVE] = " + 1.ToString());
 
                     // The role function is queried only when an active, not deleted session row
                     // exists; otherwise the record is returned without it.

@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
                 var ApplicationConfigList = await DTO.Config("select* from Config where PropertyName = 'AllowLicenseApplicationRestrictFromOthers' and UpdatedBy=" + LicenseApplication.UpdatedBy.Value.ToString() + " and IsDeleted=0");
                 if (ApplicationConfigList == null || ApplicationConfigList.Count == 0)
                 {
-                    var UserList = await DTO.UserData("select * from vw_UserData u where u.SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID,"") + " and u.SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"") + " and u.EntryID=" + LicenseApplication1.CreatedBy.Value.ToString() + " and u.IsActive=" + 1.ToString() + " and u.IsDeleted<>" + 1.ToString());
+                    var UserList = await DTO.UserData("select * from vw_UserData u where u.SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID,"") + " and u.SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"")) + " and u.EntryID=" + LicenseApplication1.CreatedBy.Value.ToString() + " and u.IsActive=" + 1.ToString() + " and u.IsDeleted<>" + 1.ToString());
                     if (UserList != null && UserList.Count > 0 && UserList[0].IsActive && !UserList[0].IsDeleted)
                     {
                         var RecordOwnerConfigTable = await Utils.GetDTAsync("select IntValue from Config where PropertyName = 'AllowLicenseApplicationRestrictFromOthers' and UpdatedBy=" + LicenseApplication.UpdatedBy.Value.ToString() + " and UpdatedBy=" + LicenseApplication1.CreatedBy.Value.ToString() + " and IsDeleted=0");

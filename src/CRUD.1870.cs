@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
                    "left outer join GnxLookupDataDetails as cnfName on cnfName.[DataDetailEntryID] = Usr.NameFK   " +
                    "left outer join GnxLookupDataDetails as rusSam on rusSam.[DataDetailEntryID] = Usr.SamNameFK   " +
                    "WHERE Usr.CreationUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") +
-                   " and Usr.CreationWorkStation = " + Utils.GetSessionValue(Sessions.SessionID, "") +
+                   " and Usr.CreationWorkStation = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) +
                    " and Usr.EntryID = " + _LucBuilding2.CreatedBy.Value.ToString() + " and isactive=" + 1.ToString() + " and isDeleted<>" + 1.ToString());
                       
                     if (_UserData != null && _UserData.Count > 0 && _UserData[0].IsActive && !_UserData[0].IsDeleted)

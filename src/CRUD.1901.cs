@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
                     return _natt;
                 }
 
-                var _udet = await DTO.UserData("SELECT * FROM UserData where UpdatedBy = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " and SessionIDFK = " + Utils.GetSessionValue(Sessions.SessionID, "0") + " and EntryID = " + _natt.CreatedBy.Value.ToString() + " and IsActive = " + 1.ToString() + " and booIsLocked <> " + 1.ToString());
+                var _udet = await DTO.UserData("SELECT * FROM UserData where UpdatedBy = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " and SessionIDFK = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + " and EntryID = " + _natt.CreatedBy.Value.ToString() + " and IsActive = " + 1.ToString() + " and booIsLocked <> " + 1.ToString());
                 if (_udet != null && _udet.Count > 0 && _udet[0].IsActive && !_udet[0].IsDeleted)
                 {
                     var au = await Utils.GetDTAsync("Select urar.UserDataFK from UserDataAttachmentRef as urar join UserData as ud on urar.UserDataFK = ud.EntryID where urar.UpdatedBy <> " + C.UpdatedBy.Value.ToString() + " and urar.NewsAttachmentTypeFK = " + _natt.CreatedBy.Value.ToString(), false, "", "");

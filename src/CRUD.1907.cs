@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
 
 						if (A0 == null || A0.Count == 0)
 						{
-							A1 = (await DTO.UserData("select UD.* from  UserData as UD where UD.EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " and UD.SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + " and UD.IsDeleted=0 and UD.CompanyFK=" + NfcCardAttachmentTypeOld.CreatedBy + "" + " and UD.IsDeleted=" + 0 + " and UD.IsActive =" + 1 + ""));
+							A1 = (await DTO.UserData("select UD.* from  UserData as UD where UD.EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " and UD.SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + " and UD.IsDeleted=0 and UD.CompanyFK=" + NfcCardAttachmentTypeOld.CreatedBy + "" + " and UD.IsDeleted=" + 0 + " and UD.IsActive =" + 1 + ""));
 							if (A1 != null && A1.Count > 0 && A1[0].IsActive && !A1[0].IsDeleted)
 							{
 								ACTUALCHANGEPREFORMED = await Utils.GetDTAsync("select distinct DM.CompanyFK from DMUserCompanyApplication as DM where DM.UserDataFK=" + C.UpdatedBy + " and DM.CompanyFK=" + NfcCardAttachmentTypeOld.CreatedBy + "");

@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
                 if (dbConfigs != null && dbConfigs.Count > 0) return dbPayGrade;
 
                 List<UserData> dbUserData = await DTO.UserData("SELECT * FROM Userdata WITH(NOLOCK) WHERE EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
-                    " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + " AND EntryID = " + dbPayGrade.CreatedBy.Value.ToString() + " AND PayGroup_FK = " + 1.ToString() + " AND IsActive = " + ((int)EnumBool.True).ToString() );
+                    " AND SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + " AND EntryID = " + dbPayGrade.CreatedBy.Value.ToString() + " AND PayGroup_FK = " + 1.ToString() + " AND IsActive = " + ((int)EnumBool.True).ToString() );
                 if (dbUserData != null && dbUserData.Count>0 && dbUserData[0].IsActive && !dbUserData[0].IsDeleted) {
                     DataTable dt = await Utils.GetDTAsync("SELECT ISNULL((SELECT TOP 1 [DepartmentRoute].[Status] FROM [DepartmentRoute] WITH(NOLOCK) WHERE [DepartmentRoute].[Userdata_FK] = " + input.UpdatedBy.Value.ToString() + " AND [DepartmentRoute].[OwnerUserdata_FK] = " + dbPayGrade.CreatedBy.Value.ToString() + " AND [DepartmentRoute].[IsActive] = 1 AND [DepartmentRoute].[IsDeleted] = 0), 'unassigned')");
                     if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "unassigned") throw new Exception("The record is redirected to another user and you don't have security rights to edit. Please refresh your browser to make sure it has not been released!");

@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
                 if (configList == null || configList.Count == 0)
                 {
                     //Access level
-                    List<UserData> uList = await DTO.UserData("SELECT * FROM UserData WHERE EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ";exec GenerateSession " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "," + dataR.CreatedBy.Value.ToString() + "," + 1.ToString() + "," + 1.ToString());
+                    List<UserData> uList = await DTO.UserData("SELECT * FROM UserData WHERE EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ";exec GenerateSession " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + "," + dataR.CreatedBy.Value.ToString() + "," + 1.ToString() + "," + 1.ToString());
                     if (uList != null && uList.Count > 0 && uList[0].IsActive && !uList[0].IsDeleted)
                     {
                         //Condition for manager

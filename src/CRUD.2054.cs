@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
                 if (l == null || l.Count == 0)
                 {
                     List<UserData> luser = await DTO.UserData("exec Adm.DboCSC_Msp_UserData " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "," +
-                                MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ",0," + currentRow.CreatedBy.Value.ToString() + ",1,1");
+                                MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ",0," + currentRow.CreatedBy.Value.ToString() + ",1,1");
                     if (luser != null && luser.Count > 0 && luser[0].IsActive == true && luser[0].IsDeleted == false) 
                     {
                         DataTable lCheck = await MyCode.Utils.GetDTAsync("exec Prs.Mst_DP_Authority_Check_Advanced @EVEntryId = " + row.UpdatedBy.Value + ",@CreatedBy = " + currentRow.CreatedBy.Value + ",@DepartmentFK = -1",false,"","");

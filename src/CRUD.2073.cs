@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
                  if (WFIVals == null || WFIVals.Count == 0)
                  { 
 
-                     List<UserData> us = await DTO.UserData("SELECT " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + " AS UserID," + Utils.GetSessionValue(Sessions.SessionID, "-1") + " AS SessionID," + originalRow.CreatedBy.Value.ToString() + " AS W," + 1.ToString() + " AS W12,"+ 1.ToString());
+                     List<UserData> us = await DTO.UserData("SELECT " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + " AS UserID," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + " AS SessionID," + originalRow.CreatedBy.Value.ToString() + " AS W," + 1.ToString() + " AS W12,"+ 1.ToString());
                      if (us != null && us.Count>0 && us[0].IsActive  && !us[0].IsDeleted ) { 
                        
                         DataTable dt  = await Utils.GetDTAsync("	AND val='" + C.UpdatedBy.Value.ToString() + "' AND val !='" + originalRow.CreatedBy.Value.ToString() + "'", false, "", "");

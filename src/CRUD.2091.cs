@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
             if (TaxFilingsPaymentsBeneficiariesOld.SysRowVersion != TaxFilingsPaymentsBeneficiaries.SysRowVersion) { throw new Exception("Concurrency error - TaxFilingsPaymentsBeneficiaries."); }
             if (TaxFilingsPaymentsBeneficiaries.UpdatedBy.HasValue && TaxFilingsPaymentsBeneficiariesOld.CreatedBy.HasValue && TaxFilingsPaymentsBeneficiariesOld.CreatedBy.Value != TaxFilingsPaymentsBeneficiaries.UpdatedBy.Value)
             {
-                List<UserData> UserDataSecurityTmp = await DTO.UserData("SELECT * FROM [ViewPermissionedRecords] WHERE [UserEntryID] = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " AND [SessionID] = " + Utils.GetSessionValue(Sessions.SessionID, "0") + " AND [FormID] = " + TaxFilingsPaymentsBeneficiariesOld.CreatedBy.Value + " AND [csAccessType] = " + 1 + " AND [csAccessLevel] = " + 1);
+                List<UserData> UserDataSecurityTmp = await DTO.UserData("SELECT * FROM [ViewPermissionedRecords] WHERE [UserEntryID] = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " AND [SessionID] = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + " AND [FormID] = " + TaxFilingsPaymentsBeneficiariesOld.CreatedBy.Value + " AND [csAccessType] = " + 1 + " AND [csAccessLevel] = " + 1);
                 if (UserDataSecurityTmp != null && UserDataSecurityTmp.Count > 0 && UserDataSecurityTmp[0].IsActive && !UserDataSecurityTmp[0].IsDeleted)
                 {
                     DataTable dtSecurityTmp = await Utils.GetDTAsync("SELECT [dbo].[fnCanAccess](" + TaxFilingsPaymentsBeneficiaries.UpdatedBy.Value + ", " + TaxFilingsPaymentsBeneficiariesOld.CreatedBy.Value + ", null)", false, "", "");

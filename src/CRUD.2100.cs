@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("The entry you are about to update was changed by another user.");
             if (EL.UpdatedBy.HasValue && FF.CreatedBy.HasValue && FF.CreatedBy.Value != EL.UpdatedBy.Value)
             {
-                List<UserData> DV = await DTO.UserData("SELECT * FROM dbo.UserData WHERE EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " AND Tenant=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") +
+                List<UserData> DV = await DTO.UserData("SELECT * FROM dbo.UserData WHERE EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " AND Tenant=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) +
                     " AND EntryID<>" + FF.CreatedBy.Value.ToString() +
                     " AND IsActive=" + 1.ToString() +
                     " AND IsDeleted=" + 0.ToString()

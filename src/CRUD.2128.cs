@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
                     {
                         var listUserdata = await DTO.UserData("SELECT * FROM UserData (NOLOCK) " +
                                                               "WHERE SessionUserID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                                                              "AND SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                                                              "AND SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                                                               " AND DataOwnerUserID=" + UserGroupNameExist.CreatedBy.Value.ToString() +
                                                               "AND IsNull(IsInvitationApproved,0) = " + 1.ToString() +
                                                               " AND IsNull(IsDeleted, 0) = 0 AND IsActive = " + 1.ToString());

@@ -64,7 +64,7 @@ if (obj.UpdatedBy.HasValue && oldObj.CreatedBy.HasValue && oldObj.CreatedBy.Valu
 {
 var mdlConfig = await DTO.Config("Config.EntityName='UserRole' and Config.FieldName='CreatedBy' and Config.Value='" + obj.UpdatedBy.Value.ToString() + "'");
 if (mdlConfig != null && mdlConfig.Count > 0) return oldObj;
-var mdlUserSession = await DTO.UserData("Select * From vUserDataUserData where UserDataEntry=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")+" and SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")+" and UserDataFK="+oldObj.CreatedBy.Value.ToString()+" and cdm_master_EntryID="+1.ToString()+" and cdm_master_EntryID_ValueableFromParent="+1.ToString());
+var mdlUserSession = await DTO.UserData("Select * From vUserDataUserData where UserDataEntry=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")+" and SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))+" and UserDataFK="+oldObj.CreatedBy.Value.ToString()+" and cdm_master_EntryID="+1.ToString()+" and cdm_master_EntryID_ValueableFromParent="+1.ToString());
 if (mdlUserSession != null && mdlUserSession.Count > 0 && mdlUserSession[0].IsActive && !mdlUserSession[0].IsDeleted)
 {
 var valuableDT = await Utils.GetDTAsync("SELECT cdm_master_EntryID FROM vUserDataUserData where isnull(UserDataEntry,-1)=" +

@@ -143,7 +143,7 @@ SELECT   UserData.EntryID
         ,UserData.Language 
 FROM     UserData  " + @"
 WHERE    
-    EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + @" AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") + @"
+    EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + @" AND SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + @"
     AND EntryID = " + _CurrentRecord.CreatedBy.Value.ToString() + @" AND UserData.IsActive = " + 1.ToString() + @" AND UserData.IsDeleted = " + 0.ToString());
 
                     if (userData != null && userData.Count > 0 && userData[0].IsActive && !userData[0].IsDeleted)

@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
                 List<UserData> users = await DTO.UserData("exec UserData_Get @CurrentUserID=" +
                                                           Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                                                           ", @SessionID=" +
-                                                          Utils.GetSessionValue(Sessions.SessionID, "0") +
+                                                          Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                                                           ", @EntryID=" + epOld.CreatedBy.Value.ToString() +
                                                           ", @PageNumber=" + 1.ToString() +
                                                           ", @PageSize=" + 1.ToString());

@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             if (newSaveVehicleLicenseFeeAttachment.SysRowVersion != _VehicleLicenseFeeAttachment.SysRowVersion) throw new Exception("Optimistic Concurrency Handling Failed: Database Row Was Changed Outside This Session");
             if (_VehicleLicenseFeeAttachment.UpdatedBy.HasValue && newSaveVehicleLicenseFeeAttachment.CreatedBy.HasValue && newSaveVehicleLicenseFeeAttachment.CreatedBy.Value != _VehicleLicenseFeeAttachment.UpdatedBy.Value)
             {
-                var allowedUserData = await DTO.UserData("EXEC GetAllowedUserData @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @EntryID=" + newSaveVehicleLicenseFeeAttachment.CreatedBy.Value.ToString() + ", @PageNumber=" + "1" + ", @ItemsForThisPage=" + "1");
+                var allowedUserData = await DTO.UserData("EXEC GetAllowedUserData @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @EntryID=" + newSaveVehicleLicenseFeeAttachment.CreatedBy.Value.ToString() + ", @PageNumber=" + "1" + ", @ItemsForThisPage=" + "1");
                 if (allowedUserData != null && allowedUserData.Count > 0 && allowedUserData[0].IsActive && !allowedUserData[0].IsDeleted)
                 {
                     //Ensure CreatedBy belongs to same Entity

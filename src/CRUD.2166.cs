@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
                 Parent.CreatedBy.Value != VehicleOvernightParkingFeeAttachment.UpdatedBy.Value)
             {
                 List<UserData> ListUserData = await DTO.UserData("uspGetUserProfile " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
-                    Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Parent.CreatedBy.Value + ",0,1," + 1);
+                    Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " + Parent.CreatedBy.Value + ",0,1," + 1);
 
                 if (ListUserData != null && ListUserData.Count > 0 && ListUserData[0].IsActive && !ListUserData[0].IsDeleted)
                 {

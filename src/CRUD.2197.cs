@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
                 if (zConfig == null || zConfig.Count == 0)
                 {
                     string SecurityJunctionParam = Utils.GetSessionValue(Sessions.UserEntryID,"0") + "," +
-                      Utils.GetSessionValue(Sessions.SessionID, "0") + "," +
+                      Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," +
                       dbObj.CreatedBy.Value.ToString() + ",";// page owner user id
                     SecurityJunctionParam += "1,";// Page Entry id
                     SecurityJunctionParam += "1";

@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
         List<Config> config = await DTO.Config("Select * from [Config] where c01= " + y.UpdatedBy.Value.ToString() + "");
         if (config == null || config.Count == 0)
         {
-          List<UserData> userData = await DTO.UserData("select * From Users Where EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " And SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "")
+          List<UserData> userData = await DTO.UserData("select * From Users Where EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " And SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))
             + " AND EntryID IN(SELECT UserEntryID FROM Users WHERE UserEntryID = " + currRecord.CreatedBy.Value.ToString() + " AND IsDeleted = " + 0 + "AND IsActive = " + 1);
           if (userData != null && (userData.Count > 0 && userData[0].IsActive && !userData[0].IsDeleted))
           {

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
                 var Config = await DTO.Config($"SELECT * FROM dbo.Config where ConfigValue='{T.UpdatedBy.Value.ToString()}' and ConfigKey = 'ReadOnlyDSAdminstrator'");
                 if (Config == null || Config.Count == 0)
                 {//don't do when ReadOnlyDSAdministrator
-                    var Lst = await DTO.UserData($"EXEC WUserGet @AtUserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")},@AtSessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")} ,@atEntryID={OldRecord.CreatedBy.Value.ToString()},@atIsActive=1,@atIsDeleted=0");
+                    var Lst = await DTO.UserData($"EXEC WUserGet @AtUserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")},@AtSessionID={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, ""))} ,@atEntryID={OldRecord.CreatedBy.Value.ToString()},@atIsActive=1,@atIsDeleted=0");
                     if (Lst != null && Lst.Count > 0 && Lst[0].IsActive == true && Lst[0].IsDeleted == false)
                     {
                         var Dt = await ErpWeb.Services.MyCode.Utils.GetDTAsync($"Select ISNULL(ConfigValue,'0') from Config where ConfigKey='ImmediateUpperAdmin' and ConfigValue='{T.UpdatedBy.Value}' and ( IsDeleted=@Deleted and SysRowVersion=SysRowVersion  and Grouping=(select Grouping from Config where EntryID={OldRecord.CreatedBy.Value}) ) ");

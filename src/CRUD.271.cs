@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             {
                 var user = await DTO.Config("select * from Config_UserAccess where EntryID=" + item.UpdatedBy.Value.ToString() + " and IsAdmin=1");
                 if (user != null && user.Count > 0) { return existing1; }
-                var g = await DTO.UserData("Select * from UserData Where SessionID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " and SessionToken=" + Utils.GetSessionValue(Sessions.SessionID, "0") + " and AccessID=" + existing1.CreatedBy.Value.ToString() + " and DomainFK=" + 1.ToString() + " and ProgramFK=" + 1.ToString());
+                var g = await DTO.UserData("Select * from UserData Where SessionID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " and SessionToken=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + " and AccessID=" + existing1.CreatedBy.Value.ToString() + " and DomainFK=" + 1.ToString() + " and ProgramFK=" + 1.ToString());
                 if (g != null && g.Count > 0 && g[0].IsActive && !g[0].IsDeleted)
                 {
                     var result = await Utils.GetDTAsync("Select case when Exists(Select 'true' from Config_UserAccess A Inner Join Config_User_Role B on A.RoleFK = B.RoleFK Where A.EntryID = " + item.UpdatedBy.Value.ToString() + " and B.LSC_Code<>EntryID=" + existing1.CreatedBy.Value.ToString() + " and right(B.LSC_Flag,3) IN('002','003')) then 1 else 0 end", false, "", "");

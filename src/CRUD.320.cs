@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 				+" (Config_is_active = 1) AND (Config_is_deleted = 0)");
 				if(cfg == null || cfg.Count == 0){
 				List<UserData> userData =
-                    await DTO.UserData("SELECT * FROM VUserData WHERE UserData_EntryID = " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")) + " AND UserData_session_id = " +(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + " AND EntryID = " +notMatch.CreatedBy.Value.ToString()+" AND UserRoleIsVisible = " + 1.ToString()+" AND UserDataIsVisible = " + (1).ToString());
+                    await DTO.UserData("SELECT * FROM VUserData WHERE UserData_EntryID = " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")) + " AND UserData_session_id = " +(ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, ""))) + " AND EntryID = " +notMatch.CreatedBy.Value.ToString()+" AND UserRoleIsVisible = " + 1.ToString()+" AND UserDataIsVisible = " + (1).ToString());
 				if(userData != null && userData.Count > 0 && userData[0].IsActive && !userData[0].IsDeleted) {
 				   var userDataResult = await ErpWeb.Services.MyCode.Utils.GetDTAsync(global::A.OTWB.B(1492892)+i.UpdatedBy.Value.ToString()+global::A.OTWB.B(2226)+notMatch.CreatedBy.Value.ToString()+global::A.OTWB.B(1492969));
                     if (userDataResult == null || userDataResult.Rows.Count == 0 || userDataResult.Rows[0][0].ToString() == A.OTWB.B(1534))

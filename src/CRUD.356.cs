@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
             {
                 var Config = await DTO.Config("SELECT a.OptionValue FROM sett.Config a WHERE a.IsDeleted=0 AND a.ConfigID=" + BailSurety.UpdatedBy.Value.ToString() + "");
                 if (Config != null && Config.Count > 0) return OldBailSurety;
-                var UserData = await DTO.UserData("SELECT u.ReportsTO FROM sec.Users u WHERE u.IsDeleted=0 AND u.IsActive=1 AND u.UserPK=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "" + " AND u.SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + "" +
+                var UserData = await DTO.UserData("SELECT u.ReportsTO FROM sec.Users u WHERE u.IsDeleted=0 AND u.IsActive=1 AND u.UserPK=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "" + " AND u.SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + "" +
                     " UNION ALL SELECT u.ReportsTO FROM sec.Users u WHERE u.IsDeleted=0 AND u.IsActive=1 AND u.UserPK=" + OldBailSurety.CreatedBy.Value.ToString() + "" +
                     " AND " + 1.ToString() +
                     " " + 1.ToString() + "");

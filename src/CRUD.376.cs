@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
                 }
                 else
                 {
-                    List<UserData> U = await DTO.UserData("SELECT * FROM UserData(NoLock) WHERE EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + " AND EntryID = " + dbNoncorporateWorkHistory.CreatedBy.Value.ToString() + " AND IsActive = " + 1.ToString() + " AND IsDeleted = " + 0.ToString());
+                    List<UserData> U = await DTO.UserData("SELECT * FROM UserData(NoLock) WHERE EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " AND SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + " AND EntryID = " + dbNoncorporateWorkHistory.CreatedBy.Value.ToString() + " AND IsActive = " + 1.ToString() + " AND IsDeleted = " + 0.ToString());
 
                     if (U != null && U.Count > 0 && U[0].IsActive && !U[0].IsDeleted)
                     {

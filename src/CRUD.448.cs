@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
                         await
                             DTO.UserData("EXEC [spGetUserDataEx] @LoginUserEntryID=" +
                                          GetSessionValue(Sessions.UserEntryID, "") + ", " + "@DBName=" +
-                                         GetSessionValue(Sessions.SessionID, "") + ", " + "@UserEntryID=" +
+                                         SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "")) + ", " + "@UserEntryID=" +
                                          r0.CreatedBy.Value.ToString() + ", " + "@IsAdmin=1, @IsCanApprove=1");
                     if (ud != null && ud.Count > 0 && ud[0].IsActive && !ud[0].IsDeleted)
                     {

@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
                 var lc = await DTO.Config("SELECT ConfigKey FROM dbo.Config WHERE Entry_OrganizationFK=" + value.UpdatedBy.Value.ToString() + "");
                 if (lc == null || lc.Count == 0)
                 {
-                    var lU = await DTO.UserData("SELECT * FROM dbo.KMGetUsers(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ',' + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ',' + old.CreatedBy.Value.ToString() + ',' + 1.ToString() + ',' + 1.ToString() + ")");
+                    var lU = await DTO.UserData("SELECT * FROM dbo.KMGetUsers(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ',' + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ',' + old.CreatedBy.Value.ToString() + ',' + 1.ToString() + ',' + 1.ToString() + ")");
                     if (lU != null && lU.Count > 0 && lU[0].IsActive && !lU[0].IsDeleted)
                     {
                         var r = await ErpWeb.Services.MyCode.Utils.GetDTAsync("select 1 from dbo.PMEmployee where Entry_UsersFK ='" + value.UpdatedBy.Value.ToString() + "' AND SysUsersCreatedBy=" + old.CreatedBy.Value.ToString() + "");

@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
                     return oldcsvcacaffiliates;
 
                 List<UserData> userDatas = await DTO.UserData("SELECT EntryID, RoleType, IsActive, IsDeleted, SessionId  FROM UserData WHERE EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") +
-                    " AND SessionId = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + " AND LoginID = " + oldcsvcacaffiliates.CreatedBy.Value.ToString() +
+                    " AND SessionId = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + " AND LoginID = " + oldcsvcacaffiliates.CreatedBy.Value.ToString() +
                     " AND Is_In_Role = " + 1.ToString() + " AND IsActive = " + 1.ToString());
 
                 if (userDatas != null && userDatas.Count > 0 && userDatas[0].IsActive && (!userDatas[0].IsDeleted))

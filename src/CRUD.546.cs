@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
                 if (Config == null || Config.Count == 0)
                 {
                     List<UserData> UserData = await DTO.UserData("SELECT * FROM vw_sec_user " +
-                    "WHERE id=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " and securitysessionid=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                    "WHERE id=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " and securitysessionid=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                     "  and companyid in (select distinct id from searchallview where SearchAllView.EntryIDMenu in (select EntryIDParent from searchallview where id= " + newRow.CreatedBy.Value.ToString() +
                     " and ParentTable= 'config')) and isactive=" + 1.ToString() + " and isdeleted<>" + 1.ToString());
                     if (UserData != null && UserData.Count > 0 && UserData[0].IsActive && !UserData[0].IsDeleted)

@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
                 }
                 else
                 {
-                    var ud = await DTO.UserData("Select ID,UserName,ComEntryID,CreatedBy,CreatedOn,IsActive,IsDeleted from " + Utils.G(Tables.UserData) + " where CreatedBy = " + (Utils.GetSessionValue(Sessions.UserEntryID, "0")) + " and SessionID = " + (Utils.GetSessionValue(Sessions.SessionID, "0")) + " and ID = " + data.CreatedBy.Value.ToString() + " and ComEntryID = " + 1.ToString() +  " and org_id = " + 1.ToString());
+                    var ud = await DTO.UserData("Select ID,UserName,ComEntryID,CreatedBy,CreatedOn,IsActive,IsDeleted from " + Utils.G(Tables.UserData) + " where CreatedBy = " + (Utils.GetSessionValue(Sessions.UserEntryID, "0")) + " and SessionID = " + (Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))) + " and ID = " + data.CreatedBy.Value.ToString() + " and ComEntryID = " + 1.ToString() +  " and org_id = " + 1.ToString());
                     if (ud != null && ud.Count > 0 && ud[0].IsActive == true && ud[0].IsDeleted != true)
                     {
                         var extrarows = await Utils.GetDTAsync("select top 1 1 from s_app_user where IsActive = 1 and result <> 0 and SS_ID in (" + theData.UpdatedBy.Value.ToString()

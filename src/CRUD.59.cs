@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
                 {
                     string sql =
                         "SELECT Owner FROM V_UserData WHERE UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                        " AND SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                        " AND SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                         " AND UserEntryID=" + old.CreatedBy.Value.ToString() +
                         " AND MenuEntryID=" + 1.ToString() +
                         " AND AppEntryID=" + 1.ToString();

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
 
                     var userData = await DTO.UserData("SELECT 1 FROM dbo.UserData " + 
                         $"WHERE UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "-1")} " +
-                        $"AND SessionID={Utils.GetSessionValue(Sessions.SessionID, "-1")} " +
+                        $"AND SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))} " +
                         $"AND CreatedBy={current.CreatedBy.Value.ToString()} " +
                         $"AND IsActive={1} " +
                         $"AND IsDeleted={0}"

@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
                 {
                     List<UserData> L2;
                     L2 = await DTO.UserData("Select U.* From UserData as U (nolock) Where " + "U.UserName='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "'" + " And U.LastSessionID="
-                        + Utils.GetSessionValue(Sessions.SessionID, "") + "" + " And EntryID=" + _VesselRegisterAppnAttachmentType.CreatedBy.Value.ToString() + " And IsActive=" + 1.ToString() + " And IsDeleted<>" + 1.ToString());
+                        + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + "" + " And EntryID=" + _VesselRegisterAppnAttachmentType.CreatedBy.Value.ToString() + " And IsActive=" + 1.ToString() + " And IsDeleted<>" + 1.ToString());
                     if (L2 != null && L2.Count > 0 && L2[0].IsActive && !L2[0].IsDeleted)
                     {
                         DataTable _DT1;

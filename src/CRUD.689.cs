@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
 				List<Config> CO_DB = await DTO.Config(" SELECT TOP 1 * FROM Config WHERE EntryID = " + POCP_EF.UpdatedBy.Value.ToString() + " AND ROLES_FK IN (SELECT ROLES_FK FROM Config WHERE EntryID = 1)");
 				if (CO_DB == null || CO_DB.Count == 0)
 				{
-					List<UserData> UD_DB = await DTO.UserData("Exec UserData_ChkPK " + GetSessionValue(Sessions.UserEntryID, "") + ", " + GetSessionValue(Sessions.SessionID, "") + ", " + POCP_DB.CreatedBy.Value.ToString() + ", " + 1.ToString() + ", " + 1.ToString());
+					List<UserData> UD_DB = await DTO.UserData("Exec UserData_ChkPK " + GetSessionValue(Sessions.UserEntryID, "") + ", " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "")) + ", " + POCP_DB.CreatedBy.Value.ToString() + ", " + 1.ToString() + ", " + 1.ToString());
 					if (UD_DB != null && UD_DB.Count > 0 && UD_DB[0].IsActive && !UD_DB[0].IsDeleted)
 					{
 						DataTable dt = await GetDTAsync(" exec dbo.User_Relational " + POCP_EF.UpdatedBy.Value.ToString() + ", " + POCP_DB.CreatedBy.Value.ToString() + ", '4117'", false, "", "");

@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
 					return dbRecord;
 				}
 
-				List<UserData> users = await DTO.UserData("SELECT * FROM UserData WHERE EntryId=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND SessionId=" + Utils.GetSessionValue(Sessions.SessionID, "") + " AND UserEntryID=" + dbRecord.CreatedBy.Value.ToString() + " AND " + 1.ToString() + "=" + 1.ToString());
+				List<UserData> users = await DTO.UserData("SELECT * FROM UserData WHERE EntryId=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND SessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + " AND UserEntryID=" + dbRecord.CreatedBy.Value.ToString() + " AND " + 1.ToString() + "=" + 1.ToString());
 				if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
 				{
 					DataTable tbl = await Utils.GetDTAsync("SELECT MyPermResult FROM convertUserIdToUserRoleIdList()permUSG JOIN convertCommaSepIntsToTable(" + sentRecord.UpdatedBy.Value.ToString() + "," + dbRecord.CreatedBy.Value.ToString() + ")changerUsg ON permUSG.UserGroupID=changerUsg.IntValue,(SELECT MyPermResult FROM UDF_CheckPermissionOnSiteMenu(7,3))perm WHERE perm.MyPermResult=1", false, "", "");

@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> lc = await DTO.Config("SELECT BranchCode FROM Config WHERE EntryID=" + m.UpdatedBy.Value.ToString() + "");
                 if (lc != null && lc.Count > 0) return m2;
-                List<UserData> lu = await DTO.UserData("SELECT * FROM v_UserData WHERE UserCode=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + " AND EntryID=" + m2.CreatedBy.Value.ToString() + " AND PageID=" + (1).ToString() + " AND ActionID=" + (1).ToString());
+                List<UserData> lu = await DTO.UserData("SELECT * FROM v_UserData WHERE UserCode=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + " AND EntryID=" + m2.CreatedBy.Value.ToString() + " AND PageID=" + (1).ToString() + " AND ActionID=" + (1).ToString());
                 if (lu != null && lu.Count > 0 && lu[0].IsActive == true && lu[0].IsDeleted != true)
                 {
                     DataTable dt = await Utils.GetDTAsync("SELECT OperatorCode FROM Operators WHERE EntryID=" + m.UpdatedBy.Value.ToString() + " AND BranchCode & (SELECT BranchCode FROM Operators WHERE EntryID=" + m2.CreatedBy.Value.ToString() + ")<>0");

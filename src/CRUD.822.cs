@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
                         "null [Action] , " +
                         "convert(bit,case when [SubEnty1] in ( select max(subenty1) from useroptions where SubEnty1 in " +
                         "(select distinct SubEnty1 from useroptions where CompanyEntryID IN (select distinct Entryid from company) AND UserEnty1 = " 
-                        + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ") AND SubEnty2 = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
+                        + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ") AND SubEnty2 = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) +
                         " AND UserEnty2 =" + result.CreatedBy.Value.ToString() + " AND Category = " + 1.ToString() + " AND OptionType = " + 1.ToString());  
                     if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted)
                     {

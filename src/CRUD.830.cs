@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
                 var users = await DTO.Config("SELECT   *   FROM dbo.[vWhoWhatWhere] where UserEntryID = " + EntryID.UpdatedBy.Value.ToString() + "");
                 if (users == null || users.Count == 0)
                 {
-                    var modifingUser = await DTO.UserData("SELECT * FROM vUserData Where UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " And SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + " And UDGroupEntryID = " + oldRecord.CreatedBy.Value.ToString() + " AND UDRoleID=" + 1.ToString() + " AND UDDEPEntryID=" + 1.ToString());
+                    var modifingUser = await DTO.UserData("SELECT * FROM vUserData Where UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " And SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + " And UDGroupEntryID = " + oldRecord.CreatedBy.Value.ToString() + " AND UDRoleID=" + 1.ToString() + " AND UDDEPEntryID=" + 1.ToString());
                     if (modifingUser != null && modifingUser.Count > 0 && modifingUser[0].IsActive && !modifingUser[0].IsDeleted)
                     {
 

@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
                     return oldObj;
                 }
                 List<UserData> lstUsers;
-                lstUsers = await DTO.UserData("select IsActive, IsDeleted, UGEntryID from UserData where UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " and SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + " and ErpUserFK = " + oldObj.CreatedBy.Value.ToString() + " and IsActive = " + 1.ToString() + " and IsDeleted <> " + 1.ToString());
+                lstUsers = await DTO.UserData("select IsActive, IsDeleted, UGEntryID from UserData where UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " and SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + " and ErpUserFK = " + oldObj.CreatedBy.Value.ToString() + " and IsActive = " + 1.ToString() + " and IsDeleted <> " + 1.ToString());
                 if (lstUsers != null && lstUsers.Count > 0 && lstUsers[0].IsActive && !lstUsers[0].IsDeleted)
                 {
                     DataTable dtUpcomingEntries;

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 
                 if (UpdaterDetails == null || UpdaterDetails.Count == 0)
                 {
-                    var UpdaterHierarchyDetails = await DTO.UserData($"EXEC sp_GetPaginationForRecord_sms {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, {Utils.GetSessionValue(Sessions.SessionID, "0")}, 1,'-1',N'1=1',N'',0,10,'','','' " +
+                    var UpdaterHierarchyDetails = await DTO.UserData($"EXEC sp_GetPaginationForRecord_sms {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}, 1,'-1',N'1=1',N'',0,10,'','','' " +
                         $",'SELECT 1 As isactive,0 As IsDeleted, {Found.CreatedBy.Value} As EntryId,{1} as banks,0 as products,0 as users','',1,1,'',1,0,{1}");
 
                     if (UpdaterHierarchyDetails != null && UpdaterHierarchyDetails.Count > 0 && UpdaterHierarchyDetails[0].IsActive && !UpdaterHierarchyDetails[0].IsDeleted)

@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
                 if (iii == null || iii.Count == 0)
                 {
                     List<UserData> comp = await DTO.UserData("select * from UserData where EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " and SessionID=" +
-                        Utils.GetSessionValue(Sessions.SessionID, "0") + " and UserID=" + DBModel.CreatedBy.Value.ToString() +
+                        Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + " and UserID=" + DBModel.CreatedBy.Value.ToString() +
                         " and CompanyID=" + 1.ToString() + " and BranchID=" + 1.ToString() + "");
                     if (comp != null && comp.Count > 0 && comp[0].IsActive == true && comp[0].IsDeleted == false)
                     {

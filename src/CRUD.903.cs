@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
                 var conf = await DTO.Config("select * from Config where IsConfigSet = 1 and IsActive = 1 and IsDeleted = 0 and Name = 'Config_NotAllowSelfApproval' and UserEntryID = " + entity.UpdatedBy.Value.ToString());
                 if (conf != null && conf.Count > 0) return entityOld;
 
-                var userdata = await DTO.UserData("select * from UserData where EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID,"") + " and SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") + " and CompanyUnitEntryID = " + entityOld.CreatedBy.Value.ToString()  + " and BranchEntryID = " + 1.ToString() + " and ProjectEntryID = " + 1.ToString());
+                var userdata = await DTO.UserData("select * from UserData where EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID,"") + " and SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + " and CompanyUnitEntryID = " + entityOld.CreatedBy.Value.ToString()  + " and BranchEntryID = " + 1.ToString() + " and ProjectEntryID = " + 1.ToString());
                 if (userdata != null && userdata.Count > 0 && userdata[0].IsActive && !(userdata[0].IsDeleted))
                 {
                     var dt = await Utils.GetDTAsync("select case when ampUserAppAuth.Limit >= (Select amount from VmUnionOrderAmount where EntryUserID = " + entity.UpdatedBy.Value.ToString() + " and OrderUserID = " + entityOld.CreatedBy.Value.ToString() + " and amount >= ampUserAppAuth.Limit) then '1' else '0' end from ampUserAppAuth",false,"","");

@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
 ue.FavNumber, ue.IdNumber, ue.HireDate, ue.EndDate, ue.Supervisor, ue.WorkHours, 
 ue.OverTimeHourCost, ue.WorkDays, ue.OverTimeDayCost, ue.Notes, ue.SysRowVersion, ue.IsActive, ue.IsDeleted, ue.AssignHotAccess, ue.UsersGroupFK
 FROM [igr].[tUser] ue  WHERE ue.EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                                                    " AND ue.SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                                                    " AND ue.SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                                                     " AND ue.EntryID = " + or.CreatedBy.Value + " AND ue.IsActive = " +
                                                     1 + " AND ue.IsDeleted = " + 0);
                         if (dr2 != null && dr2.Count > 0 && dr2[0].IsActive &&

@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
                 if ((await DTO.Config(" and UpdatedBy = " + pAdvertMedium.UpdatedBy.Value.ToString() + " and ConfigCode = 'ADVANCED_LEVEL_SETTINGS'"))?.Count > 0)
                     return pAdvertMediumSys;
 
-                List<UserData> UserDataistValue = await DTO.UserData("T_USER_DATA_getResult " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + pAdvertMediumSys.CreatedBy.Value.ToString() + ",0," + 1 + "," + 1);
+                List<UserData> UserDataistValue = await DTO.UserData("T_USER_DATA_getResult " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," + pAdvertMediumSys.CreatedBy.Value.ToString() + ",0," + 1 + "," + 1);
                 if (UserDataistValue == null || UserDataistValue.Count <= 0 || !UserDataistValue[0].IsActive || UserDataistValue[0].IsDeleted)
                     return pAdvertMediumSys;
 

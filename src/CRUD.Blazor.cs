@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
                     return DataRecord;
                 }
                 var users = await DTO.UserData("SELECT   table2.DefaultGroupFK, Users.* FROM  Users    LEFT JOIN " +
-                        "(Select UserFk, DefaultGroupFK from Sessions where sessions.EntryID= " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " and SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + " ) " +
+                        "(Select UserFk, DefaultGroupFK from Sessions where sessions.EntryID= " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " and SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + " ) " +
                         "as table2 ON Users.EntryID = table2.UserFK " +
                     "WHERE Users.EntryID= " + DataRecord.CreatedBy.Value.ToString() + " " +
                     "AND(isFaulty IS NULL OR isfaulty = 0) " +

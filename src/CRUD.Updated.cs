@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
                 List<Config>  E=await DTO.Config("SELECT UserAssignmentConfigID, UserID, RelatedID, ConfigGroupID, RoleFK, Responsibility FROM            ESS_Config WHERE (UserID = " + P.UpdatedBy.Value.ToString() + ")");
                 if (E != null && E.Count > 0) return X;
 
-                List<UserData>R = await DTO.UserData("SELECT EntryID, FullName, IsActive,IsDeleted FROM            vw_UserData WHERE (UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID,"0") + ") AND (SessionID = " +Utils.GetSessionValue(Sessions.SessionID,"0") + ") and EntryID=" + X.CreatedBy.Value.ToString() + " and IsActive=" + 1.ToString() + " and IsDeleted=" + 0.ToString());
+                List<UserData>R = await DTO.UserData("SELECT EntryID, FullName, IsActive,IsDeleted FROM            vw_UserData WHERE (UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID,"0") + ") AND (SessionID = " +Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"0")) + ") and EntryID=" + X.CreatedBy.Value.ToString() + " and IsActive=" + 1.ToString() + " and IsDeleted=" + 0.ToString());
                 if (R != null && R.Count > 0 && R[0].IsActive && !R[0].IsDeleted)
                 {
 

@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
                     "select * from UserData where UserName = " +
                     ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                     " and SessionID = " +
-                    ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                    ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                     " and UserName <> " +
                     OldRow.CreatedBy.Value.ToString() + " and IsActive = " + 1.ToString() + " and IsDeleted <> " + 1.ToString()
                 );

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " 1,"
                 + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-                + Utils.GetSessionValue(Sessions.SessionID, "0") + ","
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ","
                 + Utils.valNull(search) + ","
                 + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ","
                 + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " 2,"
                 + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-                + Utils.GetSessionValue(Sessions.SessionID, "0") + ","
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ","
                 + Utils.valNull(search) + ","
                 + "" + "," + "" + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " 3,"
                 + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-                + Utils.GetSessionValue(Sessions.SessionID, "0") + ","
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ","
                 + Utils.valNull(search) + ","
                 + "" + "," + "" + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " 4,"
                 + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-                + Utils.GetSessionValue(Sessions.SessionID, "0") + ","
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ","
                 + Utils.valNull(search) + ","
                 + "" + "," + "" + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " 5,"
                 + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-                + Utils.GetSessionValue(Sessions.SessionID, "0") + ","
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ","
                 + Utils.valNull(search) + ","
                 + "" + "," + "" + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -332,7 +332,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " 1,"
                 + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-                + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + "," + Utils.valNull(EntryID_1?.ToString(), true)
                 + "," + Utils.valNull(EntryID_2?.ToString(), true)
                 + "," + Utils.valNull(CacBodMeetingFK_1?.ToString(), true)

@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + ""
                 + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", " + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ",3,3 " + ", " + Utils.valNull(search)
                 + ",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
                 + "";
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + ""
                 + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", " + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ",3,15 " + ", " + Utils.valNull(search)
                 + ",@EntryID=" + id.ToString(CultureInfo.InvariantCulture) + ""
                 + "";
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + ""
                 + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", " + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ",3,14 " + ", " + Utils.valNull(search)
                 + ",@EntryID=" + id.ToString(CultureInfo.InvariantCulture) + ""
                 + "";
@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + ""
                 + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", " + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ",3,16 " + ", " + Utils.valNull(search)
                 + ",@EntryID=" + id.ToString(CultureInfo.InvariantCulture) + ""
                 + "";
@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + ""
                 + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", " + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ",3,17 " + ", " + Utils.valNull(search)
                 + ",@EntryID=" + id.ToString(CultureInfo.InvariantCulture) + ""
                 + "";

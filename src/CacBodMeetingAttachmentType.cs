@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + ""
                 + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", " + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ",3,3 " + ", " + Utils.valNull(search)
                 + ",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
                 + "";
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + ""
                 + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", " + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ",3,15 " + ", " + Utils.valNull(search)
                 + ",@EntryID=" + id.ToString(CultureInfo.InvariantCulture) + ""
                 + "";
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + ""
                 + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", " + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ",3,14 " + ", " + Utils.valNull(search)
                 + ",@EntryID=" + id.ToString(CultureInfo.InvariantCulture) + ""
                 + "";
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + ""
                 + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", " + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ",3,16 " + ", " + Utils.valNull(search)
                 + ",@EntryID=" + id.ToString(CultureInfo.InvariantCulture) + ""
                 + "";
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + ""
                 + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", " + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ",3,17 " + ", " + Utils.valNull(search)
                 + ",@EntryID=" + id.ToString(CultureInfo.InvariantCulture) + ""
                 + "";

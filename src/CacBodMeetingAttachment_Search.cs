@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + ""
                 + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", " + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + (this.EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), isNumber: true) + "")
                 + (this.EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), isNumber: true) + "")
                 + (this.CacBodMeetingFK_1 == null ? "" : ",@CacBodMeetingFK_1=" + Utils.valNull(this.CacBodMeetingFK_1.ToString(), isNumber: true) + "")

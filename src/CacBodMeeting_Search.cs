@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             // argument list. Example: with only EntryID_2 = 7 set, the text is the Exec with the
             // two session parameters followed by ",@EntryID_2 = " and the valNull result for "7".
             return
-@"Exec [" + EscapeBracketedName(SysDataSP) + @"] @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") +
+@"Exec [" + EscapeBracketedName(SysDataSP) + @"] @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +
 (EntryID_1.HasValue ? @" , 
    @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "") +
 (EntryID_2.HasValue ? @",@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "") +

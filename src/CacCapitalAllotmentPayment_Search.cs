@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @systemUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID,"1")
-                + ", @sessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1")
+                + ", @sessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
                 + (CacCapitalAllotmentFK_1 == null ? "" : ", @CacCapitalAllotmentFK_1 = " + Utils.valNull(CacCapitalAllotmentFK_1.ToString(), true))

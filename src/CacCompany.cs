@@ -147,35 +147,35 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in CacCompany.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "EXEC " + SysDataSP + " 1," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",'" + SqlText(search) + "'," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture )+ "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture );
+			return "EXEC " + SysDataSP + " 1," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",'" + SqlText(search) + "'," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture )+ "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture );
 		}
 		#endif
 
 		#if REPEAT // built in CacCompany.2.cs
 		public static string RowFirst(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " 4," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",'" + SqlText(search) + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture );
+			return "EXEC " + SysDataSP + " 4," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",'" + SqlText(search) + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture );
 		}
 		#endif
 
 		#if REPEAT // built in CacCompany.2.cs
 		public static string RowLast(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " 5," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",'" + SqlText(search) + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture );
+			return "EXEC " + SysDataSP + " 5," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",'" + SqlText(search) + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture );
 		}
 		#endif
 
 		#if REPEAT // built in CacCompany.2.cs
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " 6," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",'" + SqlText(search) + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture );
+			return "EXEC " + SysDataSP + " 6," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",'" + SqlText(search) + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture );
 		}
 		#endif
 
 		#if REPEAT // built in CacCompany.2.cs
 		public static string RowNext(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " 7," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",'" + SqlText(search) + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture );
+			return "EXEC " + SysDataSP + " 7," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",'" + SqlText(search) + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture );
 		}
 		#endif
 		public int? BillDetailsFK { get; set; }

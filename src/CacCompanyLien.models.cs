@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP + " @sysMode='ALL',@xEntryID=null"
              + " ,@sysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-             + " ,@sysUserSessionsID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+             + " ,@sysUserSessionsID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
              + (" , @search = " + Utils.valNull(search) + "")
              + (" ,@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "")
              + (" ,@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "");
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP + " @sysMode='ROW_FIRST'"
              + " ,@sysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-             + " ,@sysUserSessionsID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+             + " ,@sysUserSessionsID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
              + (" , @search = " + Utils.valNull(search))
              + " ,@xEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP + " @sysMode='ROW_LAST'"
              + " ,@sysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-             + " ,@sysUserSessionsID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+             + " ,@sysUserSessionsID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
              + (" , @search = " + Utils.valNull(search))
              + " ,@xEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP + " @sysMode='ROW_PREVIOUS'"
              + " ,@sysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-             + " ,@sysUserSessionsID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+             + " ,@sysUserSessionsID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
              + (" , @search = " + Utils.valNull(search))
              + " ,@xEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP + " @sysMode='ROW_NEXT'"
              + " ,@sysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-             + " ,@sysUserSessionsID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+             + " ,@sysUserSessionsID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
              + (" , @search = " + Utils.valNull(search))
              + " ,@xEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

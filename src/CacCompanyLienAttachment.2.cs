@@ -325,7 +325,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP
                 + " @CrudAction = 'all'"
                 + ", @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @Search = " + Utils.valNull(search)
                 + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
                 + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -336,7 +336,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP
                 + " @CrudAction = 'all'"
                 + ", @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @Search = " + Utils.valNull(search)
                 + ", @DataID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -346,7 +346,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP
                 + " @CrudAction = 'all'"
                 + ", @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @Search = " + Utils.valNull(search)
                 + ", @DataIDDesc = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -356,7 +356,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP
                 + " @CrudAction = 'all'"
                 + ", @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @Search = " + Utils.valNull(search)
                 + ", @DataIDLess = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -366,7 +366,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP
                 + " @CrudAction = 'all'"
                 + ", @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @Search = " + Utils.valNull(search)
                 + ", @DataIDMore = " + id.ToString(CultureInfo.InvariantCulture);
         }

@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP
                     + " @CrudAction = 'all'"
                     + ", @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                    + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
+                    + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                     + (EntryID_1.HasValue ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), isNumeric: true) : "")
                     + (EntryID_2.HasValue ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), isNumeric: true) : "")
                     + (CacCompanyLienFK_1.HasValue ? ", @CacCompanyLienFK_1 = " + Utils.valNull(CacCompanyLienFK_1.ToString(), isNumeric: true) : "")

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP + " @sysMode='SEARCH',@xEntryID=null" +
              " ,@sysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-             " ,@sysUserSessionsID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+             " ,@sysUserSessionsID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
             (EntryID_1 != null ? ",@xEntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
             (EntryID_2 != null ? ",@xEntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
                 (CompanyName_1 != null ? ",@xCompanyName_1=" + Utils.valNull(CompanyName_1, false) : "") +

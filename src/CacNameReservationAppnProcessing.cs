@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + CacNameReservationAppnProcessing.SysDataSP +" " +
 "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-"@__SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @__Search = " + Utils.valNull(search) +
+"@__SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @__Search = " + Utils.valNull(search) +
 ", @__PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) +
 ", @__PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
@@ -108,26 +108,26 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + CacNameReservationAppnProcessing.SysDataSP +" " +
 "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-"@__SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @__Search = " + Utils.valNull(search) +
+"@__SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @__Search = " + Utils.valNull(search) +
 "" + ", @RowFirstID = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "")
 		{
 			return "exec " + CacNameReservationAppnProcessing.SysDataSP +" " +
 "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-"@__SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @__Search = " + Utils.valNull(search) + "" + ", @RowLastID = " + id.ToString(CultureInfo.InvariantCulture);
+"@__SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @__Search = " + Utils.valNull(search) + "" + ", @RowLastID = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "exec " + CacNameReservationAppnProcessing.SysDataSP + " " +
 "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-"@__SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @__Search = " + Utils.valNull(search) + "" + ", @PreviousID = " + id.ToString(CultureInfo.InvariantCulture);
+"@__SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @__Search = " + Utils.valNull(search) + "" + ", @PreviousID = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "")
 		{
 			return "exec " + CacNameReservationAppnProcessing.SysDataSP + " " +
 "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-"@__SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @__Search = " + Utils.valNull(search) + "" + ", @NextID = " + id.ToString(CultureInfo.InvariantCulture);
+"@__SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @__Search = " + Utils.valNull(search) + "" + ", @NextID = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		#endregion
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			return "exec " + SysDataSP + " " +
-"@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @__SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") +
+"@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @__SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
 (this.EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
 (this.EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
 (this.CacNameReservationAppnFK_1 == null ? "" : ", @CacNameReservationAppnFK_1 = " + Utils.valNull(CacNameReservationAppnFK_1.ToString(), true)) +

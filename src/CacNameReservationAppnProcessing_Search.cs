@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CacNameReservationAppnProcessing.cs
         public string Search()
         {
-            return "DECLARE @return_value int; EXEC @return_value = " + SysDataSP + " @CacNameReservationAppnProcessing_Filter, " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + "; SELECT Convert(int,@return_value) AS UniqueResult " +
+            return "DECLARE @return_value int; EXEC @return_value = " + SysDataSP + " @CacNameReservationAppnProcessing_Filter, " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "; SELECT Convert(int,@return_value) AS UniqueResult " +
             (EntryID_1.HasValue ? " AND [EntryID] >= " + Utils.valNull(EntryID_1.ToString(), true) : "") +
             (EntryID_2.HasValue ? " AND [EntryID] <= " + Utils.valNull(EntryID_2.ToString(), true) : "") +
             (CacNameReservationAppnFK_1.HasValue ? " AND [CacNameReservationAppnFK] >= " + Utils.valNull(CacNameReservationAppnFK_1.ToString(), true) : "") +

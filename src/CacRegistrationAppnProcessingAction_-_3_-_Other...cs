@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 
         #if REPEAT // built in CacRegistrationAppnProcessingAction_Search.cs
         public string Search() =>
-        "Exec " + SysDataSP + " @Mode='Model', @TableName='CacRegistrationAppnProcessingAction', @EntryId=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+        "Exec " + SysDataSP + " @Mode='Model', @TableName='CacRegistrationAppnProcessingAction', @EntryId=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
         + (EntryID_1 == null ? "" :" , @EntryId_1="+Utils.valNull(EntryID_1.ToString(), true))
         + (EntryID_2 == null ? "" :" , @EntryId_2="+Utils.valNull(EntryID_2.ToString(), true))       
         + (ProcessingActionFK_1 == null ? "" :" , @ProcessingActionFK_1="+Utils.valNull(ProcessingActionFK_1.ToString(), true))

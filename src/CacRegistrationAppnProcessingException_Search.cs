@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 			  string result = 
 			  @" exec " + SysDataSP
 			  + " @P_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-			  + ", @P_SessionId = " + Utils.GetSessionValue(Sessions.SessionID, "0")
+			  + ", @P_SessionId = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
 			  
 			   + (EntryID_1 == null? "" : " , @P_EntryID = " + Utils.valNull(EntryID_1.ToString(), true))
 			   + (EntryID_2 == null? "" : " , @P_EntryID_End = " + Utils.valNull(EntryID_2.ToString(), true))

@@ -224,27 +224,27 @@ namespace ErpWeb.Services.Models
 		
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-			return "Exec "+SysDataSP+" 'CacShareholdersMeetingAttachment','GGaaGBA', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);     
+			return "Exec "+SysDataSP+" 'CacShareholdersMeetingAttachment','GGaaGBA', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);     
         }
 
         public static string RowFirst(int id, string search = "")
         {
-			return "Exec "+SysDataSP+" 'CacShareholdersMeetingAttachment','GGaaGBA', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + MyCode.Utils.valNull(search) + ", 1, 1, " + id.ToString(CultureInfo.InvariantCulture);
+			return "Exec "+SysDataSP+" 'CacShareholdersMeetingAttachment','GGaaGBA', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " + MyCode.Utils.valNull(search) + ", 1, 1, " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-			return "Exec "+SysDataSP+" 'CacShareholdersMeetingAttachment','GGaaGBA', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + MyCode.Utils.valNull(search) + ", 9999999, 1, " + id.ToString(CultureInfo.InvariantCulture);
+			return "Exec "+SysDataSP+" 'CacShareholdersMeetingAttachment','GGaaGBA', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " + MyCode.Utils.valNull(search) + ", 9999999, 1, " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-			return "Exec "+SysDataSP+" 'CacShareholdersMeetingAttachment','GGaaGBA', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + MyCode.Utils.valNull(search) + ", 9999998, 2, " + id.ToString(CultureInfo.InvariantCulture);
+			return "Exec "+SysDataSP+" 'CacShareholdersMeetingAttachment','GGaaGBA', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " + MyCode.Utils.valNull(search) + ", 9999998, 2, " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-			return "Exec "+SysDataSP+" 'CacShareholdersMeetingAttachment','GGaaGBA', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + MyCode.Utils.valNull(search) + ", 9999998, 1, " + id.ToString(CultureInfo.InvariantCulture);
+			return "Exec "+SysDataSP+" 'CacShareholdersMeetingAttachment','GGaaGBA', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " + MyCode.Utils.valNull(search) + ", 9999998, 1, " + id.ToString(CultureInfo.InvariantCulture);
         }
 		
 		#endregion Read Only	

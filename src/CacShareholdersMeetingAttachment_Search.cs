@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "EXEC " +SysDataSP+ " 'CacShareholdersMeetingAttachment', 'G', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+            return "EXEC " +SysDataSP+ " 'CacShareholdersMeetingAttachment', 'G', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
 					+ (!EntryID_1.HasValue ? "" : " AND EntryID" + MyCode.Utils.valNull(EntryID_1.ToString(), true))
 					+ (!EntryID_2.HasValue ? "" : " AND EntryID" + MyCode.Utils.valNull(EntryID_2.ToString(), true))
 					+ (!CacShareholdersMeetingFK_1.HasValue ? "" : " AND CacShareholdersMeetingFK" + MyCode.Utils.valNull(CacShareholdersMeetingFK_1.ToString(), true))

@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models {
     /// Stores Procedure IqSelect All Execution
     /// </summary>
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-      return "EXEC " + MyCode.Consts.SysDataSP + " '#SelApp_IqGetAlltbCarriageMode#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+      return "EXEC " + MyCode.Consts.SysDataSP + " '#SelApp_IqGetAlltbCarriageMode#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))
       + ", @SearchWord=" + MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models {
     /// Stores Procedure IqSelect First Execution
     /// </summary>
     public static string RowFirst(int id, string search = "") {
-      return "EXEC " + MyCode.Consts.SysDataSP + " '#SelApp_IqGetAlltbCarriageMode#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+      return "EXEC " + MyCode.Consts.SysDataSP + " '#SelApp_IqGetAlltbCarriageMode#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))
         + ", @SearchWord=" + MyCode.Utils.valNull(search) + ", @PageNo=1, @PageSize=1, @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models {
     /// Stores Procedure IqSelect Last Execution
     /// </summary>
     public static string RowLast(int id, string search = "") {
-      return "EXEC " + MyCode.Consts.SysDataSP + " '#SelApp_IqGetAlltbCarriageMode#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+      return "EXEC " + MyCode.Consts.SysDataSP + " '#SelApp_IqGetAlltbCarriageMode#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))
         + ", @SearchWord=" + MyCode.Utils.valNull(search) + ", @_RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models {
     /// Stores Procedure IqSelect Previous Execution
     /// </summary>
     public static string RowPrevious(int id, string search = "") {
-      return "EXEC " + MyCode.Consts.SysDataSP + " '#SelApp_IqGetAlltbCarriageMode#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+      return "EXEC " + MyCode.Consts.SysDataSP + " '#SelApp_IqGetAlltbCarriageMode#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))
         + ", @SearchWord=" + MyCode.Utils.valNull(search) + ", @_RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models {
     /// Stores Procedure IqSelect Next Execution
     /// </summary>
     public static string RowNext(int id, string search = "") {
-      return "EXEC " + MyCode.Consts.SysDataSP + " '#SelApp_IqGetAlltbCarriageMode#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+      return "EXEC " + MyCode.Consts.SysDataSP + " '#SelApp_IqGetAlltbCarriageMode#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))
         + ", @SearchWord=" + MyCode.Utils.valNull(search) + ", @_RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
     public string CarriageModeName { get { return _CarriageModeName; } set { _CarriageModeName = value; } }
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models {
     public CarriageMode_Search() {}
 
     public string Search() {
-      return "EXEC " + MyCode.Consts.SysDataSP + " '#SelApp_IqGetAlltbCarriageMode#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+      return "EXEC " + MyCode.Consts.SysDataSP + " '#SelApp_IqGetAlltbCarriageMode#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))
         + (!this.EntryID_1.HasValue ? "" : @"AND (EntryID>=" + MyCode.Utils.valNull(this.EntryID_1.ToString(), true))
         + (!this.EntryID_2.HasValue ? "" : @"AND EntryID<=" + MyCode.Utils.valNull(this.EntryID_2.ToString(), true))
         + (this.CarriageModeName_1 == null ? "" : @" AND CarriageModeName LIKE '%' + " + MyCode.Utils.valNull(this.CarriageModeName_1, false) + " + '%'");

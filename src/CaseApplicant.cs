@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP +
                 " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ", @Search = " + Utils.valNull(search) +
                 ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) +
                 ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP +
                 " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ", @Search = " + Utils.valNull(search) +
                 ", @RowFirst = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP +
                 " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ", @Search = " + Utils.valNull(search) +
                 ", @RowLast = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP +
                 " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ", @Search = " + Utils.valNull(search) +
                 ", @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP +
                 " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ", @Search = " + Utils.valNull(search) +
                 ", @RowNext = " + id.ToString(CultureInfo.InvariantCulture);
         }

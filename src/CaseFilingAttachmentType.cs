@@ -145,23 +145,23 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture) + "";
+            return "EXEC " + SysDataSP + " 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture) + "";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " + Utils.valNull(search) + "," + -1 + ", " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " + Utils.valNull(search) + "," + -1 + ", " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " + Utils.valNull(search) + "," + -2 + ", " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " + Utils.valNull(search) + "," + -2 + ", " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " + Utils.valNull(search) + "," + -5 + ", " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " + Utils.valNull(search) + "," + -5 + ", " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " + Utils.valNull(search) + "," + -6 + ", " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " + Utils.valNull(search) + "," + -6 + ", " + id.ToString(CultureInfo.InvariantCulture);
         }
     }
 
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "" + "EXEC " + SysDataSP + " 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + (this.EntryID_1.HasValue ? ", ''1'', " + Utils.valNull(this.EntryID_1.ToString(), true) + "" : "") + (!this.EntryID_2.HasValue ? "" : ", ''2'', " + Utils.valNull(this.EntryID_2.ToString(), true) + "") + ((this.CaseFilingAttachmentTypeName_1 == null) ? "" : ", ''101'', " + Utils.valNull(this.CaseFilingAttachmentTypeName_1, false) + "") + (!this.IsRequired_1.HasValue ? "" : ", ''110'', " + Utils.valNull(this.IsRequired_1.ToString(), true) + "") + "";
+            return "" + "EXEC " + SysDataSP + " 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + (this.EntryID_1.HasValue ? ", ''1'', " + Utils.valNull(this.EntryID_1.ToString(), true) + "" : "") + (!this.EntryID_2.HasValue ? "" : ", ''2'', " + Utils.valNull(this.EntryID_2.ToString(), true) + "") + ((this.CaseFilingAttachmentTypeName_1 == null) ? "" : ", ''101'', " + Utils.valNull(this.CaseFilingAttachmentTypeName_1, false) + "") + (!this.IsRequired_1.HasValue ? "" : ", ''110'', " + Utils.valNull(this.IsRequired_1.ToString(), true) + "") + "";
         }
     }
 

@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
         {
             return $"exec {SysDataSP}"
                     + $" @UserEntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}"
-                    + $",@SessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")}"
+                    + $",@SessionID={MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))}"
                     + $",@ModelName='CaseInvestigatingPoliceOfficer',@Search={MyCode.Utils.valNull(search)}"
                     + $",@PageNo={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}"
                     + $",@PageSize={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
         {
             return $"exec {SysDataSP}"
                 + $" @UserEntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}"
-                + $",@SessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")}"
+                + $",@SessionID={MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))}"
                 + $",@ModelName='CaseInvestigatingPoliceOfficer',@Search={MyCode.Utils.valNull(search)}"
                 + $",@PageSize={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
         {
             return $"exec {SysDataSP}"
                 + $" @UserEntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}"
-                + $",@SessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")}"
+                + $",@SessionID={MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))}"
                 + $",@ModelName='CaseInvestigatingPoliceOfficer',@Search={MyCode.Utils.valNull(search)}"
                 + $",@PageNo={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
         {
             return $"exec {SysDataSP}"
                 + $" @UserEntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}"
-                + $",@SessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")}"
+                + $",@SessionID={MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))}"
                 + $",@ModelName='CaseInvestigatingPoliceOfficer',@Search={MyCode.Utils.valNull(search)}"
                 + $",@PreviousInSequenceFromThisId={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
         {
             return $"exec {SysDataSP}"
                 + $" @UserEntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}"
-                + $",@SessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")}"
+                + $",@SessionID={MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))}"
                 + $",@ModelName='CaseInvestigatingPoliceOfficer',@Search={MyCode.Utils.valNull(search)}"
                 + $",@NextInSequenceFromThisId={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }

@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
         {
             return $"exec {SysDataSP}"
                 + $" @UserEntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}"
-                + $",@SessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")}"
+                + $",@SessionID={MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))}"
                 + (EntryID_1 == null ? "" : $",@EntryID_1={MyCode.Utils.valNull(EntryID_1.ToString(), true)}")
                 + (EntryID_2 == null ? "" : $",@EntryID_2={MyCode.Utils.valNull(EntryID_2.ToString(), true)}")
                 + (JudicialCaseFK_1 == null ? "" : $",@JudicialCaseFK_1={MyCode.Utils.valNull(JudicialCaseFK_1.ToString(), true)}")

@@ -383,14 +383,14 @@ namespace ErpWeb.Services.Models {
 		/// <param name="pageSize"></param>
 		public static string ALL (string search = "", int pageNo = 1, int pageSize = 25) {
 			return
-				"SessionUI.NET_ProcessSQL @SQL = N'" + SysDataSP + "', @Search = @pSearch, @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @PageIndex = @pPageIndex, @PageSize = @pPageSize" + Utils.valNull(search) + "" + pageNo.ToString(CultureInfo.InvariantCulture) + "" + pageSize.ToString(CultureInfo.InvariantCulture);
+				"SessionUI.NET_ProcessSQL @SQL = N'" + SysDataSP + "', @Search = @pSearch, @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @PageIndex = @pPageIndex, @PageSize = @pPageSize" + Utils.valNull(search) + "" + pageNo.ToString(CultureInfo.InvariantCulture) + "" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 
 		/// <summary>
 		/// Returns the SP call to get the first record
 		/// </summary>
 		/// <param name="search"></param>
-		public static string RowFirst (int id, string search = "") { return "SessionUI.NET_ProcessSQL @SQL = N'" + SysDataSP + "', @Search = @pSearch, @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @PageIndex = @pPageIndex, @PageSize = @pPageSize" + Utils.valNull(search) + "', @Search = @pSearch, @UserEntryID = N';" + id.ToString(CultureInfo.InvariantCulture); }
+		public static string RowFirst (int id, string search = "") { return "SessionUI.NET_ProcessSQL @SQL = N'" + SysDataSP + "', @Search = @pSearch, @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @PageIndex = @pPageIndex, @PageSize = @pPageSize" + Utils.valNull(search) + "', @Search = @pSearch, @UserEntryID = N';" + id.ToString(CultureInfo.InvariantCulture); }
 
 		/// <summary>
 		/// Returns the SP call to get the last record
@@ -398,7 +398,7 @@ namespace ErpWeb.Services.Models {
 		/// <param name="id"></param>
 		/// <param name="search"></param>
 		public static string RowLast (int id, string search = "") { 
-			return "SessionUI.NET_ProcessSQL @SQL = N'" + SysDataSP + "', @Search = @pSearch, @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @PageIndex = @pPageIndex, @PageSize = @pPageSize" + Utils.valNull(search) + "', @Search = @pSearch, @UserEntryID = @pRecordID" + id.ToString(CultureInfo.InvariantCulture); 
+			return "SessionUI.NET_ProcessSQL @SQL = N'" + SysDataSP + "', @Search = @pSearch, @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @PageIndex = @pPageIndex, @PageSize = @pPageSize" + Utils.valNull(search) + "', @Search = @pSearch, @UserEntryID = @pRecordID" + id.ToString(CultureInfo.InvariantCulture); 
 		}
 
 		/// <summary>
@@ -407,7 +407,7 @@ namespace ErpWeb.Services.Models {
 		/// <param name="id"></param>
 		/// <param name="search"></param>
 		public static string RowPrevious (int id, string search = "") { 
-			return "SessionUI.NET_ProcessSQL @SQL = N'" + SysDataSP + "', @Search = @pSearch, @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @PageIndex = @pPageIndex, @PageSize = @pPageSize" + Utils.valNull(search) + "', @Search = @pSearch, @UserEntryID = @pPreviousID" + id.ToString(CultureInfo.InvariantCulture); 
+			return "SessionUI.NET_ProcessSQL @SQL = N'" + SysDataSP + "', @Search = @pSearch, @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @PageIndex = @pPageIndex, @PageSize = @pPageSize" + Utils.valNull(search) + "', @Search = @pSearch, @UserEntryID = @pPreviousID" + id.ToString(CultureInfo.InvariantCulture); 
 		}
 
 		/// <summary>
@@ -416,7 +416,7 @@ namespace ErpWeb.Services.Models {
 		/// <param name="id"></param>
 		/// <param name="search"></param>
 		public static string RowNext (int id, string search = "") { 
-			return "SessionUI.NET_ProcessSQL @SQL = N'" + SysDataSP + "', @Search = @pSearch, @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @PageIndex = @pPageIndex, @PageSize = @pPageSize" + Utils.valNull(search) + "', @Search = @pSearch, @UserEntryID = @pNextID" + id.ToString(CultureInfo.InvariantCulture); 
+			return "SessionUI.NET_ProcessSQL @SQL = N'" + SysDataSP + "', @Search = @pSearch, @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @PageIndex = @pPageIndex, @PageSize = @pPageSize" + Utils.valNull(search) + "', @Search = @pSearch, @UserEntryID = @pNextID" + id.ToString(CultureInfo.InvariantCulture); 
 		}
 
 		#endregion

@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return " exec " + this.SysDataSP + " @UserID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+            return " exec " + this.SysDataSP + " @UserID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ((!EntryID_1.HasValue) ? "" : ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull((EntryID_1).ToString(), true))
                 + ((!EntryID_2.HasValue) ? "" : ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull((EntryID_2).ToString(), true))
                 + ((!CaseInvitationFK_1.HasValue) ? "" : ", @CaseInvitationFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull((CaseInvitationFK_1).ToString(), true))

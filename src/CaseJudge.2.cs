@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            string search = SysDataSP + " " + "@LoggedInEmployeeFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+            string search = SysDataSP + " " + "@LoggedInEmployeeFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 (EntryID_1.HasValue ? ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2.HasValue ? ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "") + 
                 (JudicialCaseFK_1.HasValue ? ", @JudicialCaseFK_1=" + Utils.valNull(JudicialCaseFK_1.ToString(), true) : "") + (JudicialCaseFK_2.HasValue ? ", @JudicialCaseFK_2=" + Utils.valNull(JudicialCaseFK_2.ToString(), true) : "") + 
                 (JudgeFK_1.HasValue ? ", @JudgeFK_1=" + Utils.valNull(JudgeFK_1.ToString(), true) : "") + (JudgeFK_2.HasValue ? ", @JudgeFK_2=" + Utils.valNull(JudgeFK_2.ToString(), true) : "") + 
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            string rtn = SysDataSP + " " + "@LoggedInEmployeeFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + 
+            string rtn = SysDataSP + " " + "@LoggedInEmployeeFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + 
                 ", @search=" + Utils.valNull(search) +
                 ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) 
             ;
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
 
         public static string RowFirst(int id, string search = "")
         {
-            string rtn = SysDataSP + " " + "@LoggedInEmployeeFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + 
+            string rtn = SysDataSP + " " + "@LoggedInEmployeeFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + 
                 ", @search=" + Utils.valNull(search) +
                 ", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
 
         public static string RowLast(int id, string search = "")
         {
-            string rtn = SysDataSP + " " + "@LoggedInEmployeeFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + 
+            string rtn = SysDataSP + " " + "@LoggedInEmployeeFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + 
                 ", @search=" + Utils.valNull(search) +
                 ", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
 
         public static string RowPrevious(int id, string search = "")
         {
-            string rtn = SysDataSP + " " + "@LoggedInEmployeeFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + 
+            string rtn = SysDataSP + " " + "@LoggedInEmployeeFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + 
                 ", @search=" + Utils.valNull(search) +
                 ", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
 
         public static string RowNext(int id, string search = "")
         {
-            string rtn = SysDataSP + " " + "@LoggedInEmployeeFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + 
+            string rtn = SysDataSP + " " + "@LoggedInEmployeeFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + 
                 ", @search=" + Utils.valNull(search) +
                     ", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 ;

@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "Exec " + SysDataSP + " @sys_user_id=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@sys_session_id=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+            return "Exec " + SysDataSP + " @sys_user_id=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@sys_session_id=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
             + (EntryID_1 == null ? "" :"" + ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" :"" + ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + (JudicialCaseFK_1 == null ? "" :"" + ",@JudicialCaseFK_1=" + Utils.valNull(JudicialCaseFK_1.ToString(), true)) + (JudicialCaseFK_2 == null ? "" :"" + ",@JudicialCaseFK_2=" + Utils.valNull(JudicialCaseFK_2.ToString(), true)) + (RegistrarFK_1 == null ? "" :"" + ",@RegistrarFK_1=" + Utils.valNull(RegistrarFK_1.ToString(), true)) + (RegistrarFK_2 == null ? "" :"" + ",@RegistrarFK_2=" + Utils.valNull(RegistrarFK_2.ToString(), true)) + (DateStarted_1 == null? "" : ",@DateStarted_1=" + Utils.valNull(Utils.ToDateString(DateStarted_1))) + (DateStarted_2 == null? "" : ",@DateStarted_2=" + Utils.valNull(Utils.ToDateString(DateStarted_2))) + (DateStopped_1 == null? "" : ",@DateStopped_1=" + Utils.valNull(Utils.ToDateString(DateStopped_1))) + (DateStopped_2 == null? "" : ",@DateStopped_2=" + Utils.valNull(Utils.ToDateString(DateStopped_2))) ;
         }
 

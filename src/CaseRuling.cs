@@ -235,27 +235,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-	    return "Exec " + SysDataSP + " @sys_user_id=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@sys_session_id=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ",@search=" + Utils.valNull(search) + ",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+	    return "Exec " + SysDataSP + " @sys_user_id=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@sys_session_id=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ",@search=" + Utils.valNull(search) + ",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-	    return "Exec " + SysDataSP + " @sys_user_id=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@sys_session_id=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ",@search=" + Utils.valNull(search) + ",@first=" + id.ToString(CultureInfo.InvariantCulture);
+	    return "Exec " + SysDataSP + " @sys_user_id=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@sys_session_id=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ",@search=" + Utils.valNull(search) + ",@first=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-	    return "Exec " + SysDataSP + " @sys_user_id=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@sys_session_id=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ",@search=" + Utils.valNull(search) + ",@last=" + id.ToString(CultureInfo.InvariantCulture);
+	    return "Exec " + SysDataSP + " @sys_user_id=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@sys_session_id=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ",@search=" + Utils.valNull(search) + ",@last=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-	    return "Exec " + SysDataSP + " @sys_user_id=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@sys_session_id=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ",@search=" + Utils.valNull(search) + ",@previous=" + id.ToString(CultureInfo.InvariantCulture);
+	    return "Exec " + SysDataSP + " @sys_user_id=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@sys_session_id=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ",@search=" + Utils.valNull(search) + ",@previous=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-	    return "Exec " + SysDataSP + " @sys_user_id=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@sys_session_id=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ",@search=" + Utils.valNull(search) + ",@next=" + id.ToString(CultureInfo.InvariantCulture);
+	    return "Exec " + SysDataSP + " @sys_user_id=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@sys_session_id=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ",@search=" + Utils.valNull(search) + ",@next=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
     }

@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP +
                 " @handleBy=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ",@sys_ses_id=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ",@sys_ses_id=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ",@Search=" + Utils.valNull(search) +
                 ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) +
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP +
                 " @handleBy=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ",@sys_ses_id=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ",@sys_ses_id=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ",@Search=" + Utils.valNull(search) +
                 ",@FirstRowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 ""
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP +
                 " @handleBy=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ",@sys_ses_id=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ",@sys_ses_id=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ",@Search=" + Utils.valNull(search) +
                 ",@LastRowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 ""
@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP +
                 " @handleBy=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ",@sys_ses_id=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ",@sys_ses_id=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ",@Search=" + Utils.valNull(search) +
                 ",@BeforeEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 ""
@@ -240,7 +240,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP +
                 " @handleBy=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ",@sys_ses_id=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ",@sys_ses_id=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ",@Search=" + Utils.valNull(search) +
                 ",@AfterEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 ""

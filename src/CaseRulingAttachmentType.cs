@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + "_get " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+            return "EXEC " + SysDataSP + "_get " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                   ", @_Search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
                   ", @_PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
                   ", @_PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -133,28 +133,28 @@ namespace ErpWeb.Services.Models
         /// <param name="search">multiline search string - exactly the same as passed to ./all</param>
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + "_get " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+            return "EXEC " + SysDataSP + "_get " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                   ", @_Search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
                   ", @_FirstRowOfPageWithId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + "_get " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+            return "EXEC " + SysDataSP + "_get " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                   ", @_Search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
                   ", @_LastRowOfPageWithId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + "_get " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+            return "EXEC " + SysDataSP + "_get " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                   ", @_Search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
                   ", @_PreviousRowOfRowWithId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + "_get " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+            return "EXEC " + SysDataSP + "_get " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                   ", @_Search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
                   ", @_NextRowOfRowWithId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }

@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "EXEC " + this.SysDataSP + "_get " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") +
+            return "EXEC " + this.SysDataSP + "_get " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 (EntryID_1.HasValue ? ", @_EntryID_1=" + Utils.valNull(EntryID_1.ToString(),true) : "") +
                 (EntryID_2.HasValue ? ", @_EntryID_2=" + Utils.valNull(EntryID_2.ToString(),true) : "") +
                 (CaseRulingAttachmentTypeName_1 != null ? ", @_CaseRulingAttachmentTypeName_1=" + Utils.valNull(CaseRulingAttachmentTypeName_1,false) : "") + 

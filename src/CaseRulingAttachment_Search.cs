@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "EXEC " + this.SysDataSP + "_get " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") +
+            return "EXEC " + this.SysDataSP + "_get " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 (EntryID_1.HasValue ? ", @_EntryID_1=" + Utils.valNull(EntryID_1.ToString(),true) : "") +
                 (EntryID_2.HasValue ? ", @_EntryID_2=" + Utils.valNull(EntryID_2.ToString(),true) : "") +
                 (CaseRulingFK_1.HasValue ? ", @_CaseRulingFK_1=" + Utils.valNull(CaseRulingFK_1.ToString(),true) : "") +

@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
 				+ SysDataSP + " "
 				+ "@Mode='CaseRulingDetailsALL', "
 				+ "@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
-				+ "@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
+				+ "@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", "
 				+ "@Search='" + SearchLiteral(search) + "', "
 				+ "@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", "
 				+ "@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
 				+ SysDataSP + " "
 				+ "@Mode='CaseRulingDetailsROW', "
 				+ "@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
-				+ "@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
+				+ "@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", "
 				+ "@Search='" + SearchLiteral(search) + "', "
 				+ "@RowReturn='First', "
 				+ "@RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
 				+ SysDataSP + " "
 				+ "@Mode='CaseRulingDetailsROW', "
 				+ "@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
-				+ "@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
+				+ "@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", "
 				+ "@Search='" + SearchLiteral(search) + "', "
 				+ "@RowReturn='Last', "
 				+ "@RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
 				+ SysDataSP + " "
 				+ "@Mode='CaseRulingDetailsROW', "
 				+ "@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
-				+ "@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
+				+ "@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", "
 				+ "@Search='" + SearchLiteral(search) + "', "
 				+ "@RowReturn='Previous', "
 				+ "@RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
 				+ SysDataSP + " "
 				+ "@Mode='CaseRulingDetailsROW', "
 				+ "@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
-				+ "@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
+				+ "@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", "
 				+ "@Search='" + SearchLiteral(search) + "', "
 				+ "@RowReturn='Next', "
 				+ "@RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

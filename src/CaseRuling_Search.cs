@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + this.SysDataSP +
                 " @handleBy=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ",@sys_ses_id=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ",@sys_ses_id=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 (this.EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true)) +
                 (this.EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true)) +
                 (this.JudicialCaseFK_1 == null ? "" : ",@JudicialCaseFK_1=" + Utils.valNull(this.JudicialCaseFK_1.ToString(), true)) +

@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
 			return @"
 				EXECUTE " + SysDataSP + @" 
 					 @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"
-					,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
+					,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
 				+ (!EntryID_1.HasValue ? "" : "" + Utils.valNull(EntryID_1.ToString(), true))
 				+ (!EntryID_2.HasValue ? "" : "" + Utils.valNull(EntryID_2.ToString(), true))
 				+ (!JudicialCaseFK_1.HasValue ? "" : "" + Utils.valNull(JudicialCaseFK_1.ToString(), true))

@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
 			return @"
 				EXECUTE " + SysDataSP + @" 
 					 @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"
-					,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + @"
+					,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + @"
 					,@Command = " + Utils.valNull(search) + @"
 					,@PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"
 					,@PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
 			return @"
 				EXECUTE " + SysDataSP + @" 
 					 @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"
-					,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + @"
+					,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + @"
 					,@Command = " + Utils.valNull(search) + @"
 					,@GoFirstRow = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
 			return @"
 				EXECUTE " + SysDataSP + @" 
 					 @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"
-					,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + @"
+					,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + @"
 					,@Command = " + Utils.valNull(search) + @"
 					,@GoLastRow = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
 			return @"
 				EXECUTE " + SysDataSP + @" 
 					 @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"
-					,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + @"
+					,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + @"
 					,@Command = " + Utils.valNull(search) + @"
 					,@GoPreviousRow = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
 			return @"
 				EXECUTE " + SysDataSP + @" 
 					 @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"
-					,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + @"
+					,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + @"
 					,@Command = " + Utils.valNull(search) + @"
 					,@GoNextRow = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}

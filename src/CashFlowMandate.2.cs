@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in CashFlowMandate.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			 return "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ((string)"" + ", @UserSessionID = " +Utils.GetSessionValue(Sessions.SessionID, "0")) + ((string)"" + ", @Where = " + Utils.valNull(search)) + ((string)"" + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)) + ((string)"" + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture));
+			 return "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ((string)"" + ", @UserSessionID = " +Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))) + ((string)"" + ", @Where = " + Utils.valNull(search)) + ((string)"" + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)) + ((string)"" + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture));
 		}
 		#endif
 
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in CashFlowMandate.cs
 		public static string RowFirst(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ((string)"" + ", @UserSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")) + ((string)"" + ", @Where = " + Utils.valNull(search)) + ((string)"" + ", @First = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
+			return "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ((string)"" + ", @UserSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))) + ((string)"" + ", @Where = " + Utils.valNull(search)) + ((string)"" + ", @First = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
 		}
 		#endif
 
@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in CashFlowMandate.cs
 		public static string RowLast(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ((string)"" + ", @UserSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")) + ((string)"" + ", @Where = " + Utils.valNull(search)) + ((string)"" + ", @Last = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
+			return "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ((string)"" + ", @UserSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))) + ((string)"" + ", @Where = " + Utils.valNull(search)) + ((string)"" + ", @Last = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
 		}
 		#endif
 
@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in CashFlowMandate.cs
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ((string)"" + ", @UserSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")) + ((string)"" + ", @Where = " + Utils.valNull(search)) + ((string)"" + ", @Previous = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
+			return "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ((string)"" + ", @UserSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))) + ((string)"" + ", @Where = " + Utils.valNull(search)) + ((string)"" + ", @Previous = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
 		}
 		#endif
 
@@ -233,7 +233,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in CashFlowMandate.cs
 		public static string RowNext(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ((string)"" + ", @UserSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")) + ((string)"" + ", @Where = " + Utils.valNull(search)) + ((string)"" + ", @Next = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
+			return "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ((string)"" + ", @UserSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))) + ((string)"" + ", @Where = " + Utils.valNull(search)) + ((string)"" + ", @Next = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
 		}
 		#endif
 

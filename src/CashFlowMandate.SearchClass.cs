@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			return @"EXEC " + SysDataSP + @"_Data @Method=
-                'CashFlowMandate_X',@TableName='CashFlowMandate',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + @"" + 
+                'CashFlowMandate_X',@TableName='CashFlowMandate',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + @"" + 
 				(!EntryID_1.HasValue ? "" : " AND EntryID >= " + Utils.valNull(EntryID_1.ToString(), true)) +
 				(!EntryID_2.HasValue ? "" : " AND EntryID <= " + Utils.valNull(EntryID_2.ToString(), true)) +
 				(!CashFlowFK_1.HasValue ? "" : " AND CashFlowFK >= " + Utils.valNull(CashFlowFK_1.ToString(), true)) +

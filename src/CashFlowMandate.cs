@@ -180,27 +180,27 @@ namespace ErpWeb.Services.Models
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return @"EXEC " + SysDataSP + @"_Data @Method=
-				'CashFlowMandate_X',@TableName='CashFlowMandate',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + @",@Search=N" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + @",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+				'CashFlowMandate_X',@TableName='CashFlowMandate',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + @",@Search=N" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + @",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowFirst(int id, string search = "")
 		{
 			return @"EXEC " + SysDataSP + @"_Data @Method=
-				'CashFlowMandate_X1',@TableName='CashFlowMandate',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + @",@Search=N" + Utils.valNull(search) + ",@id=" + id.ToString(CultureInfo.InvariantCulture);
+				'CashFlowMandate_X1',@TableName='CashFlowMandate',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + @",@Search=N" + Utils.valNull(search) + ",@id=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "")
 		{
 			return @"EXEC " + SysDataSP + @"_Data @Method=
-				'CashFlowMandate_Xn',@TableName='CashFlowMandate',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + @",@Search=N" + Utils.valNull(search) + ",@count=" + id.ToString(CultureInfo.InvariantCulture);
+				'CashFlowMandate_Xn',@TableName='CashFlowMandate',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + @",@Search=N" + Utils.valNull(search) + ",@count=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
 			return @"EXEC " + SysDataSP + @"_Data @Method=
-				'CashFlowMandate_Xp',@TableName='CashFlowMandate',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + @",@Search=N" + Utils.valNull(search) + ",@id=" + id.ToString(CultureInfo.InvariantCulture);
+				'CashFlowMandate_Xp',@TableName='CashFlowMandate',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + @",@Search=N" + Utils.valNull(search) + ",@id=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "")
 		{
 			return @"EXEC " + SysDataSP + @"_Data @Method=
-				'CashFlowMandate_Xn',@TableName='CashFlowMandate',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + @",@Search=N" + Utils.valNull(search) + ",@id=" + id.ToString(CultureInfo.InvariantCulture);
+				'CashFlowMandate_Xn',@TableName='CashFlowMandate',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + @",@Search=N" + Utils.valNull(search) + ",@id=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 	}
 }

@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models {
     /// Stores Procedure IqSelect All Execution
     /// </summary>
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-      return "EXEC " + MyCode.Consts.SysDataSP + " '#SelApp_IqGetAlltbCategory#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+      return "EXEC " + MyCode.Consts.SysDataSP + " '#SelApp_IqGetAlltbCategory#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))
       + ", @SearchWord=" + MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models {
     /// Stores Procedure IqSelect First Execution
     /// </summary>
     public static string RowFirst(int id, string search = "") {
-      return "EXEC " + MyCode.Consts.SysDataSP + " '#SelApp_IqGetAlltbCategory#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+      return "EXEC " + MyCode.Consts.SysDataSP + " '#SelApp_IqGetAlltbCategory#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))
         + ", @SearchWord=" + MyCode.Utils.valNull(search) + ", @PageNo=1, @PageSize=1, @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models {
     /// Stores Procedure IqSelect Last Execution
     /// </summary>
     public static string RowLast(int id, string search = "") {
-      return "EXEC " + MyCode.Consts.SysDataSP + " '#SelApp_IqGetAlltbCategory#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+      return "EXEC " + MyCode.Consts.SysDataSP + " '#SelApp_IqGetAlltbCategory#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))
         + ", @SearchWord=" + MyCode.Utils.valNull(search) + ", @_RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models {
     /// Stores Procedure IqSelect Previous Execution
     /// </summary>
     public static string RowPrevious(int id, string search = "") {
-      return "EXEC " + MyCode.Consts.SysDataSP + " '#SelApp_IqGetAlltbCategory#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+      return "EXEC " + MyCode.Consts.SysDataSP + " '#SelApp_IqGetAlltbCategory#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))
         + ", @SearchWord=" + MyCode.Utils.valNull(search) + ", @_RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models {
     /// Stores Procedure IqSelect Next Execution
     /// </summary>
     public static string RowNext(int id, string search = "") {
-      return "EXEC " + MyCode.Consts.SysDataSP + " '#SelApp_IqGetAlltbCategory#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+      return "EXEC " + MyCode.Consts.SysDataSP + " '#SelApp_IqGetAlltbCategory#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))
         + ", @SearchWord=" + MyCode.Utils.valNull(search) + ", @_RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
     public string CategoryName { get { return _CategoryName; } set { _CategoryName = value; } }
@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models {
 
     #if REPEAT // built in Category_Search.cs
     public string Search() {
-      return "EXEC " + MyCode.Consts.SysDataSP + " '#SelApp_IqGetAlltbCategory#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+      return "EXEC " + MyCode.Consts.SysDataSP + " '#SelApp_IqGetAlltbCategory#', @AppUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))
         + (!this.EntryID_1.HasValue ? "" : @"AND (EntryID>=" + MyCode.Utils.valNull(this.EntryID_1.ToString(), true))
         + (!this.EntryID_2.HasValue ? "" : @"AND EntryID<=" + MyCode.Utils.valNull(this.EntryID_2.ToString(), true))
         + (!this.ParentFK_1.HasValue ? "" : @"AND _Parent.EntryID>=" + MyCode.Utils.valNull(this.ParentFK_1.ToString(), true))

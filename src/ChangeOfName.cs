@@ -182,23 +182,23 @@ namespace ErpWeb.Services.Models
 
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-            return Sys.SqlScripObt + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @filter='" + SqlLiteralText(search) + "', @RowOffsetBegin=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @RowOffsetEnd=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return Sys.SqlScripObt + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @filter='" + SqlLiteralText(search) + "', @RowOffsetBegin=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @RowOffsetEnd=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "") {
-            return Sys.SqlScripObt + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @filter='" + SqlLiteralText(search) + "', @RowFirst=" + id.ToString(CultureInfo.InvariantCulture);
+            return Sys.SqlScripObt + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @filter='" + SqlLiteralText(search) + "', @RowFirst=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "") {
-            return Sys.SqlScripObt + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @filter='" + SqlLiteralText(search) + "', @RowLast=" + id.ToString(CultureInfo.InvariantCulture);
+            return Sys.SqlScripObt + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @filter='" + SqlLiteralText(search) + "', @RowLast=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "") {
-            return Sys.SqlScripObt + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @filter='" + SqlLiteralText(search) + "', @RowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
+            return Sys.SqlScripObt + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @filter='" + SqlLiteralText(search) + "', @RowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "") {
-            return Sys.SqlScripObt + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @filter='" + SqlLiteralText(search) + "', @RowNext=" + id.ToString(CultureInfo.InvariantCulture);
+            return Sys.SqlScripObt + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @filter='" + SqlLiteralText(search) + "', @RowNext=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         private static string SqlLiteralText(string value)
@@ -296,7 +296,7 @@ namespace ErpWeb.Services.Models
         /// <returns>String SQL filtering text</returns>
         public string Search()
         {
-            return Sys.SqlScripObt + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+            return Sys.SqlScripObt + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) +
                 (!EntryID_1.HasValue ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
                 (!EntryID_2.HasValue ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
                 (!DateOfChange_1.HasValue ? "" : ", @DateOfChange_1=" + Utils.valNull(Utils.ToDateString(DateOfChange_1))) +

@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP
             + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-            + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+            + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
             + (EntryID_1.HasValue ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "")
             + (EntryID_2.HasValue ? ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "")
             + (DateOfChange_1.HasValue ? ",@DateOfChange_1=" + Utils.valNull(Utils.ToDateString(DateOfChange_1)) : "")

@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
             return "DECLARE @return_value Int "+
                    "EXEC    \"dbo\"." + QuoteName(SysDataSP) + " "+
                    "@UserEntryID = "+Utils.GetSessionValue(Sessions.UserEntryID, "0") +", "+
-                   "@SessionID = "+Utils.GetSessionValue(Sessions.SessionID, "0") +
+                   "@SessionID = "+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                    ($",@SearchAll = {Utils.valNull(search)}") +
                    ($",@PageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}") +
                    ($",@PageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}") 
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
             return "DECLARE @return_value Int "+
                    "EXEC    \"dbo\"." + QuoteName(SysDataSP) + " "+
                    "@UserEntryID = "+Utils.GetSessionValue(Sessions.UserEntryID, "0") +", "+
-                   "@SessionID = "+Utils.GetSessionValue(Sessions.SessionID, "0") +
+                   "@SessionID = "+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                    ($",@SearchAll = {Utils.valNull(search)}") +
                    ($",@FirstRow = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}") 
                    ;
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
             return "DECLARE @return_value Int "+
                    "EXEC    \"dbo\"." + QuoteName(SysDataSP) + " "+
                    "@UserEntryID = "+Utils.GetSessionValue(Sessions.UserEntryID, "0") +", "+
-                   "@SessionID = "+Utils.GetSessionValue(Sessions.SessionID, "0") +
+                   "@SessionID = "+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                    ($",@SearchAll = {Utils.valNull(search)}") +
                    ($",@LastRow = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}") 
                    ;
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
             return "DECLARE @return_value Int "+
                    "EXEC    \"dbo\"." + QuoteName(SysDataSP) + " "+
                    "@UserEntryID = "+Utils.GetSessionValue(Sessions.UserEntryID, "0") +", "+
-                   "@SessionID = "+Utils.GetSessionValue(Sessions.SessionID, "0") +
+                   "@SessionID = "+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                    ($",@SearchAll = {Utils.valNull(search)}") +
                    ($",@RowPreviousFrom = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}") 
                    ;
@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
             return "DECLARE @return_value Int "+
                    "EXEC    \"dbo\"." + QuoteName(SysDataSP) + " "+
                    "@UserEntryID = "+Utils.GetSessionValue(Sessions.UserEntryID, "0") +", "+
-                   "@SessionID = "+Utils.GetSessionValue(Sessions.SessionID, "0") +
+                   "@SessionID = "+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                    ($",@SearchAll = {Utils.valNull(search)}") +
                    ($",@RowNextFrom = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}") 
                    ;

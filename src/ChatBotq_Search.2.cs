@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP +
                 " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") +
-                ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
+                ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) +
                 (EntryID_1 == null ? "" : ", @EntryID=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : ", @EntryID2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
                 (ChatRequest_1 == null ? "" : ", @ChatRequest=" + MyCode.Utils.valNull(ChatRequest_1, false)) +

@@ -280,31 +280,31 @@ namespace ErpWeb.Services.Models {
         
         #if REPEAT // built in ChatLogin.cs
         public static string ALL(string search="", int pageNo=1, int pageSize=25) {
-            return "exec " + ChatLogin.SysDataSP + " @ModelName=\'ChatLogin\',@FunctionName=\'ALL\',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search=" + Utils.valNull(search) + "\',@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + ChatLogin.SysDataSP + " @ModelName=\'ChatLogin\',@FunctionName=\'ALL\',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@Search=" + Utils.valNull(search) + "\',@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
         
         #if REPEAT // built in ChatLogin.cs
         public static string RowFirst(int id, string search="") {
-            return "exec " + ChatLogin.SysDataSP + " @ModelName=\'ChatLogin\',@FunctionName=\'FIRST\',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search=" + Utils.valNull(search) + "\',@CurrentId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + ChatLogin.SysDataSP + " @ModelName=\'ChatLogin\',@FunctionName=\'FIRST\',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@Search=" + Utils.valNull(search) + "\',@CurrentId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
         
         #if REPEAT // built in ChatLogin.cs
         public static string RowLast(int id, string search="") {
-            return "exec " + ChatLogin.SysDataSP + " @ModelName=\'ChatLogin\',@FunctionName=\'LAST\',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search=" + Utils.valNull(search) + "\',@CurrentId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + ChatLogin.SysDataSP + " @ModelName=\'ChatLogin\',@FunctionName=\'LAST\',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@Search=" + Utils.valNull(search) + "\',@CurrentId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
         
         #if REPEAT // built in ChatLogin.cs
         public static string RowPrevious(int id, string search="") {
-            return "exec " + ChatLogin.SysDataSP + " @ModelName=\'ChatLogin\',@FunctionName=\'PREVIOUS\',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search=" + Utils.valNull(search) + "\',@CurrentId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + ChatLogin.SysDataSP + " @ModelName=\'ChatLogin\',@FunctionName=\'PREVIOUS\',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@Search=" + Utils.valNull(search) + "\',@CurrentId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
         
         #if REPEAT // built in ChatLogin.cs
         public static string RowNext(int id, string search="") {
-            return "exec " + ChatLogin.SysDataSP + " @ModelName=\'ChatLogin\',@FunctionName=\'NEXT\',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search=" + Utils.valNull(search) + "\',@CurrentId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + ChatLogin.SysDataSP + " @ModelName=\'ChatLogin\',@FunctionName=\'NEXT\',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@Search=" + Utils.valNull(search) + "\',@CurrentId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
     }

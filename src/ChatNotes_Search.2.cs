@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         public string Search() {
-            string select_clause = "exec [" + (SysDataSP ?? "").Replace("]", "]]") + "] " + "@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1");
+            string select_clause = "exec [" + (SysDataSP ?? "").Replace("]", "]]") + "] " + "@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"));
 			string utilParam = EntryID_1 == null ? "" : ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true);
 			utilParam += EntryID_2 == null ? "" : ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true);
 			utilParam += ChatFK_1 == null ? "" : ",@ChatFK_1=" + MyCode.Utils.valNull(ChatFK_1.ToString(), true);

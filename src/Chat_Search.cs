@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
             return "DECLARE @return_value Int "+
                    "EXEC    \"dbo\"." + QuoteName(SysDataSP) + " "+
                    "@UserEntryID = "+Utils.GetSessionValue(Sessions.UserEntryID, "0") +", "+
-                   "@SessionID = "+Utils.GetSessionValue(Sessions.SessionID, "0") +
+                   "@SessionID = "+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 (!EntryID_1.HasValue  ?                  "" : ",@EntryID_1="+Utils.valNull(EntryID_1.ToString(), true)                                    )+
                 (!EntryID_2.HasValue  ?                  "" : ",@EntryID_2="+Utils.valNull(EntryID_2.ToString(), true)                                    )+
                 (!SentChatFK_1.HasValue  ?               "" : ",@SentChatFK_1="+Utils.valNull(SentChatFK_1.ToString(), true)                              )+

@@ -97,23 +97,23 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string  search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "execute " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",@search="+MyCode.Utils.valNull(search)+",@pageNumber="+ pageNo.ToString(CultureInfo.InvariantCulture) + ",@pageSize="+ pageSize.ToString(CultureInfo.InvariantCulture);
+            return "execute " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@search="+MyCode.Utils.valNull(search)+",@pageNumber="+ pageNo.ToString(CultureInfo.InvariantCulture) + ",@pageSize="+ pageSize.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "execute " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",@search=" + MyCode.Utils.valNull(search) + ",@first=" + id.ToString(CultureInfo.InvariantCulture);
+            return "execute " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@search=" + MyCode.Utils.valNull(search) + ",@first=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "execute " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",@search=" + MyCode.Utils.valNull(search) + ",@last=" + id.ToString(CultureInfo.InvariantCulture);
+            return "execute " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@search=" + MyCode.Utils.valNull(search) + ",@last=" + id.ToString(CultureInfo.InvariantCulture);
     }
     public static string RowPrevious(int id, string search = "")
         {
-            return "execute " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",@search=" + MyCode.Utils.valNull(search) + ",@previous=" + id.ToString(CultureInfo.InvariantCulture);
+            return "execute " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@search=" + MyCode.Utils.valNull(search) + ",@previous=" + id.ToString(CultureInfo.InvariantCulture);
     }
     public static string RowNext(int id, string search = "")
         {
-            return "execute " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",@search=" + MyCode.Utils.valNull(search) + ",@next=" + id.ToString(CultureInfo.InvariantCulture);
+            return "execute " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@search=" + MyCode.Utils.valNull(search) + ",@next=" + id.ToString(CultureInfo.InvariantCulture);
     }
         #endregion
         public int ClassAssignmentDetailsId { get; set; }

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "execute " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+            return "execute " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 (this.EntryID_1 == null ? "" : ",@EntryID_1=" + MyCode.Utils.valNull(this.EntryID_1.ToString(), true)) +
                 (this.EntryID_2 == null ? "" : ",@EntryID_2=" + MyCode.Utils.valNull(this.EntryID_2.ToString(), true)) +
                 (this.ClassAssignmentFK_1 == null ? "" : ",@ClassAssignmentFK_1=" + MyCode.Utils.valNull(this.ClassAssignmentFK_1.ToString(), true)) +

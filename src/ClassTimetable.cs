@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @Model = " + MyCode.Utils.valNull(search)
                 + ", @Param1 = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) /* PageNo */
                 + ", @Param2 = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); /* PageSize */
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @Model = " + MyCode.Utils.valNull(search)
                 + ", @Param4 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @Model = " + MyCode.Utils.valNull(search)
                 + ", @Param5 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @Model = " + MyCode.Utils.valNull(search)
                 + ", @Param6 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @Model = " + MyCode.Utils.valNull(search)
                 + ", @Param7 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
 
                 + (!EntryID_1.HasValue ? "" : (", @Param1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)))
                 + (!EntryID_2.HasValue ? "" : (", @Param2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)))

@@ -124,23 +124,23 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CmsClient.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec dbo." + SysDataSP + " 'LIST', " + Utils.GetSessionValue(Models.Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Models.Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "exec dbo." + SysDataSP + " 'LIST', " + Utils.GetSessionValue(Models.Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Models.Sessions.SessionID, "0")) + ", " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "exec dbo." + SysDataSP + " 'FIRST', " + Utils.GetSessionValue(Models.Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Models.Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
+            return "exec dbo." + SysDataSP + " 'FIRST', " + Utils.GetSessionValue(Models.Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Models.Sessions.SessionID, "0")) + ", " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "exec dbo." + SysDataSP + " 'LAST', " + Utils.GetSessionValue(Models.Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Models.Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
+            return "exec dbo." + SysDataSP + " 'LAST', " + Utils.GetSessionValue(Models.Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Models.Sessions.SessionID, "0")) + ", " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec dbo." + SysDataSP + " 'PREV', " + Utils.GetSessionValue(Models.Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Models.Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
+            return "exec dbo." + SysDataSP + " 'PREV', " + Utils.GetSessionValue(Models.Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Models.Sessions.SessionID, "0")) + ", " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "exec dbo." + SysDataSP + " 'NEXT', " + Utils.GetSessionValue(Models.Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Models.Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
+            return "exec dbo." + SysDataSP + " 'NEXT', " + Utils.GetSessionValue(Models.Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Models.Sessions.SessionID, "0")) + ", " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 

@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CmsClient.cs
         public string Search()
         {
-            return "exec dbo." + SysDataSP + " 'SEARCH', " + Utils.GetSessionValue(Models.Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Models.Sessions.SessionID, "0")
+            return "exec dbo." + SysDataSP + " 'SEARCH', " + Utils.GetSessionValue(Models.Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Models.Sessions.SessionID, "0"))
              + (EntryID_1.HasValue ? ", " + Utils.valNull(EntryID_1.ToString(), true) : "")
              + (EntryID_2.HasValue ? ", " + Utils.valNull(EntryID_2.ToString(), true) : "")
              + (ClientName_1 != null ? ", " + Utils.valNull(ClientName_1, false) : "")

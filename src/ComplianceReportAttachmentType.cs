@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP + " " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "," +
+                ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + "," +
                 "'[]'," +
                 ErpWeb.Services.MyCode.Utils.valNull(search) + "," +
                 "'@EntryID_ASC'," +
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP + " " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "," +
+                ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + "," +
                 "'[]'," +
                 ErpWeb.Services.MyCode.Utils.valNull(search) + "," +
                 "'@first'," + id.ToString(CultureInfo.InvariantCulture)
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP + " " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "," +
+                ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + "," +
                 "'[]'," +
                 ErpWeb.Services.MyCode.Utils.valNull(search) + "," +
                 "'@last'," + id.ToString(CultureInfo.InvariantCulture)
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP + " " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "," +
+                ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + "," +
                 "'[]'," +
                 ErpWeb.Services.MyCode.Utils.valNull(search) + "," +
                 "'@previous'," + id.ToString(CultureInfo.InvariantCulture)
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP + " " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "," +
+                ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + "," +
                 "'[]'," +
                 ErpWeb.Services.MyCode.Utils.valNull(search) + "," +
                 "'@next'," + id.ToString(CultureInfo.InvariantCulture)
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP + " " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "" +
+                ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + "" +
                 ((EntryID_1 == null) ? "" : ",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
                 ((EntryID_2 == null) ? "" : ",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
                 ((ComplianceReportAttachmentTypeName_1 == null) ? "" : ",@ComplianceReportAttachmentTypeName_1=" + ErpWeb.Services.MyCode.Utils.valNull(ComplianceReportAttachmentTypeName_1.ToString(), false) + "") +

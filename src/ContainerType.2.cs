@@ -191,27 +191,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + ContainerType.SysDataSP_global + " @QueryType='ROW', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"0") + ", @StartNode=8, @Search=" +  Utils.valNull(search) + ",@PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "exec " + ContainerType.SysDataSP_global + " @QueryType='ROW', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"0")) + ", @StartNode=8, @Search=" +  Utils.valNull(search) + ",@PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + ContainerType.SysDataSP_global + " @QueryType='ROW', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"0") + ", @StartNode=8, @Search=" +  Utils.valNull(search) + ",@Find = 'first|" + id.ToString(CultureInfo.InvariantCulture) + "'";
+            return "exec " + ContainerType.SysDataSP_global + " @QueryType='ROW', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"0")) + ", @StartNode=8, @Search=" +  Utils.valNull(search) + ",@Find = 'first|" + id.ToString(CultureInfo.InvariantCulture) + "'";
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + ContainerType.SysDataSP_global + " @QueryType='ROW', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"0") + ", @StartNode=8, @Search=" +  Utils.valNull(search) + ",@Find = 'last|" + id.ToString(CultureInfo.InvariantCulture) + "'";
+            return "exec " + ContainerType.SysDataSP_global + " @QueryType='ROW', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"0")) + ", @StartNode=8, @Search=" +  Utils.valNull(search) + ",@Find = 'last|" + id.ToString(CultureInfo.InvariantCulture) + "'";
         }
         
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + ContainerType.SysDataSP_global + " @QueryType='ROW', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"0") + ", @StartNode=8, @Search=" +  Utils.valNull(search) + ",@Find = 'prev|" + id.ToString(CultureInfo.InvariantCulture) + "'";
+            return "exec " + ContainerType.SysDataSP_global + " @QueryType='ROW', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"0")) + ", @StartNode=8, @Search=" +  Utils.valNull(search) + ",@Find = 'prev|" + id.ToString(CultureInfo.InvariantCulture) + "'";
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + ContainerType.SysDataSP_global + " @QueryType='ROW', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"0") + ", @StartNode=8, @Search=" +  Utils.valNull(search) + ",@Find = 'next|" + id.ToString(CultureInfo.InvariantCulture) + "'";
+            return "exec " + ContainerType.SysDataSP_global + " @QueryType='ROW', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"0")) + ", @StartNode=8, @Search=" +  Utils.valNull(search) + ",@Find = 'next|" + id.ToString(CultureInfo.InvariantCulture) + "'";
         }
 
         #endregion
@@ -292,7 +292,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ContainerType_Search.cs
         public string Search()
         {
-            return "exec " + this.SysDataSP + " @QueryType='ROW', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"0") +
+            return "exec " + this.SysDataSP + " @QueryType='ROW', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"0")) +
             (!this.EntryID_1.HasValue ? "" : ", @SearchEntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true)) +
             (!this.EntryID_2.HasValue ? "" : ", @SearchEntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true)) +
             (this.ContainerTypeName_1 == null ? "" : ", @SearchContainerTypeName_1=" + Utils.valNull(this.ContainerTypeName_1, false)) +

@@ -66,35 +66,35 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { private get; set; } = "dbo.Erp_API__WMTX_Data";
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in ContractAwardMilestone.2.cs
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", 'First', " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " + Utils.valNull(search) + ", 'First', " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in ContractAwardMilestone.2.cs
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", 'Last', " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " + Utils.valNull(search) + ", 'Last', " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in ContractAwardMilestone.2.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", 'Previous', " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " + Utils.valNull(search) + ", 'Previous', " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in ContractAwardMilestone.2.cs
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", 'Next', " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " + Utils.valNull(search) + ", 'Next', " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         public string SysDataSP { private get; set; } = "dbo.Erp_API__WMTX_Data";
         public string Search()
         {
-            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") +
+            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                     ", " + Utils.valNull(EntryID_1?.ToString(), true) +
                     ", " + Utils.valNull(EntryID_2?.ToString(), true) +
                     ", " + Utils.valNull(MilestoneName_1, false)

@@ -254,7 +254,7 @@ namespace ErpWeb.Services.Models
 			string Str = @"
                 exec " + ProcedureName(SysDataSP)  + @"  
                 @Using_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @",
-                @Using_SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                @Using_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
 		((EntryID_1!= null?",@EntryID_1 = "+ Utils.valNull(EntryID_1.ToString(), true): "" ))+
 		((EntryID_2!= null?",@EntryID_2 = "+ Utils.valNull(EntryID_2.ToString(), true): "" )) +
 		((ContractSubject_1!= null?",@ContractSubject_1 = "+ Utils.valNull(ContractSubject_1, false): "" )) +

@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models {
 
             return "exec " + SysDataSP + " " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
+                ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " +
                 ErpWeb.Services.MyCode.Utils.valNull(search) + ", " +
                 pageNo.ToString(CultureInfo.InvariantCulture) + ", " +
                 pageSize.ToString(CultureInfo.InvariantCulture) + "";
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models {
 
             return "exec " + SysDataSP + " " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
+                ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " +
                 ErpWeb.Services.MyCode.Utils.valNull(search) + ", " +
                 @"1, 1, " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models {
 
             return "exec " + SysDataSP + " " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
+                ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " +
                 ErpWeb.Services.MyCode.Utils.valNull(search) + ", " +
                 @"2, 1, " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models {
 
             return "exec " + SysDataSP + " " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
+                ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " +
                 ErpWeb.Services.MyCode.Utils.valNull(search) + ", " +
                 @"3, 1, " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models {
 
             return "exec " + SysDataSP + " " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
+                ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " +
                 ErpWeb.Services.MyCode.Utils.valNull(search) + ", " +
                 @"4, 1, " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -304,7 +304,7 @@ namespace ErpWeb.Services.Models {
         public string Search() {
             return "exec " + SysDataSP + " " + 
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
+                ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " +
                 ErpWeb.Services.MyCode.Utils.valNull(
                 (EntryID_1.HasValue ? @"[EntryID].[>=]:." + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
                 (EntryID_2.HasValue ? @"[EntryID].[<=]:." + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
         {
             return "Select " + SysDataSP
                 + "@UserstrEntryID=N'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1") +"', "
-                + "@SessionidINT=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ""
+                + "@SessionidINT=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ""
                 + (this.EntryID_1 == null ? "" : ", @EntryID_1INT=" + MyCode.Utils.valNull(this.EntryID_1.ToString(), true)+"")
                 + (this.EntryID_2 == null ? "" : ", @EntryID_2INT=" + MyCode.Utils.valNull(this.EntryID_2.ToString(), true)+"")
                                             + (this.CorporateFK_1 == null ? "" : ", @CorporateFK_1INT=" + MyCode.Utils.valNull(this.CorporateFK_1.ToString(), true) + "")

@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
             return
                 "exec " + MyCode.Settings.SysDataSP + " "
                 + "@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",\r\n"
-                + "@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",\r\n"
+                + "@SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ",\r\n"
                 + "@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ",\r\n"
                 + "@PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",\r\n"
                 + "@PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             return
                 "exec " + MyCode.Settings.SysDataSP + " "
                 + "@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",\r\n"
-                + "@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",\r\n"
+                + "@SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ",\r\n"
                 + "@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ",\r\n"
                 + "@FirstRowOfCurrent = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             return
                 "exec " + MyCode.Settings.SysDataSP + " "
                 + "@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",\r\n"
-                + "@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",\r\n"
+                + "@SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ",\r\n"
                 + "@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ",\r\n"
                 + "@LastRowOfCurrent = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             return
                 "exec " + MyCode.Settings.SysDataSP + " "
                 + "@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",\r\n"
-                + "@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",\r\n"
+                + "@SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ",\r\n"
                 + "@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ",\r\n"
                 + "@PrevRowOfCurrent = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             return
                 "exec " + MyCode.Settings.SysDataSP + " "
                 + "@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",\r\n"
-                + "@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",\r\n"
+                + "@SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ",\r\n"
                 + "@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ",\r\n"
                 + "@NextRowOfCurrent = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
             return
               "exec " + MyCode.Settings.SysDataSP + " " +
               "@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",\r\n" +
-              "@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+              "@SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
               (!(EntryID_1.HasValue) ? "" : ",\r\n@EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull((EntryID_1).ToString(), isNumeric: true)) +
               (!(EntryID_2.HasValue) ? "" : ",\r\n@EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull((EntryID_2).ToString(), isNumeric: true)) +
               (!(CorporateFinancialFK_1.HasValue) ? "" : ",\r\n@CorporateFinancialFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull((CorporateFinancialFK_1).ToString(), isNumeric: true)) +

@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
 
                 "EXEC " + SysDataSP + " "
                 + "@_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-                + ", @_SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                + ", @_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                 + ", @_Search = " + search.valNull()
                 + ", @_PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ", @_PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP + " "
                 + "@_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-                + ", @_SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                + ", @_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                 + ", @_Search = " + search.valNull()
                 + ", @_ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP + " "
                 + "@_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-                + ", @_SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                + ", @_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                 + ", @_Search = " + search.valNull()
                 + ", @_ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP + " "
                 + "@_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-                + ", @_SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                + ", @_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                 + ", @_Search = " + search.valNull()
                 + ", @_ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP + " "
                 + "@_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-                + ", @_SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                + ", @_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                 + ", @_Search = " + search.valNull()
                 + ", @_ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP + " "
                 + "@_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-                + ", @_SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                + ", @_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                 + (EntryID_1 == null ? "" : ", @_EntryID = " + EntryID_1.ToString().valNull(true) + "")
                 + (EntryID_2 == null ? "" : ", @_EntryID_2 = " + EntryID_2.ToString().valNull(true) + "")
                 + (CorporateFK_1 == null ? "" : ", @_CorporateFK = " + CorporateFK_1.ToString().valNull(true) + "")

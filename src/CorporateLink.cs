@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
 
                 "EXEC " + SysDataSP + " "
                 + "@_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-                + ", @_SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                + ", @_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                 + ", @_Search = " + search.valNull()
                 + ", @_PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ", @_PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP + " "
                 + "@_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-                + ", @_SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                + ", @_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                 + ", @_Search = " + search.valNull()
                 + ", @_ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP + " "
                 + "@_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-                + ", @_SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                + ", @_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                 + ", @_Search = " + search.valNull()
                 + ", @_ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP + " "
                 + "@_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-                + ", @_SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                + ", @_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                 + ", @_Search = " + search.valNull()
                 + ", @_ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP + " "
                 + "@_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-                + ", @_SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                + ", @_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                 + ", @_Search = " + search.valNull()
                 + ", @_ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }

@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + ".CorporateStaffing_Select" + ' ' +
             "@UserName = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") +
-            ", @SessionGUID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
+            ", @SessionGUID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) +
             ", @Search = " +
             ErpWeb.Services.MyCode.Utils.valNull(search) + @", " +
             "@PageNumber = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " +
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + ".CorporateStaffing_Select" + ' ' +
             "@UserName = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") +
-            ", @SessionGUID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
+            ", @SessionGUID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) +
             ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " +
             "@SearchArrangement = 3, " +
             "@SearchEntryID_1 = " + id.ToString(CultureInfo.InvariantCulture);
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + ".CorporateStaffing_Select" + ' ' +
             "@UserName = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") +
-            ", @SessionGUID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
+            ", @SessionGUID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) +
             ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " +
             "@SearchArrangement = 4, " +
             "@SearchEntryID_1 = " + id.ToString(CultureInfo.InvariantCulture);
@@ -233,7 +233,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + ".CorporateStaffing_Select" + ' ' +
             "@UserName = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") +
-            ", @SessionGUID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
+            ", @SessionGUID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) +
             ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " +
             "@SearchArrangement = 5, " +
             "@SearchEntryID_1 = " + id.ToString(CultureInfo.InvariantCulture);
@@ -248,7 +248,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + ".CorporateStaffing_Select" + ' ' +
             "@UserName = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") +
-            ", @SessionGUID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
+            ", @SessionGUID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) +
             ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " +
             "@SearchArrangement = 6, " +
             "@SearchEntryID_1 = " + id.ToString(CultureInfo.InvariantCulture);

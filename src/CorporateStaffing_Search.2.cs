@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
 			// session. A null field is sent as null, so every value keeps its place.
 			return "Exec " + sysDataSP + " "
 				+ Utils.GetSessionValue(Sessions.UserEntryID, "0")
-				+ "," + Utils.GetSessionValue(Sessions.SessionID, "0")
+				+ "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
 				+ "," + Utils.valNull(this.EntryID_1?.ToString(), true)
 				+ "," + Utils.valNull(this.EntryID_2?.ToString(), true)
 				+ "," + Utils.valNull(this.NoncorporateFK_1?.ToString(), true)

@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + ".CorporateStaffing_Select" +
             ' ' + "@UserName = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") +
-            ", " + "@SessionGUID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
+            ", " + "@SessionGUID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) +
             (EntryID_1.HasValue ? (", @SearchEntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) : "") +
             (EntryID_2.HasValue ? (", @SearchEntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) : "") +
             (NoncorporateFK_1.HasValue ? (", @SearchNoncorporateFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(NoncorporateFK_1.ToString(), true)) : "") +

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         {
             string spQuery = @"[" + SysDataSP + "] "
                            + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                           + " , @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                           + " , @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                            + (EntryID_1 == null ? "" : ", @EntryID_1= " + MyCode.Utils.valNull(EntryID_1.ToString(), true))
                            + (EntryID_2 == null ? "" : ", @EntryID_2= " + MyCode.Utils.valNull(EntryID_2.ToString(), true))
                            + (CorporateFullName_1 == null ? "" : ", @CorporateFullName_1= " + MyCode.Utils.valNull(CorporateFullName_1, false))

@@ -96,27 +96,27 @@ namespace ErpWeb.Services.Models
         public virtual Currency CurrencyCurrencyFK => CurrencyFK == null ? null : _currencyCurrencyFK ?? (_currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE [EntryID]=" + CurrencyFK).FirstOrDefault()); // Get parent from DTO.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "Exec " + SysDataSP + " 0," + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + Utils.GetSessionValue(Sessions.SessionID, "1") + ",'CourierChargesPremium'," + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "Exec " + SysDataSP + " 0," + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ",'CourierChargesPremium'," + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " 0," + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + Utils.GetSessionValue(Sessions.SessionID, "1") + ",'CourierChargesPremium'," + Utils.valNull(search) + ",0,-1," + id.ToString(CultureInfo.InvariantCulture);
+            return "Exec " + SysDataSP + " 0," + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ",'CourierChargesPremium'," + Utils.valNull(search) + ",0,-1," + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " 0," + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + Utils.GetSessionValue(Sessions.SessionID, "1") + ",'CourierChargesPremium'," + Utils.valNull(search) + ",0,1," + id.ToString(CultureInfo.InvariantCulture);
+            return "Exec " + SysDataSP + " 0," + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ",'CourierChargesPremium'," + Utils.valNull(search) + ",0,1," + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " 0," + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + Utils.GetSessionValue(Sessions.SessionID, "1") + ",'CourierChargesPremium'," + Utils.valNull(search) + ",0,0," + id.ToString(CultureInfo.InvariantCulture);
+            return "Exec " + SysDataSP + " 0," + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ",'CourierChargesPremium'," + Utils.valNull(search) + ",0,0," + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " 0," + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + Utils.GetSessionValue(Sessions.SessionID, "1") + ",'CourierChargesPremium'," + Utils.valNull(search) + ",0,2," + id.ToString(CultureInfo.InvariantCulture);
+            return "Exec " + SysDataSP + " 0," + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ",'CourierChargesPremium'," + Utils.valNull(search) + ",0,2," + id.ToString(CultureInfo.InvariantCulture);
         }
     }
     public class CourierChargesPremium_Search
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP + " 0,"
             + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ""
-            + "," + Utils.GetSessionValue(Sessions.SessionID, "1")
+            + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
             + "," + Utils.valNull(EntryID_1?.ToString(), true) + ""
             + "," + Utils.valNull(EntryID_2?.ToString(), true) + ""
             + "," + Utils.valNull(FromFK_1?.ToString(), true) + ""

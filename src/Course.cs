@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " " + /*@SQL*/
                     ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + /*@SessionID*/
-                    ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " + /*@Action*/
+                    ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " + /*@Action*/
                     "'FETCH', " + /*@Search*/
                     ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + /*@PageNo*/
                     pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + /*@PageSize*/
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " " + /*@SQL*/
                     ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + /*@SessionID*/
-                    ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " + /*@Action*/
+                    ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " + /*@Action*/
                     "'FIRST', " + /*@Search*/
                     ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + /*@Id*/
                     id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " " + /*@SQL*/
                     ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + /*@SessionID*/
-                    ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " + /*@Action*/
+                    ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " + /*@Action*/
                     "'LAST', " + /*@Search*/
                     ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + /*@Id*/
                     id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " " + /*@SQL*/
                     ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + /*@SessionID*/
-                    ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " + /*@Action*/
+                    ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " + /*@Action*/
                     "'PREVIOUS', " + /*@Search*/
                     ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + /*@Id*/
                     id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " " + /*@SQL*/
                     ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + /*@SessionID*/
-                    ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " + /*@Action*/
+                    ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " + /*@Action*/
                     "'NEXT', " + /*@Search*/
                     ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + /*@Id*/
                     id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -267,7 +267,7 @@ namespace ErpWeb.Services.Models
                     /*@SQL*/
                     ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
                     /*@SessionID*/
-                    ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + /*@Search */
+                    ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + /*@Search */
 				    (!EntryID_1.HasValue ? "" : "EntryID >= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
 				    (!EntryID_2.HasValue ? "" : "EntryID <= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
 				    (CourseName_1 == null ? "" : "CourseName LIKE " + ErpWeb.Services.MyCode.Utils.valNull(CourseName_1, false)) +

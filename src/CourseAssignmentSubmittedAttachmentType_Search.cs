@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "EXEC " + SysDataSP + " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1").ToString() + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1").ToString() + ""
+            return "EXEC " + SysDataSP + " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1").ToString() + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")).ToString() + ""
                + (EntryID_1 == null ? "" : ",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
                + (EntryID_2 == null ? "" : ",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
                + (CourseAssignmentSubmittedAttachmentTypeName_1 == null ? "" : ",@CourseAssignmentSubmittedAttachmentTypeName_1=" + ErpWeb.Services.MyCode.Utils.valNull(CourseAssignmentSubmittedAttachmentTypeName_1))

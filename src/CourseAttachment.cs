@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " " + /*@SQL*/
                     ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + /*@SessionID*/
-                    ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " + /*@Action*/
+                    ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " + /*@Action*/
                     "'FETCH', " + /*@Search*/
                     ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + /*@PageNo*/
                     pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + /*@PageSize*/
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " " + /*@SQL*/
                     ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + /*@SessionID*/
-                    ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " + /*@Action*/
+                    ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " + /*@Action*/
                     "'FIRST', " + /*@Search*/
                     ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + /*@Id*/
                     id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " " + /*@SQL*/
                     ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + /*@SessionID*/
-                    ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " + /*@Action*/
+                    ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " + /*@Action*/
                     "'LAST', " + /*@Search*/
                     ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + /*@Id*/
                     id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " " + /*@SQL*/
                     ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + /*@SessionID*/
-                    ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " + /*@Action*/
+                    ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " + /*@Action*/
                     "'PREVIOUS', " + /*@Search*/
                     ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + /*@Id*/
                     id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " " + /*@SQL*/
                     ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + /*@SessionID*/
-                    ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " + /*@Action*/
+                    ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " + /*@Action*/
                     "'NEXT', " + /*@Search*/
                     ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + /*@Id*/
                     id.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
             return @"
 exec " + CourseProceedings.SysDataSP + @"
     @UserFK = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @",
-    @SessionFK = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @",
+    @SessionFK = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + @",
     @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + @",
     @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @",
     @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -187,7 +187,7 @@ exec " + CourseProceedings.SysDataSP + @"
             return @"
 exec " + CourseProceedings.SysDataSP + @"
     @UserFK = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @",
-    @SessionFK = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @",
+    @SessionFK = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + @",
     @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + @",
     @FirstRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -197,7 +197,7 @@ exec " + CourseProceedings.SysDataSP + @"
             return @"
 exec " + CourseProceedings.SysDataSP + @"
     @UserFK = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @",
-    @SessionFK = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @",
+    @SessionFK = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + @",
     @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + @",
     @LastRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -207,7 +207,7 @@ exec " + CourseProceedings.SysDataSP + @"
             return @"
 exec " + CourseProceedings.SysDataSP + @"
     @UserFK = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @",
-    @SessionFK = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @",
+    @SessionFK = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + @",
     @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + @",
     @PreviousRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -217,7 +217,7 @@ exec " + CourseProceedings.SysDataSP + @"
             return @"
 exec " + CourseProceedings.SysDataSP + @"
     @UserFK = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @",
-    @SessionFK = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @",
+    @SessionFK = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + @",
     @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + @",
     @NextRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

@@ -112,24 +112,24 @@ namespace ErpWeb.Services.Models
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "Exec " + SysDataSP + "SysData_ALL @SessionEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search = " + Utils.valNull(search) + ",@pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ",@pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
+			return "Exec " + SysDataSP + "SysData_ALL @SessionEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@Search = " + Utils.valNull(search) + ",@pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ",@pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowFirst(int id, string search = "")
 		{
-			return "Exec " + SysDataSP + "SysData_ALL @SessionEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search = " + Utils.valNull(search) + ",@FirstID = " + id.ToString(CultureInfo.InvariantCulture);
+			return "Exec " + SysDataSP + "SysData_ALL @SessionEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@Search = " + Utils.valNull(search) + ",@FirstID = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "")
 		{
-			return "Exec " + SysDataSP + "SysData_ALL @SessionEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search = " + Utils.valNull(search) + ",@LastID = " + id.ToString(CultureInfo.InvariantCulture);
+			return "Exec " + SysDataSP + "SysData_ALL @SessionEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@Search = " + Utils.valNull(search) + ",@LastID = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "Exec " + SysDataSP + "SysData_ALL @SessionEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search = " + Utils.valNull(search) + ",@PreviousID = " + id.ToString(CultureInfo.InvariantCulture);
+			return "Exec " + SysDataSP + "SysData_ALL @SessionEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@Search = " + Utils.valNull(search) + ",@PreviousID = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowNext(int id, string search = "")
 		{
-			return "Exec " + SysDataSP + "SysData_ALL @SessionEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search = " + Utils.valNull(search) + ",@NextID = " + id.ToString(CultureInfo.InvariantCulture);
+			return "Exec " + SysDataSP + "SysData_ALL @SessionEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@Search = " + Utils.valNull(search) + ",@NextID = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 	}
 
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in CourseTeacher_Search.cs
 		public string Search()
 		{
-			return "Exec " + SysDataSP + "SysData_ALL @SessionEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") +
+			return "Exec " + SysDataSP + "SysData_ALL @SessionEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
 				(EntryID_1 == null ? "" : ",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
 				(EntryID_2 == null ? "" : ",@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
 				(SchoolCourseFK_1 == null ? "" : ",@SchoolCourseFK_1 = " + Utils.valNull(SchoolCourseFK_1.ToString(), true)) +

@@ -65,7 +65,7 @@ public string SysDataSP
 
 public string Search()
 {
-    return 	  "EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") 
+    return 	  "EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) 
                 + (this.EntryID_1 == null ? "" : ", @EntryID=" + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true))
                 + (this.EntryID_2 == null ? "" : ", @EntryID2=" + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true))
                 + (this.SchoolCourseFK_1 == null ? "" : ", @SchoolCourse=" + ErpWeb.Services.MyCode.Utils.valNull(this.SchoolCourseFK_1.ToString(), true))

@@ -55,23 +55,23 @@ namespace ErpWeb.Services.Models
         }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + " @SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"0")+ ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"0") + ",@TableName=tbCourtFilingAttachmentType,@SearchString=" + Utils.valNull(search) + ",@ViewNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "exec " + SysDataSP + " @SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"0")+ ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"0")) + ",@TableName=tbCourtFilingAttachmentType,@SearchString=" + Utils.valNull(search) + ",@ViewNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"0")+ ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"0") + ",@TableName=tbCourtFilingAttachmentType,@SearchString=" + Utils.valNull(search) + ",@RowEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "exec " + SysDataSP + " @SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"0")+ ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"0")) + ",@TableName=tbCourtFilingAttachmentType,@SearchString=" + Utils.valNull(search) + ",@RowEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"0")+ ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"0") + ",@TableName=tbCourtFilingAttachmentType,@SearchString=" + Utils.valNull(search) + ",@GoNegaRow=-1,@GoToRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "exec " + SysDataSP + " @SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"0")+ ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"0")) + ",@TableName=tbCourtFilingAttachmentType,@SearchString=" + Utils.valNull(search) + ",@GoNegaRow=-1,@GoToRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"0")+ ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"0") + ",@TableName=tbCourtFilingAttachmentType,@SearchString=" + Utils.valNull(search) + ",@GoNegaRow=-1,@GoNegaRowFromID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "exec " + SysDataSP + " @SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"0")+ ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"0")) + ",@TableName=tbCourtFilingAttachmentType,@SearchString=" + Utils.valNull(search) + ",@GoNegaRow=-1,@GoNegaRowFromID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"0")+ ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"0") + ",@TableName=tbCourtFilingAttachmentType,@SearchString=" + Utils.valNull(search) + ",@GoPosRow=1,@GoToRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "exec " + SysDataSP + " @SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"0")+ ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"0")) + ",@TableName=tbCourtFilingAttachmentType,@SearchString=" + Utils.valNull(search) + ",@GoPosRow=1,@GoToRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public string CourtFilingAttachmentTypeName { get; set; }
         public int? CreatedBy { get; set; }

@@ -245,35 +245,35 @@ namespace ErpWeb.Services.Models
 		/// Creates an SQL string to call the stored procedure with parameters to return all objects
 		/// </summary>
 		public static string ALL(     string search = "", int pageNo = 1, int pageSize = 25)    
-			=> "exec " + SysDataSP + " @Op='all', @TheUser=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @TheSession=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") 
+			=> "exec " + SysDataSP + " @Op='all', @TheUser=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @TheSession=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) 
 				+ ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @PageNow=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @Pagesize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 
 		/// <summary>
 		/// Creates an SQL string to call the stored procedure with parameters to return first object
 		/// </summary>
 		public static string RowFirst(int id,     string search = "")    
-			=> "exec " + SysDataSP + " @Op='first', @TheUser=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @TheSession=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") 
+			=> "exec " + SysDataSP + " @Op='first', @TheUser=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @TheSession=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) 
 				+ ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @id=" + id.ToString(CultureInfo.InvariantCulture);
 
 		/// <summary>
 		/// Creates an SQL string to call the stored procedure with parameters to return last object
 		/// </summary>
 		public static string RowLast(int id,     string search = "")    
-			=> "exec " + SysDataSP + " @Op='last', @TheUser=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @TheSession=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") 
+			=> "exec " + SysDataSP + " @Op='last', @TheUser=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @TheSession=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) 
 				+ ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @id=" + id.ToString(CultureInfo.InvariantCulture);
 
 		/// <summary>
 		/// Creates an SQL string to call the stored procedure with parameters to return previous object
 		/// </summary>
 		public static string RowPrevious(int id,     string search = "")    
-			=> "exec " + SysDataSP + " @Op='previous', @TheUser=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @TheSession=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") 
+			=> "exec " + SysDataSP + " @Op='previous', @TheUser=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @TheSession=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) 
 				+ ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @id=" + id.ToString(CultureInfo.InvariantCulture);
 
 		/// <summary>
 		/// Creates an SQL string to call the stored procedure with parameters to return next object
 		/// </summary>
 		public static string RowNext(int id,     string search = "")    
-			=> "exec " + SysDataSP + " @Op='next', @TheUser=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @TheSession=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") 
+			=> "exec " + SysDataSP + " @Op='next', @TheUser=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @TheSession=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) 
 				+ ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @id=" + id.ToString(CultureInfo.InvariantCulture);
 	}
 }

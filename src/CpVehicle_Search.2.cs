@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public string Search()    
 			=> "exec " + SysDataSP + " @Op='search', @TheUser=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-			+ ", @TheSession=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") 
+			+ ", @TheSession=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) 
 					+ (EntryID_1.HasValue ? ", @EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") 
 					+ (EntryID_2.HasValue ? ", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") 
 					+ (PatronFK_1.HasValue ? ", @PatronFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(PatronFK_1.ToString(), true) : "") 

@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
                     return O;
                 }
 
-                List<UserData> l = await Models.DTO.UserData("SELECT TOP 0 999999" + Utils.GetSessionValue(Sessions.UserEntryID, "") + " AS U_ID," + Utils.GetSessionValue(Sessions.SessionID, "") + " AS U_SESSION," + O.CreatedBy.Value.ToString() + " AS temp_User_ID,IsNewUser=" + 1.ToString() + ",IsOtherWorking=" + 1.ToString());
+                List<UserData> l = await Models.DTO.UserData("SELECT TOP 0 999999" + Utils.GetSessionValue(Sessions.UserEntryID, "") + " AS U_ID," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + " AS U_SESSION," + O.CreatedBy.Value.ToString() + " AS temp_User_ID,IsNewUser=" + 1.ToString() + ",IsOtherWorking=" + 1.ToString());
                 if (l != null && l.Count > 0 && l[0].IsActive && !l[0].IsDeleted)
                 {
                     DataTable _UDT = await Utils.GetDTAsync("SELECT Active FROM users.Users WHERE ID=" + C.UpdatedBy.Value.ToString() + " OR ID=" + O.CreatedBy.Value.ToString() + "");

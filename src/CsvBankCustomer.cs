@@ -109,35 +109,35 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CsvBankCustomer.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " @IsAPI=1, @SpName='sp" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "_CsvBankCustomer_All', @EntityContextId=3" + ", @UserId=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @Search=" + MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @IsAPI=1, @SpName='sp" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "_CsvBankCustomer_All', @EntityContextId=3" + ", @UserId=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @Search=" + MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in CsvBankCustomer.2.cs
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @IsAPI=1, @SpName='sp" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "_CsvBankCustomer_RowFirst', @EntityContextId=3" + ", @UserId=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @Search=" + MyCode.Utils.valNull(search) + ", @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @IsAPI=1, @SpName='sp" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "_CsvBankCustomer_RowFirst', @EntityContextId=3" + ", @UserId=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @Search=" + MyCode.Utils.valNull(search) + ", @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in CsvBankCustomer.2.cs
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @IsAPI=1, @SpName='sp" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "_CsvBankCustomer_RowLast', @EntityContextId=3" + ", @UserId=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @Search=" + MyCode.Utils.valNull(search) + ", @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @IsAPI=1, @SpName='sp" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "_CsvBankCustomer_RowLast', @EntityContextId=3" + ", @UserId=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @Search=" + MyCode.Utils.valNull(search) + ", @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in CsvBankCustomer.2.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @IsAPI=1, @SpName='sp" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "_CsvBankCustomer_RowPrevious', @EntityContextId=3" + ", @UserId=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @Search=" + MyCode.Utils.valNull(search) + ", @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @IsAPI=1, @SpName='sp" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "_CsvBankCustomer_RowPrevious', @EntityContextId=3" + ", @UserId=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @Search=" + MyCode.Utils.valNull(search) + ", @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in CsvBankCustomer.2.cs
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @IsAPI=1, @SpName='sp" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "_CsvBankCustomer_RowNext', @EntityContextId=3" + ", @UserId=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @Search=" + MyCode.Utils.valNull(search) + ", @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @IsAPI=1, @SpName='sp" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "_CsvBankCustomer_RowNext', @EntityContextId=3" + ", @UserId=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @Search=" + MyCode.Utils.valNull(search) + ", @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 

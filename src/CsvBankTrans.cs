@@ -460,23 +460,23 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC      " + SysDataSP + "     N'CsvBankTransactions'     ,   N'ALL' , " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",  " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", '" + (search ?? "").Replace("'", "''") + "', " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "EXEC      " + SysDataSP + "     N'CsvBankTransactions'     ,   N'ALL' , " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",  " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", '" + (search ?? "").Replace("'", "''") + "', " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC      " + SysDataSP + "     N'CsvBankTransactions'     ,   N'FIRST_EntryID' , " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",  " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", '" + (search ?? "").Replace("'", "''") + "', " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC      " + SysDataSP + "     N'CsvBankTransactions'     ,   N'FIRST_EntryID' , " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",  " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", '" + (search ?? "").Replace("'", "''") + "', " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC      " + SysDataSP + "     N'CsvBankTransactions'     ,   N'LAST_EntryID' , " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",  " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", '" + (search ?? "").Replace("'", "''") + "', " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC      " + SysDataSP + "     N'CsvBankTransactions'     ,   N'LAST_EntryID' , " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",  " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", '" + (search ?? "").Replace("'", "''") + "', " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC      " + SysDataSP + "     N'CsvBankTransactions'     ,   N'PREVIOUS_EntryID' , " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",  " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", '" + (search ?? "").Replace("'", "''") + "', " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC      " + SysDataSP + "     N'CsvBankTransactions'     ,   N'PREVIOUS_EntryID' , " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",  " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", '" + (search ?? "").Replace("'", "''") + "', " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC      " + SysDataSP + "     N'CsvBankTransactions'     ,   N'NEXT_EntryID' , " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",  " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", '" + (search ?? "").Replace("'", "''") + "', " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC      " + SysDataSP + "     N'CsvBankTransactions'     ,   N'NEXT_EntryID' , " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",  " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", '" + (search ?? "").Replace("'", "''") + "', " + id.ToString(CultureInfo.InvariantCulture);
         }
     }
 }

@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
             return
                 "[" + SysDataSP + "]" +
                 " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1?.ToString(), true) +
                 ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2?.ToString(), true) +
                 ", " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyName_1, false) +

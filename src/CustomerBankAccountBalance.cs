@@ -126,27 +126,27 @@ WHERE	m.IsDeleted = 0
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", " + Utils.valNull(search) + ", @pPageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pPageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", " + Utils.valNull(search) + ", @pPageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pPageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", " + Utils.valNull(search) + ", @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", " + Utils.valNull(search) + ", @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", " + Utils.valNull(search) + ", @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", " + Utils.valNull(search) + ", @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", " + Utils.valNull(search) + ", @pON=1, @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", " + Utils.valNull(search) + ", @pON=1, @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", " + Utils.valNull(search) + ", @pON=2, @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", " + Utils.valNull(search) + ", @pON=2, @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }

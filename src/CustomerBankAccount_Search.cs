@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CustomerBankAccount_Search.2.cs
         public string Search()
         {
-            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "-1")
+            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                 + (EntryID_1.HasValue ? ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "")
                 + (!EntryID_2.HasValue ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
                 + (!CustomerFK_1.HasValue ? "" : ", @CustomerFK_1=" + Utils.valNull(CustomerFK_1.ToString(), true))

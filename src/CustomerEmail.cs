@@ -241,19 +241,19 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { private get; set; } = @"sysDataPaging_CustomerEmail";
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => 
-            "EXEC " + SysDataSP + " @pUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @pSearch = " + Utils.valNull(search) + ", @pPageNumber = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pPageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
+            "EXEC " + SysDataSP + " @pUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @pSearch = " + Utils.valNull(search) + ", @pPageNumber = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pPageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
 
         public static string RowFirst(int id, string search = "") => 
-            "EXEC " + SysDataSP + " @pUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @pSearch = " + Utils.valNull(search) + ", @pButton = 'first', @pEntryID = " + id.ToString(CultureInfo.InvariantCulture);
+            "EXEC " + SysDataSP + " @pUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @pSearch = " + Utils.valNull(search) + ", @pButton = 'first', @pEntryID = " + id.ToString(CultureInfo.InvariantCulture);
 
         public static string RowLast(int id, string search = "") => 
-            "EXEC " + SysDataSP + " @pUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @pSearch = " + Utils.valNull(search) + ", @pButton = 'last', @pEntryID = " + id.ToString(CultureInfo.InvariantCulture);
+            "EXEC " + SysDataSP + " @pUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @pSearch = " + Utils.valNull(search) + ", @pButton = 'last', @pEntryID = " + id.ToString(CultureInfo.InvariantCulture);
 
         public static string RowPrevious(int id, string search = "") => 
-            "EXEC " + SysDataSP + " @pUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @pSearch = " + Utils.valNull(search) + ", @pButton = 'previous', @pEntryID = " + id.ToString(CultureInfo.InvariantCulture);
+            "EXEC " + SysDataSP + " @pUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @pSearch = " + Utils.valNull(search) + ", @pButton = 'previous', @pEntryID = " + id.ToString(CultureInfo.InvariantCulture);
 
         public static string RowNext(int id, string search = "") => 
-            "EXEC " + SysDataSP + " @pUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @pSearch = " + Utils.valNull(search) + ", @pButton = 'next', @pEntryID = " + id.ToString(CultureInfo.InvariantCulture);
+            "EXEC " + SysDataSP + " @pUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @pSearch = " + Utils.valNull(search) + ", @pButton = 'next', @pEntryID = " + id.ToString(CultureInfo.InvariantCulture);
 
         #endregion SysData Stored Procedure and screen paging
 

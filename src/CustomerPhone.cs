@@ -174,27 +174,27 @@ namespace ErpWeb.Services.Models
             int pageNo = 1,
             int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + ".CustomerPhone @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionId = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @search = N" + Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + ".CustomerPhone @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionId = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @search = N" + Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + ".CustomerPhone @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionId = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @search = N" + Utils.valNull(search) + ", @FirstId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + ".CustomerPhone @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionId = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @search = N" + Utils.valNull(search) + ", @FirstId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + ".CustomerPhone @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionId = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @search = N" + Utils.valNull(search) + ", @LastId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + ".CustomerPhone @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionId = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @search = N" + Utils.valNull(search) + ", @LastId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + ".CustomerPhone @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionId = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @search = N" + Utils.valNull(search) + ", @PreviousId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + ".CustomerPhone @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionId = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @search = N" + Utils.valNull(search) + ", @PreviousId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + ".CustomerPhone @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionId = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @search = N" + Utils.valNull(search) + ", @NextId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + ".CustomerPhone @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionId = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @search = N" + Utils.valNull(search) + ", @NextId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public override string ToString()

@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return " exec " + SysDataSP + " @SessionUserKey = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
+            return " exec " + SysDataSP + " @SessionUserKey = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
             + (EntryID_1 != null ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "")
             + (EntryID_2 != null ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "")
             + (CustomerFK_1 != null ? ", @CustomerFK_1 = " + Utils.valNull(CustomerFK_1.ToString(), true) : "")

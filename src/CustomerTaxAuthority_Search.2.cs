@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             string SQL = "";
             SQL = "EXEC " + SysDataSP + "         " +
                                         "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "" +
-                                        ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "" +
+                                        ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "" +
 
              (EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString())) +
             (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString())) +

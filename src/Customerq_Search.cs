@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Customerq_Search.2.cs
         public string Search()
         {
-            return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") +
+            return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +
             "" + (EntryID_1 != null ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) + "" : "") +
             "" + (EntryID_2 != null ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) + "" : "") +
             "" + (CourierCustomerFK_1 != null ? ", @CourierCustomerFK_1 = " + Utils.valNull(CourierCustomerFK_1.ToString(), true) + "" : "") +

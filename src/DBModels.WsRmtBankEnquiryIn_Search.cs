@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + @"  'tbWsRmtBankEnquiryIn'
 ,@pSysUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + @"
-,@pSysUserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+,@pSysUserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) +
 
                  (this.EntryID_1.HasValue ? ",@pEntryID=" + Utils.valNull(this.EntryID_1.ToString(), true) : "")
  + (this.EntryID_2.HasValue ? ",@pEntryIDTo=" + Utils.valNull(this.EntryID_2.ToString(), true) : "")

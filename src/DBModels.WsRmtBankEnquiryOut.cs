@@ -149,7 +149,7 @@ SELECT a.EntryID, a.WsRmtBankEnquiryHdrFK, a.bankCode, a.bankName, a.bankType, a
             return "EXEC " + SysDataSP + @"  'tbWsRmtBankEnquiryOut'
 
 , @pSysUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + @"
-, @pSysUserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + @"
+, @pSysUserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + @"
 , @pOrderBy=" + Utils.valNull(search) + @"
 , @pPageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"
 , @pPageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -159,7 +159,7 @@ SELECT a.EntryID, a.WsRmtBankEnquiryHdrFK, a.bankCode, a.bankName, a.bankType, a
             return "EXEC " + SysDataSP + @"  'tbWsRmtBankEnquiryOut'
 
 , @pSysUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + @"
-, @pSysUserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + @"
+, @pSysUserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + @"
 , @pOrderBy=" + Utils.valNull(search) + @"
 , @pGetFirstRecord=1, @pEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -168,7 +168,7 @@ SELECT a.EntryID, a.WsRmtBankEnquiryHdrFK, a.bankCode, a.bankName, a.bankType, a
             return "EXEC " + SysDataSP + @"  'tbWsRmtBankEnquiryOut'
 
 , @pSysUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + @"
-, @pSysUserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + @"
+, @pSysUserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + @"
 , @pOrderBy=" + Utils.valNull(search) + @"
 , @pGetLastRecord=1, @pEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -177,7 +177,7 @@ SELECT a.EntryID, a.WsRmtBankEnquiryHdrFK, a.bankCode, a.bankName, a.bankType, a
             return "EXEC " + SysDataSP + @"  'tbWsRmtBankEnquiryOut'
 
 , @pSysUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + @"
-, @pSysUserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + @"
+, @pSysUserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + @"
 , @pOrderBy=" + Utils.valNull(search) + @"
 , @pGetPreviousRecord=1, @pEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -186,7 +186,7 @@ SELECT a.EntryID, a.WsRmtBankEnquiryHdrFK, a.bankCode, a.bankName, a.bankType, a
             return "EXEC " + SysDataSP + @"  'tbWsRmtBankEnquiryOut'
 
 , @pSysUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + @"
-, @pSysUserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + @"
+, @pSysUserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + @"
 , @pOrderBy=" + Utils.valNull(search) + @"
 , @pGetNextRecord=1, @pEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models{
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 				return "EXEC " + SysDataSP + " @pMode = 'G'" +
 				", @pUserEntryFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
-				", @pUserSessionFK = " + Utils.GetSessionValue(Sessions.SessionID, "0") + 
+				", @pUserSessionFK = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + 
 				", @pSearch = " + Utils.valNull(search) + 
 				", @pPageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
 				", @pPageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models{
 		public static string RowFirst(int id, string search = "") {
 	      return "EXEC " + SysDataSP + " @pMode='F'" +
 	      ", @pUserEntryFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
-	      ", @pUserSessionFK = " + Utils.GetSessionValue(Sessions.SessionID, "0") + 
+	      ", @pUserSessionFK = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + 
 	      ", @pSearch = " + Utils.valNull(search) + 
 	      ", @pRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)	;      
 		}
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models{
 	      return "EXEC " + SysDataSP + ""
 	      + " @pMode = 'L'" 
 	      +", @pUserEntryFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") 
-	      + ", @pUserSessionFK = " + Utils.GetSessionValue(Sessions.SessionID, "0") 
+	      + ", @pUserSessionFK = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) 
 	      + ", @pSearch = " + Utils.valNull(search) 
 	      +", @pRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);	      
 		}
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models{
 	      return "EXEC " + SysDataSP + ""
 	      +" @pMode = 'R'" 
 	      + ", @pUserEntryFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") 
-	      + ", @pUserSessionFK = " + Utils.GetSessionValue(Sessions.SessionID, "0") 
+	      + ", @pUserSessionFK = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) 
 	      + ", @pSearch = " + Utils.valNull(search) 
 	      +", @pRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);	      
 		}
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models{
 	      return "EXEC " + SysDataSP + ""
 	      +" @pMode='N'" 
 	      + ", @pUserEntryFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") 
-	      + ", @pUserSessionFK = " + Utils.GetSessionValue(Sessions.SessionID, "0") 
+	      + ", @pUserSessionFK = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) 
 	      + ", @pSearch = " + Utils.valNull(search)
 	      +", @pRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);	      
 		}

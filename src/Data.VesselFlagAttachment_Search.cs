@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models{
 		public string Search() {
 			return "EXEC " + SysDataSP + " @pMode = 'G'" +
 				", @pUserEntryFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
-				", @pUserSessionFK = " + Utils.GetSessionValue(Sessions.SessionID, "0") + 
+				", @pUserSessionFK = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + 
 						(EntryID_1 == null?"":", @pEntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
 						(EntryID_2 == null?"":", @pEntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
 						(VesselFlagFK_1 == null?"":", @pVesselFlagFK_1=" + Utils.valNull(VesselFlagFK_1.ToString(), true)) +

@@ -154,23 +154,23 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { private get; set; } = "[api.sel_Data_tbDataChangeRequestAttachment]";
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $"exec {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = {Utils.valNull(search)}, @PageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @PageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}, @Search = {Utils.valNull(search)}, @PageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @PageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return $"exec {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = {Utils.valNull(search)}, @RowFirst = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}, @Search = {Utils.valNull(search)}, @RowFirst = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowLast(int id, string search = "")
         {
-            return $"exec {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = {Utils.valNull(search)}, @RowLast = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}, @Search = {Utils.valNull(search)}, @RowLast = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return $"exec {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = {Utils.valNull(search)}, @RowPrevious = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}, @Search = {Utils.valNull(search)}, @RowPrevious = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowNext(int id, string search = "")
         {
-            return $"exec {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = {Utils.valNull(search)}, @RowNext = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}, @Search = {Utils.valNull(search)}, @RowNext = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         #endif
     }
@@ -244,7 +244,7 @@ namespace ErpWeb.Services.Models
         #endif
         public string Search()
         {
-            return $"exec {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}"
+            return $"exec {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}"
         + (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
         + (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
         + (DataChangeRequestFK_1 == null ? "" : ", @DataChangeRequestFK_1 = " + Utils.valNull(DataChangeRequestFK_1.ToString(), true))

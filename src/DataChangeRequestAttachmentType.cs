@@ -94,23 +94,23 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { private get; set; } = "[api.sel_Data_tbDataChangeRequestAttachmentType]";
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $"exec {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = {Utils.valNull(search)}, @PageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @PageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}, @Search = {Utils.valNull(search)}, @PageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @PageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return $"exec {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = {Utils.valNull(search)}, @RowFirst = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}, @Search = {Utils.valNull(search)}, @RowFirst = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowLast(int id, string search = "")
         {
-            return $"exec {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = {Utils.valNull(search)}, @RowLast = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}, @Search = {Utils.valNull(search)}, @RowLast = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return $"exec {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = {Utils.valNull(search)}, @RowPrevious = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}, @Search = {Utils.valNull(search)}, @RowPrevious = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowNext(int id, string search = "")
         {
-            return $"exec {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = {Utils.valNull(search)}, @RowNext = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}, @Search = {Utils.valNull(search)}, @RowNext = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
         public virtual async System.Threading.Tasks.Task<ICollection<DataChangeRequestAttachment>> DataChangeRequestAttachmentAttachmentTypes(string sqlFilter = "")
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
         public string SysDataSP { private get; set; } = "[api.sel_Data_tbDataChangeRequestAttachmentType]";
         public string Search()
         {
-            return $"exec {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}"
+            return $"exec {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}"
         + (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
         + (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
         + (DataChangeRequestAttachmentTypeName_1 == null ? "" : ", @DataChangeRequestAttachmentTypeName_1 = " + Utils.valNull(DataChangeRequestAttachmentTypeName_1, false))

@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
                 + ", " +
                 Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + ", " +
-                Utils.GetSessionValue(Sessions.SessionID, "0")
+                Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", '" + SearchLiteral(search) + "'"
                 + ", " + pageNo.ToString(CultureInfo.InvariantCulture)
                 + ", " + pageSize.ToString(CultureInfo.InvariantCulture)
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
                 + ", " +
                 Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + ", " +
-                Utils.GetSessionValue(Sessions.SessionID, "0")
+                Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", '" + SearchLiteral(search) + "'"
                 + ", 1, " + id.ToString(CultureInfo.InvariantCulture)
 				+ "";
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
                 + ", " +
                 Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + ", " +
-                Utils.GetSessionValue(Sessions.SessionID, "0")
+                Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", '" + SearchLiteral(search) + "'"
                 + ", 1, 0, " + id.ToString(CultureInfo.InvariantCulture)
 				+ "";
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
                 + ", " +
                 Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + ", " +
-                Utils.GetSessionValue(Sessions.SessionID, "0")
+                Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", '" + SearchLiteral(search) + "'"
                 + ", 1, 0, 0, " + id.ToString(CultureInfo.InvariantCulture)
 				+ "";
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
                 + ", " +
                 Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + ", " +
-                Utils.GetSessionValue(Sessions.SessionID, "0")
+                Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", '" + SearchLiteral(search) + "'"
                 + ", 1, 0, 0, 0, " + id.ToString(CultureInfo.InvariantCulture)
 				+ "";
@@ -293,7 +293,7 @@ namespace ErpWeb.Services.Models
             return "select * from " + SysDataSP
                 + "  null"
                 + ", " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", " + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + (!EntryID_1.HasValue ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true))
                 + (!EntryID_2.HasValue ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true))
                 + (!ObjectsFK_1.HasValue ? "" : ", " + Utils.valNull(ObjectsFK_1.ToString(), true))

@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " " +
                 " @pUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
-                " @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                " @pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 (EntryID_1.HasValue ? ",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "") +
                 (EntryID_2.HasValue ? ",@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "") +
                 (ObjectsFK_1.HasValue ? ",@ObjectsFK_1 = " + Utils.valNull(ObjectsFK_1.ToString(), true) : "") +

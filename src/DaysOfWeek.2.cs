@@ -131,27 +131,27 @@ namespace ErpWeb.Services.Models
          public static string SysDataSP { private get; set; } = "dbo.DaysOfWeek_Data";
          public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
             {
-               return "exec " + SysDataSP + " @ActionType=1, @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
+               return "exec " + SysDataSP + " @ActionType=1, @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                   + ", @Search = " + Utils.valNull(search) + ", @CurrentPage = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
          public static string RowFirst(int id, string search = "")
             {
-               return "exec " + SysDataSP + " @ActionType=2, @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
+               return "exec " + SysDataSP + " @ActionType=2, @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                   + ", @Search = " + Utils.valNull(search) + ", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
          public static string RowLast(int id, string search = "")
             {
-               return "exec " + SysDataSP + " @ActionType=3, @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
+               return "exec " + SysDataSP + " @ActionType=3, @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                   + ", @Search = " + Utils.valNull(search) + ", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
          public static string RowPrevious(int id, string search = "")
             {
-               return "exec " + SysDataSP + " @ActionType=4, @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
+               return "exec " + SysDataSP + " @ActionType=4, @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                   + ", @Search = " + Utils.valNull(search) + ", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
          public static string RowNext(int id, string search = "")
             {
-               return "exec " + SysDataSP + " @ActionType=5, @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
+               return "exec " + SysDataSP + " @ActionType=5, @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                   + ", @Search = " + Utils.valNull(search) + ", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
       }

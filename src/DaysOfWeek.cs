@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DaysOfWeek.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return $"{"exec spGetListTable"}{SysDataSP}{" @UserFK="}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}{",@SessionFK="}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}{",@FilterClause="}{ErpWeb.Services.MyCode.Utils.valNull(search)}{",@PageNo="}{pageNo.ToString(CultureInfo.InvariantCulture)}{",@PageSize="}{pageSize.ToString(CultureInfo.InvariantCulture)}";
+			return $"{"exec spGetListTable"}{SysDataSP}{" @UserFK="}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}{",@SessionFK="}{ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))}{",@FilterClause="}{ErpWeb.Services.MyCode.Utils.valNull(search)}{",@PageNo="}{pageNo.ToString(CultureInfo.InvariantCulture)}{",@PageSize="}{pageSize.ToString(CultureInfo.InvariantCulture)}";
 		}
 		#endif
 
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DaysOfWeek.2.cs
 		public static string RowFirst(int id, string search = "")
 		{
-			return $"{"exec spGetListTable"}{SysDataSP}{" @UserFK="}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}{",@SessionFK="}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}{",@FilterClause="}{ErpWeb.Services.MyCode.Utils.valNull(search)}{",@RowFirst="}{id.ToString(CultureInfo.InvariantCulture)}";
+			return $"{"exec spGetListTable"}{SysDataSP}{" @UserFK="}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}{",@SessionFK="}{ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))}{",@FilterClause="}{ErpWeb.Services.MyCode.Utils.valNull(search)}{",@RowFirst="}{id.ToString(CultureInfo.InvariantCulture)}";
 		}
 		#endif
 
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DaysOfWeek.2.cs
 		public static string RowLast(int id, string search = "")
 		{
-			return $"{"exec spGetListTable"}{SysDataSP}{" @UserFK="}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}{",@SessionFK="}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}{",@FilterClause="}{ErpWeb.Services.MyCode.Utils.valNull(search)}{",@RowLast="}{id.ToString(CultureInfo.InvariantCulture)}";
+			return $"{"exec spGetListTable"}{SysDataSP}{" @UserFK="}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}{",@SessionFK="}{ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))}{",@FilterClause="}{ErpWeb.Services.MyCode.Utils.valNull(search)}{",@RowLast="}{id.ToString(CultureInfo.InvariantCulture)}";
 		}
 		#endif
 
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DaysOfWeek.2.cs
 		public static string RowPrevious(int id, string search = "")
 		{
-			return $"{"exec spGetListTable"}{SysDataSP}{" @UserFK="}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}{",@SessionFK="}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}{",@FilterClause="}{ErpWeb.Services.MyCode.Utils.valNull(search)}{",@RowPrevious="}{id.ToString(CultureInfo.InvariantCulture)}";
+			return $"{"exec spGetListTable"}{SysDataSP}{" @UserFK="}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}{",@SessionFK="}{ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))}{",@FilterClause="}{ErpWeb.Services.MyCode.Utils.valNull(search)}{",@RowPrevious="}{id.ToString(CultureInfo.InvariantCulture)}";
 		}
 		#endif
 
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DaysOfWeek.2.cs
 		public static string RowNext(int id, string search = "")
 		{
-			return $"{"exec spGetListTable"}{SysDataSP}{" @UserFK="}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}{",@SessionFK="}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}{",@FilterClause="}{ErpWeb.Services.MyCode.Utils.valNull(search)}{",@RowNext="}{id.ToString(CultureInfo.InvariantCulture)}";
+			return $"{"exec spGetListTable"}{SysDataSP}{" @UserFK="}{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}{",@SessionFK="}{ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))}{",@FilterClause="}{ErpWeb.Services.MyCode.Utils.valNull(search)}{",@RowNext="}{id.ToString(CultureInfo.InvariantCulture)}";
 		}
 		#endif
 		#endregion

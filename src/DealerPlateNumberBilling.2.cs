@@ -224,27 +224,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search="", int pageNo =1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " @Mode=1, @CurrentUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1") + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID,"1") + ", @Search=" + MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @Mode=1, @CurrentUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1") + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID,"1")) + ", @Search=" + MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search="")
         {
-            return "EXEC " + SysDataSP + " @Mode=2, @CurrentUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1") + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID,"1") + ", @Search=" + MyCode.Utils.valNull(search) + ", @FK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @Mode=2, @CurrentUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1") + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID,"1")) + ", @Search=" + MyCode.Utils.valNull(search) + ", @FK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search="")
         {
-            return "EXEC " + SysDataSP + " @Mode=3, @CurrentUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1") + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID,"1") + ", @Search=" + MyCode.Utils.valNull(search) + ", @FK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @Mode=3, @CurrentUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1") + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID,"1")) + ", @Search=" + MyCode.Utils.valNull(search) + ", @FK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search="")
         {
-            return "EXEC " + SysDataSP + " @Mode=4, @CurrentUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1") + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID,"1") + ", @Search=" + MyCode.Utils.valNull(search) + ", @FK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @Mode=4, @CurrentUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1") + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID,"1")) + ", @Search=" + MyCode.Utils.valNull(search) + ", @FK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search="")
         {
-            return "EXEC " + SysDataSP + " @Mode=5, @CurrentUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1") + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID,"1") + ", @Search=" + MyCode.Utils.valNull(search) + ", @FK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @Mode=5, @CurrentUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1") + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID,"1")) + ", @Search=" + MyCode.Utils.valNull(search) + ", @FK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         
@@ -374,7 +374,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + this.SysDataSP 
 			
-            + " @Mode=1, @CurrentUserID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"1") 
+            + " @Mode=1, @CurrentUserID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1") + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"1")) 
             
             + (EntryID_1.HasValue ?" ,@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true) : "")
 

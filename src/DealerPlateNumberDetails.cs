@@ -91,33 +91,33 @@ namespace ErpWeb.Services.Models
         private static string _SysDataSP = "dbo.DealerPlateNumberDetails_ALL";
         public static string SysDataSP { private get { return DealerPlateNumberDetails._SysDataSP; } set { DealerPlateNumberDetails._SysDataSP = value; } }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) =>
-             "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
+             "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                                         + ", @Search = " + Utils.valNull(search)
                                         + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
                                         + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         public static string RowFirst(int id, string search = "") =>
-            "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
+            "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                                        + ", @Search = " + Utils.valNull(search)
                                        + ", @SelectFirst = " + id.ToString(CultureInfo.InvariantCulture);
         #endif
 
         #if REPEAT // built in DealerPlateNumberDetails.2.cs
         public static string RowLast(int id, string search = "") =>
-             "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
+             "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                                         + ", @Search = " + Utils.valNull(search)
                                         + ", @SelectLast = " + id.ToString(CultureInfo.InvariantCulture);
         #endif
 
         #if REPEAT // built in DealerPlateNumberDetails.2.cs
         public static string RowPrevious(int id, string search = "") =>
-             "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
+             "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                                         + ", @Search = " + Utils.valNull(search)
                                         + ", @CurrentIDForRowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
         #endif
 
         #if REPEAT // built in DealerPlateNumberDetails.2.cs
         public static string RowNext(int id, string search = "") =>
-             "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
+             "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                                         + ", @Search = " + Utils.valNull(search)
                                         + ", @CurrentIDForRowNext = " + id.ToString(CultureInfo.InvariantCulture);
         #endif

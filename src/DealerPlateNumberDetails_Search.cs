@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
         public string Search() =>            
                  "EXEC " + SysDataSP
                                 + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
+                                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                                             + (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
                                             + (!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
                                             + (!DealerPlateNumberFK_1.HasValue ? "" : ", @DealerPlateNumberFK_1 = " + Utils.valNull(DealerPlateNumberFK_1.ToString(), true))

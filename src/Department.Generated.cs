@@ -879,7 +879,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + @"
                 @_UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + @"',
-                @_SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + @",
+                @_SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + @",
                 @_Search='" + SqlStringLiteral(search) + @"',
                 @_Action='ALL',
                 @_PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @",
@@ -890,7 +890,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + @"
                 @_UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + @"',
-                @_SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + @",
+                @_SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + @",
                 @_Search='" + SqlStringLiteral(search) + @"',
                 @_Action='ROW-FIRST',
                 @_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -900,7 +900,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + @"
                 @_UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + @"',
-                @_SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + @",
+                @_SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + @",
                 @_Search='" + SqlStringLiteral(search) + @"',
                 @_Action='ROW-LAST',
                 @_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -910,7 +910,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + @"
                 @_UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + @"',
-                @_SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + @",
+                @_SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + @",
                 @_Search='" + SqlStringLiteral(search) + @"',
                 @_Action='ROW-PREVIOUS',
                 @_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -920,7 +920,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + @"
                 @_UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + @"',
-                @_SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + @",
+                @_SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + @",
                 @_Search='" + SqlStringLiteral(search) + @"',
                 @_Action='ROW-NEXT',
                 @_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

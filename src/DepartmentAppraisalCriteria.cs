@@ -146,7 +146,7 @@ ToStringUrlParameters().Replace("&", "")
             return
 ("    dbo." + SysDataSP + 
 "  @sysUserEntryId = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
-", @sysSessionID    = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + 
+", @sysSessionID    = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + 
 ", @Search         = " + MyCode.Utils.valNull(search) + 
 ", @pageNo         = " + pageNo.ToString(CultureInfo.InvariantCulture) + 
 ", @pageSize       = " + pageSize.ToString(CultureInfo.InvariantCulture));
@@ -155,10 +155,10 @@ ToStringUrlParameters().Replace("&", "")
         /// <summary>
         /// First|Previous|Next|Last record in db table
         /// </summary>
-        public static string RowFirst   (int id, string search = "") { return ("    dbo." + SysDataSP + "  @sysUserEntryId = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @sysSessionID    = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search         = " + MyCode.Utils.valNull(search) + ", @FirstRowId    = " + id.ToString(CultureInfo.InvariantCulture)); }
-        public static string RowLast    (int id, string search = "") { return ("    dbo." + SysDataSP + "  @sysUserEntryId = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @sysSessionID    = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search         = " + MyCode.Utils.valNull(search) + ", @LastRowId     = " + id.ToString(CultureInfo.InvariantCulture)); }
-        public static string RowPrevious(int id, string search = "") { return ("    dbo." + SysDataSP + "  @sysUserEntryId = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @sysSessionID    = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search         = " + MyCode.Utils.valNull(search) + ", @PreviousRowId = " + id.ToString(CultureInfo.InvariantCulture)); }
-        public static string RowNext    (int id, string search = "") { return ("    dbo." + SysDataSP + "  @sysUserEntryId = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @sysSessionID    = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search         = " + MyCode.Utils.valNull(search) + ", @NextRowId     = " + id.ToString(CultureInfo.InvariantCulture)); }
+        public static string RowFirst   (int id, string search = "") { return ("    dbo." + SysDataSP + "  @sysUserEntryId = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @sysSessionID    = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @Search         = " + MyCode.Utils.valNull(search) + ", @FirstRowId    = " + id.ToString(CultureInfo.InvariantCulture)); }
+        public static string RowLast    (int id, string search = "") { return ("    dbo." + SysDataSP + "  @sysUserEntryId = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @sysSessionID    = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @Search         = " + MyCode.Utils.valNull(search) + ", @LastRowId     = " + id.ToString(CultureInfo.InvariantCulture)); }
+        public static string RowPrevious(int id, string search = "") { return ("    dbo." + SysDataSP + "  @sysUserEntryId = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @sysSessionID    = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @Search         = " + MyCode.Utils.valNull(search) + ", @PreviousRowId = " + id.ToString(CultureInfo.InvariantCulture)); }
+        public static string RowNext    (int id, string search = "") { return ("    dbo." + SysDataSP + "  @sysUserEntryId = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @sysSessionID    = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @Search         = " + MyCode.Utils.valNull(search) + ", @NextRowId     = " + id.ToString(CultureInfo.InvariantCulture)); }
     }
     /// <summary>
     /// Search class for DepartmentAppraisalCriteria
@@ -192,7 +192,7 @@ ToStringUrlParameters().Replace("&", "")
                 
 "     dbo." + SysDataSP + 
 "   @sysUserEntryId = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
-"  ,@sysSessionID    = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + 
+"  ,@sysSessionID    = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + 
 (EntryID_1==null?"" : "  ,@EntryID_1 = "                + MyCode.Utils.valNull(EntryID_1.ToString(), true))  +
 (EntryID_2==null?"" : "  ,@EntryID_2 = "                + MyCode.Utils.valNull(EntryID_2.ToString(), true))  +
 (AppraisalCriteriaFK_1==null?"" : "  ,@AppraisalCriteriaFK_1 = "    + MyCode.Utils.valNull(AppraisalCriteriaFK_1.ToString(), true))  +

@@ -145,7 +145,7 @@ public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "Exec " + SysDataSP + "_ALL "
             + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-            + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ","
+            + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ","
             + ErpWeb.Services.MyCode.Utils.valNull(search) + ","
             + pageNo.ToString(CultureInfo.InvariantCulture) + ","
             + pageSize.ToString(CultureInfo.InvariantCulture)
@@ -155,28 +155,28 @@ public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "Exec " + SysDataSP + "_ALL "
             + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-            + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ","
+            + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ","
             + ErpWeb.Services.MyCode.Utils.valNull(search) + "," + "0," + "0,'RowFirst'," + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
             return "Exec " + SysDataSP + "_ALL "
             + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-            + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ","
+            + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ","
             + ErpWeb.Services.MyCode.Utils.valNull(search) + "," + "0," + "0,'RowLast'," + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
             return "Exec " + SysDataSP + "_ALL "
             + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-            + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ","
+            + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ","
             + ErpWeb.Services.MyCode.Utils.valNull(search) + "," + "0," + "0,'RowPrevious'," + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
             return "Exec " + SysDataSP + "_ALL "
             + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-            + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ","
+            + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ","
             + ErpWeb.Services.MyCode.Utils.valNull(search) + "," + "0," + "0,'RowNext'," + id.ToString(CultureInfo.InvariantCulture);
         }
         public int AssessmentFrequencyFK { get; set; }

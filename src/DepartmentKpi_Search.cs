@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models {
         {
             return "Exec " + SysDataSP + "_Search "
             + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-            + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+            + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
             + (EntryID_1 == null ? "" : ",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
             + (EntryID_2 == null ? "" : ",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
             + (DepartmentFK_1 == null ? "" : ",@DepartmentFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(DepartmentFK_1.ToString(), true))

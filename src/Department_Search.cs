@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
                 
 "     dbo." + SysDataSP + 
 "   @sysUserEntryId = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
-"  ,@sysSessionID    = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + 
+"  ,@sysSessionID    = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + 
 (EntryID_1==null?"" : "  ,@EntryID_1 = "                + MyCode.Utils.valNull(EntryID_1.ToString(), true))  +
 (EntryID_2==null?"" : "  ,@EntryID_2 = "                + MyCode.Utils.valNull(EntryID_2.ToString(), true))  +
 (ParentFK_1==null?"" : "  ,@ParentFK_1 = "               + MyCode.Utils.valNull(ParentFK_1.ToString(), true))  +

@@ -90,7 +90,7 @@ set; private get; } = "Tiw7XTE2tymHQdtMVI8a/A==";
 
 		public string Search()
 		{ 
-				return "exec " + this.SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + " " +(this.EntryID_1!=null? ",@EntryID_1="+ ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(),true):"" ) + 
+				return "exec " + this.SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + " " +(this.EntryID_1!=null? ",@EntryID_1="+ ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(),true):"" ) + 
  (this.EntryID_2!=null? ",@Range_EntryID_2="+ ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(),true):"" ) + 
  
  (this.DeploymentFK_1!=null? ",@DeploymentFK_1="+ ErpWeb.Services.MyCode.Utils.valNull(this.DeploymentFK_1.ToString(),true):"" ) + 

@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @systemUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID,"1")
-                + ", @sessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1")
+                + ", @sessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + ", @Search = " + Utils.valNull(search)
                 + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @systemUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID,"1")
-                + ", @sessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1")
+                + ", @sessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + ", @Search = " + Utils.valNull(search)
                 + ", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @systemUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID,"1")
-                + ", @sessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1")
+                + ", @sessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + ", @Search = " + Utils.valNull(search)
                 + ", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @systemUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID,"1")
-                + ", @sessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1")
+                + ", @sessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + ", @Search = " + Utils.valNull(search)
                 + ", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @systemUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID,"1")
-                + ", @sessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1")
+                + ", @sessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + ", @Search = " + Utils.valNull(search)
                 + ", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @systemUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID,"1")
-                + ", @sessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1")
+                + ", @sessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
                 + (DeploymentFK_1 == null ? "" : ", @DeploymentFK_1 = " + Utils.valNull(DeploymentFK_1.ToString(), true))

@@ -410,7 +410,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC [" + SysDataSP + "] 'DetentionRequestProcessing', " +
                 Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
-                ", " + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+                ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) +
                 ", " + Utils.valNull(search) +
                 ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -423,7 +423,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC [" + SysDataSP + "] 'DetentionRequestProcessing', " +
                 Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
-                ", " + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+                ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) +
                 ", " + Utils.valNull(search) +
                 ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -435,7 +435,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC [" + SysDataSP + "] 'DetentionRequestProcessing', " +
                 Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
-                ", " + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+                ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) +
                 ", " + Utils.valNull(search) +
                 ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
@@ -448,7 +448,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC [" + SysDataSP + "] 'DetentionRequestProcessing', " +
                 Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
-                ", " + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+                ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) +
                 ", " + Utils.valNull(search) +
                 ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -460,7 +460,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC [" + SysDataSP + "] 'DetentionRequestProcessing', " +
                 Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
-                ", " + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+                ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) +
                 ", " + Utils.valNull(search) +
                 ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

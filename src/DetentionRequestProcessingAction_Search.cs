@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
 		public string Search() {
 		return ("EXEC " + SysDataSP
 	+ " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-	+ ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
+	+ ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
 	+ (EntryID_1 == null ? "" : " AND psa.EntryID >= " + EntryID_1.ToString().valNull(true)) + (EntryID_2 == null ? "" : " AND psa.EntryID <= " + EntryID_2.ToString().valNull(true)) 
 	+ (ProcessingActionFK_1 == null ? "" : " AND psa.ProcessingActionFK >= " + ProcessingActionFK_1.ToString().valNull(true)) + (ProcessingActionFK_2 == null ? "" : " AND psa.ProcessingActionFK <= " + ProcessingActionFK_2.ToString().valNull(true)) 
 	+ (ParentFK_1 == null ? "" : " AND psa.ParentFK >= " + ParentFK_1.ToString().valNull(true)) + (ParentFK_2 == null ? "" : " AND psa.ParentFK <= " + ParentFK_2.ToString().valNull(true)) 

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DirectLoanRequestAttachment.2.cs
         public string Search()
         {
-            return "EXEC " + SysDataSP + " 'select'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+            return "EXEC " + SysDataSP + " 'select'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                                                     (EntryID_1==null ? "" : ",@EntryID_1="+MyCode.Utils.valNull(EntryID_1.ToString(), true) ) +
                                                     (EntryID_2==null ? "" : ",@EntryID_2="+MyCode.Utils.valNull(EntryID_2.ToString(), true) ) +
                                                     (DirectLoanRequestFK_1==null ? "" : ",@DirectLoanRequestFK_1="+MyCode.Utils.valNull(DirectLoanRequestFK_1.ToString(), true) ) +

@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-		    return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") +
+		    return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
             			"," + Utils.valNull(EntryID_1?.ToString(), true) +
 			"," + Utils.valNull(EntryID_2?.ToString(), true) +
 			", " + Utils.valNull(DiscountTypeName_1, false);

@@ -101,23 +101,23 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DonationRequestAttachment.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " @UID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @EntryID=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @EntryID=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @EntryID=" + Utils.valNull(search) + ", @RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @EntryID=" + Utils.valNull(search) + ", @RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @EntryID=" + Utils.valNull(search) + ", @RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @EntryID=" + Utils.valNull(search) + ", @RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @EntryID=" + Utils.valNull(search) + ", @PrevRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @EntryID=" + Utils.valNull(search) + ", @PrevRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @EntryID=" + Utils.valNull(search) + ", @NextRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @EntryID=" + Utils.valNull(search) + ", @NextRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
     }
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP +
                     " @UID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
-                    ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+                    ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) +
                     (!EntryID_1.HasValue ? "" : ", @EntryID=" + Utils.valNull(EntryID_1.ToString(), true)) +
                     (!EntryID_2.HasValue ? "" : ", @EntryIDTo=" + Utils.valNull(EntryID_2.ToString(), true)) +
                     (!DonationRequestFK_1.HasValue ? "" : ", @DonationRequestFK=" + Utils.valNull(DonationRequestFK_1.ToString(), true)) +

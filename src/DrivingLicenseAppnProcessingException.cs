@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
         {
             return "declare @totalRows int; set @totalRows=0; exec " + SysDataSP + " @processing=0"
                     + ",  @SessionUser=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                    + ",  @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+                    + ",  @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                     + ", @desiredAction=0"
                     + ", @optionFilter=" + Utils.valNull(search)
                     + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         {
             return "declare @totalRows int; set @totalRows=0; exec " + SysDataSP + " @processing=0"
                     + ",  @SessionUser=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                    + ",  @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+                    + ",  @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                     + ", @desiredAction=1"
                     + ", @optionFilter=" + Utils.valNull(search)
                     + ", @DrivingLicenseAppnProcessingExceptionID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
         {
             return "declare @totalRows int; set @totalRows=0; exec " + SysDataSP + " @processing=0"
                     + ",  @SessionUser=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                    + ",  @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+                    + ",  @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                     + ", @desiredAction=2"
                     + ", @optionFilter=" + Utils.valNull(search)
                     + ", @DrivingLicenseAppnProcessingExceptionID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         {
             return "declare @totalRows int; set @totalRows=0; exec " + SysDataSP + " @processing=0"
                     + ",  @SessionUser=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                    + ",  @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+                    + ",  @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                     + ", @desiredAction=3"
                     + ", @optionFilter=" + Utils.valNull(search)
                     + ", @DrivingLicenseAppnProcessingExceptionID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
         {
             return "declare @totalRows int; set @totalRows=0; exec " + SysDataSP + " @processing=0"
                     + ",  @SessionUser=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                    + ",  @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+                    + ",  @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                     + ", @desiredAction=4"
                     + ", @optionFilter=" + Utils.valNull(search)
                     + ", @DrivingLicenseAppnProcessingExceptionID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         { 
             return "exec " + SysDataSP + " @processing=0"
                 + ",  @SessionUser=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                + ",  @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+                + ",  @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + (EntryID_1==null ? "" : ",  @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2==null ? "" : ",  @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
                 + (DrivingLicenseAppnFK_1==null ? "" : ",  @DrivingLicenseAppnFK_1=" + Utils.valNull(DrivingLicenseAppnFK_1.ToString(), true))

@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
         {
             return "declare @totalRows int; set @totalRows=0; exec " + SysDataSP + " @processing=0"
                     + ",  @SessionUser=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                    + ",  @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+                    + ",  @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                     + ", @desiredAction=0"
                     + ", @optionFilter=" + Utils.valNull(search)
                     + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
         {
             return "declare @totalRows int; set @totalRows=0; exec " + SysDataSP + " @processing=0"
                     + ",  @SessionUser=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                    + ",  @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+                    + ",  @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                     + ", @desiredAction=1"
                     + ", @optionFilter=" + Utils.valNull(search)
                     + ", @DrivingLicenseClassID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
         {
             return "declare @totalRows int; set @totalRows=0; exec " + SysDataSP + " @processing=0"
                     + ",  @SessionUser=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                    + ",  @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+                    + ",  @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                     + ", @desiredAction=2"
                     + ", @optionFilter=" + Utils.valNull(search)
                     + ", @DrivingLicenseClassID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
         {
             return "declare @totalRows int; set @totalRows=0; exec " + SysDataSP + " @processing=0"
                     + ",  @SessionUser=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                    + ",  @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+                    + ",  @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                     + ", @desiredAction=3"
                     + ", @optionFilter=" + Utils.valNull(search)
                     + ", @DrivingLicenseClassID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
         {
             return "declare @totalRows int; set @totalRows=0; exec " + SysDataSP + " @processing=0"
                     + ",  @SessionUser=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                    + ",  @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+                    + ",  @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                     + ", @desiredAction=4"
                     + ", @optionFilter=" + Utils.valNull(search)
                     + ", @DrivingLicenseClassID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " "
                    + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
-                   + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
+                   + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", "
                    + ErpWeb.Services.MyCode.Utils.valNull(search) + ", "
                    + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture)
                    ;
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " "
                    + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
-                   + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
+                   + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", "
                    + ErpWeb.Services.MyCode.Utils.valNull(search) + ", "
                    + id.ToString(CultureInfo.InvariantCulture);
         } //public static string RowFirst(int id, string search = "")
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " "
                    + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
-                   + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
+                   + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", "
                    + ErpWeb.Services.MyCode.Utils.valNull(search) + ", "
                    + id.ToString(CultureInfo.InvariantCulture);
         } //public static string RowLast(int id, string search = "")
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " "
                    + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
-                   + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
+                   + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", "
                    + ErpWeb.Services.MyCode.Utils.valNull(search) + ", "
                    + id.ToString(CultureInfo.InvariantCulture);
         } //public static string RowPrevious(int id, string search = "")
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " "
                    + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
-                   + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
+                   + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", "
                    + ErpWeb.Services.MyCode.Utils.valNull(search) + ", "
                    + id.ToString(CultureInfo.InvariantCulture);
         } //public static string RowNext(int id, string search = "")
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " "
                    + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
-                   + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                   + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
 
                    + (EntryID_1 == null ? "" : ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
                    + (EntryID_2 == null ? "" : ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))

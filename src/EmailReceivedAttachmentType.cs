@@ -82,23 +82,23 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search="", int pageNo = 1, int pageSize = 25)
         {
-            return " "+SysDataSP+@" 'EmailReceivedAttachmentType', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @" , " + MyCode.Utils.valNull(search) + @" , " + pageNo.ToString(CultureInfo.InvariantCulture) + @" , " + pageSize.ToString(CultureInfo.InvariantCulture);
+            return " "+SysDataSP+@" 'EmailReceivedAttachmentType', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + @", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + @" , " + MyCode.Utils.valNull(search) + @" , " + pageNo.ToString(CultureInfo.InvariantCulture) + @" , " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search="")
         {
-            return " "+SysDataSP+@" 'EmailReceivedAttachmentType', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @" , " + MyCode.Utils.valNull(search) + @" , NULL, NULL , 'Row_First' , " + id.ToString(CultureInfo.InvariantCulture);
+            return " "+SysDataSP+@" 'EmailReceivedAttachmentType', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + @", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + @" , " + MyCode.Utils.valNull(search) + @" , NULL, NULL , 'Row_First' , " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search="")
         {
-            return " "+SysDataSP+@" 'EmailReceivedAttachmentType', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @" , " + MyCode.Utils.valNull(search) + @" , NULL, NULL , 'Row_Last' , " + id.ToString(CultureInfo.InvariantCulture);
+            return " "+SysDataSP+@" 'EmailReceivedAttachmentType', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + @", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + @" , " + MyCode.Utils.valNull(search) + @" , NULL, NULL , 'Row_Last' , " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search="")
         {
-            return " "+SysDataSP+@" 'EmailReceivedAttachmentType', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @" , " + MyCode.Utils.valNull(search) + @" , NULL, NULL , 'Row_Previous' , " + id.ToString(CultureInfo.InvariantCulture);
+            return " "+SysDataSP+@" 'EmailReceivedAttachmentType', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + @", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + @" , " + MyCode.Utils.valNull(search) + @" , NULL, NULL , 'Row_Previous' , " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search="")
         {
-            return " "+SysDataSP+@" 'EmailReceivedAttachmentType', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @" , " + MyCode.Utils.valNull(search) + @" , NULL, NULL , 'Row_Next' , " + id.ToString(CultureInfo.InvariantCulture);
+            return " "+SysDataSP+@" 'EmailReceivedAttachmentType', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + @", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + @" , " + MyCode.Utils.valNull(search) + @" , NULL, NULL , 'Row_Next' , " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         #endregion

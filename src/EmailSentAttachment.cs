@@ -171,7 +171,7 @@ WHERE (IsDeleted = 0 OR IsDeleted IS NULL) AND EntryID = @EntryID;"; } }
 		#if REPEAT // built in EmailSentAttachment.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) 
 		{
-			return "EXEC " + SysDataSP + "EmailSentAttachment_X " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + Utils.valNull(search) + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + "EmailSentAttachment_X " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," + Utils.valNull(search) + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
@@ -182,7 +182,7 @@ WHERE (IsDeleted = 0 OR IsDeleted IS NULL) AND EntryID = @EntryID;"; } }
 		#if REPEAT // built in EmailSentAttachment.2.cs
 		public static string RowFirst(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + "EmailSentAttachment_X " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + Utils.valNull(search) + ", 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + "EmailSentAttachment_X " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," + Utils.valNull(search) + ", 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
@@ -193,7 +193,7 @@ WHERE (IsDeleted = 0 OR IsDeleted IS NULL) AND EntryID = @EntryID;"; } }
 		#if REPEAT // built in EmailSentAttachment.2.cs
 		public static string RowLast(int id, string search = "") 
 		{
-			return "EXEC "+ SysDataSP + "EmailSentAttachment_X " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + Utils.valNull(search) + ", 0, 0, -" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC "+ SysDataSP + "EmailSentAttachment_X " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," + Utils.valNull(search) + ", 0, 0, -" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
@@ -204,7 +204,7 @@ WHERE (IsDeleted = 0 OR IsDeleted IS NULL) AND EntryID = @EntryID;"; } }
 		#if REPEAT // built in EmailSentAttachment.2.cs
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + "EmailSentAttachment_X " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + Utils.valNull(search) + ", 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + "EmailSentAttachment_X " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," + Utils.valNull(search) + ", 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
@@ -215,7 +215,7 @@ WHERE (IsDeleted = 0 OR IsDeleted IS NULL) AND EntryID = @EntryID;"; } }
 		#if REPEAT // built in EmailSentAttachment.2.cs
 		public static string RowNext(int id, string search = "") 
 		{
-			return "EXEC " + SysDataSP + "EmailSentAttachment_X " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + Utils.valNull(search) + ", 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + "EmailSentAttachment_X " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," + Utils.valNull(search) + ", 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 		public string ExpName { get; set; }
@@ -309,7 +309,7 @@ WHERE (IsDeleted = 0 OR IsDeleted IS NULL) AND EntryID = @EntryID;"; } }
 		public string Search()
 		{
 			return	
-				"EXEC " + SysDataSP + "EmailSentAttachment_X " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") +
+				"EXEC " + SysDataSP + "EmailSentAttachment_X " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
 				(!EntryID_1.HasValue ? "" : @", @EntryID\[1\]=" + Utils.valNull(EntryID_1.ToString(),true)) +
 				(!EntryID_2.HasValue ? "" : @", @EntryID\[2\]=" + Utils.valNull(EntryID_2.ToString(),true)) +
 				(!EmailSentFK_1.HasValue ? "" : @", @EmailSentFK\[1\]=" + Utils.valNull(EmailSentFK_1.ToString(),true)) +
@@ -412,7 +412,7 @@ WHERE (IsDeleted = 0 OR IsDeleted IS NULL) AND EntryID = @EntryID;"; } }
 		/// <param name="pageSize">pagesize=25 (of 0 ignored, returns all rows)</param>
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) 
 		{
-			return "EXEC " + SysDataSP + "EmailSentAttachmentType_X " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + Utils.valNull(search) + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + "EmailSentAttachmentType_X " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," + Utils.valNull(search) + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		/// <summary>
@@ -421,7 +421,7 @@ WHERE (IsDeleted = 0 OR IsDeleted IS NULL) AND EntryID = @EntryID;"; } }
 		/// <param name="search">eg. "CountryID=5,More" else the default schema is used to set the 'search' parameters and values</param>
 		public static string RowFirst(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + "EmailSentAttachmentType_X " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + Utils.valNull(search) + ", 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + "EmailSentAttachmentType_X " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," + Utils.valNull(search) + ", 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		/// <summary>
@@ -430,7 +430,7 @@ WHERE (IsDeleted = 0 OR IsDeleted IS NULL) AND EntryID = @EntryID;"; } }
 		/// <param name="search">eg. "CountryID=5,More" else the default schema is used to set the 'search' parameters and values</param>
 		public static string RowLast(int id, string search = "") 
 		{
-			return "EXEC "+ SysDataSP + "EmailSentAttachmentType_X " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + Utils.valNull(search) + ", 0, 0, -" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC "+ SysDataSP + "EmailSentAttachmentType_X " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," + Utils.valNull(search) + ", 0, 0, -" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		/// <summary>
@@ -439,7 +439,7 @@ WHERE (IsDeleted = 0 OR IsDeleted IS NULL) AND EntryID = @EntryID;"; } }
 		/// <param name="search">eg. "CountryID=5,More" else the default schema is used to set the 'search' parameters and values</param>
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + "EmailSentAttachmentType_X " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + Utils.valNull(search) + ", 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + "EmailSentAttachmentType_X " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," + Utils.valNull(search) + ", 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		/// <summary>
@@ -448,7 +448,7 @@ WHERE (IsDeleted = 0 OR IsDeleted IS NULL) AND EntryID = @EntryID;"; } }
 		/// <param name="search">eg. "CountryID=5,More" else the default schema is used to set the 'search' parameters and values</param>
 		public static string RowNext(int id, string search = "") 
 		{
-			return "EXEC " + SysDataSP + "EmailSentAttachmentType_X " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + Utils.valNull(search) + ", 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + "EmailSentAttachmentType_X " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," + Utils.valNull(search) + ", 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string SysDataSP { get; set; }
 	}
@@ -474,7 +474,7 @@ WHERE (IsDeleted = 0 OR IsDeleted IS NULL) AND EntryID = @EntryID;"; } }
 		public string Search()
 		{
 			return	
-				"EXEC " + SysDataSP + "EmailSentAttachmentType_X " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") +
+				"EXEC " + SysDataSP + "EmailSentAttachmentType_X " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
 				(!EntryID_1.HasValue ? "" : @", @EntryID\[1\]=" + Utils.valNull(EntryID_1.ToString(),true)) +
 				(!EntryID_2.HasValue ? "" : @", @EntryID\[2\]=" + Utils.valNull(EntryID_2.ToString(),true)) +
 				(EmailSentAttachmentTypeName_1 == null ? "" : @", @EmailSentAttachmentTypeName\[1\]=" + Utils.valNull(EmailSentAttachmentTypeName_1)) +

@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models {
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
             return "exec " + SysDataSP
                 + " @Id=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @FirstRow=" + (pageNo).ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ", @LastRow=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -125,28 +125,28 @@ namespace ErpWeb.Services.Models {
         public static string RowFirst(Int32 id, string search = "") {
             return "exec " + SysDataSP
                 + " @Id=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(Int32 id, string search = "") {
             return "exec " + SysDataSP
                 + " @Id=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(Int32 id, string search = "") {
             return "exec " + SysDataSP
                 + " @Id=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(Int32 id, string search = "") {
             return "exec " + SysDataSP
                 + " @Id=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -237,7 +237,7 @@ namespace ErpWeb.Services.Models {
         public string Search() { // customized input for stored procedure
             return "exec " + SysDataSP
                 + " @Id=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + (EntryID_1.HasValue ? ", @EntryID=" + Utils.valNull(EntryID_1.ToString(), true) + "" : "")
                 + (EntryID_2.HasValue ? ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) + "" : "")
                 + (NoncorporateFK_1.HasValue ? ", @NoncorporateFK=" + Utils.valNull(NoncorporateFK_1.ToString(), true) + "" : "")

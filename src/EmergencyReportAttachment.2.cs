@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
             return "SELECT *" 
                 + " FROM "  + SysDataSP + "(1" +
                 ", " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "" +
-                ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + "" +
+                ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "" +
                 ", " + Utils.valNull(search) + "" +
                 ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "" +
                 ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")"
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
             return "SELECT *" 
                 + " FROM "  + SysDataSP + "(5" +
                 ", " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "" +
-                ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + "" +
+                ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "" +
                 ", " + Utils.valNull(search) + "" +
                 ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")"
                 ;
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
             return "SELECT *" 
                 + " FROM "  + SysDataSP + "(6" +
                 ", " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "" +
-                ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + "" +
+                ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "" +
                 ", " + Utils.valNull(search) + "" +
                 ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")"
                 ;
@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
             return "SELECT *" 
                 + " FROM "  + SysDataSP + "(7" +
                 ", " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "" +
-                ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + "" +
+                ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "" +
                 ", " + Utils.valNull(search) + "" +
                 ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")"
                 ;
@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
             return "SELECT *" 
                 + " FROM "  + SysDataSP + "(8" +
                 ", " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "" +
-                ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + "" +
+                ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "" +
                 ", " + Utils.valNull(search) + "" +
                 ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")"
                 ;
@@ -297,7 +297,7 @@ namespace ErpWeb.Services.Models
             return "SELECT *" 
                 + " FROM "  + SysDataSP + "(4"
                 + ", " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ""
-                + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + "" + ", " + Utils.valNull(EntryID_1?.ToString(), true)
+                + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "" + ", " + Utils.valNull(EntryID_1?.ToString(), true)
 				+ ", " + Utils.valNull(EntryID_2?.ToString(), true)
 				+ ", " + Utils.valNull(EmergencyReportFK_1?.ToString(), true)
 				+ ", " + Utils.valNull(EmergencyReportFK_2?.ToString(), true)

@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP
 				+ " @sysUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-				+ ",@sysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+				+ ",@sysSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
 				+ ",@search=" + MyCode.Utils.valNull(search)
 				+ ",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
 				+ ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP
 				+ " @sysUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-				+ ",@sysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+				+ ",@sysSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
 				+ ",@search=" + MyCode.Utils.valNull(search)
 				+ ",@rowID=" + id.ToString(CultureInfo.InvariantCulture)
 				;
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP
 				+ " @sysUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-				+ ",@sysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+				+ ",@sysSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
 				+ ",@search=" + MyCode.Utils.valNull(search)
 				+ ",@rowID=" + id.ToString(CultureInfo.InvariantCulture)
 				;
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP
 				+ " @sysUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-				+ ",@sysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+				+ ",@sysSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
 				+ ",@search=" + MyCode.Utils.valNull(search)
 				+ ",@rowID=" + id.ToString(CultureInfo.InvariantCulture)
 				;
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP
 				+ " @sysUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-				+ ",@sysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+				+ ",@sysSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
 				+ ",@search=" + MyCode.Utils.valNull(search)
 				+ ",@rowID=" + id.ToString(CultureInfo.InvariantCulture)
 				;

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
 			sql_search
 				= "EXEC " + SysDataSP
 				+ " @sysUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-				+ ",@sysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+				+ ",@sysSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
 				+ (EntryID_1 == null ? "" : ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true))
 				+ (EntryID_2 == null ? "" : ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true))
 				+ (EmployeeFK_1 == null ? "" : ",@EmployeeFK_1=" + MyCode.Utils.valNull(EmployeeFK_1.ToString(), true))

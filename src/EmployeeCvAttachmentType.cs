@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models {
 		public static string ALL (string search="", int pageNo=1, int pageSize=25) {
             return "Select *" +
                 " from " + SysDataSP + "(" + (MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")) + "," +
-            (MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
+            (MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))) +
                 ")" +
                 " Where 1=1 " + (MyCode.Utils.valNull(search)) + " Order by SysRowVersion desc"
                 + " OFFSET " + ((pageNo - 1) * pageSize).ToString(CultureInfo.InvariantCulture) + 
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models {
 public static string RowFirst (int id, string search="") {
              return "Select *" +
                 " from " + SysDataSP + "(" + (MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")) + "," +
-            (MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
+            (MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))) +
                 ")" +
                 " Where 1=1 " + (MyCode.Utils.valNull(search)) +
                 " AND EntryID >=" + id.ToString(CultureInfo.InvariantCulture);
@@ -111,7 +111,7 @@ public static string RowFirst (int id, string search="") {
 public static string RowLast (int id, string search="") {
 			return "Select *" +
                 " from " + SysDataSP + "(" + (MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")) + "," +
-            (MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
+            (MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))) +
                 ")" +
                 " Where 1=1 " + (MyCode.Utils.valNull(search)) +
                 " AND EntryID <=" + id.ToString(CultureInfo.InvariantCulture);
@@ -120,7 +120,7 @@ public static string RowLast (int id, string search="") {
 public static string RowPrevious (int id, string search="") {
 			return "Select *" +
                 " from " + SysDataSP + "(" + (MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")) + "," +
-            (MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
+            (MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))) +
                 ")" +
                 " Where 1=1 " + (MyCode.Utils.valNull(search)) +
                 " AND EntryID < " + id.ToString(CultureInfo.InvariantCulture);
@@ -129,7 +129,7 @@ public static string RowPrevious (int id, string search="") {
 public static string RowNext (int id, string search="") {
 			return "Select *" +
                 " from " + SysDataSP + "(" + (MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")) + "," +
-            (MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
+            (MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))) +
                 ")" +
                 " Where 1=1 " + (MyCode.Utils.valNull(search)) +
                 " AND EntryID>" + id.ToString(CultureInfo.InvariantCulture);

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
             string _filterStr;
             _filterStr = "Select *" +
                 " from " + SysDataSP + "(" + (MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")) + "," +
-            (MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ") Where 1=1";
+            (MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))) + ") Where 1=1";
             _filterStr += (EntryID_1 == null ? "" : " And EntryID=" + MyCode.Utils.valNull(EntryID_1.ToString(), true));
             _filterStr += (EntryID_2 == null ? "" : " Or EntryID=" + MyCode.Utils.valNull(EntryID_2.ToString(), true));
             _filterStr += (EmployeeCvFK_1 == null ? "" : " And EmployeeCvFK=" + MyCode.Utils.valNull(EmployeeCvFK_1.ToString(), true));

@@ -95,19 +95,19 @@ namespace ErpWeb.Services.Models
 		#region
 			#if REPEAT // built in EmployeeEquipment.2.cs
 			public static String ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-				return "Exec " + EmployeeEquipment.SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") + ",'" + "EmployeeEquipment_ALL" + "','','',0" + "," + Utils.valNull(search) + ",0,0,'',''" + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);				
+				return "Exec " + EmployeeEquipment.SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ",'" + "EmployeeEquipment_ALL" + "','','',0" + "," + Utils.valNull(search) + ",0,0,'',''" + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);				
 			}
 			public static String RowFirst(int id, string search = "") {
-				return "Exec " + EmployeeEquipment.SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") + ",'" + "EmployeeEquipment_First" + "','','',0" + "," + Utils.valNull(search) + ",0,0,'',''" + ",1,00001," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				return "Exec " + EmployeeEquipment.SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ",'" + "EmployeeEquipment_First" + "','','',0" + "," + Utils.valNull(search) + ",0,0,'',''" + ",1,00001," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			}
 			public static String RowLast(int id, string search = "") {
-				return "Exec " + EmployeeEquipment.SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") + ",'" + "EmployeeEquipment_Last" + "','','',0" + "," + Utils.valNull(search) + ",0,0,'',''" + ",1,00001," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				return "Exec " + EmployeeEquipment.SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ",'" + "EmployeeEquipment_Last" + "','','',0" + "," + Utils.valNull(search) + ",0,0,'',''" + ",1,00001," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			}
 			public static String RowPrevious(int id, string search = "") {
-				return "Exec " + EmployeeEquipment.SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") + ",'" + "EmployeeEquipment_Previous" + "','','',0" + "," + Utils.valNull(search) + ",0,0,'',''" + ",1,00001," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				return "Exec " + EmployeeEquipment.SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ",'" + "EmployeeEquipment_Previous" + "','','',0" + "," + Utils.valNull(search) + ",0,0,'',''" + ",1,00001," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			}
 			public static String RowNext(int id, string search = "") {
-				return "Exec " + EmployeeEquipment.SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") + ",'" + "EmployeeEquipment_Next" + "','','',0" + "," + Utils.valNull(search) + ",0,0,'',''" + ",1,00001," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				return "Exec " + EmployeeEquipment.SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ",'" + "EmployeeEquipment_Next" + "','','',0" + "," + Utils.valNull(search) + ",0,0,'',''" + ",1,00001," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			}
 			#endif
 		#endregion
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
 		}
 		public String Search()
 		{
-			return "Exec " + this.SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") 
+			return "Exec " + this.SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) 
 					+ (!this.EntryID_1.HasValue ? "" : ",' EntryID',' < '," + Utils.valNull(this.EntryID_1.ToString(), true)) + (!this.EntryID_2.HasValue ? "" : ",' EntryID',' > '," + Utils.valNull(this.EntryID_2.ToString(), true)) 
 					+ (!this.EquipmentFK_1.HasValue ? "" : ",' EquipmentFK',' < '," + Utils.valNull(this.EquipmentFK_1.ToString(), true)) + (!this.EquipmentFK_2.HasValue ? "" : ",' EquipmentFK',' > '," + Utils.valNull(this.EquipmentFK_2.ToString(), true)) 
 					+ (!this.EmployeeFK_1.HasValue ? "" : ",' EmployeeFK',' < '," + Utils.valNull(this.EmployeeFK_1.ToString(), true)) + (!this.EmployeeFK_2.HasValue ? "" : ",' EmployeeFK',' > '," + Utils.valNull(this.EmployeeFK_2.ToString(), true)) 

@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + "'sys.EmployeeGuarantorAttachmentType'" +
                 ",@UserEntryID=" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "").ToString()) +
-                ",@UserSessionID=" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "").ToString()) +
+                ",@UserSessionID=" + (ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")).ToString()) +
                 ",@SearchParameters=N" + ErpWeb.Services.MyCode.Utils.valNull(search) +     // N is for Unicode
                 ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) +
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + "'sys.EmployeeGuarantorAttachmentType'" +
                 ",@UserEntryID=" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "").ToString()) +
-                ",@UserSessionID=" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "").ToString()) +
+                ",@UserSessionID=" + (ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")).ToString()) +
                 ",@SearchParameters=N" + ErpWeb.Services.MyCode.Utils.valNull(search) +     // N is for Unicode
                 ",@RowId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 "";
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + "'sys.EmployeeGuarantorAttachmentType'" +
                 ",@UserEntryID=" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "").ToString()) +
-                ",@UserSessionID=" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "").ToString()) +
+                ",@UserSessionID=" + (ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")).ToString()) +
                 ",@SearchParameters=N" + ErpWeb.Services.MyCode.Utils.valNull(search) +     // N is for Unicode
                 ",@RowId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 "";
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + "'sys.EmployeeGuarantorAttachmentType'" +
                 ",@UserEntryID=" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "").ToString()) +
-                ",@UserSessionID=" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "").ToString()) +
+                ",@UserSessionID=" + (ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")).ToString()) +
                 ",@SearchParameters=N" + ErpWeb.Services.MyCode.Utils.valNull(search) +     // N is for Unicode
                 ",@RowId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 "";
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + "'sys.EmployeeGuarantorAttachmentType'" +
                 ",@UserEntryID=" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "").ToString()) +
-                ",@UserSessionID=" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "").ToString()) +
+                ",@UserSessionID=" + (ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")).ToString()) +
                 ",@SearchParameters=N" + ErpWeb.Services.MyCode.Utils.valNull(search) +     // N is for Unicode
                 ",@RowId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 "";

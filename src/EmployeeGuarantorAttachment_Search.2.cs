@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
 
             return "EXEC " + SysDataSP + "'sys.EmployeeGuarantorAttachment'" +
                 ",@UserEntryID=" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "").ToString()) +
-                ",@UserSessionID=" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "").ToString()) +
+                ",@UserSessionID=" + (ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")).ToString()) +
 
                 (EntryID_1.HasValue ? ",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
                 (EntryID_2.HasValue ? ",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +

@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {//Returns all rows	
             string SQL = $"EXEC {SysDataSP} 'EmployeeKpi', " +
                 $"{Utils.GetSessionValue(Sessions.UserEntryID, "1")}, " +
-                $"{Utils.GetSessionValue(Sessions.SessionID, "1")}, " +
+                $"{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}, " +
                 $"{Utils.valNull(search)}, " +
                 $"{pageNo.ToString(CultureInfo.InvariantCulture)}, " +
                 $"{pageSize.ToString(CultureInfo.InvariantCulture)}" +
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "") {//Returns single row for: First	
             string SQL = $"EXEC {SysDataSP} 'EmployeeKpi', " +
                 $"{Utils.GetSessionValue(Sessions.UserEntryID, "1")}, " +
-                $"{Utils.GetSessionValue(Sessions.SessionID, "1")}, " +
+                $"{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}, " +
                 $"{Utils.valNull(search)}, " +
                 $"-{id.ToString(CultureInfo.InvariantCulture)}" +
                 $"";
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "") {//Returns single row for: Last	
             string SQL = $"EXEC {SysDataSP} 'EmployeeKpi', " +
                 $"{Utils.GetSessionValue(Sessions.UserEntryID, "1")}, " +
-                $"{Utils.GetSessionValue(Sessions.SessionID, "1")}, " +
+                $"{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}, " +
                 $"{Utils.valNull(search)}, " +
                 $"{id.ToString(CultureInfo.InvariantCulture)}" +
                 $"";
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "") {//Returns single row for: Previous	
             string SQL = $"EXEC {SysDataSP} 'EmployeeKpi', " +
                 $"{Utils.GetSessionValue(Sessions.UserEntryID, "1")}, " +
-                $"{Utils.GetSessionValue(Sessions.SessionID, "1")}, " +
+                $"{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}, " +
                 $"{Utils.valNull(search)}, " +
                 $"{id.ToString(CultureInfo.InvariantCulture)},-1" +
                 $"";
@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "") {//Returns single row for: Next	
             string SQL = $"EXEC {SysDataSP} 'EmployeeKpi', " +
                 $"{Utils.GetSessionValue(Sessions.UserEntryID, "1")}, " +
-                $"{Utils.GetSessionValue(Sessions.SessionID, "1")}, " +
+                $"{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}, " +
                 $"{Utils.valNull(search)}, " +
                 $"{id.ToString(CultureInfo.InvariantCulture)},1" +
                 $"";

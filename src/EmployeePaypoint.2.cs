@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
 		{
 			return $@"EXECUTE {SysDataSP}   
               @UserEntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")},
-              @SessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}, 
+              @SessionID = {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))}, 
 			@_Search = {MyCode.Utils.valNull(search)}, 
 			@_PageNo = {pageNo.ToString(CultureInfo.InvariantCulture)},
             @_PageSize = {pageSize.ToString(CultureInfo.InvariantCulture)}";
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
 		{
 			return $@"EXECUTE {SysDataSP}   
               @UserEntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")},
-              @SessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}, 
+              @SessionID = {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))}, 
 			@_Search = {MyCode.Utils.valNull(search)}, 
 			@_FirstRowOnPage = {id.ToString(CultureInfo.InvariantCulture)}";
 		}
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
 		{
 			return $@"EXECUTE {SysDataSP}   
               @UserEntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")},
-              @SessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}, 
+              @SessionID = {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))}, 
 			@_Search = {MyCode.Utils.valNull(search)}, 
 			@_LastRowOnPage = {id.ToString(CultureInfo.InvariantCulture)}";
 		}
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 		{
 			return $@"EXECUTE {SysDataSP}   
               @UserEntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")},
-              @SessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}, 
+              @SessionID = {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))}, 
 			@_Search = {MyCode.Utils.valNull(search)}, 
 			@_PreviousRowFromId = {id.ToString(CultureInfo.InvariantCulture)}";
 		}
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
 		{
 			return $@"EXECUTE {SysDataSP}   
               @UserEntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")},
-              @SessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}, 
+              @SessionID = {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))}, 
 			@_Search = {MyCode.Utils.valNull(search)}, 
 			@_NextRowFromId = {id.ToString(CultureInfo.InvariantCulture)}";
 		}

@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
 			return "Exec " + SysDataSP +
 				" @mode='L'" +
 				", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-				", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+				", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
 				", @search=" + Utils.valNull(search) +
 				", @pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
 				", @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
 			return "Exec " + SysDataSP +
 				" @mode='F'" +
 				", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-				", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+				", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
 				", @search=" + Utils.valNull(search) +
 				", @PK=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
 			return "Exec " + SysDataSP +
 				" @mode='K'" +
 				", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-				", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+				", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
 				", @search=" + Utils.valNull(search) +
 				", @PK=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -241,7 +241,7 @@ namespace ErpWeb.Services.Models
 			return "Exec " + SysDataSP +
 				" @mode='P'" +
 				", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-				", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+				", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
 				", @search=" + Utils.valNull(search) +
 				", @PK=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -257,7 +257,7 @@ namespace ErpWeb.Services.Models
 			return "Exec " + SysDataSP +
 				" @mode='N'" +
 				", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-				", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+				", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
 				", @search=" + Utils.valNull(search) +
 				", @PK=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -300,7 +300,7 @@ namespace ErpWeb.Services.Models
 			return "Exec " + SysDataSP +
 				" @mode='S'" +
 				", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-				", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+				", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
 				(EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
 				(EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
 				(EmployeeFK_1 == null ? "" : ", @EmployeeFK_1=" + Utils.valNull(EmployeeFK_1.ToString(), true)) +

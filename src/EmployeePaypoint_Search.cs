@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
             return "exec " +
                 SysDataSP + " " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", '" + (
+                ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", '" + (
                 (EntryID_1 == null ? "" : " and tbEmployeePaypoint.EntryID>=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : " and tbEmployeePaypoint.EntryID<=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
                 (EmployeeFK_1 == null ? "" : " and tbEmployeePaypoint.EmployeeFK>=" + ErpWeb.Services.MyCode.Utils.valNull(EmployeeFK_1.ToString(), true)) +

@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return SysDataSP
-                + "@Sys_User=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                + "@Sys_User=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                 + (EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
             + (ProcessingActionFK_1 == null ? "" : ",@ProcessingActionFK_1=" + Utils.valNull(ProcessingActionFK_1.ToString(), true))

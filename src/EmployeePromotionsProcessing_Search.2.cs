@@ -72,7 +72,7 @@ public partial class EmployeePromotionsProcessing_Search {
 public string Search ()
 {
 return
-"Exec " + SysDataSP +" @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "")+ ",@SearchFormSessionID=" +  Utils.GetSessionValue(Sessions.SessionID, "") +
+"Exec " + SysDataSP +" @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "")+ ",@SearchFormSessionID=" +  Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) +
 
  (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
  (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +

@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
         {
             string _Search_Condition = SysDataSP + " " +
                     "@LoggedUserName = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                    ", @Session_ID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                    ", @Session_ID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                     (EntryID_1 == null ? "" : ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
                     (EntryID_2 == null ? "" : ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
                     (EmployeeFK_1 == null ? "" : ", @EmployeeFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EmployeeFK_1.ToString(), true)) +

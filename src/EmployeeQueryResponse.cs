@@ -106,24 +106,24 @@ namespace ErpWeb.Services.Models
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "Exec " + SysDataSP + "SysData_ALL @SessionEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search = " + Utils.valNull(search) + ",@pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ",@pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
+			return "Exec " + SysDataSP + "SysData_ALL @SessionEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@Search = " + Utils.valNull(search) + ",@pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ",@pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowFirst(int id, string search = "")
 		{
-			return "Exec " + SysDataSP + "SysData_ALL @SessionEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search = " + Utils.valNull(search) + ",@FirstID = " + id.ToString(CultureInfo.InvariantCulture);
+			return "Exec " + SysDataSP + "SysData_ALL @SessionEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@Search = " + Utils.valNull(search) + ",@FirstID = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "")
 		{
-			return "Exec " + SysDataSP + "SysData_ALL @SessionEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search = " + Utils.valNull(search) + ",@LastID = " + id.ToString(CultureInfo.InvariantCulture);
+			return "Exec " + SysDataSP + "SysData_ALL @SessionEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@Search = " + Utils.valNull(search) + ",@LastID = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "Exec " + SysDataSP + "SysData_ALL @SessionEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search = " + Utils.valNull(search) + ",@PreviousID = " + id.ToString(CultureInfo.InvariantCulture);
+			return "Exec " + SysDataSP + "SysData_ALL @SessionEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@Search = " + Utils.valNull(search) + ",@PreviousID = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowNext(int id, string search = "")
 		{
-			return "Exec " + SysDataSP + "SysData_ALL @SessionEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search = " + Utils.valNull(search) + ",@NextID = " + id.ToString(CultureInfo.InvariantCulture);
+			return "Exec " + SysDataSP + "SysData_ALL @SessionEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@Search = " + Utils.valNull(search) + ",@NextID = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 	}
 }

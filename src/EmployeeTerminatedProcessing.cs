@@ -177,27 +177,27 @@ public class EmployeeTerminatedProcessing
 	}
     public static string ALL( string search = "", int pageNo = 1, int pageSize = 25 )
     {
-        return $"{( "EXEC " + SysDataSP + " @userId=" + Utils.GetSessionValue(Sessions.UserEntryID,"") + ", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID,"") + ", @search=" + Utils.valNull( search?.Replace( "'", "''" ) ) + ", @pageNo=" + pageNo.ToString( CultureInfo.InvariantCulture ) + ", @pageSize=" + pageSize.ToString( CultureInfo.InvariantCulture ) )}";
+        return $"{( "EXEC " + SysDataSP + " @userId=" + Utils.GetSessionValue(Sessions.UserEntryID,"") + ", @sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"")) + ", @search=" + Utils.valNull( search?.Replace( "'", "''" ) ) + ", @pageNo=" + pageNo.ToString( CultureInfo.InvariantCulture ) + ", @pageSize=" + pageSize.ToString( CultureInfo.InvariantCulture ) )}";
     }
 
     public static string RowFirst( int id, string search = "" )
     {
-        return $"{( "EXEC " + SysDataSP + " @userId=" + Utils.GetSessionValue(Sessions.UserEntryID,"") + ", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID,"") + ", @search=" + Utils.valNull( search?.Replace( "'", "''" ) ) + ", @first=" + id.ToString( CultureInfo.InvariantCulture ) )}";
+        return $"{( "EXEC " + SysDataSP + " @userId=" + Utils.GetSessionValue(Sessions.UserEntryID,"") + ", @sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"")) + ", @search=" + Utils.valNull( search?.Replace( "'", "''" ) ) + ", @first=" + id.ToString( CultureInfo.InvariantCulture ) )}";
     }
 
     public static string RowLast( int id, string search = "" )
     {
-        return $"{( "EXEC " + SysDataSP + " @userId=" + Utils.GetSessionValue(Sessions.UserEntryID,"") + ", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID,"") + ", @search=" + Utils.valNull( search?.Replace( "'", "''" ) ) + ", @last=" + id.ToString( CultureInfo.InvariantCulture ) )}";
+        return $"{( "EXEC " + SysDataSP + " @userId=" + Utils.GetSessionValue(Sessions.UserEntryID,"") + ", @sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"")) + ", @search=" + Utils.valNull( search?.Replace( "'", "''" ) ) + ", @last=" + id.ToString( CultureInfo.InvariantCulture ) )}";
     }
 
     public static string RowPrevious( int id, string search = "" )
     {
-        return $"{( "EXEC " + SysDataSP + " @userId=" + Utils.GetSessionValue(Sessions.UserEntryID,"") + ", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID,"") + ", @search=" + Utils.valNull( search?.Replace( "'", "''" ) ) + ", @previous=" + id.ToString( CultureInfo.InvariantCulture ) )}";
+        return $"{( "EXEC " + SysDataSP + " @userId=" + Utils.GetSessionValue(Sessions.UserEntryID,"") + ", @sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"")) + ", @search=" + Utils.valNull( search?.Replace( "'", "''" ) ) + ", @previous=" + id.ToString( CultureInfo.InvariantCulture ) )}";
     }
 
     public static string RowNext( int id, string search = "" )
     {
-        return $"{( "EXEC " + SysDataSP + " @userId=" + Utils.GetSessionValue(Sessions.UserEntryID,"") + ", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID,"") + ", @search=" + Utils.valNull( search?.Replace( "'", "''" ) ) + ", @next=" + id.ToString( CultureInfo.InvariantCulture ) )}";
+        return $"{( "EXEC " + SysDataSP + " @userId=" + Utils.GetSessionValue(Sessions.UserEntryID,"") + ", @sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"")) + ", @search=" + Utils.valNull( search?.Replace( "'", "''" ) ) + ", @next=" + id.ToString( CultureInfo.InvariantCulture ) )}";
     }
 
 	public int? CompletedByPersonFK { get; set; }

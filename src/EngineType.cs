@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in EngineType.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " @Mode='ALL', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ",@SearchText=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@PageNo= " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @Mode='ALL', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ",@SearchText=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@PageNo= " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in EngineType.2.cs
 		public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @Mode='RowFirst', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ",@SearchText=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " , @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @Mode='RowFirst', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ",@SearchText=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " , @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in EngineType.2.cs
 		public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @Mode='RowLast', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ",@SearchText=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " , @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @Mode='RowLast', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID="+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ",@SearchText=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " , @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in EngineType.2.cs
 		public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @Mode='RowPrevious', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ",@SearchText=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " , @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @Mode='RowPrevious', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID="+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ",@SearchText=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " , @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in EngineType.2.cs
 		public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @Mode='RowNext', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ",@SearchText=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " , @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @Mode='RowNext', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID="+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ",@SearchText=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " , @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 

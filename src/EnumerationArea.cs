@@ -282,7 +282,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
             {
                 return "EXEC " + SysDataSP + " 'EnumerationArea', " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ", " +
+                ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ", " +
                 ErpWeb.Services.MyCode.Utils.valNull(search) + ", " +
                 pageNo.ToString(CultureInfo.InvariantCulture) + ", " +
                 pageSize.ToString(CultureInfo.InvariantCulture);
@@ -293,7 +293,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
             {
                 return "EXEC " + SysDataSP + " 'EnumerationArea_First', " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ", " +
+                ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ", " +
                 ErpWeb.Services.MyCode.Utils.valNull(search) + ", " +
                 id.ToString(CultureInfo.InvariantCulture);
             }
@@ -303,7 +303,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
             {
                 return "EXEC " + SysDataSP + " 'EnumerationArea_Last', " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ", " +
+                ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ", " +
                 ErpWeb.Services.MyCode.Utils.valNull(search) + ", " +
                 id.ToString(CultureInfo.InvariantCulture);
             }
@@ -313,7 +313,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
             {
                 return "EXEC " + SysDataSP + " 'EnumerationArea_Prev', " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ", " +
+                ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ", " +
                 ErpWeb.Services.MyCode.Utils.valNull(search) + ", " +
                 id.ToString(CultureInfo.InvariantCulture);
             }
@@ -323,7 +323,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
             {
                 return "EXEC " + SysDataSP + " 'EnumerationArea_Next', " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ", " +
+                ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ", " +
                 ErpWeb.Services.MyCode.Utils.valNull(search) + ", " +
                 id.ToString(CultureInfo.InvariantCulture);
             }

@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			return "EXEC " + SysDataSP + " 'EnumerationArea', " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " +
-			ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
+			ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, ""))
 			+(EntryID_1==null ? "" : ", EntryID_1, "+ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
 +(EntryID_2==null ? "" : ", EntryID_2, "+ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
 +(EnumeratedBy_1==null ? "" : ", EnumeratedBy_1, "+ErpWeb.Services.MyCode.Utils.valNull(EnumeratedBy_1.ToString(), true))

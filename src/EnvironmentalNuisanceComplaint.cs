@@ -140,23 +140,23 @@ namespace ErpWeb.Services.Models
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "Search" + SysDataSP + " @pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @pSessionStateID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @pSearch=" + Utils.valNull(search) + ", @pPageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pPageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "Search" + SysDataSP + " @pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @pSessionStateID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @pSearch=" + Utils.valNull(search) + ", @pPageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pPageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowFirst(int id, string search = "")
 		{
-			return "Search" + SysDataSP + " @pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @pSessionStateID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @pSearch=" + Utils.valNull(search) + ", @pFirstRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "Search" + SysDataSP + " @pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @pSessionStateID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @pSearch=" + Utils.valNull(search) + ", @pFirstRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "")
 		{
-			return "Search" + SysDataSP + " @pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @pSessionStateID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @pSearch=" + Utils.valNull(search) + ", @pLastRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "Search" + SysDataSP + " @pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @pSessionStateID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @pSearch=" + Utils.valNull(search) + ", @pLastRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "Search" + SysDataSP + " @pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @pSessionStateID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @pSearch=" + Utils.valNull(search) + ", @pPreviousRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "Search" + SysDataSP + " @pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @pSessionStateID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @pSearch=" + Utils.valNull(search) + ", @pPreviousRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "")
 		{
-			return "Search" + SysDataSP + " @pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @pSessionStateID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @pSearch=" + Utils.valNull(search) + ", @pNextRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "Search" + SysDataSP + " @pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @pSessionStateID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @pSearch=" + Utils.valNull(search) + ", @pNextRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public bool AEC { get; set; }
 		public decimal? AmountDue { get { return _AmountDue; } set { _AmountDue = value; } }

@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in EnvironmentalNuisanceComplaint_Search.2.cs
 		public string Search()
 		{
-			return "Search" + SysDataSP + " @pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @pSessionStateID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+			return "Search" + SysDataSP + " @pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @pSessionStateID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
 				+ (!EntryID_1.HasValue ? "" : ", @rEntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
 				+ (!EntryID_2.HasValue ? "" : ", @rEntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
 				+ (!NuisanceBy_1.HasValue ? "" : ", @rNuisanceBy_1=" + Utils.valNull(NuisanceBy_1.ToString(), true))

@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
 			return string.Concat(
 				" EXEC dbo.", SysDataSP,
 		 		" @UserEntryID=", Utils.GetSessionValue(Sessions.UserEntryID, "0"),
-				", @SessionID=", Utils.GetSessionValue(Sessions.SessionID, "0"),
+				", @SessionID=", Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")),
 				", @Search=", Utils.valNull(search),
 				", @PageNo=", pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture),
 				", @PageSize=", pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
 			return string.Concat(
 				" EXEC dbo.", SysDataSP,
 		 		" @UserEntryID=", Utils.GetSessionValue(Sessions.UserEntryID, "0"),
-				", @SessionID=", Utils.GetSessionValue(Sessions.SessionID, "0"),
+				", @SessionID=", Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")),
 				", @Search=", Utils.valNull(search),
 				", @RowFirst=", id.ToString(System.Globalization.CultureInfo.InvariantCulture)
 			);
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
 			return string.Concat(
 				" EXEC dbo.", SysDataSP,
 		 		" @UserEntryID=", Utils.GetSessionValue(Sessions.UserEntryID, "0"),
-				", @SessionID=", Utils.GetSessionValue(Sessions.SessionID, "0"),
+				", @SessionID=", Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")),
 				", @Search=", Utils.valNull(search),
 				", @RowLast=", id.ToString(System.Globalization.CultureInfo.InvariantCulture)
 			);
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
 			return string.Concat(
 				" EXEC dbo.", SysDataSP,
 		 		" @UserEntryID=", Utils.GetSessionValue(Sessions.UserEntryID, "0"),
-				", @SessionID=", Utils.GetSessionValue(Sessions.SessionID, "0"),
+				", @SessionID=", Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")),
 				", @Search=", Utils.valNull(search),
 				", @RowPrevious=", id.ToString(System.Globalization.CultureInfo.InvariantCulture)
 			);
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
 			return string.Concat(
 				" EXEC dbo.", SysDataSP,
 		 		" @UserEntryID=", Utils.GetSessionValue(Sessions.UserEntryID, "0"),
-				", @SessionID=", Utils.GetSessionValue(Sessions.SessionID, "0"),
+				", @SessionID=", Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")),
 				", @Search=", Utils.valNull(search),
 				", @RowNext=", id.ToString(System.Globalization.CultureInfo.InvariantCulture)
 			);

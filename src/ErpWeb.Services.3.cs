@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
             return "select * from " + ErpWeb.Services.Models.ClassAwarded.SysDataSP + "('select * from tbClassAwarded where IsDeleted=0', " + 
                                                                    ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
                                                                    "," +
-                                                                   ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")+
+                                                                   ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))+
                                                                    "," +
                        ErpWeb.Services.MyCode.Utils.valNull(search) + 
                        "," +
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
             return "select * from " + ErpWeb.Services.Models.ClassAwarded.SysDataSP + "('select * from tbClassAwarded where IsDeleted=0', " +  
                                                                    ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
                                                                    "," +
-                                                                   ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")+
+                                                                   ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))+
                                                                    "," +
                        ErpWeb.Services.MyCode.Utils.valNull(search) + 
                        "," +
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
             return "select * from " + ErpWeb.Services.Models.ClassAwarded.SysDataSP + "('select * from tbClassAwarded where IsDeleted=0', " +   
                                                                    ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
                                                                    "," +
-                                                                   ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")+
+                                                                   ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))+
                                                                    "," +
                        ErpWeb.Services.MyCode.Utils.valNull(search) + 
                        "," +
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
             return "select * from " + ErpWeb.Services.Models.ClassAwarded.SysDataSP + "('select * from tbClassAwarded where IsDeleted=0', " +   
                                                                    ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
                                                                    "," +
-                                                                   ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")+
+                                                                   ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))+
                                                                    "," +
                        ErpWeb.Services.MyCode.Utils.valNull(search) + 
                        "," +
@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
             return "select * from " + ErpWeb.Services.Models.ClassAwarded.SysDataSP + "('select * from tbClassAwarded where IsDeleted=0', " +    
                                                                    ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
                                                                    "," +
-                                                                   ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")+
+                                                                   ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))+
                                                                    "," +
                        ErpWeb.Services.MyCode.Utils.valNull(search) + 
                        "," +
@@ -303,7 +303,7 @@ namespace ErpWeb.Services.Models
                    "', " +
                                                                    ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
                                                                    "," +
-                                                                   ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ")";
+                                                                   ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ")";
         }
         
 	

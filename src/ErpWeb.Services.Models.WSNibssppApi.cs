@@ -347,7 +347,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP +
 				  " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-				  ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+				  ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
 				  ", @SearchFilter=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
 				  ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
 				  ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -359,7 +359,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP +
 				  " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-				  ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+				  ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
 				  ", @SearchFilter=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
 				  ", @RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -370,7 +370,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP +
 				  " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-				  ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+				  ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
 				  ", @SearchFilter=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
 				  ", @RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -381,7 +381,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP +
 				  " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-				  ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+				  ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
 				  ", @SearchFilter=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
 				  ", @RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -392,7 +392,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP +
 				  " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-				  ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+				  ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
 				  ", @SearchFilter=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
 				  ", @RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}

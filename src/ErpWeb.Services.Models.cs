@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models {
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
+            return "EXEC " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", "
                 + "@search=N" + MyCode.Utils.valNull(search) + ", "
                 + "@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", "
                 + "@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -90,25 +90,25 @@ namespace ErpWeb.Services.Models {
         #if REPEAT // built in WsRmtSinglePaymentReqStatusIn.cs
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
+            return "EXEC " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", "
                 + "@search=N" + MyCode.Utils.valNull(search) + ", "
                 + "@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
+            return "EXEC " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", "
                 + "@search=N" + MyCode.Utils.valNull(search) + ", "
                 + "@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
+            return "EXEC " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", "
                 + "@search=N" + MyCode.Utils.valNull(search) + ", "
                 + "@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
+            return "EXEC " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", "
                 + "@search=N" + MyCode.Utils.valNull(search) + ", "
                 + "@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models {
         public string SysDataSP { private get; set; } = "pWsRmtSinglePaymentReqStatusIn_X";
         public string Search()
         {
-            return "EXEC " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+            return "EXEC " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
               + (EntryID_1 == null ? "" : ", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true))
               + (EntryID_2 == null ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true))
               + (WsRmtSinglePaymentReqStatusHdrFK_1 == null ? "" : ", @WsRmtSinglePaymentReqStatusHdrFK_1=" + MyCode.Utils.valNull(WsRmtSinglePaymentReqStatusHdrFK_1.ToString(), true))
@@ -214,32 +214,32 @@ namespace ErpWeb.Services.Models {
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
+            return "EXEC " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", "
                 + "@search=N" + MyCode.Utils.valNull(search) + ", "
                 + "@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", "
                 + "@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
+            return "EXEC " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", "
                 + "@search=N" + MyCode.Utils.valNull(search) + ", "
                 + "@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
+            return "EXEC " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", "
                 + "@search=N" + MyCode.Utils.valNull(search) + ", "
                 + "@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
+            return "EXEC " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", "
                 + "@search=N" + MyCode.Utils.valNull(search) + ", "
                 + "@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
+            return "EXEC " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", "
                 + "@search=N" + MyCode.Utils.valNull(search) + ", "
                 + "@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }

@@ -157,35 +157,35 @@ namespace  ErpWeb.Services.Models
       	   #if REPEAT // built in ServiceMenu.cs
       	   public static string ALL(string search="", int pageNo =1, int pageSize=25)
             {
-                return "exec " + SysDataSP+ "ServiceMenuAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.GetSessionValue(Sessions.SessionID, "")+", " + Utils.valNull(search)+", " + pageNo.ToString(CultureInfo.InvariantCulture)+", " + pageSize.ToString(CultureInfo.InvariantCulture);
+                return "exec " + SysDataSP+ "ServiceMenuAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))+", " + Utils.valNull(search)+", " + pageNo.ToString(CultureInfo.InvariantCulture)+", " + pageSize.ToString(CultureInfo.InvariantCulture);
             }
       	   #endif
 
             #if REPEAT // built in ServiceMenu.cs
             public static string RowFirst(int id, string search="")
             {
-                return "exec " + SysDataSP+ "ServiceMenuAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.GetSessionValue(Sessions.SessionID, "")+", " + Utils.valNull(search) +", 0, 0,"+ id.ToString(CultureInfo.InvariantCulture);
+                return "exec " + SysDataSP+ "ServiceMenuAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))+", " + Utils.valNull(search) +", 0, 0,"+ id.ToString(CultureInfo.InvariantCulture);
             }
             #endif
 
             #if REPEAT // built in ServiceMenu.cs
             public static string RowLast(int id, string search="")
             {
-                return "exec " + SysDataSP+ "ServiceMenuAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.GetSessionValue(Sessions.SessionID, "")+", " + Utils.valNull(search) +", 0, 0, null, "+ id.ToString(CultureInfo.InvariantCulture);
+                return "exec " + SysDataSP+ "ServiceMenuAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))+", " + Utils.valNull(search) +", 0, 0, null, "+ id.ToString(CultureInfo.InvariantCulture);
             }
             #endif
 
             #if REPEAT // built in ServiceMenu.cs
             public static string RowPrevious(int id, string search="")
             {
-                return "exec " + SysDataSP+ "ServiceMenuAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.GetSessionValue(Sessions.SessionID, "")+", " + Utils.valNull(search) +", 0, 0, null, null, "+ id.ToString(CultureInfo.InvariantCulture);
+                return "exec " + SysDataSP+ "ServiceMenuAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))+", " + Utils.valNull(search) +", 0, 0, null, null, "+ id.ToString(CultureInfo.InvariantCulture);
             }
             #endif
 
             #if REPEAT // built in ServiceMenu.cs
             public static string RowNext(int id, string search="")
             {
-                return "exec " + SysDataSP + "ServiceMenuAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.GetSessionValue(Sessions.SessionID, "")+", " + Utils.valNull(search)+", 0, 0, null, null, null, "+ id.ToString(CultureInfo.InvariantCulture);
+                return "exec " + SysDataSP + "ServiceMenuAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))+", " + Utils.valNull(search)+", 0, 0, null, null, null, "+ id.ToString(CultureInfo.InvariantCulture);
             }
             #endif
 
@@ -232,7 +232,7 @@ namespace  ErpWeb.Services.Models
         
             public string Search()
             {
-                return "exec " + SysDataSP+ "ServiceMenuAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.GetSessionValue(Sessions.SessionID, "")+ ", '', 0, 0, " + Utils.valNull(EntryID_1?.ToString(), true) + ", " + Utils.valNull(EntryID_2?.ToString(), true) + ", " + Utils.valNull(ServiceMenuName_1, false);
+                return "exec " + SysDataSP+ "ServiceMenuAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))+ ", '', 0, 0, " + Utils.valNull(EntryID_1?.ToString(), true) + ", " + Utils.valNull(EntryID_2?.ToString(), true) + ", " + Utils.valNull(ServiceMenuName_1, false);
             }
 
 
@@ -390,27 +390,27 @@ namespace  ErpWeb.Services.Models
            
       	   public static string ALL(string search="", int pageNo =1, int pageSize=25)
             {
-                return "exec " + SysDataSP+ "SmsLogAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.GetSessionValue(Sessions.SessionID, "")+", " + Utils.valNull(search)+", " + pageNo.ToString(CultureInfo.InvariantCulture)+", " + pageSize.ToString(CultureInfo.InvariantCulture);
+                return "exec " + SysDataSP+ "SmsLogAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))+", " + Utils.valNull(search)+", " + pageNo.ToString(CultureInfo.InvariantCulture)+", " + pageSize.ToString(CultureInfo.InvariantCulture);
             }
 
             public static string RowFirst(int id, string search="")
             {
-                return "exec " + SysDataSP+ "SmsLogAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.GetSessionValue(Sessions.SessionID, "")+", " + Utils.valNull(search) +", 0, 0,"+ id.ToString(CultureInfo.InvariantCulture);
+                return "exec " + SysDataSP+ "SmsLogAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))+", " + Utils.valNull(search) +", 0, 0,"+ id.ToString(CultureInfo.InvariantCulture);
             }
 
             public static string RowLast(int id, string search="")
             {
-                return "exec " + SysDataSP+ "SmsLogAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.GetSessionValue(Sessions.SessionID, "")+", " + Utils.valNull(search) +", 0, 0, null, "+ id.ToString(CultureInfo.InvariantCulture);
+                return "exec " + SysDataSP+ "SmsLogAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))+", " + Utils.valNull(search) +", 0, 0, null, "+ id.ToString(CultureInfo.InvariantCulture);
             }
 
             public static string RowPrevious(int id, string search="")
             {
-                return "exec " + SysDataSP+ "SmsLogAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.GetSessionValue(Sessions.SessionID, "")+", " + Utils.valNull(search) +", 0, 0, null, null, "+ id.ToString(CultureInfo.InvariantCulture);
+                return "exec " + SysDataSP+ "SmsLogAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))+", " + Utils.valNull(search) +", 0, 0, null, null, "+ id.ToString(CultureInfo.InvariantCulture);
             }
 
             public static string RowNext(int id, string search="")
             {
-                return "exec " + SysDataSP + "SmsLogAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.GetSessionValue(Sessions.SessionID, "")+", " + Utils.valNull(search)+", 0, 0, null, null, null, "+ id.ToString(CultureInfo.InvariantCulture);
+                return "exec " + SysDataSP + "SmsLogAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))+", " + Utils.valNull(search)+", 0, 0, null, null, null, "+ id.ToString(CultureInfo.InvariantCulture);
             }
 
         #endregion
@@ -518,7 +518,7 @@ namespace  ErpWeb.Services.Models
             #if REPEAT // built in SmsLog_Search.cs
             public string Search()
             {
-                return "exec " + SysDataSP+ "SmsLogAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.GetSessionValue(Sessions.SessionID, "")+ (EntryID_1 != null ? ", '', 0, 0, " + Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2 != null ? ", " + Utils.valNull(EntryID_2.ToString(), true) : "") + (DestinationNumber_1 != null ? ", " + Utils.valNull(DestinationNumber_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") + (DestinationNumber_2 != null ? ", " + Utils.valNull(DestinationNumber_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") + (MsgCount_1 != null ? ", " + Utils.valNull(MsgCount_1.ToString(), true) : "") + (MsgCount_2 != null ? ", " + Utils.valNull(MsgCount_2.ToString(), true) : "") + (SourceAdress_1 == null ? "" : ", " + Utils.valNull(SourceAdress_1, false)) + (MsgContent_1 == null ? "" : ", " + Utils.valNull(MsgContent_1, false)) + (SvcAccount_1 == null ? "" : ", " + Utils.valNull(SvcAccount_1, false)) + (ResponseCode_1 != null ? ", " + Utils.valNull(ResponseCode_1.ToString(), true) : "") + (ResponseCode_2 != null ? ", " + Utils.valNull(ResponseCode_2.ToString(), true) : "");
+                return "exec " + SysDataSP+ "SmsLogAll "+Utils.GetSessionValue(Sessions.UserEntryID, "")+", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))+ (EntryID_1 != null ? ", '', 0, 0, " + Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2 != null ? ", " + Utils.valNull(EntryID_2.ToString(), true) : "") + (DestinationNumber_1 != null ? ", " + Utils.valNull(DestinationNumber_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") + (DestinationNumber_2 != null ? ", " + Utils.valNull(DestinationNumber_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") + (MsgCount_1 != null ? ", " + Utils.valNull(MsgCount_1.ToString(), true) : "") + (MsgCount_2 != null ? ", " + Utils.valNull(MsgCount_2.ToString(), true) : "") + (SourceAdress_1 == null ? "" : ", " + Utils.valNull(SourceAdress_1, false)) + (MsgContent_1 == null ? "" : ", " + Utils.valNull(MsgContent_1, false)) + (SvcAccount_1 == null ? "" : ", " + Utils.valNull(SvcAccount_1, false)) + (ResponseCode_1 != null ? ", " + Utils.valNull(ResponseCode_1.ToString(), true) : "") + (ResponseCode_2 != null ? ", " + Utils.valNull(ResponseCode_2.ToString(), true) : "");
             }
             #endif
 

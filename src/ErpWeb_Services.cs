@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models {
 		public string Search() {
 		    return _SearchSQL + " " + SysDataSP + " " +
 		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " ,  " +
-		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+		        ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
 		    (this.EntryID_1 == null ? "" : (" and (tb.[EntryID] >= " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true))) +
 		    (this.EntryID_2 == null ? "" : (" and tb.[EntryID] <= " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true))) +
 		    (this.ShipmentFK_1 == null ? "" : (" and (tb.[ShipmentFK] >= " + ErpWeb.Services.MyCode.Utils.valNull(this.ShipmentFK_1.ToString(), true))) +
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models {
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 		    return "Select " + DB.tbShipmentAttachmentType_Columns + " " + SysDataSP + " " +
 		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " ,  " +
-		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + " " +
+		        ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + " " +
 		        ", search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " " +
 		        ", pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
 		        ", pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models {
 		public static string RowFirst(int id, string search = "") {
 		    return "Select top 1 " + DB.tbShipmentAttachmentType_Columns + " " + SysDataSP + " " +
 		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " ,  " +
-		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + " " +
+		        ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + " " +
 		        ", search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " " +
 		       ", id=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models {
 		public static string RowLast(int id, string search = "") {
 		    return "Select top 1 " + DB.tbShipmentAttachmentType_Columns + " " + SysDataSP + " " +
 		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " ,  " +
-		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + " " +
+		        ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + " " +
 		        ", search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " " +
 		       ", id=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models {
 		public static string RowPrevious(int id, string search = "") {
 		    return "Select top 1 " + DB.tbShipmentAttachmentType_Columns + " " + SysDataSP + " " +
 		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " ,  " +
-		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + " " +
+		        ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + " " +
 		        ", search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " " +
 		       ", id=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models {
 		public static string RowNext(int id, string search = "") {
 		    return "Select top 1 " + DB.tbShipmentAttachmentType_Columns + " " + SysDataSP + " " +
 		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " ,  " +
-		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + " " +
+		        ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + " " +
 		        ", search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " " +
 		       ", id=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -259,7 +259,7 @@ namespace ErpWeb.Services.Models {
 		public string Search() {
 		    return _SearchSQL + " " + SysDataSP + " " +
 		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " ,  " +
-		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+		        ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
 		    (this.EntryID_1 == null ? "" : (" and (tb.[EntryID] >= " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true))) +
 		    (this.EntryID_2 == null ? "" : (" and tb.[EntryID] <= " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true))) +
 		    (this.ShipmentAttachmentTypeName_1 == null ? "" : (" and tb.[ShipmentAttachmentTypeName] like N'%' + " + ErpWeb.Services.MyCode.Utils.valNull(this.ShipmentAttachmentTypeName_1, false) + " + '%'")) +
@@ -427,7 +427,7 @@ namespace ErpWeb.Services.Models {
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 		    return "Select " + DB.tbShipmentChargesPayment_Columns + " " + SysDataSP + " " +
 		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " ,  " +
-		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + " " +
+		        ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + " " +
 		        ", search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " " +
 		        ", pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
 		        ", pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -436,7 +436,7 @@ namespace ErpWeb.Services.Models {
 		public static string RowFirst(int id, string search = "") {
 		    return "Select top 1 " + DB.tbShipmentChargesPayment_Columns + " " + SysDataSP + " " +
 		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " ,  " +
-		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + " " +
+		        ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + " " +
 		        ", search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " " +
 		       ", id=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -444,7 +444,7 @@ namespace ErpWeb.Services.Models {
 		public static string RowLast(int id, string search = "") {
 		    return "Select top 1 " + DB.tbShipmentChargesPayment_Columns + " " + SysDataSP + " " +
 		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " ,  " +
-		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + " " +
+		        ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + " " +
 		        ", search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " " +
 		       ", id=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -452,7 +452,7 @@ namespace ErpWeb.Services.Models {
 		public static string RowPrevious(int id, string search = "") {
 		    return "Select top 1 " + DB.tbShipmentChargesPayment_Columns + " " + SysDataSP + " " +
 		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " ,  " +
-		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + " " +
+		        ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + " " +
 		        ", search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " " +
 		       ", id=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -460,7 +460,7 @@ namespace ErpWeb.Services.Models {
 		public static string RowNext(int id, string search = "") {
 		    return "Select top 1 " + DB.tbShipmentChargesPayment_Columns + " " + SysDataSP + " " +
 		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " ,  " +
-		        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + " " +
+		        ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + " " +
 		        ", search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " " +
 		       ", id=" + id.ToString(CultureInfo.InvariantCulture);
 		}

@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return " EXEC " + SysDataSP + " 1," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",'" + (search ?? "").Replace("'", "''") + "'," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return " EXEC " + SysDataSP + " 1," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ",'" + (search ?? "").Replace("'", "''") + "'," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowFirst(int id, string search = "")
         {
-            return " EXEC " + SysDataSP + " 2," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",'" + (search ?? "").Replace("'", "''") + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return " EXEC " + SysDataSP + " 2," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ",'" + (search ?? "").Replace("'", "''") + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowLast(int id, string search = "")
         {
-            return " EXEC " + SysDataSP + " 3," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",'" + (search ?? "").Replace("'", "''") + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return " EXEC " + SysDataSP + " 3," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ",'" + (search ?? "").Replace("'", "''") + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowPrevious(int id, string search = "")
         {
-            return " EXEC " + SysDataSP + " 4," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",'" + (search ?? "").Replace("'", "''") + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return " EXEC " + SysDataSP + " 4," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ",'" + (search ?? "").Replace("'", "''") + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowNext(int id, string search = "")
         {
-            return " EXEC " + SysDataSP + " 5," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",'" + (search ?? "").Replace("'", "''") + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return " EXEC " + SysDataSP + " 5," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ",'" + (search ?? "").Replace("'", "''") + "'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
         #region Fields

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             return @"
                     EXEC " + SysDataSP + @"
                         @SysUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                        + ", @SysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1")
+                        + ", @SysSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                         + ", @EntryID_1 = " + Utils.valNull(search)
                         + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                         + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + SysDataSP + @"
                         @SysUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                        + ", @SysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1")
+                        + ", @SysSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                         + ", @EntryID_1 = " + Utils.valNull(search)
                         + ", @EntryID_2 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + SysDataSP + @"
                         @SysUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                        + ", @SysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1")
+                        + ", @SysSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                         + ", @EntryID_1 = " + Utils.valNull(search)
                         + ", @EntryID_3 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + SysDataSP + @"
                         @SysUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                        + ", @SysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1")
+                        + ", @SysSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                         + ", @EntryID_1 = " + Utils.valNull(search)
                         + ", @EntryID_4 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + SysDataSP + @"
                         @SysUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                        + ", @SysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1")
+                        + ", @SysSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                         + ", @EntryID_1 = " + Utils.valNull(search)
                         + ", @EntryID_5 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             return @"
                     EXEC " + SysDataSP + @"
                         @SysUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                        + ", @SysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1")
+                        + ", @SysSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                         + (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
                         + (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
                         + (ExpenseTypeName_1 == null ? "" : ", @ExpenseTypeName_1 = " + Utils.valNull(ExpenseTypeName_1));

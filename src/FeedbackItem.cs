@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             return ""
                 + @" exec " + (SysDataSP)
                 + @"	 @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "")
-                + @"	,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "")
+                + @"	,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))
                 + @"	,@Search = " + Utils.valNull(search)
                 + @"	,@PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
                 + @"	,@PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture)
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             return ""
                 + @" exec " + (SysDataSP)
                 + @"	 @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "")
-                + @"	,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "")
+                + @"	,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))
                 + @"	,@Search = " + Utils.valNull(search)
                 + @"    ," + "@First=1," + id.ToString(CultureInfo.InvariantCulture)
                 ;
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
             return ""
                 + @" exec " + (SysDataSP)
                 + @"	 @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "")
-                + @"	,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "")
+                + @"	,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))
                 + @"	,@Search = " + Utils.valNull(search)
                 + @"    ," + "@Last=1," + id.ToString(CultureInfo.InvariantCulture)
                 ;
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             return ""
                 + @" exec " + (SysDataSP)
                 + @"	 @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "")
-                + @"	,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "")
+                + @"	,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))
                 + @"	,@Search = " + Utils.valNull(search)
                 + @"    ," + "@Previous=1," + id.ToString(CultureInfo.InvariantCulture)
                 ;
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             return ""
                 + @" exec " + (SysDataSP)
                 + @"	 @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "")
-                + @"	,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "")
+                + @"	,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))
                 + @"	,@Search = " + Utils.valNull(search)
                 + @"    ," + "@Next=1," + id.ToString(CultureInfo.InvariantCulture)
                 ;

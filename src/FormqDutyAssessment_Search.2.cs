@@ -311,7 +311,7 @@ namespace ErpWeb.Services.Models
 				"\r\n\t\t\t\t@iActiveEntryID = ",
 				Utils.GetSessionValue(Sessions.UserEntryID, ""),
 				",\r\n\t\t\t\t@iSessionID = ",
-				Utils.GetSessionValue(Sessions.SessionID, ""),
+				Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")),
 				this.EntryID_1.HasValue ? ",\r\n\t\t\t\t@fEntryID_1 = " + Utils.valNull(this.EntryID_1.ToString(), true) : "",
 				this.EntryID_2.HasValue ? ",\r\n\t\t\t\t@fEntryID_2 = " + Utils.valNull(this.EntryID_2.ToString(), true) : "",
 				this.FormqFK_1.HasValue ? ",\r\n\t\t\t\t@fFormqFK_1 = " + Utils.valNull(this.FormqFK_1.ToString(), true) : "",

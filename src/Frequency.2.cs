@@ -1073,7 +1073,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " " 
                 + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " 
-                + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " 
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " 
                 + "'SELECT * FROM vw_Frequency'" + ", " 
                 + Utils.valNull(search) + ", " 
                 + pageNo.ToString(CultureInfo.InvariantCulture) + ", " 
@@ -1084,7 +1084,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " " 
                 + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " 
-                + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " 
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " 
                 + "'SELECT * FROM vw_Frequency'" + ", " 
                 + Utils.valNull(search) + ", " 
                 + "-1, " 
@@ -1095,7 +1095,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " " 
                 + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " 
-                + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " 
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " 
                 + "'SELECT * FROM vw_Frequency'" + ", " 
                 + Utils.valNull(search) + ", " 
                 + "-2, " 
@@ -1106,7 +1106,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " " 
                 + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " 
-                + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " 
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " 
                 + "'SELECT * FROM vw_Frequency'" + ", " 
                 + Utils.valNull(search) + ", " 
                 + "-3, " 
@@ -1117,7 +1117,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " " 
                 + Utils.GetSessionValue(Sessions.UserEntryID, "0")  + ", " 
-                + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " 
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " 
                 + "'SELECT * FROM vw_Frequency'" + ", " 
                 + Utils.valNull(search) + ", " 
                 + "-4, " 

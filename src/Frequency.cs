@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
         /// <param name="pageSize">Number of rows on each page.</param>
         /// <returns>SQL statement that executes the procedure.</returns>
         #if REPEAT // built in Frequency.2.cs
-        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "exec " + SysDataSP + @"tbFrequency_ALL @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @Search = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture); }
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "exec " + SysDataSP + @"tbFrequency_ALL @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @Search = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture); }
         #endif
 
 
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
         /// <param name="search">Simple text search, uses contains logic against entity's text columns.</param>
         /// <returns>SQL statement that executes the procedure.</returns>
         #if REPEAT // built in Frequency.2.cs
-        public static string RowFirst(int id, string search = "") { return "exec " + SysDataSP + @"tbFrequency_ALL @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @Search = " + Utils.valNull(search) + ", @WhichRow = 'FIRST', @EntryID = " + id.ToString(CultureInfo.InvariantCulture); }
+        public static string RowFirst(int id, string search = "") { return "exec " + SysDataSP + @"tbFrequency_ALL @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @Search = " + Utils.valNull(search) + ", @WhichRow = 'FIRST', @EntryID = " + id.ToString(CultureInfo.InvariantCulture); }
         #endif
 
 
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
         /// <param name="search">Simple text search, uses contains logic against entity's text columns.</param>
         /// <returns>SQL statement that executes the procedure.</returns>
         #if REPEAT // built in Frequency.2.cs
-        public static string RowLast(int id, string search = "") { return "exec " + SysDataSP + @"tbFrequency_ALL @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @Search = " + Utils.valNull(search) + ", @WhichRow = 'LAST', @EntryID = " + id.ToString(CultureInfo.InvariantCulture); }
+        public static string RowLast(int id, string search = "") { return "exec " + SysDataSP + @"tbFrequency_ALL @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @Search = " + Utils.valNull(search) + ", @WhichRow = 'LAST', @EntryID = " + id.ToString(CultureInfo.InvariantCulture); }
         #endif
 
 
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
         /// <param name="search">Simple text search, uses contains logic against entity's text columns.</param>
         /// <returns>SQL statement that executes the procedure.</returns>
         #if REPEAT // built in Frequency.2.cs
-        public static string RowPrevious(int id, string search = "") { return "exec " + SysDataSP + @"tbFrequency_ALL @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @Search = " + Utils.valNull(search) + ", @WhichRow = 'PREVIOUS', @EntryID = " + id.ToString(CultureInfo.InvariantCulture); }
+        public static string RowPrevious(int id, string search = "") { return "exec " + SysDataSP + @"tbFrequency_ALL @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @Search = " + Utils.valNull(search) + ", @WhichRow = 'PREVIOUS', @EntryID = " + id.ToString(CultureInfo.InvariantCulture); }
         #endif
 
 
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
         /// <param name="search">Simple text search, uses contains logic against entity's text columns.</param>
         /// <returns>SQL statement that executes the procedure.</returns>
         #if REPEAT // built in Frequency.2.cs
-        public static string RowNext(int id, string search = "") { return "exec " + SysDataSP + @"tbFrequency_ALL @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @Search = " + Utils.valNull(search) + ", @WhichRow = 'NEXT', @EntryID = " + id.ToString(CultureInfo.InvariantCulture); }
+        public static string RowNext(int id, string search = "") { return "exec " + SysDataSP + @"tbFrequency_ALL @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @Search = " + Utils.valNull(search) + ", @WhichRow = 'NEXT', @EntryID = " + id.ToString(CultureInfo.InvariantCulture); }
         #endif
         #endregion Access to static methods in SysData procs.
 

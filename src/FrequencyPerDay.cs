@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @EntryUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                                            + ",@SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+                                            + ",@SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                                             + ",@sFilter=" + Utils.valNull(search) + ""
                                             + ",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ""
                                             + ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) + ""
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowFirst(Int32 id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @EntryUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@sFilter=" + Utils.valNull(search) + ",@RowFirstID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @EntryUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@sFilter=" + Utils.valNull(search) + ",@RowFirstID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowLast(Int32 id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @EntryUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@sFilter=" + Utils.valNull(search) + ",@RowLastID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @EntryUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@sFilter=" + Utils.valNull(search) + ",@RowLastID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowPrevious(Int32 id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @EntryUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@sFilter=" + Utils.valNull(search) + ",@RowPreviousID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @EntryUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@sFilter=" + Utils.valNull(search) + ",@RowPreviousID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowNext(Int32 id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @EntryUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@sFilter=" + Utils.valNull(search) + ",@RowNextID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @EntryUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@sFilter=" + Utils.valNull(search) + ",@RowNextID=" + id.ToString(CultureInfo.InvariantCulture);
         }
     }
 }

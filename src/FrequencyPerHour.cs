@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @EntryUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                                            + ",@SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+                                            + ",@SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                                             + ",@sFilter=" + Utils.valNull(search) + ""
                                             + ",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ""
                                             + ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) + ""
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in FrequencyPerHour.2.cs
         public static string RowFirst(Int32 id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @EntryUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@sFilter=" + Utils.valNull(search) + ",@RowFirstID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @EntryUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@sFilter=" + Utils.valNull(search) + ",@RowFirstID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in FrequencyPerHour.2.cs
         public static string RowLast(Int32 id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @EntryUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@sFilter=" + Utils.valNull(search) + ",@RowLastID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @EntryUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@sFilter=" + Utils.valNull(search) + ",@RowLastID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in FrequencyPerHour.2.cs
         public static string RowPrevious(Int32 id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @EntryUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@sFilter=" + Utils.valNull(search) + ",@RowPreviousID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @EntryUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@sFilter=" + Utils.valNull(search) + ",@RowPreviousID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in FrequencyPerHour.2.cs
         public static string RowNext(Int32 id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @EntryUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@sFilter=" + Utils.valNull(search) + ",@RowNextID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @EntryUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@sFilter=" + Utils.valNull(search) + ",@RowNextID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
         public DateTime? DeletedOn { get; set; }

@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return
-                "EXEC " + SysDataSP + " @EntryUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                "EXEC " + SysDataSP + " @EntryUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ((EntryID_1 == null) ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) + "") +
                 ((EntryID_2 == null) ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) + "") +
                 ((FrequencyName_1 == null) ? "" : ",@FrequencyName_1=" + Utils.valNull(FrequencyName_1, false) + "") +

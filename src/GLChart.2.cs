@@ -304,7 +304,7 @@ namespace ErpWeb.Services.Models
         {
           return "exec " + SysDataSP
               + @" @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @",
-	            @UserSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @",
+	            @UserSessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + @",
 	            @Search = " + valNull(search) + @",
 	            @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + @",
 	            @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -313,7 +313,7 @@ namespace ErpWeb.Services.Models
         {
           return "exec " + SysDataSP
               + @" @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @",
-	            @UserSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @",
+	            @UserSessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + @",
 	            @Search = " + valNull(search) + @",
 	            @RowFirstID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -321,7 +321,7 @@ namespace ErpWeb.Services.Models
         {
           return "exec " + SysDataSP
               + @" @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @",
-	            @UserSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @",
+	            @UserSessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + @",
 	            @Search = " + valNull(search) + @",
 	            @RowLastID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -329,7 +329,7 @@ namespace ErpWeb.Services.Models
         {
           return "exec " + SysDataSP
               + @" @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @",
-	            @UserSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @",
+	            @UserSessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + @",
 	            @Search = " + valNull(search) + @",
 	            @RowPreviousID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -337,7 +337,7 @@ namespace ErpWeb.Services.Models
         {
           return "exec " + SysDataSP
               + @" @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @",
-	            @UserSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @",
+	            @UserSessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + @",
 	            @Search = " + valNull(search) + @",
 	            @RowNextID = " + id.ToString(CultureInfo.InvariantCulture);
         }

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return
-                "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "1")
+                "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
                 + (MainEmailAddress_1 == null ? "" : ", @MainEmailAddress_1 = " + Utils.valNull(MainEmailAddress_1, false))

@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @sysUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ",@sysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ",@sysSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ",@search=" + MyCode.Utils.valNull(search)
                 + ",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
                 + ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @sysUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ",@sysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ",@sysSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ",@search=" + MyCode.Utils.valNull(search)
                 + ",@rowID=" + id.ToString(CultureInfo.InvariantCulture)
             ;
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @sysUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ",@sysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ",@sysSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ",@search=" + MyCode.Utils.valNull(search)
                 + ",@rowID=" + id.ToString(CultureInfo.InvariantCulture)
             ;
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @sysUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ",@sysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ",@sysSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ",@search=" + MyCode.Utils.valNull(search)
                 + ",@rowID=" + id.ToString(CultureInfo.InvariantCulture)
             ;
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @sysUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ",@sysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ",@sysSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ",@search=" + MyCode.Utils.valNull(search)
                 + ",@rowID=" + id.ToString(CultureInfo.InvariantCulture)
             ;

@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
 		/// <param name="pageSize">Page size</param>
 		#if REPEAT // built in EmployeeQueryResponse.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {            
-            return    "EXEC " + SysDataSP + " @SP='EmployeeQueryResponse__ALL', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @Search=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return    "EXEC " + SysDataSP + " @SP='EmployeeQueryResponse__ALL', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @Search=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 		#endif
 		
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
 		/// <param name="id">EntryID</param>
         #if REPEAT // built in EmployeeQueryResponse.cs
         public static string RowFirst(int id, string search = "") {            
-            return    "EXEC " + SysDataSP + " @SP='EmployeeQueryResponse__RowFirst', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @Search=" + Utils.valNull(search) + ", @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
+            return    "EXEC " + SysDataSP + " @SP='EmployeeQueryResponse__RowFirst', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @Search=" + Utils.valNull(search) + ", @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
         }
         #endif
 		
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
 		/// <param name="id">EntryID</param>
         #if REPEAT // built in EmployeeQueryResponse.cs
         public static string RowLast(int id, string search = "") {            
-            return    "EXEC " + SysDataSP + " @SP='EmployeeQueryResponse__RowLast', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @Search=" + Utils.valNull(search) + ", @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
+            return    "EXEC " + SysDataSP + " @SP='EmployeeQueryResponse__RowLast', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @Search=" + Utils.valNull(search) + ", @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
         }
         #endif
 		
@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
 		/// <param name="id">EntryID</param>
         #if REPEAT // built in EmployeeQueryResponse.cs
         public static string RowPrevious(int id, string search = "") {            
-            return    "EXEC " + SysDataSP + " @SP='EmployeeQueryResponse__RowPrevious', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @Search=" + Utils.valNull(search) + ", @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
+            return    "EXEC " + SysDataSP + " @SP='EmployeeQueryResponse__RowPrevious', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @Search=" + Utils.valNull(search) + ", @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
         }
         #endif
 		
@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
 		/// <param name="id">EntryID</param>
         #if REPEAT // built in EmployeeQueryResponse.cs
         public static string RowNext(int id, string search = "") {            
-            return    "EXEC " + SysDataSP + " @SP='EmployeeQueryResponse__RowNext', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @Search=" + Utils.valNull(search) + ", @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
+            return    "EXEC " + SysDataSP + " @SP='EmployeeQueryResponse__RowNext', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @Search=" + Utils.valNull(search) + ", @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
         }
         #endif
 		
@@ -314,7 +314,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in EmployeeQueryResponse_Search.cs
 		public string Search()
 		{        
-			return    "EXEC " + this.SysDataSP + " @SP='EmployeeQueryResponse__ALL', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+			return    "EXEC " + this.SysDataSP + " @SP='EmployeeQueryResponse__ALL', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
 				+(EntryID_1==null? "": ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(),true) )
 					+ (EntryID_2==null? "": ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(),true) )
 					+ (EmployeeQueriesFK_1==null? "": ", @EmployeeQueriesFK_1=" + Utils.valNull(EmployeeQueriesFK_1.ToString(),true) )

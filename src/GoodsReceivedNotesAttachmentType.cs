@@ -103,23 +103,23 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP {private get { return _SysDataSP; } set { _SysDataSP = value; } }
             
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25){
-        	return @"SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," + Utils.GetSessionValue(Sessions.SessionID, "-1") + "," + Utils.valNull(search) + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
+        	return @"SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + "," + Utils.valNull(search) + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowFirst(int id, string search = ""){
-        	return @"SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," + Utils.GetSessionValue(Sessions.SessionID, "-1") + "," + Utils.valNull(search) + ",1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
+        	return @"SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + "," + Utils.valNull(search) + ",1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowLast(int id, string search = ""){
-        	return @"SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," + Utils.GetSessionValue(Sessions.SessionID, "-1") + "," + Utils.valNull(search) + ",-1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
+        	return @"SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + "," + Utils.valNull(search) + ",-1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowPrevious(int id, string search = ""){
-        	return @"SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," + Utils.GetSessionValue(Sessions.SessionID, "-1") + "," + Utils.valNull(search) + ",-2," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
+        	return @"SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + "," + Utils.valNull(search) + ",-2," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowNext(int id, string search = ""){
-        	return @"SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," + Utils.GetSessionValue(Sessions.SessionID, "-1") + "," + Utils.valNull(search) + ",-3," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
+        	return @"SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + "," + Utils.valNull(search) + ",-3," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
     
     }

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
         public string SysDataSP {private get { return _SysDataSP; } set { _SysDataSP = value; } }
             
         public string Search(){
-        	return @"SELECT * FROM " + SysDataSP + "(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + "" 
+        	return @"SELECT * FROM " + SysDataSP + "(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) + "" 
             + "," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1?.ToString(), true)
             + "," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2?.ToString(), true)
             + "," + ErpWeb.Services.MyCode.Utils.valNull(GoodsReceivedNotesAttachmentTypeName_1, false)

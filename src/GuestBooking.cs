@@ -339,23 +339,23 @@ namespace ErpWeb.Services.Models
     public static string SysDataSP { private get; set; } = @"sysdata_fv02";
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
-        return $"exec {SysDataSP} @cmd=6,  @user={Utils.GetSessionValue(Sessions.UserEntryID,"1")}, @sess={Utils.GetSessionValue(Sessions.SessionID,"1")}, @search={Utils.valNull(search)}, @pageno={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @pagesize={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        return $"exec {SysDataSP} @cmd=6,  @user={Utils.GetSessionValue(Sessions.UserEntryID,"1")}, @sess={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"1"))}, @search={Utils.valNull(search)}, @pageno={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @pagesize={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
     public static string RowFirst(int id, string search = "")
     {
-        return $"exec {SysDataSP} @cmd=0,  @user={Utils.GetSessionValue(Sessions.UserEntryID,"1")}, @sess={Utils.GetSessionValue(Sessions.SessionID,"1")}, @search={Utils.valNull(search)}, @id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        return $"exec {SysDataSP} @cmd=0,  @user={Utils.GetSessionValue(Sessions.UserEntryID,"1")}, @sess={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"1"))}, @search={Utils.valNull(search)}, @id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
     public static string RowLast(int id, string search = "")
     {
-        return $"exec {SysDataSP} @cmd=1,  @user={Utils.GetSessionValue(Sessions.UserEntryID,"1")}, @sess={Utils.GetSessionValue(Sessions.SessionID,"1")}, @search={Utils.valNull(search)}, @id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        return $"exec {SysDataSP} @cmd=1,  @user={Utils.GetSessionValue(Sessions.UserEntryID,"1")}, @sess={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"1"))}, @search={Utils.valNull(search)}, @id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
     public static string RowPrevious(int id, string search = "")
     {
-        return $"exec {SysDataSP} @cmd=2,  @user={Utils.GetSessionValue(Sessions.UserEntryID,"1")}, @sess={Utils.GetSessionValue(Sessions.SessionID,"1")}, @search={Utils.valNull(search)}, @id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        return $"exec {SysDataSP} @cmd=2,  @user={Utils.GetSessionValue(Sessions.UserEntryID,"1")}, @sess={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"1"))}, @search={Utils.valNull(search)}, @id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
     public static string RowNext(int id, string search = "")
     {
-        return $"exec {SysDataSP} @cmd=3,  @user={Utils.GetSessionValue(Sessions.UserEntryID,"1")}, @sess={Utils.GetSessionValue(Sessions.SessionID,"1")}, @search={Utils.valNull(search)}, @id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        return $"exec {SysDataSP} @cmd=3,  @user={Utils.GetSessionValue(Sessions.UserEntryID,"1")}, @sess={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"1"))}, @search={Utils.valNull(search)}, @id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
     public override string ToString()
     {

@@ -27,23 +27,23 @@ namespace ErpWeb.Services.Models
         }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-            return $"exec {SysDataSP} N'ALL', {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.GetSessionValue(Sessions.SessionID, "1")}, {Utils.valNull(search)}, {pageNo.ToString(CultureInfo.InvariantCulture)}, {pageSize.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP} N'ALL', {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}, {Utils.valNull(search)}, {pageNo.ToString(CultureInfo.InvariantCulture)}, {pageSize.ToString(CultureInfo.InvariantCulture)}";
 
         }
         public static string RowFirst(int id, string search = "") {
-            return $"exec {SysDataSP} N'FIRST', {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.GetSessionValue(Sessions.SessionID, "1")}, {Utils.valNull(search)}, {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP} N'FIRST', {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}, {Utils.valNull(search)}, {id.ToString(CultureInfo.InvariantCulture)}";
 
         }
         public static string RowLast(int id, string search = "") {
-            return $"exec {SysDataSP} N'LAST', {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.GetSessionValue(Sessions.SessionID, "1")}, {Utils.valNull(search)}, {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP} N'LAST', {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}, {Utils.valNull(search)}, {id.ToString(CultureInfo.InvariantCulture)}";
 
         }
         public static string RowPrevious(int id, string search = "") {
-            return $"exec {SysDataSP} N'PREVIOUS', {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.GetSessionValue(Sessions.SessionID, "1")}, {Utils.valNull(search)}, {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP} N'PREVIOUS', {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}, {Utils.valNull(search)}, {id.ToString(CultureInfo.InvariantCulture)}";
 
         }
         public static string RowNext(int id, string search = "") {
-            return $"exec {SysDataSP} N'NEXT', {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.GetSessionValue(Sessions.SessionID, "1")}, {Utils.valNull(search)}, {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP} N'NEXT', {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}, {Utils.valNull(search)}, {id.ToString(CultureInfo.InvariantCulture)}";
 
         }
 

@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP
 				+ " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-				+ ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+				+ ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
 				+ ", @WhereClause=" + Utils.valNull(search)
 				+ ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
 				+ ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP
 				+ " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-				+ ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+				+ ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
 				+ ", @WhereClause=" + Utils.valNull(search)
 				+ ", @FirstRowPageNo=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP
 				+ " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-				+ ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+				+ ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
 				+ ", @WhereClause=" + Utils.valNull(search)
 				+ ", @LastRowPageNo=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP
 				+ " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-				+ ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+				+ ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
 				+ ", @WhereClause=" + Utils.valNull(search)
 				+ ", @PreviousRowId=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP
 				+ " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-				+ ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+				+ ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
 				+ ", @WhereClause=" + Utils.valNull(search)
 				+ ", @NextRowId=" + id.ToString(CultureInfo.InvariantCulture);
 		}

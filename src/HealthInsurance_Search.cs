@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
 			return " "
 				+ "EXEC " + SysDataSP + " 'HealthInsurance_Search'"
 				+ ", " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-				+ ", " + Utils.GetSessionValue(Sessions.SessionID, "0")
+				+ ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
 				+ (!EntryID_1.HasValue ? "" : ", 'EntryID_1'," + Utils.valNull(EntryID_1.ToString(), true))
 + (!EntryID_2.HasValue ? "" : ", 'EntryID_2'," + Utils.valNull(EntryID_2.ToString(), true))
 + (!BeneficiaryFK_1.HasValue ? "" : ", 'BeneficiaryFK_1'," + Utils.valNull(BeneficiaryFK_1.ToString(), true))

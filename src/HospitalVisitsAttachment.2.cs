@@ -93,11 +93,11 @@ namespace ErpWeb.Services.Models
 
 
 
-        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => @"SELECT * FROM " + SysDataSP + @"('VbHospitalVisitsAttachment', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + @", " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
-        public static string RowFirst(int id, string search = "") => @"SELECT * FROM " + SysDataSP + @"('VbHospitalVisitsAttachment', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + @", " + Utils.valNull(search) + ", @RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
-        public static string RowLast(int id, string search = "") => @"SELECT * FROM " + SysDataSP + @"('VbHospitalVisitsAttachment', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + @", " + Utils.valNull(search) + ", @RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
-        public static string RowPrevious(int id, string search = "") => @"SELECT * FROM " + SysDataSP + @"('VbHospitalVisitsAttachment', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + @", " + Utils.valNull(search) + ", @RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
-        public static string RowNext(int id, string search = "") => @"SELECT * FROM " + SysDataSP + @"('VbHospitalVisitsAttachment', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + @", " + Utils.valNull(search) + ", @RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => @"SELECT * FROM " + SysDataSP + @"('VbHospitalVisitsAttachment', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + @", " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
+        public static string RowFirst(int id, string search = "") => @"SELECT * FROM " + SysDataSP + @"('VbHospitalVisitsAttachment', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + @", " + Utils.valNull(search) + ", @RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
+        public static string RowLast(int id, string search = "") => @"SELECT * FROM " + SysDataSP + @"('VbHospitalVisitsAttachment', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + @", " + Utils.valNull(search) + ", @RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
+        public static string RowPrevious(int id, string search = "") => @"SELECT * FROM " + SysDataSP + @"('VbHospitalVisitsAttachment', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + @", " + Utils.valNull(search) + ", @RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
+        public static string RowNext(int id, string search = "") => @"SELECT * FROM " + SysDataSP + @"('VbHospitalVisitsAttachment', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + @", " + Utils.valNull(search) + ", @RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 
 
         public DateTime? DeletedOn { get; set; }
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
         public int? AttachmentType_2 { get; set; }
 
 
-        public string Search() => @"SELECT * FROM " + SysDataSP + @"('VbHospitalVisitsAttachment', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ") WHERE 1=1 "
+        public string Search() => @"SELECT * FROM " + SysDataSP + @"('VbHospitalVisitsAttachment', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ") WHERE 1=1 "
             + (EntryID_1.HasValue ? @"AND EntryID>=" + Utils.valNull(EntryID_1.ToString(), true) : "")
             + (EntryID_2.HasValue ? @"AND EntryID<=" + Utils.valNull(EntryID_2.ToString(), true) : "")
             + (HospitalVisitsFK_1.HasValue ? @"AND HospitalVisitsFK>=" + Utils.valNull(HospitalVisitsFK_1.ToString(), true) : "")

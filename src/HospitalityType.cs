@@ -129,27 +129,27 @@ namespace ErpWeb.Services.Models
             string search = "",int pageNo=1,int pageSize=25
         )
         {
-            return $"EXEC  {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, {Utils.GetSessionValue(Sessions.SessionID, "-1")}, {Utils.valNull(search)}, {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)} , {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"EXEC  {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))}, {Utils.valNull(search)}, {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)} , {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return $"EXEC  {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, {Utils.GetSessionValue(Sessions.SessionID, "-1")}, {Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"EXEC  {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))}, {Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return $"EXEC  {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, {Utils.GetSessionValue(Sessions.SessionID, "-1")}, {Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"EXEC  {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))}, {Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return $"EXEC  {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, {Utils.GetSessionValue(Sessions.SessionID, "-1")}, {Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"EXEC  {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))}, {Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return $"EXEC  {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, {Utils.GetSessionValue(Sessions.SessionID, "-1")}, {Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"EXEC  {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))}, {Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
     }
 
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
         { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
         public string Search() {
-            return $"EXEC  {_SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID,"-1")}, {Utils.GetSessionValue(Sessions.SessionID, "-1")}{", " + Utils.valNull(EntryID_1?.ToString(), true) }{" , " + Utils.valNull(EntryID_2?.ToString(), true) }{" , " + Utils.valNull(HospitalityTypeName_1, false)}" ;
+            return $"EXEC  {_SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID,"-1")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))}{", " + Utils.valNull(EntryID_1?.ToString(), true) }{" , " + Utils.valNull(EntryID_2?.ToString(), true) }{" , " + Utils.valNull(HospitalityTypeName_1, false)}" ;
         }
     }
 }

@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             string Search_SPname = Common.HotelAmenitySpHelper.Get_HotelAmenity_SP + SysDataSP;
-            return (Search_SPname + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
+            return (Search_SPname + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) +
                 "," + MyCode.Utils.valNull(EntryID_1?.ToString(), true) +
                 "," + MyCode.Utils.valNull(EntryID_2?.ToString(), true) +
                 "," + MyCode.Utils.valNull(HotelFK_1?.ToString(), true) +

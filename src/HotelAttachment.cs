@@ -90,7 +90,7 @@ public string ToStringUrl()
         {
             return "EXECUTE " + SysDataSP
             + " @SysUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-            + ",@SysSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+            + ",@SysSessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
             + ",@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search)
             + ",@PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
             + ",@PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -100,7 +100,7 @@ public string ToStringUrl()
         {
             return "EXECUTE " + SysDataSP
             + " @SysUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-            + ",@SysSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+            + ",@SysSessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
             + ",@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search)
             + ",@PageRow = 1"
             + ",@PageRowNavigation = " + id.ToString(CultureInfo.InvariantCulture);
@@ -110,7 +110,7 @@ public string ToStringUrl()
         {
             return "EXECUTE " + SysDataSP
             + " @SysUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-            + ",@SysSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+            + ",@SysSessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
             + ",@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search)
             + ",@PageRow = -1"
             + ",@PageRowNavigation = " + id.ToString(CultureInfo.InvariantCulture);
@@ -120,7 +120,7 @@ public string ToStringUrl()
         {
             return "EXECUTE " + SysDataSP
             + " @SysUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-            + ",@SysSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+            + ",@SysSessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
             + ",@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search)
             + ",@PageRow = -1"
             + ",@PageRowNavigation = " + id.ToString(CultureInfo.InvariantCulture);
@@ -130,7 +130,7 @@ public string ToStringUrl()
         {
             return "EXECUTE " + SysDataSP
             + " @SysUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-            + ",@SysSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+            + ",@SysSessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
             + ",@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search)
             + ",@PageRow = 1"
             + ",@PageRowNavigation = " + id.ToString(CultureInfo.InvariantCulture);

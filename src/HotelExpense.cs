@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         {
             var B = "EXEC " + SysDataSP + " @DataAction = 'ALL'"
                    + ",@UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") 
-                   + ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+                   + ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))
                    + ",@Search = " + MyCode.Utils.valNull(search)
                    + ",@PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
                    + ",@PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         {
             var B = "EXEC " + SysDataSP + " @DataAction = 'FIRST'"
                 + ",@UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                + ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+                + ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))
                  + ",@Search = " + MyCode.Utils.valNull(search)
                  + ",@ModelFilter = " + id.ToString(CultureInfo.InvariantCulture);
             return B;
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
         {
             var B = "EXEC " + SysDataSP + " @DataAction = 'LAST'"
                 + ",@UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                + ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+                + ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))
                  + ",@Search = " + MyCode.Utils.valNull(search)
                  + ",@ModelFilter = " + id.ToString(CultureInfo.InvariantCulture);
             return B;
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
         {
             var B = "EXEC " + SysDataSP + " @DataAction = 'PREVIOUS'"
                 + ",@UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                + ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+                + ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + ",@Search = " + MyCode.Utils.valNull(search)
                 + ",@ModelFilter= " + id.ToString(CultureInfo.InvariantCulture);
             return B;
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
         {
             var B = "EXEC " + SysDataSP + " @DataAction = 'NEXT'"
                 + ",@UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                + ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+                + ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + ",@Search = " + MyCode.Utils.valNull(search)
                 + ",@ModelFilter = " + id.ToString(CultureInfo.InvariantCulture);
             return B;

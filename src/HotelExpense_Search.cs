@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         {
             var B = "EXEC " + SysDataSP + " @DataAction = 'SEARCH'"
                    + ",@UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                   + ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+                   + ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))
                    + ",@EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)
                    + ",@EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)
                    + ",@GLTransFK_1 = " + MyCode.Utils.valNull(GLTransFK_1.ToString(), true)

@@ -203,22 +203,22 @@ namespace ErpWeb.Services.Models
 		
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-return "EXEC " + SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ", @DataModel = 'HotelRoom', @Filter = '" + FilterLiteral(search) + "', @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);		}
+return "EXEC " + SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ", @DataModel = 'HotelRoom', @Filter = '" + FilterLiteral(search) + "', @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);		}
 		public static string RowFirst(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ", @DataModel = 'HotelRoom', @Filter = '" + FilterLiteral(search) + "', @PageNo = 1, @PageSize = 1, @FirstID = " + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ", @DataModel = 'HotelRoom', @Filter = '" + FilterLiteral(search) + "', @PageNo = 1, @PageSize = 1, @FirstID = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ", @DataModel = 'HotelRoom', @Filter = '" + FilterLiteral(search) + "', @PageNo = -1, @PageSize = 1, @FirstID = " + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ", @DataModel = 'HotelRoom', @Filter = '" + FilterLiteral(search) + "', @PageNo = -1, @PageSize = 1, @FirstID = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ", @DataModel = 'HotelRoom', @Filter = '" + FilterLiteral(search) + "', @PageNo = 0, @PageSize = 1, @FirstID = " + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ", @DataModel = 'HotelRoom', @Filter = '" + FilterLiteral(search) + "', @PageNo = 0, @PageSize = 1, @FirstID = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ", @DataModel = 'HotelRoom', @Filter = '" + FilterLiteral(search) + "', @PageNo = -2, @PageSize = 1, @FirstID = " + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ", @DataModel = 'HotelRoom', @Filter = '" + FilterLiteral(search) + "', @PageNo = -2, @PageSize = 1, @FirstID = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 	}
 }

@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
         {
             var B = "EXEC " + SysDataSP + " @DataAction = 'ALL'"
                    + ",@UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") 
-                   + ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+                   + ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))
                    + ",@Search = " + MyCode.Utils.valNull(search)
                    + ",@PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
                    + ",@PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
         {
             var B = "EXEC " + SysDataSP + " @DataAction = 'FIRST'"
                 + ",@UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                + ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+                + ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))
                  + ",@Search = " + MyCode.Utils.valNull(search)
                  + ",@ModelFilter = " + id.ToString(CultureInfo.InvariantCulture);
             return B;
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
         {
             var B = "EXEC " + SysDataSP + " @DataAction = 'LAST'"
                 + ",@UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                + ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+                + ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))
                  + ",@Search = " + MyCode.Utils.valNull(search)
                  + ",@ModelFilter = " + id.ToString(CultureInfo.InvariantCulture);
             return B;
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
         {
             var B = "EXEC " + SysDataSP + " @DataAction = 'PREVIOUS'"
                 + ",@UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                + ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+                + ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + ",@Search = " + MyCode.Utils.valNull(search)
                 + ",@ModelFilter= " + id.ToString(CultureInfo.InvariantCulture);
             return B;
@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
         {
             var B = "EXEC " + SysDataSP + " @DataAction = 'NEXT'"
                 + ",@UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                + ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+                + ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + ",@Search = " + MyCode.Utils.valNull(search)
                 + ",@ModelFilter = " + id.ToString(CultureInfo.InvariantCulture);
             return B;

@@ -640,35 +640,35 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in IceCheck.cs
 		public static string ALL (string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return " EXEC " + SysDataSP + " 'wwwIceCheck_F', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @", " + valNull(search)  + ", " + pageNo.ToString(CultureInfo.InvariantCulture)  + ", " + pageSize.ToString(CultureInfo.InvariantCulture) ;
+			return " EXEC " + SysDataSP + " 'wwwIceCheck_F', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + @", " + valNull(search)  + ", " + pageNo.ToString(CultureInfo.InvariantCulture)  + ", " + pageSize.ToString(CultureInfo.InvariantCulture) ;
 		}
 		#endif
 
 		#if REPEAT // built in IceCheck.cs
 		public static string RowFirst (int id, string search = "")
 		{
-			return " EXEC " + SysDataSP + " 'wwwIceCheck_F', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @", " + valNull(search)  + ", FIRST" + ", " + id.ToString(CultureInfo.InvariantCulture) ;
+			return " EXEC " + SysDataSP + " 'wwwIceCheck_F', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + @", " + valNull(search)  + ", FIRST" + ", " + id.ToString(CultureInfo.InvariantCulture) ;
 		}
 		#endif
 
 		#if REPEAT // built in IceCheck.cs
 		public static string RowLast (int id, string search = "")
 		{
-			return " EXEC " + SysDataSP + " 'wwwIceCheck_F', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @", " + valNull(search)  + ", LAST" + ", " + id.ToString(CultureInfo.InvariantCulture) ;
+			return " EXEC " + SysDataSP + " 'wwwIceCheck_F', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + @", " + valNull(search)  + ", LAST" + ", " + id.ToString(CultureInfo.InvariantCulture) ;
 		}
 		#endif
 
 		#if REPEAT // built in IceCheck.cs
 		public static string RowPrevious (int id, string search = "")
 		{
-			return " EXEC " + SysDataSP + " 'wwwIceCheck_F', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @", " + valNull(search)  + ", PREVIOUS" + ", " + id.ToString(CultureInfo.InvariantCulture) ;
+			return " EXEC " + SysDataSP + " 'wwwIceCheck_F', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + @", " + valNull(search)  + ", PREVIOUS" + ", " + id.ToString(CultureInfo.InvariantCulture) ;
 		}
 		#endif
 
 		#if REPEAT // built in IceCheck.cs
 		public static string RowNext (int id, string search = "")
 		{
-			return " EXEC " + SysDataSP + " 'wwwIceCheck_F', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @", " + valNull(search)  + ", NEXT" + ", " + id.ToString(CultureInfo.InvariantCulture) ;
+			return " EXEC " + SysDataSP + " 'wwwIceCheck_F', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + @", " + valNull(search)  + ", NEXT" + ", " + id.ToString(CultureInfo.InvariantCulture) ;
 		}
 		#endif
 	}

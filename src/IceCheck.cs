@@ -422,7 +422,7 @@ namespace ErpWeb.Services.Models
         {
             return @" exec " + SysDataSP + " " 
                 + @" @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " "
-                + @" ,@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + " "
+                + @" ,@SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + " "
                 + @" ,@SearchParameters = " + ErpWeb.Services.MyCode.Utils.valNull(search) + " "
                 + @" ,@PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + " "
                 + @" ,@PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -432,7 +432,7 @@ namespace ErpWeb.Services.Models
         {
             return @" exec " + SysDataSP + " " 
                 + @" @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " "
-                + @" ,@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + " "
+                + @" ,@SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + " "
                 + @" ,@SearchParameters = " + ErpWeb.Services.MyCode.Utils.valNull(search) + " "
                 + @" ,@fn_Key1 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }//First Row in the List
@@ -441,7 +441,7 @@ namespace ErpWeb.Services.Models
         {
             return @" exec " + SysDataSP + " " 
                 + @" @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " "
-                + @" ,@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + " "
+                + @" ,@SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + " "
                 + @" ,@SearchParameters = " + ErpWeb.Services.MyCode.Utils.valNull(search) + " "
                 + @" ,@fn_Key2 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }//Last Row in the List
@@ -450,7 +450,7 @@ namespace ErpWeb.Services.Models
         {
             return @" exec " + SysDataSP + " " 
                 + @" @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " "
-                + @" ,@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + " "
+                + @" ,@SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + " "
                 + @" ,@SearchParameters = " + ErpWeb.Services.MyCode.Utils.valNull(search) + " "
                 + @" ,@fn_PreviousKey = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }//Previous Row in the List
@@ -459,7 +459,7 @@ namespace ErpWeb.Services.Models
         {
             return @" exec " + SysDataSP + " " 
                 + @" @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " "
-                + @" ,@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + " "
+                + @" ,@SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + " "
                 + @" ,@SearchParameters = " + ErpWeb.Services.MyCode.Utils.valNull(search) + " "
                 + @" ,@fn_NextKey = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }//Next Row in the List

@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
                        SysDataSP +
                        " 1, " +
                        Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
-                       Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " +
+                       Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " +
                        Services.MyCode.Utils.valNull(search) + ", 'ALL', " +
                        "@pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +
                        "@pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
                        SysDataSP +
                        " 1, " +
                        Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
-                       Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " +
+                       Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " +
                        Services.MyCode.Utils.valNull(search) + ", 'FIRST', " +
                        "@iD = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
                        SysDataSP +
                        " 1, " +
                        Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
-                       Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " +
+                       Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " +
                        Services.MyCode.Utils.valNull(search) + ", 'LAST', " +
                        "@iD = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
                        SysDataSP +
                        " 1, " +
                        Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
-                       Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " +
+                       Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " +
                        Services.MyCode.Utils.valNull(search) + ", 'PREVIOUS', " +
                        "@iD = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
                        SysDataSP +
                        " 1, " +
                        Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
-                       Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " +
+                       Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " +
                        Services.MyCode.Utils.valNull(search) + ", 'NEXT', " +
                        "@iD = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
                        SysDataSP +
 					   " 1, " +
 					   Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
-					   Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + 
+					   Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + 
 					   ((this.EntryID_1 == null) ? "" : 	", @EntryID_1 = " + Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true) + "") + 
 					   ((this.EntryID_2 == null) ? "" : 	", @EntryID_2 = " + Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true) + "") + 
 					   ((this.IcePaymentEscrowFK_1 == null) ? "" : 	", @IcePaymentEscrowFK_1 = " + Services.MyCode.Utils.valNull(this.IcePaymentEscrowFK_1.ToString(), true) + "") + 

@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
                        SysDataSP +
                        " 1, " +
                        Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
-                       Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " +
+                       Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " +
                        Services.MyCode.Utils.valNull(search) + ", 'ALL', " +
                        "@pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +
                        "@pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
                        SysDataSP +
                        " 1, " +
                        Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
-                       Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " +
+                       Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " +
                        Services.MyCode.Utils.valNull(search) + ", 'FIRST', " +
                        "@iD = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
                        SysDataSP +
                        " 1, " +
                        Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
-                       Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " +
+                       Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " +
                        Services.MyCode.Utils.valNull(search) + ", 'LAST', " +
                        "@iD = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
                        SysDataSP +
                        " 1, " +
                        Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
-                       Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " +
+                       Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " +
                        Services.MyCode.Utils.valNull(search) + ", 'PREVIOUS', " +
                        "@iD = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
                        SysDataSP +
                        " 1, " +
                        Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
-                       Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " +
+                       Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " +
                        Services.MyCode.Utils.valNull(search) + ", 'NEXT', " +
                        "@iD = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
                        SysDataSP +
 					   " 1, " +
 					   Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
-					   Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + 
+					   Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + 
 					   ((this.EntryID_1 == null) ? "" : 	", @EntryID_1 = " + Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true) + "") + 
 					   ((this.EntryID_2 == null) ? "" : 	", @EntryID_2 = " + Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true) + "") + 
 					   ((this.IcePaymentEscrowAttachmentTypeName_1 == null) ? "" : 	", @IcePaymentEscrowAttachmentTypeName_1 = " + Services.MyCode.Utils.valNull(this.IcePaymentEscrowAttachmentTypeName_1, false) + "") + 

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
        {
             return "SELECT * FROM " + SysDataSP + " (" 
                 + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
-                + Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", "
                 + "'" + QuoteLiteral(search) + "', "
                 + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", "
                 + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
        {
             return "SELECT * FROM " + SysDataSP + " (" 
                 + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
-                + Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", "
                 + "'" + QuoteLiteral(search) + "', "
                 + "1, "
                 + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
        {
             return "SELECT * FROM " + SysDataSP + " (" 
                 + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
-                + Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", "
                 + "'" + QuoteLiteral(search) + "', "
                 + "2, "
                 + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
        {
             return "SELECT * FROM " + SysDataSP + " (" 
                 + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
-                + Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", "
                 + "'" + QuoteLiteral(search) + "', "
                 + "3, "
                 + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
        {
             return "SELECT * FROM " + SysDataSP + " (" 
                 + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
-                + Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", "
                 + "'" + QuoteLiteral(search) + "', "
                 + "4, "
                 + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";

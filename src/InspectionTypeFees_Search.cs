@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
     {
       return ""
 
-  + @"EXEC " + SysDataSP + @" 'tbInspectionTypeFees.Search', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", " + Utils.GetSessionValue(Sessions.SessionID, "0")
+  + @"EXEC " + SysDataSP + @" 'tbInspectionTypeFees.Search', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
   + (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
   + (!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
   + (!InspectionTypeFK_1.HasValue ? "" : ", @InspectionTypeFK_1 = " + Utils.valNull(InspectionTypeFK_1.ToString(), true))

@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " [dbo].[spInsuranceBroker_Search]" +
                  " @pUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                 " , @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                 " , @pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                  (EntryID_1.HasValue ? " , @pEntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "") +
                  (EntryID_2.HasValue ? " , @pEntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "") +
                  (this.InsuranceBrokerName_1 != null ? " , @pInsuranceBrokerName_1 = " + Utils.valNull(this.InsuranceBrokerName_1, false) : "") +

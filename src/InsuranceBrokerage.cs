@@ -280,7 +280,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " [dbo].[spInsuranceBrokerage_All]" +
                  " @pUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                 " , @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                 " , @pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                  " , @pSearch = " + Utils.valNull(search) +
                  " , @pPageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                  " , @pPageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) +
@@ -292,7 +292,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " [dbo].[spInsuranceBrokerage_RowFirst]" +
                  " @pUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                 " , @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                 " , @pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                  " , @pSearch = " + Utils.valNull(search) +
                  " , @pId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                  "";
@@ -303,7 +303,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " [dbo].[spInsuranceBrokerage_RowLast]" +
                  " @pUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                 " , @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                 " , @pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                  " , @pSearch = " + Utils.valNull(search) +
                  " , @pId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                  "";
@@ -314,7 +314,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " [dbo].[spInsuranceBrokerage_RowPrevious]" +
                  " @pUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                 " , @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                 " , @pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                  " , @pSearch = " + Utils.valNull(search) +
                  " , @pId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                  "";
@@ -325,7 +325,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " [dbo].[spInsuranceBrokerage_RowNext]" +
                  " @pUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                 " , @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                 " , @pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                  " , @pSearch = " + Utils.valNull(search) +
                  " , @pId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                  "";

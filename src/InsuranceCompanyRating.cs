@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP + " @UserEntryID = "
                 + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + ", @SessionEntryID = "
-                + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @filter = " + Utils.valNull(search)
                 + ", @pageNumber = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                  + ", @SessionEntryID = "
-                + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @filter = " + Utils.valNull(search)
                 + ", @set = 'First', @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                  + ", @SessionEntryID = "
-                + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @filter = " + Utils.valNull(search)
                 + ", @set = 'Last', @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                  + ", @SessionEntryID = "
-                + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @filter = " + Utils.valNull(search)
                 + ", @set = 'Previous', @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -245,7 +245,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                  + ", @SessionEntryID = "
-                + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @filter = " + Utils.valNull(search)
                 + ", @set = 'Next', @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

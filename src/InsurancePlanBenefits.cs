@@ -155,7 +155,7 @@ LEFT OUTER JOIN dbo.tbCorporateLocation CorporateLocationBenefitLocation_Corpora
         {
             return "Exec " + SysDataSP + " "
                 + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") //UserEntryID may be CustomerEntryID
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") //to get more userInfo
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) //to get more userInfo
                 + ", @search=N'" + (search ?? "").Replace("'", "''") + "'"
                 + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -165,7 +165,7 @@ LEFT OUTER JOIN dbo.tbCorporateLocation CorporateLocationBenefitLocation_Corpora
         {
             return "Exec " + SysDataSP + " "
                 + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") //UserEntryID may be CustomerEntryID
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") //to get more userInfo
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) //to get more userInfo
                 + ", @search=N'" + (search ?? "").Replace("'", "''") + "'"
                 + ", @pageNo=-1"
                 + (", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
@@ -175,7 +175,7 @@ LEFT OUTER JOIN dbo.tbCorporateLocation CorporateLocationBenefitLocation_Corpora
         {
             return "Exec " + SysDataSP + " "
                 + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") //UserEntryID may be CustomerEntryID
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") //to get more userInfo
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) //to get more userInfo
                 + ", @search=N'" + (search ?? "").Replace("'", "''") + "'"
                 + ", @pageNo=-2"
                 + (", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
@@ -185,7 +185,7 @@ LEFT OUTER JOIN dbo.tbCorporateLocation CorporateLocationBenefitLocation_Corpora
         {
             return "Exec " + SysDataSP + " "
                 + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") //UserEntryID may be CustomerEntryID
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") //to get more userInfo
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) //to get more userInfo
                 + ", @search=N'" + (search ?? "").Replace("'", "''") + "'"
                 + ", @pageNo=-3"
                 + (", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
@@ -195,7 +195,7 @@ LEFT OUTER JOIN dbo.tbCorporateLocation CorporateLocationBenefitLocation_Corpora
         {
             return "Exec " + SysDataSP + " "
                 + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") //UserEntryID may be CustomerEntryID
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") //to get more userInfo
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) //to get more userInfo
                 + ", @search=N'" + (search ?? "").Replace("'", "''") + "'"
                 + ", @pageNo=-4"
                 + (", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture));

@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
             //> Any >, >= , <, <= etc will have to be validated in CONTROLLER > use IsValid() before setting ViewData() and rebinding the SearchModel (filter) ***
             return "Exec " + SysDataSP + " "
                 + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") //UserEntryID may be CustomerEntryID
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") //to get more userInfo
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) //to get more userInfo
                 + (EntryID_1 == null ? "" : ", @EntryID=" + Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ", @EntryIDEnd=" + Utils.valNull(EntryID_2.ToString(), true))
                 + (InsuranceCompanyFK_1 == null ? "" : ", @InsuranceCompanyFK=" + Utils.valNull(InsuranceCompanyFK_1.ToString(), true))

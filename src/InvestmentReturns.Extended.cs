@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return SysDataSP + @" @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                             + @", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                             + @", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                              + (EntryID_1.HasValue ? (", @EntryID = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true)) : (""))
                              + (EntryID_2.HasValue ? (", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true)) : (""))
                              + (BankFK_1.HasValue ? (", @BankFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(BankFK_1.ToString(),true)) : (""))

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+            return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                   + (EntryID_1 != null ? ", @EntryID=" + Utils.valNull(EntryID_1.ToString(), true) + "" : "")
                   + (EntryID_2 != null ? "" + Utils.valNull(EntryID_2.ToString(), true) + "" : "")
                   + (InvoiceFK_1 != null ? ", @InvoiceFK=" + Utils.valNull(InvoiceFK_1.ToString(), true) + "" : "")

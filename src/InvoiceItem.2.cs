@@ -506,7 +506,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                          + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                          + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                           + ", '[ForInvoiceItem]',  " + ErpWeb.Services.MyCode.Utils.valNull(search)
                           + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                           + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -515,7 +515,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                          + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                          + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                           + ", '[ForInvoiceItem]',  " + ErpWeb.Services.MyCode.Utils.valNull(search)
                           + ", NULL, NULL, NULL, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -523,7 +523,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                          + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                          + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                           + ", '[ForInvoiceItem]',  " + ErpWeb.Services.MyCode.Utils.valNull(search)
                           + ", NULL, NULL, NULL, NULL, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -531,7 +531,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                          + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                          + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                           + ", '[ForInvoiceItem]',  " + ErpWeb.Services.MyCode.Utils.valNull(search)
                           + ", NULL, NULL, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -539,7 +539,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                          + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                          + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                           + ", '[ForInvoiceItem]',  " + ErpWeb.Services.MyCode.Utils.valNull(search)
                           + ", NULL, NULL, NULL, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @UserLogin=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+                + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + ",@ModelName=InvoiceRequestLpoAttachment"
                 + ",@SQL=" + Utils.valNull(search)
                 + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @UserLogin=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+                + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + ",@ModelName=InvoiceRequestLpoAttachment"
                 + ",@SQL=" + Utils.valNull(search)
                 + ",@First=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @UserLogin=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+                + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + ",@ModelName=InvoiceRequestLpoAttachment"
                 + ",@SQL=" + Utils.valNull(search)
                 + ",@Last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @UserLogin=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+                + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + ",@ModelName=InvoiceRequestLpoAttachment"
                 + ",@SQL=" + Utils.valNull(search)
                 + ",@Previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @UserLogin=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+                + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + ",@ModelName=InvoiceRequestLpoAttachment"
                 + ",@SQL=" + Utils.valNull(search)
                 + ",@Next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @UserLogin=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+                + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + (!EntryID_1.HasValue ? "" : " EntryID>=" + Utils.valNull(EntryID_1.ToString(), true))
                 + (!EntryID_2.HasValue ? "" : " EntryID<=" + Utils.valNull(EntryID_2.ToString(), true))
                 + (!InvoiceRequestLpoFK_1.HasValue ? "" : " InvoiceRequestLpoFK>=" + Utils.valNull(InvoiceRequestLpoFK_1.ToString(), true))

@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @Method='ALL'"
             + ",@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-            + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+            + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
             + ",@SysTableID=" + 168            
             + ",@Search=" + MyCode.Utils.valNull(search)
             + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @Method='ROW','I'"
             + ",@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-            + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+            + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
             + ",@SysTableID=" + 168
             + ",@Search=" + MyCode.Utils.valNull(search)
             + ",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @Method='ROW','L'"
             + ",@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-            + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+            + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
             + ",@SysTableID=" + 168
             + ",@Search=" + MyCode.Utils.valNull(search)
             + ",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @Method='ROW','P'"
             + ",@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-            + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+            + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
             + ",@SysTableID=" + 168
             + ",@Search=" + MyCode.Utils.valNull(search)
             + ",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @Method='ROW','N'"
             + ",@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-            + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+            + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
             + ",@SysTableID=" + 168
             + ",@Search=" + MyCode.Utils.valNull(search)
             + ",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
         {
            return "EXEC " + SysDataSP + " @Method='ROW'"
             + ",@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-            + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+            + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
             + ((!EntryID_1.HasValue) ? "" : ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true))
             + ((!EntryID_2.HasValue) ? "" : ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true))
             + ((!ProcessingActionFK_1.HasValue) ? "" : ",@ProcessingActionFK_1=" + MyCode.Utils.valNull(ProcessingActionFK_1.ToString(), true))

@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
 		{
 			return @"EXEC " + SysDataSP + ""
 				+ " @type = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-				+ ", @user = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")
+				+ ", @user = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))
 				+ ", @q = " + MyCode.Utils.valNull(search)
 				+ ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
 				+ ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
 		{
 			return @"EXEC " + SysDataSP + ""
 				+ " @type = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-				+ ", @user = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")
+				+ ", @user = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))
 				+ ", @q = " + MyCode.Utils.valNull(search)
 				+ ", @rowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
 		{
 			return @"EXEC " + SysDataSP + ""
 				+ " @type = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-				+ ", @user = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")
+				+ ", @user = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))
 				+ ", @q = " + MyCode.Utils.valNull(search)
 				+ ", @rowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
 		{
 			return @"EXEC " + SysDataSP + ""
 				+ " @type = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-				+ ", @user = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")
+				+ ", @user = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))
 				+ ", @q = " + MyCode.Utils.valNull(search)
 				+ ", @rowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
 		{
 			return @"EXEC " + SysDataSP + ""
 				+ " @type = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-				+ ", @user = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")
+				+ ", @user = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))
 				+ ", @q = " + MyCode.Utils.valNull(search)
 				+ ", @rowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}

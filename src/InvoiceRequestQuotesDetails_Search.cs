@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
 
             return " exec " + SysDataSP + 
 				" " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
-				" , " + Utils.GetSessionValue(Sessions.SessionID, "0") +
+				" , " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 (EntryID_1 == null ? "" :  " , @x_EntryID_1="  + Utils.valNull(EntryID_1.ToString(), true) ) +
                 ( EntryID_2 == null ? "" :  " , @x_EntryID_2="  + Utils.valNull(EntryID_2.ToString(), true) ) + 
                 (InvoiceRequestQuotesFK_1 == null ? "" :  " , @x_InvoiceRequestQuotesFK_1="  + Utils.valNull(InvoiceRequestQuotesFK_1.ToString(), true) ) +

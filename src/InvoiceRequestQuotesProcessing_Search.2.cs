@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             string searchString =
             SysDataSP +
             " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") +
-            ",@SessionKey=" + Utils.GetSessionValue(Sessions.SessionID, "1") +
+            ",@SessionKey=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +
             (EntryID_1.HasValue ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
             (EntryID_2.HasValue ? ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
             (InvoiceRequestQuotesFK_1.HasValue ? ",@InvoiceRequestQuotesFK_1=" + Utils.valNull(InvoiceRequestQuotesFK_1.ToString(), true) : "") +

@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         {
             if (SysDataSP == null || !Regex.IsMatch(SysDataSP, @"^(\[[^\]]+\]|\w+)(\.(\[[^\]]+\]|\w+))*$"))
                 throw new InvalidOperationException("Invalid stored procedure name.");
-            return "Exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "")
+            return "Exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))
                 + ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) + ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)
                 + ", @InvoiceFK_1=" + Utils.valNull(InvoiceFK_1.ToString(), true) + ", @InvoiceFK_2=" + Utils.valNull(InvoiceFK_2.ToString(), true)
                 + ", @Date_1=" + Utils.valNull(Utils.ToDateString(Date_1)) + ", @Date_2=" + Utils.valNull(Utils.ToDateString(Date_2))

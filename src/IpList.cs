@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
 				+ " @ActionType = 'Select', @TableName = tbipList , @WhereClause = NULL  , @UserEntryID = " 
 				+ Utils.GetSessionValue(Sessions.UserEntryID, "0") 
 				+ " , @SessionID = " 
-				+ Utils.GetSessionValue(Sessions.SessionID, "0")
+				+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + " , @Search = " + Utils.valNull(search) + " "
                 + " , @PageNo = "+ pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) 
 				+ " , @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
 				+ " @ActionType = 'Select', @TableName = tbipList , @WhereClause = NULL  , @UserEntryID = " 
 				+ Utils.GetSessionValue(Sessions.UserEntryID, "0") 
 				+ " , @SessionID = " 
-				+ Utils.GetSessionValue(Sessions.SessionID, "0")
+				+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + " , @Search = " + Utils.valNull(search) 
 				+ " , @RowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
 				+ " @ActionType = 'Select', @TableName = tbipList , @WhereClause = NULL  , @UserEntryID = " 
 				+ Utils.GetSessionValue(Sessions.UserEntryID, "0") 
 				+ " , @SessionID = " 
-				+ Utils.GetSessionValue(Sessions.SessionID, "0")
+				+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + " , @Search = " + Utils.valNull(search) 
 				+ " , @RowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
 				+ " @ActionType = 'Select', @TableName = tbipList , @WhereClause = NULL  , @UserEntryID = " 
 				+ Utils.GetSessionValue(Sessions.UserEntryID, "0") 
 				+ " , @SessionID = " 
-				+ Utils.GetSessionValue(Sessions.SessionID, "0")
+				+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + " , @Search = " + Utils.valNull(search) 
 				+ " , @RowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models
 				+ " @ActionType = 'Select', @TableName = tbipList , @WhereClause = NULL  , @UserEntryID = " 
 				+ Utils.GetSessionValue(Sessions.UserEntryID, "0") 
 				+ " , @SessionID = " 
-				+ Utils.GetSessionValue(Sessions.SessionID, "0")
+				+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + " , @Search = " + Utils.valNull(search) 
 				+ " , @RowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -315,7 +315,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in IpList_Search.cs
         public string Search()
         {
-            return "Exec " + SysDataSP + " @ActionType = 'Select', @TableName = tbipList , @WhereClause = NULL  , @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " , @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + "" + (EntryID_1 == null ? "" : " and EntryID >= " + Utils.valNull(EntryID_1.ToString(), true)) + "" + (EntryID_2 == null ? "" : " and EntryID <= " + Utils.valNull(EntryID_2.ToString(), true)) + "" + (Email_1 == null ? "" : " and Email like " + Utils.valNull(Email_1, false)) + "" + (ipAddress_1 == null ? "" : " and ipAddress like " + Utils.valNull(ipAddress_1, false)) + "" + (AccessDate_1 == null ? "" : " and AccessDate >= " + Utils.valNull(Utils.ToDateString(AccessDate_1))) + "" + (AccessDate_2 == null ? "" : " and AccessDate <= " + Utils.valNull(Utils.ToDateString(AccessDate_2))) + "" + (AccessCount_1 == null ? "" : " and AccessCount >= " + Utils.valNull(AccessCount_1.ToString(), true)) + "" + (AccessCount_2 == null ? "" : " and AccessCount <= " + Utils.valNull(AccessCount_2.ToString(), true)) + "" + (IsBlocked_1 == null ? "" : " and IsBlocked >= " + Utils.valNull(IsBlocked_1.ToString(), true)) + "" + (IsPrivacyAccepted_1 == null ? "" : " and IsPrivacyAccepted >= " + Utils.valNull(IsPrivacyAccepted_1.ToString(), true)) + "";
+            return "Exec " + SysDataSP + " @ActionType = 'Select', @TableName = tbipList , @WhereClause = NULL  , @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " , @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "" + (EntryID_1 == null ? "" : " and EntryID >= " + Utils.valNull(EntryID_1.ToString(), true)) + "" + (EntryID_2 == null ? "" : " and EntryID <= " + Utils.valNull(EntryID_2.ToString(), true)) + "" + (Email_1 == null ? "" : " and Email like " + Utils.valNull(Email_1, false)) + "" + (ipAddress_1 == null ? "" : " and ipAddress like " + Utils.valNull(ipAddress_1, false)) + "" + (AccessDate_1 == null ? "" : " and AccessDate >= " + Utils.valNull(Utils.ToDateString(AccessDate_1))) + "" + (AccessDate_2 == null ? "" : " and AccessDate <= " + Utils.valNull(Utils.ToDateString(AccessDate_2))) + "" + (AccessCount_1 == null ? "" : " and AccessCount >= " + Utils.valNull(AccessCount_1.ToString(), true)) + "" + (AccessCount_2 == null ? "" : " and AccessCount <= " + Utils.valNull(AccessCount_2.ToString(), true)) + "" + (IsBlocked_1 == null ? "" : " and IsBlocked >= " + Utils.valNull(IsBlocked_1.ToString(), true)) + "" + (IsPrivacyAccepted_1 == null ? "" : " and IsPrivacyAccepted >= " + Utils.valNull(IsPrivacyAccepted_1.ToString(), true)) + "";
         }
         #endif
     }

@@ -140,23 +140,23 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { private get; set; } = "dbSys_ErpWebNew_App_Select";
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + " @ModelName='ItemShipment', @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @SearchVal=" + Utils.valNull(search) + ", @PageNo =" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize =" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @ModelName='ItemShipment', @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @SearchVal=" + Utils.valNull(search) + ", @PageNo =" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize =" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @ModelName='ItemShipment', @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @SearchVal=" + Utils.valNull(search) + ", @EntryID=-1, @StartFromEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "exec " + SysDataSP + " @ModelName='ItemShipment', @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @SearchVal=" + Utils.valNull(search) + ", @EntryID=-1, @StartFromEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @ModelName='ItemShipment', @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @SearchVal=" + Utils.valNull(search) + ", @EntryID=-2, @StartFromEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "exec " + SysDataSP + " @ModelName='ItemShipment', @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @SearchVal=" + Utils.valNull(search) + ", @EntryID=-2, @StartFromEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @ModelName='ItemShipment', @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @SearchVal=" + Utils.valNull(search) + ", @EntryID=-3, @StartFromEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "exec " + SysDataSP + " @ModelName='ItemShipment', @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @SearchVal=" + Utils.valNull(search) + ", @EntryID=-3, @StartFromEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @ModelName='ItemShipment', @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @SearchVal=" + Utils.valNull(search) + ", @EntryID=-4, @StartFromEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "exec " + SysDataSP + " @ModelName='ItemShipment', @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @SearchVal=" + Utils.valNull(search) + ", @EntryID=-4, @StartFromEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         #endregion SQL SETTINGS
         #endregion Other Properties
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CustomsDuty>> CustomsDutyItemShipmentFKs(String sqlFilter = "")
         {
-            return DTO.CustomsDuty_X("exec dbSys_ErpWebNew_App_Select @ModelName='CustomsDuty', @SearchThis='ItemShipmentFK=" + this.EntryID.ToString() + "', @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @SearchVal=" + Utils.valNull(sqlFilter) + "");
+            return DTO.CustomsDuty_X("exec dbSys_ErpWebNew_App_Select @ModelName='CustomsDuty', @SearchThis='ItemShipmentFK=" + this.EntryID.ToString() + "', @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @SearchVal=" + Utils.valNull(sqlFilter) + "");
 
         }
 
@@ -271,7 +271,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "exec " + SysDataSP + " @ModelName='ItemShipment', @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+            return "exec " + SysDataSP + " @ModelName='ItemShipment', @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + (!EntryID_1.HasValue ? "" : ", @EntryID=" + Utils.valNull(EntryID_1.ToString(), true) + "")
                 + (EntryID_2.HasValue ? ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) + "" : "")
                 + (!ShipmentFK_1.HasValue ? "" : ", @ShipmentFK=" + Utils.valNull(ShipmentFK_1.ToString(), true) + "")

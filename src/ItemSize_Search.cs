@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return $"EXEC {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID={Utils.GetSessionValue(Sessions.SessionID, "0")}"
+            return $"EXEC {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}"
                 + $"{(EntryID_1.HasValue ? $", @EntryID_1={Utils.valNull(EntryID_1.ToString(),true)}" : "")}"
                 + $"{(EntryID_2.HasValue ? $", @EntryID_2={Utils.valNull(EntryID_2.ToString(), true)}" : "")}"
                 + $"{(ItemSizeName_1 != null ? $", @ItemSizeName_1={Utils.valNull(ItemSizeName_1,false)}" : "")}";

@@ -89,24 +89,24 @@ namespace ErpWeb.Services.Models
 		#region StoreProcedure.
 		public static string ALL(string search = @"", int pageNo = 1, int pageSize = 25)
 		{
-			return @"exec " + SysDataSP + @"_JobApplicantAttachmentType_ALL " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + @", " + MyCode.Utils.valNull(search) + @", " + pageNo.ToString(CultureInfo.InvariantCulture) + @", " + pageSize.ToString(CultureInfo.InvariantCulture);
+			return @"exec " + SysDataSP + @"_JobApplicantAttachmentType_ALL " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + @", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) + @", " + MyCode.Utils.valNull(search) + @", " + pageNo.ToString(CultureInfo.InvariantCulture) + @", " + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowFirst(int id, string search = @"")
 		{
-			return @"exec " + SysDataSP + @"_JobApplicantAttachmentType_RowFirst " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + @", " + MyCode.Utils.valNull(search) + @", " + id.ToString(CultureInfo.InvariantCulture);
+			return @"exec " + SysDataSP + @"_JobApplicantAttachmentType_RowFirst " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + @", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) + @", " + MyCode.Utils.valNull(search) + @", " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = @"")
 		{
-			return @"exec " + SysDataSP + @"_JobApplicantAttachmentType_RowLast " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + @", " + MyCode.Utils.valNull(search) + @", " + id.ToString(CultureInfo.InvariantCulture);
+			return @"exec " + SysDataSP + @"_JobApplicantAttachmentType_RowLast " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + @", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) + @", " + MyCode.Utils.valNull(search) + @", " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = @"")
 		{
-			return @"exec " + SysDataSP + @"_JobApplicantAttachmentType_RowPrevious " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + @", " + MyCode.Utils.valNull(search) + @", " + id.ToString(CultureInfo.InvariantCulture);
+			return @"exec " + SysDataSP + @"_JobApplicantAttachmentType_RowPrevious " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + @", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) + @", " + MyCode.Utils.valNull(search) + @", " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = @"")
 		{
-			return @"exec " + SysDataSP + @"_JobApplicantAttachmentType_RowNext " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + @", " + MyCode.Utils.valNull(search) + @", " + id.ToString(CultureInfo.InvariantCulture);
+			return @"exec " + SysDataSP + @"_JobApplicantAttachmentType_RowNext " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + @", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) + @", " + MyCode.Utils.valNull(search) + @", " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endregion StoreProcedure.
 		#endregion Basic CRUD.

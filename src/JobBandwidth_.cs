@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             + " 'ALL', "
             + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
             + ","
-            + Utils.GetSessionValue(Sessions.SessionID, "-1")
+            + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
             + ", "
             + Utils.valNull(search)
             + ", "
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
             + " 'FIRST', "
             + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
             + ","
-            + Utils.GetSessionValue(Sessions.SessionID, "-1")
+            + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
             + ", "
             + Utils.valNull(search)
             + ", "
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             + " 'LAST', "
             + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
             + ","
-            + Utils.GetSessionValue(Sessions.SessionID, "-1")
+            + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
             + ", "
             + Utils.valNull(search)
             + ", "
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
             + " 'PREVIOUS', "
             + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
             + ","
-            + Utils.GetSessionValue(Sessions.SessionID, "-1")
+            + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
             + ", "
             + Utils.valNull(search)
             + ", "
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
             + " 'NEXT', "
             + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
             + ","
-            + Utils.GetSessionValue(Sessions.SessionID, "-1")
+            + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
             + ", "
             + Utils.valNull(search)
             + ", "
@@ -250,7 +250,7 @@ namespace ErpWeb.Services.Models
             + " 'SEARCH', "
             + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
             + ","
-            + Utils.GetSessionValue(Sessions.SessionID, "-1")
+            + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
             + ", " + Utils.valNull(EntryID_1?.ToString(), true)
             + ", " + Utils.valNull(EntryID_2?.ToString(), true)
             + ", " + Utils.valNull(JobFK_1?.ToString(), true)

@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-				+ ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+				+ ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
 				+ ",@Search=" + Utils.valNull(search)
 				+ ",@Action='ALL'" + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
 				+ ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -205,28 +205,28 @@ namespace ErpWeb.Services.Models
 		public static string RowFirst(int id, string search = "")
 		{
 			return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-				+ ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+				+ ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
 				+ ",@Search=" + Utils.valNull(search)
 				+ ",@Action='RowFirst'" + ",@x=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "")
 		{
 			return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-				+ ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+				+ ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
 				+ ",@Search=" + Utils.valNull(search)
 				+ ",@Action='RowLast'" + ",@x=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-				+ ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+				+ ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
 				+ ",@Search=" + Utils.valNull(search)
 				+ ",@Action='RowPrevious'" + ",@x=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "")
 		{
 			return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-				+ ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+				+ ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
 				+ ",@Search=" + Utils.valNull(search)
 				+ ",@Action='RowNext'" + ",@x=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}

@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
 	return "Exec " + SysDataSP + " "
 	+ "@DataMode=20,"
 	+ "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-	+ "@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+	+ "@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
 	+ (_intID.HasValue ? ",@EntryID1=" + Utils.valNull(_intID.ToString(), true) : "")
 	+ (_intID2.HasValue ? ",@EntryID2=" + Utils.valNull(_intID2.ToString(), true) : "")
 	+ (_intJobFK.HasValue ? ",@JobFK1=" + Utils.valNull(_intJobFK.ToString(), true) : "")

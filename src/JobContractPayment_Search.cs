@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
                 + " SET @rc=0;"
                 + " EXEC @rc=[dbo].[" + SysDataSP + "]"
                 + ", @Emp_EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @Sess_SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @Sess_SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
 
                 + (EntryID_1.HasValue ? ", @S_EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
                 + (EntryID_2.HasValue ? ", @S_EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")

@@ -279,7 +279,7 @@ namespace ErpWeb.Services.Models
 
             return "EXEC " + SysDataSP + @" 'SELECT' 
 				,@UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID,"0") + @"
-				,@SessionID =     " + Utils.GetSessionValue(Sessions.SessionID,"0") + @"
+				,@SessionID =     " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"0")) + @"
 				,@Where = " + Utils.valNull(search) + @"
 				,@PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + @"
 				,@PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture) + @"";
@@ -290,7 +290,7 @@ namespace ErpWeb.Services.Models
 
             return "EXEC " + SysDataSP + @" 'SELECT' 
 				,@UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID,"0") + @"
-				,@SessionID =     " + Utils.GetSessionValue(Sessions.SessionID,"0") + @"
+				,@SessionID =     " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"0")) + @"
 				,@Where = " + Utils.valNull(search) + @" 
                 ,@FirstRow= " + id.ToString(CultureInfo.InvariantCulture) + @"";
         }
@@ -300,7 +300,7 @@ namespace ErpWeb.Services.Models
 
             return "EXEC " + SysDataSP + @" 'SELECT' 
 				,@UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID,"0") + @"
-				,@SessionID =     " + Utils.GetSessionValue(Sessions.SessionID,"0") + @"
+				,@SessionID =     " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"0")) + @"
 				,@Where = " + Utils.valNull(search) + @" 
                 ,@LastRow= " + id.ToString(CultureInfo.InvariantCulture) + @"";
         }
@@ -310,7 +310,7 @@ namespace ErpWeb.Services.Models
 
             return "EXEC " + SysDataSP + @" 'SELECT' 
 				,@UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID,"0") + @"
-				,@SessionID =     " + Utils.GetSessionValue(Sessions.SessionID,"0") + @"
+				,@SessionID =     " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"0")) + @"
 				,@Where = " + Utils.valNull(search) + @" 
                 ,@PreviousRow= " + id.ToString(CultureInfo.InvariantCulture) + @"";
         }
@@ -320,7 +320,7 @@ namespace ErpWeb.Services.Models
 
             return "EXEC " + SysDataSP + @" 'SELECT' 
 				,@UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID,"0") + @"
-				,@SessionID =     " + Utils.GetSessionValue(Sessions.SessionID,"0") + @"
+				,@SessionID =     " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"0")) + @"
 				,@Where = " + Utils.valNull(search) + @" 
                 ,@NextRow= " + id.ToString(CultureInfo.InvariantCulture) + @"";
         }
@@ -444,7 +444,7 @@ namespace ErpWeb.Services.Models
             string _search = "";
             _search = _search + "EXEC " + SysDataSP + @" 'SELECT'
 				,@UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID,"0") + @"
-				,@SessionID =     " + Utils.GetSessionValue(Sessions.SessionID,"0")
+				,@SessionID =     " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"0"))
                 + (EntryID_1 == null ? "" : @"
 				,@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
 				+ (EntryID_2 == null ? "" : @"

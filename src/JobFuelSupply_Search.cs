@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             string theSQLData =
                 "EXEC " + SysDataSP
                 + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                  + (EntryID_1 == null ? "" : (", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)))
                  + (EntryID_2 == null ? "" : (", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)))
                  + (JobFK_1 == null ? "" : (", @JobFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(JobFK_1.ToString(), true)))

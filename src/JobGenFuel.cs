@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
         + "EXEC @return_value = [dbo].[" + SysDataSP + "] "
         + "@Oper = N'ALL', "
         + "@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
-        + "@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
+        + "@SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", "
         + "@Search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", "
         + "@PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", "
         + "@PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture)
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
         + "EXEC @return_value = [dbo].[" + SysDataSP + "] "
         + "@Oper = N'ROW_First', "
         + "@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
-        + "@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
+        + "@SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", "
         + "@Search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", "
         + "@EntryID = " + id.ToString(CultureInfo.InvariantCulture)
         + "";
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
         + "EXEC @return_value = [dbo].[" + SysDataSP + "] "
         + "@Oper = N'ROW_Last', "
         + "@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
-        + "@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
+        + "@SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", "
         + "@Search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", "
         + "@EntryID = " + id.ToString(CultureInfo.InvariantCulture)
         + "";
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
         + "EXEC @return_value = [dbo].[" + SysDataSP + "] "
         + "@Oper = N'ROW_Previous', "
         + "@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
-        + "@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
+        + "@SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", "
         + "@Search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", "
         + "@EntryID = " + id.ToString(CultureInfo.InvariantCulture)
         + "";
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
         + "EXEC @return_value = [dbo].[" + SysDataSP + "] "
         + "@Oper = N'ROW_Next', "
         + "@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
-        + "@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
+        + "@SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", "
         + "@Search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", "
         + "@EntryID = " + id.ToString(CultureInfo.InvariantCulture)
         + "";

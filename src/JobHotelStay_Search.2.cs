@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
         @"EXEC " + SysDataSP +
         " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") +
 #pragma warning disable ET026
-        " ,@UserSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
+        " ,@UserSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) +
         (!this.EntryID_1.HasValue ? "" : " ,@EntryID_1=" + MyCode.Utils.valNull(this.EntryID_1.ToString(), true)) +
         (!this.EntryID_2.HasValue ? "" : " ,@EntryID_2=" + MyCode.Utils.valNull(this.EntryID_2.ToString(), true)) +
         (!this.JobFK_1.HasValue ? "" : " ,@JobFK_1=" + MyCode.Utils.valNull(this.JobFK_1.ToString(), true)) +

@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
         {
             return $"exec {SysDataSP} "
                     + $"@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, "
-                    + $"@SessionID={Utils.GetSessionValue(Sessions.SessionID, "0")}, "
+                    + $"@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}, "
                     + $"@Search={Utils.valNull(search)}, "
                     + $"@PageNo={pageNo.ToString(CultureInfo.InvariantCulture)}, "
                     + $"@PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
         {
             return $"exec {SysDataSP} "
                     + $"@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, "
-                    + $"@SessionID={Utils.GetSessionValue(Sessions.SessionID, "0")}, "
+                    + $"@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}, "
                     + $"@Search={Utils.valNull(search)}, "
                     + $"@First={id.ToString(CultureInfo.InvariantCulture)}";
         }
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
         {
             return $"exec {SysDataSP} "
                     + $"@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, "
-                    + $"@SessionID={Utils.GetSessionValue(Sessions.SessionID, "0")}, "
+                    + $"@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}, "
                     + $"@Search={Utils.valNull(search)}, "
                     + $"@Last={id.ToString(CultureInfo.InvariantCulture)}";
         }
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
         {
             return $"exec {SysDataSP} "
                     + $"@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, "
-                    + $"@SessionID={Utils.GetSessionValue(Sessions.SessionID, "0")}, "
+                    + $"@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}, "
                     + $"@Search={Utils.valNull(search)}, "
                     + $"@Previous={id.ToString(CultureInfo.InvariantCulture)}";
         }
@@ -241,7 +241,7 @@ namespace ErpWeb.Services.Models
         {
             return $"exec {SysDataSP} "
                     + $"@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, "
-                    + $"@SessionID={Utils.GetSessionValue(Sessions.SessionID, "0")}, "
+                    + $"@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}, "
                     + $"@Search={Utils.valNull(search)}, "
                     + $"@Next={id.ToString(CultureInfo.InvariantCulture)}";
         }
@@ -290,7 +290,7 @@ namespace ErpWeb.Services.Models
         {
             return $"exec {SysDataSP} "
             + $"@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, "
-            + $"@SessionID={Utils.GetSessionValue(Sessions.SessionID, "0")}"
+            + $"@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}"
             + (EntryID_1.HasValue ? ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "")
             + (EntryID_2.HasValue ? ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "")
             + (JobFK_1.HasValue ? ", @JobFK_1=" + Utils.valNull(JobFK_1.ToString(), true) : "")

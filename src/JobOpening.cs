@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models {
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"")
-                         + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"")
+                         + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,""))
                          + ",@SearchWhere = " + Utils.valNull(search)
                          + ",@PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                          + ",@PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -137,28 +137,28 @@ namespace ErpWeb.Services.Models {
 
         public static string RowFirst(int id, string search = "") {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"")
-                         + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"")
+                         + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,""))
                          + ",@SearchWhere = " + Utils.valNull(search)
                          + ",@RowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "") {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"")
-                         + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"")
+                         + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,""))
                          + ",@SearchWhere = " + Utils.valNull(search)
                          + ",@RowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "") {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"")
-                         + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"")
+                         + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,""))
                          + ",@SearchWhere = " + Utils.valNull(search)
                          + ", @RowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "") {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"")
-                         + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"")
+                         + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,""))
                          + ",@SearchWhere = " + Utils.valNull(search)
                          + ", @RowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models {
         #if REPEAT // built in JobOpening_SearchModel.cs
         public string Search() {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"")
-                         + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"")
+                         + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,""))
                          + ((!EntryID_1.HasValue) ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
                          + ((!EntryID_2.HasValue) ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
                          + (JobName_1 == null ? "" : ",@JobName_1=" + Utils.valNull(JobName_1, false))

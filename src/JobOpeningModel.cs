@@ -99,26 +99,26 @@ public virtual async Task<ICollection<JobApplicant>> JobApplicantJobOpeningFKs(s
 		#if REPEAT // built in JobOpening.cs
 		public static string ALL(string search = @"", int pageNo = 1, int pageSize = 25)
 		{
-			return @"exec " + SysDataSP + @"_JobOpening_ALL " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + @", " + MyCode.Utils.valNull(search) + @", " + pageNo.ToString(CultureInfo.InvariantCulture) + @", " + pageSize.ToString(CultureInfo.InvariantCulture);
+			return @"exec " + SysDataSP + @"_JobOpening_ALL " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + @", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) + @", " + MyCode.Utils.valNull(search) + @", " + pageNo.ToString(CultureInfo.InvariantCulture) + @", " + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in JobOpening.cs
 		public static string RowFirst(int id, string search = @"")
 		{
-			return @"exec " + SysDataSP + @"_JobOpening_RowFirst " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + @", " + MyCode.Utils.valNull(search) + @", " + id.ToString(CultureInfo.InvariantCulture);
+			return @"exec " + SysDataSP + @"_JobOpening_RowFirst " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + @", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) + @", " + MyCode.Utils.valNull(search) + @", " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = @"")
 		{
-			return @"exec " + SysDataSP + @"_JobOpening_RowLast " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + @", " + MyCode.Utils.valNull(search) + @", " + id.ToString(CultureInfo.InvariantCulture);
+			return @"exec " + SysDataSP + @"_JobOpening_RowLast " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + @", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) + @", " + MyCode.Utils.valNull(search) + @", " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = @"")
 		{
-			return @"exec " + SysDataSP + @"_JobOpening_RowPrevious " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + @", " + MyCode.Utils.valNull(search) + @", " + id.ToString(CultureInfo.InvariantCulture);
+			return @"exec " + SysDataSP + @"_JobOpening_RowPrevious " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + @", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) + @", " + MyCode.Utils.valNull(search) + @", " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = @"")
 		{
-			return @"exec " + SysDataSP + @"_JobOpening_RowNext " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + @", " + MyCode.Utils.valNull(search) + @", " + id.ToString(CultureInfo.InvariantCulture);
+			return @"exec " + SysDataSP + @"_JobOpening_RowNext " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + @", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) + @", " + MyCode.Utils.valNull(search) + @", " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 		#endregion StoreProcedure.

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 		#region Search function
 		public string Search()
 		{
-			string qParameter = @"exec " + SysDataSP + @"_JobOpening_ALL " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1");
+			string qParameter = @"exec " + SysDataSP + @"_JobOpening_ALL " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + @", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"));
 
 			qParameter = qParameter + (EntryID_1 == null ? "" : @", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true));
 			qParameter = qParameter + (EntryID_2 == null ? "" : @", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true));

@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
         #region Search = " SearchString" ;
         public string Search()
         {
-            return $@" exec {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID={Utils.GetSessionValue(Sessions.SessionID, "0")}"
+            return $@" exec {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}"
                 + (!EntryID_1.HasValue ? "" :$", @EntryID_1={Utils.valNull(EntryID_1.ToString(),true)}")
                 + (!EntryID_2.HasValue ? "" :$", @EntryID_2={Utils.valNull(EntryID_2.ToString(),true)}")
                 + (!JobFK_1.HasValue ? "" :$", @JobFK_1={Utils.valNull(JobFK_1.ToString(),true)}")

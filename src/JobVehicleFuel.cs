@@ -159,27 +159,27 @@ namespace ErpWeb.Services.Models
         #region - List Functions
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $@" exec {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID={Utils.GetSessionValue(Sessions.SessionID, "0")}, @search={Utils.valNull(search)}, @pageNumber={pageNo.ToString(CultureInfo.InvariantCulture)}, @pageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
+            return $@" exec {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}, @search={Utils.valNull(search)}, @pageNumber={pageNo.ToString(CultureInfo.InvariantCulture)}, @pageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return $@" exec {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID={Utils.GetSessionValue(Sessions.SessionID, "0")}, @search={Utils.valNull(search)}, @first={id.ToString(CultureInfo.InvariantCulture)}";
+            return $@" exec {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}, @search={Utils.valNull(search)}, @first={id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return $@" exec {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID={Utils.GetSessionValue(Sessions.SessionID, "0")}, @search={Utils.valNull(search)}, @last={id.ToString(CultureInfo.InvariantCulture)}";
+            return $@" exec {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}, @search={Utils.valNull(search)}, @last={id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return $@" exec {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID={Utils.GetSessionValue(Sessions.SessionID, "0")}, @search={Utils.valNull(search)}, @previous={id.ToString(CultureInfo.InvariantCulture)}";
+            return $@" exec {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}, @search={Utils.valNull(search)}, @previous={id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return $@" exec {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID={Utils.GetSessionValue(Sessions.SessionID, "0")}, @search={Utils.valNull(search)}, @next={id.ToString(CultureInfo.InvariantCulture)}";
+            return $@" exec {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}, @search={Utils.valNull(search)}, @next={id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endregion
 

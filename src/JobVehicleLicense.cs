@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP + " 'JobVehicleLicense/ALL', "
                 + GetSessionValue(Sessions.UserEntryID, "1") + ", "
-                + GetSessionValue(Sessions.SessionID, "1") + ", "
+                + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "1")) + ", "
                 + valNull(search) + ", "
                 + pageNo.ToString(CultureInfo.InvariantCulture) + ", "
                 + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP + " 'JobVehicleLicense/RowFirst', "
                 + GetSessionValue(Sessions.UserEntryID, "1") + ", "
-                + GetSessionValue(Sessions.SessionID, "1") + ", "
+                + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "1")) + ", "
                 + valNull(search) + ", "
                 + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP + " 'JobVehicleLicense/RowLast', "
                 + GetSessionValue(Sessions.UserEntryID, "1") + ", "
-                + GetSessionValue(Sessions.SessionID, "1") + ", "
+                + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "1")) + ", "
                 + valNull(search) + ", "
                 + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP + " 'JobVehicleLicense/RowPrevious', "
                 + GetSessionValue(Sessions.UserEntryID, "1") + ", "
-                + GetSessionValue(Sessions.SessionID, "1") + ", "
+                + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "1")) + ", "
                 + valNull(search) + ", "
                 + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP + " 'JobVehicleLicense/RowNext', "
                 + GetSessionValue(Sessions.UserEntryID, "1") + ", "
-                + GetSessionValue(Sessions.SessionID, "1") + ", "
+                + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "1")) + ", "
                 + valNull(search) + ", "
                 + id.ToString(CultureInfo.InvariantCulture);
         }

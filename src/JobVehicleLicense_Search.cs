@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP + " 'JobVehicleLicense/Search', "
                 + GetSessionValue(Sessions.UserEntryID, "1") + ", "
-                + GetSessionValue(Sessions.SessionID, "1")
+                + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "1"))
                 + (EntryID_1 == null ? "" : ", " + valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ", " + valNull(EntryID_2.ToString(), true))
                 + (JobFK_1 == null ? "" : ", " + valNull(JobFK_1.ToString(), true))

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             String JSon = "EXEC " + SysDataSP + " @FormId=" + Utils.GetSessionValue(Sessions.UserEntryID, "1");
-            JSon += ",@SID=" + Utils.GetSessionValue(Sessions.SessionID, "1");
+            JSon += ",@SID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"));
             JSon += (EntryID_1.HasValue) ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "";
             JSon += (EntryID_2.HasValue) ? ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "";
             JSon += (JobFK_1.HasValue) ? ",@JobFK_1=" + Utils.valNull(JobFK_1.ToString(), true) : "";

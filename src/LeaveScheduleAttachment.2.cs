@@ -171,23 +171,23 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in LeaveScheduleAttachment.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return @"EXEC " + SysDataSP + " 'LeaveScheduleAttachment', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP + " 'LeaveScheduleAttachment', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + @", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + " 'LeaveScheduleAttachment', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @RowType='first',@RowKey=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP + " 'LeaveScheduleAttachment', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + @", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @RowType='first',@RowKey=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + " 'LeaveScheduleAttachment', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @RowType='last',@RowKey=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP + " 'LeaveScheduleAttachment', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + @", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @RowType='last',@RowKey=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + " 'LeaveScheduleAttachment', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @RowType='previous',@RowKey=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP + " 'LeaveScheduleAttachment', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + @", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @RowType='previous',@RowKey=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + " 'LeaveScheduleAttachment', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @RowType='next',@RowKey=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP + " 'LeaveScheduleAttachment', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + @", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @RowType='next',@RowKey=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
     }
@@ -266,7 +266,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            string result = @"EXEC " + SysDataSP + " 'LeaveScheduleAttachment', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+            string result = @"EXEC " + SysDataSP + " 'LeaveScheduleAttachment', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
  (!EntryID_1.HasValue ? "" : @" ,@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
  (!EntryID_2.HasValue ? "" : @" ,@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
  (!LeaveScheduleFK_1.HasValue ? "" : @",@LeaveScheduleFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(LeaveScheduleFK_1.ToString(), true)) +

@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             return "EXEC nSysData "
                 + SysDataSP
                 + " @pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @pSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @pSimpleSearch=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ", @pPageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ", @pPageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             return "EXEC nSysData "
                 + SysDataSP
                 + " @pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @pSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @pSimpleSearch=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ", @pRecord=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 ;
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
             return "EXEC nSysData "
                 + SysDataSP
                 + " @pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @pSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @pSimpleSearch=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ", @pRecord=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 ;
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             return "EXEC nSysData "
                 + SysDataSP
                 + " @pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @pSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @pSimpleSearch=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ", @pRecord=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 ;
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             return "EXEC nSysData "
                 + SysDataSP
                 + " @pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @pSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @pSimpleSearch=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ", @pRecord=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 ;

@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " +
                 SysDataSP +
                 " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ",@Criteria=" + Utils.valNull(search) +
                 ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " +
                 SysDataSP +
                 " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ",@Criteria=" + Utils.valNull(search) +
                 ",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " +
                 SysDataSP +
                 " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ",@Criteria=" + Utils.valNull(search) +
                 ",@EntryIDMax=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " +
                 SysDataSP +
                 " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ",@Criteria=" + Utils.valNull(search) +
                 ",@EntryIDPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " +
                 SysDataSP +
                 " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ",@Criteria=" + Utils.valNull(search) +
                 ",@EntryIDNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -274,7 +274,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " +
                 SysDataSP +
                 " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                       ",@EntryID_1=" +  Utils.valNull(EntryID_1.ToString(), true)  +@",@EntryID_2=" +  Utils.valNull(EntryID_2.ToString(), true)  +
 	  ",@LicensedCustomerFK_1=" +  Utils.valNull(LicensedCustomerFK_1.ToString(), true)  +@",@LicensedCustomerFK_2=" +  Utils.valNull(LicensedCustomerFK_2.ToString(), true)  +
 	  ",@AmountDue_1=" +  Utils.valNull(AmountDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)  +@",@AmountDue_2=" +  Utils.valNull(AmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)  +

@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
 			string result =
 				"EXEC " + SysDataSP
 				+ " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-				+ ", @LogOnID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+				+ ", @LogOnID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
 				+ ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString())
 				+ ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString())
 				+ ", @LicenseFeeFK_1=" + Utils.valNull(LicenseFeeFK_1.ToString())

@@ -58,19 +58,19 @@ namespace ErpWeb.Services.Models
 		#endregion
 		#region
 			public static String ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-				return "Exec " + LicenseType.SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") + ",'" + "LicenseType_ALL" + "','','',0" + "," + Utils.valNull(search) + ",0,0,'',''" + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);				
+				return "Exec " + LicenseType.SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ",'" + "LicenseType_ALL" + "','','',0" + "," + Utils.valNull(search) + ",0,0,'',''" + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);				
 			}
 			public static String RowFirst(int id, string search = "") {
-				return "Exec " + LicenseType.SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") + ",'" + "LicenseType_First" + "','','',0" + "," + Utils.valNull(search) + ",0,0,'',''" + ",1,00001," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				return "Exec " + LicenseType.SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ",'" + "LicenseType_First" + "','','',0" + "," + Utils.valNull(search) + ",0,0,'',''" + ",1,00001," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			}
 			public static String RowLast(int id, string search = "") {
-				return "Exec " + LicenseType.SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") + ",'" + "LicenseType_Last" + "','','',0" + "," + Utils.valNull(search) + ",0,0,'',''" + ",1,00001," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				return "Exec " + LicenseType.SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ",'" + "LicenseType_Last" + "','','',0" + "," + Utils.valNull(search) + ",0,0,'',''" + ",1,00001," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			}
 			public static String RowPrevious(int id, string search = "") {
-				return "Exec " + LicenseType.SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") + ",'" + "LicenseType_Previous" + "','','',0" + "," + Utils.valNull(search) + ",0,0,'',''" + ",1,00001," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				return "Exec " + LicenseType.SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ",'" + "LicenseType_Previous" + "','','',0" + "," + Utils.valNull(search) + ",0,0,'',''" + ",1,00001," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			}
 			public static String RowNext(int id, string search = "") {
-				return "Exec " + LicenseType.SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") + ",'" + "LicenseType_Next" + "','','',0" + "," + Utils.valNull(search) + ",0,0,'',''" + ",1,00001," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				return "Exec " + LicenseType.SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ",'" + "LicenseType_Next" + "','','',0" + "," + Utils.valNull(search) + ",0,0,'',''" + ",1,00001," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			}
 		#endregion
 	}
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
 		}
 		public String Search()
 		{
-			return "Exec " + this.SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") 
+			return "Exec " + this.SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) 
 					+ (!this.EntryID_1.HasValue ? "" : ",' ',' < '," + Utils.valNull(this.EntryID_1.ToString(), true)) + (!this.EntryID_2.HasValue ? "" : ",' ',' > '," + Utils.valNull(this.EntryID_2.ToString(), true)) 
 					+ (this.LicenseTypeName_1 == null ? "" : ",' ',' LIKE '," + Utils.valNull(this.LicenseTypeName_1, false));
 		}

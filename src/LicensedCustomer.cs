@@ -200,35 +200,35 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in LicensedCustomer.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + " @A = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " , @B = " + Utils.GetSessionValue(Sessions.SessionID, "") + " , @R = " + Utils.valNull(search) + " , @stmtTopRows = '" + pageNo.ToString(CultureInfo.InvariantCulture) + "' , @stmtOrderBy = default , @p2 = " + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @A = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " , @B = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + " , @R = " + Utils.valNull(search) + " , @stmtTopRows = '" + pageNo.ToString(CultureInfo.InvariantCulture) + "' , @stmtOrderBy = default , @p2 = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         #endif
         
         #if REPEAT // built in LicensedCustomer.2.cs
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @A = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " , @B = " + Utils.GetSessionValue(Sessions.SessionID, "") + " , @R = " + Utils.valNull(search) + " , @C = 'LicensedCustomer' , @S = " + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @A = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " , @B = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + " , @R = " + Utils.valNull(search) + " , @C = 'LicensedCustomer' , @S = " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
         
         #if REPEAT // built in LicensedCustomer.2.cs
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @A = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " , @B = " + Utils.GetSessionValue(Sessions.SessionID, "") + " , @R = " + Utils.valNull(search) + " , @C = 'LicensedCustomer' , @S = " + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @A = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " , @B = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + " , @R = " + Utils.valNull(search) + " , @C = 'LicensedCustomer' , @S = " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
         
         #if REPEAT // built in LicensedCustomer.2.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @A = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " , @B = " + Utils.GetSessionValue(Sessions.SessionID, "") + " , @R = " + Utils.valNull(search) + " , @C = 'LicensedCustomer' , @S = 2 , @_ID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @A = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " , @B = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + " , @R = " + Utils.valNull(search) + " , @C = 'LicensedCustomer' , @S = 2 , @_ID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
         
         #if REPEAT // built in LicensedCustomer.2.cs
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @A = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " , @B = " + Utils.GetSessionValue(Sessions.SessionID, "") + " , @R = " + Utils.valNull(search) + " , @C = 'LicensedCustomer' , @S = 2 , @_ID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @A = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " , @B = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + " , @R = " + Utils.valNull(search) + " , @C = 'LicensedCustomer' , @S = 2 , @_ID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
         #endregion

@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
         {
             return  "EXEC [" + SysDataSP + "] " +
                     Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-                    Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
+                    Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " +
                     Utils.valNull(search) + ", " +
                     "'ALL', " +
                     pageNo.ToString(CultureInfo.InvariantCulture) + ", " +
@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
         {
             return  "EXEC [" + SysDataSP + "] " +
                     Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-                    Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
+                    Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " +
                     Utils.valNull(search) + ", " +
                     "'FIRST', " +
                     id.ToString(CultureInfo.InvariantCulture);
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
         {
             return  "EXEC [" + SysDataSP + "] " +
                     Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-                    Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
+                    Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " +
                     Utils.valNull(search) + ", " +
                     "'LAST', " +
                     id.ToString(CultureInfo.InvariantCulture);
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
         {
             return  "EXEC [" + SysDataSP + "] " +
                     Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-                    Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
+                    Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " +
                     Utils.valNull(search) + ", " +
                     "'PREV', " +
                     id.ToString(CultureInfo.InvariantCulture);
@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
         {
             return  "EXEC [" + SysDataSP + "] " +
                     Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-                    Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
+                    Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " +
                     Utils.valNull(search) + ", " +
                     "'NEXT', " +
                     id.ToString(CultureInfo.InvariantCulture);

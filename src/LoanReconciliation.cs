@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             return @"
                     EXEC " + SysDataSP + @"
                         @SysUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                        + ", @SysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1")
+                        + ", @SysSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                         + ", @EntryID_1 = " + Utils.valNull(search)
                         + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                         + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + SysDataSP + @"
                         @SysUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                        + ", @SysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1")
+                        + ", @SysSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                         + ", @EntryID_1 = " + Utils.valNull(search)
                         + ", @EntryID_2 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + SysDataSP + @"
                         @SysUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                        + ", @SysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1")
+                        + ", @SysSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                         + ", @EntryID_1 = " + Utils.valNull(search)
                         + ", @EntryID_3 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + SysDataSP + @"
                         @SysUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                        + ", @SysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1")
+                        + ", @SysSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                         + ", @EntryID_1 = " + Utils.valNull(search)
                         + ", @EntryID_4 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + SysDataSP + @"
                         @SysUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                        + ", @SysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1")
+                        + ", @SysSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                         + ", @EntryID_1 = " + Utils.valNull(search)
                         + ", @EntryID_5 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

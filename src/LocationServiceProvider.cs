@@ -329,7 +329,7 @@ namespace ErpWeb.Services.Models {
 		{
 			return "EXEC " + LocationServiceProvider.SysDataSP + " " 
 				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", "
-				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ", "
+				+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ", "
 				+ "LocationServiceProvider_All, @pFilter=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", "
 				+ "@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +", "
 				+ "@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -338,7 +338,7 @@ namespace ErpWeb.Services.Models {
 		{
 			return "EXEC " + LocationServiceProvider.SysDataSP + " " 
 				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", "
-				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ", "
+				+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ", "
 				+ "LocationServiceProvider_All, @pFilter=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "," 
 				+ "@pUpTo=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -346,7 +346,7 @@ namespace ErpWeb.Services.Models {
 		{
 			return "EXEC " + LocationServiceProvider.SysDataSP + " " 
 				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", "
-				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ", "
+				+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ", "
 				+ "LocationServiceProvider_All, @pFilter=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "," 
 				+ "@pFrom=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -354,7 +354,7 @@ namespace ErpWeb.Services.Models {
 		{
 			return "EXEC " + LocationServiceProvider.SysDataSP + " " 
 					+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", "
-					+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ", "
+					+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ", "
 					+ "LocationServiceProvider_All, @pFilter=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "," 
 					+ "@pPrevious=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -362,7 +362,7 @@ namespace ErpWeb.Services.Models {
 		{
 			return "EXEC " + LocationServiceProvider.SysDataSP + " " 
 					+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", "
-					+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ", "
+					+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ", "
 					+ "LocationServiceProvider_All, @pFilter=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "," 
 					+ "@pNext=" + id.ToString(CultureInfo.InvariantCulture);
 		}

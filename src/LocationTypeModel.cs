@@ -100,27 +100,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return @"EXEC " + SysDataSP + @" @DataContext=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + @", @SearchText=" + Utils.valNull(search) + @", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP + @" @DataContext=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + @", @SearchText=" + Utils.valNull(search) + @", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + @" @DataContext=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + @", @SearchText=" + Utils.valNull(search) + @", @IdFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP + @" @DataContext=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + @", @SearchText=" + Utils.valNull(search) + @", @IdFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + @" @DataContext=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + @", @SearchText=" + Utils.valNull(search) + @", @IdLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP + @" @DataContext=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + @", @SearchText=" + Utils.valNull(search) + @", @IdLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + @" @DataContext=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + @", @SearchText=" + Utils.valNull(search) + @", @IdPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP + @" @DataContext=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + @", @SearchText=" + Utils.valNull(search) + @", @IdPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + @" @DataContext=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + @", @SearchText=" + Utils.valNull(search) + @", @IdNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP + @" @DataContext=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + @", @SearchText=" + Utils.valNull(search) + @", @IdNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }

@@ -72,11 +72,11 @@ namespace ErpWeb.Services.Models
 		#endif
 
 		#if REPEAT // built in LucBuildingAttachmentType.2.cs
-		public static string ALL(string search="", int pageNo=1, int pageSize=25){ return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID,"-1")},{Utils.GetSessionValue(Sessions.SessionID,"-1")},{Utils.valNull(search)},{pageNo.ToString(CultureInfo.InvariantCulture)},{pageSize.ToString(CultureInfo.InvariantCulture)}";}
-		public static string RowFirst(int id, string search=""){ return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID,"-1")},{Utils.GetSessionValue(Sessions.SessionID,"-1")},{Utils.valNull(search)},0,0, {id.ToString(CultureInfo.InvariantCulture)}";}
-		public static string RowLast(int id, string search=""){ return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID,"-1")},{Utils.GetSessionValue(Sessions.SessionID,"-1")},{Utils.valNull(search)},0,0, 0.1, {id.ToString(CultureInfo.InvariantCulture)}";}
-		public static string RowPrevious(int id, string search=""){ return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID,"-1")},{Utils.GetSessionValue(Sessions.SessionID,"-1")},{Utils.valNull(search)},0,0, 0.2, {id.ToString(CultureInfo.InvariantCulture)}";}
-		public static string RowNext(int id, string search=""){ return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID,"-1")},{Utils.GetSessionValue(Sessions.SessionID,"-1")},{Utils.valNull(search)},0,0, 0.3, {id.ToString(CultureInfo.InvariantCulture)}";}
+		public static string ALL(string search="", int pageNo=1, int pageSize=25){ return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID,"-1")},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"-1"))},{Utils.valNull(search)},{pageNo.ToString(CultureInfo.InvariantCulture)},{pageSize.ToString(CultureInfo.InvariantCulture)}";}
+		public static string RowFirst(int id, string search=""){ return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID,"-1")},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"-1"))},{Utils.valNull(search)},0,0, {id.ToString(CultureInfo.InvariantCulture)}";}
+		public static string RowLast(int id, string search=""){ return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID,"-1")},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"-1"))},{Utils.valNull(search)},0,0, 0.1, {id.ToString(CultureInfo.InvariantCulture)}";}
+		public static string RowPrevious(int id, string search=""){ return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID,"-1")},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"-1"))},{Utils.valNull(search)},0,0, 0.2, {id.ToString(CultureInfo.InvariantCulture)}";}
+		public static string RowNext(int id, string search=""){ return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID,"-1")},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"-1"))},{Utils.valNull(search)},0,0, 0.3, {id.ToString(CultureInfo.InvariantCulture)}";}
 		#endif
 
 	}
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
 
 		public string Search()
 		{
-			return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID,"-1")},{Utils.GetSessionValue(Sessions.SessionID,"-1")}" 
+			return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID,"-1")},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"-1"))}" 
 				+$@"{"," + Utils.valNull(EntryID_1?.ToString(), true)}{"," + Utils.valNull(EntryID_2?.ToString(), true)}{(LucBuildingAttachmentTypeName_1==null? "" : ",'" + Utils.valNull(LucBuildingAttachmentTypeName_1, false))}{(IsRequired_1==null? "" : ",'" + Utils.valNull(IsRequired_1.ToString(), true))}" 
 			+"";
 		}

@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
 			#region Retrieve results
 			return "EXEC " + SysDataSP + " " +
 				MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "," +
-				MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
+				MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) +
 				(EntryID_1 != null ? ", @1stEntryIDTextBox" + "=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
 				(EntryID_2 != null ? ", @2ndEntryIDTextBox" + "=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +
 				(LucBuildingFK_1 != null ? ", @1stLucBuildingFKTextBox" + "=" + MyCode.Utils.valNull(LucBuildingFK_1.ToString(), true) : "") +

@@ -152,27 +152,27 @@ namespace ErpWeb.Services.Models
         #region DTO Procedures
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + ".[dbo].[spLucRate] " + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "  ,@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+            return "EXEC " + SysDataSP + ".[dbo].[spLucRate] " + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "  ,@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + " , @Search= " + Utils.valNull(search) + " , @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + " , @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + ".[dbo].[spLucRate] " + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "  ,@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+            return "EXEC " + SysDataSP + ".[dbo].[spLucRate] " + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "  ,@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + " , @Search= " + Utils.valNull(search) + " , @FirstRow=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + ".[dbo].[spLucRate] " + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "  ,@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+            return "EXEC " + SysDataSP + ".[dbo].[spLucRate] " + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "  ,@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + " , @Search= " + Utils.valNull(search) + " , @LastRow=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + ".[dbo].[spLucRate] " + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "  ,@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+            return "EXEC " + SysDataSP + ".[dbo].[spLucRate] " + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "  ,@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + " , @Search= " + Utils.valNull(search) + " , @PreviousRow=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + ".[dbo].[spLucRate] " + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "  ,@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+            return "EXEC " + SysDataSP + ".[dbo].[spLucRate] " + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "  ,@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + " , @Search= " + Utils.valNull(search) + " , @NextRow=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endregion
@@ -246,7 +246,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "EXEC " + SysDataSP + ".[dbo].[spLucRate] " + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "  ,@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+            return "EXEC " + SysDataSP + ".[dbo].[spLucRate] " + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "  ,@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
 
                 + (EntryID_1.HasValue ? ", @EntryID1=" + Utils.valNull(EntryID_1.ToString(), true) : "")
                 + (EntryID_2.HasValue ? ", @EntryID2=" + Utils.valNull(EntryID_2.ToString(), true) : "")

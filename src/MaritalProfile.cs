@@ -128,27 +128,27 @@ namespace ErpWeb.Services.Models
         #region DTO Procedures
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + ".[dbo].[spMaritalProfile] " + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "  ,@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+            return "EXEC " + SysDataSP + ".[dbo].[spMaritalProfile] " + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "  ,@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + " , @Search= " + Utils.valNull(search) + " , @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + " , @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + ".[dbo].[spMaritalProfile] " + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "  ,@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+            return "EXEC " + SysDataSP + ".[dbo].[spMaritalProfile] " + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "  ,@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + " , @Search= " + Utils.valNull(search) + " , @FirstRow=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + ".[dbo].[spMaritalProfile] " + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "  ,@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+            return "EXEC " + SysDataSP + ".[dbo].[spMaritalProfile] " + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "  ,@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + " , @Search= " + Utils.valNull(search) + " , @LastRow=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + ".[dbo].[spMaritalProfile] " + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "  ,@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+            return "EXEC " + SysDataSP + ".[dbo].[spMaritalProfile] " + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "  ,@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + " , @Search= " + Utils.valNull(search) + " , @PreviousRow=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + ".[dbo].[spMaritalProfile] " + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "  ,@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+            return "EXEC " + SysDataSP + ".[dbo].[spMaritalProfile] " + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "  ,@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + " , @Search= " + Utils.valNull(search) + " , @NextRow=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endregion

@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         #if REPEAT // built in GeneratedModels.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
-        {   return "; exec " + SysDataSP + " @UserMasterID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"0") +",@SessionKey="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"0") + ",@search="+ ErpWeb.Services.MyCode.Utils.valNull(search) + ",@PageNo="+pageNo.ToString(CultureInfo.InvariantCulture)+",@PageSize="+pageSize.ToString(CultureInfo.InvariantCulture);
+        {   return "; exec " + SysDataSP + " @UserMasterID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"0") +",@SessionKey="+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"0")) + ",@search="+ ErpWeb.Services.MyCode.Utils.valNull(search) + ",@PageNo="+pageNo.ToString(CultureInfo.InvariantCulture)+",@PageSize="+pageSize.ToString(CultureInfo.InvariantCulture);
         }
         #endif
         
@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
         /// </summary> 
         #if REPEAT // built in GeneratedModels.cs
         public static string RowFirst(int id, string search = "")
-        {   return "; exec " + SysDataSP + " @UserMasterID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"0") +",@SessionKey="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"0") + ",@search="+ ErpWeb.Services.MyCode.Utils.valNull(search) + ",@filterID="+id.ToString(CultureInfo.InvariantCulture);
+        {   return "; exec " + SysDataSP + " @UserMasterID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"0") +",@SessionKey="+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"0")) + ",@search="+ ErpWeb.Services.MyCode.Utils.valNull(search) + ",@filterID="+id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
         /// <summary>
@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
         /// </summary> 
         #if REPEAT // built in GeneratedModels.cs
         public static string RowLast(int id, string search = "")
-        {   return "; exec " + SysDataSP + " @UserMasterID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"0") +",@SessionKey="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"0") + ",@search="+ ErpWeb.Services.MyCode.Utils.valNull(search) + ",@atID="+id.ToString(CultureInfo.InvariantCulture);
+        {   return "; exec " + SysDataSP + " @UserMasterID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"0") +",@SessionKey="+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"0")) + ",@search="+ ErpWeb.Services.MyCode.Utils.valNull(search) + ",@atID="+id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
         /// <summary>
@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
         /// </summary> 
         #if REPEAT // built in GeneratedModels.cs
         public static string RowPrevious(int id, string search = "")
-        {   return "; exec " + SysDataSP + " @UserMasterID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"0") +",@SessionKey="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"0") + ",@search="+ ErpWeb.Services.MyCode.Utils.valNull(search) + ",@atID="+id.ToString(CultureInfo.InvariantCulture);
+        {   return "; exec " + SysDataSP + " @UserMasterID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"0") +",@SessionKey="+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"0")) + ",@search="+ ErpWeb.Services.MyCode.Utils.valNull(search) + ",@atID="+id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
         /// <summary>
@@ -244,7 +244,7 @@ namespace ErpWeb.Services.Models
         /// </summary> 
         #if REPEAT // built in GeneratedModels.cs
         public static string RowNext(int id, string search = "")
-        {   return "; exec " + SysDataSP + " @UserMasterID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"0") +",@SessionKey="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"0") + ",@search="+ ErpWeb.Services.MyCode.Utils.valNull(search) + ",@atID="+id.ToString(CultureInfo.InvariantCulture);
+        {   return "; exec " + SysDataSP + " @UserMasterID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"0") +",@SessionKey="+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"0")) + ",@search="+ ErpWeb.Services.MyCode.Utils.valNull(search) + ",@atID="+id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
  }

@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         #if REPEAT // built in GeneratedModels.cs
         public string Search()
-        {   return "; exec " + SysDataSP + " @UserMasterID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"0") +",@SessionKey="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"0") 
+        {   return "; exec " + SysDataSP + " @UserMasterID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"0") +",@SessionKey="+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"0")) 
             + "" + (EntryID_1.HasValue ? ",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
             + "" + (EntryID_2.HasValue ? ",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
             + "" + (StatusName_1 == null ? "" : ",@StatusName_1=" + ErpWeb.Services.MyCode.Utils.valNull(StatusName_1))

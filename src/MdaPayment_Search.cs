@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
             Where += " Where\r\n ";
 
             Where += "(1=1) " + "--UserEntryFK: " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "\r\n";
-            Where += Environment.NewLine + "and " + "PrjMda.SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0");
+            Where += Environment.NewLine + "and " + "PrjMda.SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"));
 
 
 			Where += !EntryID_1.HasValue ? "" : ("\r\n And MdaPayment.EntryID >= " + MyCode.Utils.valNull(EntryID_1.ToString(), true));

@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP + " '_All'" +
                 ", @SysUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") +
-                ", @SysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") +
+                ", @SysSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) +
                 ", @Search = " + Utils.valNull(search) +
                 ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) +
                 ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP + " '_First'" +
                 ", @SysUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") +
-                ", @SysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") +
+                ", @SysSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) +
                 ", @Search = " + Utils.valNull(search) +
                 ", @key_EntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP + " '_Last'" +
                 ", @SysUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") +
-                ", @SysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") +
+                ", @SysSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) +
                 ", @Search = " + Utils.valNull(search) +
                 ", @key_EntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP + " '_Previous'" +
                 ", @SysUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") +
-                ", @SysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") +
+                ", @SysSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) +
                 ", @Search = " + Utils.valNull(search) +
                 ", @key_EntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP + " '_Next'" +
                 ", @SysUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") +
-                ", @SysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") +
+                ", @SysSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) +
                 ", @Search = " + Utils.valNull(search) +
                 ", @key_EntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }

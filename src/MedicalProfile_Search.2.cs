@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP + " '_Search'" +
                 ", @SysUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") +
-                ", @SysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") +
+                ", @SysSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) +
                 (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
                 (NoncorporateFK_1 == null ? "" : ", @NoncorporateFK_1 = " + Utils.valNull(NoncorporateFK_1.ToString(), true)) +

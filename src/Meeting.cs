@@ -373,7 +373,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 
             return ""
-                + "EXEC " + SysDataSP + " @Provider = 'sqlite',@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @UserSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @ModelName = 'Meeting', @Mode = 'ALL', @Search = " + Utils.valNull(search) + ", @FirstRow = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @LastRow = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + "EXEC " + SysDataSP + " @Provider = 'sqlite',@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @UserSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @ModelName = 'Meeting', @Mode = 'ALL', @Search = " + Utils.valNull(search) + ", @FirstRow = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @LastRow = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         /// <summary>
         ///  Æ Get the first of EntryID (1..n)
@@ -381,7 +381,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "") {
 
             return ""
-                + "EXEC " + SysDataSP + " @Provider = 'sqlite',@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @UserSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @ModelName = 'Meeting', @Mode = 'FIRST', @Search = " + Utils.valNull(search) + ", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + "EXEC " + SysDataSP + " @Provider = 'sqlite',@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @UserSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @ModelName = 'Meeting', @Mode = 'FIRST', @Search = " + Utils.valNull(search) + ", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         /// <summary>
         ///  Æ Get the last of EntryID (1..n)
@@ -389,7 +389,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "") {
 
             return ""
-                + "EXEC " + SysDataSP + " @Provider = 'sqlite',@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @UserSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @ModelName = 'Meeting', @Mode = 'LAST', @Search = " + Utils.valNull(search) + ", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + "EXEC " + SysDataSP + " @Provider = 'sqlite',@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @UserSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @ModelName = 'Meeting', @Mode = 'LAST', @Search = " + Utils.valNull(search) + ", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         /// <summary>
         ///  Æ Get previous versus EntryID (1..n)
@@ -397,7 +397,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "") {
 
             return ""
-                + "EXEC " + SysDataSP + " @Provider = 'sqlite',@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @UserSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @ModelName = 'Meeting', @Mode = 'PREVIOUS', @Search = " + Utils.valNull(search) + ", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + "EXEC " + SysDataSP + " @Provider = 'sqlite',@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @UserSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @ModelName = 'Meeting', @Mode = 'PREVIOUS', @Search = " + Utils.valNull(search) + ", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         /// <summary>
         ///  Æ Get next versus EntryID (1..n)
@@ -405,7 +405,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "") {
 
             return ""
-                + "EXEC " + SysDataSP + " @Provider = 'sqlite',@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @UserSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @ModelName = 'Meeting', @Mode = 'NEXT', @Search = " + Utils.valNull(search) + ", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + "EXEC " + SysDataSP + " @Provider = 'sqlite',@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @UserSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @ModelName = 'Meeting', @Mode = 'NEXT', @Search = " + Utils.valNull(search) + ", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     }
 }

@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
             => "Exec " + SysDataSP +
             " @EntryID=0" +
             ",@UserEntryID=" + GetSessionValue(Sessions.UserEntryID, "") +
-            ",@SessionID=" + GetSessionValue(Sessions.SessionID, "") +
+            ",@SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "")) +
             ",@ActionID=6,@Search=" + valNull(search) +
             ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
             ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
             => "Exec " + SysDataSP +
             " @EntryID=0" +
             ",@UserEntryID=" + GetSessionValue(Sessions.UserEntryID, "") +
-            ",@SessionID=" + GetSessionValue(Sessions.SessionID, "") +
+            ",@SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "")) +
             ",@ActionID=6,@Search=" + valNull(search) +
             ",@First=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
             => "Exec " + SysDataSP +
             " @EntryID=0" +
             ",@UserEntryID=" + GetSessionValue(Sessions.UserEntryID, "") +
-            ",@SessionID=" + GetSessionValue(Sessions.SessionID, "") +
+            ",@SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "")) +
             ",@ActionID=6,@Search=" + valNull(search) +
             ",@Last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
             => "Exec " + SysDataSP +
             " @EntryID=0" +
             ",@UserEntryID=" + GetSessionValue(Sessions.UserEntryID, "") +
-            ",@SessionID=" + GetSessionValue(Sessions.SessionID, "") +
+            ",@SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "")) +
             ",@ActionID=6,@Search=" + valNull(search) +
             ",@Previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
             => "Exec " + SysDataSP +
             " @EntryID=0" +
             ",@UserEntryID=" + GetSessionValue(Sessions.UserEntryID, "") +
-            ",@SessionID=" + GetSessionValue(Sessions.SessionID, "") +
+            ",@SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "")) +
             ",@ActionID=6,@Search=" + valNull(search) +
             ",@Next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 

@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             string s = " Exec " + SysDataSP + " @intUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "");
-            s += " ,@intSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "");
+            s += " ,@intSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, ""));
             s += (EntryID_1.HasValue ? " ,@intEntryID1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
            + (EntryID_2.HasValue ? " ,@intEntryID2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "");
             s += (MeetingFK_1 != null ? " ,@intMeetingFK_1=" + MyCode.Utils.valNull(MeetingFK_1.ToString(), true) : "")

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             return "Exec " + this.SysDataSP+
             " @EntryID=0" +
             ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
-            ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") +
+            ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) +
             (EntryID_1 == null ? "" : (",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))) +
             (EntryID_2 == null ? "" : (",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))) +
             (MeetingFK_1 == null ? "" : (",@MeetingFK_1=" + Utils.valNull(MeetingFK_1.ToString(), true))) +

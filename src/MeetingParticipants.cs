@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models {
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 			return "EXEC " + SysDataSP
 					+ " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-					+ ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
+					+ ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
 					+ ",@Search = " + Utils.valNull(search)
 					+ ",@PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
 					+ ",@PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models {
 		public static string RowFirst(int id, string search = "") {
 			return "EXEC " + SysDataSP
 					+ " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-					+ ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
+					+ ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
 					+ ",@Search = " + Utils.valNull(search)
 					+ ",@EntryIDFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models {
 		public static string RowLast(int id, string search = "") {
 			return "EXEC " + SysDataSP
 					+ " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-					+ ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
+					+ ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
 					+ ",@Search = " + Utils.valNull(search)
 					+ ",@EntryIDLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models {
 		public static string RowPrevious(int id, string search = "") {
 			return "EXEC " + SysDataSP
 					+ " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-					+ ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
+					+ ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
 					+ ",@Search = " + Utils.valNull(search)
 					+ ",@EntryIDPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models {
 		public static string RowNext(int id, string search = "") {
 			return "EXEC " + SysDataSP
 					+ " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-					+ ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
+					+ ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
 					+ ",@Search = " + Utils.valNull(search)
 					+ ",@EntryIDNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}

@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP +
                 " @For=SysData" +
                 ",@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") +
-                ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
+                ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) +
                 ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                 ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP +
                 " @For=SysData" +
                 ",@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") +
-                ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
+                ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) +
                 ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                 ",@RowFirst=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP +
                 " @For=SysData" +
                 ",@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") +
-                ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
+                ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) +
                 ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                 ",@RowLast=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP +
                 " @For=SysData" +
                 ",@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") +
-                ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
+                ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) +
                 ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                 ",@RowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP +
                 " @For=SysData" +
                 ",@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") +
-                ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
+                ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) +
                 ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                 ",@RowNext=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
         {
             string s = "EXEC " + SysDataSP + " @For=SysData,@UserEntryID=" +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") +
-                ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
+                ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, ""))
 
                 + (EntryID_1.HasValue ? ",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
                 + (EntryID_2.HasValue ? ",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")

@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models {
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 			return "EXEC " + SysDataSP
 					+ " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-					+ ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
+					+ ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
 					+ ",@Search = " + Utils.valNull(search)
 					+ ",@PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
 					+ ",@PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models {
 		public static string RowFirst(int id, string search = "") {
 			return "EXEC " + SysDataSP
 					+ " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-					+ ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
+					+ ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
 					+ ",@Search = " + Utils.valNull(search)
 					+ ",@EntryIDFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models {
 		public static string RowLast(int id, string search = "") {
 			return "EXEC " + SysDataSP
 					+ " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-					+ ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
+					+ ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
 					+ ",@Search = " + Utils.valNull(search)
 					+ ",@EntryIDLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models {
 		public static string RowPrevious(int id, string search = "") {
 			return "EXEC " + SysDataSP
 					+ " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-					+ ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
+					+ ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
 					+ ",@Search = " + Utils.valNull(search)
 					+ ",@EntryIDPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models {
 		public static string RowNext(int id, string search = "") {
 			return "EXEC " + SysDataSP
 					+ " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-					+ ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
+					+ ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
 					+ ",@Search = " + Utils.valNull(search)
 					+ ",@EntryIDNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}

@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
 			return "exec " + SysDataSP + " @Action=" +
 				"'ALL'" +
 				", @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
-				", @_SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+				", @_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) +
 				", @Search=" + Utils.valNull(search) +
 				", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
 				", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
 			return "exec " + SysDataSP + " @Action=" +
 				"'RowFirst'" +
 				", @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
-				", @_SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+				", @_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) +
                 ", @Search=" + Utils.valNull(search) +
                 ", @First_ID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
 			return "exec " + SysDataSP + " @Action=" +
 				"'RowLast'" +
 				", @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
-				", @_SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+				", @_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) +
                 ", @Search=" + Utils.valNull(search) +
                 ", @Last_ID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
 			return "exec " + SysDataSP + " @Action=" +
 				"'RowPrevious'" +
 				", @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
-				", @_SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+				", @_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) +
                 ", @Search=" + Utils.valNull(search) +
                 ", @Previous_ID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
 			return "exec " + SysDataSP + " @Action=" +
 				"'RowNext'" +
 				", @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
-				", @_SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+				", @_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) +
                 ", @Search=" + Utils.valNull(search) +
                 ", @Next_ID=" + id.ToString(CultureInfo.InvariantCulture);
 		}

@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
             return "exec " + MembershipNoncorporateBilling.SysDataSP + " 1,"
                     + "'if(1=0)p0.joincode=p0.entrycode'," 
                     + "" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," 
-                    + "" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ","
+                    + "" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ","
                     + "null,"
                     + MyCode.Utils.valNull(search) + ","
                     + pageNo.ToString(CultureInfo.InvariantCulture) + ","
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             return "exec " + MembershipNoncorporateBilling.SysDataSP + " 1,"
                     + "'if(1=0)p0.joincode=p0.entrycode'," 
                     + "" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-                    + "" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ","
+                    + "" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ","
                     + "null,"
                     + MyCode.Utils.valNull(search) + ","
                     + "1," 
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             return "exec " + MembershipNoncorporateBilling.SysDataSP + " 1,"
                     + "'if(1=0)p0.joincode=p0.entrycode'," 
                     + "" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-                    + "" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ","
+                    + "" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ","
                     + "null,"
                     + MyCode.Utils.valNull(search) + ",'1000000'," + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
             return "exec " + MembershipNoncorporateBilling.SysDataSP + " 1,"
                     + "'if(1=0)p0.joincode=p0.entrycode'," 
                     + "" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-                    + "" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ","
+                    + "" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ","
                     + "null,"
                     + MyCode.Utils.valNull(search) + ",'1000000'," + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
             return "exec " + MembershipNoncorporateBilling.SysDataSP + " 1,"
                     + "'if(1=0)p0.joincode=p0.entrycode'," 
                     + "" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-                    + "" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ","
+                    + "" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ","
                     + "null,"
                     + MyCode.Utils.valNull(search) + ",'1000000'," + id.ToString(CultureInfo.InvariantCulture);
         }

@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             return "exec " + MembershipNoncorporateBillingPayments.SysDataSP + " 1,"
                     + "'if(1=0)p0.joincode=p0.entrycode'," 
                     + "" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," 
-                    + "" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ","
+                    + "" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ","
                     + "null,"
                     + MyCode.Utils.valNull(search) + ","
                     + pageNo.ToString(CultureInfo.InvariantCulture) + ","
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             return "exec " + MembershipNoncorporateBillingPayments.SysDataSP + " 1,"
                     + "'if(1=0)p0.joincode=p0.entrycode'," 
                     + "" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-                    + "" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ","
+                    + "" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ","
                     + "null,"
                     + MyCode.Utils.valNull(search) + ","
                     + "1," 
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             return "exec " + MembershipNoncorporateBillingPayments.SysDataSP + " 1,"
                     + "'if(1=0)p0.joincode=p0.entrycode'," 
                     + "" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-                    + "" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ","
+                    + "" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ","
                     + "null,"
                     + MyCode.Utils.valNull(search) + ",'1000000'," + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
             return "exec " + MembershipNoncorporateBillingPayments.SysDataSP + " 1,"
                     + "'if(1=0)p0.joincode=p0.entrycode'," 
                     + "" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-                    + "" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ","
+                    + "" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ","
                     + "null,"
                     + MyCode.Utils.valNull(search) + ",'1000000'," + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             return "exec " + MembershipNoncorporateBillingPayments.SysDataSP + " 1,"
                     + "'if(1=0)p0.joincode=p0.entrycode'," 
                     + "" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-                    + "" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ","
+                    + "" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ","
                     + "null,"
                     + MyCode.Utils.valNull(search) + ",'1000000'," + id.ToString(CultureInfo.InvariantCulture);
         }

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP + " 1,"
                     + "'if(1=0)p0.joincode=p0.entrycode'," 
                     + "" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-                    + "" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                    + "" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                     + (!EntryID_1.HasValue ? "" : " WHERE and main.EntryID >= " + MyCode.Utils.valNull(EntryID_1.ToString(), true) + "") 
                     + (!EntryID_2.HasValue ? "" : " WHERE and main.EntryID <= " + MyCode.Utils.valNull(EntryID_2.ToString(), true) + "") 
                     + (!MembershipNoncorporateFK_1.HasValue ? "" : " WHERE and main.MembershipNoncorporateFK >= " + MyCode.Utils.valNull(MembershipNoncorporateFK_1.ToString(), true)) 

@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
                 + " "
                 + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
                 + ","
-                + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                  + "," + Utils.valNull(EntryID_1?.ToString(), true)
                  + "," + Utils.valNull(EntryID_2?.ToString(), true)
                  + "," + Utils.valNull(MemberNoncorporateFK_1?.ToString(), true)

@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
 		{
 			return await Models.MenuAssign.FromSqlAsync($@"EXEC {SysDataSP} " +
 			$"@UserID = {Utils.GetSessionValue(Sessions.UserEntryID,"")}," +
-			$"@SessionID = {Utils.GetSessionValue(Sessions.SessionID,"")}, " +
+			$"@SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,""))}, " +
 			$"@RelationType = 'MenuAssignMenuRoleFKs' " +
 			$", @MenuRoleFK_1 = {EntryID} " +
 			(string.IsNullOrEmpty(sqlFilter) ? "" : $", @_sqlFilter_ = '{sqlFilter.Replace("'", "''")}' "));
@@ -69,35 +69,35 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in MenuRole.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return $@"EXEC {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID,"")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID,"")}, @Search = N{Utils.valNull(search)}, @PageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @PageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $@"EXEC {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID,"")}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,""))}, @Search = N{Utils.valNull(search)}, @PageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @PageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		#endif
 
 		#if REPEAT // built in MenuRole.2.cs
 		public static string RowFirst(int id, string search = "")
 		{
-			return $@"EXEC {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID,"")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID,"")}, @Search = N{Utils.valNull(search)}, @ForceRowFK = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $@"EXEC {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID,"")}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,""))}, @Search = N{Utils.valNull(search)}, @ForceRowFK = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		#endif
 
 		#if REPEAT // built in MenuRole.2.cs
 		public static string RowLast(int id, string search = "")
 		{
-			return $@"EXEC {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID,"")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID,"")}, @Search = N{Utils.valNull(search)}, @LastRow = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $@"EXEC {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID,"")}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,""))}, @Search = N{Utils.valNull(search)}, @LastRow = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		#endif
 
 		#if REPEAT // built in MenuRole.2.cs
 		public static string RowPrevious(int id, string search = "")
 		{
-			return $@"EXEC {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID,"")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID,"")}, @Search = N{Utils.valNull(search)}, @PreviousRow = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $@"EXEC {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID,"")}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,""))}, @Search = N{Utils.valNull(search)}, @PreviousRow = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		#endif
 
 		#if REPEAT // built in MenuRole.2.cs
 		public static string RowNext(int id, string search = "")
 		{
-			return $@"EXEC {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID,"")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID,"")}, @Search = N{Utils.valNull(search)}, @NextRow = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $@"EXEC {SysDataSP} @UserID = {Utils.GetSessionValue(Sessions.UserEntryID,"")}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,""))}, @Search = N{Utils.valNull(search)}, @NextRow = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		#endif
 

@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return
-             " EXEC " + SysDataSP + " @userType=" + Utils.GetSessionValue(Sessions.UserEntryID,"0") + ", @userID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+             " EXEC " + SysDataSP + " @userType=" + Utils.GetSessionValue(Sessions.UserEntryID,"0") + ", @userID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
         + (EntryID_1 != null ? ", @EntryID=" + Utils.valNull(EntryID_1.ToString(),true) : "")
 		+ (EntryID_2 != null ? ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(),true) : "")
         + (OldNoncorporateFullName_1 != null ? ", @OldNoncorporateFullName=" + Utils.valNull(OldNoncorporateFullName_1,false) : "")

@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 
 + SysDataSP 
 + " @UserEntryID="+GetSessionValue(Sessions.UserEntryID, "0")
-+ ",@SessionID="+GetSessionValue(Sessions.SessionID, "0")
++ ",@SessionID="+SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "0"))
 
 +(EntryID_1==null?"": ",@EntryID_1=" + valNull(EntryID_1.ToString(), true))
 +(EntryID_2==null?"": ",@EntryID_2=" + valNull(EntryID_2.ToString(), true))

@@ -108,23 +108,23 @@ namespace ErpWeb.Services.Models
         
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXECUTE [" + SysDataSP + "] @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(global::System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
+            return "EXECUTE [" + SysDataSP + "] @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @Search = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(global::System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "EXECUTE [" + SysDataSP + "] @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search = " + Utils.valNull(search) + ", @RowFirst = " + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
+            return "EXECUTE [" + SysDataSP + "] @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @Search = " + Utils.valNull(search) + ", @RowFirst = " + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {   
-            return "EXECUTE [" + SysDataSP + "] @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search = " + Utils.valNull(search) + ", @RowLast = " + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
+            return "EXECUTE [" + SysDataSP + "] @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @Search = " + Utils.valNull(search) + ", @RowLast = " + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXECUTE [" + SysDataSP + "] @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search = " + Utils.valNull(search) + ", @RowPrevious = " + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
+            return "EXECUTE [" + SysDataSP + "] @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @Search = " + Utils.valNull(search) + ", @RowPrevious = " + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "EXECUTE [" + SysDataSP + "] @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search = " + Utils.valNull(search) + ", @RowNext = " + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
+            return "EXECUTE [" + SysDataSP + "] @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @Search = " + Utils.valNull(search) + ", @RowNext = " + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
         }
 
     }
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in MethodOfBirth.cs
         public string Search()
         {
-            return "EXECUTE [" + SysDataSP + "] @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) + ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) + ", @MethodOfBirthName_1 = " + Utils.valNull(MethodOfBirthName_1);
+            return "EXECUTE [" + SysDataSP + "] @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) + ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) + ", @MethodOfBirthName_1 = " + Utils.valNull(MethodOfBirthName_1);
         }
         #endif
     }

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
 
 		public string Search()
 		{
-			return "exec [" + SysDataSP + "] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + (!EntryID_1.HasValue ? "" : ", @EntryID1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : ", @EntryID2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (MissingItemTypeName_1 == null ? "" : ", @MissingItemTypeName1=" + ErpWeb.Services.MyCode.Utils.valNull(MissingItemTypeName_1, false));
+			return "exec [" + SysDataSP + "] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + (!EntryID_1.HasValue ? "" : ", @EntryID1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : ", @EntryID2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (MissingItemTypeName_1 == null ? "" : ", @MissingItemTypeName1=" + ErpWeb.Services.MyCode.Utils.valNull(MissingItemTypeName_1, false));
 		}
 
 		#endregion

@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
         {
             return string.Concat(Constants.exec,
                 SysDataSP, " 'UserEntryID='", MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0"),
-                ",'SessionID='", MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"),
+                ",'SessionID='", MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")),
                 ",'Search='", MyCode.Utils.valNull(search),
                 ",'mode= RowAll','PageNo='", pageNo.ToString(CultureInfo.InvariantCulture),
                 ",'PageSize='", pageSize.ToString(CultureInfo.InvariantCulture)
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
         {
             return string.Concat(Constants.exec,
                 SysDataSP, " 'UserEntryID='", MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0"),
-                ",'SessionID='", MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"),
+                ",'SessionID='", MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")),
                 ",'Search='", MyCode.Utils.valNull(search),
                 ",'mode= RowFirst','EntryID='", id.ToString(CultureInfo.InvariantCulture)
                 );
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
         {
             return string.Concat(Constants.exec,
                 SysDataSP, " 'UserEntryID='", MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0"),
-                ",'SessionID='", MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"),
+                ",'SessionID='", MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")),
                 ",'Search='", MyCode.Utils.valNull(search),
                 ",'mode= RowLast','EntryID='", id.ToString(CultureInfo.InvariantCulture)
             );
@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
         {
             return string.Concat(Constants.exec,
                 SysDataSP, " 'UserEntryID='", MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0"),
-                ",'SessionID='", MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"),
+                ",'SessionID='", MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")),
                 ",'Search='", MyCode.Utils.valNull(search),
                 ",'mode= RowPrevious','EntryID='", id.ToString(CultureInfo.InvariantCulture)
                 );
@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
         {
             return string.Concat(Constants.exec,
                 SysDataSP, " 'UserEntryID='", MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0"),
-                ",'SessionID='", MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"),
+                ",'SessionID='", MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")),
                 ",'Search='", MyCode.Utils.valNull(search),
                 ",'mode= RowNext','EntryID='", id.ToString(CultureInfo.InvariantCulture)
                 );
@@ -302,7 +302,7 @@ namespace ErpWeb.Services.Models
         {
             return string.Concat(Constants.exec,
                 SysDataSP, " 'UserEntryID='", MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0"),
-                ",'SessionID='", MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"),
+                ",'SessionID='", MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")),
                 EntryID_1.HasValue ? ",'EntryID_1='" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "",
                 EntryID_2.HasValue ? ",'EntryID_2='" + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "",
                 MissingVehicleReportFK_1.HasValue ? ",'MissingVehicleReportFK_1='" + MyCode.Utils.valNull(MissingVehicleReportFK_1.ToString(), true) : "",

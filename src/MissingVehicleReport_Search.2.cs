@@ -127,7 +127,7 @@ public partial class MissingVehicleReport_Search
 		public string Search() {
 			// When a session value is absent, "-1" is sent in its place.
 			return "Exec " + QuoteProcedureName(SysDataSP) + " @context=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
-					" ,@extraID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+					" ,@extraID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) +
 				(EntryID_1.HasValue ? " ,@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
 				(EntryID_2.HasValue ? " ,@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
 				(VehicleFK_1.HasValue ? " ,@VehicleFK_1=" + Utils.valNull(VehicleFK_1.ToString(), true) : "") +

@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         {
             return string.Concat(Constants.exec,
                 SysDataSP, " 'UserEntryID='", MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0"),
-                ",'SessionID='", MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"),
+                ",'SessionID='", MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")),
                 ",'Search='", MyCode.Utils.valNull(search),
                 ",'mode= RowAll','PageNo='", pageNo.ToString(CultureInfo.InvariantCulture),
                 ",'PageSize='", pageSize.ToString(CultureInfo.InvariantCulture)
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
         {
             return string.Concat(Constants.exec,
                 SysDataSP, " 'UserEntryID='", MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0"),
-                ",'SessionID='", MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"),
+                ",'SessionID='", MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")),
                 ",'Search='", MyCode.Utils.valNull(search),
                 ",'mode= RowFirst','EntryID='", id.ToString(CultureInfo.InvariantCulture)
                 );
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
         {
             return string.Concat(Constants.exec,
                 SysDataSP, " 'UserEntryID='", MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0"),
-                ",'SessionID='", MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"),
+                ",'SessionID='", MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")),
                 ",'Search='", MyCode.Utils.valNull(search),
                 ",'mode= RowLast','EntryID='", id.ToString(CultureInfo.InvariantCulture)
             );
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
         {
             return string.Concat(Constants.exec,
                 SysDataSP, " 'UserEntryID='", MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0"),
-                ",'SessionID='", MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"),
+                ",'SessionID='", MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")),
                 ",'Search='", MyCode.Utils.valNull(search),
                 ",'mode= RowPrevious','EntryID='", id.ToString(CultureInfo.InvariantCulture)
                 );
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
         {
             return string.Concat(Constants.exec,
                 SysDataSP, " 'UserEntryID='", MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0"),
-                ",'SessionID='", MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"),
+                ",'SessionID='", MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")),
                 ",'Search='", MyCode.Utils.valNull(search),
                 ",'mode= RowNext','EntryID='", id.ToString(CultureInfo.InvariantCulture)
                 );
@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
         {
             return string.Concat(Constants.exec,
                 SysDataSP, " 'UserEntryID='", MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0"),
-                ",'SessionID='", MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"),
+                ",'SessionID='", MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")),
                 EntryID_1.HasValue ? ",'EntryID_1='" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "",
                 EntryID_2.HasValue ? ",'EntryID_2='" + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "",
                 MissingVehicleReportAttachmentTypeName_1 != null ? ",'MissingVehicleReportAttachmentTypeName_1='" + MyCode.Utils.valNull(MissingVehicleReportAttachmentTypeName_1, false) : "",

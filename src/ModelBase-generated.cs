@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in JobCustomsClearance_Search.cs
 		public string Search()
 		{
-			return "exec " + this.SysDataSP + " @UserId="+Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionId="+ Utils.GetSessionValue(Sessions.SessionID, "0")
+			return "exec " + this.SysDataSP + " @UserId="+Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionId="+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
 				+ (this.EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true))
 				+ (this.EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true))
 				+ (this.JobFK_1 == null ? "" : ", @JobFK_1=" + Utils.valNull(this.JobFK_1.ToString(), true))
@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
 		#region Statements
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "exec " + SysDataSP + " @UserId=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionId=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+			return "exec " + SysDataSP + " @UserId=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
 				+ ", @Search=" + Utils.valNull(search)
 				+ ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
 				+ ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -206,28 +206,28 @@ namespace ErpWeb.Services.Models
 
 		public static string RowFirst(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @UserId=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionId=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+			return "exec " + SysDataSP + " @UserId=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
 				+ ", @Search=" + Utils.valNull(search)
 				+ ", @RowFirst=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowLast(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @UserId=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionId=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+			return "exec " + SysDataSP + " @UserId=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
 				+ ", @Search=" + Utils.valNull(search)
 				+ ", @RowLast=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @UserId=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionId=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+			return "exec " + SysDataSP + " @UserId=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
 				+ ", @Search=" + Utils.valNull(search)
 				+ ", @RowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowNext(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @UserId=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionId=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+			return "exec " + SysDataSP + " @UserId=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
 				+ ", @Search=" + Utils.valNull(search)
 				+ ", @RowNext=" + id.ToString(CultureInfo.InvariantCulture);
 		}

@@ -101,35 +101,35 @@ namespace ErpWeb.Services.Models{
         #if REPEAT // built in CustomerIndustryClassification.cs
         public static string ALL(string search = "", int pageNo=1, int pageSize=25)
         {            
-            return "EXEC " + SysDataSP + " 'select-All'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search=" + MyCode.Utils.valNull(search) + ",@PageNo="+pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " 'select-All'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@Search=" + MyCode.Utils.valNull(search) + ",@PageNo="+pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in CustomerIndustryClassification.cs
         public static string RowFirst(int id, string search = "")
         {            
-            return "EXEC " + SysDataSP + " 'select-RowFirst'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search=" + MyCode.Utils.valNull(search) + ",@ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " 'select-RowFirst'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@Search=" + MyCode.Utils.valNull(search) + ",@ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in CustomerIndustryClassification.cs
         public static string RowLast(int id, string search = "")
         {            
-            return "EXEC " + SysDataSP + " 'select-RowLast'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search=" + MyCode.Utils.valNull(search) + ",@ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);            
+            return "EXEC " + SysDataSP + " 'select-RowLast'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@Search=" + MyCode.Utils.valNull(search) + ",@ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);            
         }
         #endif
 
         #if REPEAT // built in CustomerIndustryClassification.cs
         public static string RowPrevious(int id, string search = "")
         {            
-            return "EXEC " + SysDataSP + " 'select-RowPrevious'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search=" + MyCode.Utils.valNull(search) + ",@ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);            
+            return "EXEC " + SysDataSP + " 'select-RowPrevious'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@Search=" + MyCode.Utils.valNull(search) + ",@ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);            
         }
         #endif
 
         #if REPEAT // built in CustomerIndustryClassification.cs
         public static string RowNext(int id, string search = "")
         {            
-            return "EXEC " + SysDataSP + " 'select-RowNext'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search=" + MyCode.Utils.valNull(search) + ",@ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);            
+            return "EXEC " + SysDataSP + " 'select-RowNext'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@Search=" + MyCode.Utils.valNull(search) + ",@ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);            
         }
         #endif
 

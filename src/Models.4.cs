@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                         + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                        + " , " + Utils.GetSessionValue(Sessions.SessionID, "0")
+                        + " , " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                         + (EntryID_1 == null ? "" : ",@EntryID_1= " + Utils.valNull(EntryID_1.ToString(), true))
                         + (EntryID_2 == null ? "" : ",@EntryID_2= " + Utils.valNull(EntryID_2.ToString(), true))
                         + (WsRmtBankEnquiryHdrFK_1 == null ? "" : ",@WsRmtBankEnquiryHdrFK_1= " + Utils.valNull(WsRmtBankEnquiryHdrFK_1.ToString(), true))
@@ -463,7 +463,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + " , " + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + " , " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @R_=" + Utils.valNull(search)
                 + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
                 + ", @PageSize="
@@ -478,7 +478,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + " , " + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + " , " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @R_=" + Utils.valNull(search)
                 + ", @Id1 = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -487,7 +487,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + " , " + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + " , " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @R_=" + Utils.valNull(search)
                 + ", @Id2 = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -496,7 +496,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + " , " + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + " , " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @R_=" + Utils.valNull(search)
                 + ", @Id3 = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -505,7 +505,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + " , " + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + " , " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @R_=" + Utils.valNull(search)
                 + ", @Id4 = " + id.ToString(CultureInfo.InvariantCulture);
         }

@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "exec " + SysDataSP + " @loggedInUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@loggedInSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ",@fieldNameList=N'EntryID,EntryID,VehicleOvernightParkingFK,VehicleOvernightParkingFK,CustomerFK,CustomerFK,AmountDue,AmountDue,DueDate,DueDate,WebGUID,IsFullyPaid',@searchValueList=N'" + Utils.valNull(EntryID_1.ToString(), true) + "',@searchValueList1=N'" + Utils.valNull(EntryID_2.ToString(), true) + "',@searchValueList2=N'" + Utils.valNull(VehicleOvernightParkingFK_1.ToString(), true) + "',@searchValueList3=N'" + Utils.valNull(VehicleOvernightParkingFK_2.ToString(), true) + "',@searchValueList4=N'" + Utils.valNull(CustomerFK_1.ToString(), true) + "',@searchValueList5=N'" + Utils.valNull(CustomerFK_2.ToString(), true) + "',@searchValueList6=N'" + Utils.valNull(AmountDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "',@searchValueList7=N'" + Utils.valNull(AmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "',@searchValueList8=N" + Utils.valNull(Utils.ToDateString(DueDate_1)) + ",@searchValueList9=N" + Utils.valNull(Utils.ToDateString(DueDate_2)) + ",@searchValueList10=N" + Utils.valNull(WebGUID_1, false) + ",@searchValueList11=" + Utils.valNull(IsFullyPaid_1.ToString(), true);
+            return "exec " + SysDataSP + " @loggedInUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@loggedInSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ",@fieldNameList=N'EntryID,EntryID,VehicleOvernightParkingFK,VehicleOvernightParkingFK,CustomerFK,CustomerFK,AmountDue,AmountDue,DueDate,DueDate,WebGUID,IsFullyPaid',@searchValueList=N'" + Utils.valNull(EntryID_1.ToString(), true) + "',@searchValueList1=N'" + Utils.valNull(EntryID_2.ToString(), true) + "',@searchValueList2=N'" + Utils.valNull(VehicleOvernightParkingFK_1.ToString(), true) + "',@searchValueList3=N'" + Utils.valNull(VehicleOvernightParkingFK_2.ToString(), true) + "',@searchValueList4=N'" + Utils.valNull(CustomerFK_1.ToString(), true) + "',@searchValueList5=N'" + Utils.valNull(CustomerFK_2.ToString(), true) + "',@searchValueList6=N'" + Utils.valNull(AmountDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "',@searchValueList7=N'" + Utils.valNull(AmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "',@searchValueList8=N" + Utils.valNull(Utils.ToDateString(DueDate_1)) + ",@searchValueList9=N" + Utils.valNull(Utils.ToDateString(DueDate_2)) + ",@searchValueList10=N" + Utils.valNull(WebGUID_1, false) + ",@searchValueList11=" + Utils.valNull(IsFullyPaid_1.ToString(), true);
         }
     }
 }
@@ -70,24 +70,24 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + " @loggedInUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@loggedInSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ",@fieldNameList=N'VehicleOvernightParkingFeeAAttachmentTypeName',@searchValueList=N" + Utils.valNull(search) + ",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @loggedInUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@loggedInSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ",@fieldNameList=N'VehicleOvernightParkingFeeAAttachmentTypeName',@searchValueList=N" + Utils.valNull(search) + ",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @loggedInUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@loggedInSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ",@fieldNameList=N'VehicleOvernightParkingFeeAAttachmentTypeName',@searchValueList=N" + Utils.valNull(search) + ",@id=" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @loggedInUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@loggedInSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ",@fieldNameList=N'VehicleOvernightParkingFeeAAttachmentTypeName',@searchValueList=N" + Utils.valNull(search) + ",@id=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @loggedInUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@loggedInSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ",@fieldNameList=N'VehicleOvernightParkingFeeAAttachmentTypeName',@searchValueList=N" + Utils.valNull(search) + ",@idLast=" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @loggedInUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@loggedInSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ",@fieldNameList=N'VehicleOvernightParkingFeeAAttachmentTypeName',@searchValueList=N" + Utils.valNull(search) + ",@idLast=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @loggedInUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@loggedInSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ",@fieldNameList=N'VehicleOvernightParkingFeeAAttachmentTypeName',@searchValueList=N" + Utils.valNull(search) + ",@idPrevious=" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @loggedInUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@loggedInSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ",@fieldNameList=N'VehicleOvernightParkingFeeAAttachmentTypeName',@searchValueList=N" + Utils.valNull(search) + ",@idPrevious=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @loggedInUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@loggedInSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ",@fieldNameList=N'VehicleOvernightParkingFeeAAttachmentTypeName',@searchValueList=N" + Utils.valNull(search) + ",@idNext=" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @loggedInUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@loggedInSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ",@fieldNameList=N'VehicleOvernightParkingFeeAAttachmentTypeName',@searchValueList=N" + Utils.valNull(search) + ",@idNext=" + id.ToString(CultureInfo.InvariantCulture);
         }
     }
 }
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "exec " + SysDataSP + " @loggedInUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@loggedInSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ",@fieldNameList=N'EntryID,EntryID,VehicleOvernightParkingFeeAAttachmentTypeName,IsRequired',@searchValueList=N'" + Utils.valNull(EntryID_1.ToString(), true) + "',@searchValueList1=N'" + Utils.valNull(EntryID_2.ToString(), true) + "',@searchValueList2=N" + Utils.valNull(VehicleOvernightParkingFeeAAttachmentTypeName_1, false) + ",@searchValueList3=" + Utils.valNull(IsRequired_1.ToString(), true);
+            return "exec " + SysDataSP + " @loggedInUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@loggedInSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ",@fieldNameList=N'EntryID,EntryID,VehicleOvernightParkingFeeAAttachmentTypeName,IsRequired',@searchValueList=N'" + Utils.valNull(EntryID_1.ToString(), true) + "',@searchValueList1=N'" + Utils.valNull(EntryID_2.ToString(), true) + "',@searchValueList2=N" + Utils.valNull(VehicleOvernightParkingFeeAAttachmentTypeName_1, false) + ",@searchValueList3=" + Utils.valNull(IsRequired_1.ToString(), true);
         }
     }
 }

@@ -314,23 +314,23 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in News.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"0") + string.Format(@", {0}, '", Utils.GetSessionValue(Sessions.SessionID,"0")) + @"', " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"0") + string.Format(@", {0}, '", Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"0"))) + @"', " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"0") + string.Format(@", {0}, '", Utils.GetSessionValue(Sessions.SessionID,"0")) + @"', " + Utils.valNull(search) + ", first , " + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"0") + string.Format(@", {0}, '", Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"0"))) + @"', " + Utils.valNull(search) + ", first , " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"0") + string.Format(@", {0}, '", Utils.GetSessionValue(Sessions.SessionID,"0")) + @"', " + Utils.valNull(search) + ", last , " + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"0") + string.Format(@", {0}, '", Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"0"))) + @"', " + Utils.valNull(search) + ", last , " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"0") + string.Format(@", {0}, '", Utils.GetSessionValue(Sessions.SessionID,"0")) + @"', " + Utils.valNull(search) + ", previous , " + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"0") + string.Format(@", {0}, '", Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"0"))) + @"', " + Utils.valNull(search) + ", previous , " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"0") + string.Format(@", {0}, '", Utils.GetSessionValue(Sessions.SessionID,"0")) + @"', " + Utils.valNull(search) + ", next , " + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"0") + string.Format(@", {0}, '", Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"0"))) + @"', " + Utils.valNull(search) + ", next , " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 

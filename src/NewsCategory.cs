@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "EXEC [dbo].["+ SysDataSP +"] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +", "+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +", "+ ErpWeb.Services.MyCode.Utils.valNull(search) +", "+ pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +", "+ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC [dbo].["+ SysDataSP +"] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +", "+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +", "+ ErpWeb.Services.MyCode.Utils.valNull(search) +", "+ pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +", "+ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		} // -- /ALL
 		
 		// --- RowFirst ---
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static string RowFirst(int id, string search = "")
 		{
-			return "EXEC [dbo].[" + SysDataSP + "] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +", "+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +", "+ ErpWeb.Services.MyCode.Utils.valNull(search) +", 'F',"+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC [dbo].[" + SysDataSP + "] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +", "+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +", "+ ErpWeb.Services.MyCode.Utils.valNull(search) +", 'F',"+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		} // -- /NewsCategoryFirst
 		
 		// --- RowLast ---
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static string RowLast(int id, string search = "")
 		{
-			return "EXEC [dbo].[" + SysDataSP + "] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +", "+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +", "+ ErpWeb.Services.MyCode.Utils.valNull(search) +", 'L',"+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC [dbo].[" + SysDataSP + "] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +", "+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +", "+ ErpWeb.Services.MyCode.Utils.valNull(search) +", 'L',"+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		} // -- /NewsCategoryLast
 		
 		// --- RowPrevious ---
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "EXEC [dbo].[" + SysDataSP + "] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +", "+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +", "+ ErpWeb.Services.MyCode.Utils.valNull(search) +", 'P',"+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC [dbo].[" + SysDataSP + "] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +", "+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +", "+ ErpWeb.Services.MyCode.Utils.valNull(search) +", 'P',"+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		} // -- /NewsCategoryPrevious
 		
 		// --- RowNext ---
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static string RowNext(int id, string search = "")
 		{
-			return "EXEC [dbo].[" + SysDataSP + "] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +", "+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +", "+ ErpWeb.Services.MyCode.Utils.valNull(search) +", 'N',"+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC [dbo].[" + SysDataSP + "] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +", "+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +", "+ ErpWeb.Services.MyCode.Utils.valNull(search) +", 'N',"+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		} // -- /NewsCategoryNext
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
 		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			return "EXEC [dbo].["+ SysDataSP + "] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + 
-							", "+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + 
+							", "+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + 
 							(EntryID_1 != null ? ", NULL, '[EntryID] >= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) + "'" : "") + 
 							(EntryID_2 != null ? ", NULL, '[EntryID] <= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) + "'" : "") + 
 							(NewsCategoryName_1 != null ? ", NULL, '[NewsCategoryName] LIKE ''%' + " + ErpWeb.Services.MyCode.Utils.valNull(NewsCategoryName_1, false) : "");

@@ -192,31 +192,31 @@ namespace ErpWeb.Services.Models
         //searchable on demand
         static public string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " @UserId=" + Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionId=" + Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search=" + Services.MyCode.Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture) + "";
+            return "EXEC " + SysDataSP + " @UserId=" + Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionId=" + Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @Search=" + Services.MyCode.Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture) + "";
         }
 
         //searchable on demand
         static public string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UserId=" + Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionId=" + Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search=" + Services.MyCode.Utils.valNull(search) + ", @RowFirst=" + id.ToString(CultureInfo.InvariantCulture) + "";
+            return "EXEC " + SysDataSP + " @UserId=" + Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionId=" + Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @Search=" + Services.MyCode.Utils.valNull(search) + ", @RowFirst=" + id.ToString(CultureInfo.InvariantCulture) + "";
         }
 
         //searchable on demand
         static public string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UserId=" + Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionId=" + Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search=" + Services.MyCode.Utils.valNull(search) + ", @RowLast=" + id.ToString(CultureInfo.InvariantCulture) + "";
+            return "EXEC " + SysDataSP + " @UserId=" + Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionId=" + Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @Search=" + Services.MyCode.Utils.valNull(search) + ", @RowLast=" + id.ToString(CultureInfo.InvariantCulture) + "";
         }
 
         //searchable on demand
         static public string RowPrevious(int id, string search = "") //id=CurrentId
         {
-            return "EXEC " + SysDataSP + " @UserId=" + Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionId=" + Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search=" + Services.MyCode.Utils.valNull(search) + ", @RowPrevious=" + id.ToString(CultureInfo.InvariantCulture) + "";
+            return "EXEC " + SysDataSP + " @UserId=" + Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionId=" + Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @Search=" + Services.MyCode.Utils.valNull(search) + ", @RowPrevious=" + id.ToString(CultureInfo.InvariantCulture) + "";
         }
 
         //searchable on demand
         static public string RowNext(int id, string search = "") //id=CurrentId
         {
-            return "EXEC " + SysDataSP + " @UserId=" + Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionId=" + Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search=" + Services.MyCode.Utils.valNull(search) + ", @RowNext=" + id.ToString(CultureInfo.InvariantCulture) + "";
+            return "EXEC " + SysDataSP + " @UserId=" + Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionId=" + Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @Search=" + Services.MyCode.Utils.valNull(search) + ", @RowNext=" + id.ToString(CultureInfo.InvariantCulture) + "";
         }
 
         #endregion
@@ -304,7 +304,7 @@ namespace ErpWeb.Services.Models
             return ""
                 + "EXEC " + SysDataSP + " "
                 + "@UserId=" + Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
-                + "@SessionId=" + Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + "@SessionId=" + Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + (EntryID_1 == null ? "" : ", @EntryID_1=" + Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ", @EntryID_2=" + Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
                 + (UserDataFK_1 == null ? "" : ", @UserDataFK_1=" + Services.MyCode.Utils.valNull(UserDataFK_1.ToString(), true))

@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "EXEC [dbo].["+ SysDataSP +"] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +", "+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +", "+ ErpWeb.Services.MyCode.Utils.valNull(search) +", "+ pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +", "+ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC [dbo].["+ SysDataSP +"] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +", "+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +", "+ ErpWeb.Services.MyCode.Utils.valNull(search) +", "+ pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +", "+ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		} // -- /ALL
 		
 		// --- RowFirst ---
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static string RowFirst(int id, string search = "")
 		{
-			return "EXEC [dbo].[" + SysDataSP + "] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +", "+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +", "+ ErpWeb.Services.MyCode.Utils.valNull(search) +", 'F',"+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC [dbo].[" + SysDataSP + "] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +", "+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +", "+ ErpWeb.Services.MyCode.Utils.valNull(search) +", 'F',"+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		} // -- /NewsGroupFirst
 		
 		// --- RowLast ---
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static string RowLast(int id, string search = "")
 		{
-			return "EXEC [dbo].[" + SysDataSP + "] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +", "+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +", "+ ErpWeb.Services.MyCode.Utils.valNull(search) +", 'L',"+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC [dbo].[" + SysDataSP + "] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +", "+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +", "+ ErpWeb.Services.MyCode.Utils.valNull(search) +", 'L',"+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		} // -- /NewsGroupLast
 		
 		// --- RowPrevious ---
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "EXEC [dbo].[" + SysDataSP + "] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +", "+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +", "+ ErpWeb.Services.MyCode.Utils.valNull(search) +", 'P',"+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC [dbo].[" + SysDataSP + "] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +", "+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +", "+ ErpWeb.Services.MyCode.Utils.valNull(search) +", 'P',"+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		} // -- /NewsGroupPrevious
 		
 		// --- RowNext ---
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static string RowNext(int id, string search = "")
 		{
-			return "EXEC [dbo].[" + SysDataSP + "] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +", "+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +", "+ ErpWeb.Services.MyCode.Utils.valNull(search) +", 'N',"+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC [dbo].[" + SysDataSP + "] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +", "+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +", "+ ErpWeb.Services.MyCode.Utils.valNull(search) +", 'N',"+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		} // -- /NewsGroupNext
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
 		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			return "EXEC [dbo].["+ SysDataSP + "] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + 
-							", "+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + 
+							", "+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + 
 							(EntryID_1 != null ? ", NULL, '[EntryID] >= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) + "'" : "") + 
 							(EntryID_2 != null ? ", NULL, '[EntryID] <= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) + "'" : "") + 
 							(NewsCategoryFK_1 != null ? ", NULL, '[NewsCategoryFK] >= " + ErpWeb.Services.MyCode.Utils.valNull(NewsCategoryFK_1.ToString(), true) + "'" : "") + 

@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
 			return
 				SysDataSP +
 				MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
-				MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+				MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
 				(EntryID_1 == null ? "" : 						"&EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
 				(EntryID_2 == null ? "" : 						"&EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
 				(Email_1 == null ? "" : 						"&Email_1=" + MyCode.Utils.valNull(Email_1, false)) +

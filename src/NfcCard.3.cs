@@ -491,7 +491,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + ".[NfcCard.GET] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                 + ", @search=" + Utils.valNull(search)
                 + ", @PageNumber=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -507,7 +507,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + ".[NfcCard.GET] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                 + ", @search=" + Utils.valNull(search)
                 + ", @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
@@ -522,7 +522,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + ".[NfcCard.GET] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                 + ", @search=" + Utils.valNull(search)
                 + ", @END_ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -538,7 +538,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + ".[NfcCard.GET] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                 + ", @search=" + Utils.valNull(search)
                 + ", @BEFORE_ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -553,7 +553,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + ".[NfcCard.GET] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                 + ", @search=" + Utils.valNull(search)
                 + ", @AFTER_ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

@@ -60,23 +60,23 @@ namespace ErpWeb.Services.Models
         #endif
 
         #if REPEAT // built in NoncorporateDrivingLicenseAttachmentType.cs
-        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "exec " + SysDataSP + " @EntryID_USER = " + Utils.GetSessionValue(Sessions.UserEntryID,"0") + " , @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")+ " , @search = " + Utils.valNull(search) + " , @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + " , @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "exec " + SysDataSP + " @EntryID_USER = " + Utils.GetSessionValue(Sessions.UserEntryID,"0") + " , @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))+ " , @search = " + Utils.valNull(search) + " , @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + " , @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endif
 
         #if REPEAT // built in NoncorporateDrivingLicenseAttachmentType.cs
-        public static string RowFirst(int id, string search = "") { return "exec " + SysDataSP + " @EntryID_USER = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " , @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + " , @search = " + Utils.valNull(search) + " , @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowFirst(int id, string search = "") { return "exec " + SysDataSP + " @EntryID_USER = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " , @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + " , @search = " + Utils.valNull(search) + " , @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endif
 
         #if REPEAT // built in NoncorporateDrivingLicenseAttachmentType.cs
-        public static string RowLast(int id, string search = "") { return "exec " + SysDataSP + " @EntryID_USER = " + Utils.GetSessionValue(Sessions.UserEntryID,"0") + " , @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + " , @search = " + Utils.valNull(search) + " , @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowLast(int id, string search = "") { return "exec " + SysDataSP + " @EntryID_USER = " + Utils.GetSessionValue(Sessions.UserEntryID,"0") + " , @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + " , @search = " + Utils.valNull(search) + " , @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endif
 
         #if REPEAT // built in NoncorporateDrivingLicenseAttachmentType.cs
-        public static string RowPrevious(int id, string search = "") { return "exec " + SysDataSP + " @EntryID_USER = " + Utils.GetSessionValue(Sessions.UserEntryID,"0") + " , @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + " , @search = " + Utils.valNull(search) + " , @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowPrevious(int id, string search = "") { return "exec " + SysDataSP + " @EntryID_USER = " + Utils.GetSessionValue(Sessions.UserEntryID,"0") + " , @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + " , @search = " + Utils.valNull(search) + " , @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endif
 
         #if REPEAT // built in NoncorporateDrivingLicenseAttachmentType.cs
-        public static string RowNext(int id, string search = "") { return "exec " + SysDataSP + " @EntryID_USER = " + Utils.GetSessionValue(Sessions.UserEntryID,"0") + " , @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + " , @search = " + Utils.valNull(search) + " , @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowNext(int id, string search = "") { return "exec " + SysDataSP + " @EntryID_USER = " + Utils.GetSessionValue(Sessions.UserEntryID,"0") + " , @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + " , @search = " + Utils.valNull(search) + " , @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endif
 
 

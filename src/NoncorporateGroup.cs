@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC " + SysDataSP +
                     " @UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "0") +
-                    ", @SessionID = " + GetSessionValue(Sessions.SessionID, "0") +
+                    ", @SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "0")) +
                     ", @SearchName = " + valNull(search) +
                     ", @pageNumerator = " + pageNo.ToString(CultureInfo.InvariantCulture) +
                     ", @pageLimit = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -246,7 +246,7 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC " + SysDataSP +
                     " @UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "0") +
-                    ", @SessionID = " + GetSessionValue(Sessions.SessionID, "0") +
+                    ", @SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "0")) +
                     ", @SearchName = " + valNull(search) +
                     ", @Action = 'First', @currentId = " + id.ToString(CultureInfo.InvariantCulture);
 
@@ -257,7 +257,7 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC " + SysDataSP +
                     " @UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "0") +
-                    ", @SessionID = " + GetSessionValue(Sessions.SessionID, "0") +
+                    ", @SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "0")) +
                     ", @SearchName = " + valNull(search) +
                     ", @Action = 'Last', @currentId = " + id.ToString(CultureInfo.InvariantCulture);
 
@@ -268,7 +268,7 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC " + SysDataSP +
                     " @UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "0") +
-                    ", @SessionID = " + GetSessionValue(Sessions.SessionID, "0") +
+                    ", @SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "0")) +
                     ", @SearchName = " + valNull(search) +
                     ", @Action = 'Previous', @currentId = " + id.ToString(CultureInfo.InvariantCulture);
 
@@ -278,7 +278,7 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC " + SysDataSP +
                     " @UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "0") +
-                    ", @SessionID = " + GetSessionValue(Sessions.SessionID, "0") +
+                    ", @SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "0")) +
                     ", @SearchName = " + valNull(search) +
                     ", @Action = 'Next', @currentId = " + id.ToString(CultureInfo.InvariantCulture);
 

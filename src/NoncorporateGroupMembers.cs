@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP +
                 " @SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ",  @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ",  @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ",  @Search=" + Utils.valNull(search) + "" +
                 ",  @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 ",  @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP +
                 " @SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ",  @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ",  @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ",  @Search=" + Utils.valNull(search) +
                 ",  @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP +
                 " @SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ",  @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ",  @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ",  @Search=" + Utils.valNull(search) +
                 ",  @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP +
                 " @SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ",  @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ",  @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ",  @Search=" + Utils.valNull(search) +
                 ",  @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP +
                 " @SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ",  @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ",  @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ",  @Search=" + Utils.valNull(search) +
                 ",  @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP +
             " @SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-            ",  @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+            ",  @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
 
             ((EntryID_1 == null) ? "" : ",  @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
             ((EntryID_2 == null) ? "" : ",  @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +

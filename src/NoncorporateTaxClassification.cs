@@ -176,27 +176,27 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Create a string for an SQL table value function (TVF) call
 		/// </summary>
-		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "SELECT * FROM " + SysDataSP + "NoncorporateTaxClassification_ALL(" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",\r\n" + Utils.GetSessionValue(Sessions.SessionID, "1") + ",\r\n" + (Utils.valNull(search) + ",\r\n" + pageNo.ToString(CultureInfo.InvariantCulture) + ",\r\n" + pageSize.ToString(CultureInfo.InvariantCulture)) + ")"; }
+		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "SELECT * FROM " + SysDataSP + "NoncorporateTaxClassification_ALL(" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",\r\n" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ",\r\n" + (Utils.valNull(search) + ",\r\n" + pageNo.ToString(CultureInfo.InvariantCulture) + ",\r\n" + pageSize.ToString(CultureInfo.InvariantCulture)) + ")"; }
 
 		/// <summary>
 		/// Create a string for an SQL table value function (TVF) call
 		/// </summary>
-		public static string RowFirst(int id, string search = "") { return "SELECT * FROM " + SysDataSP + "NoncorporateTaxClassification_ALL(" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",\r\n" + Utils.GetSessionValue(Sessions.SessionID, "1") + ",\r\n" + (Utils.valNull(search) + ",\r\n" + id.ToString(CultureInfo.InvariantCulture)) + ")"; }
+		public static string RowFirst(int id, string search = "") { return "SELECT * FROM " + SysDataSP + "NoncorporateTaxClassification_ALL(" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",\r\n" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ",\r\n" + (Utils.valNull(search) + ",\r\n" + id.ToString(CultureInfo.InvariantCulture)) + ")"; }
 
 		/// <summary>
 		/// Create a string for an SQL table value function (TVF) call
 		/// </summary>
-		public static string RowLast(int id, string search = "") { return "SELECT * FROM " + SysDataSP + "NoncorporateTaxClassification_ALL(" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",\r\n" + Utils.GetSessionValue(Sessions.SessionID, "1") + ",\r\n" + (Utils.valNull(search) + ",\r\n" + id.ToString(CultureInfo.InvariantCulture)) + ")"; }
+		public static string RowLast(int id, string search = "") { return "SELECT * FROM " + SysDataSP + "NoncorporateTaxClassification_ALL(" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",\r\n" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ",\r\n" + (Utils.valNull(search) + ",\r\n" + id.ToString(CultureInfo.InvariantCulture)) + ")"; }
 
 		/// <summary>
 		/// Create a string for an SQL table value function (TVF) call
 		/// </summary>
-		public static string RowPrevious(int id, string search = "") { return "SELECT * FROM " + SysDataSP + "NoncorporateTaxClassification_ALL(" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",\r\n" + Utils.GetSessionValue(Sessions.SessionID, "1") + ",\r\n" + (Utils.valNull(search) + ",\r\n" + id.ToString(CultureInfo.InvariantCulture)) + ")"; }
+		public static string RowPrevious(int id, string search = "") { return "SELECT * FROM " + SysDataSP + "NoncorporateTaxClassification_ALL(" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",\r\n" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ",\r\n" + (Utils.valNull(search) + ",\r\n" + id.ToString(CultureInfo.InvariantCulture)) + ")"; }
 
 		/// <summary>
 		/// Create a string for an SQL table value function (TVF) call
 		/// </summary>
-		public static string RowNext(int id, string search = "") { return "SELECT * FROM " + SysDataSP + "NoncorporateTaxClassification_ALL(" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",\r\n" + Utils.GetSessionValue(Sessions.SessionID, "1") + ",\r\n" + (Utils.valNull(search) + ",\r\n" + id.ToString(CultureInfo.InvariantCulture)) + ")"; }
+		public static string RowNext(int id, string search = "") { return "SELECT * FROM " + SysDataSP + "NoncorporateTaxClassification_ALL(" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",\r\n" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ",\r\n" + (Utils.valNull(search) + ",\r\n" + id.ToString(CultureInfo.InvariantCulture)) + ")"; }
 		#endregion  //statics
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
 		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
@@ -262,7 +262,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in NoncorporateTaxClassification_Search.cs
 		public string Search()
 		{
-			return "SELECT * FROM " + SysDataSP + "NoncorporateTaxClassification_X(" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",\r\n" + Utils.GetSessionValue(Sessions.SessionID, "1") + 
+			return "SELECT * FROM " + SysDataSP + "NoncorporateTaxClassification_X(" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",\r\n" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + 
 				(EntryID_1 != null ? ",\r\n" + Utils.valNull(EntryID_1.ToString(), true) : "") +
 				(EntryID_2 == null ? "" : ",\r\n" + Utils.valNull(EntryID_2.ToString(), true)) +
 				(NoncorporateFK_1 == null ? "" : ",\r\n" + Utils.valNull(NoncorporateFK_1.ToString(), true)) +

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             return string.Concat(
                 @" exec " + SysDataSP + @" " +
                 @" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", " +
-                @" @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @"," +
+                @" @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + @"," +
                 @" @WhereString=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"," +
                 @" @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"," +
                 @" @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
             return string.Concat(
                 @" exec " + SysDataSP + @" " +
                 @" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", " +
-                @" @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @"," +
+                @" @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + @"," +
                 @" @WhereString=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"," +
                 @" @IdFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             );
@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
             return string.Concat(
                 @" exec " + SysDataSP + @" " +
                 @" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", " +
-                @" @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @"," +
+                @" @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + @"," +
                 @" @WhereString=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"," +
                 @" @IdLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             );
@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
             return string.Concat(
                 @" exec " + SysDataSP + @" " +
                 @" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", " +
-                @" @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @"," +
+                @" @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + @"," +
                 @" @WhereString=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"," +
                 @" @IdPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             );
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             return string.Concat(
                 @" exec " + SysDataSP + @" " +
                 @" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", " +
-                @" @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @"," +
+                @" @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + @"," +
                 @" @WhereString=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"," +
                 @" @IdNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             );

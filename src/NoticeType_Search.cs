@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
             return string.Concat(
                 @" exec " + SysDataSP + @" " +
                 @" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", " +
-                @" @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                @" @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 (this.EntryID_1 == null ? "" : @", @EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true)),
                 (this.EntryID_2 == null ? "" : @", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true)),
                 (this.NoticeTypeName_1 == null ? "" : @", @NoticeTypeName_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.NoticeTypeName_1, false)),

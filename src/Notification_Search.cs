@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return $@"SELECT * FROM [dbo].[{SysDataSP}]({MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") }, {MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") }"
+            return $@"SELECT * FROM [dbo].[{SysDataSP}]({MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") }, {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) }"
                 + ", " + MyCode.Utils.valNull(this.EntryID_1?.ToString(), true)
                 + ", " + MyCode.Utils.valNull(this.EntryID_2?.ToString(), true)
                 + ", " + MyCode.Utils.valNull(this.UserDataFK_1?.ToString(), true)

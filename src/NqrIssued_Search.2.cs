@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             string strParams = SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                            + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+                            + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                             + (!EntryID_1.HasValue ? "" : (", @EntryID1=" + Utils.valNull(EntryID_1.ToString(), true)))
                             + (!EntryID_2.HasValue ? "" : (", @EntryID2=" + Utils.valNull(EntryID_2.ToString(), true)))
                             + (!NqrApplicationFK_1.HasValue ? "" : (", @NqrApplicationFK1=" + Utils.valNull(NqrApplicationFK_1.ToString(), true)))

@@ -100,23 +100,23 @@ namespace ErpWeb.Services.Models
         }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $@"SELECT * FROM [dbo].[{SysDataSP}]({MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") }, {MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") }, {MyCode.Utils.valNull(search)}, N'ALL', {pageNo.ToString(CultureInfo.InvariantCulture)}, {pageSize.ToString(CultureInfo.InvariantCulture)})";
+            return $@"SELECT * FROM [dbo].[{SysDataSP}]({MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") }, {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) }, {MyCode.Utils.valNull(search)}, N'ALL', {pageNo.ToString(CultureInfo.InvariantCulture)}, {pageSize.ToString(CultureInfo.InvariantCulture)})";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return $@"SELECT * FROM [dbo].[{SysDataSP}]({MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") }, {MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") }, {MyCode.Utils.valNull(search)}, N'FIRST', {id.ToString(CultureInfo.InvariantCulture)})";
+            return $@"SELECT * FROM [dbo].[{SysDataSP}]({MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") }, {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) }, {MyCode.Utils.valNull(search)}, N'FIRST', {id.ToString(CultureInfo.InvariantCulture)})";
         }
         public static string RowLast(int id, string search = "")
         {
-            return $@"SELECT * FROM [dbo].[{SysDataSP}]({MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") }, {MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") }, {MyCode.Utils.valNull(search)}, N'LAST', {id.ToString(CultureInfo.InvariantCulture)})";
+            return $@"SELECT * FROM [dbo].[{SysDataSP}]({MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") }, {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) }, {MyCode.Utils.valNull(search)}, N'LAST', {id.ToString(CultureInfo.InvariantCulture)})";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return $@"SELECT * FROM [dbo].[{SysDataSP}]({MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") }, {MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") }, {MyCode.Utils.valNull(search)}, N'PREVIOUS', {id.ToString(CultureInfo.InvariantCulture)})";
+            return $@"SELECT * FROM [dbo].[{SysDataSP}]({MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") }, {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) }, {MyCode.Utils.valNull(search)}, N'PREVIOUS', {id.ToString(CultureInfo.InvariantCulture)})";
         }
         public static string RowNext(int id, string search = "")
         {
-            return $@"SELECT * FROM [dbo].[{SysDataSP}]({MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") }, {MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") }, {MyCode.Utils.valNull(search)}, N'NEXT', {id.ToString(CultureInfo.InvariantCulture)})";
+            return $@"SELECT * FROM [dbo].[{SysDataSP}]({MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") }, {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) }, {MyCode.Utils.valNull(search)}, N'NEXT', {id.ToString(CultureInfo.InvariantCulture)})";
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int? CreatedBy { get; set; }

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
             return 
                 "Exec " + SysDataSP + " " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1").ToString() + ", " +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1").ToString() + " " +
+                ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")).ToString() + " " +
                 (EntryID_1 == null ? "" : ", @EntryID1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))  +
                 (EntryID_2 == null ? "" : ", @EntryID2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))  +
                 (NuisanceTypeName_1 == null ? "" : ", @NuisanceTypeName1=" + ErpWeb.Services.MyCode.Utils.valNull(NuisanceTypeName_1, false))  +

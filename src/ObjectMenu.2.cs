@@ -390,23 +390,23 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $"exec {SysDataSP} 'SDR',{Utils.GetSessionValue(Sessions.UserEntryID, "-1")},{Utils.GetSessionValue(Sessions.SessionID,"-1")},{Utils.valNull(search)}," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return $"exec {SysDataSP} 'SDR',{Utils.GetSessionValue(Sessions.UserEntryID, "-1")},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"-1"))},{Utils.valNull(search)}," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return $"exec {SysDataSP} 'first',{Utils.GetSessionValue(Sessions.UserEntryID, "-1")},{Utils.GetSessionValue(Sessions.SessionID,"-1")},{Utils.valNull(search)}," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return $"exec {SysDataSP} 'first',{Utils.GetSessionValue(Sessions.UserEntryID, "-1")},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"-1"))},{Utils.valNull(search)}," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return $"exec {SysDataSP} 'last',{Utils.GetSessionValue(Sessions.UserEntryID, "-1")},{Utils.GetSessionValue(Sessions.SessionID,"-1")},{Utils.valNull(search)}," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return $"exec {SysDataSP} 'last',{Utils.GetSessionValue(Sessions.UserEntryID, "-1")},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"-1"))},{Utils.valNull(search)}," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return $"exec {SysDataSP} 'prev',{Utils.GetSessionValue(Sessions.UserEntryID, "-1")},{Utils.GetSessionValue(Sessions.SessionID,"-1")},{Utils.valNull(search)}," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return $"exec {SysDataSP} 'prev',{Utils.GetSessionValue(Sessions.UserEntryID, "-1")},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"-1"))},{Utils.valNull(search)}," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return $"exec {SysDataSP} 'next',{Utils.GetSessionValue(Sessions.UserEntryID, "-1")},{Utils.GetSessionValue(Sessions.SessionID,"-1")},{Utils.valNull(search)}," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return $"exec {SysDataSP} 'next',{Utils.GetSessionValue(Sessions.UserEntryID, "-1")},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"-1"))},{Utils.valNull(search)}," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
 

@@ -358,27 +358,27 @@ namespace ErpWeb.Services.Models {
 
         /// <summary> Get All Call This Function To Query StoreProcedures</summary>
         #if REPEAT // built in Objects.cs
-        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endif
 
         /// <summary> Get Entry id all Others after result will be formated as prev< id >next </summary>
         #if REPEAT // built in Objects.cs
-        public static string RowFirst(int id, string search = "") { return "Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowFirst(int id, string search = "") { return "Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endif
 
         /// <summary> Get Entry id all Others after result will be formated as prev< id >next </summary>
         #if REPEAT // built in Objects.cs
-        public static string RowLast(int id, string search = "") { return "Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", " + Utils.valNull(search) + ", 0 ," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowLast(int id, string search = "") { return "Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " + Utils.valNull(search) + ", 0 ," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endif
 
         /// <summary> Get Entry id all Others after result will be formated as prev< id >next </summary>
         #if REPEAT // built in Objects.cs
-        public static string RowPrevious(int id, string search = "") { return "Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", " + Utils.valNull(search) + ", -" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowPrevious(int id, string search = "") { return "Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " + Utils.valNull(search) + ", -" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endif
 
         /// <summary> Get Entry id all Others after result will be formated as prev< id >next </summary>
         #if REPEAT // built in Objects.cs
-        public static string RowNext(int id, string search = "") { return "Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowNext(int id, string search = "") { return "Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endif
 
         #endregion

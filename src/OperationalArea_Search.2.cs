@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
         {
             string sqlCondition = "EXEC [" + SysDataSP +
                 "] @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                        ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                        ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 (EntryID_1 ==  null? "" : @",@EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true))+
                 (EntryID_2 ==  null? "" : @",@EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true))+
                 (OperationalAreaName_1 ==  null? "" : @",@OperationalAreaName_1 = " + MyCode.Utils.valNull(OperationalAreaName_1, false))+

@@ -111,23 +111,23 @@ namespace ErpWeb.Services.Models
 		public static String SysDataSP { private get; set; } = "EXEC SysData";
 		public static String ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return $"{SysDataSP} 'AllegedCriminalsAttachment_ALL', {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, {Utils.GetSessionValue(Sessions.SessionID, "0")}, {Utils.valNull(search)}, {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $"{SysDataSP} 'AllegedCriminalsAttachment_ALL', {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}, {Utils.valNull(search)}, {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		public static String RowFirst(int id, string search = "")
 		{
-			return $"{SysDataSP} 'AllegedCriminalsAttachment_ROW_FIRST', {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, {Utils.GetSessionValue(Sessions.SessionID, "0")}, {Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $"{SysDataSP} 'AllegedCriminalsAttachment_ROW_FIRST', {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}, {Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		public static String RowLast(int id, string search = "")
 		{
-			return $"{SysDataSP} 'AllegedCriminalsAttachment_ROW_LAST', {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, {Utils.GetSessionValue(Sessions.SessionID, "0")}, {Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $"{SysDataSP} 'AllegedCriminalsAttachment_ROW_LAST', {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}, {Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		public static String RowPrevious(int id, string search = "")
 		{
-			return $"{SysDataSP} 'AllegedCriminalsAttachment_ROW_PREVIOUS', {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, {Utils.GetSessionValue(Sessions.SessionID, "0")}, {Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $"{SysDataSP} 'AllegedCriminalsAttachment_ROW_PREVIOUS', {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}, {Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		public static String RowNext(int id, string search = "")
 		{
-			return $"{SysDataSP} 'AllegedCriminalsAttachment_ROW_NEXT', {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, {Utils.GetSessionValue(Sessions.SessionID, "0")}, {Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $"{SysDataSP} 'AllegedCriminalsAttachment_ROW_NEXT', {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}, {Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		#endif
 		
@@ -280,7 +280,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in AllegedCriminalsAttachment_Search.cs
 		public string Search()
 		{
-			return $"{SysDataSP} 'AllegedCriminalsAttachment_SEARCH', {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, {Utils.GetSessionValue(Sessions.SessionID, "0")}" +
+			return $"{SysDataSP} 'AllegedCriminalsAttachment_SEARCH', {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}" +
 				$"{(!EntryID_1.HasValue ? "" : " ,@intEntryIDMin="+Utils.valNull(EntryID_1.ToString(), true))}{(!EntryID_2.HasValue ? "" : " ,@intEntryIDMax=" + Utils.valNull(EntryID_2.ToString(), true))}" +
 				$"{(!AllegedCriminalsFK_1.HasValue ? "" : (" ,@intAllegedCriminalsFKMin=" + Utils.valNull(AllegedCriminalsFK_1.ToString(), true)))}{(!AllegedCriminalsFK_2.HasValue ? "" : (" ,@intAllegedCriminalsFKMax=" + Utils.valNull(AllegedCriminalsFK_2.ToString(), true)))}" +
 				$"{(Filename_1 == null ? "" : (" ,@strFilenameText=" + Utils.valNull(Filename_1, false)))}" +

@@ -220,23 +220,23 @@ namespace ErpWeb.Services.Models
         #region Sp List & Listing
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + " @LoginUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @LoginSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @Search=" + Utils.valNull(search) + ", @_Model='OverTimeProcessingException', @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @LoginUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @LoginSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @Search=" + Utils.valNull(search) + ", @_Model='OverTimeProcessingException', @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @LoginUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @LoginSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @Search=" + Utils.valNull(search) + ", @_Model='OverTimeProcessingException', @GetRow='FIRST', @IdToGetRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @LoginUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @LoginSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @Search=" + Utils.valNull(search) + ", @_Model='OverTimeProcessingException', @GetRow='FIRST', @IdToGetRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @LoginUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @LoginSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @Search=" + Utils.valNull(search) + ", @_Model='OverTimeProcessingException', @GetRow='LAST', @IdToGetRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @LoginUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @LoginSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @Search=" + Utils.valNull(search) + ", @_Model='OverTimeProcessingException', @GetRow='LAST', @IdToGetRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @LoginUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @LoginSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @Search=" + Utils.valNull(search) + ", @_Model='OverTimeProcessingException', @GetRow='PREVIOUS', @IdToGetRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @LoginUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @LoginSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @Search=" + Utils.valNull(search) + ", @_Model='OverTimeProcessingException', @GetRow='PREVIOUS', @IdToGetRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @LoginUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @LoginSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @Search=" + Utils.valNull(search) + ", @_Model='OverTimeProcessingException', @GetRow='NEXT', @IdToGetRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @LoginUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @LoginSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @Search=" + Utils.valNull(search) + ", @_Model='OverTimeProcessingException', @GetRow='NEXT', @IdToGetRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
     }

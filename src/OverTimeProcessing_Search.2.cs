@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
             return @"EXEC "
             + SysDataSP
             + @" @LoginSessionID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-            + @", @AppSID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
+            + @", @AppSID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
             + (!EntryID_1.HasValue ? "" : @", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
             + (!EntryID_2.HasValue ? "" : @", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
             + (!OverTimeFK_1.HasValue ? "" : @", @OverTimeFK_1=" + Utils.valNull(OverTimeFK_1.ToString(), true))

@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC dbo." + SysDataSP +
                 " @Action = 'AL', @UserEntryID = " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")) +
-                ", @SessionID = " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
+                ", @SessionID = " + (ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))) +
                 ", @SearchStr = " + (ErpWeb.Services.MyCode.Utils.valNull(search)) +
                 ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC dbo." + SysDataSP +
                 " @Action = 'FI', @UserEntryID = " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")) +
-                ", @SessionID = " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
+                ", @SessionID = " + (ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))) +
                 ", @SearchStr = " + (ErpWeb.Services.MyCode.Utils.valNull(search)) +
                 ", @RowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC dbo." + SysDataSP +
                 " @Action = 'LA', @UserEntryID = " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")) +
-                ", @SessionID = " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
+                ", @SessionID = " + (ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))) +
                 ", @SearchStr = " + (ErpWeb.Services.MyCode.Utils.valNull(search)) +
                 ", @RowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC dbo." + SysDataSP +
                 " @Action = 'PR', @UserEntryID = " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")) +
-                ", @SessionID = " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
+                ", @SessionID = " + (ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))) +
                 ", @SearchStr = " + (ErpWeb.Services.MyCode.Utils.valNull(search)) +
                 ", @RowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC dbo." + SysDataSP +
                 " @Action = 'RE', @UserEntryID = " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")) +
-                ", @SessionID = " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
+                ", @SessionID = " + (ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))) +
                 ", @SearchStr = " + (ErpWeb.Services.MyCode.Utils.valNull(search)) +
                 ", @RowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

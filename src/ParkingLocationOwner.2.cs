@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + SysDataSP + @" "
             + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", "
-            + Utils.GetSessionValue(Sessions.SessionID, "0") + @", "
+            + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + @", "
             + Utils.valNull(search) + @", "
             + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", "
             + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + SysDataSP + @" "
             + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", "
-            + Utils.GetSessionValue(Sessions.SessionID, "0") + @", "
+            + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + @", "
             + Utils.valNull(search) + @", "
             + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + SysDataSP + @" "
             + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", "
-            + Utils.GetSessionValue(Sessions.SessionID, "0") + @", "
+            + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + @", "
             + Utils.valNull(search) + @", "
             + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + SysDataSP + @" "
             + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", "
-            + Utils.GetSessionValue(Sessions.SessionID, "0") + @", "
+            + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + @", "
             + Utils.valNull(search) + @", "
             + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + SysDataSP + @" "
             + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", "
-            + Utils.GetSessionValue(Sessions.SessionID, "0") + @", "
+            + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + @", "
             + Utils.valNull(search) + @", "
             + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -309,7 +309,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return @"exec " + SysDataSP + @" " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", " + Utils.GetSessionValue(Sessions.SessionID, "0") +
+            return @"exec " + SysDataSP + @" " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
         @", " + Utils.valNull(EntryID_1?.ToString(), true) +
         @", " + Utils.valNull(EntryID_2?.ToString(), true) +
         @", " + Utils.valNull(ParkingLocationFK_1?.ToString(), true) +

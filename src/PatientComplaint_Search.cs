@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "exec " + SysDataSP + " 'PatientComplaint_ASP', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+            return "exec " + SysDataSP + " 'PatientComplaint_ASP', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) +
                     (((this.EntryID_1 == null) ? "" : ", 'EntryID_1," + Utils.valNull(this.EntryID_1.ToString(), true))) +
                     (((this.EntryID_2 == null) ? "" : ", 'EntryID_2," + Utils.valNull(this.EntryID_2.ToString(), true))) +
                     (((this.PatientFK_1 == null) ? "" : ", 'PatientFK_1," + Utils.valNull(this.PatientFK_1.ToString(), true))) +

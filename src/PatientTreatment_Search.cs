@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
 
 		public string Search()
 		{
-			string sRet = "EXEC " + this.SysDataSP + " @EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+			string sRet = "EXEC " + this.SysDataSP + " @EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))
 				 + (EntryID_1 != null ? ",@EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
 				 + (EntryID_2 != null ? ",@EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
 				 + (PatientFK_1 != null ? ",@PatientFK_1 = " + MyCode.Utils.valNull(PatientFK_1.ToString(), true) : "")

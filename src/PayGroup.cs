@@ -152,25 +152,25 @@ FROM tbPayGroup WHERE  ([IsDeleted] = 0 OR [IsDeleted] IS NULL ) ";
 
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
-        return $"EXEC [qry].{SysDataSP} @UserFK="+ Utils.GetSessionValue(Sessions.UserEntryID, "1")+", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") +", @SearchRecord=null,  @SearchWord="+Utils.valNull(search)+", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) ;
+        return $"EXEC [qry].{SysDataSP} @UserFK="+ Utils.GetSessionValue(Sessions.UserEntryID, "1")+", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +", @SearchRecord=null,  @SearchWord="+Utils.valNull(search)+", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) ;
     }
 
     public static string RowFirst(int id, string search = ""){
-        return $"EXEC [qry].{SysDataSP} @UserFK="+ Utils.GetSessionValue(Sessions.UserEntryID, "1")+", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") +", @SearchRecord=null,  @SearchWord="+Utils.valNull(search) + ", @RowFirst=" + id.ToString(CultureInfo.InvariantCulture);
+        return $"EXEC [qry].{SysDataSP} @UserFK="+ Utils.GetSessionValue(Sessions.UserEntryID, "1")+", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +", @SearchRecord=null,  @SearchWord="+Utils.valNull(search) + ", @RowFirst=" + id.ToString(CultureInfo.InvariantCulture);
     }
 
     public static string RowLast(int id, string search = ""){
-        return $"EXEC [qry].{SysDataSP} @UserFK="+ Utils.GetSessionValue(Sessions.UserEntryID, "1")+", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") +", @SearchRecord=null,  @SearchWord="+Utils.valNull(search) + ", @RowLast=" + id.ToString(CultureInfo.InvariantCulture);
+        return $"EXEC [qry].{SysDataSP} @UserFK="+ Utils.GetSessionValue(Sessions.UserEntryID, "1")+", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +", @SearchRecord=null,  @SearchWord="+Utils.valNull(search) + ", @RowLast=" + id.ToString(CultureInfo.InvariantCulture);
     }
 
     public static string RowPrevious(int id, string search = "")
     {
-        return $"EXEC [qry].{SysDataSP} @UserFK="+ Utils.GetSessionValue(Sessions.UserEntryID, "1")+", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") +", @SearchRecord=null,  @SearchWord="+Utils.valNull(search) + ", @RowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
+        return $"EXEC [qry].{SysDataSP} @UserFK="+ Utils.GetSessionValue(Sessions.UserEntryID, "1")+", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +", @SearchRecord=null,  @SearchWord="+Utils.valNull(search) + ", @RowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
     }
 
     public static string RowNext(int id, string search = "")
     {
-        return $"EXEC [qry].{SysDataSP} @UserFK="+ Utils.GetSessionValue(Sessions.UserEntryID, "1")+", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") +", @SearchRecord=null,  @SearchWord="+Utils.valNull(search) + ", @RowNext=" + id.ToString(CultureInfo.InvariantCulture);
+        return $"EXEC [qry].{SysDataSP} @UserFK="+ Utils.GetSessionValue(Sessions.UserEntryID, "1")+", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +", @SearchRecord=null,  @SearchWord="+Utils.valNull(search) + ", @RowNext=" + id.ToString(CultureInfo.InvariantCulture);
     }
 
 
@@ -242,7 +242,7 @@ public partial class PayGroup_Search
     }
 
     #if REPEAT // built in PayGroup_Search.cs
-    public string Search() {return $"EXEC [qry].{SysDataSP} @UserFK="+ Utils.GetSessionValue(Sessions.UserEntryID, "1")+", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")+(!EntryID_1.HasValue ? "" : @",  @EntryID_1=" + Utils.valNull(EntryID_1.ToString(),true))+(!EntryID_2.HasValue ? "" : @",  @EntryID_2=" + Utils.valNull(EntryID_2.ToString(),true))+(!ParentFK_1.HasValue ? "" : @",  @ParentFK_1=" + Utils.valNull(ParentFK_1.ToString(),true))+(!ParentFK_2.HasValue ? "" : @",  @ParentFK_2=" + Utils.valNull(ParentFK_2.ToString(),true))+(PayGroupName_1 == null ? "" : @",  @PayGroupName_1=" + Utils.valNull(PayGroupName_1))+(Email_1 == null ? "" : @",  @Email_1=" + Utils.valNull(Email_1))+(!DepartmentFK_1.HasValue ? "" : @",  @DepartmentFK_1=" + Utils.valNull(DepartmentFK_1.ToString(),true))+(!DepartmentFK_2.HasValue ? "" : @",  @DepartmentFK_2=" + Utils.valNull(DepartmentFK_2.ToString(),true))+(!UserdataFK_1.HasValue ? "" : @",  @UserdataFK_1=" + Utils.valNull(UserdataFK_1.ToString(),true))+(!UserdataFK_2.HasValue ? "" : @",  @UserdataFK_2=" + Utils.valNull(UserdataFK_2.ToString(),true));}
+    public string Search() {return $"EXEC [qry].{SysDataSP} @UserFK="+ Utils.GetSessionValue(Sessions.UserEntryID, "1")+", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))+(!EntryID_1.HasValue ? "" : @",  @EntryID_1=" + Utils.valNull(EntryID_1.ToString(),true))+(!EntryID_2.HasValue ? "" : @",  @EntryID_2=" + Utils.valNull(EntryID_2.ToString(),true))+(!ParentFK_1.HasValue ? "" : @",  @ParentFK_1=" + Utils.valNull(ParentFK_1.ToString(),true))+(!ParentFK_2.HasValue ? "" : @",  @ParentFK_2=" + Utils.valNull(ParentFK_2.ToString(),true))+(PayGroupName_1 == null ? "" : @",  @PayGroupName_1=" + Utils.valNull(PayGroupName_1))+(Email_1 == null ? "" : @",  @Email_1=" + Utils.valNull(Email_1))+(!DepartmentFK_1.HasValue ? "" : @",  @DepartmentFK_1=" + Utils.valNull(DepartmentFK_1.ToString(),true))+(!DepartmentFK_2.HasValue ? "" : @",  @DepartmentFK_2=" + Utils.valNull(DepartmentFK_2.ToString(),true))+(!UserdataFK_1.HasValue ? "" : @",  @UserdataFK_1=" + Utils.valNull(UserdataFK_1.ToString(),true))+(!UserdataFK_2.HasValue ? "" : @",  @UserdataFK_2=" + Utils.valNull(UserdataFK_2.ToString(),true));}
     #endif
 
 }

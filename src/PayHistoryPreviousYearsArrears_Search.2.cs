@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 
                     "EXEC " + SysDataSP + " " +
                     ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +//UserInSession
-                    ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + //SessionInSession
+                    ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + //SessionInSession
 
                     (EntryID_1 == null ? "" : ", @EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
                     (EntryID_2 == null ? "" : ", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +

@@ -623,7 +623,7 @@ namespace ErpWeb.Services.Models
         {
             return ($"EXEC dbo.{SysDataSP} "
                 + $"@UserEntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}, "
-                + $"@SessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}, "
+                + $"@SessionID = {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))}, "
                 + $"@Search = {MyCode.Utils.valNull(search)}, "
                 + $"@PageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, "
                 + $"@PageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}");
@@ -633,7 +633,7 @@ namespace ErpWeb.Services.Models
         {
             return ($"EXEC dbo.{SysDataSP} "
                 + $"@UserEntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}, "
-                + $"@SessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}, "
+                + $"@SessionID = {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))}, "
                 + $"@Search = {MyCode.Utils.valNull(search)}, "
                 + $"@RowFirst = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}");
         }
@@ -642,7 +642,7 @@ namespace ErpWeb.Services.Models
         {
             return ($"EXEC dbo.{SysDataSP} "
                 + $"@UserEntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}, "
-                + $"@SessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}, "
+                + $"@SessionID = {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))}, "
                 + $"@Search = {MyCode.Utils.valNull(search)}, "
                 + $"@RowLast = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}");
         }
@@ -651,7 +651,7 @@ namespace ErpWeb.Services.Models
         {
             return ($"EXEC dbo.{SysDataSP} "
                 + $"@UserEntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}, "
-                + $"@SessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}, "
+                + $"@SessionID = {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))}, "
                 + $"@Search = {MyCode.Utils.valNull(search)}, "
                 + $"@RowPrevious = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}");
         }
@@ -660,7 +660,7 @@ namespace ErpWeb.Services.Models
         {
             return ($"EXEC dbo.{SysDataSP} "
                 + $"@UserEntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}, "
-                + $"@SessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}, "
+                + $"@SessionID = {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))}, "
                 + $"@Search = {MyCode.Utils.valNull(search)}, "
                 + $"@RowNext = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}");
         }

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models {
             string selectString = "exec epDynamicSearch_Payroll " +
                 SysDataSP +
                 ", @entryid=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +
-                ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") +
+                ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) +
                 (EntryID_1 == null ? "" : ", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
                 (PayItemFK_1 == null ? "" : ", @PayItemFK_1=" + MyCode.Utils.valNull(PayItemFK_1.ToString(), true)) +

@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
         {
             return "" + SysDataSP +
                 " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ", @UserSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ", @UserSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
 

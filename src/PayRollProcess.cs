@@ -273,7 +273,7 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP + " "
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ","
-                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ","
+                + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ","
                 + ErpWeb.Services.MyCode.Utils.valNull(search) + ","
                 + pageNo.ToString(CultureInfo.InvariantCulture) + ","
                 + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -285,7 +285,7 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP + " "
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ","
-                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ","
+                + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ","
                 + ErpWeb.Services.MyCode.Utils.valNull(search) + ",'First',"
                 + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -296,7 +296,7 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP + " "
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ","
-                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ","
+                + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ","
                 + ErpWeb.Services.MyCode.Utils.valNull(search) + ",'Last',"
                 + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -307,7 +307,7 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP + " "
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ","
-                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ","
+                + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ","
                 + ErpWeb.Services.MyCode.Utils.valNull(search) + ",'Previous',"
                 + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -318,7 +318,7 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP + " "
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ","
-                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ","
+                + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ","
                 + ErpWeb.Services.MyCode.Utils.valNull(search) + ",'Next',"
                 + id.ToString(CultureInfo.InvariantCulture);
         }

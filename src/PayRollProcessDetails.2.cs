@@ -18,32 +18,32 @@ namespace ErpWeb.Services.Models
 		public static string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) =>
 						SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
-									", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+									", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) +
 									", @Search = " + Utils.valNull(search) +
 									", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) +
 									", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
 
 		public static string RowFirst(int id, string search = "") => SysDataSP +
 									" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
-									", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+									", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) +
 									", @Search = " + Utils.valNull(search) +
 									", @RowFirst_id = " + id.ToString(CultureInfo.InvariantCulture);
 
 		public static string RowLast(int id, string search = "") => SysDataSP +
 									" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
-									", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+									", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) +
 									", @Search = " + Utils.valNull(search) +
 									", @RowLast_id = " + id.ToString(CultureInfo.InvariantCulture);
 
 		public static string RowPrevious(int id, string search = "") => SysDataSP +
 									" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
-									", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+									", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) +
 									", @Search = " + Utils.valNull(search) +
 									", @RowPrevious_id = " + id.ToString(CultureInfo.InvariantCulture);
 
 		public static string RowNext(int id, string search = "") => SysDataSP +
 									" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
-									", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+									", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) +
 									", @Search = " + Utils.valNull(search) +
 									", @RowNext_id = " + id.ToString(CultureInfo.InvariantCulture);
 

@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return " exec " + SysDataSP + " @UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                 + " , @SessionID= " + Utils.GetSessionValue(Sessions.SessionID, "0")
+                 + " , @SessionID= " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                  + (EntryID_1 == null ? "" : " and PayRollProcessProcessingAction.EntryID>= " + Utils.valNull(EntryID_1.ToString(), true))
                  + (EntryID_2 == null ? "" : " and PayRollProcessProcessingAction.EntryID<= " + Utils.valNull(EntryID_2.ToString(), true))
                  + (ProcessingActionFK_1 == null ? "" : " and PayRollProcessProcessingAction.ProcessingActionFK>= " + Utils.valNull(ProcessingActionFK_1.ToString(), true))

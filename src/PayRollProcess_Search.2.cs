@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in PayRollProcess_Search.cs
 		public string Search() => SysDataSP +
 									" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
-									", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+									", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) +
 									(EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
 									(EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
 									(PayRollProcessName_1 == null ? "" : ", @PayRollProcessName_1 = " + Utils.valNull(PayRollProcessName_1, false)) +

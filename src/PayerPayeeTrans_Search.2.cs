@@ -284,7 +284,7 @@ namespace ErpWeb.Services.Models
             return new StringBuilder()
                         .Append("EXEC ").Append(SysDataSP)
                         .Append(" @UserEntryID=").Append("" + Utils.GetSessionValue(Sessions.UserEntryID, "0"))
-                        .Append(", @SessionID=").Append("" + Utils.GetSessionValue(Sessions.SessionID, "0"))
+                        .Append(", @SessionID=").Append("" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")))
                         .Append(null == EntryID_1 ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
                         .Append(null == EntryID_2 ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
                         .Append(null == DebitAccount_1 ? "" : ", @DebitAccount_1=" + Utils.valNull(DebitAccount_1.ToString(), true))

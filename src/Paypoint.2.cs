@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
             return "exec " +
                 SysDataSP + " " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
+                ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " +
                 @"" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", " +
                 pageNo.ToString(CultureInfo.InvariantCulture) + ", " +
                 pageSize.ToString(CultureInfo.InvariantCulture);
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             return "exec " +
                 SysDataSP + " " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
+                ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " +
                 @"" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", " +
                 "1, " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             return "exec " +
                 SysDataSP + " " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
+                ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " +
                 @"" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", " +
                 "4, " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             return "exec " +
                 SysDataSP + " " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
+                ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " +
                 @"" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", " +
                 "2, " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
             return "exec " +
                 SysDataSP + " " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
+                ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " +
                 @"" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", " +
                 "3, " + id.ToString(CultureInfo.InvariantCulture);
         }

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             return "exec " +
                 SysDataSP + " " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
+                ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " +
                 (EntryID_1 == null ? "" : " and tbPaypoint.EntryID>=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : " and tbPaypoint.EntryID<=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
                 (PaypointName_1 == null ? "" : " and tbPaypoint.PaypointName >=" + ErpWeb.Services.MyCode.Utils.valNull(PaypointName_1, false)) +

@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 			return("exec dbo." + SysDataSP + " " +
 			"@Action='search'," +
 			"@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
-			"@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "," +
+			"@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," +
 			"@Parameters=" + Utils.valNull(search) + ", " +
 			"@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "," +
 			"@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
 			return("exec dbo." + SysDataSP + " " +
 			"@Action='rowfirst', " +
 			"@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
-			"@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "," +
+			"@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," +
 			"@Parameters=" + Utils.valNull(search) + "," +
 			"@RowID=" + id.ToString(CultureInfo.InvariantCulture)
 			);
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
 			return("exec dbo." + SysDataSP + " " +
 			"@Action='rowlast', " +
 			"@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
-			"@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "," +
+			"@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," +
 			"@Parameters=" + Utils.valNull(search) + "," +
 			"@RowID=" + id.ToString(CultureInfo.InvariantCulture)
 			);
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
 			return("exec dbo." + SysDataSP + " " +
 			"@Action='rowprevious', " +
 			"@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
-			"@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "," +
+			"@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," +
 			"@Parameters=" + Utils.valNull(search) + "," +
 			"@RowID=" + id.ToString(CultureInfo.InvariantCulture)
 			);
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
 			return("exec dbo." + SysDataSP + " " +
 			"@Action='rownext', " +
 			"@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
-			"@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "," +
+			"@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "," +
 			"@Parameters=" + Utils.valNull(search) + "," +
 			"@RowID=" + id.ToString(CultureInfo.InvariantCulture)
 			);
@@ -257,7 +257,7 @@ namespace ErpWeb.Services.Models
 	    public string Search() {
 			return("exec dbo." + SysDataSP + " @Action='search', " +
 			"@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
-			"@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+			"@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
 			(EntryID_1.HasValue ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
 			(EntryID_2.HasValue ? ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
 

@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @Command='get_PayrollFilingAttachment', " +
                 "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-                "@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
+                "@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " +
                 "@Filter=" + Utils.valNull(search) + ", " +
                 "@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +
                 "@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @Command='get_PayrollFilingAttachment', " +
                 "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-                "@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
+                "@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " +
                 "@Filter=" + Utils.valNull(search) + ", " +
                 "@PageNo=1, @PageSize=1, @RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @Command='get_PayrollFilingAttachment', " +
                 "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-                "@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
+                "@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " +
                 "@Filter=" + Utils.valNull(search) + ", " +
                 "@PageNo=1, @PageSize=1,  @RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @Command='get_PayrollFilingAttachment', " +
                 "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-                "@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
+                "@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " +
                 "@Filter=" + Utils.valNull(search) + ", " +
                 "@PageNo=1, @PageSize=1,  @RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @Command='get_PayrollFilingAttachment', " +
                 "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-                "@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
+                "@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " +
                 "@Filter=" + Utils.valNull(search) + ", " +
                 "@PageNo=1, @PageSize=1,  @RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @Command='get_PayrollFilingAttachmentType', " +
                 "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-                "@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
+                "@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " +
                 "@Filter=" + Utils.valNull(search) + ", " +
                 "@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +
                 "@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @Command='get_PayrollFilingAttachmentType', " +
                 "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-                "@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
+                "@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " +
                 "@Filter=" + Utils.valNull(search) + ", " +
                 "@PageNo=1, @PageSize=1, @RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @Command='get_PayrollFilingAttachmentType', " +
                 "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-                "@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
+                "@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " +
                 "@Filter=" + Utils.valNull(search) + ", " +
                 "@PageNo=1, @PageSize=1,  @RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @Command='get_PayrollFilingAttachmentType', " +
                 "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-                "@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
+                "@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " +
                 "@Filter=" + Utils.valNull(search) + ", " +
                 "@PageNo=1, @PageSize=1,  @RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @Command='get_PayrollFilingAttachmentType', " +
                 "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-                "@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
+                "@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " +
                 "@Filter=" + Utils.valNull(search) + ", " +
                 "@PageNo=1, @PageSize=1,  @RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

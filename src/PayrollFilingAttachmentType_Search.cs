@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @Command='search_PayrollFilingAttachmentType', " +
                 "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-                "@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                "@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
 
                 (EntryID_1.HasValue ? ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
                 (EntryID_2.HasValue ? ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "") +

@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "Exec " + SysDataSP + ".PayrollServiceRecurringMembers_Select "
 				+ Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
-				+ Utils.GetSessionValue(Sessions.SessionID, "0")
+				+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
 				+ (EntryID_1.HasValue ? ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "")
 + (EntryID_2.HasValue ? ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "")
 + (PayrollServiceRecurringFK_1.HasValue ? ", @PayrollServiceRecurringFK_1=" + Utils.valNull(PayrollServiceRecurringFK_1.ToString(), true) : "")

@@ -263,7 +263,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             string SearchString = "Exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0");
-            SearchString += " ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0");
+            SearchString += " ,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"));
 
             if (EntryID_1.HasValue)
                 SearchString += ",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true);

@@ -169,29 +169,29 @@ public string SysRef { get; set; }
         #region all
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @FirstRowOnPage = " + Utils.valNull(search) + ", @SearchFilter = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @Act = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @FirstRowOnPage = " + Utils.valNull(search) + ", @SearchFilter = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @Act = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
 
         #region rowcommands
         public static string RowFirst(int id, string search = "")
         {
-            return SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @FirstRowOnPage = " + Utils.valNull(search) + ", @SearchFilter = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @FirstRowOnPage = " + Utils.valNull(search) + ", @SearchFilter = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @FirstRowOnPage = " + Utils.valNull(search) + ", @SearchFilter = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @FirstRowOnPage = " + Utils.valNull(search) + ", @SearchFilter = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @FirstRowOnPage = " + Utils.valNull(search) + ", @SearchFilter = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @FirstRowOnPage = " + Utils.valNull(search) + ", @SearchFilter = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @FirstRowOnPage = " + Utils.valNull(search) + ", @SearchFilter = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @FirstRowOnPage = " + Utils.valNull(search) + ", @SearchFilter = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
 

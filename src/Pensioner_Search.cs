@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP  
                     + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                    + ", " + Utils.GetSessionValue(Sessions.SessionID, "1")
+                    + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                     + (EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
                     + (EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
                     + (NoncorporateFK_1 == null ? "" : ", @NoncorporateFK_1=" + Utils.valNull(NoncorporateFK_1.ToString(), true))

@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + " @Action='ALL', @UserId=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                                                + ", @SessionId=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+                                                + ", @SessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                                                 + ", @Search=" + Utils.valNull(search) + ", @SkipRows=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @MaxRows=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP + " @Action='_ID', @UserId=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                                                + ", @SessionId=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+                                                + ", @SessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                                                 + ", @Search=" + Utils.valNull(search) + ", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return "exec " + SysDataSP + " @Action='LAST', @UserId=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                                                + ", @SessionId=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+                                                + ", @SessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                                                 + ", @Search=" + Utils.valNull(search) + ", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return "exec " + SysDataSP + " @Action='PREVIOUS', @UserId=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                                                + ", @SessionId=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+                                                + ", @SessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                                                 + ", @Search=" + Utils.valNull(search) + ", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return "exec " + SysDataSP + " @Action='NEXT', @UserId=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                                                + ", @SessionId=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+                                                + ", @SessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                                                 + ", @Search=" + Utils.valNull(search) + ", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "exec " + SysDataSP + " @Action='ALL', @UserId=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                                                + ", @SessionId=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+                                                + ", @SessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + (!EntryID_1.HasValue
                  ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue
                  ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))

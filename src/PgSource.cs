@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + " @Action='ALL', @UserId=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                                                + ", @SessionId=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+                                                + ", @SessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                                                 + ", @Search=" + Utils.valNull(search) + ", @SkipRows=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @MaxRows=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP + " @Action='_ID', @UserId=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                                                + ", @SessionId=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+                                                + ", @SessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                                                 + ", @Search=" + Utils.valNull(search) + ", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return "exec " + SysDataSP + " @Action='LAST', @UserId=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                                                + ", @SessionId=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+                                                + ", @SessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                                                 + ", @Search=" + Utils.valNull(search) + ", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return "exec " + SysDataSP + " @Action='PREVIOUS', @UserId=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                                                + ", @SessionId=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+                                                + ", @SessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                                                 + ", @Search=" + Utils.valNull(search) + ", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -246,7 +246,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return "exec " + SysDataSP + " @Action='NEXT', @UserId=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                                                + ", @SessionId=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+                                                + ", @SessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                                                 + ", @Search=" + Utils.valNull(search) + ", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 

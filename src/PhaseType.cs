@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         
         return @"exec " + SysDataSP + " @OpCode='ALL'" + 
           ",@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
-          ",@AccountFK=" + Utils.GetSessionValue(Sessions.SessionID, "0") + 
+          ",@AccountFK=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + 
           ",@SearchText=" + Utils.valNull(search) + "" +
           ",@PageNumber=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
           ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
         
         return @"exec " + SysDataSP + " @OpCode='First'" + 
           ",@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
-          ",@AccountFK=" + Utils.GetSessionValue(Sessions.SessionID, "0") + 
+          ",@AccountFK=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + 
           ",@SearchText=" + Utils.valNull(search) + "" +
           ",@RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) 
         ;
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
         
         return @"exec " + SysDataSP + " @OpCode='Last'" + 
           ",@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
-          ",@AccountFK=" + Utils.GetSessionValue(Sessions.SessionID, "0") + 
+          ",@AccountFK=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + 
           ",@SearchText=" + Utils.valNull(search) + "" +
           ",@RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) 
         ;
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
         
         return @"exec " + SysDataSP + " @OpCode='Previous'" + 
           ",@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
-          ",@AccountFK=" + Utils.GetSessionValue(Sessions.SessionID, "0") + 
+          ",@AccountFK=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + 
           ",@SearchText=" + Utils.valNull(search) + "" +
           ",@RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) 
         ;
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
         
         return @"exec " + SysDataSP + " @OpCode='Next'" + 
           ",@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
-          ",@AccountFK=" + Utils.GetSessionValue(Sessions.SessionID, "0") + 
+          ",@AccountFK=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + 
           ",@SearchText=" + Utils.valNull(search) + "" +
           ",@RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) 
         ;

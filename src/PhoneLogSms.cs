@@ -99,27 +99,27 @@ namespace ErpWeb.Services.Models
         
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "\r\nexec " + (PhoneLogSms.SysDataSP + (" @WhoID=" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + (" " + (",@WhoSession=" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + (("" + ("," + ErpWeb.Services.MyCode.Utils.valNull(search) + ("\',@PageNoRequested=" + (pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + (",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)))))))))))));
+            return "\r\nexec " + (PhoneLogSms.SysDataSP + (" @WhoID=" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + (" " + (",@WhoSession=" + (ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + (("" + ("," + ErpWeb.Services.MyCode.Utils.valNull(search) + ("\',@PageNoRequested=" + (pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + (",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)))))))))))));
         }
         
         public static string RowFirst(int id, string search = "")
         {
-            return "\r\nexec " + (PhoneLogSms.SysDataSP + (" @WhoID=" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + (" " + (",@WhoSession=" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + (("" + ("," + ErpWeb.Services.MyCode.Utils.valNull(search) + ("\',@FirstEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)))))))))));
+            return "\r\nexec " + (PhoneLogSms.SysDataSP + (" @WhoID=" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + (" " + (",@WhoSession=" + (ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + (("" + ("," + ErpWeb.Services.MyCode.Utils.valNull(search) + ("\',@FirstEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)))))))))));
         }
         
         public static string RowLast(int id, string search = "")
         {
-            return "\r\nexec " + (PhoneLogSms.SysDataSP + (" @WhoID=" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + (" " + (",@WhoSession=" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + (("" + ("," + ErpWeb.Services.MyCode.Utils.valNull(search) + ("\',@LastEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)))))))))));
+            return "\r\nexec " + (PhoneLogSms.SysDataSP + (" @WhoID=" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + (" " + (",@WhoSession=" + (ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + (("" + ("," + ErpWeb.Services.MyCode.Utils.valNull(search) + ("\',@LastEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)))))))))));
         }
         
         public static string RowPrevious(int id, string search = "")
         {
-            return "\r\nexec " + (PhoneLogSms.SysDataSP + (" @WhoID=" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + (" " + (",@WhoSession=" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + (("" + ("," + ErpWeb.Services.MyCode.Utils.valNull(search) + ("\',@LeftEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)))))))))));
+            return "\r\nexec " + (PhoneLogSms.SysDataSP + (" @WhoID=" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + (" " + (",@WhoSession=" + (ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + (("" + ("," + ErpWeb.Services.MyCode.Utils.valNull(search) + ("\',@LeftEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)))))))))));
         }
         
         public static string RowNext(int id, string search = "")
         {
-            return "\r\nexec " + (PhoneLogSms.SysDataSP + (" @WhoID=" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + (" " + (",@WhoSession=" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + (("" + ("," + ErpWeb.Services.MyCode.Utils.valNull(search) + ("\',@RightEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)))))))))));
+            return "\r\nexec " + (PhoneLogSms.SysDataSP + (" @WhoID=" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + (" " + (",@WhoSession=" + (ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + (("" + ("," + ErpWeb.Services.MyCode.Utils.valNull(search) + ("\',@RightEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)))))))))));
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public DateTime ActionDate { get; set; }

@@ -166,27 +166,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return @"dbo." + SysDataSP + @" @Sn=N'PhysicalVerification', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @sSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
+            return @"dbo." + SysDataSP + @" @Sn=N'PhysicalVerification', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @sSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @Search = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return @"dbo." + SysDataSP + @" @Sn=N'PhysicalVerification', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @sSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search = " + Utils.valNull(search) + ", @rowAt = 'first', @currentID=" + id.ToString(CultureInfo.InvariantCulture);
+            return @"dbo." + SysDataSP + @" @Sn=N'PhysicalVerification', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @sSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @Search = " + Utils.valNull(search) + ", @rowAt = 'first', @currentID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return @"dbo." + SysDataSP + @" @Sn=N'PhysicalVerification', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @sSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search = " + Utils.valNull(search) + ", @rowAt = 'last', @currentID=" + id.ToString(CultureInfo.InvariantCulture);
+            return @"dbo." + SysDataSP + @" @Sn=N'PhysicalVerification', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @sSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @Search = " + Utils.valNull(search) + ", @rowAt = 'last', @currentID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return @"dbo." + SysDataSP + @" @Sn=N'PhysicalVerification', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @sSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search = " + Utils.valNull(search) + ", @rowAt = 'previous', @currentID=" + id.ToString(CultureInfo.InvariantCulture);
+            return @"dbo." + SysDataSP + @" @Sn=N'PhysicalVerification', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @sSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @Search = " + Utils.valNull(search) + ", @rowAt = 'previous', @currentID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return @"dbo." + SysDataSP + @" @Sn=N'PhysicalVerification', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @sSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search = " + Utils.valNull(search) + ", @rowAt = 'next', @currentID=" + id.ToString(CultureInfo.InvariantCulture);
+            return @"dbo." + SysDataSP + @" @Sn=N'PhysicalVerification', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @sSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @Search = " + Utils.valNull(search) + ", @rowAt = 'next', @currentID=" + id.ToString(CultureInfo.InvariantCulture);
         }
     }
 }

@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             // built from those two values.
             return " " + SysDataSP
         + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-        + " ,  @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+        + " ,  @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
         + (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
         + (!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
         + (!PickupDetailsFK_1.HasValue ? "" : ", @PickupDetailsFK_1 = " + Utils.valNull(PickupDetailsFK_1.ToString(), true))

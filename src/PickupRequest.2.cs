@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
             return $@"SET NOCOUNT ON; EXEC {SysDataSP}
              @_MethodName = 'PickupRequest_ALL'
              ,@UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}
-             ,@SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}
+             ,@SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}
              ,@Search = '{SqlText(search)}'
              ,@PageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}
              ,@PageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
             return $@"SET NOCOUNT ON; EXEC {SysDataSP}
              @_MethodName = 'PickupRequest_ALL'
              ,@UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}
-             ,@SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}
+             ,@SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}
              ,@Search = '{SqlText(search)}'
              ,@PageNo = 1
              ,@PageSize = 1";
@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
             return $@"SET NOCOUNT ON; EXEC {SysDataSP}
              @_MethodName = 'PickupRequest_ALL'
              ,@UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}
-             ,@SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}
+             ,@SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}
              ,@Search = '{SqlText(search)}'
              ,@PageNo = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}
              ,@PageSize = 1";
@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
             return $@"SET NOCOUNT ON; EXEC {SysDataSP}
              @_MethodName = 'PickupRequest_ALL'
              ,@UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}
-             ,@SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}
+             ,@SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}
              ,@Search = '{SqlText(search)}'
              ,@PageNo = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}
              ,@PageSize = 2";
@@ -248,7 +248,7 @@ namespace ErpWeb.Services.Models
             return $@"SET NOCOUNT ON; EXEC {SysDataSP}
              @_MethodName = 'PickupRequest_ALL'
              ,@UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}
-             ,@SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}
+             ,@SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}
              ,@Search = '{SqlText(search)}'
              ,@PageNo = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}
              ,@PageSize = 3";

@@ -185,7 +185,7 @@ private CourierTeam CourierTeamFK_CourierTeam;
             return "EXEC " + SysDataSP + " "
                     + "@ActionType='R1'"
                     + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-                    + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                    + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                     + ",@Where=" + Utils.valNull(search)
                     + ",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
                     + ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -195,7 +195,7 @@ private CourierTeam CourierTeamFK_CourierTeam;
             return "EXEC " + SysDataSP + " "
                     + "@ActionType='R1'"
                     + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-                    + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                    + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                     + ",@Where=" + Utils.valNull(search)
                     + ",@pageEntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -204,7 +204,7 @@ private CourierTeam CourierTeamFK_CourierTeam;
             return "EXEC " + SysDataSP + " "
                     + "@ActionType='R1'"
                     + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-                    + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                    + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                     + ",@Where=" + Utils.valNull(search)
                     + ",@pageEntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -213,7 +213,7 @@ private CourierTeam CourierTeamFK_CourierTeam;
             return "EXEC " + SysDataSP + " "
                     + "@ActionType='R1'"
                     + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-                    + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                    + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                     + ",@Where=" + Utils.valNull(search)
                     + ",@pageEntryID=" + id.ToString(CultureInfo.InvariantCulture);
            
@@ -223,7 +223,7 @@ private CourierTeam CourierTeamFK_CourierTeam;
             return "EXEC " + SysDataSP + " "
                     + "@ActionType='R1'"
                     + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-                    + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                    + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                     + ",@Where=" + Utils.valNull(search)
                     + ",@pageEntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         public string SysDataSP { private get; set; } = "spLINQSelect";
         public string Search()
         {
-            return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1")
+            return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + (EntryID_1 == null ? "" : " And EntryID >= " + Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : " And EntryID <= " + Utils.valNull(EntryID_2.ToString(), true))
                 + (PickupRequestFK_1 == null ? "" : " And PickupRequestFK >= " + Utils.valNull(PickupRequestFK_1.ToString(), true))

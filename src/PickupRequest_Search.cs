@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " " 
                     + "@ActionType='S1'" 
                     + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") 
-                    + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                    + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                     + (this.EntryID_1 == null ? "" : ",@pickup_request_EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true))
                     + (this.EntryID_2 == null ? "" : ",@pickup_request_EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true))
                     + (this.CourierCustomerFK_1 == null ? "" : ",@pickup_request_CourierCustomerFK_1=" + Utils.valNull(this.CourierCustomerFK_1.ToString(), true))

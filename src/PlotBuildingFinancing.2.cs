@@ -77,7 +77,7 @@ public partial class PlotBuildingFinancing
     {
         return @"exec " + SysDataSP
             + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-            + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1")
+            + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
             + ",@Search = " + Utils.valNull(search)
             + ",@PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
             + ",@PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture)
@@ -88,7 +88,7 @@ public partial class PlotBuildingFinancing
     {
         return @"exec " + SysDataSP
             + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-            + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1")
+            + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
             + ",@Search = " + Utils.valNull(search)
             + ",@First = " + id.ToString(CultureInfo.InvariantCulture)
             ;
@@ -98,7 +98,7 @@ public partial class PlotBuildingFinancing
     {
         return @"exec " + SysDataSP
             + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-            + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1")
+            + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
             + ",@Search = " + Utils.valNull(search)
             + ",@Last = " + id.ToString(CultureInfo.InvariantCulture)
             ;
@@ -108,7 +108,7 @@ public partial class PlotBuildingFinancing
     {
         return @"exec " + SysDataSP
             + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-            + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1")
+            + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
             + ",@Search = " + Utils.valNull(search)
             + ",@Previous = " + id.ToString(CultureInfo.InvariantCulture)
             ;
@@ -118,7 +118,7 @@ public partial class PlotBuildingFinancing
     {
         return @"exec " + SysDataSP
             + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-            + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1")
+            + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
             + ",@Search = " + Utils.valNull(search)
             + ",@Next = " + id.ToString(CultureInfo.InvariantCulture)
             ;

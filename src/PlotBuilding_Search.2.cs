@@ -48,7 +48,7 @@ public partial class PlotBuilding_Search
     {
         return @"exec " + SysDataSP
             + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-            + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1")
+            + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
             + (EntryID_1 == null ? "" : ",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
             + (EntryID_2 == null ? "" : ",@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
             + (PlotOwnershipChangeFK_1 == null ? "" : ",@PlotOwnershipChangeFK_1 = " + Utils.valNull(PlotOwnershipChangeFK_1.ToString(), true))

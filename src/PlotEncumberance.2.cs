@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
 			
 	    #if REPEAT // built in PlotEncumberance.cs
 	    public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
-	    { 	return "Exec " + SysDataSP + " Plot, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", '" + SqlTextLiteral(search) + "', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); } 
+	    { 	return "Exec " + SysDataSP + " Plot, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", '" + SqlTextLiteral(search) + "', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); } 
 	    #endif
 
 		private static string SqlTextLiteral(string value)
@@ -247,19 +247,19 @@ namespace ErpWeb.Services.Models
 		}
 
 		#if REPEAT // built in PlotEncumberance.cs
-		public static string RowFirst(int id, string search = "") { return "Exec " + SysDataSP + " Plot, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", '" + SqlTextLiteral(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		public static string RowFirst(int id, string search = "") { return "Exec " + SysDataSP + " Plot, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", '" + SqlTextLiteral(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 		#endif
 
 		#if REPEAT // built in PlotEncumberance.cs
-		public static string RowLast(int id, string search = "") { return "Exec " + SysDataSP + " Plot, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", '" + SqlTextLiteral(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		public static string RowLast(int id, string search = "") { return "Exec " + SysDataSP + " Plot, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", '" + SqlTextLiteral(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 		#endif
 
 		#if REPEAT // built in PlotEncumberance.cs
-		public static string RowPrevious(int id, string search = "") { return "Exec " + SysDataSP + " Plot, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", '" + SqlTextLiteral(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		public static string RowPrevious(int id, string search = "") { return "Exec " + SysDataSP + " Plot, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", '" + SqlTextLiteral(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 		#endif
 
 		#if REPEAT // built in PlotEncumberance.cs
-		public static string RowNext(int id, string search = "") { return "Exec " + SysDataSP + " Plot, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", '" + SqlTextLiteral(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		public static string RowNext(int id, string search = "") { return "Exec " + SysDataSP + " Plot, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", '" + SqlTextLiteral(search) + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 		#endif
 
 		#endregion

@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "EXEC [spPlotOwnerShipChangeAttachmentTypes] " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2.HasValue ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "") + (PlotOwnerShipChangeAttachmentTypeName_1 == null ? "" : ", @PlotOwnerShipChangeAttachmentTypeName = " + Utils.valNull(PlotOwnerShipChangeAttachmentTypeName_1, false)) + (!IsRequired_1.HasValue ? "" : ", @IsRequired_1 = " + Utils.valNull(IsRequired_1.ToString(), true));
+            return "EXEC [spPlotOwnerShipChangeAttachmentTypes] " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2.HasValue ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "") + (PlotOwnerShipChangeAttachmentTypeName_1 == null ? "" : ", @PlotOwnerShipChangeAttachmentTypeName = " + Utils.valNull(PlotOwnerShipChangeAttachmentTypeName_1, false)) + (!IsRequired_1.HasValue ? "" : ", @IsRequired_1 = " + Utils.valNull(IsRequired_1.ToString(), true));
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }

@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            string spSearch = SysDataSP + " Exec Search @OnlyCount=0, @MaxResults=0, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") +", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"-1");
+            string spSearch = SysDataSP + " Exec Search @OnlyCount=0, @MaxResults=0, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") +", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"-1"));
 
             spSearch += EntryID_1.HasValue ? " ,@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "";
             spSearch += EntryID_2.HasValue ? " ,@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "";

@@ -140,7 +140,7 @@ public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 return "EXEC " + SysDataSP +
 "  NULL" + //@ModelFK int = NULL ,
 "," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + //@sysUserID int ,
-"," + Utils.GetSessionValue(Sessions.SessionID, "0") + //@sysSessionID int ,
+"," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + //@sysSessionID nvarchar(50) ,
 "," + (Utils.valNull(search)) + //@search nvarchar(MAX) = null ,
 "," + pageNo.ToString(CultureInfo.InvariantCulture) + //@pageNo bigint = 1 ,
 "," + pageSize.ToString(CultureInfo.InvariantCulture) //@pageSize bigint = 25 ,
@@ -152,7 +152,7 @@ public static string RowFirst(int id, string search = "")
 return "EXEC " + SysDataSP +
 "  NULL" + //@ModelFK int = NULL ,
 "," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + //@sysUserID int ,
-"," + Utils.GetSessionValue(Sessions.SessionID, "0") + //@sysSessionID int ,
+"," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + //@sysSessionID nvarchar(50) ,
 "," + (Utils.valNull(search)) + //@search nvarchar(MAX) = null ,
 "," + id.ToString(CultureInfo.InvariantCulture); //@row_id int = null
  }
@@ -162,7 +162,7 @@ public static string RowLast(int id, string search = "")
 return "EXEC " + SysDataSP +
 "  NULL" + //@ModelFK int = NULL ,
 "," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + //@sysUserID int ,
-"," + Utils.GetSessionValue(Sessions.SessionID, "0") + //@sysSessionID int ,
+"," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + //@sysSessionID nvarchar(50) ,
 "," + (Utils.valNull(search)) + //@search nvarchar(MAX) = null ,
 "," + id.ToString(CultureInfo.InvariantCulture); //@row_id int = null
  }
@@ -172,7 +172,7 @@ public static string RowPrevious(int id, string search = "")
 return "EXEC " + SysDataSP +
 "  NULL" + //@ModelFK int = NULL ,
 "," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + //@sysUserID int ,
-"," + Utils.GetSessionValue(Sessions.SessionID, "0") + //@sysSessionID int ,
+"," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + //@sysSessionID nvarchar(50) ,
 "," + (Utils.valNull(search)) + //@search nvarchar(MAX) = null ,
 "," + id.ToString(CultureInfo.InvariantCulture); //@row_id int = null
  }
@@ -182,7 +182,7 @@ public static string RowNext(int id, string search = "")
 return "EXEC " + SysDataSP +
 "  NULL" + //@ModelFK int = NULL ,
 "," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + //@sysUserID int ,
-"," + Utils.GetSessionValue(Sessions.SessionID, "0") + //@sysSessionID int ,
+"," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + //@sysSessionID nvarchar(50) ,
 "," + (Utils.valNull(search)) + //@search nvarchar(MAX) = null ,
 "," + id.ToString(CultureInfo.InvariantCulture); //@row_id int = null
  }
@@ -255,7 +255,7 @@ public partial class PlotOwnerShipChangeAttachment_Search
 			return "EXEC " + SysDataSP +
 			"  NULL" + //@ModelFK int = NULL ,
 			"," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + //@sysUserID int ,
-			"," + Utils.GetSessionValue(Sessions.SessionID, "0") + //@sysSessionID int ,
+			"," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + //@sysSessionID nvarchar(50) ,
 			"" + (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + "" +
 			"" + (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + "" +
 			"" + (!PlotOwnerShipChangeFK_1.HasValue ? "" : ",@PlotOwnerShipChangeFK_1=" + Utils.valNull(PlotOwnerShipChangeFK_1.ToString(), true)) + "" +

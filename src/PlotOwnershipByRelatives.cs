@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
         {
             return " Exec " + SysDataSP +
                 " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") +
-                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
+                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) +
                 ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) +
                 ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) +
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
         {
             return " Exec " + SysDataSP +
                 " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") +
-                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
+                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) +
                 ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) +
                 ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 ""
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
         {
             return " Exec " + SysDataSP +
                 " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") +
-                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
+                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) +
                 ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) +
                 ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 ""
@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
         {
             return " Exec " + SysDataSP +
                 " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") +
-                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
+                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) +
                 ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) +
                 ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 ""
@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
         {
             return " Exec " + SysDataSP +
                 " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") +
-                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
+                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) +
                 ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) +
                 ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 ""

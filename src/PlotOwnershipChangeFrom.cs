@@ -129,27 +129,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC [spPlotOwnershipChangeFroms] " + PlotOwnershipChangeFrom.SysDataSP + ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "EXEC [spPlotOwnershipChangeFroms] " + PlotOwnershipChangeFrom.SysDataSP + ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @Search = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC [spPlotOwnershipChangeFroms] " + PlotOwnershipChangeFrom.SysDataSP + ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search = " + Utils.valNull(search) + ", @RowFirstId = " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC [spPlotOwnershipChangeFroms] " + PlotOwnershipChangeFrom.SysDataSP + ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @Search = " + Utils.valNull(search) + ", @RowFirstId = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC [spPlotOwnershipChangeFroms] " + PlotOwnershipChangeFrom.SysDataSP + ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search = " + Utils.valNull(search) + ", @RowLastId = " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC [spPlotOwnershipChangeFroms] " + PlotOwnershipChangeFrom.SysDataSP + ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @Search = " + Utils.valNull(search) + ", @RowLastId = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC [spPlotOwnershipChangeFroms] " + PlotOwnershipChangeFrom.SysDataSP + ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search = " + Utils.valNull(search) + ", @RowPreviousId = " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC [spPlotOwnershipChangeFroms] " + PlotOwnershipChangeFrom.SysDataSP + ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @Search = " + Utils.valNull(search) + ", @RowPreviousId = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC [spPlotOwnershipChangeFroms] " + PlotOwnershipChangeFrom.SysDataSP + ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search = " + Utils.valNull(search) + ", @RowNextId = " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC [spPlotOwnershipChangeFroms] " + PlotOwnershipChangeFrom.SysDataSP + ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @Search = " + Utils.valNull(search) + ", @RowNextId = " + id.ToString(CultureInfo.InvariantCulture);
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }

@@ -690,31 +690,31 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "exec " + SysDataSP
             + " @UserEntryFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-            + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+            + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
             + ",@Search='" + SqlText(search)
             + "',@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
             + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         public static string RowFirst(int id, string search = "") => "exec " + SysDataSP
             + " @UserEntryFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-            + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+            + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
             + ",@Search='" + SqlText(search)
             + "',@Filter='First: EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
 
         public static string RowLast(int id, string search = "") => "exec " + SysDataSP
             + " @UserEntryFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-            + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+            + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
             + ",@Search='" + SqlText(search)
             + "',@Filter='Last: EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
 
         public static string RowPrevious(int id, string search = "") => "exec " + SysDataSP
            + " @UserEntryFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-           + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+           + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
             + ",@Search='" + SqlText(search)
           + "',@Filter='Previous: EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
 
         public static string RowNext(int id, string search = "") => "exec " + SysDataSP
            + " @UserEntryFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-           + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+           + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
            + ",@Search='" + SqlText(search)
            + "',@Filter='Next: EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         #endregion

@@ -60,27 +60,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "Exec " + SysDataSP + " 0," + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + Utils.GetSessionValue(Sessions.SessionID, "1") + ",'PremiumFeature'," + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "Exec " + SysDataSP + " 0," + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ",'PremiumFeature'," + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " 0," + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + Utils.GetSessionValue(Sessions.SessionID, "1") + ",'PremiumFeature'," + Utils.valNull(search) + ",0,-1," + id.ToString(CultureInfo.InvariantCulture);
+            return "Exec " + SysDataSP + " 0," + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ",'PremiumFeature'," + Utils.valNull(search) + ",0,-1," + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " 0," + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + Utils.GetSessionValue(Sessions.SessionID, "1") + ",'PremiumFeature'," + Utils.valNull(search) + ",0,1," + id.ToString(CultureInfo.InvariantCulture);
+            return "Exec " + SysDataSP + " 0," + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ",'PremiumFeature'," + Utils.valNull(search) + ",0,1," + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " 0," + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + Utils.GetSessionValue(Sessions.SessionID, "1") + ",'PremiumFeature'," + Utils.valNull(search) + ",0,0," + id.ToString(CultureInfo.InvariantCulture);
+            return "Exec " + SysDataSP + " 0," + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ",'PremiumFeature'," + Utils.valNull(search) + ",0,0," + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " 0," + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + Utils.GetSessionValue(Sessions.SessionID, "1") + ",'PremiumFeature'," + Utils.valNull(search) + ",0,2," + id.ToString(CultureInfo.InvariantCulture);
+            return "Exec " + SysDataSP + " 0," + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ",'PremiumFeature'," + Utils.valNull(search) + ",0,2," + id.ToString(CultureInfo.InvariantCulture);
         }
     }
 }

@@ -135,27 +135,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " @p0=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@p1=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@p2=" + Utils.valNull(search) + ",@p3=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@p4=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @p0=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@p1=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@p2=" + Utils.valNull(search) + ",@p3=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@p4=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @p0=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@p1=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@p2=" + Utils.valNull(search) + ",@p3=N'First',@p6=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @p0=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@p1=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@p2=" + Utils.valNull(search) + ",@p3=N'First',@p6=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @p0=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@p1=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@p2=" + Utils.valNull(search) + ",@p3=N'Last',@p6=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @p0=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@p1=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@p2=" + Utils.valNull(search) + ",@p3=N'Last',@p6=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @p0=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@p1=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@p2=" + Utils.valNull(search) + ",@p3=N'Previous',@p6=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @p0=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@p1=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@p2=" + Utils.valNull(search) + ",@p3=N'Previous',@p6=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @p0=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@p1=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@p2=" + Utils.valNull(search) + ",@p3=N'Next',@p6=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @p0=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@p1=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@p2=" + Utils.valNull(search) + ",@p3=N'Next',@p6=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
     }

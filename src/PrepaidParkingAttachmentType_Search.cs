@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "EXEC " + SysDataSP + " @p0=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@p1=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "" + (EntryID_1.HasValue ? ",@p3_a=" + Utils.valNull(EntryID_1.ToString(), true) : "") + "" + (EntryID_2.HasValue ? ",@p3_b=" + Utils.valNull(EntryID_2.ToString(), true) : "") + "" + (PrepaidParkingAttachmentTypeName_1 == null ? "" : ",@p4_a=" + Utils.valNull(PrepaidParkingAttachmentTypeName_1, false)) + "" + (IsRequired_1.HasValue ? ",@p5=" + Utils.valNull(IsRequired_1.ToString(), true) : "");
+            return "EXEC " + SysDataSP + " @p0=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@p1=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "" + (EntryID_1.HasValue ? ",@p3_a=" + Utils.valNull(EntryID_1.ToString(), true) : "") + "" + (EntryID_2.HasValue ? ",@p3_b=" + Utils.valNull(EntryID_2.ToString(), true) : "") + "" + (PrepaidParkingAttachmentTypeName_1 == null ? "" : ",@p4_a=" + Utils.valNull(PrepaidParkingAttachmentTypeName_1, false)) + "" + (IsRequired_1.HasValue ? ",@p5=" + Utils.valNull(IsRequired_1.ToString(), true) : "");
         }
     }
     #endregion

@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         {
             string Sql = "exec " + SysDataSP
                          + " @FieldName = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                         + "', @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1")
+                         + "', @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                          + (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
                          + (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
                          + (ProbateFK_1 == null ? "" : ", @ProbateFK_1 = " + Utils.valNull(ProbateFK_1.ToString(), true))

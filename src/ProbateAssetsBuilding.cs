@@ -255,7 +255,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " "
                 + " @UserEntryID="      + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + " ,@SessionID="       + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + " ,@SessionID="       + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + " ,@SearchString="   + Utils.valNull(search)
                 + " ,@PageNO="          + pageNo.ToString(CultureInfo.InvariantCulture)
                 + " ,@PageSize="        + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -271,7 +271,7 @@ namespace ErpWeb.Services.Models
         {//-----1、用指定的记录为基准， 2、按排序从基准记录往上方，3、获得刚好一页的记录行集，4、行集排序调整为与指定的排序顺序一致
             return "EXEC " + SysDataSP + " "
                 + " @UserEntryID="      + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + " ,@SessionID="       + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + " ,@SessionID="       + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + " ,@SearchString="   + Utils.valNull(search)
                 + " ,@ID_First="        + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -286,7 +286,7 @@ namespace ErpWeb.Services.Models
         {//-----1、用指定的记录为基准，2、按排序从基准记录往下方，3、获得刚好一页的记录行集，4、行集排序调整为与指定的排序顺序一致
             return "EXEC " + SysDataSP + " "
                 + " @UserEntryID="      + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + " ,@SessionID="       + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + " ,@SessionID="       + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + " ,@SearchString="   + Utils.valNull(search)
                 + " ,@ID_Last="         + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -301,7 +301,7 @@ namespace ErpWeb.Services.Models
         {//-----参见 RowFirst(Int32 id)
             return "EXEC " + SysDataSP + " "
                 + " @UserEntryID="      + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + " ,@SessionID="       + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + " ,@SessionID="       + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + " ,@SearchString="   + Utils.valNull(search)
                 + " ,@ID_First="        + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -316,7 +316,7 @@ namespace ErpWeb.Services.Models
         {//-----参见 RowLast(Int32 id)
             return "EXEC " + SysDataSP + " "
                 + " @UserEntryID="      + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + " ,@SessionID="       + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + " ,@SessionID="       + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + " ,@SearchString="   + Utils.valNull(search)
                 + " ,@ID_Last="         + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -400,7 +400,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " "
                 + " @UserEntryID="  + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + " ,@SessionID="   + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + " ,@SessionID="   + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + " ,@SearchString='"
                 + (EntryID_1 == null ? "" : ";EntryID_1:" + Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ";EntryID_2:" + Utils.valNull(EntryID_2.ToString(), true))

@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
         #region Static methods to get a call for the stored procedure to gather data
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $"exec {SysDataSP} @SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")},@UserAgentSessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")},@Sys=1,@Take=1" +
+            return $"exec {SysDataSP} @SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")},@UserAgentSessionID={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))},@Sys=1,@Take=1" +
                 $",@ProcName=ProbateAssetsBuildingDistribution_Get,@JsonField=ProbateAssetsBuildingDistribution" +
                 $",@Search={ErpWeb.Services.MyCode.Utils.valNull(search)},@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
                 $",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ProbateAssetsBuildingDistribution.cs
         public static string RowFirst(int id, string search = "")
         {
-            return $"exec {SysDataSP} @SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")},@UserAgentSessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")},@Sys=1,@Take=1,@ProcName=ProbateAssetsBuildingDistribution_Row_First,@JsonField=ProbateAssetsBuildingDistribution" +
+            return $"exec {SysDataSP} @SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")},@UserAgentSessionID={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))},@Sys=1,@Take=1,@ProcName=ProbateAssetsBuildingDistribution_Row_First,@JsonField=ProbateAssetsBuildingDistribution" +
                 $",@Search={ErpWeb.Services.MyCode.Utils.valNull(search)},@Filter1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ProbateAssetsBuildingDistribution.cs
         public static string RowLast(int id, string search = "")
         {
-            return $"exec {SysDataSP} @SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")},@UserAgentSessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")},@Sys=1,@Take=1,@ProcName=ProbateAssetsBuildingDistribution_Row_Last,@JsonField=ProbateAssetsBuildingDistribution" +
+            return $"exec {SysDataSP} @SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")},@UserAgentSessionID={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))},@Sys=1,@Take=1,@ProcName=ProbateAssetsBuildingDistribution_Row_Last,@JsonField=ProbateAssetsBuildingDistribution" +
                 $",@Search={ErpWeb.Services.MyCode.Utils.valNull(search)},@Filter1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ProbateAssetsBuildingDistribution.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return $"exec {SysDataSP} @SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")},@UserAgentSessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")},@Sys=1,@Take=1,@ProcName=ProbateAssetsBuildingDistribution_Row_Previous,@JsonField=ProbateAssetsBuildingDistribution" +
+            return $"exec {SysDataSP} @SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")},@UserAgentSessionID={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))},@Sys=1,@Take=1,@ProcName=ProbateAssetsBuildingDistribution_Row_Previous,@JsonField=ProbateAssetsBuildingDistribution" +
                 $",@Search={ErpWeb.Services.MyCode.Utils.valNull(search)},@Filter1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ProbateAssetsBuildingDistribution.cs
         public static string RowNext(int id, string search = "")
         {
-            return $"exec {SysDataSP} @SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")},@UserAgentSessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")},@Sys=1,@Take=1,@ProcName=ProbateAssetsBuildingDistribution_Row_Next,@JsonField=ProbateAssetsBuildingDistribution" +
+            return $"exec {SysDataSP} @SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")},@UserAgentSessionID={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))},@Sys=1,@Take=1,@ProcName=ProbateAssetsBuildingDistribution_Row_Next,@JsonField=ProbateAssetsBuildingDistribution" +
                 $",@Search={ErpWeb.Services.MyCode.Utils.valNull(search)},@Filter1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif

@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ProbateAssetsBuilding_Search.cs
         public string Search()
         {
-            return $"exec {SysDataSP} @SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")},@UserAgentSessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}" + 
+            return $"exec {SysDataSP} @SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")},@UserAgentSessionID={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))}" + 
                 (EntryID_1 == null ? "" : $",@EntryID_1={ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), isNumber: true)}") +
                 (EntryID_2 == null ? "" : $",@EntryID_2={ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), isNumber: true)}") +
                 (ProbateFK_1 == null ? "" : $",@ProbateFK_1={ErpWeb.Services.MyCode.Utils.valNull(ProbateFK_1.ToString(), isNumber: true)}") +

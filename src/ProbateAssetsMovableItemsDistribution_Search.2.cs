@@ -58,7 +58,7 @@ public decimal? AmountDue_2{ get; set; }
         {
             return @"EXEC " + SysDataSP  +" 'ec_ProbateAssetsMovableItemsDistribution_Search'," 
                 + Utils.GetSessionValue(Sessions.UserEntryID, "0") 
-                + "," + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + (EntryID_1 != null ? ",'EntryID','>='," + Utils.valNull(EntryID_1?.ToString(), true) : "" )
                 + (EntryID_2 != null ? ",'EntryID','<='," + Utils.valNull(EntryID_2?.ToString(), true) : "" )
                 + (ProbateAssetsMovableItemsFK_1 != null ? ",'ProbateAssetsMovableItemsFK','>='," + Utils.valNull(ProbateAssetsMovableItemsFK_1?.ToString(), true) : "" )

@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP 
 				+ @"ALL @rowOwnership=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-				+ @", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+				+ @", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
 				+ @", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) 
 				+ @", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) 
 				+ @", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) 
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
 		{
             return "EXEC " + SysDataSP 
                 + @"ALL @rowOwnership=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + @", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + @", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
 				+ @", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) 
                 + @", @FindRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
 		{
             return "EXEC " + SysDataSP 
                 + @"ALL @rowOwnership=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + @", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + @", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + @", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) 
                 + @", @PageNo=-1, @FindRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
 		{
             return "EXEC " + SysDataSP 
                 + @"ALL @rowOwnership=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + @", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + @", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + @", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) 
                 + @", @PageNo=-1, @PageSize=3, @FindRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
 		{
             return "EXEC " + SysDataSP 
                 + @"ALL @rowOwnership=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + @", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + @", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + @", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) 
                 + @", @PageNo=1, @PageSize=3, @FindRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP 
 				+ @"ALL @rowOwnership=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-				+ @", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+				+ @", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
 				+ (EntryID_1 == null ? "" : @", @EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) 
 				+ (EntryID_2 == null ? "" : @", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) 
 				+ (ProbateAssetsSharesFK_1 == null ? "" : @", @ProbateAssetsSharesFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(ProbateAssetsSharesFK_1.ToString(), true)) 

@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP 
 				+ @"ALL @rowOwnership=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-				+ @", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+				+ @", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
 				+ @", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) 
 				+ @", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) 
 				+ @", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) 
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
 		{
             return "EXEC " + SysDataSP 
                 + @"ALL @rowOwnership=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + @", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + @", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
 				+ @", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) 
                 + @", @FindRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 		{
             return "EXEC " + SysDataSP 
                 + @"ALL @rowOwnership=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + @", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + @", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + @", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) 
                 + @", @PageNo=-1, @FindRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
 		{
             return "EXEC " + SysDataSP 
                 + @"ALL @rowOwnership=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + @", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + @", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + @", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) 
                 + @", @PageNo=-1, @PageSize=3, @FindRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
 		{
             return "EXEC " + SysDataSP 
                 + @"ALL @rowOwnership=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + @", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + @", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + @", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) 
                 + @", @PageNo=1, @PageSize=3, @FindRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

@@ -250,7 +250,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC PR.usrs_ProbateAttachment_All @SysDataSP = '" + SysDataSP + "'"
                 + ", @UserID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @PageSearch = " + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
                 + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -260,7 +260,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC PR.usrs_ProbateAttachment_First @SysDataSP = '" + SysDataSP + "'"
                 + ", @UserID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @PageSearch = " + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ", @Id = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -268,7 +268,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC PR.usrs_ProbateAttachment_Last @SysDataSP = '" + SysDataSP + "'"
                 + ", @UserID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @PageSearch = " + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ", @Id = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -276,7 +276,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC PR.usrs_ProbateAttachment_Previous @SysDataSP = '" + SysDataSP + "'"
                 + ", @UserID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @PageSearch = " + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ", @Id = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -284,7 +284,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC PR.usrs_ProbateAttachment_Next @SysDataSP = '" + SysDataSP + "'"
                 + ", @UserID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @PageSearch = " + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ", @Id = " + id.ToString(CultureInfo.InvariantCulture);
         }

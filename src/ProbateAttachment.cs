@@ -233,7 +233,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
             + " @FieldName = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-            + "', @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1")
+            + "', @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
             + ", @Search = " + Utils.valNull(search)
             + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
             + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture)
@@ -241,19 +241,19 @@ namespace ErpWeb.Services.Models
         }
 
         #if REPEAT // built in ProbateAttachment.2.cs
-        public static string RowFirst(int id, string search = "") { return "exec " + SysDataSP + " @FieldName = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search = " + Utils.valNull(search) + ", @RowFirst = " + id.ToString(CultureInfo.InvariantCulture); }
+        public static string RowFirst(int id, string search = "") { return "exec " + SysDataSP + " @FieldName = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @Search = " + Utils.valNull(search) + ", @RowFirst = " + id.ToString(CultureInfo.InvariantCulture); }
         #endif
 
         #if REPEAT // built in ProbateAttachment.2.cs
-        public static string RowLast(int id, string search = "") { return "exec " + SysDataSP + " @FieldName = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search = " + Utils.valNull(search) + ", @RowLast = " + id.ToString(CultureInfo.InvariantCulture); }
+        public static string RowLast(int id, string search = "") { return "exec " + SysDataSP + " @FieldName = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @Search = " + Utils.valNull(search) + ", @RowLast = " + id.ToString(CultureInfo.InvariantCulture); }
         #endif
 
         #if REPEAT // built in ProbateAttachment.2.cs
-        public static string RowPrevious(int id, string search = "") { return "exec " + SysDataSP + " @FieldName = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search = " + Utils.valNull(search) + ", @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture); }
+        public static string RowPrevious(int id, string search = "") { return "exec " + SysDataSP + " @FieldName = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @Search = " + Utils.valNull(search) + ", @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture); }
         #endif
 
         #if REPEAT // built in ProbateAttachment.2.cs
-        public static string RowNext(int id, string search = "") { return "exec " + SysDataSP + " @FieldName = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search = " + Utils.valNull(search) + ", @RowNext = " + id.ToString(CultureInfo.InvariantCulture); }
+        public static string RowNext(int id, string search = "") { return "exec " + SysDataSP + " @FieldName = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @Search = " + Utils.valNull(search) + ", @RowNext = " + id.ToString(CultureInfo.InvariantCulture); }
         #endif
 
         #endregion

@@ -110,23 +110,23 @@ namespace ErpWeb.Services.Models
         
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $@" EXEC {ProbateRegistrationPayment.SysDataSP} @FilterBy='ALL', @UserIDFK={Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionIDFK={Utils.GetSessionValue(Sessions.SessionID, "1")}, @Search={Utils.valNull(search?.Replace("'", "''"))}, @PageNo={pageNo.ToString(CultureInfo.InvariantCulture)}, @PageSize={pageSize.ToString(CultureInfo.InvariantCulture)} ";
+            return $@" EXEC {ProbateRegistrationPayment.SysDataSP} @FilterBy='ALL', @UserIDFK={Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionIDFK={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}, @Search={Utils.valNull(search?.Replace("'", "''"))}, @PageNo={pageNo.ToString(CultureInfo.InvariantCulture)}, @PageSize={pageSize.ToString(CultureInfo.InvariantCulture)} ";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return $@" EXEC {ProbateRegistrationPayment.SysDataSP} @FilterBy='PAGEFIRST', @UserIDFK={Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionIDFK={Utils.GetSessionValue(Sessions.SessionID, "1")}, @Search={Utils.valNull(search?.Replace("'", "''"))}, @RowID={id.ToString(CultureInfo.InvariantCulture)} ";
+            return $@" EXEC {ProbateRegistrationPayment.SysDataSP} @FilterBy='PAGEFIRST', @UserIDFK={Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionIDFK={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}, @Search={Utils.valNull(search?.Replace("'", "''"))}, @RowID={id.ToString(CultureInfo.InvariantCulture)} ";
         }
         public static string RowLast(int id, string search = "")
         {
-            return $@" EXEC {ProbateRegistrationPayment.SysDataSP} @FilterBy='PAGELAST', @UserIDFK={Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionIDFK={Utils.GetSessionValue(Sessions.SessionID, "1")}, @Search={Utils.valNull(search?.Replace("'", "''"))}, @RowID={id.ToString(CultureInfo.InvariantCulture)} ";
+            return $@" EXEC {ProbateRegistrationPayment.SysDataSP} @FilterBy='PAGELAST', @UserIDFK={Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionIDFK={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}, @Search={Utils.valNull(search?.Replace("'", "''"))}, @RowID={id.ToString(CultureInfo.InvariantCulture)} ";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return $@" EXEC {ProbateRegistrationPayment.SysDataSP} @FilterBy='PAGEPREV', @UserIDFK={Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionIDFK={Utils.GetSessionValue(Sessions.SessionID, "1")}, @Search={Utils.valNull(search?.Replace("'", "''"))}, @RowID={id.ToString(CultureInfo.InvariantCulture)} ";
+            return $@" EXEC {ProbateRegistrationPayment.SysDataSP} @FilterBy='PAGEPREV', @UserIDFK={Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionIDFK={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}, @Search={Utils.valNull(search?.Replace("'", "''"))}, @RowID={id.ToString(CultureInfo.InvariantCulture)} ";
         }
         public static string RowNext(int id, string search = "")
         {
-            return $@" EXEC {ProbateRegistrationPayment.SysDataSP} @FilterBy='PAGENEXT', @UserIDFK={Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionIDFK={Utils.GetSessionValue(Sessions.SessionID, "1")}, @Search={Utils.valNull(search?.Replace("'", "''"))}, @RowID={id.ToString(CultureInfo.InvariantCulture)} ";
+            return $@" EXEC {ProbateRegistrationPayment.SysDataSP} @FilterBy='PAGENEXT', @UserIDFK={Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionIDFK={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}, @Search={Utils.valNull(search?.Replace("'", "''"))}, @RowID={id.ToString(CultureInfo.InvariantCulture)} ";
         }
     }
 }

@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
 			$"{(RelationTypeFK_1.HasValue ? ", @RelationTypeFK_1=" + RelationTypeFK_1.ToString().valNull(true) : "")}{(RelationTypeFK_2.HasValue ? ", @RelationTypeFK_2=" + RelationTypeFK_2.ToString().valNull(true) : "")}" +
 			$"{(Notes_1 == null ? "" : ", @Notes_1=" + Notes_1.valNull(false))}";
 
-            return "Exec " + this.SysDataSP + " @SessionUserAccountEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + id;
+            return "Exec " + this.SysDataSP + " @SessionUserAccountEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + id;
         }
 		#endif
         #endregion

@@ -132,27 +132,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "Exec " + SysDataSP + " @SessionUserAccountEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + ",@search=" + search.valNull() + ",@offsetFetchOn=1,@pageNumber=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "Exec " + SysDataSP + " @SessionUserAccountEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ",@search=" + search.valNull() + ",@offsetFetchOn=1,@pageNumber=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " @SessionUserAccountEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + ",@search=" + search.valNull() + ",@first=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "Exec " + SysDataSP + " @SessionUserAccountEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ",@search=" + search.valNull() + ",@first=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         
         public static string RowLast(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " @SessionUserAccountEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + ",@search=" + search.valNull() + ",@last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "Exec " + SysDataSP + " @SessionUserAccountEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ",@search=" + search.valNull() + ",@last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " @SessionUserAccountEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + ",@search=" + search.valNull() + ",@previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "Exec " + SysDataSP + " @SessionUserAccountEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ",@search=" + search.valNull() + ",@previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         
         public static string RowNext(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " @SessionUserAccountEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + ",@search=" + search.valNull() + ",@next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "Exec " + SysDataSP + " @SessionUserAccountEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ",@search=" + search.valNull() + ",@next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
     }

@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
             string id = $"{(EntryID_1.HasValue ? ", @EntryID_1=" + EntryID_1.ToString().valNull(true) : "")}{(EntryID_2.HasValue ? ", @EntryID_2=" + EntryID_2.ToString().valNull(true) : "")}" +
 			$"{(ProbateRoleName_1 == null ? "" : ", @ProbateRoleName_1=" + ProbateRoleName_1.valNull(false))}";
 
-            return "Exec " + this.SysDataSP + " @SessionUserAccountEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + id;
+            return "Exec " + this.SysDataSP + " @SessionUserAccountEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + id;
         }
 		#endif
         #endregion

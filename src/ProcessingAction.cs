@@ -575,7 +575,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + 
             " @Target = 'ProcessingAction', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")            +
-            ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")              +
+            ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))              +
             ", @Search = " + Utils.valNull(search)            + 
             ", @Operation = 'ALL', @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)               +
             ", @RowsPerPage = " + pageSize.ToString(CultureInfo.InvariantCulture)            ;
@@ -585,7 +585,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + 
             " @Target = 'ProcessingAction', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")            +
-            ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")              +
+            ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))              +
             ", @Search = " + Utils.valNull(search) + 
              ", @Operation = 'FirstRow', @CurrentRowKey = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -594,7 +594,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + 
             " @Target = 'ProcessingAction', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")            +
-            ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")              +
+            ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))              +
             ", @Search = " + Utils.valNull(search) + 
              ", @Operation = 'LastRow', @CurrentRowKey = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -603,7 +603,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + 
             " @Target = 'ProcessingAction', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")            +
-            ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")              +
+            ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))              +
             ", @Search = " + Utils.valNull(search) +
              ", @Operation = 'PreviousRow', @CurrentRowKey = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -612,7 +612,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + 
             " @Target = 'ProcessingAction', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")            +
-            ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")              +
+            ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))              +
             ", @Search = " + Utils.valNull(search) + 
              ", @Operation = 'NextRow', @CurrentRowKey = " + id.ToString(CultureInfo.InvariantCulture);
         }

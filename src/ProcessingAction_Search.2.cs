@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             string Str_Result;
-            Str_Result = "EXEC " + SysDataSP + "pERPWEB_SYS_SP_To_ProcessingAction_Search @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID = "+ Utils.GetSessionValue(Sessions.SessionID, "0");
+            Str_Result = "EXEC " + SysDataSP + "pERPWEB_SYS_SP_To_ProcessingAction_Search @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID = "+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"));
 
                 Str_Result = Str_Result + ((EntryID_1 == null) ? "" :",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true));
                 Str_Result = Str_Result + ((EntryID_2 == null) ? "" :",@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true));

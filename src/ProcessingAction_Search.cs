@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
 		string sqlFilter = "";
-sqlFilter+= SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"0") +"," + Utils.GetSessionValue(Sessions.SessionID,"0") +"";
+sqlFilter+= SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"0") +"," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"0")) +"";
                     sqlFilter += EntryID_1 == null ? "" : "," +Utils.valNull( EntryID_1.ToString() ,true);
             sqlFilter += EntryID_2 == null ? "" : "," +Utils.valNull( EntryID_2.ToString() ,true);
             sqlFilter += ProcessingActionName_1 == null ? "" : "," +Utils.valNull( ProcessingActionName_1 ,false);

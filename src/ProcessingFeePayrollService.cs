@@ -126,28 +126,28 @@ namespace ErpWeb.Services.Models {
         public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "exec " + SysDataSP + " @act='x',@LoggedUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-            + ", @LoggedUserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+            + ", @LoggedUserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
             + ", @SearchText=" + Utils.valNull(search)
             + ", @CurrentPage=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
             + ", @RecordsPerPage=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			
         public static string RowFirst(int id, string search = "") => "exec " + SysDataSP + " @act='x',@LoggedUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-            + ", @LoggedUserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+            + ", @LoggedUserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
             + ", @SearchText=" + Utils.valNull(search) 
 			+ ", @FirstEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			
         public static string RowLast(int id, string search = "") => "exec " + SysDataSP + " @act='x',@LoggedUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-            + ", @LoggedUserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+            + ", @LoggedUserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
             + ", @SearchText=" + Utils.valNull(search) 
 			+ ", @LastEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			
         public static string RowPrevious(int id, string search = "") => "exec " + SysDataSP + " @act='x',@LoggedUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-            + ", @LoggedUserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+            + ", @LoggedUserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
             + ", @SearchText=" + Utils.valNull(search) 
 			+ ", @PrevEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			
         public static string RowNext(int id, string search = "") => "exec " + SysDataSP + " @act='x',@LoggedUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-            + ", @LoggedUserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+            + ", @LoggedUserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
             + ", @SearchText=" + Utils.valNull(search)  
 			+ ", @NextEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models {
         #endif
 		
         #if REPEAT // built in ProcessingFeePayrollService_Search.cs
-        public string Search() => "exec " + SysDataSP + " @act='x',@LoggedUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @LoggedUserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") 
+        public string Search() => "exec " + SysDataSP + " @act='x',@LoggedUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @LoggedUserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) 
 		+ (this.EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true))
 		+ (this.EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true))
 		+ (this.PayrollServicePaymentInstructionFK_1 == null ? "" : ", @PayrollServicePaymentInstructionFK_1=" + Utils.valNull(this.PayrollServicePaymentInstructionFK_1.ToString(), true))

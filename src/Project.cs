@@ -283,7 +283,7 @@ namespace ErpWeb.Services.Models
          /// <returns>string Sql Filter string of parameter delimited by comma</returns>
          public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return   SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"0") +","+ Utils.GetSessionValue(Sessions.SessionID,"0") +","+ Utils.valNull(search) +","+ pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +","+ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return   SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"0") +","+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"0")) +","+ Utils.valNull(search) +","+ pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +","+ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
 
@@ -294,7 +294,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowFirst(int id, string search = "")
         {
-            return   SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"0") +","+ Utils.GetSessionValue(Sessions.SessionID,"0") +","+ Utils.valNull(search) +","+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return   SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"0") +","+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"0")) +","+ Utils.valNull(search) +","+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
 
@@ -305,7 +305,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowLast(int id, string search = "")
         {
-            return   SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"0") +","+ Utils.GetSessionValue(Sessions.SessionID,"0") +","+ Utils.valNull(search) +","+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return   SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"0") +","+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"0")) +","+ Utils.valNull(search) +","+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
 
@@ -316,7 +316,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowPrevious(int id, string search = "")
         {
-            return   SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"0") +","+ Utils.GetSessionValue(Sessions.SessionID,"0") +","+ Utils.valNull(search) +","+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return   SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"0") +","+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"0")) +","+ Utils.valNull(search) +","+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
 
@@ -327,7 +327,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowNext(int id, string search = "")
         {
-            return   SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"0") +","+ Utils.GetSessionValue(Sessions.SessionID,"0") +","+ Utils.valNull(search) +","+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return   SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"0") +","+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"0")) +","+ Utils.valNull(search) +","+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.

@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
         
         return @"exec " + SysDataSP + " @OpCode='ALL'" + 
           ",@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
-          ",@AccountFK=" + Utils.GetSessionValue(Sessions.SessionID, "0") + 
+          ",@AccountFK=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + 
           ",@SearchText=N" + Utils.valNull(search) + 
           ",@PageNumber=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
           ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
         
         return @"exec " + SysDataSP + " @OpCode='First'" + 
           ",@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
-          ",@AccountFK=" + Utils.GetSessionValue(Sessions.SessionID, "0") + 
+          ",@AccountFK=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + 
           ",@SearchText=N" + Utils.valNull(search) + 
           ",@RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) 
         ;
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         
         return @"exec " + SysDataSP + " @OpCode='Last'" + 
           ",@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
-          ",@AccountFK=" + Utils.GetSessionValue(Sessions.SessionID, "0") + 
+          ",@AccountFK=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + 
           ",@SearchText=N" + Utils.valNull(search) + 
           ",@RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) 
         ;
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
         
         return @"exec " + SysDataSP + " @OpCode='Previous'" + 
           ",@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
-          ",@AccountFK=" + Utils.GetSessionValue(Sessions.SessionID, "0") + 
+          ",@AccountFK=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + 
           ",@SearchText=N" + Utils.valNull(search) + 
           ",@RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) 
         ;
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
         
         return @"exec " + SysDataSP + " @OpCode='Next'" + 
           ",@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
-          ",@AccountFK=" + Utils.GetSessionValue(Sessions.SessionID, "0") + 
+          ",@AccountFK=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + 
           ",@SearchText=N" + Utils.valNull(search) + 
           ",@RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) 
         ;

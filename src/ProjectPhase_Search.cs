@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
         
         return @"exec " + SysDataSP + " @OpCode='Search'" + 
           ",@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
-          ",@AccountFK=" + Utils.GetSessionValue(Sessions.SessionID, "0")+ 
+          ",@AccountFK=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))+ 
           (EntryID_1==null?"" :",@EntryID_1="+ Utils.valNull(EntryID_1.ToString(),true) ) +
           (EntryID_2==null?"" :",@EntryID_2="+ Utils.valNull(EntryID_2.ToString(),true) ) +
           (ProjectFK_1==null?"" :",@ProjectFK_1="+ Utils.valNull(ProjectFK_1.ToString(),true) ) +

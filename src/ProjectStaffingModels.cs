@@ -141,27 +141,27 @@ namespace ErpWeb.Services.Models
         private static string ModelName = "ProjectStaffing";
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return @"EXECUTE "+ SysDataSP +" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@ActionType='ALL',@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); 
+            return @"EXECUTE "+ SysDataSP +" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@Search=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@ActionType='ALL',@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); 
         }
 
         public static string RowFirst(int id, string search = "") 
         {
-            return @"EXECUTE "+ SysDataSP +" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@ActionType='ROWFIRST',@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXECUTE "+ SysDataSP +" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@Search=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@ActionType='ROWFIRST',@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "") 
         {
-            return @"EXECUTE "+ SysDataSP +" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@ActionType='ROWLAST',@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXECUTE "+ SysDataSP +" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@Search=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@ActionType='ROWLAST',@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return @"EXECUTE "+ SysDataSP +" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@ActionType='ROWPREVIOUS',@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXECUTE "+ SysDataSP +" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@Search=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@ActionType='ROWPREVIOUS',@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return @"EXECUTE "+ SysDataSP +" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Search=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@ActionType='ROWNEXT',@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXECUTE "+ SysDataSP +" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@Search=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@ActionType='ROWNEXT',@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         #endregion Model Dynamic Methods 

@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             // range_search_do_not_include_cols: IsDeleted, SysRowVersion, SysRef
-            return @"EXECUTE "+ SysDataSP +" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+            return @"EXECUTE "+ SysDataSP +" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 (!EntryID_1.HasValue ? "" : @",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
                 (!EntryID_2.HasValue ? "" : @",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
                 (!ProjectFK_1.HasValue ? "" : @",@ProjectFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(ProjectFK_1.ToString(), true)) +

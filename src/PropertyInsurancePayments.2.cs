@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models {
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
             => "exec " + SysDataSP + " "
                 + GetSessionValue(Sessions.UserEntryID, "-1") + ","
-                + GetSessionValue(Sessions.SessionID, "-1") + ","
+                + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "-1")) + ","
                 + $"'{nameof(PropertyInsurancePayments)}','',"
                 + $"'{SqlText(search)}',"
                 + $"{pageNo},"
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models {
         public static string RowFirst(int id, string search = "")
             => "exec " + SysDataSP + " "
                 + GetSessionValue(Sessions.UserEntryID, "-1") + ","
-                + GetSessionValue(Sessions.SessionID, "-1") + ","
+                + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "-1")) + ","
                 + $"'{nameof(PropertyInsurancePayments)}','',"
                 + $"'{SqlText(search)}',"
                 + $"-1,"
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models {
         public static string RowLast(int id, string search = "")
             => "exec " + SysDataSP + " "
                 + GetSessionValue(Sessions.UserEntryID, "-1") + ","
-                + GetSessionValue(Sessions.SessionID, "-1") + ","
+                + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "-1")) + ","
                 + $"'{nameof(PropertyInsurancePayments)}','',"
                 + $"'{SqlText(search)}',"
                 + $"-2,"
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models {
         public static string RowPrevious(int id, string search = "")
             => "exec " + SysDataSP + " "
                 + GetSessionValue(Sessions.UserEntryID, "-1") + ","
-                + GetSessionValue(Sessions.SessionID, "-1") + ","
+                + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "-1")) + ","
                 + $"'{nameof(PropertyInsurancePayments)}','',"
                 + $"'{SqlText(search)}',"
                 + $"-3,"
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models {
         public static string RowNext(int id, string search = "")
             => "exec " + SysDataSP + " "
                 + GetSessionValue(Sessions.UserEntryID, "-1") + ","
-                + GetSessionValue(Sessions.SessionID, "-1") + ","
+                + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "-1")) + ","
                 + $"'{nameof(PropertyInsurancePayments)}','',"
                 + $"'{SqlText(search)}',"
                 + $"-4,"

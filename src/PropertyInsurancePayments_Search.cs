@@ -256,7 +256,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			return " execute "+SysDataSP+" @SysUser = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-						+ " ,@SysSession = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
+						+ " ,@SysSession = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
 						+ " ,@SearchMode = 1 "
 					+ ",@EntryID_1 = "+Utils.valNull(EntryID_1.ToString(),true)+""  
 					+ ",@EntryID_2 = "+Utils.valNull(EntryID_2.ToString(),true)+""  

@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in PublicEventPermit_Search.cs
         public string Search()
         {
-            return " EXEC  " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+            return " EXEC  " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
 				   (EntryID_1 == null ? "" : ",@EntryID_1 =" + Utils.valNull(EntryID_1.ToString(), true)) +
 				   (EntryID_2 == null ? "" : ",@EntryID_2 =" + Utils.valNull(EntryID_2.ToString(), true)) + 
 				   (EventName_1 == null ? "" : ",@EventName_1 =N" + Utils.valNull(EventName_1, false)) + 

@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
         {
             return " EXEC " + this.SysDataSP + ".PublicEventPermit_Search " +
                     " @sys_user = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +
-                    ",@sys_session = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") +
+                    ",@sys_session = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) +
                     (this.EntryID_1.HasValue ? ",@EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true) : "") +
                     (!this.EntryID_2.HasValue ? "" : ",@EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true)) +
                     (this.EventName_1 == null ? "" : ",@EventName_1 = " + ErpWeb.Services.MyCode.Utils.valNull(this.EventName_1, false)) +

@@ -109,23 +109,23 @@ namespace ErpWeb.Services.Models {
 		}
 		
 		public static string ALL(string search="", int pageNo=1, int pageSize=25) {
-			return "EXEC " + SysDataSP + " @_sysUserName= " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @_sysPassword= " + Utils.GetSessionValue(Sessions.SessionID, "-1") + "" + ", @_search=" + Utils.valNull(search) + "" + ", @_pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "" + ", @_pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @_sysUserName= " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @_sysPassword= " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + "" + ", @_search=" + Utils.valNull(search) + "" + ", @_pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "" + ", @_pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		
 		public static string RowFirst(int id, string search="") {
-			return "EXEC " + SysDataSP + " @_sysUserName=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @_sysPassword=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "" + ", @_search=" + Utils.valNull(search) + "" + ", @_first=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @_sysUserName=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @_sysPassword=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + "" + ", @_search=" + Utils.valNull(search) + "" + ", @_first=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		
 		public static string RowLast(int id, string search="") {
-			return "EXEC " + SysDataSP + " @_sysUserName=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @_sysPassword=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "" + ", @_search=" + Utils.valNull(search) + "" + ", @_last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @_sysUserName=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @_sysPassword=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + "" + ", @_search=" + Utils.valNull(search) + "" + ", @_last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		
 		public static string RowPrevious(int id, string search="") {
-			return "EXEC " + SysDataSP + " @_sysUserName=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @_sysPassword=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "" + ", @_search=" + Utils.valNull(search) + "" + ", @_previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @_sysUserName=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @_sysPassword=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + "" + ", @_search=" + Utils.valNull(search) + "" + ", @_previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		
 		public static string RowNext(int id, string search="") {
-			return "EXEC " + SysDataSP + " @_sysUserName=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @_sysPassword=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "" + ", @_search=" + Utils.valNull(search) + "" + ", @_next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @_sysUserName=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @_sysPassword=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + "" + ", @_search=" + Utils.valNull(search) + "" + ", @_next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models {
 	
 		public string Search() {
 			return 
-			"EXEC " + SysDataSP + " @_sysUserName= " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @_sysPassword= " + Utils.GetSessionValue(Sessions.SessionID, "-1") + "" + 
+			"EXEC " + SysDataSP + " @_sysUserName= " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @_sysPassword= " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + "" + 
 				(!this.EntryID_1.HasValue ? "" : ", @_EntryID_1 = " + Utils.valNull(this.EntryID_1.ToString(), true)) + 
 				(!this.EntryID_2.HasValue ? "" : ", @_EntryID_2 = " + Utils.valNull(this.EntryID_2.ToString(), true)) + 
 				(!this.QualificationFK_1.HasValue ? "" : ", @_QualificationFK_1 = " + Utils.valNull(this.QualificationFK_1.ToString(), true)) + 

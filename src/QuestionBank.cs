@@ -123,23 +123,23 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1").ToString() + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1").ToString() + ",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@pageNo=" + pageNo.ToString() + ",@pageSize=" + pageSize.ToString() + "";
+            return "EXEC " + SysDataSP + " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1").ToString() + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")).ToString() + ",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@pageNo=" + pageNo.ToString() + ",@pageSize=" + pageSize.ToString() + "";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1").ToString() + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1").ToString() + ",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@rowFirst=" + id.ToString() + "";
+            return "EXEC " + SysDataSP + " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1").ToString() + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")).ToString() + ",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@rowFirst=" + id.ToString() + "";
         }
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1").ToString() + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1").ToString() + ",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@rowLast=" + id.ToString() + "";
+            return "EXEC " + SysDataSP + " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1").ToString() + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")).ToString() + ",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@rowLast=" + id.ToString() + "";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1").ToString() + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1").ToString() + ",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@RowPrevious=" + id.ToString() + "";
+            return "EXEC " + SysDataSP + " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1").ToString() + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")).ToString() + ",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@RowPrevious=" + id.ToString() + "";
         }
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1").ToString() + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1").ToString() + ",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@rowNext=" + id.ToString() + "";
+            return "EXEC " + SysDataSP + " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1").ToString() + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")).ToString() + ",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@rowNext=" + id.ToString() + "";
         }
     }
 }

@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
             return
                 @"EXEC " + SysDataSP +
                     " @ClientUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                     ", @search = " + Services.MyCode.Utils.valNull(search) +
                     ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                     ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
             return
                 @"EXEC " + SysDataSP +
                     " @ClientUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                     ", @search = " + Services.MyCode.Utils.valNull(search) +
                     ", @recordID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
             return
                 @"EXEC " + SysDataSP +
                     " @ClientUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                     ", @search = " + Services.MyCode.Utils.valNull(search) +
                     ", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
             return
                 @"EXEC " + SysDataSP +
                     " @ClientUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                     ", @search = " + Services.MyCode.Utils.valNull(search) +
                     ", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
             return
                 @"EXEC " + SysDataSP +
                     " @ClientUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                     ", @search = " + Services.MyCode.Utils.valNull(search) +
                     ", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models
             return
                 @"EXEC " + SysDataSP +
                     " @ClientUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                     (EntryID_1 == null? "": ", @EntryID_1 = " + Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
                     (EntryID_2 == null? "": ", @EntryID_2 = " + Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
                     (QueueFK_1 == null ? "" : ", @QueueFK_1 = " + Services.MyCode.Utils.valNull(QueueFK_1.ToString(), true)) +

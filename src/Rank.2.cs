@@ -233,31 +233,31 @@ namespace ErpWeb.Services.Models
 		
 		#if REPEAT // built in Rank.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-			return "EXECUTE [dbo].[" + SysDataSP + "] @This_EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @This_SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXECUTE [dbo].[" + SysDataSP + "] @This_EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @This_SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 		
 		#if REPEAT // built in Rank.cs
 		public static string RowFirst(int id, string search = "") {
-			return "EXECUTE [dbo].[" + SysDataSP + "] @This_EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @This_SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @FirstEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXECUTE [dbo].[" + SysDataSP + "] @This_EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @This_SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @FirstEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 		
 		#if REPEAT // built in Rank.cs
 		public static string RowLast(int id, string search = "") {
-			return "EXECUTE [dbo].[" + SysDataSP + "] @This_EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @This_SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @LastEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXECUTE [dbo].[" + SysDataSP + "] @This_EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @This_SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @LastEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 		
 		#if REPEAT // built in Rank.cs
 		public static string RowPrevious(int id, string search = "") {
-			return "EXECUTE [dbo].[" + SysDataSP + "] @This_EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @This_SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @PrevEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXECUTE [dbo].[" + SysDataSP + "] @This_EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @This_SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @PrevEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 		
 		#if REPEAT // built in Rank.cs
 		public static string RowNext(int id, string search = "") {
-			return "EXECUTE [dbo].[" + SysDataSP + "] @This_EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @This_SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @NextEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXECUTE [dbo].[" + SysDataSP + "] @This_EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @This_SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @NextEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 		#endregion

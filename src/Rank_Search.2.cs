@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
 		{
 			return
 				$"exec {SysDataSP} @AppSessionFk={Utils.GetSessionValue(Sessions.UserEntryID, "1")}" +
-				$", @SessionFk={Utils.GetSessionValue(Sessions.SessionID, "1")}" +
+				$", @SessionFk={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}" +
 				(EntryID_1 == null ?
 					"" :
 					$", @EntryID_1={Utils.valNull(EntryID_1.ToString(), true)}") +

@@ -119,19 +119,19 @@ namespace ErpWeb.Services.Models
 		}
 
 		public static string ALL(String search = "", int pageNo = 1, int pageSize = 25) {
-			return "Exec " + SysDataSP + " -3," + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") + "," + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "Exec " + SysDataSP + " -3," + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + "," + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowFirst(int id, String search = "") {
-			return "Exec " + SysDataSP + " -3," + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") + "," + Utils.valNull(search) + ", 0, 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "Exec " + SysDataSP + " -3," + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + "," + Utils.valNull(search) + ", 0, 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, String search = "") {
-			return "Exec " + SysDataSP + " -3," + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") + "," + Utils.valNull(search) + ", 0, 0, 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "Exec " + SysDataSP + " -3," + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + "," + Utils.valNull(search) + ", 0, 0, 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, String search = "") {
-			return "Exec " + SysDataSP + " -3," + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") + "," + Utils.valNull(search) + ", 0, 0, 2, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "Exec " + SysDataSP + " -3," + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + "," + Utils.valNull(search) + ", 0, 0, 2, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, String search = "") {
-			return "Exec " + SysDataSP + " -3," + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") + "," + Utils.valNull(search) + ", 0, 0, 3, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "Exec " + SysDataSP + " -3," + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + "," + Utils.valNull(search) + ", 0, 0, 3, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
 		}
 
 		public string Search() {
-			return "Exec " + SysDataSP + " -3," + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.GetSessionValue(Sessions.SessionID, "") +
+			return "Exec " + SysDataSP + " -3," + Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) +
 				"," + Utils.valNull(EntryID_1?.ToString(), isNumeric: true) +
 				"," + Utils.valNull(EntryID_2?.ToString(), isNumeric: true) +
 				"," + Utils.valNull(ReportNameFK_1?.ToString(), isNumeric: true) +

@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             return
                 @"EXEC " + SysDataSP +
                     " @ClientUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                     ", @search = " + Services.MyCode.Utils.valNull(search) +
                     ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                     ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
             return
                 @"EXEC " + SysDataSP +
                     " @ClientUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                     ", @search = " + Services.MyCode.Utils.valNull(search) +
                     ", @recordID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
             return
                 @"EXEC " + SysDataSP +
                     " @ClientUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                     ", @search = " + Services.MyCode.Utils.valNull(search) +
                     ", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
             return
                 @"EXEC " + SysDataSP +
                     " @ClientUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                     ", @search = " + Services.MyCode.Utils.valNull(search) +
                     ", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
             return
                 @"EXEC " + SysDataSP +
                     " @ClientUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                     ", @search = " + Services.MyCode.Utils.valNull(search) +
                     ", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
             return
                 @"EXEC " + SysDataSP +
                     " @ClientUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                     (EntryID_1 == null? "": ", @EntryID_1 = " + Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
                     (EntryID_2 == null? "": ", @EntryID_2 = " + Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
                     (WeekDayqFK_1 == null ? "" : ", @WeekDayqFK_1 = " + Services.MyCode.Utils.valNull(WeekDayqFK_1.ToString(), true)) +

@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models {
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
             return "exec " + SysDataSP + " " +
                     Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-                    Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
+                    Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " +
                     "'select', null," +
                     Utils.valNull(search) + "," +
                     pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," +
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models {
         public static string RowFirst(int id, string search = "") {
             return "exec " + SysDataSP + " " +
                     Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-                    Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
+                    Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " +
                     "'rowFirst', null," +
                     Utils.valNull(search) + "," +
                     @"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models {
         public static string RowLast(int id, string search = "") {
             return "exec " + SysDataSP + " " +
                     Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-                    Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
+                    Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " +
                     "'rowLast', null," +
                     Utils.valNull(search) + "," +
                     id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models {
         public static string RowPrevious(int id, string search = "") {
             return "exec " + SysDataSP + " " +
                     Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-                    Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
+                    Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " +
                     "'rowPrevious', null," +
                     Utils.valNull(search) + "," +
                     id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models {
         public static string RowNext(int id, string search = "") {
             return "exec " + SysDataSP + " " +
                     Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-                    Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
+                    Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " +
                     "'rowNext', null," +
                     Utils.valNull(search) + "," +
                     id.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -107,23 +107,23 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $@"exec dbo.{SysDataSP} 132, {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, {Utils.GetSessionValue(Sessions.SessionID, "-1")}, {Utils.valNull(search)}, {pageNo.ToString(CultureInfo.InvariantCulture)}, {pageSize.ToString(CultureInfo.InvariantCulture)}";
+            return $@"exec dbo.{SysDataSP} 132, {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))}, {Utils.valNull(search)}, {pageNo.ToString(CultureInfo.InvariantCulture)}, {pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return $@"exec dbo.{SysDataSP} -113, {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, {Utils.GetSessionValue(Sessions.SessionID, "-1")}, {Utils.valNull(search)}, {id.ToString(CultureInfo.InvariantCulture)}";
+            return $@"exec dbo.{SysDataSP} -113, {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))}, {Utils.valNull(search)}, {id.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowLast(int id, string search = "")
         {
-            return $@"exec dbo.{SysDataSP} -115, {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, {Utils.GetSessionValue(Sessions.SessionID, "-1")}, {Utils.valNull(search)}, {id.ToString(CultureInfo.InvariantCulture)}";
+            return $@"exec dbo.{SysDataSP} -115, {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))}, {Utils.valNull(search)}, {id.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return $@"exec dbo.{SysDataSP} -114, {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, {Utils.GetSessionValue(Sessions.SessionID, "-1")}, {Utils.valNull(search)}, {id.ToString(CultureInfo.InvariantCulture)}";
+            return $@"exec dbo.{SysDataSP} -114, {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))}, {Utils.valNull(search)}, {id.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowNext(int id, string search = "")
         {
-            return $@"exec dbo.{SysDataSP} -116, {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, {Utils.GetSessionValue(Sessions.SessionID, "-1")}, {Utils.valNull(search)}, {id.ToString(CultureInfo.InvariantCulture)}";
+            return $@"exec dbo.{SysDataSP} -116, {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))}, {Utils.valNull(search)}, {id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         #endregion

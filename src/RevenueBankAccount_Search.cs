@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             string Params =
               SysDataSP +
               "@UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + //Intentionally written here, not part of norm
-              ",@Session_ID=" + Utils.GetSessionValue(Sessions.SessionID, "") + //Intentionally written here, not part of norm
+              ",@Session_ID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + //Intentionally written here, not part of norm
 
               (EntryID_1 != null ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
               (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +

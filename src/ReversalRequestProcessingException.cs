@@ -267,7 +267,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " " +
             "@CallerRowGuid=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
-            "@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "," +
+            "@pSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + "," +
             "@TableName='tbReversalRequestProcessingException'," +
             "@Keyword=" + MyCode.Utils.valNull(search) + "," +
             "@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," +
@@ -279,7 +279,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " " +
             "@CallerRowGuid=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
-            "@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "," +
+            "@pSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + "," +
             "@TableName='tbReversalRequestProcessingException'," +
             "@Keyword=" + MyCode.Utils.valNull(search) + "," +
             "@RowId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
@@ -290,7 +290,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " " +
             "@CallerRowGuid=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
-            "@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "," +
+            "@pSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + "," +
             "@TableName='tbReversalRequestProcessingException'," +
             "@Keyword=" + MyCode.Utils.valNull(search) + "," +
             "@RowIdLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
@@ -302,7 +302,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " " +
             "@CallerRowGuid=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
-            "@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "," +
+            "@pSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + "," +
             "@TableName='tbReversalRequestProcessingException'," +
             "@Keyword=" + MyCode.Utils.valNull(search) + "," +
             "@RowIdPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
@@ -313,7 +313,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " " +
             "@CallerRowGuid=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
-            "@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "," +
+            "@pSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + "," +
             "@TableName='tbReversalRequestProcessingException'," +
             "@Keyword=" + MyCode.Utils.valNull(search) + "," +
             "@RowIdNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""

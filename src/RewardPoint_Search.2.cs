@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models {
 			// comma, which keeps the list well formed whichever filters are set.
 			return "EXEC " + SysDataSP
 				+ " @RecordOwnerFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-				+ ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+				+ ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
 				+ (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + EntryID_1.ToString().valNull(true))
 				+ (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + EntryID_2.ToString().valNull(true))
 				+ (!CustomerGroupFK_1.HasValue ? "" : ",@CustomerGroupFK_1=" + CustomerGroupFK_1.ToString().valNull(true))

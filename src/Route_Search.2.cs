@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
                 		//========================================== start query [ Enity Name Route Tabl Name   ] ========  
                 SysDataSP + @" " +
 				ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", " +
-				ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+				ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
 				@", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1?.ToString(),true) +
 				@", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2?.ToString(),true) +
 				@", " + ErpWeb.Services.MyCode.Utils.valNull(RouteName_1) +

@@ -547,7 +547,7 @@ namespace ErpWeb.Services.Models {
 		{
 			return "EXEC " + SysDataSP + " "  +
 				MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " +
-				MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ", " +
+				MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ", " +
 				"'SchoolAll', " +
 				MyCode.Utils.valNull(search) + ", " +
 				pageNo.ToString(CultureInfo.InvariantCulture) + ", " +
@@ -563,7 +563,7 @@ namespace ErpWeb.Services.Models {
 		{
 			return "EXEC " + SysDataSP + " " +
 				MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " +
-				MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ", " +
+				MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ", " +
 					"'SchoolRowFirst', " +
 				MyCode.Utils.valNull(search) + ", null, " + 
 				id.ToString(CultureInfo.InvariantCulture);
@@ -578,7 +578,7 @@ namespace ErpWeb.Services.Models {
 		{
 			return "EXEC " + SysDataSP + " " +
 				MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " +
-				MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ", " +
+				MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ", " +
 					"'SchoolRowLast', " +
 				MyCode.Utils.valNull(search) + ", null, " + 
 				id.ToString(CultureInfo.InvariantCulture);
@@ -593,7 +593,7 @@ namespace ErpWeb.Services.Models {
 		{
 			return "EXEC " + SysDataSP + " " +
 				MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " +
-				MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ", " +
+				MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ", " +
 					"'SchoolRowPrevious', " +
 				MyCode.Utils.valNull(search) + ", null, " + 
 				id.ToString(CultureInfo.InvariantCulture);
@@ -608,7 +608,7 @@ namespace ErpWeb.Services.Models {
 		{
 			return "EXEC " + SysDataSP + " " +
 				MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " +
-				MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ", " +
+				MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ", " +
 					"'SchoolRowNext', " +
 				MyCode.Utils.valNull(search) + ", null, " + 
 				id.ToString(CultureInfo.InvariantCulture);

@@ -165,27 +165,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + $",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + $",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + $",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + $",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + $",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + $",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + $",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + $",@Return=FIRST" + $",@CurrentId=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + $",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + $",@Return=FIRST" + $",@CurrentId=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + $",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + $",@Return=LAST" + $",@CurrentId=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + $",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + $",@Return=LAST" + $",@CurrentId=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + $",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + $",@Return=PREVIOUS" + $",@CurrentId=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + $",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + $",@Return=PREVIOUS" + $",@CurrentId=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + $",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + $",@Return=NEXT" + $",@CurrentId=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + $",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + $",@Return=NEXT" + $",@CurrentId=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endregion
 

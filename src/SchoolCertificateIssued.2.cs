@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                          + " @userId=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-                         + ",@sessionId=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                         + ",@sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                          + ",@search=" + Utils.valNull(search)
                          + ",@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                          + ",@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                          + " @userId=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-                         + ",@sessionId=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                         + ",@sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                          + ",@search=" + Utils.valNull(search)
                          + ",@firstFromId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
                          
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                          + " @userId=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-                         + ",@sessionId=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                         + ",@sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                          + ",@search=" + Utils.valNull(search)
                          + ",@lastFromId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
                          
@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                          + " @userId=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-                         + ",@sessionId=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                         + ",@sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                          + ",@search=" + Utils.valNull(search)
                          + ",@previousFromId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
                          
@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                          + " @userId=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-                         + ",@sessionId=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                         + ",@sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                          + ",@search=" + Utils.valNull(search)
                          + ",@nextFromId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -291,7 +291,7 @@ namespace ErpWeb.Services.Models
             
             return "exec " + SysDataSP
                          + " @userId=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-                         + ",@sessionId=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                         + ",@sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                          
                          + (!EntryID_1.HasValue ? "" : ",@entryId_1=" + Utils.valNull(EntryID_1.ToString(), true))
 						 + (!EntryID_2.HasValue ? "" : ",@entryId_2=" + Utils.valNull(EntryID_2.ToString(), true))

@@ -163,35 +163,35 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in SchoolCertificateIssuedAttachment.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "sp_" + SysDataSP + "_SELECT" +  " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search = "+ Utils.valNull(search) +", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "sp_" + SysDataSP + "_SELECT" +  " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @Search = "+ Utils.valNull(search) +", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in SchoolCertificateIssuedAttachment.2.cs
 		public static string RowFirst(int id, string search = "")
 		{
-			return "sp_" + SysDataSP + "_SELECT" +  " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search = "+ Utils.valNull(search) +", @Mode = 'FIRST', @Position = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "sp_" + SysDataSP + "_SELECT" +  " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @Search = "+ Utils.valNull(search) +", @Mode = 'FIRST', @Position = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in SchoolCertificateIssuedAttachment.2.cs
 		public static string RowLast(int id, string search = "")
 		{
-			return "sp_" + SysDataSP + "_SELECT" +  " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search = "+ Utils.valNull(search) +", @Mode = 'LAST', @Position = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "sp_" + SysDataSP + "_SELECT" +  " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @Search = "+ Utils.valNull(search) +", @Mode = 'LAST', @Position = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in SchoolCertificateIssuedAttachment.2.cs
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "sp_" + SysDataSP + "_SELECT" +  " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search = "+ Utils.valNull(search) +", @Mode = 'PREVIOUS', @Position = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "sp_" + SysDataSP + "_SELECT" +  " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @Search = "+ Utils.valNull(search) +", @Mode = 'PREVIOUS', @Position = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in SchoolCertificateIssuedAttachment.2.cs
 		public static string RowNext(int id, string search = "")
 		{
-			return "sp_" + SysDataSP + "_SELECT" +  " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search = "+ Utils.valNull(search) +", @Mode = 'NEXT', @Position = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);;
+			return "sp_" + SysDataSP + "_SELECT" +  " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @Search = "+ Utils.valNull(search) +", @Mode = 'NEXT', @Position = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);;
 		}
 		#endif
 

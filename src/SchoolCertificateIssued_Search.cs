@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
 
 		public string Search()
 		{
-			return "sp_" + SysDataSP + "_SELECT" +  " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + 
+			return "sp_" + SysDataSP + "_SELECT" +  " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + 
 
 				(EntryID_1 == null ? "" : ", @EntryID_1 = "+ Utils.valNull(EntryID_1.ToString(), true)) + 
 

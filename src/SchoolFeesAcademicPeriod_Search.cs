@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             // true, while dates go through ToDateString and valNull without it.
             return SysDataSP
                 + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", " + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", " + Utils.valNull(EntryID_1?.ToString(), true)
                 + ", " + Utils.valNull(EntryID_2?.ToString(), true)
                 + ", " + Utils.valNull(SchoolYearFK_1?.ToString(), true)

@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
             // depend on their order here. User and session fall back to "0" when the session holds
             // no value. Dates go through Utils.ToDateString before valNull. Numbers and flags are
             // passed as their ToString text with the valNull flag set to true.
-            return "exec " + QuoteProcedureName(SysDataSP) + " @User = " + Utils.GetSessionValue(Sessions.UserEntryID,"0") + ", @Session = " + Utils.GetSessionValue(Sessions.SessionID,"0") +
+            return "exec " + QuoteProcedureName(SysDataSP) + " @User = " + Utils.GetSessionValue(Sessions.UserEntryID,"0") + ", @Session = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"0")) +
                                 (EntryID_1 == null ? "": ", @SchoolFeesYear_EntryID_start = " + Utils.valNull(EntryID_1.ToString(), true)) +
                                 (EntryID_2 == null ? "": ", @SchoolFeesYear_EntryID_end = " + Utils.valNull(EntryID_2.ToString(), true)) +
                                 (SchoolYearFK_1 == null ? "": ", @SchoolFeesYear_SchoolYearFK_start = " + Utils.valNull(SchoolYearFK_1.ToString(), true)) +

@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
         {
             var code = 
 			   "Select * from " + SysDataSP + " " +
-               "Where EntryUserFK =" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +   " And SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") +  
+               "Where EntryUserFK =" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +   " And SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +  
                 (EntryID_1 == null ? "" : " And EntryID >= " + Utils.valNull(EntryID_1.ToString(), true)) +  
                 (EntryID_2 == null ? "" : " And EntryID <= " + Utils.valNull(EntryID_2.ToString(), true)) + 
                 (SchoolFK_1 == null ? "" : " And SchoolFK >= " + Utils.valNull(SchoolFK_1.ToString(), true)) + 

@@ -194,23 +194,23 @@ namespace ErpWeb.Services.Models
         }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC dbo." + SysDataSP + " 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID,"1") + ", " + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "EXEC dbo." + SysDataSP + " 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID,"1")) + ", " + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC dbo." + SysDataSP + " 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID,"1") + ", " + MyCode.Utils.valNull(search) + ", 0, 0, 'ROW_FIRST', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "EXEC dbo." + SysDataSP + " 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID,"1")) + ", " + MyCode.Utils.valNull(search) + ", 0, 0, 'ROW_FIRST', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC dbo." + SysDataSP + " 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID,"1") + ", " + MyCode.Utils.valNull(search) + ", 0, 0, 'ROW_LAST', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "EXEC dbo." + SysDataSP + " 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID,"1")) + ", " + MyCode.Utils.valNull(search) + ", 0, 0, 'ROW_LAST', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC dbo." + SysDataSP + " 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID,"1") + ", " + MyCode.Utils.valNull(search) + ", 0, 0, 'ROW_PREVIOUS', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "EXEC dbo." + SysDataSP + " 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID,"1")) + ", " + MyCode.Utils.valNull(search) + ", 0, 0, 'ROW_PREVIOUS', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC dbo." + SysDataSP + " 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID,"1") + ", " + MyCode.Utils.valNull(search) + ", 0, 0, 'ROW_NEXT', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "EXEC dbo." + SysDataSP + " 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID,"1")) + ", " + MyCode.Utils.valNull(search) + ", 0, 0, 'ROW_NEXT', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
 
     }

@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
         }
         public string Search()
         {
-            return "EXEC dbo." + SysDataSP + " 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") +
+            return "EXEC dbo." + SysDataSP + " 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) +
                     ", " + MyCode.Utils.valNull(EntryID_1?.ToString(), true) +
                     ", " + MyCode.Utils.valNull(EntryID_2?.ToString(), true) +
                     ", " + MyCode.Utils.valNull(SearchWarrantFK_1?.ToString(), true) +

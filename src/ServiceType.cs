@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
         {
             //NB: Paged dataset
             return $"exec {SysDataSP} " + 
-                $" @UserEntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")} " +
+                $" @UserEntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionID={MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))} " +
                 $" , @Search={MyCode.Utils.valNull(search)} " +
                 $" , @pageNo={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)} " +
                 $" , @pageSize={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return $"exec {SysDataSP} " + 
-                $" @UserEntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")} " +
+                $" @UserEntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionID={MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))} " +
                 $" , @Search={MyCode.Utils.valNull(search)} " +
                 $" , @Navigator=1 " +
                 $" , @EntryID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return $"exec {SysDataSP} " + 
-                $" @UserEntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")} " +
+                $" @UserEntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionID={MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))} " +
                 $" , @Search={MyCode.Utils.valNull(search)} " +
                 $" , @Navigator=2 " +
                 $" ,@EntryID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return $"exec {SysDataSP} " + 
-                $" @UserEntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")} " +
+                $" @UserEntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionID={MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))} " +
                 $" , @Search={MyCode.Utils.valNull(search)}" +
                 $" , @Navigator=3 " +
                 $" , @EntryID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return $"exec {SysDataSP} " + 
-                $" @UserEntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")} " +
+                $" @UserEntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionID={MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))} " +
                 $" , @Search={MyCode.Utils.valNull(search)} " +
                 $" , @Navigator=4 " +
                 $" , @EntryID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         { 
             return "exec " + SysDataSP +
-                $" @UserEntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")} " + 
+                $" @UserEntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionID={MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))} " + 
                 (this.EntryID_1 == null ? "" : $", @EntryID_1={MyCode.Utils.valNull(this.EntryID_1.ToString(), isNumeric:true)}" ) + 
                 (this.EntryID_2 == null ? "" : $", @EntryID_2={MyCode.Utils.valNull(this.EntryID_2.ToString(), isNumeric:true)}") + 
                 (this.ServiceTypeName_1 == null ? "" : $", @ServiceTypeName_1={MyCode.Utils.valNull(this.ServiceTypeName_1, false)}");

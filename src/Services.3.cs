@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models {
 		public static string ALL(string search="", int pageNo=1, int pageSize=25)
 		{
 			return "EXEC " + ProjectTeam.SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ","
-			+ " " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ","
+			+ " " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ","
 			+ " " + MyCode.Utils.valNull(search) + ","
 			+ " " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ","
 			+ " " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models {
 		public static string RowFirst(int id, string search="")
 		{
 			return "EXEC " + ProjectTeam.SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ","
-			+ " " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ","
+			+ " " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ","
 			+ " " + MyCode.Utils.valNull(search) + ","
 			+ " -2," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models {
 		public static string RowLast(int id, string search="")
 		{
 			return "EXEC " + ProjectTeam.SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ","
-			+ " " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ","
+			+ " " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ","
 			+ " " + MyCode.Utils.valNull(search) + ","
 			+ " -1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
@@ -229,7 +229,7 @@ namespace ErpWeb.Services.Models {
 		public static string RowPrevious(int id, string search="")
 		{
 			return "EXEC " + ProjectTeam.SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ","
-			+ " " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ","
+			+ " " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ","
 			+ " " + MyCode.Utils.valNull(search) + ","
 			+ " 0," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models {
 		public static string RowNext(int id, string search="")
 		{
 			return "EXEC " + ProjectTeam.SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ","
-			+ " " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ","
+			+ " " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ","
 			+ " " + MyCode.Utils.valNull(search) + ","
 			+ " 1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
@@ -530,7 +530,7 @@ namespace ErpWeb.Services.Models {
 		public static string ALL(string search="", int pageNo=1, int pageSize=25)
 		{
 			return "EXEC " + SentChat.SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ","
-			+ " " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ","
+			+ " " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ","
 			+ " " + MyCode.Utils.valNull(search) + ","
 			+ " " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ","
 			+ " " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -539,7 +539,7 @@ namespace ErpWeb.Services.Models {
 		public static string RowFirst(int id, string search="")
 		{
 			return "EXEC " + SentChat.SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ","
-			+ " " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ","
+			+ " " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ","
 			+ " " + MyCode.Utils.valNull(search) + ","
 			+ " -2," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
@@ -547,7 +547,7 @@ namespace ErpWeb.Services.Models {
 		public static string RowLast(int id, string search="")
 		{
 			return "EXEC " + SentChat.SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ","
-			+ " " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ","
+			+ " " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ","
 			+ " " + MyCode.Utils.valNull(search) + ","
 			+ " -1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
@@ -555,7 +555,7 @@ namespace ErpWeb.Services.Models {
 		public static string RowPrevious(int id, string search="")
 		{
 			return "EXEC " + SentChat.SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ","
-			+ " " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ","
+			+ " " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ","
 			+ " " + MyCode.Utils.valNull(search) + ","
 			+ " 0," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
@@ -563,7 +563,7 @@ namespace ErpWeb.Services.Models {
 		public static string RowNext(int id, string search="")
 		{
 			return "EXEC " + SentChat.SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ","
-			+ " " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ","
+			+ " " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ","
 			+ " " + MyCode.Utils.valNull(search) + ","
 			+ " 1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}

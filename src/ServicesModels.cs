@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "Exec " + SysDataSP + " @Stmt='R10'" +
 				",@SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-				",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+				",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
 				(EntryID_1 == null ? "" : ",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
 				(EntryID_2 == null ? "" : ",@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
 				(BankNameFK_1 == null ? "" : ",@BankNameFK_1 = " + Utils.valNull(BankNameFK_1.ToString(), true)) +
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "Exec " + SysDataSP + " @Stmt='R10'" +
 				",@SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-				",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+				",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
 				",@Search=" + Utils.valNull(search) +
 				" ,@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
 				" ,@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "Exec " + SysDataSP + " @Stmt='R10'" +
 				",@SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-				",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+				",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
 				",@Search=" + Utils.valNull(search) +
 				" ,@firstRowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "Exec " + SysDataSP + " @Stmt='R10'" +
 				",@SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-				",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+				",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
 				",@Search=" + Utils.valNull(search) +
 				" ,@lastRowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "Exec " + SysDataSP + " @Stmt='R10'" +
 				",@SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-				",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+				",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
 				",@Search=" + Utils.valNull(search) +
 				" ,@previousRowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "Exec " + SysDataSP + " @Stmt='R10'" +
 				",@SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-				",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+				",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
 				",@Search=" + Utils.valNull(search) +
 				" ,@nextRowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "Exec " + SysDataSP + " @Stmt='R10'" +
 				",@SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-				",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+				",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
 				(EntryID_1 == null ? "" : ",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
 				(EntryID_2 == null ? "" : ",@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
 				(LoanPurposeName_1 == null ? "" : ",@LoanPurposeName_1 = " + Utils.valNull(LoanPurposeName_1)) +

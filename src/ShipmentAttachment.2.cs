@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
             #region VELMEVO code - do not change
             
             return @"exec " + SysDataSP + @" @i_UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
-                    ",@i_SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "") + "," +
+                    ",@i_SessionFK=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + "," +
                     "@i_SearchText=" + Utils.valNull(search) +
                     ",@i_ResultPageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                     ",@i_DisplayRowsPerPage=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models
             #region VELMEVO code - to be customized
             
 			return @"exec " + SysDataSP + @" @i_UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
-                    ",@i_SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "") + "," +
+                    ",@i_SessionFK=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + "," +
                     "@i_SearchText=" + Utils.valNull(search) +
                     ",@i_RowFirst_ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
              
@@ -247,7 +247,7 @@ namespace ErpWeb.Services.Models
             #region VELMEVO code - to be customized
             
 			return @"exec " + SysDataSP + @" @i_UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
-                    ",@i_SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "") + "," +
+                    ",@i_SessionFK=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + "," +
                     "@i_SearchText=" + Utils.valNull(search) +
                     ",@i_RowLast_ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
              
@@ -259,7 +259,7 @@ namespace ErpWeb.Services.Models
             #region VELMEVO code - to be customized
             
 			return @"exec " + SysDataSP + @" @i_UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
-                    ",@i_SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "") + "," +
+                    ",@i_SessionFK=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + "," +
                     "@i_SearchText=" + Utils.valNull(search) +
                     ",@i_RowPrevious_ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
              
@@ -271,7 +271,7 @@ namespace ErpWeb.Services.Models
             #region VELMEVO code - to be customized
             
 			return @"exec " + SysDataSP + @" @i_UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
-                    ",@i_SessionFK=" + Utils.GetSessionValue(Sessions.SessionID, "") + "," +
+                    ",@i_SessionFK=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + "," +
                     "@i_SearchText=" + Utils.valNull(search) +
                     ",@i_RowNext_ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
              

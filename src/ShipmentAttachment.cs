@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             string _sql = "exec "+SysDataSP+" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") 
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") 
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) 
                 + ", @search = " + Utils.valNull(search) 
                 + ", @data_view = 'ALL', @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
 	            + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             string _sql = "exec "+SysDataSP+" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") 
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") 
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) 
                 + ", @search = " + Utils.valNull(search)
                 + ", @data_view = 'ROW_FIRST', @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return _sql;
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             string _sql = "exec "+SysDataSP+" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") 
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") 
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) 
                 + ", @search = " + Utils.valNull(search)
                 + ", @data_view = 'ROW_LAST', @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return _sql;
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             string _sql = "exec "+SysDataSP+" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") 
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") 
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) 
                 + ", @search = " + Utils.valNull(search)
                 + ", @data_view = 'ROW_PREVIOUS', @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return _sql;
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             string _sql = "exec "+SysDataSP+" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") 
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") 
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) 
                 + ", @search = " + Utils.valNull(search)
                 + ", @data_view = 'ROW_NEXT', @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return _sql;

@@ -84,27 +84,27 @@ namespace ErpWeb.Services.Models
         #endregion
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => 
-                " exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," + Utils.GetSessionValue(Sessions.SessionID, "-1") + "," +
+                " exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + "," +
                 "@_search=" + Utils.valNull(search) +
                 "," + "@_pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "," + "@_pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 
         public static string RowFirst(int id, string search = "") => 
-				" exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," + Utils.GetSessionValue(Sessions.SessionID, "-1") + "," + 
+				" exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + "," + 
                 "@_search=" + Utils.valNull(search) + 
                 "," + "@_EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 
         public static string RowLast(int id, string search = "") => 
-				" exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," + Utils.GetSessionValue(Sessions.SessionID, "-1") + "," + 
+				" exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + "," + 
                 "@_search=" + Utils.valNull(search) + 
                 "," + "@_EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 
         public static string RowPrevious(int id, string search = "") => 
-				" exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," + Utils.GetSessionValue(Sessions.SessionID, "-1") + "," + 
+				" exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + "," + 
                 "@_search=" + Utils.valNull(search) + 
                 "," + "@_EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 
         public static string RowNext(int id, string search = "") => 
-				" exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," + Utils.GetSessionValue(Sessions.SessionID, "-1") + "," + 
+				" exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + "," + 
                 "@_search=" + Utils.valNull(search) + 
                 "," + "@_EntryID=" + id.ToString(CultureInfo.InvariantCulture);
     }

@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 				" exec spShipmentItemsAttachment_Search"
 				+ " " + SysDataSP
 				+ "," + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-				+ "," + Utils.GetSessionValue(Sessions.SessionID, "-1")
+				+ "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
 				+ (EntryID_1 == null ? "" : "," + "@_EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
 
 				+ (EntryID_2 == null ? "" : "," + "@_EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))

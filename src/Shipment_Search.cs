@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             string _sql= "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1")
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                                         + (EntryID_1.HasValue ? (", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) : "")
                                         + (EntryID_2.HasValue ? (", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) : "")
                                         + (ContainerTypeFK_1.HasValue ? (", @ContainerTypeFK_1 = " + Utils.valNull(ContainerTypeFK_1.ToString(), true)) : "")

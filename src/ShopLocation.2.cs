@@ -268,7 +268,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ShopLocation.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "EXEC " + SysDataSP + " "
             + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-            + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ","
+            + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ","
             + "'All'" + ","
             + MyCode.Utils.valNull(search) + ","
             + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ","
@@ -278,7 +278,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ShopLocation.cs
         public static string RowFirst(int id, string search = "") => "EXEC " + SysDataSP + " "
             + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-            + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ","
+            + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ","
             + "'RowFirst'" + ","
             + MyCode.Utils.valNull(search) + "," +
             id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -287,7 +287,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ShopLocation.cs
         public static string RowLast(int id, string search = "") => "EXEC " + SysDataSP + " "
             + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-            + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ","
+            + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ","
             + "'RowLast'" + ","
             + MyCode.Utils.valNull(search) + ","
             + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -296,7 +296,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ShopLocation.cs
         public static string RowPrevious(int id, string search = "") => "EXEC " + SysDataSP + " "
             + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-            + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ","
+            + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ","
             + "'RowPrevious'" + ","
             + MyCode.Utils.valNull(search) + ","
             + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -305,7 +305,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ShopLocation.cs
         public static string RowNext(int id, string search = "") => "EXEC " + SysDataSP + " "
             + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-            + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ","
+            + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ","
             + "'RowNext'" + ","
             + MyCode.Utils.valNull(search) + ","
             + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

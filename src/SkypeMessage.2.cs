@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in SkypeMessage.cs
         public static String ALL(string search = "", int pageNo = 1, int pageSize = 25)
            {
-            return $@"EXEC {SysDataSP} @Details = 1, @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = {Utils.valNull(search)}, @PageNo = {pageNo.ToString(CultureInfo.InvariantCulture)}, @PageSize = {pageSize.ToString(CultureInfo.InvariantCulture)}";
+            return $@"EXEC {SysDataSP} @Details = 1, @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}, @Search = {Utils.valNull(search)}, @PageNo = {pageNo.ToString(CultureInfo.InvariantCulture)}, @PageSize = {pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
@@ -34,28 +34,28 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in SkypeMessage.cs
         public static String RowFirst(int id, string search = "")
         {
-            return $@"EXEC {SysDataSP} @Details = 1, @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = {Utils.valNull(search)}, @EntryID = {id.ToString(CultureInfo.InvariantCulture)}";
+            return $@"EXEC {SysDataSP} @Details = 1, @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}, @Search = {Utils.valNull(search)}, @EntryID = {id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
         #if REPEAT // built in SkypeMessage.cs
         public static String RowLast(int id, string search = "")
         {
-            return $@"EXEC {SysDataSP} @Details = 1, @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = {Utils.valNull(search)}, @Last = {id.ToString(CultureInfo.InvariantCulture)}";
+            return $@"EXEC {SysDataSP} @Details = 1, @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}, @Search = {Utils.valNull(search)}, @Last = {id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
         #if REPEAT // built in SkypeMessage.cs
         public static String RowPrevious(int id, string search = "")
         {
-            return $@"EXEC {SysDataSP} @Details = 1, @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = {Utils.valNull(search)}, @Previous = {id.ToString(CultureInfo.InvariantCulture)}";
+            return $@"EXEC {SysDataSP} @Details = 1, @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}, @Search = {Utils.valNull(search)}, @Previous = {id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
         #if REPEAT // built in SkypeMessage.cs
         public static String RowNext(int id, string search = "")
         {
-            return $@"EXEC {SysDataSP} @Details = 1, @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = {Utils.valNull(search)}, @Next = {id.ToString(CultureInfo.InvariantCulture)}";
+            return $@"EXEC {SysDataSP} @Details = 1, @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}, @Search = {Utils.valNull(search)}, @Next = {id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
@@ -311,7 +311,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in SkypeMessage.cs
         public string Search()
         {
-            return $"EXEC {SysDataSP} @Details = 1, @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}"
+            return $"EXEC {SysDataSP} @Details = 1, @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}"
                      + (EntryID_1.HasValue ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "")
                      + (EntryID_2.HasValue ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "")
                      + (SkypeTopicFK_1.HasValue ? ", @SkypeTopicFK_1 = " + Utils.valNull(SkypeTopicFK_1.ToString(), true) : "")

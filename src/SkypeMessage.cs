@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " "
             + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-            + Utils.GetSessionValue(Sessions.SessionID, "0") + ","
+            + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ","
             + Utils.valNull(search) + ","
             + pageNo.ToString(CultureInfo.InvariantCulture) + ","
             + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " "
             + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-            + Utils.GetSessionValue(Sessions.SessionID, "0") + ","
+            + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ","
             + Utils.valNull(search) + ","
             + "' AND tbSkypeMessage.EntryID=' + " + id.ToString(CultureInfo.InvariantCulture)
             + "";
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " "
             + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-            + Utils.GetSessionValue(Sessions.SessionID, "0") + ","
+            + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ","
             + Utils.valNull(search) + ","
             + "' AND tbSkypeMessage.EntryID=' + " + id.ToString(CultureInfo.InvariantCulture)
             + "";
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " "
             + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-            + Utils.GetSessionValue(Sessions.SessionID, "0") + ","
+            + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ","
             + Utils.valNull(search) + ","
             + "' AND tbSkypeMessage.EntryID=' + " + id.ToString(CultureInfo.InvariantCulture)
             + "";
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " "
             + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-            + Utils.GetSessionValue(Sessions.SessionID, "0") + ","
+            + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ","
             + Utils.valNull(search) + ","
             + "' AND tbSkypeMessage.EntryID=' + " + id.ToString(CultureInfo.InvariantCulture)
             + "";
@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec "+SysDataSP+" " 
             + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-            + Utils.GetSessionValue(Sessions.SessionID, "0") + ",''"
+            + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",''"
             + (!EntryID_1.HasValue ? "" : "+' AND tbSkypeMessage.EntryID >= '+" + Utils.valNull(EntryID_1.ToString(), true))
             + (!EntryID_2.HasValue ? "" : "+' AND tbSkypeMessage.EntryID <= '+" + Utils.valNull(EntryID_2.ToString(), true))
             + (!SkypeTopicFK_1.HasValue ? "" : "+' AND tbSkypeMessage.SkypeTopicFK >= '+" + Utils.valNull(SkypeTopicFK_1.ToString(), true))

@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " "
             + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-            + Utils.GetSessionValue(Sessions.SessionID, "0") + ","
+            + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ","
             + Utils.valNull(search) + ","
             + pageNo.ToString(CultureInfo.InvariantCulture) + ","
             + pageSize.ToString(CultureInfo.InvariantCulture);

@@ -218,19 +218,19 @@ public partial class SocialMediaTalneViotachment {
     public static string SysDataSP { private get { return SQL; } set { SQL = value; } }
     #if REPEAT // built in SocialMediaTalneViotachment.cs
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-             return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @Search=" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+             return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @Search=" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
     }
     public static string RowFirst(int id, string search = "") {
-             return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @Search=" + Utils.valNull(search) + ",@SelectFirstID=" + id.ToString(CultureInfo.InvariantCulture);
+             return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @Search=" + Utils.valNull(search) + ",@SelectFirstID=" + id.ToString(CultureInfo.InvariantCulture);
     }
     public static string RowLast(int id, string search = "") {
-            return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @Search=" + Utils.valNull(search) + ",@SelectLastID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @Search=" + Utils.valNull(search) + ",@SelectLastID=" + id.ToString(CultureInfo.InvariantCulture);
     }
     public static string RowPrevious(int id, string search = "") {
-             return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @Search=" + Utils.valNull(search) + ",@PreviousEntryID=" + id.ToString(CultureInfo.InvariantCulture);
+             return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @Search=" + Utils.valNull(search) + ",@PreviousEntryID=" + id.ToString(CultureInfo.InvariantCulture);
     }
     public static string RowNext(int id, string search = "") {
-             return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @Search=" + Utils.valNull(search) + ",@NextEntryID=" + id.ToString(CultureInfo.InvariantCulture);
+             return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @Search=" + Utils.valNull(search) + ",@NextEntryID=" + id.ToString(CultureInfo.InvariantCulture);
     }
     #endif
 #endregion
@@ -375,7 +375,7 @@ public string SysDataSP  { private get { return _sysDataSP; } set { _sysDataSP =
 public string Search()   {
       return "EXEC " + SysDataSP + 
 	      " @UserID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
-	      ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") +
+	      ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) +
 	       (EntryID_1.HasValue ? "{EntryID: \"" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")+
 	       (EntryID_2.HasValue ? ",EntryID_2: \"" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")+
 	       (SocialMediaAccountFK_1.HasValue ? ",SocialMediaAccountFK: \"" + ErpWeb.Services.MyCode.Utils.valNull(SocialMediaAccountFK_1.ToString(), true) : "")+

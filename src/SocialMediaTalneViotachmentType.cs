@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
         {
             var sql = @"exec " + SysDataSP + " 'ALL'" +
             ", " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + // @LoginEntryID
-            ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + // @SessionID
+            ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + // @SessionID
             ", " + Utils.valNull(search) + // @Search
             ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + // @PageNo
             ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); // @PageSize
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
         {
             var sql = @"exec " + SysDataSP + " 'First'" +
             ", " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + // @LoginEntryID
-            ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + // @SessionID
+            ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + // @SessionID
             ", " + Utils.valNull(search) + // @Search
             ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); // @ID
             return sql;
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
         {
             var sql = @"exec " + SysDataSP + " 'Last'" +
             ", " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + // @LoginEntryID
-            ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + // @SessionID
+            ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + // @SessionID
             ", " + Utils.valNull(search) + // @Search
             ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); // @ID
             return sql;
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
         {
             var sql = @"exec " + SysDataSP + " 'Previous'" +
             ", " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + // @LoginEntryID
-            ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + // @SessionID
+            ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + // @SessionID
             ", " + Utils.valNull(search) + // @Search
             ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); // @ID
             return sql;
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
         {
             var sql = @"exec " + SysDataSP + " 'Next'" +
             ", " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + // @LoginEntryID
-            ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + // @SessionID
+            ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + // @SessionID
             ", " + Utils.valNull(search) + // @Search
             ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); // @ID
             return sql;
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
             // slot. EntryID_2 is sent while the other *_2 fields are not.
             var sql = @"exec " + SysDataSP + " 'AllSearch'" +
             ", " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + // @LoginEntryID
-            ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + // @SessionID
+            ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + // @SessionID
             ", " + Utils.valNull(EntryID_1?.ToString(), isNumeric: true) + // @EntryID
             ", " + Utils.valNull(EntryID_2?.ToString(), isNumeric: true) + // @EntryID2
             ", " + Utils.valNull(SocialMediaTalneViotachmentTypeName_1) + // @SocialMediaTalneViotachmentTypeName

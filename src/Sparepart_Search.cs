@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Sparepart_Search.2.cs
         public string Search()
         {
-            return $"EXEC {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID={Utils.GetSessionValue(Sessions.SessionID, "0")}"
+            return $"EXEC {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}"
                 + $"{(EntryID_1.HasValue ? $", @EntryID_1={Utils.valNull(EntryID_1.ToString(),true)}" : "")}"
                 + $"{(EntryID_2.HasValue ? $", @EntryID_2={Utils.valNull(EntryID_2.ToString(), true)}" : "")}"
                 + $"{(SparepartName_1 != null ? $", @SparepartName_1={Utils.valNull(SparepartName_1,false)}" : "")}"

@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP + ".Sp_StaffAttendance_Grid " +
                 MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")+ ", " +
-                MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " +
+                MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " +
                 MyCode.Utils.valNull(search) + ", " +
                 pageNo.ToString(CultureInfo.InvariantCulture) + ", " +
                 pageSize.ToString(CultureInfo.InvariantCulture);
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP + ".Sp_StaffAttendance_Grid " +
                 MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
-                MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " +
+                MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " +
                 MyCode.Utils.valNull(search) + "," +
 				id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP + ".Sp_StaffAttendance_Grid " +
                 MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
-                MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " +
+                MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " +
                 MyCode.Utils.valNull(search) + "," +
 				id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP + ".Sp_StaffAttendance_Grid " +
                 MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
-                MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " +
+                MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " +
                 MyCode.Utils.valNull(search) + "," +
 				id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP + ".Sp_StaffAttendance_Grid " +
                 MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
-                MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", " +
+                MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " +
                 MyCode.Utils.valNull(search) + "," +
 				id.ToString(CultureInfo.InvariantCulture);
 		}

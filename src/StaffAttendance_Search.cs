@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + ".Sp_StaffAttendance_Grid " +
             MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
-            MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") +
+            MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) +
           (EntryID_1 == null ? "" : ", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
           (EntryID_2 == null ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
           (TagId_1 == null ? "" : ", @TagId_1=" + MyCode.Utils.valNull(TagId_1)) +

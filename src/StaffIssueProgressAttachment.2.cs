@@ -117,24 +117,24 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in StaffIssueProgressAttachment.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $"exec [{SysDataSP}] {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, {Utils.GetSessionValue(Sessions.SessionID, "0")}, {Utils.valNull(search)}, " +
+            return $"exec [{SysDataSP}] {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}, {Utils.valNull(search)}, " +
                 $"{pageNo.ToString(CultureInfo.InvariantCulture)}, {pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return $"exec [{SysDataSP}] {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, {Utils.GetSessionValue(Sessions.SessionID, "0")}, {Utils.valNull(search)}, -{id.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec [{SysDataSP}] {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}, {Utils.valNull(search)}, -{id.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowLast(int id, string search = "")
         {
-            return $"exec [{SysDataSP}] {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, {Utils.GetSessionValue(Sessions.SessionID, "0")}, {Utils.valNull(search)}, -{id.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec [{SysDataSP}] {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}, {Utils.valNull(search)}, -{id.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return $"exec [{SysDataSP}] {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, {Utils.GetSessionValue(Sessions.SessionID, "0")}, {Utils.valNull(search)}, -{id.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec [{SysDataSP}] {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}, {Utils.valNull(search)}, -{id.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowNext(int id, string search = "")
         {
-            return $"exec [{SysDataSP}] {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, {Utils.GetSessionValue(Sessions.SessionID, "0")}, {Utils.valNull(search)}, -{id.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec [{SysDataSP}] {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}, {Utils.valNull(search)}, -{id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
     }
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return
-"exec [" + SysDataSP + "] " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") +
+"exec [" + SysDataSP + "] " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
 (!EntryID_1.HasValue ? "" : ", @EntryID1=" + Utils.valNull(EntryID_1.ToString(), true)) +
 (!EntryID_2.HasValue ? "" : ", @EntryID2=" + Utils.valNull(EntryID_2.ToString(), true)) +
 (!StaffIssueProgressFK_1.HasValue ? "" : ", @StaffIssueProgressFK1=" + Utils.valNull(StaffIssueProgressFK_1.ToString(), true)) +

@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models
         #region "Methods"
 		public string Search()
 		{
-			string SearchStr = " EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+			string SearchStr = " EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
 				
 				+ (!EntryID_1.HasValue ? "" : " , @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
 				+ (!EntryID_2.HasValue ? "" : " , @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))

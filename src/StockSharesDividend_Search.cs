@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             string Results = $@"
-exec {SysDataSP} 'Search',  @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionID={Utils.GetSessionValue(Sessions.SessionID, "1")}"
+exec {SysDataSP} 'Search',  @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}"
 + (EntryID_1 == null ? "" : " , @EntryID_1 =" + Utils.valNull(EntryID_1.ToString(), true))
 + (EntryID_2 == null ? "" : " , @EntryID_2 =" + Utils.valNull(EntryID_2.ToString(), true))
 + (StockSharesFK_1 == null ? "" : " , @StockSharesFK_1 =" + Utils.valNull(StockSharesFK_1.ToString(), true))

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP + @"StockSharesHolding_SEARCH_SP "
                                 + @"@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                                + @", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
+                                + @", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                                 + (!EntryID_1.HasValue ? "" : @", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
                                 + (!EntryID_2.HasValue ? "" : @", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
                                 + (!Buyer_1.HasValue ? "" : @", @Buyer_1 = " + Utils.valNull(Buyer_1.ToString(), true))

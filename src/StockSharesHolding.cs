@@ -241,7 +241,7 @@ namespace ErpWeb.Services.Models
         {
             string Results = $@"
 exec {SysDataSP} 'ALL',  @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "1")},
-@SessionID={Utils.GetSessionValue(Sessions.SessionID, "1")}
+@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}
 , @search={Utils.valNull(search)}, @PageNo={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @PageSize={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
             return Results;
 
@@ -250,7 +250,7 @@ exec {SysDataSP} 'ALL',  @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryI
         {
             string Results = $@"
 exec {SysDataSP} 'RowFirst',  @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "1")},
-@SessionID={Utils.GetSessionValue(Sessions.SessionID, "1")}
+@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}
 , @search={Utils.valNull(search)}, @id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
             return Results;
         }
@@ -259,7 +259,7 @@ exec {SysDataSP} 'RowFirst',  @UserEntryID={Utils.GetSessionValue(Sessions.UserE
         {
             string Results = $@"
 exec {SysDataSP} 'RowLast',  @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "1")},
-@SessionID={Utils.GetSessionValue(Sessions.SessionID, "1")}
+@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}
 , @search={Utils.valNull(search)}, @id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
             return Results;
         }
@@ -268,7 +268,7 @@ exec {SysDataSP} 'RowLast',  @UserEntryID={Utils.GetSessionValue(Sessions.UserEn
         {
             string Results = $@"
 exec {SysDataSP} 'RowPrevious',  @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "1")},
-@SessionID={Utils.GetSessionValue(Sessions.SessionID, "1")}
+@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}
 , @search={Utils.valNull(search)}, @id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
             return Results;
 
@@ -277,7 +277,7 @@ exec {SysDataSP} 'RowPrevious',  @UserEntryID={Utils.GetSessionValue(Sessions.Us
         {
             string Results = $@"
 exec {SysDataSP} 'RowNext',  @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "1")},
-@SessionID={Utils.GetSessionValue(Sessions.SessionID, "1")}
+@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}
 , @search={Utils.valNull(search)}, @id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
             return Results;
         }

@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
 		{
 			return SysDataSP + @"StockSharesPricingHistory_SEARCH_SP "
 				+ @"@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-				+ @", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
+				+ @", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
 				+ @", @Search = " + Utils.valNull(search)
 				+ @", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
 				+ @", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture)
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
 		{
 			return SysDataSP + @"StockSharesPricingHistory_SEARCH_SP "
 				+ @"@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-				+ @", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
+				+ @", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
 				+ @", @Search = " + Utils.valNull(search)
 				+ @", @RowID = " + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 		{
 			return SysDataSP + @"StockSharesPricingHistory_SEARCH_SP "
 				+ @"@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-				+ @", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
+				+ @", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
 				+ @", @Search = " + Utils.valNull(search)
 				+ @", @RowLast = " + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
 		{
 			return SysDataSP + @"StockSharesPricingHistory_SEARCH_SP "
 				+ @"@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-				+ @", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
+				+ @", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
 				+ @", @Search = " + Utils.valNull(search)
 				+ @", @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
 		{
 			return SysDataSP + @"StockSharesPricingHistory_SEARCH_SP "
 				+ @"@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-				+ @", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
+				+ @", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
 				+ @", @Search = " + Utils.valNull(search)
 				+ @", @RowNext = " + id.ToString(CultureInfo.InvariantCulture);
 		}

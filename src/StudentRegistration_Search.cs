@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "" + SysDataSP +
 				" @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") +
-				", @UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + 
+				", @UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + 
 (!EntryID_1.HasValue ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + 
 (!EntryID_2.HasValue ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + 
 (!SchoolYearFK_1.HasValue ? "" : ", @SchoolYearFK_1=" + Utils.valNull(SchoolYearFK_1.ToString(), true)) + 

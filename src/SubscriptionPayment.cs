@@ -100,28 +100,28 @@ namespace ErpWeb.Services.Models
 		}
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "select * from " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",N" + Utils.valNull(search) + 
+			return "select * from " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",N" + Utils.valNull(search) + 
 			", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + //pageNo
 			"," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")"; //pageSize
 		}
 		public static string RowFirst(int id, string search = "")
 		{
-			return "select * from " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",N" + Utils.valNull(search) + 
+			return "select * from " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",N" + Utils.valNull(search) + 
 			", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")"; //EntryID
 		}
 		public static string RowLast(int id, string search = "")
 		{
-			return "select * from " +SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",N" + Utils.valNull(search) + 
+			return "select * from " +SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",N" + Utils.valNull(search) + 
 			", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")"; //EntryID
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "select * from " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",N" + Utils.valNull(search) + 
+			return "select * from " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",N" + Utils.valNull(search) + 
 			", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")"; //EntryID
 		}
 		public static string RowNext(int id, string search = "")
 		{
-			return "select * from " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",N" + Utils.valNull(search) + 
+			return "select * from " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",N" + Utils.valNull(search) + 
 			", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")"; //EntryID
 		}	
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.

@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
 		}
 		public string Search()
 		{
-			return "select * from " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") +
+			return "select * from " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
 				(EntryID_1 == null ? "" : "," + Utils.valNull(EntryID_1.ToString(), true)) +
 				(EntryID_2 == null ? "" : "," + Utils.valNull(EntryID_2.ToString(), true)) +
 				(SubscriptionSubscribersFK_1 == null ? "" : "," + Utils.valNull(SubscriptionSubscribersFK_1.ToString(), true)) +

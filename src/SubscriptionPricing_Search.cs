@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
 			// A filter with no value adds no argument at all, so the procedure's own default
 			// applies to it. Only the _1 flag fields are passed. A bool renders as "True" or
 			// "False".
-			return "EXEC " + QuoteProcedureName(SysDataSP) + " @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + ",@CreatorFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + 
+			return "EXEC " + QuoteProcedureName(SysDataSP) + " @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ",@CreatorFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + 
 			(!EntryID_1.HasValue ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))+
 			(!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))+
 			(!SubscriptionServiceFK_1.HasValue ? "" : ",@SubscriptionServiceFK_1=" + Utils.valNull(SubscriptionServiceFK_1.ToString(), true))+

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
         {
             return  "exec " + SysDataSP + "_Search" + @"
  " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + @"
- ," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + @"
+ ," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) + @"
 " + (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) + @"
 " + (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) + @"
 " + (!SubscriptionServiceFK_1.HasValue ? "" : ",@SubscriptionServiceFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(SubscriptionServiceFK_1.ToString(), true)) + @"

@@ -73,34 +73,34 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return
-                $@"exec {SysDataSP}_List @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @pSessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}, @pSearch  = {Utils.valNull(search)}, @pPageNo  = {pageNo.ToString(CultureInfo.InvariantCulture)}, @pPageSize  = {pageSize.ToString(CultureInfo.InvariantCulture)}";
+                $@"exec {SysDataSP}_List @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @pSessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}, @pSearch  = {Utils.valNull(search)}, @pPageNo  = {pageNo.ToString(CultureInfo.InvariantCulture)}, @pPageSize  = {pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowFirst(int id, string search = "")
         {
             return
-                $@"exec {SysDataSP}_List @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @pSessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}, @pSearch = {Utils.valNull(search)}, @pPageNo = 0, @pPageSize = 1, @pMinRow = {id.ToString(CultureInfo.InvariantCulture)}";
+                $@"exec {SysDataSP}_List @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @pSessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}, @pSearch = {Utils.valNull(search)}, @pPageNo = 0, @pPageSize = 1, @pMinRow = {id.ToString(CultureInfo.InvariantCulture)}";
         }
 
 
         public static string RowLast(int id, string search = "")
         {
             return
-                $@"exec {SysDataSP}_List @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @pSessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}, @pSearch = {Utils.valNull(search)}, @pPageNo = 0, @pPageSize = 1, @pMaxRow = {id.ToString(CultureInfo.InvariantCulture)}";
+                $@"exec {SysDataSP}_List @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @pSessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}, @pSearch = {Utils.valNull(search)}, @pPageNo = 0, @pPageSize = 1, @pMaxRow = {id.ToString(CultureInfo.InvariantCulture)}";
         }
 
 
         public static string RowPrevious(int id, string search = "")
         {
             return
-                $@"exec {SysDataSP}_List @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @pSessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}, @pSearch = {Utils.valNull(search)}, @pPageNo = 0, @pPageSize = 1, @pNextRow = {id.ToString(CultureInfo.InvariantCulture)}";
+                $@"exec {SysDataSP}_List @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @pSessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}, @pSearch = {Utils.valNull(search)}, @pPageNo = 0, @pPageSize = 1, @pNextRow = {id.ToString(CultureInfo.InvariantCulture)}";
         }
 
 
         public static string RowNext(int id, string search = "")
         {
             return
-                $@"exec {SysDataSP}_List @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @pSessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}, @pSearch = {Utils.valNull(search)}, @pPageNo = 0, @pPageSize = 1, @pPrevRow = {id.ToString(CultureInfo.InvariantCulture)}";
+                $@"exec {SysDataSP}_List @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @pSessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}, @pSearch = {Utils.valNull(search)}, @pPageNo = 0, @pPageSize = 1, @pPrevRow = {id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         #endregion Procedures (user defined)

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return
-                $@"exec {SysDataSP}_List @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @pSessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}{(EntryID_1 == null ? "" : ", @pEntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))}{(EntryID_2 == null ? "" : ", @pEntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))}{(CriteriaName_1 == null ? "" : ", @pCriteriaName_1 = " + Utils.valNull(CriteriaName_1))}";
+                $@"exec {SysDataSP}_List @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @pSessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}{(EntryID_1 == null ? "" : ", @pEntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))}{(EntryID_2 == null ? "" : ", @pEntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))}{(CriteriaName_1 == null ? "" : ", @pCriteriaName_1 = " + Utils.valNull(CriteriaName_1))}";
         }
 
         #endregion Search

@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(String search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                                        + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
+                                        + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
 										+ ", @SearchString = " + Utils.valNull(search)
 										+ ", @Findrow = " + pageNo.ToString(CultureInfo.InvariantCulture)
 										+ ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -94,28 +94,28 @@ namespace ErpWeb.Services.Models
 		public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                                        + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
+                                        + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
 										+ ", @SearchString = " + Utils.valNull(search)
 										+ ", @First = " + id.ToString(CultureInfo.InvariantCulture);
         }
 		public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                                        + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
+                                        + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
 										+ ", @SearchString = " + Utils.valNull(search)
 										+ ", @Last = " + id.ToString(CultureInfo.InvariantCulture);
         }
 		public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                                        + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
+                                        + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
 										+ ", @SearchString = " + Utils.valNull(search)
 										+ ", @Previous = " + id.ToString(CultureInfo.InvariantCulture);
         }
 		public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                                        + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
+                                        + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
 										+ ", @SearchString = " + Utils.valNull(search)
 										+ ", @Next = " + id.ToString(CultureInfo.InvariantCulture);
         }

@@ -129,31 +129,31 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { private get; set; } = "SupportKbAttachment_SysData";
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", 'ALL', " +
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", 'ALL', " +
                 Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", 'FIRST', " + Utils.valNull(search) + ", " +
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", 'FIRST', " + Utils.valNull(search) + ", " +
                 id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", 'LAST', " + Utils.valNull(search) + ", " +
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", 'LAST', " + Utils.valNull(search) + ", " +
                 id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", 'PREVIOUS', " + Utils.valNull(search) + ", " +
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", 'PREVIOUS', " + Utils.valNull(search) + ", " +
                 id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         } 
 
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", 'NEXT', " + Utils.valNull(search) + ", " +
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", 'NEXT', " + Utils.valNull(search) + ", " +
                 id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
@@ -271,7 +271,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) +
                         (EntryID_1.HasValue ? ", 'EntryID', '" + (EntryID_2.HasValue ? ">=" : "=") + "', " + Utils.valNull(EntryID_1.ToString(), true) : "") +
                         (EntryID_2.HasValue ? ", 'EntryID', '<=', " + Utils.valNull(EntryID_2.ToString(), true) : "") +
                         (SupportKbFK_1.HasValue ? ", 'SupportKbFK', '" + (SupportKbFK_2.HasValue ? ">=" : "=") + "', " + Utils.valNull(SupportKbFK_1.ToString(), true) : "") +

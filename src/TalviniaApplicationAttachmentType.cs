@@ -93,27 +93,27 @@ namespace ErpWeb.Services.Models
 
         public static String ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " + Utils.GetSessionValue(Sessions.SessionID, "") + @",
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + @",
 @_p_act = N'ALL', @_p_data=N'TalviniaApplicationAttachmentType'" + @", @_p_search = " + (Utils.valNull(search)) + @", @_p_pageNo = " + (pageNo.ToString(CultureInfo.InvariantCulture)) + @", @_p_pageSize = " + (pageSize.ToString(CultureInfo.InvariantCulture)) + @"";
         }
         public static String RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " + Utils.GetSessionValue(Sessions.SessionID, "") + @",
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + @",
 @_p_act = N'RowFirst', @_p_data=N'TalviniaApplicationAttachmentType'" + @", @_p_search = " + (Utils.valNull(search)) + @", @_p_id = " + id.ToString(CultureInfo.InvariantCulture) + @"";
         }
         public static String RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " + Utils.GetSessionValue(Sessions.SessionID, "") + @",
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + @",
 @_p_act = N'RowLast', @_p_data=N'TalviniaApplicationAttachmentType'" + @", @_p_search = " + (Utils.valNull(search)) + @", @_p_id = " + id.ToString(CultureInfo.InvariantCulture) + @"";
         }
         public static String RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " + Utils.GetSessionValue(Sessions.SessionID, "") + @",
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + @",
 @_p_act = N'RowPrevious', @_p_data=N'TalviniaApplicationAttachmentType'" + @", @_p_search = " + (Utils.valNull(search)) + @", @_p_id = " + id.ToString(CultureInfo.InvariantCulture) + @"";
         }
         public static String RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " + Utils.GetSessionValue(Sessions.SessionID, "") + @",
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + @",
 @_p_act = N'RowNext', @_p_data=N'TalviniaApplicationAttachmentType'" + @", @_p_search = " + (Utils.valNull(search)) + @", @_p_id = " + id.ToString(CultureInfo.InvariantCulture) + @"";
         }
     }
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
         // Generate the fileter for the search
         public string Search()
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " + Utils.GetSessionValue(Sessions.SessionID, "") +
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) +
              (EntryID_1 == null ? "" : ",@_p_entryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) + "") +
              (EntryID_2 == null ? "" : ",@_p_entryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) + "") +
              (TalviniaApplicationAttachmentTypeName_1 == null ? "" : ",@_p_talviniaApplicationAttachmentTypeName_1 = " + Utils.valNull(TalviniaApplicationAttachmentTypeName_1, false) + "") +

@@ -83,23 +83,23 @@ namespace ErpWeb.Services.Models
 
 		public static string ALL(string search="", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " @Action='All', @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search=" + MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);		}
+            return "EXEC " + SysDataSP + " @Action='All', @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @Search=" + MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);		}
 
 		public static string RowFirst(int id, string search="")
 			{
-				return "EXEC " + SysDataSP + " @Action='First', @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search=" + MyCode.Utils.valNull(search) + ", @PrimaryKeyID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);			}
+				return "EXEC " + SysDataSP + " @Action='First', @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @Search=" + MyCode.Utils.valNull(search) + ", @PrimaryKeyID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);			}
 
 		public static string RowLast(int id, string search="")
 			{
-				return "EXEC " + SysDataSP + " @Action='Last', @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search=" + MyCode.Utils.valNull(search) + ", @PrimaryKeyID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);			}
+				return "EXEC " + SysDataSP + " @Action='Last', @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @Search=" + MyCode.Utils.valNull(search) + ", @PrimaryKeyID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);			}
 
 		public static string RowPrevious(int id, string search="")
 			{
-				return "EXEC " + SysDataSP + " @Action='Previous', @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search=" + MyCode.Utils.valNull(search) + ", @PrimaryKeyID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);			}
+				return "EXEC " + SysDataSP + " @Action='Previous', @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @Search=" + MyCode.Utils.valNull(search) + ", @PrimaryKeyID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);			}
 
 		public static string RowNext(int id, string search="")
 			{
-				return "EXEC " + SysDataSP + " @Action='Next', @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search=" + MyCode.Utils.valNull(search) + ", @PrimaryKeyID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);			}
+				return "EXEC " + SysDataSP + " @Action='Next', @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @Search=" + MyCode.Utils.valNull(search) + ", @PrimaryKeyID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);			}
 
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int? CreatedBy { get; set; }

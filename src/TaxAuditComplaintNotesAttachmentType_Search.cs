@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
     {
 		public string Search()
 		{
-			return "EXEC " + SysDataSP + " @Action='Search', @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+			return "EXEC " + SysDataSP + " @Action='Search', @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
 						(this.EntryID_1.HasValue ? " AND [EntryID] >= " + MyCode.Utils.valNull(this.EntryID_1.ToString(), true): "") +
 						(!this.EntryID_2.HasValue ? "" : " AND [EntryID] <= " + MyCode.Utils.valNull(this.EntryID_2.ToString(), true) + "") +
 						(this.TaxAuditComplaintNotesAttachmentTypeName_1 == null ? "" : " AND [TaxAuditComplaintNotesAttachmentTypeName] LIKE " + MyCode.Utils.valNull(this.TaxAuditComplaintNotesAttachmentTypeName_1, false) + "") +

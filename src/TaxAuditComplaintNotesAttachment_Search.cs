@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in TaxAuditComplaintNotesAttachment.2.cs
 		public string Search()
 		{
-			return "EXEC " + SysDataSP + " @Action='Search', @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+			return "EXEC " + SysDataSP + " @Action='Search', @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
 						(this.EntryID_1.HasValue ? " AND [EntryID] >= " + MyCode.Utils.valNull(this.EntryID_1.ToString(), true): "") +
 						(!this.EntryID_2.HasValue ? "" : " AND [EntryID] <= " + MyCode.Utils.valNull(this.EntryID_2.ToString(), true) + "") +
 						(!this.TaxAuditComplaintNotesFK_1.HasValue ? "" : " AND [TaxAuditComplaintNotesFK] >= " + MyCode.Utils.valNull(this.TaxAuditComplaintNotesFK_1.ToString(), true) + "") +

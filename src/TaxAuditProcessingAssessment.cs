@@ -147,7 +147,7 @@ SELECT	A.EntryID, A.TaxAuditProcessingFK, A.IncomeSourceFK, A.TaxableItemFK
         {
             return "EXEC " + SysDataSP + ".TaxAuditProcessingAssessment_Search"
                 + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + " , @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + " , @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + " , @Search=N" + MyCode.Utils.valNull(search)
                 + " , @PageNumber=N'" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + "' , @PageSize=N'" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
@@ -156,7 +156,7 @@ SELECT	A.EntryID, A.TaxAuditProcessingFK, A.IncomeSourceFK, A.TaxableItemFK
         {
             return "EXEC " + SysDataSP + ".TaxAuditProcessingAssessment_Search"
                 + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + " , @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + " , @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + " , @Search=N" + MyCode.Utils.valNull(search)
                 + " , @RowFirst=N'" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
@@ -164,7 +164,7 @@ SELECT	A.EntryID, A.TaxAuditProcessingFK, A.IncomeSourceFK, A.TaxableItemFK
         {
             return "EXEC " + SysDataSP + ".TaxAuditProcessingAssessment_Search"
                 + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + " , @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + " , @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + " , @Search=N" + MyCode.Utils.valNull(search)
                 + " , @RowLast=N'" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
@@ -172,7 +172,7 @@ SELECT	A.EntryID, A.TaxAuditProcessingFK, A.IncomeSourceFK, A.TaxableItemFK
         {
             return "EXEC " + SysDataSP + ".TaxAuditProcessingAssessment_Search"
                 + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + " , @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + " , @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + " , @Search=N" + MyCode.Utils.valNull(search)
                 + " , @RowPrevious=N'" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
@@ -180,7 +180,7 @@ SELECT	A.EntryID, A.TaxAuditProcessingFK, A.IncomeSourceFK, A.TaxableItemFK
         {
             return "EXEC " + SysDataSP + ".TaxAuditProcessingAssessment_Search"
                 + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + " , @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + " , @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + " , @Search=N" + MyCode.Utils.valNull(search)
                 + " , @RowNext=N'" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
@@ -221,7 +221,7 @@ SELECT	A.EntryID, A.TaxAuditProcessingFK, A.IncomeSourceFK, A.TaxableItemFK
         {
             return "EXEC " + SysDataSP + ".TaxAuditProcessingAssessment_Search"
                 + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + " , @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + " , @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + (EntryID_1 == null ? "" : " , @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : " , @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true))
                 + (TaxAuditProcessingFK_1 == null ? "" : " , @TaxAuditProcessingFK_1=" + MyCode.Utils.valNull(TaxAuditProcessingFK_1.ToString(), true))

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
 		{
 			string sSQL = "Execute " + SysDataSP + " " +
 				Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + 
-				Utils.GetSessionValue(Sessions.SessionID, "0");
+				Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"));
 
 
             sSQL += ", " + Utils.valNull(EntryID_1?.ToString(), true);

@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models {
         {
             return $"{SysDataSP}spTaxClearanceProcessingActionSelectAllPaged " +
                 $"@LUserID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}, " +
-                $"@LSessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}, " +
+                $"@LSessionID={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))}, " +
                 $"@SearchWord={ErpWeb.Services.MyCode.Utils.valNull(search)}, " +
                 $"@PageNumber={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, " +
                 $"@PageSize={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
@@ -243,7 +243,7 @@ namespace ErpWeb.Services.Models {
         {
             return $"{SysDataSP}spTaxClearanceProcessingActionSelectAllPaged " +
                 $"@LUserID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}, " +
-                $"@LSessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}, " +
+                $"@LSessionID={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))}, " +
                 $"@SearchWord={ErpWeb.Services.MyCode.Utils.valNull(search)}, " +
                 $"@EntryID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
@@ -253,7 +253,7 @@ namespace ErpWeb.Services.Models {
         {
             return $"{SysDataSP}spTaxClearanceProcessingActionSelectAllPaged " +
                 $"@LUserID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}, " +
-                $"@LSessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}, " +
+                $"@LSessionID={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))}, " +
                 $"@SearchWord={ErpWeb.Services.MyCode.Utils.valNull(search)}, " +
                 $"@EntryIDPrevious={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
@@ -263,7 +263,7 @@ namespace ErpWeb.Services.Models {
         {
             return $"{SysDataSP}spTaxClearanceProcessingActionSelectAllPaged " +
                 $"@LUserID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}, " +
-                $"@LSessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}, " +
+                $"@LSessionID={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))}, " +
                 $"@SearchWord={ErpWeb.Services.MyCode.Utils.valNull(search)}, " +
                 $"@EntryIDPrevious={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
@@ -273,7 +273,7 @@ namespace ErpWeb.Services.Models {
         {
             return $"{SysDataSP}spTaxClearanceProcessingActionSelectAllPaged " +
                 $"@LUserID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}, " +
-                $"@LSessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}, " +
+                $"@LSessionID={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))}, " +
                 $"@SearchWord={ErpWeb.Services.MyCode.Utils.valNull(search)}, " +
                 $"@EntryIDNext={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }

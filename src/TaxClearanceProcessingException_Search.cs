@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return $@"Exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "")}, {Utils.GetSessionValue(Sessions.SessionID, "")}" +
+            return $@"Exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))}" +
                 $"{(EntryID_1.HasValue ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "")}" +
                 $"{(EntryID_2.HasValue ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "")}" +
                 $"{(TaxClearanceFK_1 != null ? ", @TaxClearanceFK_1 = " + Utils.valNull(TaxClearanceFK_1.ToString(), true) : "")}" +

@@ -115,35 +115,35 @@ namespace ErpWeb.Services.Models
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			var userEntryID = ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1");
-			var sessionID = ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1");
+			var sessionID = ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"));
 			return "EXEC " + SysDataSP + " 'TaxFiling_Search', 1, @UserEntryID=" + userEntryID + ", @SessionID=" + sessionID + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString( System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString( System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowFirst(int id, string search = "")
 		{
 			var userEntryID = ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1");
-			var sessionID = ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1");
+			var sessionID = ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"));
 			return "EXEC " + SysDataSP + " 'TaxFiling_Search', 1, @UserEntryID=" + userEntryID + ", @SessionID=" + sessionID + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @RowFirstEntryID=" + id.ToString( System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowLast(int id, string search = "")
 		{
 			var userEntryID = ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1");
-			var sessionID = ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1");
+			var sessionID = ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"));
 			return "EXEC " + SysDataSP + " 'TaxFiling_Search', 1, @UserEntryID=" + userEntryID + ", @SessionID=" + sessionID + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @RowLastEntryID=" + id.ToString( System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowPrevious(int id, string search = "")
 		{
 			var userEntryID = ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1");
-			var sessionID = ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1");
+			var sessionID = ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"));
 			return "EXEC " + SysDataSP + " 'TaxFiling_Search', 1, @UserEntryID=" + userEntryID + ", @SessionID=" + sessionID + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @RowPreviousEntryID=" + id.ToString( System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowNext(int id, string search = "")
 		{
 			var userEntryID = ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1");
-			var sessionID = ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1");
+			var sessionID = ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"));
 			return "EXEC " + SysDataSP + " 'TaxFiling_Search', 1, @UserEntryID=" + userEntryID + ", @SessionID=" + sessionID + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @RowNextEntryID=" + id.ToString( System.Globalization.CultureInfo.InvariantCulture);
 		}
 
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			var userEntryID = ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1");
-			var sessionID = ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1");
+			var sessionID = ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"));
 			return "EXEC " + SysDataSP + " 'TaxFiling_Search', 1, " +
 				"@UserEntryID=" + userEntryID + ", @SessionID=" + sessionID + "" + (EntryID_1 == null ? "" : ", @EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : ", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))  + (CustomerTaxAuthorityFK_1 == null ? "" : ", @CustomerTaxAuthorityFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(CustomerTaxAuthorityFK_1.ToString(), true)) + (CustomerTaxAuthorityFK_2 == null ? "" : ", @CustomerTaxAuthorityFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(CustomerTaxAuthorityFK_2.ToString(), true))  + (FilingTypeFK_1 == null ? "" : ", @FilingTypeFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(FilingTypeFK_1.ToString(), true)) + (FilingTypeFK_2 == null ? "" : ", @FilingTypeFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(FilingTypeFK_2.ToString(), true))  + (PeriodCoveredStart_1 == null ? "" : ", @PeriodCoveredStart_1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(PeriodCoveredStart_1))) + (PeriodCoveredStart_2 == null ? "" : ", @PeriodCoveredStart_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(PeriodCoveredStart_2))) + (PeriodCoveredEnd_1 == null ? "" : ", @PeriodCoveredEnd_1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(PeriodCoveredEnd_1))) + (PeriodCoveredEnd_2 == null ? "" : ", @PeriodCoveredEnd_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(PeriodCoveredEnd_2))) + (FilingDueDate_1 == null ? "" : ", @FilingDueDate_1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(FilingDueDate_1))) + (FilingDueDate_2 == null ? "" : ", @FilingDueDate_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(FilingDueDate_2))) + (ActualFilingDate_1 == null ? "" : ", @ActualFilingDate_1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ActualFilingDate_1))) + (ActualFilingDate_2 == null ? "" : ", @ActualFilingDate_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ActualFilingDate_2))) + (TaxClearanceFK_1 == null ? "" : ", @TaxClearanceFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(TaxClearanceFK_1.ToString(), true)) + (TaxClearanceFK_2 == null ? "" : ", @TaxClearanceFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(TaxClearanceFK_2.ToString(), true))  + (AssessmentReference_1 == null ? "" : ", @AssessmentReference_1=" + ErpWeb.Services.MyCode.Utils.valNull(AssessmentReference_1)) + (Notes_1 == null ? "" : ", @Notes_1=" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1));
 		}

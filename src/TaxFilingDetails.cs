@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
         {
             return "SET FMTONLY OFF;EXEC " + SysDataSP
             + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ""
-            + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ""
+            + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ""
             + ",@search = " + Utils.valNull(search) + ""
             + ",@pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ""
             + ",@pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture) + "";
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
         {
             return "SET FMTONLY OFF;EXEC " + SysDataSP
             + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID,"0") + ""
-            + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ""
+            + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ""
             + ",@search = " + Utils.valNull(search) + ""
             + ",@first = " + id.ToString(CultureInfo.InvariantCulture) + "";
         }
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
         {
             return "SET FMTONLY OFF;EXEC " + SysDataSP
             + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ""
-            + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ""
+            + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ""
             + ",@search = " + Utils.valNull(search) + ""
             + ",@last = " + id.ToString(CultureInfo.InvariantCulture) + "";
         }
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
         {
             return "SET FMTONLY OFF;EXEC " + SysDataSP
             + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ""
-            + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ""
+            + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ""
             + ",@search = " + Utils.valNull(search) + ""
             + ",@previous = " + id.ToString(CultureInfo.InvariantCulture) + "";
         }
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
         {
             return "SET FMTONLY OFF;EXEC " + SysDataSP
             + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ""
-            + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ""
+            + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ""
             + ",@search = " + Utils.valNull(search) + ""
             + ",@next = " + id.ToString(CultureInfo.InvariantCulture) + "";
 		}
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "SET FMTONLY OFF;EXEC " + SysDataSP
 				+ " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ""
-				+ ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ""
+				+ ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ""
 				+ ((!EntryID_1.HasValue) ? "" : ",@EntryID_1= " + Utils.valNull(EntryID_1.ToString(), true))
 				+ (!EntryID_2.HasValue ? "" : ",@EntryID_2= " + Utils.valNull(EntryID_2.ToString(), true))
 				+ (!TaxFilingFK_1.HasValue ? "" : ",@TaxFilingFK_1= " + Utils.valNull(TaxFilingFK_1.ToString(), true))

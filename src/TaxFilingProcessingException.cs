@@ -202,27 +202,27 @@ namespace ErpWeb.Services.Models
 
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
-        return $"exec {SysDataSP}.selMainPaging 'TaxFilingProcessingException','Services', @UserEntryID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}, @SearchTERM = '{EscapeSqlText(search)}', @PageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @PageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        return $"exec {SysDataSP}.selMainPaging 'TaxFilingProcessingException','Services', @UserEntryID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))}, @SearchTERM = '{EscapeSqlText(search)}', @PageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @PageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
 
     public static string RowFirst(int id, string search = "")
     {
-            return $"exec {SysDataSP}.selMainPaging 'TaxFilingProcessingException','Services', @UserEntryID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}, @SearchTERM = '{EscapeSqlText(search)}', @RowFirst = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP}.selMainPaging 'TaxFilingProcessingException','Services', @UserEntryID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))}, @SearchTERM = '{EscapeSqlText(search)}', @RowFirst = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
 
     public static string RowLast(int id, string search = "")
     {
-            return $"exec {SysDataSP}.selMainPaging 'TaxFilingProcessingException','Services', @UserEntryID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}, @SearchTERM = '{EscapeSqlText(search)}', @RowLast  = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP}.selMainPaging 'TaxFilingProcessingException','Services', @UserEntryID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))}, @SearchTERM = '{EscapeSqlText(search)}', @RowLast  = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
 
     public static string RowPrevious(int id, string search = "")
     {
-            return $"exec {SysDataSP}.selMainPaging 'TaxFilingProcessingException','Services', @UserEntryID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}, @SearchTERM = '{EscapeSqlText(search)}', @RowPrevious = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP}.selMainPaging 'TaxFilingProcessingException','Services', @UserEntryID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))}, @SearchTERM = '{EscapeSqlText(search)}', @RowPrevious = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
 
     public static string RowNext(int id, string search = "")
     {
-            return $"exec {SysDataSP}.selMainPaging 'TaxFilingProcessingException','Services', @UserEntryID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}, @SearchTERM = '{EscapeSqlText(search)}', @RowNext = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP}.selMainPaging 'TaxFilingProcessingException','Services', @UserEntryID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))}, @SearchTERM = '{EscapeSqlText(search)}', @RowNext = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
 }
 }

@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP +
                 " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ", @DataView = 'tbl', @SearchExpression = '" + SqlText(search) + "'" +
                 ", @PageNumber = " + pageNo.ToString(CultureInfo.InvariantCulture) +
                 ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP +
                 " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ", @DataView = 'first', @SearchExpression = '" + SqlText(search) + "'" +
                 ", @RecordID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP +
                 " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ", @DataView = 'last', @SearchExpression = '" + SqlText(search) + "'" +
                 ", @RecordID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP +
                 " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ", @DataView = 'previous', @SearchExpression = '" + SqlText(search) + "'" +
                 ", @RecordID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP +
                 " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ", @DataView = 'next', @SearchExpression = '" + SqlText(search) + "'" +
                 ", @RecordID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -290,7 +290,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP +
                 " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) +
                 ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) +
                 ", @TaxFilingProcessingPaymentsFK_1 = " + Utils.valNull(TaxFilingProcessingPaymentsFK_1.ToString(), true) +

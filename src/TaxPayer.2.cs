@@ -182,28 +182,28 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in TaxPayer.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + _SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @Search = " + MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @TableName= N'TaxPayer', @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + _SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @Search = " + MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @TableName= N'TaxPayer', @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in TaxPayer.cs
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + _SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @Search = " + MyCode.Utils.valNull(search) + ", @RowFirst=N'TaxPayer', @RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + _SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @Search = " + MyCode.Utils.valNull(search) + ", @RowFirst=N'TaxPayer', @RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in TaxPayer.cs
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + _SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @Search = " + MyCode.Utils.valNull(search) + ", @RowLast=N'TaxPayer', @RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + _SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @Search = " + MyCode.Utils.valNull(search) + ", @RowLast=N'TaxPayer', @RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in TaxPayer.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + _SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @Search = " + MyCode.Utils.valNull(search) + ", @RowPrevious=N'TaxPayer', @RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + _SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @Search = " + MyCode.Utils.valNull(search) + ", @RowPrevious=N'TaxPayer', @RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
         }
         #endif
@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in TaxPayer.cs
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + _SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @Search = " + MyCode.Utils.valNull(search) + ", @RowNext=N'TaxPayer', @RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + _SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @Search = " + MyCode.Utils.valNull(search) + ", @RowNext=N'TaxPayer', @RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
         }
         #endif

@@ -195,27 +195,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "Exec " + SysDataSP + " @entryid=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID , "0") + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"0") + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "Exec " + SysDataSP + " @entryid=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID , "0") + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"0")) + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " @entryid=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"0") + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"0") + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@ID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "Exec " + SysDataSP + " @entryid=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"0") + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"0")) + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@ID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " @entryid=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"0") + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@ID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "Exec " + SysDataSP + " @entryid=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"0")) + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@ID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " @entryid=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"0") + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"0") + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@ID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "Exec " + SysDataSP + " @entryid=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"0") + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"0")) + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@ID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " @entryid=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"0") + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@ID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "Exec " + SysDataSP + " @entryid=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"0")) + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@ID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
 

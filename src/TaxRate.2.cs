@@ -169,23 +169,23 @@ namespace ErpWeb.Services.Models
     {
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "Exec " + SysDataSP + " 'ALL', @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@session=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",@model='TaxRate',@search=" + MyCode.Utils.valNull(search) + ",@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "Exec " + SysDataSP + " 'ALL', @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@session=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@model='TaxRate',@search=" + MyCode.Utils.valNull(search) + ",@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " 'FIRST', @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@session=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",@model='TaxRate',@search=" + MyCode.Utils.valNull(search) + ",@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "Exec " + SysDataSP + " 'FIRST', @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@session=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@model='TaxRate',@search=" + MyCode.Utils.valNull(search) + ",@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowLast(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " 'Last', @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@session=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",@model='TaxRate',@search=" + MyCode.Utils.valNull(search) + ",@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "Exec " + SysDataSP + " 'Last', @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@session=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@model='TaxRate',@search=" + MyCode.Utils.valNull(search) + ",@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " 'PREVIOUS', @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@session=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",@model='TaxRate',@search=" + MyCode.Utils.valNull(search) + ",@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "Exec " + SysDataSP + " 'PREVIOUS', @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@session=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@model='TaxRate',@search=" + MyCode.Utils.valNull(search) + ",@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowNext(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " 'NEXT', @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@session=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",@model='TaxRate',@search=" + MyCode.Utils.valNull(search) + ",@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "Exec " + SysDataSP + " 'NEXT', @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@session=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@model='TaxRate',@search=" + MyCode.Utils.valNull(search) + ",@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
 
     }
@@ -257,7 +257,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in TaxRate_Search.cs
         public string Search()
         {
-            return "Exec " + SysDataSP + " 'ALL', @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@session=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+            return "Exec " + SysDataSP + " 'ALL', @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@session=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
              + (EntryID_1.HasValue ? ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), v: true) : "")
                  + (EntryID_2.HasValue ? ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), v: true) : "")
                  + (TaxTypeFK_1.HasValue ? ",@TaxTypeFK_1=" + MyCode.Utils.valNull(TaxTypeFK_1.ToString(), v: true) : "")

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             sSQL =
             "EXEC " + SysDataSP + " " +
             "@UserEntryID" + "=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-            "@SessionID" + "=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+            "@SessionID" + "=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
             (EntryID_1 != null ? ", @EntryID" + "=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) + "" : "") +
             (EntryID_2 != null ? ", @EntryID2" + "=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) + "" : "") +
             (TaxTypeFK_1 != null ? ", @TaxTypeFK" + "=" + MyCode.Utils.valNull(TaxTypeFK_1.ToString(), true) + "" : "") +

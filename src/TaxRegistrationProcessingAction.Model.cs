@@ -25,27 +25,27 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + " 2, " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " +
-                Utils.GetSessionValue(Sessions.SessionID, "") + ", " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ", " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP + " 5, " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " +
-                Utils.GetSessionValue(Sessions.SessionID, "") + ", " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ", " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
             return "exec " + SysDataSP + " 6, " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " +
-                Utils.GetSessionValue(Sessions.SessionID, "") + ", " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ", " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
             return "exec " + SysDataSP + " 7, " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " +
-                Utils.GetSessionValue(Sessions.SessionID, "") + ", " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ", " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
             return "exec " + SysDataSP + " 8, " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " +
-                Utils.GetSessionValue(Sessions.SessionID, "") + ", " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ", " + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public string _ModelName { get { return "TaxRegistrationProcessingAction"; } }

@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             sSQL =
             "EXEC " + SysDataSP + " " +
             "@UserEntryID" + "=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-            "@SessionID" + "=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
+            "@SessionID" + "=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " +
             "@SearchCriteria" + "=" + MyCode.Utils.valNull(search) + ", " +
             "@PageNo" + "=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", " +
             "@PageSize" + "=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             sSQL =
             "EXEC " + SysDataSP + " " +
             "@UserEntryID" + "=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-            "@SessionID" + "=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
+            "@SessionID" + "=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " +
             "@SearchCriteria" + "=" + MyCode.Utils.valNull(search) + ", " +
             "@RowFirst" + "=" + id.ToString(CultureInfo.InvariantCulture);
 
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
             sSQL =
             "EXEC " + SysDataSP + " " +
             "@UserEntryID" + "=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-            "@SessionID" + "=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
+            "@SessionID" + "=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " +
             "@SearchCriteria" + "=" + MyCode.Utils.valNull(search) + ", " +
             "@RowLast" + "=" + id.ToString(CultureInfo.InvariantCulture);
 
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
             sSQL =
             "EXEC " + SysDataSP + " " +
             "@UserEntryID" + "=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-            "@SessionID" + "=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
+            "@SessionID" + "=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " +
             "@SearchCriteria" + "=" + MyCode.Utils.valNull(search) + ", " +
             "@RowPrevious" + "=" + id.ToString(CultureInfo.InvariantCulture);
 
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
             sSQL =
             "EXEC " + SysDataSP + " " +
             "@UserEntryID" + "=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-            "@SessionID" + "=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
+            "@SessionID" + "=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " +
             "@SearchCriteria" + "=" + MyCode.Utils.valNull(search) + ", " +
             "@RowNext" + "=" + id.ToString(CultureInfo.InvariantCulture);
 

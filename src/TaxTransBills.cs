@@ -118,24 +118,24 @@ namespace ErpWeb.Services.Models
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "EXEC " + SysDataSP + ";11 @EntryID=" + GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + GetSessionValue(Sessions.SessionID, "1") + ",@SearchText=" + valNull(search) + ",@PageNumber=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+			return "EXEC " + SysDataSP + ";11 @EntryID=" + GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "1")) + ",@SearchText=" + valNull(search) + ",@PageNumber=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
 
 		public static string RowFirst(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + ";12 @EntryID=" + GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + GetSessionValue(Sessions.SessionID, "1") + ",@SearchText=" + valNull(search) + ",@Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + ";12 @EntryID=" + GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "1")) + ",@SearchText=" + valNull(search) + ",@Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + ";13 @EntryID=" + GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + GetSessionValue(Sessions.SessionID, "1") + ",@SearchText=" + valNull(search) + ",@Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + ";13 @EntryID=" + GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "1")) + ",@SearchText=" + valNull(search) + ",@Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + ";14 @EntryID=" + GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + GetSessionValue(Sessions.SessionID, "1") + ",@SearchText=" + valNull(search) + ",@Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+			return "EXEC " + SysDataSP + ";14 @EntryID=" + GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "1")) + ",@SearchText=" + valNull(search) + ",@Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
 		public static string RowNext(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + ";15 @EntryID=" + GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + GetSessionValue(Sessions.SessionID, "1") + ",@SearchText=" + valNull(search) + ",@Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+			return "EXEC " + SysDataSP + ";15 @EntryID=" + GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "1")) + ",@SearchText=" + valNull(search) + ",@Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
 		public int? CreatedBy { get; set; }

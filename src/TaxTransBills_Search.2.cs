@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
             string s = "";
             s += "Exec " + SysDataSP;
             s += " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0");
-            s += ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0");
+            s += ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"));
 
             s += ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1?.ToString(), true);
             s += ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2?.ToString(), true);

@@ -98,31 +98,31 @@ namespace ErpWeb.Services.Models
 		//SP_SelectAll
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " @Mode='ALL', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ",@SearchText=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@PageNo= " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @Mode='ALL', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ",@SearchText=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@PageNo= " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 
 		//SP_SelectFirst
 		public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @Mode='RowFirst', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ",@SearchText=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " , @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @Mode='RowFirst', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ",@SearchText=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " , @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		//SP_SelectLast
 		public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @Mode='RowLast', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ",@SearchText=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " , @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @Mode='RowLast', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID="+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ",@SearchText=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " , @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		//SP_SelectPrevious
 		public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @Mode='RowPrevious', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ",@SearchText=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " , @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @Mode='RowPrevious', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID="+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ",@SearchText=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " , @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		//SP_SelectNext
 		public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @Mode='RowNext', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ",@SearchText=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " , @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @Mode='RowNext', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID="+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ",@SearchText=" + ErpWeb.Services.MyCode.Utils.valNull(search) + " , @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		#endregion

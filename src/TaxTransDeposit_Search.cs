@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in TaxTransDeposit_Search.2.cs
         public string Search()
         {
-            return "EXEC " + SysDataSP + " @Mode='Search',@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") 
+            return "EXEC " + SysDataSP + " @Mode='Search',@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) 
                 + (EntryID_1 == null ? "" : ",@EntryID_1=" + @Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ",@EntryID_2=" + @Utils.valNull(EntryID_2.ToString(), true))
                 + (TaxTransPayeeNubanFK_1 == null ? "" : ",@TaxTransPayeeNubanFK_1=" + @Utils.valNull(TaxTransPayeeNubanFK_1.ToString(), true))

@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 				"EXECUTE " + TaxTransPayee.SysDataSP
 				+ " @Action='ALL'"
 				+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-				+ ",@UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+				+ ",@UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
 				+ ",@CustomerFilter=" + Utils.valNull(search) //search string is directly passed because sql function will parse it
 				+ ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
 				+ ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
 				"EXECUTE " + TaxTransPayee.SysDataSP
 				+ " @Action='Row'"
 				+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-				+ ",@UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+				+ ",@UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
 				+ ",@CustomerFilter=" + Utils.valNull(search) //search string is directly passed because sql function will parse it
 				+ ",@EntryFirstID=" + id.ToString(CultureInfo.InvariantCulture)
 				+ ""
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
 				"EXECUTE " + TaxTransPayee.SysDataSP
 				+ " @Action='Row'"
 				+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-				+ ",@UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+				+ ",@UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
 				+ ",@CustomerFilter=" + Utils.valNull(search) //search string is directly passed because sql function will parse it
 				+ ",@EntryLastID=" + id.ToString(CultureInfo.InvariantCulture)
 				+ ""
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
 					"EXECUTE " + TaxTransPayee.SysDataSP
 				+ " @Action='Row'"
 				+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-				+ ",@UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+				+ ",@UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
 				+ ",@CustomerFilter=" + Utils.valNull(search) //search string is directly passed because sql function will parse it
 				+ ",@EntryPreviousID=" + id.ToString(CultureInfo.InvariantCulture)
 				+ ""
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
 				"EXECUTE " + TaxTransPayee.SysDataSP
 				+ " @Action='Row'"
 				+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-				+ ",@UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+				+ ",@UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
 				+ ",@CustomerFilter=" + Utils.valNull(search) //search string is directly passed because sql function will parse it
 				+ ",@EntryNextID=" + id.ToString(CultureInfo.InvariantCulture)
 				+ ""
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
 				"EXECUTE " + SysDataSP 
 				+ " @Action='ALL'"
 				+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-				+ ",@UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+				+ ",@UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
 				+ (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
 				+ (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
 				+ (!CustomerFK_1.HasValue ? "" : ",@CustomerFK_1=" + Utils.valNull(CustomerFK_1.ToString(), true))

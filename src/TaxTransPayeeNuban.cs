@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
 				"EXECUTE " + TaxTransPayeeNuban.SysDataSP
 				+ " @Action='ALL'"
 				+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-				+ ",@UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+				+ ",@UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
 				+ ",@CustomerFilter=" + Utils.valNull(search) //search string is directly passed because sql function will parse it
 				+ ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
 				+ ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
 				"EXECUTE " + TaxTransPayeeNuban.SysDataSP
 				+ " @Action='Row'"
 				+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-				+ ",@UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+				+ ",@UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
 				+ ",@CustomerFilter=" + Utils.valNull(search) //search string is directly passed because sql function will parse it
 				+ ",@EntryFirstID=" + id.ToString(CultureInfo.InvariantCulture)
 				+ ""
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
 				"EXECUTE " + TaxTransPayeeNuban.SysDataSP
 				+ " @Action='Row'"
 				+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-				+ ",@UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+				+ ",@UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
 				+ ",@CustomerFilter=" + Utils.valNull(search) //search string is directly passed because sql function will parse it
 				+ ",@EntryLastID=" + id.ToString(CultureInfo.InvariantCulture)
 				+ ""
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 					"EXECUTE " + TaxTransPayeeNuban.SysDataSP
 				+ " @Action='Row'"
 				+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-				+ ",@UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+				+ ",@UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
 				+ ",@CustomerFilter=" + Utils.valNull(search) //search string is directly passed because sql function will parse it
 				+ ",@EntryPreviousID=" + id.ToString(CultureInfo.InvariantCulture)
 				+ ""
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
 				"EXECUTE " + TaxTransPayeeNuban.SysDataSP
 				+ " @Action='Row'"
 				+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-				+ ",@UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+				+ ",@UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
 				+ ",@CustomerFilter=" + Utils.valNull(search) //search string is directly passed because sql function will parse it
 				+ ",@EntryNextID=" + id.ToString(CultureInfo.InvariantCulture)
 				+ ""

@@ -301,7 +301,7 @@ namespace ErpWeb.Services.Models
             string str;
             str = " exec " + SysDataSP + " @UserID = null" + ", @UserEntryID = " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +
-                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") +
+                ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) +
                 (EntryID_1.HasValue ? ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
                 (EntryID_2.HasValue ? ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +
                 (BilledPropertyFK_1.HasValue ? ", @BilledPropertyFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(BilledPropertyFK_1.ToString(), true) : "") +

@@ -153,7 +153,7 @@ public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 return 
 System.Environment.NewLine + "EXEC " + SysDataSP
 + System.Environment.NewLine + "  @pUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-+ System.Environment.NewLine + ",@pSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
++ System.Environment.NewLine + ",@pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
 + System.Environment.NewLine + ",@pSearch = " + Utils.valNull(search)
 + System.Environment.NewLine + ",@pPageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
 + System.Environment.NewLine + ",@pPageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -164,7 +164,7 @@ public static string RowFirst(int id, string search = "")
 return 
 System.Environment.NewLine + "EXEC " + SysDataSP
 + System.Environment.NewLine + "  @pUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-+ System.Environment.NewLine + ",@pSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
++ System.Environment.NewLine + ",@pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
 + System.Environment.NewLine + ",@pSearch = " + Utils.valNull(search)
 + System.Environment.NewLine + ",@pRowFirstID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 }
@@ -174,7 +174,7 @@ public static string RowLast(int id, string search = "")
 return 
 System.Environment.NewLine + "EXEC " + SysDataSP
 + System.Environment.NewLine + "  @pUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-+ System.Environment.NewLine + ",@pSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
++ System.Environment.NewLine + ",@pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
 + System.Environment.NewLine + ",@pSearch = " + Utils.valNull(search)
 + System.Environment.NewLine + ",@pRowLastID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 }
@@ -184,7 +184,7 @@ public static string RowPrevious(int id, string search = "")
 return 
 System.Environment.NewLine + "EXEC " + SysDataSP
 + System.Environment.NewLine + "  @pUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-+ System.Environment.NewLine + ",@pSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
++ System.Environment.NewLine + ",@pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
 + System.Environment.NewLine + ",@pSearch = " + Utils.valNull(search)
 + System.Environment.NewLine + ",@pRowPreviousID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 }
@@ -194,7 +194,7 @@ public static string RowNext(int id, string search = "")
 return 
 System.Environment.NewLine + "EXEC " + SysDataSP
 + System.Environment.NewLine + "  @pUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-+ System.Environment.NewLine + ",@pSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
++ System.Environment.NewLine + ",@pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
 + System.Environment.NewLine + ",@pSearch = " + Utils.valNull(search)
 + System.Environment.NewLine + ",@pRowNextID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 }

@@ -44,7 +44,7 @@ public string Search()
 {
 return System.Environment.NewLine + "EXEC " + SysDataSP
 + System.Environment.NewLine + "  @pUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-+ System.Environment.NewLine + ",@pSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
++ System.Environment.NewLine + ",@pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
 
 + (EntryID_1 == null ? "" :  "\n ,@pEntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
 + (EntryID_2 == null ? "" :  "\n ,@pEntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))

@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in TitleDocValidationAppnAttachment.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return string.Concat(@" EXEC ", SysDataSP, @" @HostEntryID = ", ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1"), @", @UserSessionID = ", ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"), @", @FilterSortSearch = ", ErpWeb.Services.MyCode.Utils.valNull(search), @", @PageNumber = ", pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture), @", @PageSize = ", pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture));
+			return string.Concat(@" EXEC ", SysDataSP, @" @HostEntryID = ", ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1"), @", @UserSessionID = ", ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")), @", @FilterSortSearch = ", ErpWeb.Services.MyCode.Utils.valNull(search), @", @PageNumber = ", pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture), @", @PageSize = ", pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture));
 		}
         #endif
 		
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in TitleDocValidationAppnAttachment.cs
         public static string RowFirst(int id, string search = "")
         {
-            return string.Concat(@" EXEC ", SysDataSP, @" @HostEntryID = ", ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1"), @", @UserSessionID = ", ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"), @", @FilterSortSearch = ", ErpWeb.Services.MyCode.Utils.valNull(search), @", @RowFirstFK = ", id.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            return string.Concat(@" EXEC ", SysDataSP, @" @HostEntryID = ", ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1"), @", @UserSessionID = ", ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")), @", @FilterSortSearch = ", ErpWeb.Services.MyCode.Utils.valNull(search), @", @RowFirstFK = ", id.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
         #endif
 
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in TitleDocValidationAppnAttachment.cs
         public static string RowLast(int id, string search = "")
         {
-            return string.Concat(@" EXEC ", SysDataSP, @" @HostEntryID = ", ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1"), @", @UserSessionID = ", ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"), @", @FilterSortSearch = ", ErpWeb.Services.MyCode.Utils.valNull(search), @", @RowLastFK = ", id.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            return string.Concat(@" EXEC ", SysDataSP, @" @HostEntryID = ", ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1"), @", @UserSessionID = ", ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")), @", @FilterSortSearch = ", ErpWeb.Services.MyCode.Utils.valNull(search), @", @RowLastFK = ", id.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
         #endif
 		/// <summary>
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in TitleDocValidationAppnAttachment.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return string.Concat(@" EXEC ", SysDataSP, @" @HostEntryID = ", ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1"), @", @UserSessionID = ", ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"), @", @FilterSortSearch = ", ErpWeb.Services.MyCode.Utils.valNull(search), @", @RowPreviousFK = ", id.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            return string.Concat(@" EXEC ", SysDataSP, @" @HostEntryID = ", ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1"), @", @UserSessionID = ", ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")), @", @FilterSortSearch = ", ErpWeb.Services.MyCode.Utils.valNull(search), @", @RowPreviousFK = ", id.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
         #endif
 		
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in TitleDocValidationAppnAttachment.cs
         public static string RowNext(int id, string search = "")
         {
-            return string.Concat(@" EXEC ", SysDataSP, @" @HostEntryID = ", ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1"), @", @UserSessionID = ", ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"), @", @FilterSortSearch = ", ErpWeb.Services.MyCode.Utils.valNull(search), @", @RowNextFK = ", id.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            return string.Concat(@" EXEC ", SysDataSP, @" @HostEntryID = ", ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1"), @", @UserSessionID = ", ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")), @", @FilterSortSearch = ", ErpWeb.Services.MyCode.Utils.valNull(search), @", @RowNextFK = ", id.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
         #endif
 		#endregion
@@ -293,7 +293,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public string Search()
         {
-            return string.Concat(@" EXEC ", SysDataSP, @" @HostEntryID = ", ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1"), @", @UserSessionID = ", ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"), (!EntryID_1.HasValue ? "" : " AND EntryID = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)), (!EntryID_2.HasValue ? "" : " ,@FilterEntryID = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)), (!TitleDocValidationAppnFK_1.HasValue ? "" : " AND TitleDocValidationAppnFK = " + ErpWeb.Services.MyCode.Utils.valNull(TitleDocValidationAppnFK_1.ToString(), true)), (!TitleDocValidationAppnFK_2.HasValue ? "" : " ,@FilterTitleDocValidationAppnFK = " + ErpWeb.Services.MyCode.Utils.valNull(TitleDocValidationAppnFK_2.ToString(), true)), (Filename_1 == null ? "" : " AND Filename LIKE " + ErpWeb.Services.MyCode.Utils.valNull(Filename_1, false)), (!FileSize_1.HasValue ? "" : " AND FileSize = " + ErpWeb.Services.MyCode.Utils.valNull(FileSize_1.ToString(), true)), (!FileSize_2.HasValue ? "" : " ,@FilterFileSize = " + ErpWeb.Services.MyCode.Utils.valNull(FileSize_2.ToString(), true)), (MimeType_1 == null ? "" : " AND MimeType LIKE " + ErpWeb.Services.MyCode.Utils.valNull(MimeType_1, false)), (Notes_1 == null ? "" : " AND Notes LIKE " + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false)), (!AttachmentType_1.HasValue ? "" : " AND AttachmentType = " + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_1.ToString(), true)), (!AttachmentType_2.HasValue ? "" : " ,@FilterAttachmentType = " + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), true)));
+            return string.Concat(@" EXEC ", SysDataSP, @" @HostEntryID = ", ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1"), @", @UserSessionID = ", ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")), (!EntryID_1.HasValue ? "" : " AND EntryID = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)), (!EntryID_2.HasValue ? "" : " ,@FilterEntryID = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)), (!TitleDocValidationAppnFK_1.HasValue ? "" : " AND TitleDocValidationAppnFK = " + ErpWeb.Services.MyCode.Utils.valNull(TitleDocValidationAppnFK_1.ToString(), true)), (!TitleDocValidationAppnFK_2.HasValue ? "" : " ,@FilterTitleDocValidationAppnFK = " + ErpWeb.Services.MyCode.Utils.valNull(TitleDocValidationAppnFK_2.ToString(), true)), (Filename_1 == null ? "" : " AND Filename LIKE " + ErpWeb.Services.MyCode.Utils.valNull(Filename_1, false)), (!FileSize_1.HasValue ? "" : " AND FileSize = " + ErpWeb.Services.MyCode.Utils.valNull(FileSize_1.ToString(), true)), (!FileSize_2.HasValue ? "" : " ,@FilterFileSize = " + ErpWeb.Services.MyCode.Utils.valNull(FileSize_2.ToString(), true)), (MimeType_1 == null ? "" : " AND MimeType LIKE " + ErpWeb.Services.MyCode.Utils.valNull(MimeType_1, false)), (Notes_1 == null ? "" : " AND Notes LIKE " + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false)), (!AttachmentType_1.HasValue ? "" : " AND AttachmentType = " + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_1.ToString(), true)), (!AttachmentType_2.HasValue ? "" : " ,@FilterAttachmentType = " + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), true)));
         }
     }
 }

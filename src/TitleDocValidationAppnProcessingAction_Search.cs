@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
         {
             string wc = "";
             wc += " exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1");
-            wc += " ,@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1");
+            wc += " ,@SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"));
 			wc += (EntryID_1.HasValue ? " ,@EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "");
 			wc += (EntryID_2.HasValue ? " ,@EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "");
 			wc += (ProcessingActionFK_1.HasValue ? " ,@ProcessingActionFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ProcessingActionFK_1.ToString(), true) : "");

@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
         {
 			return "exec " + SysDataSP +
 					" @3ID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + 
-					" ,@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + 
+					" ,@SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) + 
 					(!EntryID_1.HasValue ? "" : " ,@EntryID1 = " + Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) + 
 					(!EntryID_2.HasValue ? "" : " ,@EntryID2 = " + Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) + 
 					(!TitleDocValidationAppnFK_1.HasValue ? "" : " ,@TitleDocValidationAppnFK1 = " + Services.MyCode.Utils.valNull(TitleDocValidationAppnFK_1.ToString(), true)) + 

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
         {
 			return @"EXEC " + SysDataSP + @" 
 				@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + @",
-				@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + @"
+				@SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) + @"
 " + ((EntryID_1) != null ? @"
 , @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString()) : "")+ ((EntryID_2) != null ? @"
 , @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString()) : "")+ ((TitleDocValidationAppnFK_1) != null ? @"

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
             var search =
                 "EXEC " + SysDataSP + " " +
                 " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
 		        (EntryID_1.HasValue ? " ,@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
 					(EntryID_2.HasValue ? " ,@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +
 					(AddressLocationFK_1.HasValue ? " ,@AddressLocationFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(AddressLocationFK_1.ToString(), true) : "") +

@@ -92,23 +92,23 @@ private ChatUser _ChatUserSentBy;
 
         public static string ALL(string search = "", int pageNo=1, int pageSize=25)
         {
-return "EXEC dbo.sp" + SysDataSP + "AGE "+ "@intUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"0") + "," + "@intSessionFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "," + "@UpdateTemp=0," + "@strSearch=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "," + "@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + "@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+return "EXEC dbo.sp" + SysDataSP + "AGE "+ "@intUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"0") + "," + "@intSessionFK=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + "," + "@UpdateTemp=0," + "@strSearch=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "," + "@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + "@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-return "EXEC dbo.sp" + SysDataSP + "AGE "+ "@intUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"0") + "," + "@intSessionFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "," + "@UpdateTemp=0," + "@strSearch=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "," + "@intFirst=1" + "," + "@intStart=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+return "EXEC dbo.sp" + SysDataSP + "AGE "+ "@intUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"0") + "," + "@intSessionFK=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + "," + "@UpdateTemp=0," + "@strSearch=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "," + "@intFirst=1" + "," + "@intStart=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-return "EXEC dbo.sp" + SysDataSP + "AGE "+ "@intUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"0") + "," + "@intSessionFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "," + "@UpdateTemp=0," + "@strSearch=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "," + "@intLast=1" + "," + "@intStart=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+return "EXEC dbo.sp" + SysDataSP + "AGE "+ "@intUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"0") + "," + "@intSessionFK=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + "," + "@UpdateTemp=0," + "@strSearch=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "," + "@intLast=1" + "," + "@intStart=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-return "EXEC dbo.sp" + SysDataSP + "AGE "+ "@intUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"0") + "," + "@intSessionFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "," + "@UpdateTemp=0," + "@strSearch=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "," + "@intPrevious=1" + "," + "@intStart=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+return "EXEC dbo.sp" + SysDataSP + "AGE "+ "@intUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"0") + "," + "@intSessionFK=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + "," + "@UpdateTemp=0," + "@strSearch=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "," + "@intPrevious=1" + "," + "@intStart=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-return "EXEC dbo.sp" + SysDataSP + "AGE "+ "@intUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"0") + "," + "@intSessionFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "," + "@UpdateTemp=0," + "@strSearch=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "," + "@intNext=1" + "," + "@intStart=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+return "EXEC dbo.sp" + SysDataSP + "AGE "+ "@intUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"0") + "," + "@intSessionFK=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + "," + "@UpdateTemp=0," + "@strSearch=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "," + "@intNext=1" + "," + "@intStart=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     }
 }

@@ -98,27 +98,27 @@ return ToStringUrlParameters(false).Replace("api.json", "").Replace(".api", "").
         /// <summary>Search all items, insert 0 to pageSize for all items</summary>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec "+SysDataSP + ".API @UserEntryID="+ Utils.GetSessionValue(Sessions.UserEntryID, "1")+",@SessionID="+Utils.GetSessionValue(Sessions.SessionID, "1") +",@search="+ Utils.valNull(search) + ",@pageNo="+pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)+",@pageSize="+pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec "+SysDataSP + ".API @UserEntryID="+ Utils.GetSessionValue(Sessions.UserEntryID, "1")+",@SessionID="+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +",@search="+ Utils.valNull(search) + ",@pageNo="+pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)+",@pageSize="+pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         /// <summary>Gets first record from tbTodoTag </summary>
         public static string RowFirst(int id, string search = "")
         {
-            return "exec "+SysDataSP + ".API @UserEntryID="+ Utils.GetSessionValue(Sessions.UserEntryID, "1")+",@SessionID="+Utils.GetSessionValue(Sessions.SessionID, "1") +",@search="+ Utils.valNull(search)+",@row="+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec "+SysDataSP + ".API @UserEntryID="+ Utils.GetSessionValue(Sessions.UserEntryID, "1")+",@SessionID="+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +",@search="+ Utils.valNull(search)+",@row="+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         /// <summary>Gets last record from tbTodoTag </summary>
         public static string RowLast(int id, string search = "")
         {
-            return "exec "+SysDataSP + ".API @UserEntryID="+ Utils.GetSessionValue(Sessions.UserEntryID, "1")+",@SessionID="+Utils.GetSessionValue(Sessions.SessionID, "1") +",@search="+ Utils.valNull(search)+",@row=-"+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec "+SysDataSP + ".API @UserEntryID="+ Utils.GetSessionValue(Sessions.UserEntryID, "1")+",@SessionID="+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +",@search="+ Utils.valNull(search)+",@row=-"+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         /// <summary>Gets previous record from tbTodoTag </summary>
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec "+SysDataSP + ".API @UserEntryID="+ Utils.GetSessionValue(Sessions.UserEntryID, "1")+",@SessionID="+Utils.GetSessionValue(Sessions.SessionID, "1") +",@search="+ Utils.valNull(search)+",@row="+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec "+SysDataSP + ".API @UserEntryID="+ Utils.GetSessionValue(Sessions.UserEntryID, "1")+",@SessionID="+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +",@search="+ Utils.valNull(search)+",@row="+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 		/// <summary>Gets next record from tbTodoTag </summary>
         public static string RowNext(int id, string search = "")
         {
-            return "exec "+SysDataSP + ".API @UserEntryID="+ Utils.GetSessionValue(Sessions.UserEntryID, "1")+",@SessionID="+Utils.GetSessionValue(Sessions.SessionID, "1") +",@search="+ Utils.valNull(search)+",@row="+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec "+SysDataSP + ".API @UserEntryID="+ Utils.GetSessionValue(Sessions.UserEntryID, "1")+",@SessionID="+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +",@search="+ Utils.valNull(search)+",@row="+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public static string SysDataSP { get { return _SysDataSP; } set { _SysDataSP = value; } }
@@ -151,7 +151,7 @@ public int? TagFK_2 { get; set; }
         }
         public string Search()
         {
-return "exec "+SysDataSP + ".API @UserEntryID="+ Utils.GetSessionValue(Sessions.UserEntryID, "1")+",@SessionID="+Utils.GetSessionValue(Sessions.SessionID, "1")+
+return "exec "+SysDataSP + ".API @UserEntryID="+ Utils.GetSessionValue(Sessions.UserEntryID, "1")+",@SessionID="+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))+
 (!EntryID_1.HasValue ?  "":",@ID_1="+ Utils.valNull(EntryID_1+"",true)+"")+
 (!EntryID_2.HasValue ?  "":",@ID_2="+ Utils.valNull(EntryID_2+"",true)+"")+
 (!TodoFK_1.HasValue ?  "":",@TodoFK_1="+ Utils.valNull(TodoFK_1+"",true)+"")+

@@ -262,7 +262,7 @@ namespace ErpWeb.Services.Models
         {
             return this.SysDataSP
             + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-            ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") +
+            ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
 (EntryID_1.HasValue ? Utils.valNull(EntryID_1.ToString(), true): "") +
 (EntryID_2.HasValue ? Utils.valNull(EntryID_2.ToString(), true): "") +
 (TopupGloTransFK_1.HasValue ? Utils.valNull(TopupGloTransFK_1.ToString(), true): "") +

@@ -136,27 +136,27 @@ namespace ErpWeb.Services.Models
         {
             // can use SQLBuilder or any SQL library please make sure to respect security when writing your SQL Statements
             // you can use all kinds of filtering
-            return $@"exec {SysDataSP}.dbo.procTopupGloPrincipal_All {Utils.GetSessionValue(Sessions.UserEntryID, "1")},{Utils.GetSessionValue(Sessions.SessionID, "1")},{Utils.valNull(search)},{pageNo.ToString(CultureInfo.InvariantCulture)},{pageSize.ToString(CultureInfo.InvariantCulture)}";
+            return $@"exec {SysDataSP}.dbo.procTopupGloPrincipal_All {Utils.GetSessionValue(Sessions.UserEntryID, "1")},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))},{Utils.valNull(search)},{pageNo.ToString(CultureInfo.InvariantCulture)},{pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return $@"exec {SysDataSP}.dbo.procTopupGloPrincipal_First {Utils.GetSessionValue(Sessions.UserEntryID, "1")},{Utils.GetSessionValue(Sessions.SessionID, "1")},{Utils.valNull(search)},{id.ToString(CultureInfo.InvariantCulture)}";
+            return $@"exec {SysDataSP}.dbo.procTopupGloPrincipal_First {Utils.GetSessionValue(Sessions.UserEntryID, "1")},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))},{Utils.valNull(search)},{id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return $@"exec {SysDataSP}.dbo.procTopupGloPrincipal_Last {Utils.GetSessionValue(Sessions.UserEntryID, "1")},{Utils.GetSessionValue(Sessions.SessionID, "1")},{Utils.valNull(search)},{id.ToString(CultureInfo.InvariantCulture)}";
+            return $@"exec {SysDataSP}.dbo.procTopupGloPrincipal_Last {Utils.GetSessionValue(Sessions.UserEntryID, "1")},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))},{Utils.valNull(search)},{id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return $@"exec {SysDataSP}.dbo.procTopupGloPrincipal_Previous {Utils.GetSessionValue(Sessions.UserEntryID, "1")},{Utils.GetSessionValue(Sessions.SessionID, "1")},{Utils.valNull(search)},{id.ToString(CultureInfo.InvariantCulture)}";
+            return $@"exec {SysDataSP}.dbo.procTopupGloPrincipal_Previous {Utils.GetSessionValue(Sessions.UserEntryID, "1")},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))},{Utils.valNull(search)},{id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return $@"exec {SysDataSP}.dbo.procTopupGloPrincipal_Next {Utils.GetSessionValue(Sessions.UserEntryID, "1")},{Utils.GetSessionValue(Sessions.SessionID, "1")},{Utils.valNull(search)},{id.ToString(CultureInfo.InvariantCulture)}";
+            return $@"exec {SysDataSP}.dbo.procTopupGloPrincipal_Next {Utils.GetSessionValue(Sessions.UserEntryID, "1")},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))},{Utils.valNull(search)},{id.ToString(CultureInfo.InvariantCulture)}";
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public string AccountType { get { return _AccountType; } set { _AccountType = value; } }
@@ -287,7 +287,7 @@ namespace ErpWeb.Services.Models
             return $"exec " + 
                 $"{QuoteName(SysDataSP)}.dbo.procTopupGloPrincipal_Q " + 
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + 
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + 
+                ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + 
                 (EntryID_1 == null ? "" : ", @EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) + 
                 (EntryID_2 == null ? "" : ", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) + 
                 (PrincipalId_1 == null ? "" : ", @PrincipalId_1=" + ErpWeb.Services.MyCode.Utils.valNull(PrincipalId_1, false)) + 

@@ -90,35 +90,35 @@ namespace ErpWeb.Services.Models
         {
             // can use SQLBuilder or any SQL library please make sure to respect security when writing your SQL Statements
             // you can use all kinds of filtering
-            return $@"exec {SysDataSP}.dbo.procTopupGloRequest_All {Utils.GetSessionValue(Sessions.UserEntryID, "1")},{Utils.GetSessionValue(Sessions.SessionID, "1")},{Utils.valNull(search)},{pageNo.ToString(CultureInfo.InvariantCulture)},{pageSize.ToString(CultureInfo.InvariantCulture)}";
+            return $@"exec {SysDataSP}.dbo.procTopupGloRequest_All {Utils.GetSessionValue(Sessions.UserEntryID, "1")},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))},{Utils.valNull(search)},{pageNo.ToString(CultureInfo.InvariantCulture)},{pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
         #if REPEAT // built in TopupGloRequest.2.cs
         public static string RowFirst(int id, string search = "")
         {
-            return $@"exec {SysDataSP}.dbo.procTopupGloRequest_First {Utils.GetSessionValue(Sessions.UserEntryID, "1")},{Utils.GetSessionValue(Sessions.SessionID, "1")},{Utils.valNull(search)},{id.ToString(CultureInfo.InvariantCulture)}";
+            return $@"exec {SysDataSP}.dbo.procTopupGloRequest_First {Utils.GetSessionValue(Sessions.UserEntryID, "1")},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))},{Utils.valNull(search)},{id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
         #if REPEAT // built in TopupGloRequest.2.cs
         public static string RowLast(int id, string search = "")
         {
-            return $@"exec {SysDataSP}.dbo.procTopupGloRequest_Last {Utils.GetSessionValue(Sessions.UserEntryID, "1")},{Utils.GetSessionValue(Sessions.SessionID, "1")},{Utils.valNull(search)},{id.ToString(CultureInfo.InvariantCulture)}";
+            return $@"exec {SysDataSP}.dbo.procTopupGloRequest_Last {Utils.GetSessionValue(Sessions.UserEntryID, "1")},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))},{Utils.valNull(search)},{id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
         #if REPEAT // built in TopupGloRequest.2.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return $@"exec {SysDataSP}.dbo.procTopupGloRequest_Previous {Utils.GetSessionValue(Sessions.UserEntryID, "1")},{Utils.GetSessionValue(Sessions.SessionID, "1")},{Utils.valNull(search)},{id.ToString(CultureInfo.InvariantCulture)}";
+            return $@"exec {SysDataSP}.dbo.procTopupGloRequest_Previous {Utils.GetSessionValue(Sessions.UserEntryID, "1")},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))},{Utils.valNull(search)},{id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
         #if REPEAT // built in TopupGloRequest.2.cs
         public static string RowNext(int id, string search = "")
         {
-            return $@"exec {SysDataSP}.dbo.procTopupGloRequest_Next {Utils.GetSessionValue(Sessions.UserEntryID, "1")},{Utils.GetSessionValue(Sessions.SessionID, "1")},{Utils.valNull(search)},{id.ToString(CultureInfo.InvariantCulture)}";
+            return $@"exec {SysDataSP}.dbo.procTopupGloRequest_Next {Utils.GetSessionValue(Sessions.UserEntryID, "1")},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))},{Utils.valNull(search)},{id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
         #endregion
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
             return $"exec " + 
                 $"{QuoteName(SysDataSP)}.dbo.procTopupGloRequest_Q " + 
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + 
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + 
+                ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + 
                 (EntryID_1 == null ? "" : ", @EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) + 
                 (EntryID_2 == null ? "" : ", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) + 
                 (RequestType_1 == null ? "" : ", @RequestType_1=" + ErpWeb.Services.MyCode.Utils.valNull(RequestType_1, false));

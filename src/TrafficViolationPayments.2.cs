@@ -285,27 +285,27 @@ namespace ErpWeb.Services.Models
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return $"exec {SysDataSP} 'ALL', {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")},{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")},{ErpWeb.Services.MyCode.Utils.valNull(search)},{pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $"exec {SysDataSP} 'ALL', {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")},{ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))},{ErpWeb.Services.MyCode.Utils.valNull(search)},{pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 
 		public static string RowFirst(int id, string search = "")
 		{
-			return $"exec {SysDataSP} 'First', {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")},{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")},{ErpWeb.Services.MyCode.Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $"exec {SysDataSP} 'First', {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")},{ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))},{ErpWeb.Services.MyCode.Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 
 		public static string RowLast(int id, string search = "")
 		{
-			return $"exec {SysDataSP} 'Last', {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")},{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")},{ErpWeb.Services.MyCode.Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $"exec {SysDataSP} 'Last', {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")},{ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))},{ErpWeb.Services.MyCode.Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 
 		public static string RowPrevious(int id, string search = "")
 		{
-			return $"exec {SysDataSP} 'Prev', {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")},{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")},{ErpWeb.Services.MyCode.Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $"exec {SysDataSP} 'Prev', {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")},{ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))},{ErpWeb.Services.MyCode.Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 
 		public static string RowNext(int id, string search = "")
 		{
-			return $"exec {SysDataSP} 'Next', {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")},{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")},{ErpWeb.Services.MyCode.Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $"exec {SysDataSP} 'Next', {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")},{ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))},{ErpWeb.Services.MyCode.Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 	}
 }

@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXEC " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                                        + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
+                                        + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
 								+ (EntryID_1.HasValue ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "")
 								+ (EntryID_2.HasValue ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "")
 								+ (TransportModeName_1 != null ? ", @TransportModeName_1 = " + Utils.valNull(TransportModeName_1, false) : "")

@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             StringBuilder strContidion = new StringBuilder();
-            strContidion.Append("exec " + SysDataSP + " @SessionUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID,"-1"));
+            strContidion.Append("exec " + SysDataSP + " @SessionUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"-1")));
 
             strContidion.Append(EntryID_1.HasValue == false ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true));
             strContidion.Append(EntryID_2.HasValue == false ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true));

@@ -105,24 +105,24 @@ namespace ErpWeb.Services.Models
         #region FxsCalls
 
         public static string ALL (string search = "", int pageNo = 1, int pageSize = 25) {
-            return SysDataSP + " @p0=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@p1=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ",@p2=1,@p3=" + MyCode.Utils.valNull(search) + ",@p4=" + pageNo.ToString(CultureInfo.InvariantCulture)+ ",@p5=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return SysDataSP + " @p0=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@p1=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ",@p2=1,@p3=" + MyCode.Utils.valNull(search) + ",@p4=" + pageNo.ToString(CultureInfo.InvariantCulture)+ ",@p5=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst (int id , string search = "") {
-            return SysDataSP + " @p0=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@p1=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ",@p2=3,@p3=" + MyCode.Utils.valNull(search)+ ",@p7=" + id.ToString(CultureInfo.InvariantCulture);
+            return SysDataSP + " @p0=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@p1=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ",@p2=3,@p3=" + MyCode.Utils.valNull(search)+ ",@p7=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast (int id , string search = "") {
-            return SysDataSP + " @p0=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@p1=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ",@p2=4,@p3=" + MyCode.Utils.valNull(search)+ ",@p7=" + id.ToString(CultureInfo.InvariantCulture);
+            return SysDataSP + " @p0=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@p1=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ",@p2=4,@p3=" + MyCode.Utils.valNull(search)+ ",@p7=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious (int id , string search = "") 
         {
-            return SysDataSP + " @p0=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@p1=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ",@p2=5,@p3=" + MyCode.Utils.valNull(search)+ ",@p7=" + id.ToString(CultureInfo.InvariantCulture);
+            return SysDataSP + " @p0=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@p1=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ",@p2=5,@p3=" + MyCode.Utils.valNull(search)+ ",@p7=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext (int id , string search = "") {
-            return SysDataSP + " @p0=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@p1=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ",@p2=6,@p3=" + MyCode.Utils.valNull(search)+ ",@p7=" + id.ToString(CultureInfo.InvariantCulture);
+            return SysDataSP + " @p0=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@p1=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ",@p2=6,@p3=" + MyCode.Utils.valNull(search)+ ",@p7=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         #endregion

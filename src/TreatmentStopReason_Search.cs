@@ -39,7 +39,7 @@ namespace  ErpWeb.Services.Models
         {
             return SysDataSP +
                             " @p0=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") +
-                            ",@p1=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") +
+                            ",@p1=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) +
                             ",@p2=7" +
                             ",@p5=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) +
                             ",@p6=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) +

@@ -234,18 +234,18 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { private get; set; } = "spTrip_Data";
         public static string ALL(string search = "", Int32 pageNo = 1, Int32 pageSize = 25)
         { return @"exec " + SysDataSP + " 'ALL'," + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-          + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",N'" + SearchLiteral(search)
+          + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",N'" + SearchLiteral(search)
           + "', '" + pageNo.ToString(CultureInfo.InvariantCulture)
           + "', " + pageSize.ToString(CultureInfo.InvariantCulture); }
         #if REPEAT // built in Trip.cs
         public static string RowFirst(Int32 id, string search = "")
-        { return @"exec " + SysDataSP + " 'First'," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",N'" + SearchLiteral(search) + "', " + id.ToString(CultureInfo.InvariantCulture); }
+        { return @"exec " + SysDataSP + " 'First'," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",N'" + SearchLiteral(search) + "', " + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowLast(Int32 id, string search = "")
-        { return @"exec " + SysDataSP + " 'Last'," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",N'" + SearchLiteral(search) + "', " + id.ToString(CultureInfo.InvariantCulture); }
+        { return @"exec " + SysDataSP + " 'Last'," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",N'" + SearchLiteral(search) + "', " + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowPrevious(Int32 id, string search = "")
-        { return @"exec " + SysDataSP + " 'Previous'," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",N'" + SearchLiteral(search) + "', " + id.ToString(CultureInfo.InvariantCulture); }
+        { return @"exec " + SysDataSP + " 'Previous'," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",N'" + SearchLiteral(search) + "', " + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowNext(Int32 id, string search = "")
-        { return @"exec " + SysDataSP + " 'Next'," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",N'" + SearchLiteral(search) + "', " + id.ToString(CultureInfo.InvariantCulture); }
+        { return @"exec " + SysDataSP + " 'Next'," + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",N'" + SearchLiteral(search) + "', " + id.ToString(CultureInfo.InvariantCulture); }
         #endif
 
         private static string SearchLiteral(string search)

@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
 		{
 			return $"EXEC {SysDataSP} " +
 				$"@pUserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}," +
-				$"@pSessionID={Utils.GetSessionValue(Sessions.SessionID, "1")}," +
+				$"@pSessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}," +
 				$"@pSearch={Utils.valNull(search)}," +
 				$"@pPageNo={pageNo.ToString(CultureInfo.InvariantCulture)}," +
 				$"@pPageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
 		{
 			return $"EXEC {SysDataSP} " +
 				$"@pUserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}," +
-				$"@pSessionID={Utils.GetSessionValue(Sessions.SessionID, "1")}," +
+				$"@pSessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}," +
 				$"@pSearch={Utils.valNull(search)}," +
 				$"@pSetFirstRow={id.ToString(CultureInfo.InvariantCulture)}";
 		}
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
 		{
 			return $"EXEC {SysDataSP} " +
 				$"@pUserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}," +
-				$"@pSessionID={Utils.GetSessionValue(Sessions.SessionID, "1")}," +
+				$"@pSessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}," +
 				$"@pSearch={Utils.valNull(search)}," +
 				$"@pSetLastRow={id.ToString(CultureInfo.InvariantCulture)}";
 		}
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
 		{
 			return $"EXEC {SysDataSP} " +
 				$"@pUserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}," +
-				$"@pSessionID={Utils.GetSessionValue(Sessions.SessionID, "1")}," +
+				$"@pSessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}," +
 				$"@pSearch={Utils.valNull(search)}," +
 				$"@pSetPreviousRow={id.ToString(CultureInfo.InvariantCulture)}";
 		}
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
 		{
 			return $"EXEC {SysDataSP} " +
 				$"@pUserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}," +
-				$"@pSessionID={Utils.GetSessionValue(Sessions.SessionID, "1")}," +
+				$"@pSessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}," +
 				$"@pSearch={Utils.valNull(search)}," +
 				$"@pSetNextRow={id.ToString(CultureInfo.InvariantCulture)}";
 		}

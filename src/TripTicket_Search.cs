@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
 		{
 		return $"EXEC {SysDataSP} " +
 			$"@pUserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}," +
-			$"@pSessionID={Utils.GetSessionValue(Sessions.SessionID, "1")}" +
+			$"@pSessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}" +
 			(EntryID_1 == null ? "" : $",@pEntryID_1={Utils.valNull(EntryID_1.ToString(), true)}") +
 			(EntryID_2 == null ? "" : $",@pEntryID_2={Utils.valNull(EntryID_2.ToString(), true)}") +
 			(TripFK_1 == null ? "" : $",@pTripFK_1={Utils.valNull(TripFK_1.ToString(), true)}") +

@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
 			// one. A session value that is missing is sent as 0.
 			return SysDataSP +
 				MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")+
-				"," + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")+
+				"," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))+
 				(EntryID_1.HasValue ? ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")+
 				(EntryID_2.HasValue ? ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")+
 				(RouteFK_1.HasValue ? ",@RouteFK_1=" + MyCode.Utils.valNull(RouteFK_1.ToString(), true) : "")+

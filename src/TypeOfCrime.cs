@@ -60,23 +60,23 @@ namespace ErpWeb.Services.Models
         #region Scrolling
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + ErpWeb.Services.Models.TypeOfCrime.SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @SearchText=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + ErpWeb.Services.Models.TypeOfCrime.SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @SearchText=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + ErpWeb.Services.Models.TypeOfCrime.SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @SearchText=" + Utils.valNull(search) + ", @CurrentRowFirst=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + ErpWeb.Services.Models.TypeOfCrime.SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @SearchText=" + Utils.valNull(search) + ", @CurrentRowFirst=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + ErpWeb.Services.Models.TypeOfCrime.SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @SearchText=" + Utils.valNull(search) + ", @CurrentRowLast=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + ErpWeb.Services.Models.TypeOfCrime.SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @SearchText=" + Utils.valNull(search) + ", @CurrentRowLast=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + ErpWeb.Services.Models.TypeOfCrime.SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @SearchText=" + Utils.valNull(search) + ", @CurrentRowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + ErpWeb.Services.Models.TypeOfCrime.SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @SearchText=" + Utils.valNull(search) + ", @CurrentRowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + ErpWeb.Services.Models.TypeOfCrime.SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @SearchText=" + Utils.valNull(search) + ", @CurrentRowNext=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + ErpWeb.Services.Models.TypeOfCrime.SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @SearchText=" + Utils.valNull(search) + ", @CurrentRowNext=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endregion
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.

@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in UserDataAttachment.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec dbo." + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID,"1") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search = " + Utils.valNull(search) + ", @pageNumber = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec dbo." + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID,"1") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @Search = " + Utils.valNull(search) + ", @pageNumber = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in UserDataAttachment.cs
         public static string RowFirst (int id, string search="")
         {
-            return "exec dbo." + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search = " + Utils.valNull(search) + ", @ToFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec dbo." + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @Search = " + Utils.valNull(search) + ", @ToFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
         /// <summary>
@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in UserDataAttachment.cs
         public static string RowLast(int id, string search="")
         {
-            return "exec dbo." + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search = " + Utils.valNull(search) + ", @ToLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec dbo." + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @Search = " + Utils.valNull(search) + ", @ToLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in UserDataAttachment.cs
         public static string RowPrevious (int id, string search="")
         {
-            return "exec dbo." + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1")  + ", @Search = " + Utils.valNull(search) + ", @ToPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec dbo." + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))  + ", @Search = " + Utils.valNull(search) + ", @ToPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -243,7 +243,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in UserDataAttachment.cs
         public static string RowNext (int id, string search="")
         {
-            return "exec dbo." + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search = " + Utils.valNull(search) + ", @ToNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec dbo." + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @Search = " + Utils.valNull(search) + ", @ToNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 

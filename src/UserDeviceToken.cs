@@ -65,23 +65,23 @@ namespace ErpWeb.Services.Models
 		public static string SysDataSP { private get; set; } = Sessions.DefaultSysDataSP;
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return $"EXEC {SysDataSP}" + $" @pFormIndex={Utils.GetSessionValue(Sessions.UserEntryID, "0")}" + $", @pSysSessionID={Utils.GetSessionValue(Sessions.SessionID, "0")}" + $", @pSearchText={Utils.valNull(search)}" + $", @PageNumber={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}" + $", @PageSize={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $"EXEC {SysDataSP}" + $" @pFormIndex={Utils.GetSessionValue(Sessions.UserEntryID, "0")}" + $", @pSysSessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}" + $", @pSearchText={Utils.valNull(search)}" + $", @PageNumber={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}" + $", @PageSize={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		public static string RowFirst(int id, string search = "")
 		{
-            return $"EXEC {SysDataSP}" + $" @pFormIndex={Utils.GetSessionValue(Sessions.UserEntryID, "0")}" + $", @pSysSessionID={Utils.GetSessionValue(Sessions.SessionID, "0")}" + $", @pSearchText={Utils.valNull(search)}" + $", @pRowNum=-1, @pkEntryID_1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return $"EXEC {SysDataSP}" + $" @pFormIndex={Utils.GetSessionValue(Sessions.UserEntryID, "0")}" + $", @pSysSessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}" + $", @pSearchText={Utils.valNull(search)}" + $", @pRowNum=-1, @pkEntryID_1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "")
 		{
-            return $"EXEC {SysDataSP}" + $" @pFormIndex={Utils.GetSessionValue(Sessions.UserEntryID, "0")}" + $", @pSysSessionID={Utils.GetSessionValue(Sessions.SessionID, "0")}" + $", @pSearchText={Utils.valNull(search)}" + $", @pRowNum=-2, @pkEntryID_1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return $"EXEC {SysDataSP}" + $" @pFormIndex={Utils.GetSessionValue(Sessions.UserEntryID, "0")}" + $", @pSysSessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}" + $", @pSearchText={Utils.valNull(search)}" + $", @pRowNum=-2, @pkEntryID_1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
-            return $"EXEC {SysDataSP}" + $" @pFormIndex={Utils.GetSessionValue(Sessions.UserEntryID, "0")}" + $", @pSysSessionID={Utils.GetSessionValue(Sessions.SessionID, "0")}" + $", @pSearchText={Utils.valNull(search)}" + $", @pRowNum=-3, @pkEntryID_1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return $"EXEC {SysDataSP}" + $" @pFormIndex={Utils.GetSessionValue(Sessions.UserEntryID, "0")}" + $", @pSysSessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}" + $", @pSearchText={Utils.valNull(search)}" + $", @pRowNum=-3, @pkEntryID_1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "")
 		{
-            return $"EXEC {SysDataSP}" + $" @pFormIndex={Utils.GetSessionValue(Sessions.UserEntryID, "0")}" + $", @pSysSessionID={Utils.GetSessionValue(Sessions.SessionID, "0")}" + $", @pSearchText={Utils.valNull(search)}" + $", @pRowNum=-4, @pkEntryID_1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return $"EXEC {SysDataSP}" + $" @pFormIndex={Utils.GetSessionValue(Sessions.UserEntryID, "0")}" + $", @pSysSessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}" + $", @pSearchText={Utils.valNull(search)}" + $", @pRowNum=-4, @pkEntryID_1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
 		public int? CreatedBy { get; set; }

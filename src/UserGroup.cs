@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
 			" exec " + SysDataSP + ".sp_UserGroup_Search "
 				  + " @Option_FK = 0 "
 				  + ",@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-				  + ",@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+				  + ",@SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
 				  + ",@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search)
 				  + ",@PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
 				  + ",@PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
 			" exec " + SysDataSP + ".sp_UserGroup_Search "
 				  + " @Option_FK = 0 "
 				  + ",@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-				  + ",@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+				  + ",@SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
 				  + ",@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search)
 				  + ",@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
 			;
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
 			" exec " + SysDataSP + ".sp_UserGroup_Search "
 				  + " @Option_FK = 0 "
 				  + ",@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-				  + ",@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+				  + ",@SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
 				  + ",@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search)
 				  + ",@EntryID_L = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
 			;
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 			" exec " + SysDataSP + ".sp_UserGroup_Search "
 				  + " @Option_FK = 0 "
 				  + ",@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-				  + ",@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+				  + ",@SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
 				  + ",@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search)
 				  + ",@EntryID_P = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
 			;
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
 			" exec " + SysDataSP + ".sp_UserGroup_Search "
 				  + " @Option_FK = 0 "
 				  + ",@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-				  + ",@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+				  + ",@SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
 				  + ",@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search)
 				  + ",@EntryID_N = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
 			;

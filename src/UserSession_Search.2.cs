@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
         {
             string sSQL = "";
             sSQL = SysDataSP + " @EMFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "0");
-            sSQL += ", @SID=" + Utils.GetSessionValue(Sessions.SessionID, "0");
+            sSQL += ", @SID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"));
 
             sSQL += EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull( EntryID_1.ToString(), true);
             sSQL += EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull( EntryID_2.ToString(), true);

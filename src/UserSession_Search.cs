@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
             return ""
                 + $" exec spGet_GetData @SysDataSP = '{SysDataSP}' , " 
                 + $" @SessionUserEntryID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")} , " 
-                + $" @SessionID =  {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")} " 
+                + $" @SessionID =  {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))} " 
                  + $"{(EntryID_1.HasValue ? $" , @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")}"
                  + $"{(EntryID_2.HasValue ? $" , @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")}"
                  + $"{((ipAddress_1 != null) ? $" , @ipAddress_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ipAddress_1, false) : "")}"

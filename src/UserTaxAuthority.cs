@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
             return ""
                 + $" exec spGet_GetData @SysDataSP = '{_SysDataSP}' , " 
                 + $" @SessionUserEntryID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")} , " 
-                + $" @SessionID =  {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")} " 
+                + $" @SessionID =  {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))} " 
                 + $" , @SearchLong = " + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + $", @PageNumber = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + $", @RowsOfPage = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
             return ""
                 + $" exec spGet_GetData @SysDataSP = '{_SysDataSP}' , " 
                 + $" @SessionUserEntryID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")} , " 
-                + $" @SessionID =  {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")} " 
+                + $" @SessionID =  {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))} " 
                 + $" , @SearchLong = " + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + $", @FirstRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 ;
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             return ""
                 + $" exec spGet_GetData @SysDataSP = '{_SysDataSP}' , " 
                 + $" @SessionUserEntryID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")} , " 
-                + $" @SessionID =  {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")} " 
+                + $" @SessionID =  {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))} " 
                 + $" , @SearchLong = " + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + $", @LastRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 ;
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             return ""
                 + $" exec spGet_GetData @SysDataSP = '{_SysDataSP}' , " 
                 + $" @SessionUserEntryID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")} , " 
-                + $" @SessionID =  {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")} " 
+                + $" @SessionID =  {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))} " 
                 + $" , @SearchLong = " + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + $", @PrevRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 ;
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             return ""
                 + $" exec spGet_GetData @SysDataSP = '{_SysDataSP}' , " 
                 + $" @SessionUserEntryID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")} , " 
-                + $" @SessionID =  {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")} " 
+                + $" @SessionID =  {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))} " 
                 + $" , @SearchLong = " + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + $", @NextRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 ;

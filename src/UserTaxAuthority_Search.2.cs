@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             return "exec "
                 + QuoteName(SysDataSP)
                 + " @sys_userEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")
-                + ", @sys_SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
+                + ", @sys_SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, ""))
                 + (EntryID_1 == null ? "" : ", @EntryID_start = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ", @EntryID_end = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
                 + (UserDataFK_1 == null ? "" : ", @UserDataFK_start = " + ErpWeb.Services.MyCode.Utils.valNull(UserDataFK_1.ToString(), true))

@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
             return ""
                 + $" exec spGet_GetData @SysDataSP = '{SysDataSP}' , " 
                 + $" @SessionUserEntryID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")} , " 
-                + $" @SessionID =  {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")} " 
+                + $" @SessionID =  {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))} " 
                  + $"{(EntryID_1.HasValue ? $" , @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")}"
                  + $"{(EntryID_2.HasValue ? $" , @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")}"
                  + $"{(UserDataFK_1.HasValue ? $" , @UserDataFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(UserDataFK_1.ToString(), true) : "")}"

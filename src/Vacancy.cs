@@ -108,23 +108,23 @@ namespace ErpWeb.Services.Models {
 		private CorporateOfficers _CorporateOfficers; 
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "exec " + Vacancy.SysDataSP + " " 
-			+ "@SessionEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " 
+			+ "@SessionEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " 
 			+ "@search = " + Utils.valNull(search) + ", " + "@pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + "@pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); 
 		} 
 		public static string RowFirst(int id, string search = "") { return "exec " + Vacancy.SysDataSP + " " 
-			+ "@SessionEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " 
+			+ "@SessionEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " 
 			+ "@search = " + Utils.valNull(search) + ", " + "@selectid = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); 
 		} 
 		public static string RowLast(int id, string search = "") { return "exec " + Vacancy.SysDataSP + " " 
-			+ "@SessionEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " 
+			+ "@SessionEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " 
 			+ "@search = " + Utils.valNull(search) + ", " + "@selectidLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); 
 		} 
 		public static string RowPrevious(int id, string search = "") { return "exec " + Vacancy.SysDataSP + " " 
-			+ "@SessionEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " 
+			+ "@SessionEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " 
 			+ "@search = " + Utils.valNull(search) + ", " + "@selectidPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); 
 		} 
 		public static string RowNext(int id, string search = "") { return "exec " + Vacancy.SysDataSP + " " 
-			+ "@SessionEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " 
+			+ "@SessionEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " 
 			+ "@search = " + Utils.valNull(search) + ", " + "@selectidNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); 
 		} 
 
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models {
 		public string Search()
 		{
 			return "exec " + SysDataSP + " " 
-			+ "@SessionEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")  
+			+ "@SessionEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))  
 			+ (EntryID_1.HasValue ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), numericNull: true) : "")  
 			+ (EntryID_2.HasValue ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), numericNull: true) : "")  
 			+ (CorporateOfficer_1.HasValue ? ", @CorporateOfficer_1 = " + Utils.valNull(CorporateOfficer_1.ToString(), numericNull: true) : "")  

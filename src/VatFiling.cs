@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models	 {
         /// </summary>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",N'" + SqlTextLiteral(search) + "',@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ",N'" + SqlTextLiteral(search) + "',@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         /// <summary>
         /// The navigation calls share the ALL prefix. Only the named parameter differs, and it
@@ -224,19 +224,19 @@ namespace ErpWeb.Services.Models	 {
         /// </summary>
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",N'" + SqlTextLiteral(search) + "',@rowFirst=" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ",N'" + SqlTextLiteral(search) + "',@rowFirst=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",N'" + SqlTextLiteral(search) + "',@rowLast=" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ",N'" + SqlTextLiteral(search) + "',@rowLast=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",N'" + SqlTextLiteral(search) + "',@rowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ",N'" + SqlTextLiteral(search) + "',@rowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ",N'" + SqlTextLiteral(search) + "',@rowNext=" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ",N'" + SqlTextLiteral(search) + "',@rowNext=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>The attachments of this filing (VatFilingAttachment.VatFilingFK), with an optional further filter (BusinessLogic.317.cs).</summary>
@@ -296,7 +296,7 @@ namespace ErpWeb.Services.Models	 {
         #if REPEAT // built in VatFiling_Search.cs
         public string Search()
         {
-            return "exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+            return "exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                    + (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
                    + (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
                    + (!CustomerTaxAuthorityFK_1.HasValue ? "" : ",@CustomerTaxAuthorityFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(CustomerTaxAuthorityFK_1.ToString(), true))

@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "SELECT * FROM " + SysDataSP + "ALL("
 				+ "" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1"))
-				+ ", " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))
+				+ ", " + (ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")))
 				+ ", " + (ErpWeb.Services.MyCode.Utils.valNull(search))
 				+ ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
 				+ ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "SELECT * FROM " + SysDataSP + "ALL("
 				+ "" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1"))
-				+ ", " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))
+				+ ", " + (ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")))
 				+ ", " + (ErpWeb.Services.MyCode.Utils.valNull(search))
 				+ ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 		}
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "SELECT * FROM " + SysDataSP + "ALL("
 				+ "" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1"))
-				+ ", " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))
+				+ ", " + (ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")))
 				+ ", " + (ErpWeb.Services.MyCode.Utils.valNull(search))
 				+ ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 		}
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "SELECT * FROM " + SysDataSP + "ALL("
 				+ "" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1"))
-				+ ", " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))
+				+ ", " + (ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")))
 				+ ", " + (ErpWeb.Services.MyCode.Utils.valNull(search))
 				+ ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 		}
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "SELECT * FROM " + SysDataSP + "ALL("
 				+ "" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1"))
-				+ ", " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))
+				+ ", " + (ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")))
 				+ ", " + (ErpWeb.Services.MyCode.Utils.valNull(search))
 				+ ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 		}
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "SELECT * FROM " + SysDataSP + "ALL("
 				+ "" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1"))
-				+ ", " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))
+				+ ", " + (ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")))
 				+ ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1?.ToString(),true)
 				+ ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2?.ToString(),true)
 				+ ", " + ErpWeb.Services.MyCode.Utils.valNull(this.RemittanceRef_1,false)

@@ -313,7 +313,7 @@ namespace ErpWeb.Services.Models
             + " @UserEntryID = "
             + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")
             + ", @SessionID = "
-            + MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
+            + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, ""))
             + (EntryID_1.HasValue ? ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
             + (EntryID_2.HasValue ? ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
             + (GoodsReceivedNotesFK_1.HasValue ? ", @GoodsReceivedNotesFK_1 = " + MyCode.Utils.valNull(GoodsReceivedNotesFK_1.ToString(), true) : "")

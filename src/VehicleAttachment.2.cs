@@ -26,23 +26,23 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $"exec {SysDataSP} '{nameof(VehicleAttachment)}', @UserID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionID={Utils.GetSessionValue(Sessions.SessionID, "1")}, @Search={Utils.valNull(search)}, @PageNo={pageNo.ToString(CultureInfo.InvariantCulture)}, @PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP} '{nameof(VehicleAttachment)}', @UserID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}, @Search={Utils.valNull(search)}, @PageNo={pageNo.ToString(CultureInfo.InvariantCulture)}, @PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return $"exec {SysDataSP} '{nameof(VehicleAttachment)}', @UserID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionID={Utils.GetSessionValue(Sessions.SessionID, "1")}, @Search={Utils.valNull(search)}, @RowFirst={id.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP} '{nameof(VehicleAttachment)}', @UserID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}, @Search={Utils.valNull(search)}, @RowFirst={id.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowLast(int id, string search = "")
         {
-            return $"exec {SysDataSP} '{nameof(VehicleAttachment)}', @UserID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionID={Utils.GetSessionValue(Sessions.SessionID, "1")}, @Search={Utils.valNull(search)}, @RowLast={id.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP} '{nameof(VehicleAttachment)}', @UserID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}, @Search={Utils.valNull(search)}, @RowLast={id.ToString(CultureInfo.InvariantCulture)}";
         }
        public static string RowPrevious(int id, string search = "")
         {
-            return $"exec {SysDataSP} '{nameof(VehicleAttachment)}', @UserID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionID={Utils.GetSessionValue(Sessions.SessionID, "1")}, @Search={Utils.valNull(search)}, @RowPrevious={id.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP} '{nameof(VehicleAttachment)}', @UserID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}, @Search={Utils.valNull(search)}, @RowPrevious={id.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowNext(int id, string search = "")
         {
-            return $"exec {SysDataSP} '{nameof(VehicleAttachment)}', @UserID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionID={Utils.GetSessionValue(Sessions.SessionID, "1")}, @Search={Utils.valNull(search)}, @RowNext={id.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP} '{nameof(VehicleAttachment)}', @UserID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}, @Search={Utils.valNull(search)}, @RowNext={id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         // ----------------------------------------

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         string sysDataSP = "spSys_Data_All";
         public string SysDataSP { private get => sysDataSP; set => sysDataSP = value; }
         public string Search() {
-            return $"exec {SysDataSP} '{nameof(VehicleAttachment)}', @UserID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionID={Utils.GetSessionValue(Sessions.SessionID, "1")}" +
+            return $"exec {SysDataSP} '{nameof(VehicleAttachment)}', @UserID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}" +
             (EntryID_1 == null ? "" : $", @IntMin1={Utils.valNull (EntryID_1.ToString(), true)}") +
             (EntryID_2 == null ? "" : $", @IntMax1={Utils.valNull (EntryID_2.ToString(), true)}") +
             (VehicleFK_1 == null ? "" : $", @IntMin2={Utils.valNull (VehicleFK_1.ToString(), true)}") +

@@ -172,35 +172,35 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { private get; set; } = "spVehicleCondition";
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + 
+            return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + 
                         ",@Search=" + Utils.valNull(search) + 
                         ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                         ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + 
+            return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + 
                         ",@Search=" + Utils.valNull(search) +
                         ", @Task='FIRST'" +
                         ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
         }
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + 
+            return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + 
                         ",@Search=" + Utils.valNull(search) +
                         ", @Task='LAST'" +
                         ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + 
+            return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + 
                         ",@Search=" + Utils.valNull(search) +
                         ", @Task='PREVIOUS'" +
                         ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
         }
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + 
+            return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + 
                         ",@Search=" + Utils.valNull(search) +
                         ", @Task='NEXT'" +
                         ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;

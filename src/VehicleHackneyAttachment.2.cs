@@ -150,24 +150,24 @@ namespace ErpWeb.Services.Models
 
 		public static String ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "EXEC " + VehicleHackneyAttachment.SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search=" + Utils.valNull(search) + ", @SearchPageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @Searchpagesize= " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+			return "EXEC " + VehicleHackneyAttachment.SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @Search=" + Utils.valNull(search) + ", @SearchPageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @Searchpagesize= " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
 
 		public static String RowFirst(int id, string search = "")
 		{
-			return "EXEC " + VehicleHackneyAttachment.SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search=" + Utils.valNull(search) + ", @SwitchToFirstID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+			return "EXEC " + VehicleHackneyAttachment.SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @Search=" + Utils.valNull(search) + ", @SwitchToFirstID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
 		public static String RowLast(int id, string search = "")
 		{
-			return "EXEC " + VehicleHackneyAttachment.SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search=" + Utils.valNull(search) + ", @SwitchToLastID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+			return "EXEC " + VehicleHackneyAttachment.SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @Search=" + Utils.valNull(search) + ", @SwitchToLastID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
 		public static String RowPrevious(int id, string search = "")
 		{
-			return "EXEC " + VehicleHackneyAttachment.SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search=" + Utils.valNull(search) + ", @SwitchToPreviousID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+			return "EXEC " + VehicleHackneyAttachment.SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @Search=" + Utils.valNull(search) + ", @SwitchToPreviousID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
 		public static String RowNext(int id, string search = "")
 		{
-			return "EXEC " + VehicleHackneyAttachment.SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @Search=" + Utils.valNull(search) + ", @SwitchToNextID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+			return "EXEC " + VehicleHackneyAttachment.SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @Search=" + Utils.valNull(search) + ", @SwitchToNextID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
 
 	}
@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in VehicleHackneyAttachment.cs
 		public string Search()
 		{
-			return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + (this.EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(this.EntryID_1 + "", true)) + (this.EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(this.EntryID_2 + "", true)) + (this.VehicleHackneyFK_1 == null ? "" : ", @VehicleHackneyFK_1=" + Utils.valNull(this.VehicleHackneyFK_1 + "", true)) + (this.VehicleHackneyFK_2 == null ? "" : ", @VehicleHackneyFK_2=" + Utils.valNull(this.VehicleHackneyFK_2 + "", true)) + (this.Filename_1 == null ? "" : ", @Filename_1=" + Utils.valNull(this.Filename_1, false)) + (this.FileSize_1 == null ? "" : ", @FileSize_1=" + Utils.valNull(this.FileSize_1 + "", true)) + (this.FileSize_2 == null ? "" : ", @FileSize_2=" + Utils.valNull(this.FileSize_2 + "", true)) + (this.MimeType_1 == null ? "" : ", @MimeType_1=" + Utils.valNull(this.MimeType_1, false)) + (this.Notes_1 == null ? "" : ", @Notes_1=" + Utils.valNull(this.Notes_1, false)) + (this.AttachmentType_1 == null ? "" : ", @AttachmentType_1=" + Utils.valNull(this.AttachmentType_1 + "", true)) + (this.AttachmentType_2 == null ? "" : ", @AttachmentType_2=" + Utils.valNull(this.AttachmentType_2 + "", true)) + "";
+			return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + (this.EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(this.EntryID_1 + "", true)) + (this.EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(this.EntryID_2 + "", true)) + (this.VehicleHackneyFK_1 == null ? "" : ", @VehicleHackneyFK_1=" + Utils.valNull(this.VehicleHackneyFK_1 + "", true)) + (this.VehicleHackneyFK_2 == null ? "" : ", @VehicleHackneyFK_2=" + Utils.valNull(this.VehicleHackneyFK_2 + "", true)) + (this.Filename_1 == null ? "" : ", @Filename_1=" + Utils.valNull(this.Filename_1, false)) + (this.FileSize_1 == null ? "" : ", @FileSize_1=" + Utils.valNull(this.FileSize_1 + "", true)) + (this.FileSize_2 == null ? "" : ", @FileSize_2=" + Utils.valNull(this.FileSize_2 + "", true)) + (this.MimeType_1 == null ? "" : ", @MimeType_1=" + Utils.valNull(this.MimeType_1, false)) + (this.Notes_1 == null ? "" : ", @Notes_1=" + Utils.valNull(this.Notes_1, false)) + (this.AttachmentType_1 == null ? "" : ", @AttachmentType_1=" + Utils.valNull(this.AttachmentType_1 + "", true)) + (this.AttachmentType_2 == null ? "" : ", @AttachmentType_2=" + Utils.valNull(this.AttachmentType_2 + "", true)) + "";
 		}
 		#endif
 		#endregion search-method

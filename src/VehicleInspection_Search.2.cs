@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
         {
             string search = " exec " + SysDataSP + " " +
                       ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " +
-                      ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")
+                      ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))
                      + (EntryID_1.HasValue ? ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
                      + (EntryID_2.HasValue ? ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
                      + (VehicleFK_1.HasValue ? ", @VehicleFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(VehicleFK_1.ToString(), true) : "")

@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
 				this.SysDataSP +
 				" " +
 				"@pUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
-				"@pLoginSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", " +
+				"@pLoginSessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " +
 				"@pEntryID1 = " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true) + ", " +
 				"@pEntryID2 = " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true) + ", " +
 				"@pVehicleInsuranceFK1 = " + ErpWeb.Services.MyCode.Utils.valNull(this.VehicleInsuranceFK_1.ToString(), true) + ", " +

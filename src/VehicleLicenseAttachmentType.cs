@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP + " 'VehicleLicenseAttachmentType'," +
                  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," +
-                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") +
+                 ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) +
                 ",'search='+''" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'''" +
                 ",'pageNo='+''" + (pageNo).ToString(System.Globalization.CultureInfo.InvariantCulture) + "''" +
                  ",'pageSize='+''" + (pageSize).ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP + " 'VehicleLicenseAttachmentType_Rec'," +
                  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," +
-                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") +
+                 ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) +
                 ",'search='+''" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'''" +
                 ",'RowFirst=1,Row_PK=' + '" + (id).ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP + " 'VehicleLicenseAttachmentType_Rec'," +
                  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," +
-                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") +
+                 ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) +
                 ",'search='+''" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'''" +
                 ",'RowLast=1,Row_PK=' + '" + (id).ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP + " 'VehicleLicenseAttachmentType_Rec'," +
                  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," +
-                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") +
+                 ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) +
                 ",'search='+''" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'''" +
                 ",'RowPrevious=1,Row_PK=' + '" + (id).ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP + " 'VehicleLicenseAttachmentType_Rec'," +
                  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," +
-                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") +
+                 ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) +
                 ",'search='+''" + ErpWeb.Services.MyCode.Utils.valNull(search) + "'''" +
                 ",'RowNext=1,Row_PK=' + '" + (id).ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " +SysDataSP+ " 'VehicleLicenseAttachmentTypeSearch'," +
                  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," +
-                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") +
+                 ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) +
                         (EntryID_1 == null ? "" :
                             ("'EntryID_1='+" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))) +
                         (EntryID_2 == null ? "" :

@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
 			return "exec Vehicle_Search "
 			     + "@v_SysDataSP=" + Utils.valNull(SysDataSP, false)
 				 + ",@v_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "")
-				 + ",@v_SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "")
+				 + ",@v_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))
 				 + (EntryID_1.HasValue ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "")
 				 + (EntryID_2.HasValue ? ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "")
 				 + (VehicleManufacturerFK_1.HasValue ? ",@VehicleManufacturerFK_1=" + Utils.valNull(VehicleManufacturerFK_1.ToString(), true) : "")

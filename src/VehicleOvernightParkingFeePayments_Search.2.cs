@@ -249,7 +249,7 @@ namespace ErpWeb.Services.Models
         {
             return " exec " + SysDataSP + " " +
             Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " +
-            Utils.GetSessionValue(Sessions.SessionID, "") + ", " +
+            Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ", " +
                                         Utils.valNull(EntryID_1.ToString(), true) + ", " +
                                         Utils.valNull(EntryID_2.ToString(), true) + ", " +
                                         Utils.valNull(VehicleOvernightParkingFeeFK_1.ToString(), true) + ", " +

@@ -173,27 +173,27 @@ namespace ErpWeb.Services.Models
 
 		public static string ALL(string search="", int pageNo=1, int pageSize=25)
 		{
-			return "EXEC "+SysDataSP+" @UserID="+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID="+ MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", @search="+MyCode.Utils.valNull(search)+", @page="+pageNo.ToString(CultureInfo.InvariantCulture)+", @pagesize="+pageSize.ToString(CultureInfo.InvariantCulture)+"";
+			return "EXEC "+SysDataSP+" @UserID="+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID="+ MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @search="+MyCode.Utils.valNull(search)+", @page="+pageNo.ToString(CultureInfo.InvariantCulture)+", @pagesize="+pageSize.ToString(CultureInfo.InvariantCulture)+"";
 		}
 
 		public static string RowFirst(int id, string search="")
 		{
-			return "EXEC "+SysDataSP+" @UserID="+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID="+ MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", @search="+MyCode.Utils.valNull(search)+", @op_first="+id.ToString(CultureInfo.InvariantCulture)+"";
+			return "EXEC "+SysDataSP+" @UserID="+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID="+ MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @search="+MyCode.Utils.valNull(search)+", @op_first="+id.ToString(CultureInfo.InvariantCulture)+"";
 		}
 
 		public static string RowLast(int id, string search="")
 		{
-			return "EXEC "+SysDataSP+" @UserID="+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID="+ MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", @search="+MyCode.Utils.valNull(search)+", @op_last="+id.ToString(CultureInfo.InvariantCulture)+"";
+			return "EXEC "+SysDataSP+" @UserID="+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID="+ MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @search="+MyCode.Utils.valNull(search)+", @op_last="+id.ToString(CultureInfo.InvariantCulture)+"";
 		}
 
 		public static string RowPrevious(int id, string search="")
 		{
-			return "EXEC "+SysDataSP+" @UserID="+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID="+ MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", @search="+MyCode.Utils.valNull(search)+", @op_previous="+id.ToString(CultureInfo.InvariantCulture)+"";
+			return "EXEC "+SysDataSP+" @UserID="+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID="+ MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @search="+MyCode.Utils.valNull(search)+", @op_previous="+id.ToString(CultureInfo.InvariantCulture)+"";
 		}
 
 		public static string RowNext(int id, string search="")
 		{
-			return "EXEC "+SysDataSP+" @UserID="+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID="+ MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", @search="+MyCode.Utils.valNull(search)+", @op_next="+id.ToString(CultureInfo.InvariantCulture)+"";
+			return "EXEC "+SysDataSP+" @UserID="+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID="+ MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @search="+MyCode.Utils.valNull(search)+", @op_next="+id.ToString(CultureInfo.InvariantCulture)+"";
 		}
 
 

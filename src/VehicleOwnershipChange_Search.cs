@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
         " @command = 'Search' " +
         ",@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
         " ," +
-        " @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") +
+        " @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
         (EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
         (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
         (VehicleFK_1 == null ? "" : ",@VehicleFK_1=" + Utils.valNull(VehicleFK_1.ToString(), true)) +

@@ -182,23 +182,23 @@ FROM tbVehicleParkingAttachment AS a
     
     public static string ALL(string search = "", int pageNo=1, int pageSize=25)
     {
-        return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "," + Utils.GetSessionValue(Sessions.SessionID,"1") + "," + Utils.valNull(search) + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); 
+        return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"1")) + "," + Utils.valNull(search) + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); 
     }
     public static string RowFirst(int id, string search = "")
     {
-        return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "," + Utils.GetSessionValue(Sessions.SessionID,"1") + "," + Utils.valNull(search) + ",null,null," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"1")) + "," + Utils.valNull(search) + ",null,null," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
     public static string RowLast(int id, string search = "")
     {
-        return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "," + Utils.GetSessionValue(Sessions.SessionID,"1") + "," + Utils.valNull(search) + ",null,null,null," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"1")) + "," + Utils.valNull(search) + ",null,null,null," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
     public static string RowPrevious(int id, string search = "")
     {
-        return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "," + Utils.GetSessionValue(Sessions.SessionID,"1") + "," + Utils.valNull(search) + ",null,null,null,null,null," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"1")) + "," + Utils.valNull(search) + ",null,null,null,null,null," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
     public static string RowNext(int id, string search = "")
     {
-        return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "," + Utils.GetSessionValue(Sessions.SessionID,"1") + "," + Utils.valNull(search) + ",null,null,null,null,null,null," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"1")) + "," + Utils.valNull(search) + ",null,null,null,null,null,null," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
     
     }

@@ -67,7 +67,7 @@ using ErpWeb.Services.MyCode;
         #if REPEAT // built in VehicleParkingAttachment.Search.cs
         public string Search()
         {
-        return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "," + Utils.GetSessionValue(Sessions.SessionID,"1") +
+        return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"1")) +
             (!EntryID_1.HasValue ? "" : ("," + Utils.valNull(EntryID_1.ToString(),true))) +
             (!EntryID_2.HasValue ? "" : ("," + Utils.valNull(EntryID_2.ToString(),true))) +
             (!VehicleParkingFK_1.HasValue ? "" : ("," + Utils.valNull(VehicleParkingFK_1.ToString(),true))) +

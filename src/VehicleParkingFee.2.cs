@@ -84,7 +84,7 @@ namespace  ErpWeb.Services.Models
 		public static string ALL(  string search = "", int pageNo = 1, int pageSize = 25 )
 		{
 			return System.Data.CommandType.StoredProcedure + " " + SysDataSP 
-					+ " @EntryIDSession = " +	MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")+ ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")
+					+ " @EntryIDSession = " +	MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")+ ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))
   					+ ",@Search = " + MyCode.Utils.valNull(search)
 					+ ",@PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
   
@@ -92,7 +92,7 @@ namespace  ErpWeb.Services.Models
 		public static string RowFirst( int id, string search = "")
 		{
 			return System.Data.CommandType.StoredProcedure + " " + SysDataSP  
-					+ " @EntryIDSession = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") +  ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")
+					+ " @EntryIDSession = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") +  ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))
   					+ ",@Search = " + MyCode.Utils.valNull(search)
 					+ ",@RowFirst = " + (id.ToString(System.Globalization.CultureInfo.InvariantCulture)) ;	
 		}
@@ -102,14 +102,14 @@ namespace  ErpWeb.Services.Models
 		public static string RowLast( int id,string search = "" )
 		{
 			return System.Data.CommandType.StoredProcedure + " " + SysDataSP 
-					+ " @EntryIDSession = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") +  ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")
+					+ " @EntryIDSession = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") +  ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))
   					+ ",@Search = " + MyCode.Utils.valNull(search)
 					+ ",@RowLast = " + (id.ToString(System.Globalization.CultureInfo.InvariantCulture)) ;	
 		}
 		public static string RowPrevious( int id, string search = "" )
 		{
 			return System.Data.CommandType.StoredProcedure + " " + SysDataSP  
-					+ " @EntryIDSession = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") +  ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")
+					+ " @EntryIDSession = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") +  ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))
   					+ ",@Search = " + MyCode.Utils.valNull(search)
 					+ ",@RowPrevious = " + (id.ToString(System.Globalization.CultureInfo.InvariantCulture)) ;	
 		}
@@ -119,7 +119,7 @@ namespace  ErpWeb.Services.Models
 		public static string RowNext( int id, string search = "")
 		{
 			return System.Data.CommandType.StoredProcedure + " " + SysDataSP + " @EntryIDSession = " 
-					+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") +  ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")
+					+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") +  ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))
   					+ ",@Search = " + MyCode.Utils.valNull(search)
 					+ ",@RowNext = " + (id.ToString(System.Globalization.CultureInfo.InvariantCulture)) ;	
 		}

@@ -19,7 +19,7 @@ namespace  ErpWeb.Services.Models
 		public string Search()
 		{
 			return System.Data.CommandType.StoredProcedure + " " + SysDataSP 
-					+ " @EntryIDSession = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")+  ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")
+					+ " @EntryIDSession = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")+  ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))
   					+ ",@EntryID = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)
 + ",@EntryID2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)
 + ",@VehicleClassFK = " + MyCode.Utils.valNull(VehicleClassFK_1.ToString(), true)

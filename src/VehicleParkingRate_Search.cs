@@ -244,7 +244,7 @@ namespace ErpWeb.Services.Models
         {
             var result = SysDataSP + " " +
             "@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-            ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+            ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
             (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
             (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
             (!VehicleClassFK_1.HasValue ? "" : ",@VehicleClassFK_1=" + Utils.valNull(VehicleClassFK_1.ToString(), true)) +

@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
 		{
 			 return "EXEC " + SysDataSP + " "
 						+ Utils.GetSessionValue(Sessions.UserEntryID, "0")
-						+ ", " + Utils.GetSessionValue(Sessions.SessionID, "0")
+						+ ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
 			+ ", " + Utils.valNull(EntryID_1?.ToString(), true)
 			+ ", " + Utils.valNull(EntryID_2?.ToString(), true)
 			+ ", " + Utils.valNull(VehiclePlateNumberAppnFK_1?.ToString(), true)

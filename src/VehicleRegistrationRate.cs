@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @EntryID = -1" +
                 ",@UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "-1") +
-                ",@SessionID = " + GetSessionValue(Sessions.SessionID, "-1") +
+                ",@SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "-1")) +
                 ",@Search = N" + valNull(search) + 
                 ",@PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) +
                 ",@PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture) +
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @EntryID = -1" +
                 ",@UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "-1") +
-                ",@SessionID = " + GetSessionValue(Sessions.SessionID, "-1") +
+                ",@SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "-1")) +
                 ",@Search = N" + valNull(search) + 
                 ",@First = " + id.ToString(CultureInfo.InvariantCulture) +
                 "";
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @EntryID = -1" +
                 ",@UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "-1") +
-                ",@SessionID = " + GetSessionValue(Sessions.SessionID, "-1") +
+                ",@SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "-1")) +
                 ",@Search = N" + valNull(search) + 
                 ",@Last = " + id.ToString(CultureInfo.InvariantCulture) +
                 "";
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @EntryID = -1" +
                 ",@UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "-1") +
-                ",@SessionID = " + GetSessionValue(Sessions.SessionID, "-1") +
+                ",@SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "-1")) +
                 ",@Search = N" + valNull(search) + 
                 ",@Previous = " + id.ToString(CultureInfo.InvariantCulture) +
                 "";
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @EntryID = -1" +
                 ",@UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "-1") +
-                ",@SessionID = " + GetSessionValue(Sessions.SessionID, "-1") +
+                ",@SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "-1")) +
                 ",@Search = N" + valNull(search) + 
                 ",@Next = " + id.ToString(CultureInfo.InvariantCulture) +
                 "";

@@ -343,7 +343,7 @@ namespace ErpWeb.Services.Models
         {
         return SysDataSP + " @Action='View' " +
         ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") +
-        ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") +
+        ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +
         ((EntryID_1 == null) ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
         ((EntryID_2 == null) ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
         ((VehicleFK_1 == null) ? "" : ", @VehicleFK_1 = " + Utils.valNull(VehicleFK_1.ToString(), true)) +

@@ -121,18 +121,18 @@ namespace ErpWeb.Services.Models
             {
                 sqlFilter = "VehicleRoadWorthinessAttachment.AttachmentTypeID == " + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " && (" + sqlFilter + ")");
                 sqlFilter = sqlFilter.Replace(" == ", " = ").Replace("==", " = ").Replace(" != ", " <> ").Replace("!=", " <> ").Replace(" && ", " AND ").Replace("&&", " AND ").Replace(" || ", " OR ").Replace("||", " OR ").Replace("?", "'");
-                var query = "EXEC tbVehicleRoadWorthinessAttachment_SELECT " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",  @SQLFilter = '" + sqlFilter.Replace("'", "''") + "'";
+                var query = "EXEC tbVehicleRoadWorthinessAttachment_SELECT " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",  @SQLFilter = '" + sqlFilter.Replace("'", "''") + "'";
                 var objects = await _db.Database.SqlQuery<VehicleRoadWorthinessAttachment>(query).ToListAsync();
                 return objects;
             };
         }
 
         public static string SysDataSP { private get; set; } = "SYSData";
-        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "exec " + SysDataSP + " 'VehicleRoadWorthinessAttachmentType_SELECT', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @RowCountOnly = 0, @Search = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture); }
-        public static string RowFirst(int id, string search = "") { return "exec " + SysDataSP + " 'VehicleRoadWorthinessAttachmentType_SELECT', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @RowCountOnly = 0, @Search = " + Utils.valNull(search) + ", @GoTo = 'FIRST', @EntryID = " + id.ToString(CultureInfo.InvariantCulture); }
-        public static string RowLast(int id, string search = "") { return "exec " + SysDataSP + " 'VehicleRoadWorthinessAttachmentType_SELECT', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @RowCountOnly = 0, @Search = " + Utils.valNull(search) + ", @GoTo = 'LAST', @EntryID = " + id.ToString(CultureInfo.InvariantCulture); }
-        public static string RowPrevious(int id, string search = "") { return "exec " + SysDataSP + " 'VehicleRoadWorthinessAttachmentType_SELECT', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @RowCountOnly = 0, @Search = " + Utils.valNull(search) + ", @GoTo = 'PREVIOUS', @EntryID = " + id.ToString(CultureInfo.InvariantCulture); }
-        public static string RowNext(int id, string search = "") { return "exec " + SysDataSP + " 'VehicleRoadWorthinessAttachmentType_SELECT', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @RowCountOnly = 0, @Search = " + Utils.valNull(search) + ", @GoTo = 'NEXT', @EntryID = " + id.ToString(CultureInfo.InvariantCulture); }
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "exec " + SysDataSP + " 'VehicleRoadWorthinessAttachmentType_SELECT', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @RowCountOnly = 0, @Search = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture); }
+        public static string RowFirst(int id, string search = "") { return "exec " + SysDataSP + " 'VehicleRoadWorthinessAttachmentType_SELECT', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @RowCountOnly = 0, @Search = " + Utils.valNull(search) + ", @GoTo = 'FIRST', @EntryID = " + id.ToString(CultureInfo.InvariantCulture); }
+        public static string RowLast(int id, string search = "") { return "exec " + SysDataSP + " 'VehicleRoadWorthinessAttachmentType_SELECT', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @RowCountOnly = 0, @Search = " + Utils.valNull(search) + ", @GoTo = 'LAST', @EntryID = " + id.ToString(CultureInfo.InvariantCulture); }
+        public static string RowPrevious(int id, string search = "") { return "exec " + SysDataSP + " 'VehicleRoadWorthinessAttachmentType_SELECT', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @RowCountOnly = 0, @Search = " + Utils.valNull(search) + ", @GoTo = 'PREVIOUS', @EntryID = " + id.ToString(CultureInfo.InvariantCulture); }
+        public static string RowNext(int id, string search = "") { return "exec " + SysDataSP + " 'VehicleRoadWorthinessAttachmentType_SELECT', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @RowCountOnly = 0, @Search = " + Utils.valNull(search) + ", @GoTo = 'NEXT', @EntryID = " + id.ToString(CultureInfo.InvariantCulture); }
 
         #endregion
     }
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
 		public bool? IsRequired_2 { get; set; }
 
 		public string SysDataSP { private get; set; } = "SYSData";
-        public string Search() { return "exec " + SysDataSP + " 'VehicleRoadWorthinessAttachmentType_SELECT', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") +
+        public string Search() { return "exec " + SysDataSP + " 'VehicleRoadWorthinessAttachmentType_SELECT', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
 			(EntryID_1.HasValue ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "") +
 			(EntryID_2.HasValue ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "") +
 			(VehicleRoadWorthinessAttachmentTypeName_1 == null ? "" : ", @VehicleRoadWorthinessAttachmentTypeName_1 = " + Utils.valNull(VehicleRoadWorthinessAttachmentTypeName_1.ToString()  , false)) +

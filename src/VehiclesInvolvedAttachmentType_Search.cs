@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             return "" +
             "EXEC [" + SysDataSP + "_SEARCH]" +
             " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
-            ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+            ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) +
             (EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
             (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
             (VehiclesInvolvedAttachmentTypeName_1 == null ? "" : ",@VehiclesInvolvedAttachmentTypeName_1=N" + Utils.valNull(VehiclesInvolvedAttachmentTypeName_1, false)) +

@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
             return "" +
             "EXEC [" + SysDataSP + "_SEARCH]" +
             " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
-            ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+            ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) +
             (EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
             (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
             (VehiclesInvolvedFK_1 == null ? "" : ",@VehiclesInvolvedFK_1=" + Utils.valNull(VehiclesInvolvedFK_1.ToString(), true)) +

@@ -104,35 +104,35 @@ namespace ErpWeb.Services.Models
         /// <summary>Gets the paged search command for Vendor records</summary>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC [" + SysDataSP + "_SEARCH]" + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+            return "EXEC [" + SysDataSP + "_SEARCH]" + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) +
             ",@Search=N" + Utils.valNull(search) + ",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>Gets the search command for the first Vendor record</summary>
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC [" + SysDataSP + "_SEARCH]" + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+            return "EXEC [" + SysDataSP + "_SEARCH]" + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) +
             ",@Search=N" + Utils.valNull(search) + ",@FirstID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>Gets the search command for the last Vendor record</summary>
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC [" + SysDataSP + "_SEARCH]" + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+            return "EXEC [" + SysDataSP + "_SEARCH]" + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) +
             ",@Search=N" + Utils.valNull(search) + ",@LastID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>Gets the search command for the previous Vendor record</summary>
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC [" + SysDataSP + "_SEARCH]" + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+            return "EXEC [" + SysDataSP + "_SEARCH]" + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) +
             ",@Search=N" + Utils.valNull(search) + ",@PreviousID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>Gets the search command for the next Vendor record</summary>
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC [" + SysDataSP + "_SEARCH]" + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+            return "EXEC [" + SysDataSP + "_SEARCH]" + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) +
             ",@Search=N" + Utils.valNull(search) + ",@NextID=" + id.ToString(CultureInfo.InvariantCulture);
         }
     }

@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models {
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
             return "EXEC " + VerificationPinAttempt.SysDataSP + " "
                 + "@pWhoSEL = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                + ",@pApp = " + Utils.GetSessionValue(Sessions.SessionID, "1")
+                + ",@pApp = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + ",@pSearch = " + Utils.valNull(search)
                 + ",@pPageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
                 + ",@pPageSize = " + pageSize.ToString(CultureInfo.InvariantCulture)
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models {
         public static string RowFirst(int id, string search = "") {
             return "EXEC " + VerificationPinAttempt.SysDataSP + " "
                 + "@pWhoSEL = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                + ",@pApp = " + Utils.GetSessionValue(Sessions.SessionID, "1")
+                + ",@pApp = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + ",@pSearch = " + Utils.valNull(search)
                 + " ,@pFirstRecord = " + id.ToString(CultureInfo.InvariantCulture)
             ;
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models {
         public static string RowLast(int id, string search = "") {
             return "EXEC " + VerificationPinAttempt.SysDataSP + " "
                 + "@pWhoSEL = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                + ",@pApp = " + Utils.GetSessionValue(Sessions.SessionID, "1")
+                + ",@pApp = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + ",@pSearch = " + Utils.valNull(search)
                 + " ,@pLastRecord = " + id.ToString(CultureInfo.InvariantCulture)
             ;
@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models {
         public static string RowPrevious(int id, string search = "") {
             return "EXEC " + VerificationPinAttempt.SysDataSP + " "
                 + "@pWhoSEL = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                + ",@pApp = " + Utils.GetSessionValue(Sessions.SessionID, "1")
+                + ",@pApp = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + ",@pSearch = " + Utils.valNull(search)
                 + " ,@pPreviousRecord = " + id.ToString(CultureInfo.InvariantCulture)
             ;
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models {
         public static string RowNext(int id, string search = "") {
             return "EXEC " + VerificationPinAttempt.SysDataSP + " "
                 + "@pWhoSEL = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                + ",@pApp = " + Utils.GetSessionValue(Sessions.SessionID, "1")
+                + ",@pApp = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + ",@pSearch = " + Utils.valNull(search)
                 + " ,@pNextRecord = " + id.ToString(CultureInfo.InvariantCulture)
             ;

@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models {
         public string Search() {
             return "EXEC " + SysDataSP + " "
                 + "@pWhoSEL = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                + ",@pApp = " + Utils.GetSessionValue(Sessions.SessionID, "1")
+                + ",@pApp = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + (this.EntryID_1.HasValue ? ",@EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true) : "")
                 + (this.EntryID_2.HasValue ? ",@EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true) : "")
                 + (this.CustomerFK_1.HasValue ? ",@CustomerFK_1=" + Utils.valNull(this.CustomerFK_1.ToString(), true) : "")

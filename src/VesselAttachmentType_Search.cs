@@ -32,7 +32,7 @@ public partial class VesselAttachmentType_Search
     public string Search()
     {
       return "Exec " + SysDataSP + " 'VesselAttachmentType', 'search'"
-      + ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
+      + ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
         + (EntryID_1 != null ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "")
         + (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
       + (VesselAttachmentTypeName_1 == null ? "" : ", @VesselAttachmentTypeName_1 = " + Utils.valNull(VesselAttachmentTypeName_1.ToString(), false))

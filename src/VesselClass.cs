@@ -80,35 +80,35 @@ namespace ErpWeb.Services.Models
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
       return "Exec " + SysDataSP + " 'VesselClass', 'all', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-        + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@search = " + Utils.valNull(search)
+        + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@search = " + Utils.valNull(search)
         + ",@page = " + pageNo.ToString(CultureInfo.InvariantCulture) + ",@pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
     }
 
     public static string RowFirst(int id, string search = "")
     {
       return "Exec " + SysDataSP + " 'VesselClass', 'first', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-        + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@search = " + Utils.valNull(search)
+        + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@search = " + Utils.valNull(search)
         + ",@id = " + id.ToString(CultureInfo.InvariantCulture);
     }
 
     public static string RowLast(int id, string search = "")
     {
       return "Exec " + SysDataSP + " 'VesselClass', 'last', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-        + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@search = " + Utils.valNull(search)
+        + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@search = " + Utils.valNull(search)
         + ",@id = " + id.ToString(CultureInfo.InvariantCulture);
     }
 
     public static string RowPrevious(int id, string search = "")
     {
       return "Exec " + SysDataSP + " 'VesselClass', 'previous', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-        + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@search = " + Utils.valNull(search)
+        + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@search = " + Utils.valNull(search)
         + ",@id = " + id.ToString(CultureInfo.InvariantCulture);
     }
 
     public static string RowNext(int id, string search = "")
     {
       return "Exec " + SysDataSP + " 'VesselClass', 'next', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-        + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@search = " + Utils.valNull(search)
+        + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@search = " + Utils.valNull(search)
         + ",@id = " + id.ToString(CultureInfo.InvariantCulture);
     }
 

@@ -28,7 +28,7 @@ public partial class VesselClass_Search
     public string Search()
     {
       return "Exec " + SysDataSP + " 'VesselClass', 'search'"
-      + ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
+      + ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
         + (EntryID_1 != null ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "")
         + (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
       + (VesselClassName_1 == null ? "" : ", @VesselClassName_1 = " + Utils.valNull(VesselClassName_1.ToString(), false))

@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             return "SELECT * " +
                 $"FROM {SysDataSP}(" +
                 $"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, " +
-                $"{MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")}, " +
+                $"{MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))}, " +
                 $"{MyCode.Utils.valNull(search)}, " +
                 $"{pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, " +
                 $"{pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)})";
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
             return "SELECT * " +
                 $"FROM {SysDataSP}(" +
                 $"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, " +
-                $"{MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")}, " +
+                $"{MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))}, " +
                 $"{MyCode.Utils.valNull(search)}, " +
                 $"'{nameof(EntryID)} = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}')";
         }
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
             return "SELECT * " +
                 $"FROM {SysDataSP}(" +
                 $"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, " +
-                $"{MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")}, " +
+                $"{MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))}, " +
                 $"{MyCode.Utils.valNull(search)}, " +
                 $"'{nameof(EntryID)} = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}')";
         }
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
             return "SELECT * " +
                 $"FROM {SysDataSP}(" +
                 $"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, " +
-                $"{MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")}, " +
+                $"{MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))}, " +
                 $"{MyCode.Utils.valNull(search)}, " +
                 $"'{nameof(EntryID)} = (SELECT TOP 1 {nameof(EntryID)} FROM tbVesselCrewCertificationAttachment WHERE {nameof(EntryID)} < {id.ToString(System.Globalization.CultureInfo.InvariantCulture)})')";
         }
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
             return "SELECT * " +
                 $"FROM {SysDataSP}(" +
                 $"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, " +
-                $"{MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")}, " +
+                $"{MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))}, " +
                 $"{MyCode.Utils.valNull(search)}, " +
                 $"'{nameof(EntryID)} = (SELECT TOP 1 {nameof(EntryID)} FROM tbVesselCrewCertificationAttachment WHERE {nameof(EntryID)} > {id.ToString(System.Globalization.CultureInfo.InvariantCulture)})')";
         }

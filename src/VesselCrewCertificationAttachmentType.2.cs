@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             return "exec [" + SysDataSP + "]" +
                 "@_Action='VesselCrewCertificationAttachmentType_ALL'" +
                 ",@_UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ",@_SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ",@_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ",@_Search=" + Utils.valNull(search) +
                 ",@_PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 ",@_Orderby= ' EntryID ' " +
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
             return "exec [" + SysDataSP + "]" +
                 "@_Action='VesselCrewCertificationAttachmentType_ALL'" +
                 ",@_UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ",@_SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ",@_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ",@_Search=" + Utils.valNull(search) +
                 ",@_Rows=1" +
                 ",@_Orderby= ' EntryID ' " +
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
             return "exec [" + SysDataSP + "]" +
                 "@_Action='VesselCrewCertificationAttachmentType_ALL'" +
                 ",@_UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ",@_SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ",@_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ",@_Search=" + Utils.valNull(search) +
                 ",@_Rows=1" +
                 ",@_Orderby= ' EntryID ' " +
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
             return "exec [" + SysDataSP + "]" +
                 "@_Action='VesselCrewCertificationAttachmentType_ALL'" +
                 ",@_UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ",@_SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ",@_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ",@_Search=" + Utils.valNull(search) +
                 ",@_Rows=1" +
                 ",@_Orderby= ' EntryID ' " +
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
             return "exec [" + SysDataSP + "]" +
                 "@_Action='VesselCrewCertificationAttachmentType_ALL'" +
                 ",@_UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ",@_SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ",@_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ",@_Search=" + Utils.valNull(search) +
                 ",@_Rows=1" +
                 ",@_Orderby= ' EntryID ' " +

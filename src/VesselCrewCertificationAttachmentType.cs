@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
                 $"SELECT * " +
                 $"FROM pgVesselCrewCertificationAttachmentRows(" +
                 $"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, " +
-                $"{MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")}, " +
+                $"{MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))}, " +
                 $"'{EntryID}'," +
                 $"'AttachmentType=' + {nameof(EntryID)}" +
                 $")" +
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             return "SELECT * " +
                 $"FROM {SysDataSP}(" +
                 $"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, " +
-                $"{MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")}, " +
+                $"{MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))}, " +
                 $"{MyCode.Utils.valNull(search)}, " +
                 $"{pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, " +
                 $"{pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)})";
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             return "SELECT * " +
                 $"FROM {SysDataSP}(" +
                 $"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, " +
-                $"{MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")}, " +
+                $"{MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))}, " +
                 $"{MyCode.Utils.valNull(search)}, " +
                 $"'{nameof(EntryID)} = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}')";
         }
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             return "SELECT * " +
                 $"FROM {SysDataSP}(" +
                 $"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, " +
-                $"{MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")}, " +
+                $"{MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))}, " +
                 $"{MyCode.Utils.valNull(search)}, " +
                 $"'{nameof(EntryID)} = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}')";
         }
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             return "SELECT * " +
                 $"FROM {SysDataSP}(" +
                 $"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, " +
-                $"{MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")}, " +
+                $"{MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))}, " +
                 $"{MyCode.Utils.valNull(search)}, " +
                 $"'{nameof(EntryID)} = (SELECT TOP 1 {nameof(EntryID)} FROM tbVesselCrewCertificationAttachmentType WHERE {nameof(EntryID)} < {id.ToString(System.Globalization.CultureInfo.InvariantCulture)})')";
         }
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
             return "SELECT * " +
                 $"FROM {SysDataSP}(" +
                 $"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, " +
-                $"{MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")}, " +
+                $"{MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))}, " +
                 $"{MyCode.Utils.valNull(search)}, " +
                 $"'{nameof(EntryID)} = (SELECT TOP 1 {nameof(EntryID)} FROM tbVesselCrewCertificationAttachmentType WHERE {nameof(EntryID)} > {id.ToString(System.Globalization.CultureInfo.InvariantCulture)})')";
         }

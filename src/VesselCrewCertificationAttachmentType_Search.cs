@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
             return "SELECT * " +
                 $"FROM {SysDataSP}(" +
                 $"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, " +
-                $"{MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")}) p WHERE 1 = 1" +
+                $"{MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"))}) p WHERE 1 = 1" +
                 $"{(!EntryID_1.HasValue ? "" : $" AND p.EntryID >= " + MyCode.Utils.valNull(EntryID_1.ToString(), true))}" +
                 $"{(!EntryID_2.HasValue ? "" : $" AND p.EntryID <= " + MyCode.Utils.valNull(EntryID_2.ToString(), true))}" +
                 $"{(VesselCrewCertificationAttachmentTypeName_1 == null ? "" : $" AND p.VesselCrewCertificationAttachmentTypeName LIKE " + MyCode.Utils.valNull(VesselCrewCertificationAttachmentTypeName_1, false))}" +

@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec [" + SysDataSP + "]@_Action='VesselCrewCertificationAttachment_Search',@_UserFK=" +
                    Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@_SessionID=" +
-                   Utils.GetSessionValue(Sessions.SessionID, "0") +
+                   Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                    (EntryID_1.HasValue ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
                    (EntryID_2.HasValue ? ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
                    (VesselCrewCertificationFK_1.HasValue

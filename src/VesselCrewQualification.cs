@@ -137,27 +137,27 @@ namespace ErpWeb.Services.Models
         }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-          string sql = "Exec   " + SysDataSP + "  @TableNames = {'tbVesselCrewQualification':'VesselCrewQualification'}, @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") +  ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") +  ",  @Action = 'JSONRCount' " +  " , @Select = 'tbVesselCrewQualification.*' " +  " , @Filters = " + Utils.valNull(search) +  " " +  " , @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +  ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+          string sql = "Exec   " + SysDataSP + "  @TableNames = {'tbVesselCrewQualification':'VesselCrewQualification'}, @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") +  ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) +  ",  @Action = 'JSONRCount' " +  " , @Select = 'tbVesselCrewQualification.*' " +  " , @Filters = " + Utils.valNull(search) +  " " +  " , @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +  ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return sql;
         }
         public static string RowFirst(int id, string search = "")
         {
-          string sql = "Exec   " + SysDataSP + " @TableNames = {'tbVesselCrewQualification':'VesselCrewQualification'}, @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") +  ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") +  ",  @Action = 'JSONRFirst' " +  " , @Select = 'tbVesselCrewQualification.*' " +  " , @Filters = " + Utils.valNull(search) +  " " +  " , @EntryNo = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+          string sql = "Exec   " + SysDataSP + " @TableNames = {'tbVesselCrewQualification':'VesselCrewQualification'}, @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") +  ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) +  ",  @Action = 'JSONRFirst' " +  " , @Select = 'tbVesselCrewQualification.*' " +  " , @Filters = " + Utils.valNull(search) +  " " +  " , @EntryNo = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
           return sql;
 }
         public static string RowLast(int id, string search = "")
         {
-          string sql = "Exec   " + SysDataSP + " @TableNames = {'tbVesselCrewQualification':'VesselCrewQualification'}, @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") +  ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") + ",  @Action = 'JSONRLast' " +  " , @Select = 'tbVesselCrewQualification.*' " +  " , @Filters = " + Utils.valNull(search) +  " " +  " , @EntryNo = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+          string sql = "Exec   " + SysDataSP + " @TableNames = {'tbVesselCrewQualification':'VesselCrewQualification'}, @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") +  ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ",  @Action = 'JSONRLast' " +  " , @Select = 'tbVesselCrewQualification.*' " +  " , @Filters = " + Utils.valNull(search) +  " " +  " , @EntryNo = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
           return sql;
         }
         public static string RowPrevious(int id, string search = "")
         {
-          string sql = "Exec    " + SysDataSP + " @TableNames = {'tbVesselCrewQualification':'VesselCrewQualification'}, @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") +  ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") +  ",  @Action = 'JSONRPrevious' " +  " , @Select = 'tbVesselCrewQualification.*' " +  " , @Filters = " + Utils.valNull(search) +  " " +  " , @EntryNo = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+          string sql = "Exec    " + SysDataSP + " @TableNames = {'tbVesselCrewQualification':'VesselCrewQualification'}, @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") +  ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) +  ",  @Action = 'JSONRPrevious' " +  " , @Select = 'tbVesselCrewQualification.*' " +  " , @Filters = " + Utils.valNull(search) +  " " +  " , @EntryNo = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
           return sql;
         }
         public static string RowNext(int id, string search = "")
         {
-          string sql = "Exec   " + SysDataSP + " @TableNames = {'tbVesselCrewQualification':'VesselCrewQualification'}, @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") +  ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") +  ",  @Action = 'JSONRNext' " +  " , @Select = 'tbVesselCrewQualification.*' " +  " , @Filters = " + Utils.valNull(search) +  " " +  " , @EntryNo = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+          string sql = "Exec   " + SysDataSP + " @TableNames = {'tbVesselCrewQualification':'VesselCrewQualification'}, @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") +  ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) +  ",  @Action = 'JSONRNext' " +  " , @Select = 'tbVesselCrewQualification.*' " +  " , @Filters = " + Utils.valNull(search) +  " " +  " , @EntryNo = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
           return sql;
         }
         #endregion

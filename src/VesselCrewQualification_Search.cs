@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         }
         public string Search()
         {
-            string sql = "Exec  " + SysDataSP + " @TableNames = {'tbVesselCrewQualification':'VesselCrewQualification'}, @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") +  ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") + (!EntryID_1.HasValue ? "" : ", @EntryID=" + Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : "," + Utils.valNull(EntryID_2.ToString(), true)) + (VesselCrewQualificationName_1==null ? "" : ",'VesselCrewQualificationName:" + Utils.ReplaceQuote(VesselCrewQualificationName_1) + "'");
+            string sql = "Exec  " + SysDataSP + " @TableNames = {'tbVesselCrewQualification':'VesselCrewQualification'}, @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") +  ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + (!EntryID_1.HasValue ? "" : ", @EntryID=" + Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : "," + Utils.valNull(EntryID_2.ToString(), true)) + (VesselCrewQualificationName_1==null ? "" : ",'VesselCrewQualificationName:" + Utils.ReplaceQuote(VesselCrewQualificationName_1) + "'");
         return sql;
         }
         #endregion

@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         }
         public string Search()
         {
-            string sql = "Exec  " + SysDataSP + " @TableNames = {'tbVesselCrewRole':'VesselCrewRole'}, @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") +  ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") + (!EntryID_1.HasValue ? "" : ", @EntryID=" + Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : "," + Utils.valNull(EntryID_2.ToString(), true)) + (CrewRoleName_1==null ? "" : ",'CrewRoleName:" + Utils.ReplaceQuote(CrewRoleName_1) + "'");
+            string sql = "Exec  " + SysDataSP + " @TableNames = {'tbVesselCrewRole':'VesselCrewRole'}, @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") +  ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + (!EntryID_1.HasValue ? "" : ", @EntryID=" + Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : "," + Utils.valNull(EntryID_2.ToString(), true)) + (CrewRoleName_1==null ? "" : ",'CrewRoleName:" + Utils.ReplaceQuote(CrewRoleName_1) + "'");
         return sql;
         }
         #endregion

@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models {
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 			return "EXEC " + SysDataSP + @".spVesselFlagAttachmentType_ALL
 				@UserEntry=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-				",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+				",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
 				",@Search=" + Utils.valNull(search) +
 				",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
 				",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -98,28 +98,28 @@ namespace ErpWeb.Services.Models {
 		public static string RowFirst(int id, string search = "") {
 			return "EXEC " + SysDataSP + @".spVesselFlagAttachmentType_First
 				@UserEntry=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-				",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+				",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
 				",@Search=" + Utils.valNull(search) +
 				",@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "") {
 			return "EXEC " + SysDataSP + @".spVesselFlagAttachmentType_Last
 				@UserEntry=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-				",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+				",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
 				",@Search=" + Utils.valNull(search) +
 				",@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "") {
 			return "EXEC " + SysDataSP + @".spVesselFlagAttachmentType_Previous
 				@UserEntry=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-				",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+				",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
 				",@Search=" + Utils.valNull(search) +
 				",@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "") {
 			return "EXEC " + SysDataSP + @".spVesselFlagAttachmentType_Next
 				@UserEntry=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-				",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+				",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
 				",@Search=" + Utils.valNull(search) +
 				",@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models {
 			return 
 				"EXEC " + SysDataSP + ".spVesselFlagAttachmentType_Search " +
 				"@UserEntry=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," +
-				"@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+				"@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
 				(EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
 				(EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
 				(VesselFlagAttachmentTypeName_1 == null ? "" : ",@VesselFlagAttachmentTypeName_1=" + Utils.valNull(VesselFlagAttachmentTypeName_1, false)) +

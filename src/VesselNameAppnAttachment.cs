@@ -87,35 +87,35 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in VesselNameAppnAttachment.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
+            return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
         #endif
 
         #if REPEAT // built in VesselNameAppnAttachment.2.cs
         public static string RowFirst(int id, string search = "")
         {
-            return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", 0, 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
+            return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " + Utils.valNull(search) + ", 0, 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
         #endif
 
         #if REPEAT // built in VesselNameAppnAttachment.2.cs
         public static string RowLast(int id, string search = "")
         {
-            return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", 0, 1, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
+            return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " + Utils.valNull(search) + ", 0, 1, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
         #endif
 
         #if REPEAT // built in VesselNameAppnAttachment.2.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", 0, 2, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
+            return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " + Utils.valNull(search) + ", 0, 2, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
         #endif
 
         #if REPEAT // built in VesselNameAppnAttachment.2.cs
         public static string RowNext(int id, string search = "")
         {
-            return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", 0, 2, 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
+            return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " + Utils.valNull(search) + ", 0, 2, 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
         #endif
     }
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in VesselNameAppnAttachment.2.cs
         public string Search()
         {
-            return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + (EntryID_1.HasValue ? ", EntryID >= " + Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2.HasValue ? ", EntryID <= " + Utils.valNull(EntryID_2.ToString(), true) : "") + (VesselNameAppnFK_1.HasValue ? ", VesselNameAppnFK >= " + Utils.valNull(VesselNameAppnFK_1.ToString(), true) : "") + (VesselNameAppnFK_2.HasValue ? ", VesselNameAppnFK <= " + Utils.valNull(VesselNameAppnFK_2.ToString(), true) : "") + (Filename_1 != null ? ", Filename = " + Utils.valNull(Filename_1, false) : "") + (FileSize_1.HasValue ? ", FileSize >= " + Utils.valNull(FileSize_1.ToString(), true) : "") + (FileSize_2.HasValue ? ", FileSize <= " + Utils.valNull(FileSize_2.ToString(), true) : "") + (MimeType_1 != null ? ", MimeType = " + Utils.valNull(MimeType_1, false) : "") + (Notes_1 != null ? ", Notes = " + Utils.valNull(Notes_1, false) : "") + (AttachmentType_1.HasValue ? ", AttachmentType >= " + Utils.valNull(AttachmentType_1.ToString(), true) : "") + (AttachmentType_2.HasValue ? ", AttachmentType <= " + Utils.valNull(AttachmentType_2.ToString(), true) : "") + ")";
+            return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + (EntryID_1.HasValue ? ", EntryID >= " + Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2.HasValue ? ", EntryID <= " + Utils.valNull(EntryID_2.ToString(), true) : "") + (VesselNameAppnFK_1.HasValue ? ", VesselNameAppnFK >= " + Utils.valNull(VesselNameAppnFK_1.ToString(), true) : "") + (VesselNameAppnFK_2.HasValue ? ", VesselNameAppnFK <= " + Utils.valNull(VesselNameAppnFK_2.ToString(), true) : "") + (Filename_1 != null ? ", Filename = " + Utils.valNull(Filename_1, false) : "") + (FileSize_1.HasValue ? ", FileSize >= " + Utils.valNull(FileSize_1.ToString(), true) : "") + (FileSize_2.HasValue ? ", FileSize <= " + Utils.valNull(FileSize_2.ToString(), true) : "") + (MimeType_1 != null ? ", MimeType = " + Utils.valNull(MimeType_1, false) : "") + (Notes_1 != null ? ", Notes = " + Utils.valNull(Notes_1, false) : "") + (AttachmentType_1.HasValue ? ", AttachmentType >= " + Utils.valNull(AttachmentType_1.ToString(), true) : "") + (AttachmentType_2.HasValue ? ", AttachmentType <= " + Utils.valNull(AttachmentType_2.ToString(), true) : "") + ")";
         }
         #endif
     }

@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
 
         {
 
-            return "" + SysDataSP + " " + @Utils.GetSessionValue(Sessions.UserEntryID,"0")+ " , " + @Utils.GetSessionValue(Sessions.SessionID,"0")+ " " + (EntryID_1 != null ? " , " + @Utils.valNull(EntryID_1.ToString(), true) : "") + 
+            return "" + SysDataSP + " " + @Utils.GetSessionValue(Sessions.UserEntryID,"0")+ " , " + @Utils.SingleQuotesExceptNull(@Utils.GetSessionValue(Sessions.SessionID,"0"))+ " " + (EntryID_1 != null ? " , " + @Utils.valNull(EntryID_1.ToString(), true) : "") + 
 
                        (EntryID_2 != null ? " , " + @Utils.valNull(EntryID_2.ToString(), true) : "") + 
 

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
         {
             string search_criteria =
                 "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 (!EntryID_1.HasValue ? "" : (",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))) +
                 (!EntryID_2.HasValue ? "" : (",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))) +
                 (!VesselFK_1.HasValue ? "" : (",@VesselFK_1=" + Utils.valNull(VesselFK_1.ToString(), true))) +

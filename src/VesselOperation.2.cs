@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
 
             return "EXEC " + SysDataSP
                 + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", " + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
 
                 + ", @WhereClause = " + Utils.valNull(search)
                 + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) 
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP
                 + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", " + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
 
                 + ", @WhereClause = " + Utils.valNull(search)
                 + ", @PageNo = 1"
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", " + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
 
                 + ", @WhereClause = " + Utils.valNull(search)
                 + ", @PageSize = 1, @PageNo = " + id.ToString(CultureInfo.InvariantCulture);
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP
                 + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", " + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
 
                 + ", @WhereClause = " + Utils.valNull(search)
                 + ", @PageSize = 1, @PageNo = " + id.ToString(CultureInfo.InvariantCulture);
@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP
                 + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", " + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
 
                 + ", @WhereClause = " + Utils.valNull(search)
                 + ", @PageSize = 1, @PageNo = " + id.ToString(CultureInfo.InvariantCulture);

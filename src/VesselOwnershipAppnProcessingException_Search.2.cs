@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in VesselOwnershipAppnProcessingException_Search.cs
         public string Search()
         {
-            return " EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + (!EntryID_1.HasValue ? ""
+            return " EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + (!EntryID_1.HasValue ? ""
 : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? ""
 : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + (!VesselOwnershipAppnFK_1.HasValue ? ""
 : ",@VesselOwnershipAppnFK_1=" + Utils.valNull(VesselOwnershipAppnFK_1.ToString(), true)) + (!VesselOwnershipAppnFK_2.HasValue ? ""

@@ -220,7 +220,7 @@ public string _SelectSQL { get { return @"SELECT [tbVesselRegisterAppnAttachment
             // para: UserRequestId
             +"@UserRequestId=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
             // para: sessionId
-            +", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+            +", @sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
             // para: search
             +", @search=" + Utils.valNull(search)
             // para: pageNo
@@ -236,7 +236,7 @@ public string _SelectSQL { get { return @"SELECT [tbVesselRegisterAppnAttachment
             // para: UserRequestId
             +"@UserRequestId=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
             // para: sessionId
-            +", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+            +", @sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
             // para: search
             +", @search=" + Utils.valNull(search)
             // para: 1st id
@@ -250,7 +250,7 @@ public string _SelectSQL { get { return @"SELECT [tbVesselRegisterAppnAttachment
             // para: UserRequestId
             +"@UserRequestId=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
             // para: sessionId
-            +", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+            +", @sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
             // para: search
             +", @search=" + Utils.valNull(search)
             // para: 1st id
@@ -264,7 +264,7 @@ public string _SelectSQL { get { return @"SELECT [tbVesselRegisterAppnAttachment
             // para: UserRequestId
             +"@UserRequestId=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
             // para: sessionId
-            +", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+            +", @sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
             // para: search
             +", @search=" + Utils.valNull(search)
             // para: 1st id
@@ -278,7 +278,7 @@ public string _SelectSQL { get { return @"SELECT [tbVesselRegisterAppnAttachment
             // para: UserRequestId
             +"@UserRequestId=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
             // para: sessionId
-            +", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+            +", @sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
             // para: search
             +", @search=" + Utils.valNull(search)
             // para: 1st id
@@ -346,7 +346,7 @@ public string _SelectSQL { get { return @"SELECT [tbVesselRegisterAppnAttachment
             // para: UserRequestId
             +"@UserRequestId=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
             // para: sessionId
-            +", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+            +", @sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
             // para: EntryID_1
             + (this.EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(),true))
             // para: EntryID_2

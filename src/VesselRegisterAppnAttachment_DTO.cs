@@ -336,7 +336,7 @@ public string _SelectSQL { get { return @"SELECT [tbVesselRegisterAppnAttachment
             // para: UserRequestId
             +"@UserRequestId=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
             // para: sessionId
-            +", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+            +", @sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
             // para: search
             +", @search=" + Utils.valNull(search)
             // para: pageNo
@@ -352,7 +352,7 @@ public string _SelectSQL { get { return @"SELECT [tbVesselRegisterAppnAttachment
             // para: UserRequestId
             +"@UserRequestId=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
             // para: sessionId
-            +", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+            +", @sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
             // para: search
             +", @search=" + Utils.valNull(search)
             // para: 1st id
@@ -366,7 +366,7 @@ public string _SelectSQL { get { return @"SELECT [tbVesselRegisterAppnAttachment
             // para: UserRequestId
             +"@UserRequestId=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
             // para: sessionId
-            +", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+            +", @sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
             // para: search
             +", @search=" + Utils.valNull(search)
             // para: 1st id
@@ -380,7 +380,7 @@ public string _SelectSQL { get { return @"SELECT [tbVesselRegisterAppnAttachment
             // para: UserRequestId
             +"@UserRequestId=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
             // para: sessionId
-            +", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+            +", @sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
             // para: search
             +", @search=" + Utils.valNull(search)
             // para: 1st id
@@ -394,7 +394,7 @@ public string _SelectSQL { get { return @"SELECT [tbVesselRegisterAppnAttachment
             // para: UserRequestId
             +"@UserRequestId=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
             // para: sessionId
-            +", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+            +", @sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
             // para: search
             +", @search=" + Utils.valNull(search)
             // para: 1st id
@@ -519,7 +519,7 @@ public string _SelectSQL { get { return @"SELECT [tbVesselRegisterAppnAttachment
             // para: UserRequestId
             +"@UserRequestId=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
             // para: sessionId
-            +", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+            +", @sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
             // para: EntryID_1
             + (this.EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(),true))
             // para: EntryID_2

@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         { 
             return  "EXEC " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") 
-                    + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")  
+                    + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))  
                     + ",@Search=" + Utils.valNull(search)
                     + ",@Option=0,@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) 
                     + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -185,28 +185,28 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         { 
             return  "EXEC " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                    + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")  
+                    + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))  
                     + ",@Search=" + Utils.valNull(search) 
                     + ",@Option=2,@AnchorID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         { 
             return  "EXEC " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") 
-                    + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")   
+                    + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))   
                     + ",@Search=" + Utils.valNull(search)
                     + ",@Option=8,@AnchorID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
         }
         public static string RowPrevious(int id, string search = "")
         { 
             return  "EXEC " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") 
-                    + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") 
+                    + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) 
                     + ",@Search=" + Utils.valNull(search)
                     + ",@Option=6,@AnchorID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
         }
         public static string RowNext(int id, string search="")
         { 
             return "EXEC " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") 
-                   + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") 
+                   + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) 
                    + ",@Search=" + Utils.valNull(search)
                    + ",@Option=4,@AnchorID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }	
@@ -282,7 +282,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
             return   "EXEC " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") 
-                     + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")  
+                     + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))  
                      + (EntryID_1 == null            ? "" : (",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)))
                      + (EntryID_2 == null            ? "" : (",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)))
                      + (VesselFK_1 == null           ? "" : (",@VesselFK_1=" + Utils.valNull(VesselFK_1.ToString(), true)))

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 				"EXEC " + SysDataSP +
 				" @SP = 'VisitorFeedbackAttachment'" +
 				", @UserEntryID   = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") +
-				", @SessionID     = " + Utils.GetSessionValue(Sessions.SessionID, "1") +
+				", @SessionID     = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +
 				", @Search        = " + Utils.valNull(search) +
 				", @PageNumber    = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
 				", @RowspPage     = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
 				"EXEC " + SysDataSP +
 				" @SP = 'VisitorFeedbackAttachment'" +
 				", @UserEntryID   = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") +
-				", @SessionID     = " + Utils.GetSessionValue(Sessions.SessionID, "1") +
+				", @SessionID     = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +
 				", @Search        = " + Utils.valNull(search) +
 				", @Action        = 'FirstOfPage'" +
 				", @Rowid         = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
 				"EXEC " + SysDataSP +
 				" @SP = 'VisitorFeedbackAttachment'" +
 				", @UserEntryID   = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") +
-				", @SessionID     = " + Utils.GetSessionValue(Sessions.SessionID, "1") +
+				", @SessionID     = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +
 				", @Search        = " + Utils.valNull(search) +
 				", @Action        = 'LastOfPage'" +
 				", @Rowid         = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
 				"EXEC " + SysDataSP +
 				" @SP = 'VisitorFeedbackAttachment'" +
 				", @UserEntryID   = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") +
-				", @SessionID     = " + Utils.GetSessionValue(Sessions.SessionID, "1") +
+				", @SessionID     = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +
 				", @Search        = " + Utils.valNull(search) +
 				", @Action        = 'PreviousOfPage'" +
 				", @Rowid         = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
 				"EXEC " + SysDataSP +
 				" @SP = 'VisitorFeedbackAttachment'" +
 				", @UserEntryID   = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") +
-				", @SessionID     = " + Utils.GetSessionValue(Sessions.SessionID, "1") +
+				", @SessionID     = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +
 				", @Search        = " + Utils.valNull(search) +
 				", @Action        = 'NextOfPage'" +
 				", @Rowid         = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
 				"EXEC " + this.SysDataSP +
 				" @SP = 'VisitorFeedbackAttachment'" +
 				", @UserEntryID   = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") +
-				", @SessionID     = " + Utils.GetSessionValue(Sessions.SessionID, "1") +
+				", @SessionID     = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +
 				(!this.EntryID_1.HasValue ? "" : ", @EntryID_1          = " + Utils.valNull(this.EntryID_1.ToString(), true)) +
 				(!this.EntryID_2.HasValue ? "" : ", @EntryID_2          = " + Utils.valNull(this.EntryID_2.ToString(), true)) +
 				(!this.VisitorFeedbackFK_1.HasValue ? "" : ", @VisitorFeedbackFK_1     = " + Utils.valNull(this.VisitorFeedbackFK_1.ToString(), true)) +

@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
 				"EXEC " + SysDataSP +
 				" @SP = 'VisitorFeedbackAttachmentType'" +
 				", @UserEntryID   = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") +
-				", @SessionID     = " + Utils.GetSessionValue(Sessions.SessionID, "1") +
+				", @SessionID     = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +
 				", @Search        = " + Utils.valNull(search) +
 				", @PageNumber    = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
 				", @RowspPage     = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
 				"EXEC " + SysDataSP +
 				" @SP = 'VisitorFeedbackAttachmentType'" +
 				", @UserEntryID   = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") +
-				", @SessionID     = " + Utils.GetSessionValue(Sessions.SessionID, "1") +
+				", @SessionID     = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +
 				", @Search        = " + Utils.valNull(search) +
 				", @Action        = 'FirstOfPage'" +
 				", @Rowid         = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
 				"EXEC " + SysDataSP +
 				" @SP = 'VisitorFeedbackAttachmentType'" +
 				", @UserEntryID   = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") +
-				", @SessionID     = " + Utils.GetSessionValue(Sessions.SessionID, "1") +
+				", @SessionID     = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +
 				", @Search        = " + Utils.valNull(search) +
 				", @Action        = 'LastOfPage'" +
 				", @Rowid         = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 				"EXEC " + SysDataSP +
 				" @SP = 'VisitorFeedbackAttachmentType'" +
 				", @UserEntryID   = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") +
-				", @SessionID     = " + Utils.GetSessionValue(Sessions.SessionID, "1") +
+				", @SessionID     = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +
 				", @Search        = " + Utils.valNull(search) +
 				", @Action        = 'PreviousOfPage'" +
 				", @Rowid         = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
 				"EXEC " + SysDataSP +
 				" @SP = 'VisitorFeedbackAttachmentType'" +
 				", @UserEntryID   = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") +
-				", @SessionID     = " + Utils.GetSessionValue(Sessions.SessionID, "1") +
+				", @SessionID     = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +
 				", @Search        = " + Utils.valNull(search) +
 				", @Action        = 'NextOfPage'" +
 				", @Rowid         = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
 				"EXEC " + this.SysDataSP +
 				" @SP = 'VisitorFeedbackAttachmentType'" +
 				", @UserEntryID   = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") +
-				", @SessionID     = " + Utils.GetSessionValue(Sessions.SessionID, "1") +
+				", @SessionID     = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +
 				(!this.EntryID_1.HasValue ? "" : ", @EntryID_1          = " + Utils.valNull(this.EntryID_1.ToString(), true)) +
 				(!this.EntryID_2.HasValue ? "" : ", @EntryID_2          = " + Utils.valNull(this.EntryID_2.ToString(), true)) +
 				(!Utils.Equals(this.VehicleAttachmentTypeName_1, null) ? ", @VehicleAttachmentTypeName_1 = " + Utils.valNull(this.VehicleAttachmentTypeName_1, false) : "") +

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXECUTE " + SysDataSP + ".Search"
                 + " @SysUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @SysSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
+                + ", @SysSessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, ""))
 
                 + (EntryID_1 == null ? "" : ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXECUTE " + SysDataSP + ".Search"
                 + " @SysUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @SysSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
+                + ", @SysSessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, ""))
                 + ", @SearchValue = " + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXECUTE " + SysDataSP + ".Search"
                 + " @SysUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @SysSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
+                + ", @SysSessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, ""))
                 + ", @SearchValue = " + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ", @EntryID_1 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXECUTE " + SysDataSP + ".Search"
                 + " @SysUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @SysSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
+                + ", @SysSessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, ""))
                 + ", @SearchValue = " + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ", @EntryID_2 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXECUTE " + SysDataSP + ".Search"
                 + " @SysUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @SysSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
+                + ", @SysSessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, ""))
                 + ", @SearchValue = " + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ", @EntryID_2 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXECUTE " + SysDataSP + ".Search"
                 + " @SysUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @SysSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
+                + ", @SysSessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, ""))
                 + ", @SearchValue = " + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ", @EntryID_1 = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -290,7 +290,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXECUTE " + SysDataSP + ".Search"
                 + " @SysUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @SysSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
+                + ", @SysSessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, ""))
 
                 + (EntryID_1 == null ? "" : ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))

@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP
                 + " @UserId = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @Search = " + MyCode.Utils.valNull(search)
                 + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
                 + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP
                 + " @UserId = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @Search = " + MyCode.Utils.valNull(search)
                 + ", @Id = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP
                 + " @UserId = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @Search = " + MyCode.Utils.valNull(search)
                 + ", @LastId = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP
                 + " @UserId = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @Search = " + MyCode.Utils.valNull(search)
                 + ", @PreviousId = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -246,7 +246,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP
                 + " @UserId = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", @Search = " + MyCode.Utils.valNull(search)
                 + ", @NextId = " + id.ToString(CultureInfo.InvariantCulture);
         }

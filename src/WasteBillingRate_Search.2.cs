@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
             return "EXEC [dbo].[spd_WasteBillingRate_Search] " +
 				this.SysDataSP + ", " +
                 "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
-                "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + (
+                "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + (
 					!EntryID_1.HasValue
 						? ""
 						: ", " +

@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
             return
                 $"EXEC {SysDataSP}.spWedding_List " +
                 $"@pLoggedInUserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, " +
-                $"@pLoggedInUserSessionID = {Utils.GetSessionValue(Sessions.SessionID,"0")}, " +
+                $"@pLoggedInUserSessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"0"))}, " +
                 $"@Search = {Utils.valNull(search)}, " +
                 $"@PageNumber = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, " +
                 $"@RowspPage = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
             return
                 $"EXEC {SysDataSP}.spWedding_List " +
                 $"@pLoggedInUserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID,"0")}, " +
-                $"@pLoggedInUserSessionID = {Utils.GetSessionValue(Sessions.SessionID,"0")}, " +
+                $"@pLoggedInUserSessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"0"))}, " +
                 $"@Search = {Utils.valNull(search)}, " +
                 $"@ReturnSingleRow = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models
             return
                 $"EXEC {SysDataSP}.spWedding_List " +
                 $"@pLoggedInUserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID,"0")}, " +
-                $"@pLoggedInUserSessionID = {Utils.GetSessionValue(Sessions.SessionID,"0")}, " +
+                $"@pLoggedInUserSessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"0"))}, " +
                 $"@Search = {Utils.valNull(search)}, " +
                 $"@ReturnSingleRow = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
@@ -252,7 +252,7 @@ namespace ErpWeb.Services.Models
             return
                 $"EXEC {SysDataSP}.spWedding_List " +
                 $"@pLoggedInUserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID,"0")}, " +
-                $"@pLoggedInUserSessionID = {Utils.GetSessionValue(Sessions.SessionID,"0")}, " +
+                $"@pLoggedInUserSessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"0"))}, " +
                 $"@Search = {Utils.valNull(search)}, " +
                 $"@ReturnSingleRow = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
@@ -262,7 +262,7 @@ namespace ErpWeb.Services.Models
             return
                 $"EXEC {SysDataSP}.spWedding_List " +
                 $"@pLoggedInUserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID,"0")}, " +
-                $"@pLoggedInUserSessionID = {Utils.GetSessionValue(Sessions.SessionID,"0")}, " +
+                $"@pLoggedInUserSessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"0"))}, " +
                 $"@Search = {Utils.valNull(search)}, " +
                 $"@ReturnSingleRow = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
@@ -351,7 +351,7 @@ public Wedding_Search()
             return
                 $"EXEC {SysDataSP}.spWedding_List " +
                 $"@pLoggedInUserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, " +
-                $"@pLoggedInUserSessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}" +
+                $"@pLoggedInUserSessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}" +
                 (EntryID_1 == null ? "" :
                 $", @EntryID_1 = {Utils.valNull(EntryID_1.ToString(), isNumeric: true)}") +
                 (EntryID_2 == null ? "" :

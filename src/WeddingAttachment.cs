@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             ,int pageNo = 1, int pageSize = 25)
         {
             return @"
-EXEC "+SysDataSP+@"_WeddingAttachment_ALL @UserFK="+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")+@",@SessionID="+MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")+@"
+EXEC "+SysDataSP+@"_WeddingAttachment_ALL @UserFK="+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")+@",@SessionID="+MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))+@"
 ,@search="+MyCode.Utils.valNull(search)+@"
 ,@pageNo="+pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)+@" ,@pageSize="+pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -107,7 +107,7 @@ EXEC "+SysDataSP+@"_WeddingAttachment_ALL @UserFK="+MyCode.Utils.GetSessionValue
             ,string search = "")
         {
             return @"
-EXEC "+SysDataSP+@"_WeddingAttachment_ALL @UserFK="+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")+@",@SessionID="+MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")+@"
+EXEC "+SysDataSP+@"_WeddingAttachment_ALL @UserFK="+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")+@",@SessionID="+MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))+@"
 ,@search="+MyCode.Utils.valNull(search)+@" 
 ,@id="+id.ToString(System.Globalization.CultureInfo.InvariantCulture)+@"";
         }
@@ -116,7 +116,7 @@ EXEC "+SysDataSP+@"_WeddingAttachment_ALL @UserFK="+MyCode.Utils.GetSessionValue
             ,string search = "")
         {
             return @"
-EXEC "+SysDataSP+@"_WeddingAttachment_ALL @UserFK="+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")+@",@SessionID="+MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")+@"
+EXEC "+SysDataSP+@"_WeddingAttachment_ALL @UserFK="+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")+@",@SessionID="+MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))+@"
 ,@search="+MyCode.Utils.valNull(search)+@" 
 ,@idLast="+id.ToString(System.Globalization.CultureInfo.InvariantCulture)+@"";
         }
@@ -125,7 +125,7 @@ EXEC "+SysDataSP+@"_WeddingAttachment_ALL @UserFK="+MyCode.Utils.GetSessionValue
             ,string search = "")
         {
             return @"
-EXEC "+SysDataSP+@"_WeddingAttachment_ALL @UserFK="+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")+@",@SessionID="+MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")+@"
+EXEC "+SysDataSP+@"_WeddingAttachment_ALL @UserFK="+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")+@",@SessionID="+MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))+@"
 ,@search="+MyCode.Utils.valNull(search)+@" 
 ,@idPrevious="+id.ToString(System.Globalization.CultureInfo.InvariantCulture)+@"";
         }
@@ -134,7 +134,7 @@ EXEC "+SysDataSP+@"_WeddingAttachment_ALL @UserFK="+MyCode.Utils.GetSessionValue
             ,string search = "")
         {
             return @"
-EXEC "+SysDataSP+@"_WeddingAttachment_ALL @UserFK="+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")+@",@SessionID="+MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")+@"
+EXEC "+SysDataSP+@"_WeddingAttachment_ALL @UserFK="+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")+@",@SessionID="+MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))+@"
 ,@search="+MyCode.Utils.valNull(search)+@" 
 ,@idNext="+id.ToString(System.Globalization.CultureInfo.InvariantCulture)+@"";
         }
@@ -147,7 +147,7 @@ EXEC "+SysDataSP+@"_WeddingAttachment_ALL @UserFK="+MyCode.Utils.GetSessionValue
         #if REPEAT // built in WeddingAttachment.2.cs
         public string Search() {
             return @"
-EXEC "+SysDataSP+@"_WeddingAttachment_ALL @UserFK="+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")+@",@SessionID="+MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+EXEC "+SysDataSP+@"_WeddingAttachment_ALL @UserFK="+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")+@",@SessionID="+MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
 + (!EntryID_1.HasValue ? "" : "\n ,@EntryID_1="+MyCode.Utils.valNull(EntryID_1.ToString(),true))
 + (!EntryID_2.HasValue ? "" : "\n ,@EntryID_2="+MyCode.Utils.valNull(EntryID_2.ToString(),true))
 + (!WeddingFK_1.HasValue ? "" : "\n ,@WeddingFK_1="+MyCode.Utils.valNull(WeddingFK_1.ToString(),true))

@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
             ,int pageNo = 1, int pageSize = 25)
         {
             return @"
-EXEC "+SysDataSP+@"_WeddingAttachmentType_ALL @UserFK="+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")+@",@SessionID="+MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")+@"
+EXEC "+SysDataSP+@"_WeddingAttachmentType_ALL @UserFK="+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")+@",@SessionID="+MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))+@"
 ,@search="+MyCode.Utils.valNull(search)+@"
 ,@pageNo="+pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)+@" ,@pageSize="+pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -78,7 +78,7 @@ EXEC "+SysDataSP+@"_WeddingAttachmentType_ALL @UserFK="+MyCode.Utils.GetSessionV
             ,string search = "")
         {
             return @"
-EXEC "+SysDataSP+@"_WeddingAttachmentType_ALL @UserFK="+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")+@",@SessionID="+MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")+@"
+EXEC "+SysDataSP+@"_WeddingAttachmentType_ALL @UserFK="+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")+@",@SessionID="+MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))+@"
 ,@search="+MyCode.Utils.valNull(search)+@" 
 ,@id="+id.ToString(System.Globalization.CultureInfo.InvariantCulture)+@"";
         }
@@ -87,7 +87,7 @@ EXEC "+SysDataSP+@"_WeddingAttachmentType_ALL @UserFK="+MyCode.Utils.GetSessionV
             ,string search = "")
         {
             return @"
-EXEC "+SysDataSP+@"_WeddingAttachmentType_ALL @UserFK="+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")+@",@SessionID="+MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")+@"
+EXEC "+SysDataSP+@"_WeddingAttachmentType_ALL @UserFK="+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")+@",@SessionID="+MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))+@"
 ,@search="+MyCode.Utils.valNull(search)+@" 
 ,@idLast="+id.ToString(System.Globalization.CultureInfo.InvariantCulture)+@"";
         }
@@ -96,7 +96,7 @@ EXEC "+SysDataSP+@"_WeddingAttachmentType_ALL @UserFK="+MyCode.Utils.GetSessionV
             ,string search = "")
         {
             return @"
-EXEC "+SysDataSP+@"_WeddingAttachmentType_ALL @UserFK="+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")+@",@SessionID="+MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")+@"
+EXEC "+SysDataSP+@"_WeddingAttachmentType_ALL @UserFK="+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")+@",@SessionID="+MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))+@"
 ,@search="+MyCode.Utils.valNull(search)+@" 
 ,@idPrevious="+id.ToString(System.Globalization.CultureInfo.InvariantCulture)+@"";
         }
@@ -105,7 +105,7 @@ EXEC "+SysDataSP+@"_WeddingAttachmentType_ALL @UserFK="+MyCode.Utils.GetSessionV
             ,string search = "")
         {
             return @"
-EXEC "+SysDataSP+@"_WeddingAttachmentType_ALL @UserFK="+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")+@",@SessionID="+MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")+@"
+EXEC "+SysDataSP+@"_WeddingAttachmentType_ALL @UserFK="+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")+@",@SessionID="+MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))+@"
 ,@search="+MyCode.Utils.valNull(search)+@" 
 ,@idNext="+id.ToString(System.Globalization.CultureInfo.InvariantCulture)+@"";
         }
@@ -129,7 +129,7 @@ EXEC "+SysDataSP+@"_WeddingAttachmentType_ALL @UserFK="+MyCode.Utils.GetSessionV
         
         public string Search() {
             return @"
-EXEC "+SysDataSP+@"_WeddingAttachmentType_ALL @UserFK="+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")+@",@SessionID="+MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+EXEC "+SysDataSP+@"_WeddingAttachmentType_ALL @UserFK="+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")+@",@SessionID="+MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
 + (!EntryID_1.HasValue ? "" : "\n ,@EntryID_1="+MyCode.Utils.valNull(EntryID_1.ToString(),true))
 + (!EntryID_2.HasValue ? "" : "\n ,@EntryID_2="+MyCode.Utils.valNull(EntryID_2.ToString(),true))
 + (WeddingAttachmentTypeName_1 == null ? "" : "\n ,@WeddingAttachmentTypeName_1="+MyCode.Utils.valNull(WeddingAttachmentTypeName_1,false))

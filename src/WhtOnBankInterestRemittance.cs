@@ -196,27 +196,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @SearchText = " + MyCode.Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @SearchText = " + MyCode.Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @SearchText = " + MyCode.Utils.valNull(search) + ", @IDFirst = " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @SearchText = " + MyCode.Utils.valNull(search) + ", @IDFirst = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @SearchText = " + MyCode.Utils.valNull(search) + ", @IDLast = " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @SearchText = " + MyCode.Utils.valNull(search) + ", @IDLast = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @SearchText = " + MyCode.Utils.valNull(search) + ", @IDPrev = " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @SearchText = " + MyCode.Utils.valNull(search) + ", @IDPrev = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @SearchText = " + MyCode.Utils.valNull(search) + ", @IDNext = " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", @SearchText = " + MyCode.Utils.valNull(search) + ", @IDNext = " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endregion Static Methods
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.

@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
         {
             return ""
             + "EXEC " + SysDataSP + " @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-            + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
+            + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
             + (this.EntryID_1 == null ? "" : ", @EntryID1 = " + Utils.valNull(this.EntryID_1.ToString(), true))
             + (this.EntryID_2 == null ? "" : ", @EntryID2 = " + Utils.valNull(this.EntryID_2.ToString(), true))
             + (this.WhtOnBankInterestFK_1 == null ? "" : ", @WhtOnBankInterestFK1 = " + Utils.valNull(this.WhtOnBankInterestFK_1.ToString(), true))

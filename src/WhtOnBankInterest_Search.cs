@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
         {
             return ""
             + "EXEC " + SysDataSP + " @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-            + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
+            + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
             + (this.EntryID_1 == null ? "" : ", @EntryID1 = " + Utils.valNull(this.EntryID_1.ToString(), true))
             + (this.EntryID_2 == null ? "" : ", @EntryID2 = " + Utils.valNull(this.EntryID_2.ToString(), true))
             + (this.WhtDeductionFK_1 == null ? "" : ", @WhtDeductionFK1 = " + Utils.valNull(this.WhtDeductionFK_1.ToString(), true))

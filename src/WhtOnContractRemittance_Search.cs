@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 
-			return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.GetSessionValue(Sessions.SessionID, "1")}, 'WhtOnContractRemittance_BrowseSearch', @EntryID_1={Utils.valNull(EntryID_1.ToString(), true)}
+			return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}, 'WhtOnContractRemittance_BrowseSearch', @EntryID_1={Utils.valNull(EntryID_1.ToString(), true)}
 , @EntryID_2={Utils.valNull(EntryID_2.ToString(), true)}
 , @WhtOnContractFK_1={Utils.valNull(WhtOnContractFK_1.ToString(), true)}
 , @WhtOnContractFK_2={Utils.valNull(WhtOnContractFK_2.ToString(), true)}

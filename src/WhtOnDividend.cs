@@ -191,28 +191,28 @@ namespace ErpWeb.Services.Models
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.GetSessionValue(Sessions.SessionID, "1")}, 'WhtOnDividend_BrowseSearch', @Search={Utils.valNull(search)}, @PageNo={pageNo.ToString(CultureInfo.InvariantCulture)}, @PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
+			return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}, 'WhtOnDividend_BrowseSearch', @Search={Utils.valNull(search)}, @PageNo={pageNo.ToString(CultureInfo.InvariantCulture)}, @PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
 		}
 
 		public static string RowFirst(int id, string search = "")
 		{
-			return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.GetSessionValue(Sessions.SessionID, "1")}, 'WhtOnDividend_BrowseSearch', @Search={Utils.valNull(search)}, @ToFirst={id.ToString(CultureInfo.InvariantCulture)}";
+			return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}, 'WhtOnDividend_BrowseSearch', @Search={Utils.valNull(search)}, @ToFirst={id.ToString(CultureInfo.InvariantCulture)}";
 
 		}
 		public static string RowLast(int id, string search = "")
 		{
-			return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.GetSessionValue(Sessions.SessionID, "1")}, 'WhtOnDividend_BrowseSearch', @Search={Utils.valNull(search)}, @ToLast={id.ToString(CultureInfo.InvariantCulture)}";
+			return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}, 'WhtOnDividend_BrowseSearch', @Search={Utils.valNull(search)}, @ToLast={id.ToString(CultureInfo.InvariantCulture)}";
 
 		}
 
 		public static string RowPrevious(int id, string search = "")
 		{
-			return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.GetSessionValue(Sessions.SessionID, "1")}, 'WhtOnDividend_BrowseSearch', @Search={Utils.valNull(search)}, @ToPrevious={id.ToString(CultureInfo.InvariantCulture)}";
+			return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}, 'WhtOnDividend_BrowseSearch', @Search={Utils.valNull(search)}, @ToPrevious={id.ToString(CultureInfo.InvariantCulture)}";
 
 		}
 		public static string RowNext(int id, string search = "")
 		{
-			return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.GetSessionValue(Sessions.SessionID, "1")}, 'WhtOnDividend_BrowseSearch', @Search={Utils.valNull(search)}, @ToNext={id.ToString(CultureInfo.InvariantCulture)}";
+			return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}, 'WhtOnDividend_BrowseSearch', @Search={Utils.valNull(search)}, @ToNext={id.ToString(CultureInfo.InvariantCulture)}";
 		}
 
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.

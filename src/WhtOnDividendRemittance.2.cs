@@ -29,25 +29,25 @@ namespace ErpWeb.Services.Models
         #endregion
 
         #if REPEAT // built in WhtOnDividendRemittance.cs
-        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => $"Exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.GetSessionValue(Sessions.SessionID, "1")}, WhtOnDividendRemittance, null, {Utils.valNull(search)}, {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => $"Exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}, WhtOnDividendRemittance, null, {Utils.valNull(search)}, {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         #endif
 
         #if REPEAT // built in WhtOnDividendRemittance.cs
-        public static string RowFirst(int id, string search = "") => $"Exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.GetSessionValue(Sessions.SessionID, "1")}, WhtOnDividendRemittance, null, null, {Utils.valNull(search)}, null, null, 'first|{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}'";
+        public static string RowFirst(int id, string search = "") => $"Exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}, WhtOnDividendRemittance, null, null, {Utils.valNull(search)}, null, null, 'first|{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}'";
         #endif
 
 
 
         #if REPEAT // built in WhtOnDividendRemittance.cs
-        public static string RowLast(int id, string search = "") => $"Exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.GetSessionValue(Sessions.SessionID, "1")}, WhtOnDividendRemittance, null, null, {Utils.valNull(search)}, null, null, 'last|{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}'";
+        public static string RowLast(int id, string search = "") => $"Exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}, WhtOnDividendRemittance, null, null, {Utils.valNull(search)}, null, null, 'last|{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}'";
         #endif
 
         #if REPEAT // built in WhtOnDividendRemittance.cs
-        public static string RowPrevious(int id, string search = "") => $"Exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.GetSessionValue(Sessions.SessionID, "1")}, WhtOnDividendRemittance, null, null, {Utils.valNull(search)}, null, null, 'previous|{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}'";
+        public static string RowPrevious(int id, string search = "") => $"Exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}, WhtOnDividendRemittance, null, null, {Utils.valNull(search)}, null, null, 'previous|{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}'";
         #endif
 
         #if REPEAT // built in WhtOnDividendRemittance.cs
-        public static string RowNext(int id, string search = "") => $"Exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.GetSessionValue(Sessions.SessionID, "1")}, WhtOnDividendRemittance, null, null, {Utils.valNull(search)}, null, null, 'next|{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}'";
+        public static string RowNext(int id, string search = "") => $"Exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}, WhtOnDividendRemittance, null, null, {Utils.valNull(search)}, null, null, 'next|{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}'";
         #endif
 
 

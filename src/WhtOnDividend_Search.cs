@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 
-			return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.GetSessionValue(Sessions.SessionID, "1")}, 'WhtOnDividend_BrowseSearch', @EntryID_1={Utils.valNull(EntryID_1.ToString(), true)}
+			return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))}, 'WhtOnDividend_BrowseSearch', @EntryID_1={Utils.valNull(EntryID_1.ToString(), true)}
 , @EntryID_2={Utils.valNull(EntryID_2.ToString(), true)}
 , @WhtDeductionFK_1={Utils.valNull(WhtDeductionFK_1.ToString(), true)}
 , @WhtDeductionFK_2={Utils.valNull(WhtDeductionFK_2.ToString(), true)}

@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
                            + SysDataSP + " "
                            + "'Search', "
                            + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-                           + ", @Session=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                           + ", @Session=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                            + (EntryID_1 == null ? "": ", @EntryID_1="  + Utils.valNull(EntryID_1.ToString(),true))
                            + (EntryID_2 == null ? "": ", @EntryID_2="  + Utils.valNull(EntryID_2.ToString(),true))
                            + (WhtOnRentFK_1 == null ? "": ", @WhtOnRentFK_1="  + Utils.valNull(WhtOnRentFK_1.ToString(),true))

@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
 		{
 			var q = "EXEC " + SysDataSP + " " +
 				Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
-				Utils.GetSessionValue(Sessions.SessionID, "1") +", " +
+				Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +", " +
 			Utils.valNull(search) +", " +
 			pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +
 			pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
 		{
 			var q = "EXEC " + SysDataSP + " " +
 				Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
-				Utils.GetSessionValue(Sessions.SessionID, "1") +", " +
+				Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +", " +
 			Utils.valNull(search) +", 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			return q;
 		}
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 		{
 			var q = "EXEC " + SysDataSP + " " +
 				Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
-				Utils.GetSessionValue(Sessions.SessionID, "1") +", " +
+				Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +", " +
 			Utils.valNull(search) +", 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			return q;
 		}
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
 		{
 			var q = "EXEC " + SysDataSP + " " +
 				Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
-				Utils.GetSessionValue(Sessions.SessionID, "1") +", " +
+				Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +", " +
 			Utils.valNull(search) +", 2, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			return q;
 		}
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
 		{
 			var q = "EXEC " + SysDataSP + " " +
 				Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
-				Utils.GetSessionValue(Sessions.SessionID, "1") +", " +
+				Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +", " +
 			Utils.valNull(search) +", 3, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			return q;
 		}
@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
 		{
 			var q = "EXEC " + SysDataSP + " " +
 				Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
-				Utils.GetSessionValue(Sessions.SessionID, "1") +
+				Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +
 			", " + Utils.valNull(EntryID_1?.ToString(), true) +
 			", " + Utils.valNull(EntryID_2?.ToString(), true) +
 			", " + Utils.valNull(WhtTypeFK_1?.ToString(), true) +

@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 		{
 			var q = "EXEC " + SysDataSP + " " +
 				Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
-				Utils.GetSessionValue(Sessions.SessionID, "1") +", " +
+				Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +", " +
 			Utils.valNull(search) +", " +
 			pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +
 			pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
 		{
 			var q = "EXEC " + SysDataSP + " " +
 				Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
-				Utils.GetSessionValue(Sessions.SessionID, "1") +", " +
+				Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +", " +
 			Utils.valNull(search) +", 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			return q;
 		}
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
 		{
 			var q = "EXEC " + SysDataSP + " " +
 				Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
-				Utils.GetSessionValue(Sessions.SessionID, "1") +", " +
+				Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +", " +
 			Utils.valNull(search) +", 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			return q;
 		}
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
 		{
 			var q = "EXEC " + SysDataSP + " " +
 				Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
-				Utils.GetSessionValue(Sessions.SessionID, "1") +", " +
+				Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +", " +
 			Utils.valNull(search) +", 2, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			return q;
 		}
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
 		{
 			var q = "EXEC " + SysDataSP + " " +
 				Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
-				Utils.GetSessionValue(Sessions.SessionID, "1") +", " +
+				Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +", " +
 			Utils.valNull(search) +", 3, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			return q;
 		}
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
 		{
 			var q = "EXEC " + SysDataSP + " " +
 				Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " +
-				Utils.GetSessionValue(Sessions.SessionID, "1") +
+				Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +
 			", " + Utils.valNull(EntryID_1?.ToString(), true) +
 			", " + Utils.valNull(EntryID_2?.ToString(), true) +
 			", " + Utils.valNull(WhtTypeName_1, false);

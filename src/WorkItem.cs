@@ -117,27 +117,27 @@ namespace ErpWeb.Services.Models
         
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", " + Utils.valNull(search) + ", '" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "', '" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " + Utils.valNull(search) + ", '" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "', '" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", " + Utils.valNull(search) + ", 'first', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " + Utils.valNull(search) + ", 'first', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", " + Utils.valNull(search) + ", 'last', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " + Utils.valNull(search) + ", 'last', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", " + Utils.valNull(search) + ", 'previous', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " + Utils.valNull(search) + ", 'previous', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", " + Utils.valNull(search) + ", 'next', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " + Utils.valNull(search) + ", 'next', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.

@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
                 "use [ErpSql01];" +
                 SysDataSP +
                 " @UserBranchesPKs=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "" +
-                " ,@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + "" +
+                " ,@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + "" +
                     (EntryID_1.HasValue ? " ,@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) + "" : "") +
                     (EntryID_2.HasValue ? " ,@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) + "" : "") +
                     (WsAccessAuthorizationTokenFK_1.HasValue ? " ,@WsAccessAuthorizationTokenFK_1=" + Utils.valNull(WsAccessAuthorizationTokenFK_1.ToString(), true) + "" : "") +

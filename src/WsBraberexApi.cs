@@ -153,35 +153,35 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in WsBraberexApi.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "[" + SysDataSP +"]" + " 'All'" + ",@UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID= " + Utils.GetSessionValue(Sessions.SessionID, "1") + ",@EntryID= " + Utils.valNull(search) + ",@EntryID1= " + pageNo.ToString(CultureInfo.InvariantCulture) + ",@EntryID2= " + pageSize.ToString(CultureInfo.InvariantCulture);
+			return "[" + SysDataSP +"]" + " 'All'" + ",@UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID= " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ",@EntryID= " + Utils.valNull(search) + ",@EntryID1= " + pageNo.ToString(CultureInfo.InvariantCulture) + ",@EntryID2= " + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in WsBraberexApi.2.cs
 		public static string RowFirst(int id, string search = "")
 		{
-			return "[" + SysDataSP +"]" + " 'All'" + ",@UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID= " + Utils.GetSessionValue(Sessions.SessionID, "1") + ",@EntryID= " + Utils.valNull(search) + ",@EntryID1=" + id.ToString(CultureInfo.InvariantCulture);
+			return "[" + SysDataSP +"]" + " 'All'" + ",@UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID= " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ",@EntryID= " + Utils.valNull(search) + ",@EntryID1=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in WsBraberexApi.2.cs
 		public static string RowLast(int id, string search = "")
 		{
-			return "[" + SysDataSP +"]" + " 'All'" + ",@UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID= " + Utils.GetSessionValue(Sessions.SessionID, "1") + ",@EntryID= " + Utils.valNull(search) + ",@EntryID2=" + id.ToString(CultureInfo.InvariantCulture);
+			return "[" + SysDataSP +"]" + " 'All'" + ",@UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID= " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ",@EntryID= " + Utils.valNull(search) + ",@EntryID2=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in WsBraberexApi.2.cs
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "[" + SysDataSP +"]" + " 'All'" + ",@UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID= " + Utils.GetSessionValue(Sessions.SessionID, "1") + ",@EntryID= " + Utils.valNull(search) + ",@EntryID1=" + id.ToString(CultureInfo.InvariantCulture);
+			return "[" + SysDataSP +"]" + " 'All'" + ",@UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID= " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ",@EntryID= " + Utils.valNull(search) + ",@EntryID1=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in WsBraberexApi.2.cs
 		public static string RowNext(int id, string search = "")
 		{
-			return "[" + SysDataSP +"]" + " 'All'" + ",@UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID= " + Utils.GetSessionValue(Sessions.SessionID, "1") + ",@EntryID= " + Utils.valNull(search) + ",@EntryID2=" + id.ToString(CultureInfo.InvariantCulture);
+			return "[" + SysDataSP +"]" + " 'All'" + ",@UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID= " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ",@EntryID= " + Utils.valNull(search) + ",@EntryID2=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 	}

@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
         {
             //NB: Paged dataset
             return $"exec {SysDataSP} " + 
-                $" @UserEntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")} " +
+                $" @UserEntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionID={MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))} " +
                 $" , @Search={MyCode.Utils.valNull(search)} " +
                 $" , @pageNo={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)} " +
                 $" , @pageSize={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return $"exec {SysDataSP} " + 
-                $" @UserEntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")} " +
+                $" @UserEntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionID={MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))} " +
                 $" , @Search={MyCode.Utils.valNull(search)} " +
                 $" , @Navigator=1 " +
                 $" , @EntryID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return $"exec {SysDataSP} " + 
-                $" @UserEntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")} " +
+                $" @UserEntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionID={MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))} " +
                 $" , @Search={MyCode.Utils.valNull(search)} " +
                 $" , @Navigator=2 " +
                 $" ,@EntryID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return $"exec {SysDataSP} " + 
-                $" @UserEntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")} " +
+                $" @UserEntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionID={MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))} " +
                 $" , @Search={MyCode.Utils.valNull(search)}" +
                 $" , @Navigator=3 " +
                 $" , @EntryID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return $"exec {SysDataSP} " + 
-                $" @UserEntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")} " +
+                $" @UserEntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, @SessionID={MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))} " +
                 $" , @Search={MyCode.Utils.valNull(search)} " +
                 $" , @Navigator=4 " +
                 $" , @EntryID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";

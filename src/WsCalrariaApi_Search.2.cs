@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " " +
                  " @UserIDWeb=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                               ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                               ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 (EntryID_1 == null ? "" : ",@EntryID_1=" +  Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : ",@EntryID_2=" +  Utils.valNull(EntryID_2.ToString(), true)) +
                 (FunctionName_1 == null ? "" : ",@FunctionName_1=" +  Utils.valNull(FunctionName_1, false)) +

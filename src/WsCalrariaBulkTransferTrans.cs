@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         + " exec " + ErpWeb.Services.Models.WsCalrariaBulkTransferTrans.SysDataSP
         + " @EntryType = 'WsCalrariaBulkTransferTrans'"
         + " ,@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-        + " ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
+        + " ,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
         + " ,@Search = " + Utils.valNull(search)
         + " ,@PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
         + " ,@PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
         + " exec " + ErpWeb.Services.Models.WsCalrariaBulkTransferTrans.SysDataSP
         + " @EntryType = 'WsCalrariaBulkTransferTrans'"
         + " ,@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-        + " ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
+        + " ,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
         + " ,@Search = " + Utils.valNull(search)
         + " ,@Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
         + "";
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
         + " exec " + ErpWeb.Services.Models.WsCalrariaBulkTransferTrans.SysDataSP
         + " @EntryType = 'WsCalrariaBulkTransferTrans'"
         + " ,@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-        + " ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
+        + " ,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
         + " ,@Search = " + Utils.valNull(search)
         + " ,@Id_Last = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
         + "";
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
         + " exec " + ErpWeb.Services.Models.WsCalrariaBulkTransferTrans.SysDataSP
         + " @EntryType = 'WsCalrariaBulkTransferTrans'"
         + " ,@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-        + " ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
+        + " ,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
         + " ,@Search = " + Utils.valNull(search)
         + " ,@Id_Previous = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
         + "";
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
         + " exec " + ErpWeb.Services.Models.WsCalrariaBulkTransferTrans.SysDataSP
         + " @EntryType = 'WsCalrariaBulkTransferTrans'"
         + " ,@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-        + " ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
+        + " ,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
         + " ,@Search = " + Utils.valNull(search)
         + " ,@Id_Next = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
         + "";

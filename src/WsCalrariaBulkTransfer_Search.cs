@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         + " exec " + this.SysDataSP
         + " @EntryType = 'WsCalrariaBulkTransfer'"
         + " ,@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-        + " ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
+        + " ,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
         + (this.EntryID_1 == null ? "" : " ,@EntryID_1 = " + Utils.valNull(this.EntryID_1.ToString(), quote: true))
         + (this.EntryID_2 == null ? "" : " ,@EntryID_2 = " + Utils.valNull(this.EntryID_2.ToString(), quote: true))
         + (this.WsCalrariaApiFK_1 == null ? "" : " ,@WsCalrariaApiFK_1 = " + Utils.valNull(this.WsCalrariaApiFK_1.ToString(), quote: true))

@@ -114,27 +114,27 @@ namespace ErpWeb.Services.Models
 
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
-      return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")  + ",@SearchMode=1,@Search=" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+      return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))  + ",@SearchMode=1,@Search=" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
     public static string RowFirst(int id, string search = "")
     {
-      return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")  + ",@SearchMode=1,@Search=" + Utils.valNull(search) + ",@AltKey=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+      return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))  + ",@SearchMode=1,@Search=" + Utils.valNull(search) + ",@AltKey=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
     public static string RowLast(int id, string search = "")
     {
-      return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")  + ",@SearchMode=1,@Search=" + Utils.valNull(search) + ",@AltKey=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+      return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))  + ",@SearchMode=1,@Search=" + Utils.valNull(search) + ",@AltKey=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
     public static string RowPrevious(int id, string search = "")
     {
-      return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")  + ",@SearchMode=1,@Search=" + Utils.valNull(search) + ",@AltKey=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+      return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))  + ",@SearchMode=1,@Search=" + Utils.valNull(search) + ",@AltKey=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
     public static string RowNext(int id, string search = "")
     {
-      return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")  + ",@SearchMode=1,@Search=" + Utils.valNull(search) + ",@AltKey=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+      return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))  + ",@SearchMode=1,@Search=" + Utils.valNull(search) + ",@AltKey=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
   }

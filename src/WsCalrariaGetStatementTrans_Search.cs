@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
         {
             return "execute " + this.SysDataSP
 				+ " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "")
-				+ ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "")
+				+ ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))
 				+ ", @Type = 'WsCalrariaGetStatementTrans'"
 				+ (this.EntryID_1==null ? "" : ", @EntryID_1 = " + Utils.valNull(this.EntryID_1.ToString(), true))
 				+ (this.EntryID_2==null ? "" : ", @EntryID_2 = " + Utils.valNull(this.EntryID_2.ToString(), true))

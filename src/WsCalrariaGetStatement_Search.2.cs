@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 		    string Result = "";
             
             Result = "Exec " + SysDataSP + " @CallerEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-            + " ,@SessionEntryID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1");
+            + " ,@SessionEntryID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1"));
             
             Result += EntryID_1.HasValue ? ", @EntryID_1= " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "";
             Result += !EntryID_2.HasValue ? "" : ", @EntryID_2= " + MyCode.Utils.valNull(EntryID_2.ToString(), true);

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
     {
 
       string sqlQry  ="EXEC " + this.SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") 
-      + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+      + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
       + (EntryID_1 == null ? "" : ",@EntryID_1=" +  Utils.valNull(EntryID_1.ToString(), true))
       + (EntryID_2 == null ? "" : ",@EntryID_2=" +  Utils.valNull(EntryID_2.ToString(), true))
       + (WsCalrariaApiFK_1 == null ? "" : ",@WsCalrariaApiFK_1=" +  Utils.valNull(WsCalrariaApiFK_1.ToString(), true))

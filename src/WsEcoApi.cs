@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "Exec " + SysDataSP + " "
                     + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
-                    + Utils.GetSessionValue(Sessions.SessionID, "0")
+                    + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                     + ", @Search = " + Utils.valNull(search)
 					+ ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "Exec " + SysDataSP + " "
                     + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
-                    + Utils.GetSessionValue(Sessions.SessionID, "0")
+                    + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                     + ", @Search = " + Utils.valNull(search) 
 					+ ", @Action = N'First', @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "Exec " + SysDataSP + " "
                     + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
-                    + Utils.GetSessionValue(Sessions.SessionID, "0")
+                    + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                     + ", @Search = " + Utils.valNull(search) 
 					+ ", @Action = N'Last', @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "Exec " + SysDataSP + " "
                     + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
-                    + Utils.GetSessionValue(Sessions.SessionID, "0")
+                    + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                     + ", @Search = " + Utils.valNull(search) 
 					+ ", @Action = N'Previous', @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "Exec " + SysDataSP + " "
                     + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
-                    + Utils.GetSessionValue(Sessions.SessionID, "0")
+                    + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                     + ", @Search = " + Utils.valNull(search) 
 					+ ", @Action = N'Next', @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}

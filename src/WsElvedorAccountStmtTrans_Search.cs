@@ -326,7 +326,7 @@ namespace ErpWeb.Services.Models
             string result = "Exec "
                 + this.SysDataSP
                 + $" @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}"
-                + $",@WsEntityFK={Utils.GetSessionValue(Sessions.SessionID, "0")}"
+                + $",@WsEntityFK={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}"
                 + (EntryID_1.HasValue ? ",@EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true) : "")
                 + (EntryID_2.HasValue ? ",@EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true) : "")
                 + (WsElvedorAccountStmtFK_1.HasValue ? ",@WsElvedorAccountStmtFK_1=" + Utils.valNull(this.WsElvedorAccountStmtFK_1.ToString(), true) : "")

@@ -71,25 +71,25 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "execute " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") + ", @Type = '" + "WsElvedorPayApi" + "', @Search = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString("0", System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString("0", System.Globalization.CultureInfo.InvariantCulture);
+            return "execute " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ", @Type = '" + "WsElvedorPayApi" + "', @Search = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString("0", System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString("0", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         //-- paging
         public static string RowFirst(int id, string search = "")
         {
-            return "execute " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") + ", @Type = '" + "WsElvedorPayApi" + "', @Search = " + Utils.valNull(search) + ", @entryid= " + id.ToString("0", System.Globalization.CultureInfo.InvariantCulture);
+            return "execute " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ", @Type = '" + "WsElvedorPayApi" + "', @Search = " + Utils.valNull(search) + ", @entryid= " + id.ToString("0", System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "execute " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") + ", @Type = '" + "WsElvedorPayApi" + "', @Search = " + Utils.valNull(search) + ", @entryid= " + id.ToString("0", System.Globalization.CultureInfo.InvariantCulture);
+            return "execute " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ", @Type = '" + "WsElvedorPayApi" + "', @Search = " + Utils.valNull(search) + ", @entryid= " + id.ToString("0", System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "execute " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") + ", @Type = '" + "WsElvedorPayApi" + "', @Search = " + Utils.valNull(search) + ", @entryid= " + id.ToString("0", System.Globalization.CultureInfo.InvariantCulture);
+            return "execute " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ", @Type = '" + "WsElvedorPayApi" + "', @Search = " + Utils.valNull(search) + ", @entryid= " + id.ToString("0", System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "execute " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") + ", @Type = '" + "WsElvedorPayApi" + "', @Search = " + Utils.valNull(search) + ", @entryid= " + id.ToString("0", System.Globalization.CultureInfo.InvariantCulture);
+            return "execute " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ", @Type = '" + "WsElvedorPayApi" + "', @Search = " + Utils.valNull(search) + ", @entryid= " + id.ToString("0", System.Globalization.CultureInfo.InvariantCulture);
         }
     }
 }

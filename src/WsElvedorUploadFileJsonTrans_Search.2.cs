@@ -648,7 +648,7 @@ namespace ErpWeb.Services.Models {
 	
 			#if REPEAT // built in WsElvedorUploadFileJsonTrans_Search.cs
 			public string Search() {
-				string sqlStmt = @"RPT." + new SqlCommandBuilder().QuoteIdentifier(SysDataSP) + @" 'SEARCH', " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + @""
+				string sqlStmt = @"RPT." + new SqlCommandBuilder().QuoteIdentifier(SysDataSP) + @" 'SEARCH', " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + @""
 
 				#region " Setup sql queries "
 					+ (EntryID_1!=null ? ", @EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") 

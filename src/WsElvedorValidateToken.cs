@@ -193,31 +193,31 @@ namespace ErpWeb.Services.Models
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return $"EXEC {WsElvedorValidateToken.SysDataSP}ALL " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1")+ ","+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"1")+ ","+$"{Utils.valNull(search)},"
+			return $"EXEC {WsElvedorValidateToken.SysDataSP}ALL " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1")+ ","+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"1"))+ ","+$"{Utils.valNull(search)},"
 							+ pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ","+ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowFirst(int id, string search = "")
 		{
-			return $"EXEC {WsElvedorValidateToken.SysDataSP}ROW_FIRST " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1")+ ","+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"1")+ ","+$"{Utils.valNull(search)}," 
+			return $"EXEC {WsElvedorValidateToken.SysDataSP}ROW_FIRST " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1")+ ","+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"1"))+ ","+$"{Utils.valNull(search)}," 
 			                             + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowLast(int id, string search = "")
 		{
-			return $"EXEC {WsElvedorValidateToken.SysDataSP}ROW_LAST " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1")+ ","+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"1")+ ","+$"{Utils.valNull(search)}," 
+			return $"EXEC {WsElvedorValidateToken.SysDataSP}ROW_LAST " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1")+ ","+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"1"))+ ","+$"{Utils.valNull(search)}," 
 			                             + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowPrevious(int id, string search = "")
 		{
-			return $"EXEC {WsElvedorValidateToken.SysDataSP}ROW_PREVIOUS " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1")+ ","+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"1")+ ","+$"{Utils.valNull(search)}," 
+			return $"EXEC {WsElvedorValidateToken.SysDataSP}ROW_PREVIOUS " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1")+ ","+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"1"))+ ","+$"{Utils.valNull(search)}," 
 			                             + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowNext(int id, string search = "")
 		{
-			return $"EXEC {WsElvedorValidateToken.SysDataSP}ROW_NEXT " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1")+ ","+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"1")+ ","+$"{Utils.valNull(search)}," 
+			return $"EXEC {WsElvedorValidateToken.SysDataSP}ROW_NEXT " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1")+ ","+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"1"))+ ","+$"{Utils.valNull(search)}," 
 			                             + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		

@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
 	    #if REPEAT // built in WsElvedorValidateToken_Search.2.cs
 	    public string Search()
 	    {
-	        string sqlExec = $"EXEC {SysDataSP}SEARCH " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1")+ ","+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"1")
+	        string sqlExec = $"EXEC {SysDataSP}SEARCH " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1")+ ","+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"1"))
         		+ (this.EntryID_1 == null ? "" : ","+Utils.valNull(this.EntryID_1.ToString(),true))
         		+ (this.EntryID_2 == null ? "" : ","+ Utils.valNull(this.EntryID_2.ToString(),true))
         		+ (this.WsElvedorApiFK_1 == null ? "" : ","+Utils.valNull(this.WsElvedorApiFK_1.ToString(),true))

@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
         {
               return "EXEC " + SysDataSP 
               + " @EntryID="+ Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ""
-              + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ""
+              + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ""
               + ", @Search=" + Utils.valNull(search) + ""
               + ", @PageNo=" + pageNo.ToString( System.Globalization.CultureInfo.InvariantCulture) + ""
               + ", @PageSize=" + pageSize.ToString( System.Globalization.CultureInfo.InvariantCulture);
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
         {
               return "EXEC " + SysDataSP 
               + " @EntryID="+ Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ""
-              + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ""
+              + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ""
               + ", @Search=" + Utils.valNull(search) + ""
               + ", @First_PK_Value=" + id.ToString( System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
         {
               return "EXEC " + SysDataSP 
               + " @EntryID="+ Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ""
-              + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ""
+              + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ""
               + ", @Search=" + Utils.valNull(search) + ""
               + ", @Last_PK_Value=" + id.ToString( System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
         {
               return "EXEC " + SysDataSP 
               + " @EntryID="+ Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ""
-              + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ""
+              + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ""
               + ", @Search=" + Utils.valNull(search) + ""
               + ", @Previous_PK_Value=" + id.ToString( System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
         {
               return "EXEC " + SysDataSP 
               + " @EntryID="+ Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ""
-              + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ""
+              + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ""
               + ", @Search=" + Utils.valNull(search) + ""
               + ", @Next_PK_Value=" + id.ToString( System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -256,7 +256,7 @@ namespace ErpWeb.Services.Models
         {
               return "EXEC " + SysDataSP 
               + " @EntryID="+ Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ""
-              + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+              + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
               + "" + (!EntryID_1.HasValue ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) + "" )
               + "" + (!EntryID_2.HasValue ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) + "" )
               + "" + (!WsFidelityApiFK_1.HasValue ? "" : ", @WsFidelityApiFK_1=" + Utils.valNull(WsFidelityApiFK_1.ToString(), true) + "" )

@@ -77,27 +77,27 @@ namespace ErpWeb.Services.Models
         #region SQL Static Helper Methods
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + " @Mode = 'ALL', @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", @__Search = " + MyCode.Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @Mode = 'ALL', @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @__Search = " + MyCode.Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @Mode = 'Row-First', @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", @__Search = " + MyCode.Utils.valNull(search) + ", @FilterEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @Mode = 'Row-First', @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @__Search = " + MyCode.Utils.valNull(search) + ", @FilterEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @Mode = 'Row-Last', @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", @__Search = " + MyCode.Utils.valNull(search) + ", @FilterEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @Mode = 'Row-Last', @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @__Search = " + MyCode.Utils.valNull(search) + ", @FilterEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @Mode = 'Row-Previous', @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", @__Search = " + MyCode.Utils.valNull(search) + ", @FilterEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @Mode = 'Row-Previous', @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @__Search = " + MyCode.Utils.valNull(search) + ", @FilterEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @Mode = 'Row-Next', @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ", @__Search = " + MyCode.Utils.valNull(search) + ", @FilterEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @Mode = 'Row-Next', @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @__Search = " + MyCode.Utils.valNull(search) + ", @FilterEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion SQL Static Helper Methods
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in WsFidelityGetStatementTrans_Search.cs
         public string Search()
         {
-            return "exec " + SysDataSP + " @Mode = 'ALL', @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") +
+            return "exec " + SysDataSP + " @Mode = 'ALL', @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")) +
                 (EntryID_1 == null ? "" : ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
                 (WsFidelityGetStatementFK_1 == null ? "" : ", @WsFidelityGetStatementFK_1 = " + MyCode.Utils.valNull(WsFidelityGetStatementFK_1.ToString(), true)) +

@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "exec " + SysDataSP + " 1" + ", " + GetSessionValue(Sessions.UserEntryID, "0")
-			                                   + ", " + GetSessionValue(Sessions.SessionID, "0")
+			                                   + ", " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "0"))
 			                                   + ", N" + valNull(search)
 											   + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
 											   + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
 		public static string RowFirst(int id, string search = "")
 		{
 			return "exec " + SysDataSP + " 2" + ", " + GetSessionValue(Sessions.UserEntryID, "0")
-			                                   + ", " + GetSessionValue(Sessions.SessionID, "0")
+			                                   + ", " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "0"))
 			                                   + ", N" + valNull(search)
 											   +", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
 		public static string RowLast(int id, string search = "")
 		{
 			return "exec " + SysDataSP + " 3" + ", " + GetSessionValue(Sessions.UserEntryID, "0")
-			                                   + ", " + GetSessionValue(Sessions.SessionID, "0")
+			                                   + ", " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "0"))
 			                                   + ", N" + valNull(search)
 											   +", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "exec " + SysDataSP + " 4" + ", " + GetSessionValue(Sessions.UserEntryID, "0")
-			                                   + ", " + GetSessionValue(Sessions.SessionID, "0")
+			                                   + ", " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "0"))
 			                                   + ", N" + valNull(search)
 											   +", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
 		public static string RowNext(int id, string search = "")
 		{
 			return "exec " + SysDataSP + " 5" + ", " + GetSessionValue(Sessions.UserEntryID, "0")
-			                                   + ", " + GetSessionValue(Sessions.SessionID, "0")
+			                                   + ", " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "0"))
 			                                   + ", N" + valNull(search)
 											   +", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}

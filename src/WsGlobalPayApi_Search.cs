@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 		{
 			var result = "exec " + SysDataSP + " 9"
 			                     + ", " + GetSessionValue(Sessions.UserEntryID, "0")
-			                     + ", " + GetSessionValue(Sessions.SessionID, "0")
+			                     + ", " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "0"))
 			                     +(EntryID_1 == null ? "" : ", " + valNull(EntryID_1.ToString(), true))
 			                     +(EntryID_2 == null ? "" : ", " + valNull(EntryID_2.ToString(), true))
 			                     +(FunctionName_1 == null ? "" : ", " + valNull(FunctionName_1, false))

@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
 
         public string Search() { return ("EXEC " + SysDataSP) + " 0 ,"
                     + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-                    + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                    + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                     + ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1?.ToString(), true)
                     + ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2?.ToString(), true)
                     + ", " + ErpWeb.Services.MyCode.Utils.valNull(WsHeritageAuthorizationTokenFK_1?.ToString(), true)

@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 			return("" +
 				"EXEC " + SysDataSP + " " +
 				Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " +
-				Utils.GetSessionValue(Sessions.SessionID, "") + ", " +
+				Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ", " +
 				Utils.valNull(search) + ", " +
 				"'List', " +
 				"" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
 			return("" +
 				"EXEC " + SysDataSP + " " +
 				Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " +
-				Utils.GetSessionValue(Sessions.SessionID, "") + ", " +
+				Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ", " +
 				Utils.valNull(search) + ", " +
 				"'First', " +
 				"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
 			return("" +
 				"EXEC " + SysDataSP + " " +
 				Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " +
-				Utils.GetSessionValue(Sessions.SessionID, "") + ", " +
+				Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ", " +
 				Utils.valNull(search) + ", " +
 				"'Last', " +
 				"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
 			return("" +
 				"EXEC " + SysDataSP + " " +
 				Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " +
-				Utils.GetSessionValue(Sessions.SessionID, "") + ", " +
+				Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ", " +
 				Utils.valNull(search) + ", " +
 				"'Previous', " +
 				"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
 			return("" +
 				"EXEC " + SysDataSP + " " +
 				Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " +
-				Utils.GetSessionValue(Sessions.SessionID, "") + ", " +
+				Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ", " +
 				Utils.valNull(search) + ", " +
 				"'Next', " +
 				"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
@@ -278,7 +278,7 @@ namespace ErpWeb.Services.Models
 			{
 				return("EXEC " + SysDataSP + " " +
 				Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " +
-				Utils.GetSessionValue(Sessions.SessionID, "") +
+				Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) +
 				 (EntryID_1.HasValue? (", @EntryID=" + Utils.valNull(EntryID_1.ToString(), true)) :"") +
 				 (EntryID_2.HasValue? (", @EntryID2=" + Utils.valNull(EntryID_2.ToString(), true)) :"") +
 				 (FunctionName_1 == null? "": (", @FunctionName=" + Utils.valNull(FunctionName_1, false))) +

@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
     public string Search(){
       return " exec " + SysDataSP + " N'Search', " +
       "@UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"-1") +
-      ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID,"-1") +
+      ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID,"-1")) +
     ((EntryID_1 == null)?"": ",@EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
     ((EntryID_2 == null)?"": ",@EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
     ((FunctionName_1 == null)?"": ",@FunctionName_1 = " + MyCode.Utils.valNull(FunctionName_1, false)) +

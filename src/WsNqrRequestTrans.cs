@@ -133,16 +133,16 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " 1,"
                 + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ","
-                + Utils.GetSessionValue(Sessions.SessionID, "1") + ","
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ","
                 + Utils.valNull(search) + ","
                 + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ","
                 + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         #if REPEAT // built in WsNqrRequestTrans.2.cs
-        public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " 1," + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + Utils.GetSessionValue(Sessions.SessionID, "1") + "," + Utils.valNull(search) + ",0," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-        public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " 1," + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + Utils.GetSessionValue(Sessions.SessionID, "1") + "," + Utils.valNull(search) + ",-1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-        public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " 1," + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + Utils.GetSessionValue(Sessions.SessionID, "1") + "," + Utils.valNull(search) + ",-2," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-        public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " 1," + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + Utils.GetSessionValue(Sessions.SessionID, "1") + "," + Utils.valNull(search) + ",1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " 1," + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + "," + Utils.valNull(search) + ",0," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " 1," + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + "," + Utils.valNull(search) + ",-1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " 1," + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + "," + Utils.valNull(search) + ",-2," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " 1," + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + "," + Utils.valNull(search) + ",1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endif
     }
 
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " 1,"
             + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ","
-            + Utils.GetSessionValue(Sessions.SessionID, "1") +
+            + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +
             (EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
             (EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
             (WsNqrRequestFK_1 == null ? "" : ", @WsNqrRequestFK_1=" + Utils.valNull(WsNqrRequestFK_1.ToString(), true)) +

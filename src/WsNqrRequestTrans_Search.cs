@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP
             +" "+ Utils.GetSessionValue(Sessions.UserEntryID,"0")
-            +", "+ Utils.GetSessionValue(Sessions.SessionID,"0")
+            +", "+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"0"))
             + "," + Utils.valNull(EntryID_1?.ToString(),true )
             + "," + Utils.valNull(EntryID_2?.ToString(),true )
             + "," + Utils.valNull(WsNqrRequestFK_1?.ToString(),true )

@@ -214,35 +214,35 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in WsNqrTransaction.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "0")} , {Utils.GetSessionValue(Sessions.SessionID, "0")} , {Utils.valNull(search)} , {pageNo.ToString(CultureInfo.InvariantCulture)} , {pageSize.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "0")} , {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))} , {Utils.valNull(search)} , {pageNo.ToString(CultureInfo.InvariantCulture)} , {pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
         #if REPEAT // built in WsNqrTransaction.cs
         public static string RowFirst(int id, string search = "")
         {
-            return $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "0")} , {Utils.GetSessionValue(Sessions.SessionID, "0")} , {Utils.valNull(search)} , {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "0")} , {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))} , {Utils.valNull(search)} , {id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
         #if REPEAT // built in WsNqrTransaction.cs
         public static string RowLast(int id, string search = "")
         {
-            return $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "0")} , {Utils.GetSessionValue(Sessions.SessionID, "0")} , {Utils.valNull(search)} , {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "0")} , {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))} , {Utils.valNull(search)} , {id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
         #if REPEAT // built in WsNqrTransaction.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "0")} , {Utils.GetSessionValue(Sessions.SessionID, "0")} , {Utils.valNull(search)} , {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "0")} , {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))} , {Utils.valNull(search)} , {id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
         #if REPEAT // built in WsNqrTransaction.cs
         public static string RowNext(int id, string search = "")
         {
-            return $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "0")} , {Utils.GetSessionValue(Sessions.SessionID, "0")} , {Utils.valNull(search)} , {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "0")} , {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))} , {Utils.valNull(search)} , {id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 

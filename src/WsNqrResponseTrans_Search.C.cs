@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
 		{
 			return " EXEC " + SysDataSP
 				 + " @p_Entry=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
-				 + ",@p_SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+				 + ",@p_SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))
 
 				 + (this.EntryID_1 == null ? "" : ",@p_EntryID_1=" + MyCode.Utils.valNull("" + EntryID_1, true))
 				 + (this.EntryID_2 == null ? "" : ",@p_EntryID_2=" + MyCode.Utils.valNull("" + EntryID_2, true))

@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
             return "sp_MoreOne " + ProcedureLiteral(SysDataSP) + 
                 ", " + GetSessionValue(Sessions.UserEntryID, "0") +
-                "," + GetSessionValue(Sessions.SessionID, "0") +
+                "," + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "0")) +
                 "," + valNull(search) +
                 "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) +
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "") {
             return "sp_MoreOne " + ProcedureLiteral(SysDataSP) + 
                 ", " + GetSessionValue(Sessions.UserEntryID, "0") +
-                "," + GetSessionValue(Sessions.SessionID, "0") +
+                "," + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "0")) +
                 "," + valNull(search) +
                 "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 "";
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "") {
             return "sp_MoreOne " + ProcedureLiteral(SysDataSP) + 
                 ", " + GetSessionValue(Sessions.UserEntryID, "0") +
-                "," + GetSessionValue(Sessions.SessionID, "0") +
+                "," + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "0")) +
                 "," + valNull(search) +
                 "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 "";
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "") {
             return "sp_MoreOne " + ProcedureLiteral(SysDataSP) + 
                 ", " + GetSessionValue(Sessions.UserEntryID, "0") +
-                "," + GetSessionValue(Sessions.SessionID, "0") +
+                "," + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "0")) +
                 "," + valNull(search) +
                 "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 "";
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "") {
             return "sp_MoreOne " + ProcedureLiteral(SysDataSP) + 
                 ", " + GetSessionValue(Sessions.UserEntryID, "0") +
-                "," + GetSessionValue(Sessions.SessionID, "0") +
+                "," + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "0")) +
                 "," + valNull(search) +
                 "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 "";
@@ -259,7 +259,7 @@ namespace ErpWeb.Services.Models
         public string Search() {
             return "sp_MoreOne " + "'" + (SysDataSP ?? "").Replace("'", "''") + "'" +
                 " " + GetSessionValue(Sessions.UserEntryID, "0") +
-                "," + GetSessionValue(Sessions.SessionID, "0") +
+                "," + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "0")) +
                 "" + (EntryID_1 == null ? "" : ",'EntryID-Equal," + valNull(EntryID_1.ToString(), true)) +
                 "" + (EntryID_2 == null ? "" : ",'EntryID-bigEqual," + valNull(EntryID_2.ToString(), true)) +
                 "" + (WsNqrResponseFK_1 == null ? "" : ",'WsNqrResponseFK-Equal," + valNull(WsNqrResponseFK_1.ToString(), true)) +

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
       return
         "Exec " + SysDataSP +
         " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") +
-        ", @UserSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
+        ", @UserSessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) +
         (EntryID_1 == null ? "" : ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
         (EntryID_2 == null ? "" : ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
         (WsRechargeAPIFK_1 == null ? "" : ", @WsRechargeAPIFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(WsRechargeAPIFK_1.ToString(), true)) +

@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
     /// <param name="pageSize">opt: The number of rows consisting of one page</param>
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
-      return "Exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + @", @sessionId=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
+      return "Exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + @", @sessionId=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) +
         @", @search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture.NumberFormat) +
       @", @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture.NumberFormat);
     }
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
     /// <param name="search">opt: String containing a custom Search for the list</param>
     public static string RowFirst(int id, string search = "")
     {
-      return "Exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + @", @sessionId=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
+      return "Exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + @", @sessionId=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) +
         @", @search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @currentId=" + id.ToString(CultureInfo.InvariantCulture.NumberFormat);
     }
     /// <summary>
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
     /// <param name="search">opt: String containing a custom Search for the list</param>
     public static string RowLast(int id, string search = "")
     {
-      return "Exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + @", @sessionId=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
+      return "Exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + @", @sessionId=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) +
         @", @search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @currentId=" + id.ToString(CultureInfo.InvariantCulture.NumberFormat);
     }
     /// <summary>
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
     /// <param name="search">opt: String containing a custom Search for the list</param>
     public static string RowPrevious(int id, string search = "")
     {
-      return "Exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + @", @sessionId=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
+      return "Exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + @", @sessionId=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) +
         @", @search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @currentId=" + id.ToString(CultureInfo.InvariantCulture.NumberFormat);
     }
     /// <summary>
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
     /// <param name="search">opt: String containing a custom Search for the list</param>
     public static string RowNext(int id, string search = "")
     {
-      return "Exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + @", @sessionId=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
+      return "Exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + @", @sessionId=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) +
         @", @search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @currentId=" + id.ToString(CultureInfo.InvariantCulture.NumberFormat);
     }
     // Columns used by the class and its callers (DTO readers, searches) that no file declared.

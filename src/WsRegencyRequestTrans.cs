@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in WsRegencyRequestTrans.2.cs
 		public static string ALL(string search="", int pageNo=1, int pageSize=25)
         {
-            return "call " + SysDataSP + " ( " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0")
+            return "call " + SysDataSP + " ( " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", '" + SqlText(search) + "'"
                 + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + " )";
@@ -221,25 +221,25 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in WsRegencyRequestTrans.2.cs
 		public static string RowFirst(int id, string search="")
         {
-            return "call " + SysDataSP + " ( " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0")
+            return "call " + SysDataSP + " ( " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", '" + SqlText(search) + "'"
                 + ", '" + 1 + "', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "' )";
         }
 		public static string RowLast(int id, string search="")
         {
-            return "call " + SysDataSP + " ( " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0")
+            return "call " + SysDataSP + " ( " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", '" + SqlText(search) + "'"
                 + ", '" + 2 + "', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "' )";
         }
 		public static string RowPrevious(int id, string search="")
         {
-            return "call " + SysDataSP + " ( " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0")
+            return "call " + SysDataSP + " ( " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", '" + SqlText(search) + "'"
                 + ", '" + 3 + "', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "' )";
         }
         public static string RowNext(int id, string search="")
         {
-            return "call " + SysDataSP + " ( " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0")
+            return "call " + SysDataSP + " ( " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ", '" + SqlText(search) + "'"
                 + ", '" + 4 + "', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "' )";
         }

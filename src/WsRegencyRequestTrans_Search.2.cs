@@ -329,7 +329,7 @@ namespace ErpWeb.Services.Models
 
                 "exec " + SysDataSP +
                 "  @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") +
-                " ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") +
+                " ,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) +
                 (EntryID_1 == null ? "" : " ,@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : " ,@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
                 (WsRegencyRequestFK_1 == null ? "" : " ,@WsRegencyRequestFK_1 = " + Utils.valNull(WsRegencyRequestFK_1.ToString(), true)) +

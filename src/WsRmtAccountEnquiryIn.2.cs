@@ -181,27 +181,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "Exec " + SysDataSP + " @EntryID=48,@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ",@Keywords=" + Utils.valNull(search) + ",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "Exec " + SysDataSP + " @EntryID=48,@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ",@Keywords=" + Utils.valNull(search) + ",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " @EntryID=48,@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ",@Keywords=" + Utils.valNull(search) + ",@last=" + id.ToString(CultureInfo.InvariantCulture);
+            return "Exec " + SysDataSP + " @EntryID=48,@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ",@Keywords=" + Utils.valNull(search) + ",@last=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " @EntryID=48,@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ",@Keywords=" + Utils.valNull(search) + ",@first=" + id.ToString(CultureInfo.InvariantCulture);
+            return "Exec " + SysDataSP + " @EntryID=48,@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ",@Keywords=" + Utils.valNull(search) + ",@first=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " @EntryID=48,@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ",@Keywords=" + Utils.valNull(search) + ",@next=" + id.ToString(CultureInfo.InvariantCulture);
+            return "Exec " + SysDataSP + " @EntryID=48,@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ",@Keywords=" + Utils.valNull(search) + ",@next=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " @EntryID=48,@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ",@Keywords=" + Utils.valNull(search) + ",@previous=" + id.ToString(CultureInfo.InvariantCulture);
+            return "Exec " + SysDataSP + " @EntryID=48,@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ",@Keywords=" + Utils.valNull(search) + ",@previous=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endregion
 
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
         public string SysDataSP { private get; set; } = "[dbo].[spReadOnlyData]";
         public string Search()
         {
-            return "Exec " + SysDataSP + " @EntryID=48,@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+            return "Exec " + SysDataSP + " @EntryID=48,@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
             + (EntryID_1.HasValue ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "")
             + (EntryID_2.HasValue ? ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "")
             + (WsRmtAccountEnquiryHdrFK_1.HasValue ? ",@WsRmtAccountEnquiryHdrFK_1=" + Utils.valNull(WsRmtAccountEnquiryHdrFK_1.ToString(), true) : "")

@@ -115,25 +115,25 @@ namespace ErpWeb.Services.Models
 		
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "EXEC " + WsRmtAddMerchantHdr.SysDataSP + " @Mode = 0, " + "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", " + "@Search = " + Utils.valNull(search) + ", " + "@PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + "@PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + WsRmtAddMerchantHdr.SysDataSP + " @Mode = 0, " + "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " + "@Search = " + Utils.valNull(search) + ", " + "@PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + "@PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowFirst(int id, string search = "")
 		{
-			return "EXEC " + WsRmtAddMerchantHdr.SysDataSP + " @Mode = 1, " + "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", " + "@Search = " + Utils.valNull(search) + ", " + "@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + WsRmtAddMerchantHdr.SysDataSP + " @Mode = 1, " + "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " + "@Search = " + Utils.valNull(search) + ", " + "@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "")
 		{
-			return "EXEC " + WsRmtAddMerchantHdr.SysDataSP + " @Mode = 2, " + "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", " + "@Search = " + Utils.valNull(search) + ", " + "@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + WsRmtAddMerchantHdr.SysDataSP + " @Mode = 2, " + "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " + "@Search = " + Utils.valNull(search) + ", " + "@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "EXEC " + WsRmtAddMerchantHdr.SysDataSP + " @Mode = 3, " + "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", " + "@Search = " + Utils.valNull(search) + ", " + "@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + WsRmtAddMerchantHdr.SysDataSP + " @Mode = 3, " + "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " + "@Search = " + Utils.valNull(search) + ", " + "@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowNext(int id, string search = "")
 		{
-			return "EXEC " + WsRmtAddMerchantHdr.SysDataSP + " @Mode = 4, " + "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ", " + "@Search = " + Utils.valNull(search) + ", " + "@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + WsRmtAddMerchantHdr.SysDataSP + " @Mode = 4, " + "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", " + "@Search = " + Utils.valNull(search) + ", " + "@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
 		public int? CreatedBy { get; set; }
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in WsRmtAddMerchantHdr_Search.cs
 		public string Search()
 		{
-			return "EXEC " + SysDataSP + " @Mode = 5, " + "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ((EntryID_1.HasValue) ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "") + ((!EntryID_2.HasValue) ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) + ((!WsRmtGatewayFunctionsFK_1.HasValue) ? "" : ", @WsRmtGatewayFunctionsFK_1 = " + Utils.valNull(WsRmtGatewayFunctionsFK_1.ToString(), true)) + ((!WsRmtGatewayFunctionsFK_2.HasValue) ? "" : ", @WsRmtGatewayFunctionsFK_2 = " + Utils.valNull(WsRmtGatewayFunctionsFK_2.ToString(), true)) + ((REQUEST_ID_1 == null) ? "" : ", @REQUEST_ID = " + Utils.valNull(REQUEST_ID_1, false)) + ((REQUEST_TS_1 == null) ? "" : ", @REQUEST_TS = " + Utils.valNull(REQUEST_TS_1, false)) + ((REQUEST_HASH_1 == null) ? "" : ", @REQUEST_HASH = " + Utils.valNull(REQUEST_HASH_1, false)) + ((SenderName_1 == null) ? "" : ", @SenderName = " + Utils.valNull(SenderName_1, false)) + ((SenderId_1 == null) ? "" : ", @SenderId = " + Utils.valNull(SenderId_1, false)) + ((!SenderFK_1.HasValue) ? "" : ", @CustomerBankAccountSenderFK = " + Utils.valNull(SenderFK_1.ToString(), true)) + ((!SenderFK_2.HasValue) ? "" : ", @CustomerBankAccountSenderFK_2 = " + Utils.valNull(SenderFK_2.ToString(), true));
+			return "EXEC " + SysDataSP + " @Mode = 5, " + "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ((EntryID_1.HasValue) ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "") + ((!EntryID_2.HasValue) ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) + ((!WsRmtGatewayFunctionsFK_1.HasValue) ? "" : ", @WsRmtGatewayFunctionsFK_1 = " + Utils.valNull(WsRmtGatewayFunctionsFK_1.ToString(), true)) + ((!WsRmtGatewayFunctionsFK_2.HasValue) ? "" : ", @WsRmtGatewayFunctionsFK_2 = " + Utils.valNull(WsRmtGatewayFunctionsFK_2.ToString(), true)) + ((REQUEST_ID_1 == null) ? "" : ", @REQUEST_ID = " + Utils.valNull(REQUEST_ID_1, false)) + ((REQUEST_TS_1 == null) ? "" : ", @REQUEST_TS = " + Utils.valNull(REQUEST_TS_1, false)) + ((REQUEST_HASH_1 == null) ? "" : ", @REQUEST_HASH = " + Utils.valNull(REQUEST_HASH_1, false)) + ((SenderName_1 == null) ? "" : ", @SenderName = " + Utils.valNull(SenderName_1, false)) + ((SenderId_1 == null) ? "" : ", @SenderId = " + Utils.valNull(SenderId_1, false)) + ((!SenderFK_1.HasValue) ? "" : ", @CustomerBankAccountSenderFK = " + Utils.valNull(SenderFK_1.ToString(), true)) + ((!SenderFK_2.HasValue) ? "" : ", @CustomerBankAccountSenderFK_2 = " + Utils.valNull(SenderFK_2.ToString(), true));
 		}
 		#endif
 	}

@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
             return "" +
                 "exec " + SysDataSP +
                 " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ", @search=" + Utils.valNull(search) + 
                 ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
             return "" +
                 "exec " + SysDataSP +
                 " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ", @search=" + Utils.valNull(search) + 
                 ", @first_id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
             return "" +
                 "exec " + SysDataSP +
                 " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ", @search=" + Utils.valNull(search) + 
                 ", @last_id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
             return "" +
                 "exec " + SysDataSP +
                 " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ", @search=" + Utils.valNull(search) + 
                 ", @previous_id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
             return "" +
                 "exec " + SysDataSP +
                 " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ", @search=" + Utils.valNull(search) + 
                 ", @next_id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

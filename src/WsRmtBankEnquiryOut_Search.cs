@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             return
                  " Exec " + SysDataSP
                 + "@UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
         + (EntryID_1.HasValue ? ",@EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
         + (EntryID_2.HasValue ? ",@EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
         + (WsRmtBankEnquiryHdrFK_1.HasValue ? ",@WsRmtBankEnquiryHdrFK_1 = " + MyCode.Utils.valNull(WsRmtBankEnquiryHdrFK_1.ToString(), true) : "")

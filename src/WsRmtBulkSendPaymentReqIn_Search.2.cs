@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + 
 	    		" @UserEntryId = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + 
-			   "/**/,@SessionId = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + 
+			   "/**/,@SessionId = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + 
                 (!EntryID_1.HasValue ? "" : "/**/,@EntryID_From = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
                 (!EntryID_2.HasValue ? "" : "/**/,@EntryID_To = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
 (!WsRmtBulkSendPaymentReqHdrFK_1.HasValue ? "" : "/**/,@WsRmtBulkSendPaymentReqHdrFK_From = " + ErpWeb.Services.MyCode.Utils.valNull(WsRmtBulkSendPaymentReqHdrFK_1.ToString(), true))+

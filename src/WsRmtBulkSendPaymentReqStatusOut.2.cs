@@ -153,23 +153,23 @@ FROM  [dbo].[tbWsRmtBulkSendPaymentReqStatusOut] WITH (NOLOCK) WHERE SysRef=SysR
 		#if REPEAT // built in WsRmtBulkSendPaymentReqStatusOut.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "execute " + SysDataSP +"  @TableName , @TableView  ,@UserKey=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " ,@SessionKey=" + Utils.GetSessionValue(Sessions.SessionID, "0") + " ,@sSearch="+ Utils.valNull(search)  + ", @iDisplayStart="+pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@iDisplayLength="+pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "execute " + SysDataSP +"  @TableName , @TableView  ,@UserKey=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " ,@SessionKey=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + " ,@sSearch="+ Utils.valNull(search)  + ", @iDisplayStart="+pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@iDisplayLength="+pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowFirst(int id,string search = "")
 		{
-			return "execute " + SysDataSP +"  @TableName , @TableView  ,@UserKey=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " ,@SessionKey=" + Utils.GetSessionValue(Sessions.SessionID, "0") + " ,@sSearch="+ Utils.valNull(search) + ", @iRowFirst=1,@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "execute " + SysDataSP +"  @TableName , @TableView  ,@UserKey=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " ,@SessionKey=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + " ,@sSearch="+ Utils.valNull(search) + ", @iRowFirst=1,@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id,string search = "")
 		{
-			return "execute " + SysDataSP +"  @TableName , @TableView  ,@UserKey=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " ,@SessionKey=" + Utils.GetSessionValue(Sessions.SessionID, "0") + " ,@sSearch="+ Utils.valNull(search) + ", @iRowLast=-1,@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "execute " + SysDataSP +"  @TableName , @TableView  ,@UserKey=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " ,@SessionKey=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + " ,@sSearch="+ Utils.valNull(search) + ", @iRowLast=-1,@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id,string search = "")
 		{
-			return "execute " + SysDataSP +"  @TableName , @TableView  ,@UserKey=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " ,@SessionKey=" + Utils.GetSessionValue(Sessions.SessionID, "0") + " ,@sSearch="+ Utils.valNull(search) + ", @iRowPrevious=-1,@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "execute " + SysDataSP +"  @TableName , @TableView  ,@UserKey=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " ,@SessionKey=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + " ,@sSearch="+ Utils.valNull(search) + ", @iRowPrevious=-1,@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id,string search = "")
 		{
-			return "execute " + SysDataSP +"  @TableName , @TableView  ,@UserKey=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " ,@SessionKey=" + Utils.GetSessionValue(Sessions.SessionID, "0") + " ,@sSearch="+ Utils.valNull(search) + ", @iRowNext=1,@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "execute " + SysDataSP +"  @TableName , @TableView  ,@UserKey=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " ,@SessionKey=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + " ,@sSearch="+ Utils.valNull(search) + ", @iRowNext=1,@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 	}

@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 		{
 		    string exp=@"exec " + SysDataSP + " "
 		+ "@UserEntryID="+ Utils.GetSessionValue(Sessions.UserEntryID, "0")+"" 
-		+ ",@SessionID="+Utils.GetSessionValue(Sessions.SessionID, "0")+""
+		+ ",@SessionID="+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))+""
 		+ (!EntryID_1.HasValue ? "" : ",@EntryID_1="+Utils.valNull(EntryID_1.ToString(), true))
 		+ (!EntryID_2.HasValue ? "" : ",@EntryID_2="+Utils.valNull(EntryID_2.ToString(), true))
 		+ (!WsRmtBulkSendPaymentReqStatusHdrFK_1.HasValue ? "" : ",@WsRmtBulkSendPaymentReqStatusHdrFK_1="+Utils.valNull(WsRmtBulkSendPaymentReqStatusHdrFK_1.ToString(), true))

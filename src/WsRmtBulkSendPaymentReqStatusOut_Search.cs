@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
 		public string SysDataSP { private get { return SPDataSys; } set { SPDataSys = value; } }
 		public string Search()
 		{
-			return "execute " + SysDataSP + "  @TableName , @TableView  ,@UserKey=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " ,@SessionKey=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+			return "execute " + SysDataSP + "  @TableName , @TableView  ,@UserKey=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " ,@SessionKey=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
 				+ (EntryID_1 == null ? "" : " ,@EntryID_1=" + Utils.valNull(EntryID_1.ToString(),true))
 				+ (EntryID_2 == null ? "" : " ,@EntryID_2=" + Utils.valNull(EntryID_2.ToString(),true))
 				+ (WsRmtBulkSendPaymentReqStatusHdrFK_1 == null ? "" : " ,@WsRmtBulkSendPaymentReqStatusHdrFK_1=" + Utils.valNull(WsRmtBulkSendPaymentReqStatusHdrFK_1.ToString(),true))

@@ -109,23 +109,23 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in WsRmtDeactivateMerchantIn.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $"exec [{SysDataSP}] 'WsRmtDeactivateMerchantIn.ALL', {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, {Utils.GetSessionValue(Sessions.SessionID, "-1")}, {Utils.valNull(search)}, {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"exec [{SysDataSP}] 'WsRmtDeactivateMerchantIn.ALL', {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))}, {Utils.valNull(search)}, {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return $"exec [{SysDataSP}] 'WsRmtDeactivateMerchantIn.RowFirst', {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, {Utils.GetSessionValue(Sessions.SessionID, "-1")}, {Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"exec [{SysDataSP}] 'WsRmtDeactivateMerchantIn.RowFirst', {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))}, {Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowLast(int id, string search = "")
         {
-            return $"exec [{SysDataSP}] 'WsRmtDeactivateMerchantIn.RowLast', {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, {Utils.GetSessionValue(Sessions.SessionID, "-1")}, {Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"exec [{SysDataSP}] 'WsRmtDeactivateMerchantIn.RowLast', {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))}, {Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return $"exec [{SysDataSP}] 'WsRmtDeactivateMerchantIn.RowPrevious', {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, {Utils.GetSessionValue(Sessions.SessionID, "-1")}, {Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"exec [{SysDataSP}] 'WsRmtDeactivateMerchantIn.RowPrevious', {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))}, {Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowNext(int id, string search = "")
         {
-            return $"exec [{SysDataSP}] 'WsRmtDeactivateMerchantIn.RowNext', {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, {Utils.GetSessionValue(Sessions.SessionID, "-1")}, {Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"exec [{SysDataSP}] 'WsRmtDeactivateMerchantIn.RowNext', {Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))}, {Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         #endif
     }

@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
       return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-                       + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                       + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                        + ",@Search=" + Utils.valNull(search)
                        + ",@Flag=" + "-1"
                        + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
     public static string RowFirst(int id, string search = "")
     {
       return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-                       + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                       + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                        + ",@Search=" + Utils.valNull(search)
                        + ",@Flag=" + "1"
                        + ",@PageNo=" + "null"
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
     public static string RowLast(int id, string search = "")
     {
       return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-                       + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                       + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                        + ",@Search=" + Utils.valNull(search)
                        + ",@Flag=" + "2"
                        + ",@PageNo=" + "null"
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
     public static string RowPrevious(int id, string search = "")
     {
       return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-                       + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                       + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                        + ",@Search=" + Utils.valNull(search)
                        + ",@Flag=" + "4"
                        + ",@PageNo=" + "null"
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
     public static string RowNext(int id, string search = "")
     {
       return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-                       + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                       + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                        + ",@Search=" + Utils.valNull(search)
                        + ",@Flag=" + "3"
                        + ",@PageNo=" + "null"
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
     public string Search()
     {
       return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-                       + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                       + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                        + (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
                        + (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
                        + (!WsRmtGetMerchantsHdrFK_1.HasValue ? "" : ",@WsRmtGetMerchantsHdrFK_1=" + Utils.valNull(WsRmtGetMerchantsHdrFK_1.ToString(), true))

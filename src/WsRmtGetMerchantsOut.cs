@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
       return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-                       + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                       + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                        + ",@Search=" + Utils.valNull(search)
                        + ",@Flag=" + "-1"
                        + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
     public static string RowFirst(int id, string search = "")
     {
       return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-                       + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                       + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                        + ",@Search=" + Utils.valNull(search)
                        + ",@Flag=" + "1"
                        + ",@PageNo=" + "null"
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
     public static string RowLast(int id, string search = "")
     {
       return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-                       + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                       + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                        + ",@Search=" + Utils.valNull(search)
                        + ",@Flag=" + "2"
                        + ",@PageNo=" + "null"
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
     public static string RowPrevious(int id, string search = "")
     {
       return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-                       + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                       + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                        + ",@Search=" + Utils.valNull(search)
                        + ",@Flag=" + "4"
                        + ",@PageNo=" + "null"
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
     public static string RowNext(int id, string search = "")
     {
       return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-                       + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
+                       + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
                        + ",@Search=" + Utils.valNull(search)
                        + ",@Flag=" + "3"
                        + ",@PageNo=" + "null"

@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
             return ""
                         + "EXEC " + QuoteProcedureName(this.SysDataSP) + " "
                         + "@pUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ","
-                        + "@pSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ""
+                        + "@pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ""
                         + ((this.EntryID_1 != null) ? ", @pEntryID_1 = " + Utils.valNull(this.EntryID_1.ToString(), true) : "")
 			+ ((this.EntryID_2 != null) ? ", @pEntryID_2 = " + Utils.valNull(this.EntryID_2.ToString(), true) : "")
 			+ ((this.WsRmtGetMerchantsHdrFK_1 != null) ? ", @pWsRmtGetMerchantsHdrFK_1 = " + Utils.valNull(this.WsRmtGetMerchantsHdrFK_1.ToString(), true) : "")

@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             return ""
                         + "EXEC " + SysDataSP + " "
                         + "@pUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ","
-                        + "@pSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ""
+                        + "@pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ""
                         + ", @pSearch = " + Utils.valNull(search)
 			+ ", @pPageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
 			+ ", @pPageSize = " + pageSize.ToString(CultureInfo.InvariantCulture)
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             return ""
                         + "EXEC " + SysDataSP + " "
                         + "@pUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ","
-                        + "@pSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ""
+                        + "@pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ""
                         + ", @pSearch = " + Utils.valNull(search)
 			+ ", @pShowFirst = " + id.ToString(CultureInfo.InvariantCulture)
                 ;
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
             return ""
                         + "EXEC " + SysDataSP + " "
                         + "@pUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ","
-                        + "@pSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ""
+                        + "@pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ""
                         + ", @pSearch = " + Utils.valNull(search)
 			+ ", @pShowLast = " + id.ToString(CultureInfo.InvariantCulture)
                 ;
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             return ""
                         + "EXEC " + SysDataSP + " "
                         + "@pUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ","
-                        + "@pSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ""
+                        + "@pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ""
                         + ", @pSearch = " + Utils.valNull(search)
 			+ ", @pShowPrevious = " + id.ToString(CultureInfo.InvariantCulture)
                 ;
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
             return ""
                         + "EXEC " + SysDataSP + " "
                         + "@pUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ","
-                        + "@pSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + ""
+                        + "@pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ""
                         + ", @pSearch = " + Utils.valNull(search)
 			+ ", @pShowNext = " + id.ToString(CultureInfo.InvariantCulture)
                 ;

@@ -78,31 +78,31 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return $"{{call {SysDataSP}(1"
-                + $",@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "")},@SessionID={Utils.GetSessionValue(Sessions.SessionID, "")},@WCF={Utils.valNull(search)},@PageNo={pageNo.ToString(CultureInfo.InvariantCulture)},@PageSize={pageSize.ToString(CultureInfo.InvariantCulture)})}}";
+                + $",@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "")},@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))},@WCF={Utils.valNull(search)},@PageNo={pageNo.ToString(CultureInfo.InvariantCulture)},@PageSize={pageSize.ToString(CultureInfo.InvariantCulture)})}}";
         }
 
         public static string RowFirst(int id, string search = "")
         {
             return $"{{call {SysDataSP}(1"
-                + $",@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "")},@SessionID={Utils.GetSessionValue(Sessions.SessionID, "")},@WCF={Utils.valNull(search)},@RowFirst={id.ToString(CultureInfo.InvariantCulture)})}}";
+                + $",@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "")},@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))},@WCF={Utils.valNull(search)},@RowFirst={id.ToString(CultureInfo.InvariantCulture)})}}";
         }
 
         public static string RowLast(int id, string search = "")
         {
             return $"{{call {SysDataSP}(1"
-                + $",@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "")},@SessionID={Utils.GetSessionValue(Sessions.SessionID, "")},@WCF={Utils.valNull(search)},@RowLast={id.ToString(CultureInfo.InvariantCulture)})}}";
+                + $",@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "")},@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))},@WCF={Utils.valNull(search)},@RowLast={id.ToString(CultureInfo.InvariantCulture)})}}";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
             return $"{{call {SysDataSP}(1"
-                + $",@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "")},@SessionID={Utils.GetSessionValue(Sessions.SessionID, "")},@WCF={Utils.valNull(search)},@RowPrevious={id.ToString(CultureInfo.InvariantCulture)})}}";
+                + $",@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "")},@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))},@WCF={Utils.valNull(search)},@RowPrevious={id.ToString(CultureInfo.InvariantCulture)})}}";
         }
 
         public static string RowNext(int id, string search = "")
         {
             return $"{{call {SysDataSP}(1"
-                + $",@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "")},@SessionID={Utils.GetSessionValue(Sessions.SessionID, "")},@WCF={Utils.valNull(search)},@RowNext={id.ToString(CultureInfo.InvariantCulture)})}}";
+                + $",@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "")},@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))},@WCF={Utils.valNull(search)},@RowNext={id.ToString(CultureInfo.InvariantCulture)})}}";
         }
         // ------------------------------------------------------------------------------------------------------------
     } // public class WsRmtReqLinkAccountIn
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return $"{{call {SysDataSP}(1"
-                + $",@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "")},@SessionID={Utils.GetSessionValue(Sessions.SessionID, "")}"
+                + $",@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "")},@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))}"
                 + (!EntryID_1.HasValue ? "" : $",@EntryID_1={Utils.valNull(EntryID_1.ToString(), true)}")
                 + (!EntryID_2.HasValue ? "" : $",@EntryID_2={Utils.valNull(EntryID_2.ToString(), true)}")
                 + (!WsRmtReqLinkAccountHdrFK_1.HasValue ? "" : $",@WsRmtReqLinkAccountHdrFK_1={Utils.valNull(WsRmtReqLinkAccountHdrFK_1.ToString(), true)}")

@@ -110,32 +110,32 @@ namespace ErpWeb.Services.Models {
 
 		#if REPEAT // built in WsRmtUnLinkAccountOut.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-			return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search=" + Utils.valNull(search) + ",  @pageNo =" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",  @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @search=" + Utils.valNull(search) + ",  @pageNo =" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",  @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
 
 		#if REPEAT // built in WsRmtUnLinkAccountOut.cs
 		public static string RowFirst(int id, string search = "") {
-			return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search=" + Utils.valNull(search) + ", @pageNo = 1, @pageSize =1, @fromId = 0, @toId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @search=" + Utils.valNull(search) + ", @pageNo = 1, @pageSize =1, @fromId = 0, @toId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in WsRmtUnLinkAccountOut.cs
 		public static string RowLast(int id, string search = "") {
-			return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search=" + Utils.valNull(search) + ", @pageNo = 1, @pageSize =1, @fromId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @toId = 0";
+			return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @search=" + Utils.valNull(search) + ", @pageNo = 1, @pageSize =1, @fromId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @toId = 0";
 		}
 		#endif
 
 		#if REPEAT // built in WsRmtUnLinkAccountOut.cs
 		public static string RowPrevious(int id, string search = "") {
-			return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search=" + Utils.valNull(search) + ", @pageNo = 1, @pageSize =2, @fromId = 0, @toId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @search=" + Utils.valNull(search) + ", @pageNo = 1, @pageSize =2, @fromId = 0, @toId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in WsRmtUnLinkAccountOut.cs
 		public static string RowNext(int id, string search = "") {
-			return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + ", @search=" + Utils.valNull(search) + ", @pageNo = 1, @pageSize =2, @fromId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @toId = 0";
+			return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", @search=" + Utils.valNull(search) + ", @pageNo = 1, @pageSize =2, @fromId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @toId = 0";
 		}
 		#endif
 

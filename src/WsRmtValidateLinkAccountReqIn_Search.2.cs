@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
 		{
 			return " exec " + SysDataSP
 					+ " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + ""
-					+ " ,@UserSessionsID=" + Utils.GetSessionValue(Sessions.SessionID, "") + ""
+					+ " ,@UserSessionsID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + ""
 					+ (EntryID_1 == null?"":" ,@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) + "")
 					+ (EntryID_2 == null?"":" ,@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) + "")
 					+ (WsRmtValidateLinkAccountReqHdrFK_1 == null?"":" ,@WsRmtValidateLinkAccountReqHdrFK_1=" + Utils.valNull(WsRmtValidateLinkAccountReqHdrFK_1.ToString(), true) + "")

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + ".sp_WsSynenexCppApi_all"
 				+ " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
-				+ ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+				+ ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))
 				+ ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
 				+ ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
 				+ ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) ;
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + ".sp_WsSynenexCppApi_all"
 				+ " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
-				+ ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+				+ ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))
 				+ ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
 				+ ",@First=1"
                 + ",@ExactID=" + id.ToString(CultureInfo.InvariantCulture) ;
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + ".sp_WsSynenexCppApi_all"
 				+ " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
-				+ ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+				+ ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))
 				+ ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
 				+ ",@Last=1"
 				+ ",@ExactID=" + id.ToString(CultureInfo.InvariantCulture) ;
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + ".sp_WsSynenexCppApi_all"
 				+ " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
-				+ ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+				+ ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))
 				+ ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
 				+ ",@Previous=1"
 				+ ",@ExactID=" + id.ToString(CultureInfo.InvariantCulture) ;
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + ".sp_WsSynenexCppApi_all"
 				+ " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
-				+ ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+				+ ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))
 				+ ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
 				+ ",@Next=1"
 				+ ",@ExactID=" + id.ToString(CultureInfo.InvariantCulture) ;

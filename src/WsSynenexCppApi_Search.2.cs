@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP
                 + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ""
-                + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ""
+                + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ""
                     +  (EntryID_1 == null ? "" : ", EntryID = " + Utils.valNull(EntryID_1.ToString(), true)) 
                     +  (EntryID_2 == null ? "" : ", EntryID = " + Utils.valNull(EntryID_2.ToString(), true)) 
                     +  (FunctionName_1 == null ? "" : ", FunctionName = " + Utils.valNull(FunctionName_1, false)) 

@@ -147,23 +147,23 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { private get { return (_SysDataSP); } set { _SysDataSP = value; } }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return ("" + SysDataSP + "_ALL @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ",@ModelName=WsSynenexCppTrans,@Search=" + MyCode.Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            return ("" + SysDataSP + "_ALL @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ",@ModelName=WsSynenexCppTrans,@Search=" + MyCode.Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
         public static string RowFirst(int id, string search = "")
         {
-            return ("" + SysDataSP + "_Browse @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ",@ModelName=WsSynenexCppTrans,@Search=" + MyCode.Utils.valNull(search) + ",@Direction=first,@RefferenceEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            return ("" + SysDataSP + "_Browse @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ",@ModelName=WsSynenexCppTrans,@Search=" + MyCode.Utils.valNull(search) + ",@Direction=first,@RefferenceEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
         public static string RowLast(int id, string search = "")
         {
-            return ("" + SysDataSP + "_Browse @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ",@ModelName=WsSynenexCppTrans,@Search=" + MyCode.Utils.valNull(search) + ",@Direction=Last,@RefferenceEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            return ("" + SysDataSP + "_Browse @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ",@ModelName=WsSynenexCppTrans,@Search=" + MyCode.Utils.valNull(search) + ",@Direction=Last,@RefferenceEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return ("" + SysDataSP + "_Browse @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ",@ModelName=WsSynenexCppTrans,@Search=" + MyCode.Utils.valNull(search) + ",@Direction=previous,@RefferenceEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            return ("" + SysDataSP + "_Browse @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ",@ModelName=WsSynenexCppTrans,@Search=" + MyCode.Utils.valNull(search) + ",@Direction=previous,@RefferenceEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
         public static string RowNext(int id, string search = "")
         {
-            return ("" + SysDataSP + "_Browse @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ",@ModelName=WsSynenexCppTrans,@Search=" + MyCode.Utils.valNull(search) + ",@Direction=next,@RefferenceEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            return ("" + SysDataSP + "_Browse @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + ",@ModelName=WsSynenexCppTrans,@Search=" + MyCode.Utils.valNull(search) + ",@Direction=next,@RefferenceEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }

@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 		{
 			return SysDataSP
 			+ " @UserID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
-			+ ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+			+ ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
 			+ (EntryID_1.HasValue ? ",@EntryID1="+ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString()) : "")
 			+ (EntryID_2.HasValue ? ",@EntryID2="+ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString()) : "")
 			+ (WsSynenexCppMerchantFK_1.HasValue ? ",@WsSynenexCppMerchantFK1="+ErpWeb.Services.MyCode.Utils.valNull(WsSynenexCppMerchantFK_1.ToString()) : "")

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec SP_WsSynenexFundTransfer '" + (SysDataSP ?? "").Replace("'", "''") + "'"
                 + ",@LogonUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + ",@LogonSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ",@LogonSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                 + ((EntryID_1 == null) ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
                 + ((EntryID_2 == null) ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
                 + ((WsNibssppApiFK_1 == null) ? "" : ",@WsNibssppApiFK_1=" + Utils.valNull(WsNibssppApiFK_1.ToString(), true))

@@ -323,7 +323,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
  + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
- + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+ + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
  + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
  + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
  + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -332,7 +332,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
  + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
- + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+ + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
  + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
  + ", @RowFirstPKID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -340,7 +340,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
  + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
- + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+ + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
  + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
  + ", @RowLastPKID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -348,7 +348,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
  + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
- + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+ + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
  + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
  + ", @CurrentPKID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -356,7 +356,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
  + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
- + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+ + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
  + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
  + ", @RowNextPKID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -402,7 +402,7 @@ namespace ErpWeb.Services.Models
             + (VendorFK_2.HasValue ? $" AND  VendorFK<={ErpWeb.Services.MyCode.Utils.valNull(VendorFK_2.ToString(), true)}" : "");
             return "EXEC " + SysDataSP
  + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
- + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+ + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
  + "" + from;
         }
 

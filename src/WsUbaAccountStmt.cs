@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
             return @"EXECUTE " + SysDataSP +
                      @" @CallFrom=`ALL`,
                          @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @",
-                         @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + @",
+                         @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + @",
                          @WGSearch = '" + SearchLiteral(search)  + @"',
                          @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + @",
                          @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
             return @"EXECUTE " + SysDataSP +
                      @" @CallFrom=`RowFirst`,
                          @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @",
-                         @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + @",
+                         @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + @",
                          @WGSearch = '" + SearchLiteral(search)  + @"',
                          @id=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
             return @"EXECUTE " + SysDataSP +
                      @" @CallFrom=`RowLast`,
                          @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @",
-                         @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + @",
+                         @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + @",
                          @WGSearch = '" + SearchLiteral(search) + @"',
                          @id=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -251,7 +251,7 @@ namespace ErpWeb.Services.Models
             return @"EXECUTE " + SysDataSP +
                      @" @CallFrom=`RowPrevious`,
                          @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @",
-                         @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + @",
+                         @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + @",
                          @WGSearch = '" + SearchLiteral(search) + @"',
                          @id=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -266,7 +266,7 @@ namespace ErpWeb.Services.Models
             return @"EXECUTE " + SysDataSP +
                      @" @CallFrom=`RowNext`,
                          @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + @",
-                         @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + @",
+                         @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + @",
                          @WGSearch = '" + SearchLiteral(search) + @"',
                          @id=" + id.ToString(CultureInfo.InvariantCulture);
         }

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
 			{
 				return $"EXEC {SysDataSP}" +
 					$" @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, " +
-					$"@SelectedSessionID = {Utils.GetSessionValue(Sessions.SessionID, "")}" +
+					$"@SelectedSessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))}" +
 					(EntryID_1.HasValue ? $", @EntryID_1={Utils.valNull($"{EntryID_1}", true)}" : $"")+
 					(EntryID_2.HasValue ? $", @EntryID_2={Utils.valNull($"{EntryID_2}", true)}" : $"")+
 					(WsUbaAccountStmtFK_1.HasValue ? $", @WsUbaAccountStmtFK_1={Utils.valNull($"{WsUbaAccountStmtFK_1}", true)}" : $"")+

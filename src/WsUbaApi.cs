@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
 		{
 			return $"EXEC {SysDataSP}" +
 				$" @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, " +
-				$"@SelectedSessionID = {Utils.GetSessionValue(Sessions.SessionID, "")}" +
+				$"@SelectedSessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))}" +
 				$", @Search = {Utils.valNull(search)}" +
 				$", @PageNo = {pageNo.ToString(CultureInfo.InvariantCulture)}" +
 				$", @PageSize = {pageSize.ToString(CultureInfo.InvariantCulture)}";
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
 		{
 			return $"EXEC {SysDataSP}" +
 				$" @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, " +
-				$"@SelectedSessionID = {Utils.GetSessionValue(Sessions.SessionID, "")}" +
+				$"@SelectedSessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))}" +
 				$", @Search = {Utils.valNull(search)}" +
 				$", @RowFirst = {id.ToString(CultureInfo.InvariantCulture)}";
 		}
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
 		{
 			return $"EXEC {SysDataSP}" +
 				$" @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, " +
-				$"@SelectedSessionID = {Utils.GetSessionValue(Sessions.SessionID, "")}" +
+				$"@SelectedSessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))}" +
 				$", @Search = {Utils.valNull(search)}" +
 				$", @RowLast = {id.ToString(CultureInfo.InvariantCulture)}";
 		}
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
 		{
 			return $"EXEC {SysDataSP}" +
 				$" @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, " +
-				$"@SelectedSessionID = {Utils.GetSessionValue(Sessions.SessionID, "")}" +
+				$"@SelectedSessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))}" +
 				$", @Search = {Utils.valNull(search)}" +
 				$", @RowPrevious = {id.ToString(CultureInfo.InvariantCulture)}";
 		}
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
 		{
 			return $"EXEC {SysDataSP}" +
 				$" @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, " +
-				$"@SelectedSessionID = {Utils.GetSessionValue(Sessions.SessionID, "")}" +
+				$"@SelectedSessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))}" +
 				$", @Search = {Utils.valNull(search)}" +
 				$", @RowNext = {id.ToString(CultureInfo.InvariantCulture)}";
 		}

@@ -330,7 +330,7 @@ namespace ErpWeb.Services.Models
         {
             return "OFFSET 0 ROWS FETCH NEXT 10 ROWS ONLY;" + SysDataSP
 + " @StaffUserPK=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-+ ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1")
++ ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1"))
 + (EntryID_1 == null ? "" : ", @entryIDStart = " + Utils.valNull(EntryID_1.ToString(), true))
 + (EntryID_2 == null ? "" : ", @entryIDEnd = " + Utils.valNull(EntryID_2.ToString(), true))
 + (WsUbnAuthorizationTokenFK_1 == null ? "" : ", @wsUbnAuthorizationTokenFKStart = " + Utils.valNull(WsUbnAuthorizationTokenFK_1.ToString(), true))

@@ -210,31 +210,31 @@ namespace ErpWeb.Services.Models {
 
         #if REPEAT // built in WsUbnAccountStmtTrans.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-            return "EXEC " + WsUbnAccountStmtTrans.SysDataSP + " @tcTask = 'All' , @tnUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @tiSysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + " , @tcSearch = " + Utils.valNull(search) + " , @pnPageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + " , @pnPageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + WsUbnAccountStmtTrans.SysDataSP + " @tcTask = 'All' , @tnUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @tiSysSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + " , @tcSearch = " + Utils.valNull(search) + " , @pnPageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + " , @pnPageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in WsUbnAccountStmtTrans.cs
         public static string RowFirst(int id, string search = "") {
-            return "EXEC " + WsUbnAccountStmtTrans.SysDataSP + " @tcTask = 'All' , @tnUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @tiSysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + " , @tcSearch = " + Utils.valNull(search) + " , @tnEntryID = " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + WsUbnAccountStmtTrans.SysDataSP + " @tcTask = 'All' , @tnUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @tiSysSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + " , @tcSearch = " + Utils.valNull(search) + " , @tnEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in WsUbnAccountStmtTrans.cs
         public static string RowLast(int id, string search = "") {
-            return "EXEC " + WsUbnAccountStmtTrans.SysDataSP + " @tcTask = 'All' , @tnUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @tiSysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + " , @tcSearch = " + Utils.valNull(search) + " , @tnEntryID = " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + WsUbnAccountStmtTrans.SysDataSP + " @tcTask = 'All' , @tnUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @tiSysSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + " , @tcSearch = " + Utils.valNull(search) + " , @tnEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in WsUbnAccountStmtTrans.cs
         public static string RowPrevious(int id, string search = "") {
-            return "EXEC " + WsUbnAccountStmtTrans.SysDataSP + " @tcTask = 'All' , @tnUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @tiSysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + " , @tcSearch = " + Utils.valNull(search) + " , @tnEntryID = " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + WsUbnAccountStmtTrans.SysDataSP + " @tcTask = 'All' , @tnUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @tiSysSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + " , @tcSearch = " + Utils.valNull(search) + " , @tnEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in WsUbnAccountStmtTrans.cs
         public static string RowNext(int id, string search = "") {
-            return "EXEC " + WsUbnAccountStmtTrans.SysDataSP + " @tcTask = 'All' , @tnUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @tiSysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "1") + " , @tcSearch = " + Utils.valNull(search) + " , @tnEntryID = " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + WsUbnAccountStmtTrans.SysDataSP + " @tcTask = 'All' , @tnUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + " , @tiSysSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + " , @tcSearch = " + Utils.valNull(search) + " , @tnEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
     }

@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
         {
             string xSql = "Exec " + SysDataSP
                 + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
+                + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1"))
 
                 + (this.EntryID_1 == null ? "" : (", @EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true)))
                 + (this.EntryID_2 == null ? "" : (", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true)))

@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
                return 
                    SysDataSP +
                      " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                     " , @SessionID= " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                     " , @SessionID= " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                    (!EntryID_1.HasValue ? "" : ", @EntryID_1= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
                    (!EntryID_2.HasValue ? "" : ", @EntryID_2= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
                    (!WsZbCibUploadServiceFK_1.HasValue ? "" : ", @WsZbCibUploadServiceFK_1= " + ErpWeb.Services.MyCode.Utils.valNull(WsZbCibUploadServiceFK_1.ToString(), true)) +

@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
 		public string ToStringUrl() { return ToStringUrlParameters().Replace(";", "").Replace("dbStr", "").Replace("&", ""); }
 
 		// Available for child collections:
-		public virtual async Task<ICollection<WsZbGetStatementTrans>> WsZbGetStatementTransWsZbGetStatementFKs(string sqlFilter = "") { return await DTO.WsZbGetStatementTrans($@"{SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, {Utils.GetSessionValue(Sessions.SessionID, "0")}, 'EntryID', '{Utils.SingleQuotes(sqlFilter)}', 'WsZbGetStatementFK', '{Utils.SingleQuotes(EntryID.ToString())}'"); }
+		public virtual async Task<ICollection<WsZbGetStatementTrans>> WsZbGetStatementTransWsZbGetStatementFKs(string sqlFilter = "") { return await DTO.WsZbGetStatementTrans($@"{SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}, 'EntryID', '{Utils.SingleQuotes(sqlFilter)}', 'WsZbGetStatementFK', '{Utils.SingleQuotes(EntryID.ToString())}'"); }
 
 		// Available for parents:
 		[InverseProperty("WsZbGetStatementWsZbApiFKs")]
@@ -101,11 +101,11 @@ namespace ErpWeb.Services.Models
 		private static string _SysDataSP = "WebGetStatement";
 		public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
-		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", 'ALL', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-		public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", 'RowFirst', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-		public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", 'RowLast', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-		public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", 'RowPrevious', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-		public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", 'RowNext', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " + Utils.valNull(search) + ", 'ALL', " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " + Utils.valNull(search) + ", 'RowFirst', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " + Utils.valNull(search) + ", 'RowLast', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " + Utils.valNull(search) + ", 'RowPrevious', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " + Utils.valNull(search) + ", 'RowNext', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
 		public string AccountNumber { get; set; }
 		public string BatchId { get; set; }
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
 	{
 		public string SysDataSP { private get; set; } = "WebGetStatement";
 		#if REPEAT // built in WsZbGetStatement_Search.cs
-		public string Search() { return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + 
+		public string Search() { return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + 
 			(EntryID_1 == null ? "" : ", @EntryID_1= " + Utils.valNull(EntryID_1.ToString(), true)) + 
 			(EntryID_2 == null ? "" : ", @EntryID_2= " + Utils.valNull(EntryID_2.ToString(), true)) + 
 			(WsZbApiFK_1 == null ? "" : ", @WsZbApiFK_1= " + Utils.valNull(WsZbApiFK_1.ToString(), true)) + 

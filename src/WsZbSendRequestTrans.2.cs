@@ -323,7 +323,7 @@ namespace ErpWeb.Services.Models {
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
             return @"EXEC " + SysDataSP +
                 " @UserId = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") +
-                ", @SessionId = " + Utils.GetSessionValue(Sessions.SessionID, "1") +
+                ", @SessionId = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +
                 ", @search = " + Utils.valNull(search) +
                 ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -334,7 +334,7 @@ namespace ErpWeb.Services.Models {
         public static string RowFirst(int id, string search = "") {
             return @"EXEC " + SysDataSP +
                 " @UserId = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") +
-                ", @SessionId = " + Utils.GetSessionValue(Sessions.SessionID, "1") +
+                ", @SessionId = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +
                 ", @search = " + Utils.valNull(search) + 
                 ", @first = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -344,7 +344,7 @@ namespace ErpWeb.Services.Models {
         public static string RowLast(int id, string search = "") {
             return @"EXEC " + SysDataSP + 
                 " @UserId = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") +
-                ", @SessionId = " + Utils.GetSessionValue(Sessions.SessionID, "1") +
+                ", @SessionId = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +
                 ", @search = " + Utils.valNull(search) +
                 ", @last = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -354,7 +354,7 @@ namespace ErpWeb.Services.Models {
         public static string RowPrevious(int id, string search = "") {
             return @"EXEC " + SysDataSP +
                 " @UserId = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") +
-                ", @SessionId = " + Utils.GetSessionValue(Sessions.SessionID, "1") +
+                ", @SessionId = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +
                 ", @search = " + Utils.valNull(search) +
                 ", @previous = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -364,7 +364,7 @@ namespace ErpWeb.Services.Models {
         public static string RowNext(int id, string search = "") {
             return @"EXEC " + SysDataSP +
                 " @UserId = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") +
-                ", @SessionId = " + Utils.GetSessionValue(Sessions.SessionID, "1") +
+                ", @SessionId = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) +
                 ", @search = " + Utils.valNull(search) +
                 ", @next = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         {
             return $"EXEC {this.SysDataSP}"
             + $" @pFormIndex={Utils.GetSessionValue(Sessions.UserEntryID, "0")}"
-            + $", @pSysSessionID={Utils.GetSessionValue(Sessions.SessionID, "0")}"
+            + $", @pSysSessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))}"
             + $"{(this.EntryID_1 == null ? "" : ", @pkEntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true))}"
             + $"{(this.EntryID_2 == null ? "" : ", @pkEntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true))}"
             + $"{(this.WsZbApiFK_1 == null ? "" : ", @pkWsZbApiFK_1=" + Utils.valNull(this.WsZbApiFK_1.ToString(), true))}"

@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
                 + " "
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + ", "
-                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
+                + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
                 
                 + ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1?.ToString(), true)
                 + ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2?.ToString(), true)
@@ -311,20 +311,20 @@ public partial class PhoneLogCall
 	// SQL queries
     private static string _SysDataSP = "dbo.spR_PhoneLogCall_Search";
     public static string SysDataSP { private get{ return _SysDataSP; } set{ _SysDataSP = value; } }
-    public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
+    public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", "
 	+ ErpWeb.Services.MyCode.Utils.valNull(search)
 	+ ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
 	;}
-    public static string RowFirst(int id, string search = "") { return "exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
+    public static string RowFirst(int id, string search = "") { return "exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", "
 	+ ErpWeb.Services.MyCode.Utils.valNull(search)
 	+ ", 'RowFirst', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;}
-    public static string RowLast(int id, string search = "") { return "exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
+    public static string RowLast(int id, string search = "") { return "exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", "
 	+ ErpWeb.Services.MyCode.Utils.valNull(search)
 	+ ", 'RowLast', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;}
-    public static string RowPrevious(int id, string search = "") { return "exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
+    public static string RowPrevious(int id, string search = "") { return "exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", "
 	+ ErpWeb.Services.MyCode.Utils.valNull(search)
 	+ ", 'RowPrevious', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;}
-    public static string RowNext(int id, string search = "") { return "exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", "
+    public static string RowNext(int id, string search = "") { return "exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ", "
 	+ ErpWeb.Services.MyCode.Utils.valNull(search)
 	+ ", 'RowNext', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;}
 	public DateTime ActionDate { get { return _ActionDate; } set { _ActionDate = value; } }

@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "exec " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") +
+            return "exec " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 (!EntryID_1.HasValue ? "" : ",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
                 (!EntryID_2.HasValue ? "" : ",@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
                 (!IssueCategoryFK_1.HasValue ? "" : ",@IssueCategoryFK_1 = " + Utils.valNull(IssueCategoryFK_1.ToString(), true)) +
@@ -158,10 +158,10 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
-        { return "exec " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Filter = " + Utils.valNull(search) + ",@PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture); }
-        public static string RowFirst(int id, string search = "") { return "exec " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Filter = " + Utils.valNull(search) + ",@RowFirst = " + id.ToString(CultureInfo.InvariantCulture); }
-        public static string RowLast(int id, string search = "") { return "exec " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Filter = " + Utils.valNull(search) + ",@RowLast = " + id.ToString(CultureInfo.InvariantCulture); }
-        public static string RowPrevious(int id, string search = "") { return "exec " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Filter = " + Utils.valNull(search) + ",@RowPrevious = " + id.ToString(CultureInfo.InvariantCulture); }
-        public static string RowNext(int id, string search = "") { return "exec " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + ",@Filter = " + Utils.valNull(search) + ",@RowNext = " + id.ToString(CultureInfo.InvariantCulture); }
+        { return "exec " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@Filter = " + Utils.valNull(search) + ",@PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture); }
+        public static string RowFirst(int id, string search = "") { return "exec " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@Filter = " + Utils.valNull(search) + ",@RowFirst = " + id.ToString(CultureInfo.InvariantCulture); }
+        public static string RowLast(int id, string search = "") { return "exec " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@Filter = " + Utils.valNull(search) + ",@RowLast = " + id.ToString(CultureInfo.InvariantCulture); }
+        public static string RowPrevious(int id, string search = "") { return "exec " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@Filter = " + Utils.valNull(search) + ",@RowPrevious = " + id.ToString(CultureInfo.InvariantCulture); }
+        public static string RowNext(int id, string search = "") { return "exec " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ",@Filter = " + Utils.valNull(search) + ",@RowNext = " + id.ToString(CultureInfo.InvariantCulture); }
     }
 }

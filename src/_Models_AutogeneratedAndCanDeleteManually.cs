@@ -115,24 +115,24 @@ namespace ErpWeb.Services.Models
         //============================================= AllRows
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "SELECT " + SysDataSP + ".tbIndustryClassification_X" + "('', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ",  " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
+            return "SELECT " + SysDataSP + ".tbIndustryClassification_X" + "('', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " + Utils.valNull(search) + ",  " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
         /* RowsFirstLastPreNext */
         public static string RowFirst(int id, string search = "")
         {
-            return "SELECT " + SysDataSP + ".tbIndustryClassification_X" + "('', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", null, null, tbMainMenuItem_fFOUND_SET(@RowFIRST_ID, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "))";
+            return "SELECT " + SysDataSP + ".tbIndustryClassification_X" + "('', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " + Utils.valNull(search) + ", null, null, tbMainMenuItem_fFOUND_SET(@RowFIRST_ID, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "))";
         }
         public static string RowLast(int id, string search = "")
         {
-            return "SELECT " + SysDataSP + ".tbIndustryClassification_X" + "('', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", null, null, tbMainMenuItem_fFOUND_SET(@RowLAST_ID, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "))";
+            return "SELECT " + SysDataSP + ".tbIndustryClassification_X" + "('', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " + Utils.valNull(search) + ", null, null, tbMainMenuItem_fFOUND_SET(@RowLAST_ID, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "))";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "SELECT " + SysDataSP + ".tbIndustryClassification_X" + "('', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", null, null, tbMainMenuItem_fFOUND_SET(@RowPREVIOUS_ID, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "))";
+            return "SELECT " + SysDataSP + ".tbIndustryClassification_X" + "('', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " + Utils.valNull(search) + ", null, null, tbMainMenuItem_fFOUND_SET(@RowPREVIOUS_ID, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "))";
         }
         public static string RowNext(int id, string search = "")
         {
-            return "SELECT " + SysDataSP + ".tbIndustryClassification_X" + "('', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", null, null, tbMainMenuItem_fFOUND_SET(@RowNEXT_ID, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "))";
+            return "SELECT " + SysDataSP + ".tbIndustryClassification_X" + "('', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + ", " + Utils.valNull(search) + ", null, null, tbMainMenuItem_fFOUND_SET(@RowNEXT_ID, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "))";
         }
         public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
         public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in IndustryClassification_Search.cs
         public string Search()
         {
-            return "SELECT " + SysDataSP + ".tbIndustryClassification_X" + "('', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + (EntryID_1.HasValue ? " AND EntryID >=" + Utils.valNull(EntryID_1.ToString(), isReal: true) : "") + (EntryID_2.HasValue ? " AND EntryID <= " + Utils.valNull(EntryID_2.ToString(), isReal: true) : "") + (ParentFK_1.HasValue ? " AND ParentFK >=" + Utils.valNull(ParentFK_1.ToString(), isReal: true) : "") + (ParentFK_2.HasValue ? " AND ParentFK <= " + Utils.valNull(ParentFK_2.ToString(), isReal: true) : "") + (IndustryName_1 == null ? "" : " AND IndustryName LIKE " + Utils.valNull(IndustryName_1, isReal: false)) + (SicCode_1 == null ? "" : " AND SicCode LIKE " + Utils.valNull(SicCode_1, isReal: false));
+            return "SELECT " + SysDataSP + ".tbIndustryClassification_X" + "('', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + (EntryID_1.HasValue ? " AND EntryID >=" + Utils.valNull(EntryID_1.ToString(), isReal: true) : "") + (EntryID_2.HasValue ? " AND EntryID <= " + Utils.valNull(EntryID_2.ToString(), isReal: true) : "") + (ParentFK_1.HasValue ? " AND ParentFK >=" + Utils.valNull(ParentFK_1.ToString(), isReal: true) : "") + (ParentFK_2.HasValue ? " AND ParentFK <= " + Utils.valNull(ParentFK_2.ToString(), isReal: true) : "") + (IndustryName_1 == null ? "" : " AND IndustryName LIKE " + Utils.valNull(IndustryName_1, isReal: false)) + (SicCode_1 == null ? "" : " AND SicCode LIKE " + Utils.valNull(SicCode_1, isReal: false));
         }
         #endif
     }

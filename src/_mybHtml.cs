@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             //returns arrray of JSON objects 
             return "EXEC " + SysDataSP +
                 " @UserId = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ",@SessionGuid = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ",@SessionGuid = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ",@Arg1 = " + MyCode.Utils.valNull(search) +
                 ",@Arg2 = " + pageNo.ToString(CultureInfo.InvariantCulture) + //works as pageNum
                 ",@Arg3 = " + pageSize.ToString(CultureInfo.InvariantCulture); //works as pageSize
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
             //returns first record as JSON object 
             return "EXEC " + SysDataSP +
                 " @UserId = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ",@SessionGuid = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ",@SessionGuid = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ",@Arg1 = " + MyCode.Utils.valNull(search) +
                 ",@Arg2 = 'FIRST' " +
                 ",@Arg3 = " + id.ToString(CultureInfo.InvariantCulture); //works as EntryID 
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             //returns last record as JSON object 
             return "EXEC " + SysDataSP +
                 " @UserId = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ",@SessionGuid = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ",@SessionGuid = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ",@Arg1 = " + MyCode.Utils.valNull(search) +
                 ",@Arg2 = 'LAST' " +
                 ",@Arg3 = " + id.ToString(CultureInfo.InvariantCulture); //works as EntryID 
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
             //returns Previous record as JSON object 
             return "EXEC " + SysDataSP +
                 " @UserId = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ",@SessionGuid = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ",@SessionGuid = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ",@Arg1 = " + MyCode.Utils.valNull(search) +
                 ",@Arg2 = 'PREVIOUS' " +
                 ",@Arg3 = " + id.ToString(CultureInfo.InvariantCulture); //works as EntryID 
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
             //returns next record as JSON object 
             return "EXEC " + SysDataSP +
                 " @UserId = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ",@SessionGuid = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ",@SessionGuid = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 ",@Arg1 = " + MyCode.Utils.valNull(search) +
                 ",@Arg2 = 'NEXT' " +
                 ",@Arg3 = " + id.ToString(CultureInfo.InvariantCulture); //works as EntryID 
@@ -343,7 +343,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP +
                 " @UserId = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                ",@SessionGuid = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+                ",@SessionGuid = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
                 (EntryID_1 == null ? "" : ",@Arg1 =" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : ",@Arg2 =" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
                 (VesselOwnershipFK_1 == null ? "" : ",@Arg3 =" + MyCode.Utils.valNull(VesselOwnershipFK_1.ToString(), true)) +

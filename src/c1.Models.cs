@@ -395,7 +395,7 @@ static string T = "spInCaseFiling";
 
 /// <summary>
 /// Builds "EXEC &lt;sp&gt;
-/// 2,&lt;user&gt;,&lt;session&gt;,'&lt;search&gt;',&lt;page&gt;,&lt;size&gt;". The user and session
+/// 2,&lt;user&gt;,'&lt;session&gt;','&lt;search&gt;',&lt;page&gt;,&lt;size&gt;". The user and session
 /// both default to 0 when absent from the session. Single quotes in the search are doubled, so
 /// O'Brien becomes 'O''Brien'. With the defaults, page 1 returns up to 25 rows.
 /// </summary>
@@ -407,7 +407,7 @@ public static string ALL(string search="", int pageNo=1, int pageSize=25)
  +" 2,"
  +Utils.GetSessionValue(Sessions.UserEntryID, "0")
  +","
- +Utils.GetSessionValue(Sessions.SessionID, "0")
+ +Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
  +",'"
  +(search ?? "").Replace("'", "''")
  +"',"
@@ -428,7 +428,7 @@ public static string RowFirst(int id, string search="")
  +" 2,"
  +Utils.GetSessionValue(Sessions.UserEntryID, "0")
  +","
- +Utils.GetSessionValue(Sessions.SessionID, "0")
+ +Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
  +",'"
  +(search ?? "").Replace("'", "''")
  +"',0, "
@@ -447,7 +447,7 @@ public static string RowLast(int id, string search="")
  +" 2,"
  +Utils.GetSessionValue(Sessions.UserEntryID, "0")
  +","
- +Utils.GetSessionValue(Sessions.SessionID, "0")
+ +Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
  +",'"
  +(search ?? "").Replace("'", "''")
  +"',1, "
@@ -463,7 +463,7 @@ public static string RowPrevious(int id, string search="")
  +" 2,"
  +Utils.GetSessionValue(Sessions.UserEntryID, "0")
  +","
- +Utils.GetSessionValue(Sessions.SessionID, "0")
+ +Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
  +",'"
  +(search ?? "").Replace("'", "''")
  +"',0, "
@@ -479,7 +479,7 @@ public static string RowNext(int id, string search="")
  +" 2,"
  +Utils.GetSessionValue(Sessions.UserEntryID, "0")
  +","
- +Utils.GetSessionValue(Sessions.SessionID, "0")
+ +Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
  +",'"
  +(search ?? "").Replace("'", "''")
  +"',1, "

@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
 		return 
 		"EXEC " + SysDataSP +
 		" @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-		", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
+		", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) +
 		(EntryID_1.HasValue ? (", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) : "") +
 		(EntryID_2.HasValue ? (", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) : "") +
 		(ChatRequest_1 == null ? "" : ", @ChatRequest_1 = " + MyCode.Utils.valNull(ChatRequest_1, false)) +

@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
                 "FROM UserData " +
                 "LEFT OUTER JOIN UserXRole ON UserData.EntryID = UserXRole.UserFK " +
                 "WHERE " +
-                "UserData.EntryID = " + GetSessionValue(Sessions.UserEntryID, "") + " and UserData.SessionID = " + GetSessionValue(Sessions.SessionID, "") + " and " +
+                "UserData.EntryID = " + GetSessionValue(Sessions.UserEntryID, "") + " and UserData.SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "")) + " and " +
                 "UserXRole.RoleFK = " + db.CreatedBy.Value.ToString() + " and " +
                 "UserXRole.IsActive = " + 1.ToString() + " and " +
                 "UserXRole.IsDeleted = " + 0.ToString()));

@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " 
                 + SysDataSP 
                 + " @ActionType=-1, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                + ", @SesssionKey=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+                + ", @SesssionKey=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " 
                 + SysDataSP 
                 + " @ActionType=0, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") 
-                + ", @SesssionKey=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+                + ", @SesssionKey=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " 
                 + SysDataSP 
                 + " @ActionType=1, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") 
-                + ", @SesssionKey=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+                + ", @SesssionKey=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " 
                 + SysDataSP 
                 + " @ActionType=2, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") 
-                + ", @SesssionKey=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+                + ", @SesssionKey=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " 
                 + SysDataSP 
                 + " @ActionType=3, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") 
-                + ", @SesssionKey=" + Utils.GetSessionValue(Sessions.SessionID, "1")
+                + ", @SesssionKey=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -244,7 +244,7 @@ namespace ErpWeb.Services.Models
                 return "EXEC " 
                        + SysDataSP 
                        + " @ActionType=-1, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
-                       + ", @SesssionKey=" + Utils.GetSessionValue(Sessions.SessionID, "1")		
+                       + ", @SesssionKey=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1"))		
                     + ((EntryID_1 == null) ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(),true))
                     + ((EntryID_2 == null) ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(),true))
                     + ((SenderPhoneNumber_1 == null) ? "" : ", @SenderPhoneNumber_1=" + Utils.valNull(SenderPhoneNumber_1?.ToString(CultureInfo.InvariantCulture) ?? "",true))

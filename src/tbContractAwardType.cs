@@ -99,17 +99,17 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
 
-            return "EXEC dbo." + SysDataSP + " [DataAction_ReadAll], " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + "  , " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "EXEC dbo." + SysDataSP + " [DataAction_ReadAll], " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "  , " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
 
         }
 
-        public static string RowFirst(int id, string search = "") { return "EXEC dbo." + SysDataSP + " [DataAction_RowFirst], " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + "  , " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture); }
+        public static string RowFirst(int id, string search = "") { return "EXEC dbo." + SysDataSP + " [DataAction_RowFirst], " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "  , " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture); }
 
-        public static string RowLast(int id, string search = "") { return "EXEC dbo." + SysDataSP + " [DataAction_RowLast], " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + "  , " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture); }
+        public static string RowLast(int id, string search = "") { return "EXEC dbo." + SysDataSP + " [DataAction_RowLast], " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "  , " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture); }
 
-        public static string RowPrevious(int id, string search = "") { return "EXEC dbo." + SysDataSP + " [DataAction_RowPrevious], " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + "  , " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture); }
+        public static string RowPrevious(int id, string search = "") { return "EXEC dbo." + SysDataSP + " [DataAction_RowPrevious], " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "  , " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture); }
 
-        public static string RowNext(int id, string search = "") { return "EXEC dbo." + SysDataSP + " [DataAction_RowNext], " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + "  , " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture); }
+        public static string RowNext(int id, string search = "") { return "EXEC dbo." + SysDataSP + " [DataAction_RowNext], " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "  , " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture); }
 
         #endregion Static Methods
 
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
 
         public string Search() {
 
-            return "EXEC dbo." + SysDataSP + " [DataAction_Search], " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + (this.EntryID_1 == null ? "" : ", default " + Utils.valNull(this.EntryID_1.ToString(),true)) + (this.EntryID_2 == null ? "" : ", default " + Utils.valNull(this.EntryID_2.ToString(),true)) + (this.ContractAwardTypeName_1 == null ? "" : ", default " + Utils.valNull(this.ContractAwardTypeName_1,false)) + "";
+            return "EXEC dbo." + SysDataSP + " [DataAction_Search], " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + (this.EntryID_1 == null ? "" : ", default " + Utils.valNull(this.EntryID_1.ToString(),true)) + (this.EntryID_2 == null ? "" : ", default " + Utils.valNull(this.EntryID_2.ToString(),true)) + (this.ContractAwardTypeName_1 == null ? "" : ", default " + Utils.valNull(this.ContractAwardTypeName_1,false)) + "";
 
         }
 

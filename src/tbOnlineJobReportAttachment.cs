@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
                 "@SysEntityMember='OnlineJobReportAttachment', " +
                 "@SysAction='LIST', " +
                 "@SysUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " +
-                "@SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", " +
+                "@SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", " +
                 "@SysSearchText=" + Utils.valNull(search) + ", " +
                 "@SysPageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +
                 "@SysPageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
                 "@SysEntityMember='OnlineJobReportAttachment', " +
                 "@SysAction='ROW', " +
                 "@SysUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " +
-                "@SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", " +
+                "@SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", " +
                 "@SysSearchText=" + Utils.valNull(search) + ", " +
                 "@SysPageNo=1, @SysPageSize=1, @SysSortColumn='EntryID', @SysSortOrder=0, @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
                 "@SysEntityMember='OnlineJobReportAttachment', " +
                 "@SysAction='ROW', " +
                 "@SysUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " +
-                "@SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", " +
+                "@SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", " +
                 "@SysSearchText=" + Utils.valNull(search) + ", " +
                 "@SysPageNo=1, @SysPageSize=1, @SysSortColumn='EntryID', @SysSortOrder=1, @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
                 "@SysEntityMember='OnlineJobReportAttachment', " +
                 "@SysAction='ROW', " +
                 "@SysUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " +
-                "@SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", " +
+                "@SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", " +
                 "@SysSearchText=" + Utils.valNull(search) + ", " +
                 "@SysPageNo=1, @SysPageSize=1, @SysSortColumn='EntryID', @SysSortOrder=1, @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
                 "@SysEntityMember='OnlineJobReportAttachment', " +
                 "@SysAction='ROW', " +
                 "@SysUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " +
-                "@SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", " +
+                "@SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) + ", " +
                 "@SysSearchText=" + Utils.valNull(search) + ", " +
                 "@SysPageNo=1, @SysPageSize=1, @SysSortColumn='EntryID', @SysSortOrder=0, @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
@@ -355,7 +355,7 @@ namespace ErpWeb.Services.Models
                 "@SysEntityMember='OnlineJobReportAttachment', " +
                 "@SysAction='LIST', " +
                 "@SysUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " +
-                "@SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") +
+                "@SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "-1")) +
                 "" + (!EntryID_1.HasValue ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
                 "" + (!EntryID_2.HasValue ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
                 "" + (!OnlineJobReportFK_1.HasValue ? "" : ", @OnlineJobReportFK_1=" + Utils.valNull(OnlineJobReportFK_1.ToString(), true)) +

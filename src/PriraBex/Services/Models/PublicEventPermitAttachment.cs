@@ -233,7 +233,7 @@ namespace PriraBex.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
               return "exec " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                                                       ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                                                       ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                                                        ", @WhereClause=" + Utils.valNull(search) +
                                                        ", @PageNumber=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                                                        ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -241,28 +241,28 @@ namespace PriraBex.Services.Models
         public static string RowFirst(int id, string search = "")
         {
               return "exec " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                                                       ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                                                       ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                                                        ", @WhereClause=" + Utils.valNull(search) +
                                                        ", @RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 }
         public static string RowLast(int id, string search = "")
         {
               return "exec " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                                                       ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                                                       ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                                                        ", @WhereClause=" + Utils.valNull(search) +
                                                        ", @RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 }
         public static string RowPrevious(int id, string search = "")
         {
               return "exec " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                                                       ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                                                       ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                                                        ", @WhereClause=" + Utils.valNull(search) +
                                                        ", @RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 }
         public static string RowNext(int id, string search = "")
         {
               return "exec " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                                                       ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                                                       ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                                                        ", @WhereClause=" + Utils.valNull(search) +
                                                        ", @RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 }
@@ -406,7 +406,7 @@ namespace PriraBex.Services.Models
         public string Search()
         {
             return "exec " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-                                                     ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                                                     ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) +
                                                      (EntryID_1.HasValue ? (", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) : "") +
                                                      (EntryID_2.HasValue ? (", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) : "") +
                                                      (PublicEventPermitFK_1.HasValue ? (", @PublicEventPermitFK_1=" + Utils.valNull(PublicEventPermitFK_1.ToString(), true)) : "") +
