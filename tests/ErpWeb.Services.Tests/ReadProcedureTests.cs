@@ -20,6 +20,10 @@ namespace ErpWeb.Services.Tests {
 			var read = Assert.Single(page.Where(h => h.EntryID == stored.EntryID));
 			Assert.Equal(31, read.CorporateFK);
 			Assert.Equal(new DateTime(2026, 4, 1), read.DateAdded);
+			// a session id that is a GUID goes into the read as text
+			Utils.SetSessionValue(Sessions.SessionID, "3f2b8c1e-9d4a-4e57-a1b2-c3d4e5f60718", true);
+			Assert.Contains(await CRUD.Hospital(), h => h.EntryID == stored.EntryID);
+			Utils.SetSessionValue(Sessions.SessionID, "42", true);
 		}
 
 		// A list page's search with no criteria: the text its _Search class builds runs the entity's search procedure
