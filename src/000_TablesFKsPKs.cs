@@ -150,27 +150,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + ".tbDealerPlateNumber_S @user=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "exec " + SysDataSP + ".tbDealerPlateNumber_S @user=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search) + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + ".tbDealerPlateNumber_S @user=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + ", @top=1, @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "exec " + SysDataSP + ".tbDealerPlateNumber_S @user=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search) + ", @top=1, @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + ".tbDealerPlateNumber_S @user=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + ", @bottom=1, @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "exec " + SysDataSP + ".tbDealerPlateNumber_S @user=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search) + ", @bottom=1, @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + ".tbDealerPlateNumber_S @user=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + ", @previous=1, @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "exec " + SysDataSP + ".tbDealerPlateNumber_S @user=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search) + ", @previous=1, @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + ".tbDealerPlateNumber_S @user=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + ", @next=1, @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "exec " + SysDataSP + ".tbDealerPlateNumber_S @user=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search) + ", @next=1, @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         #endregion
         public int? PlateNumber { get; set; }
@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DealerPlateNumber_Search.cs
         public string Search()
         {
-            return "exec " + SysDataSP + ".tbDealerPlateNumber_S @user=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID=" + Utils.GetSessionValue(Sessions.SessionID) + (this.EntryID_1.HasValue ? ", @EntryID=" + Utils.valNull(this.EntryID_1.ToString(), true) : "") + (!this.EntryID_2.HasValue ? "" : ", @EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true)) + (!this.IssuedBy_1.HasValue ? "" : ", @IssuedBy=" + Utils.valNull(this.IssuedBy_1.ToString(), true)) + (!this.IssuedBy_2.HasValue ? "" : ", @IssuedBy_2=" + Utils.valNull(this.IssuedBy_2.ToString(), true)) + (!this.IssuedTo_1.HasValue ? "" : ", @IssuedTo=" + Utils.valNull(this.IssuedTo_1.ToString(), true)) + (!this.IssuedTo_2.HasValue ? "" : ", @IssuedTo_2=" + Utils.valNull(this.IssuedTo_2.ToString(), true)) + (!this.IssuedAt_1.HasValue ? "" : ", @IssuedAt=" + Utils.valNull(this.IssuedAt_1.ToString(), true)) + (!this.IssuedAt_2.HasValue ? "" : ", @IssuedAt_2=" + Utils.valNull(this.IssuedAt_2.ToString(), true)) + (this.Reference_1 == null ? "" : ", @Reference=" + Utils.valNull(this.Reference_1, false)) + (this.Notes_1 == null ? "" : ", @Notes=" + Utils.valNull(this.Notes_1, false)) + (!this.Staff_1.HasValue ? "" : ", @Staff=" + Utils.valNull(this.Staff_1.ToString(), true)) + (!this.Staff_2.HasValue ? "" : ", @Staff_2=" + Utils.valNull(this.Staff_2.ToString(), true));
+            return "exec " + SysDataSP + ".tbDealerPlateNumber_S @user=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + (this.EntryID_1.HasValue ? ", @EntryID=" + Utils.valNull(this.EntryID_1.ToString(), true) : "") + (!this.EntryID_2.HasValue ? "" : ", @EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true)) + (!this.IssuedBy_1.HasValue ? "" : ", @IssuedBy=" + Utils.valNull(this.IssuedBy_1.ToString(), true)) + (!this.IssuedBy_2.HasValue ? "" : ", @IssuedBy_2=" + Utils.valNull(this.IssuedBy_2.ToString(), true)) + (!this.IssuedTo_1.HasValue ? "" : ", @IssuedTo=" + Utils.valNull(this.IssuedTo_1.ToString(), true)) + (!this.IssuedTo_2.HasValue ? "" : ", @IssuedTo_2=" + Utils.valNull(this.IssuedTo_2.ToString(), true)) + (!this.IssuedAt_1.HasValue ? "" : ", @IssuedAt=" + Utils.valNull(this.IssuedAt_1.ToString(), true)) + (!this.IssuedAt_2.HasValue ? "" : ", @IssuedAt_2=" + Utils.valNull(this.IssuedAt_2.ToString(), true)) + (this.Reference_1 == null ? "" : ", @Reference=" + Utils.valNull(this.Reference_1, false)) + (this.Notes_1 == null ? "" : ", @Notes=" + Utils.valNull(this.Notes_1, false)) + (!this.Staff_1.HasValue ? "" : ", @Staff=" + Utils.valNull(this.Staff_1.ToString(), true)) + (!this.Staff_2.HasValue ? "" : ", @Staff_2=" + Utils.valNull(this.Staff_2.ToString(), true));
         }
         #endif
     }

@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + " 'CsvBankTrans_All',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ",@UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                    + ",@UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ",@Search=" + Utils.valNull(search)
                     + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP + " 'CsvBankTrans_RowFirst',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ",@UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                    + ",@UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ",@Search=" + Utils.valNull(search)
                     + ",@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return "exec " + SysDataSP + " 'CsvBankTrans_RowLast',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ",@UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                    + ",@UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ",@Search=" + Utils.valNull(search)
                     + ",@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return "exec " + SysDataSP + " 'CsvBankTrans_RowPrevious',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ",@UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                    + ",@UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ",@Search=" + Utils.valNull(search)
                     + ",@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return "exec " + SysDataSP + " 'CsvBankTrans_RowNext',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ",@UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                    + ",@UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ",@Search=" + Utils.valNull(search)
                     + ",@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }

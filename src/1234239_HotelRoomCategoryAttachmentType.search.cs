@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP
 				+ " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @SecurityGroupEntryID=" + Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @SecurityGroupEntryID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ ((!EntryID_1.HasValue) ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
 				+ ((!EntryID_2.HasValue) ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
 				+ ((HotelRoomCategoryAttachmentTypeName_1 == null) ? "" : ", @HotelRoomCategoryAttachmentTypeName_1=" + Utils.valNull(HotelRoomCategoryAttachmentTypeName_1, false))

@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP +
                 " @EntryUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 
 (!EntryID_1.HasValue ? "" : (
  ", @EntryID=" + Utils.valNull(EntryID_1.ToString(), true)))
@@ -464,7 +464,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + 
                 " @EntryUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ",@Search=" + Utils.valNull(search) +
 
                 ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
@@ -479,7 +479,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP +
                 " @EntryUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ",@Search=" + Utils.valNull(search) +
 
                 ",@FirstID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -490,7 +490,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP +
                 " @EntryUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ",@Search=" + Utils.valNull(search) +
 
                 ",@LastID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -501,7 +501,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP +
                 " @EntryUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ",@Search=" + Utils.valNull(search) +
 
                 ",@PreviousID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -512,7 +512,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP +
                 " @EntryUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ",@Search=" + Utils.valNull(search) +
 
                 ",@NextID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -38,24 +38,24 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",to_first," + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ",to_first," + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",to_last," + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ",to_last," + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",to_previous," + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ",to_previous," + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",to_next," + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ",to_next," + id.ToString(CultureInfo.InvariantCulture);
         }
 
         
@@ -288,7 +288,7 @@ namespace ErpWeb.Services.Models
         public string Notes_2 { get; set; }
 
         public string Search() {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(EntryID_1?.ToString(), true) + "," + Utils.valNull(EntryID_2?.ToString(), true) + "," + Utils.valNull(DiagnosisName_1) + "," + Utils.valNull(ParentFK_1?.ToString(), true) + "," + Utils.valNull(ParentFK_2?.ToString(), true) + "," + Utils.valNull(IsInfectious_1?.ToString(), true);
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(EntryID_1?.ToString(), true) + "," + Utils.valNull(EntryID_2?.ToString(), true) + "," + Utils.valNull(DiagnosisName_1) + "," + Utils.valNull(ParentFK_1?.ToString(), true) + "," + Utils.valNull(ParentFK_2?.ToString(), true) + "," + Utils.valNull(IsInfectious_1?.ToString(), true);
         }
 
 

@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             string search =
                 " exec " + SysDataSP +
                 " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-                " ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + "" +
+                " ,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
                 (EntryID_1 == null ? "" : " and EntryID >= " + Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : " and EntryID <= " + Utils.valNull(EntryID_2.ToString(), true)) +
                 (FunctionName_1 == null ? "" : " and FunctionName like '%" + Utils.ReplaceQuote(FunctionName_1) + "%'") +
@@ -278,7 +278,7 @@ namespace ErpWeb.Services.Models
             string sql =
                 " exec " + SysDataSP +
                 " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-                " ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + "" +
+                " ,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
                 " ,@SearchText = " + Utils.valNull(search) + " " +
                 " ,@PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 " ,@PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -290,7 +290,7 @@ namespace ErpWeb.Services.Models
             string sql =
                 " exec " + SysDataSP +
                 " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-                " ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + "" +
+                " ,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
                 " ,@SearchText = " + Utils.valNull(search) + " " +
                 " , @RowNo = 'f' " +
                 " , @RowEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -302,7 +302,7 @@ namespace ErpWeb.Services.Models
             string sql =
                 " exec " + SysDataSP +
                 " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-                " ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + "" +
+                " ,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
                 " ,@SearchText = " + Utils.valNull(search) + " " +
                 " , @RowNo = 'l' " +
                 " , @RowEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -314,7 +314,7 @@ namespace ErpWeb.Services.Models
             string sql =
                 " exec " + SysDataSP +
                 " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-                " ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + "" +
+                " ,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
                 " ,@SearchText = " + Utils.valNull(search) + " " +
                 " , @RowNo = 'p' " +
                 " , @RowEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -326,7 +326,7 @@ namespace ErpWeb.Services.Models
             string sql =
                 " exec " + SysDataSP +
                 " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-                " ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + "" +
+                " ,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
                 " ,@SearchText = " + Utils.valNull(search) + " " +
                 " , @RowNo = 'n' " +
                 " , @RowEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             int pageSize = 25)
         {
             return
-                "exec " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                "exec " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @Search=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) + "";
         }
 
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
             string search = "")
         {
             return
-                "exec " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                "exec " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @Search=" + Utils.valNull(search) + ", @RowOffset=-1, @DataEntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
             string search = "")
         {
             return
-                "exec " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                "exec " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @Search=" + Utils.valNull(search) + ", @RowOffset=1, @DataEntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
             string search = "")
         {
             return
-                "exec " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                "exec " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @Search=" + Utils.valNull(search) + ", @RowOffset=-2, @DataEntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
             string search = "")
         {
             return
-                "exec " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                "exec " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @Search=" + Utils.valNull(search) + ", @RowOffset=2, @DataEntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
             int pageSize = 25)
         {
             return
-                "exec SP_tbACLRole @IsDeleted=1, @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                "exec SP_tbACLRole @IsDeleted=1, @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @Search=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
     }

@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { private get; set; } = "SysDataACLRoleSP";
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return @"EXEC [" + SysDataSP + @"] @xoper = 'all', @xuser = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @sess = " + Utils.GetSessionValue(Sessions.SessionID) + @", @search = " +
+            return @"EXEC [" + SysDataSP + @"] @xoper = 'all', @xuser = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @sess = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @search = " +
                 Utils.valNull(search) + @", @pageno = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @",  @pagesize= " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         #endif
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ACLRole.cs
         public static string RowFirst(int id, string search = "")
         {
-            return @"EXEC [" + SysDataSP + @"] @xoper = 'first', @xuser = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @sess = " + Utils.GetSessionValue(Sessions.SessionID) + @", @search = " +
+            return @"EXEC [" + SysDataSP + @"] @xoper = 'first', @xuser = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @sess = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @search = " +
                  Utils.valNull(search) + @", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         #endif
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ACLRole.cs
         public static string RowLast(int id, string search = "")
         {
-            return @"EXEC [" + SysDataSP + @"] @xoper = 'last', @xuser = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @sess = " + Utils.GetSessionValue(Sessions.SessionID) + @", @search = " +
+            return @"EXEC [" + SysDataSP + @"] @xoper = 'last', @xuser = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @sess = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @search = " +
                  Utils.valNull(search) + @", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         #endif
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ACLRole.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return @"EXEC [" + SysDataSP + @"] @xoper = 'prev', @xuser = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @sess = " + Utils.GetSessionValue(Sessions.SessionID) + @", @search = " +
+            return @"EXEC [" + SysDataSP + @"] @xoper = 'prev', @xuser = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @sess = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @search = " +
                  Utils.valNull(search) + @", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         #endif
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ACLRole.cs
         public static string RowNext(int id, string search = "")
         {
-            return @"EXEC [" + SysDataSP + @"] @xoper = 'next', @xuser = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @sess = " + Utils.GetSessionValue(Sessions.SessionID) + @", @search = " +
+            return @"EXEC [" + SysDataSP + @"] @xoper = 'next', @xuser = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @sess = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @search = " +
                  Utils.valNull(search) + @", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         #endif
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ACLRole.cs
         public static string ALLWithIsDeleted(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return @"EXEC [SysDataACLRoleIsDeletedSP] @xoper = 'all', @xuser = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @sess = " + Utils.GetSessionValue(Sessions.SessionID) + @", @search = " +
+            return @"EXEC [SysDataACLRoleIsDeletedSP] @xoper = 'all', @xuser = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @sess = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @search = " +
                 Utils.valNull(search) + @", @pageno = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @",  @pagesize= " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         #endif
@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return @"EXEC [" + this.SysDataSP + @"] @xoper = 'SEARCH', @xuser = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @sess = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            return @"EXEC [" + this.SysDataSP + @"] @xoper = 'SEARCH', @xuser = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @sess = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                 (EntryID_1 != null ? @", @EntryID = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
                 (EntryID_2 != null ? @", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +
                 (RoleName_1 != null ? @", @RoleName = " + ErpWeb.Services.MyCode.Utils.valNull(RoleName_1, false) : "") +

@@ -77,31 +77,31 @@ namespace ErpWeb.Services.Models
 		//List-ALL
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "exec " + PayItemApproval.SysDataSP + " 6," + "0" +",0,NULL,'', " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + 
+			return "exec " + PayItemApproval.SysDataSP + " 6," + "0" +",0,NULL,'', " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + 
 				"," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 		//GetFirst
 		public static string RowFirst(int id, string search = "")
 		{
-			return "exec " + PayItemApproval.SysDataSP + " 1," + "0" + ",0,NULL,'', " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) +
+			return "exec " + PayItemApproval.SysDataSP + " 1," + "0" + ",0,NULL,'', " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) +
 				"," + id.ToString(CultureInfo.InvariantCulture);
 		}
 		//GetLast
 		public static string RowLast(int id, string search = "")
 		{
-			return "exec " + PayItemApproval.SysDataSP + " 2," + "0" + ",0,NULL,'', " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) +
+			return "exec " + PayItemApproval.SysDataSP + " 2," + "0" + ",0,NULL,'', " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) +
 				"," + id.ToString(CultureInfo.InvariantCulture);
 		}
 		//GetPrevious
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "exec " + PayItemApproval.SysDataSP + " 3," + "0" + ",0,NULL,'', " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) +
+			return "exec " + PayItemApproval.SysDataSP + " 3," + "0" + ",0,NULL,'', " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) +
 				"," + id.ToString(CultureInfo.InvariantCulture);
 		}
 		//GetNext
 		public static string RowNext(int id, string search = "")
 		{
-			return "exec " + PayItemApproval.SysDataSP + " 4," + "0" + ",0,NULL,'', " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) +
+			return "exec " + PayItemApproval.SysDataSP + " 4," + "0" + ",0,NULL,'', " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) +
 				"," + id.ToString(CultureInfo.InvariantCulture);
 		}
 
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			return "exec " + SysDataSP + " 6,0,0,NULL,'', "
-				+ Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID)
+				+ Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 					+ "," + Utils.valNull(EntryID_1?.ToString(),true) + "," + Utils.valNull(EntryID_2?.ToString(),true) + "," + Utils.valNull(PayItemFK_1?.ToString(),true) + "," + Utils.valNull(PayItemFK_2?.ToString(),true) + "," + Utils.valNull(EmployeeFK_1?.ToString(),true) + "," + Utils.valNull(EmployeeFK_2?.ToString(),true) + "," + Utils.valNull(pYear_1?.ToString(),true) + "," + Utils.valNull(pYear_2?.ToString(),true) + "," + Utils.valNull(pMonth_1?.ToString(),true) + "," + Utils.valNull(pMonth_2?.ToString(),true) 
 				;
 		}
@@ -218,31 +218,31 @@ namespace ErpWeb.Services.Models
 		//List-ALL
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "exec " + CacCapitalAllotmentPayment.SysDataSP + " 6," + "0" +",0,NULL,'', " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + 
+			return "exec " + CacCapitalAllotmentPayment.SysDataSP + " 6," + "0" +",0,NULL,'', " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + 
 				"," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 		//GetFirst
 		public static string RowFirst(int id, string search = "")
 		{
-			return "exec " + CacCapitalAllotmentPayment.SysDataSP + " 1," + "0" + ",0,NULL,'', " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) +
+			return "exec " + CacCapitalAllotmentPayment.SysDataSP + " 1," + "0" + ",0,NULL,'', " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) +
 				"," + id.ToString(CultureInfo.InvariantCulture);
 		}
 		//GetLast
 		public static string RowLast(int id, string search = "")
 		{
-			return "exec " + CacCapitalAllotmentPayment.SysDataSP + " 2," + "0" + ",0,NULL,'', " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) +
+			return "exec " + CacCapitalAllotmentPayment.SysDataSP + " 2," + "0" + ",0,NULL,'', " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) +
 				"," + id.ToString(CultureInfo.InvariantCulture);
 		}
 		//GetPrevious
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "exec " + CacCapitalAllotmentPayment.SysDataSP + " 3," + "0" + ",0,NULL,'', " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) +
+			return "exec " + CacCapitalAllotmentPayment.SysDataSP + " 3," + "0" + ",0,NULL,'', " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) +
 				"," + id.ToString(CultureInfo.InvariantCulture);
 		}
 		//GetNext
 		public static string RowNext(int id, string search = "")
 		{
-			return "exec " + CacCapitalAllotmentPayment.SysDataSP + " 4," + "0" + ",0,NULL,'', " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) +
+			return "exec " + CacCapitalAllotmentPayment.SysDataSP + " 4," + "0" + ",0,NULL,'', " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) +
 				"," + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public decimal AmountPaid { get; set; }

@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC dbo." + QuoteName(AcademicPeriod.SysDataSP) + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @searchString = " + MyCode.Utils.valNull(search) +
                 ", @pageNumber = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC dbo." + QuoteName(AcademicPeriod.SysDataSP) + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @searchString = " + MyCode.Utils.valNull(search) +
                 ", @moveRecord = 1, @pkValue = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return "EXEC dbo." + QuoteName(AcademicPeriod.SysDataSP) + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @searchString = " + MyCode.Utils.valNull(search) +
                 ", @moveRecord = 4, @pkValue = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC dbo." + QuoteName(AcademicPeriod.SysDataSP) + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @searchString = " + MyCode.Utils.valNull(search) + 
                 ", @moveRecord = 2, @pkValue = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return "EXEC dbo." + QuoteName(AcademicPeriod.SysDataSP) + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @searchString = " + MyCode.Utils.valNull(search) +
                 ", @moveRecord = 3, @pkValue = " + id.ToString(CultureInfo.InvariantCulture);
         }

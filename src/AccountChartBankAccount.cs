@@ -195,31 +195,31 @@ namespace ErpWeb.Services.Models
 
         /// <summary>
         /// Numbers are written with the invariant culture so no group separators reach the SQL
-        /// text. The user and session values are written unquoted.
+        /// text. The user value is written unquoted, the session id quoted.
         /// </summary>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $"exec [{SysDataSP}] @Action = 'Get', @UserID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID)}, " + $"@Filter = '{FilterLiteral(search)}', @PageNo = {pageNo.ToString(CultureInfo.InvariantCulture)}, @PageSize = {pageSize.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec [{SysDataSP}] @Action = 'Get', @UserID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, " + $"@Filter = '{FilterLiteral(search)}', @PageNo = {pageNo.ToString(CultureInfo.InvariantCulture)}, @PageSize = {pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return $"exec [{SysDataSP}] @Action = 'First', @UserID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID)}, " + $"@Filter = '{FilterLiteral(search)}', @ID = {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec [{SysDataSP}] @Action = 'First', @UserID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, " + $"@Filter = '{FilterLiteral(search)}', @ID = {id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return $"exec [{SysDataSP}] @Action = 'Last', @UserID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID)}, " + $"@Filter = '{FilterLiteral(search)}', @ID = {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec [{SysDataSP}] @Action = 'Last', @UserID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, " + $"@Filter = '{FilterLiteral(search)}', @ID = {id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return $"exec [{SysDataSP}] @Action = 'Previous', @UserID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID)}, " + $"@Filter = '{FilterLiteral(search)}', @ID = {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec [{SysDataSP}] @Action = 'Previous', @UserID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, " + $"@Filter = '{FilterLiteral(search)}', @ID = {id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return $"exec [{SysDataSP}] @Action = 'Next', @UserID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID)}, " + $"@Filter = '{FilterLiteral(search)}', @ID = {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec [{SysDataSP}] @Action = 'Next', @UserID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, " + $"@Filter = '{FilterLiteral(search)}', @ID = {id.ToString(CultureInfo.InvariantCulture)}";
         }
 		#endregion
 	}

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + " 2, @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @TextSearch = " + MyCode.Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " 2, @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @TextSearch = " + MyCode.Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>The select of the one record of m (CRUD.1506.cs).</summary>
@@ -86,22 +86,22 @@ namespace ErpWeb.Services.Models
 
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 3 , @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @TextSearch = " + MyCode.Utils.valNull(search) + ", @CurrentRecordID = " + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " 3 , @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @TextSearch = " + MyCode.Utils.valNull(search) + ", @CurrentRecordID = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 6 , @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @TextSearch = " + MyCode.Utils.valNull(search) + ", @CurrentRecordID = " + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " 6 , @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @TextSearch = " + MyCode.Utils.valNull(search) + ", @CurrentRecordID = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 4 , @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @TextSearch = " + MyCode.Utils.valNull(search) + ", @CurrentRecordID = " + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " 4 , @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @TextSearch = " + MyCode.Utils.valNull(search) + ", @CurrentRecordID = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 5 , @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @TextSearch = " + MyCode.Utils.valNull(search) + ", @CurrentRecordID = " + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " 5 , @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @TextSearch = " + MyCode.Utils.valNull(search) + ", @CurrentRecordID = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public virtual async Task<ICollection<BillItem>> BillItemAccountNameFKs(string sqlFilter = "")

@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
 			return
                     "Exec " + SysDataSP +
                     " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                    ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                    ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                      (EntryID_1 != null ? ", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
                      (EntryID_2 != null ? ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +
                      (VehicleTestAttachmentTypeName_1 != null ? ", @VehicleTestAttachmentTypeName_1=" + MyCode.Utils.valNull(VehicleTestAttachmentTypeName_1, false) : "") +
@@ -282,7 +282,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP +
                    " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                   ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                   ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                    + ", @Filter=" + MyCode.Utils.valNull(search)
                    + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                    ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -293,7 +293,7 @@ namespace ErpWeb.Services.Models
 
             return "Exec " + SysDataSP +
                    " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                   ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                   ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                    + ", @Filter=" + MyCode.Utils.valNull(search)
                    + ", @FentryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -303,7 +303,7 @@ namespace ErpWeb.Services.Models
 
             return "Exec " + SysDataSP +
                    " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                   ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                   ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                    + ", @Filter=" + MyCode.Utils.valNull(search)
                    + ", @LentryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -313,7 +313,7 @@ namespace ErpWeb.Services.Models
 
             return "Exec " + SysDataSP +
                    " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                   ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                   ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                    + ", @Filter=" + MyCode.Utils.valNull(search)
                    + ", @PentryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -323,7 +323,7 @@ namespace ErpWeb.Services.Models
 
             return "Exec " + SysDataSP +
                    " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                   ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                   ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                    + ", @Filter=" + MyCode.Utils.valNull(search)
                    + ", @NentryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

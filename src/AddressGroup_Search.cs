@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return SysDataSP + " @pSysUserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @pSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", @pSessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + (EntryID_1.HasValue ? ", @pEntryID=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
                 + (EntryID_2.HasValue ? ", @pEntryID=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
                 + (ParentFK_1.HasValue ? ", @pParentFK=" + ErpWeb.Services.MyCode.Utils.valNull(ParentFK_1.ToString(), true) : "")

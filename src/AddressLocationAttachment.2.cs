@@ -167,27 +167,27 @@ namespace ErpWeb.Services.Models
 
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
-      return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", 'AddressLocationAttachment_Select', " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+      return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", 'AddressLocationAttachment_Select', " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
     public static string RowFirst(int id, string search = "")
     {
-      return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", 'AddressLocationAttachment_Select', " + Utils.valNull(search) + ", " + "id_start" + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+      return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", 'AddressLocationAttachment_Select', " + Utils.valNull(search) + ", " + "id_start" + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
     public static string RowLast(int id, string search = "")
     {
-      return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", 'AddressLocationAttachment_Select', " + Utils.valNull(search) + ", " + "id_end" + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+      return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", 'AddressLocationAttachment_Select', " + Utils.valNull(search) + ", " + "id_end" + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
     public static string RowPrevious(int id, string search = "")
     {
-      return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", 'AddressLocationAttachment_Select', " + Utils.valNull(search) + ", " + "id_previous" + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+      return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", 'AddressLocationAttachment_Select', " + Utils.valNull(search) + ", " + "id_previous" + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
     public static string RowNext(int id, string search = "")
     {
-      return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", 'AddressLocationAttachment_Select', " + Utils.valNull(search) + ", " + "id_next" + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+      return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", 'AddressLocationAttachment_Select', " + Utils.valNull(search) + ", " + "id_next" + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
     #endregion

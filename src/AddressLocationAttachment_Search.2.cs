@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
     #if REPEAT // built in AddressLocationAttachment_Search.cs
     public string Search()
     {
-      return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1.HasValue ? ", " + Utils.valNull(EntryID_1.ToString(), true) : "")
+      return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + (EntryID_1.HasValue ? ", " + Utils.valNull(EntryID_1.ToString(), true) : "")
 			 + (EntryID_2.HasValue ? ", " + Utils.valNull(EntryID_2.ToString(), true) : "")
 			 + (AddressLocationFK_1.HasValue ? ", " + Utils.valNull(AddressLocationFK_1.ToString(), true) : "")
 			 + (AddressLocationFK_2.HasValue ? ", " + Utils.valNull(AddressLocationFK_2.ToString(), true) : "")

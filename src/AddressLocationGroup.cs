@@ -210,27 +210,27 @@ namespace ErpWeb.Services.Models
 		static public string SysDataSP { private get; set; } = "System_SystemDataSP";
 		static	public	string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-			return $"Exec {SysDataSP} @Action='ALL', @UserID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @Search={ErpWeb.Services.MyCode.Utils.valNull(search)}, @pageNo={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @pageSize={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $"Exec {SysDataSP} @Action='ALL', @UserID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @Search={ErpWeb.Services.MyCode.Utils.valNull(search)}, @pageNo={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @pageSize={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 
 		static public string RowFirst(int id, string search = "")
 		{
-			return $"Exec {SysDataSP} @Action='RowFirst', @UserID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @Search={ErpWeb.Services.MyCode.Utils.valNull(search)}, @id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $"Exec {SysDataSP} @Action='RowFirst', @UserID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @Search={ErpWeb.Services.MyCode.Utils.valNull(search)}, @id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 
 		static public string RowLast(int id, string search = "")
 		{
-			return $"Exec {SysDataSP} @Action='RowLast', @UserID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @Search={ErpWeb.Services.MyCode.Utils.valNull(search)}, @id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $"Exec {SysDataSP} @Action='RowLast', @UserID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @Search={ErpWeb.Services.MyCode.Utils.valNull(search)}, @id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 
 		static public string RowPrevious(int id, string search = "")
 		{
-			return $"Exec {SysDataSP} @Action='RowPrevious', @UserID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @Search={ErpWeb.Services.MyCode.Utils.valNull(search)}, @id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $"Exec {SysDataSP} @Action='RowPrevious', @UserID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @Search={ErpWeb.Services.MyCode.Utils.valNull(search)}, @id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 
 		static public string RowNext(int id, string search = "")
 		{
-			return $"Exec {SysDataSP} @Action='RowNext', @UserID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @Search={ErpWeb.Services.MyCode.Utils.valNull(search)}, @id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $"Exec {SysDataSP} @Action='RowNext', @UserID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @Search={ErpWeb.Services.MyCode.Utils.valNull(search)}, @id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		public string BillingAddress { get; set; }
 		public string CorrespondenceAddress { get; set; }
@@ -310,7 +310,7 @@ public class AddressLocationGroup_Search
 			string _DepartmentFK_2 = !DepartmentFK_2.HasValue ? "" : ", @DepartmentFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(DepartmentFK_2.ToString(), true);
 			string _BelongsTo_1 = !BelongsTo_1.HasValue ? "" : ", @BelongsTo_1=" + ErpWeb.Services.MyCode.Utils.valNull(BelongsTo_1.ToString(), true);
 			string _BelongsTo_2 = !BelongsTo_2.HasValue ? "" : ", @BelongsTo_2=" + ErpWeb.Services.MyCode.Utils.valNull(BelongsTo_2.ToString(), true);
-			return $"Exec {SysDataSP} @Action='Search', @UserID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}{_EntryID_1}{_EntryID_2}{_ParentFK_1}{_ParentFK_2}{_AddressLocationGroupName_1}{_Notes_1}{_DepartmentFK_1}{_DepartmentFK_2}{_BelongsTo_1}{_BelongsTo_2}";
+			return $"Exec {SysDataSP} @Action='Search', @UserID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}{_EntryID_1}{_EntryID_2}{_ParentFK_1}{_ParentFK_2}{_AddressLocationGroupName_1}{_Notes_1}{_DepartmentFK_1}{_DepartmentFK_2}{_BelongsTo_1}{_BelongsTo_2}";
 		}
 
 }

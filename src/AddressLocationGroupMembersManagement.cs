@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @_SprocMode='AddressLocationGroupMembersManagementALL', " +
                     "@_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                    "@_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                    "@_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                     "@_Search=" + Utils.valNull(search) + ", " +
                     "@_PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +
                     "@_PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @_SprocMode='AddressLocationGroupMembersManagementALL', " +
                     "@_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                    "@_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                    "@_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                     "@_Search=" + Utils.valNull(search) + ", " +
                     "@_FirstRowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @_SprocMode='AddressLocationGroupMembersManagementALL', " +
                     "@_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                    "@_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                    "@_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                     "@_Search=" + Utils.valNull(search) + ", " +
                     "@_LastRowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @_SprocMode='AddressLocationGroupMembersManagementALL', " +
                     "@_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                    "@_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                    "@_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                     "@_Search=" + Utils.valNull(search) + ", " +
                     "@_PreviousRowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @_SprocMode='AddressLocationGroupMembersManagementALL', " +
                     "@_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                    "@_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                    "@_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                     "@_Search=" + Utils.valNull(search) + ", " +
                     "@_NextRowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

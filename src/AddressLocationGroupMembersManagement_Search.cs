@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             return
                 "exec " + SysDataSP + " @_SprocMode='AddressLocationGroupMembersManagementALL', " +
                 "@_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@_SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                "@_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + (!this.EntryID_1.HasValue ? "" : ", @EntryID=" + Utils.valNull(this.EntryID_1.ToString(), true))
                 + (!this.EntryID_2.HasValue ? "" : ", @EntryID1=" + Utils.valNull(this.EntryID_2.ToString(), true))
                 + (!this.AddressLocationGroupMembersFK_1.HasValue ? "" : ", @AddressLocationGroupMembersFK=" + Utils.valNull(this.AddressLocationGroupMembersFK_1.ToString(), true))

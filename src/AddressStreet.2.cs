@@ -408,7 +408,7 @@ namespace ErpWeb.Services.Models
 			string sqlSP = 
 			  " Exec " + SysDataSP + " @Action = 'AddressStreetAll'"
 			+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-			+ ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+			+ ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 			+ ",@Filter=" + Utils.valNull( search )
 			+ ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
 			+ ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -422,7 +422,7 @@ namespace ErpWeb.Services.Models
 			string sqlSP = 
 			  " Exec " + SysDataSP + " @Action = 'AddressStreetAll'"
 			+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-			+ ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+			+ ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 			+ ",@Filter=" + Utils.valNull( search )
 			+ ",@TabNo=" + id.ToString(CultureInfo.InvariantCulture);
         
@@ -435,7 +435,7 @@ namespace ErpWeb.Services.Models
 			string sqlSP = 
 			  " Exec " + SysDataSP + " @Action = 'AddressStreetAll'"
 			+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-			+ ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+			+ ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 			+ ",@Filter=" + Utils.valNull( search )
 			+ ",@TabNo=-" + id.ToString(CultureInfo.InvariantCulture);
         
@@ -448,7 +448,7 @@ namespace ErpWeb.Services.Models
 			string sqlSP = 
 			  " Exec " + SysDataSP + " @Action = 'AddressStreetAll'"
 			+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-			+ ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+			+ ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 			+ ",@Filter=" + Utils.valNull( search )
 			+ ",@TabNo=" + id.ToString(CultureInfo.InvariantCulture);
         
@@ -461,7 +461,7 @@ namespace ErpWeb.Services.Models
 			string sqlSP = 
 			  " Exec " + SysDataSP + " @Action = 'AddressStreetAll'"
 			+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-			+ ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+			+ ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 			+ ",@Filter=" + Utils.valNull( search )
 			+ ",@TabNo=" + id.ToString(CultureInfo.InvariantCulture);
         

@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models {
 			return "\n\n" +
                     "   EXEC "+SysDataSP+"._SPCore_CollectionGetAll \n" +
 					"        @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",\n" +
-					"        @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",\n" + 
+					"        @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",\n" + 
                     "        @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ",\n" +
                     "        @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",\n" +
                     "        @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models {
 			return "\n\n" +
 				    "   EXEC "+SysDataSP+"._SPCore_CollectionRowFirst \n" +
 					"        @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",\n" +
-					"        @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",\n" +
+					"        @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",\n" +
 					"        @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ",\n" +
 					"        @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models {
 			return "\n\n" +
 				    "   EXEC "+SysDataSP+"._SPCore_CollectionRowLast \n" +
 					"        @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",\n" +
-					"        @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",\n" +
+					"        @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",\n" +
 					"        @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ",\n" +
 					"        @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models {
 			return "\n\n" +
 				    "   EXEC "+SysDataSP+"._SPCore_CollectionRowPrevious \n" +
 					"        @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",\n" +
-					"        @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",\n" +
+					"        @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",\n" +
 					"        @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ",\n" +
 					"        @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models {
 			return "\n\n" +
 				    "   EXEC "+SysDataSP+"._SPCore_CollectionRowNext \n" +
 					"        @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",\n" +
-					"        @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",\n" +
+					"        @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",\n" +
 					"        @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ",\n" +
 					"        @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 			return "\n\n" +
                     "   EXEC "+SysDataSP+"._SPCore_CollectionGetAll \n" +
 					"        @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",\n" +
-					"        @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+					"        @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                     "" + (EntryID_1.HasValue == false ? "" : ",        @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true)) + 
                         "" + (EntryID_2.HasValue == false ? "" : ",        @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true)) + 
                         "" + (AddressTownFK_1.HasValue == false ? "" : ",        @AddressTownFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(AddressTownFK_1.ToString(),true)) + 

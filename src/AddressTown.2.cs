@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "EXECUTE " + Models.AddressTown.SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + 
-																			  ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+																			  ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 																			  ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
 																			  ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture.NumberFormat) +
 																			  ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture.NumberFormat);
@@ -215,28 +215,28 @@ namespace ErpWeb.Services.Models
 		public static string RowFirst(int id, string search = "")
 		{
 			return "EXECUTE " + Models.AddressTown.SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-																			  ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+																			  ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 																			  ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
 																			  ", @FirstRowEntryID=" + id.ToString(CultureInfo.InvariantCulture.NumberFormat);
 		}
 		public static string RowLast(int id, string search = "")
 		{
 			return "EXECUTE " + Models.AddressTown.SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-																			  ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+																			  ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 																			  ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
 																			  ", @LastRowEntryID=" + id.ToString(CultureInfo.InvariantCulture.NumberFormat);
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "EXECUTE " + Models.AddressTown.SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-																			  ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+																			  ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 																			  ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
 																			  ", @PreviousRowEntryID=" + id.ToString(CultureInfo.InvariantCulture.NumberFormat);
 		}
 		public static string RowNext(int id, string search = "")
 		{
 			return "EXECUTE " + Models.AddressTown.SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-																			  ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+																			  ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 																			  ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
 																			  ", @NextRowEntryID=" + id.ToString(CultureInfo.InvariantCulture.NumberFormat);
 		}
@@ -273,7 +273,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			return "EXECUTE " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + 
-													", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+													", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 													(EntryID_1 == null ? "" : ", @EntryID1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
 													(EntryID_2 == null ? "" : ", @EntryID2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
 													(AddressStateFK_1 == null ? "" : ", @AddressStateFK1=" + ErpWeb.Services.MyCode.Utils.valNull(AddressStateFK_1.ToString(), true)) +

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " N'AddressTown-List', "
                 + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-                + Utils.GetSessionValue(Sessions.SessionID) + ", "
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", "
                 + Utils.valNull(search) + ", "
                 + pageNo.ToString(CultureInfo.InvariantCulture) + ", "
                 + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " N'AddressTown-ListAny', "
                 + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-                + Utils.GetSessionValue(Sessions.SessionID) + ", "
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", "
                 + Utils.valNull(search) + ", "
                 + "'First', "
                 + id.ToString(CultureInfo.InvariantCulture);
@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " N'AddressTown-ListAny', "
                 + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-                + Utils.GetSessionValue(Sessions.SessionID) + ", "
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", "
                 + Utils.valNull(search) + ", "
                 + "'Last', "
                 + id.ToString(CultureInfo.InvariantCulture);
@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " N'AddressTown-ListAny', "
                 + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-                + Utils.GetSessionValue(Sessions.SessionID) + ", "
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", "
                 + Utils.valNull(search) + ", "
                 + "'Previous', "
                 + id.ToString(CultureInfo.InvariantCulture);
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " N'AddressTown-ListAny', "
                 + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-                + Utils.GetSessionValue(Sessions.SessionID) + ", "
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", "
                 + Utils.valNull(search) + ", "
                 + "'Next', "
                 + id.ToString(CultureInfo.InvariantCulture);

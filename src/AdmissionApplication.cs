@@ -288,28 +288,28 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " @UsrID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull((search ?? "").Replace("'", "''")) + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UsrID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull((search ?? "").Replace("'", "''")) + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
 
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UsrID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull((search ?? "").Replace("'", "''")) + ",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UsrID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull((search ?? "").Replace("'", "''")) + ",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UsrID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull((search ?? "").Replace("'", "''")) + ",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UsrID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull((search ?? "").Replace("'", "''")) + ",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UsrID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull((search ?? "").Replace("'", "''")) + ",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UsrID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull((search ?? "").Replace("'", "''")) + ",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UsrID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull((search ?? "").Replace("'", "''")) + ",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UsrID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull((search ?? "").Replace("'", "''")) + ",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
     }

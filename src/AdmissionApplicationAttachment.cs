@@ -142,28 +142,28 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " AdmissionApplicationAttachment , " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + @", ALL, " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
+            return "EXEC " + SysDataSP + " AdmissionApplicationAttachment , " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + @", ALL, " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
         }
 
 
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " AdmissionApplicationAttachment , " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + @", FIRST, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " AdmissionApplicationAttachment , " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + @", FIRST, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " AdmissionApplicationAttachment , " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + @", LAST, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " AdmissionApplicationAttachment , " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + @", LAST, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-             return "EXEC " + SysDataSP + " AdmissionApplicationAttachment , " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + @", PREVIOUS, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+             return "EXEC " + SysDataSP + " AdmissionApplicationAttachment , " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + @", PREVIOUS, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " AdmissionApplicationAttachment , " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + @", NEXT, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " AdmissionApplicationAttachment , " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + @", NEXT, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         
     }
@@ -233,7 +233,7 @@ namespace ErpWeb.Services.Models
                 public string SysDataSP { private get; set; } = "sp_Data";
         public string Search()
         {
-            return "EXEC " + SysDataSP + " AdmissionApplicationAttachment , " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) 
+            return "EXEC " + SysDataSP + " AdmissionApplicationAttachment , " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
                 + 					", " + Utils.valNull(EntryID_1?.ToString(), true)
 					+ 					", " + Utils.valNull(EntryID_2?.ToString(), true)
 					+ 					", " + Utils.valNull(AdmissionApplicationFK_1?.ToString(), true)

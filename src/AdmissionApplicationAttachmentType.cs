@@ -255,7 +255,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @ActionTag=1, @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                                                     + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                                                     + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                                                      + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                                                      + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
                                                      + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -263,28 +263,28 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @ActionTag=2, @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                                                     + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                                                     + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                                                      + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                                                      + ", @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @ActionTag=3, @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                                                     + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                                                     + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                                                      + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                                                      + ", @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @ActionTag=4, @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                                                     + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                                                     + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                                                      + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                                                      + ", @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @ActionTag=5, @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                                                     + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                                                     + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                                                      + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                                                      + ", @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -413,7 +413,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXEC " + SysDataSP + " @ActionTag=1, @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                                                     + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                                                     + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                                                      + (EntryID_1==null?"":", @EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
                                                      + (EntryID_2==null?"":", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
                                                      + (AdmissionApplicationAttachmentTypeName_1==null?"":", @AdmissionApplicationAttachmentTypeName_1=" + ErpWeb.Services.MyCode.Utils.valNull(AdmissionApplicationAttachmentTypeName_1, false))

@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            var text = $" EXEC {SysDataSP} @UserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)}"
+            var text = $" EXEC {SysDataSP} @UserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}"
                        + (EntryID_1 != null ? " ,@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "")
                        + (EntryID_2 != null ? " ,@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "")
                        + (AdmissionApplicationFK_1 != null

@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " " +
                 "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@Search=" + Utils.valNull(search) + ", " +
                 "@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", " +
                 "@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " " +
                 "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@Search=" + Utils.valNull(search) + ", " +
                 "@RowFirst=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " " +
                 "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@Search=" + Utils.valNull(search) + ", " +
                 "@RowLast=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " " +
                 "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@Search=" + Utils.valNull(search) + ", " +
                 "@RowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " " +
                 "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@Search=" + Utils.valNull(search) + ", " +
                 "@RowNext=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " " +
                 "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                "@UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ((EntryID_1.HasValue) ? ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
                 ((EntryID_2.HasValue) ? ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
                 (ReasonName_1 == null ? "" : (", @ReasonName_1=" + Utils.valNull(ReasonName_1, false)));

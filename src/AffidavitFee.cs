@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return SysDataSP + " @pSysUserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @pSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", @pSessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ", @search=" + Utils.valNull(search)
                 + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return SysDataSP + " @pSysUserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @pSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", @pSessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ", @search=" + Utils.valNull(search)
                 + ", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return SysDataSP + " @pSysUserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @pSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", @pSessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ", @search=" + Utils.valNull(search)
                 + ", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return SysDataSP + " @pSysUserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @pSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", @pSessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ", @search=" + Utils.valNull(search)
                 + ", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return SysDataSP + " @pSysUserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @pSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", @pSessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ", @search=" + Utils.valNull(search)
                 + ", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

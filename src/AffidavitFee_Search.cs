@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return $"EXEC {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}, {Utils.valNull(EntryID_1.ToString(), true)}, {Utils.valNull(EntryID_2.ToString(), true)}, {Utils.valNull(AffidavitFK_1.ToString(), true)}, {Utils.valNull(AffidavitFK_2.ToString(), true)}, {Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)}, {Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)}, {Utils.valNull(DueDate_1.ToDateString())}, {Utils.valNull(DueDate_2.ToDateString())}, {Utils.valNull(WebGUID_1, false)}, {Utils.valNull(Notes_1, false)}";
+            return $"EXEC {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, {Utils.valNull(EntryID_1.ToString(), true)}, {Utils.valNull(EntryID_2.ToString(), true)}, {Utils.valNull(AffidavitFK_1.ToString(), true)}, {Utils.valNull(AffidavitFK_2.ToString(), true)}, {Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)}, {Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)}, {Utils.valNull(DueDate_1.ToDateString())}, {Utils.valNull(DueDate_2.ToDateString())}, {Utils.valNull(WebGUID_1, false)}, {Utils.valNull(Notes_1, false)}";
         }
     }
 }

@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $"EXEC {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}, {Utils.valNull(search)}, @SelectOption = {pageNo.ToString(CultureInfo.InvariantCulture)}, @ResultOption =  {pageSize.ToString(CultureInfo.InvariantCulture)}";
+            return $"EXEC {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, {Utils.valNull(search)}, @SelectOption = {pageNo.ToString(CultureInfo.InvariantCulture)}, @ResultOption =  {pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowFirst(int id, string search = "")

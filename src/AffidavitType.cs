@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
         public static string ALL( string search = "", int pageNo = 1, int pageSize = 25)
         {
             return @"EXEC " + SysDataSP + @" @ParentID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"
-                    ,@ParentSession = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"
+                    ,@ParentSession = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @"
                     ,@Search = " + MyCode.Utils.valNull(search) + @"
                     ,@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"
                     ,@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return @"EXEC " + SysDataSP + @" @ParentID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"
-                    ,@ParentSession = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"
+                    ,@ParentSession = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @"
                     ,@Search = " + MyCode.Utils.valNull(search) + @"
                     ,@CommendLine = 'FirstPaging'
                     ,@id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return @"EXEC " + SysDataSP + @" @ParentID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"
-                    ,@ParentSession = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"
+                    ,@ParentSession = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @"
                     ,@Search = " + MyCode.Utils.valNull(search) + @"
                     ,@CommendLine = 'LastPaging'
                     ,@id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return @"EXEC " + SysDataSP + @" @ParentID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"
-                    ,@ParentSession = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"
+                    ,@ParentSession = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @"
                     ,@Search = " + MyCode.Utils.valNull(search) + @"
                     ,@CommendLine = 'PreviousPaging'
                     ,@id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return @"EXEC " + SysDataSP + @" @ParentID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"
-                    ,@ParentSession = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"
+                    ,@ParentSession = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @"
                     ,@Search = " + MyCode.Utils.valNull(search) + @"
                     ,@CommendLine = 'NextPaging'
                     ,@id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -284,7 +284,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return @"EXEC " + SysDataSP + @" @ParentID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"
-                    ,@ParentSession = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                    ,@ParentSession = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                     //filterEntryID_1
                     + ((EntryID_1 == null) ? "" : ",@EntryID_1= " + MyCode.Utils.valNull(EntryID_1.ToString(), true) + "")
                     //filterEntryID_2

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP
                  + " 'AgentBankingTransactions',"
                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ","
-                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ","
+                 + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ","
                  + MyCode.Utils.valNull(search) + ","
                  + Convert.ToString(pageNo, System.Globalization.CultureInfo.InvariantCulture) + ","
                  + Convert.ToString(pageSize, System.Globalization.CultureInfo.InvariantCulture);
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP
                  + " 'AgentBankingTransactions',"
                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ","
-                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ","
+                 + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ","
                  + MyCode.Utils.valNull(search) + ",1," + Convert.ToString(id, System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP
                  + " 'AgentBankingTransactions',"
                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ","
-                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ","
+                 + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ","
                  + MyCode.Utils.valNull(search) + ",-1," + Convert.ToString(id, System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP
                  + " 'AgentBankingTransactions',"
                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ","
-                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ","
+                 + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ","
                  + MyCode.Utils.valNull(search) + ",-2," + Convert.ToString(id, System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP
                  + " 'AgentBankingTransactions',"
                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ","
-                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ","
+                 + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ","
                  + MyCode.Utils.valNull(search) + ",2," + Convert.ToString(id, System.Globalization.CultureInfo.InvariantCulture);
         }
 

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         {
             string str = "exec " + SysDataSP + " 'AgentBankingTransactions', "
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ","
-                + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + "," + MyCode.Utils.valNull(EntryID_1?.ToString(), true)
                 + "," + MyCode.Utils.valNull(EntryID_2?.ToString(), true)
                 + "," + MyCode.Utils.valNull(AgentBankingFK_1?.ToString(), true)

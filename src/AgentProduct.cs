@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP
                  + " 'AgentProduct',"
                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ","
-                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ","
+                 + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ","
                  + MyCode.Utils.valNull(search) + ","
                  + Convert.ToString(pageNo, System.Globalization.CultureInfo.InvariantCulture) + ","
                  + Convert.ToString(pageSize, System.Globalization.CultureInfo.InvariantCulture);
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP
                  + " 'AgentProduct',"
                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ","
-                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ","
+                 + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ","
                  + MyCode.Utils.valNull(search) + ",1," + Convert.ToString(id, System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP
                  + " 'AgentProduct',"
                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ","
-                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ","
+                 + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ","
                  + MyCode.Utils.valNull(search) + ",-1," + Convert.ToString(id, System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP
                  + " 'AgentProduct',"
                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ","
-                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ","
+                 + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ","
                  + MyCode.Utils.valNull(search) + ",-2," + Convert.ToString(id, System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP
                  + " 'AgentProduct',"
                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ","
-                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ","
+                 + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ","
                  + MyCode.Utils.valNull(search) + ",2," + Convert.ToString(id, System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif

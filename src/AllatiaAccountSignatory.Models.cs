@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
             return "exec " + SysDataSP + " 0,6000380,  " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ","
-                + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ",'" + EscapeSql(search) 
                 + "'," + pageNo.ToString(CultureInfo.InvariantCulture) 
                 + "," + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP + " 0,6000380,  " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," 
-                + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ",'" + EscapeSql(search) 
                 + "',1,10000,'',0,1,'First', " + id.ToString(CultureInfo.InvariantCulture);
 
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return "exec " + SysDataSP + " 0,6000380,  " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," 
-                + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ",'" + EscapeSql(search) 
                 + "',1,10000,'',0,1,'Last', " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -85,14 +85,14 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return "exec " + SysDataSP + " 0,6000380,  " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," 
-                + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ",'" + EscapeSql(search) + "',1,10000,'',0,1,'Previous', " + id.ToString(CultureInfo.InvariantCulture);
 
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 0,6000380,  " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            return "exec " + SysDataSP + " 0,6000380,  " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ",'" + EscapeSql(search) 
                 + "',1,10000,'',0,1,'Next', " + id.ToString(CultureInfo.InvariantCulture);
         }

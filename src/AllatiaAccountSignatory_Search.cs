@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return $" EXEC {this.SysDataSP} 'zSysData', @ReqWEBUSER = {Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @ReqSESSIONID = {Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}"
+            return $" EXEC {this.SysDataSP} 'zSysData', @ReqWEBUSER = {Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @ReqSESSIONID = {Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}"
                + (this.EntryID_1 == null ? "" : @", @EntryID_1 = " + Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true))
                         + (this.EntryID_2 == null ? "" : @", @EntryID_2 = " + Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true))
                         + (this.Id_1 == null ? "" : @", @Id_1 = " + Services.MyCode.Utils.valNull(this.Id_1.ToString(), true))

@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
             => "EXEC " + SysDataSP
             + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-            + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + ", @Search=" + Utils.valNull(search)
             + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
             + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(Int32 id, string search = "")
             => "EXEC " + SysDataSP
             + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-            + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + ", @Search=" + Utils.valNull(search)
             + ", @FirstID=" + id.ToString(CultureInfo.InvariantCulture);
         #endif
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(Int32 id, string search = "")
             => "EXEC " + SysDataSP
             + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-            + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + ", @Search=" + Utils.valNull(search)
             + ", @LastID=" + id.ToString(CultureInfo.InvariantCulture);
         #endif
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(Int32 id, string search = "")
             => "EXEC " + SysDataSP
             + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-            + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + ", @Search=" + Utils.valNull(search)
             + ", @PreviousID=" + id.ToString(CultureInfo.InvariantCulture);
         #endif
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(Int32 id, string search = "")
             => "EXEC " + SysDataSP
             + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-            + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + ", @Search=" + Utils.valNull(search)
             + ", @NextID=" + id.ToString(CultureInfo.InvariantCulture);
         #endif

@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
 set @p3=0" + @"
 exec " + SysDataSP + @".AllatiaBankAccount_Search" + @"
 @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"," + @"
-@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 
 (EntryID_1.HasValue ?
 @",

@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
 EXECUTE @RC = [" + SysDataSP + @"].AllatiaBankReport_X " + @"
                 @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"," +
 @"
-                @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"," +
+                @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @"," +
 @"
                 @search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"," +
 @"
@@ -138,7 +138,7 @@ EXECUTE @RC = [" + SysDataSP + @"].AllatiaBankReport_X " + @"
 EXECUTE @RC = [" + SysDataSP + @"].AllatiaBankReport_X " + @"
                 @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"," +
 @"
-                @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"," +
+                @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @"," +
 @"
 				@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"," + @"
                 @firstId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -150,7 +150,7 @@ EXECUTE @RC = [" + SysDataSP + @"].AllatiaBankReport_X " + @"
 EXECUTE @RC = [" + SysDataSP + @"].AllatiaBankReport_X " + @"
                 @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"," +
 @"
-                @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"," +
+                @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @"," +
 @"
 				@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"," + @"
                 @lastId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -162,7 +162,7 @@ EXECUTE @RC = [" + SysDataSP + @"].AllatiaBankReport_X " + @"
 EXECUTE @RC = [" + SysDataSP + @"].AllatiaBankReport_X " + @"
                 @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"," +
 @"
-                @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"," +
+                @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @"," +
 @"
 				@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"," + @"
                 @previousId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -174,7 +174,7 @@ EXECUTE @RC = [" + SysDataSP + @"].AllatiaBankReport_X " + @"
 EXECUTE @RC = [" + SysDataSP + @"].AllatiaBankReport_X " + @"
                 @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"," +
 @"
-                @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"," +
+                @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @"," +
 @"
 				@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"," + @"
                 @nextId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -180,31 +180,31 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return $"EXEC {SysDataSP} " +
-                $"@UserID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID)}, " +
+                $"@UserID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, " +
                 $"@Search = {Utils.valNull(search)}, @PageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @PageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowFirst(int id, string search = "")
         {
             return $"EXEC {SysDataSP} " +
-                $"@UserID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID)}, " +
+                $"@UserID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, " +
                 $"@Search = {Utils.valNull(search)}, @Id_First = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowLast(int id, string search = "")
         {
             return $"EXEC {SysDataSP} " +
-                $"@UserID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID)}, " +
+                $"@UserID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, " +
                 $"@Search = {Utils.valNull(search)}, @Id_Last = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowPrevious(int id, string search = "")
         {
             return $"EXEC {SysDataSP} " +
-                $"@UserID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID)}, " +
+                $"@UserID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, " +
                 $"@Search = {Utils.valNull(search)}, @Id_Previous = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowNext(int id, string search = "")
         {
             return $"EXEC {SysDataSP} " +
-                $"@UserID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID)}, " +
+                $"@UserID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, " +
                 $"@Search = {Utils.valNull(search)}, @Id_Next = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         #endregion

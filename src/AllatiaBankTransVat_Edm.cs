@@ -105,32 +105,32 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in AllatiaBankTransVat.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + " @userID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + MyCode.Utils.valNull(search) + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @userID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + MyCode.Utils.valNull(search) + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in AllatiaBankTransVat.cs
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @userID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + MyCode.Utils.valNull(search) + ", @rowFirstId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "exec " + SysDataSP + " @userID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + MyCode.Utils.valNull(search) + ", @rowFirstId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         #endif
 
         #if REPEAT // built in AllatiaBankTransVat.cs
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @userID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + MyCode.Utils.valNull(search) + ", @rowLastId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "exec " + SysDataSP + " @userID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + MyCode.Utils.valNull(search) + ", @rowLastId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @userID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + MyCode.Utils.valNull(search) + ", @rowPreviousId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "exec " + SysDataSP + " @userID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + MyCode.Utils.valNull(search) + ", @rowPreviousId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         #endif
 
         #if REPEAT // built in AllatiaBankTransVat.cs
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @userID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + MyCode.Utils.valNull(search) + ", @rowNextId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "exec " + SysDataSP + " @userID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + MyCode.Utils.valNull(search) + ", @rowNextId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         #endif
 
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in AllatiaBankTransVat.cs
         public string Search()
         {
-            return "exec " + SysDataSP + " @userID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1 == null ? "" : ", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (Id_1 == null ? "" : ", @Id_1=" + MyCode.Utils.valNull(Id_1.ToString(), true)) + (Id_2 == null ? "" : ", @Id_2=" + MyCode.Utils.valNull(Id_2.ToString(), true)) + (AllatiaBankTransId_1 == null ? "" : ", @AllatiaBankTransId_1=" + MyCode.Utils.valNull(AllatiaBankTransId_1.ToString(), true)) + (AllatiaBankTransId_2 == null ? "" : ", @AllatiaBankTransId_2=" + MyCode.Utils.valNull(AllatiaBankTransId_2.ToString(), true)) + (AllatiaBankTransFK_1 == null ? "" : ", @AllatiaBankTransFK_1=" + MyCode.Utils.valNull(AllatiaBankTransFK_1.ToString(), true)) + (AllatiaBankTransFK_2 == null ? "" : ", @AllatiaBankTransFK_2=" + MyCode.Utils.valNull(AllatiaBankTransFK_2.ToString(), true)) + (VatAmount_1 == null ? "" : ", @VatAmount_1=" + MyCode.Utils.valNull(VatAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + (VatAmount_2 == null ? "" : ", @VatAmount_2=" + MyCode.Utils.valNull(VatAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + (DateRemitted_1 == null ? "" : ", @DateRemitted_1=" + MyCode.Utils.valNull(Utils.ToDateString(DateRemitted_1))) + (DateRemitted_2 == null ? "" : ", @DateRemitted_2=" + MyCode.Utils.valNull(Utils.ToDateString(DateRemitted_2)));
+            return "exec " + SysDataSP + " @userID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + (EntryID_1 == null ? "" : ", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (Id_1 == null ? "" : ", @Id_1=" + MyCode.Utils.valNull(Id_1.ToString(), true)) + (Id_2 == null ? "" : ", @Id_2=" + MyCode.Utils.valNull(Id_2.ToString(), true)) + (AllatiaBankTransId_1 == null ? "" : ", @AllatiaBankTransId_1=" + MyCode.Utils.valNull(AllatiaBankTransId_1.ToString(), true)) + (AllatiaBankTransId_2 == null ? "" : ", @AllatiaBankTransId_2=" + MyCode.Utils.valNull(AllatiaBankTransId_2.ToString(), true)) + (AllatiaBankTransFK_1 == null ? "" : ", @AllatiaBankTransFK_1=" + MyCode.Utils.valNull(AllatiaBankTransFK_1.ToString(), true)) + (AllatiaBankTransFK_2 == null ? "" : ", @AllatiaBankTransFK_2=" + MyCode.Utils.valNull(AllatiaBankTransFK_2.ToString(), true)) + (VatAmount_1 == null ? "" : ", @VatAmount_1=" + MyCode.Utils.valNull(VatAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + (VatAmount_2 == null ? "" : ", @VatAmount_2=" + MyCode.Utils.valNull(VatAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + (DateRemitted_1 == null ? "" : ", @DateRemitted_1=" + MyCode.Utils.valNull(Utils.ToDateString(DateRemitted_1))) + (DateRemitted_2 == null ? "" : ", @DateRemitted_2=" + MyCode.Utils.valNull(Utils.ToDateString(DateRemitted_2)));
         }
         #endif
     }
@@ -262,32 +262,32 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in AllatiaBankTransWht.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + " @userID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + MyCode.Utils.valNull(search) + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @userID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + MyCode.Utils.valNull(search) + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in AllatiaBankTransWht.cs
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @userID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + MyCode.Utils.valNull(search) + ", @rowFirstId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "exec " + SysDataSP + " @userID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + MyCode.Utils.valNull(search) + ", @rowFirstId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         #endif
 
         #if REPEAT // built in AllatiaBankTransWht.cs
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @userID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + MyCode.Utils.valNull(search) + ", @rowLastId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "exec " + SysDataSP + " @userID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + MyCode.Utils.valNull(search) + ", @rowLastId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @userID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + MyCode.Utils.valNull(search) + ", @rowPreviousId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "exec " + SysDataSP + " @userID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + MyCode.Utils.valNull(search) + ", @rowPreviousId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         #endif
 
         #if REPEAT // built in AllatiaBankTransWht.cs
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @userID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + MyCode.Utils.valNull(search) + ", @rowNextId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "exec " + SysDataSP + " @userID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + MyCode.Utils.valNull(search) + ", @rowNextId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         #endif
 

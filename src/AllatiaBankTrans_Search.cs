@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return $"EXEC {SysDataSP} " +
-                $"@UserID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID)}" +
+                $"@UserID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" +
                 (!this.EntryID_1.HasValue ? "" : $", @EntryID_1 = {Utils.valNull(this.EntryID_1.ToString(),true)}") +
                 (!this.EntryID_2.HasValue ? "" : $", @EntryID_2 = {Utils.valNull(this.EntryID_2.ToString(),true)}") +
                 (!this.Id_1.HasValue ? "" : $", @Id_1 = {Utils.valNull(this.Id_1.ToString(),true)}") +

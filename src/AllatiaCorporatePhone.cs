@@ -113,35 +113,35 @@ namespace ErpWeb.Services.Models
         public static string ALL(
             string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@SP='AllatiaCorporatePhone_ALL'" + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@SP='AllatiaCorporatePhone_ALL'" + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in AllatiaCorporatePhone.2.cs
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@SP='AllatiaCorporatePhone_ALL',@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@SearchRowEntryID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@SP='AllatiaCorporatePhone_ALL',@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@SearchRowEntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in AllatiaCorporatePhone.2.cs
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@SP='AllatiaCorporatePhone_ALL',@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@SearchRowEntryID=null,@SearchRowEntryIDLast=" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@SP='AllatiaCorporatePhone_ALL',@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@SearchRowEntryID=null,@SearchRowEntryIDLast=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in AllatiaCorporatePhone.2.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@SP='AllatiaCorporatePhone_ALL',@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@SearchRowEntryID=null,@SearchRowEntryIDLast=" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@SP='AllatiaCorporatePhone_ALL',@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@SearchRowEntryID=null,@SearchRowEntryIDLast=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in AllatiaCorporatePhone.2.cs
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@SP='AllatiaCorporatePhone_ALL',@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@SearchRowEntryIDFirst=" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@SP='AllatiaCorporatePhone_ALL',@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@SearchRowEntryIDFirst=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
 
         public string Search() {
             string str = ""
-                + "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ((EntryID_1 == null) ? "" : ",@EntryID=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
                 + ((EntryID_2 == null) ? "" : ",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
                 + ((Id_1 == null) ? "" : ",@Id=" + ErpWeb.Services.MyCode.Utils.valNull(Id_1.ToString(), true))

@@ -120,23 +120,23 @@ namespace ErpWeb.Services.Models
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "EXECUTE " + SysDataSP + " @UserEntryID = -1" + ",@UserSessionID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@UserSessionKey = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search = N" + MyCode.Utils.valNull(search) + ",@PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXECUTE " + SysDataSP + " @UserEntryID = -1" + ",@UserSessionID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@UserSessionKey = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search = N" + MyCode.Utils.valNull(search) + ",@PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowFirst(int id, string search = "")
 		{
-			return "EXECUTE " + SysDataSP + " @UserEntryID = -1" + ",@UserSessionID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@UserSessionKey = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search = N" + MyCode.Utils.valNull(search) + ",@First = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXECUTE " + SysDataSP + " @UserEntryID = -1" + ",@UserSessionID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@UserSessionKey = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search = N" + MyCode.Utils.valNull(search) + ",@First = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "")
 		{
-			return "EXECUTE " + SysDataSP + " @UserEntryID = -1" + ",@UserSessionID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@UserSessionKey = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search = N" + MyCode.Utils.valNull(search) + ",@Last = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXECUTE " + SysDataSP + " @UserEntryID = -1" + ",@UserSessionID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@UserSessionKey = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search = N" + MyCode.Utils.valNull(search) + ",@Last = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "EXECUTE " + SysDataSP + " @UserEntryID = -1" + ",@UserSessionID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@UserSessionKey = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search = N" + MyCode.Utils.valNull(search) + ",@Previous = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXECUTE " + SysDataSP + " @UserEntryID = -1" + ",@UserSessionID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@UserSessionKey = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search = N" + MyCode.Utils.valNull(search) + ",@Previous = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "")
 		{
-			return "EXECUTE " + SysDataSP + " @UserEntryID = -1" + ",@UserSessionID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@UserSessionKey = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search = N" + MyCode.Utils.valNull(search) + ",@Next = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXECUTE " + SysDataSP + " @UserEntryID = -1" + ",@UserSessionID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@UserSessionKey = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search = N" + MyCode.Utils.valNull(search) + ",@Next = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 	}
 }

@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in AllatiaSignatoryPhone.cs
         public string Search()
         {
-            return "EXECUTE " + SysDataSP + " @UserEntryID = -1" + ",@UserSessionID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@UserSessionKey = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            return "EXECUTE " + SysDataSP + " @UserEntryID = -1" + ",@UserSessionID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@UserSessionKey = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 						(!EntryID_1.HasValue ? "" : ",@EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
 						(!EntryID_2.HasValue ? "" : ",@EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
 						(!Id_1.HasValue ? "" : ",@Id_1 = " + MyCode.Utils.valNull(Id_1.ToString(), true)) +

@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $" EXEC {SysDataSP} @UserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)}" +
+            return $" EXEC {SysDataSP} @UserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" +
                    $" ,@search ={Utils.valNull(search)}" +
                    $" ,@pageNo = {pageNo.ToString(CultureInfo.InvariantCulture)}" +
                    $" ,@pageSize = {pageSize.ToString(CultureInfo.InvariantCulture)}";
@@ -186,25 +186,25 @@ namespace ErpWeb.Services.Models
 
         public static string RowFirst(int id, string search = "")
         {
-            return $" EXEC {SysDataSP} @UserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)}" +
+            return $" EXEC {SysDataSP} @UserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" +
                    $" ,@search ={Utils.valNull(search)}, @RowFirst={id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return $" EXEC {SysDataSP} @UserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)}" +
+            return $" EXEC {SysDataSP} @UserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" +
                    $" ,@search ={Utils.valNull(search)}, @RowLast={id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return $" EXEC {SysDataSP} @UserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)}" +
+            return $" EXEC {SysDataSP} @UserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" +
                    $" ,@search ={Utils.valNull(search)}, @RowPrevious={id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return $" EXEC {SysDataSP} @UserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)}" +
+            return $" EXEC {SysDataSP} @UserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" +
                    $" ,@search ={Utils.valNull(search)}, @RowNext={id.ToString(CultureInfo.InvariantCulture)}";
         }
     }

@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " '[ApplicationProcessingAction_GET_DATASET]'" +
                                                         ",'1=1'" +
                                                         ",@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                                                        ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                                                        ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                                                         ",@SearchOptions = " + Utils.valNull(search) +
                                                         ",@PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) +
                                                         ",@PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " '[ApplicationProcessingAction_GET_DATASET]'" +
                                                         ",'1=1'" +
                                                         ",@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                                                        ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                                                        ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                                                         ",@SearchOptions = " + Utils.valNull(search) +
                                                         ",@RowFirstID   = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -240,7 +240,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " '[ApplicationProcessingAction_GET_DATASET]'" +
                                                         ",'1=1'" +
                                                         ",@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                                                        ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                                                        ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                                                         ",@SearchOptions = " + Utils.valNull(search) +
                                                         ",@RowLastID    = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -250,7 +250,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " '[ApplicationProcessingAction_GET_DATASET]'" +
                                                         ",'1=1'" +
                                                         ",@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                                                        ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                                                        ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                                                         ",@SearchOptions = " + Utils.valNull(search) +
                                                         ",@RowPreviousID= " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -260,7 +260,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " '[ApplicationProcessingAction_GET_DATASET]'" +
                                                         ",'1=1'" +
                                                         ",@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                                                        ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                                                        ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                                                         ",@SearchOptions = " + Utils.valNull(search) +
                                                         ",@RowNextID    = " + id.ToString(CultureInfo.InvariantCulture);
         }

@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " '[ApplicationProcessingAction_GET_DATASET]'" +
                                                         ",'1=1'" +
                                                         ",@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                                                        ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                                                        ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                                                         (!EntryID_1.HasValue ? "" : (",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))) +
                                                         (!EntryID_2.HasValue ? "" : (",@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))) +
                                                         (!ApplicationTypeFK_1.HasValue ? "" : (",@ApplicationTypeFK_1 = " + Utils.valNull(ApplicationTypeFK_1.ToString(), true))) +

@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + " " +
 				"  @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-				", @SessionID  =  " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+				", @SessionID  =  " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 				", @Search= " + MyCode.Utils.valNull(search) +
 				", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) +
 				", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture) +
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + " " +
 				"  @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-				", @SessionID  =  " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+				", @SessionID  =  " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 				", @Search= " + MyCode.Utils.valNull(search) +
 				", @EntryID = " + id.ToString(CultureInfo.InvariantCulture) +
 			"";
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + " " +
 				"  @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-				", @SessionID  =  " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+				", @SessionID  =  " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 				", @Search= " + MyCode.Utils.valNull(search) +
 				", @RowFirst = " + id.ToString(CultureInfo.InvariantCulture) +
 			"";
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + " " +
 				"  @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-				", @SessionID  =  " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+				", @SessionID  =  " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 				", @Search= " + MyCode.Utils.valNull(search) +
 				", @RowLast = " + id.ToString(CultureInfo.InvariantCulture) +
 			"";
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + " " +
 				"  @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-				", @SessionID  =  " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+				", @SessionID  =  " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 				", @Search= " + MyCode.Utils.valNull(search) +
 				", @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture) +
 			"";
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + " " +
 				"  @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-				", @SessionID  =  " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+				", @SessionID  =  " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 				", @Search= " + MyCode.Utils.valNull(search) +
 				", @RowNext = " + id.ToString(CultureInfo.InvariantCulture) +
 			"";

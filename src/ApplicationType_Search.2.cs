@@ -153,7 +153,7 @@ public partial class ApplicationType_Search
 
 	public string Search()
 	{
-		return @"Exec " + SysDataSP + @" @UID="+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID="+ MyCode.Utils.GetSessionValue(Sessions.SessionID) + ((!_EntryID_1.HasValue) ? "" : ", @EntryID_1="+ Utils.valNull(_EntryID_1.ToString(), true) + "") 
+		return @"Exec " + SysDataSP + @" @UID="+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID="+ MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ((!_EntryID_1.HasValue) ? "" : ", @EntryID_1="+ Utils.valNull(_EntryID_1.ToString(), true) + "") 
  + ((!_EntryID_2.HasValue) ? "" : ", @EntryID_2="+ Utils.valNull(_EntryID_2.ToString(), true) + "") 
  + ((_ApplicationTypeName_1 == null) ? "" : ", @ApplicationTypeName_1=N" + Utils.valNull(_ApplicationTypeName_1, false) + "") 
  + ((_ViewTemplate_1 == null) ? "" : ", @ViewTemplate_1=N" + Utils.valNull(_ViewTemplate_1, false) + "") 

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
             return
                 $"SELECT * FROM {SysDataSP}_lstApplicationTypeExtended(" +
                 $"'{Utils.GetSessionValue(Sessions.UserEntryID)}', " +
-                $"{Utils.GetSessionValue(Sessions.SessionID)}, '', 1, 1 * 1000000000) WHERE 1=1" +
+                $"{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, '', 1, 1 * 1000000000) WHERE 1=1" +
                 $"{(this.EntryID_1 == null ? "" : " AND EntryID >= " + Utils.valNull(this.EntryID_1.ToString(), isInt: true))}" +
                 $"{(this.EntryID_2 == null ? "" : " AND EntryID <= " + Utils.valNull(this.EntryID_2.ToString(), isInt: true))}" +
                 $"{(this.ApplicationTypeName_1 == null ? "" : " AND ApplicationTypeName LIKE " + Utils.valNull(this.ApplicationTypeName_1, isInt: false))}" +

@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
             return "exec " + SysDataSP + " @Action='ListAll', " +
                 "@User_EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " +
                 "@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +
                 "@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
 		public static string RowFirst(int id, string search = "") {
             return "exec " + SysDataSP + " @Action='ListFirst', " +
                 "@User_EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",  " +
                 "@Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "") {
             return "exec " + SysDataSP + " @Action='ListLast', " +
                 "@User_EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",  " +
                 "@Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "") {
             return "exec " + SysDataSP + " @Action='ListPrevious', " +
                 "@User_EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",  " +
                 "@Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "") {
             return "exec " + SysDataSP + " @Action='ListNext', " +
                 "@User_EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",  " +
                 "@Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -300,7 +300,7 @@ namespace ErpWeb.Services.Models
         public string Search() {
             return "exec " + SysDataSP + " @Action='List', " +
                 "@User_EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                "@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                 (EntryID_1 == null ? "" : ", @EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : ", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
                 (AppointmentRequestFK_1 == null ? "" : ", @AppointmentRequestFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(AppointmentRequestFK_1.ToString(), true)) +

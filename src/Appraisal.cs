@@ -155,27 +155,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec [dbo].[usp_Search_Appraisal] '" + SysDataSP + "'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID)  + ","  + MyCode.Utils.valNull(search) +"," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec [dbo].[usp_Search_Appraisal] '" + SysDataSP + "'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))  + ","  + MyCode.Utils.valNull(search) +"," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "exec [dbo].[usp_Search_Appraisal] '" + SysDataSP + "'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ","  + MyCode.Utils.valNull(search) +"," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec [dbo].[usp_Search_Appraisal] '" + SysDataSP + "'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ","  + MyCode.Utils.valNull(search) +"," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "exec [dbo].[usp_Search_Appraisal] '" + SysDataSP + "'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ","  + MyCode.Utils.valNull(search) +"," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec [dbo].[usp_Search_Appraisal] '" + SysDataSP + "'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ","  + MyCode.Utils.valNull(search) +"," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec [dbo].[usp_Search_Appraisal] '" + SysDataSP + "'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ","  + MyCode.Utils.valNull(search) +"," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec [dbo].[usp_Search_Appraisal] '" + SysDataSP + "'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ","  + MyCode.Utils.valNull(search) +"," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "exec [dbo].[usp_Search_Appraisal] '" + SysDataSP + "'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ","  + MyCode.Utils.valNull(search) +"," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec [dbo].[usp_Search_Appraisal] '" + SysDataSP + "'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ","  + MyCode.Utils.valNull(search) +"," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     }
 }

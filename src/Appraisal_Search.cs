@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "exec [dbo].[usp_Search_Appraisal] '" + SysDataSP + "'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            return "exec [dbo].[usp_Search_Appraisal] '" + SysDataSP + "'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
 				+ "," + MyCode.Utils.valNull(EntryID_1?.ToString(),true)
 				+ "," + MyCode.Utils.valNull(EntryID_2?.ToString(),true)
 				+ "," + MyCode.Utils.valNull(AppraiseeFK_1?.ToString(),true)
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
 
         public string Searchhod()
         {
-            return "exec [dbo].[usp_Search_Appraisal] " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            return "exec [dbo].[usp_Search_Appraisal] " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
 				+ "," + MyCode.Utils.valNull(EntryID_1.ToString(),true)
 				+ "," + MyCode.Utils.valNull(EntryID_2.ToString(),true)
 				+ "," + MyCode.Utils.valNull(AppraiseeFK_1.ToString(),true)

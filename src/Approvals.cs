@@ -178,27 +178,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + " 'Approvals', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+            return "exec " + SysDataSP + " 'Approvals', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 MyCode.Utils.valNull(search) + ", " +
                 pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)+ ", " +
                 pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 'Approvals', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+            return "exec " + SysDataSP + " 'Approvals', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 MyCode.Utils.valNull(search) + ", 0,"+
                 id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 'Approvals', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+            return "exec " + SysDataSP + " 'Approvals', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 MyCode.Utils.valNull(search) + ", 2, "+
                 id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 'Approvals', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+            return "exec " + SysDataSP + " 'Approvals', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 MyCode.Utils.valNull(search) + ", -1, "+
                 id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
 
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 'Approvals', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+            return "exec " + SysDataSP + " 'Approvals', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 MyCode.Utils.valNull(search) + ", 1, "+
                 id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			return "exec " + SysDataSP +
-			" 'Approvals', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+			" 'Approvals', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 			(EntryID_1 == null ? "" : ", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
 			(EntryID_2 == null ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
 			(BaseTable_1 == null ? "" : ", @BaseTable_1=" + MyCode.Utils.valNull(BaseTable_1, false)) +

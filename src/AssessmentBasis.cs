@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " " +
                    "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                   "@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ","+
+                   "@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","+
                     "@RecordFilter=" + Utils.valNull(search) + "," +
                     "@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)+","+
                     "@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " " +
                    "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                   "@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ","+
+                   "@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","+
                    "@RecordFilter=" + Utils.valNull(search) + "," +
                    "@CurrentID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " " +
                    "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                   "@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ","+
+                   "@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","+
                    "@RecordFilter=" + Utils.valNull(search) + "," +
                    "@CurrentID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " " +
                    "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                   "@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ","+
+                   "@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","+
                    "@RecordFilter=" + Utils.valNull(search) + "," +
                    "@CurrentID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " " +
                    "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                   "@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ","+
+                   "@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","+
                    "@RecordFilter=" + Utils.valNull(search) + "," +
                    "@CurrentID=" + id.ToString(CultureInfo.InvariantCulture);
         }

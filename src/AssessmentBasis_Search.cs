@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " " +
                    "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                   "@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                   "@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                    ( (EntryID_1 == null)?"":",@EntryID_1=" +Utils.valNull(EntryID_1.ToString(),true) ) +
                    ( (EntryID_2 == null)?"":",@EntryID_2=" +Utils.valNull(EntryID_2.ToString(),true) ) +
                    ( (AssessmentBasisName_1 == null)?"":",@AssessmentBasisName_1=" +Utils.valNull("%" + AssessmentBasisName_1,false) );

@@ -280,7 +280,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + AssignedTask.SysDataSP + " 'ALL', " +
 				   Utils.GetSessionValue(Sessions.UserEntryID) + ",  " +
-				   Utils.GetSessionValue(Sessions.SessionID) + " , " +
+				   Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + " , " +
 				   "" + Utils.valNull(search) + ", " +
 				   pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +
 				   pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -289,7 +289,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + AssignedTask.SysDataSP + " 'FIRST' ," +
 				   Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-				   Utils.GetSessionValue(Sessions.SessionID) + " , " +
+				   Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + " , " +
 				   "" + Utils.valNull(search) + ", " +
 				   id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -297,7 +297,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + AssignedTask.SysDataSP + " 'LAST'," +
 				  Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-				  Utils.GetSessionValue(Sessions.SessionID) + " , " +
+				  Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + " , " +
 				   "" + Utils.valNull(search) + ", " +
 				  id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
@@ -306,7 +306,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + AssignedTask.SysDataSP + " 'PREVIOUS', " +
 				    Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-				    Utils.GetSessionValue(Sessions.SessionID) + " , " +
+				    Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + " , " +
 				     "" + Utils.valNull(search) + ", " +
 				    id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -314,7 +314,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + AssignedTask.SysDataSP + " 'NEXT', " +
 				    Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-				    Utils.GetSessionValue(Sessions.SessionID) + " , " +
+				    Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + " , " +
 				     "" + Utils.valNull(search) + ", " +
 				    id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -336,7 +336,7 @@ public class AssignedTask_Search
 		{
 			return "EXEC " + SysDataSP + " 'SEARCH', " +
 				   ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",  " +
-				   ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+				   ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 
 				   ", " + Utils.valNull(this.EntryID_1?.ToString(), true) +
 				   ", " + Utils.valNull(this.EntryID_2?.ToString(), true) +

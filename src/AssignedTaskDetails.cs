@@ -84,23 +84,23 @@ namespace ErpWeb.Services.Models {
         #if REPEAT // built in AssignedTaskDetails.2.cs
         static public String ALL(String search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC" + " " + AssignedTaskDetails.SysDataSP + " " + "@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + "@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + "@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + "@PageNo=" + (pageNo).ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + "@PageSize=" + (pageSize).ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC" + " " + AssignedTaskDetails.SysDataSP + " " + "@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + "@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + "@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + "@PageNo=" + (pageNo).ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + "@PageSize=" + (pageSize).ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         static public String RowFirst(int id, String search = "")
         {
-            return "EXEC" + " " + AssignedTaskDetails.SysDataSP + " " + "@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + "@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + "@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + "@RecordFirstID=" + (id).ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC" + " " + AssignedTaskDetails.SysDataSP + " " + "@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + "@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + "@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + "@RecordFirstID=" + (id).ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         static public String RowLast(int id, String search = "")
         {
-            return "EXEC" + " " + AssignedTaskDetails.SysDataSP + " " + "@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + "@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + "@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + "@RecordLastID=" + (id).ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC" + " " + AssignedTaskDetails.SysDataSP + " " + "@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + "@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + "@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + "@RecordLastID=" + (id).ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         static public String RowPrevious(int id, String search = "")
         {
-            return "EXEC" + " " + AssignedTaskDetails.SysDataSP + " " + "@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + "@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + "@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + "@RecordPreviousID=" + (id).ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC" + " " + AssignedTaskDetails.SysDataSP + " " + "@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + "@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + "@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + "@RecordPreviousID=" + (id).ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         static public String RowNext(int id, String search = "")
         {
-            return "EXEC" + " " + AssignedTaskDetails.SysDataSP + " " + "@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + "@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + "@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + "@RecordNextID=" + (id).ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC" + " " + AssignedTaskDetails.SysDataSP + " " + "@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + "@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + "@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + "@RecordNextID=" + (id).ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
         #endregion

@@ -173,27 +173,27 @@ namespace ErpWeb.Services.Models
         /// <summary>Read full records</summary> 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "SELECT * FROM " + SysDataSP + "(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture) + ")";
+            return "SELECT * FROM " + SysDataSP + "(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture) + ")";
         }
         /// <summary>A single page of records</summary> 
         public static string RowFirst(int id, string search = "")
         {
-            return "SELECT * FROM " + SysDataSP + "(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search) + ", 1, " + id.ToString(CultureInfo.InvariantCulture) + ")";
+            return "SELECT * FROM " + SysDataSP + "(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + MyCode.Utils.valNull(search) + ", 1, " + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
         /// <summary>A single page of records</summary> 
         public static string RowLast(int id, string search = "")
         {
-            return "SELECT * FROM " + SysDataSP + "(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture) + ")";
+            return "SELECT * FROM " + SysDataSP + "(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
         /// <summary>A single page of records</summary> 
         public static string RowPrevious(int id, string search = "")
         {
-            return "SELECT * FROM " + SysDataSP + "(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture) + ")";
+            return "SELECT * FROM " + SysDataSP + "(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
         /// <summary>A single page of records</summary> 
         public static string RowNext(int id, string search = "")
         {
-            return "SELECT * FROM " + SysDataSP + "(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture) + ")";
+            return "SELECT * FROM " + SysDataSP + "(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
         #endregion
         
@@ -264,7 +264,7 @@ namespace ErpWeb.Services.Models
         #region [Search]
         public string Search()
         {
-            return "SELECT * FROM " + SysDataSP + "(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ") WHERE 1=1" + (EntryID_1.HasValue ? " AND EntryID = " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") + (!EntryID_2.HasValue ? "" : " AND EntryID >= " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (_AuditPlanName == null ? "" : " AND AuditPlanName ILIKE '" + MyCode.Utils.valNull(AuditPlanName_1, false)) + (!ParentFK_1.HasValue ? "" : " AND ParentFK = " + MyCode.Utils.valNull(ParentFK_1.ToString(), true)) + (!ParentFK_2.HasValue ? "" : " AND ParentFK >= " + MyCode.Utils.valNull(ParentFK_2.ToString(), true));
+            return "SELECT * FROM " + SysDataSP + "(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ") WHERE 1=1" + (EntryID_1.HasValue ? " AND EntryID = " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") + (!EntryID_2.HasValue ? "" : " AND EntryID >= " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (_AuditPlanName == null ? "" : " AND AuditPlanName ILIKE '" + MyCode.Utils.valNull(AuditPlanName_1, false)) + (!ParentFK_1.HasValue ? "" : " AND ParentFK = " + MyCode.Utils.valNull(ParentFK_1.ToString(), true)) + (!ParentFK_2.HasValue ? "" : " AND ParentFK >= " + MyCode.Utils.valNull(ParentFK_2.ToString(), true));
         }
         #endregion [Search]
         

@@ -91,27 +91,27 @@ namespace ErpWeb.Services.Models
 		//METHODS
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXECUTE " + SysDataSP + " [ID], " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "EXECUTE " + SysDataSP + " [ID], " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         
 		public static string RowFirst(int id, string search = "")
         {
-            return "EXECUTE " + SysDataSP + " [ID], " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ", 0, " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXECUTE " + SysDataSP + " [ID], " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ", 0, " + id.ToString(CultureInfo.InvariantCulture);
         }
         
 		public static string RowLast(int id, string search = "")
         {
-            return "EXECUTE " + SysDataSP + " [ID], " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ", 1, " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXECUTE " + SysDataSP + " [ID], " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ", 1, " + id.ToString(CultureInfo.InvariantCulture);
         }
         
 		public static string RowPrevious(int id, string search = "")
         {
-            return "EXECUTE " + SysDataSP + " [ID], " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ", 2, " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXECUTE " + SysDataSP + " [ID], " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ", 2, " + id.ToString(CultureInfo.InvariantCulture);
         }
         
 		public static string RowNext(int id, string search = "")
         {
-            return "EXECUTE " + SysDataSP + " [ID], " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ", 3, " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXECUTE " + SysDataSP + " [ID], " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ", 3, " + id.ToString(CultureInfo.InvariantCulture);
         }
         
 		//TOSTRING [FOR JAVASCRIPT CALLS]

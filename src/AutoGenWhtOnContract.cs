@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " @Action = 'SELECT" + "',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SearchRef=" + Utils.valNull(search) +  ",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +  ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @Action = 'SELECT" + "',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SearchRef=" + Utils.valNull(search) +  ",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +  ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         #endregion
@@ -133,25 +133,25 @@ namespace ErpWeb.Services.Models
         // 2. You can modify but should not be needed
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @Action='RowFirst" + "',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SearchRef=" + Utils.valNull(search) +  ",@AID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @Action='RowFirst" + "',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SearchRef=" + Utils.valNull(search) +  ",@AID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         //3. You can modify but should not be needed
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @Action='RowLast" + "',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SearchRef=" + Utils.valNull(search) +  ",@AID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @Action='RowLast" + "',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SearchRef=" + Utils.valNull(search) +  ",@AID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         // 4. You can modify but should not be needed
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @Action='RowPrevious" + "',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SearchRef=" + Utils.valNull(search) +  ",@AID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @Action='RowPrevious" + "',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SearchRef=" + Utils.valNull(search) +  ",@AID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         // 5. You can modify but should not be needed
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @Action='RowNext" + "',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SearchRef=" + Utils.valNull(search) +  ",@AID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @Action='RowNext" + "',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SearchRef=" + Utils.valNull(search) +  ",@AID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endregion
 
@@ -275,7 +275,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public string Search()
         {
-            return "EXEC " + SysDataSP + " @Action = 'Search',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)  + (EntryID_1 != null ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true ) : "") + (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true )) + (WhtDeductionFK_1 == null ? "" : ",@WhtDeductionFK_1=" + Utils.valNull(WhtDeductionFK_1.ToString(), true )) + (WhtDeductionFK_2 == null ? "" : ",@WhtDeductionFK_2=" + Utils.valNull(WhtDeductionFK_2.ToString(), true )) + (ContractAwardedBy_1 == null ? "" : ",@ContractAwardedBy_1=" + Utils.valNull(ContractAwardedBy_1.ToString(), true )) + (ContractAwardedBy_2 == null ? "" : ",@ContractAwardedBy_2=" + Utils.valNull(ContractAwardedBy_2.ToString(), true )) + (ContractName_1 == null ? "" : ",@ContractName_1=" + Utils.valNull(ContractName_1)) + (ContractTypeFK_1 == null ? "" : ",@ContractTypeFK_1=" + Utils.valNull(ContractTypeFK_1.ToString(), true )) + (ContractTypeFK_2 == null ? "" : ",@ContractTypeFK_2=" + Utils.valNull(ContractTypeFK_2.ToString(), true )) + (ContractAmount_1 == null ? "" : ",@ContractAmount_1=" + Utils.valNull(ContractAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true )) + (ContractAmount_2 == null ? "" : ",@ContractAmount_2=" + Utils.valNull(ContractAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true )) + (ContractPayment_1 == null ? "" : ",@ContractPayment_1=" + Utils.valNull(ContractPayment_1?.ToString(CultureInfo.InvariantCulture) ?? "", true )) + (ContractPayment_2 == null ? "" : ",@ContractPayment_2=" + Utils.valNull(ContractPayment_2?.ToString(CultureInfo.InvariantCulture) ?? "", true )) + (WhtDeducted_1 == null ? "" : ",@WhtDeducted_1=" + Utils.valNull(WhtDeducted_1?.ToString(CultureInfo.InvariantCulture) ?? "", true )) + (WhtDeducted_2 == null ? "" : ",@WhtDeducted_2=" + Utils.valNull(WhtDeducted_2?.ToString(CultureInfo.InvariantCulture) ?? "", true )) + (ContractStartDate_1 == null ? "" : ",@ContractStartDate_1=" + Utils.valNull(Utils.ToDateString(ContractStartDate_1))) + (ContractStartDate_2 == null ? "" : ",@ContractStartDate_2=" + Utils.valNull(Utils.ToDateString(ContractStartDate_2))) + (ContractEndDate_1 == null ? "" : ",@ContractEndDate_1=" + Utils.valNull(Utils.ToDateString(ContractEndDate_1))) + (ContractEndDate_2 == null ? "" : ",@ContractEndDate_2=" + Utils.valNull(Utils.ToDateString(ContractEndDate_2)));
+            return "EXEC " + SysDataSP + " @Action = 'Search',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))  + (EntryID_1 != null ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true ) : "") + (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true )) + (WhtDeductionFK_1 == null ? "" : ",@WhtDeductionFK_1=" + Utils.valNull(WhtDeductionFK_1.ToString(), true )) + (WhtDeductionFK_2 == null ? "" : ",@WhtDeductionFK_2=" + Utils.valNull(WhtDeductionFK_2.ToString(), true )) + (ContractAwardedBy_1 == null ? "" : ",@ContractAwardedBy_1=" + Utils.valNull(ContractAwardedBy_1.ToString(), true )) + (ContractAwardedBy_2 == null ? "" : ",@ContractAwardedBy_2=" + Utils.valNull(ContractAwardedBy_2.ToString(), true )) + (ContractName_1 == null ? "" : ",@ContractName_1=" + Utils.valNull(ContractName_1)) + (ContractTypeFK_1 == null ? "" : ",@ContractTypeFK_1=" + Utils.valNull(ContractTypeFK_1.ToString(), true )) + (ContractTypeFK_2 == null ? "" : ",@ContractTypeFK_2=" + Utils.valNull(ContractTypeFK_2.ToString(), true )) + (ContractAmount_1 == null ? "" : ",@ContractAmount_1=" + Utils.valNull(ContractAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true )) + (ContractAmount_2 == null ? "" : ",@ContractAmount_2=" + Utils.valNull(ContractAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true )) + (ContractPayment_1 == null ? "" : ",@ContractPayment_1=" + Utils.valNull(ContractPayment_1?.ToString(CultureInfo.InvariantCulture) ?? "", true )) + (ContractPayment_2 == null ? "" : ",@ContractPayment_2=" + Utils.valNull(ContractPayment_2?.ToString(CultureInfo.InvariantCulture) ?? "", true )) + (WhtDeducted_1 == null ? "" : ",@WhtDeducted_1=" + Utils.valNull(WhtDeducted_1?.ToString(CultureInfo.InvariantCulture) ?? "", true )) + (WhtDeducted_2 == null ? "" : ",@WhtDeducted_2=" + Utils.valNull(WhtDeducted_2?.ToString(CultureInfo.InvariantCulture) ?? "", true )) + (ContractStartDate_1 == null ? "" : ",@ContractStartDate_1=" + Utils.valNull(Utils.ToDateString(ContractStartDate_1))) + (ContractStartDate_2 == null ? "" : ",@ContractStartDate_2=" + Utils.valNull(Utils.ToDateString(ContractStartDate_2))) + (ContractEndDate_1 == null ? "" : ",@ContractEndDate_1=" + Utils.valNull(Utils.ToDateString(ContractEndDate_1))) + (ContractEndDate_2 == null ? "" : ",@ContractEndDate_2=" + Utils.valNull(Utils.ToDateString(ContractEndDate_2)));
         }
         #endregion
 

@@ -87,27 +87,27 @@ namespace ErpWeb.Services.Models
         }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + BackupContact.SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search)
+            return "exec " + BackupContact.SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search)
                 + ", @pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + BackupContact.SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search)
+            return "exec " + BackupContact.SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search)
                 + ", @id=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + BackupContact.SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search)
+            return "exec " + BackupContact.SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search)
                 + ", @idLast=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + BackupContact.SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search)
+            return "exec " + BackupContact.SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search)
                 + ", @idPrevious=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + BackupContact.SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search)
+            return "exec " + BackupContact.SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search)
                 + ", @idNext=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public int BackupContactId { get; set; }
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
         }
         public string Search()
         {
-            return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                  (EntryID_1 == null ? "" : ", @w_EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
                  (EntryID_2 == null ? "" : ", @w_EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
                  (GarvaliaDeviceFK_1 == null ? "" : ", @w_GarvaliaDeviceFK_1=" + Utils.valNull(GarvaliaDeviceFK_1.ToString(), true)) +

@@ -25,27 +25,27 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "execute " + SysDataSP + " @SysUser=" + @ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SysUserSession=" + @ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @SysSearch=" + @ErpWeb.Services.MyCode.Utils.valNull(search) + ", @SysPageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @SysPageRows=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "execute " + SysDataSP + " @SysUser=" + @ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SysUserSession=" + @ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(@ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @SysSearch=" + @ErpWeb.Services.MyCode.Utils.valNull(search) + ", @SysPageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @SysPageRows=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "execute " + SysDataSP + " @SysUser=" + @ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SysUserSession=" + @ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @SysSearch=" + @ErpWeb.Services.MyCode.Utils.valNull(search) + ", @SysRowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "execute " + SysDataSP + " @SysUser=" + @ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SysUserSession=" + @ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(@ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @SysSearch=" + @ErpWeb.Services.MyCode.Utils.valNull(search) + ", @SysRowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "execute " + SysDataSP + " @SysUser=" + @ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SysUserSession=" + @ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @SysSearch=" + @ErpWeb.Services.MyCode.Utils.valNull(search) + ", @SysRowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "execute " + SysDataSP + " @SysUser=" + @ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SysUserSession=" + @ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(@ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @SysSearch=" + @ErpWeb.Services.MyCode.Utils.valNull(search) + ", @SysRowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "execute " + SysDataSP + " @SysUser=" + @ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SysUserSession=" + @ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @SysSearch=" + @ErpWeb.Services.MyCode.Utils.valNull(search) + ", @SysRowPrev=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "execute " + SysDataSP + " @SysUser=" + @ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SysUserSession=" + @ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(@ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @SysSearch=" + @ErpWeb.Services.MyCode.Utils.valNull(search) + ", @SysRowPrev=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "execute " + SysDataSP + " @SysUser=" + @ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SysUserSession=" + @ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @SysSearch=" + @ErpWeb.Services.MyCode.Utils.valNull(search) + ", @SysRowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "execute " + SysDataSP + " @SysUser=" + @ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SysUserSession=" + @ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(@ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @SysSearch=" + @ErpWeb.Services.MyCode.Utils.valNull(search) + ", @SysRowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
 
         public override string ToString()

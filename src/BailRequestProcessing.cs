@@ -247,7 +247,7 @@ namespace ErpWeb.Services.Models
         {
             return $@"EXEC {SysDataSP} 
                         @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)},     
-                        @SessionID = {Utils.GetSessionValue(Sessions.SessionID)},  
+                        @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))},  
                         @Search = {Utils.valNull(search)},  
                         @PageNo = {pageNo.ToString(CultureInfo.InvariantCulture)},  
                         @PageSize = {pageSize.ToString(CultureInfo.InvariantCulture)}";
@@ -257,7 +257,7 @@ namespace ErpWeb.Services.Models
         {
             return $@"EXEC {SysDataSP} 
                         @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)},     
-                        @SessionID = {Utils.GetSessionValue(Sessions.SessionID)},  
+                        @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))},  
                         @Search = {Utils.valNull(search)},  
                         @RowFirst = {id
                 .ToString(CultureInfo.InvariantCulture)}";
@@ -267,7 +267,7 @@ namespace ErpWeb.Services.Models
         {
             return $@"EXEC {SysDataSP} 
                         @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)},     
-                        @SessionID = {Utils.GetSessionValue(Sessions.SessionID)},  
+                        @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))},  
                         @Search = {Utils.valNull(search)},  
                         @RowLast = {id
                 .ToString(CultureInfo.InvariantCulture)}";
@@ -277,7 +277,7 @@ namespace ErpWeb.Services.Models
         {
             return $@"EXEC {SysDataSP} 
                         @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)},     
-                        @SessionID = {Utils.GetSessionValue(Sessions.SessionID)},  
+                        @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))},  
                         @Search = {Utils.valNull(search)},  
                         @RowPrevious = {id
                 .ToString(CultureInfo.InvariantCulture)}";
@@ -287,7 +287,7 @@ namespace ErpWeb.Services.Models
         {
             return $@"EXEC {SysDataSP} 
                         @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)},     
-                        @SessionID = {Utils.GetSessionValue(Sessions.SessionID)},  
+                        @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))},  
                         @Search = {Utils.valNull(search)},  
                         @RowNext = {id
                 .ToString(CultureInfo.InvariantCulture)}";

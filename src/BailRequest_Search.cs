@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public string Search()
         {
-            return "execute  " + SysDataSP + " @SysUser=" + @ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SysUserSession=" + @ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""
+            return "execute  " + SysDataSP + " @SysUser=" + @ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SysUserSession=" + @ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(@ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ""
             + (!EntryID_1.HasValue ? "" : ", @param_EntryID=" + @ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
             + (!EntryID_2.HasValue ? "" : ", @param_StartEntryID=" + @ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
             + (!CaseSuspectFK_1.HasValue ? "" : ", @param_CaseSuspectFK=" + @ErpWeb.Services.MyCode.Utils.valNull(CaseSuspectFK_1.ToString(), true))

@@ -364,19 +364,19 @@ namespace ErpWeb.Services.Models
         #endregion //Foreign Keys
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SysAction='ALL',@Search=" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SysAction='ALL',@Search=" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "") {
-            return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SysAction='R1',@Search=" + Utils.valNull(search) + ", @LastID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SysAction='R1',@Search=" + Utils.valNull(search) + ", @LastID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
         public static string RowLast(int id, string search = "") {
-			return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SysAction='R-1',@Search=" + Utils.valNull(search) + ", @LastID=" + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SysAction='R-1',@Search=" + Utils.valNull(search) + ", @LastID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
         public static string RowPrevious(int id, string search = "") {
-			return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SysAction='R<',@Search=" + Utils.valNull(search) + ", @LastID=" + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SysAction='R<',@Search=" + Utils.valNull(search) + ", @LastID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
         public static string RowNext(int id, string search = "") {
-			return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SysAction='R>',@Search=" + Utils.valNull(search) + ", @LastID=" + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SysAction='R>',@Search=" + Utils.valNull(search) + ", @LastID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
     }
 }

@@ -295,7 +295,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP
                 + " @UserSessionID_Login=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @UserSessionID_Current=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @UserSessionID_Current=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @SelectType='ALL'"
                 + ", @Search=" + Utils.valNull(search)
                 + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -309,7 +309,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP
                 + " @UserSessionID_Login=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @UserSessionID_Current=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @UserSessionID_Current=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @SelectType='FIRST'"
                 + ", @Search=" + Utils.valNull(search)
                 + ", @Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -322,7 +322,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP
                 + " @UserSessionID_Login=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @UserSessionID_Current=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @UserSessionID_Current=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @SelectType='LAST'"
                 + ", @Search=" + Utils.valNull(search)
                 + ", @Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -335,7 +335,7 @@ namespace ErpWeb.Services.Models
             return 
                 "EXEC " + SysDataSP
                 + " @UserSessionID_Login=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @UserSessionID_Current=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @UserSessionID_Current=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @SelectType='PREVIOUS'"
                 + ", @Search=" + Utils.valNull(search)
                 + ", @Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -348,7 +348,7 @@ namespace ErpWeb.Services.Models
             return 
                 "EXEC " + SysDataSP
                 + " @UserSessionID_Login=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @UserSessionID_Current=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @UserSessionID_Current=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @SelectType='NEXT'"
                 + ", @Search=" + Utils.valNull(search)
                 + ", @Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

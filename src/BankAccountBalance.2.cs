@@ -290,31 +290,31 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
 			return "EXEC " + SysDataSP + " @AppUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + 
-                ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ",@DefaultView = 1"
+                ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@DefaultView = 1"
                 + ", @Search = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @AppUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + 
-                ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ",@DefaultView = 1"
+                ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@DefaultView = 1"
                 + ", @Search = " + Utils.valNull(search) + ", @WantedEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @AppUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + 
-                ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ",@DefaultView = 1"
+                ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@DefaultView = 1"
                 + ", @Search = " + Utils.valNull(search) + ", @LastRow = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @AppUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + 
-                ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ",@DefaultView = 1"
+                ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@DefaultView = 1"
                 + ", @Search = " + Utils.valNull(search) + ", @PreviousEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @AppUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + 
-                ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ",@DefaultView = 1"
+                ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@DefaultView = 1"
                 + ", @Search = " + Utils.valNull(search) + ", @NextEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
 

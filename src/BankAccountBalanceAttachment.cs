@@ -305,7 +305,7 @@ namespace ErpWeb.Services.Models
                         int pageNo = 1, 
                         int pageSize = 25)
         {
-            return @"EXEC " + SysDataSP +  @" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + @", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP +  @" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + @", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -314,7 +314,7 @@ namespace ErpWeb.Services.Models
         /// <param name="id">EntryID of the record from UI</param>
         public static string RowFirst(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP +  @" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @PageNo='First', @PageSize=" + id.ToString(CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP +  @" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @PageNo='First', @PageSize=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -323,7 +323,7 @@ namespace ErpWeb.Services.Models
         /// <param name="id">EntryID of the record from UI</param>
         public static string RowLast(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP +  @" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @PageNo='Last', @PageSize=" + id.ToString(CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP +  @" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @PageNo='Last', @PageSize=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -334,7 +334,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static string RowPrevious(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP +  @" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @PageNo='Previous', @PageSize=" + id.ToString(CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP +  @" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @PageNo='Previous', @PageSize=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -345,7 +345,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static string RowNext(int id, string search = "")
         {
-            return @"EXEC "  + SysDataSP +  @" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @PageNo='Next', @PageSize=" + id.ToString(CultureInfo.InvariantCulture);
+            return @"EXEC "  + SysDataSP +  @" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @PageNo='Next', @PageSize=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endregion
     }

@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
         // storedProc spDataBankAccountBalanceAttachmentType
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            var res = "EXEC spDataBankAccountBalanceAttachmentType '" + SysDataSP + "', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            var res = "EXEC spDataBankAccountBalanceAttachmentType '" + SysDataSP + "', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return res;
         }
 
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
         // storedProc spDataBankAccountBalanceAttachmentType
         public static string RowFirst(int id, string search = "")
         {
-            var res = "EXEC spDataBankAccountBalanceAttachmentType '" + SysDataSP + "', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", -10, " +  id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            var res = "EXEC spDataBankAccountBalanceAttachmentType '" + SysDataSP + "', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", -10, " +  id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return res;
         }
 
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
         // storedProc spDataBankAccountBalanceAttachmentType
         public static string RowLast(int id, string search = "")
         {
-            var res = "EXEC spDataBankAccountBalanceAttachmentType '" + SysDataSP + "', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", -20, " +  id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            var res = "EXEC spDataBankAccountBalanceAttachmentType '" + SysDataSP + "', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", -20, " +  id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return res;
         }
 
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
         // storedProc spDataBankAccountBalanceAttachmentType
         public static string RowPrevious(int id, string search = "")
         {
-            var res = "EXEC spDataBankAccountBalanceAttachmentType '" + SysDataSP + "', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", -30, " +  id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            var res = "EXEC spDataBankAccountBalanceAttachmentType '" + SysDataSP + "', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", -30, " +  id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return res;
         }
 
@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
         // storedProc spDataBankAccountBalanceAttachmentType
         public static string RowNext(int id, string search = "")
         {
-            var res = "EXEC spDataBankAccountBalanceAttachmentType '" + SysDataSP + "', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", -40, " +  id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            var res = "EXEC spDataBankAccountBalanceAttachmentType '" + SysDataSP + "', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", -40, " +  id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return res;
         }
         #endregion
@@ -250,7 +250,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             var res =  
-			"EXEC spDataBankAccountBalanceAttachmentType '" + SysDataSP + "', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) +
+			"EXEC spDataBankAccountBalanceAttachmentType '" + SysDataSP + "', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 						(EntryID_1 == null ? "" : " and [tbBankAccountBalanceAttachmentType].[EntryID] >= " +  Utils.valNull(EntryID_1.ToString(),true)) + 
 						(EntryID_2 == null ? "" : " and [tbBankAccountBalanceAttachmentType].[EntryID] <= " + Utils.valNull(EntryID_2.ToString(),true)) + 
 						(BankAccountBalanceAttachmentTypeName_1 == null ? "" : " and [tbBankAccountBalanceAttachmentType].[BankAccountBalanceAttachmentTypeName] like " + Utils.valNull(BankAccountBalanceAttachmentTypeName_1.ToString(),false)) + 

@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             string StoredProcedureExec = SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID);
-            StoredProcedureExec += ", " + Utils.GetSessionValue(Sessions.SessionID);
+            StoredProcedureExec += ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID));
 
             StoredProcedureExec += ", " + Utils.valNull(EntryID_1?.ToString(), true);
             StoredProcedureExec += ", " + Utils.valNull(EntryID_2?.ToString(), true);

@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP +
 				" @P_1='SW'" +
 				",@P_2='" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
-				",@P_3=" + Utils.GetSessionValue(Sessions.SessionID) +
+				",@P_3=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 				(EntryID_1.HasValue ? ",@P_4_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
 				(EntryID_2.HasValue ? ",@P_4_2=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
 				(AccountName_1 != null ? ",@P_5=" + Utils.valNull(AccountName_1, false) : "") +

@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in BankName.cs
         public string Search()
         {
-            return SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) +
+            return SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                (EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
                (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
               (BankFK_1 == null ? "" : ",@BankFK_1=" + Utils.valNull(BankFK_1.ToString(), true)) +

@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
 		{
             return " EXEC @returnValue = "+SysDataSP+
                 " @AccountNumValue = " + Utils.GetSessionValue(Sessions.UserEntryID)+
-                ", @SessID = "+ Utils.GetSessionValue(Sessions.SessionID)+
+                ", @SessID = "+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+
 "					" + (!EntryID_1.HasValue ? "": ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
 "					" + (!EntryID_2.HasValue ? "": ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
 "					" + (!BankPaymentBatchFK_1.HasValue ? "": ", @BankPaymentBatchFK_1=" + Utils.valNull(BankPaymentBatchFK_1.ToString(), true)) +

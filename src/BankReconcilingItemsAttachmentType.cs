@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             return "exec " + sysDataSP +
                 " @sqlQueryObject='" + "BankReconcilingItemsAttachmentType" +
                 "', @UserId=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @SessionId=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                ", @SessionId=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @search=" + MyCode.Utils.valNull(search) +
                 ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
             return "exec " + sysDataSP +
                 " @sqlQueryObject='" + "BankReconcilingItemsAttachmentType" +
                 "', @UserId=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @SessionId=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                ", @SessionId=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @search=" + MyCode.Utils.valNull(search) +
                 ", @firstId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             return "exec " + sysDataSP +
                 " @sqlQueryObject='" + "BankReconcilingItemsAttachmentType" +
                 "', @UserId=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @SessionId=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                ", @SessionId=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @search=" + MyCode.Utils.valNull(search) +
                 ", @lastId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
             return "exec " + sysDataSP +
                 " @sqlQueryObject='" + "BankReconcilingItemsAttachmentType" +
                 "', @UserId=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @SessionId=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                ", @SessionId=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @search=" + MyCode.Utils.valNull(search) +
                 ", @previousId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             return "exec " + sysDataSP +
                 " @sqlQueryObject='" + "BankReconcilingItemsAttachmentType" +
                 "', @UserId=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @SessionId=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                ", @SessionId=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @search=" + MyCode.Utils.valNull(search) +
                 ", @nextId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
             return "exec " + sysDataSP +
             " @sqlQueryObject='" + "BankReconcilingItemsAttachmentType" +
                 "', @UserId=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @SessionId=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                ", @SessionId=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
             (!EntryID_1.HasValue ? "" : ", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
             (!EntryID_2.HasValue ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
             (BankReconcilingItemsAttachmentTypeName_1 == null ? "" : ", @BankReconcilingItemsAttachmentTypeName_1=" + MyCode.Utils.valNull(BankReconcilingItemsAttachmentTypeName_1, false)) +

@@ -387,7 +387,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec sp_SELECT " + SysDataSP + 
                     " @UserEntryID = " + GetSessionValue(Sessions.UserEntryID) + "," +
-                    " @SessionID = " + GetSessionValue(Sessions.SessionID) +
+                    " @SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) +
                     ",@Search = " + valNull(search) +
                     ",@pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                     ",@pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -397,7 +397,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec sp_SELECT " + SysDataSP + 
                     " @UserEntryID = " + GetSessionValue(Sessions.UserEntryID) + "," +
-                    " @SessionID = " + GetSessionValue(Sessions.SessionID) +
+                    " @SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) +
                     ",@Search = " +  valNull(search) +
                     ",@First = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -406,7 +406,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec sp_SELECT " + SysDataSP +
                     " @UserEntryID = " + GetSessionValue(Sessions.UserEntryID) + "," +
-                    " @SessionID = " + GetSessionValue(Sessions.SessionID) +
+                    " @SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) +
                     ",@Search = " +  valNull(search) +
                     ",@Last = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -415,7 +415,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec sp_SELECT " + SysDataSP +
                     " @UserEntryID = " + GetSessionValue(Sessions.UserEntryID) + "," +
-                    " @SessionID = " + GetSessionValue(Sessions.SessionID) +
+                    " @SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) +
                     ",@Search = " + valNull(search) +
                     ",@Previous = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -424,7 +424,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec sp_SELECT " + SysDataSP +
                     " @UserEntryID = " + GetSessionValue(Sessions.UserEntryID) + "," +
-                    " @SessionID = " + GetSessionValue(Sessions.SessionID) +
+                    " @SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) +
                     ",@Search = " + valNull(search) +
                     ",@Next = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

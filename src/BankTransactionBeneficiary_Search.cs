@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
         public  string Search() {
             return "exec sp_SELECT " + SysDataSP + 
                     ", @UserEntryID = " + GetSessionValue(Sessions.UserEntryID) + "," +
-                    " @SessionID = " + GetSessionValue(Sessions.SessionID)+
+                    " @SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID))+
                     (EntryID_1 == null ?                    "" : ",@EntryID_1 = " + valNull(EntryID_1.ToString(), true)) +
                     (EntryID_2 == null ?                    "" : ",@EntryID_2 = " + valNull(EntryID_2.ToString(), true)) +
                     (BankTransactionFK_1 == null ?          "" : ",@BankTransactionFK_1 = " + valNull(BankTransactionFK_1.ToString(), true)) +

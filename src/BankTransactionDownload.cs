@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models {
     {
       return "EXEC " + SysDataSP + " 'ALL', " +
 	             Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-				 Utils.GetSessionValue(Sessions.SessionID) + "," +
+				 Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," +
 		         "'BankTransactionDownload', " +
 	             "'BankTransactionDownload_Data', " +
 	             Utils.valNull(search) + ", " +
@@ -237,7 +237,7 @@ namespace ErpWeb.Services.Models {
     {
       return "EXEC " + SysDataSP + " 'ROW', " +
 	             Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-				 Utils.GetSessionValue(Sessions.SessionID) + "," +
+				 Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," +
 		         "'BankTransactionDownload', " +
 	             "'BankTransactionDownload_Data', " +
       	       Utils.valNull(search) + ", " +
@@ -249,7 +249,7 @@ namespace ErpWeb.Services.Models {
     {
       return "EXEC " + SysDataSP + " 'ROW', " +
 	             Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-				 Utils.GetSessionValue(Sessions.SessionID) + "," +
+				 Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," +
 		         "'BankTransactionDownload', " +
 	             "'BankTransactionDownload_Data', " +
       	       Utils.valNull(search) + ", " +
@@ -261,7 +261,7 @@ namespace ErpWeb.Services.Models {
     {
       return "EXEC " + SysDataSP + " 'ROW', " +
 	             Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-				 Utils.GetSessionValue(Sessions.SessionID) + "," +
+				 Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," +
 		         "'BankTransactionDownload', " +
 	             "'BankTransactionDownload_Data', " +
       	       Utils.valNull(search) + ", " +
@@ -273,7 +273,7 @@ namespace ErpWeb.Services.Models {
     {
       return "EXEC " + SysDataSP + " 'ROW', " +
 	             Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-				 Utils.GetSessionValue(Sessions.SessionID) + "," +
+				 Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," +
 		         "'BankTransactionDownload', " +
 	             "'BankTransactionDownload_Data', " +
       	       Utils.valNull(search) + ", " +

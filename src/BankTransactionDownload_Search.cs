@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
 		{
 			return _SysDataSP +
 						" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-						", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+						", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 						(EntryID_1 == null ? "" : ", @EntryID_1 = " + EntryID_1.ToString().valNull(true)) +
 						(EntryID_2 == null ? "" : ", @EntryID_2 = " + EntryID_2.ToString().valNull(true)) +
 						(CustomerBankAccountFK_1 == null ? "" : ", @CustomerBankAccountFK_1 = " + CustomerBankAccountFK_1.ToString().valNull(true)) +

@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
 
 
 
-             + ",@SessionID =" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+             + ",@SessionID =" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
 
 
 

@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
 			// Note that sessionID and UserEntryID are dynamically passed into the procedure call for each user
-            return " EXEC " + SysDataSP + " @Command = 'ALL', @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = "
+            return " EXEC " + SysDataSP + " @Command = 'ALL', @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = "
                 + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         #endif
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in LicenseRevocation.cs
         public static string RowFirst(int id, string search = "")
         {
-            return " EXEC " + SysDataSP + " @Command = 'RowFirst', @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +", @Search = "
+            return " EXEC " + SysDataSP + " @Command = 'RowFirst', @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +", @Search = "
                 + Utils.valNull(search) + ", @OldKeyValue = " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in LicenseRevocation.cs
         public static string RowLast(int id, string search = "")
         {
-            return " EXEC " + SysDataSP + " @Command = 'RowLast', @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +", @Search = "
+            return " EXEC " + SysDataSP + " @Command = 'RowLast', @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +", @Search = "
                 + Utils.valNull(search) + ", @OldKeyValue = " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in LicenseRevocation.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return " EXEC " + SysDataSP + " @Command = 'RowPrevious', @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +", @Search = "
+            return " EXEC " + SysDataSP + " @Command = 'RowPrevious', @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +", @Search = "
                 + Utils.valNull(search) + ", @OldKeyValue = " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in LicenseRevocation.cs
         public static string RowNext(int id, string search = "")
         {
-            return " EXEC " + SysDataSP + " @Command = 'RowNext', @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +", @Search = "
+            return " EXEC " + SysDataSP + " @Command = 'RowNext', @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +", @Search = "
                 + Utils.valNull(search) + ", @OldKeyValue = " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in LicenseRevocation_Search.cs
 		public string Search()
 		{
-			return " EXEC " + SysDataSP + " @Command = 'ALL', @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) 
+			return " EXEC " + SysDataSP + " @Command = 'ALL', @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
                + (EntryID_1 == null ? "" : " AND EntryID >= " + Utils.valNull(EntryID_1.ToString(), true))
                + (EntryID_2 == null ? "" : " AND EntryID <= " + Utils.valNull(EntryID_2.ToString(), true))
                + (LicenseApplicationFK_1 == null ? "" : " AND LicenseApplicationFK >= " + Utils.valNull(LicenseApplicationFK_1.ToString(), true) )

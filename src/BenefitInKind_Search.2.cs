@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
 		public string Search(){
 			string sql = "EXEC " + SysDataSP +
 				" @SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-				", @SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+				", @SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 			                                       (!EntryID_1.HasValue ? "":        ", @EntryID_1=" +Utils.valNull(EntryID_1.ToString(), true)) +
 			                                       (!EntryID_2.HasValue ? "":        ", @EntryID_2=" +Utils.valNull(EntryID_2.ToString(), true)) +
 			                                       (!CustomerTaxAuthorityFK_1.HasValue ? "":        ", @CustomerTaxAuthorityFK_1=" +Utils.valNull(CustomerTaxAuthorityFK_1.ToString(), true)) +

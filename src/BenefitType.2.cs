@@ -173,7 +173,7 @@ LEFT OUTER JOIN tbBenefitType ON x.BenefitTypeFK = tbBenefitType.EntryID  Order 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25){
 			return "EXEC " + SysDataSP +
 				" @SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-				", @SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+				", @SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 				", @Search=" + Utils.valNull(search) +
 				", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
 				", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -181,28 +181,28 @@ LEFT OUTER JOIN tbBenefitType ON x.BenefitTypeFK = tbBenefitType.EntryID  Order 
 		public static string RowFirst(int id, string search = ""){
 			return "EXEC " + SysDataSP +
 				" @SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-				", @SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+				", @SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 				", @Search=" + Utils.valNull(search) +
 				", @RowFirst=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = ""){
 			return "EXEC " + SysDataSP +
 				" @SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-				", @SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+				", @SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 				", @Search=" + Utils.valNull(search) +
 				", @RowLast=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = ""){
 			return "EXEC " + SysDataSP +
 				" @SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-				", @SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+				", @SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 				", @Search=" + Utils.valNull(search) +
 				", @RowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = ""){
 			return "EXEC " + SysDataSP +
 				" @SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-				", @SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+				", @SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 				", @Search=" + Utils.valNull(search) +
 				", @RowNext=" + id.ToString(CultureInfo.InvariantCulture);
 		}

@@ -140,30 +140,30 @@ namespace ErpWeb.Services.Models
 
 		public static string ALL(string search="", int pageNo = 1, int pageSize = 25)
 		{
-			return "EXEC "+SysDataSP+" 99, "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.GetSessionValue(Sessions.SessionID)+", "+Utils.valNull(search)+", "+pageNo.ToString(CultureInfo.InvariantCulture)+", "+pageSize.ToString(CultureInfo.InvariantCulture)+"";
+			return "EXEC "+SysDataSP+" 99, "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+", "+Utils.valNull(search)+", "+pageNo.ToString(CultureInfo.InvariantCulture)+", "+pageSize.ToString(CultureInfo.InvariantCulture)+"";
 		}
 
 		public static string RowFirst(int id, string search="")
 		{
-			return "EXEC "+SysDataSP+" 97, "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.GetSessionValue(Sessions.SessionID)+", "+Utils.valNull(search)+", "+
+			return "EXEC "+SysDataSP+" 97, "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+", "+Utils.valNull(search)+", "+
 					id.ToString(CultureInfo.InvariantCulture)+"";
 		}
 
 		public static string RowLast(int id, string search="")
 		{
-			return "EXEC "+SysDataSP+" 94, "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.GetSessionValue(Sessions.SessionID)+", "+Utils.valNull(search)+", "+
+			return "EXEC "+SysDataSP+" 94, "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+", "+Utils.valNull(search)+", "+
 					id.ToString(CultureInfo.InvariantCulture)+"";
 		}
 
 		public static string RowPrevious(int id, string search="")
 		{
-			return "EXEC "+SysDataSP+" 91, "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.GetSessionValue(Sessions.SessionID)+", "+Utils.valNull(search)+", "+
+			return "EXEC "+SysDataSP+" 91, "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+", "+Utils.valNull(search)+", "+
 					id.ToString(CultureInfo.InvariantCulture)+"";
 		}
 
 		public static string RowNext(int id, string search="")
 		{
-			return "EXEC "+SysDataSP+" 98, "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.GetSessionValue(Sessions.SessionID)+", "+Utils.valNull(search)+", "+
+			return "EXEC "+SysDataSP+" 98, "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+", "+Utils.valNull(search)+", "+
 					id.ToString(CultureInfo.InvariantCulture)+"";
 		}
 

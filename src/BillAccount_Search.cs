@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             string sql = "dbo." + SysDataSP;
 
             sql += " @pSearch="+Utils.GetSessionValue(Sessions.UserEntryID);
-            sql += " ,@pEntryID="+Utils.GetSessionValue(Sessions.SessionID);
+            sql += " ,@pEntryID="+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID));
             sql += EntryID_1.HasValue ? " ,@pEntryID_1="+Utils.valNull(EntryID_1.ToString(), true) : "";
             sql += EntryID_2.HasValue ? " ,@pEntryID_2="+Utils.valNull(EntryID_2.ToString(), true) : "";
             sql += ChatUserFK_1.HasValue ? " ,@pChatUserFK_1="+Utils.valNull(ChatUserFK_1.ToString(), true) : "";

@@ -140,11 +140,11 @@ namespace ErpWeb.Services.Models
 
 
         #if REPEAT // built in BillBoardBookingPayment.cs
-        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "exec " + SysDataSP + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture); }
-        public static string RowFirst(int id, string search = "") { return "exec " + SysDataSP + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",'First'," + id.ToString(CultureInfo.InvariantCulture); }
-        public static string RowLast(int id, string search = "") { return "exec " + SysDataSP + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",'Last'," + id.ToString(CultureInfo.InvariantCulture); }
-        public static string RowPrevious(int id, string search = "") { return "exec " + SysDataSP + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",'Previous'," + id.ToString(CultureInfo.InvariantCulture); }
-        public static string RowNext(int id, string search = "") { return "exec " + SysDataSP + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",'Next'," + id.ToString(CultureInfo.InvariantCulture); }
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "exec " + SysDataSP + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture); }
+        public static string RowFirst(int id, string search = "") { return "exec " + SysDataSP + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ",'First'," + id.ToString(CultureInfo.InvariantCulture); }
+        public static string RowLast(int id, string search = "") { return "exec " + SysDataSP + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ",'Last'," + id.ToString(CultureInfo.InvariantCulture); }
+        public static string RowPrevious(int id, string search = "") { return "exec " + SysDataSP + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ",'Previous'," + id.ToString(CultureInfo.InvariantCulture); }
+        public static string RowNext(int id, string search = "") { return "exec " + SysDataSP + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ",'Next'," + id.ToString(CultureInfo.InvariantCulture); }
         #endif
     }
 }

@@ -229,7 +229,7 @@ FROM tbBillBoardSize entry
         #if REPEAT // built in BillBoardSize.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", "
+            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", "
                 + "null, N" + Utils.valNull(search) + ", "
                 + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); 
         }
@@ -238,7 +238,7 @@ FROM tbBillBoardSize entry
         #if REPEAT // built in BillBoardSize.cs
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " 
+            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " 
             + "null, N" + Utils.valNull(search) + ", "
             + "1, 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -247,7 +247,7 @@ FROM tbBillBoardSize entry
         #if REPEAT // built in BillBoardSize.cs
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " 
+            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " 
             + "null, N" + Utils.valNull(search) + ", "
             + "1, 2, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -256,7 +256,7 @@ FROM tbBillBoardSize entry
         #if REPEAT // built in BillBoardSize.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " 
+            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " 
             + "null, N" + Utils.valNull(search) + ", "
             + "1, 3, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -265,7 +265,7 @@ FROM tbBillBoardSize entry
         #if REPEAT // built in BillBoardSize.cs
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " 
+            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " 
             + "null, N" + Utils.valNull(search) + ", "
             + "1, 4, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);            
         }

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 			return "exec " + _SysDataSP
 					+ " '" + "BillBoardSize'"
 					+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-					+ ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+					+ ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 					+ ",@search=" + Utils.valNull(search)
 					+ ",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
 					+ ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
 			return "exec " + _SysDataSP
 					+ " '" + "BillBoardSize'"
 					+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-					+ ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+					+ ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 					+ ",@search=" + Utils.valNull(search)
 					+ ",@rowFirst=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 			return "exec " + _SysDataSP
 					+ " '" + "BillBoardSize'"
 					+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-					+ ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+					+ ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 					+ ",@search=" + Utils.valNull(search)
 					+ ",@rowLast=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
 			return "exec " + _SysDataSP
 					+ " '" + "BillBoardSize'"
 					+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-					+ ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+					+ ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 					+ ",@search=" + Utils.valNull(search)
 					+ ",@rowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 			return "exec " + _SysDataSP
 					+ " '" + "BillBoardSize'"
 					+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-					+ ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+					+ ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 					+ ",@search=" + Utils.valNull(search)
 					+ ",@rowNext=" + id.ToString(CultureInfo.InvariantCulture);
 		}

@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
 			return "exec " + _SysDataSP
 					+ " '" + "BillBoardSizeAttachment'"
 					+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-					+ ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+					+ ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 					+ ",@search=" + Utils.valNull(search)
 					+ ",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
 					+ ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
 			return "exec " + _SysDataSP
 					+ " '" + "BillBoardSizeAttachment'"
 					+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-					+ ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+					+ ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 					+ ",@search=" + Utils.valNull(search)
 					+ ",@rowFirst=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
 			return "exec " + _SysDataSP
 					+ " '" + "BillBoardSizeAttachment'"
 					+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-					+ ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+					+ ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 					+ ",@search=" + Utils.valNull(search)
 					+ ",@rowLast=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
 			return "exec " + _SysDataSP
 					+ " '" + "BillBoardSizeAttachment'"
 					+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-					+ ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+					+ ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 					+ ",@search=" + Utils.valNull(search)
 					+ ",@rowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
 			return "exec " + _SysDataSP
 					+ " '" + "BillBoardSizeAttachment'"
 					+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-					+ ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+					+ ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 					+ ",@search=" + Utils.valNull(search)
 					+ ",@rowNext=" + id.ToString(CultureInfo.InvariantCulture);
 		}

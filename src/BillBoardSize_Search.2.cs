@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXEC " + 
-                SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID)
+                SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + (!EntryID_1.HasValue ? ", null" : ", " + Utils.valNull(EntryID_1.ToString(), true))
                 + (!EntryID_2.HasValue ? ", null" : ", " + Utils.valNull(EntryID_2.ToString(), true))
                 + (SizeName_1 == null ? ", null" : ", " + Utils.valNull(SizeName_1))

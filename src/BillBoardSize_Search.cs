@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 			return "exec " + _SysDataSP
 					+ " '" + "BillBoardSize'"
 					+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-					+ ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+					+ ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 					+ (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
 					+ (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
 					+ (SizeName_1 == null ? "" : ",@SizeName_1=" + Utils.valNull(SizeName_1, false))

@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 
 		public string Search()
 		{
-			return "Select * FROM " + SysDataSP + " WHERE SqlID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " And UserID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
+			return "Select * FROM " + SysDataSP + " WHERE SqlID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " And UserID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + 
 				((EntryID_1.HasValue) ? (" And EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString())) : "") + 
 				((!EntryID_2.HasValue) ? "" : (" And EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString()))) + 
 				((BillDeliveryTypeName_1 == null) ? "" : (" And BillDeliveryTypeName_1=" + MyCode.Utils.valNull(BillDeliveryTypeName_1, false)));

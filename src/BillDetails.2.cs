@@ -22,21 +22,21 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in BillDetails.cs
         public static string RowLast(int id, string search = "")
         {
-            return $@"SELECT TOP 1 * FROM {SysDataSP}GetBillDetails(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search) + @",-1) WHERE EntryID < " + id.ToString(CultureInfo.InvariantCulture);
+            return $@"SELECT TOP 1 * FROM {SysDataSP}GetBillDetails(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + MyCode.Utils.valNull(search) + @",-1) WHERE EntryID < " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in BillDetails.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return $@"SELECT TOP 1 * FROM {SysDataSP}GetBillDetails(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search) + @",0) WHERE EntryID = " + id.ToString(CultureInfo.InvariantCulture);
+            return $@"SELECT TOP 1 * FROM {SysDataSP}GetBillDetails(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + MyCode.Utils.valNull(search) + @",0) WHERE EntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in BillDetails.cs
         public static string RowNext(int id, string search = "")
         {
-            return $@"SELECT TOP 1 * FROM {SysDataSP}GetBillDetails(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search) + @",1) WHERE EntryID = " + id.ToString(CultureInfo.InvariantCulture);
+            return $@"SELECT TOP 1 * FROM {SysDataSP}GetBillDetails(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + MyCode.Utils.valNull(search) + @",1) WHERE EntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 

@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionFK=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionFK=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ", @RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
 				;
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionFK=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ", @RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
 				;
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionFK=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ", @RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionFK=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ", @RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC "+ SysDataSP
                 + " @UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) 
+                + ", @SessionFK=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) 
                 + (EntryID_1 == null ? "" : ", @EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
                 + (BillDetailsFK_1 == null ? "" : ", @BillDetailsFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(BillDetailsFK_1.ToString(), true))

@@ -637,7 +637,7 @@ namespace ErpWeb.Services.Models
         // Select ALL
         #if REPEAT // built in BillItem.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) =>
-            "EXEC cmd.ALLJSON @SP='" + SysDataSP + "', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search?.Replace("'", "''")) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
+            "EXEC cmd.ALLJSON @SP='" + SysDataSP + "', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search?.Replace("'", "''")) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
         #endif
      
@@ -645,25 +645,25 @@ namespace ErpWeb.Services.Models
         // Select row in order of current sorting user
         #if REPEAT // built in BillItem.2.cs
         public static string RowFirst(int id, string search = "") =>
-            "EXEC cmd.ALLJSON @SP='" + SysDataSP + "', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search?.Replace("'", "''")) + ", @PageNo=1, @PageSize=1, @FirstEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+            "EXEC cmd.ALLJSON @SP='" + SysDataSP + "', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search?.Replace("'", "''")) + ", @PageNo=1, @PageSize=1, @FirstEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
         #endif
      
         #if REPEAT // built in BillItem.2.cs
         public static string RowLast(int id, string search = "") =>
-            "EXEC cmd.ALLJSON @SP='" + SysDataSP + "', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search?.Replace("'", "''")) + ", @PageNo=1, @PageSize=1, @LastEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+            "EXEC cmd.ALLJSON @SP='" + SysDataSP + "', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search?.Replace("'", "''")) + ", @PageNo=1, @PageSize=1, @LastEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
         #endif
      
         #if REPEAT // built in BillItem.2.cs
         public static string RowPrevious(int id, string search = "") =>
-            "EXEC cmd.ALLJSON @SP='" + SysDataSP + "', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search?.Replace("'", "''")) + ", @PageNo=1, @PageSize=1, @PreviousEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+            "EXEC cmd.ALLJSON @SP='" + SysDataSP + "', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search?.Replace("'", "''")) + ", @PageNo=1, @PageSize=1, @PreviousEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
         #endif
      
         #if REPEAT // built in BillItem.2.cs
         public static string RowNext(int id, string search = "") =>
-            "EXEC cmd.ALLJSON @SP='" + SysDataSP + "', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search?.Replace("'", "''")) + ", @PageNo=1, @PageSize=1, @NextEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+            "EXEC cmd.ALLJSON @SP='" + SysDataSP + "', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search?.Replace("'", "''")) + ", @PageNo=1, @PageSize=1, @NextEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
         #endif
      

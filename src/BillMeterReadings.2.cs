@@ -127,7 +127,7 @@ public virtual UserData UserDataReadingBy {
 		{
 			var SB = "Exec " + SysDataSP + " @SessionAppID = " + 
 					Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " +
-					Utils.GetSessionValue(Sessions.SessionID) +
+					Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 					", @Search = " + Utils.valNull(search) + 
 					", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) +
 					", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture)
@@ -142,7 +142,7 @@ public virtual UserData UserDataReadingBy {
 		{
 			var SB = "Exec " + SysDataSP + " @SessionAppID = " + 
 					Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " +
-					Utils.GetSessionValue(Sessions.SessionID) +
+					Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 					", @Search = " + Utils.valNull(search) +
 					", @EntryID = " + id.ToString(CultureInfo.InvariantCulture);
 			return SB;
@@ -154,7 +154,7 @@ public virtual UserData UserDataReadingBy {
 		{
 			var SB = "Exec " + SysDataSP + " @SessionAppID = " + 
 					Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " +
-					Utils.GetSessionValue(Sessions.SessionID) +
+					Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 					", @Search = " + Utils.valNull(search) +
 					", @LastID = " + id.ToString(CultureInfo.InvariantCulture);
 			return SB;
@@ -166,7 +166,7 @@ public virtual UserData UserDataReadingBy {
 		{
 			var SB = "Exec " + SysDataSP + " @SessionAppID = " + 
 					Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " +
-					Utils.GetSessionValue(Sessions.SessionID) +
+					Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 					", @Search = " + Utils.valNull(search) +
 					", @PreviousID = " + id.ToString(CultureInfo.InvariantCulture);
 			return SB;
@@ -178,7 +178,7 @@ public virtual UserData UserDataReadingBy {
 		{
 			var SB = "Exec " + SysDataSP + " @SessionAppID = " + 
 					Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " +
-					Utils.GetSessionValue(Sessions.SessionID) +
+					Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 					", @Search = " + Utils.valNull(search) +
 					", @NextID = " + id.ToString(CultureInfo.InvariantCulture);
 			return SB;

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in BillMeterReadings_Search.2.cs
         public string Search()
         {
-            return SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            return SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                 (EntryID_1 == null ? "" : ", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
                 (BillMeterFK_1 == null ? "" : ", @BillMeterFK_1=" + MyCode.Utils.valNull(BillMeterFK_1.ToString(), true)) +

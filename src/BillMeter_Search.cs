@@ -62,7 +62,7 @@ public string Notes_2 { get; set; }
 			System.Text.StringBuilder SB = new System.Text.StringBuilder();
 
 			SB.Append("Exec " + SysDataSP + " @SessionAppID = " +  Utils.GetSessionValue(Sessions.UserEntryID));
-			SB.Append(", @SessionID = " +  Utils.GetSessionValue(Sessions.SessionID));
+			SB.Append(", @SessionID = " +  Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)));
 			SB.Append((EntryID_1.HasValue ? ", EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), isNumeric: true)  : "") + (EntryID_2.HasValue ? ", EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), isNumeric: true)  : ""));
 			SB.Append(MeterSerial_1 != null ? ", MeterSerial_1 = " + Utils.valNull(MeterSerial_1)  : "");
 			SB.Append(MakeModel_1 != null ? ", MakeModel_1 = " + Utils.valNull(MakeModel_1)  : "");

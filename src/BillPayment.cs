@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
         {
             return "dbo." + SysDataSP
                 + " @pSearch=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + " ,@pEntryID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + " ,@pEntryID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + " ,@pPaging_Search=" + Utils.valNull(search)
                 + " ,@pPaging_PageNo=" + (pageNo).ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + " ,@pPaging_PageSize=" + (pageSize).ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
         {
             return "dbo." + SysDataSP
                 + " @pSearch=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + " ,@pEntryID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + " ,@pEntryID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + " ,@pPaging_Search=" + Utils.valNull(search)
                 + " ,@pEntryID_START=" + (id).ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
         {
             return "dbo." + SysDataSP
                 + " @pSearch=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + " ,@pEntryID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + " ,@pEntryID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + " ,@pPaging_Search=" + Utils.valNull(search)
                 + " ,@pEntryID_END=" + (id).ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
         {
             return "dbo." + SysDataSP
                 + " @pSearch=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + " ,@pEntryID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + " ,@pEntryID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + " ,@pPaging_Search=" + Utils.valNull(search)
                 + " ,@pEntryID_PREVIOUS=" + (id).ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
         {
             return "dbo." + SysDataSP
                 + " @pSearch=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + " ,@pEntryID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + " ,@pEntryID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + " ,@pPaging_Search=" + Utils.valNull(search)
                 + " ,@pEntryID_NEXT=" + (id).ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
             string sql = "dbo." + SysDataSP;
 
             sql += " @pSearch="+Utils.GetSessionValue(Sessions.UserEntryID);
-            sql += " ,@pEntryID="+Utils.GetSessionValue(Sessions.SessionID);
+            sql += " ,@pEntryID="+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID));
             sql += EntryID_1.HasValue ? " ,@pEntryID_1="+Utils.valNull(EntryID_1.ToString(), true) : "";
             sql += EntryID_2.HasValue ? " ,@pEntryID_2="+Utils.valNull(EntryID_2.ToString(), true) : "";
             sql += BillTrackerFK_1.HasValue ? " ,@pBillTrackerFK_1="+Utils.valNull(BillTrackerFK_1.ToString(), true) : "";

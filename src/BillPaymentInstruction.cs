@@ -31,27 +31,27 @@ namespace ErpWeb.Services.Models
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "EXEC " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionGuid = " + Utils.GetSessionValue(Sessions.SessionID) + ", @SP = 'BillPaymentInstructionSelectPageActive', @Search = " + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionGuid = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @SP = 'BillPaymentInstructionSelectPageActive', @Search = " + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowFirst(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionGuid = " + Utils.GetSessionValue(Sessions.SessionID) + ", @SP = 'BillPaymentInstructionSelectPageActive', @Search = " + Utils.valNull(search) + ",@DoFirst=1, @AnchorId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionGuid = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @SP = 'BillPaymentInstructionSelectPageActive', @Search = " + Utils.valNull(search) + ",@DoFirst=1, @AnchorId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowLast(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionGuid = " + Utils.GetSessionValue(Sessions.SessionID) + ", @SP = 'BillPaymentInstructionSelectPageActive', @Search = " + Utils.valNull(search) + ",@DoLast=1, @AnchorId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionGuid = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @SP = 'BillPaymentInstructionSelectPageActive', @Search = " + Utils.valNull(search) + ",@DoLast=1, @AnchorId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionGuid = " + Utils.GetSessionValue(Sessions.SessionID) + ", @SP = 'BillPaymentInstructionSelectPageActive', @Search = " + Utils.valNull(search) + ",@DoPrevious=1, @AnchorId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionGuid = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @SP = 'BillPaymentInstructionSelectPageActive', @Search = " + Utils.valNull(search) + ",@DoPrevious=1, @AnchorId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowNext(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionGuid = " + Utils.GetSessionValue(Sessions.SessionID) + ", @SP = 'BillPaymentInstructionSelectPageActive', @Search = " + Utils.valNull(search) + ",@DoNext=1, @AnchorId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionGuid = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @SP = 'BillPaymentInstructionSelectPageActive', @Search = " + Utils.valNull(search) + ",@DoNext=1, @AnchorId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public override string ToString()

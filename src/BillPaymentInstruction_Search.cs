@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in BillPaymentInstruction_Search.2.cs
 		public string Search()
 		{
-			return "EXEC " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionGuid = " + Utils.GetSessionValue(Sessions.SessionID) + 
+			return "EXEC " + SysDataSP + " @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionGuid = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
 			((EntryID_1 == null) ? "" : (", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))) + 
 			((EntryID_2 == null) ? "" : (", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))) + 
 			((BillerFK_1 == null) ? "" : (", @BillerFK_1 = " + Utils.valNull(BillerFK_1.ToString(), true))) + 

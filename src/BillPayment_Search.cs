@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             return "EXEC "
                 + SysDataSP
                 + " @SystemUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID =  " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID =  " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 
 
                 + (EntryID_1 != null ? ", @_EntryIDStart=" + Utils.valNull(EntryID_1.ToString(), true) : "")

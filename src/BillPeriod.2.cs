@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             return "EXEC "
                   + SysDataSP
                   + " @SystemUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                  + ", " + "@SessionID =  " + Utils.GetSessionValue(Sessions.SessionID)
+                  + ", " + "@SessionID =  " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 
                   + ", " + "@_Search = " + Utils.valNull(search)
                   + ", " + "@_PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             return "EXEC "
                   + SysDataSP
                   + " @SystemUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                  + ", " + "@SessionID =  " + Utils.GetSessionValue(Sessions.SessionID)
+                  + ", " + "@SessionID =  " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 
                   + ", " + "@_Search = " + Utils.valNull(search)
                   + ", @_Id= " + id.ToString(CultureInfo.InvariantCulture);
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             return "EXEC "
                   + SysDataSP
                   + " @SystemUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                  + ", " + "@SessionID =  " + Utils.GetSessionValue(Sessions.SessionID)
+                  + ", " + "@SessionID =  " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 
                   + ", " + "@_Search = " + Utils.valNull(search)
                   + ", @_Id2= " + id.ToString(CultureInfo.InvariantCulture);
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             return "EXEC "
                   + SysDataSP
                   + " @SystemUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                  + ", " + "@SessionID =  " + Utils.GetSessionValue(Sessions.SessionID)
+                  + ", " + "@SessionID =  " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 
                   + ", " + "@_Search = " + Utils.valNull(search)
                   + ", @_Id3= " + id.ToString(CultureInfo.InvariantCulture);
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             return "EXEC "
                   + SysDataSP
                   + " @SystemUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                  + ", " + "@SessionID =  " + Utils.GetSessionValue(Sessions.SessionID)
+                  + ", " + "@SessionID =  " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 
                   + ", " + "@_Search = " + Utils.valNull(search)
                   + ", @_Id4= " + id.ToString(CultureInfo.InvariantCulture);

@@ -167,7 +167,7 @@ public partial class BillRePayment
 	{ 
 		return "EXEC " + SysDataSP + " @Action='ALL',@UserEntryFK=" +
 			Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" +
-			Utils.GetSessionValue(Sessions.SessionID) + ",@Search="+Utils.valNull(search)+",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture); 
+			Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search="+Utils.valNull(search)+",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture); 
 	}
 
 	// ---------------------------------------
@@ -176,7 +176,7 @@ public partial class BillRePayment
 	{ 
 		return "EXEC " + SysDataSP + " @Action='FIRST',@UserEntryFK=" +
 			Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" +
-			Utils.GetSessionValue(Sessions.SessionID) + ",@Search="+Utils.valNull(search)+",@EntryID="+id.ToString(CultureInfo.InvariantCulture);
+			Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search="+Utils.valNull(search)+",@EntryID="+id.ToString(CultureInfo.InvariantCulture);
 	}
 
 	// ---------------------------------------
@@ -185,7 +185,7 @@ public partial class BillRePayment
 	{ 
 		return "EXEC " + SysDataSP + " @Action='LAST',@UserEntryFK=" +
 			Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" +
-			Utils.GetSessionValue(Sessions.SessionID) + ",@Search="+Utils.valNull(search)+",@EntryID="+id.ToString(CultureInfo.InvariantCulture);
+			Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search="+Utils.valNull(search)+",@EntryID="+id.ToString(CultureInfo.InvariantCulture);
 	}
 
 	// ---------------------------------------
@@ -194,7 +194,7 @@ public partial class BillRePayment
 	{ 
 		return "EXEC " + SysDataSP + " @Action='PREVIOUS',@UserEntryFK=" +
 			Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" +
-			Utils.GetSessionValue(Sessions.SessionID) + ",@Search="+Utils.valNull(search)+",@EntryID="+id.ToString(CultureInfo.InvariantCulture);
+			Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search="+Utils.valNull(search)+",@EntryID="+id.ToString(CultureInfo.InvariantCulture);
 	}
 
 	// ---------------------------------------
@@ -203,7 +203,7 @@ public partial class BillRePayment
 	{ 
 		return "EXEC " + SysDataSP + " @Action='NEXT',@UserEntryFK=" +
 			Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" +
-			Utils.GetSessionValue(Sessions.SessionID) + ",@Search="+Utils.valNull(search)+",@EntryID="+id.ToString(CultureInfo.InvariantCulture);
+			Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search="+Utils.valNull(search)+",@EntryID="+id.ToString(CultureInfo.InvariantCulture);
 	}
 }
 	
@@ -277,7 +277,7 @@ public partial class BillRePayment_Search
 	{
 	    return "EXEC " + SysDataSP + " @Action='SEARCH',@UserEntryFK="+
 			Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID=" +
-			Utils.GetSessionValue(Sessions.SessionID) +
+			Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 			// -----------------------------------------
 			(EntryID_1.HasValue ? ",@EntryID_1="
 			+ Utils.valNull(EntryID_1.ToString(), true)

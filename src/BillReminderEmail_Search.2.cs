@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
             return "EXEC" + 
                 " " + SysDataSP +
                 " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                 (EntryID_1.HasValue ? (", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) : "") + (EntryID_2.HasValue ? (", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) : "") +
                 (BillTracker_1.HasValue ? (", @BillTracker_1 = " + MyCode.Utils.valNull(BillTracker_1.ToString(), true)) : "") + (BillTracker_2.HasValue ? (", @BillTracker_2 = " + MyCode.Utils.valNull(BillTracker_2.ToString(), true)) : "") +
                 (ReminderEmailFK_1.HasValue ? (", @ReminderEmailFK_1 = " + MyCode.Utils.valNull(ReminderEmailFK_1.ToString(), true)) : "") + (ReminderEmailFK_2.HasValue ? (", @ReminderEmailFK_2 = " + MyCode.Utils.valNull(ReminderEmailFK_2.ToString(), true)) : "") +

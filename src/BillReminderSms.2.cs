@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC" + 
 				" " + SysDataSP +
 				" @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + 
-				", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
+				", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + 
 				", @Search = " + MyCode.Utils.valNull(search) + 
 				", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
 				", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC" + 
 				" " + SysDataSP +
 				" @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + 
-				", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
+				", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + 
 				", @Search = " + MyCode.Utils.valNull(search) + ", @FirstEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
 				;
         }
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC" + 
 				" " + SysDataSP +
 				" @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + 
-				", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
+				", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + 
 				", @Search = " + MyCode.Utils.valNull(search) + ", @LastEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
 				;
         }
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC" + 
 				" " + SysDataSP +
 				" @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + 
-				", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
+				", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + 
 				", @Search = " + MyCode.Utils.valNull(search) + ", @BeforeID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
 				;
         }
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC" + 
 				" " + SysDataSP +
 				" @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + 
-				", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
+				", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + 
 				", @Search = " + MyCode.Utils.valNull(search) + ", @AfterID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
 				;
         }

@@ -156,7 +156,7 @@ public partial class BillService
 	{ 
 		return "EXEC " + SysDataSP + " @Action='ALL',@UserEntryFK=" +
 			Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" +
-			Utils.GetSessionValue(Sessions.SessionID) + ",@Search="+Utils.valNull(search)+",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture); 
+			Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search="+Utils.valNull(search)+",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture); 
 	}
 
 	// ---------------------------------------
@@ -165,7 +165,7 @@ public partial class BillService
 	{ 
 		return "EXEC " + SysDataSP + " @Action='FIRST',@UserEntryFK=" +
 			Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" +
-			Utils.GetSessionValue(Sessions.SessionID) + ",@Search="+Utils.valNull(search)+",@EntryID="+id.ToString(CultureInfo.InvariantCulture);
+			Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search="+Utils.valNull(search)+",@EntryID="+id.ToString(CultureInfo.InvariantCulture);
 	}
 
 	// ---------------------------------------
@@ -174,7 +174,7 @@ public partial class BillService
 	{ 
 		return "EXEC " + SysDataSP + " @Action='LAST',@UserEntryFK=" +
 			Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" +
-			Utils.GetSessionValue(Sessions.SessionID) + ",@Search="+Utils.valNull(search)+",@EntryID="+id.ToString(CultureInfo.InvariantCulture);
+			Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search="+Utils.valNull(search)+",@EntryID="+id.ToString(CultureInfo.InvariantCulture);
 	}
 
 	// ---------------------------------------
@@ -183,7 +183,7 @@ public partial class BillService
 	{ 
 		return "EXEC " + SysDataSP + " @Action='PREVIOUS',@UserEntryFK=" +
 			Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" +
-			Utils.GetSessionValue(Sessions.SessionID) + ",@Search="+Utils.valNull(search)+",@EntryID="+id.ToString(CultureInfo.InvariantCulture);
+			Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search="+Utils.valNull(search)+",@EntryID="+id.ToString(CultureInfo.InvariantCulture);
 	}
 
 	// ---------------------------------------
@@ -192,7 +192,7 @@ public partial class BillService
 	{ 
 		return "EXEC " + SysDataSP + " @Action='NEXT',@UserEntryFK=" +
 			Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" +
-			Utils.GetSessionValue(Sessions.SessionID) + ",@Search="+Utils.valNull(search)+",@EntryID="+id.ToString(CultureInfo.InvariantCulture);
+			Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search="+Utils.valNull(search)+",@EntryID="+id.ToString(CultureInfo.InvariantCulture);
 	}
 }
 	

@@ -242,23 +242,23 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { private get; set; } = "p_SysData";
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec dbo." + SysDataSP + " @SP=dbo.p_BillTrackerAttachment_Search,@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + Utils.valNull(search) + ",@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec dbo." + SysDataSP + " @SP=dbo.p_BillTrackerAttachment_Search,@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@search=" + Utils.valNull(search) + ",@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @SP=p_BillTrackerAttachment_Search,@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + Utils.valNull(search) + ",@first=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @SP=p_BillTrackerAttachment_Search,@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@search=" + Utils.valNull(search) + ",@first=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @SP=p_BillTrackerAttachment_Search,@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + Utils.valNull(search) + ",@last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @SP=p_BillTrackerAttachment_Search,@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@search=" + Utils.valNull(search) + ",@last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @SP=p_BillTrackerAttachment_Search,@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + Utils.valNull(search) + ",@previousID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @SP=p_BillTrackerAttachment_Search,@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@search=" + Utils.valNull(search) + ",@previousID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @SP=p_BillTrackerAttachment_Search,@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + Utils.valNull(search) + ",@nextID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @SP=p_BillTrackerAttachment_Search,@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@search=" + Utils.valNull(search) + ",@nextID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
         #endregion
@@ -315,7 +315,7 @@ namespace ErpWeb.Services.Models
         public string SysDataSP { private get; set; } = "p_SysData";
         public string Search()
         {
-            return "exec " + SysDataSP + " @SP=p_BillTrackerAttachment_Search,@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString())) + (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString())) + (BillTrackerFK_1 == null ? "" : ",@BillTrackerFK_1=" + Utils.valNull(BillTrackerFK_1.ToString())) + (BillTrackerFK_2 == null ? "" : ",@BillTrackerFK_2=" + Utils.valNull(BillTrackerFK_2.ToString())) + (Filename_1 == null ? "" : ",@Filename_1=" + Utils.valNull(Filename_1,false)) + (FileSize_1 == null ? "" : ",@FileSize_1=" + Utils.valNull(FileSize_1.ToString())) + (FileSize_2 == null ? "" : ",@FileSize_2=" + Utils.valNull(FileSize_2.ToString())) + (MimeType_1 == null ? "" : ",@MimeType_1=" + Utils.valNull(MimeType_1,false)) + (Notes_1 == null ? "" : ",@Notes_1=" + Utils.valNull(Notes_1,false)) + (AttachmentType_1 == null ? "" : ",@AttachmentType_1=" + Utils.valNull(AttachmentType_1.ToString())) + (AttachmentType_2 == null ? "" : ",@AttachmentType_2=" + Utils.valNull(AttachmentType_2.ToString()));
+            return "exec " + SysDataSP + " @SP=p_BillTrackerAttachment_Search,@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + (EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString())) + (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString())) + (BillTrackerFK_1 == null ? "" : ",@BillTrackerFK_1=" + Utils.valNull(BillTrackerFK_1.ToString())) + (BillTrackerFK_2 == null ? "" : ",@BillTrackerFK_2=" + Utils.valNull(BillTrackerFK_2.ToString())) + (Filename_1 == null ? "" : ",@Filename_1=" + Utils.valNull(Filename_1,false)) + (FileSize_1 == null ? "" : ",@FileSize_1=" + Utils.valNull(FileSize_1.ToString())) + (FileSize_2 == null ? "" : ",@FileSize_2=" + Utils.valNull(FileSize_2.ToString())) + (MimeType_1 == null ? "" : ",@MimeType_1=" + Utils.valNull(MimeType_1,false)) + (Notes_1 == null ? "" : ",@Notes_1=" + Utils.valNull(Notes_1,false)) + (AttachmentType_1 == null ? "" : ",@AttachmentType_1=" + Utils.valNull(AttachmentType_1.ToString())) + (AttachmentType_2 == null ? "" : ",@AttachmentType_2=" + Utils.valNull(AttachmentType_2.ToString()));
         }
         #endif
     }

@@ -144,23 +144,23 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { private get; set; } = "p_SysData";
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec dbo." + SysDataSP + " @SP=dbo.p_BillTrackerAttachmentType_Search,@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + Utils.valNull(search) + ",@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec dbo." + SysDataSP + " @SP=dbo.p_BillTrackerAttachmentType_Search,@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@search=" + Utils.valNull(search) + ",@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @SP=p_BillTrackerAttachmentType_Search,@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + Utils.valNull(search) + ",@first=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @SP=p_BillTrackerAttachmentType_Search,@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@search=" + Utils.valNull(search) + ",@first=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @SP=p_BillTrackerAttachmentType_Search,@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + Utils.valNull(search) + ",@last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @SP=p_BillTrackerAttachmentType_Search,@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@search=" + Utils.valNull(search) + ",@last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @SP=p_BillTrackerAttachmentType_Search,@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + Utils.valNull(search) + ",@previousID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @SP=p_BillTrackerAttachmentType_Search,@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@search=" + Utils.valNull(search) + ",@previousID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @SP=p_BillTrackerAttachmentType_Search,@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + Utils.valNull(search) + ",@nextID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @SP=p_BillTrackerAttachmentType_Search,@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@search=" + Utils.valNull(search) + ",@nextID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
         public string BillTrackerAttachmentTypeName { get; set; }
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
         public string SysDataSP { private get; set; } = "p_SysData";
         public string Search()
         {
-            return "exec " + SysDataSP + " @SP=p_BillTrackerAttachmentType_Search,@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString())) + (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString())) + (BillTrackerAttachmentTypeName_1 == null ? "" : ",@BillTrackerAttachmentTypeName_1=" + Utils.valNull(BillTrackerAttachmentTypeName_1,false)) + (IsRequired_1 == null ? "" : ",@IsRequired_1=" + Utils.valNull(IsRequired_1.ToString()));
+            return "exec " + SysDataSP + " @SP=p_BillTrackerAttachmentType_Search,@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + (EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString())) + (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString())) + (BillTrackerAttachmentTypeName_1 == null ? "" : ",@BillTrackerAttachmentTypeName_1=" + Utils.valNull(BillTrackerAttachmentTypeName_1,false)) + (IsRequired_1 == null ? "" : ",@IsRequired_1=" + Utils.valNull(IsRequired_1.ToString()));
         }
         public string BillTrackerAttachmentTypeName_1 { get; set; }
         public int? EntryID_1 { get; set; }

@@ -414,35 +414,35 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in BilledCacItem.2.cs
 		public static string ALL(string search = "", int pageNo=1, int pageSize=25)
 		{
-			return "EXEC " + SysDataSP + " @Command = 'BilledCacItemALL', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @LoginSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(QuoteText(search)) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @Command = 'BilledCacItemALL', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @LoginSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(QuoteText(search)) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in BilledCacItem.2.cs
 		public static string RowFirst(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @Command = 'BilledCacItemRowFirst', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @LoginSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(QuoteText(search)) + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @Command = 'BilledCacItemRowFirst', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @LoginSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(QuoteText(search)) + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in BilledCacItem.2.cs
 		public static string RowLast(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @Command = 'BilledCacItemRowLast', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @LoginSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(QuoteText(search)) + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @Command = 'BilledCacItemRowLast', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @LoginSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(QuoteText(search)) + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in BilledCacItem.2.cs
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @Command = 'BilledCacItemRowPrevious', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @LoginSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(QuoteText(search)) + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @Command = 'BilledCacItemRowPrevious', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @LoginSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(QuoteText(search)) + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in BilledCacItem.2.cs
 		public static string RowNext(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @Command = 'BilledCacItemRowNext', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @LoginSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(QuoteText(search)) + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @Command = 'BilledCacItemRowNext', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @LoginSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(QuoteText(search)) + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 

@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + " 'ALL', " + Utils.GetSessionValue(Sessions.UserEntryID) // @ProcType
-                + ", " + "" + Utils.GetSessionValue(Sessions.SessionID) + "" // @UserSessionID
+                + ", " + "" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" // @UserSessionID
                 + ", " + "" + Utils.valNull(search) + "" // @Search 
                 + ", " + "" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "" // @PageNo = ""
                 + ", " + "" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "" // @PageSize
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP + " 'FIRST', " + Utils.GetSessionValue(Sessions.UserEntryID) // @ProcType
-                + ", " + "" + Utils.GetSessionValue(Sessions.SessionID) + "" // @UserSessionID
+                + ", " + "" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" // @UserSessionID
                 + ", " + "" + Utils.valNull(search) + "" // @Search 
                 + ", " + "" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "" // @EntryID
                 + "";
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return "exec " + SysDataSP + " 'LAST', " + Utils.GetSessionValue(Sessions.UserEntryID) // @ProcType
-                + ", " + "" + Utils.GetSessionValue(Sessions.SessionID) + "" // @UserSessionID
+                + ", " + "" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" // @UserSessionID
                 + ", " + "" + Utils.valNull(search) + "" // @Search 
                 + ", " + "" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "" // @EntryID
                 + "";
@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return "exec " + SysDataSP + " 'PREVIOUS', " + Utils.GetSessionValue(Sessions.UserEntryID) // @ProcType
-                + ", " + "" + Utils.GetSessionValue(Sessions.SessionID) + "" // @UserSessionID
+                + ", " + "" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" // @UserSessionID
                 + ", " + "" + Utils.valNull(search) + "" // @Search 
                 + ", " + "" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "" // @EntryID
                 + "";
@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return "exec " + SysDataSP + " 'NEXT', " + Utils.GetSessionValue(Sessions.UserEntryID) // @ProcType
-                + ", " + "" + Utils.GetSessionValue(Sessions.SessionID) + "" // @UserSessionID
+                + ", " + "" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" // @UserSessionID
                 + ", " + "" + Utils.valNull(search) + "" // @Search 
                 + ", " + "" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "" // @EntryID
                 + "";

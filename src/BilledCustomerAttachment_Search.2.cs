@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "exec " + SysDataSP + " 'SEARCH', " + Utils.GetSessionValue(Sessions.UserEntryID) // @ProcType
-                + ", " + "" + Utils.GetSessionValue(Sessions.SessionID) + "" // @UserSessionID
+                + ", " + "" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" // @UserSessionID
                 + (EntryID_1.HasValue ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) + "" : "") // @EntryID_1
                 + (EntryID_2.HasValue ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) + "" : "") // @EntryID_2
                 + (BilledCustomerFK_1.HasValue ? ", @BilledCustomerFK_1 = " + Utils.valNull(BilledCustomerFK_1.ToString(), true) + "" : "") // @BilledCustomerFK_1

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP +
                    " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                   " , @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
+                   " , @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + 
                    (!this.EntryID_1.HasValue ? "" : " , @EntryID_1 = " + Utils.valNull(this.EntryID_1.ToString(), true)) +
                    (!this.EntryID_2.HasValue ? "" : " , @EntryID_2 = " + Utils.valNull(this.EntryID_2.ToString(), true)) +
                    (!this.ParentFK_1.HasValue ? "" : " , @ParentFK_1 = " + Utils.valNull(this.ParentFK_1.ToString(), true)) +

@@ -223,7 +223,7 @@ public static string SysDataSP { private get; set; } = "dbo.spBilledMeter";
         {
             return @" EXEC " + SysDataSP + @"
 	                        @_UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-	                        @_SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+	                        @_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",
                             " + Utils.valNull(search) + @",
 	                        @_PageNo   = " + pageNo.ToString(CultureInfo.InvariantCulture) + @",
 	                        @_PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -233,7 +233,7 @@ public static string SysDataSP { private get; set; } = "dbo.spBilledMeter";
         {
             return @" EXEC " + SysDataSP + @"
 	                        @_UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-	                        @_SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+	                        @_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",
                             " + Utils.valNull(search) + @",
 	                        @_ID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -242,7 +242,7 @@ public static string SysDataSP { private get; set; } = "dbo.spBilledMeter";
         {
             return @" EXEC " + SysDataSP + @"
 	                        @_UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-	                        @_SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+	                        @_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",
                             " + Utils.valNull(search) + @",
 	                        @_LastEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -251,7 +251,7 @@ public static string SysDataSP { private get; set; } = "dbo.spBilledMeter";
         {
             return @" EXEC " + SysDataSP + @"
 	                        @_UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-	                        @_SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+	                        @_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",
                             " + Utils.valNull(search) + @",
 	                        @_PreviousID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -260,7 +260,7 @@ public static string SysDataSP { private get; set; } = "dbo.spBilledMeter";
         {
             return @" EXEC " + SysDataSP + @"
 	                        @_UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-	                        @_SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+	                        @_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",
                             " + Utils.valNull(search) + @",
 	                        @_NextID = " + id.ToString(CultureInfo.InvariantCulture);
         }

@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in BilledMeterCustomer.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $"EXEC {SysDataSP} @User = {GetSessionValue(Sessions.UserEntryID)}, @SessionID = {GetSessionValue(Sessions.SessionID)}, @Where = {valNull(search)}, @PageNumber = {pageNo.ToString(CultureInfo.InvariantCulture)}, @RowspPage = {pageSize.ToString(CultureInfo.InvariantCulture)}";
+            return $"EXEC {SysDataSP} @User = {GetSessionValue(Sessions.UserEntryID)}, @SessionID = {SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID))}, @Where = {valNull(search)}, @PageNumber = {pageNo.ToString(CultureInfo.InvariantCulture)}, @RowspPage = {pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in BilledMeterCustomer.cs
         public static string RowFirst(int id, string search = "")
         {
-            return $"EXEC {SysDataSP} @User = {GetSessionValue(Sessions.UserEntryID)}, @SessionID = {GetSessionValue(Sessions.SessionID)}, @Where = {valNull(search)}, @WhereNav = 'EntryID  = {id.ToString(CultureInfo.InvariantCulture)}'";
+            return $"EXEC {SysDataSP} @User = {GetSessionValue(Sessions.UserEntryID)}, @SessionID = {SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID))}, @Where = {valNull(search)}, @WhereNav = 'EntryID  = {id.ToString(CultureInfo.InvariantCulture)}'";
         }
         #endif
 
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in BilledMeterCustomer.cs
         public static string RowLast(int id, string search = "")
         {
-            return $"EXEC {SysDataSP} @User = {GetSessionValue(Sessions.UserEntryID)}, @SessionID = {GetSessionValue(Sessions.SessionID)}, @Where = {valNull(search)}, @WhereNav  = 'EntryID = {id.ToString(CultureInfo.InvariantCulture)}'";
+            return $"EXEC {SysDataSP} @User = {GetSessionValue(Sessions.UserEntryID)}, @SessionID = {SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID))}, @Where = {valNull(search)}, @WhereNav  = 'EntryID = {id.ToString(CultureInfo.InvariantCulture)}'";
         }
         #endif
 
@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in BilledMeterCustomer.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return $"EXEC {SysDataSP} @User = {GetSessionValue(Sessions.UserEntryID)}, @SessionID = {GetSessionValue(Sessions.SessionID)}, @Where = {valNull(search)}, @WhereNav  = 'EntryID = {id.ToString(CultureInfo.InvariantCulture)}'";
+            return $"EXEC {SysDataSP} @User = {GetSessionValue(Sessions.UserEntryID)}, @SessionID = {SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID))}, @Where = {valNull(search)}, @WhereNav  = 'EntryID = {id.ToString(CultureInfo.InvariantCulture)}'";
         }
         #endif
 
@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in BilledMeterCustomer.cs
         public static string RowNext(int id, string search = "")
         {
-            return $"EXEC {SysDataSP} @User = {GetSessionValue(Sessions.UserEntryID)}, @SessionID = {GetSessionValue(Sessions.SessionID)}, @Where = {valNull(search)}, @WhereNav  = 'EntryID = {id.ToString(CultureInfo.InvariantCulture)}'";
+            return $"EXEC {SysDataSP} @User = {GetSessionValue(Sessions.UserEntryID)}, @SessionID = {SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID))}, @Where = {valNull(search)}, @WhereNav  = 'EntryID = {id.ToString(CultureInfo.InvariantCulture)}'";
         }
         #endif
 

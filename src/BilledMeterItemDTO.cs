@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @pEntryID=-1,@pUserFK=" +
 				MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-				",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+				",@pSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 				",@pSearch=" + MyCode.Utils.valNull(search) + ",@pPageNo=" +
                 pageNo.ToString(CultureInfo.InvariantCulture) + ",@pPageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) + "";
         }
@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @pEntryID=-2,@pUserFK=" +
 				MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-				",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+				",@pSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 				",@pSearch=" + MyCode.Utils.valNull(search) + ",@pFilterID=" +
                 id.ToString(CultureInfo.InvariantCulture);
         }
@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @pEntryID=-3,@pUserFK=" +
 				MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-				",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+				",@pSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 				",@pSearch=" + MyCode.Utils.valNull(search) + ",@pFilterID=" +
                 id.ToString(CultureInfo.InvariantCulture);
         }
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @pEntryID=-4,@pUserFK=" +
 				MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-				",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+				",@pSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 				",@pSearch=" + MyCode.Utils.valNull(search) + ",@pFilterID=" +
                 id.ToString(CultureInfo.InvariantCulture);
         }
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @pEntryID=-5, @pUserFK=" +
 				MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-				",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+				",@pSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 				",@pSearch=" + MyCode.Utils.valNull(search) + ",@pFilterID=" +
                 id.ToString(CultureInfo.InvariantCulture);
         }

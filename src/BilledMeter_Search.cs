@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         {
             return @" EXEC " + SysDataSP + @"
 	                          @_UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-	                          @_SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+	                          @_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                    (EntryID_1 == null ? "" : @",
 	                          @_EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
                    (EntryID_2 == null ? "" : @",

@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + " @User = " + Utils.GetSessionValue(Sessions.UserEntryID)
-               + ", @Session = " + Utils.GetSessionValue(Sessions.SessionID)
+               + ", @Session = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                + ", @Search = " + Utils.valNull(search)
                + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -245,7 +245,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP + " @User = " + Utils.GetSessionValue(Sessions.UserEntryID)
-               + ", @Session = " + Utils.GetSessionValue(Sessions.SessionID)
+               + ", @Session = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                + ", @Search = " + Utils.valNull(search)
                + ", @RowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -253,7 +253,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return "exec " + SysDataSP + " @User = " + Utils.GetSessionValue(Sessions.UserEntryID)
-               + ", @Session = " + Utils.GetSessionValue(Sessions.SessionID)
+               + ", @Session = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                + ", @Search = " + Utils.valNull(search)
                + ", @RowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -261,7 +261,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return "exec " + SysDataSP + " @User = " + Utils.GetSessionValue(Sessions.UserEntryID)
-               + ", @Session = " + Utils.GetSessionValue(Sessions.SessionID)
+               + ", @Session = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                + ", @Search = " + Utils.valNull(search)
                + ", @RowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -269,7 +269,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return "exec " + SysDataSP + " @User = " + Utils.GetSessionValue(Sessions.UserEntryID)
-               + ", @Session = " + Utils.GetSessionValue(Sessions.SessionID)
+               + ", @Session = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                + ", @Search = " + Utils.valNull(search)
                + ", @RowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

@@ -333,7 +333,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + 
 				" @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-				", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+				", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 				", @Filter="+ Utils.valNull(search) +
 				", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
 				", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) +
@@ -344,7 +344,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP +
 				" @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-				", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+				", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 				", @Filter=" + Utils.valNull(search) +
 				", @RowFirst=" + id.ToString(CultureInfo.InvariantCulture) +
 			"";
@@ -354,7 +354,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP +
 				" @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-				", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+				", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 				", @Filter=" + Utils.valNull(search) +
 				", @RowLast=" + id.ToString(CultureInfo.InvariantCulture) +
 			"";
@@ -364,7 +364,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP +
 				" @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-				", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+				", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 				", @Filter=" + Utils.valNull(search) +
 				", @RowPrevious=" + id.ToString(CultureInfo.InvariantCulture) +
 			"";
@@ -374,7 +374,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP +
 				" @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-				", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+				", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 				", @Filter=" + Utils.valNull(search) +
 				", @RowNext=" + id.ToString(CultureInfo.InvariantCulture) +
 			"";

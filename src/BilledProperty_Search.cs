@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "exec " + SysDataSP + " @User = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @Session = " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @Session = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
                 + (AddressLocationFK_1 == null ? "" : ", @AddressLocationFK_1 = " + Utils.valNull(AddressLocationFK_1.ToString(), true))

@@ -184,27 +184,27 @@ namespace ErpWeb.Services.Models {
 
 		/// <summary> FULLSearch SP_Data records, will use parameters from users' session </summary>
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)  {
-			return @"exec " + SysDataSP + @" @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+			return @"exec " + SysDataSP + @" @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ @",@Search=" + Utils.valNull(search) + @",@DefaultPageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + @",@DefaultPageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
         /// <summary> FULLSearch SP_Data records, will use parameters from users' session </summary>
         public static string RowFirst(int id, string search = "")  {
-			return @"exec " + SysDataSP + @" @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @",@SessionID=" +  Utils.GetSessionValue(Sessions.SessionID)
+			return @"exec " + SysDataSP + @" @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @",@SessionID=" +  Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ @",@Search=" + Utils.valNull(search) + @",@TableName=dbo.BilledStockItem,@RowFirstID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
         /// <summary> FULLSearch SP_Data records, will use parameters from users' session </summary>
         public static string RowLast(int id, string search = "")  {
-			return @"exec " + SysDataSP + @" @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+			return @"exec " + SysDataSP + @" @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ @",@Search=" + Utils.valNull(search) + @",@TableName=dbo.BilledStockItem,@RowLastID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
         /// <summary> FULLSearch SP_Data records, will use parameters from users' session </summary>
         public static string RowPrevious(int id, string search = "")  {
-			return @"exec " + SysDataSP + @" @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+			return @"exec " + SysDataSP + @" @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ @",@Search=" + Utils.valNull(search) + @",@TableName=dbo.BilledStockItem,@RowPreviousID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
         /// <summary> FULLSearch SP_Data records, will use parameters from users' session </summary>
         public static string RowNext(int id, string search = "")  {
-			return @"exec " + SysDataSP + @" @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+			return @"exec " + SysDataSP + @" @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ @",@Search=" + Utils.valNull(search) + @",@TableName=dbo.BilledStockItem,@RowNextID=" + id.ToString(CultureInfo.InvariantCulture);		
         }
         public int BillGroupFK { get; set; }

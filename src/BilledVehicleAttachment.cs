@@ -221,27 +221,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + BilledVehicleAttachment.SysDataSP + @" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @Search=" + Utils.valNull(search) + @", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + BilledVehicleAttachment.SysDataSP + @" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @Search=" + Utils.valNull(search) + @", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         } //eof
 
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + BilledVehicleAttachment.SysDataSP + @" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @Search=" + Utils.valNull(search) + @", @FirstID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + BilledVehicleAttachment.SysDataSP + @" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @Search=" + Utils.valNull(search) + @", @FirstID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         } //eof
 
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + BilledVehicleAttachment.SysDataSP + @" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @Search=" + Utils.valNull(search) + @", @LastID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + BilledVehicleAttachment.SysDataSP + @" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @Search=" + Utils.valNull(search) + @", @LastID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         } //eof
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + BilledVehicleAttachment.SysDataSP + @" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @Search=" + Utils.valNull(search) + @", @PrevID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + BilledVehicleAttachment.SysDataSP + @" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @Search=" + Utils.valNull(search) + @", @PrevID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         } //eof
 
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + BilledVehicleAttachment.SysDataSP + @" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @Search=" + Utils.valNull(search) + @", @NextID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + BilledVehicleAttachment.SysDataSP + @" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @Search=" + Utils.valNull(search) + @", @NextID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         } //eof
 
         public byte[] AttachmentData { get; set; }

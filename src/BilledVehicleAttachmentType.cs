@@ -109,19 +109,19 @@ namespace ErpWeb.Services.Models {
 		}
 
 		public static string ALL(string search = @"", int pageNo = 1, int pageSize = 25) {
-			return @"EXEC " + SysDataSP + @" " + @"@pUserEntryIDRef = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @", @pSearch = " + Utils.valNull(search) + @", @pPageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", @pPageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"";
+			return @"EXEC " + SysDataSP + @" " + @"@pUserEntryIDRef = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @pSearch = " + Utils.valNull(search) + @", @pPageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", @pPageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"";
 		}
 		public static string RowFirst(int id, string search = "") {
-			return @"EXEC " + SysDataSP + @" " + @"@pUserEntryIDRef = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @", @pSearch = " + Utils.valNull(search) + @", @pRowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return @"EXEC " + SysDataSP + @" " + @"@pUserEntryIDRef = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @pSearch = " + Utils.valNull(search) + @", @pRowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "") {
-			return @"EXEC " + SysDataSP + @" " + @"@pUserEntryIDRef = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @", @pSearch = " + Utils.valNull(search) + @", @pRowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return @"EXEC " + SysDataSP + @" " + @"@pUserEntryIDRef = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @pSearch = " + Utils.valNull(search) + @", @pRowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "") {
-			return @"EXEC " + SysDataSP + @" " + @"@pUserEntryIDRef = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @", @pSearch = " + Utils.valNull(search) + @", @pRowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return @"EXEC " + SysDataSP + @" " + @"@pUserEntryIDRef = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @pSearch = " + Utils.valNull(search) + @", @pRowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "") {
-			return @"EXEC " + SysDataSP + @" " + @"@pUserEntryIDRef = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @", @pSearch = " + Utils.valNull(search) + @", @pRowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return @"EXEC " + SysDataSP + @" " + @"@pUserEntryIDRef = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @pSearch = " + Utils.valNull(search) + @", @pRowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public int BilledVehicleAttachmentTypeID { get; set; }
 		public string BilledVehicleAttachmentTypeVerbose { get; set; }
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models {
 		}
 
 		public string Search() {
-				return @"EXEC " + SysDataSP + @" " + @"@pUserEntryIDRef = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + (!EntryID_1.HasValue ? @"" : @", @pEntryID = " + Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? @"" : @", @pEntryID_To = " + Utils.valNull(EntryID_2.ToString(), true)) + (BilledVehicleAttachmentTypeName_1 == null ? @"" : @", @pBilledVehicleAttachmentTypeName = " + Utils.valNull(BilledVehicleAttachmentTypeName_1, false) + @"") + (!IsRequired_1.HasValue ? @"" : @", @pIsRequired = " + Utils.valNull(IsRequired_1.ToString(), true)) + @"";
+				return @"EXEC " + SysDataSP + @" " + @"@pUserEntryIDRef = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + (!EntryID_1.HasValue ? @"" : @", @pEntryID = " + Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? @"" : @", @pEntryID_To = " + Utils.valNull(EntryID_2.ToString(), true)) + (BilledVehicleAttachmentTypeName_1 == null ? @"" : @", @pBilledVehicleAttachmentTypeName = " + Utils.valNull(BilledVehicleAttachmentTypeName_1, false) + @"") + (!IsRequired_1.HasValue ? @"" : @", @pIsRequired = " + Utils.valNull(IsRequired_1.ToString(), true)) + @"";
 		}
 	}
 }

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             // Search
-            return "EXEC " + this.SysDataSP + @" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            return "EXEC " + this.SysDataSP + @" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 (!this.EntryID_1.HasValue ? "" : @", @EntryID=" + Utils.valNull(this.EntryID_1.ToString(), true)) +
                 (!this.EntryID_2.HasValue ? "" : @", @EntryID2=" + Utils.valNull(this.EntryID_2.ToString(), true)) +
                 (!this.BilledVehicleFK_1.HasValue ? "" : @", @BilledVehicleFK=" + Utils.valNull(this.BilledVehicleFK_1.ToString(), true)) +

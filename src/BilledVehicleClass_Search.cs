@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + "_read " +
 				Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-				Utils.GetSessionValue(Sessions.SessionID) +
+				Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 				", " + Utils.valNull(EntryID_1?.ToString(), true) +
 				", " + Utils.valNull(EntryID_2?.ToString(), true) +
 				", " + Utils.valNull(BilledVehicleClassName_1, false) +

@@ -332,7 +332,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Query string</returns>
         public string Search()
         {
-            var strQry = SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)                 
+            var strQry = SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))                 
                 + (this.EntryID_1 == null ? "" : $@"{(this.EntryID_1 == null ? ", NULL" : ", " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1?.ToString(), true))}")
             + (this.EntryID_2 == null ? "" : $@",NULL -- @EntryID_2 --{(this.EntryID_2 == null ? ", NULL" : ", " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2?.ToString(), true))}")
             + (this.ParentFK_1 == null ? "" : $@"{(this.ParentFK_1 == null ? ", NULL" : ", " + ErpWeb.Services.MyCode.Utils.valNull(this.ParentFK_1?.ToString(), true))}")

@@ -96,7 +96,7 @@ public string Search()
     return
           @" exec " + QuoteProcedureName(SysDataSP) + @" 
             @pAddUserFK = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-     @", @pSessionTag = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+     @", @pSessionTag = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
      (EntryID_1 == null ? "" : @", @pEntryID = " + MyCode.Utils.valNull(EntryID_1.ToString(),true) ) + 
      (EntryID_2 == null ? "" : @" , @pEntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(),true)) + 
      (BillingServiceFK_1 == null ? "" : @" , @pBillingServiceFK = " + MyCode.Utils.valNull(BillingServiceFK_1.ToString(),true) ) + 

@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "EXEC " + SysDataSP + " @EntryDataTableName=\"BillingServiceRecurringMembers_Entry\", @BillingServiceRecurringMembers_EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) 
+            return "EXEC " + SysDataSP + " @EntryDataTableName=\"BillingServiceRecurringMembers_Entry\", @BillingServiceRecurringMembers_EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
 				+ (EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) 
 				+ (EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) 
 				+ (BillingServiceRecurringFK_1 == null ? "" : ", @BillingServiceRecurringFK_1=" + Utils.valNull(BillingServiceRecurringFK_1.ToString(), true)) 

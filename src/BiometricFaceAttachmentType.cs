@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP +
 			" @LoginEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-			", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+			", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 			", @Search = " + Utils.valNull(search) +
 			", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) +
 			", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP +
 			" @LoginEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-			", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+			", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 			", @Search = " + Utils.valNull(search) +
 			", @RowFirst = " + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP +
 			" @LoginEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-			", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+			", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 			", @Search = " + Utils.valNull(search) +
 			", @RowLast = " + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP +
 			" @LoginEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-			", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+			", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 			", @Search = " + Utils.valNull(search) +
 			", @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP +
 			" @LoginEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-			", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+			", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 			", @Search = " + Utils.valNull(search) +
 			", @RowNext = " + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP + 
 			" @LoginEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + 
-			", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+			", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 			(EntryID_1.HasValue ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "") +
 			(!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
 			(BiometricFaceAttachmentTypeName_1 == null ? "" : ", @BiometricFaceAttachmentTypeName_1 = " + Utils.valNull(BiometricFaceAttachmentTypeName_1, false)) +

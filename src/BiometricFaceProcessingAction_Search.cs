@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return @"EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) 
+            return @"EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
                    + @"" + (!EntryID_1.HasValue ? "" : @", @EntryID_1=" + Utils.valNull(EntryID_1.ToString())) 
                    + @"" + (!EntryID_2.HasValue ? "" : @", @EntryID_2=" + Utils.valNull(EntryID_2.ToString())) 
                    + @"" + (!ProcessingActionFK_1.HasValue ? "" : @", @ProcessingActionFK_1=" + Utils.valNull(ProcessingActionFK_1.ToString())) 

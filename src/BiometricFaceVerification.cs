@@ -102,27 +102,27 @@ namespace ErpWeb.Services.Models
 
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
-      return "exec " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+      return "exec " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
     public static string RowFirst(int id, string search = "")
     {
-      return "exec " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + MyCode.Utils.valNull(search) + ", @First=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+      return "exec " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + MyCode.Utils.valNull(search) + ", @First=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
     public static string RowLast(int id, string search = "")
     {
-      return "exec " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + MyCode.Utils.valNull(search) + ", @Last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+      return "exec " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + MyCode.Utils.valNull(search) + ", @Last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
     public static string RowPrevious(int id, string search = "")
     {
-      return "exec " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + MyCode.Utils.valNull(search) + ", @Previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+      return "exec " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + MyCode.Utils.valNull(search) + ", @Previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
     public static string RowNext(int id, string search = "")
     {
-      return "exec " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + MyCode.Utils.valNull(search) + ", @Next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+      return "exec " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + MyCode.Utils.valNull(search) + ", @Next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
   }
 
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
     #if REPEAT // built in BiometricFaceVerification_Search.Generated.cs
     public string Search()
     {
-      return "exec " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1.HasValue ? ", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2.HasValue ? ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") + (BiometricFaceFK_1.HasValue ? ", @BiometricFaceFK_1=" + MyCode.Utils.valNull(BiometricFaceFK_1.ToString(), true) : "") + (BiometricFaceFK_2.HasValue ? ", @BiometricFaceFK_2=" + MyCode.Utils.valNull(BiometricFaceFK_2.ToString(), true) : "") + (VerifiedByFK_1.HasValue ? ", @VerifiedByFK_1=" + MyCode.Utils.valNull(VerifiedByFK_1.ToString(), true) : "") + (VerifiedByFK_2.HasValue ? ", @VerifiedByFK_2=" + MyCode.Utils.valNull(VerifiedByFK_2.ToString(), true) : "") + (VerifiedOn_1.HasValue ? ", @VerifiedOn_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(VerifiedOn_1)) : "") + (VerifiedOn_2.HasValue ? ", @VerifiedOn_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(VerifiedOn_2)) : "") + (VerificationRoleFK_1.HasValue ? ", @VerificationRoleFK_1=" + MyCode.Utils.valNull(VerificationRoleFK_1.ToString(), true) : "") + (VerificationRoleFK_2.HasValue ? ", @VerificationRoleFK_2=" + MyCode.Utils.valNull(VerificationRoleFK_2.ToString(), true) : "") + (Similarity_1.HasValue ? ", @Similarity_1=" + MyCode.Utils.valNull(Similarity_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") + (Similarity_2.HasValue ? ", @Similarity_2=" + MyCode.Utils.valNull(Similarity_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") + (DeviceID_1 != null ? ", @DeviceID_1=" + MyCode.Utils.valNull(DeviceID_1, false) : "") + (IsVerifiedOk_1.HasValue ? ", @IsVerifiedOk_1=" + MyCode.Utils.valNull(IsVerifiedOk_1.ToString(), true) : "") + (Notes_1 != null ? ", @Notes_1=" + MyCode.Utils.valNull(Notes_1, false) : "");
+      return "exec " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + (EntryID_1.HasValue ? ", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2.HasValue ? ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") + (BiometricFaceFK_1.HasValue ? ", @BiometricFaceFK_1=" + MyCode.Utils.valNull(BiometricFaceFK_1.ToString(), true) : "") + (BiometricFaceFK_2.HasValue ? ", @BiometricFaceFK_2=" + MyCode.Utils.valNull(BiometricFaceFK_2.ToString(), true) : "") + (VerifiedByFK_1.HasValue ? ", @VerifiedByFK_1=" + MyCode.Utils.valNull(VerifiedByFK_1.ToString(), true) : "") + (VerifiedByFK_2.HasValue ? ", @VerifiedByFK_2=" + MyCode.Utils.valNull(VerifiedByFK_2.ToString(), true) : "") + (VerifiedOn_1.HasValue ? ", @VerifiedOn_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(VerifiedOn_1)) : "") + (VerifiedOn_2.HasValue ? ", @VerifiedOn_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(VerifiedOn_2)) : "") + (VerificationRoleFK_1.HasValue ? ", @VerificationRoleFK_1=" + MyCode.Utils.valNull(VerificationRoleFK_1.ToString(), true) : "") + (VerificationRoleFK_2.HasValue ? ", @VerificationRoleFK_2=" + MyCode.Utils.valNull(VerificationRoleFK_2.ToString(), true) : "") + (Similarity_1.HasValue ? ", @Similarity_1=" + MyCode.Utils.valNull(Similarity_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") + (Similarity_2.HasValue ? ", @Similarity_2=" + MyCode.Utils.valNull(Similarity_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") + (DeviceID_1 != null ? ", @DeviceID_1=" + MyCode.Utils.valNull(DeviceID_1, false) : "") + (IsVerifiedOk_1.HasValue ? ", @IsVerifiedOk_1=" + MyCode.Utils.valNull(IsVerifiedOk_1.ToString(), true) : "") + (Notes_1 != null ? ", @Notes_1=" + MyCode.Utils.valNull(Notes_1, false) : "");
     }
     #endif
   }

@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ""
-                + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ""
+                + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + ",@Search = " + Utils.valNull(search)
                 + ",@PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ",@PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ""
-                + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ""
+                + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + ",@Search = " + Utils.valNull(search)
                 + ",@First = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + "";
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ""
-                + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ""
+                + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + ",@Search = " + Utils.valNull(search)
                 + ",@Last = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + "";
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ""
-                + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ""
+                + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + ",@Search = " + Utils.valNull(search)
                 + ",@Previous = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + "";
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ""
-                + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ""
+                + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + ",@Search = " + Utils.valNull(search)
                 + ",@Next = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + "";
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ""
-                + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ""
+                + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + (!EntryID_1.HasValue ? "" : ",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(),true))
                 + (!EntryID_2.HasValue ? "" : ",@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(),true))
 

@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
 		{
 			string Search = "exec " + SysDataSP;
 			Search += " @Auth_UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID);
-			Search += ",@Auth_SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID);
+			Search += ",@Auth_SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID));
 
 			Search += !EntryID_1.HasValue ? "" : ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true);
 			Search += !EntryID_2.HasValue ? "" : ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true);

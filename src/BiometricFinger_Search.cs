@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP +
                             " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                            + ", @UserSessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                            + ", @UserSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                             + (EntryID_1.HasValue ? ", @EntryID1 = " + Utils.valNull(EntryID_1.ToString(), true) : "")
                             + (EntryID_2.HasValue ? ", @EntryID2 = " + Utils.valNull(EntryID_2.ToString(), true) : "")
                             + (NoncorporateFK_1.HasValue ? ", @NoncorporateFK1 = " + Utils.valNull(NoncorporateFK_1.ToString(), true) : "")

@@ -138,27 +138,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " @ParentID = -1, @ParentName = 'BiometricIrisAttachment', @ModelName = 'BiometricIrisAttachment', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @ParentID = -1, @ParentName = 'BiometricIrisAttachment', @ModelName = 'BiometricIrisAttachment', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @ParentID = -1, @ParentName = 'BiometricIrisAttachment', @ModelName = 'BiometricIrisAttachment', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @IdRowFirst = " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @ParentID = -1, @ParentName = 'BiometricIrisAttachment', @ModelName = 'BiometricIrisAttachment', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(search) + ", @IdRowFirst = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @ParentID = -1, @ParentName = 'BiometricIrisAttachment', @ModelName = 'BiometricIrisAttachment', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @IdRowLast = " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @ParentID = -1, @ParentName = 'BiometricIrisAttachment', @ModelName = 'BiometricIrisAttachment', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(search) + ", @IdRowLast = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @ParentID = -1, @ParentName = 'BiometricIrisAttachment', @ModelName = 'BiometricIrisAttachment', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @IdRowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @ParentID = -1, @ParentName = 'BiometricIrisAttachment', @ModelName = 'BiometricIrisAttachment', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(search) + ", @IdRowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @ParentID = -1, @ParentName = 'BiometricIrisAttachment', @ModelName = 'BiometricIrisAttachment', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @IdRowNext = " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @ParentID = -1, @ParentName = 'BiometricIrisAttachment', @ModelName = 'BiometricIrisAttachment', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(search) + ", @IdRowNext = " + id.ToString(CultureInfo.InvariantCulture);
         }
     }
 }

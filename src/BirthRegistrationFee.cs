@@ -23,27 +23,27 @@ namespace ErpWeb.Services.Models
 		
 		public static string ALL(string search = "",int pageNo = 1, int pageSize = 25) 
 		{
-			return "Exec [dbo].[sp_sysData] @ExecObject = '"+SysDataSP+"', @SessionUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",  @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Param1 = " + ErpWeb.Services.MyCode.Utils.valNull(search) +", @Param2='" + pageNo.ToString() + "', @Param3='" + pageSize.ToString() +"'";
+			return "Exec [dbo].[sp_sysData] @ExecObject = '"+SysDataSP+"', @SessionUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",  @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Param1 = " + ErpWeb.Services.MyCode.Utils.valNull(search) +", @Param2='" + pageNo.ToString() + "', @Param3='" + pageSize.ToString() +"'";
 		}
 
 		public static string RowFirst(int id,string search = "") 
 		{
-			return "Exec [dbo].[sp_sysData] @ExecObject = '"+SysDataSP+"', @SessionUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Param1 = " + ErpWeb.Services.MyCode.Utils.valNull(search) +",@Param4=" +id.ToString();
+			return "Exec [dbo].[sp_sysData] @ExecObject = '"+SysDataSP+"', @SessionUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Param1 = " + ErpWeb.Services.MyCode.Utils.valNull(search) +",@Param4=" +id.ToString();
 		}
 
 		public static string RowLast(int id,string search = "") 
 		{
-			return "Exec [dbo].[sp_sysData] @ExecObject = '"+SysDataSP+"', @SessionUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Param1 = " + ErpWeb.Services.MyCode.Utils.valNull(search) +",@Param5=" +id.ToString();
+			return "Exec [dbo].[sp_sysData] @ExecObject = '"+SysDataSP+"', @SessionUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Param1 = " + ErpWeb.Services.MyCode.Utils.valNull(search) +",@Param5=" +id.ToString();
 		}
 
 		public static string RowPrevious(int id,string search = "") 
 		{
-			return "Exec [dbo].[sp_sysData] @ExecObject = '"+SysDataSP+"', @SessionUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Param1 = " + ErpWeb.Services.MyCode.Utils.valNull(search) +",@Param6=" +id.ToString();
+			return "Exec [dbo].[sp_sysData] @ExecObject = '"+SysDataSP+"', @SessionUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Param1 = " + ErpWeb.Services.MyCode.Utils.valNull(search) +",@Param6=" +id.ToString();
 		}
 
 		public static string RowNext(int id,string search = "") 
 		{
-			return "Exec [dbo].[sp_sysData] @ExecObject = '"+SysDataSP+"', @SessionUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Param1 = " + ErpWeb.Services.MyCode.Utils.valNull(search) +",@Param7=" +id.ToString();
+			return "Exec [dbo].[sp_sysData] @ExecObject = '"+SysDataSP+"', @SessionUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Param1 = " + ErpWeb.Services.MyCode.Utils.valNull(search) +",@Param7=" +id.ToString();
 		}
 		
 		[Display(Name="Id")]

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
 		
 		public string Search() 
 		{
-			return "Exec [dbo].[sp_sysData] @ExecObject = '"+SysDataSP+"', @SessionUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +", @Param2=" +	ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true) +
+			return "Exec [dbo].[sp_sysData] @ExecObject = '"+SysDataSP+"', @SessionUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +", @Param2=" +	ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true) +
 ",@Param3=" +	ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true) +
 ",	@Param4=" +	ErpWeb.Services.MyCode.Utils.valNull(this.BirthsFK_1.ToString(), true) +
 ",	@Param5=" +	ErpWeb.Services.MyCode.Utils.valNull(this.BirthsFK_2.ToString(), true) +

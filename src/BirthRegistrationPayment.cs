@@ -143,27 +143,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Param='" + SqlText(search) + "', @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Param='" + SqlText(search) + "', @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Param='" + SqlText(search) + "', @First=1,@DtlEntryID=" + id.ToString(CultureInfo.InvariantCulture) + "";
+            return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Param='" + SqlText(search) + "', @First=1,@DtlEntryID=" + id.ToString(CultureInfo.InvariantCulture) + "";
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Param='" + SqlText(search) + "', @Last=1,@DtlEntryID=" + id.ToString(CultureInfo.InvariantCulture) + "";
+            return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Param='" + SqlText(search) + "', @Last=1,@DtlEntryID=" + id.ToString(CultureInfo.InvariantCulture) + "";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Param='" + SqlText(search) + "', @DtlEntryID=" + id.ToString(CultureInfo.InvariantCulture) + ", @Previous=1";
+            return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Param='" + SqlText(search) + "', @DtlEntryID=" + id.ToString(CultureInfo.InvariantCulture) + ", @Previous=1";
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Param='" + SqlText(search) + "', @DtlEntryID=" + id.ToString(CultureInfo.InvariantCulture) + ", @Next=1";
+            return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Param='" + SqlText(search) + "', @DtlEntryID=" + id.ToString(CultureInfo.InvariantCulture) + ", @Next=1";
         }
         #endregion
         public int CustomerFK { get; set; }

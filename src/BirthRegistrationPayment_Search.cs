@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } } 
         public string Search()
         {
-            return "Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) +","+ Utils.GetSessionValue(Sessions.SessionID) + ",0,1000,''" + 
+            return "Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) +","+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",0,1000,''" + 
                  ",@EntryID_1 ="+ Utils.valNull(EntryID_1.ToString(),true) + ",@EntryID_2 ="+ Utils.valNull(EntryID_2.ToString(),true) + 
                  ",@BirthRegistrationFeeFK_1 ="+ Utils.valNull(BirthRegistrationFeeFK_1.ToString(),true) + ",@BirthRegistrationFeeFK_2 ="+ Utils.valNull(BirthRegistrationFeeFK_2.ToString(),true) + 
                  ",@Amount_1 ="+ Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "",true) + ",@Amount_2 ="+ Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "",true) + 

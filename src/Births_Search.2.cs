@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
             return ""
                        + " exec " + SysDataSP + " @queryType=6"
                        + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                       + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                       + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                        + ((EntryID_1 != null) ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString()) : "")
                        + (EntryID_2 != null ? ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString()) : "")
                        + (Hospital_1 != null ? ",@Hospital_1=" + Utils.valNull(Hospital_1.ToString()) : "")

@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
 		/// <param name="pageSize">size of page</param>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            string sqlFunction = "SELECT * FROM " + nameof(Main) + "." + NameSPGet + "(" + SysDataSP + ", " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
+            string sqlFunction = "SELECT * FROM " + nameof(Main) + "." + NameSPGet + "(" + SysDataSP + ", " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
             return sqlFunction;
         }
 
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
 		/// <param name="search">term to search on all fields</param>
         public static string RowFirst(Int32 id, string search = "")
         {
-            string sqlFunction = "SELECT * FROM " + nameof(Main) + "." + NameSPGet + "(" + SysDataSP + ", " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
+            string sqlFunction = "SELECT * FROM " + nameof(Main) + "." + NameSPGet + "(" + SysDataSP + ", " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
             return sqlFunction;
         }
 
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
 		/// <param name="search">term to search on all fields</param>
 		public static string RowLast(Int32 id, string search = "")
         {
-            string sqlFunction = "SELECT * FROM " + nameof(Main) + "." + NameSPGet + "(" + SysDataSP + ", " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
+            string sqlFunction = "SELECT * FROM " + nameof(Main) + "." + NameSPGet + "(" + SysDataSP + ", " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
             return sqlFunction;
         }
 
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
 		/// <param name="search">term to search on all fields</param>
 		public static string RowPrevious(Int32 id, string search = "")
         {
-            string sqlFunction = "SELECT * FROM " + nameof(Main) + "." + NameSPGet + "(" + SysDataSP + ", " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
+            string sqlFunction = "SELECT * FROM " + nameof(Main) + "." + NameSPGet + "(" + SysDataSP + ", " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
             return sqlFunction;
         }
 
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
 		/// <param name="search">term to search on all fields</param>
 		public static string RowNext(Int32 id, string search = "")
         {
-            string sqlFunction = "SELECT * FROM " + nameof(Main) + "." + NameSPGet + "(" + SysDataSP + ", " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
+            string sqlFunction = "SELECT * FROM " + nameof(Main) + "." + NameSPGet + "(" + SysDataSP + ", " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", 0, 0, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
             return sqlFunction;
         }
 

@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 		var sqlSearch = "SELECT *";
-            sqlSearch += " FROM " + nameof(Main) + "." + BoreHoleIssue.NameSPGet + "(" + SysDataSP + ", " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) +
+            sqlSearch += " FROM " + nameof(Main) + "." + BoreHoleIssue.NameSPGet + "(" + SysDataSP + ", " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 			(EntryID_1 == null ? "" : ", Argument1 := " + Utils.valNull(EntryID_1.ToString(), true)) +
 			(EntryID_2 == null ? "" : ", Argument2 := " + Utils.valNull(EntryID_2.ToString(), true)) +
 			(BoreHoleFK_1 == null ? "" : ", Argument_1 := " + Utils.valNull(BoreHoleFK_1.ToString(), true)) +

@@ -38,7 +38,7 @@ public partial class BoreHoleUsageType_Search
     {
         return $"EXEC {SysDataSP}" +
             $" @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}" +
-            $",@SessionID = {Utils.GetSessionValue(Sessions.SessionID)}" +
+            $",@SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" +
             (!EntryID_1.HasValue ? "" : $",@search = {Utils.valNull(EntryID_1.ToString(), true)}") +
             (!EntryID_2.HasValue ? "" : $",@search = {Utils.valNull(EntryID_2.ToString(), true)}") +
             (BoreHoleUsageTypeName_1 == null ? "" : $",@search = {Utils.valNull(BoreHoleUsageTypeName_1, false)}");
@@ -231,7 +231,7 @@ public partial class BoreHoleUsageType
     {
         return $"EXEC {SysDataSP}" +
             $" @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}" +
-            $",@SessionID = {Utils.GetSessionValue(Sessions.SessionID)},@search = {Utils.valNull(search)}" +
+            $",@SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))},@search = {Utils.valNull(search)}" +
             $",@pageNumber = {pageNo.ToString(CultureInfo.InvariantCulture)}" +
             $",@pageSize = {pageSize.ToString(CultureInfo.InvariantCulture)}";
     }// ALL;
@@ -241,7 +241,7 @@ public partial class BoreHoleUsageType
         // Record Navigator Links
         return $"EXEC {SysDataSP}" +
             $" @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}" +
-            $",@SessionID = {Utils.GetSessionValue(Sessions.SessionID)}," +
+            $",@SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}," +
             $"@search = {Utils.valNull(search)}," +
             $"@cmdSelect = 'First',@id = {id.ToString(CultureInfo.InvariantCulture)}";
     }//RowFirst;
@@ -251,7 +251,7 @@ public partial class BoreHoleUsageType
         // Record Navigator Links
         return $"EXEC {SysDataSP}" +
             $" @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}" +
-            $",@SessionID = {Utils.GetSessionValue(Sessions.SessionID)}," +
+            $",@SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}," +
             $"@search = {Utils.valNull(search)}," +
             $"@cmdSelect = 'Last',@id = {id.ToString(CultureInfo.InvariantCulture)}";
     }//RowLast;
@@ -261,7 +261,7 @@ public partial class BoreHoleUsageType
         // Record Navigator Links
         return $"EXEC {SysDataSP}" +
             $" @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}" +
-            $",@SessionID = {Utils.GetSessionValue(Sessions.SessionID)}," +
+            $",@SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}," +
             $"@search = {Utils.valNull(search)}," +
             $"@cmdSelect = 'Previous',@id = {id.ToString(CultureInfo.InvariantCulture)}";
     }//RowPrevious;
@@ -271,7 +271,7 @@ public partial class BoreHoleUsageType
         // Record Navigator Links
         return $"EXEC {SysDataSP}" +
             $" @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}" +
-            $",@SessionID = {Utils.GetSessionValue(Sessions.SessionID)}," +
+            $",@SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}," +
             $"@search = {Utils.valNull(search)}," +
             $"@cmdSelect = 'Next',@id = {id.ToString(CultureInfo.InvariantCulture)}";
     }//RowNext;

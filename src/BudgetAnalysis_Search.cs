@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             " ",
             Utils.GetSessionValue(Sessions.UserEntryID),
             " , ",
-            Utils.GetSessionValue(Sessions.SessionID),
+            Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)),
             ", " + Utils.valNull(EntryID_1?.ToString(), true),
             ", " + Utils.valNull(EntryID_2?.ToString(), true),
             ", " + Utils.valNull(BudgetFK_1?.ToString(), true),

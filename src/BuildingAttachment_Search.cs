@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXEC " + SysDataSP +
-            " @SessionId=" + Utils.GetSessionValue(Sessions.SessionID) +
+            " @SessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             " ,@UserId=" + Utils.GetSessionValue(Sessions.UserEntryID) +
             (EntryID_1 == null ? "" : " ,@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
             (EntryID_2 == null ? "" : " ,@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +

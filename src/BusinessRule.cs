@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + ".sp_BusinessRule_ALL"
                  + " @UserEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                 + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                 + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                  + ",@Search=" + Utils.valNull(search)
                  + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                  + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + ".sp_BusinessRule_ROW"
                                        + " @UserEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                                       + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                                       + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                                        + ",@Search=" + Utils.valNull(search)
                                        + ",@ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                                        + "";
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + ".sp_BusinessRule_ROW"
                                        + " @UserEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                                       + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                                       + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                                        + ",@Search=" + Utils.valNull(search)
                                        + ",@LastID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                                        + "";
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + ".sp_BusinessRule_ROW"
                              + " @UserEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                             + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                             + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                              + ",@Search=" + Utils.valNull(search)
                              + ",@PreviousID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                              + "";
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + ".sp_BusinessRule_ROW"
                                        + " @UserEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                                       + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                                       + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                                        + ",@Search=" + Utils.valNull(search)
                                        + ",@NextID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                                        + "";

@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
             if (item.UpdatedBy != null && original_item.CreatedBy != null)
                 if (original_item.CreatedBy.Value != item.UpdatedBy.Value)
                 {
-                    List<UserData> users = await DTO.UserData($"select *from usersdata where EntryID={Utils.GetSessionValue(Sessions.UserEntryID)} and SessionID={Utils.GetSessionValue(Sessions.SessionID)} and GID in (select GID from UsersRoles where EntryID={original_item.CreatedBy.Value} and IsActive=1 and IsDeleted=0) and IsActive=1");
+                    List<UserData> users = await DTO.UserData($"select *from usersdata where EntryID={Utils.GetSessionValue(Sessions.UserEntryID)} and SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))} and GID in (select GID from UsersRoles where EntryID={original_item.CreatedBy.Value} and IsActive=1 and IsDeleted=0) and IsActive=1");
                     if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                     {
                         System.Data.DataTable dt = await Utils.GetDTAsync("select Name from usersdata where EntryID=" + item.UpdatedBy + " and GetUsersdataVisibility(GID,(select GID from usersdata where EntryID=" + original_item.CreatedBy + ")) > 1");

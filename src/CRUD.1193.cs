@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
                 List<Config> uList = await DTO.Config("WHERE UserID=" + _MdaOfficer.UpdatedBy.Value.ToString() + " AND ConfigName='IsAdmin'");
                 if (uList == null || uList.Count == 0)
                 {
-                    List<UserData> uDataList = await DTO.UserData("SELECT top 1 * FROM UserData WHERE UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " AND SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + " AND EntryID=" + m.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND IsDeleted=" + 0.ToString());
+                    List<UserData> uDataList = await DTO.UserData("SELECT top 1 * FROM UserData WHERE UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " AND SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + " AND EntryID=" + m.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND IsDeleted=" + 0.ToString());
                     if (uDataList != null && uDataList.Count > 0 && uDataList[0].IsActive && !uDataList[0].IsDeleted)
                     {
                         DataTable FDataTable = await Utils.GetDTAsync("SELECT * FROM VwSUPERIORSTAFF WHERE SuperiorEntryID=" + _MdaOfficer.UpdatedBy.Value.ToString() + " AND StaffEntryID =" + m.CreatedBy.Value.ToString() + "");

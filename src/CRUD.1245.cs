@@ -28,7 +28,7 @@ where GroupUser.UserFK=" + C.UpdatedBy.Value + @"");
                 {
                     List<UserData> l1 = await DTO.UserData(@"select UserDataEntryID, FirstName, MiddleName, LastName, FullName, FullNameOpt, IsActive, IsDeleted from UserData 
                     where UserDataEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"
-                    and SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @" union
+                    and SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @" union
                     select UserDataEntryID, UserData.FirstName, UserData.MiddleName, UserData.LastName, UserData.FullName, UserData.FullNameOpt, UserData.IsActive, UserData.IsDeleted
                     from UserData
                     left join Person on Person.EntryID=UserData.PersonFK
@@ -195,7 +195,7 @@ where GroupUser.UserFK=" + C.UpdatedBy.Value + @"");
                 {
                     List<UserData> l1 = await DTO.UserData(@"select UserDataEntryID, FirstName, MiddleName, LastName, FullName, FullNameOpt, IsActive, IsDeleted from UserData 
                     where UserDataEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"
-                    and SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @" union
+                    and SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @" union
                     select UserDataEntryID, UserData.FirstName, UserData.MiddleName, UserData.LastName, UserData.FullName, UserData.FullNameOpt, UserData.IsActive, UserData.IsDeleted
                     from UserData
                     left join Person on Person.EntryID=UserData.PersonFK

@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
                     return dta;
 
                 List<UserData> usr = await DTO.UserData("select entryid, isadmin, isdeleted, sysrowversion, revision, userid, isactive, parentid, branchfk, sessionid, languagefk, fontsize, themes, linktheme, customerfk, agent, isprofilecreated, ecommerceperfil, usertypefk, wispsitefk from userdata where entryid = "
-                + Utils.GetSessionValue(Sessions.UserEntryID) + " and sessionid = " + Utils.GetSessionValue(Sessions.SessionID) + " and userdata.entryid = " + dta.CreatedBy.Value.ToString() + " and userdata.customerfk = " + 1.ToString() + " and userdata.isprofilecreated = " + 1.ToString());
+                + Utils.GetSessionValue(Sessions.UserEntryID) + " and sessionid = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + " and userdata.entryid = " + dta.CreatedBy.Value.ToString() + " and userdata.customerfk = " + 1.ToString() + " and userdata.isprofilecreated = " + 1.ToString());
                 if (usr != null)
                     if (usr.Count > 0)
                         if (usr[0].IsActive && !usr[0].IsDeleted)

@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
                 var cfgList = await DTO.Config("SELECT * FROM Config WHERE UserEntryID=" + m.UpdatedBy.Value.ToString() + " and ConfigKey=N'إتمام المعاملات من قبل مدير النظام'");
                 if (cfgList == null || cfgList.Count == 0)
                 {
-                    var usrList = await DTO.UserData("SELECT * FROM [User] WHERE EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " AND SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + " AND UserEntryID=" + obj.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND IsDeleted=" + 0.ToString());
+                    var usrList = await DTO.UserData("SELECT * FROM [User] WHERE EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " AND SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + " AND UserEntryID=" + obj.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND IsDeleted=" + 0.ToString());
                     if (usrList != null && usrList.Count > 0 && usrList[0].IsActive && !usrList[0].IsDeleted)
                     {
                         var table = await Utils.GetDTAsync("SELECT [UserEntryID] FROM [Config] AS CF INNER JOIN [ConfigGrp] AS CG ON CF.ConfigGrpEntryID=CG.EntryID WHERE CF.UserEntryID=" + m.UpdatedBy.Value.ToString() + " AND CG.GroupKey='" + obj.CreatedBy.Value.ToString() + "'");

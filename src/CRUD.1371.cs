@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
                     {
                         string query = @$"SELECT {Startup.Configures.Databases.DorsaRenEmpresaDB}.dbo.PrivilegesUser(
                             {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},
-                            {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)},
+                            {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))},
                             'OBJECTS_MENU',
                             {ObjectsMenuRow.CreatedBy.Value.ToString()},
                             {((int)Privileges.MODIF).ToString()},

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
                 List<Models.Config> config = await DTO.Config(" Config.ForeignKeyEntryName In (" + "Caption:" + Record.UpdatedBy.Value.ToString() + ") ");
                 if (config == null || config.Count == 0)
                 {
-                    List<UserData> users = await DTO.UserData("EXEC dbo.[S_SetAccessDetails] @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @EntryID = " + current.CreatedBy.Value.ToString() + ", @AccessRights4UDTID = " + 1.ToString() + ", @AllowAccess4AllUDT = " + 1.ToString());
+                    List<UserData> users = await DTO.UserData("EXEC dbo.[S_SetAccessDetails] @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @EntryID = " + current.CreatedBy.Value.ToString() + ", @AccessRights4UDTID = " + 1.ToString() + ", @AllowAccess4AllUDT = " + 1.ToString());
                     if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                     {
                         DataTable dtAccess = await ErpWeb.Services.MyCode.Utils.GetDTAsync("S_GetAccessRights4AThaDaOnUDT @DataAccessUDTFK = " + Record.UpdatedBy.Value.ToString() + ", @DataAccessUDTRecordFK = " + current.CreatedBy.Value.ToString() + ", @CheckUDTRoleAccess = 0, @IncludeUDTRecordAuthorAsEditor = 1");

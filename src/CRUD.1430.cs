@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
                 if (userAccess == null || userAccess.Count == 0)
                 {
                     var UserData = await DTO.UserData($"SELECT * FROM vUserDatas WHERE UserEntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}" +
-                        $" AND SessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID)} AND CreatedBy = {InsuranceCompanyAttachmentTypeDB.CreatedBy.Value} AND IsActive = 1 AND IsDeleted = 0");
+                        $" AND SessionID = {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))} AND CreatedBy = {InsuranceCompanyAttachmentTypeDB.CreatedBy.Value} AND IsActive = 1 AND IsDeleted = 0");
                     if (UserData != null && UserData.Count > 0 && UserData[0].IsActive && UserData[0].IsDeleted == false)
                     {
                         var dt = await MyCode.Utils.GetDTAsync($"SELECT * FROM UserHierarchyAccess WHERE UserEntryID = {InsuranceCompanyAttachmentType.UpdatedBy.Value} AND SubUserEntryID = {InsuranceCompanyAttachmentTypeDB.CreatedBy.Value}");

@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
                 List<UserData> users = await DTO.UserData(@"
                     SELECT * FROM erp.UserData
                     WHERE Entryid = " + Utils.GetSessionValue(Sessions.UserEntryID) + @" AND SessionID = " + 
-                        Utils.GetSessionValue(Sessions.SessionID) + @" AND NOT Password='CHANGEIT' 
+                        Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @" AND NOT Password='CHANGEIT' 
                         AND UserEntryID=" + Existing.CreatedBy.Value.ToString() +
                         " AND RoleEntryID=" + 1.ToString() + " AND GroupEntryID=" + 1.ToString()
                     );

@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
 
             if (newRecord.UpdatedBy.HasValue && OldDBRecord.CreatedBy.HasValue && OldDBRecord.CreatedBy.Value != newRecord.UpdatedBy.Value)
             {
-                List<UserData> CurrentUser = await DTO.UserData("EXEC dbo.UT_USR_GetUserData @CurrentUserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @EntryID=" + OldDBRecord.CreatedBy.Value.ToString() + ", @ActiveOnly=" + 1.ToString() + ", @PageSize=" + 1.ToString());
+                List<UserData> CurrentUser = await DTO.UserData("EXEC dbo.UT_USR_GetUserData @CurrentUserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @EntryID=" + OldDBRecord.CreatedBy.Value.ToString() + ", @ActiveOnly=" + 1.ToString() + ", @PageSize=" + 1.ToString());
                 if (CurrentUser != null && CurrentUser.Count > 0 && CurrentUser[0].IsActive && !CurrentUser[0].IsDeleted)
                 {
                     DataTable dt = await Utils.GetDTAsync("Select dbo.UT_USR_CanSeeCreatedByRecordID(" + newRecord.UpdatedBy.Value.ToString() + "," + OldDBRecord.CreatedBy.Value.ToString() + ")");

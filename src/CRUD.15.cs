@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
                 {
                     var AllSub = await DTO.UserData("Exec sp_DTO_EmployeeWithPosition @UserEntryId="
                                                         + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID="
-                                                        + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@UserId="
+                                                        + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@UserId="
                                                         + _Object.CreatedBy.Value + ",@Date=" + 1 + ",@IsCurrentPositionOnly=" + 1);
                     if (AllSub != null && AllSub.Count > 0 && AllSub[0].IsActive == true && AllSub[0].IsDeleted == false)
                     {

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
                 if (cfg == null || cfg.Count == 0)
                 {
                     //check if user has rights to update, intentionally disaling can export right now
-                    var uds = await DTO.UserData("Select * from userdata where UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " and SessionGUID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + " and EntryID=" + DB.CreatedBy.Value.ToString() + " and CanEdit=" + 1.ToString() + " and CanView=" + 1.ToString());
+                    var uds = await DTO.UserData("Select * from userdata where UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " and SessionGUID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + " and EntryID=" + DB.CreatedBy.Value.ToString() + " and CanEdit=" + 1.ToString() + " and CanView=" + 1.ToString());
                     if ((uds != null && uds.Count > 0 && uds[0].IsActive && !uds[0].IsDeleted))
                     {
                         //this next step seems redundant but if he has edit rights then why he need view rights also . 

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
                 {
                     return currentInvoiceItemAttachmentType;
                 }
-                List<UserData> dbOwners = await DTO.UserData("select * from UserData where EntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " and sessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + " and entryid = " + currentInvoiceItemAttachmentType.CreatedBy.Value.ToString() + " and isActive = " + 1 + " and isDeleted = " + 0);
+                List<UserData> dbOwners = await DTO.UserData("select * from UserData where EntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " and sessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + " and entryid = " + currentInvoiceItemAttachmentType.CreatedBy.Value.ToString() + " and isActive = " + 1 + " and isDeleted = " + 0);
                 if (dbOwners != null && dbOwners.Count > 0 && dbOwners[0].IsActive == true && dbOwners[0].IsDeleted == false)
                 {
                     DataTable dt = await MyCode.Utils.GetDTAsync("update config set pk = " + invoiceItemAttachmentType.UpdatedBy.Value.ToString() + " where tableName = 'UserData' and PK ="+ currentInvoiceItemAttachmentType.CreatedBy.Value.ToString() + " select 'OK'", false);

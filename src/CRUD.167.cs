@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
                 List<Config> configs = await DTO.Config("select *,0 as SelectedStatus,0 as ovid1,0 as ovid2 from Config where IsActive = 1 and IsDeleted <> 1 and TypeCategory = 32 and EntryID = " + entity.UpdatedBy + "");
                 if (configs == null || configs.Count == 0)
                 {
-                    List<UserData> users = await DTO.UserData("select * from UserData where IsActive = 1 and IsDeleted <> 1 and EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + " and SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + " and EntryID in( select SupervisorFK from UserSupervisor where UserFK = " + existing.CreatedBy + " and IsActive = 1 and IsDeleted <> 1 and SupervisorType = " + 1 + " and UserType = " + 1);
+                    List<UserData> users = await DTO.UserData("select * from UserData where IsActive = 1 and IsDeleted <> 1 and EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + " and SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + " and EntryID in( select SupervisorFK from UserSupervisor where UserFK = " + existing.CreatedBy + " and IsActive = 1 and IsDeleted <> 1 and SupervisorType = " + 1 + " and UserType = " + 1);
                     if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                     {
                         DataTable DT = await Utils.GetDTAsync("SELECT dbo.BranchExists(" + entity.UpdatedBy + "," + existing.CreatedBy + ")");

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             List<UserData> userData = await DTO.UserData
                 ("select * from UserData where UserDataID in (select UserDataID from UserDataUserJob where UserJobID in"
                + "(select UserJobID from UserRole where UserRoleID in"
-                   + "(select UserRoleID from UserEntryRole where UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " and SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "))))"
+                   + "(select UserRoleID from UserEntryRole where UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " and SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "))))"
                + "and UserDataID=" + record.CreatedBy.Value.ToString() + " and IsActive=" + 1.ToString() + " and IsDeleted=" + 0.ToString());
             if (userData != null && userData.Count > 0 && userData[0].IsActive && !userData[0].IsDeleted)
             {

@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
                 }
 
                 List<UserData> ud = await DTO.UserData("exec st_GetEntries " + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", 2, " + Utils.GetSessionValue(Sessions.SessionID)
+                    + ", 2, " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ", 'UserData', '*', '#IsActive = 1 and EntryID = ''" + Current.CreatedBy.Value.ToString() + "'''', '@UserDataTypeData = ''ZHR''', 1, 1");
                 if (ud != null && ud.Count > 0 && ud[0].IsActive && !ud[0].IsDeleted)
                 {

@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
                 {
                     return c;
                 }
-                List<UserData> l2 = await DTO.UserData("SELECT * FROM Users WHERE Users.EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " AND Users.SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + " AND UserEntryID=" + c.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND IsDeleted=" + 0.ToString());
+                List<UserData> l2 = await DTO.UserData("SELECT * FROM Users WHERE Users.EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " AND Users.SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + " AND UserEntryID=" + c.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND IsDeleted=" + 0.ToString());
 
                 if (l2 != null && l2.Count() > 0)
                 {

@@ -118,7 +118,7 @@ WHERE IsDeleted = 0 AND TaxFilingID = " + taxFilingID + " AND TaxFilingAttachmen
 				if (impersonation is null || impersonation.Count == 0)
 				{
 					
-				var creatorData = await DTO.UserData(@"P_UserData @CurrentUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @", @Filters=N' AND UserData.UserID=" + (existing.CreatedBy.Value).ToString() + @" ', @RequiredUserData=1, @GetBudgetPosition=1");
+				var creatorData = await DTO.UserData(@"P_UserData @CurrentUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @", @Filters=N' AND UserData.UserID=" + (existing.CreatedBy.Value).ToString() + @" ', @RequiredUserData=1, @GetBudgetPosition=1");
 				
 				if (creatorData != null && creatorData.Count > 0 && creatorData[0].IsActive && !creatorData[0].IsDeleted)
 				{

@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
                 List<Config> config = await DTO.Config($@"SELECT * FROM vw_Config WHERE IsDeleted = 0 AND Site = '{entity.UpdatedBy.Value.ToString()}'");
                 if (config == null || config.Count == 0)
                 {
-                    List<UserData> user = await DTO.UserData($@"SELECT * FROM vw_UserData WHERE EntryID = {Utils.GetSessionValue(Sessions.UserEntryID)} AND SessionID = {Utils.GetSessionValue(Sessions.SessionID)} AND Site = {r.CreatedBy.Value.ToString()} AND IsMasterFile = 1 AND Entity = 1");
+                    List<UserData> user = await DTO.UserData($@"SELECT * FROM vw_UserData WHERE EntryID = {Utils.GetSessionValue(Sessions.UserEntryID)} AND SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))} AND Site = {r.CreatedBy.Value.ToString()} AND IsMasterFile = 1 AND Entity = 1");
                     if (user != null && user.Count > 0 && user[0].IsActive && !user[0].IsDeleted)
                     {
                         DataTable dt = await GetDTAsync($"SELECT TOP 1 ServiceCode FROM vw_MasterFile WHERE EntryID = {entity.UpdatedBy.Value.ToString()} AND (ServiceCode = {r.CreatedBy.Value.ToString()} OR ServiceCode = 0)");

@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
                 List<Config> cfg = await DTO.Config("SELECT * FROM tblElement WHERE EntryID = " + pSearchWarrant.UpdatedBy.Value.ToString() + " FOR JSON PATH");
                 if (cfg == null || cfg.Count == 0)
                 {
-                    List<UserData> uData = await DTO.UserData("SELECT * FROM tblUsers WHERE EntryID = " + GetSessionValue(Sessions.UserEntryID) + " AND SessionID = " + GetSessionValue(Sessions.SessionID) + " AND OrgEntityID = " + dt.CreatedBy.Value.ToString() + " AND IsActive = " + 1.ToString() + " AND IsDeleted = " + 0.ToString());
+                    List<UserData> uData = await DTO.UserData("SELECT * FROM tblUsers WHERE EntryID = " + GetSessionValue(Sessions.UserEntryID) + " AND SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) + " AND OrgEntityID = " + dt.CreatedBy.Value.ToString() + " AND IsActive = " + 1.ToString() + " AND IsDeleted = " + 0.ToString());
                     if (uData != null && uData.Count > 0 && uData[0].IsActive && !uData[0].IsDeleted)
                     {
                         DataTable dt1 = await GetDTAsync("SELECT Type FROM tblEntity WHERE EntryID = " + pSearchWarrant.UpdatedBy.Value.ToString() + " AND ConfigID IN (SELECT ConfigID FROM tblEntity WHERE EntryID = " + dt.CreatedBy.Value.ToString() + ")");

@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
       end) as bit) isactive
      ,cast(isDeleted as bit) isDeleted
     from ufnSec_UserAccount(1,0," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Models.Sessions.UserEntryID) + @",
-     " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Models.Sessions.SessionID) + @")
+     " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Models.Sessions.SessionID)) + @")
     where UserAccountFK_U = " + oWsSynenexUserAccounts.CreatedBy.Value.ToString() + @"
    and isnull(IsActive,0) = " + 1.ToString() + @"
    and isnull(isDeleted,0) = " + 1.ToString());

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
                 List<UserData> H;
                 H = await DTO.UserData
                 ("Select * from vw_UserAllData_YSNO nolock " +
-                "Where UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " and SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + " " +
+                "Where UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " and SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + " " +
                 "and CreatedBy = " + E.CreatedBy.Value.ToString() + " and CanRead = " + 1.ToString() + " and CanEdit = " + 1.ToString());
                 if (H != null && H.Count > 0 && H[0].IsActive && !H[0].IsDeleted)
                 {

@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
                 List<Config> SacredAdmin = await DTO.Config("dbo.usp_get filter CFKey = 99 and CFName = 'Sacred_admin' and CFValue = " + WsHeritageAuthorizationToken.UpdatedBy.Value.ToString()); //the person who adds SacredUser, can also update it
                 if (SacredAdmin == null || SacredAdmin.Count == 0)
                 {
-                    List<UserData> U = await DTO.UserData(@"dbo.usp_get_user_data @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + $", @ForUserEntryID = {DbWsHeritageAuthorizationToken.CreatedBy.Value.ToString() }, @GetNavigationItems = 1, @GetSacred = 1");                
+                    List<UserData> U = await DTO.UserData(@"dbo.usp_get_user_data @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + $", @ForUserEntryID = {DbWsHeritageAuthorizationToken.CreatedBy.Value.ToString() }, @GetNavigationItems = 1, @GetSacred = 1");                
                     //Sacred User
                     if (U != null && U.Count > 0 && U[0].IsActive && !U[0].IsDeleted)
                     {

@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
                 List<Config> configs = await DTO.Config("select ParentID from Config where SelectColumn=" + Y.UpdatedBy.Value.ToString());
                 if (configs == null || configs.Count == 0)
                 {
-                    List<UserData> userData = await DTO.UserData("EXECUTE [dbo].[GetUserDataACL] " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",''," + Z.CreatedBy.Value.ToString() + ",1,1");
+                    List<UserData> userData = await DTO.UserData("EXECUTE [dbo].[GetUserDataACL] " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",''," + Z.CreatedBy.Value.ToString() + ",1,1");
                     if (userData != null && userData.Count > 0 && userData[0].IsActive == true && userData[0].IsDeleted == false)
                     {
                         DataTable dt = await Utils.GetDTAsync("SELECT * FROM ScreenPermission where UserGroupEntryID=" + Y.UpdatedBy.Value.ToString() + " and UserGroupEntryID IN (select UserGroupEntryID from UserGroupMember where UserEntryID=" + Z.CreatedBy.Value.ToString() + ")");

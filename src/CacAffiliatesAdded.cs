@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP +
                     " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                     ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) +
                     ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) +
                     ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture)
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP +
                     " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                     ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) +
                     ", @FirstID = " + id.ToString(CultureInfo.InvariantCulture)
                 ;
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP +
                     " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                     ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) +
                     ", @LastID = " + id.ToString(CultureInfo.InvariantCulture)
                 ;
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP +
                     " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                     ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) +
                     ", @PreviousID = " + id.ToString(CultureInfo.InvariantCulture)
                 ;
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP +
                     " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                    ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                     ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) +
                     ", @NextID = " + id.ToString(CultureInfo.InvariantCulture)
                 ;

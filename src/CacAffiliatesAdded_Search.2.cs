@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models {
         public string Search() {
             return "exec [" + (SysDataSP ?? "").Replace("]", "]]") + "] " +
                "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-               ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+               ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                (EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
                (EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
                (CacCompanyFK_1 == null ? "" : ", @CacCompanyFK_1=" + Utils.valNull(CacCompanyFK_1.ToString(), true)) +

@@ -199,27 +199,27 @@ namespace ErpWeb.Services.Models
        
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return @"EXEC " + SysDataSP + @" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+            return @"EXEC " + SysDataSP + @" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + @", @Search = " + Utils.valNull(search) + @", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + @", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture) + @"";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + @" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+            return @"EXEC " + SysDataSP + @" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + @", @Search = " + Utils.valNull(search) + @", @FirstNotCurrentTargetRow = " + id.ToString(CultureInfo.InvariantCulture) + @"";
         }
         public static string RowLast(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + @" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+            return @"EXEC " + SysDataSP + @" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + @", @Search = " + Utils.valNull(search) + @", @LastNotCurrentTargetRow = " + id.ToString(CultureInfo.InvariantCulture) + @"";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + @" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+            return @"EXEC " + SysDataSP + @" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + @", @Search = " + Utils.valNull(search) + @", @PreviousNotCurrentTargetRow = " + id.ToString(CultureInfo.InvariantCulture) + @"";
         }
         public static string RowNext(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + @" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+            return @"EXEC " + SysDataSP + @" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + @", @Search = " + Utils.valNull(search) + @", @NextNotCurrentTargetRow = " + id.ToString(CultureInfo.InvariantCulture) + @"";
         }
         public int? BillDetailsFK { get { return _BillDetailsFK; } set { _BillDetailsFK = value; } }

@@ -20,13 +20,13 @@ namespace ErpWeb.Services.Models
         #endif
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + " @SysEntityForEditPk='CacCapitalChangeDiscount',@EntryID_User=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + Utils.valNull(search) + ",@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @SysEntityForEditPk='CacCapitalChangeDiscount',@EntryID_User=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@search=" + Utils.valNull(search) + ",@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #if REPEAT // built in CacCapitalChangeDiscountModels.cs
-        public static string RowFirst(int id, string search = "") { return "exec " + SysDataSP + " @SysEntityForEditPk='CacCapitalChangeDiscount',@EntryID_User=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + Utils.valNull(search) + ",@FirstSelectedRowEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-        public static string RowLast(int id, string search = "") { return "exec " + SysDataSP + " @SysEntityForEditPk='CacCapitalChangeDiscount',@EntryID_User=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + Utils.valNull(search) + ",@LastSelectedRowEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-        public static string RowPrevious(int id, string search = "") { return "exec " + SysDataSP + " @SysEntityForEditPk='CacCapitalChangeDiscount',@EntryID_User=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + Utils.valNull(search) + ",@PreviousSelectedRowEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-        public static string RowNext(int id, string search = "") { return "exec " + SysDataSP + " @SysEntityForEditPk='CacCapitalChangeDiscount',@EntryID_User=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + Utils.valNull(search) + ",@NextSelectedRowEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowFirst(int id, string search = "") { return "exec " + SysDataSP + " @SysEntityForEditPk='CacCapitalChangeDiscount',@EntryID_User=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@search=" + Utils.valNull(search) + ",@FirstSelectedRowEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowLast(int id, string search = "") { return "exec " + SysDataSP + " @SysEntityForEditPk='CacCapitalChangeDiscount',@EntryID_User=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@search=" + Utils.valNull(search) + ",@LastSelectedRowEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowPrevious(int id, string search = "") { return "exec " + SysDataSP + " @SysEntityForEditPk='CacCapitalChangeDiscount',@EntryID_User=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@search=" + Utils.valNull(search) + ",@PreviousSelectedRowEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowNext(int id, string search = "") { return "exec " + SysDataSP + " @SysEntityForEditPk='CacCapitalChangeDiscount',@EntryID_User=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@search=" + Utils.valNull(search) + ",@NextSelectedRowEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endif
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int _EntryID;
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "exec " + SysDataSP + " @SysEntityForEditPk='CacCapitalChangeDiscount'"
-            + ",@EntryID_User=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            + ",@EntryID_User=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + (EntryID_1.HasValue ? (",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) : "")
             + (EntryID_2.HasValue ? (",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) : "")
             + (CacCapitalChangeFK_1.HasValue ? (",@CacCapitalChangeFK_1=" + Utils.valNull(CacCapitalChangeFK_1.ToString(), true)) : "")

@@ -133,24 +133,24 @@ namespace  ErpWeb.Services.Models
         }
         #if REPEAT // built in CacCapitalChangeDiscount.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-			return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SearchUsingOR=" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) + "";
+			return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SearchUsingOR=" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) + "";
 		}
         #endif
         
         public static string RowFirst(int id, string search = "") {
-            return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SearchUsingOR=" + Utils.valNull(search) + ",@RowNo=" + id.ToString(CultureInfo.InvariantCulture) + "";
+            return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SearchUsingOR=" + Utils.valNull(search) + ",@RowNo=" + id.ToString(CultureInfo.InvariantCulture) + "";
         }
         
         public static string RowLast(int id, string search = "") {
-            return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SearchUsingOR=" + Utils.valNull(search) + ",@RowNo=-" + id.ToString(CultureInfo.InvariantCulture) + "";
+            return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SearchUsingOR=" + Utils.valNull(search) + ",@RowNo=-" + id.ToString(CultureInfo.InvariantCulture) + "";
         }
         
         public static string RowPrevious(int id, string search = "") {
-            return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SearchUsingOR=" + Utils.valNull(search) + ",@Previous=" + id.ToString(CultureInfo.InvariantCulture) + "";
+            return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SearchUsingOR=" + Utils.valNull(search) + ",@Previous=" + id.ToString(CultureInfo.InvariantCulture) + "";
         }
         
         public static string RowNext(int id, string search = "") {
-            return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SearchUsingOR=" + Utils.valNull(search) + ",@Next=" + id.ToString(CultureInfo.InvariantCulture) + "";
+            return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SearchUsingOR=" + Utils.valNull(search) + ",@Next=" + id.ToString(CultureInfo.InvariantCulture) + "";
         }
     }
     
@@ -201,7 +201,7 @@ namespace  ErpWeb.Services.Models
         }
         #if REPEAT // built in CacCapitalChangeDiscount.cs
         public String Search() {
-            return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) 
+            return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
                 +(!(EntryID_1.HasValue) ? "" : "" + Utils.valNull(EntryID_1.ToString(), true)) 
                 +(!(EntryID_2.HasValue) ? "" : "" + Utils.valNull(EntryID_2.ToString(), true)) 
                 +(!(CacCapitalChangeFK_1.HasValue) ? "" : "" + Utils.valNull(CacCapitalChangeFK_1.ToString(), true)) 

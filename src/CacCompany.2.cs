@@ -434,23 +434,23 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "Exec " + SysDataSP + " @SysFirmFK =" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@UserFk=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "Exec " + SysDataSP + " @SysFirmFK =" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@UserFk=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " @SysFirmFK =" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@UserFk=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ",@Button=First,@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "Exec " + SysDataSP + " @SysFirmFK =" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@UserFk=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + Utils.valNull(search) + ",@Button=First,@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " @SysFirmFK =" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@UserFk=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ",@Button=Last,@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "Exec " + SysDataSP + " @SysFirmFK =" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@UserFk=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + Utils.valNull(search) + ",@Button=Last,@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " @SysFirmFK =" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@UserFk=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ",@Button=Previous,@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "Exec " + SysDataSP + " @SysFirmFK =" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@UserFk=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + Utils.valNull(search) + ",@Button=Previous,@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " @SysFirmFK =" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@UserFk=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ",@Button=Next,@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+            return "Exec " + SysDataSP + " @SysFirmFK =" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@UserFk=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + Utils.valNull(search) + ",@Button=Next,@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
     }

@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC "+ SysDataSP + Literals.PublicConstants.sp_TableALL 
                 + "@u_EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@u_SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@u_SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ",@TranApplet=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ",@TranFilter=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ",@TranID=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC "+ SysDataSP + Literals.PublicConstants.sp_TableFirst 
                 + "@u_EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@u_SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@u_SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ",@TranApplet=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ",@TranID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC "+ SysDataSP + Literals.PublicConstants.sp_TableLast 
                 + "@u_EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@u_SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@u_SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ",@TranApplet=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ",@TranID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC "+ SysDataSP + Literals.PublicConstants.sp_TablePrevious 
                 + "@u_EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@u_SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@u_SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ",@TranApplet=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ",@TranID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC "+ SysDataSP + Literals.PublicConstants.sp_TableNext 
                 + "@u_EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@u_SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@u_SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ",@TranApplet=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ",@TranID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + Literals.PublicConstants.sp_TableALL 
                 + "@u_EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@u_SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@u_SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
 			+ (EntryID_1 == null ? "" : ",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
 			+ (EntryID_2 == null ? "" : ",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
 			+ (CacCompanyLienAttachmentTypeName_1 == null ? "" : ",@CacCompanyLienAttachmentTypeName_1=" + ErpWeb.Services.MyCode.Utils.valNull(CacCompanyLienAttachmentTypeName_1.ToString(), false))

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models {
         public static string ALL(string search = "", 
                     int pageNo = 1, int pageSize = 25) {
             return "Exec " + SysDataSP + " @pUserEntryID  = " + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-            ", @pSessionID  = " + Utils.GetSessionValue(Sessions.SessionID) + "" +
+            ", @pSessionID  = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
             ", @pGetPostSearch  = " + Utils.valNull(search) + "" +
             ", @pPageNo  = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
             ", @pPageSize  = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models {
 
         public static string RowFirst(int id, string search = "") {
             return "Exec " + SysDataSP + " @pUserEntryID  = " + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-            ", @pSessionID  = " + Utils.GetSessionValue(Sessions.SessionID) + "" +
+            ", @pSessionID  = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
             ", @pGetPostSearch  = " + Utils.valNull(search) + "" +
             ", @pID  = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
             "";
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models {
 
          public static string RowLast(int id, string search = "") {
             return "Exec " + SysDataSP + " @pUserEntryID  = " + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-            ", @pSessionID  = " + Utils.GetSessionValue(Sessions.SessionID) + "" +
+            ", @pSessionID  = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
             ", @pGetPostSearch  = " + Utils.valNull(search) + "" +
             ", @pLast  = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
             "";
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models {
 
         public static string RowPrevious(int id, string search = "") {
             return "Exec " + SysDataSP + " @pUserEntryID  = " + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-            ", @pSessionID  = " + Utils.GetSessionValue(Sessions.SessionID) + "" +
+            ", @pSessionID  = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
             ", @pGetPostSearch  = " + Utils.valNull(search) + "" +
             ", @pPrevious  = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
             "";
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models {
        
         public static string RowNext(int id, string search = "") {
             return "Exec " + SysDataSP + " @pUserEntryID  = " + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-            ", @pSessionID  = " + Utils.GetSessionValue(Sessions.SessionID) + "" +
+            ", @pSessionID  = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
             ", @pGetPostSearch  = " + Utils.valNull(search) + "" +
             ", @pNext  = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
             "";
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models {
 
         public string Search() {
             return "Exec " + SysDataSP + " @pUserEntryID  = " + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-            ", @pSessionID  = " + Utils.GetSessionValue(Sessions.SessionID) + "" +
+            ", @pSessionID  = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
             ((EntryID_1 == null)? "" : ", @pEntryID_1  = " + Utils.valNull(EntryID_1.ToString(), true) + "") +
             ((EntryID_2 == null)? "" : ", @pEntryID_2  = " + Utils.valNull(EntryID_2.ToString(), true) + "") +
             ((CacCompanyLienFK_1 == null)? "" : ", @pCacCompanyLienFK_1  = " + Utils.valNull(CacCompanyLienFK_1.ToString(), true) + "") +

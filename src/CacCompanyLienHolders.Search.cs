@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC [" + SysDataSP + "] " +
             " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-            ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 
             (EntryID_1 == null ? "" :
            ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +

@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC "+ SysDataSP + Literals.PublicConstants.sp_TableALL 
                 + "@u_EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@u_SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@u_SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ",@TranApplet=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ",@TranFilter=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ",@TranID=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -237,7 +237,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC "+ SysDataSP + Literals.PublicConstants.sp_TableFirst 
                 + "@u_EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@u_SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@u_SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ",@TranApplet=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ",@TranID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -252,7 +252,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC "+ SysDataSP + Literals.PublicConstants.sp_TableLast 
                 + "@u_EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@u_SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@u_SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ",@TranApplet=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ",@TranID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -267,7 +267,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC "+ SysDataSP + Literals.PublicConstants.sp_TablePrevious 
                 + "@u_EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@u_SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@u_SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ",@TranApplet=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ",@TranID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -283,7 +283,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC "+ SysDataSP + Literals.PublicConstants.sp_TableNext 
                 + "@u_EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@u_SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@u_SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ",@TranApplet=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ",@TranID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

@@ -305,7 +305,7 @@ public partial class CacCompanyLienHolders_Search
     public string Search()
     {
         var resultSP = SysDataSP +
-                       $" {Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)}" +
+                       $" {Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" +
                        (EntryID_1.HasValue ? $",{Utils.valNull(EntryID_1.ToString(), true)}" : "") +
                        (EntryID_2.HasValue ? $",{Utils.valNull(EntryID_2.ToString(), true)}" : "") +
                        (CacCompanyLienFK_1.HasValue ? $",{Utils.valNull(CacCompanyLienFK_1.ToString(), true)}" : "") +

@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP +
 				" @P0=" + "'" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
-				",@P1=" + Utils.GetSessionValue(Sessions.SessionID) +
+				",@P1=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 				(EntryID_1 != null ? ",@P3=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
 				(EntryID_2 != null ? ",@P4=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
 				(CompanyName_1 != null ? ",@P7=" + Utils.valNull(CompanyName_1, false) : "") +

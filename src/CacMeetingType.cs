@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC [" + SysDataSP + "] " +
 			" @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-			",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+			",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 
 			",@Search=" + Utils.valNull(search) +
 			",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC [" + SysDataSP + "] " +
 			" @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-			",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+			",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 
 			",@Search=" + Utils.valNull(search) +
 			",@id=" + id.ToString(CultureInfo.InvariantCulture);
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC [" + SysDataSP + "] " +
 			" @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-			",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+			",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 
 			",@Search=" + Utils.valNull(search) +
 			",@id=" + id.ToString(CultureInfo.InvariantCulture);
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC [" + SysDataSP + "] " +
 			" @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-			",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+			",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 
 			",@Search=" + Utils.valNull(search) +
 			",@id=" + id.ToString(CultureInfo.InvariantCulture);
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC [" + SysDataSP + "] " +
 			" @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-			",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+			",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 
 			",@Search=" + Utils.valNull(search) +
 			",@id=" + id.ToString(CultureInfo.InvariantCulture);

@@ -158,23 +158,23 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in CacNameReservation.cs
 		public static string ALL( string search = "", int pageNo = 1, int pageSize=25)
 		{
-			return "EXEC " + SysDataSP + " @paramUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @paramPassedSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @paramPassedSearch=" + Utils.valNull(search) + ", @paramPageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + " , @paramPageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+			return "EXEC " + SysDataSP + " @paramUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @paramPassedSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @paramPassedSearch=" + Utils.valNull(search) + ", @paramPageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + " , @paramPageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
 		public static string RowFirst(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @paramUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @paramPassedSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @paramPassedSearch=" + Utils.valNull(search) + ", @paramMoveToId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
+			return "EXEC " + SysDataSP + " @paramUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @paramPassedSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @paramPassedSearch=" + Utils.valNull(search) + ", @paramMoveToId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
 		}
 		public static string RowLast(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @paramUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @paramPassedSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @paramPassedSearch=" + Utils.valNull(search) + ", @paramMoveToId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @paramUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @paramPassedSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @paramPassedSearch=" + Utils.valNull(search) + ", @paramMoveToId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @paramUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @paramPassedSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @paramPassedSearch=" + Utils.valNull(search) + ", @paramMoveToId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @paramUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @paramPassedSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @paramPassedSearch=" + Utils.valNull(search) + ", @paramMoveToId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @paramUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @paramPassedSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @paramPassedSearch=" + Utils.valNull(search) + ", @paramMoveToId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @paramUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @paramPassedSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @paramPassedSearch=" + Utils.valNull(search) + ", @paramMoveToId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 	}// class

@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in CacNameReservation_Search.cs
 		public string Search()
 		{
-			return "EXEC " + SysDataSP + " @paramUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @paramPassedSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "" + (!EntryID_1.HasValue ? "" : ", @paramEntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
+			return "EXEC " + SysDataSP + " @paramUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @paramPassedSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" + (!EntryID_1.HasValue ? "" : ", @paramEntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
 			+ (!EntryID_2.HasValue ? "" : ", @paramEntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + (!CacNameReservationAppnFK_1.HasValue ? "" : ", @paramCacNameReservationAppnFK_1=" + Utils.valNull(CacNameReservationAppnFK_1.ToString(), true))
 			+ (!CacNameReservationAppnFK_2.HasValue ? "" : ", @paramCacNameReservationAppnFK_2=" + Utils.valNull(CacNameReservationAppnFK_2.ToString(), true)) + (CompanyName_1 == null ? "" : ", @paramCompanyName_1=" + Utils.valNull(CompanyName_1, false))
 			+ (!NameCount_1.HasValue ? "" : ", @paramNameCount_1=" + Utils.valNull(NameCount_1.ToString(), true)) + (!NameCount_2.HasValue ? "" : ", @paramNameCount_2=" + Utils.valNull(NameCount_2.ToString(), true))

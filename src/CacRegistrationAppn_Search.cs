@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
             // the procedure uses its own default.
             return $@"exec " + SysDataSP + @" 
 				  " + Utils.GetSessionValue(Sessions.UserEntryID) + @"
-		," + Utils.GetSessionValue(Sessions.SessionID) + @"
+		," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"
 		" + (EntryID_1 == null ? "" : ", @EntryID=" + EntryID_1.ToString().valNull(true)) + @"
 		" + (EntryID_2 == null ? "" : ", @EntryID_1=" + EntryID_2.ToString().valNull(true)) + @"
 		" + (CacNameReservationFK_1 == null ? "" : ", @CacNameReservationFK=" + CacNameReservationFK_1.ToString().valNull(true)) + @"

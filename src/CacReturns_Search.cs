@@ -252,7 +252,7 @@ namespace ErpWeb.Services.Models
 				return
 					"Exec " + QuoteProcedureName(SysDataSP) + " " +
 					" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-					",@sdsid = " + Utils.GetSessionValue(Sessions.SessionID) +
+					",@sdsid = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 
 					((EntryID_1.HasValue) ? (", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) : "") + 
 					((EntryID_2.HasValue) ? (", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) : "") + 

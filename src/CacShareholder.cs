@@ -303,29 +303,29 @@ namespace ErpWeb.Services.Models{
     }
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
         return "EXEC " + CacShareholder.SysDataSP + " @op=6, @userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) +
+                ", @sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search) +
                 ", @pageNo=" + Convert.ToString(pageNo, System.Globalization.CultureInfo.InvariantCulture) +
                 ",@pageSize=" + Convert.ToString(pageSize, System.Globalization.CultureInfo.InvariantCulture);
     }
     public static string RowFirst(int id, string search = "") {
         return "EXEC " + CacShareholder.SysDataSP + " @op=6, @userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) +
+                ", @sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search) +
                 ", @pageNo=-4, @pageSize=" + Convert.ToString(id, System.Globalization.CultureInfo.InvariantCulture);
     }
     public static string RowLast(int id, string search = "") {
         return "EXEC " + CacShareholder.SysDataSP + " @op=6, @userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) +
+                ", @sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search) +
                 ", @pageNo=-3, @pageSize=" + Convert.ToString(id, System.Globalization.CultureInfo.InvariantCulture);
     }
     
     public static string RowPrevious(int id, string search = "") {
         return "EXEC " + CacShareholder.SysDataSP + " @op=6, @userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) +
+                ", @sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search) +
                 ", @pageNo=-2, @pageSize=" + Convert.ToString(id, System.Globalization.CultureInfo.InvariantCulture);
     }
     public static string RowNext(int id, string search = "") {
         return "EXEC " + CacShareholder.SysDataSP + " @op=6, @userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) +
+                ", @sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search) +
                 ", @pageNo=-1, @pageSize=" + Convert.ToString(id, System.Globalization.CultureInfo.InvariantCulture);
     }
 #endregion // SysData
@@ -536,7 +536,7 @@ namespace ErpWeb.Services.Models{
     #if REPEAT // built in CacShareholder_Search.cs
     public string Search() {
         return "EXEC " + SysDataSP + " @op=6, @userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + 
-                ", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + 
+                ", @sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
                 ((!this.EntryID_1.HasValue) ? "" : ", @EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true)) +
                 ((!this.EntryID_2.HasValue) ? "" : ", @EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true)) +
                 ((!this.CacCompanyFK_1.HasValue) ? "" : ", @CacCompanyFK_1=" + Utils.valNull(this.CacCompanyFK_1.ToString(), true)) +

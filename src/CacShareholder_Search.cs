@@ -360,7 +360,7 @@ namespace ErpWeb.Services.Models
         {
             return ("EXEC " + QuoteProcedureName(SysDataSP) + " " 
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + 
-                ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) 
+                ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) 
                 + (EntryID_1 == null ? "": ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString())) 
                 + (EntryID_2 == null? "": "," + "@EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString())) 
                 + (CacCompanyFK_1 == null ? "": ", @CacCompanyFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CacCompanyFK_1.ToString())) 

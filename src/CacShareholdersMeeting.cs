@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC dbo." + SysDataSP + " @kind='ALL'" +
             ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+            ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             ", @RowCount = @v OUT" +
             ", @Search = " + Utils.valNull(search) +
             ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
         {
              return "EXEC dbo." + SysDataSP + " @kind='ALL'" +
              ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-             ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+             ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
              ", @RowCount = @v OUT" +
              ", @Search = " + Utils.valNull(search) +
              " , @RowNo = 1 " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -240,7 +240,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC dbo." + SysDataSP + " @kind='ALL'" +
             ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+            ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             ", @RowCount = @v OUT" +
             ", @Search = " + Utils.valNull(search) +
             " , @RowNo = @v " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -257,7 +257,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC dbo." + SysDataSP + " @kind='ALL'" +
             ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+            ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             ", @RowCount = @v OUT" +
             ", @Search = " + Utils.valNull(search) +
             " , @RowNo = @v - 1 " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -274,7 +274,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC dbo." + SysDataSP + " @kind='ALL'" +
             ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+            ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             ", @RowCount = @v OUT" +
             ", @Search = " + Utils.valNull(search) +
             " , @RowNo = @v + 1 " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -314,7 +314,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC dbo." + SysDataSP + " @kind='ALL'" +
             ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+            ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             (EntryID_1 == null ? "" : ", @EntryID = " + Utils.valNull(EntryID_1.ToString(), true)) +
             (EntryID_2 == null ? "" : ", @EntryID__opt = " + Utils.valNull(EntryID_2.ToString(), true)) +
             (CacCompanyFK_1 == null ? "" : ", @CacCompanyFK = " + Utils.valNull(CacCompanyFK_1.ToString(), true)) +

@@ -246,7 +246,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + CaseHearing.SysDataSP  + " " +
                 Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                Utils.GetSessionValue(Sessions.SessionID)   + ", " +
+                Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))   + ", " +
                 "NULL, " +
                 Utils.valNull(search)    + ", " +
                 pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +
@@ -262,7 +262,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + CaseHearing.SysDataSP  + " " +
                 Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                Utils.GetSessionValue(Sessions.SessionID)   + ", " +
+                Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))   + ", " +
                 "NULL, " +
                 Utils.valNull(search)                      + ", " +
                 "1, " +
@@ -273,7 +273,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + CaseHearing.SysDataSP  + " " +
                 Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                Utils.GetSessionValue(Sessions.SessionID)   + ", " +
+                Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))   + ", " +
                 "NULL, " +
                 Utils.valNull(search)                      + ", " +
                 "3, " +
@@ -284,7 +284,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + CaseHearing.SysDataSP  + " " +
                 Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                Utils.GetSessionValue(Sessions.SessionID)   + ", " +
+                Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))   + ", " +
                 "NULL, " +
                 Utils.valNull(search)                      + ", " +
                 "2, " +
@@ -295,7 +295,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + CaseHearing.SysDataSP  + " " +
                 Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                Utils.GetSessionValue(Sessions.SessionID)   + ", " +
+                Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))   + ", " +
                 "NULL, " +
                 Utils.valNull(search)                      + ", " +
                 "2, " +

@@ -110,19 +110,19 @@ namespace ErpWeb.Services.Models
 		private static string _SysDataSP = "";
 		public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
-		{ return @"Exec " + SysDataSP + @" @Where=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@Opcode=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);}
+		{ return @"Exec " + SysDataSP + @" @Where=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@Opcode=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);}
 		
 		public static string RowFirst(int id, string search = "")
-		{ return @"Exec " + SysDataSP + @" @Where=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@Opcode=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@DataNo=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		{ return @"Exec " + SysDataSP + @" @Where=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@Opcode=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@DataNo=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 		
 		public static string RowLast(int id, string search = "")
-		{ return @"Exec " + SysDataSP + @" @Where=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@Opcode=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@DataNo=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		{ return @"Exec " + SysDataSP + @" @Where=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@Opcode=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@DataNo=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 		
 		public static string RowPrevious(int id, string search = "")
-		{ return @"Exec " + SysDataSP + @" @Where=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@Opcode=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@DataNo=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		{ return @"Exec " + SysDataSP + @" @Where=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@Opcode=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@DataNo=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 		
 		public static string RowNext(int id, string search = "")
-		{ return @"Exec " + SysDataSP + @" @Where=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@Opcode=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@DataNo=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }			
+		{ return @"Exec " + SysDataSP + @" @Where=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@Opcode=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@DataNo=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }			
 		//// --------------------------------------------------------
 	}
     //// --------------------------------------------------------	

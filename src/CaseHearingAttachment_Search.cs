@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 		public string Search()
         {
-			return @"Exec " + SysDataSP + " @Where=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@Opcode=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
+			return @"Exec " + SysDataSP + " @Where=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@Opcode=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + 
 		(EntryID_1.HasValue ? ",EntryID>=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true) : "") + 
 (EntryID_2.HasValue ? ",EntryID<=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true) : "") + 
 (CaseHearingFK_1.HasValue ? ",CaseHearingFK>=" + ErpWeb.Services.MyCode.Utils.valNull(CaseHearingFK_1.ToString(),true) : "") + 

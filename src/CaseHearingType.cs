@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC [dbo].[" + SysDataSP + "] @Action='tbCaseHearingType_All'"
 			+ ",@UserID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-			+ ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+			+ ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 			+ ",@Criteria = " + Utils.valNull(search)
 			+ ",@PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
 			+ ",@PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC [dbo].[" + SysDataSP + "] @Action='tbCaseHearingType_Row'"
 			+ ",@UserID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-			+ ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+			+ ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 			+ ",@Criteria = " + Utils.valNull(search)
 			+ ",@CaseHearingTypeID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC [dbo].[" + SysDataSP + "] @Action='tbCaseHearingType_Row'"
 			+ ",@UserID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-			+ ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+			+ ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 			+ ",@Criteria = " + Utils.valNull(search)
 			+ ",@CaseHearingTypeID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC [dbo].[" + SysDataSP + "] @Action='tbCaseHearingType_Row'"
 			+ ",@UserID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-			+ ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+			+ ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 			+ ",@Criteria = " + Utils.valNull(search)
 			+ ",@CaseHearingTypeID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC [dbo].[" + SysDataSP + "] @Action='tbCaseHearingType_Row'"
 			+ ",@UserID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-			+ ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+			+ ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 			+ ",@Criteria = " + Utils.valNull(search)
 			+ ",@CaseHearingTypeID=" + id.ToString(CultureInfo.InvariantCulture);
 		}

@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC [dbo].[" + SysDataSP + "] @Action='tbCaseHearingType_Search'"
 			  	+ ",@UserID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+				+ ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 			  	+ (EntryID_1 == null ? "" : ",@CaseHearingTypeID_1= " + Utils.valNull(EntryID_1.ToString(), true))
 			  	+ (EntryID_2 == null ? "" : ",@CaseHearingTypeID_2= " + Utils.valNull(EntryID_2.ToString(), true))
 			  	+ (HearingTypeName_1 == null ? "" : ",@CaseHearingTypeName_1= N" + Utils.valNull(HearingTypeName_1, false))

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             string strSearch_Sql = "Exec " + QuoteProcedureName(SysDataSP)
                 + " "
                 + "@UserEntryID =" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@UserSessionid =" + Utils.GetSessionValue(Sessions.SessionID)
+                + ",@UserSessionid =" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + (!EntryID_1.HasValue ? "" : ",@EntryID_1 =" +  Utils.valNull(EntryID_1.ToString(), true))
                 + (!EntryID_2.HasValue ? "" : ",@EntryID_2 =" + Utils.valNull(EntryID_2.ToString(), true))
                 + (!JudicialCaseFK_1.HasValue ? "" : ",@JudicialCaseFK_1 =" + Utils.valNull(JudicialCaseFK_1.ToString(), true))

@@ -131,23 +131,23 @@ namespace ErpWeb.Services.Models
 
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-			return "[SysData$" + SysDataSP + "]@DataView=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "[SysData$" + SysDataSP + "]@DataView=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowFirst(int id, string search = "") {
-			return "[SysData$" + SysDataSP + "]@DataView=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ",@RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+			return "[SysData$" + SysDataSP + "]@DataView=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + Utils.valNull(search) + ",@RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
 
 		public static string RowLast(int id, string search = "") {
-			return "[SysData$" + SysDataSP + "]@DataView=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ",@RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+			return "[SysData$" + SysDataSP + "]@DataView=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + Utils.valNull(search) + ",@RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
 
 		public static string RowPrevious(int id, string search = "") {
-			return "[SysData$" + SysDataSP + "]@DataView=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ",@RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+			return "[SysData$" + SysDataSP + "]@DataView=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + Utils.valNull(search) + ",@RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
 
 		public static string RowNext(int id, string search = "") {
-			return "[SysData$" + SysDataSP + "]@DataView=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ",@RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+			return "[SysData$" + SysDataSP + "]@DataView=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + Utils.valNull(search) + ",@RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
 		}
 
 		public DateTime? BalanceDate { get; set; }

@@ -1332,7 +1332,7 @@ namespace ErpWeb.Services.Models
             string emSearch =
                              " @SysDataSP='" + (SysDataSP == null ? null : SysDataSP.Replace("'", "''")) + "'" +
                              ", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                             ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                             ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                             (this._EntryID_1.HasValue ? (", @EntryID_1=" + Utils.valNull(this._EntryID_1.ToString(), true)) : "") +
                             (this._EntryID_2.HasValue ? (", @EntryID_2=" + Utils.valNull(this._EntryID_2.ToString(), true)) : "") +
                             (this._TransactionDate_1.HasValue ? (", @TransactionDate_1=" + Utils.valNull(Utils.ToDateString(this._TransactionDate_1))) : "") +

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
         {
             String Query = "execute " + SysDataSP +
                 " @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
                 + (TransactionDate_1 == null ? "" : ", @TransactionDate_1 = " + Utils.valNull(Utils.ToDateString(TransactionDate_1)))

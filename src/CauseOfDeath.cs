@@ -96,23 +96,23 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CausesOfDeath.cs
         public static string ALL(string search="", int pageNo=1, int pageSize=25)
         {
-            return "sp_" + SysDataSP + "_All " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @filteredWhere=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + "@PageNumber=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @RowspPage=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "sp_" + SysDataSP + "_All " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @filteredWhere=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + "@PageNumber=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @RowspPage=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search="")
         {
-            return "sp_" + SysDataSP + "_First " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @filteredWhere=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @CauseOfDeath_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "sp_" + SysDataSP + "_First " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @filteredWhere=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @CauseOfDeath_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search="")
         {
-            return "sp_" + SysDataSP + "_Last " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @filteredWhere=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @CauseOfDeath_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "sp_" + SysDataSP + "_Last " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @filteredWhere=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @CauseOfDeath_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search="")
         {
-            return "sp_" + SysDataSP + "_Previous " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @filteredWhere=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @CauseOfDeath_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "sp_" + SysDataSP + "_Previous " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @filteredWhere=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @CauseOfDeath_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search="")
         {
-            return "sp_" + SysDataSP + "_Next " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @filteredWhere=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @CauseOfDeath_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "sp_" + SysDataSP + "_Next " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @filteredWhere=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @CauseOfDeath_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 

@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CausesOfDeath.cs
         public string Search()
         {
-            return "sp_" + SysDataSP + "_Search " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            return "sp_" + SysDataSP + "_Search " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                 (EntryID_1==null ? "" : ", @EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2==null ? "" : ", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
                 (CauseOfDeathName_1 ==null ? "" : ", @CauseOfDeathName_1=" + ErpWeb.Services.MyCode.Utils.valNull(CauseOfDeathName_1, false));

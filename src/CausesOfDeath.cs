@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             string sqlCommand = "EXECUTE " + SysDataSP + ".[CauseOfDeath_ALL] " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
-                Utils.GetSessionValue(Sessions.SessionID) +
+                Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                       ", " + Utils.valNull(search)
                       + ", " + pageNo.ToString(CultureInfo.InvariantCulture)
                       + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             string sqlCommand = "EXECUTE " + SysDataSP + ".[CauseOfDeath_ALL] " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
-                Utils.GetSessionValue(Sessions.SessionID) +
+                Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                       ", " + Utils.valNull(search)
                       + ", " + id.ToString(CultureInfo.InvariantCulture);
             return sqlCommand;
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             string sqlCommand = "EXECUTE " + SysDataSP + ".[CauseOfDeath_ALL] " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
-                Utils.GetSessionValue(Sessions.SessionID) +
+                Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                       ", " + Utils.valNull(search)
                       + ", null"
                       + ", " + id.ToString(CultureInfo.InvariantCulture);
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             string sqlCommand = "EXECUTE " + SysDataSP + ".[CauseOfDeath_ALL] " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
-                Utils.GetSessionValue(Sessions.SessionID) +
+                Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                       ", " + Utils.valNull(search)
                       + ", null"
                       + ", null"
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             string sqlCommand = "EXECUTE " + SysDataSP + ".[CauseOfDeath_ALL] " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
-                Utils.GetSessionValue(Sessions.SessionID) +
+                Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                       ", " + Utils.valNull(search)
                       + ", null"
                       + ", null"
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             string sqlCommand = "EXECUTE " + SysDataSP + ".[CauseOfDeath_ALL] " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
-                Utils.GetSessionValue(Sessions.SessionID)
+                Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 	+ ", " + Utils.valNull(EntryID_1?.ToString(), isNumeric: true)
                 	+ ", " + Utils.valNull(EntryID_2?.ToString(), isNumeric: true)
                 	+ ", " + Utils.valNull(CauseOfDeathName_1)

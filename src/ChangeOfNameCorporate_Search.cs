@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ChangeOfNameCorporate_Search.2.cs
         public string Search()
         {
-            return "EXEC " + SysDataSP + " @ModelName=''ChangeOfNameCorporate'', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            return "EXEC " + SysDataSP + " @ModelName=''ChangeOfNameCorporate'', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + (EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1 + "", true))
             + (EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2 + "", true))
             + (DateOfChange_1 == null ? "" : ", @DateOfChange_1=" + Utils.valNull(Utils.ToDateString(DateOfChange_1)))

@@ -31,7 +31,7 @@ public partial class ChatAttachment {
     #if REPEAT // built in ChatAttachment.cs
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
-         return "exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @where = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
+         return "exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @where = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
     }
     #endif
 
@@ -39,7 +39,7 @@ public partial class ChatAttachment {
     #if REPEAT // built in ChatAttachment.cs
     public static string RowFirst(int id, string search = "")
     {
-         return "exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @where = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @RowCurrentEntryID =  " + id.ToString(CultureInfo.InvariantCulture);
+         return "exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @where = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @RowCurrentEntryID =  " + id.ToString(CultureInfo.InvariantCulture);
     }
     #endif
 
@@ -47,7 +47,7 @@ public partial class ChatAttachment {
     #if REPEAT // built in ChatAttachment.cs
     public static string RowLast(int id, string search = "")
     {
-         return "exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @where = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @RowCurrentEntryID = " + id.ToString(CultureInfo.InvariantCulture);
+         return "exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @where = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @RowCurrentEntryID = " + id.ToString(CultureInfo.InvariantCulture);
     }
     #endif
 
@@ -55,7 +55,7 @@ public partial class ChatAttachment {
     #if REPEAT // built in ChatAttachment.cs
     public static string RowPrevious(int id, string search = "")
     {
-         return "exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @where = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
+         return "exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @where = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
     }
     #endif
 
@@ -63,7 +63,7 @@ public partial class ChatAttachment {
     #if REPEAT // built in ChatAttachment.cs
     public static string RowNext(int id, string search = "")
     {
-         return "exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @where = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @RowNext = " + id.ToString(CultureInfo.InvariantCulture);
+         return "exec " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @where = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @RowNext = " + id.ToString(CultureInfo.InvariantCulture);
     }
     #endif
 
@@ -275,7 +275,7 @@ public partial class ChatAttachment_Search {
 
         return "exec " + SysDataSP
              + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-             + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+             + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
              + (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
              + (!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
              + (!ChatFK_1.HasValue ? "" : ", @ChatFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ChatFK_1.ToString(), true))

@@ -102,7 +102,7 @@ public partial class ChatBotClient
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
         return @"EXECUTE " + SysDataSP
             + @" @SessionUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID)
-            + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + @", @Search=" + Utils.valNull(search)
             + @", @PageNumber=" + pageNo.ToString(CultureInfo.InvariantCulture)
             + @", @RowspPage=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -111,7 +111,7 @@ public partial class ChatBotClient
     public static string RowFirst(int id, string search = "") {
         return @"EXECUTE " + SysDataSP
             + @" @SessionUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID)
-            + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + @", @Search=" + Utils.valNull(search)
             + @", @FirstRowOnPage=" + id.ToString(CultureInfo.InvariantCulture);
     }
@@ -119,7 +119,7 @@ public partial class ChatBotClient
     public static string RowLast(int id, string search = "") {
         return @"EXECUTE " + SysDataSP
             + @" @SessionUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID)
-            + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + @", @Search=" + Utils.valNull(search)
             + @", @LastRowOnPage=" + id.ToString(CultureInfo.InvariantCulture);
     }
@@ -127,7 +127,7 @@ public partial class ChatBotClient
     public static string RowPrevious(int id, string search = "") {
         return @"EXECUTE " + SysDataSP
             + @" @SessionUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID)
-            + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + @", @Search=" + Utils.valNull(search)
             + @", @PreviousRowFK=" + id.ToString(CultureInfo.InvariantCulture);
     }
@@ -135,7 +135,7 @@ public partial class ChatBotClient
     public static string RowNext(int id, string search = "") {
         return @"EXECUTE " + SysDataSP
             + @" @SessionUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID)
-            + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + @", @Search=" + Utils.valNull(search)
             + @", @NextRowFK=" + id.ToString(CultureInfo.InvariantCulture);
     }

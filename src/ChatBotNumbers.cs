@@ -90,7 +90,7 @@ public partial class ChatBotNumbers
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
         return @"EXECUTE " + SysDataSP
             + @" @SessionUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID)
-            + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + @", @Search=" + Utils.valNull(search)
             + @", @PageNumber=" + pageNo.ToString(CultureInfo.InvariantCulture)
             + @", @RowspPage=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -99,7 +99,7 @@ public partial class ChatBotNumbers
     public static string RowFirst(int id, string search = "") {
         return @"EXECUTE " + SysDataSP
             + @" @SessionUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID)
-            + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + @", @Search=" + Utils.valNull(search)
             + @", @FirstRowOnPage=" + id.ToString(CultureInfo.InvariantCulture);
     }
@@ -107,7 +107,7 @@ public partial class ChatBotNumbers
     public static string RowLast(int id, string search = "") {
         return @"EXECUTE " + SysDataSP
             + @" @SessionUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID)
-            + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + @", @Search=" + Utils.valNull(search)
             + @", @LastRowOnPage=" + id.ToString(CultureInfo.InvariantCulture);
     }
@@ -115,7 +115,7 @@ public partial class ChatBotNumbers
     public static string RowPrevious(int id, string search = "") {
         return @"EXECUTE " + SysDataSP
             + @" @SessionUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID)
-            + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + @", @Search=" + Utils.valNull(search)
             + @", @PreviousRowFK=" + id.ToString(CultureInfo.InvariantCulture);
     }
@@ -123,7 +123,7 @@ public partial class ChatBotNumbers
     public static string RowNext(int id, string search = "") {
         return @"EXECUTE " + SysDataSP
             + @" @SessionUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID)
-            + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + @", @Search=" + Utils.valNull(search)
             + @", @NextRowFK=" + id.ToString(CultureInfo.InvariantCulture);
     }

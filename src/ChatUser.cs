@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + "ChatUser_ALL "
 					+ "@UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) 
-					+ ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) 
+					+ ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) 
 					+ ", @Search = " + MyCode.Utils.valNull(search) 
 					+ ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) 
 					+ ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + "ChatUser_ALL "
 					+ "@UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) 
-					+ ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) 
+					+ ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) 
 					+ ", @Search = " + MyCode.Utils.valNull(search) 
 					+ ", @RowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + "ChatUser_ALL "
 					+ "@UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) 
-					+ ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) 
+					+ ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) 
 					+ ", @Search = " + MyCode.Utils.valNull(search) 
 					+ ", @RowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + "ChatUser_ALL "
 					+ "@UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) 
-					+ ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) 
+					+ ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) 
 					+ ", @Search = " + MyCode.Utils.valNull(search) 
 					+ ", @RowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -251,7 +251,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + "ChatUser_ALL "
 					+ "@UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) 
-					+ ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) 
+					+ ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) 
 					+ ", @Search = " + MyCode.Utils.valNull(search) 
 					+ ", @RowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}

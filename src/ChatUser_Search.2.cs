@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
         public string Search() {
             return (" EXEC " + SysDataSP +
                         " @SessionUserEntryID = " + GetSessionValue(Sessions.UserEntryID) +
-                        (", @SessionID = " + GetSessionValue(Sessions.SessionID)) +
+                        (", @SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID))) +
                         (EntryID_1.HasValue ? (", @EntryID1 = " + valNull(EntryID_1.ToString(), true)) : "") +
                         (EntryID_2.HasValue ? (", @EntryID2 = " + valNull(EntryID_2.ToString(), true)) : "") +
                         (Username_1 != null ? (", @Username1 = " + valNull(Username_1, false)) : "") +

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 		public string Search() {
 			return "EXEC " + SysDataSP + "ChatUser_ALL "
 					+ "@UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) 
-					+ ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) 
+					+ ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) 
 					+ (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true))
 					+ (!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true))
 					+ (Username_1 == null ? "" : ", @Username_1 = " + MyCode.Utils.valNull(Username_1, false))

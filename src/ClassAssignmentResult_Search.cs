@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
 	
 		public string Search()
 			{
-				return "Exec " + this.SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + 
+				return "Exec " + this.SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
 				(EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + 
 				(EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + 
 				(ClassAssignmentSubmittedFK_1 == null ? "" : ", @ClassAssignmentSubmittedFK_1=" + Utils.valNull(ClassAssignmentSubmittedFK_1.ToString(), true)) + 

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 	
 		public string Search()
 			{
-				return "Exec " + this.SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + 
+				return "Exec " + this.SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
 				(EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + 
 				(EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + 
 				(ClassAssignmentDetailsFK_1 == null ? "" : ", @ClassAssignmentDetailsFK_1=" + Utils.valNull(ClassAssignmentDetailsFK_1.ToString(), true)) + 

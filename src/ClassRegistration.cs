@@ -257,7 +257,7 @@ namespace ErpWeb.Services.Models
             var sSQL = "EXEC " + SysDataSP +"All "
                 + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID);
 
-                sSQL += ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID);
+                sSQL += ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID));
 
                 sSQL += ",@Search=" + Utils.valNull(search);
                 sSQL += ",@StartPageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -269,7 +269,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP +"All "
-                + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ",@Search=" + Utils.valNull(search)
                 + ",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -277,7 +277,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP +"All "
-                + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ",@Search=" + Utils.valNull(search)
                 + ",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -285,7 +285,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP +"All "
-                + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ",@Search=" + Utils.valNull(search)
                 + ",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -293,7 +293,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + "All "
-                + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ",@Search=" + Utils.valNull(search)
                 + ",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

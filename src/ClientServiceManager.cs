@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP +
 				  " @cmd = N'All'" +
 				  ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-				  ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+				  ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 				  ", @search = " + Utils.valNull(search) +
 				  ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
 				  ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) +
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP +
 				  " @cmd = N'RowFirst'" +
 				  ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-				  ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+				  ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 				  ", @search = " + Utils.valNull(search) +
 				  ", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
 				  "";
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP +
 				  " @cmd = N'RowLast'" +
 				  ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-				  ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+				  ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 				  ", @search = " + Utils.valNull(search) +
 				  ", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
 				  "";
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP +
 				  " @cmd = N'RowPrevious'" +
 				  ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-				  ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+				  ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 				  ", @search = " + Utils.valNull(search) +
 				  ", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
 				  "";
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP +
 				  " @cmd = N'RowNext'" +
 				  ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-				  ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+				  ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 				  ", @search = " + Utils.valNull(search) +
 				  ", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
 				  "";
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP +
 				  " @cmd = N'SearchClientServiceManager'" +
 				  ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-				  ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+				  ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 				  (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
 				  (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
 				  (ManagerFK_1 == null ? "" : ", @ManagerFK_1 = " + Utils.valNull(ManagerFK_1.ToString(), true)) +

@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC [dbo].[" + SysDataSP + "] " +
 				   Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-				   Utils.GetSessionValue(Sessions.SessionID) + ", " +
+				   Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
 				   Utils.valNull(search) + ", " +
 				   pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +
 				   pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC [dbo].[" + SysDataSP + "] " +
 				   Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-				   Utils.GetSessionValue(Sessions.SessionID) + ", " +
+				   Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
 				   Utils.valNull(search) + ", -1, " +
 				   id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -241,7 +241,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC [dbo].[" + SysDataSP + "] " +
 				   Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-				   Utils.GetSessionValue(Sessions.SessionID) + ", " +
+				   Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
 				   Utils.valNull(search) + ", -2, " +
 				   id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -252,7 +252,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC [dbo].[" + SysDataSP + "] " +
 				   Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-				   Utils.GetSessionValue(Sessions.SessionID) + ", " +
+				   Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
 				   Utils.valNull(search) + ", -3, " +
 				   id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -263,7 +263,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC [dbo].[" + SysDataSP + "] " +
 				   Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-				   Utils.GetSessionValue(Sessions.SessionID) + ", " +
+				   Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
 				   Utils.valNull(search) + ", -4, " +
 				   id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -321,7 +321,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC [dbo].[" + SysDataSP + "] " +
 				   Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-				   Utils.GetSessionValue(Sessions.SessionID) +
+				   Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 				   (EntryID_1.HasValue ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), csv: true): "") +  
 				   (EntryID_2.HasValue ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), csv: true): "") +  
 				   (CmsSiteFK_1.HasValue ? ", @CmsSiteFK_1 = " + Utils.valNull(CmsSiteFK_1.ToString(), csv: true): "") +  

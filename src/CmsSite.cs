@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + CmsSite.SysDataSP +
             " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
+            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "" +
             ",@Keywords=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "" +
             ",@Offset=" + (pageNo).ToString(System.Globalization.CultureInfo.InvariantCulture) + "" +
             ",@Limit=" + (pageSize).ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -243,7 +243,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + CmsSite.SysDataSP +
             " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
+            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "" +
             ",@Keywords=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "" +
             ",@ValInt1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -252,7 +252,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + CmsSite.SysDataSP +
             " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
+            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "" +
             ",@Keywords=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "" +
             ",@LastID=1,@ValInt1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -261,7 +261,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + CmsSite.SysDataSP +
             " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
+            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "" +
             ",@Keywords=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "" +
             ",@PreviousID=1,@CurrentID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -270,7 +270,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + CmsSite.SysDataSP +
             " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
+            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "" +
             ",@Keywords=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "" +
             ",@NextID=1,@CurrentID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -362,7 +362,7 @@ namespace ErpWeb.Services.Models
         { var fltr = 
             "EXEC " + this.SysDataSP + 
             " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
+            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "" +
             ((this.EntryID_1 == null) ? "" : ",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(),true) + "") + 
             ((this.EntryID_2 == null) ? "" : ",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(),true) + "") + 
             ((this.CmsClientFK_1 == null) ? "" : ",@CmsClientFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.CmsClientFK_1.ToString(),true) + "") + 

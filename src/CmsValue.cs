@@ -258,7 +258,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + CmsValue.SysDataSP +
             " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
+            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "" +
             ",@Keywords=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "" +
             ",@Offset=" + (pageNo).ToString(System.Globalization.CultureInfo.InvariantCulture) + "" +
             ",@Limit=" + (pageSize).ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -269,7 +269,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + CmsValue.SysDataSP +
             " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
+            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "" +
             ",@Keywords=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "" +
             ",@ValInt1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -278,7 +278,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + CmsValue.SysDataSP +
             " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
+            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "" +
             ",@Keywords=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "" +
             ",@LastID=1,@ValInt1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -287,7 +287,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + CmsValue.SysDataSP +
             " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
+            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "" +
             ",@Keywords=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "" +
             ",@PreviousID=1,@CurrentID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -296,7 +296,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + CmsValue.SysDataSP +
             " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
+            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "" +
             ",@Keywords=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "" +
             ",@NextID=1,@CurrentID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
             + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-            + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + ", @Search=" + Utils.valNull(search)
             + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
             + ", @RowsPerPage=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
             + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-            + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + ", @Search=" + Utils.valNull(search)
             + ", @OverrideCurrentEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             + "";
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
             + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-            + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + ", @Search=" + Utils.valNull(search)
             + ", @PagingMove=2, @CurrentEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             + "";
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
             + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-            + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + ", @Search=" + Utils.valNull(search)
             + ", @PagingMove=-1, @CurrentEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             + "";
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
             + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-            + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + ", @Search=" + Utils.valNull(search)
             + ", @PagingMove=1, @CurrentEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             + "";
@@ -293,7 +293,7 @@ namespace ErpWeb.Services.Models
 
             sqlSearch += "exec " + SysDataSP
             + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-            + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID);
+            + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID));
 
             sqlSearch += this.EntryID_1.HasValue ? ", @EntryID=" + Utils.valNull(this.EntryID_1.ToString(), true) : "";
             sqlSearch += this.EntryID_2.HasValue ? ", @EntryID_1=" + Utils.valNull(this.EntryID_2.ToString(), true) : "";

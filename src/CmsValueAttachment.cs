@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ", " + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
         }
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ", " + MyCode.Utils.valNull(search)
                 + ", @Param1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ", " + MyCode.Utils.valNull(search)
                 + ", @Param2=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ", " + MyCode.Utils.valNull(search)
                 + ", @Param3=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ", " + MyCode.Utils.valNull(search)
                 + ", @Param4=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + (EntryID_1 == null ? "" : ", @EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
                 + (CmsValueFK_1 == null ? "" : ", @CmsValueFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(CmsValueFK_1.ToString(), true))

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 	public string Search()
 	{
 		return	"exec " + SysDataSP
-                    + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID)
+                    + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 					+ "," + Utils.valNull(EntryID_1?.ToString(),true)
 					+ "," + Utils.valNull(EntryID_2?.ToString(),true)
 					+ "," + Utils.valNull(CollectionTypeName_1?.Replace("'", "''"))

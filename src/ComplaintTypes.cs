@@ -105,27 +105,27 @@ public static string SysDataSP { private get; set; } = "ueComplaintTypesSysData"
 
 public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 {
-	return "exec " + SysDataSP + " 'All', " +	ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +	ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
+	return "exec " + SysDataSP + " 'All', " +	ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +	ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
 }		
 
 public static string RowFirst(int id, string search = "")
 {
-	return "exec " + SysDataSP + " 'First', " +	ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +	ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
+	return "exec " + SysDataSP + " 'First', " +	ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +	ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
 }			
 
 public static string RowLast(int id, string search = "")
 {
-	return "exec " + SysDataSP + " 'Last', " +	ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +	ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
+	return "exec " + SysDataSP + " 'Last', " +	ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +	ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
 }			
 
 public static string RowPrevious(int id, string search = "")
 {
-	return "exec " + SysDataSP + " 'Previous', " +	ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +	ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
+	return "exec " + SysDataSP + " 'Previous', " +	ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +	ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
 }			
 
 public static string RowNext(int id, string search = "")
 {
-	return "exec " + SysDataSP + " 'Next', " +	ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +	ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
+	return "exec " + SysDataSP + " 'Next', " +	ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +	ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
 }			
 
 	}	// End of ComplaintType
@@ -165,7 +165,7 @@ public string SysDataSP { private get; set; } = "ueComplaintTypesSysData";
 		
 	public string Search()
 		{
-			return @"exec " + SysDataSP + " 'Search', " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +  ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1?.ToString(), true) + ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2?.ToString(), true) + ", " + ErpWeb.Services.MyCode.Utils.valNull(ComplaintTypeName_1, false);
+			return @"exec " + SysDataSP + " 'Search', " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +  ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1?.ToString(), true) + ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2?.ToString(), true) + ", " + ErpWeb.Services.MyCode.Utils.valNull(ComplaintTypeName_1, false);
 		}
 
 	}

@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
             }
 	    public string Search()
 	    {
-		    return SysDataSP+"  @UserEntryID="+ GetSessionValue(Sessions.UserEntryID)+",@SessionID="+ GetSessionValue(Sessions.SessionID) + 
+		    return SysDataSP+"  @UserEntryID="+ GetSessionValue(Sessions.UserEntryID)+",@SessionID="+ SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) + 
 		               (EntryID_1 == null ? "" : ",@EntryID1="+valNull(EntryID_1.ToString(),true)) + 
 		               (EntryID_2 == null ? "" : ",@EntryID2="+valNull(EntryID_2.ToString(),true)) + 
 		               (ComplianceVisitFK_1 == null ? "" : ",@ComplianceVisitFK1="+valNull(ComplianceVisitFK_1.ToString(),true)) + 

@@ -21,16 +21,16 @@ namespace ErpWeb.Services.Models
         private static string _SysDataSP = "Xxx1";
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
-        { return "EXEC " + SysDataSP + " 'ALL', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture); }
+        { return "EXEC " + SysDataSP + " 'ALL', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture); }
 
         public static string RowFirst(int id, string search = "")
-        { return "EXEC " + SysDataSP + " 'FIRST', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture); }
+        { return "EXEC " + SysDataSP + " 'FIRST', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowLast(int id, string search = "")
-        { return "EXEC " + SysDataSP + " 'LAST', "  + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture); }
+        { return "EXEC " + SysDataSP + " 'LAST', "  + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowPrevious(int id, string search = "")
-        { return "EXEC " + SysDataSP + " 'PREV', "  + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture); }
+        { return "EXEC " + SysDataSP + " 'PREV', "  + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search = "")
-        { return "EXEC " + SysDataSP + " 'NEXT', "  + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture); }
+        { return "EXEC " + SysDataSP + " 'NEXT', "  + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture); }
                 
         // Properties
 
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return 
-            "EXEC " + SysDataSP + " 'SEARCH', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + 
+            "EXEC " + SysDataSP + " 'SEARCH', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
             ", " + Utils.valNull(EntryID_1?.ToString(), true) + 
             ", " + Utils.valNull(EntryID_2?.ToString(), true) + 
             ", " + Utils.valNull(ComplianceReportFK_1?.ToString(), true) + 

@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
     {
       return "exec " + SysDataSP + " '1'"
               + ",@MyUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-              + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+              + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
               + ",@Search="        + MyCode.Utils.valNull(search)
               + ",@PageNumber="    + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
               + ",@PageSize="      + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
     {
       return "exec " + SysDataSP + " '1'"
               + ",@MyUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-              + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+              + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
               + ",@Search="        + MyCode.Utils.valNull(search)
               + ",@FindPk="        + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
     {
       return "exec " + SysDataSP + " '1'"
               + ",@MyUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-              + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+              + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
               + ",@Search="        + MyCode.Utils.valNull(search)
               + ",@FindPk="        + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
     {
       return "exec " + SysDataSP + " '1'"
               + ",@MyUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-              + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+              + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
               + ",@Search="        + MyCode.Utils.valNull(search)
               + ",@FindPk="        + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
     {
       return "exec " + SysDataSP + " '1'"
               + ",@MyUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-              + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+              + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
               + ",@Search="        + MyCode.Utils.valNull(search)
               + ",@FindPk="        + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }

@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
     {
       return "exec " + SysDataSP + " '1'"
               + ",@MyUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-              + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+              + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
               +( EntryID_1.HasValue ?
                 ",@incEntryID="                                   + MyCode.Utils.valNull(EntryID_1.ToString(), isNumeric:true):"")
               +( EntryID_2.HasValue ?

@@ -119,22 +119,22 @@ namespace ErpWeb.Services.Models
         }
         #if REPEAT // built in OSSEntities.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-            return @"EXEC " + SysDataSP + @" " + Utils.GetSessionValue(Sessions.UserEntryID) + @", " + Utils.GetSessionValue(Sessions.SessionID) + @", " + Utils.valNull(search) + @", " + pageNo.ToString(CultureInfo.InvariantCulture) + @", " + pageSize.ToString(CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP + @" " + Utils.GetSessionValue(Sessions.UserEntryID) + @", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", " + Utils.valNull(search) + @", " + pageNo.ToString(CultureInfo.InvariantCulture) + @", " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in OSSEntities.cs
         public static string RowFirst(int id, string search = "") {
-            return @"EXEC " + SysDataSP + @" " + Utils.GetSessionValue(Sessions.UserEntryID) + @", " + Utils.GetSessionValue(Sessions.SessionID) + @", " + Utils.valNull(search) + @", " + "first" + @", " + id.ToString(CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP + @" " + Utils.GetSessionValue(Sessions.UserEntryID) + @", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", " + Utils.valNull(search) + @", " + "first" + @", " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "") {
-            return @"EXEC " + SysDataSP + @" " + Utils.GetSessionValue(Sessions.UserEntryID) + @", " + Utils.GetSessionValue(Sessions.SessionID) + @", " + Utils.valNull(search) + @", " + "last" + @", " + id.ToString(CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP + @" " + Utils.GetSessionValue(Sessions.UserEntryID) + @", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", " + Utils.valNull(search) + @", " + "last" + @", " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "") {
-            return @"EXEC " + SysDataSP + @" " + Utils.GetSessionValue(Sessions.UserEntryID) + @", " + Utils.GetSessionValue(Sessions.SessionID) + @", " + Utils.valNull(search) + @", " + "row_up" + @", " + id.ToString(CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP + @" " + Utils.GetSessionValue(Sessions.UserEntryID) + @", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", " + Utils.valNull(search) + @", " + "row_up" + @", " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "") {
-            return @"EXEC " + SysDataSP + @" " + Utils.GetSessionValue(Sessions.UserEntryID) + @", " + Utils.GetSessionValue(Sessions.SessionID) + @", " + Utils.valNull(search) + @", " + "row_down" + @", " + id.ToString(CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP + @" " + Utils.GetSessionValue(Sessions.UserEntryID) + @", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", " + Utils.valNull(search) + @", " + "row_down" + @", " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 

@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
 
         #if REPEAT // built in OSSEntities.cs
         public string Search() {
-            return @"EXEC " + SysDataSP + @" " + Utils.GetSessionValue(Sessions.UserEntryID) + @", " + Utils.GetSessionValue(Sessions.SessionID) + "" +
+            return @"EXEC " + SysDataSP + @" " + Utils.GetSessionValue(Sessions.UserEntryID) + @", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
                     (EntryID_1 == null ? "" : @", " + Utils.valNull(EntryID_1.ToString(), true)) +
                     (EntryID_2 == null ? "" : @", " + Utils.valNull(EntryID_2.ToString(), true)) +
                     (FirstName_1 == null ? "" : @", " + Utils.valNull(FirstName_1, false)) +

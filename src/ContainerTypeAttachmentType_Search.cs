@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         {
             string search = "";
 
-			search = "exec " + SysDataSP + " @SessionUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID);
+			search = "exec " + SysDataSP + " @SessionUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID));
 			search += (!EntryID_1.HasValue ? "" : " and tb.EntryID >= " + Utils.valNull(EntryID_1.ToString(), true));
 			search += (!EntryID_2.HasValue ? "" : " and tb.EntryID <= " + Utils.valNull(EntryID_2.ToString(), true));
 			search += (ContainerTypeAttachmentTypeName_1 == null ? "" : " and tb.ContainerTypeAttachmentTypeName like " + Utils.valNull(ContainerTypeAttachmentTypeName_1, false));

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
         {
             string search = "";
 
-			search = "exec " + SysDataSP + " @SessionUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID);
+			search = "exec " + SysDataSP + " @SessionUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID));
 			search += (!EntryID_1.HasValue ? "" : " and tb.EntryID >= " + Utils.valNull(EntryID_1.ToString(), true));
 			search += (!EntryID_2.HasValue ? "" : " and tb.EntryID <= " + Utils.valNull(EntryID_2.ToString(), true));
 			search += (!ContainerTypeFK_1.HasValue ? "" : " and tb.ContainerTypeFK >= " + Utils.valNull(ContainerTypeFK_1.ToString(), true));

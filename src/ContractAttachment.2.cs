@@ -189,7 +189,7 @@ public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 {
     return "EXEC " + sysDataSP
         + " @UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID)
-        + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+        + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
         + ", @Condition = " + Utils.valNull(search)
         + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
         + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -198,7 +198,7 @@ public static string RowFirst(int id, string search = "" )
 {
     return "EXEC " + sysDataSP
         + " @UserFK = "    + Utils.GetSessionValue(Sessions.UserEntryID)
-        + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+        + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
         + ", @Condition = " + Utils.valNull(search) 
         + ", @RowFirst = "  + id.ToString(CultureInfo.InvariantCulture);
 }
@@ -206,7 +206,7 @@ public static string RowLast(int id, string search = "" )
 {
     return "EXEC " + sysDataSP
         + " @UserFK = "    + Utils.GetSessionValue(Sessions.UserEntryID)
-        + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) 
+        + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
         + ", @Condition = "  + Utils.valNull(search)
         + ", @RowLast = "   + id.ToString(CultureInfo.InvariantCulture); 
 }
@@ -214,7 +214,7 @@ public static string RowPrevious(int id, string search = "" )
 {
     return "EXEC " + sysDataSP
         + " @UserFK = "        + Utils.GetSessionValue(Sessions.UserEntryID)
-        + ", @SessionID = "     + Utils.GetSessionValue(Sessions.SessionID) 
+        + ", @SessionID = "     + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
         + ", @Condition = "     + Utils.valNull(search) 
         + ", @RowPrevious = "   + id.ToString(CultureInfo.InvariantCulture); 
 }
@@ -222,7 +222,7 @@ public static string RowNext(int id, string search = "" )
 {
     return "EXEC " + sysDataSP
         + " @UserFK = "    + Utils.GetSessionValue(Sessions.UserEntryID)
-        + ", @SessionID = "    + Utils.GetSessionValue(Sessions.SessionID) 
+        + ", @SessionID = "    + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
         + ", @Condition = " + Utils.valNull(search) 
         + ", @RowNext = "  + id.ToString(CultureInfo.InvariantCulture); 
 }
@@ -324,7 +324,7 @@ public string SysDataSP {
 public string Search() {
     return "EXEC " + sysDataSP
         + " @UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID)
-        + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+        + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
         + (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
         + (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
         + (ContractFK_1 == null ? "" : ", @ContractFK_1 = " + Utils.valNull(ContractFK_1.ToString(), true))

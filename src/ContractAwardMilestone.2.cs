@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
         /// <returns>SQL stored proc statement</returns>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "Exec " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" + ", " + "@SQLFilter" + " = N" + MyCode.Utils.valNull(search) + ", " +  "@PageNo" + " = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + "@PageSize" + " = " + pageSize.ToString(CultureInfo.InvariantCulture) + "";
+            return "Exec " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "" + ", " + "@SQLFilter" + " = N" + MyCode.Utils.valNull(search) + ", " +  "@PageNo" + " = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + "@PageSize" + " = " + pageSize.ToString(CultureInfo.InvariantCulture) + "";
         }
 
         /// <summary>
@@ -229,7 +229,7 @@ namespace ErpWeb.Services.Models
         /// <returns>SQL stored proc statement</returns>
         public static string RowFirst(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" + ", " + "@SQLFilter" + " = N" + MyCode.Utils.valNull(search) + ", " + "@RowFirst" + " = " + id.ToString(CultureInfo.InvariantCulture) + "";
+            return "Exec " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "" + ", " + "@SQLFilter" + " = N" + MyCode.Utils.valNull(search) + ", " + "@RowFirst" + " = " + id.ToString(CultureInfo.InvariantCulture) + "";
         }
 
         /// <summary>
@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
         /// <returns>SQL stored proc statement</returns>
         public static string RowLast(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" + ", " + "@SQLFilter" + " = N" + MyCode.Utils.valNull(search) + ", " + "@RowLast" + " = " + id.ToString(CultureInfo.InvariantCulture) + "";
+            return "Exec " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "" + ", " + "@SQLFilter" + " = N" + MyCode.Utils.valNull(search) + ", " + "@RowLast" + " = " + id.ToString(CultureInfo.InvariantCulture) + "";
         }
 
         /// <summary>
@@ -247,7 +247,7 @@ namespace ErpWeb.Services.Models
         /// <returns>SQL stored proc statement</returns>
         public static string RowPrevious(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" + ", " + "@SQLFilter" + " = N" + MyCode.Utils.valNull(search) + ", " + "@RowPrevious" + " = " + id.ToString(CultureInfo.InvariantCulture) + "";
+            return "Exec " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "" + ", " + "@SQLFilter" + " = N" + MyCode.Utils.valNull(search) + ", " + "@RowPrevious" + " = " + id.ToString(CultureInfo.InvariantCulture) + "";
         }
 
         /// <summary>
@@ -256,7 +256,7 @@ namespace ErpWeb.Services.Models
         /// <returns>SQL stored proc statement</returns>
         public static string RowNext(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" + ", " + "@SQLFilter" + " = N" + MyCode.Utils.valNull(search) + ", " + "@RowNext" + " = " + id.ToString(CultureInfo.InvariantCulture) + "";
+            return "Exec " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "" + ", " + "@SQLFilter" + " = N" + MyCode.Utils.valNull(search) + ", " + "@RowNext" + " = " + id.ToString(CultureInfo.InvariantCulture) + "";
         }
     }
 

@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ContractAwardee.cs
         public string Search()
         {
-            return "Exec " + this.SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
+            return "Exec " + this.SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "" +
                     ( EntryID_1 == null ? "" : ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true))   +
                     ( EntryID_2 == null ? "" : ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true))   +
                     ( ContractAwardFK_1 == null ? "" : ", @ContractAwardFK_1 = " + MyCode.Utils.valNull(ContractAwardFK_1.ToString(), true))   +

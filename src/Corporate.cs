@@ -847,7 +847,7 @@ namespace ErpWeb.Services.Models
 
             return "EXEC " + SysDataSP +
             " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             ", @Search = " + Utils.valNull(search) + 
             ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
             ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -859,7 +859,7 @@ namespace ErpWeb.Services.Models
 
             return "EXEC " + SysDataSP +
             " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             ", @Search = " + Utils.valNull(search) + 
             ", @PageNo = 1" +
             ", @PageSize = 1"
@@ -871,7 +871,7 @@ namespace ErpWeb.Services.Models
 
             return "EXEC " + SysDataSP +
             " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             ", @Search = " + Utils.valNull(search) + 
             ", @PageNo = 1" +
             ", @PageSize = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -883,7 +883,7 @@ namespace ErpWeb.Services.Models
 
             return "EXEC " + SysDataSP +
             " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             ", @Search = " + Utils.valNull(search) + 
             ", @PageNo = 1" +
             ", @PageSize = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -895,7 +895,7 @@ namespace ErpWeb.Services.Models
 
             return "EXEC " + SysDataSP +
             " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             ", @Search = " + Utils.valNull(search) + 
             ", @PageNo = 1" +
             ", @PageSize = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)

@@ -128,7 +128,7 @@ public partial class CorporateAttachment
 		return
 		"XtbSQL(338711)"+ SysDataSP +
 		 @", @WinUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-		 @", @WinSessionID = "   + Utils.GetSessionValue(Sessions.SessionID) +
+		 @", @WinSessionID = "   + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 		 @", @search = "       + Utils.valNull(search) +
 		 @", @pageNo = "       + pageNo.ToString(CultureInfo.InvariantCulture) +
 		 @", @pageSize = "     + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -139,7 +139,7 @@ public partial class CorporateAttachment
 		return
 		"XtbSQL(338711)"+ SysDataSP +
 		 @", @WinUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-		 @", @WinSessionID = "   + Utils.GetSessionValue(Sessions.SessionID) +
+		 @", @WinSessionID = "   + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 		 @", @search = "       + Utils.valNull(search) +
 		 @", @FirstId = "      + id.ToString(CultureInfo.InvariantCulture);
 	}
@@ -149,7 +149,7 @@ public partial class CorporateAttachment
 		return
 		"XtbSQL(338711)"+ SysDataSP +
 		 @", @WinUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-		 @", @WinSessionID = "   + Utils.GetSessionValue(Sessions.SessionID) +
+		 @", @WinSessionID = "   + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 		 @", @search = "       + Utils.valNull(search) +
 		 @", @LastId = "       + id.ToString(CultureInfo.InvariantCulture);
 	}
@@ -159,7 +159,7 @@ public partial class CorporateAttachment
 		return
 		"XtbSQL(338711)"+ SysDataSP +
 		 @", @WinUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-		 @", @WinSessionID = "   + Utils.GetSessionValue(Sessions.SessionID) +
+		 @", @WinSessionID = "   + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 		 @", @search = "       + Utils.valNull(search) +
 		 @", @currentId = "    + id.ToString(CultureInfo.InvariantCulture);
 	}
@@ -169,7 +169,7 @@ public partial class CorporateAttachment
 		return
 		"XtbSQL(338711)"+ SysDataSP +
 		 @", @WinUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-		 @", @WinSessionID = "   + Utils.GetSessionValue(Sessions.SessionID) +
+		 @", @WinSessionID = "   + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 		 @", @search = "       + Utils.valNull(search) +
 		 @", @NextId = "    + id.ToString(CultureInfo.InvariantCulture);
 	}

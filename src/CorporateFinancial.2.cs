@@ -120,35 +120,35 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in CorporateFinancial.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + MyCode.Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + MyCode.Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in CorporateFinancial.cs
 		public static string RowFirst(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + MyCode.Utils.valNull(search) + ", @FirstFromRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + MyCode.Utils.valNull(search) + ", @FirstFromRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in CorporateFinancial.cs
 		public static string RowLast(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + MyCode.Utils.valNull(search) + ", @LastToRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + MyCode.Utils.valNull(search) + ", @LastToRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in CorporateFinancial.cs
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + MyCode.Utils.valNull(search) + ", @PreviousBeforeRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + MyCode.Utils.valNull(search) + ", @PreviousBeforeRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in CorporateFinancial.cs
 		public static string RowNext(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + MyCode.Utils.valNull(search) + ", @NextAfterRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + MyCode.Utils.valNull(search) + ", @NextAfterRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 	}
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in CorporateFinancial_Search.cs
 		public string Search()
 		{
-			return "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (!CorporateFK_1.HasValue ? "" : ", @CorporateFK_1 = " + MyCode.Utils.valNull(CorporateFK_1.ToString(), true)) + (!CorporateFK_2.HasValue ? "" : ", @CorporateFK_2 = " + MyCode.Utils.valNull(CorporateFK_2.ToString(), true)) + (!ReportDateAsAt_1.HasValue ? "" : ", @ReportDateAsAt_1 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ReportDateAsAt_1))) + (!ReportDateAsAt_2.HasValue ? "" : ", @ReportDateAsAt_2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ReportDateAsAt_2))) + (!PeriodCoveredInMonths_1.HasValue ? "" : ", @PeriodCoveredInMonths_1 = " + MyCode.Utils.valNull(PeriodCoveredInMonths_1.ToString(), true)) + (!PeriodCoveredInMonths_2.HasValue ? "" : ", @PeriodCoveredInMonths_2 = " + MyCode.Utils.valNull(PeriodCoveredInMonths_2.ToString(), true)) + (!StaffStrength_1.HasValue ? "" : ", @StaffStrength_1 = " + MyCode.Utils.valNull(StaffStrength_1.ToString(), true)) + (!StaffStrength_2.HasValue ? "" : ", @StaffStrength_2 = " + MyCode.Utils.valNull(StaffStrength_2.ToString(), true));
+			return "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (!CorporateFK_1.HasValue ? "" : ", @CorporateFK_1 = " + MyCode.Utils.valNull(CorporateFK_1.ToString(), true)) + (!CorporateFK_2.HasValue ? "" : ", @CorporateFK_2 = " + MyCode.Utils.valNull(CorporateFK_2.ToString(), true)) + (!ReportDateAsAt_1.HasValue ? "" : ", @ReportDateAsAt_1 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ReportDateAsAt_1))) + (!ReportDateAsAt_2.HasValue ? "" : ", @ReportDateAsAt_2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ReportDateAsAt_2))) + (!PeriodCoveredInMonths_1.HasValue ? "" : ", @PeriodCoveredInMonths_1 = " + MyCode.Utils.valNull(PeriodCoveredInMonths_1.ToString(), true)) + (!PeriodCoveredInMonths_2.HasValue ? "" : ", @PeriodCoveredInMonths_2 = " + MyCode.Utils.valNull(PeriodCoveredInMonths_2.ToString(), true)) + (!StaffStrength_1.HasValue ? "" : ", @StaffStrength_1 = " + MyCode.Utils.valNull(StaffStrength_1.ToString(), true)) + (!StaffStrength_2.HasValue ? "" : ", @StaffStrength_2 = " + MyCode.Utils.valNull(StaffStrength_2.ToString(), true));
 		}
 		#endif
 	}

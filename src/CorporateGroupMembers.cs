@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                     + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                    + " ,@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                    + " ,@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                     + " ,@ParamList =" + MyCode.Utils.valNull(search)
                     + " ,@OFFSET=" + pageNo.ToString(CultureInfo.InvariantCulture) + " ,@PAGESIZE=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                     + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                    + " ,@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                    + " ,@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                     + " ,@ParamList =" + MyCode.Utils.valNull(search)
                     + " ,@FIRSTid=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                     + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                    + " ,@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                    + " ,@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                     + " ,@ParamList =" + MyCode.Utils.valNull(search)
                     + " ,@LASTid=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                     + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                    + " ,@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                    + " ,@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                     + " ,@ParamList =" + MyCode.Utils.valNull(search)
                     + " ,@PREVIOUSid=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                     + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                    + " ,@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                    + " ,@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                     + " ,@ParamList =" + MyCode.Utils.valNull(search)
                     + " ,@NEXTid=" + id.ToString(CultureInfo.InvariantCulture);
         }

@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " "
                     + "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ","
-                    + "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ","
+                    + "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","
                     + "@search = " + Utils.valNull(search) + ","
                     + "@pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ","
                     + "@pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " "
                     + "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ","
-                    + "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ","
+                    + "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","
                     + "@search = " + Utils.valNull(search) + ","
                     + "@firstID = " + id.ToString(CultureInfo.InvariantCulture);
                                                     
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " "
                     + "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ","
-                    + "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ","
+                    + "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","
                     + "@search = " + Utils.valNull(search) + ","
                     + "@lastID = " + id.ToString(CultureInfo.InvariantCulture);
                                                     
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " "
                     + "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ","
-                    + "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ","
+                    + "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","
                     + "@search = " + Utils.valNull(search) + ","
                     + "@currentID = " + id.ToString(CultureInfo.InvariantCulture);
                                                         
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " "
                     + "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ","
-                    + "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ","
+                    + "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","
                     + "@search = " + Utils.valNull(search) + ","
                     + "@nextID = " + id.ToString(CultureInfo.InvariantCulture);
                                                         
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " "
                     + "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ","
-                    + "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                    + "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ( EntryID_1 == null ? "" : ",@EntryID_1 = " + Utils.valNull(this.EntryID_1.ToString(), true) )
                     + ( EntryID_2 == null ? "" : ",@EntryID_2 = " + Utils.valNull(this.EntryID_2.ToString(), true) )
                     + ( CorporateGroupMembersFK_1 == null ? "" : ",@CorporateGroupMembersFK_1 = " + Utils.valNull(this.CorporateGroupMembersFK_1.ToString(), true) )

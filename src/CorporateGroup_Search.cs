@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
             //adds "@UserEntryID" and "@SessionID" and the filter values
             //the parameters of the stored procedures
             result += " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID);
-            result += " ,@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID);
+            result += " ,@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID));
             result += (EntryID_1.HasValue) ? " ,@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(),true) : "";
             result += (EntryID_2.HasValue) ? " ,@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(),true) : "";
             result += (ParentFK_1.HasValue) ? " ,@ParentFK_1=" + MyCode.Utils.valNull(ParentFK_1.ToString(),true) : "";

@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "SELECT * FROM " + SysDataSP
 				+ "dbo._CorporateIdentification_Page(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-				+ "," + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+				+ "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
 				+ "," + MyCode.Utils.valNull(search) + ",'--withRowCount,--orderby:EntryID DESC" 
 				+ "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) 
 				+ "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "')";
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "SELECT * FROM " + SysDataSP
 				+ "dbo._CorporateIdentification_Page(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-				+ "," + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+				+ "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
 				+ "," + MyCode.Utils.valNull(search) 
 				+ ",first=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 		}
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "SELECT * FROM " + SysDataSP
 				+ "dbo._CorporateIdentification_Page(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-				+ "," + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+				+ "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
 				+ "," + MyCode.Utils.valNull(search) 
 				+ ",last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 		}
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "SELECT * FROM " + SysDataSP
 				+ "dbo._CorporateIdentification_Page(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-				+ "," + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+				+ "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
 				+ "," + MyCode.Utils.valNull(search) 
 				+ ",previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 		}
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "SELECT * FROM " + SysDataSP
 				+ "dbo._CorporateIdentification_Page(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-				+ "," + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+				+ "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
 				+ "," + MyCode.Utils.valNull(search) 
 				+ ",next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 		}
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "SELECT * FROM " + SysDataSP
 				+ "dbo._CorporateIdentification_Page(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-				+ "," + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+				+ "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
 				+ "" + (!EntryID_1.HasValue ? "" : ",EntryID>=" + MyCode.Utils.valNull(EntryID_1.ToString(), true))
 				+ "" + (!EntryID_2.HasValue ? "" : ",EntryID<=" + MyCode.Utils.valNull(EntryID_2.ToString(), true))
 				+ "" + (!CorporateFK_1.HasValue ? "" : ",CorporateFK>=" + MyCode.Utils.valNull(CorporateFK_1.ToString(), true))

@@ -92,27 +92,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $@"EXEC {SysDataSP} @paramaction=1, @EmailAddress={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @search={ErpWeb.Services.MyCode.Utils.valNull(search)}, @pageNo={pageNo.ToString(CultureInfo.InvariantCulture)}, @pageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
+            return $@"EXEC {SysDataSP} @paramaction=1, @EmailAddress={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @search={ErpWeb.Services.MyCode.Utils.valNull(search)}, @pageNo={pageNo.ToString(CultureInfo.InvariantCulture)}, @pageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return $@"EXEC {SysDataSP} @paramaction=1, @EmailAddress={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @search={ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowFirst={id.ToString(CultureInfo.InvariantCulture)}";
+            return $@"EXEC {SysDataSP} @paramaction=1, @EmailAddress={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @search={ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowFirst={id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return $@"EXEC {SysDataSP} @paramaction=1, @EmailAddress={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @search={ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowLast={id.ToString(CultureInfo.InvariantCulture)}";
+            return $@"EXEC {SysDataSP} @paramaction=1, @EmailAddress={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @search={ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowLast={id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return $@"EXEC {SysDataSP} @paramaction=1, @EmailAddress={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @search={ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowPrevious={id.ToString(CultureInfo.InvariantCulture)}";
+            return $@"EXEC {SysDataSP} @paramaction=1, @EmailAddress={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @search={ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowPrevious={id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return $@"EXEC {SysDataSP} @paramaction=1, @EmailAddress={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @search={ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowNext={id.ToString(CultureInfo.InvariantCulture)}";
+            return $@"EXEC {SysDataSP} @paramaction=1, @EmailAddress={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @search={ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowNext={id.ToString(CultureInfo.InvariantCulture)}";
         }
         public string Address1 { get; set; }
         public string Address2 { get; set; }

@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP +
                    " @ULogEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                   ",@SEID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                   ",@SEID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 					(EntryID_1.HasValue ? (",@EntryID = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) : "") +
 				          (!EntryID_2.HasValue ? "" : (",@EntryIDTo = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)))+
 					(!CorporateFK_1.HasValue ? "" : (",@CorporateFK = " + ErpWeb.Services.MyCode.Utils.valNull(CorporateFK_1.ToString(), true)))+

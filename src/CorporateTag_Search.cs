@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec dbo." + SysDataSP + " @Action='Search'" +
                     ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                    ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                    ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                     (EntryID_1 == null ? "" : (",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))) +
  			        (EntryID_2 == null ? "" : (",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))) +
                     (CorporateFK_1 == null ? "" : (",@CorporateFK_1=" + Utils.valNull(CorporateFK_1.ToString(), true))) +
@@ -275,7 +275,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) =>
                   "exec dbo." + SysDataSP + " @Action='selectCorporateTag'" +
                   ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                  ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                  ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                   ",@Search=" + Utils.valNull(search) +
                   ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
                   ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -283,28 +283,28 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "") =>
             "exec dbo." + SysDataSP + " @Action='selectCorporateTagFirst'" +
               ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-              ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+              ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
               ",@Search=" + Utils.valNull(search) +
               ",@ID=" + id.ToString(CultureInfo.InvariantCulture);
 
         public static string RowLast(int id, string search = "") =>
             "exec dbo." + SysDataSP + " @Action='selectCorporateTagLast'" +
               ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-              ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+              ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
               ",@Search=" + Utils.valNull(search) +
               ",@ID=" + id.ToString(CultureInfo.InvariantCulture);
 
         public static string RowPrevious(int id, string search = "") =>
              "exec dbo." + SysDataSP + " @Action='selectCorporateTagPrevious'" +
               ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-              ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+              ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
               ",@Search=" + Utils.valNull(search) +
               ",@ID=" + id.ToString(CultureInfo.InvariantCulture);
 
         public static string RowNext(int id, string search = "") =>
                "exec dbo." + SysDataSP + " @Action='selectCorporateTagNext'" +
               ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-              ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+              ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
               ",@Search=" + Utils.valNull(search) +
               ",@ID=" + id.ToString(CultureInfo.InvariantCulture);
 

@@ -66,7 +66,7 @@ public partial class Corporate_Search
 		@"execute dbo.spcSearchCorporate" +
 		SysDataSP +
 		", @WinUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-		", @WinSessionID = "   + Utils.GetSessionValue(Sessions.SessionID) + "" +
+		", @WinSessionID = "   + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
 		(EntryID_1           == null ? "" :", @EntryID_1 = "             +Utils.valNull(EntryID_1.ToString(),true)) +
 		(EntryID_2           == null ? "" :", @EntryID_2 = "             +Utils.valNull(EntryID_2.ToString(),true)) +
 		(CorporateFullName_1 == null ? "" :", @CorporateFullName_1 = "   +Utils.valNull(CorporateFullName_1,false)) +

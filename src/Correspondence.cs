@@ -214,35 +214,35 @@ namespace ErpWeb.Services.Models
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "SELECT * FROM dbo." + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," +
+			return "SELECT * FROM dbo." + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," +
 			Utils.valNull(search) + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")"
 			;
 		}
 
 		public static string RowFirst(int id, string search = "")
 		{
-			return "SELECT * FROM dbo." + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," +
+			return "SELECT * FROM dbo." + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," +
 			Utils.valNull(search) + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")"
 			;
 		}
 
 		public static string RowLast(int id, string search = "")
 		{
-			return "SELECT * FROM dbo." + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," +
+			return "SELECT * FROM dbo." + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," +
 			Utils.valNull(search) + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")"
 			;
 		}
 
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "SELECT * FROM dbo." + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," +
+			return "SELECT * FROM dbo." + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," +
 			Utils.valNull(search) + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")"
 			;
 		}
 
 		public static string RowNext(int id, string search = "")
 		{
-			return "SELECT * FROM dbo." + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," +
+			return "SELECT * FROM dbo." + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," +
 			Utils.valNull(search) + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")"
 			;
 		}

@@ -116,23 +116,23 @@ namespace ErpWeb.Services.Models
 		public static string SysDataSP { private get { return _SysDataSP == null ? null : _SysDataSP.Replace("]", "]]"); } set {_SysDataSP = value;} }
 		public static string ALL(string search="", int pageNo=1, int pageSize=25)
 		{
-		  return "execute [" + SysDataSP + "].[Correspondence_Attachment_SA] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		  return "execute [" + SysDataSP + "].[Correspondence_Attachment_SA] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowFirst(int id, string search="")
 		{
-		  return "execute [" + SysDataSP + "].[Correspondence_Attachment_SA] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", Confirm_Row_First, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		  return "execute [" + SysDataSP + "].[Correspondence_Attachment_SA] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", Confirm_Row_First, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search="")
 		{
-		  return "execute [" + SysDataSP + "].[Correspondence_Attachment_SA] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", Confirm_Row_Last, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		  return "execute [" + SysDataSP + "].[Correspondence_Attachment_SA] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", Confirm_Row_Last, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search="")
 		{
-		  return "execute [" + SysDataSP + "].[Correspondence_Attachment_SA] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", Confirm_Row_Previous, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		  return "execute [" + SysDataSP + "].[Correspondence_Attachment_SA] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", Confirm_Row_Previous, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search="")
 		{
-		  return "execute [" + SysDataSP + "].[Correspondence_Attachment_SA] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", Confirm_Row_Next, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		  return "execute [" + SysDataSP + "].[Correspondence_Attachment_SA] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", Confirm_Row_Next, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public string _ModelName { get { return "CorrespondenceAttachment"; } }
 		public string _TableName { get { return "[dbo].[tbCorrespondenceAttachment]"; } }
@@ -243,7 +243,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 		  return "execute [" + SysDataSP + "].[Correspondence_Attachment_SA] " 
-				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
 				+ (EntryID_1 == null ? "" : ",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
 				+ (EntryID_2 == null ? "" : ",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
 				+ (CorrespondenceFK_1 == null ? "" : ",@CorrespondenceFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(CorrespondenceFK_1.ToString(), true))

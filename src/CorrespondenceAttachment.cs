@@ -85,31 +85,31 @@ namespace ErpWeb.Services.Models
 
         #if REPEAT // built in CorrespondenceAttachment.2.cs
         public static string ALL(string search="", int pageNo=1, int pageSize=25)
-        {return SysDataSP+"[sys_DataSP_List]"+" @UserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.GetSessionValue(Sessions.SessionID)+",@Search="+Utils.valNull(search)+",@PageNo="+pageNo.ToString(CultureInfo.InvariantCulture)+",@PageSize="+pageSize.ToString(CultureInfo.InvariantCulture);
+        {return SysDataSP+"[sys_DataSP_List]"+" @UserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+",@Search="+Utils.valNull(search)+",@PageNo="+pageNo.ToString(CultureInfo.InvariantCulture)+",@PageSize="+pageSize.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in CorrespondenceAttachment.2.cs
         public static string RowFirst(int id, string search="")
-        {return SysDataSP+"[sys_DataSP_List]"+" @UserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.GetSessionValue(Sessions.SessionID)+",@Search="+Utils.valNull(search)+",@RowFirst="+id.ToString(CultureInfo.InvariantCulture);
+        {return SysDataSP+"[sys_DataSP_List]"+" @UserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+",@Search="+Utils.valNull(search)+",@RowFirst="+id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in CorrespondenceAttachment.2.cs
         public static string RowLast(int id, string search="")
-        {return SysDataSP+"[sys_DataSP_List]"+" @UserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.GetSessionValue(Sessions.SessionID)+",@Search="+Utils.valNull(search)+",@RowLast="+id.ToString(CultureInfo.InvariantCulture);
+        {return SysDataSP+"[sys_DataSP_List]"+" @UserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+",@Search="+Utils.valNull(search)+",@RowLast="+id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in CorrespondenceAttachment.2.cs
         public static string RowPrevious(int id, string search="")
-        {return SysDataSP+"[sys_DataSP_List]"+" @UserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.GetSessionValue(Sessions.SessionID)+",@Search="+Utils.valNull(search)+",@RowPrevious="+id.ToString(CultureInfo.InvariantCulture);
+        {return SysDataSP+"[sys_DataSP_List]"+" @UserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+",@Search="+Utils.valNull(search)+",@RowPrevious="+id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in CorrespondenceAttachment.2.cs
         public static string RowNext(int id, string search="")
-        {return SysDataSP+"[sys_DataSP_List]"+" @UserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.GetSessionValue(Sessions.SessionID)+",@Search="+Utils.valNull(search)+",@RowNext="+id.ToString(CultureInfo.InvariantCulture);
+        {return SysDataSP+"[sys_DataSP_List]"+" @UserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+",@Search="+Utils.valNull(search)+",@RowNext="+id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 
         #if REPEAT // built in CorrespondenceAttachment.2.cs
         public  string Search()
-        {return SysDataSP+"[sys_DataSP_List]"+" @UserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.GetSessionValue(Sessions.SessionID)+(!EntryID_1.HasValue? "":","+_ModelName+".EntryID_1="+Utils.valNull(EntryID_1.ToString(),true))+(!EntryID_2.HasValue? "":","+_ModelName+".EntryID_2="+Utils.valNull(EntryID_2.ToString(),true))+(!CorrespondenceFK_1.HasValue? "":","+_ModelName+".CorrespondenceFK_1="+Utils.valNull(CorrespondenceFK_1.ToString(),true))+(!CorrespondenceFK_2.HasValue? "":","+_ModelName+".CorrespondenceFK_2="+Utils.valNull(CorrespondenceFK_2.ToString(),true))+(Filename_1 == null? "":","+_ModelName+".Filename_1="+Utils.valNull(Filename_1))+(!FileSize_1.HasValue? "":","+_ModelName+".FileSize_1="+Utils.valNull(FileSize_1.ToString(),true))+(!FileSize_2.HasValue? "":","+_ModelName+".FileSize_2="+Utils.valNull(FileSize_2.ToString(),true))+(MimeType_1 == null? "":","+_ModelName+".MimeType_1="+Utils.valNull(MimeType_1))+(Notes_1 == null? "":","+_ModelName+".Notes_1="+Utils.valNull(Notes_1))+(!AttachmentType_1.HasValue? "":","+_ModelName+".AttachmentType_1="+Utils.valNull(AttachmentType_1.ToString(),true))+(!AttachmentType_2.HasValue? "":","+_ModelName+".AttachmentType_2="+Utils.valNull(AttachmentType_2.ToString(),true));
+        {return SysDataSP+"[sys_DataSP_List]"+" @UserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+(!EntryID_1.HasValue? "":","+_ModelName+".EntryID_1="+Utils.valNull(EntryID_1.ToString(),true))+(!EntryID_2.HasValue? "":","+_ModelName+".EntryID_2="+Utils.valNull(EntryID_2.ToString(),true))+(!CorrespondenceFK_1.HasValue? "":","+_ModelName+".CorrespondenceFK_1="+Utils.valNull(CorrespondenceFK_1.ToString(),true))+(!CorrespondenceFK_2.HasValue? "":","+_ModelName+".CorrespondenceFK_2="+Utils.valNull(CorrespondenceFK_2.ToString(),true))+(Filename_1 == null? "":","+_ModelName+".Filename_1="+Utils.valNull(Filename_1))+(!FileSize_1.HasValue? "":","+_ModelName+".FileSize_1="+Utils.valNull(FileSize_1.ToString(),true))+(!FileSize_2.HasValue? "":","+_ModelName+".FileSize_2="+Utils.valNull(FileSize_2.ToString(),true))+(MimeType_1 == null? "":","+_ModelName+".MimeType_1="+Utils.valNull(MimeType_1))+(Notes_1 == null? "":","+_ModelName+".Notes_1="+Utils.valNull(Notes_1))+(!AttachmentType_1.HasValue? "":","+_ModelName+".AttachmentType_1="+Utils.valNull(AttachmentType_1.ToString(),true))+(!AttachmentType_2.HasValue? "":","+_ModelName+".AttachmentType_2="+Utils.valNull(AttachmentType_2.ToString(),true));
         }
         #endif
 

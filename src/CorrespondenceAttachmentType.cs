@@ -58,23 +58,23 @@ namespace ErpWeb.Services.Models
         #region Lists
 
         public static string ALL(string search="", int pageNo=1, int pageSize=25)
-        {return SysDataSP+"[sys_DataSP_List]"+" @UserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.GetSessionValue(Sessions.SessionID)+",@Search="+Utils.valNull(search)+",@PageNo="+pageNo.ToString(CultureInfo.InvariantCulture)+",@PageSize="+pageSize.ToString(CultureInfo.InvariantCulture);
+        {return SysDataSP+"[sys_DataSP_List]"+" @UserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+",@Search="+Utils.valNull(search)+",@PageNo="+pageNo.ToString(CultureInfo.InvariantCulture)+",@PageSize="+pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search="")
-        {return SysDataSP+"[sys_DataSP_List]"+" @UserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.GetSessionValue(Sessions.SessionID)+",@Search="+Utils.valNull(search)+",@RowFirst="+id.ToString(CultureInfo.InvariantCulture);
+        {return SysDataSP+"[sys_DataSP_List]"+" @UserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+",@Search="+Utils.valNull(search)+",@RowFirst="+id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search="")
-        {return SysDataSP+"[sys_DataSP_List]"+" @UserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.GetSessionValue(Sessions.SessionID)+",@Search="+Utils.valNull(search)+",@RowLast="+id.ToString(CultureInfo.InvariantCulture);
+        {return SysDataSP+"[sys_DataSP_List]"+" @UserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+",@Search="+Utils.valNull(search)+",@RowLast="+id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search="")
-        {return SysDataSP+"[sys_DataSP_List]"+" @UserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.GetSessionValue(Sessions.SessionID)+",@Search="+Utils.valNull(search)+",@RowPrevious="+id.ToString(CultureInfo.InvariantCulture);
+        {return SysDataSP+"[sys_DataSP_List]"+" @UserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+",@Search="+Utils.valNull(search)+",@RowPrevious="+id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search="")
-        {return SysDataSP+"[sys_DataSP_List]"+" @UserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.GetSessionValue(Sessions.SessionID)+",@Search="+Utils.valNull(search)+",@RowNext="+id.ToString(CultureInfo.InvariantCulture);
+        {return SysDataSP+"[sys_DataSP_List]"+" @UserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+",@Search="+Utils.valNull(search)+",@RowNext="+id.ToString(CultureInfo.InvariantCulture);
         }
 
         #endregion
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
         public  CorrespondenceAttachmentType_Search(){}
 
         public  string Search()
-        {return SysDataSP+"[sys_DataSP_List]"+" @UserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.GetSessionValue(Sessions.SessionID)+(!EntryID_1.HasValue? "":","+_ModelName+".EntryID_1="+Utils.valNull(EntryID_1.ToString(),true))+(!EntryID_2.HasValue? "":","+_ModelName+".EntryID_2="+Utils.valNull(EntryID_2.ToString(),true))+(CorrespondenceAttachmentTypeName_1 == null? "":","+_ModelName+".CorrespondenceAttachmentTypeName_1="+Utils.valNull(CorrespondenceAttachmentTypeName_1))+(!IsRequired_1.HasValue? "":","+_ModelName+".IsRequired_1="+Utils.valNull(IsRequired_1.ToString(),true));
+        {return SysDataSP+"[sys_DataSP_List]"+" @UserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+(!EntryID_1.HasValue? "":","+_ModelName+".EntryID_1="+Utils.valNull(EntryID_1.ToString(),true))+(!EntryID_2.HasValue? "":","+_ModelName+".EntryID_2="+Utils.valNull(EntryID_2.ToString(),true))+(CorrespondenceAttachmentTypeName_1 == null? "":","+_ModelName+".CorrespondenceAttachmentTypeName_1="+Utils.valNull(CorrespondenceAttachmentTypeName_1))+(!IsRequired_1.HasValue? "":","+_ModelName+".IsRequired_1="+Utils.valNull(IsRequired_1.ToString(),true));
         }
 
         public string CorrespondenceAttachmentTypeName_1 { get; set; }

@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
         {
             return
                 "EXEC [" + SysDataSP + "] " +
-                MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@SearchString=" + MyCode.Utils.valNull(search) + ", " +
                 "@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", " +
                 "@Pagesize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
         {
             return
                 "EXEC [" + SysDataSP + "] " +
-                MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@SearchString=" + MyCode.Utils.valNull(search) + ", " +
                 "@StartId=" + id.ToString(CultureInfo.InvariantCulture);
         } // RowFirst
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
         {
             return
                 "EXEC [" + SysDataSP + "] " +
-                MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@SearchString=" + MyCode.Utils.valNull(search) + ", " +
                 "@EndId=" + id.ToString(CultureInfo.InvariantCulture);
         } // RowLast
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
         {
             return
                 "EXEC [" + SysDataSP + "] " +
-                MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@SearchString=" + MyCode.Utils.valNull(search) + ", " +
                 "@EndId=" + id.ToString(CultureInfo.InvariantCulture);
         } // RowPrevious
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         {
             return
                 "EXEC [" + SysDataSP + "] " +
-                MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@SearchString=" + MyCode.Utils.valNull(search) + ", " +
                 "@StartId=" + id.ToString(CultureInfo.InvariantCulture);
         } // RowNext
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
         {
             return
                 "EXEC [" + SysDataSP + "] " +
-                MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                 (EntryID_1 == null ? "" : ", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
                 (CorrespondenceFK_1 == null ? "" : ", @CorrespondenceFK_1=" + MyCode.Utils.valNull(CorrespondenceFK_1.ToString(), true)) +

@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
         {
             return
                 "EXEC [" + SysDataSP + "] " +
-                MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@SearchString=" + MyCode.Utils.valNull(search) + ", " +
                 "@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", " +
                 "@Pagesize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
         {
             return
                 "EXEC [" + SysDataSP + "] " +
-                MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@SearchString=" + MyCode.Utils.valNull(search) + ", " +
                 "@StartId=" + id.ToString(CultureInfo.InvariantCulture);
         } // RowFirst
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         {
             return
                 "EXEC [" + SysDataSP + "] " +
-                MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@SearchString=" + MyCode.Utils.valNull(search) + ", " +
                 "@EndId=" + id.ToString(CultureInfo.InvariantCulture);
         } // RowLast
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
         {
             return
                 "EXEC [" + SysDataSP + "] " +
-                MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@SearchString=" + MyCode.Utils.valNull(search) + ", " +
                 "@EndId=" + id.ToString(CultureInfo.InvariantCulture);
         } // RowPrevious
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         {
             return
                 "EXEC [" + SysDataSP + "] " +
-                MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@SearchString=" + MyCode.Utils.valNull(search) + ", " +
                 "@StartId=" + id.ToString(CultureInfo.InvariantCulture);
         } // RowNext
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
         {
             return
                 "EXEC [" + SysDataSP + "] " +
-                MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                 (EntryID_1 == null ? "" : ", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
                 (CorrespondenceModeName_1 == null ? "" : ", @CorrespondenceModeName_1=" + MyCode.Utils.valNull(CorrespondenceModeName_1, false)) +

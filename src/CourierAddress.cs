@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
                     + "( "
                     + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)   //-- 0
                     + ","
-                    + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)     //-- 0
+                    + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))     //-- 0
                     + ","
                     + "" + ErpWeb.Services.MyCode.Utils.valNull(search) + ""        //-- search
                     + ","
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
               + "( "
                     + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)   //-- 0
                     + ","
-                    + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)     //-- 0
+                    + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))     //-- 0
                     + ","
                     + "" + ErpWeb.Services.MyCode.Utils.valNull(search) + ""        //-- search
               + "," + "1" //-- @RowStatus
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
                    + "( "
                     + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)   //-- 0
                     + ","
-                    + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)     //-- 0
+                    + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))     //-- 0
                     + ","
                     + "" + ErpWeb.Services.MyCode.Utils.valNull(search) + ""        //-- search
                    + "," + "2" //-- @RowStatus
@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
                    + "( "
                     + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)   //-- 0
                     + ","
-                    + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)     //-- 0
+                    + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))     //-- 0
                     + ","
                     + "" + ErpWeb.Services.MyCode.Utils.valNull(search) + ""        //-- search
                    + "," + "3" //-- @RowStatus
@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
             + "( "
                     + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)   //-- 0
                     + ","
-                    + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)     //-- 0
+                    + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))     //-- 0
                     + ","
                     + "" + ErpWeb.Services.MyCode.Utils.valNull(search) + ""        //-- search
             + "," + "4" //-- @RowStatus
@@ -302,7 +302,7 @@ namespace ErpWeb.Services.Models
                     + "( "
                     + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)   //-- 0
                     + ","
-                    + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)     //-- 0
+                    + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))     //-- 0
                     + "," + Utils.valNull(this.EntryID_1?.ToString(), isNumeric: true)
                     + "," + Utils.valNull(this.EntryID_2?.ToString(), isNumeric: true)
                     + "," + Utils.valNull(this.CourierStreetFK_1?.ToString(), isNumeric: true)

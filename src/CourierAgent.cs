@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
         {
             return _SysDataSP + @"X " +
             @"@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-            @"@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "," +
+            @"@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," +
             @"@Search=" + Utils.valNull(search) + "," +
             @"@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "," +
             @"@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
         {
             return _SysDataSP + @"X " +
             @"@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-            @"@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "," +
+            @"@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," +
             @"@Search=" + Utils.valNull(search) + "," +
             @"@EntryIDFirst=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
         {
             return _SysDataSP + @"X " +
             @"@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-            @"@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "," +
+            @"@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," +
             @"@Search=" + Utils.valNull(search) + "," +
             @"@EntryIDLast=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
         {
             return _SysDataSP + @"X " +
             @"@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-            @"@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "," +
+            @"@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," +
             @"@Search=" + Utils.valNull(search) + "," +
             @"@EntryIDPrevious=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
         {
             return _SysDataSP + @"X " +
             @"@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-            @"@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "," +
+            @"@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," +
             @"@Search=" + Utils.valNull(search) + "," +
             @"@EntryIDNext=" + id.ToString(CultureInfo.InvariantCulture);
         }

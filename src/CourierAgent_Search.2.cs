@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             // by name, the order of the added pairs does not matter to the call. Dates go through
             // ToDateString first and are passed to valNull without the extra true argument that
             // the numeric fields use.
-            string SearchBy = SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            string SearchBy = SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                     + (!EntryID_1.HasValue ? "" : ", @EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
                     + (!EntryID_2.HasValue ? "" : ", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
                     + (!NoncorporateFK_1.HasValue ? "" : ", @NoncorporateFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(NoncorporateFK_1.ToString(), true))

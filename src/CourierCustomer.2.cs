@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return $"exec {SysDataSP} " +
-                   $@"@UserFK = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID)}, @Search = {Utils.valNull(search)}, 
+                   $@"@UserFK = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @Search = {Utils.valNull(search)}, 
                   @pageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @pageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}  ";
 
         }
@@ -28,28 +28,28 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return $"exec {SysDataSP} " +
-                   $@"@UserFK = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID)}, @Search = {Utils.valNull(search)}, 
+                   $@"@UserFK = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @Search = {Utils.valNull(search)}, 
                    @entryID = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)} ";
         }
 
         public static string RowLast(int id, string search = "")
         {
             return $"exec {SysDataSP} " +
-                  $@"@UserFK = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID)}, @Search = {Utils.valNull(search)}, 
+                  $@"@UserFK = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @Search = {Utils.valNull(search)}, 
                   @idLast = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)} ";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
             return $"exec {SysDataSP} " +
-                  $@"@UserFK = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID)}, @Search = {Utils.valNull(search)}, 
+                  $@"@UserFK = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @Search = {Utils.valNull(search)}, 
                     @idPrevious = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)} ";
         }
 
         public static string RowNext(int id, string search = "")
         {
             return $"exec {SysDataSP} " +
-                  $@"@UserFK = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID)}, @Search = {Utils.valNull(search)}, 
+                  $@"@UserFK = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @Search = {Utils.valNull(search)}, 
                   @idNext = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)} ";
         }
 

@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)  
         { 
             return "EXEC " + SysDataSP + " @SessionUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) 
-                                                 + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) 
+                                                 + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
                                                  + ", @Search  = " + Utils.valNull(search)
                                                  + ", @PageNo  = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                                                  + ", @PageSize  = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")  
         { 
             return "EXEC " + SysDataSP + " @SessionUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) 
-                                                 + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) 
+                                                 + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
                                                  + ", @Search  = " + Utils.valNull(search)
                                                  + ", @RowFirstOfID  = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                                                 ; 
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")  
         { 
             return "EXEC " + SysDataSP + " @SessionUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) 
-                                                 + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) 
+                                                 + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
                                                  + ", @Search  = " + Utils.valNull(search)
                                                  + ", @RowLastOfID  = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                                                 ; 
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")  
         { 
             return "EXEC " + SysDataSP + " @SessionUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) 
-                                                 + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) 
+                                                 + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
                                                  + ", @Search  = " + Utils.valNull(search)
                                                  + ", @RowPreviousOfID  = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                                                 ; 
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")  
         { 
             return "EXEC " + SysDataSP + " @SessionUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) 
-                                                 + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) 
+                                                 + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
                                                  + ", @Search  = " + Utils.valNull(search)
                                                  + ", @RowNextOfID  = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                                                 ; 

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXEC " + SysDataSP + " @SessionUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) 
-                                         + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) 
+                                         + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
                                          + (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) 
                                          + (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) 
                                          + (CourierCustomerFK_1 == null ? "" : ", @CourierCustomerFK_1 = " + Utils.valNull(CourierCustomerFK_1.ToString(), true)) 

@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
             return ""
                 + "EXEC " + SysDataSP + " "
                 + " @AuthUserFK = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ""
-                + ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""
+                + ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + ",@search = " + MyCode.Utils.valNull(search) + ""
                 + ",@pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ""
                 + ",@pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture) + ""
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
             return ""
                 + "EXEC " + SysDataSP + " "
                 + " @AuthUserFK = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ""
-                + ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""
+                + ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + ",@search = " + MyCode.Utils.valNull(search) + ""
                 + ",@id = " + id.ToString(CultureInfo.InvariantCulture) + ""
                 + "";
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
             return ""
                 + "EXEC " + SysDataSP + " "
                 + " @AuthUserFK = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ""
-                + ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""
+                + ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + ",@search = " + MyCode.Utils.valNull(search) + ""
                 + ",@id = " + id.ToString(CultureInfo.InvariantCulture) + ""
                 + "";
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
             return ""
                 + "EXEC " + SysDataSP + " "
                 + " @AuthUserFK = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ""
-                + ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""
+                + ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + ",@search = " + MyCode.Utils.valNull(search) + ""
                 + ",@id = " + id.ToString(CultureInfo.InvariantCulture) + ""
                 + "";
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
             return ""
                 + "EXEC " + SysDataSP + " "
                 + " @AuthUserFK = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ""
-                + ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""
+                + ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + ",@search = " + MyCode.Utils.valNull(search) + ""
                 + ",@id = " + id.ToString(CultureInfo.InvariantCulture) + ""
                 + "";

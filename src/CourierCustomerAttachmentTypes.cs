@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " "
                 + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", " + Utils.valNull(search) +
                         ", " + pageNo.ToString(CultureInfo.InvariantCulture) +
                         ", " + pageSize.ToString(CultureInfo.InvariantCulture)
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " "
                 + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", " + Utils.valNull(search) +
                         ", " + id.ToString(CultureInfo.InvariantCulture)
                 ;
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " "
                 + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", " + Utils.valNull(search) +
                         ", " + id.ToString(CultureInfo.InvariantCulture)
                 ;
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " "
                 + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", " + Utils.valNull(search) +
                         ", " + id.ToString(CultureInfo.InvariantCulture)
                 ;
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " "
                 + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", " + Utils.valNull(search) +
                         ", " + id.ToString(CultureInfo.InvariantCulture)
                 ;
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " "
                        + Utils.GetSessionValue(Sessions.UserEntryID) 
-                       + ", " + Utils.GetSessionValue(Sessions.SessionID)
+                       + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                         + ", " + Utils.valNull(EntryID_1?.ToString(),true)
                         + ", " + Utils.valNull(EntryID_2?.ToString(),true)
                         + ", " + Utils.valNull(CourierCustomerAttachmentTypeName_1)

@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " "
                 + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", " + Utils.valNull(search) +
                         ", " + pageNo.ToString(CultureInfo.InvariantCulture) +
                         ", " + pageSize.ToString(CultureInfo.InvariantCulture)
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " "
                 + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", " + Utils.valNull(search) +
                         ", " + id.ToString(CultureInfo.InvariantCulture)
                 ;
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " "
                 + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", " + Utils.valNull(search) +
                         ", " + id.ToString(CultureInfo.InvariantCulture)
                 ;
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " "
                 + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", " + Utils.valNull(search) +
                         ", " + id.ToString(CultureInfo.InvariantCulture)
                 ;
@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " "
                 + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", " + Utils.valNull(search) +
                         ", " + id.ToString(CultureInfo.InvariantCulture)
                 ;
@@ -283,7 +283,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " "
                        + Utils.GetSessionValue(Sessions.UserEntryID) 
-                       + ", " + Utils.GetSessionValue(Sessions.SessionID)
+                       + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                         + ", " + Utils.valNull(EntryID_1.ToString(),true)
                         + ", " + Utils.valNull(EntryID_2.ToString(),true)
                         + ", " + Utils.valNull(CourierCustomerFK_1.ToString(),true)

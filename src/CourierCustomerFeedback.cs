@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP + " @tablename = 'tbCourierCustomerFeedback" + 
 				"', @userid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @sessionid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @sessionid = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + " " +
 				
 				", @page_no = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP + " @tablename = 'tbCourierCustomerFeedback" +
 				"', @userid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @sessionid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @sessionid = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " +
 
 				"@fromid = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP + " @tablename = 'tbCourierCustomerFeedback" +
 				"', @userid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @sessionid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @sessionid = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @IsNext = 2, " +
 
 				"@fromid = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP + " @tablename = 'tbCourierCustomerFeedback" +
 				"', @userid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @sessionid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @sessionid = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @IsNext = 0, " +
 
 				"@fromid = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP + " @tablename = 'tbCourierCustomerFeedback" +
 				"', @userid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @sessionid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @sessionid = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @IsNext = 1, " +
 
 				"@fromid = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
 		{
 			return ExecProc(SysDataSP) + " @tablename = '" + 
 				"', @userid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @sessionid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+				+ ", @sessionid = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 				(EntryID_1 == null ? "" : ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
 				(EntryID_2 == null ? "" : ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
 				(CourierCustomerFK_1 == null ? "" : ", @CourierCustomerFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CourierCustomerFK_1.ToString(), true)) +

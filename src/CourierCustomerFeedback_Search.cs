@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec [" + SysDataSP + "] "
 				+ "@SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ","
-				+ "@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+				+ "@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ (EntryID_1.HasValue ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), addQuotes: true) : "")
 				+ (EntryID_2.HasValue ? ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), addQuotes: true) : "")
 				+ (CourierCustomerFK_1.HasValue ? ",@CourierCustomerFK_1=" + Utils.valNull(CourierCustomerFK_1.ToString(), addQuotes: true) : "")

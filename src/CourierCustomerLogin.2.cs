@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec [" + SysDataSP + "] "
 				+ "@SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ","
-				+ "@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ","
+				+ "@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","
 				+ "@search=" + Utils.valNull(search) + ","
 				+ "@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ","
 				+ "@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec [" + SysDataSP + "] "
 				+ "@SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ","
-				+ "@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ","
+				+ "@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","
 				+ "@search=" + Utils.valNull(search) + ","
 				+ "@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
 		}
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec [" + SysDataSP + "] "
 				+ "@SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ","
-				+ "@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ","
+				+ "@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","
 				+ "@search=" + Utils.valNull(search) + ","
 				+ "@idLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
 		}
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec [" + SysDataSP + "] "
 				+ "@SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ","
-				+ "@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ","
+				+ "@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","
 				+ "@search=" + Utils.valNull(search) + ","
 				+ "@idPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
 		}
@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec [" + SysDataSP + "] "
 				+ "@SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ","
-				+ "@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ","
+				+ "@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","
 				+ "@search=" + Utils.valNull(search) + ","
 				+ "@idNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
 		}

@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP + " @tablename = 'tbCourierCustomerLogin" + 
 				"', @userid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @sessionid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @sessionid = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + " " +
 				
 				", @page_no = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP + " @tablename = 'tbCourierCustomerLogin" +
 				"', @userid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @sessionid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @sessionid = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " +
 
 				"@fromid = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP + " @tablename = 'tbCourierCustomerLogin" +
 				"', @userid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @sessionid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @sessionid = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @IsNext = 2, " +
 
 				"@fromid = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP + " @tablename = 'tbCourierCustomerLogin" +
 				"', @userid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @sessionid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @sessionid = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @IsNext = 0, " +
 
 				"@fromid = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP + " @tablename = 'tbCourierCustomerLogin" +
 				"', @userid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @sessionid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @sessionid = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @IsNext = 1, " +
 
 				"@fromid = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
 		{
 			return ExecProc(SysDataSP) + " @tablename = 'tbCourierCustomerLogin" + 
 				"', @userid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @sessionid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+				+ ", @sessionid = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 				(EntryID_1 == null ? "" : ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
 				(EntryID_2 == null ? "" : ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
 				(CourierCustomerFK_1 == null ? "" : ", @CourierCustomerFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CourierCustomerFK_1.ToString(), true)) +

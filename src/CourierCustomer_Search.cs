@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXEC " + SysDataSP + " @SessionUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) 
-                                         + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) 
+                                         + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
                                          + (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) 
                                          + (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) 
                                          + (FullName_1 == null ? "" : ", @FullName_1 = " + Utils.valNull(FullName_1, quoteValue:false) ) 

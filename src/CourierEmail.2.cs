@@ -22,35 +22,35 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in CourierEmail.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "Exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + (ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + "@PageIndex = " + pageNo.ToString("", System.Globalization.CultureInfo.InvariantCulture) + ", " + "@PageSize = " + pageSize.ToString("", System.Globalization.CultureInfo.InvariantCulture));
+			return "Exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + (ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + "@PageIndex = " + pageNo.ToString("", System.Globalization.CultureInfo.InvariantCulture) + ", " + "@PageSize = " + pageSize.ToString("", System.Globalization.CultureInfo.InvariantCulture));
 		}
 		#endif
 
 		#if REPEAT // built in CourierEmail.cs
 		public static string RowFirst(int id, string search = "")
 		{
-			return "Exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + (ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + "@RowFirst = " + id.ToString("", System.Globalization.CultureInfo.InvariantCulture));
+			return "Exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + (ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + "@RowFirst = " + id.ToString("", System.Globalization.CultureInfo.InvariantCulture));
 		}
 		#endif
 
 		#if REPEAT // built in CourierEmail.cs
 		public static string RowLast(int id, string search = "")
 		{
-			return "Exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + (ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + "@RowLast = " + id.ToString("", System.Globalization.CultureInfo.InvariantCulture));
+			return "Exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + (ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + "@RowLast = " + id.ToString("", System.Globalization.CultureInfo.InvariantCulture));
 		}
 		#endif
 
 		#if REPEAT // built in CourierEmail.cs
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "Exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + (ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + "@RowPrevious = " + id.ToString("", System.Globalization.CultureInfo.InvariantCulture));
+			return "Exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + (ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + "@RowPrevious = " + id.ToString("", System.Globalization.CultureInfo.InvariantCulture));
 		}
 		#endif
 
 		#if REPEAT // built in CourierEmail.cs
 		public static string RowNext(int id, string search = "")
 		{
-			return "Exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + (ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + "@RowNext = " + id.ToString("", System.Globalization.CultureInfo.InvariantCulture));
+			return "Exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + (ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + "@RowNext = " + id.ToString("", System.Globalization.CultureInfo.InvariantCulture));
 		}
 		#endif
 

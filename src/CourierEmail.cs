@@ -155,7 +155,7 @@ LEFT JOIN [dbo].[vwSysCalendar] mySysCal2 ON ms.tbCourierEmailUpdatedOn = mySysC
 			return @"EXEC " + SysDataSP + @" 
 				@Action = 'CD_1'
 				, @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @"
-				, @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"
+				, @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"
 				, @Search = " + Utils.valNull(search) + @"
 				, @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"
 				, @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -165,7 +165,7 @@ LEFT JOIN [dbo].[vwSysCalendar] mySysCal2 ON ms.tbCourierEmailUpdatedOn = mySysC
 			return @"EXEC " + SysDataSP + @" 
 				@Action = 'CD_2'
 				, @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @"
-				, @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"
+				, @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"
 				, @Search = " + Utils.valNull(search) + @"
 				, @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -174,7 +174,7 @@ LEFT JOIN [dbo].[vwSysCalendar] mySysCal2 ON ms.tbCourierEmailUpdatedOn = mySysC
 			return @"EXEC " + SysDataSP + @" 
 				@Action = 'CD_3'
 				, @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @"
-				, @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"
+				, @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"
 				, @Search = " + Utils.valNull(search) + @"
 				, @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -183,7 +183,7 @@ LEFT JOIN [dbo].[vwSysCalendar] mySysCal2 ON ms.tbCourierEmailUpdatedOn = mySysC
 			return @"EXEC " + SysDataSP + @" 
 				@Action = 'CD_4'
 				, @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @"
-				, @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"
+				, @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"
 				, @Search = " + Utils.valNull(search) + @"
 				, @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -192,7 +192,7 @@ LEFT JOIN [dbo].[vwSysCalendar] mySysCal2 ON ms.tbCourierEmailUpdatedOn = mySysC
 			return @"EXEC " + SysDataSP + @" 
 				@Action = 'CD_5'
 				, @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @"
-				, @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"
+				, @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"
 				, @Search = " + Utils.valNull(search) + @"
 				, @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -231,7 +231,7 @@ LEFT JOIN [dbo].[vwSysCalendar] mySysCal2 ON ms.tbCourierEmailUpdatedOn = mySysC
             return @"EXEC " + SysDataSP + @" 
 				@Action = 'CD_1'
 				, @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @"
-				, @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + 
+				, @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
 				(EntryID_1 == null? "": (@"
 				, @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))) + 
 				(EntryID_2 == null? "": (@"

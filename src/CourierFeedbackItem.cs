@@ -123,7 +123,7 @@ LEFT JOIN [dbo].[vwSysCalendar] mySysCal2 ON ms.tbCourierFeedbackItemUpdatedOn =
 			return @"EXEC " + SysDataSP + @" 
 				@Action = 'CD_1'
 				, @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @"
-				, @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"
+				, @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"
 				, @Search = " + Utils.valNull(search) + @"
 				, @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"
 				, @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -133,7 +133,7 @@ LEFT JOIN [dbo].[vwSysCalendar] mySysCal2 ON ms.tbCourierFeedbackItemUpdatedOn =
 			return @"EXEC " + SysDataSP + @" 
 				@Action = 'CD_2'
 				, @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @"
-				, @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"
+				, @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"
 				, @Search = " + Utils.valNull(search) + @"
 				, @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -142,7 +142,7 @@ LEFT JOIN [dbo].[vwSysCalendar] mySysCal2 ON ms.tbCourierFeedbackItemUpdatedOn =
 			return @"EXEC " + SysDataSP + @" 
 				@Action = 'CD_3'
 				, @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @"
-				, @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"
+				, @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"
 				, @Search = " + Utils.valNull(search) + @"
 				, @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -151,7 +151,7 @@ LEFT JOIN [dbo].[vwSysCalendar] mySysCal2 ON ms.tbCourierFeedbackItemUpdatedOn =
 			return @"EXEC " + SysDataSP + @" 
 				@Action = 'CD_4'
 				, @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @"
-				, @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"
+				, @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"
 				, @Search = " + Utils.valNull(search) + @"
 				, @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -160,7 +160,7 @@ LEFT JOIN [dbo].[vwSysCalendar] mySysCal2 ON ms.tbCourierFeedbackItemUpdatedOn =
 			return @"EXEC " + SysDataSP + @" 
 				@Action = 'CD_5'
 				, @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @"
-				, @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"
+				, @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"
 				, @Search = " + Utils.valNull(search) + @"
 				, @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -205,7 +205,7 @@ LEFT JOIN [dbo].[vwSysCalendar] mySysCal2 ON ms.tbCourierFeedbackItemUpdatedOn =
             return @"EXEC " + SysDataSP + @" 
 				@Action = 'CD_1'
 				, @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @"
-				, @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + 
+				, @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
 				(EntryID_1 == null? "": (@"
 				, @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))) + 
 				(EntryID_2 == null? "": (@"

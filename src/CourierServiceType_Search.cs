@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
 			return ""
 				+ "EXEC " + SysDataSP + " "
 				+ " @AuthUserFK = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ""
-				+ ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""
+				+ ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ""
 				+ (EntryID_1!=null ? ",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), isNumeric: true) + "" : "")
 				+ (EntryID_2!=null ? " ,@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), isNumeric: true) + "" : "")
 				+ (ServiceTypeName_1!=null ? " ,@ServiceTypeName_1 = " + Utils.valNull(ServiceTypeName_1, isNumeric: false) + "" : "")

@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC @RC = "
 				+ $"{SysDataSP} 'CourseAssignmentSubmittedAttachment'"
 				+ $",{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}"
-				+ $",{MyCode.Utils.GetSessionValue(Sessions.SessionID)}"
+				+ $",{MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}"
 				+ $",{MyCode.Utils.valNull(search)}"
 				+ $",{pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}"
 				+ $",{pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}"
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC @RC = "
 				+ $"{SysDataSP} 'CourseAssignmentSubmittedAttachmentFirstID'"
 				+ $",{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}"
-				+ $",{MyCode.Utils.GetSessionValue(Sessions.SessionID)}"
+				+ $",{MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}"
 				+ $",{MyCode.Utils.valNull(search)}"
 				+ $",{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}"
 				;
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC @RC = "
 				+ $"{SysDataSP} 'CourseAssignmentSubmittedAttachmentLastID'"
 				+ $",{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}"
-				+ $",{MyCode.Utils.GetSessionValue(Sessions.SessionID)}"
+				+ $",{MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}"
 				+ $",{MyCode.Utils.valNull(search)}"
 				+ $",{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}"
 				;
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC @RC = "
 				+ $"{SysDataSP} 'CourseAssignmentSubmittedAttachmentPreviousID'"
 				+ $",{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}"
-				+ $",{MyCode.Utils.GetSessionValue(Sessions.SessionID)}"
+				+ $",{MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}"
 				+ $",{MyCode.Utils.valNull(search)}"
 				+ $",{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}"
 				;
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC @RC = "
 				+ $"{SysDataSP} 'CourseAssignmentSubmittedAttachmentNextID'"
 				+ $",{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}"
-				+ $",{MyCode.Utils.GetSessionValue(Sessions.SessionID)}"
+				+ $",{MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}"
 				+ $",{MyCode.Utils.valNull(search)}"
 				+ $",{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}"
 				;

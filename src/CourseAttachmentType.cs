@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + "_GCourseAttachmentType_ALL"
                 + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search = " + MyCode.Utils.valNull(search)
                 + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
                 + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + "_GCourseAttachmentType_ALL"
                 + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search = " + MyCode.Utils.valNull(search)
                 + ", @CurrentEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + "_GCourseAttachmentType_ALL"
                 + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search = " + MyCode.Utils.valNull(search)
                 + ", @CurrentEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + "_GCourseAttachmentType_ALL"
                 + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search = " + MyCode.Utils.valNull(search)
                 + ", @FilterEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + "_GCourseAttachmentType_ALL"
                 + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search = " + MyCode.Utils.valNull(search)
                 + ", @FilterEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
         {
             string textSearch = "exec  " + SysDataSP + "_GCourseAttachmentType"
                 + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + (EntryID_1.HasValue ? ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
                 + (EntryID_2.HasValue ? ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
                 + (CourseAttachmentTypeName_1 != null ? ", @CourseAttachmentTypeName_1 = " + MyCode.Utils.valNull(CourseAttachmentTypeName_1) : "")

@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + "_GCourseAttendance_ALL"
                 + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search = " + MyCode.Utils.valNull(search)
                 + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
                 + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + "_GCourseAttendance_ALL"
                 + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search = " + MyCode.Utils.valNull(search)
                 + ", @CurrentEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + "_GCourseAttendance_ALL"
                 + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search = " + MyCode.Utils.valNull(search)
                 + ", @CurrentEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + "_GCourseAttendance_ALL"
                 + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search = " + MyCode.Utils.valNull(search)
                 + ", @FilterEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + "_GCourseAttendance_ALL"
                 + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search = " + MyCode.Utils.valNull(search)
                 + ", @FilterEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }

@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXEC " + SysDataSP
-                  + " @LoginUserEntryID =" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID =" + GetSessionValue(Sessions.SessionID) + "" 
+                  + " @LoginUserEntryID =" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID =" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) + "" 
                  + (EntryID_1.HasValue == true ? ", @EntryID_1 =" + valNull(EntryID_1.ToString(), true) : "")
                 + (EntryID_2.HasValue == true ? ", @EntryID_2 =" + valNull(EntryID_2.ToString(), true) : "")
                 + (CourseFK_1.HasValue == true ? ", @CourseFK_1 =" + valNull(CourseFK_1.ToString(), true) : "")

@@ -120,14 +120,14 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " @c_DataAction='BR', @c_TableName='tbCourseProceedings'"
-                + ", @c_EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @c_SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @c_EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @c_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @search=" + Utils.valNull(search) + ",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP
                 + " @c_DataAction='BR', @c_TableName='tbCourseProceedings'"
-                + ", @c_EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @c_SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @c_EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @c_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @search=" + Utils.valNull(search) 
                 + ", @EntryID=" + id.ToString(CultureInfo.InvariantCulture)
                 ;
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP      
                 + " @c_DataAction='BR', @c_TableName='tbCourseProceedings'"
-                + ", @c_EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @c_SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @c_EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @c_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @search=" + Utils.valNull(search) 
                 + ", @RowLast=" + id.ToString(CultureInfo.InvariantCulture)
                 ;
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " @c_DataAction='BR', @c_TableName='tbCourseProceedings'"
-                + ", @c_EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @c_SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @c_EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @c_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @search=" + Utils.valNull(search) 
                 + ", @RowPrevious=" + id.ToString(CultureInfo.InvariantCulture)
                 ;
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " @c_DataAction='BR', @c_TableName='tbCourseProceedings'"
-                + ", @c_EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @c_SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @c_EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @c_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @search=" + Utils.valNull(search) 
                 + ", @RowNext=" + id.ToString(CultureInfo.InvariantCulture)
                 ;

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "" + "exec " + SysDataSP + " @c_EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @c_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            return "" + "exec " + SysDataSP + " @c_EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @c_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                             (EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
                             (EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
                             (CourseSchedulingFK_1 == null ? "" : ", @CourseSchedulingFK_1=" + Utils.valNull(CourseSchedulingFK_1.ToString(), true)) +

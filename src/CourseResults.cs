@@ -142,35 +142,35 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP
-                  + " @LoginUserEntryID =" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID =" + GetSessionValue(Sessions.SessionID) + ""
+                  + " @LoginUserEntryID =" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID =" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) + ""
                  + ",@blindSearch=" + valNull(search) + ",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP
-                  + " @LoginUserEntryID =" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID =" + GetSessionValue(Sessions.SessionID) + ""
+                  + " @LoginUserEntryID =" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID =" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) + ""
                  + ",@blindSearch=" + valNull(search) + ",@Action=1, @id=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP
-                  + " @LoginUserEntryID =" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID =" + GetSessionValue(Sessions.SessionID) + ""
+                  + " @LoginUserEntryID =" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID =" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) + ""
                  + ",@blindSearch=" + valNull(search) + ",@Action=2, @id=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP
-                  + " @LoginUserEntryID =" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID =" + GetSessionValue(Sessions.SessionID) + ""
+                  + " @LoginUserEntryID =" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID =" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) + ""
                  + ",@blindSearch=" + valNull(search) + ",@Action=3, @id=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP
-                  + " @LoginUserEntryID =" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID =" + GetSessionValue(Sessions.SessionID) + ""
+                  + " @LoginUserEntryID =" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID =" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) + ""
                  + ",@blindSearch=" + valNull(search) + ",@Action=4, @id=" + id.ToString(CultureInfo.InvariantCulture);
         }
 

@@ -92,27 +92,27 @@ namespace ErpWeb.Services.Models {
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + "_Table @EntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.GetSessionValue(Sessions.SessionID)+",@ViewID="+Utils.valNull(search)+",@PageNo="+pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)+",@PageSize="+pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)+"";
+            return "EXEC " + SysDataSP + "_Table @EntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+",@ViewID="+Utils.valNull(search)+",@PageNo="+pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)+",@PageSize="+pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)+"";
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + "_Table @EntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.GetSessionValue(Sessions.SessionID)+",@ViewID="+Utils.valNull(search)+",@TableIDLast="+id.ToString(System.Globalization.CultureInfo.InvariantCulture)+"";
+            return "EXEC " + SysDataSP + "_Table @EntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+",@ViewID="+Utils.valNull(search)+",@TableIDLast="+id.ToString(System.Globalization.CultureInfo.InvariantCulture)+"";
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + "_Table @EntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.GetSessionValue(Sessions.SessionID)+",@ViewID="+Utils.valNull(search)+",@TableIDFirst="+id.ToString(System.Globalization.CultureInfo.InvariantCulture)+"";
+            return "EXEC " + SysDataSP + "_Table @EntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+",@ViewID="+Utils.valNull(search)+",@TableIDFirst="+id.ToString(System.Globalization.CultureInfo.InvariantCulture)+"";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + "_Table @EntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.GetSessionValue(Sessions.SessionID)+",@ViewID="+Utils.valNull(search)+",@TableIDCurrent="+id.ToString(System.Globalization.CultureInfo.InvariantCulture)+"";
+            return "EXEC " + SysDataSP + "_Table @EntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+",@ViewID="+Utils.valNull(search)+",@TableIDCurrent="+id.ToString(System.Globalization.CultureInfo.InvariantCulture)+"";
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + "_Table @EntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.GetSessionValue(Sessions.SessionID)+",@ViewID="+Utils.valNull(search)+",@TableIDNext="+id.ToString(System.Globalization.CultureInfo.InvariantCulture)+"";
+            return "EXEC " + SysDataSP + "_Table @EntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+",@ViewID="+Utils.valNull(search)+",@TableIDNext="+id.ToString(System.Globalization.CultureInfo.InvariantCulture)+"";
         }
 
         #region From Database - Do NOT Modify, use Partial Class if customizing is needed
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models {
         public string Search()
         {
             return "EXEC " + SysDataSP + "_Table @EntryID="+Utils.GetSessionValue(Sessions.UserEntryID)
-                    + @",@SessionID="+Utils.GetSessionValue(Sessions.SessionID)
+                    + @",@SessionID="+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + (EntryID_1 == null ? "" : @",@EntryID_1="+Utils.valNull(EntryID_1.ToString(), true))
                     + (EntryID_2 == null ? "" : @",@EntryID_2="+Utils.valNull(EntryID_2.ToString(), true))
                     + (CourseFK_1 == null ? "" : @",@CourseFK_1="+Utils.valNull(CourseFK_1.ToString(), true))

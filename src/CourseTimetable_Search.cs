@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @_UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID)
 
-                 + ", @_SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                 + ", @_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 
                + (!EntryID_1.HasValue ? "" : ", @_EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
                + (!EntryID_2.HasValue ? "" : ", @_EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))

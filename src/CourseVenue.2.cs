@@ -357,7 +357,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," +
+                ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "," +
                 "'" + SqlLiteralText(search) + "'," +
                 pageNo.ToString(CultureInfo.InvariantCulture) + "," +
                 pageSize.ToString(CultureInfo.InvariantCulture) + "";
@@ -366,7 +366,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," +
+                ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "," +
                 "'" + SqlLiteralText(search) + "'," +
                 "0," +
                 "1" +
@@ -376,7 +376,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," +
+                ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "," +
                 "'" + SqlLiteralText(search) + "'," +
                 "0," +
                 "2" +
@@ -386,7 +386,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," +
+                ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "," +
                 "'" + SqlLiteralText(search) + "'," +
                 "0," +
                 "3" +
@@ -396,7 +396,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," +
+                ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "," +
                 "'" + SqlLiteralText(search) + "'," +
                 "0," +
                 "4" +

@@ -155,27 +155,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " @_UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @_SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @_SearchKey = " + Utils.valNull(search) + ", @_PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @_PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "EXEC " + SysDataSP + " @_UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @_SearchKey = " + Utils.valNull(search) + ", @_PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @_PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @_UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @_SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @_SearchKey = " + Utils.valNull(search) + ", @_FirstRow = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "EXEC " + SysDataSP + " @_UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @_SearchKey = " + Utils.valNull(search) + ", @_FirstRow = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @_UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @_SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @_SearchKey = " + Utils.valNull(search) + ", @_LastRow = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "EXEC " + SysDataSP + " @_UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @_SearchKey = " + Utils.valNull(search) + ", @_LastRow = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @_UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @_SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @_SearchKey = " + Utils.valNull(search) + ", @_PreviousRow = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "EXEC " + SysDataSP + " @_UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @_SearchKey = " + Utils.valNull(search) + ", @_PreviousRow = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @_UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @_SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @_SearchKey = " + Utils.valNull(search) + ", @_NextRow = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "EXEC " + SysDataSP + " @_UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @_SearchKey = " + Utils.valNull(search) + ", @_NextRow = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
 
         #endregion

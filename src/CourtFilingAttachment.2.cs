@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
         {
             return "SELECT * FROM " + SysDataSP + @"
             (
-              @RequestUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ",  @RequestSessionID= " + Utils.GetSessionValue(Sessions.SessionID) + @",
+              @RequestUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ",  @RequestSessionID= " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",
               @RequestSearch = " + Utils.valNull(search) + @",
               @RequestQueryOption = 'All',
               @RequestPageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + @",
@@ -191,22 +191,22 @@ namespace ErpWeb.Services.Models
 
         public static string RowFirst(int id, string search = "")
         {
-            return "SELECT * FROM " + SysDataSP + "(@RequestUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ",  @RequestSessionID= " + Utils.GetSessionValue(Sessions.SessionID) + @",  @RequestSearch = " + Utils.valNull(search) + @",  @RequestQueryOption = 'BeforeRowId',  @RequestTargetEntryID = " + id.ToString(CultureInfo.InvariantCulture)    + ")";
+            return "SELECT * FROM " + SysDataSP + "(@RequestUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ",  @RequestSessionID= " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",  @RequestSearch = " + Utils.valNull(search) + @",  @RequestQueryOption = 'BeforeRowId',  @RequestTargetEntryID = " + id.ToString(CultureInfo.InvariantCulture)    + ")";
         }//----
 
         public static string RowLast(int id, string search = "")
         {
-            return "SELECT * FROM " + SysDataSP + "(@RequestUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ",  @RequestSessionID= " + Utils.GetSessionValue(Sessions.SessionID) + @",  @RequestSearch = " + Utils.valNull(search) + @",  @RequestQueryOption = 'AfterRowId',  @RequestTargetEntryID = " + id.ToString(CultureInfo.InvariantCulture)  + ")";
+            return "SELECT * FROM " + SysDataSP + "(@RequestUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ",  @RequestSessionID= " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",  @RequestSearch = " + Utils.valNull(search) + @",  @RequestQueryOption = 'AfterRowId',  @RequestTargetEntryID = " + id.ToString(CultureInfo.InvariantCulture)  + ")";
         }//----
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "SELECT * FROM " + SysDataSP + "(@RequestUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ",  @RequestSessionID= " + Utils.GetSessionValue(Sessions.SessionID) + @",  @RequestSearch = " + Utils.valNull(search) + @",  @RequestQueryOption = 'PreviousRowId',  @RequestTargetEntryID = " + id.ToString(CultureInfo.InvariantCulture)  + ")";
+            return "SELECT * FROM " + SysDataSP + "(@RequestUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ",  @RequestSessionID= " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",  @RequestSearch = " + Utils.valNull(search) + @",  @RequestQueryOption = 'PreviousRowId',  @RequestTargetEntryID = " + id.ToString(CultureInfo.InvariantCulture)  + ")";
         }//----
 
         public static string RowNext(int id, string search = "")
         {
-            return "SELECT * FROM " + SysDataSP + "(@RequestUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ",  @RequestSessionID= " + Utils.GetSessionValue(Sessions.SessionID) + @",  @RequestSearch = " + Utils.valNull(search) + @",  @RequestQueryOption = 'NextRowId',  @RequestTargetEntryID = " + id.ToString(CultureInfo.InvariantCulture)   + ")";
+            return "SELECT * FROM " + SysDataSP + "(@RequestUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ",  @RequestSessionID= " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",  @RequestSearch = " + Utils.valNull(search) + @",  @RequestQueryOption = 'NextRowId',  @RequestTargetEntryID = " + id.ToString(CultureInfo.InvariantCulture)   + ")";
         }//----
 
         #endregion

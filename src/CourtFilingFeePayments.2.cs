@@ -102,27 +102,27 @@ namespace ErpWeb.Services.Models
 
 		public static string ALL(string search = "",int pageNo = 1, int pageSize = 25)
         {
-            return $@"EXEC {SysDataSP} @sysaction = N'D', @UserFK = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @search = {MyCode.Utils.valNull(search)}, @PageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @PageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $@"EXEC {SysDataSP} @sysaction = N'D', @UserFK = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @search = {MyCode.Utils.valNull(search)}, @PageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @PageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
         public static string RowFirst(int id,string search = "")
 		{
-			return $@"EXEC {SysDataSP} @sysaction = N'D', @UserFK = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @search = {MyCode.Utils.valNull(search)}, @id = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $@"EXEC {SysDataSP} @sysaction = N'D', @UserFK = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @search = {MyCode.Utils.valNull(search)}, @id = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 
 		public static string RowLast(int id,string search = "")
 		{
-			return $@"EXEC {SysDataSP} @sysaction = N'D', @UserFK = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @search = {MyCode.Utils.valNull(search)}, @id = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $@"EXEC {SysDataSP} @sysaction = N'D', @UserFK = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @search = {MyCode.Utils.valNull(search)}, @id = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 
 		public static string RowPrevious(int id,string search = "")
 		{
-			return $@"EXEC {SysDataSP} @sysaction = N'D', @UserFK = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @search = {MyCode.Utils.valNull(search)}, @id = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $@"EXEC {SysDataSP} @sysaction = N'D', @UserFK = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @search = {MyCode.Utils.valNull(search)}, @id = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 
 		public static string RowNext(int id,string search = "")
 		{
-			return $@"EXEC {SysDataSP} @sysaction = N'D', @UserFK = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @search = {MyCode.Utils.valNull(search)}, @id = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $@"EXEC {SysDataSP} @sysaction = N'D', @UserFK = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @search = {MyCode.Utils.valNull(search)}, @id = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 
 		#if REPEAT // built in CourtFilingFeePayments.cs

@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            var ret = "Exec " + SysDataSP + " @DataOp=1, @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            var ret = "Exec " + SysDataSP + " @DataOp=1, @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                   ",@EntryID1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) + ",@EntryID2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) + 
                   ",@CourtFilingFeeFK1=" + ErpWeb.Services.MyCode.Utils.valNull(CourtFilingFeeFK_1.ToString(), true) + ",@CourtFilingFeeFK2=" + ErpWeb.Services.MyCode.Utils.valNull(CourtFilingFeeFK_2.ToString(), true) + 
                   ",@TransDate1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(TransDate_1)) + ",@TransDate2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(TransDate_2)) +

@@ -245,23 +245,23 @@ namespace ErpWeb.Services.Models
 		#region Spp
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return  "Exec " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search)+ ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture); 
+			return  "Exec " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + MyCode.Utils.valNull(search)+ ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture); 
 		}
 		public static string RowFirst(int id, string search = "")
 		{
-			return  "Exec " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search)+ ", 'F', " + id.ToString(CultureInfo.InvariantCulture) ; 
+			return  "Exec " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + MyCode.Utils.valNull(search)+ ", 'F', " + id.ToString(CultureInfo.InvariantCulture) ; 
 		}
 		public static string RowLast(int id, string search = "")
 		{
-			return  "Exec " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search)+ ", 'L', " + id.ToString(CultureInfo.InvariantCulture) ; 
+			return  "Exec " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + MyCode.Utils.valNull(search)+ ", 'L', " + id.ToString(CultureInfo.InvariantCulture) ; 
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
-			return  "Exec " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search)+ ", 'P', " + id.ToString(CultureInfo.InvariantCulture) ; 
+			return  "Exec " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + MyCode.Utils.valNull(search)+ ", 'P', " + id.ToString(CultureInfo.InvariantCulture) ; 
 		}
 		public static string RowNext(int id, string search = "")
 		{
-			return  "Exec " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search)+ ", 'N', " + id.ToString(CultureInfo.InvariantCulture) ; 
+			return  "Exec " + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + MyCode.Utils.valNull(search)+ ", 'N', " + id.ToString(CultureInfo.InvariantCulture) ; 
 		}
 		#endregion Spp
 		public int? AdvisorFK { get; set; }

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
         {
             return   SysDataSP 
                     + " @talentID="+ Utils.GetSessionValue(Sessions.UserEntryID) 
-                    + ",@clientSessionID="+ Utils.GetSessionValue(Sessions.SessionID)
+                    + ",@clientSessionID="+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + (EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
                     + (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
                     + (FilingRef_1 == null ? "" : ",@FilingRef=" + Utils.valNull(FilingRef_1, false))

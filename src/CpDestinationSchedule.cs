@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
 
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
-      return "EXEC " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+      return "EXEC " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
          + ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search)
          + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
          + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -106,28 +106,28 @@ namespace ErpWeb.Services.Models
 
     public static string RowFirst(int id, string search = "")
     {
-      return "EXEC " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+      return "EXEC " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
          + ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search)
          + ", @Row_First_ID = " + id.ToString(CultureInfo.InvariantCulture);
     }
 
     public static string RowLast(int id, string search = "")
     {
-      return "EXEC " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+      return "EXEC " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
          + ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search)
          + ", @Row_Last_ID = " + id.ToString(CultureInfo.InvariantCulture);
     }
 
     public static string RowPrevious(int id, string search = "")
     {
-      return "EXEC " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+      return "EXEC " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
          + ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search)
          + ", @Row_Previous_ID = " + id.ToString(CultureInfo.InvariantCulture);
     }
 
     public static string RowNext(int id, string search = "")
     {
-      return "EXEC " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+      return "EXEC " + SysDataSP + " @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
          + ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search)
          + ", @Row_Next_ID = " + id.ToString(CultureInfo.InvariantCulture);
     }

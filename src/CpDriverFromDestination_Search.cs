@@ -16,7 +16,7 @@ public partial class CpDriverFromDestination_Search {
 
     public string Search() {
         return "EXEC " + SysDataSP + " @SETUP_FK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-        ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+        ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
         (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
         (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
         (!DestinationScheduleFK_1.HasValue ? "" : ",@DestinationScheduleFK_1=" + Utils.valNull(DestinationScheduleFK_1.ToString(), true)) +

@@ -23,7 +23,7 @@ public partial class CpDriverToDestination
 	
 	public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 		return "EXEC " + SysDataSP + " @SETUP_FK=" + Utils.GetSessionValue(Sessions.UserEntryID) + 
-		", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+		", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 		", @TableName=" + Utils.valNull(search) +
 		", @Action='LIST', @TSQL='ALL' " +
 		", @PageNo=" + pageNo.ToString(global::System.Globalization.CultureInfo.InvariantCulture) +
@@ -32,28 +32,28 @@ public partial class CpDriverToDestination
 
 	public static string RowFirst(int id, string search = "") {
 		return "EXEC " + SysDataSP + " @SETUP_FK=" + Utils.GetSessionValue(Sessions.UserEntryID) + 
-		", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+		", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 		", @TableName=" + Utils.valNull(search) +
 		", @Action='ROW_FIRST' , @TSQL=" + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
 	}
 
 	public static string RowLast(int id, string search = "") {
 		return "EXEC " + SysDataSP + " @SETUP_FK=" + Utils.GetSessionValue(Sessions.UserEntryID) + 
-		", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + 
+		", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
 		", @TableName=" + Utils.valNull(search) + 
 		", @Action='ROW_LAST' , @TSQL=" + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
 	}
 
 	public static string RowPrevious(int id, string search = "") {
 		return "EXEC " + SysDataSP + " @SETUP_FK=" + Utils.GetSessionValue(Sessions.UserEntryID) + 
-		", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + 
+		", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
 		", @TableName=" + Utils.valNull(search) + 
 		", @Action='ROW_PREVIUOS' , @TSQL=" + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
 	}
 
 	public static string RowNext(int id, string search = "") {
 		return "EXEC " + SysDataSP + " @SETUP_FK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-		", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + 
+		", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
 		", @TableName=" + Utils.valNull(search) + 
 		", @Action='ROW_NEXT', @TSQL=" + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
 	}

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             return
                 " Exec " + SysDataSP +
                 " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                " , @UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                " , @UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 (EntryID_1 == null ? "" : " , @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : " , @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
                 (DestinationScheduleFK_1 == null ? "" : " , @DestinationScheduleFK_1=" + Utils.valNull(DestinationScheduleFK_1.ToString(), true)) +

@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
         {
             return " Exec " + SysDataSP +
             " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-            " , @UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            " , @UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             " , @Search=" + Utils.valNull(search) +
             " , @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
             " , @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
         {
             return " Exec " + SysDataSP +
             " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-            " , @UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            " , @UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             " , @Search=" + Utils.valNull(search) +
             " , @First=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         {
             return " Exec " + SysDataSP +
             " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-            " , @UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            " , @UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             " , @Search=" + Utils.valNull(search) +
             " , @Last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
         {
             return " Exec " + SysDataSP +
             " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-            " , @UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            " , @UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             " , @Search=" + Utils.valNull(search) +
             " , @Previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         {
             return " Exec " + SysDataSP +
             " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-            " , @UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            " , @UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             " , @Search=" + Utils.valNull(search) +
             " , @Next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             return
                 " Exec " + SysDataSP +
                 " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                " , @UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                " , @UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 (EntryID_1 == null ? "" : " , @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : " , @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
                 (ChatUserFK_1 == null ? "" : " , @ChatUserFK_1=" + Utils.valNull(ChatUserFK_1.ToString(), true)) +

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             // named parameter only when it has a value, so unset bounds fall back to the
             // procedure's own defaults. For example, with only EntryID_1 = 5 the text ends with ",
             // @EntryID1 = " followed by valNull's output for "5".
-            string searchString = "Exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            string searchString = "Exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
             (EntryID_1.HasValue ? @", @EntryID1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) + "" : "") +
              (EntryID_2.HasValue ? @", @EntryID2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) + "" : "") +
              (RiderFK_1.HasValue ? @", @RiderFK1 = " + ErpWeb.Services.MyCode.Utils.valNull(RiderFK_1.ToString(), true) + "" : "") +

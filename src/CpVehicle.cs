@@ -93,28 +93,28 @@ namespace ErpWeb.Services.Models
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) //sysDataMethodALL
 		{
-			return "EXEC " + SysDataSP + " @UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @sysSearch = " + Utils.valNull(search) + ", @sysPageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @sysPageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @sysSearch = " + Utils.valNull(search) + ", @sysPageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @sysPageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 
 		public static string RowFirst(int id, string search = "") //sysDataMethodPrevFirst
 		{
-			return "EXEC " + SysDataSP + " @UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @sysSearch = " + Utils.valNull(search) + ", @sysRowsFirstID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @sysSearch = " + Utils.valNull(search) + ", @sysRowsFirstID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowLast(int id, string search = "") //sysDataMethodNextLast
 		{
-			return "EXEC " + SysDataSP + " @UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @sysSearch = " + Utils.valNull(search) + ", @sysRowsLastID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @sysSearch = " + Utils.valNull(search) + ", @sysRowsLastID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowPrevious(int id, string search = "") //sysDataMethodPrevFirst
 		{
-			return "EXEC " + SysDataSP + " @UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @sysSearch = " + Utils.valNull(search) + ", @sysRowsPreviousID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @sysSearch = " + Utils.valNull(search) + ", @sysRowsPreviousID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowNext(int id, string search = "") //sysDataMethodNextLast
 		{
-			return "EXEC " + SysDataSP + " @UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @sysSearch = " + Utils.valNull(search) + ", @sysRowsNextID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @sysSearch = " + Utils.valNull(search) + ", @sysRowsNextID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 	}
 }

@@ -68,7 +68,7 @@ public partial class CpVehicle_Search {
         return
             @"EXECUTE " + SysDataSP
             + @" @SessionUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID)
-            + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + (EntryID_1 == null ? "" : @", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
             + (EntryID_2 == null ? "" : @", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
             + (PatronFK_1 == null ? "" : @", @PatronFK_1=" + Utils.valNull(PatronFK_1.ToString(), true))

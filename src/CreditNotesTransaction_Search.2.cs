@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
             return
                 "exec " + this.SysDataSP
                 + " @UserLoginEntryID = " + Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @UserSessionID = " + Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", @UserSessionID = " + Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + "" + ((!EntryID_1.HasValue) ? "" : ", @EntryID_1 = " + Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
                 + "" + ((!EntryID_2.HasValue) ? "" : ", @EntryID_2 = " + Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
                 + "" + ((!Debit_1.HasValue) ? "" : ", @Debit_1 = " + Services.MyCode.Utils.valNull(Debit_1.ToString(), true))

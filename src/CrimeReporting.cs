@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => $@"
                     exec {SysDataSP}
                          @UserEntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}
-                        ,@SessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID)}
+                        ,@SessionID = {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}
                         ,@Search = {MyCode.Utils.valNull(search)}
                         ,@PageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}
                         ,@PageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "") => $@"
                     exec {SysDataSP}
                          @UserEntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}
-                        ,@SessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID)}
+                        ,@SessionID = {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}
                         ,@Search = {MyCode.Utils.valNull(search)}
                         ,@LoadEntryIdFirst = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "") => $@"
                     exec {SysDataSP}
                          @UserEntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}
-                        ,@SessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID)}
+                        ,@SessionID = {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}
                         ,@Search = {MyCode.Utils.valNull(search)}
                         ,@LoadEntryIdLast = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "") => $@"
                     exec {SysDataSP}
                          @UserEntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}
-                        ,@SessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID)}
+                        ,@SessionID = {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}
                         ,@Search = {MyCode.Utils.valNull(search)}
                         ,@LoadEntryIdPrevious = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "") => $@"
                     exec {SysDataSP}
                          @UserEntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}
-                        ,@SessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID)}
+                        ,@SessionID = {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}
                         ,@Search = {MyCode.Utils.valNull(search)}
                         ,@LoadEntryIdNext = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 

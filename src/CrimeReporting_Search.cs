@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
             => $@"
                     exec {SysDataSP}
                          @UserEntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}
-                        ,@SessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID)}{(!EntryID_1.HasValue ? "" : $@"
+                        ,@SessionID = {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}{(!EntryID_1.HasValue ? "" : $@"
                         ,@EntryID_1 = {MyCode.Utils.valNull(EntryID_1.ToString(), true)}")}{(!EntryID_2.HasValue ? "" : $@"
                         ,@EntryID_2 = {MyCode.Utils.valNull(EntryID_2.ToString(), true)}")}{(!CrimeScene_1.HasValue ? "" : $@"
                         ,@CrimeScene_1 = {MyCode.Utils.valNull(CrimeScene_1.ToString(), true)}")}{(!CrimeScene_2.HasValue ? "" : $@"

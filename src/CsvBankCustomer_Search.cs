@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         {
             return (@"EXEC " + SysDataSP + @" 'GET',
 				@UserID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", 
-				@SessionKey = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+				@SessionKey = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 				((EntryID_1 == null) ? "" : ",@EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
 				((EntryID_2 == null) ? "" : ",@EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
 				((BankName_1 == null) ? "" : ",@BankName_1 = " + ErpWeb.Services.MyCode.Utils.valNull(BankName_1, false)) +

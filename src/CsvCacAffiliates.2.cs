@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXECUTE " + SysDataSP
                  + " @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                 + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                 + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                  + ",@SearchText=" + Utils.valNull(search)
                  + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
                  + ",@PageSize=" +pageSize.ToString(CultureInfo.InvariantCulture);
@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXECUTE " + SysDataSP
                  + " @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                 + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                 + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                  + ",@SearchText=" + Utils.valNull(search)        
                  + ",@RowFirst=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXECUTE " + SysDataSP
                  + " @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                 + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                 + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                  + ",@SearchText=" + Utils.valNull(search)
                  + ",@RowLast=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXECUTE " + SysDataSP
                  + " @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                 + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                 + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                  + ",@SearchText=" + Utils.valNull(search)
                  + ",@RowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXECUTE " + SysDataSP
                  + " @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                 + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                 + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                  + ",@SearchText=" + Utils.valNull(search)
                  + ",@RowNext=" + id.ToString(CultureInfo.InvariantCulture);
 

@@ -70,11 +70,11 @@ namespace ErpWeb.Services.Models
         #region======== SP Callers ==============================================
         
         #if REPEAT // built in CsvTaxTrans.2.cs
-        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "EXEC " + SysDataSP + " 'dml',      null,'_SearchCsvTaxTrans'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",  " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",  " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
-        public static string RowFirst(int id, string search = "") => "EXEC " + SysDataSP + " 'dml',      null,'_SearchCsvTaxTrans'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
-        public static string RowLast(int id, string search = "") => "EXEC " + SysDataSP + " 'dml',      null,'_SearchCsvTaxTrans'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",2," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
-        public static string RowPrevious(int id, string search = "") => "EXEC " + SysDataSP + " 'dml',      null,'_SearchCsvTaxTrans'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",3," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
-        public static string RowNext(int id, string search = "") => "EXEC " + SysDataSP + " 'dml',      null,'_SearchCsvTaxTrans'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",4," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "EXEC " + SysDataSP + " 'dml',      null,'_SearchCsvTaxTrans'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ",  " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",  " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        public static string RowFirst(int id, string search = "") => "EXEC " + SysDataSP + " 'dml',      null,'_SearchCsvTaxTrans'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ",1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        public static string RowLast(int id, string search = "") => "EXEC " + SysDataSP + " 'dml',      null,'_SearchCsvTaxTrans'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ",2," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        public static string RowPrevious(int id, string search = "") => "EXEC " + SysDataSP + " 'dml',      null,'_SearchCsvTaxTrans'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ",3," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        public static string RowNext(int id, string search = "") => "EXEC " + SysDataSP + " 'dml',      null,'_SearchCsvTaxTrans'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ",4," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         #endif
 
         #endregion
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             var cmd = "" +
-                "EXEC " + SysDataSP + " 'dml',      null,'_SearchCsvTaxTrans'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + 
+                "EXEC " + SysDataSP + " 'dml',      null,'_SearchCsvTaxTrans'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
                          ((!EntryID_1.HasValue) ? "" : "" + Utils.valNull(EntryID_1.ToString(), isNumeric: true)) +
                          ((!EntryID_2.HasValue) ? "" : "" + Utils.valNull(EntryID_2.ToString(), isNumeric: true)) +
                          ((!CbnCode_1.HasValue) ? "" : ",CbnCode1=" + Utils.valNull(CbnCode_1.ToString(), isNumeric: true)) +

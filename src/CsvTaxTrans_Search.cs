@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CsvTaxTrans.cs
         public string Search()
         {
-            return "Exec " + SysDataSP + " @Mode=\"LST\", @LoginUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            return "Exec " + SysDataSP + " @Mode=\"LST\", @LoginUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                  + (EntryID_1 == null ? "" : ", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true))
                  + (EntryID_2 == null ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true))
                  + (CbnCode_1 == null ? "" : ", @CbnCode_1=" + MyCode.Utils.valNull(CbnCode_1.ToString(), true))

@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return SysDataSP + " @CrudAction='S'" + ",@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            return SysDataSP + " @CrudAction='S'" + ",@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                 (EntryID_1 != null ? ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2 != null ? ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +
                 (CurrencyName_1 != null ? ",@CurrencyName_1=" + MyCode.Utils.valNull(CurrencyName_1) : "") +
                 (Code_1 != null ? ",@Code_1=" + MyCode.Utils.valNull(Code_1) : "") +

@@ -116,12 +116,12 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in QuestionBankAnswer.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $"SELECT * FROM dbo.{SysDataSP}_SEL_ALL({Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)},{Utils.valNull(search)},{pageNo.ToString(CultureInfo.InvariantCulture)},{pageSize.ToString(CultureInfo.InvariantCulture)}";
+            return $"SELECT * FROM dbo.{SysDataSP}_SEL_ALL({Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))},{Utils.valNull(search)},{pageNo.ToString(CultureInfo.InvariantCulture)},{pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
-        public static string RowFirst(int id, string search = "") { return $"SELECT * FROM dbo.{SysDataSP}_SEL_ALL({Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)},{Utils.valNull(search)}, 1, {id.ToString(CultureInfo.InvariantCulture)}"; }
-        public static string RowLast(int id, string search = "") { return $"SELECT * FROM dbo.{SysDataSP}_SEL_ALL({Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)},{Utils.valNull(search)}, 2, {id.ToString(CultureInfo.InvariantCulture)}"; }
-        public static string RowPrevious(int id, string search = "") { return $"SELECT * FROM dbo.{SysDataSP}_SEL_ALL({Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)},{Utils.valNull(search)}, 3, {id.ToString(CultureInfo.InvariantCulture)}"; }
-        public static string RowNext(int id, string search = "") { return $"SELECT * FROM dbo.{SysDataSP}_SEL_ALL({Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)},{Utils.valNull(search)}, 4, {id.ToString(CultureInfo.InvariantCulture)}"; }
+        public static string RowFirst(int id, string search = "") { return $"SELECT * FROM dbo.{SysDataSP}_SEL_ALL({Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))},{Utils.valNull(search)}, 1, {id.ToString(CultureInfo.InvariantCulture)}"; }
+        public static string RowLast(int id, string search = "") { return $"SELECT * FROM dbo.{SysDataSP}_SEL_ALL({Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))},{Utils.valNull(search)}, 2, {id.ToString(CultureInfo.InvariantCulture)}"; }
+        public static string RowPrevious(int id, string search = "") { return $"SELECT * FROM dbo.{SysDataSP}_SEL_ALL({Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))},{Utils.valNull(search)}, 3, {id.ToString(CultureInfo.InvariantCulture)}"; }
+        public static string RowNext(int id, string search = "") { return $"SELECT * FROM dbo.{SysDataSP}_SEL_ALL({Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))},{Utils.valNull(search)}, 4, {id.ToString(CultureInfo.InvariantCulture)}"; }
         #endif
         #endregion
     }
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
         {
             return $"SELECT * FROM dbo.{SysDataSP}_SEL_ALL(" +
             $"{Utils.GetSessionValue(Sessions.UserEntryID)}" +
-            $",{Utils.GetSessionValue(Sessions.SessionID)}" +
+            $",{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" +
             (this.EntryID_1.HasValue ? $",{Utils.valNull(this.EntryID_1.ToString(), true)}" : "") +
             (!this.EntryID_2.HasValue ? "" : $",{Utils.valNull(this.EntryID_2.ToString(), true)}") +
             (!this.QuestionBankFK_1.HasValue ? "" : $",{Utils.valNull(this.QuestionBankFK_1.ToString(), true)}") +
@@ -270,12 +270,12 @@ namespace ErpWeb.Services.Models
         //--SELECT
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $"SELECT * FROM dbo.{SysDataSP}_SEL_ALL({Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)},{Utils.valNull(search)},{pageNo.ToString(CultureInfo.InvariantCulture)},{pageSize.ToString(CultureInfo.InvariantCulture)})";
+            return $"SELECT * FROM dbo.{SysDataSP}_SEL_ALL({Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))},{Utils.valNull(search)},{pageNo.ToString(CultureInfo.InvariantCulture)},{pageSize.ToString(CultureInfo.InvariantCulture)})";
         }
-        public static string RowFirst(int id, string search = "") { return $"SELECT * FROM dbo.{SysDataSP}_SEL_ALL({Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)},{Utils.valNull(search)}, 1, {id.ToString(CultureInfo.InvariantCulture)})"; }
-        public static string RowLast(int id, string search = "") { return $"SELECT * FROM dbo.{SysDataSP}_SEL_ALL({Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)},{Utils.valNull(search)}, 2, {id.ToString(CultureInfo.InvariantCulture)})"; }
-        public static string RowPrevious(int id, string search = "") { return $"SELECT * FROM dbo.{SysDataSP}_SEL_ALL({Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)},{Utils.valNull(search)}, 3, {id.ToString(CultureInfo.InvariantCulture)})"; }
-        public static string RowNext(int id, string search = "") { return $"SELECT * FROM dbo.{SysDataSP}_SEL_ALL({Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)},{Utils.valNull(search)}, 4, {id.ToString(CultureInfo.InvariantCulture)})"; }
+        public static string RowFirst(int id, string search = "") { return $"SELECT * FROM dbo.{SysDataSP}_SEL_ALL({Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))},{Utils.valNull(search)}, 1, {id.ToString(CultureInfo.InvariantCulture)})"; }
+        public static string RowLast(int id, string search = "") { return $"SELECT * FROM dbo.{SysDataSP}_SEL_ALL({Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))},{Utils.valNull(search)}, 2, {id.ToString(CultureInfo.InvariantCulture)})"; }
+        public static string RowPrevious(int id, string search = "") { return $"SELECT * FROM dbo.{SysDataSP}_SEL_ALL({Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))},{Utils.valNull(search)}, 3, {id.ToString(CultureInfo.InvariantCulture)})"; }
+        public static string RowNext(int id, string search = "") { return $"SELECT * FROM dbo.{SysDataSP}_SEL_ALL({Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))},{Utils.valNull(search)}, 4, {id.ToString(CultureInfo.InvariantCulture)})"; }
         #endregion
     }
     public partial class QuestionBankOption_Search
@@ -307,7 +307,7 @@ namespace ErpWeb.Services.Models
         {
             return $"SELECT * FROM dbo.{SysDataSP}_SEL_ALL(" +
             $"{Utils.GetSessionValue(Sessions.UserEntryID)}" +
-            $",{Utils.GetSessionValue(Sessions.SessionID)}" +
+            $",{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" +
             (this.EntryID_1.HasValue ? $",{Utils.valNull(this.EntryID_1.ToString(), true)}" : "") +
             (!this.EntryID_2.HasValue ? "" : $",{Utils.valNull(this.EntryID_2.ToString(), true)}") +
             (!this.QuestionBankFK_1.HasValue ? "" : $",{Utils.valNull(this.QuestionBankFK_1.ToString(), true)}") +

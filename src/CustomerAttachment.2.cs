@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
                 "EXECUTE	[dbo].[" + SysDataSP + "] " +
                 "@QueryID = 'CustomerAttachment_All', " +
                 "@UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@SearchValue = " + Utils.valNull(search) + ", " +
                 "@CurrentPage = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " +
                 "@NoOfRows = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -244,7 +244,7 @@ namespace ErpWeb.Services.Models
                 "EXECUTE	[dbo].[" + SysDataSP + "] " +
                 "@QueryID = 'CustomerAttachment_RowFirst', " +
                 "@UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@SearchValue = " + Utils.valNull(search) + ", " +
                 "@RowID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -255,7 +255,7 @@ namespace ErpWeb.Services.Models
                 "EXECUTE	[dbo].[" + SysDataSP + "] " +
                 "@QueryID = 'CustomerAttachment_RowLast', " +
                 "@UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@SearchValue = " + Utils.valNull(search) + ", " +
                 "@RowID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -266,7 +266,7 @@ namespace ErpWeb.Services.Models
                 "EXECUTE	[dbo].[" + SysDataSP + "] " +
                 "@QueryID = 'CustomerAttachment_RowPrevious', " +
                 "@UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@SearchValue = " + Utils.valNull(search) + ", " +
                 "@RowID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -277,7 +277,7 @@ namespace ErpWeb.Services.Models
                 "EXECUTE	[dbo].[" + SysDataSP + "] " +
                 "@QueryID = 'CustomerAttachment_RowNext', " +
                 "@UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@SearchValue = " + Utils.valNull(search) + ", " +
                 "@RowID = " + id.ToString(CultureInfo.InvariantCulture);
         }

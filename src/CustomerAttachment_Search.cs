@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
                 "EXECUTE	[dbo].[" + SysDataSP + "] " +
                 "@QueryID = 'CustomerAttachment_Search', " +
                 "@UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ((EntryID_1 == null) ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
                 ((EntryID_2 == null) ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
                 ((CustomerFK_1 == null) ? "" : ", @CustomerFK_1 = " + Utils.valNull(CustomerFK_1.ToString(), true)) +

@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             // second argument, unlike the numeric values.
             return SearchFields.SysDataSpSearch + Regex.Replace(SysDataSP ?? "", @"[^\w\.\[\]]", "") +
         @" @pUserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-        @", @pSessionFK=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+        @", @pSessionFK=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
         (EntryID_1 == null ? "" : @", @pEntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
         (EntryID_2 == null ? "" : @", @pEntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
         (CustomerBankAccountFK_1 == null ? "" : @", @pCustomerBankAccountFK_1=" + MyCode.Utils.valNull(CustomerBankAccountFK_1.ToString(), true)) +

@@ -223,23 +223,23 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CustomerBankAccountRestricted.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return " EXECUTE " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + " , " + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
+            return " EXECUTE " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + " , " + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return " EXECUTE " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + " , " + Utils.valNull(search) + " , @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+            return " EXECUTE " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + " , " + Utils.valNull(search) + " , @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return " EXECUTE " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + " , " + Utils.valNull(search) + " , @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+            return " EXECUTE " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + " , " + Utils.valNull(search) + " , @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return " EXECUTE " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + " , " + Utils.valNull(search) + " , @Previous=" + id.ToString(CultureInfo.InvariantCulture);
+            return " EXECUTE " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + " , " + Utils.valNull(search) + " , @Previous=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return " EXECUTE " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + " , " + Utils.valNull(search) + "  , @Next=" + id.ToString(CultureInfo.InvariantCulture);
+            return " EXECUTE " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + " , " + Utils.valNull(search) + "  , @Next=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
     }
@@ -329,7 +329,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return " EXECUTE " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID)
+            return " EXECUTE " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + ((!EntryID_1.HasValue) ? "" : ", @EntryID_1= " + Utils.valNull(EntryID_1.ToString(), true) + "")
             + ((!EntryID_2.HasValue) ? "" : ", @EntryID_2= " + Utils.valNull(EntryID_2.ToString(), true) + "")
             + ((!CustomerFK_1.HasValue) ? "" : ", @CustomerFK_1= " + Utils.valNull(CustomerFK_1.ToString(), true) + "")

@@ -124,26 +124,26 @@ namespace ErpWeb.Services.Models
 		public static string SysDataSP {private get {return _SysDataSP; } set {_SysDataSP=value;}}
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " @UID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Mode = '~All~', @Filter = "+Utils.valNull(search)+", @PageNo = "+pageNo.ToString(CultureInfo.InvariantCulture)+", @PageSize = "+pageSize.ToString(CultureInfo.InvariantCulture)+ "";
+            return "EXEC " + SysDataSP + " @UID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Mode = '~All~', @Filter = "+Utils.valNull(search)+", @PageNo = "+pageNo.ToString(CultureInfo.InvariantCulture)+", @PageSize = "+pageSize.ToString(CultureInfo.InvariantCulture)+ "";
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Mode = '~RFirst~', @Filter = " + Utils.valNull(search)+", @ID = "+id.ToString(CultureInfo.InvariantCulture)+"";
+            return "EXEC " + SysDataSP + " @UID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Mode = '~RFirst~', @Filter = " + Utils.valNull(search)+", @ID = "+id.ToString(CultureInfo.InvariantCulture)+"";
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Mode = '~RLast~', @Filter = " + Utils.valNull(search)+", @ID = "+id.ToString(CultureInfo.InvariantCulture)+"";
+            return "EXEC " + SysDataSP + " @UID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Mode = '~RLast~', @Filter = " + Utils.valNull(search)+", @ID = "+id.ToString(CultureInfo.InvariantCulture)+"";
         
 		}
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Mode = '~RPrevious~', @Filter = " + Utils.valNull(search)+", @ID = "+id.ToString(CultureInfo.InvariantCulture)+"";
+            return "EXEC " + SysDataSP + " @UID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Mode = '~RPrevious~', @Filter = " + Utils.valNull(search)+", @ID = "+id.ToString(CultureInfo.InvariantCulture)+"";
         }
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Mode = '~RNext~', @Filter = " + Utils.valNull(search)+", @ID = "+id.ToString(CultureInfo.InvariantCulture)+"";
+            return "EXEC " + SysDataSP + " @UID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Mode = '~RNext~', @Filter = " + Utils.valNull(search)+", @ID = "+id.ToString(CultureInfo.InvariantCulture)+"";
 
 		}
 		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }

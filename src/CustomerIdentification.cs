@@ -282,7 +282,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP + " " +
                 "@UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @SysSearch='" + SearchLiteral(search) + "'" +
                 ", @SysRow='*'" +
                 ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
@@ -294,7 +294,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP + " " +
                 "@UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @SysSearch='" + SearchLiteral(search) + "'" +
                 ", @SysRow='First'" +
                 ", @SysPK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -305,7 +305,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP + " " +
                 "@UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @SysSearch='" + SearchLiteral(search) + "'" +
                 ", @SysRow='Last'" +
                 ", @SysPK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -316,7 +316,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP + " " +
                 "@UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @SysSearch='" + SearchLiteral(search) + "'" +
                 ", @SysRow='Previous'" +
                 ", @SysPK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -327,7 +327,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP + " " +
                 "@UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @SysSearch='" + SearchLiteral(search) + "'" +
                 ", @SysRow='Next'" +
                 ", @SysPK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

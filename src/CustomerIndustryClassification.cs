@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
             string WsqlScript = "[" + SysDataSP + "]"
                     + " @ActionType = " + Utils.SqlActionTypeValueForSearching
                     + ", @EntryID_ParamIN = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", @SessionID_ParamIN = " + Utils.GetSessionValue(Sessions.SessionID)
+                    + ", @SessionID_ParamIN = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ", @SearchEntityName_ParamIN = NULL"
                     + ", @SearchEntryID_ParamIN = NULL"
                     + ", @StringIN = " + search.valNull()
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
             string WsqlScript = "[" + SysDataSP + "]"
                     + " @ActionType = " + Utils.SqlActionTypeValueForRowFirst
                     + ", @EntryID_ParamIN = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", @SessionID_ParamIN = " + Utils.GetSessionValue(Sessions.SessionID)
+                    + ", @SessionID_ParamIN = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ", @SearchEntityName_ParamIN = NULL"
                     + ", @SearchEntryID_ParamIN = NULL"
                     + ", @StringIN = " + search.valNull()
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
             string WsqlScript = "[" + SysDataSP + "]"
                     + " @ActionType = " + Utils.SqlActionTypeValueForRowLast
                     + ", @EntryID_ParamIN = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", @SessionID_ParamIN = " + Utils.GetSessionValue(Sessions.SessionID)
+                    + ", @SessionID_ParamIN = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ", @SearchEntityName_ParamIN = NULL"
                     + ", @SearchEntryID_ParamIN = NULL"
                     + ", @StringIN = " + search.valNull()
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
             string WsqlScript = "[" + SysDataSP + "]"
                     + " @ActionType = " + Utils.SqlActionTypeValueForRowPrevious
                     + ", @EntryID_ParamIN = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", @SessionID_ParamIN = " + Utils.GetSessionValue(Sessions.SessionID)
+                    + ", @SessionID_ParamIN = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ", @SearchEntityName_ParamIN = NULL"
                     + ", @SearchEntryID_ParamIN = NULL"
                     + ", @StringIN = " + search.valNull()
@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
             string WsqlScript = "[" + SysDataSP + "]"
                     + " @ActionType = " + Utils.SqlActionTypeValueForRowNext
                     + ", @EntryID_ParamIN = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", @SessionID_ParamIN = " + Utils.GetSessionValue(Sessions.SessionID)
+                    + ", @SessionID_ParamIN = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ", @SearchEntityName_ParamIN = NULL"
                     + ", @SearchEntryID_ParamIN = NULL"
                     + ", @StringIN = " + search.valNull()
@@ -310,7 +310,7 @@ namespace ErpWeb.Services.Models
             string WsqlScript = "[" + SysDataSP + "]"
                     + " @ActionType = " + Utils.SqlActionTypeValueForSearching
                     + ", @EntryID_ParamIN = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", @SessionID_ParamIN = " + Utils.GetSessionValue(Sessions.SessionID)
+                    + ", @SessionID_ParamIN = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + (EntryID_1 == null ? "" : ", @EntryID_1_ParamIN = " + EntryID_1.ToString().valNull(true))
                     + (EntryID_2 == null ? "" : ", @EntryID_2_ParamIN = " + EntryID_2.ToString().valNull(true))
                     + (CustomerFK_1 == null ? "" : ", @CustomerFK_1_ParamIN = " + CustomerFK_1.ToString().valNull(true))

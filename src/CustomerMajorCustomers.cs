@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             return $@"SET NOCOUNT ON;
                 EXEC {SysDataSP}.SearchEngine 
                     @user = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, 
-                    @sessionId = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, 
+                    @sessionId = {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, 
                     @search = {ErpWeb.Services.MyCode.Utils.valNull(search)},
                     @PageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, 
                     @PageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
             return $@"SET NOCOUNT ON;
                 EXEC {SysDataSP}.SearchEngine 
                     @user = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, 
-                    @sessionId = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, 
+                    @sessionId = {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, 
                     @search = {ErpWeb.Services.MyCode.Utils.valNull(search)}, 
                     @FirstEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             return $@"SET NOCOUNT ON;
                 EXEC {SysDataSP}.SearchEngine 
                     @user = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, 
-                    @sessionId = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, 
+                    @sessionId = {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, 
                     @search = {ErpWeb.Services.MyCode.Utils.valNull(search)}, 
                     @LastEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
             return $@"SET NOCOUNT ON;
                 EXEC {SysDataSP}.SearchEngine 
                     @user = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, 
-                    @sessionId = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, 
+                    @sessionId = {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, 
                     @search = {ErpWeb.Services.MyCode.Utils.valNull(search)}, 
                     @PreviousEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
             return $@"SET NOCOUNT ON;
                 EXEC {SysDataSP}.SearchEngine 
                     @user = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, 
-                    @sessionId = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, 
+                    @sessionId = {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, 
                     @search = {ErpWeb.Services.MyCode.Utils.valNull(search)}, 
                     @NextEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
             return $@"SET NOCOUNT ON;
                 EXEC {SysDataSP}.SearchEngine 
                     @user = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, 
-                    @sessionId = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}" +
+                    @sessionId = {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}" +
                 (EntryID_1.HasValue ? ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "" ) +
                 (EntryID_2.HasValue ? ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "" ) +
                 (CustomerFK_1.HasValue ? ", @CustomerFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CustomerFK_1.ToString(), true) : "" ) +

@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             // @Param=N'_SEARCH',@UserEntryID=…,@SessionID=…,@EntryID_1=" followed by whatever
             // Utils.valNull returns for "5".
             return
-            "exec " + ProcedureName(SysDataSP) + @"_SP @Param=N'_SEARCH',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            "exec " + ProcedureName(SysDataSP) + @"_SP @Param=N'_SEARCH',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             (EntryID_1 == null? "" :",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
             (EntryID_2 == null? "" :",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
             (CustomerMandateFK_1 == null? "" :",@CustomerMandateFK_1=" + Utils.valNull(CustomerMandateFK_1.ToString(), true)) +

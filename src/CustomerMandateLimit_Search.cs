@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
 
 		public string Search()
 		{
-			return "execute " + SysDataSP + "'SEARCH', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID)
+			return "execute " + SysDataSP + "'SEARCH', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 + ", " + Utils.valNull(EntryID_1?.ToString(), true)
 + ", " + Utils.valNull(EntryID_2?.ToString(), true)
 

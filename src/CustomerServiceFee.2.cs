@@ -191,29 +191,29 @@ namespace ErpWeb.Services.Models
         /// <returns> </returns>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) +","+ Utils.GetSessionValue(Sessions.SessionID) + "," + "@_Search=" + Utils.valNull(search) + "," + "@_pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + "@_pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) +","+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + "@_Search=" + Utils.valNull(search) + "," + "@_pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + "@_pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         #if REPEAT // built in CustomerServiceFee.cs
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + "@_Search=" + Utils.valNull(search) + "," + "@_RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + "@_Search=" + Utils.valNull(search) + "," + "@_RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + "@_Search=" + Utils.valNull(search) + "," + "@_RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + "@_Search=" + Utils.valNull(search) + "," + "@_RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + "@_Search=" + Utils.valNull(search) + "," + "@_RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + "@_Search=" + Utils.valNull(search) + "," + "@_RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + "@_Search=" + Utils.valNull(search) + "," + "@_RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + "@_Search=" + Utils.valNull(search) + "," + "@_RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     }
 }

@@ -183,23 +183,23 @@ namespace ErpWeb.Services.Models
         }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "Exec " + SysDataSP + " @Action = 'ALL', @Schema = 'dbo', @Table = 'tbCustomerTaxAgent', @LogInUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "Exec " + SysDataSP + " @Action = 'ALL', @Schema = 'dbo', @Table = 'tbCustomerTaxAgent', @LogInUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " @Action = 'RowFirst', @Schema = 'dbo', @Table = 'tbCustomerTaxAgent', @LogInUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @EntryID = " + id.ToString(CultureInfo.InvariantCulture) + "";
+            return "Exec " + SysDataSP + " @Action = 'RowFirst', @Schema = 'dbo', @Table = 'tbCustomerTaxAgent', @LogInUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(search) + ", @EntryID = " + id.ToString(CultureInfo.InvariantCulture) + "";
         }
         public static string RowLast(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " @Action = 'RowLast', @Schema = 'dbo', @Table = 'tbCustomerTaxAgent', @LogInUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @EntryID = " + id.ToString(CultureInfo.InvariantCulture) + "";
+            return "Exec " + SysDataSP + " @Action = 'RowLast', @Schema = 'dbo', @Table = 'tbCustomerTaxAgent', @LogInUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(search) + ", @EntryID = " + id.ToString(CultureInfo.InvariantCulture) + "";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " @Action = 'RowPrevious', @Schema = 'dbo', @Table = 'tbCustomerTaxAgent', @LogInUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @EntryID = " + id.ToString(CultureInfo.InvariantCulture) + "";
+            return "Exec " + SysDataSP + " @Action = 'RowPrevious', @Schema = 'dbo', @Table = 'tbCustomerTaxAgent', @LogInUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(search) + ", @EntryID = " + id.ToString(CultureInfo.InvariantCulture) + "";
         }
         public static string RowNext(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " @Action = 'RowNext', @Schema = 'dbo', @Table = 'tbCustomerTaxAgent', @LogInUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @EntryID = " + id.ToString(CultureInfo.InvariantCulture) + "";
+            return "Exec " + SysDataSP + " @Action = 'RowNext', @Schema = 'dbo', @Table = 'tbCustomerTaxAgent', @LogInUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(search) + ", @EntryID = " + id.ToString(CultureInfo.InvariantCulture) + "";
         }
         #endregion
     }
@@ -276,7 +276,7 @@ namespace ErpWeb.Services.Models
         }
         public string Search()
         {
-            return "Exec " + SysDataSP + " @Action = 'Search', @Schema = 'dbo', @Table = 'tbCustomerTaxAgent', @LogInUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ""
+            return "Exec " + SysDataSP + " @Action = 'Search', @Schema = 'dbo', @Table = 'tbCustomerTaxAgent', @LogInUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ""
                + ((EntryID_1 == null) ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) + "")
                + ((EntryID_2 == null) ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) + "")
                + ((TaxAgentFK_1 == null) ? "" : ", @TaxAgentFK_1 = " + Utils.valNull(TaxAgentFK_1.ToString(), true) + "")

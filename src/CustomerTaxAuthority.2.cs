@@ -17,11 +17,11 @@ namespace ErpWeb.Services.Models
 
         #region System
         public static string SysDataSP { private get; set; } = "sp_tbCustomerTaxAuthority";
-        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return $"EXEC {SysDataSP} 'all', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @search = {MyCode.Utils.valNull(search)}, @pageNo = {pageNo}, @pageSize = {pageSize}"; }
-        public static string RowFirst(int id, string search = "") { return $"EXEC {SysDataSP} 'first', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @search = {MyCode.Utils.valNull(search)}, @id = {id}"; }
-        public static string RowLast(int id, string search = "") { return $"EXEC {SysDataSP} 'last', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @search = {MyCode.Utils.valNull(search)}, @id = {id}"; }
-        public static string RowPrevious(int id, string search = "") { return $"EXEC {SysDataSP} 'previous', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @search = {MyCode.Utils.valNull(search)}, @id = {id}"; }
-        public static string RowNext(int id, string search = "") { return $"EXEC {SysDataSP} 'next', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @search = {MyCode.Utils.valNull(search)}, @id = {id}"; }
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return $"EXEC {SysDataSP} 'all', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @search = {MyCode.Utils.valNull(search)}, @pageNo = {pageNo}, @pageSize = {pageSize}"; }
+        public static string RowFirst(int id, string search = "") { return $"EXEC {SysDataSP} 'first', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @search = {MyCode.Utils.valNull(search)}, @id = {id}"; }
+        public static string RowLast(int id, string search = "") { return $"EXEC {SysDataSP} 'last', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @search = {MyCode.Utils.valNull(search)}, @id = {id}"; }
+        public static string RowPrevious(int id, string search = "") { return $"EXEC {SysDataSP} 'previous', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @search = {MyCode.Utils.valNull(search)}, @id = {id}"; }
+        public static string RowNext(int id, string search = "") { return $"EXEC {SysDataSP} 'next', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @search = {MyCode.Utils.valNull(search)}, @id = {id}"; }
         [HiddenInput, Display(Name = "Sys Row Version")]
         public long SysRowVersion { get; set; } = 0;
         [Display(Name = "Sys Ref"), MaxLength(150)]
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<PayrollFiling>> PayrollFilingCustomerTaxAuthorityFKs(string sqlFilter = "")
         {
-            return await DTO.PayrollFiling($"{PayrollFiling.SysDataSP} 'list', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @CustomerTaxAuthorityFK = " + this.EntryID + sqlFilter);
+            return await DTO.PayrollFiling($"{PayrollFiling.SysDataSP} 'list', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @CustomerTaxAuthorityFK = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<TaxAudit>> TaxAuditCustomerTaxAuthorityFKs(string sqlFilter = "")
         {
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<TaxNotice>> TaxNoticeCustomerTaxAuthorityFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) sqlFilter = "ORDER BY TaxNotices.NoticeDate " + sqlFilter;
-            return await DTO.TaxNotice($"{TaxNotice.SysDataSP} 'list', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @CustomerTaxAuthorityFK = " + this.EntryID + sqlFilter);
+            return await DTO.TaxNotice($"{TaxNotice.SysDataSP} 'list', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @CustomerTaxAuthorityFK = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<TaxPayerCategory>> TaxPayerCategoryCustomerTaxAuthorityFKs(string sqlFilter = "")
         {
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<VatFiling>> VatFilingCustomerTaxAuthorityFKs(string sqlFilter = "")
         {
-            return await DTO.VatFiling($"{VatFiling.SysDataSP} 'list', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @CustomerTaxAuthorityFK = " + this.EntryID + sqlFilter);
+            return await DTO.VatFiling($"{VatFiling.SysDataSP} 'list', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @CustomerTaxAuthorityFK = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<CustomerTaxAgent>> CustomerTaxAgentCustomerTaxAuthorityFKs(string sqlFilter = "")
         {
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<BenefitInKind>> BenefitInKindCustomerTaxAuthorityFKs(string sqlFilter = "")
         {
-            return await DTO.BenefitInKind($"{BenefitInKind.SysDataSP} 'list', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @CustomerTaxAuthorityFK = " + this.EntryID + sqlFilter);
+            return await DTO.BenefitInKind($"{BenefitInKind.SysDataSP} 'list', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @CustomerTaxAuthorityFK = " + this.EntryID + sqlFilter);
         }
         #endregion
 

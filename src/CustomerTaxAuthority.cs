@@ -224,19 +224,19 @@ namespace ErpWeb.Services.Models
 		private TaxType _TaxTypeTaxTypeFK;
 		#endif
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-			return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + $@", @Search={Utils.valNull(search)}, @Action='ALL', @PageNo={pageNo.ToString(CultureInfo.InvariantCulture)}, @PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
+			return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + $@", @Search={Utils.valNull(search)}, @Action='ALL', @PageNo={pageNo.ToString(CultureInfo.InvariantCulture)}, @PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
 		}
 		public static string RowFirst(int id, string search = "") {
-			return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + $@", @Search={Utils.valNull(search)}, @Action='FIRST', @ID={id.ToString(CultureInfo.InvariantCulture)}";
+			return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + $@", @Search={Utils.valNull(search)}, @Action='FIRST', @ID={id.ToString(CultureInfo.InvariantCulture)}";
 		}
 		public static string RowLast(int id, string search = "") {
-			return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + $@", @Search={Utils.valNull(search)}, @Action='LAST', @ID={id.ToString(CultureInfo.InvariantCulture)}";
+			return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + $@", @Search={Utils.valNull(search)}, @Action='LAST', @ID={id.ToString(CultureInfo.InvariantCulture)}";
 		}
 		public static string RowPrevious(int id, string search = "") {
-			return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + $@", @Search={Utils.valNull(search)}, @Action='PREV', @ID={id.ToString(CultureInfo.InvariantCulture)}";
+			return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + $@", @Search={Utils.valNull(search)}, @Action='PREV', @ID={id.ToString(CultureInfo.InvariantCulture)}";
 		}
 		public static string RowNext(int id, string search = "") {
-			return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + $@", @Search={Utils.valNull(search)}, @Action='NEXT', @ID={id.ToString(CultureInfo.InvariantCulture)}";
+			return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + $@", @Search={Utils.valNull(search)}, @Action='NEXT', @ID={id.ToString(CultureInfo.InvariantCulture)}";
 		}
 	}
 }

@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " API_Cmd=@WelnevoAPI_Cmd "
                 +  ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)  
-                +  ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)  
+                +  ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))  
                 +  ",@ControlFilter=" + Utils.valNull(search) 
                 +  ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)  
                 +  ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
         { 
             return "EXEC " + SysDataSP + " API_Cmd=@WelnevoAPI_Cmd "
                 +  ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)  
-                +  ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)   
+                +  ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))   
                 + ",@ControlFilter=" + Utils.valNull(search) 
                 + ",@StartEntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         { 
             return "EXEC " + SysDataSP + " API_Cmd=@WelnevoAPI_Cmd "
                 +  ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)  
-                +  ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)   
+                +  ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))   
                 + ",@ControlFilter=" + Utils.valNull(search)                 + ",@EndEntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
         { 
             return "EXEC " + SysDataSP + " API_Cmd=@WelnevoAPI_Cmd "
                 +  ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)  
-                +  ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)   
+                +  ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))   
                 + ",@ControlFilter=" + Utils.valNull(search)                 + ",@PreviousEntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
         { 
             return "EXEC " + SysDataSP + " API_Cmd=@WelnevoAPI_Cmd "
                 +  ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)  
-                +  ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)   
+                +  ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))   
                 + ",@ControlFilter=" + Utils.valNull(search)                 + ",@NextEntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 

@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXEC " + SysDataSP + " API_Cmd=@WelnevoAPI_Cmd "
-                +  ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)  
+                +  ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))  
                 + (EntryID_1.HasValue ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "")  
                 + (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))  
                 + (CustomerTaxAuthorityAttachmentTypeName_1 == null ? "" : ",@CustomerTaxAuthorityAttachmentTypeName_1=" + Utils.valNull(CustomerTaxAuthorityAttachmentTypeName_1))  

@@ -379,7 +379,7 @@ namespace ErpWeb.Services.Models
             return
 				   " EXEC " + SysDataSP
 				 + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                 + " ,@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                 + " ,@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 
 
                  + ((!EntryID_1.HasValue ) ? "" :

@@ -223,7 +223,7 @@ using static Common;
 		#if REPEAT // built in CustomerqAttachment.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "exec " + SysDataSP + " 'all', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+			return "exec " + SysDataSP + " 'all', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 				   ", " + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture) + "";
 		}
 		#endif
@@ -231,7 +231,7 @@ using static Common;
 		#if REPEAT // built in CustomerqAttachment.cs
 		public static string RowFirst(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " 'first', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+			return "exec " + SysDataSP + " 'first', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 							", " + MyCode.Utils.valNull(search) + " , " + id.ToString(CultureInfo.InvariantCulture) + "";
 		}
 		#endif
@@ -239,7 +239,7 @@ using static Common;
 		#if REPEAT // built in CustomerqAttachment.cs
 		public static string RowLast(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " 'last', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+			return "exec " + SysDataSP + " 'last', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 							", " + MyCode.Utils.valNull(search) + " , " + id.ToString(CultureInfo.InvariantCulture) + "";
 		}
 		#endif
@@ -247,7 +247,7 @@ using static Common;
 		#if REPEAT // built in CustomerqAttachment.cs
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " 'previous', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+			return "exec " + SysDataSP + " 'previous', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 							", " + MyCode.Utils.valNull(search) + " , " + id.ToString(CultureInfo.InvariantCulture) + "";
 		}
 		#endif
@@ -255,7 +255,7 @@ using static Common;
 		#if REPEAT // built in CustomerqAttachment.cs
 		public static string RowNext(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " 'next', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+			return "exec " + SysDataSP + " 'next', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 							", " + MyCode.Utils.valNull(search) + " , " + id.ToString(CultureInfo.InvariantCulture) + "";
 		}
 		#endif
@@ -462,7 +462,7 @@ using static Common;
 		public string Search()
 		{
 			string search =
-			   "exec " + SysDataSP + " 'search', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+			   "exec " + SysDataSP + " 'search', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 
 			   (EntryID_1 == null ? "" : ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
 			   (EntryID_2 == null ? "" : ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +

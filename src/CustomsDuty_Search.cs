@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
             return " exec "
                     + SysDataSP
                     + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                    + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + (EntryID_1 != null ? ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "")
                     + (EntryID_2 != null ? ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "")
                     + (AWB_1 != null ? ", @AWB_1=" + Utils.valNull(AWB_1) : "")

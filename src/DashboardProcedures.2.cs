@@ -251,19 +251,19 @@ namespace ErpWeb.Services.Models  {
 		public static string SysDataSP { private get{ return sysDataSp;} set { sysDataSp = value; } }
         #if REPEAT // built in DashboardProcedures.cs
         public static string ALL(string search = "", int pageNo= 1, int pageSize = 25) {
-            return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + ", @Page=" + pageNo.ToString(CultureInfo.InvariantCulture) +  ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) + "";
+            return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search) + ", @Page=" + pageNo.ToString(CultureInfo.InvariantCulture) +  ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) + "";
         }
         public static string RowFirst(int id, string search = "") {
-            return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + ", @FirstEntryID=" + id.ToString(CultureInfo.InvariantCulture) + "";
+            return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search) + ", @FirstEntryID=" + id.ToString(CultureInfo.InvariantCulture) + "";
         }
         public static string RowLast(int id, string search = "") {
-            return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + ", @LastEntryID="+ id.ToString(CultureInfo.InvariantCulture) + "";
+            return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search) + ", @LastEntryID="+ id.ToString(CultureInfo.InvariantCulture) + "";
         }
         public static string RowPrevious(int id, string search = "") {
-            return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + ", @PreviousEntryID=" + id.ToString(CultureInfo.InvariantCulture) + "";
+            return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search) + ", @PreviousEntryID=" + id.ToString(CultureInfo.InvariantCulture) + "";
         }
         public static string RowNext(int id, string search = "") {
-            return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + ", @NextEntryID=" + id.ToString(CultureInfo.InvariantCulture) + "";
+            return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search) + ", @NextEntryID=" + id.ToString(CultureInfo.InvariantCulture) + "";
         }
         #endif
     }

@@ -37,26 +37,26 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $"{SysDataSP}, @UserEntryId = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @s = {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @w = {MyCode.Utils.valNull(search)}, @pageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @pageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"{SysDataSP}, @UserEntryId = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @s = {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @w = {MyCode.Utils.valNull(search)}, @pageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @pageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return $"{SysDataSP}, @UserEntryId = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @s = {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @w = {MyCode.Utils.valNull(search)}, @first = 1, @id0 = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"{SysDataSP}, @UserEntryId = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @s = {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @w = {MyCode.Utils.valNull(search)}, @first = 1, @id0 = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return $"{SysDataSP}, @UserEntryId = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @s = {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @w = {MyCode.Utils.valNull(search)}, @last = 1, @id0 = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"{SysDataSP}, @UserEntryId = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @s = {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @w = {MyCode.Utils.valNull(search)}, @last = 1, @id0 = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return $"{SysDataSP}, @UserEntryId = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @s = {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @w = {MyCode.Utils.valNull(search)}, @previous = 1, @id0 = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"{SysDataSP}, @UserEntryId = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @s = {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @w = {MyCode.Utils.valNull(search)}, @previous = 1, @id0 = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return $"{SysDataSP}, @UserEntryId = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @s = {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @w = {MyCode.Utils.valNull(search)}, @next = 1, @id0 = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"{SysDataSP}, @UserEntryId = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @s = {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @w = {MyCode.Utils.valNull(search)}, @next = 1, @id0 = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
         #endregion
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DataChangeRequest_Search.cs
         public string Search()
         {
-            return $"{SysDataSP}, @UserEntryId = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @s = {MyCode.Utils.GetSessionValue(Sessions.SessionID)}"
+            return $"{SysDataSP}, @UserEntryId = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @s = {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}"
                 + $"{(EntryID_1.HasValue ? ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")}{(EntryID_2.HasValue ? ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")}{(ObjectsFK_1.HasValue ? ", @ObjectsFK_1 = " + MyCode.Utils.valNull(ObjectsFK_1.ToString(), true) : "")}{(ObjectsFK_2.HasValue ? ", @ObjectsFK_2 = " + MyCode.Utils.valNull(ObjectsFK_2.ToString(), true) : "")}{(Eid_1.HasValue ? ", @Eid_1 = " + MyCode.Utils.valNull(Eid_1.ToString(), true) : "")}{(Eid_2.HasValue ? ", @Eid_2 = " + MyCode.Utils.valNull(Eid_2.ToString(), true) : "")}{(ColumnName_1 != null ? ", @ColumnName_1 = " + MyCode.Utils.valNull(ColumnName_1, false) : "")}{(OldValue_1 != null ? ", @OldValue_1 = " + MyCode.Utils.valNull(OldValue_1, false) : "")}{(NewValue_1 != null ? ", @NewValue_1 = " + MyCode.Utils.valNull(NewValue_1, false) : "")}{(RequestedBy_1.HasValue ? ", @RequestedBy_1 = " + MyCode.Utils.valNull(RequestedBy_1.ToString(), true) : "")}{(RequestedBy_2.HasValue ? ", @RequestedBy_2 = " + MyCode.Utils.valNull(RequestedBy_2.ToString(), true) : "")}{(RequestedOn_1.HasValue ? ", @RequestedOn_1 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(RequestedOn_1)) : "")}{(RequestedOn_2.HasValue ? ", @RequestedOn_2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(RequestedOn_2)) : "")}{(ReasonForChange_1 != null ? ", @ReasonForChange_1 = " + MyCode.Utils.valNull(ReasonForChange_1, false) : "")}{(ChangedOn_1.HasValue ? ", @ChangedOn_1 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ChangedOn_1)) : "")}{(ChangedOn_2.HasValue ? ", @ChangedOn_2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ChangedOn_2)) : "")}{(ChangedBy_1.HasValue ? ", @ChangedBy_1 = " + MyCode.Utils.valNull(ChangedBy_1.ToString(), true) : "")}{(ChangedBy_2.HasValue ? ", @ChangedBy_2 = " + MyCode.Utils.valNull(ChangedBy_2.ToString(), true) : "")}{(RejectedOn_1.HasValue ? ", @RejectedOn_1 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(RejectedOn_1)) : "")}{(RejectedOn_2.HasValue ? ", @RejectedOn_2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(RejectedOn_2)) : "")}{(RejectedBy_1.HasValue ? ", @RejectedBy_1 = " + MyCode.Utils.valNull(RejectedBy_1.ToString(), true) : "")}{(RejectedBy_2.HasValue ? ", @RejectedBy_2 = " + MyCode.Utils.valNull(RejectedBy_2.ToString(), true) : "")}{(BatchId_1 != null ? ", @BatchId_1 = " + MyCode.Utils.valNull(BatchId_1, false) : "")}";
         }
         #endif

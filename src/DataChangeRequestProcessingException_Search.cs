@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
         {
             return
             "Exec " + SysDataSP + ".spDataChangeRequestProcessingException_ALL" +
-            " @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "" +
+            " @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
             (!EntryID_1.HasValue ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
             (!EntryID_2.HasValue ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
             (!DataChangeRequestFK_1.HasValue ? "" : ", @DataChangeRequestFK_1=" + Utils.valNull(DataChangeRequestFK_1.ToString(), true)) +

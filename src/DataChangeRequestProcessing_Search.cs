@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DataChangeRequestProcessing.cs
 		public string Search()
 		{
-			return "EXEC " + SysDataSP + " @Searching=1, @UserEntryID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + GetSessionValue(Sessions.SessionID) +
+			return "EXEC " + SysDataSP + " @Searching=1, @UserEntryID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) +
 					(EntryID_1 != null ? ", @EntryID1=" + valNull(EntryID_1.ToString(), true) : "") + (EntryID_2 != null ? ", @EntryID2=" + valNull(EntryID_2.ToString(), true) : "") +
 					(DataChangeRequestFK_1 != null ? ", @DataChangeRequestFK1=" + valNull(DataChangeRequestFK_1.ToString(), true) : "") + (DataChangeRequestFK_2 != null ? ", @DataChangeRequestFK2=" + valNull(DataChangeRequestFK_2.ToString(), true) : "") +
 					(DataChangeRequestProcessingActionFK_1 != null ? ", @DataChangeRequestProcessingActionFK1=" + valNull(DataChangeRequestProcessingActionFK_1.ToString(), true) : "") + (DataChangeRequestProcessingActionFK_2 != null ? ", @DataChangeRequestProcessingActionFK2=" + valNull(DataChangeRequestProcessingActionFK_2.ToString(), true) : "") +

@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
     {
       return "EXEC " + SysDataSP + " " +
         ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+        ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " +
         ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + "'', " +
         pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +
         pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
     {
       return "EXEC " + SysDataSP + " " +
         ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+        ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " +
         ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + "'',0," +
         id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
     {
       return "EXEC " + SysDataSP + " " +
         ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+        ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " +
         ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + "'',-1," +
         id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
     {
       return "EXEC " + SysDataSP + " " +
         ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+        ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " +
         ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + "'',-2," +
         id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
     {
       return "EXEC " + SysDataSP + " " +
         ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+        ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " +
         ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + "'',2," +
         id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
     {
       return "EXEC " + SysDataSP + " " +
         ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + SearchArg(
+        ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + SearchArg(
         (EntryID_1.HasValue
           ? @"*EntryID >= = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)
          : "")

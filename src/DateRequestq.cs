@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { 
             return "Exec " + SysDataSP + 
               " 0, " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-              ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +  
+              ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +  
               ", " + ErpWeb.Services.MyCode.Utils.valNull(search) +   
               ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
               ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); 
@@ -91,28 +91,28 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "") { 
             return "Exec " + SysDataSP + 
             " 1, " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + 
-            ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +  
+            ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +  
               ", " + ErpWeb.Services.MyCode.Utils.valNull(search) +   
             ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 
         public static string RowLast(int id, string search = "") { 
             return "Exec " + SysDataSP + 
             " 2, " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + 
-            ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +  
+            ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +  
               ", " + ErpWeb.Services.MyCode.Utils.valNull(search) +   
             ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 
         public static string RowPrevious(int id, string search = "") { 
             return "Exec " + SysDataSP + 
             " 3, " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +  
+            ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +  
               ", " + ErpWeb.Services.MyCode.Utils.valNull(search) +   
             ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 
         public static string RowNext(int id, string search = "") { 
             return "Exec " + SysDataSP + 
             " 4, " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + 
-            ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +  
+            ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +  
               ", " + ErpWeb.Services.MyCode.Utils.valNull(search) +   
             ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
         public string Search()  {
             return "Exec " + SysDataSP + 
               " 0, " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-              ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+              ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
             ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1?.ToString(), true)
             + ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2?.ToString(), true)
             + ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(RequestDate_1))

@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
             var sSql = "";
             sSql = SysDataSP + "Search @Method = 'DealerPlateNumberDetails_Search'";
             sSql += ",@UserEntryId = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID);
-            sSql += ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID);
+            sSql += ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID));
             sSql += EntryID_1 == null ? "" : ",@EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true);
             sSql += EntryID_2 == null ? "" : ",@EntryID_2= " + MyCode.Utils.valNull(EntryID_2.ToString(), true);
             sSql += DealerPlateNumberFK_1 == null ? "" : ",@DealerPlateNumberFK_1 = " + MyCode.Utils.valNull(DealerPlateNumberFK_1.ToString(), true);

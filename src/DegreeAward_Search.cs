@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "EXEC " + this.SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            return "EXEC " + this.SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             (this.EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true)) +
             (this.EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true)) +
             (this.DegreeClassFK_1 == null ? "" : ", @DegreeClassFK_1=" + Utils.valNull(this.DegreeClassFK_1.ToString(), true)) +

@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-			return "exec " + SysDataSP + " @pSysAction='R-DS-SEARCH', @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+			return "exec " + SysDataSP + " @pSysAction='R-DS-SEARCH', @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
 + (EntryID_1 == null ? "" :  ",@EntryID1=" + Utils.valNull(EntryID_1.ToString(), true))
 + (EntryID_2 == null ? "" :  ",@EntryID2=" + Utils.valNull(EntryID_2.ToString(), true))
 + (SchoolDegreeFK_1 == null ? "" :  ",@SchoolDegreeFK1=" + Utils.valNull(SchoolDegreeFK_1.ToString(), true))

@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return @"{""SPName"":""" + SysDataSP
-                    + @""" ,""V"": [" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                    + @""" ,""V"": [" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                     + @", " + MyCode.Utils.valNull(EntryID_1?.ToString(), true)
                     + @", " + MyCode.Utils.valNull(EntryID_2?.ToString(), true)
                     + @", " + MyCode.Utils.valNull(DepartmentKpiFK_1?.ToString(), true)

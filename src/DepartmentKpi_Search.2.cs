@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DepartmentKpi_Search.cs
         public string Search()
         {
-            return "SELECT * FROM View_" + SysDataSP + "  WHERE IsDeleted=0 AND UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " AND UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            return "SELECT * FROM View_" + SysDataSP + "  WHERE IsDeleted=0 AND UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " AND UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 
                 + (EntryID_1 == null ? "" : " AND EntryID " + (EntryID_2 == null ? "=" : ">=") + " " + Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : " AND EntryID <= " + Utils.valNull(EntryID_2.ToString(), true))

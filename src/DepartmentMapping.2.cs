@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DepartmentMapping.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "SELECT * FROM View_" + SysDataSP + "  WHERE IsDeleted=0 AND UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " AND UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            return "SELECT * FROM View_" + SysDataSP + "  WHERE IsDeleted=0 AND UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " AND UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 " AND (" + Utils.valNull(search) + ") ORDER BY EntryID DESC OFFSET " + ((pageNo - 1) * pageSize).ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + pageSize.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY";
         }
         #endif
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DepartmentMapping.cs
         public static string RowFirst(int id, string search = "")
         {
-            return "SELECT * FROM View_" + SysDataSP + "  WHERE IsDeleted=0 AND UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " AND UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            return "SELECT * FROM View_" + SysDataSP + "  WHERE IsDeleted=0 AND UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " AND UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 " AND (" + Utils.valNull(search) + ") AND ID<=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DepartmentMapping.cs
         public static string RowLast(int id, string search = "")
         {
-            return "SELECT * FROM View_" + SysDataSP + "  WHERE IsDeleted=0 AND UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " AND UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            return "SELECT * FROM View_" + SysDataSP + "  WHERE IsDeleted=0 AND UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " AND UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 " AND (" + Utils.valNull(search) + ") AND ID>=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DepartmentMapping.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return "SELECT * FROM View_" + SysDataSP + "  WHERE IsDeleted=0 AND UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " AND UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            return "SELECT * FROM View_" + SysDataSP + "  WHERE IsDeleted=0 AND UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " AND UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 " AND (" + Utils.valNull(search) + ") AND ID>=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DepartmentMapping.cs
         public static string RowNext(int id, string search = "")
         {
-            return "SELECT * FROM View_" + SysDataSP + "  WHERE IsDeleted=0 AND UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " AND UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            return "SELECT * FROM View_" + SysDataSP + "  WHERE IsDeleted=0 AND UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " AND UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 " AND (" + Utils.valNull(search) + ") AND ID<=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif

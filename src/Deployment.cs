@@ -239,7 +239,7 @@ WHERE DeploymentHours.DeploymentFK = " + EntryID.ToString()
         {
             return "EXEC dbo." + _SysDataSP
                 +" @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                +", @_SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                +", @_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 +", @_Search=" + Utils.valNull(search)
                 +", @_PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 +", @_PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -249,7 +249,7 @@ WHERE DeploymentHours.DeploymentFK = " + EntryID.ToString()
         {
             return "EXEC dbo." + _SysDataSP
                 +" @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                +", @_SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                +", @_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 +", @_Search=" + Utils.valNull(search)
                 +", @_FirstID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -258,7 +258,7 @@ WHERE DeploymentHours.DeploymentFK = " + EntryID.ToString()
         {
             return "EXEC dbo." + _SysDataSP
                 +" @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                +", @_SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                +", @_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 +", @_Search=" + Utils.valNull(search)
                 +", @_LastID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -267,7 +267,7 @@ WHERE DeploymentHours.DeploymentFK = " + EntryID.ToString()
         {
             return "EXEC dbo." + _SysDataSP
                 +" @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                +", @_SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                +", @_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 +", @_Search=" + Utils.valNull(search)
                 +", @_PreviousToID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -276,7 +276,7 @@ WHERE DeploymentHours.DeploymentFK = " + EntryID.ToString()
         {
             return "EXEC dbo." + _SysDataSP
                 +" @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                +", @_SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                +", @_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 +", @_Search=" + Utils.valNull(search)
                 +", @_NextToID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -331,7 +331,7 @@ WHERE DeploymentHours.DeploymentFK = " + EntryID.ToString()
         {
             return "EXEC dbo." + _SysDataSP
                 + " @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @_SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + (EntryID_1 == null ? "" : ", @_EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ", @_EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
                 + (EmployeeFK_1 == null ? "" : ", @_EmployeeFK_1=" + Utils.valNull(EmployeeFK_1.ToString(), true))

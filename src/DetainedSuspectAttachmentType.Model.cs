@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @ModelName=N'DetainedSuspectAttachmentType'"
                 + ",@pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@pSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ",@pSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ",@Search=" + Utils.valNull(search)
                 + ",@PageIndex=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ",@Pagesize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @ModelName=N'DetainedSuspectAttachmentType'"
                 + ",@pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@pSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ",@pSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ",@Search=" + Utils.valNull(search)
                 + ",@PageIndex=-5,@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @ModelName=N'DetainedSuspectAttachmentType'"
                 + ",@pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@pSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ",@pSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ",@Search=" + Utils.valNull(search)
                 + ",@PageIndex=-6,@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @ModelName=N'DetainedSuspectAttachmentType'"
                 + ",@pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@pSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ",@pSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ",@Search=" + Utils.valNull(search)
                 + ",@PageIndex=-1,@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @ModelName=N'DetainedSuspectAttachmentType'"
                 + ",@pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@pSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ",@pSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ",@Search=" + Utils.valNull(search)
                 + ",@PageIndex=-2,@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

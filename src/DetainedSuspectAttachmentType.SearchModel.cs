@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @ModelName=N'DetainedSuspectAttachmentType'"
             	+ ",@pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-            	+ ",@pSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            	+ ",@pSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(),true))
 				+ (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(),true))
 				+ (DetainedSuspectAttachmentTypeName_1 == null ? "" : ",@DetainedSuspectAttachmentTypeName_1=" + Utils.valNull(DetainedSuspectAttachmentTypeName_1,false))

@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models {
 		/// <returns>SQL that gets a collection</returns>
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 			return "Exec " + SysDataSP + @" @ActionName='Search',@context_entryid=" + Utils.GetSessionValue(Sessions.UserEntryID) 
-				+ @",@context_sesid=" + Utils.GetSessionValue(Sessions.SessionID) 
+				+ @",@context_sesid=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
 				+ @",@search=" + Utils.valNull(search) 
 				+ ",@PageNumber=" + pageNo.ToString(CultureInfo.InvariantCulture) 
 				+ ",@RowspPage = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models {
 		/// </summary>
 		public static string RowFirst(int id, string search = "") {
 			return "Exec " + SysDataSP + @" @ActionName='Search',@context_entryid=" + Utils.GetSessionValue(Sessions.UserEntryID) 
-				+ @",@context_sesid=" + Utils.GetSessionValue(Sessions.SessionID) 
+				+ @",@context_sesid=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
 				+ @",@search=" + Utils.valNull(search) 
 				+ ",@EntryIDFirst=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models {
 		/// </summary>
 		public static string RowLast(int id, string search = "") {
 			return "Exec " + SysDataSP + @" @ActionName='Search',@context_entryid=" + Utils.GetSessionValue(Sessions.UserEntryID) 
-				+ @",@context_sesid=" + Utils.GetSessionValue(Sessions.SessionID) 
+				+ @",@context_sesid=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
 				+ @",@search=" + Utils.valNull(search) 
 				+ ",@EntryIDLast=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models {
 		/// </summary>
 		public static string RowPrevious(int id, string search = "") {
 			return "Exec " + SysDataSP + @" @ActionName='Search',@context_entryid=" + Utils.GetSessionValue(Sessions.UserEntryID) 
-				+ @",@context_sesid=" + Utils.GetSessionValue(Sessions.SessionID) 
+				+ @",@context_sesid=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
 				+ @",@search=" + Utils.valNull(search) 
 				+ ",@EntryIDPrevious=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models {
 		/// </summary>
 		public static string RowNext(int id, string search = "") {
 			return "Exec " + SysDataSP + @" @ActionName='Search',@context_entryid=" + Utils.GetSessionValue(Sessions.UserEntryID) 
-				+ @",@context_sesid=" + Utils.GetSessionValue(Sessions.SessionID) 
+				+ @",@context_sesid=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
 				+ @",@search=" + Utils.valNull(search) 
 				+ ",@EntryIDNext=" + id.ToString(CultureInfo.InvariantCulture);
 		}

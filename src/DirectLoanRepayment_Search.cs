@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models {
 		/// </summary>
 		/// <returns>SQL that gets a collection</returns>
 		public string Search() {
-			return "Exec " + SysDataSP + " @ActionName='Search',@context_entryid=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@context_sesid=" + Utils.GetSessionValue(Sessions.SessionID) 
+			return "Exec " + SysDataSP + " @ActionName='Search',@context_entryid=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@context_sesid=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
 				+ (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(),true))
 				+ (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(),true))
 				+ (!DirectLoanRequestFK_1.HasValue ? "" : ",@DirectLoanRequestFK_1=" + Utils.valNull(DirectLoanRequestFK_1.ToString(),true))

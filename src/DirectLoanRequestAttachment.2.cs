@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP +
                     " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +  ", " +
-                    " @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +  ", " +
+                    " @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +  ", " +
                     " @Search=" + Utils.valNull(search) + "," +
                     " @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," +
                     " @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP +
                     " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +  ", " +
-                    " @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +  ", " +
+                    " @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +  ", " +
                     " @Search=" + Utils.valNull(search) + "," +
                     " @FirstID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP +
                     " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +  ", " +
-                    " @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +  ", " +
+                    " @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +  ", " +
                     " @Search=" + Utils.valNull(search) + "," +
                     " @LastID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP +
                     " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +  ", " +
-                    " @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +  ", " +
+                    " @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +  ", " +
                     " @Search=" + Utils.valNull(search) + "," +
                     " @PrevID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP +
                     " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +  ", " +
-                    " @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +  ", " +
+                    " @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +  ", " +
                     " @Search=" + Utils.valNull(search) + "," +
                     " @NextID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -295,7 +295,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP +
                     " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +  ", " +
-                    " @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + 
+                    " @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
                     (!EntryID_1.HasValue ? "" : " , @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
                     (!EntryID_2.HasValue ? "" : " , @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
                     (!DirectLoanRequestFK_1.HasValue ? "" : " , @DirectLoanRequestFK_1=" + Utils.valNull(DirectLoanRequestFK_1.ToString(), true)) +

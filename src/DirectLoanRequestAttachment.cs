@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
                 + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @RowFirst=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @RowLast=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @RowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @RowNext=" + id.ToString(CultureInfo.InvariantCulture);
         }

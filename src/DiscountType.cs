@@ -38,7 +38,7 @@ public partial class DiscountType_Search
     {
         return $"Select * From {SysDataSP}" +
             $" @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}" +
-            $",@SessionID = {Utils.GetSessionValue(Sessions.SessionID)}" +
+            $",@SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" +
             (!EntryID_1.HasValue ? "" : $",@search = {Utils.valNull(EntryID_1.ToString(), true)}") +
             (!EntryID_2.HasValue ? "" : $",@search = {Utils.valNull(EntryID_2.ToString(), true)}") +
             (DiscountTypeName_1 == null ? "" : $",@search = {Utils.valNull(DiscountTypeName_1, false)}");
@@ -255,7 +255,7 @@ public partial class DiscountType
     {
         return $"Select * From {SysDataSP}" +
             $" @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}" +
-            $",@SessionID = {Utils.GetSessionValue(Sessions.SessionID)},@search = {Utils.valNull(search)}" +
+            $",@SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))},@search = {Utils.valNull(search)}" +
             $",@pageNumber = {pageNo.ToString(CultureInfo.InvariantCulture)}" +
             $",@pageSize = {pageSize.ToString(CultureInfo.InvariantCulture)}";
     }// ALL;
@@ -265,7 +265,7 @@ public partial class DiscountType
         // Record Navigator Links
         return $"Select * From {SysDataSP}" +
             $" @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}" +
-            $",@SessionID = {Utils.GetSessionValue(Sessions.SessionID)}," +
+            $",@SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}," +
             $"@search = {Utils.valNull(search)}," +
             $"@cmdSelect = 'First',@id = {id.ToString(CultureInfo.InvariantCulture)}";
     }//RowFirst;
@@ -275,7 +275,7 @@ public partial class DiscountType
         // Record Navigator Links
         return $"Select * From {SysDataSP}" +
             $" @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}" +
-            $",@SessionID = {Utils.GetSessionValue(Sessions.SessionID)}," +
+            $",@SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}," +
             $"@search = {Utils.valNull(search)}," +
             $"@cmdSelect = 'Last',@id = {id.ToString(CultureInfo.InvariantCulture)}";
     }//RowLast;
@@ -285,7 +285,7 @@ public partial class DiscountType
         // Record Navigator Links
         return $"Select * From {SysDataSP}" +
             $" @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}" +
-            $",@SessionID = {Utils.GetSessionValue(Sessions.SessionID)}," +
+            $",@SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}," +
             $"@search = {Utils.valNull(search)}," +
             $"@cmdSelect = 'Previous',@id = {id.ToString(CultureInfo.InvariantCulture)}";
     }//RowPrevious;
@@ -295,7 +295,7 @@ public partial class DiscountType
         // Record Navigator Links
         return $"Select * From {SysDataSP}" +
             $" @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}" +
-            $",@SessionID = {Utils.GetSessionValue(Sessions.SessionID)}," +
+            $",@SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}," +
             $"@search = {Utils.valNull(search)}," +
             $"@cmdSelect = 'Next',@id = {id.ToString(CultureInfo.InvariantCulture)}";
     }//RowNext;

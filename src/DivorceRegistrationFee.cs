@@ -121,27 +121,27 @@ namespace ErpWeb.Services.Models
         #region SP's
         static public string ALL(string search = "", int pageNo = 1, int pageSize = 25) 
         { 
-        return "EXEC " + SysDataSP + " 'ALL', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture); 
+        return "EXEC " + SysDataSP + " 'ALL', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture); 
         } 
 
         static public string RowFirst(int id, string search = "") 
         { 
-        return "EXEC " + SysDataSP + " 'First', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture); 
+        return "EXEC " + SysDataSP + " 'First', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture); 
         } 
 
         static public string RowLast(int id, string search = "") 
         { 
-        return "EXEC " + SysDataSP + " 'Last', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture); 
+        return "EXEC " + SysDataSP + " 'Last', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture); 
         } 
 
         static public string RowPrevious(int id, string search = "") 
         { 
-        return "EXEC " + SysDataSP + " 'Previous', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture); 
+        return "EXEC " + SysDataSP + " 'Previous', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture); 
         } 
 
         static public string RowNext(int id, string search = "") 
         { 
-        return "EXEC " + SysDataSP + " 'Next', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture); 
+        return "EXEC " + SysDataSP + " 'Next', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture); 
         }
         #endregion
         public int CustomerFK { get; set; }
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
         #region SP's
         public string Search()
         {
-            return "EXEC " + SysDataSP + " 'Search', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(EntryID_1.ToString(), true) + ", " + Utils.valNull(EntryID_2.ToString(), true) + ", " + Utils.valNull(DivorceFK_1.ToString(), true) + ", " + Utils.valNull(DivorceFK_2.ToString(), true) + ", " + Utils.valNull(Amount_1.HasValue ? Amount_1.Value.ToString(CultureInfo.InvariantCulture) : "", true) + ", " + Utils.valNull(Amount_2.HasValue ? Amount_2.Value.ToString(CultureInfo.InvariantCulture) : "", true) + ", " + Utils.valNull(Utils.ToDateString(DueDate_1)) + ", " + Utils.valNull(Utils.ToDateString(DueDate_2)) + ", " + Utils.valNull(WebGUID_1, false) + ", " + Utils.valNull(Notes_1, false); 
+            return "EXEC " + SysDataSP + " 'Search', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(EntryID_1.ToString(), true) + ", " + Utils.valNull(EntryID_2.ToString(), true) + ", " + Utils.valNull(DivorceFK_1.ToString(), true) + ", " + Utils.valNull(DivorceFK_2.ToString(), true) + ", " + Utils.valNull(Amount_1.HasValue ? Amount_1.Value.ToString(CultureInfo.InvariantCulture) : "", true) + ", " + Utils.valNull(Amount_2.HasValue ? Amount_2.Value.ToString(CultureInfo.InvariantCulture) : "", true) + ", " + Utils.valNull(Utils.ToDateString(DueDate_1)) + ", " + Utils.valNull(Utils.ToDateString(DueDate_2)) + ", " + Utils.valNull(WebGUID_1, false) + ", " + Utils.valNull(Notes_1, false); 
         }
         #endregion
     }

@@ -112,31 +112,31 @@ namespace ErpWeb.Services.Models
     {
       return "EXEC " + SysDataSP + " " +
       Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-      Utils.GetSessionValue(Sessions.SessionID) + ", -1, " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+      Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", -1, " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
     public static string RowFirst(int id, string search = "")
     {
       return "EXEC " + SysDataSP + " " +
       Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-      Utils.GetSessionValue(Sessions.SessionID) + ", -1, " + Utils.valNull(search) + ", 'First', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+      Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", -1, " + Utils.valNull(search) + ", 'First', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
     public static string RowLast(int id, string search = "")
     {
       return "EXEC " + SysDataSP + " " +
       Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-      Utils.GetSessionValue(Sessions.SessionID) + ", -1, " + Utils.valNull(search) + ", 'Last', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+      Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", -1, " + Utils.valNull(search) + ", 'Last', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
     public static string RowPrevious(int id, string search = "")
     {
       return "EXEC " + SysDataSP + " " +
       Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-      Utils.GetSessionValue(Sessions.SessionID) + ", -1, " + Utils.valNull(search) + ", 'Previous', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+      Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", -1, " + Utils.valNull(search) + ", 'Previous', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
     public static string RowNext(int id, string search = "")
     {
       return "EXEC " + SysDataSP + " " +
       Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-      Utils.GetSessionValue(Sessions.SessionID) + ", -1, " + Utils.valNull(search) + ", 'Next', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+      Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", -1, " + Utils.valNull(search) + ", 'Next', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
     #endregion Public Static
     public bool CanExceedTarget { get; set; }
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
     {
       return "EXEC " + SysDataSP + " " +
       Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-      Utils.GetSessionValue(Sessions.SessionID) +
+      Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
       ", " + Utils.valNull(EntryID_1?.ToString(), true) +
       ", " + Utils.valNull(EntryID_2?.ToString(), true) +
       ", " + Utils.valNull(RequestedBy_1?.ToString(), true) +

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
         {
             string SQL = "/*" + SysDataSP + "*/ EXEC " + SysDataSP + " \r\n";
             SQL += "      @UserFK            = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " \r\n";
-            SQL += "     ,@SessionID         = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + " \r\n";
+            SQL += "     ,@SessionID         = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + " \r\n";
             SQL += EntryID_1 == null ? "" : "      ,@EntryID_1          = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) + " \r\n";
             SQL += EntryID_2 == null ? "" : "      ,@EntryID_2          = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) + " \r\n";
             SQL += DownloadFolderFK_1 == null ? "" : "      ,@DownloadFolderFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(DownloadFolderFK_1.ToString(), true) + " \r\n";
@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
         {
             string SQL = "/*" + SysDataSP + "*/ EXEC " + SysDataSP +
                         " @UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                        "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                        "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                         "@Search = " + Utils.valNull(search) + ", " +
                         "@PageNumber = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +
                         "@RowspPage = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
         {
             string SQL = "/*" + SysDataSP + "*/ EXEC " + SysDataSP +
                         " @UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                        "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                        "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                         "@Search = " + Utils.valNull(search) + ", " +
                         "@Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return SQL;
@@ -246,7 +246,7 @@ namespace ErpWeb.Services.Models
         {
             string SQL = "/*" + SysDataSP + "*/ EXEC " + SysDataSP +
                         " @UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                        "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                        "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                         "@Search = " + Utils.valNull(search) + ", " +
                         "@Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return SQL;
@@ -256,7 +256,7 @@ namespace ErpWeb.Services.Models
         {
             string SQL = "/*" + SysDataSP + "*/ EXEC " + SysDataSP +
                         " @UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                        "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                        "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                         "@Search = " + Utils.valNull(search) + ", " +
                         "@Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return SQL;
@@ -266,7 +266,7 @@ namespace ErpWeb.Services.Models
         {
             string SQL = "/*" + SysDataSP + "*/ EXEC " + SysDataSP +
                         " @UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                        "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                        "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                         "@Search = " + Utils.valNull(search) + ", " +
                         "@Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return SQL;

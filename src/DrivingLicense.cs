@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DrivingLicense.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return @"EXEC " + SysDataSP + ".Sp_DrivingLicense_PagedData @LoginUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @",@pageNumber=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @",@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP + ".Sp_DrivingLicense_PagedData @LoginUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @",@pageNumber=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @",@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DrivingLicense.2.cs
         public static string RowFirst(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + ".Sp_DrivingLicense_PagedData @LoginUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @",@first=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP + ".Sp_DrivingLicense_PagedData @LoginUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @",@first=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DrivingLicense.2.cs
         public static string RowLast(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + ".Sp_DrivingLicense_PagedData @LoginUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @",@last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP + ".Sp_DrivingLicense_PagedData @LoginUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @",@last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DrivingLicense.2.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + ".Sp_DrivingLicense_PagedData @LoginUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @",@previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP + ".Sp_DrivingLicense_PagedData @LoginUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @",@previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DrivingLicense.2.cs
         public static string RowNext(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + ".Sp_DrivingLicense_PagedData @LoginUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @",@next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXEC " + SysDataSP + ".Sp_DrivingLicense_PagedData @LoginUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @",@next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 

@@ -195,23 +195,23 @@ namespace ErpWeb.Services.Models
 		#region Static Methods
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "exec " + SysDataSP + " @app=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @ses=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " @app=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @ses=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search) + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowFirst(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @app=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @ses=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + ", @first=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " @app=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @ses=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search) + ", @first=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @app=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @ses=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + ", @last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " @app=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @ses=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search) + ", @last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @app=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @ses=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + ", @previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " @app=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @ses=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search) + ", @previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @app=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @ses=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + ", @next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " @app=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @ses=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search) + ", @next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endregion
 		#endregion
@@ -287,7 +287,7 @@ namespace ErpWeb.Services.Models
 
 		public string Search()
 		{
-			return @"exec " + SysDataSP + @" @app=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @ses=" + Utils.GetSessionValue(Sessions.SessionID) +
+			return @"exec " + SysDataSP + @" @app=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @ses=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 				(!EntryID_1.HasValue ? "" : @", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
 				(!EntryID_2.HasValue ? "" : @", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
 				(!ApplicantFK_1.HasValue ? "" : @", @ApplicantFK_1=" + Utils.valNull(ApplicantFK_1.ToString(), true)) +

@@ -19,27 +19,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec [" + SysDataSP + "] 'DrivingLicenseAppnProcessing_ALL', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @", @Search = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec [" + SysDataSP + "] 'DrivingLicenseAppnProcessing_ALL', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @Search = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "exec [" + SysDataSP + "] 'DrivingLicenseAppnProcessing_RowFirst', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @", @Search = " + Utils.valNull(search) + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec [" + SysDataSP + "] 'DrivingLicenseAppnProcessing_RowFirst', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @Search = " + Utils.valNull(search) + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "exec [" + SysDataSP + "] 'DrivingLicenseAppnProcessing_RowLast', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @", @Search = " + Utils.valNull(search) + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec [" + SysDataSP + "] 'DrivingLicenseAppnProcessing_RowLast', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @Search = " + Utils.valNull(search) + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec [" + SysDataSP + "] 'DrivingLicenseAppnProcessing_RowPrevious', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @", @Search = " + Utils.valNull(search) + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec [" + SysDataSP + "] 'DrivingLicenseAppnProcessing_RowPrevious', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @Search = " + Utils.valNull(search) + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "exec [" + SysDataSP + "] 'DrivingLicenseAppnProcessing_RowNext', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @", @Search = " + Utils.valNull(search) + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec [" + SysDataSP + "] 'DrivingLicenseAppnProcessing_RowNext', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @Search = " + Utils.valNull(search) + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         #endregion

@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " +
                    SysDataSP + 
                    " @EntryUser=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                   ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                   ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                    (EntryID_1!=null?" AND EntryID >= "+ Utils.valNull(EntryID_1.ToString(), true): "") +
                    (EntryID_2==null?"": " AND EntryID<= "+ Utils.valNull(EntryID_2.ToString(), true)) +
                    (DrivingLicenseAppnFK_1!=null?" AND DrivingLicenseAppnFK >= "+ Utils.valNull(DrivingLicenseAppnFK_1.ToString(), true): "") +

@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 			=> "exec " + SysDataSP
 				+ " @SysUserEntryID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+"," 
-				+ "@SysSessionID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+","
+				+ "@SysSessionID="+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))+","
 				+ "@SysIgnoreSecurityRoles='1'," 
 				+ "@SysSearchTerm=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "," 
 				+ "@action='ALL',"
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
 		public static string RowFirst(int id, string search = "")
 			=> "exec " + SysDataSP
 				+ " @SysUserEntryID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+"," 
-				+ "@SysSessionID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+","
+				+ "@SysSessionID="+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))+","
 				+ "@SysIgnoreSecurityRoles='1'," 
 				+ "@SysSearchTerm=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "," 
 				+ "@action='ROW_FIRST',"
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
 		public static string RowLast(int id, string search = "")
 			=> "exec " + SysDataSP 
 				+ " @SysUserEntryID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+"," 
-				+ "@SysSessionID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+","
+				+ "@SysSessionID="+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))+","
 				+ "@SysIgnoreSecurityRoles='1'," 
 				+ "@SysSearchTerm=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "," 
 				+ "@action='ROW_LAST'," 
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
 		public static string RowPrevious(int id, string search = "")
 			=> "exec " + SysDataSP 
 				+ " @SysUserEntryID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+"," 
-				+ "@SysSessionID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+","
+				+ "@SysSessionID="+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))+","
 				+ "@SysIgnoreSecurityRoles='1'," 
 				+ "@SysSearchTerm=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "," 
 				+ "@action='ROW_PREVIOUS'," 
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
 		public static string RowNext(int id, string search = "")
 			=> "exec " + SysDataSP 
 				+ " @SysUserEntryID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+"," 
-				+ "@SysSessionID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+","
+				+ "@SysSessionID="+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))+","
 				+ "@SysIgnoreSecurityRoles='1'," 
 				+ "@SysSearchTerm=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "," 
 				+ "@action='ROW_NEXT'," 

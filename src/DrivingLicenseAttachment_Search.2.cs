@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
 			=> "exec " + SysDataSP
 				+ " @SysUserEntryID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+"," 
-				+ "@SysSessionID="+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+				+ "@SysSessionID="+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
 				+ (EntryID_1 == null ? "" : ",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
 				+ (EntryID_2 == null ? "" : ",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
 				+ (DrivingLicenseFK_1 == null ? "" : ",@DrivingLicenseFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(DrivingLicenseFK_1.ToString(), true))

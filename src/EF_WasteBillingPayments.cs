@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                     + " @i_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", @i_SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                    + ", @i_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ", @i_Search=" + Utils.valNull(search)
                     + ", @i_PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
                     + ", @i_PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                     + " @i_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", @i_SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                    + ", @i_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ", @i_Search=" + Utils.valNull(search)
                     + ", @i_ID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                     + " @i_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", @i_SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                    + ", @i_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ", @i_Search=" + Utils.valNull(search)
                     + ", @i_ID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                     + " @i_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", @i_SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                    + ", @i_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ", @i_Search=" + Utils.valNull(search)
                     + ", @i_ID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                     + " @i_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", @i_SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                    + ", @i_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ", @i_Search=" + Utils.valNull(search)
                     + ", @i_ID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                     + " @i_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", @i_SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                    + ", @i_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ", @i_EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)
                     + ", @i_EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)
                     + ", @i_WasteBillingFK_1=" + Utils.valNull(WasteBillingFK_1.ToString(), true)

@@ -141,23 +141,23 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { private get { return SysDataSP_; } set { SysDataSP_ = value; } }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",0,1,0," + Utils.valNull(search) + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); //select_all
+            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",0,1,0," + Utils.valNull(search) + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); //select_all
         }
 
         public static string RowFirst(int id, string search = "") {
-            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",0,1,0," + Utils.valNull(search) + ",1,25,'first'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); //row_first
+            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",0,1,0," + Utils.valNull(search) + ",1,25,'first'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); //row_first
         }
 
         public static string RowLast(int id, string search = "") {
-            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",0,1,0," + Utils.valNull(search) + ",1,25,'last'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); //row_last
+            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",0,1,0," + Utils.valNull(search) + ",1,25,'last'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); //row_last
         }
 
         public static string RowPrevious(int id, string search = "") {
-            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",0,1,0," + Utils.valNull(search) + ",1,25,'previous'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); //row_prev
+            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",0,1,0," + Utils.valNull(search) + ",1,25,'previous'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); //row_prev
         }
 
         public static string RowNext(int id, string search = "") {
-            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",0,1,0," + Utils.valNull(search) + ",1,25,'next'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); //row_next
+            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",0,1,0," + Utils.valNull(search) + ",1,25,'next'," + id.ToString(System.Globalization.CultureInfo.InvariantCulture); //row_next
         }   
 
         #endregion
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
         public string SysDataSP { private get { return SysDataSP_; } set { SysDataSP_ = value; } }
 
         public string Search() { 
-            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) +           
+            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +           
                 "," + Utils.valNull(this.EntryID_1?.ToString(), true) + //x1
                 "," + Utils.valNull(this.EntryID_2?.ToString(), true) + //x2 
                 "," + Utils.valNull(this.InsuranceTypeFK_1?.ToString(), true) + //x3

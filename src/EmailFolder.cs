@@ -184,27 +184,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return " EXEC " + SysDataSP + " 'ALL', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @tableName=EmailFolder, @SearchParameters=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return " EXEC " + SysDataSP + " 'ALL', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @tableName=EmailFolder, @SearchParameters=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return " EXEC " + SysDataSP + " 'RowFirst', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",  @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@tableName=EmailFolder, @SearchParameters=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @EntryID =" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return " EXEC " + SysDataSP + " 'RowFirst', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",  @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@tableName=EmailFolder, @SearchParameters=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @EntryID =" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return " EXEC " + SysDataSP + " 'RowLast', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",  @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@tableName=EmailFolder, @SearchParameters=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @EntryID =" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return " EXEC " + SysDataSP + " 'RowLast', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",  @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@tableName=EmailFolder, @SearchParameters=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @EntryID =" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return " EXEC " + SysDataSP + " 'RowPrevious', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",  @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@tableName=EmailFolder, @SearchParameters=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @EntryID =" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return " EXEC " + SysDataSP + " 'RowPrevious', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",  @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@tableName=EmailFolder, @SearchParameters=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @EntryID =" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return " EXEC " + SysDataSP + " 'RowNext', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",  @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@tableName=EmailFolder, @SearchParameters=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @EntryID =" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return " EXEC " + SysDataSP + " 'RowNext', @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",  @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@tableName=EmailFolder, @SearchParameters=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @EntryID =" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
 #endregion

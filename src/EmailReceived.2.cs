@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + sysDataSP + "_Select " +
                 "@pUserEnteredFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ",@pAppSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                ",@pAppSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ",@pSearch=" + (Utils.valNull(search)) +
                 ",@pPageNo=" + (pageNo.ToString(CultureInfo.InvariantCulture)) +
                 ",@pPageSize=" + (pageSize.ToString(CultureInfo.InvariantCulture));
@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + sysDataSP + "_Select " +
                 "@pUserEnteredFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ",@pAppSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                ",@pAppSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ",@pSearch=" + (Utils.valNull(search)) +
                 ",@pRowFirst=" + (id.ToString(CultureInfo.InvariantCulture));
         }
@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + sysDataSP + "_Select " +
                 "@pUserEnteredFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ",@pAppSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                ",@pAppSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ",@pSearch=" + (Utils.valNull(search)) +
                 ",@pRowLast=" + (id.ToString(CultureInfo.InvariantCulture));
         }
@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + sysDataSP + "_Select " +
                 "@pUserEnteredFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ",@pAppSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                ",@pAppSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ",@pSearch=" + (Utils.valNull(search)) +
                 ",@pRowPrevious=" + (id.ToString(CultureInfo.InvariantCulture));
         }
@@ -240,7 +240,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + sysDataSP + "_Select " +
                 "@pUserEnteredFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ",@pAppSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                ",@pAppSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ",@pSearch=" + (Utils.valNull(search)) +
                 ",@pRowNext=" + (id.ToString(CultureInfo.InvariantCulture));
         }

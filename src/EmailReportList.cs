@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return @"EXEC " + SysDataSP + @"EmailReportList_QPL @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"
+            return @"EXEC " + SysDataSP + @"EmailReportList_QPL @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"
       , @Search = " + Utils.valNull(search) + @"
       , @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + @"
       , @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture)
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
         }
         public static string RowFirst (int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + @"EmailReportList_QP_First @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"
+            return @"EXEC " + SysDataSP + @"EmailReportList_QP_First @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"
       , @Search = " + Utils.valNull(search) + @"
       , @PK_ID = " + id.ToString(CultureInfo.InvariantCulture)
             ;
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
 
         public static string RowLast(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + @"EmailReportList_QP_Last @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"
+            return @"EXEC " + SysDataSP + @"EmailReportList_QP_Last @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"
       , @Search = " + Utils.valNull(search) + @"
       , @PK_ID = " + id.ToString(CultureInfo.InvariantCulture)
             ;
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
 
         public static string RowPrevious(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + @"EmailReportList_QP_Previous @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"
+            return @"EXEC " + SysDataSP + @"EmailReportList_QP_Previous @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"
       , @Search = " + Utils.valNull(search) + @"
       , @PK_ID = " + id.ToString(CultureInfo.InvariantCulture)
             ;
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
 
         public static string RowNext(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + @"EmailReportList_QP_Next @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"
+            return @"EXEC " + SysDataSP + @"EmailReportList_QP_Next @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"
       , @Search = " + Utils.valNull(search) + @"
       , @PK_ID = " + id.ToString(CultureInfo.InvariantCulture)
             ;

@@ -220,28 +220,28 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in EmailSentModel.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 			return 
-				"EXEC " + SysDataSP + " @Action='ALL', @DBUserEntryID="+ Utils.GetSessionValue(Sessions.UserEntryID) + ", @DBUserSessionID="+ Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search)
+				"EXEC " + SysDataSP + " @Action='ALL', @DBUserEntryID="+ Utils.GetSessionValue(Sessions.UserEntryID) + ", @DBUserSessionID="+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search)
 				+ ", @PageNumber=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
 				;
 		}
 		public static string RowFirst(int id, string search = "") {
 			return 
-				"EXEC " + SysDataSP + " @Action='ROWNO', @DBUserEntryID="+ Utils.GetSessionValue(Sessions.UserEntryID) + ", @DBUserSessionID="+ Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search)
+				"EXEC " + SysDataSP + " @Action='ROWNO', @DBUserEntryID="+ Utils.GetSessionValue(Sessions.UserEntryID) + ", @DBUserSessionID="+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search)
 				+ ", @Value=-2147483648, @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "") {
 			return 
-				"EXEC " + SysDataSP + " @Action='ROWNO', @DBUserEntryID="+ Utils.GetSessionValue(Sessions.UserEntryID) + ", @DBUserSessionID="+ Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search)
+				"EXEC " + SysDataSP + " @Action='ROWNO', @DBUserEntryID="+ Utils.GetSessionValue(Sessions.UserEntryID) + ", @DBUserSessionID="+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search)
 				+ ", @Value=2147483647, @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "") {
 			return 
-				"EXEC " + SysDataSP + " @Action='ROWNO', @DBUserEntryID="+ Utils.GetSessionValue(Sessions.UserEntryID) + ", @DBUserSessionID="+ Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search)
+				"EXEC " + SysDataSP + " @Action='ROWNO', @DBUserEntryID="+ Utils.GetSessionValue(Sessions.UserEntryID) + ", @DBUserSessionID="+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search)
 				+ ", @Value=-1, @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "") {
 			return 
-				"EXEC " + SysDataSP + " @Action='ROWNO', @DBUserEntryID="+ Utils.GetSessionValue(Sessions.UserEntryID) + ", @DBUserSessionID="+ Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search)
+				"EXEC " + SysDataSP + " @Action='ROWNO', @DBUserEntryID="+ Utils.GetSessionValue(Sessions.UserEntryID) + ", @DBUserSessionID="+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search)
 				+ ", @Value=1, @ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif

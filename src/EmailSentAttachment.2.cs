@@ -188,27 +188,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}, '{nameof(EmailSentAttachment)}', {Utils.valNull(search)}, {pageNo.ToString(CultureInfo.InvariantCulture)}, {pageSize.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, '{nameof(EmailSentAttachment)}', {Utils.valNull(search)}, {pageNo.ToString(CultureInfo.InvariantCulture)}, {pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}, '{nameof(EmailSentAttachment)}', {Utils.valNull(search)}, 'first', {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, '{nameof(EmailSentAttachment)}', {Utils.valNull(search)}, 'first', {id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}, '{nameof(EmailSentAttachment)}', {Utils.valNull(search)}, 'last', {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, '{nameof(EmailSentAttachment)}', {Utils.valNull(search)}, 'last', {id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}, '{nameof(EmailSentAttachment)}', {Utils.valNull(search)}, 'previous', {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, '{nameof(EmailSentAttachment)}', {Utils.valNull(search)}, 'previous', {id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}, '{nameof(EmailSentAttachment)}', {Utils.valNull(search)}, 'next', {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, '{nameof(EmailSentAttachment)}', {Utils.valNull(search)}, 'next', {id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         #endregion
@@ -291,7 +291,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in EmailSentAttachment.cs
         public string Search()
         {
-            return $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}" + (EntryID_1 == null ? "" : ", 'EntryID " + Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : ", 'EntryID " + Utils.valNull(EntryID_2.ToString(), true)) + (EmailSentFK_1 == null ? "" : ", 'EmailSentFK " + Utils.valNull(EmailSentFK_1.ToString(), true)) + (EmailSentFK_2 == null ? "" : ", 'EmailSentFK " + Utils.valNull(EmailSentFK_2.ToString(), true)) + (Filename_1 == null ? "" : ", 'Filename " + Utils.valNull(Filename_1)) + (FileSize_1 == null ? "" : ", 'FileSize " + Utils.valNull(FileSize_1.ToString(), true)) + (FileSize_2 == null ? "" : ", 'FileSize " + Utils.valNull(FileSize_2.ToString(), true)) + (MimeType_1 == null ? "" : ", 'MimeType " + Utils.valNull(MimeType_1)) + (Notes_1 == null ? "" : ", 'Notes " + Utils.valNull(Notes_1)) + (AttachmentType_1 == null ? "" : ", 'AttachmentType " + Utils.valNull(AttachmentType_1.ToString(), true)) + (AttachmentType_2 == null ? "" : ", 'AttachmentType " + Utils.valNull(AttachmentType_2.ToString(), true));
+            return $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" + (EntryID_1 == null ? "" : ", 'EntryID " + Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : ", 'EntryID " + Utils.valNull(EntryID_2.ToString(), true)) + (EmailSentFK_1 == null ? "" : ", 'EmailSentFK " + Utils.valNull(EmailSentFK_1.ToString(), true)) + (EmailSentFK_2 == null ? "" : ", 'EmailSentFK " + Utils.valNull(EmailSentFK_2.ToString(), true)) + (Filename_1 == null ? "" : ", 'Filename " + Utils.valNull(Filename_1)) + (FileSize_1 == null ? "" : ", 'FileSize " + Utils.valNull(FileSize_1.ToString(), true)) + (FileSize_2 == null ? "" : ", 'FileSize " + Utils.valNull(FileSize_2.ToString(), true)) + (MimeType_1 == null ? "" : ", 'MimeType " + Utils.valNull(MimeType_1)) + (Notes_1 == null ? "" : ", 'Notes " + Utils.valNull(Notes_1)) + (AttachmentType_1 == null ? "" : ", 'AttachmentType " + Utils.valNull(AttachmentType_1.ToString(), true)) + (AttachmentType_2 == null ? "" : ", 'AttachmentType " + Utils.valNull(AttachmentType_2.ToString(), true));
         }
         #endif
 

@@ -244,7 +244,7 @@ public string ToStringUrl()
         {
             return " ERP.sp_DataSP '" + SysDataSP + "'"
                 + @",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + @",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + @",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ",@Search=" + Utils.valNull(search)
                 + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
                 + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -254,7 +254,7 @@ public string ToStringUrl()
         {
             return " ERP.sp_DataSP '" + SysDataSP + "'"
                 + @",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + @",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + @",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ",@Search=" + Utils.valNull(search)
                 + ",@SelectedRow=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -263,7 +263,7 @@ public string ToStringUrl()
         {
             return " ERP.sp_DataSP '" + SysDataSP + "'"
                 + @",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + @",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + @",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ",@Search=" + Utils.valNull(search)
                 + ",@SelectedRow=-" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -272,7 +272,7 @@ public string ToStringUrl()
         {
             return " ERP.sp_DataSP '" + SysDataSP + "'"
                 + @",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + @",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + @",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ",@Search=" + Utils.valNull(search)
                 + ",@SelectedRow=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -281,7 +281,7 @@ public string ToStringUrl()
         {
             return " ERP.sp_DataSP '" + SysDataSP + "'"
                 + @",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + @",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + @",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ",@Search=" + Utils.valNull(search)
                 + ",@SelectedRow=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -415,7 +415,7 @@ public string Search()
         {
             return " ERP.sp_DataSP '" + SysDataSP + "'"
                     + @",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + @",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                    + @",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
  + (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
  + (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
  + (!NoncorporateFK_1.HasValue ? "" : ",@NoncorporateFK_1=" + Utils.valNull(NoncorporateFK_1.ToString(), true))

@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return @"EXEC " + SysDataSP + @"EmailUser_QPL @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"
+            return @"EXEC " + SysDataSP + @"EmailUser_QPL @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"
       , @Search = " + Utils.valNull(search) + @"
       , @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + @"
       , @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture)
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
         }
         public static string RowFirst (int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + @"EmailUser_QP_First @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"
+            return @"EXEC " + SysDataSP + @"EmailUser_QP_First @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"
       , @Search = " + Utils.valNull(search) + @"
       , @PK_ID = " + id.ToString(CultureInfo.InvariantCulture)
             ;
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
 
         public static string RowLast(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + @"EmailUser_QP_Last @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"
+            return @"EXEC " + SysDataSP + @"EmailUser_QP_Last @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"
       , @Search = " + Utils.valNull(search) + @"
       , @PK_ID = " + id.ToString(CultureInfo.InvariantCulture)
             ;
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 
         public static string RowPrevious(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + @"EmailUser_QP_Previous @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"
+            return @"EXEC " + SysDataSP + @"EmailUser_QP_Previous @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"
       , @Search = " + Utils.valNull(search) + @"
       , @PK_ID = " + id.ToString(CultureInfo.InvariantCulture)
             ;
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 
         public static string RowNext(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + @"EmailUser_QP_Next @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"
+            return @"EXEC " + SysDataSP + @"EmailUser_QP_Next @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"
       , @Search = " + Utils.valNull(search) + @"
       , @PK_ID = " + id.ToString(CultureInfo.InvariantCulture)
             ;

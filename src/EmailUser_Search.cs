@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
             return @"EXEC "
                 + SysDataSP
                 + @"EmailUser_QS @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + @", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                + @", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + (EntryID_1.HasValue ?  @"
     , @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "")
                 + (EntryID_2.HasValue ?  @"

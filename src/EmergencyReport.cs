@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + " 'EmergencyReport_ASR', " + 
 				ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-				ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + 
+				ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + 
 				ErpWeb.Services.MyCode.Utils.valNull(search) + 
 					", @pPageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
 					", @pPageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + " 'EmergencyReport_ASR', " + 
 				ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-				ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + 
+				ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + 
 				ErpWeb.Services.MyCode.Utils.valNull(search) + ", @pRowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + " 'EmergencyReport_ASR', " + 
 				ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-				ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + 
+				ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + 
 				ErpWeb.Services.MyCode.Utils.valNull(search) + ", @pRowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + " 'EmergencyReport_ASR', " + 
 				ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-				ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + 
+				ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + 
 				ErpWeb.Services.MyCode.Utils.valNull(search) + ", @pRowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + " 'EmergencyReport_ASR', " + 
 				ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-				ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + 
+				ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + 
 				ErpWeb.Services.MyCode.Utils.valNull(search) + ", @pRowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
@@ -296,7 +296,7 @@ namespace ErpWeb.Services.Models
 		{ 
 			return "EXEC " + SysDataSP + " 'EmergencyReport_ASR', " + 
 				ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-				ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
+				ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + 
 	
 				(!EntryID_1.HasValue ? "" : 
 					" AND EntryID >= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +

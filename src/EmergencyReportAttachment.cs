@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + " 'EmergencyReportAttachment_ASR', " + 
 				ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-				ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + 
+				ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + 
 				ErpWeb.Services.MyCode.Utils.valNull(search) + 
 					", @pPageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
 					", @pPageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + " 'EmergencyReportAttachment_ASR', " + 
 				ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-				ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + 
+				ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + 
 				ErpWeb.Services.MyCode.Utils.valNull(search) + ", @pRowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + " 'EmergencyReportAttachment_ASR', " + 
 				ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-				ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + 
+				ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + 
 				ErpWeb.Services.MyCode.Utils.valNull(search) + ", @pRowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + " 'EmergencyReportAttachment_ASR', " + 
 				ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-				ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + 
+				ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + 
 				ErpWeb.Services.MyCode.Utils.valNull(search) + ", @pRowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP + " 'EmergencyReportAttachment_ASR', " + 
 				ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-				ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + 
+				ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + 
 				ErpWeb.Services.MyCode.Utils.valNull(search) + ", @pRowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif

@@ -98,35 +98,35 @@ SELECT * FROM {new EmergencyReportAttachment()._TableName} AS m WHERE Attachment
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
            return $"EXEC [{SysDataSP?.Replace("]", "]]")}] " + 
-				$"@UserName={MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID)}, " +
+				$"@UserName={MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, " +
  				$"@SearchQuery={MyCode.Utils.valNull(search)}, @PageNumber={pageNo.ToString(CultureInfo.InvariantCulture)}, @PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowFirst(int id, string search = "")
         {
            return $"EXEC [{SysDataSP?.Replace("]", "]]")}] " + 
-				$"@UserName={MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID)}, " +
+				$"@UserName={MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, " +
  				$"@SearchQuery={MyCode.Utils.valNull(search)}, @JumpToFirst={id.ToString(CultureInfo.InvariantCulture)}";  
         }
 
         public static string RowLast(int id, string search = "")
         {
            return $"EXEC [{SysDataSP?.Replace("]", "]]")}] " + 
-				$"@UserName={MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID)}, " +
+				$"@UserName={MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, " +
  				$"@SearchQuery={MyCode.Utils.valNull(search)}, @JumpToLast={id.ToString(CultureInfo.InvariantCulture)}"; 
         }
 
         public static string RowPrevious(int id, string search = "")
         {
            return $"EXEC [{SysDataSP?.Replace("]", "]]")}] " + 
-				$"@UserName={MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID)}, " +
+				$"@UserName={MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, " +
  				$"@SearchQuery={MyCode.Utils.valNull(search)}, @JumpToPrevious={id.ToString(CultureInfo.InvariantCulture)}"; 
         }
 
         public static string RowNext(int id, string search = "")
         {
            return $"EXEC [{SysDataSP?.Replace("]", "]]")}] " + 
-				$"@UserName={MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID)}, " +
+				$"@UserName={MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, " +
  				$"@SearchQuery={MyCode.Utils.valNull(search)}, @JumpToNext={id.ToString(CultureInfo.InvariantCulture)}"; 
         }
 
@@ -138,7 +138,7 @@ SELECT * FROM {new EmergencyReportAttachment()._TableName} AS m WHERE Attachment
         public string Search()
         {
             return $"EXEC [{SysDataSP?.Replace("]", "]]")}]" +
-                $" @UserName={MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID)}"
+                $" @UserName={MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}"
 
 				+ ((EntryID_1 != null) ? $" ,@EntryID_1={MyCode.Utils.valNull(EntryID_1.ToString(), true)}" : "")
 				+ ((EntryID_2 != null) ? $" ,@EntryID_2={MyCode.Utils.valNull(EntryID_2.ToString(), true)}" : "")

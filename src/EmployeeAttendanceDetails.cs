@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             return " exec " +
                 SysDataSP +
                 " @_EmployeeFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @Search=" + Utils.valNull(search) +
                 ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
                 ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             return " exec " +
                 SysDataSP +
                 " @_EmployeeFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", " + Utils.valNull(search) +
                 ", " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
             return " exec " +
                 SysDataSP +
                 " @_EmployeeFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", " + Utils.valNull(search) +
                 ", " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             return " exec " +
                 SysDataSP +
                 " @_EmployeeFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", " + Utils.valNull(search) +
                 ", " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             return " exec " +
                 SysDataSP +
                 " @_EmployeeFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", " + Utils.valNull(search) +
                 ", " + id.ToString(CultureInfo.InvariantCulture);
         }

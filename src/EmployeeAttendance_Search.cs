@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
             return " exec " +
                 SysDataSP +
                 " @_EmployeeFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 (EntryID_1 != null ? (", @EntryID_1=" + Utils.valNull(EntryID_1.ToString())) : "") +
                 (EntryID_2 != null ? (", @EntryID_2=" + Utils.valNull(EntryID_2.ToString())) : "") +
                 (EmployeeFK_1 != null ? (", @EmployeeFK_1=" + Utils.valNull(EmployeeFK_1.ToString())) : "") +

@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in EmployeeBankAccount_Search.2.cs
         public string Search()
         {
-            return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+            return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                    + (this.EntryID_1 == null ? "" : ",@EntryID_1 = " + Utils.valNull(this.EntryID_1.ToString(), true))
                    + (this.EntryID_2 == null ? "" : ",@EntryID_2 = " + Utils.valNull(this.EntryID_2.ToString(), true))
                    + (this.EmployeeFK_1 == null ? "" : ",@EmployeeFK_1 = " + Utils.valNull(this.EmployeeFK_1.ToString(), true))

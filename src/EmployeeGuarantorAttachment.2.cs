@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in EmployeeGuarantorAttachment.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return @"exec " + SysDataSP + @" @SysUserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID) + @", @SysSessionID="+Utils.GetSessionValue(Sessions.SessionID)
+			return @"exec " + SysDataSP + @" @SysUserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID) + @", @SysSessionID="+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + "," + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in EmployeeGuarantorAttachment.cs
 		public static string RowFirst(int id, string search = "")
 		{
-			return @"exec " + SysDataSP + @" @SysUserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID) + @", @SysSessionID="+Utils.GetSessionValue(Sessions.SessionID)
+			return @"exec " + SysDataSP + @" @SysUserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID) + @", @SysSessionID="+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + "," + Utils.valNull(search) + ",1," + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in EmployeeGuarantorAttachment.cs
 		public static string RowLast(int id, string search = "")
 		{
-			return @"exec " + SysDataSP  + @" @SysUserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID) + @", @SysSessionID="+Utils.GetSessionValue(Sessions.SessionID)
+			return @"exec " + SysDataSP  + @" @SysUserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID) + @", @SysSessionID="+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + "," + Utils.valNull(search) + ",3," + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in EmployeeGuarantorAttachment.cs
 		public static string RowPrevious(int id, string search = "")
 		{
-			return @"exec " + SysDataSP + @" @SysUserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID) + @", @SysSessionID="+Utils.GetSessionValue(Sessions.SessionID)
+			return @"exec " + SysDataSP + @" @SysUserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID) + @", @SysSessionID="+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + "," + Utils.valNull(search) + ",4," + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in EmployeeGuarantorAttachment.cs
 		public static string RowNext(int id, string search = "")
 		{
-			return @"exec " + SysDataSP + @" @SysUserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID) + @", @SysSessionID="+Utils.GetSessionValue(Sessions.SessionID)
+			return @"exec " + SysDataSP + @" @SysUserEntryID="+Utils.GetSessionValue(Sessions.UserEntryID) + @", @SysSessionID="+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + "," + Utils.valNull(search) + ",5," + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif

@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
 		{
 			
 			return @"exec " + this.SysDataSP + @" @SysUserEntryID = "
-			+ Utils.GetSessionValue(Sessions.UserEntryID) + ", @SysSessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+			+ Utils.GetSessionValue(Sessions.UserEntryID) + ", @SysSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 			+ (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
 			+ (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
 			+ (EmployeeFK_1 == null ? "" : ", @EmployeeFK_1 = " + Utils.valNull(EmployeeFK_1.ToString(), true))

@@ -147,23 +147,23 @@ namespace ErpWeb.Services.Models
       public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
       public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
       {
-         return "Exec " + SysDataSP + " 'Get_EmployeeKpiActual', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
+         return "Exec " + SysDataSP + " 'Get_EmployeeKpiActual', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
       }
       public static string RowFirst(int id, string search = "")
       {
-         return "Exec " + SysDataSP + " 'Get_EmployeeKpiActual_First', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
+         return "Exec " + SysDataSP + " 'Get_EmployeeKpiActual_First', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
       }
       public static string RowLast(int id, string search = "")
       {
-         return "Exec " + SysDataSP + " 'Get_EmployeeKpiActual_Last', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
+         return "Exec " + SysDataSP + " 'Get_EmployeeKpiActual_Last', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
       }
       public static string RowPrevious(int id, string search = "")
       {
-         return "Exec " + SysDataSP + " 'Get_EmployeeKpiActual_Previous', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
+         return "Exec " + SysDataSP + " 'Get_EmployeeKpiActual_Previous', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
       }
       public static string RowNext(int id, string search = "")
       {
-         return "Exec " + SysDataSP + " 'Get_EmployeeKpiActual_Next', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
+         return "Exec " + SysDataSP + " 'Get_EmployeeKpiActual_Next', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
       }
       #endregion
    }
@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
       public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
       public string Search()
       {
-         return "Exec " + SysDataSP + " 'Search_EmployeeKpiActual', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+         return "Exec " + SysDataSP + " 'Search_EmployeeKpiActual', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
             + (EntryID_1 == null ? "" : ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true))
             + (EntryID_2 == null ? "" : ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true))
             + (EmployeeKpiFK_1 == null ? "" : ", @EmployeeKpiFK_1 = " + MyCode.Utils.valNull(EmployeeKpiFK_1.ToString(), true))

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             var sql = 
                   "SELECT * FROM " + SysDataSP + "(" 
                     + Utils.GetSessionValue(Sessions.UserEntryID) + ", " 
-                    + Utils.GetSessionValue(Sessions.SessionID) + "" 
+                    + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" 
                     + (EntryID_1.HasValue ? ", " + Utils.valNull(EntryID_1.ToString(), numeric: true) + "" : "")
                     + (EntryID_2.HasValue ? ", " + Utils.valNull(EntryID_2.ToString(), numeric: true) + "" : "")
                     + (EmployeeFK_1.HasValue ? ", " + Utils.valNull(EmployeeFK_1.ToString(), numeric: true) + "" : "")

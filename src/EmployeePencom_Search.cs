@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
             + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-            + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
             + (EntryID_1 == null ? "" : ", @EntryID_R1=" +MyCode.Utils.valNull(EntryID_1.ToString(),true))
             + (EntryID_2 == null ? "" : ", @EntryID_R2="+MyCode.Utils.valNull(EntryID_2.ToString(),true))
             + (EmployeeFK_1 == null ? "" : ", @EmployeeFK_R1="+MyCode.Utils.valNull(EmployeeFK_1.ToString(),true))

@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP + " " +
                     ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                    ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + " " +
+                    ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + " " +
                       (!EntryID_1.HasValue ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
                       (!EntryID_2.HasValue ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
                       (!EmployeeFK_1.HasValue ? "" : "(For Parent)EmployeeFK Between ," + ErpWeb.Services.MyCode.Utils.valNull(EmployeeFK_1.ToString(), true)) +

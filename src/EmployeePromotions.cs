@@ -124,34 +124,34 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EmployeePromotions_List @SysDataSP=" + SysDataSP + ", @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @CallerSessionID = "
-                + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchOptions=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @SearchOptions=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
             return "EmployeePromotions_List @SysDataSP=" + SysDataSP + ", @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @CallerSessionID = "
-                + Utils.GetSessionValue(Sessions.SessionID)
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @SearchOptions=" + Utils.valNull(search)
                 + ", @RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
             return "EmployeePromotions_List @SysDataSP=" + SysDataSP + ", @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @CallerSessionID = "
-                + Utils.GetSessionValue(Sessions.SessionID)
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @SearchOptions=" + Utils.valNull(search)
                 + ", @RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
             return "EmployeePromotions_List @SysDataSP=" + SysDataSP + ", @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @CallerSessionID = "
-                + Utils.GetSessionValue(Sessions.SessionID)
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @SearchOptions=" + Utils.valNull(search)
                 + ", @RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
             return "EmployeePromotions_List @SysDataSP=" + SysDataSP + ", @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @CallerSessionID = "
-                + Utils.GetSessionValue(Sessions.SessionID)
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @SearchOptions=" + Utils.valNull(search)
                 + ", @RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
             return "EmployeePromotions_List @SysDataSP=" + SysDataSP + ", @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @CallerSessionID = "
-                + Utils.GetSessionValue(Sessions.SessionID)
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
               + (!EntryID_1.HasValue ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
               + (!EntryID_2.HasValue ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
               + (!EmployeeFK_1.HasValue ? "" : ", @EmployeeFK_1=" + Utils.valNull(EmployeeFK_1.ToString(), true))

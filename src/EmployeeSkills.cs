@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
 		/// <returns>An SQL procedure for this row.</returns>
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return $"set context_info {SysDataSP};exec dbo.usp_tbEmployeeSkills_ROW_Search " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",null," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); 
+			return $"set context_info {SysDataSP};exec dbo.usp_tbEmployeeSkills_ROW_Search " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ",null," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); 
 		}
 
 		/// <summary>
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
 		/// <returns>An SQL procedure for this row.</returns>
 		public static string RowFirst(int id, string search = "")
 		{
-			return $"set context_info {SysDataSP};exec dbo.usp_tbEmployeeSkills_ROW_Search " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",FIRST," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return $"set context_info {SysDataSP};exec dbo.usp_tbEmployeeSkills_ROW_Search " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ",FIRST," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		/// <summary>
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
 		/// <returns>An SQL procedure for this row.</returns>
 		public static string RowLast(int id, string search = "")
 		{
-			return $"set context_info {SysDataSP};exec dbo.usp_tbEmployeeSkills_ROW_Search " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",LAST," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return $"set context_info {SysDataSP};exec dbo.usp_tbEmployeeSkills_ROW_Search " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ",LAST," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		/// <summary>
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
 		/// <returns>An SQL procedure for this tbEmployeeSkills row.</returns>
 		public static string RowPrevious(int id, string search = "")
 		{
-			return $"set context_info {SysDataSP};exec dbo.usp_tbEmployeeSkills_ROW_Search " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",PREVIOUS," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return $"set context_info {SysDataSP};exec dbo.usp_tbEmployeeSkills_ROW_Search " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ",PREVIOUS," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		/// <summary>
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
 		/// <returns>An SQL procedure for this tbEmployeeSkills row.</returns>
 		public static string RowNext(int id, string search = "")
 		{
-			return $"set context_info {SysDataSP};exec dbo.usp_tbEmployeeSkills_ROW_Search " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",NEXT," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return $"set context_info {SysDataSP};exec dbo.usp_tbEmployeeSkills_ROW_Search " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ",NEXT," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
 		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
 		{
 		    return $"set context_info {SysDataSP};exec dbo.usp_tbEmployeeSkills_ROW_Search " + 
 						Utils.GetSessionValue(Sessions.UserEntryID) + "," + 
-						Utils.GetSessionValue(Sessions.SessionID) + 
+						Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
 						(EntryID_1   == null ? "" : ",EntryID = "   + Utils.valNull(EntryID_1.ToString(), true)) +
 						(EntryID_2   == null ? "" : ","            + Utils.valNull(EntryID_2.ToString(), true)) +
 						(EmployeeFK_1   == null ? "" : ",EmployeeFK = "   + Utils.valNull(EmployeeFK_1.ToString(), true)) +

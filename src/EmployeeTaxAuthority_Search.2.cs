@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
         {
 string sSql = @"EXECUTE [" + SysDataSP +
                 "] @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-                ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + "" +
+                ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
                 ((EntryID_1 == null) ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
                 ((EntryID_2 == null) ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
                 ((EmployeeFK_1 == null) ? "" : ", @EmployeeFK_1 = " + Utils.valNull(EmployeeFK_1.ToString(), true)) +

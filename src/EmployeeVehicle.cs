@@ -115,27 +115,27 @@ namespace ErpWeb.Services.Models
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return @"Exec " + SysDataSP + @"  @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @Search=" + Utils.valNull(search) + @", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + @", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+			return @"Exec " + SysDataSP + @"  @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @Search=" + Utils.valNull(search) + @", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + @", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowFirst(int id, string search = "")
 		{
-			return @"Exec " + SysDataSP + @"  @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @Search=" + Utils.valNull(search) + @", @NoRows=1, @AfterEntryID=" + id.ToString(CultureInfo.InvariantCulture);
+			return @"Exec " + SysDataSP + @"  @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @Search=" + Utils.valNull(search) + @", @NoRows=1, @AfterEntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowLast(int id, string search = "")
 		{
-			return @"Exec " + SysDataSP + @"  @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @Search=" + Utils.valNull(search) + @", @NoRows=1, @BeforEntryID=" + id.ToString(CultureInfo.InvariantCulture);
+			return @"Exec " + SysDataSP + @"  @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @Search=" + Utils.valNull(search) + @", @NoRows=1, @BeforEntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowPrevious(int id, string search = "")
 		{
-			return @"Exec " + SysDataSP + @"  @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @Search=" + Utils.valNull(search) + @", @PreviousToEntryID=" + id.ToString(CultureInfo.InvariantCulture);
+			return @"Exec " + SysDataSP + @"  @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @Search=" + Utils.valNull(search) + @", @PreviousToEntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowNext(int id, string search = "")
 		{
-			return @"Exec " + SysDataSP + @"  @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @Search=" + Utils.valNull(search) + @", @NextToEntryID=" + id.ToString(CultureInfo.InvariantCulture);
+			return @"Exec " + SysDataSP + @"  @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @Search=" + Utils.valNull(search) + @", @NextToEntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		#endregion SelectSQLs

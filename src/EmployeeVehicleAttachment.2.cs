@@ -176,32 +176,32 @@ namespace ErpWeb.Services.Models
         public  static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return
-@" EXEC "+ SysDataSP+@"_EmployeeVehicleAttachment_ALL "+Utils.GetSessionValue(Sessions.UserEntryID)+@","+Utils.GetSessionValue(Sessions.SessionID)+@","+Utils.valNull(search)+@"," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"";
+@" EXEC "+ SysDataSP+@"_EmployeeVehicleAttachment_ALL "+Utils.GetSessionValue(Sessions.UserEntryID)+@","+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+@","+Utils.valNull(search)+@"," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"";
         }
         #endif
 
         public static string RowFirst(int id, string search = "") 
         {
             return
-@" EXEC "+SysDataSP+@"_EmployeeVehicleAttachment_RowFirst "+ Utils.GetSessionValue(Sessions.UserEntryID)+@", "+ Utils.GetSessionValue(Sessions.SessionID) +@","+Utils.valNull(search)+@", "+id.ToString(System.Globalization.CultureInfo.InvariantCulture)+@"";
+@" EXEC "+SysDataSP+@"_EmployeeVehicleAttachment_RowFirst "+ Utils.GetSessionValue(Sessions.UserEntryID)+@", "+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +@","+Utils.valNull(search)+@", "+id.ToString(System.Globalization.CultureInfo.InvariantCulture)+@"";
         }
 
         public static string RowLast(int id, string search = "") 
         {
             return
-@" EXEC "+SysDataSP+@"_EmployeeVehicleAttachment_RowLast "+ Utils.GetSessionValue(Sessions.UserEntryID)+@", "+ Utils.GetSessionValue(Sessions.SessionID) +@","+Utils.valNull(search)+@", "+id.ToString(System.Globalization.CultureInfo.InvariantCulture)+@"";
+@" EXEC "+SysDataSP+@"_EmployeeVehicleAttachment_RowLast "+ Utils.GetSessionValue(Sessions.UserEntryID)+@", "+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +@","+Utils.valNull(search)+@", "+id.ToString(System.Globalization.CultureInfo.InvariantCulture)+@"";
         }
 
         public static string RowPrevious(int id, string search = "") 
         {
             return
-@" EXEC "+SysDataSP+@"_EmployeeVehicleAttachment_RowPrevious "+ Utils.GetSessionValue(Sessions.UserEntryID)+@", "+ Utils.GetSessionValue(Sessions.SessionID) +@","+Utils.valNull(search)+@", "+id.ToString(System.Globalization.CultureInfo.InvariantCulture)+@"";
+@" EXEC "+SysDataSP+@"_EmployeeVehicleAttachment_RowPrevious "+ Utils.GetSessionValue(Sessions.UserEntryID)+@", "+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +@","+Utils.valNull(search)+@", "+id.ToString(System.Globalization.CultureInfo.InvariantCulture)+@"";
         }
 
         public static string RowNext(int id, string search = "") 
         {
             return
-@" EXEC "+SysDataSP+@"_EmployeeVehicleAttachment_RowNext "+ Utils.GetSessionValue(Sessions.UserEntryID)+@", "+ Utils.GetSessionValue(Sessions.SessionID) +@","+Utils.valNull(search)+@", "+id.ToString(System.Globalization.CultureInfo.InvariantCulture)+@"";
+@" EXEC "+SysDataSP+@"_EmployeeVehicleAttachment_RowNext "+ Utils.GetSessionValue(Sessions.UserEntryID)+@", "+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +@","+Utils.valNull(search)+@", "+id.ToString(System.Globalization.CultureInfo.InvariantCulture)+@"";
         }
     }
 }

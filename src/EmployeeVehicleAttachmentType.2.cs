@@ -36,23 +36,23 @@ namespace ErpWeb.Services.Models
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + ",  @incomingSql = " + Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",  @incomingSql = " + Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowFirst(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + ",  @incomingSql = " + Utils.valNull(search) + ", @ResultID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",  @incomingSql = " + Utils.valNull(search) + ", @ResultID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + ",  @incomingSql = " + Utils.valNull(search) + ", @ResultRow = 999999999, @ResultID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",  @incomingSql = " + Utils.valNull(search) + ", @ResultRow = 999999999, @ResultID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + ",  @incomingSql = " + Utils.valNull(search) + ", @ResultRow = -1, @ResultID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",  @incomingSql = " + Utils.valNull(search) + ", @ResultRow = -1, @ResultID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + ",  @incomingSql = " + Utils.valNull(search) + ", @ResultRow = 1, @ResultID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",  @incomingSql = " + Utils.valNull(search) + ", @ResultRow = 1, @ResultID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		
 		[Key]

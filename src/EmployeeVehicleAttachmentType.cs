@@ -139,35 +139,35 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in EmployeeVehicleAttachmentType.2.cs
 		public static string ALL(string search="", int pageNo=1, int pageSize=25)
 		{
-            return $"Select * from { SysDataSP }(nolock) Where UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) } and SessionID={ Utils.GetSessionValue(Sessions.SessionID) } and '{ Utils.valNull(search) }' in ('first','last','next','previous','') Order By EntryID OFFSET ({ pageNo }-1)*{ pageSize } ROWS FETCH NEXT { pageSize } ROWS ONLY";
+            return $"Select * from { SysDataSP }(nolock) Where UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) } and SessionID={ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) } and '{ Utils.valNull(search) }' in ('first','last','next','previous','') Order By EntryID OFFSET ({ pageNo }-1)*{ pageSize } ROWS FETCH NEXT { pageSize } ROWS ONLY";
 		}
 		#endif
 
         #if REPEAT // built in EmployeeVehicleAttachmentType.2.cs
         public static string RowFirst(int id, string search = "")
         {
-            return $"Select * from { SysDataSP }(nolock) Where UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) } and SessionID={Utils.GetSessionValue(Sessions.SessionID)} and '{ Utils.valNull(search) }' in ('first','last','next','previous','') and EntryID>={ id }";
+            return $"Select * from { SysDataSP }(nolock) Where UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) } and SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))} and '{ Utils.valNull(search) }' in ('first','last','next','previous','') and EntryID>={ id }";
         }
         #endif
 
         #if REPEAT // built in EmployeeVehicleAttachmentType.2.cs
         public static string RowLast(int id, string search = "")
         {
-            return $"Select * from { SysDataSP }(nolock) Where UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) } and SessionID={ Utils.GetSessionValue(Sessions.SessionID) } and '{ Utils.valNull(search) }' in ('first','last','next','previous','') and EntryID<={ id }";
+            return $"Select * from { SysDataSP }(nolock) Where UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) } and SessionID={ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) } and '{ Utils.valNull(search) }' in ('first','last','next','previous','') and EntryID<={ id }";
         }
         #endif
 
         #if REPEAT // built in EmployeeVehicleAttachmentType.2.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return $"Select * from { SysDataSP }(nolock) Where UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) } and SessionID={ Utils.GetSessionValue(Sessions.SessionID) } and '{ Utils.valNull(search) }' in ('first','last','next','previous','') and EntryID<{ id }";
+            return $"Select * from { SysDataSP }(nolock) Where UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) } and SessionID={ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) } and '{ Utils.valNull(search) }' in ('first','last','next','previous','') and EntryID<{ id }";
         }
         #endif
 
         #if REPEAT // built in EmployeeVehicleAttachmentType.2.cs
         public static string RowNext(int id, string search = "")
         {
-            return $"Select * from { SysDataSP }(nolock) Where UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) } and SessionID={Utils.GetSessionValue(Sessions.SessionID)} and '{ Utils.valNull(search) }' in ('first','last','next','previous','') and EntryID>{ id }";
+            return $"Select * from { SysDataSP }(nolock) Where UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) } and SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))} and '{ Utils.valNull(search) }' in ('first','last','next','previous','') and EntryID>{ id }";
         }
         #endif
 		#endregion
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
 		
         public string Search()
         {
-            return $"Select * from { SysDataSP }(nolock) Where UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) } and SessionID={Utils.GetSessionValue(Sessions.SessionID)}{ (EntryID_1 == null ? "" : " and EntryID >= " + Utils.valNull(EntryID_1 + "", true)) }{ (EntryID_2 == null ? "" : " and EntryID <= " + Utils.valNull(EntryID_2 + "", true)) }{ (VehicleAttachmentTypeName_1 == null ? "" : " and VehicleAttachmentTypeName like " + Utils.valNull(VehicleAttachmentTypeName_1 + "", false) + "" ) }{ (IsRequired_1 == null ? "" : " and IsRequired = " + Utils.valNull(IsRequired_1 + "", true)) }";
+            return $"Select * from { SysDataSP }(nolock) Where UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) } and SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}{ (EntryID_1 == null ? "" : " and EntryID >= " + Utils.valNull(EntryID_1 + "", true)) }{ (EntryID_2 == null ? "" : " and EntryID <= " + Utils.valNull(EntryID_2 + "", true)) }{ (VehicleAttachmentTypeName_1 == null ? "" : " and VehicleAttachmentTypeName like " + Utils.valNull(VehicleAttachmentTypeName_1 + "", false) + "" ) }{ (IsRequired_1 == null ? "" : " and IsRequired = " + Utils.valNull(IsRequired_1 + "", true)) }";
         }
     }
 }

@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
         public  string Search()
         {
             return
-@" EXEC "+SysDataSP+@"_EmployeeVehicle_Search "+ Utils.GetSessionValue(Sessions.UserEntryID)+@", "+ Utils.GetSessionValue(Sessions.SessionID)+
+@" EXEC "+SysDataSP+@"_EmployeeVehicle_Search "+ Utils.GetSessionValue(Sessions.UserEntryID)+@", "+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+
 (!EntryID_1.HasValue ? "" : @", @p_EntryID = " + Utils.valNull(EntryID_1.ToString(), true))+
 (!EntryID_2.HasValue ? "" : @", @p_EntryID_End = " + Utils.valNull(EntryID_2.ToString(), true))+
 (!VehicleFK_1.HasValue ? "" : @", @p_VehicleFK = " + Utils.valNull(VehicleFK_1.ToString(), true))+

@@ -94,7 +94,7 @@ public  partial class EmployeeVerification_Search
 
 		public string Search() 
 		{
-			string strSearch = SysDataSP + " @Action ='ListSearch'" + ",@UserIDFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+			string strSearch = SysDataSP + " @Action ='ListSearch'" + ",@UserIDFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 			 + (this.EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(this.EntryID_1.ToString())) 
 			 + (this.EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(this.EntryID_2.ToString())) 
 			 + (this.EmployeeFK_1 == null ? "" : ",@EmployeeFK_1=" + Utils.valNull(this.EmployeeFK_1.ToString())) 

@@ -277,7 +277,7 @@ public partial class Employee_Search{
 	public int?ParentFK_2{get{return _ParentFK_2;}set{_ParentFK_2=value;}}private int?_ParentFK_2;
 
 public string Search(){
-string t=SysDataSP+" @EntryID="+MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+", @SessionKey="+MyCode.Utils.GetSessionValue(Sessions.SessionID);
+string t=SysDataSP+" @EntryID="+MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+", @SessionKey="+MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID));
 t+=(EntryID_1.HasValue)?", @EntryID_1N="+MyCode.Utils.valNull(EntryID_1.ToString(),true):"";
 t+=(EntryID_2.HasValue)?", @EntryID_2N="+MyCode.Utils.valNull(EntryID_2.ToString(),true):"";
 t+=(FirstName_1 != null)?", @FirstName_1T="+MyCode.Utils.valNull(FirstName_1,false):"";

@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in EmployeeTerminated.cs
         public string Search()
         {
-            return SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            return SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), isDecimalFld: true)) + (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), isDecimalFld: true)) + (!EmployeeFK_1.HasValue ? "" : ",@EmployeeFK_1=" + MyCode.Utils.valNull(EmployeeFK_1.ToString(), isDecimalFld: true)) + (!EmployeeFK_2.HasValue ? "" : ",@EmployeeFK_2=" + MyCode.Utils.valNull(EmployeeFK_2.ToString(), isDecimalFld: true)) + (!DateTerminated_1.HasValue ? "" : ",@DateTerminated_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateTerminated_1))) + (!DateTerminated_2.HasValue ? "" : ",@DateTerminated_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateTerminated_2))) + (!TerminationTypeFK_1.HasValue ? "" : ",@TerminationTypeFK_1=" + MyCode.Utils.valNull(TerminationTypeFK_1.ToString(), isDecimalFld: true)) + (!TerminationTypeFK_2.HasValue ? "" : ",@TerminationTypeFK_2=" + MyCode.Utils.valNull(TerminationTypeFK_2.ToString(), isDecimalFld: true)) + (Notes_1 == null ? "" : ",@Notes_1=" + MyCode.Utils.valNull(Notes_1.ToString(), isDecimalFld: false));
         }
         #endif

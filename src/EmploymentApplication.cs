@@ -195,27 +195,27 @@ namespace ErpWeb.Services.Models
 		
 		public static string ALL(string search="", int pageNo=1, int pageSize=25)
 		{
-            return $"Select * from { SysDataSP }(nolock) Where UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) } and SessionID={ Utils.GetSessionValue(Sessions.SessionID) } and { Utils.valNull(search) } in ('first','last','next','previous','') Order By EntryID OFFSET ({ pageNo }-1)*{ pageSize } ROWS FETCH NEXT { pageSize } ROWS ONLY";
+            return $"Select * from { SysDataSP }(nolock) Where UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) } and SessionID={ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) } and { Utils.valNull(search) } in ('first','last','next','previous','') Order By EntryID OFFSET ({ pageNo }-1)*{ pageSize } ROWS FETCH NEXT { pageSize } ROWS ONLY";
 		}
 
         public static string RowFirst(int id, string search = "")
         {
-            return $"Select * from { SysDataSP }(nolock) Where UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) } and SessionID={Utils.GetSessionValue(Sessions.SessionID)} and { Utils.valNull(search) } in ('first','last','next','previous','') and EntryID>={ id }";
+            return $"Select * from { SysDataSP }(nolock) Where UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) } and SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))} and { Utils.valNull(search) } in ('first','last','next','previous','') and EntryID>={ id }";
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return $"Select * from { SysDataSP }(nolock) Where UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) } and SessionID={ Utils.GetSessionValue(Sessions.SessionID) } and { Utils.valNull(search) } in ('first','last','next','previous','') and EntryID<={ id }";
+            return $"Select * from { SysDataSP }(nolock) Where UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) } and SessionID={ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) } and { Utils.valNull(search) } in ('first','last','next','previous','') and EntryID<={ id }";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return $"Select * from { SysDataSP }(nolock) Where UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) } and SessionID={ Utils.GetSessionValue(Sessions.SessionID) } and { Utils.valNull(search) } in ('first','last','next','previous','') and EntryID<{ id }";
+            return $"Select * from { SysDataSP }(nolock) Where UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) } and SessionID={ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) } and { Utils.valNull(search) } in ('first','last','next','previous','') and EntryID<{ id }";
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return $"Select * from { SysDataSP }(nolock) Where UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) } and SessionID={Utils.GetSessionValue(Sessions.SessionID)} and { Utils.valNull(search) } in ('first','last','next','previous','') and EntryID>{ id }";
+            return $"Select * from { SysDataSP }(nolock) Where UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) } and SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))} and { Utils.valNull(search) } in ('first','last','next','previous','') and EntryID>{ id }";
         }
 		#endregion
 	}		

@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + @"
       @UserEntryID =" + Utils.GetSessionValue(Sessions.UserEntryID) + @"
-      ,@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @"
+      ,@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"
       ,@Search=" + Utils.valNull(search) + @"
       ,@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"
       ,@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + @"
       @UserEntryID =" + Utils.GetSessionValue(Sessions.UserEntryID) + @"
-      ,@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @"
+      ,@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"
       ,@Search=" + Utils.valNull(search) + @"
       ,@ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + @"
       @UserEntryID =" + Utils.GetSessionValue(Sessions.UserEntryID) + @"
-      ,@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @"
+      ,@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"
       ,@Search=" + Utils.valNull(search) + @"
       ,@ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + @"
       @UserEntryID =" + Utils.GetSessionValue(Sessions.UserEntryID) + @"
-      ,@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @"
+      ,@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"
       ,@Search=" + Utils.valNull(search) + @"
       ,@PreviousID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + @"
       @UserEntryID =" + Utils.GetSessionValue(Sessions.UserEntryID) + @"
-      ,@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @"
+      ,@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"
       ,@Search=" + Utils.valNull(search) + @"
       ,@NextID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
                          "EXEC " + SysDataSP + @"
       @UserEntryID =" + Utils.GetSessionValue(Sessions.UserEntryID)
 +@"
-      ,@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+      ,@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                          (EntryID_1.HasValue ? " AND i.EntryID >= " + Utils.valNull(EntryID_1.ToString(), true) : "")  +
                          (EntryID_2.HasValue ? " AND i.EntryID <= " + Utils.valNull(EntryID_2.ToString(), true) : "")  +
                          (EmploymentApplicationAttachmentTypeName_1 != null ? " AND i.EmploymentApplicationAttachmentTypeName LIKE " + Utils.valNull( EmploymentApplicationAttachmentTypeName_1, false) : "") +

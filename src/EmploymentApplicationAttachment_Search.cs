@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
                          "EXEC " + SysDataSP + @"
       @UserEntryID =" + Utils.GetSessionValue(Sessions.UserEntryID)
 +@"
-      ,@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+      ,@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                          (EntryID_1.HasValue ? " AND i.EntryID >= " + Utils.valNull(EntryID_1.ToString(), true) : "")  +
                          (EntryID_2.HasValue ? " AND i.EntryID <= " + Utils.valNull(EntryID_2.ToString(), true) : "")  +
                          (EmploymentApplicationFK_1.HasValue ? " AND i.EmploymentApplicationFK >= " + Utils.valNull(EmploymentApplicationFK_1.ToString(), true) : "")  +

@@ -104,32 +104,32 @@ namespace ErpWeb.Services.Models
             public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     => "EXEC " + SysDataSP + " @XSQLFilter=1,"
     + "  @XUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ","
-    + "  @XSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ","
+    + "  @XSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","
     + "  @XSearch =" + Utils.valNull(search) + ","
     + "  @XPageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ","
     + "  @XPageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
             public static string RowFirst(int id, string search = "")
             => "EXEC " + SysDataSP + " @XSQLFilter=1,"
             + "  @XUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ","
-            + "  @XSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ","
+            + "  @XSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","
             + "  @XSearch =" + Utils.valNull(search) + ","
             + "  @XFirstid=" + id.ToString(CultureInfo.InvariantCulture);
             public static string RowLast(int id, string search = "")
             => "EXEC " + SysDataSP + " @XSQLFilter=1,"
             + "  @XUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ","
-            + "  @XSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ","
+            + "  @XSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","
             + "  @XSearch =" + Utils.valNull(search) + ","
             + "  @XLastid=" + id.ToString(CultureInfo.InvariantCulture);
             public static string RowPrevious(int id, string search = "")
             => "EXEC " + SysDataSP + " @XSQLFilter=1,"
             + "  @XUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ","
-            + "  @XSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ","
+            + "  @XSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","
             + "  @XSearch =" + Utils.valNull(search) + ","
             + "  @XPrevid=" + id.ToString(CultureInfo.InvariantCulture);
             public static string RowNext(int id, string search = "")
             => "EXEC " + SysDataSP + " @XSQLFilter=1,"
             + "  @XUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ","
-            + "  @XSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ","
+            + "  @XSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","
             + "  @XSearch =" + Utils.valNull(search) + ","
             + "  @XNextid=" + id.ToString(CultureInfo.InvariantCulture);
         #endregion
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
 
         public string Search() => "EXEC " + SysDataSP + " @XSQLFilter=1"
                                                     + " ,@XUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                                                    + " ,@XSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                                                    + " ,@XSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                                                     + (!EntryID_1.HasValue ? "" : " ,@XEntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
                                                     + (!EntryID_2.HasValue ? "" : " ,@XEntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
                                                     + (EmploymentTypeName_1 == null ? "" : " ,@XEmploymentTypeName_1=" + Utils.valNull(EmploymentTypeName_1))

@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { private get; set; } = "xdbo.zsysspEnumerationCustomer_X";
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "EXEC " + SysDataSP
             + " @xUserEntryID=" + MyCode.Utils.GetSessionValue(Models.Sessions.UserEntryID)
-            + ",@xSessionID=" + MyCode.Utils.GetSessionValue(Models.Sessions.SessionID)
+            + ",@xSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Models.Sessions.SessionID))
             + ",@xSearch=" + MyCode.Utils.valNull(search)
             + ",@xPageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
             + ",@xPageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -169,25 +169,25 @@ namespace ErpWeb.Services.Models
         
         public static string RowFirst(int id, string search = "") => "EXEC " + SysDataSP
             + " @xUserEntryID=" + MyCode.Utils.GetSessionValue(Models.Sessions.UserEntryID)
-            + ",@xSessionID=" + MyCode.Utils.GetSessionValue(Models.Sessions.SessionID)
+            + ",@xSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Models.Sessions.SessionID))
             + ",@xSearch=" + MyCode.Utils.valNull(search)
             + ",@xIDFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         
         public static string RowLast(int id, string search = "") => "EXEC " + SysDataSP
             + " @xUserEntryID=" + MyCode.Utils.GetSessionValue(Models.Sessions.UserEntryID)
-            + ",@xSessionID=" + MyCode.Utils.GetSessionValue(Models.Sessions.SessionID)
+            + ",@xSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Models.Sessions.SessionID))
             + ",@xSearch=" + MyCode.Utils.valNull(search)
             + ",@xIDLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         
         public static string RowPrevious(int id, string search = "") => "EXEC " + SysDataSP
             + " @xUserEntryID=" + MyCode.Utils.GetSessionValue(Models.Sessions.UserEntryID)
-            + ",@xSessionID=" + MyCode.Utils.GetSessionValue(Models.Sessions.SessionID)
+            + ",@xSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Models.Sessions.SessionID))
             + ",@xSearch=" + MyCode.Utils.valNull(search)
             + ",@xIDPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         
         public static string RowNext(int id, string search = "") => "EXEC " + SysDataSP
             + " @xUserEntryID=" + MyCode.Utils.GetSessionValue(Models.Sessions.UserEntryID)
-            + ",@xSessionID=" + MyCode.Utils.GetSessionValue(Models.Sessions.SessionID)
+            + ",@xSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Models.Sessions.SessionID))
             + ",@xSearch=" + MyCode.Utils.valNull(search)
             + ",@xIDNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         #endregion

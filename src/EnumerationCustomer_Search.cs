@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP 
                 + " @xUserEntryID=" + MyCode.Utils.GetSessionValue(Models.Sessions.UserEntryID)
-                + ",@xSessionID=" + MyCode.Utils.GetSessionValue(Models.Sessions.SessionID)
+                + ",@xSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Models.Sessions.SessionID))
 
                 + (!EntryID_1.HasValue ? "" : ",@xEntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(),true))
                 + (!EntryID_2.HasValue ? "" : ",@xEntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(),true))

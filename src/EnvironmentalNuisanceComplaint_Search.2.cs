@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             string result = ""
                   + $"exec [{this.SysDataSP}] @ForInsert = 0 "
                   + ", @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                  + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                  + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                   + (EntryID_1 == null ? "" : ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
                   + (EntryID_2 == null ? "" : ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
                   + (NuisanceBy_1 == null ? "" : ", @NuisanceBy_1 = " + ErpWeb.Services.MyCode.Utils.valNull(NuisanceBy_1.ToString(), true))

@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
             where += " 1, ";
             where += ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID);
             where += ", 2, ";
-            where += ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID);
+            where += ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID));
             where += ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1?.ToString(), true);
             where += ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2?.ToString(), true);
             where += ", " + ErpWeb.Services.MyCode.Utils.valNull(EquipmentName_1, false);

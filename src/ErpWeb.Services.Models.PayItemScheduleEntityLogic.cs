@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ""
+            return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + (", @Search=" + Utils.valNull(search))
                 + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
 
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ""
+            return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + (", @Search=" + Utils.valNull(search))
                 + ", @EntryID_LastKnown=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 ;
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
 
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ""
+            return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + (", @Search=" + Utils.valNull(search))
                 + ", @EntryID_LastKnown=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 ;
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ""
+            return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + (", @Search=" + Utils.valNull(search))
                 + ", @EntryID_LastKnown=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 ;
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
 
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ""
+            return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + (", @Search=" + Utils.valNull(search))
                 + ", @EntryID_LastKnown=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 ;
@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in PayItemSchedule_Search.cs
         public string Search()
         {
-            return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ""
+            return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + (EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
                 + (PayItemFK_1 == null ? "" : ", @PayItemFK_1=" + Utils.valNull(PayItemFK_1.ToString(), true))

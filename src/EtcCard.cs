@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
                 + " @UserEntryID = "
                 + Utils.GetSessionValue(Sessions.UserEntryID)
                 + ", @SessionID = "
-                + Utils.GetSessionValue(Sessions.SessionID)
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search = " + Utils.valNull(search)
                 + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
                 + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture)
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
                 + " @UserEntryID = "
                 + Utils.GetSessionValue(Sessions.UserEntryID)
                 + ", @SessionID = "
-                + Utils.GetSessionValue(Sessions.SessionID)
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search = " + Utils.valNull(search)
                 + ", @RowFirst = " + id.ToString(CultureInfo.InvariantCulture)
                 + "";
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
                 + " @UserEntryID = "
                 + Utils.GetSessionValue(Sessions.UserEntryID)
                 + ", @SessionID = "
-                + Utils.GetSessionValue(Sessions.SessionID)
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search = " + Utils.valNull(search)
                 + ", @RowLast = " + id.ToString(CultureInfo.InvariantCulture)
                 + "";
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
                 + " @UserEntryID = "
                 + Utils.GetSessionValue(Sessions.UserEntryID)
                 + ", @SessionID = "
-                + Utils.GetSessionValue(Sessions.SessionID)
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search = " + Utils.valNull(search)
                 + ", @RowCurrent = " + id.ToString(CultureInfo.InvariantCulture)
                 + ", @RowPrevious = 1"
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
                 + " @UserEntryID = "
                 + Utils.GetSessionValue(Sessions.UserEntryID)
                 + ", @SessionID = "
-                + Utils.GetSessionValue(Sessions.SessionID)
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search = " + Utils.valNull(search)
                 + ", @RowCurrent = " + id.ToString(CultureInfo.InvariantCulture)
                 + ", @RowNext = 1"

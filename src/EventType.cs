@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 					"@EntryCode=" + 
 						Utils.GetSessionValue(Sessions.UserEntryID) +
 					",@SessionID=" + 
-						Utils.GetSessionValue(Sessions.SessionID) +
+						Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 					",@Search=" + Utils.valNull(search) +
 					",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
 					",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
 					"@EntryCode=" + 
 						Utils.GetSessionValue(Sessions.UserEntryID) +
 					",@SessionID=" + 
-						Utils.GetSessionValue(Sessions.SessionID) +
+						Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 					",@Search=" + Utils.valNull(search) +
 					",@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
 					"@EntryCode=" + 
 						Utils.GetSessionValue(Sessions.UserEntryID) +
 					",@SessionID=" + 
-						Utils.GetSessionValue(Sessions.SessionID) +
+						Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 					",@Search=" + Utils.valNull(search) +
 					",@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
 					"@EntryCode=" + 
 						Utils.GetSessionValue(Sessions.UserEntryID) +
 					",@SessionID=" + 
-						Utils.GetSessionValue(Sessions.SessionID) +
+						Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 					",@Search=" + Utils.valNull(search) +
 					",@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
 					"@EntryCode=" + 
 						Utils.GetSessionValue(Sessions.UserEntryID) +
 					",@SessionID=" + 
-						Utils.GetSessionValue(Sessions.SessionID) +
+						Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 					",@Search=" + Utils.valNull(search) +
 					",@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
 					"@EntryCode=" + 
 						Utils.GetSessionValue(Sessions.UserEntryID) +
 					",@SessionID=" + 
-						Utils.GetSessionValue(Sessions.SessionID) +
+						Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 					(EntryID_1.HasValue ?
 						",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
 					(EntryID_2.HasValue ?

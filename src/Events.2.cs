@@ -161,35 +161,35 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return @"EXEC [dbo].[" + SysDataSP + @"] @FlagID=1, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @Contains=" + Utils.valNull(search)
+                + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @Contains=" + Utils.valNull(search)
                 + @", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
             return @"EXEC [dbo].[" + SysDataSP + @"] @FlagID=1, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @Contains=" + Utils.valNull(search)
+                + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @Contains=" + Utils.valNull(search)
                 + @", @EntryID_First=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
             return @"EXEC [dbo].[" + SysDataSP + @"] @FlagID=1, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @Contains=" + Utils.valNull(search)
+                + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @Contains=" + Utils.valNull(search)
                 + @", @EntryID_Last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
             return @"EXEC [dbo].[" + SysDataSP + @"] @FlagID=1, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @Contains=" + Utils.valNull(search)
+                + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @Contains=" + Utils.valNull(search)
                 + @", @EntryID_Previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
             return @"EXEC [dbo].[" + SysDataSP + @"] @FlagID=1, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @Contains=" + Utils.valNull(search)
+                + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @Contains=" + Utils.valNull(search)
                 + @", @EntryID_Next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     }

@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
         {
             return "sp" + SysDataSP + " "
                 + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ",@Search=" + Utils.valNull(search)
                 + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
                 + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
         {
             return "sp" + SysDataSP + " "
                 + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ",@Search=" + Utils.valNull(search)
                 + ",@Id1=" + id.ToString(CultureInfo.InvariantCulture) ;
         }
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
         {
             return "sp" + SysDataSP + " "
                 + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ",@Search=" + Utils.valNull(search)
                 + ",@Id2=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
         {
             return "sp" + SysDataSP + " "
                 + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ",@Search=" + Utils.valNull(search)
                 + ",@Id2=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
         {
             return "sp" + SysDataSP + " "
                 + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ",@Search=" + Utils.valNull(search)
                 + ",@Id2=" + id.ToString(CultureInfo.InvariantCulture);
         }

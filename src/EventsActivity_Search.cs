@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
         {
             return "sp" + SysDataSP + " "
              + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-             + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+             + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
              + (EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
              + (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
              + (EventsFK_1 == null ? "" : ",@EventsFK_1=" + Utils.valNull(EventsFK_1.ToString(), true))

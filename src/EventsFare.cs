@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         {
             return "sp" + SysDataSP + " "
                 + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ",@Search=" + Utils.valNull(search)
                 + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
                 + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
         {
             return "sp" + SysDataSP + " "
                 + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ",@Search=" + Utils.valNull(search)
                 + ",@Id2=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
         {
             return "sp" + SysDataSP + " "
                 + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ",@Search=" + Utils.valNull(search)
                 + ",@Id2=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
         {
             return "sp" + SysDataSP + " "
                 + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ",@Search=" + Utils.valNull(search)
                 + ",@Id2=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
         {
             return "sp" + SysDataSP + " "
                 + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ",@Search=" + Utils.valNull(search)
                 + ",@Id2=" + id.ToString(CultureInfo.InvariantCulture);
         }

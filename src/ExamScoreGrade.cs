@@ -174,27 +174,27 @@ namespace ErpWeb.Services.Models
 		
 		public static string ALL(string search="", int pageNo=1, int pageSize=25)
 		{
-			return "exec " + SysDataSP + " @pSysAction='R-DS-ALL', @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SearchValue=" + Utils.valNull(search)+ ",@PageNumber=" + pageNo.ToString() + ",@PageSize=" + pageSize.ToString();
+			return "exec " + SysDataSP + " @pSysAction='R-DS-ALL', @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SearchValue=" + Utils.valNull(search)+ ",@PageNumber=" + pageNo.ToString() + ",@PageSize=" + pageSize.ToString();
 		}
 		
 		public static string RowFirst(int id, string search="")
 		{
-			return "exec " + SysDataSP + " @pSysAction='R-DS-F', @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SearchValue=" + Utils.valNull(search) + ",@Id=" + id.ToString();
+			return "exec " + SysDataSP + " @pSysAction='R-DS-F', @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SearchValue=" + Utils.valNull(search) + ",@Id=" + id.ToString();
 		}
 		
 		public static string RowLast(int id, string search="")
 		{
-			return "exec " + SysDataSP + " @pSysAction='R-DS-L', @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SearchValue=" + Utils.valNull(search) + ",@Id=" + id.ToString();
+			return "exec " + SysDataSP + " @pSysAction='R-DS-L', @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SearchValue=" + Utils.valNull(search) + ",@Id=" + id.ToString();
 		}
 
 		public static string RowPrevious(int id, string search="")
 		{
-			return "exec " + SysDataSP + " @pSysAction='R-DS-P', @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SearchValue=" + Utils.valNull(search) + ",@Id=" + id.ToString();
+			return "exec " + SysDataSP + " @pSysAction='R-DS-P', @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SearchValue=" + Utils.valNull(search) + ",@Id=" + id.ToString();
 		}
 		
 		public static string RowNext(int id, string search="")
 		{
-			return "exec " + SysDataSP + " @pSysAction='R-DS-N', @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SearchValue=" + Utils.valNull(search) + ",@Id=" + id.ToString();
+			return "exec " + SysDataSP + " @pSysAction='R-DS-N', @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SearchValue=" + Utils.valNull(search) + ",@Id=" + id.ToString();
 		}
 		
 		#endregion

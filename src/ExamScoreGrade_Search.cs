@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
         {
             string Query = SysDataSP
                 + " @UserId = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionId = " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionId = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + (EntryID_1 == null ? "" : " ,@EntryID = " + Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : " ,@EntryID2 = " + Utils.valNull(EntryID_2.ToString(), true))
                 + (CourseFK_1 == null ? "" : " ,@CourseFK = " + Utils.valNull(CourseFK_1.ToString(), true))

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return $"EXEC {this.SysDataSP} 'GENERAL_EXCEPTIONTYPE_LIST', @WebUserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @WebSessionID={Utils.GetSessionValue(Sessions.SessionID)}" +
+            return $"EXEC {this.SysDataSP} 'GENERAL_EXCEPTIONTYPE_LIST', @WebUserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @WebSessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" +
                 (this.EntryID_1.HasValue ? ", @EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true) : "") +
                 (this.EntryID_2.HasValue ? ", @EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true) : "") +
                 (this.ExceptionTypeName_1 != null ? ", @ExceptionTypeName_1=" + Utils.valNull(this.ExceptionTypeName_1, false) : "") +

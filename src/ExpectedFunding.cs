@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
 		public static string ALL(string search="", int pageNo=1, int pageSize=25)
 		{
 			return	"exec " + SysDataSP
-                    + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID)
+                    + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 					+ "," + Utils.valNull(search == null ? null : search.Replace("'", "''")) 
 					+ "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) 
 					+ "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -175,28 +175,28 @@ namespace ErpWeb.Services.Models
 		public static string RowFirst(int id, string search="")
 		{
 			return	"exec " + SysDataSP
-                    + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) 
+                    + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
 					+ "," + Utils.valNull(search == null ? null : search.Replace("'", "''")) 
 					+ ",First," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search="")
 		{
 			return	"exec " + SysDataSP
-                    + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) 
+                    + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
 					+ "," + Utils.valNull(search == null ? null : search.Replace("'", "''")) 
 					+ ",Last," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search="")
 		{
 			return	"exec " + SysDataSP
-                    + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) 
+                    + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
 					+ "," + Utils.valNull(search == null ? null : search.Replace("'", "''")) 
 					+ ",Previous," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search="")
 		{
 			return	"exec " + SysDataSP
-                    + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) 
+                    + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
 					+ "," + Utils.valNull(search == null ? null : search.Replace("'", "''")) 
 					+ ",Next," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}

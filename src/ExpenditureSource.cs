@@ -109,31 +109,31 @@ namespace ErpWeb.Services.Models
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return " exec " + SysDataSP + " @SessionKey=" + Utils.GetSessionValue(Sessions.UserEntryID)
-			       + ",@TxnName=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search#=" + Utils.valNull(search)
+			       + ",@TxnName=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search#=" + Utils.valNull(search)
 			       + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowFirst(int id, string search = "")
 		{
 			return " exec " + SysDataSP + " @SessionKey=" + Utils.GetSessionValue(Sessions.UserEntryID)
-			       + ",@TxnName=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search#=" + Utils.valNull(search)
+			       + ",@TxnName=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search#=" + Utils.valNull(search)
 			       + ",@EntryID#=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "")
 		{
 			return " exec " + SysDataSP + " @SessionKey=" + Utils.GetSessionValue(Sessions.UserEntryID)
-			       + ",@TxnName=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search#=" + Utils.valNull(search)
+			       + ",@TxnName=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search#=" + Utils.valNull(search)
 			       + ",@EntryID#=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
 			return " exec " + SysDataSP + " @SessionKey=" + Utils.GetSessionValue(Sessions.UserEntryID)
-			       + ",@TxnName=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search#=" + Utils.valNull(search)
+			       + ",@TxnName=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search#=" + Utils.valNull(search)
 			       + ",@EntryID#=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "")
 		{
 			return " exec " + SysDataSP + " @SessionKey=" + Utils.GetSessionValue(Sessions.UserEntryID)
-			       + ",@TxnName=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search#=" + Utils.valNull(search)
+			       + ",@TxnName=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search#=" + Utils.valNull(search)
 			       + ",@EntryID#=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 

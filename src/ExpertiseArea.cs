@@ -135,27 +135,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + " " + SP.Clause.DoAll + ", " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " " + SP.Clause.DoAll + ", " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + " " + SP.Clause.GetFirstRow + ", " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " " + SP.Clause.GetFirstRow + ", " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + " " + SP.Clause.GetLastRow + ", " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " " + SP.Clause.GetLastRow + ", " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + " " + SP.Clause.GetPreviousRow + ", " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " " + SP.Clause.GetPreviousRow + ", " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + " " + SP.Clause.GetNextRow + ", " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " " + SP.Clause.GetNextRow + ", " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         #endregion
@@ -248,7 +248,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP
                 + " " + SP.Clause.Search
                 + ", " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + (EntryID_1 == null ? "" : SP.WhereClause.AND + Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : SP.WhereClause.AND + Utils.valNull(EntryID_2.ToString(), true))
                 + (ExpertiseAreaName_1 == null ? "" : SP.WhereClause.AND + Utils.valNull(ExpertiseAreaName_1, false))

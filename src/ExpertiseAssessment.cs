@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " " +
                    "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                   "@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ","+
+                   "@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","+
                     "@RecordFilter=" + Utils.valNull(search) + "," +
                     "@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)+","+
                     "@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " " +
                    "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                   "@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ","+
+                   "@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","+
                    "@RecordFilter=" + Utils.valNull(search) + "," +
                    "@CurrentID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " " +
                    "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                   "@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ","+
+                   "@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","+
                    "@RecordFilter=" + Utils.valNull(search) + "," +
                    "@CurrentID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " " +
                    "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                   "@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ","+
+                   "@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","+
                    "@RecordFilter=" + Utils.valNull(search) + "," +
                    "@CurrentID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " " +
                    "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                   "@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ","+
+                   "@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","+
                    "@RecordFilter=" + Utils.valNull(search) + "," +
                    "@CurrentID=" + id.ToString(CultureInfo.InvariantCulture);
         }

@@ -174,23 +174,23 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + ".SelectMany @pUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @pCondition = " + Utils.valNull(search) + ", @pPageNumber = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pPageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + ".SelectMany @pUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @pCondition = " + Utils.valNull(search) + ", @pPageNumber = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pPageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + ".SelectItemFirst @pUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @pCondition = " + Utils.valNull(search) + ", @pEntryID = " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + ".SelectItemFirst @pUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @pCondition = " + Utils.valNull(search) + ", @pEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + ".SelectItemLast @pUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @pCondition = " + Utils.valNull(search) + ", @pEntryID = " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + ".SelectItemLast @pUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @pCondition = " + Utils.valNull(search) + ", @pEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + ".SelectItemPrevious @pUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @pCondition = " + Utils.valNull(search) + ", @pEntryID = " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + ".SelectItemPrevious @pUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @pCondition = " + Utils.valNull(search) + ", @pEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + ".SelectItemNext @pUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @pCondition = " + Utils.valNull(search) + ", @pEntryID = " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + ".SelectItemNext @pUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @pCondition = " + Utils.valNull(search) + ", @pEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endregion
 

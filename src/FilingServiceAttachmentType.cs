@@ -150,23 +150,23 @@ namespace ErpWeb.Services.Models
 		}
 		public static string ALL(string search="", int pageNo=1, int pageSize=25)
 		{
-			return  "EXEC "+SysDataSP+" @requestEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " ,@sessionID=" + Utils.GetSessionValue(Sessions.SessionID) +  " , @search= " + Utils.valNull(@search) + " , @pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + " , @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) + ""; 
+			return  "EXEC "+SysDataSP+" @requestEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " ,@sessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +  " , @search= " + Utils.valNull(@search) + " , @pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + " , @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) + ""; 
 		} 
 		public static string RowFirst(int id, string search="")
 		{
-			return  "EXEC "+SysDataSP+" @requestEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " ,@sessionID=" + Utils.GetSessionValue(Sessions.SessionID) +  " , @search= " + Utils.valNull(@search) + " , @id=" + id.ToString(CultureInfo.InvariantCulture) + "";
+			return  "EXEC "+SysDataSP+" @requestEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " ,@sessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +  " , @search= " + Utils.valNull(@search) + " , @id=" + id.ToString(CultureInfo.InvariantCulture) + "";
 		}
 		public static string RowLast(int id, string search="")
 		{
-			return  "EXEC "+SysDataSP+" @requestEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " ,@sessionID=" + Utils.GetSessionValue(Sessions.SessionID) +  " , @search= " + Utils.valNull(@search) + " , @idFilterOn=-1 , @id=" + id.ToString(CultureInfo.InvariantCulture) + ""; 
+			return  "EXEC "+SysDataSP+" @requestEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " ,@sessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +  " , @search= " + Utils.valNull(@search) + " , @idFilterOn=-1 , @id=" + id.ToString(CultureInfo.InvariantCulture) + ""; 
 		}
 		public static string RowPrevious(int id, string search="")
 		{
-			return  "EXEC "+SysDataSP+" @requestEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " ,@sessionID=" + Utils.GetSessionValue(Sessions.SessionID) +  " , @search= " + Utils.valNull(@search) + " , @idFilterOn=0 , @id=" + id.ToString(CultureInfo.InvariantCulture);
+			return  "EXEC "+SysDataSP+" @requestEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " ,@sessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +  " , @search= " + Utils.valNull(@search) + " , @idFilterOn=0 , @id=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search="")
 		{
-			return  "EXEC "+SysDataSP+" @requestEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " ,@sessionID=" + Utils.GetSessionValue(Sessions.SessionID) +  " , @search= " + Utils.valNull(@search) + " , @idFilterOn=1 , @id=" + id.ToString(CultureInfo.InvariantCulture);
+			return  "EXEC "+SysDataSP+" @requestEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " ,@sessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +  " , @search= " + Utils.valNull(@search) + " , @idFilterOn=1 , @id=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 	}
 }

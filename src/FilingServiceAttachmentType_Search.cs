@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
 		}
 		public string Search()
         {
-            return "EXEC "+SysDataSP+" @requestEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " ,@sessionID=" + Utils.GetSessionValue(Sessions.SessionID) 
+            return "EXEC "+SysDataSP+" @requestEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " ,@sessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
 			+ ((EntryID_1.HasValue) ? " , @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) + "" : "")
 			+ ((!EntryID_2.HasValue) ? "" : " , @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) + "") 
 				+ ((FilingServiceAttachmentTypeName_1 == null) ? "" : " , @FilingServiceAttachmentTypeName_1=" + Utils.valNull(FilingServiceAttachmentTypeName_1, false) + "") 

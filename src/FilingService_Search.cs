@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "Exec "+SysDataSP+" @Action = 'Search',  @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+            ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))      +
             (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))      +
             (CaseFilingFK_1 == null ? "" : ", @CaseFilingFK_1 = " + Utils.valNull(CaseFilingFK_1.ToString(), true))      +

@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + FilingType.SysDataSP
 									 + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-									 + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+									 + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 									 + ",@ModelName = 'FilingTypes'"
 									 + ",@whereClause = " + Utils.valNull(search)
 									 + ",@cmd = 'list'"
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + FilingType.SysDataSP
 									 + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-									 + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+									 + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 									 + ",@ModelName = 'FilingTypes'"
 									 + ",@whereClause = " + Utils.valNull(search)
 									 + ",@cmd = 'first'"
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + FilingType.SysDataSP
 										 + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-									 + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+									 + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 										 + ",@ModelName = 'FilingTypes'"
 										 + ",@whereClause = " + Utils.valNull(search)
 										 + ",@cmd = 'last'"
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + FilingType.SysDataSP
 									 + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-									 + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+									 + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 									 + ",@ModelName = 'FilingTypes'"
 									 + ",@whereClause = " + Utils.valNull(search)
 									 + ",@cmd = 'previous'"
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + FilingType.SysDataSP
 									 + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-									 + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+									 + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 									 + ",@ModelName = 'FilingTypes'"
 									 + ",@whereClause = " + Utils.valNull(search)
 									 + ",@cmd = 'next'"

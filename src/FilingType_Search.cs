@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP
 			     + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-			     + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+			     + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
 			     + (EntryID_1.HasValue ? ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
 			     + (EntryID_2.HasValue ? ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
 			     + (FilingTypeName_1 == null ? "" : ",@FilingTypeName_1=" + MyCode.Utils.valNull(FilingTypeName_1, false))

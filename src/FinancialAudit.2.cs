@@ -264,7 +264,7 @@ namespace ErpWeb.Services.Models
         {
             return    "exec " + SysDataSP + " '','EntAll',"
 				    + Utils.GetSessionValue(Sessions.UserEntryID) + ","
-				    + Utils.GetSessionValue(Sessions.SessionID) + ","
+				    + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","
 				    + "'FinancialAudit','tbFinancialAudit','EntryID','FinancialAuditI" + Utils.valNull(search)  + "',"
 				    + pageNo.ToString(CultureInfo.InvariantCulture) + ","
 				    + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -273,7 +273,7 @@ namespace ErpWeb.Services.Models
         {
             return    "exec " + SysDataSP + " '','EntFrsR',"
 				    + Utils.GetSessionValue(Sessions.UserEntryID) + ","
-				    + Utils.GetSessionValue(Sessions.SessionID) + ","
+				    + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","
 				    + "'FinancialAudit','tbFinancialAudit','EntryID','FinancialAuditI" + Utils.valNull(search)  + "'," +  id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -281,7 +281,7 @@ namespace ErpWeb.Services.Models
         {
             return    "exec " + SysDataSP + " '','EntLstR',"
 				    + Utils.GetSessionValue(Sessions.UserEntryID) + ","
-				    + Utils.GetSessionValue(Sessions.SessionID) + ","
+				    + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","
 				    + "'FinancialAudit','tbFinancialAudit','EntryID','FinancialAuditI" + Utils.valNull(search)  + "'," +  id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -289,7 +289,7 @@ namespace ErpWeb.Services.Models
         {
             return    "exec " + SysDataSP + " '','EntPrvR',"
 				    + Utils.GetSessionValue(Sessions.UserEntryID) + ","
-				    + Utils.GetSessionValue(Sessions.SessionID) + ","
+				    + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","
 				    + "'FinancialAudit','tbFinancialAudit','EntryID','FinancialAuditI" + Utils.valNull(search)  + "'," +  id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -297,7 +297,7 @@ namespace ErpWeb.Services.Models
         {
             return    "exec " + SysDataSP + " '','EntNxtR',"
 				    + Utils.GetSessionValue(Sessions.UserEntryID) + ","
-				    + Utils.GetSessionValue(Sessions.SessionID) + ","
+				    + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","
 				    + "'FinancialAudit','tbFinancialAudit','EntryID','FinancialAuditI" + Utils.valNull(search)  + "'," +  id.ToString(CultureInfo.InvariantCulture);
         }
         #endregion

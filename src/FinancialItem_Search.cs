@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "EXEC " + SysDataSP + "ALL @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ""
+            return "EXEC " + SysDataSP + "ALL @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + (EntryID_1.HasValue ? ", @SP_WHERE_EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true): "")
                 + (EntryID_2.HasValue ? ", @SP_WHERE_EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true): "")
                 + (FinancialItemName_1 == null ? "" : ", @SP_WHERE_FinancialItemName_1 = " + Utils.valNull(FinancialItemName_1, false))

@@ -287,7 +287,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP +
         			" 1, " +
         			Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-        			Utils.GetSessionValue(Sessions.SessionID) + ", " +
+        			Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
         			"'" + (search ?? "").Replace("'", "''") + "', " +
         			pageNo.ToString(CultureInfo.InvariantCulture) + ", " +
         			pageSize.ToString(CultureInfo.InvariantCulture) +
@@ -299,7 +299,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP +
         			" 2, " +
         			Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-        			Utils.GetSessionValue(Sessions.SessionID) + ", " +
+        			Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
         			"'" + (search ?? "").Replace("'", "''") + "', " +
         			id.ToString(CultureInfo.InvariantCulture) +
         			"";
@@ -310,7 +310,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP +
         			" 3, " +
         			Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-        			Utils.GetSessionValue(Sessions.SessionID) + ", " +
+        			Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
         			"'" + (search ?? "").Replace("'", "''") + "', " +
         			id.ToString(CultureInfo.InvariantCulture) +
         			"";
@@ -321,7 +321,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP +
         			" 4, " +
         			Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-        			Utils.GetSessionValue(Sessions.SessionID) + ", " +
+        			Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
         			"'" + (search ?? "").Replace("'", "''") + "', " +
         			id.ToString(CultureInfo.InvariantCulture) +
         			"";
@@ -332,7 +332,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP +
         			" 5, " +
         			Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
-        			Utils.GetSessionValue(Sessions.SessionID) + ", " +
+        			Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
         			"'" + (search ?? "").Replace("'", "''") + "', " +
         			id.ToString(CultureInfo.InvariantCulture) +
         			"";

@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP +
                 " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                "" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +(!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true))+
+                "" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +(!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true))+
                 (!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
                 (!FormqFK_1.HasValue ? "" : ", @FormqFK_1 = " + MyCode.Utils.valNull(FormqFK_1.ToString(), true)) +
                 (!FormqFK_2.HasValue ? "" : ", @FormqFK_2 = " + MyCode.Utils.valNull(FormqFK_2.ToString(), true)) +

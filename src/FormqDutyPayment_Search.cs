@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP +
                 " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                "" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +(!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true))+
+                "" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +(!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true))+
                 (!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
                 (!FormqDutyAssessmentFK_1.HasValue ? "" : ", @FormqDutyAssessmentFK_1 = " + MyCode.Utils.valNull(FormqDutyAssessmentFK_1.ToString(), true)) +
                 (!FormqDutyAssessmentFK_2.HasValue ? "" : ", @FormqDutyAssessmentFK_2 = " + MyCode.Utils.valNull(FormqDutyAssessmentFK_2.ToString(), true)) +

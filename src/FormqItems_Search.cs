@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
         {
             string sql = "EXECUTE " + SysDataSP
                 + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ (!EntryID_1.HasValue ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
 				+ (!EntryID_2.HasValue ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
 				+ (!FormqFK_1.HasValue ? "" : ", @FormqFK_1=" + Utils.valNull(FormqFK_1.ToString(), true))

@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
 		{
 			string sql = "EXECUTE " + SysDataSP
 				+ " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @Search=" + Utils.valNull(search)
 				+ ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
 				+ ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
 		{
 			string sql = "EXECUTE " + SysDataSP
 				+ " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @Search=" + Utils.valNull(search)
 				+ ", @RowFirst=" + (id).ToString(System.Globalization.CultureInfo.InvariantCulture);
 			return sql;
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
 		{
 			string sql = "EXECUTE " + SysDataSP
 				+ " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @Search=" + Utils.valNull(search)
 				+ ", @RowLast=" + (id).ToString(System.Globalization.CultureInfo.InvariantCulture);
 			return sql;
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
 		{
 			string sql = "EXECUTE " + SysDataSP
 				+ " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @Search=" + Utils.valNull(search)
 				+ ", @RowPrevious=" + (id).ToString(System.Globalization.CultureInfo.InvariantCulture);
 			return sql;
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
 		{
 			string sql = "EXECUTE " + SysDataSP
 				+ " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @Search=" + Utils.valNull(search)
 				+ ", @RowNext=" + (id).ToString(System.Globalization.CultureInfo.InvariantCulture);
 			return sql;

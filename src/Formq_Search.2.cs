@@ -442,7 +442,7 @@ namespace ErpWeb.Services.Models
         {
             return
                 "where " + SysDataSP +
-                " is not null and " + Sessions.UserEntryID + " = " + Utils.GetSessionValue(Sessions.UserEntryID) + " and " + Sessions.SessionID + " = " + Utils.GetSessionValue(Sessions.SessionID) +
+                " is not null and " + Sessions.UserEntryID + " = " + Utils.GetSessionValue(Sessions.UserEntryID) + " and " + Sessions.SessionID + " = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 (EntryID_1.HasValue ? " and EntryID >= " + Utils.valNull(EntryID_1.ToString(), true) : "") +
                 (EntryID_2.HasValue ? " and EntryID <= " + Utils.valNull(EntryID_2.ToString(), true) : "") +
                 (ApplicantFK_1.HasValue ? " and ApplicantFK >= " + Utils.valNull(ApplicantFK_1.ToString(), true) : "") +

@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + 
             " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+            ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             ", @Search = " +  Utils.valNull(search) +
             ", @Action = 'forAllEntries'" +
             ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP +
             " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+            ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             ", @Search = " + Utils.valNull(search) +
             ", @Action = 'firstEntry'" +
             ", @CurrentID =  " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP +
             " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+            ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             ", @Search = " + Utils.valNull(search) +
             ", @Action = 'lastEntry'" + 
             ", @CurrentID =  " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP +
             " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+            ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             ", @Search = " + Utils.valNull(search) +
             ", @Action = 'previousEntry'" +
             ", @CurrentID =  " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP +
             " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+            ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             ", @Search = " + Utils.valNull(search) +
             ", @Action = 'nextEntry'" +
             ", @CurrentID =  " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP +
             " @UserEntryID = "  + Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+            ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             /*filters*/
             (EntryID_1.HasValue ? ", @EntryID_start = " + Utils.valNull(EntryID_1.ToString(), isNumeric: true) : "") +
             (EntryID_2.HasValue ? ", @EntryID_end = " + Utils.valNull(EntryID_2.ToString(), isNumeric: true) : "") +  

@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " 'UI_FrequencyPerWeekS'" +
                 ",@UserEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ",@Token=" + Utils.GetSessionValue(Sessions.SessionID) +
+                ",@Token=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 (EntryID_1.HasValue ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
                                 (EntryID_2.HasValue ? ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
                                 (FrequencyName_1 != null ? ",@FrequencyName_1=" + Utils.valNull(FrequencyName_1) : "") +

@@ -100,28 +100,28 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in FsOwner.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "exec " + SysDataSP + @" 'getFsOwner', " + Utils.GetSessionValue(Sessions.UserEntryID) + @", " + Utils.GetSessionValue(Sessions.SessionID) + @", 
+			return "exec " + SysDataSP + @" 'getFsOwner', " + Utils.GetSessionValue(Sessions.UserEntryID) + @", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", 
 		@filter = " + Utils.valNull(search) + @", @pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + @", @pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
 
 		}
 		public static string RowFirst(int id, string search = "")
 		{
-			return "exec " + SysDataSP + @" 'getFsOwner', " + Utils.GetSessionValue(Sessions.UserEntryID) + @", " + Utils.GetSessionValue(Sessions.SessionID) + @", 
+			return "exec " + SysDataSP + @" 'getFsOwner', " + Utils.GetSessionValue(Sessions.UserEntryID) + @", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", 
 		@filter = " + Utils.valNull(search) + @", @rowFirst = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "")
 		{
-			return "exec " + SysDataSP + @" 'getFsOwner', " + Utils.GetSessionValue(Sessions.UserEntryID) + @", " + Utils.GetSessionValue(Sessions.SessionID) + @", 
+			return "exec " + SysDataSP + @" 'getFsOwner', " + Utils.GetSessionValue(Sessions.UserEntryID) + @", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", 
 		@filter = " + Utils.valNull(search) + @", @rowLast = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "exec " + SysDataSP + @" 'getFsOwner', " + Utils.GetSessionValue(Sessions.UserEntryID) + @", " + Utils.GetSessionValue(Sessions.SessionID) + @", 
+			return "exec " + SysDataSP + @" 'getFsOwner', " + Utils.GetSessionValue(Sessions.UserEntryID) + @", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", 
 		@filter = " + Utils.valNull(search) + @", @rowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "")
 		{
-			return "exec " + SysDataSP + @" 'getFsOwner', " + Utils.GetSessionValue(Sessions.UserEntryID) + @", " + Utils.GetSessionValue(Sessions.SessionID) + @", 
+			return "exec " + SysDataSP + @" 'getFsOwner', " + Utils.GetSessionValue(Sessions.UserEntryID) + @", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", 
 		@filter = " + Utils.valNull(search) + @", @rowNext = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif

@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in FsOwner_Search.cs
 		public string Search()
 		{
-			return "exec " + SysDataSP + @" 'getFsOwner', " + Utils.GetSessionValue(Sessions.UserEntryID) + @", " + Utils.GetSessionValue(Sessions.SessionID) +
+			return "exec " + SysDataSP + @" 'getFsOwner', " + Utils.GetSessionValue(Sessions.UserEntryID) + @", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 				(EntryID_1 != null ? @",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "") +
 				(EntryID_2 != null ? @",@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "") +
 				(FullName_1 != null ? @",@FullName_1 = " + Utils.valNull(FullName_1) : "") +

@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
         {
             return $"   exec {SysDataSP} " +
                 $"     @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)} " +
-                $"    ,@SessionID={Utils.GetSessionValue(Sessions.SessionID)} " +
+                $"    ,@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))} " +
 
                 $"    ,@Search={Utils.valNull(search)} " +
                 $"    ,@PageNo={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)} " +
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
         {
             return $"   exec {SysDataSP} " +
                 $"     @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)} " +
-                $"    ,@SessionID={Utils.GetSessionValue(Sessions.SessionID)} " +
+                $"    ,@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))} " +
 
                 $"    ,@Search={Utils.valNull(search)} " +
                 $"    ,@EntryID_First={id.ToString(System.Globalization.CultureInfo.InvariantCulture)} ";
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
         {
             return $"   exec {SysDataSP} " +
                 $"     @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)} " +
-                $"    ,@SessionID={Utils.GetSessionValue(Sessions.SessionID)} " +
+                $"    ,@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))} " +
 
                 $"    ,@Search={Utils.valNull(search)} " +
                 $"    ,@EntryID_Last={id.ToString(System.Globalization.CultureInfo.InvariantCulture)} ";
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
         {
             return $"   exec {SysDataSP} " +
                 $"     @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)} " +
-                $"    ,@SessionID={Utils.GetSessionValue(Sessions.SessionID)} " +
+                $"    ,@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))} " +
 
                 $"    ,@Search={Utils.valNull(search)} " +
                 $"    ,@EntryID_Previous={id.ToString(System.Globalization.CultureInfo.InvariantCulture)} ";
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
         {
             return $"   exec {SysDataSP} " +
                 $"     @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)} " +
-                $"    ,@SessionID={Utils.GetSessionValue(Sessions.SessionID)} " +
+                $"    ,@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))} " +
 
                 $"    ,@Search={Utils.valNull(search)} " +
                 $"    ,@EntryID_Next={id.ToString(System.Globalization.CultureInfo.InvariantCulture)} ";

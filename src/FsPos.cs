@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
         {
             return $"   exec {SysDataSP} " +
                 $"     @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)} " +
-                $"    ,@SessionID={Utils.GetSessionValue(Sessions.SessionID)} " +
+                $"    ,@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))} " +
 
                 $"    ,@Search={Utils.valNull(search)} " +
                 $"    ,@PageNo={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)} " +
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
         {
             return $"   exec {SysDataSP} " +
                 $"     @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)} " +
-                $"    ,@SessionID={Utils.GetSessionValue(Sessions.SessionID)} " +
+                $"    ,@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))} " +
 
                 $"    ,@Search={Utils.valNull(search)} " +
                 $"    ,@EntryID_First={id.ToString(System.Globalization.CultureInfo.InvariantCulture)} ";
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
         {
             return $"   exec {SysDataSP} " +
                 $"     @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)} " +
-                $"    ,@SessionID={Utils.GetSessionValue(Sessions.SessionID)} " +
+                $"    ,@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))} " +
 
                 $"    ,@Search={Utils.valNull(search)} " +
                 $"    ,@EntryID_Last={id.ToString(System.Globalization.CultureInfo.InvariantCulture)} ";
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
         {
             return $"   exec {SysDataSP} " +
                 $"     @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)} " +
-                $"    ,@SessionID={Utils.GetSessionValue(Sessions.SessionID)} " +
+                $"    ,@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))} " +
 
                 $"    ,@Search={Utils.valNull(search)} " +
                 $"    ,@EntryID_Previous={id.ToString(System.Globalization.CultureInfo.InvariantCulture)} ";
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         {
             return $"   exec {SysDataSP} " +
                 $"     @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)} " +
-                $"    ,@SessionID={Utils.GetSessionValue(Sessions.SessionID)} " +
+                $"    ,@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))} " +
 
                 $"    ,@Search={Utils.valNull(search)} " +
                 $"    ,@EntryID_Next={id.ToString(System.Globalization.CultureInfo.InvariantCulture)} ";

@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
 
         public String Search()
         {
-            string Query = "exec " + SysDataSP + " @WebMode=1" + ",@SessionUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            string Query = "exec " + SysDataSP + " @WebMode=1" + ",@SessionUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
          + (EntryID_1.HasValue ? ",@QSEntryID=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
            + (EntryID_2.HasValue ? ",@QFEntryID=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
           + (PlateNumber_1 != null ? ",@QSPlateNumber=" + MyCode.Utils.valNull(PlateNumber_1, false) : "")

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP +
                    " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                   ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                   ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 
                    // Get the data grid filter string
                    (EntryID_1 == null ? "" : ",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +

@@ -305,7 +305,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in GLChart.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "EXEC " + SysDataSP +
            " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-           ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+           ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
            ",@RowFilter = " + Utils.valNull(search) +
            ",@PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) +
            ",@PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -314,7 +314,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in GLChart.2.cs
         public static string RowFirst(int id, string search = "") => "EXEC " + SysDataSP +
            " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-           ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+           ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
            ",@RowFilter = " + Utils.valNull(search) +
            ",@EntryID_1 = " + id.ToString(CultureInfo.InvariantCulture);
         #endif
@@ -322,7 +322,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in GLChart.2.cs
         public static string RowLast(int id, string search = "") => "EXEC " + SysDataSP +
            " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-           ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+           ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
            ",@RowFilter = " + Utils.valNull(search) +
            ",@EntryID_2 = " + id.ToString(CultureInfo.InvariantCulture);
         #endif
@@ -330,7 +330,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in GLChart.2.cs
         public static string RowPrevious(int id, string search = "") => "EXEC " + SysDataSP +
            " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-           ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+           ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
            ",@RowFilter = " + Utils.valNull(search) +
            ",@EntryID_3 = " + id.ToString(CultureInfo.InvariantCulture);
         #endif
@@ -338,7 +338,7 @@ namespace ErpWeb.Services.Models
               #if REPEAT // built in GLChart.2.cs
               public static string RowNext(int id, string search = "") => "EXEC " + SysDataSP +
            " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-           ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+           ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
            ",@RowFilter = " + Utils.valNull(search) +
            ",@EntryID_4 = " + id.ToString(CultureInfo.InvariantCulture);
               #endif

@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
         {
             string rtn = "EXEC " + SysDataSP + "   ";
             rtn += " @UserEntryID =" + Utils.GetSessionValue(Sessions.UserEntryID);
-            rtn += ", @SessionID =" + Utils.GetSessionValue(Sessions.SessionID);
+            rtn += ", @SessionID =" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID));
             rtn += EntryID_1.HasValue ? ", @EntryID_1 =" + Utils.valNull(EntryID_1.ToString(), true) : "";
             rtn += EntryID_2.HasValue ? ", @EntryID_2 =" + Utils.valNull(EntryID_2.ToString(), true) : "";
             rtn += ParentFK_1.HasValue ? ", @ParentFK_1 =" + Utils.valNull(ParentFK_1.ToString(), true) : "";

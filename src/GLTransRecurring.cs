@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models {
             return 
                 "EXEC " + SysDataSP 
                 + "@Model='GLTransRecurring',@Action='Select',@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) 
-                + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) 
                 + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models {
             return 
                 "EXEC " + SysDataSP 
                 + "@Model='GLTransRecurring',@Action='Select',@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) 
-                + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) 
                 + ",@P_1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);  
         }
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models {
             return     
                 "EXEC " + SysDataSP 
                 + "@Model='GLTransRecurring',@Action='Select',@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) 
-                + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) 
                 + ",@P_2=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models {
             return 
                 "EXEC " + SysDataSP 
                 + "@Model='GLTransRecurring',@Action='Select',@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) 
-                + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) 
                 + ",@P_3=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models {
             return 
                 "EXEC " + SysDataSP 
                 + "@Model='GLTransRecurring',@Action='Select',@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) 
-                + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) 
                 + ",@P_4=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return $"exec {SysDataSP} @UserEntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}"
-                    +$",@SessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID)}"
+                    +$",@SessionID={MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}"
                     +$",@search={MyCode.Utils.valNull(search)}"
                     +$",@PageNo={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}"
                     +$",@PageSize={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
@@ -77,28 +77,28 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return $"exec {SysDataSP} @UserEntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}"
-                    +$",@SessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID)}"
+                    +$",@SessionID={MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}"
                     +$",@search={MyCode.Utils.valNull(search)}"
                     +$",@RowFirstID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowLast(int id, string search = "")
         {
             return $"exec {SysDataSP} @UserEntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}"
-                    +$",@SessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID)}"
+                    +$",@SessionID={MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}"
                     +$",@search={MyCode.Utils.valNull(search)}"
                     +$",@RowLastID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowPrevious(int id, string search = "")
         {
             return $"exec {SysDataSP} @UserEntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}"
-                    +$",@SessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID)}"
+                    +$",@SessionID={MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}"
                     +$",@search={MyCode.Utils.valNull(search)}"
                     +$",@RowPreviousID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowNext(int id, string search = "")
         {
             return $"exec {SysDataSP} @UserEntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}"
-                    +$",@SessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID)}"
+                    +$",@SessionID={MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}"
                     +$",@search={MyCode.Utils.valNull(search)}"
                     +$",@RowNextID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }

@@ -143,27 +143,27 @@ public static string ALL
     string search = ""
     ,int pageNo=1
     ,int pageSize=25
-) { return "EXEC " + SysDataSP + " N'., GarvaliaContact/ALL', " + Utils.GetSessionValue(Sessions.UserEntryID)+ ", " + Utils.GetSessionValue(Sessions.SessionID)+ ", " + Utils.valNull(search)+ ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture); }
+) { return "EXEC " + SysDataSP + " N'., GarvaliaContact/ALL', " + Utils.GetSessionValue(Sessions.UserEntryID)+ ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+ ", " + Utils.valNull(search)+ ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture); }
         public static string RowFirst
         (
             int id
             ,string search = ""
-        ) { return "EXEC " + SysDataSP + " N'., GarvaliaContact/ROWFIRST', " + Utils.GetSessionValue(Sessions.UserEntryID)+ ", " + Utils.GetSessionValue(Sessions.SessionID)+ ", " + Utils.valNull(search)+ ", " + id.ToString(CultureInfo.InvariantCulture); }
+        ) { return "EXEC " + SysDataSP + " N'., GarvaliaContact/ROWFIRST', " + Utils.GetSessionValue(Sessions.UserEntryID)+ ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+ ", " + Utils.valNull(search)+ ", " + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowLast
         (
             int id
             ,string search = ""
-        ) { return "EXEC " + SysDataSP + " N'., GarvaliaContact/ROWLAST', " + Utils.GetSessionValue(Sessions.UserEntryID)+ ", " + Utils.GetSessionValue(Sessions.SessionID)+ ", " + Utils.valNull(search)+ ", " + id.ToString(CultureInfo.InvariantCulture); }
+        ) { return "EXEC " + SysDataSP + " N'., GarvaliaContact/ROWLAST', " + Utils.GetSessionValue(Sessions.UserEntryID)+ ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+ ", " + Utils.valNull(search)+ ", " + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowPrevious
         (
             int id
             ,string search = ""
-        ) { return "EXEC " + SysDataSP + " N'., GarvaliaContact/ROWPREVIOUS', " + Utils.GetSessionValue(Sessions.UserEntryID)+ ", " + Utils.GetSessionValue(Sessions.SessionID)+ ", " + Utils.valNull(search)+ ", " + id.ToString(CultureInfo.InvariantCulture); }
+        ) { return "EXEC " + SysDataSP + " N'., GarvaliaContact/ROWPREVIOUS', " + Utils.GetSessionValue(Sessions.UserEntryID)+ ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+ ", " + Utils.valNull(search)+ ", " + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowNext
         (
             int id
             ,string search = ""
-        ) { return "EXEC " + SysDataSP + " N'., GarvaliaContact/ROWNEXT', " + Utils.GetSessionValue(Sessions.UserEntryID)+ ", " + Utils.GetSessionValue(Sessions.SessionID)+ ", " + Utils.valNull(search)+ ", " + id.ToString(CultureInfo.InvariantCulture); }
+        ) { return "EXEC " + SysDataSP + " N'., GarvaliaContact/ROWNEXT', " + Utils.GetSessionValue(Sessions.UserEntryID)+ ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+ ", " + Utils.valNull(search)+ ", " + id.ToString(CultureInfo.InvariantCulture); }
 // DTO Custom : Basic Data Retrieval Methods : End
     }
 
@@ -218,7 +218,7 @@ public static string ALL
 
         public string Search()
         {
-            return "EXEC " + SysDataSP + " N'., GarvaliaContact/SEARCH', " + Utils.GetSessionValue(Sessions.UserEntryID)+ ", " + Utils.GetSessionValue(Sessions.SessionID)+ (!EntryID_1.HasValue ? "" : ", @PRM_EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))+ (!EntryID_2.HasValue ? "" : ", @PRM_EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))+ (!GarvaliaDeviceFK_1.HasValue ? "" : ", @PRM_GarvaliaDeviceFK_1=" + Utils.valNull(GarvaliaDeviceFK_1.ToString(), true))+ (!GarvaliaDeviceFK_2.HasValue ? "" : ", @PRM_GarvaliaDeviceFK_2=" + Utils.valNull(GarvaliaDeviceFK_2.ToString(), true))+ (ContactName_1 == null ? "" : ", @PRM_ContactName_1=" + Utils.valNull(ContactName_1, false))+ (EmailAddress_1 == null ? "" : ", @PRM_EmailAddress_1=" + Utils.valNull(EmailAddress_1, false))+ (!Phone_1.HasValue ? "" : ", @PRM_Phone_1=" + Utils.valNull(Phone_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))+ (!Phone_2.HasValue ? "" : ", @PRM_Phone_2=" + Utils.valNull(Phone_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)); // SQL Procedure Call DTO
+            return "EXEC " + SysDataSP + " N'., GarvaliaContact/SEARCH', " + Utils.GetSessionValue(Sessions.UserEntryID)+ ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+ (!EntryID_1.HasValue ? "" : ", @PRM_EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))+ (!EntryID_2.HasValue ? "" : ", @PRM_EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))+ (!GarvaliaDeviceFK_1.HasValue ? "" : ", @PRM_GarvaliaDeviceFK_1=" + Utils.valNull(GarvaliaDeviceFK_1.ToString(), true))+ (!GarvaliaDeviceFK_2.HasValue ? "" : ", @PRM_GarvaliaDeviceFK_2=" + Utils.valNull(GarvaliaDeviceFK_2.ToString(), true))+ (ContactName_1 == null ? "" : ", @PRM_ContactName_1=" + Utils.valNull(ContactName_1, false))+ (EmailAddress_1 == null ? "" : ", @PRM_EmailAddress_1=" + Utils.valNull(EmailAddress_1, false))+ (!Phone_1.HasValue ? "" : ", @PRM_Phone_1=" + Utils.valNull(Phone_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))+ (!Phone_2.HasValue ? "" : ", @PRM_Phone_2=" + Utils.valNull(Phone_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)); // SQL Procedure Call DTO
         }
     }
 }

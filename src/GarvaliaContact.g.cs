@@ -125,14 +125,14 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in GarvaliaContact.cs
 		public static string ALL(string search="", int pageNo = 1, int pageSize = 25)
 		{
-			return "EXEC "+SysDataSP+" 99, "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.GetSessionValue(Sessions.SessionID)+", "+Utils.valNull(search)+", "+pageNo.ToString(CultureInfo.InvariantCulture)+", "+pageSize.ToString(CultureInfo.InvariantCulture)+"";
+			return "EXEC "+SysDataSP+" 99, "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+", "+Utils.valNull(search)+", "+pageNo.ToString(CultureInfo.InvariantCulture)+", "+pageSize.ToString(CultureInfo.InvariantCulture)+"";
 		}
 		#endif
 
 		#if REPEAT // built in GarvaliaContact.cs
 		public static string RowFirst(int id, string search="")
 		{
-			return "EXEC "+SysDataSP+" 97, "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.GetSessionValue(Sessions.SessionID)+", "+Utils.valNull(search)+", "+
+			return "EXEC "+SysDataSP+" 97, "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+", "+Utils.valNull(search)+", "+
 					id.ToString(CultureInfo.InvariantCulture)+"";
 		}
 		#endif
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in GarvaliaContact.cs
 		public static string RowLast(int id, string search="")
 		{
-			return "EXEC "+SysDataSP+" 94, "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.GetSessionValue(Sessions.SessionID)+", "+Utils.valNull(search)+", "+
+			return "EXEC "+SysDataSP+" 94, "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+", "+Utils.valNull(search)+", "+
 					id.ToString(CultureInfo.InvariantCulture)+"";
 		}
 		#endif
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in GarvaliaContact.cs
 		public static string RowPrevious(int id, string search="")
 		{
-			return "EXEC "+SysDataSP+" 91, "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.GetSessionValue(Sessions.SessionID)+", "+Utils.valNull(search)+", "+
+			return "EXEC "+SysDataSP+" 91, "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+", "+Utils.valNull(search)+", "+
 					id.ToString(CultureInfo.InvariantCulture)+"";
 		}
 		#endif
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in GarvaliaContact.cs
 		public static string RowNext(int id, string search="")
 		{
-			return "EXEC "+SysDataSP+" 98, "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.GetSessionValue(Sessions.SessionID)+", "+Utils.valNull(search)+", "+
+			return "EXEC "+SysDataSP+" 98, "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+", "+Utils.valNull(search)+", "+
 					id.ToString(CultureInfo.InvariantCulture)+"";
 		}
 		#endif

@@ -229,7 +229,7 @@ namespace ErpWeb.Services.Models
 		return 
 			"EXEC " + SysDataSP + " " + 
 			MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
-			MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + 
+			MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + 
 			"'sp_GarvaliaDevice', " + 
 			MyCode.Utils.valNull(search) + ", " +  
 			pageNo.ToString(CultureInfo.InvariantCulture) + ", " +
@@ -240,7 +240,7 @@ namespace ErpWeb.Services.Models
 		return 
 			"EXEC " + SysDataSP + " " + 
 			MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
-			MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + 
+			MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + 
 			"'sp_GarvaliaDevice_First', " + 
 			MyCode.Utils.valNull(search) + ", " + 
 			id.ToString(CultureInfo.InvariantCulture);
@@ -250,7 +250,7 @@ namespace ErpWeb.Services.Models
 		return 
 			"EXEC " + SysDataSP + " " + 
 			MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
-			MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + 
+			MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + 
 			"'sp_GarvaliaDevice_Last', " + 
 			MyCode.Utils.valNull(search) + ", " + 
 			id.ToString(CultureInfo.InvariantCulture);
@@ -260,7 +260,7 @@ namespace ErpWeb.Services.Models
 		return 
 			"EXEC " + SysDataSP + " " + 
 			MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
-			MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + 
+			MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + 
 			"'sp_GarvaliaDevice_Previous', " + 
 			MyCode.Utils.valNull(search) + ", " + 
 			id.ToString(CultureInfo.InvariantCulture);
@@ -270,7 +270,7 @@ namespace ErpWeb.Services.Models
 		return 
 			"EXEC " + SysDataSP + " " + 
 			MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
-			MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + 
+			MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + 
 			"'sp_GarvaliaDevice_Next', " + 
 			MyCode.Utils.valNull(search) + ", " + 
 			id.ToString(CultureInfo.InvariantCulture);

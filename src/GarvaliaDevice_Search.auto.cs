@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
 			return 
 			"EXEC " + SysDataSP + " " + 
 			MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
-			MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
+			MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + 
 			", " + MyCode.Utils.valNull(EntryID_1?.ToString(), true)  + ", " + MyCode.Utils.valNull(EntryID_2?.ToString(), true) + 
 			", " + MyCode.Utils.valNull(DeviceID_1, false) + 
 			", " + MyCode.Utils.valNull(EmailAddress_1, false) + 

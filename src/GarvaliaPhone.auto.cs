@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
 		return 
 			"EXEC " + SysDataSP + " " + 
 			MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
-			MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + 
+			MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + 
 			"'sp_GarvaliaPhone', " + 
 			MyCode.Utils.valNull(search) + ", " +  
 			pageNo.ToString(CultureInfo.InvariantCulture) + ", " +
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
 		return 
 			"EXEC " + SysDataSP + " " + 
 			MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
-			MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + 
+			MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + 
 			"'sp_GarvaliaPhone_First', " + 
 			MyCode.Utils.valNull(search) + ", " + 
 			id.ToString(CultureInfo.InvariantCulture);
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
 		return 
 			"EXEC " + SysDataSP + " " + 
 			MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
-			MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + 
+			MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + 
 			"'sp_GarvaliaPhone_Last', " + 
 			MyCode.Utils.valNull(search) + ", " + 
 			id.ToString(CultureInfo.InvariantCulture);
@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
 		return 
 			"EXEC " + SysDataSP + " " + 
 			MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
-			MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + 
+			MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + 
 			"'sp_GarvaliaPhone_Previous', " + 
 			MyCode.Utils.valNull(search) + ", " + 
 			id.ToString(CultureInfo.InvariantCulture);
@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
 		return 
 			"EXEC " + SysDataSP + " " + 
 			MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
-			MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + 
+			MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + 
 			"'sp_GarvaliaPhone_Next', " + 
 			MyCode.Utils.valNull(search) + ", " + 
 			id.ToString(CultureInfo.InvariantCulture);

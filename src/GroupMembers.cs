@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
         {
             return "[" + SysDataSP + "] @userId=" +
                    Utils.GetSessionValue(Sessions.UserEntryID) + ",@sessionId=" +
-                   Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + Utils.valNull(search) +
+                   Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@search=" + Utils.valNull(search) +
                    ",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@pageSize=" +
                    pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
             var entryId = id.ToString(CultureInfo.InvariantCulture);
             return "[" + SysDataSP + "] @userId=" +
                    Utils.GetSessionValue(Sessions.UserEntryID) + ",@sessionId=" +
-                   Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + Utils.valNull(search) +
+                   Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@search=" + Utils.valNull(search) +
                    ",@searchFirstEntryID=" + entryId;
         }
 
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
             var entryId = id.ToString(CultureInfo.InvariantCulture);
             return "[" + SysDataSP + "] @userId=" +
                    Utils.GetSessionValue(Sessions.UserEntryID) + ",@sessionId=" +
-                   Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + Utils.valNull(search) +
+                   Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@search=" + Utils.valNull(search) +
                    ",@searchLastEntryID=" + entryId;
         }
 
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
             var entryId = id.ToString(CultureInfo.InvariantCulture);
             return "[" + SysDataSP + "] @userId=" +
                    Utils.GetSessionValue(Sessions.UserEntryID) + ",@sessionId=" +
-                   Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + Utils.valNull(search) +
+                   Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@search=" + Utils.valNull(search) +
                    ",@searchPrevEntryID=" + entryId;
         }
 
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
             var entryId = id.ToString(CultureInfo.InvariantCulture);
             return "[" + SysDataSP + "] @userId=" +
                    Utils.GetSessionValue(Sessions.UserEntryID) + ",@sessionId=" +
-                   Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + Utils.valNull(search) +
+                   Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@search=" + Utils.valNull(search) +
                    ",@searchNextEntryID=" + entryId;
         }
     }
@@ -267,7 +267,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "[" + SysDataSP + "] @userId=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                   ",@sessionId=" + Utils.GetSessionValue(Sessions.SessionID) +
+                   ",@sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                    (EntryID_1.HasValue
                        ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)
                        : "") +

@@ -200,31 +200,31 @@ namespace ErpWeb.Services.Models
         {
             // EXEC _GuestStay @UserEntryID = ?, @SessionID = ?, @Search = ?, @PageNo = ?, @PageSize = ? 
             return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-             ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString() + ", @PageSize = " + pageSize.ToString();
+             ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString() + ", @PageSize = " + pageSize.ToString();
         }
 
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @PageNo = -2, @PageSize = " + id.ToString();
+            ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(search) + ", @PageNo = -2, @PageSize = " + id.ToString();
         }
 
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                                    ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @PageNo = 2, @PageSize = " + id.ToString();
+                                    ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(search) + ", @PageNo = 2, @PageSize = " + id.ToString();
         }
 
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                                              ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @PageNo = -1, @PageSize = " + id.ToString();
+                                              ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(search) + ", @PageNo = -1, @PageSize = " + id.ToString();
         }
 
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                                              ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @PageNo = 1, @PageSize = " + id.ToString();
+                                              ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(search) + ", @PageNo = 1, @PageSize = " + id.ToString();
         }
         #endregion
     }

@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
             // left out of the call rather than passed as a value.
             return "[" + (SysDataSP ?? "").Replace("]", "]]") + "] @change=0,"
                     + "@ID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ",@ZSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                    + ",@ZSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ((EntryID_1 == null) ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
                     + ((EntryID_2 == null) ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
                     + ((HealthInsurancePlanFK_1 == null) ? "" : ",@HealthInsurancePlanFK_1=" + Utils.valNull(HealthInsurancePlanFK_1.ToString(), true))

@@ -216,7 +216,7 @@ public static   string ALL (string search = "", int pageNo = 1, int pageSize = 2
 
 return "EXEC " + SysDataSP + @" 
 @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",
 @SqlWhere = " + Utils.valNull(search) + @",
 @SqlPageNo = " + @"" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @",
 @SqlPageSize = " + @"" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -230,7 +230,7 @@ public static   string RowFirst (int id, string search = ""){
 
 return "EXEC " + SysDataSP + @" 
 @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",
 @SqlWhere = " + Utils.valNull(search) + @", 
 @SqlEntryIDFirst = " + @"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 }
@@ -243,7 +243,7 @@ public static   string RowLast (int id, string search = ""){
 
 return "EXEC " + SysDataSP + @" 
 @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",
 @SqlWhere = " + Utils.valNull(search) + @", 
 @SqlEntryIDLast = " + @"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 }
@@ -256,7 +256,7 @@ public static   string RowPrevious (int id, string search = ""){
 
 return "EXEC " + SysDataSP + @" 
 @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",
 @SqlWhere = " + Utils.valNull(search) + @", 
 @SqlEntryIDPrevious = " + @"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 }
@@ -269,7 +269,7 @@ public static   string RowNext (int id, string search = ""){
 
 return "EXEC " + SysDataSP + @" 
 @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",
 @SqlWhere = " + Utils.valNull(search) + @", 
 @SqlEntryIDNext = " + @"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 }

@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
 			// Each bound is appended only when it has a value, so an unset criterion adds no
 			// parameter to the call. The user and session values always come first, after
 			// @pSearch=1.
-			return "Exec " + QuoteProcedureName(SysDataSP) + " @pSearch=1, @pUserFK=" + GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + GetSessionValue(Sessions.SessionID) + ""
+			return "Exec " + QuoteProcedureName(SysDataSP) + " @pSearch=1, @pUserFK=" + GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) + ""
 				+ (EntryID_1 == null ? "" : ", @pEntryID_1 =" + valNull(EntryID_1.ToString(), true))
 				+ (EntryID_2 == null ? "" : ", @pEntryID_2 =" + valNull(EntryID_2.ToString(), true))
 				+ (HealthInsurancePlanFK_1 == null ? "" : ", @pHealthInsurancePlanFK_1 =" + valNull(HealthInsurancePlanFK_1.ToString(), true))

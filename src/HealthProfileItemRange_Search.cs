@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
 			// bool.ToString(), which gives "True" or "False".
 			return SysDataSP +
 				" @Entry_ID = " + GetSessionValue(Sessions.UserEntryID) +
-				", @SessionID = " + GetSessionValue(Sessions.SessionID) +
+				", @SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) +
 				(EntryID_1.HasValue ? ", @EntryID = " + valNull(EntryID_1.ToString(), true) : "") +
 				(EntryID_2.HasValue ? ", @EntryID__until = " + valNull(EntryID_2.ToString(), true) : "") +
 				(HealthProfileItemFK_1.HasValue ? ", @HealthProfileItemFK = " + valNull(HealthProfileItemFK_1.ToString(), true) : "") +

@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
         public static string ALL( string search = "", int pageNo = 1, int pageSize = 25)
         {
             return @"EXEC " + SysDataSP + @" @ParentID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"
-                    ,@ParentSession = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"
+                    ,@ParentSession = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @"
                     ,@Search = " + MyCode.Utils.valNull(search) + @"
                     ,@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"
                     ,@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return @"EXEC " + SysDataSP + @" @ParentID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"
-                    ,@ParentSession = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"
+                    ,@ParentSession = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @"
                     ,@Search = " + MyCode.Utils.valNull(search) + @"
                     ,@CommendLine = 'FirstPaging'
                     ,@id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return @"EXEC " + SysDataSP + @" @ParentID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"
-                    ,@ParentSession = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"
+                    ,@ParentSession = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @"
                     ,@Search = " + MyCode.Utils.valNull(search) + @"
                     ,@CommendLine = 'LastPaging'
                     ,@id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return @"EXEC " + SysDataSP + @" @ParentID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"
-                    ,@ParentSession = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"
+                    ,@ParentSession = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @"
                     ,@Search = " + MyCode.Utils.valNull(search) + @"
                     ,@CommendLine = 'PreviousPaging'
                     ,@id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return @"EXEC " + SysDataSP + @" @ParentID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"
-                    ,@ParentSession = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"
+                    ,@ParentSession = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @"
                     ,@Search = " + MyCode.Utils.valNull(search) + @"
                     ,@CommendLine = 'NextPaging'
                     ,@id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -272,7 +272,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return @"EXEC " + SysDataSP + @" @ParentID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"
-                    ,@ParentSession = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                    ,@ParentSession = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                     //filterEntryID_1
                     + ((EntryID_1 == null) ? "" : ",@EntryID_1= " + MyCode.Utils.valNull(EntryID_1.ToString(), true) + "")
                     //filterEntryID_2

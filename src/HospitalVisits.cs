@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 			return $"EXEC dbo.spHospitalVisitsList " + SysDataSP 
 				+ $", @WebUserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}"
-				+ $", @WebSessionID={Utils.GetSessionValue(Sessions.SessionID)}"
+				+ $", @WebSessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}"
 				+ $", @Search={Utils.valNull(search)}"
 				+ $", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
 				+ $", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
 		public static string RowFirst(int id, string search = "") {
 			return $"EXEC dbo.spHospitalVisitsList " + SysDataSP 
 				+ $", @WebUserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}"
-				+ $", @WebSessionID={Utils.GetSessionValue(Sessions.SessionID)}"
+				+ $", @WebSessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}"
 				+ $", @Search={Utils.valNull(search)}"
 				+ $", @EntryID=-1"
 				+ $", @ListName='FIRST'"
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
 		public static string RowLast(int id, string search = "") {
 			return $"EXEC dbo.spHospitalVisitsList " + SysDataSP 
 				+ $", @WebUserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}"
-				+ $", @WebSessionID={Utils.GetSessionValue(Sessions.SessionID)}"
+				+ $", @WebSessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}"
 				+ $", @Search={Utils.valNull(search)}"
 				+ $", @EntryID=-1"
 				+ $", @ListName='LAST'"
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
 		public static string RowPrevious(int id, string search = "") {
 			return $"EXEC dbo.spHospitalVisitsList " + SysDataSP 
 				+ $", @WebUserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}"
-				+ $", @WebSessionID={Utils.GetSessionValue(Sessions.SessionID)}"
+				+ $", @WebSessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}"
 				+ $", @Search={Utils.valNull(search)}"
 				+ $", @EntryID=-1"
 				+ $", @ListName='PREVIOUS'"
@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
 		public static string RowNext(int id, string search = "") {
 			return $"EXEC dbo.spHospitalVisitsList " + SysDataSP 
 				+ $", @WebUserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}"
-				+ $", @WebSessionID={Utils.GetSessionValue(Sessions.SessionID)}"
+				+ $", @WebSessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}"
 				+ $", @Search={Utils.valNull(search)}"
 				+ $", @EntryID=-1"
 				+ $", @ListName='NEXT'"

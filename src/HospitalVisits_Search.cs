@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
 				 "EXEC dbo.spHospitalVisitsSearch " 
 				+ SysDataSP 
 				+ $", @WebUserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}"
-				+ $", @WebSessionID={Utils.GetSessionValue(Sessions.SessionID)}"
+				+ $", @WebSessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}"
 				+ (!EntryID_1.HasValue      ? "" : $", @EntryID_1={Utils.valNull(EntryID_1.ToString(), true)}")
 				+ (!EntryID_2.HasValue      ? "" : $", @EntryID_2={Utils.valNull(EntryID_2.ToString(), true)}")
 				+ (!HospitalFK_1.HasValue   ? "" : $", @HospitalFK_1={Utils.valNull(HospitalFK_1.ToString(), true)}")

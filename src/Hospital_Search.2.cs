@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             // carries only the two session arguments.
             return SysDataSP
                              + " " + Utils.GetSessionValue(Sessions.UserEntryID)
-                             + ", " + Utils.GetSessionValue(Sessions.SessionID)
+                             + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 
                              + (EntryID_1.HasValue ? ", '[MN_Hospital].[EntryID] >= " + Utils.valNull(EntryID_1.ToString(), true) : "")
                              + (EntryID_2.HasValue ? ", '[MN_Hospital].[EntryID] <= " + Utils.valNull(EntryID_2.ToString(), true) : "")

@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
 				 "EXEC dbo.spHospitalSearch " 
 				+ SysDataSP 
 				+ $", @WebUserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}"
-				+ $", @WebSessionID={Utils.GetSessionValue(Sessions.SessionID)}"
+				+ $", @WebSessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}"
 				+ (!EntryID_1.HasValue          ? "" : $", @EntryID_1={Utils.valNull(EntryID_1.ToString(), true)}")
 				+ (!EntryID_2.HasValue          ? "" : $", @EntryID_2={Utils.valNull(EntryID_2.ToString(), true)}")
 				+ (!CorporateFK_1.HasValue      ? "" : $", @CorporateFK_1={Utils.valNull(CorporateFK_1.ToString(), true)}")

@@ -148,23 +148,23 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in HotelAttachment.cs
         public static string ALL(string search="", int pageNo = 1, int pageSize = 25 )
         {
-            return "exec " + SysDataSP + " @userEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + Utils.valNull(search) + ",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @userEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@search=" + Utils.valNull(search) + ",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search="")
         {
-            return "exec " + SysDataSP + " @userEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + Utils.valNull(search) + ",@first="+id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @userEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@search=" + Utils.valNull(search) + ",@first="+id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search="")
         {
-            return "exec " + SysDataSP + " @userEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + Utils.valNull(search) + ",@last="+id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @userEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@search=" + Utils.valNull(search) + ",@last="+id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search="")
         {
-            return "exec " + SysDataSP + " @userEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + Utils.valNull(search) + ",@previous="+id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @userEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@search=" + Utils.valNull(search) + ",@previous="+id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search="")
         {
-            return "exec " + SysDataSP + " @userEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + Utils.valNull(search) + ",@next="+id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @userEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@search=" + Utils.valNull(search) + ",@next="+id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
         #endregion
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
         public string SysDataSP { private get { return SP; } set { SP = value; } }
         public string Search()
         {
-            return "exec " + SysDataSP + " @userEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@sessionId=" + Utils.GetSessionValue(Sessions.SessionID) 
+            return "exec " + SysDataSP + " @userEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
                 +  (this.EntryID_1.HasValue ? ",@entryID_1=" + Utils.valNull(this.EntryID_1.ToString(),true) : "")
                 +  (this.EntryID_2.HasValue ? ",@entryID_2=" + Utils.valNull(this.EntryID_2.ToString(),true) : "")
                 +  (this.HotelFK_1.HasValue ? ",@hotelFK_1=" + Utils.valNull(this.HotelFK_1.ToString(),true) : "")

@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + HotelRoomCategoryAttachmentType.SysDataSP
 				+ " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @SecurityGroupEntryID=" + Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @SecurityGroupEntryID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @Search=" + Utils.valNull(search)
 				+ ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
 				+ ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + HotelRoomCategoryAttachmentType.SysDataSP
 				+ " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @SecurityGroupEntryID=" + Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @SecurityGroupEntryID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @Search=" + Utils.valNull(search)
 				+ ", @JumpToPage=first, @SelectedEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + HotelRoomCategoryAttachmentType.SysDataSP
 				+ " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @SecurityGroupEntryID=" + Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @SecurityGroupEntryID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @Search=" + Utils.valNull(search)
 				+ ", @JumpToPage=last, @SelectedEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + HotelRoomCategoryAttachmentType.SysDataSP
 				+ " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @SecurityGroupEntryID=" + Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @SecurityGroupEntryID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @Search=" + Utils.valNull(search)
 				+ ", @JumpToPage=previous, @SelectedEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + HotelRoomCategoryAttachmentType.SysDataSP
 				+ " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @SecurityGroupEntryID=" + Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @SecurityGroupEntryID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @Search=" + Utils.valNull(search)
 				+ ", @JumpToPage=next, @SelectedEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}

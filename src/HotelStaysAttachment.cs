@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "Select * from " + SysDataSP + "_ListHotelStaysAttachment @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @search = " + Utils.valNull(search)
                 + ", @pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
                 + ", @fetchRows = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -123,28 +123,28 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "Select * from " + SysDataSP + "_ListHotelStaysAttachment @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @search = " + Utils.valNull(search)
                 + ", @entryID2 = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
             return "Select * from " + SysDataSP + "_ListHotelStaysAttachment @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @search = " + Utils.valNull(search)
                 + ", @entryID1 = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
             return "Select * from " + SysDataSP + "_ListHotelStaysAttachment @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @search = " + Utils.valNull(search)
                 + ", @last = 'B', @entryID2 = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
             return "Select * from " + SysDataSP + "_ListHotelStaysAttachment @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @search = " + Utils.valNull(search)
                 + ", @last = 'A', @entryID1 = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "Select * from " + SysDataSP + "_SearchHotelStaysAttachment @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-            + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+            + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + (EntryID_1 == null ? "" : " And EntryID >= " + Utils.valNull(EntryID_1.ToString(), true))
             + (EntryID_2 == null ? "" : " And EntryID <= " + Utils.valNull(EntryID_2.ToString(), true))
             + (HotelStaysFK_1 == null ? "" : " And HotelStaysFK >= " + Utils.valNull(HotelStaysFK_1.ToString(), true))

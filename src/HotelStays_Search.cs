@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "Select * from " + SysDataSP + "_SearchHotelStays(" + Utils.GetSessionValue(Sessions.UserEntryID)
-            + ", " + Utils.GetSessionValue(Sessions.SessionID) + ") Where 1 = 1"
+            + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ") Where 1 = 1"
             + (EntryID_1 == null ? "" : " And EntryID >= " + Utils.valNull(EntryID_1.ToString(), true))
             + (EntryID_2 == null ? "" : " And EntryID <= " + Utils.valNull(EntryID_2.ToString(), true))
             + (Hotel_1 == null ? "" : " And Hotel >= " + Utils.valNull(Hotel_1.ToString(), true))

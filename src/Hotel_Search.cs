@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
         {
             return  "exec " + SysDataSP + " " +
                 "@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                "@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 (EntryID_1 != null ? ", @EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true) : "") +
                 (EntryID_2 != null ? ", @EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true) : "") + 
                 (HotelName_1 != null ? ", @HotelName_1=" + Utils.valNull(this.HotelName_1, false) : "") +

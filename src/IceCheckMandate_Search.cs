@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return   @" exec "+SysDataSP+ " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                    + " , @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                    + " , @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
 					+ (EntryID_1 == null ? "" : ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true))
 					+ (EntryID_2 == null ? "" : ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true))
 					+ (IceCheckFK_1 == null ? "" : ", @IceCheckFK_1 = " + MyCode.Utils.valNull(IceCheckFK_1.ToString(), true))

@@ -241,7 +241,7 @@ namespace ErpWeb.Services.Models
             return "EXEC "
                 + this.SysDataSP
                 + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + (this.EntryID_1.HasValue ? ", @E_EntryID=" + Utils.valNull(this.EntryID_1.ToString(), true) : "")
                 + (this.EntryID_2.HasValue ? ", @EE_EntryID=" + Utils.valNull(this.EntryID_2.ToString(), true) : "")
                 + (this.PaymentModeFK_1.HasValue ? ", @E_PaymentModeFK=" + Utils.valNull(this.PaymentModeFK_1.ToString(), true) : "")

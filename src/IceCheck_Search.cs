@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
             string tmp1000 = "" 
             + SysDataSP
               + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-              + " , " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)            
+              + " , " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))            
                , tmp1001 = EntryID_1 != null ? ", @EntryID_1= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true) : ""
               , tmp1002 = EntryID_2 != null ? ", @EntryID_2= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true) : ""
               , tmp1003 = PaymentModeFK_1 != null ? ", @PaymentModeFK_1= " + ErpWeb.Services.MyCode.Utils.valNull(PaymentModeFK_1.ToString(),true) : ""

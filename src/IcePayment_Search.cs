@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
         {
             // __[DuplicatedCodeBlockStart:SearchMethodReturnControlCount]
    return "exec " + this.SysDataSP + " " +
-   ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" 
+   ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "" 
    + (EntryID_1.HasValue ? ",@p10=" + Utils.valNull(EntryID_1.ToString(), true) : "")
    + (EntryID_2.HasValue ? ",@p11=" + Utils.valNull(EntryID_2.ToString(), true) : "")
    + (IceCheckFK_1.HasValue ? ",@p15=" + Utils.valNull(IceCheckFK_1.ToString(), true) : "")

@@ -226,22 +226,22 @@ namespace ErpWeb.Services.Models
 		public static string SysDataSP { private get; set; } = "SysDataGetObj";
 		#if REPEAT // built in IdentificationType.gen.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-            return "Execute " + SysDataSP + " @CallingUserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @ModelName='IdentificationType', @SearchText=" + MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "Execute " + SysDataSP + " @CallingUserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @ModelName='IdentificationType', @SearchText=" + MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
 		#endif
 
         #if REPEAT // built in IdentificationType.gen.cs
         public static string RowFirst(int id, string search = "") {
-            return "Execute " + SysDataSP + " @CallingUserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @ModelName='IdentificationType', @SearchText=" + MyCode.Utils.valNull(search) + ", @SortNavLinkName='First', @SortNavLinkID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "Execute " + SysDataSP + " @CallingUserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @ModelName='IdentificationType', @SearchText=" + MyCode.Utils.valNull(search) + ", @SortNavLinkName='First', @SortNavLinkID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "") {
-            return "Execute " + SysDataSP + " @CallingUserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @ModelName='IdentificationType', @SearchText=" + MyCode.Utils.valNull(search) + ", @SortNavLinkName='Last', @SortNavLinkID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "Execute " + SysDataSP + " @CallingUserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @ModelName='IdentificationType', @SearchText=" + MyCode.Utils.valNull(search) + ", @SortNavLinkName='Last', @SortNavLinkID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "") {
-            return "Execute " + SysDataSP + " @CallingUserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @ModelName='IdentificationType', @SearchText=" + MyCode.Utils.valNull(search) + ", @SortNavLinkName='Previous', @SortNavLinkID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "Execute " + SysDataSP + " @CallingUserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @ModelName='IdentificationType', @SearchText=" + MyCode.Utils.valNull(search) + ", @SortNavLinkName='Previous', @SortNavLinkID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "") {
-            return "Execute " + SysDataSP + " @CallingUserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @ModelName='IdentificationType', @SearchText=" + MyCode.Utils.valNull(search) + ", @SortNavLinkName='Next', @SortNavLinkID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "Execute " + SysDataSP + " @CallingUserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @ModelName='IdentificationType', @SearchText=" + MyCode.Utils.valNull(search) + ", @SortNavLinkName='Next', @SortNavLinkID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
     }
@@ -291,7 +291,7 @@ namespace ErpWeb.Services.Models
 
         #if REPEAT // built in IdentificationType_Search.gen.cs
         public string Search() {
-			return "EXECUTE " + SysDataSP + " @CallingUserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
+			return "EXECUTE " + SysDataSP + " @CallingUserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + 
 (EntryID_1 == null ? "" : ", @searchE_=" + MyCode.Utils.valNull(EntryID_1.ToString(), true))+ 
 (EntryID_2 == null ? "" : ", @SearchE2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true))+ 
 (IdentificationTypeName_1 == null ? "" : ", @SearchN_=" + MyCode.Utils.valNull(IdentificationTypeName_1, false))+ 

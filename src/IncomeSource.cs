@@ -95,27 +95,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return " EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchText=" + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return " EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @SearchText=" + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return " EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchText=" + Utils.valNull(search) + ",  @Current_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return " EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @SearchText=" + Utils.valNull(search) + ",  @Current_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return " EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchText=" + Utils.valNull(search) + ",  @Current_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return " EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @SearchText=" + Utils.valNull(search) + ",  @Current_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return " EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchText=" + Utils.valNull(search) + ",  @Current_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return " EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @SearchText=" + Utils.valNull(search) + ",  @Current_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return " EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchText=" + Utils.valNull(search) + ",  @Current_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return " EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @SearchText=" + Utils.valNull(search) + ",  @Current_EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public string CalcSql { get; set; }
         public int? CreatedBy { get; set; }
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
 
 		public string Search()
 		{
-			return " EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ((null != EntryID_1) ? (",	@EntryID_1=" + Utils.valNull(EntryID_1.ToString())) : "") + ((null != EntryID_2) ? (",	@EntryID_2=" + Utils.valNull(EntryID_2.ToString())) : "") + ((null != IncomeSourceName_1) ? (",	@IncomeSourceName_1=" + Utils.TwoPipes + Utils.valNull(IncomeSourceName_1, isNumeric: false)) : "") + ((null != CalcSql_1) ? (",	@CalcSql_1=" + Utils.TwoPipes + Utils.valNull(CalcSql_1, isNumeric: false)) : "") + "";
+			return " EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ((null != EntryID_1) ? (",	@EntryID_1=" + Utils.valNull(EntryID_1.ToString())) : "") + ((null != EntryID_2) ? (",	@EntryID_2=" + Utils.valNull(EntryID_2.ToString())) : "") + ((null != IncomeSourceName_1) ? (",	@IncomeSourceName_1=" + Utils.TwoPipes + Utils.valNull(IncomeSourceName_1, isNumeric: false)) : "") + ((null != CalcSql_1) ? (",	@CalcSql_1=" + Utils.TwoPipes + Utils.valNull(CalcSql_1, isNumeric: false)) : "") + "";
 		}
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }

@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
             strSQL =
                 " execute " + QuoteProcedureName(SysDataSP) +
                 " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                " ,@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                " ,@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 (EntryID_1 == null ? "" : " ,@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : " ,@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
                 (IncorporationTypeName_1 == null ? "" : " ,@IncorporationTypeName_1=" + Utils.valNull(IncorporationTypeName_1, false)) +

@@ -140,27 +140,27 @@ namespace ErpWeb.Services.Models
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return $"EXEC {SysDataSP} 'GENERAL_INDUSTRYCLASSIFICATIONMANAGEMENT_LIST', @WebUserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @WebSessionID={Utils.GetSessionValue(Sessions.SessionID)}, @search=" + Utils.valNull(search) + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return $"EXEC {SysDataSP} 'GENERAL_INDUSTRYCLASSIFICATIONMANAGEMENT_LIST', @WebUserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @WebSessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @search=" + Utils.valNull(search) + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowFirst(int id, string search = "")
 		{
-			return $"EXEC {SysDataSP} 'GENERAL_INDUSTRYCLASSIFICATIONMANAGEMENT_FIRST', @WebUserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @WebSessionID={Utils.GetSessionValue(Sessions.SessionID)}, @search=" + Utils.valNull(search) + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return $"EXEC {SysDataSP} 'GENERAL_INDUSTRYCLASSIFICATIONMANAGEMENT_FIRST', @WebUserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @WebSessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @search=" + Utils.valNull(search) + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowLast(int id, string search = "")
 		{
-			return $"EXEC {SysDataSP} 'GENERAL_INDUSTRYCLASSIFICATIONMANAGEMENT_LAST', @WebUserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @WebSessionID={Utils.GetSessionValue(Sessions.SessionID)}, @search=" + Utils.valNull(search) + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return $"EXEC {SysDataSP} 'GENERAL_INDUSTRYCLASSIFICATIONMANAGEMENT_LAST', @WebUserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @WebSessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @search=" + Utils.valNull(search) + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowPrevious(int id, string search = "")
 		{
-			return $"EXEC {SysDataSP} 'GENERAL_INDUSTRYCLASSIFICATIONMANAGEMENT_PREVIOUS', @WebUserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @WebSessionID={Utils.GetSessionValue(Sessions.SessionID)}, @search=" + Utils.valNull(search) + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return $"EXEC {SysDataSP} 'GENERAL_INDUSTRYCLASSIFICATIONMANAGEMENT_PREVIOUS', @WebUserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @WebSessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @search=" + Utils.valNull(search) + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowNext(int id, string search = "")
 		{
-			return $"EXEC {SysDataSP} 'GENERAL_INDUSTRYCLASSIFICATIONMANAGEMENT_NEXT', @WebUserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @WebSessionID={Utils.GetSessionValue(Sessions.SessionID)}, @search=" + Utils.valNull(search) + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return $"EXEC {SysDataSP} 'GENERAL_INDUSTRYCLASSIFICATIONMANAGEMENT_NEXT', @WebUserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @WebSessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @search=" + Utils.valNull(search) + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 	}
 }

@@ -190,23 +190,23 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in InspectionDTO.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " 'ALL', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " 'ALL', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " 'ALL', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search + " and EntryID=" + id.ToString(CultureInfo.InvariantCulture));
+            return "EXEC " + SysDataSP + " 'ALL', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + MyCode.Utils.valNull(search + " and EntryID=" + id.ToString(CultureInfo.InvariantCulture));
         }
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " 'ALL', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search + " and EntryID=" + id.ToString(CultureInfo.InvariantCulture));
+            return "EXEC " + SysDataSP + " 'ALL', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + MyCode.Utils.valNull(search + " and EntryID=" + id.ToString(CultureInfo.InvariantCulture));
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " 'ALL', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search + " and EntryID<" + id.ToString(CultureInfo.InvariantCulture));
+            return "EXEC " + SysDataSP + " 'ALL', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + MyCode.Utils.valNull(search + " and EntryID<" + id.ToString(CultureInfo.InvariantCulture));
         }
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " 'ALL', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search + " and EntryID>" + id.ToString(CultureInfo.InvariantCulture));
+            return "EXEC " + SysDataSP + " 'ALL', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + MyCode.Utils.valNull(search + " and EntryID>" + id.ToString(CultureInfo.InvariantCulture));
         }
         #endif
         #endregion Static methods
@@ -248,7 +248,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return ""
-                    + "EXEC " + SysDataSP + " 'ALL', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull("1=1"
+                    + "EXEC " + SysDataSP + " 'ALL', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + MyCode.Utils.valNull("1=1"
                     + (!EntryID_1.HasValue ? "" : " AND EntryID >= " + MyCode.Utils.valNull(EntryID_1.ToString(), true))
                     + (!EntryID_2.HasValue ? "" : " AND EntryID <= " + MyCode.Utils.valNull(EntryID_2.ToString(), true))
                     + (!CustomerFK_1.HasValue ? "" : " AND CustomerFK >= " + MyCode.Utils.valNull(CustomerFK_1.ToString(), true))

@@ -110,27 +110,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return @"exec " + SysDataSP + @" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @ModelName=" + Utils.valNull(search) + @", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + @", @RowsPerPage=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return @"exec " + SysDataSP + @" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @ModelName=" + Utils.valNull(search) + @", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + @", @RowsPerPage=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return @"exec " + SysDataSP + @" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @ModelName=" + Utils.valNull(search) + @", @RowFirst=" + id.ToString(CultureInfo.InvariantCulture);
+            return @"exec " + SysDataSP + @" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @ModelName=" + Utils.valNull(search) + @", @RowFirst=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return @"exec " + SysDataSP + @" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @ModelName=" + Utils.valNull(search) + @", @RowLast=" + id.ToString(CultureInfo.InvariantCulture);
+            return @"exec " + SysDataSP + @" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @ModelName=" + Utils.valNull(search) + @", @RowLast=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return @"exec " + SysDataSP + @" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @ModelName=" + Utils.valNull(search) + @", @RowPreviousFK=" + id.ToString(CultureInfo.InvariantCulture);
+            return @"exec " + SysDataSP + @" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @ModelName=" + Utils.valNull(search) + @", @RowPreviousFK=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return @"exec " + SysDataSP + @" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @ModelName=" + Utils.valNull(search) + @", @RowNextFK=" + id.ToString(CultureInfo.InvariantCulture);
+            return @"exec " + SysDataSP + @" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @ModelName=" + Utils.valNull(search) + @", @RowNextFK=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         #endregion
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in InspectionAttachment_Search.cs
         public string Search()
         {
-            return "exec " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1.HasValue ? @", @EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true) : "") + (EntryID_2.HasValue ? @", @EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true) : "") + (InspectionFK_1.HasValue ? @", @InspectionFK_1=" + Utils.valNull(this.InspectionFK_1.ToString(), true) : "") + (InspectionFK_2.HasValue ? @", @InspectionFK_2=" + Utils.valNull(this.InspectionFK_2.ToString(), true) : "") + (this.Filename_1 != null ? @", @Filename_1=" + Utils.valNull(this.Filename_1, false) : "") + (FileSize_1.HasValue ? @", @FileSize_1=" + Utils.valNull(this.FileSize_1.ToString(), true) : "") + (FileSize_2.HasValue ? @", @FileSize_2=" + Utils.valNull(this.FileSize_2.ToString(), true) : "") + (this.MimeType_1 != null ? @", @MimeType_1=" + Utils.valNull(this.MimeType_1, false) : "") + (this.Notes_1 != null ? @", @Notes_1=" + Utils.valNull(this.Notes_1, false) : "") + (AttachmentType_1.HasValue ? @", @AttachmentType_1=" + Utils.valNull(this.AttachmentType_1.ToString(), true) : "") + (AttachmentType_2.HasValue ? @", @AttachmentType_2=" + Utils.valNull(this.AttachmentType_2.ToString(), true) : "");
+            return "exec " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + (EntryID_1.HasValue ? @", @EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true) : "") + (EntryID_2.HasValue ? @", @EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true) : "") + (InspectionFK_1.HasValue ? @", @InspectionFK_1=" + Utils.valNull(this.InspectionFK_1.ToString(), true) : "") + (InspectionFK_2.HasValue ? @", @InspectionFK_2=" + Utils.valNull(this.InspectionFK_2.ToString(), true) : "") + (this.Filename_1 != null ? @", @Filename_1=" + Utils.valNull(this.Filename_1, false) : "") + (FileSize_1.HasValue ? @", @FileSize_1=" + Utils.valNull(this.FileSize_1.ToString(), true) : "") + (FileSize_2.HasValue ? @", @FileSize_2=" + Utils.valNull(this.FileSize_2.ToString(), true) : "") + (this.MimeType_1 != null ? @", @MimeType_1=" + Utils.valNull(this.MimeType_1, false) : "") + (this.Notes_1 != null ? @", @Notes_1=" + Utils.valNull(this.Notes_1, false) : "") + (AttachmentType_1.HasValue ? @", @AttachmentType_1=" + Utils.valNull(this.AttachmentType_1.ToString(), true) : "") + (AttachmentType_2.HasValue ? @", @AttachmentType_2=" + Utils.valNull(this.AttachmentType_2.ToString(), true) : "");
         }
         #endif
 

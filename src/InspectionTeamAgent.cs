@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             return
                 "SysDataSP = " + SysDataSP +
                 ", UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                ", SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ",\r\n\tSearch = " + Utils.valNull(search) +
                 ", PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) +
                 ", PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             return
                 "SysDataSP = " + SysDataSP +
                 ", UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                ", SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ",\r\n\tSearch = " + Utils.valNull(search) +
                 ", RowFirst = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
             return
                 "SysDataSP = " + SysDataSP +
                 ", UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                ", SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ",\r\n\tSearch = " + Utils.valNull(search) +
                 ", RowLast = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             return
                 "SysDataSP = " + SysDataSP +
                 ", UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                ", SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ",\r\n\tSearch = " + Utils.valNull(search) +
                 ", RowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
             return
                 "SysDataSP = " + SysDataSP +
                 ", UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                ", SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ",\r\n\tSearch = " + Utils.valNull(search) +
                 ", RowNext = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
             return
                 "SysDataSP = " + SysDataSP +
                 ", UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                ", SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 (!EntryID_1.HasValue ? "" : ",\r\n\tEntryID = " + Utils.valNull(EntryID_1.ToString(), true)) +
                 (!EntryID_2.HasValue ? "" : ", EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
                 (!InspectionFK_1.HasValue ? "" : ",\r\n\tInspectionFK = " + Utils.valNull(InspectionFK_1.ToString(), true)) +

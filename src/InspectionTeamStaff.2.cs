@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
             return  "EXEC "+SysDataSP
                     + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                    + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ",@Search=" + Utils.valNull(search) 
                     + ",@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) 
                     + ",@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) ;            
@@ -170,28 +170,28 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "") {
             return  "EXEC "+SysDataSP
                     + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                    + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ",@Search=" + Utils.valNull(search) 
                     + ",@CurrentEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
         }
         public static string RowLast(int id, string search = "") {
             return  "EXEC "+SysDataSP
                     + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                    + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ",@Search=" + Utils.valNull(search) 
                     + ",@CurrentEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "") {
             return  "EXEC "+SysDataSP
                     + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                    + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ",@Search=" + Utils.valNull(search) 
                     + ",@CurrentEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "") {
             return  "EXEC "+SysDataSP
                     + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                    + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ",@Search=" + Utils.valNull(search) 
                     + ",@CurrentEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
         {
             return  "EXEC "+SysDataSP
                     + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                    + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ((!EntryID_1.HasValue) ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
                     + ((!EntryID_2.HasValue) ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
                     + ((!InspectionFK_1.HasValue) ? "" : ",@InspectionFK_1=" + Utils.valNull(InspectionFK_1.ToString(), true))

@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
         {
             return $@"EXEC {SysDataSP} P_Execute_TPA_procInsuranceBroker_SELECT" +
                         $" @UpdatedBy = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}" +
-                        $" ,@SessionID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}" +
+                        $" ,@SessionID = {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}" +
                         $" ,@DataFilter = '{SqlText(search)}'" +
                         $" ,@DataPageNo = {pageNo.ToString(CultureInfo.InvariantCulture)}" +
                         $" ,@DataPageSize = {pageSize.ToString(CultureInfo.InvariantCulture)}";
@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
         {
             return $@"EXEC {SysDataSP} P_Execute_TPA_procInsuranceBroker_SELECT" +
                         $" @UpdatedBy = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}" +
-                        $" ,@SessionID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}" +
+                        $" ,@SessionID = {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}" +
                         $" ,@DataFilter = '{SqlText(search)}'" +
                         $" ,@DataFirstRowOfPageNo = {id.ToString(CultureInfo.InvariantCulture)}";
         }
@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
         {
             return $@"EXEC {SysDataSP} P_Execute_TPA_procInsuranceBroker_SELECT" +
                         $" @UpdatedBy = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}" +
-                        $" ,@SessionID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}" +
+                        $" ,@SessionID = {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}" +
                         $" ,@DataFilter = '{SqlText(search)}'" +
                         $" ,@DataLastRowOfPageNo = {id.ToString(CultureInfo.InvariantCulture)}";
         }
@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
         {
             return $@"EXEC {SysDataSP} P_Execute_TPA_procInsuranceBroker_SELECT" +
                         $" @UpdatedBy = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}" +
-                        $" ,@SessionID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}" +
+                        $" ,@SessionID = {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}" +
                         $" ,@DataFilter = '{SqlText(search)}'" +
                         $" ,@PreviousRowOfEntryID = {id.ToString(CultureInfo.InvariantCulture)}";
         }
@@ -240,7 +240,7 @@ namespace ErpWeb.Services.Models
         {
             return $@"EXEC {SysDataSP} P_Execute_TPA_procInsuranceBroker_SELECT" +
                         $" @UpdatedBy = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}" +
-                        $" ,@SessionID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}" +
+                        $" ,@SessionID = {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}" +
                         $" ,@DataFilter = '{SqlText(search)}'" +
                         $" ,@NextRowOfEntryID = {id.ToString(CultureInfo.InvariantCulture)}";
         }

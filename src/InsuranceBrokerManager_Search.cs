@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
 		public string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
         public string Search()
     	{
-			return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+			return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 		+ (EntryID_1 == null ? "" : ", @EntryID_start="+Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : ", @EntryID_end="+Utils.valNull(EntryID_2.ToString(), true))
 		+ (InsuranceBrokerFK_1 == null ? "" : ", @InsuranceBrokerFK_start="+Utils.valNull(InsuranceBrokerFK_1.ToString(), true)) + (InsuranceBrokerFK_2 == null ? "" : ", @InsuranceBrokerFK_end="+Utils.valNull(InsuranceBrokerFK_2.ToString(), true))
 		+ (NoncorporateFK_1 == null ? "" : ", @NoncorporateFK_start="+Utils.valNull(NoncorporateFK_1.ToString(), true)) + (NoncorporateFK_2 == null ? "" : ", @NoncorporateFK_end="+Utils.valNull(NoncorporateFK_2.ToString(), true))

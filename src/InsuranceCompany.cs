@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + InsuranceCompany.SysDataSP + " " +
                 "@_tenantFk=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                "@_sessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," +
+                "@_sessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "," +
                 "@_search=" + MyCode.Utils.valNull(search) + "," +
                 "@_pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "," +
                 "@_pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + InsuranceCompany.SysDataSP + " " +
                 "@_tenantFk=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                "@_sessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," +
+                "@_sessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "," +
                 "@_search=" + MyCode.Utils.valNull(search)  +",@_firstRecord=" + id.ToString(CultureInfo.InvariantCulture);
         }
         
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + InsuranceCompany.SysDataSP + " " +
                 "@_tenantFk=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                "@_sessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," +
+                "@_sessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "," +
                 "@_search=" + MyCode.Utils.valNull(search)  +",@_lastRecord=" + id.ToString(CultureInfo.InvariantCulture);
         }
         
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + InsuranceCompany.SysDataSP + " " +
                 "@_tenantFk=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                "@_sessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," +
+                "@_sessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "," +
                 "@_search=" + MyCode.Utils.valNull(search)  +",@_prevRecord=" + id.ToString(CultureInfo.InvariantCulture);
         }
         
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + InsuranceCompany.SysDataSP + " " +
                 "@_tenantFk=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                "@_sessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," +
+                "@_sessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "," +
                 "@_search=" + MyCode.Utils.valNull(search)  +",@_nextRecord=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public int? AddressFK { get; set; }

@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            string sql = @"Exec " + SysDataSP + @" @EntryID_User = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",@Sys_User_Session_FK = " + Utils.GetSessionValue(Sessions.SessionID) + (!EntryID_1.HasValue ? "" : @",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
+            string sql = @"Exec " + SysDataSP + @" @EntryID_User = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",@Sys_User_Session_FK = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + (!EntryID_1.HasValue ? "" : @",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
             + (!EntryID_2.HasValue ? "" : @",@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
             + (DrivingLicenseAppnAttachmentTypeName_1 == null ? "" : "," + Utils.valNull(DrivingLicenseAppnAttachmentTypeName_1, false))
             + (IsRequired_1 == null ? "" : "," + Utils.valNull(IsRequired_1.ToString(), true));

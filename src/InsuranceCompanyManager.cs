@@ -25,23 +25,23 @@ namespace ErpWeb.Services.Models
         }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return @"Exec " + SysDataSP + @" @EntryID_User = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",@Sys_User_Session_FK = " + Utils.GetSessionValue(Sessions.SessionID) + @", @Search = " + Utils.valNull(search) + ",@PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"Exec " + SysDataSP + @" @EntryID_User = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",@Sys_User_Session_FK = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @Search = " + Utils.valNull(search) + ",@PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return @"Exec " + SysDataSP + @" @EntryID_User = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",@Sys_User_Session_FK = " + Utils.GetSessionValue(Sessions.SessionID) + @", @Search = " + Utils.valNull(search) + ",@id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"Exec " + SysDataSP + @" @EntryID_User = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",@Sys_User_Session_FK = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @Search = " + Utils.valNull(search) + ",@id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return @"Exec " + SysDataSP + @" @EntryID_User = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",@Sys_User_Session_FK = " + Utils.GetSessionValue(Sessions.SessionID) + @", @Search = " + Utils.valNull(search) + ",@LastID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"Exec " + SysDataSP + @" @EntryID_User = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",@Sys_User_Session_FK = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @Search = " + Utils.valNull(search) + ",@LastID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return @"Exec " + SysDataSP + @" @EntryID_User = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",@Sys_User_Session_FK = " + Utils.GetSessionValue(Sessions.SessionID) + @", @Search = " + Utils.valNull(search) + ",@PreviousID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"Exec " + SysDataSP + @" @EntryID_User = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",@Sys_User_Session_FK = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @Search = " + Utils.valNull(search) + ",@PreviousID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return @"Exec " + SysDataSP + @" @EntryID_User = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",@Sys_User_Session_FK = " + Utils.GetSessionValue(Sessions.SessionID) + @", @Search = " + Utils.valNull(search) + ",@NextID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"Exec " + SysDataSP + @" @EntryID_User = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",@Sys_User_Session_FK = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @Search = " + Utils.valNull(search) + ",@NextID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
 

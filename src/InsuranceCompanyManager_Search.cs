@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            string sql = @"Exec " + SysDataSP + @" @EntryID_User = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",@Sys_User_Session_FK = " + Utils.GetSessionValue(Sessions.SessionID) + (!EntryID_1.HasValue ? "" : @",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
+            string sql = @"Exec " + SysDataSP + @" @EntryID_User = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",@Sys_User_Session_FK = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + (!EntryID_1.HasValue ? "" : @",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
             + (!EntryID_2.HasValue ? "" : @",@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
             + (!InsuranceCompanyFK_1.HasValue ? "" : @",@InsuranceCompanyFK_1 = " + Utils.valNull(InsuranceCompanyFK_1.ToString(), true))
             + (!InsuranceCompanyFK_2.HasValue ? "" : @",@InsuranceCompanyFK_2 = " + Utils.valNull(InsuranceCompanyFK_2.ToString(), true))

@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models {
         public string Search() {
             return "exec " + SysDataSP
                     + " @LoginEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", @LoginSessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                    + ", @LoginSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 
 
                     + (EntryID_1 != null ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "")

@@ -348,7 +348,7 @@ namespace ErpWeb.Services.Models {
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
             return "exec " + SysDataSP
                     + " @LoginEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", @LoginSessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                    + ", @LoginSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ", @Search = " + Utils.valNull(search)
                     + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                     + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -363,7 +363,7 @@ namespace ErpWeb.Services.Models {
         public static string RowFirst(int id, string search = "") {
             return "exec " + SysDataSP
                     + " @LoginEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", @LoginSessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                    + ", @LoginSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ", @Search = " + Utils.valNull(search)
                     + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -377,7 +377,7 @@ namespace ErpWeb.Services.Models {
         public static string RowLast(int id, string search = "") {
             return "exec " + SysDataSP
                     + " @LoginEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", @LoginSessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                    + ", @LoginSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ", @Search = " + Utils.valNull(search)
                     + ", @LastEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -391,7 +391,7 @@ namespace ErpWeb.Services.Models {
         public static string RowPrevious(int id, string search = "") {
             return "exec " + SysDataSP
                     + " @LoginEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", @LoginSessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                    + ", @LoginSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ", @Search = " + Utils.valNull(search)
                     + ", @PreviousEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -405,7 +405,7 @@ namespace ErpWeb.Services.Models {
         public static string RowNext(int id, string search = "") {
             return "exec " + SysDataSP
                     + " @LoginEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", @LoginSessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                    + ", @LoginSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ", @Search = " + Utils.valNull(search)
                     + ", @NextEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

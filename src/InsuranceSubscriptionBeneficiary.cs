@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
         {
             return "SELECT * FROM " + SysDataSP +
                 "(" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", " + Utils.GetSessionValue(Sessions.SessionID) +
+                ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 "," + Utils.valNull(search) +
                 "," + pageNo.ToString(CultureInfo.InvariantCulture) +
                 "," + pageSize.ToString(CultureInfo.InvariantCulture) + ")";
@@ -200,28 +200,28 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", " + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ", " +
+                ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ", " +
                 id.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowLast(int id, string search = "")
         {
             return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", " + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ", " +
+                ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ", " +
                 id.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
             return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", " + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ", " +
+                ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ", " +
                 id.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowNext(int id, string search = "")
         {
             return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", " + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ", " +
+                ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ", " +
                 id.ToString(CultureInfo.InvariantCulture) + ")";
         }
     }
@@ -271,7 +271,7 @@ namespace ErpWeb.Services.Models
         {
             return "SELECT * FROM " + SysDataSP +
                 "(" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", " + Utils.GetSessionValue(Sessions.SessionID) +
+                ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 "" + (EntryID_1.HasValue ? "&EntryID=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
                 "" + (EntryID_2.HasValue ? "&EntryID=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
                 "" + (InsuranceSubscriptionFK_1.HasValue ? "&InsuranceSubscriptionFK=" + Utils.valNull(InsuranceSubscriptionFK_1.ToString(), true) : "") +

@@ -108,7 +108,7 @@ public class InsuranceSubscription_Search
     public string Search()
     {
         return "Exec " + SysDataSP + " @WebSite = " + GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " +
-               GetSessionValue(Sessions.SessionID) + (EntryID_1 != null ? ", @EntryID_1 = " + valNull(EntryID_1.ToString(), true) : "") +
+               SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) + (EntryID_1 != null ? ", @EntryID_1 = " + valNull(EntryID_1.ToString(), true) : "") +
                (EntryID_2 != null ? ", @EntryID_2 = " + valNull(EntryID_2.ToString(), true) : "") +
                (Subscriber_1 != null ? ", @Subscriber_1 = " + valNull(Subscriber_1.ToString(), true) : "") +
                (Subscriber_2 != null ? ", @Subscriber_2 = " + valNull(Subscriber_2.ToString(), true) : "") +

@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             string ret =
           "EXEC dbo.SR_Get_Interview" + SysDataSP +
           " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-          ",@sessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+          ",@sessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
           ",@Search=" + Utils.valNull(search) + 
           ",@_pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
           ",@_pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             string ret =
              "EXEC dbo.SR_Get_Interview" + SysDataSP +
           " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-            ",@sessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            ",@sessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             ",@Search=" + Utils.valNull(search) + 
             ",@_pageFirst=1" +
             ",@_pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
             string ret =
              "EXEC dbo.SR_Get_Interview" + SysDataSP +
           " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-            ",@sessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            ",@sessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             ",@Search=" + Utils.valNull(search) + 
             ",@_pageLast=1" +
             ",@_pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
             string ret =
              "EXEC dbo.SR_Get_Interview" + SysDataSP +
           " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-            ",@sessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            ",@sessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             ",@Search=" + Utils.valNull(search) + 
             ",@_pageRowIdPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return ret;
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
             string ret =
              "EXEC dbo.SR_Get_Interview" + SysDataSP +
           " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-            ",@sessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            ",@sessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             ",@Search=" + Utils.valNull(search) + 
             ",@_pageRowIdNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return ret;

@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return
-                " Exec " + SysDataSP + " @TableName = 'Interview', @ActionType = 'Table', @LoginFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @Sessionid = " + Utils.GetSessionValue(Sessions.SessionID) +
+                " Exec " + SysDataSP + " @TableName = 'Interview', @ActionType = 'Table', @LoginFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @Sessionid = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             (EntryID_1 == null ? "" : ", @EntryID_1  = " + Utils.valNull(EntryID_1.ToString(), true)) +
             (EntryID_2 == null ? "" : ", @EntryID_2  = " + Utils.valNull(EntryID_2.ToString(), true)) +
             (EmploymentApplicationFK_1 == null ? "" : ", @EmploymentApplicationFK_1  = " + Utils.valNull(EmploymentApplicationFK_1.ToString(), true)) +

@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
 
             return "EXEC dbo.SR_Get_Interview" + SysDataSP +
           " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-         ",@sessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+         ",@sessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
          (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
           (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
           (!EmploymentApplicationFK_1.HasValue ? "" : ",@EmploymentApplicationFK_1=" + Utils.valNull(EmploymentApplicationFK_1.ToString(), true)) +

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             return "" 
             + "EXECUTE " + ProcedureName(SysDataSP) + " "
              + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-             + ", @SessionID =" + Utils.GetSessionValue(Sessions.SessionID) 
+             + ", @SessionID =" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
             + (EntryID_1 == null ? "" : ", @EntryID = " + Utils.valNull(EntryID_1.ToString(), true))
             
             + (EntryID_2 == null ? "" : ", @EntryID2 = " + Utils.valNull(EntryID_2.ToString(), true))

@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXECUTE " + SysDataSP + " "
              + "@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-             + ", @SessionID =" + Utils.GetSessionValue(Sessions.SessionID) 
+             + ", @SessionID =" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
              + ", @Search = " + Utils.valNull(search)
              + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
              + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXECUTE " + SysDataSP + " "
              + "@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-             + ", @SessionID =" + Utils.GetSessionValue(Sessions.SessionID) 
+             + ", @SessionID =" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
              + ", @Search = " + Utils.valNull(search)
              + ", @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
             ;
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXECUTE " + SysDataSP + " "
              + "@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-             + ", @SessionID =" + Utils.GetSessionValue(Sessions.SessionID) 
+             + ", @SessionID =" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
              + ", @Search = " + Utils.valNull(search)
              + ", @Position = 2, @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXECUTE " + SysDataSP + " "
              + "@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-             + ", @SessionID =" + Utils.GetSessionValue(Sessions.SessionID) 
+             + ", @SessionID =" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
              + ", @Search = " + Utils.valNull(search)
              + ", @Position = - 1, @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXECUTE " + SysDataSP + " "
              + "@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-             + ", @SessionID =" + Utils.GetSessionValue(Sessions.SessionID) 
+             + ", @SessionID =" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
              + ", @Search = " + Utils.valNull(search)
              + ", @Position = 1, @Id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;

@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP
 				+ " @Param1 = 'Investment'"
 				+ ", @Param2 = " + Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @Param7 = " + Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @Param7 = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @StringParam = " + Utils.valNull(search)
 				+ ", @Param4 = " + (pageNo).ToString(System.Globalization.CultureInfo.InvariantCulture)
 				+ ", @Param5 = " + (pageSize).ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP
 				+ " @Param1 = 'Investment'"
 				+ ", @Param2 = " + Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @Param7 = " + Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @Param7 = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @StringParam = " + Utils.valNull(search)
 				+ ", @Param6 = " + (id).ToString(System.Globalization.CultureInfo.InvariantCulture)
 				;
@@ -248,7 +248,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP
 				+ " @Param1 = 'Investment'"
 				+ ", @Param2 = " + Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @Param7 = " + Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @Param7 = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @StringParam = " + Utils.valNull(search)
 				+ ", @Param8 = " + (id).ToString(System.Globalization.CultureInfo.InvariantCulture)
 				;
@@ -258,7 +258,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP
 				+ " @Param1 = 'Investment'"
 				+ ", @Param2 = " + Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @Param7 = " + Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @Param7 = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @StringParam = " + Utils.valNull(search)
 				+ ", @Param9 = " + (id).ToString(System.Globalization.CultureInfo.InvariantCulture)
 				;
@@ -268,7 +268,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP
 				+ " @Param1 = 'Investment'"
 				+ ", @Param2 = " + Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @Param7 = " + Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @Param7 = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @StringParam = " + Utils.valNull(search)
 				+ ", @Param10 = " + (id).ToString(System.Globalization.CultureInfo.InvariantCulture)
 				;

@@ -421,19 +421,19 @@ namespace ErpWeb.Services.Models
         #region DTO CRUD operations and queries
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) =>
-        $"EXEC {SysDataSP} @UserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)}, @Search={Utils.valNull(search)}, @offset={pageNo.ToString(CultureInfo.InvariantCulture)}, @limit={pageSize.ToString(CultureInfo.InvariantCulture)}";
+        $"EXEC {SysDataSP} @UserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @Search={Utils.valNull(search)}, @offset={pageNo.ToString(CultureInfo.InvariantCulture)}, @limit={pageSize.ToString(CultureInfo.InvariantCulture)}";
 
         public static string RowFirst(int id, string search = "") =>
-        $"EXEC {SysDataSP} @UserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)}, @Search={Utils.valNull(search)}, @RowFirst={id.ToString(CultureInfo.InvariantCulture)}";
+        $"EXEC {SysDataSP} @UserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @Search={Utils.valNull(search)}, @RowFirst={id.ToString(CultureInfo.InvariantCulture)}";
 
         public static string RowLast(int id, string search = "") =>
-        $"EXEC {SysDataSP} @UserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)}, @Search={Utils.valNull(search)}, @RowLast={id.ToString(CultureInfo.InvariantCulture)}";
+        $"EXEC {SysDataSP} @UserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @Search={Utils.valNull(search)}, @RowLast={id.ToString(CultureInfo.InvariantCulture)}";
 
         public static string RowPrevious(int id, string search = "") =>
-        $"EXEC {SysDataSP} @UserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)}, @Search={Utils.valNull(search)}, @RowPrevious={id.ToString(CultureInfo.InvariantCulture)}";
+        $"EXEC {SysDataSP} @UserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @Search={Utils.valNull(search)}, @RowPrevious={id.ToString(CultureInfo.InvariantCulture)}";
 
         public static string RowNext(int id, string search = "") =>
-        $"EXEC {SysDataSP} @UserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)}, @Search={Utils.valNull(search)}, @RowNext={id.ToString(CultureInfo.InvariantCulture)}";
+        $"EXEC {SysDataSP} @UserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @Search={Utils.valNull(search)}, @RowNext={id.ToString(CultureInfo.InvariantCulture)}";
 
         #endregion
         public DateTime? ActualPaymentDate { get; set; }

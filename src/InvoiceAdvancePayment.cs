@@ -98,32 +98,32 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => @"USE [" + SysDataSP + @"]; " +
             "EXEC [" + Utils.SysSchema + @"].[dso_InvoiceAdvancePayment]  " +
             "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-            "@SessionId = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+            "@SessionId = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
             "@Search_tx = " + Utils.valNull(search) + ", " +
             "@PageNo_int = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +
             "@PageSize_int = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         public static string RowFirst(int id, string search = "") => @"USE [" + SysDataSP + @"]; " +
             "EXEC [" + Utils.SysSchema + @"].[dso_InvoiceAdvancePayment]  " +
             "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-            "@SessionId = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+            "@SessionId = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
             "@Search_tx = " + Utils.valNull(search) + ", " +
             "@CurrentRowFirst_int = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         public static string RowLast(int id, string search = "") => @"USE [" + SysDataSP + @"]; " +
             "EXEC [" + Utils.SysSchema + @"].[dso_InvoiceAdvancePayment]  " +
             "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-            "@SessionId = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+            "@SessionId = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
             "@Search_tx = " + Utils.valNull(search) + ", " +
             "@CurrentRowLast_int = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         public static string RowPrevious(int id, string search = "") => @"USE [" + SysDataSP + @"]; " +
             "EXEC [" + Utils.SysSchema + @"].[dso_InvoiceAdvancePayment]  " +
             "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-            "@SessionId = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+            "@SessionId = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
             "@Search_tx = " + Utils.valNull(search) + ", " +
             "@CurrentRowPrevious_int = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         public static string RowNext(int id, string search = "") => @"USE [" + SysDataSP + @"]; " +
             "EXEC [" + Utils.SysSchema + @"].[dso_InvoiceAdvancePayment]  " +
             "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-            "@SessionId = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+            "@SessionId = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
             "@Search_tx = " + Utils.valNull(search) + ", " +
             "@CurrentRowNext_int = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
     }
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
             return @"USE [" + SysDataSP + @"]; " +
             "EXEC [" + Utils.SysSchema + @"].[dso_InvoiceAdvancePayment_Search]  " +
             "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-            "@SessionId = " + Utils.GetSessionValue(Sessions.SessionID) +
+            "@SessionId = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
             (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
             (InvoiceRequestFK_1 == null ? "" : ", @InvoiceRequestFK_1 = " + Utils.valNull(InvoiceRequestFK_1.ToString(), true)) +

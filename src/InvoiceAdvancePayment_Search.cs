@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             sql =
             "exec " + SysDataSP + ".InvoiceAdvancePayment_Search\n" + 
             "@Sess_UserEntryId = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "\n" +
-            ", @Sess_SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "\n" +
+            ", @Sess_SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "\n" +
             (EntryID_1 == null ? "" : ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
             (EntryID_2 == null ? "" : ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
             (InvoiceRequestFK_1 == null ? "" : ", @InvoiceRequestFK_1 = " + MyCode.Utils.valNull(InvoiceRequestFK_1.ToString(), true)) +

@@ -31,27 +31,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(String search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " 7, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " 7, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, String search = "")
 		{
-            return "EXEC " + SysDataSP + " 7, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search) + ", 0, 0, " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " 7, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + MyCode.Utils.valNull(search) + ", 0, 0, " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, String search = "")
 		{
-            return "EXEC " + SysDataSP + " 7, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search) + ", -1, 0, " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " 7, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + MyCode.Utils.valNull(search) + ", -1, 0, " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, String search = "")
 		{
-            return "EXEC " + SysDataSP + " 7, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search) + ", -2, 0, " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " 7, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + MyCode.Utils.valNull(search) + ", -2, 0, " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, String search = "")
 		{
-            return "EXEC " + SysDataSP + " 7, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search) + ", -3, 0, " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " 7, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + MyCode.Utils.valNull(search) + ", -3, 0, " + id.ToString(CultureInfo.InvariantCulture);
         }
 
 

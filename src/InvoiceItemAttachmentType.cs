@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
     public static string ALL(string search="", int pageNo = 1, int pageSize = 25) {
       return "EXEC " + InvoiceItemAttachmentType.SysDataSP + " @_ModelName = 'InvoiceItemAttachmentType'" +
         ",@_userEntryID =" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-        ",@_sessionCode =" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
+        ",@_sessionCode =" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "" +
         ",@_sqlFilter = " + MyCode.Utils.valNull(search) + 
         ",@_pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + "" +
         ",@_pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture) + "";
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
     {
       return "EXEC " + InvoiceItemAttachmentType.SysDataSP + " @_ModelName = 'InvoiceItemAttachmentType'" +
         ",@_userEntryID =" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-        ",@_sessionCode =" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
+        ",@_sessionCode =" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "" +
         ",@_sqlFilter = " + MyCode.Utils.valNull(search) + 
         ",@_lastEntryID=" + id.ToString(CultureInfo.InvariantCulture) + "";
     }
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
     {
       return "EXEC " + InvoiceItemAttachmentType.SysDataSP + " @_ModelName = 'InvoiceItemAttachmentType'" +
       ",@_userEntryID =" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-      ",@_sessionCode =" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
+      ",@_sessionCode =" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "" +
         ",@_sqlFilter = " + MyCode.Utils.valNull(search) + 
       ",@_firstEntryID=" + id.ToString(CultureInfo.InvariantCulture) + "";
     }
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
     {
       return "EXEC " + InvoiceItemAttachmentType.SysDataSP + " @_ModelName = 'InvoiceItemAttachmentType'" +
       ",@_userEntryID =" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-      ",@_sessionCode =" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
+      ",@_sessionCode =" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "" +
         ",@_sqlFilter = " + MyCode.Utils.valNull(search) + 
       ",@_nextEntryID=" + id.ToString(CultureInfo.InvariantCulture) + "";
     }
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
      {
       return "EXEC " + InvoiceItemAttachmentType.SysDataSP + " @_ModelName = 'InvoiceItemAttachmentType'" +
       ",@_userEntryID =" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-      ",@_sessionCode =" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
+      ",@_sessionCode =" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "" +
         ",@_sqlFilter = " + MyCode.Utils.valNull(search) + 
       ",@_previousEntryID=" + id.ToString(CultureInfo.InvariantCulture) + "";
     }
@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
 
       return "EXEC " + SysDataSP + @" @_ModelName = 'InvoiceItemAttachmentType'" +
           ",@_userEntryID =" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-          ",@_sessionCode =" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +  "" +
+          ",@_sessionCode =" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +  "" +
           ",@_sqlFilter = " + MyCode.Utils.valNull("1=1" +
                 (this.EntryID_1.HasValue ? @" AND EntryID>=" + MyCode.Utils.valNull(this.EntryID_1.ToString(),true) +  "" : "") +
         (this.EntryID_2.HasValue ? @" AND EntryID<=" + MyCode.Utils.valNull(this.EntryID_2.ToString(),true) +  "" : "") +

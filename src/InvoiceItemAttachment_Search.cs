@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
         public String Search()
 		{
             return ""
-            + "EXEC " + SysDataSP + " 7, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(EntryID_1?.ToString(), true)
+            + "EXEC " + SysDataSP + " 7, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + MyCode.Utils.valNull(EntryID_1?.ToString(), true)
             + ", " + MyCode.Utils.valNull(EntryID_2?.ToString(), true)
             + ", " + MyCode.Utils.valNull(InvoiceItemFK_1?.ToString(), true)
             + ", " + MyCode.Utils.valNull(InvoiceItemFK_2?.ToString(), true)

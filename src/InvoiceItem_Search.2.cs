@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
                         $" @AuthUser=" +
                         $"{Utils.GetSessionValue(Sessions.UserEntryID)}" +
                         $", @AuthKey=" +
-                        $"{Utils.GetSessionValue(Sessions.SessionID)}" +
+                        $"{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" +
 						$"{(EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))}" +
                         $"{(EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))}" +
 						$"{(InvoiceItemName_1 == null ? "" : ", @InvoiceItemName_1=" + Utils.valNull(InvoiceItemName_1, false))}" +

@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         #if REPEAT // built in InvoiceItem_Search.2.cs
-        public string Search() => SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID)
+        public string Search() => SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + (EntryID_1 != null ? "&EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "")
                 + (EntryID_2 != null ? "&EntryID_2$=" + Utils.valNull(EntryID_2.ToString(), true) : "")
                 + (InvoiceItemName_1 != null ? "&InvoiceItemName_1=" + Utils.valNull(InvoiceItemName_1, false) : "")

@@ -241,7 +241,7 @@ select *from dbo.tbInvoiceItemsWithNoBidding theInvoiceItemsWithNoBidding where 
         return
             "exec " + SysDataSP +
             " @UserEntryID="    + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + 
-            ", @SessionID="     + MyCode.Utils.GetSessionValue(Sessions.SessionID)     + 
+            ", @SessionID="     + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))     + 
             $", @search={MyCode.Utils.valNull(search)}" +
             $", @PageNum={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}" +
             $", @PageSize={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}" +
@@ -252,7 +252,7 @@ select *from dbo.tbInvoiceItemsWithNoBidding theInvoiceItemsWithNoBidding where 
         return
             "exec " + SysDataSP +
             " @UserEntryID="    + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + 
-            ", @SessionID="     + MyCode.Utils.GetSessionValue(Sessions.SessionID)     + 
+            ", @SessionID="     + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))     + 
             $", @search={MyCode.Utils.valNull(search)}" +
             $", @first={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}" +
             "";
@@ -262,7 +262,7 @@ select *from dbo.tbInvoiceItemsWithNoBidding theInvoiceItemsWithNoBidding where 
         return
             "exec " + SysDataSP +
            " @UserEntryID="    + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + 
-        ", @SessionID="     + MyCode.Utils.GetSessionValue(Sessions.SessionID)     + 
+        ", @SessionID="     + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))     + 
         $", @search={MyCode.Utils.valNull(search)}" +
         $", @last={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}" +
         "";
@@ -272,7 +272,7 @@ select *from dbo.tbInvoiceItemsWithNoBidding theInvoiceItemsWithNoBidding where 
         return
             "exec " + SysDataSP +
             " @UserEntryID="    + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + 
-            ", @SessionID="     + MyCode.Utils.GetSessionValue(Sessions.SessionID)     + 
+            ", @SessionID="     + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))     + 
             $", @search={MyCode.Utils.valNull(search)}" +
             $", @previous={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}" +
             "";
@@ -282,7 +282,7 @@ select *from dbo.tbInvoiceItemsWithNoBidding theInvoiceItemsWithNoBidding where 
         return
             "exec " + SysDataSP +
             " @UserEntryID="    + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + 
-            ", @SessionID="     + MyCode.Utils.GetSessionValue(Sessions.SessionID)     + 
+            ", @SessionID="     + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))     + 
             $", @search={MyCode.Utils.valNull(search)}" +
             $", @next={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}" +
             "";

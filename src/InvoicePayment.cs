@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP +
                 "  @pUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @pSessionFK = " + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @pSessionFK = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @pSearch = " + Utils.valNull(search) +
                 ", @pPageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) +
                 ", @pPageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP +
                 "  @pUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @pSessionFK = " + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @pSessionFK = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @pSearch = " + Utils.valNull(search) +
                 ", @pRowFirst = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP +
                 "  @pUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @pSessionFK = " + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @pSessionFK = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @pSearch = " + Utils.valNull(search) +
                 ", @pRowLast = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP +
                 "  @pUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @pSessionFK = " + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @pSessionFK = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @pSearch = " + Utils.valNull(search) +
                 ", @pRowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP +
                 "  @pUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @pSessionFK = " + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @pSessionFK = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @pSearch = " + Utils.valNull(search) +
                 ", @pRowNext = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -283,7 +283,7 @@ namespace ErpWeb.Services.Models
             return
                 "EXEC " + SysDataSP +
                 "  @pUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @pSessionFK = " + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @pSessionFK = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 (!EntryID_1.HasValue ? "" : ", @pEntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
                 (!EntryID_2.HasValue ? "" : ", @pEntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
                 (!InvoiceFK_1.HasValue ? "" : ", @pInvoiceFK_1 = " + Utils.valNull(InvoiceFK_1.ToString(), true)) +

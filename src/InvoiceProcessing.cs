@@ -121,30 +121,30 @@ namespace ErpWeb.Services.Models
         static string SysDataSP = "spInvoiceProcessing_List_rs";
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
             => SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-            + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
             + ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + " "
             + ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
             + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
         public static string RowFirst(int id, string search = "")
             => SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-            + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
             + ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + " "
                 + ", @CurrentId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         public static string RowLast(int id, string search = "")
             => SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-            + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
             + ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + " "
                 + ", @CurrentId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
         public static string RowPrevious(int id, string search = "")
             => SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-            + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
             + ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + " "
             + ", @CurrentId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         public static string RowNext(int id, string search = "")
             => SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-            + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
             + ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + " "
             + ", @CurrentId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         #endregion

@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + InvoiceProcessingAction.SysDataSP + 
                     " @p_UpdatedBy = " + Utils.GetSessionValue(Sessions.UserEntryID) + 
-                    ",@p_SessionID = " + Utils.GetSessionValue(Sessions.SessionID)+
+                    ",@p_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+
                     ",@p_Search = " + Utils.valNull(search) + 
                     ",@p_PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) +
                     ",@p_PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + InvoiceProcessingAction.SysDataSP + 
                     " @p_UpdatedBy = " + Utils.GetSessionValue(Sessions.UserEntryID) + 
-                    ",@p_SessionID = " + Utils.GetSessionValue(Sessions.SessionID)+
+                    ",@p_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+
                     ",@p_Search = " + Utils.valNull(search) + 
                     ",@p_PageFirst = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + InvoiceProcessingAction.SysDataSP + 
                     " @p_UpdatedBy = " + Utils.GetSessionValue(Sessions.UserEntryID) + 
-                    ",@p_SessionID = " + Utils.GetSessionValue(Sessions.SessionID)+
+                    ",@p_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+
                     ",@p_Search = " + Utils.valNull(search) + 
                     ",@p_PageLast = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + InvoiceProcessingAction.SysDataSP + 
                     " @p_UpdatedBy = " + Utils.GetSessionValue(Sessions.UserEntryID) + 
-                    ",@p_SessionID = " + Utils.GetSessionValue(Sessions.SessionID)+
+                    ",@p_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+
                     ",@p_Search = " + Utils.valNull(search) + 
                     ",@p_PagePrevious = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + InvoiceProcessingAction.SysDataSP + 
                     " @p_UpdatedBy = " + Utils.GetSessionValue(Sessions.UserEntryID) + 
-                    ",@p_SessionID = " + Utils.GetSessionValue(Sessions.SessionID)+
+                    ",@p_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+
                     ",@p_Search = " + Utils.valNull(search) + 
                     ",@p_PageNext = " + id.ToString(CultureInfo.InvariantCulture);
         }

@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
         {
             return 	"EXEC " + QuoteProcedureName(SysDataSP) + 
                     " @p_UpdatedBy = " + Utils.GetSessionValue(Sessions.UserEntryID) + 
-                    ",@p_SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +                   
+                    ",@p_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +                   
                     (EntryID_1 == null? "": ",@p_EntryID_1 = " + Utils.valNull(EntryID_1.ToString(),true)) +
                     (EntryID_2 == null? "": ",@p_EntryID_2 = " + Utils.valNull(EntryID_2.ToString(),true)) +
                     (ProcessingActionFK_1 == null? "": ",@p_ProcessingActionFK_1 = " + Utils.valNull(ProcessingActionFK_1.ToString(),true)) +

@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         {
             return $"EXEC {SysDataSP} " +
                     $"@_LanguageID = {Utils.GetSessionValue(Sessions.UserEntryID)}, " +
-                    $"@_UserID = {Utils.GetSessionValue(Sessions.SessionID)}, " +
+                    $"@_UserID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, " +
                     $"@_Search = {Utils.valNull(search)}, " +
                     $"@_PageNo = {pageNo.ToString(CultureInfo.InvariantCulture)}, " +
                     $"@_PageSize = {pageSize.ToString(CultureInfo.InvariantCulture)}";
@@ -148,28 +148,28 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in InvoiceRequest.cs
         public static string RowFirst(int id, string search = "")
         {
-            return $"EXEC {SysDataSP} @_LanguageID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @_UserID = {Utils.GetSessionValue(Sessions.SessionID)}, @_Search = {Utils.valNull(search)} , @__FirstID = {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"EXEC {SysDataSP} @_LanguageID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @_UserID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @_Search = {Utils.valNull(search)} , @__FirstID = {id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
         #if REPEAT // built in InvoiceRequest.cs
         public static string RowLast(int id, string search = "")
         {
-            return $"EXEC {SysDataSP} @_LanguageID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @_UserID = {Utils.GetSessionValue(Sessions.SessionID)}, @_Search = {Utils.valNull(search)} , @__LastID = {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"EXEC {SysDataSP} @_LanguageID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @_UserID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @_Search = {Utils.valNull(search)} , @__LastID = {id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
         #if REPEAT // built in InvoiceRequest.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return $"EXEC {SysDataSP} @_LanguageID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @_UserID = {Utils.GetSessionValue(Sessions.SessionID)}, @_Search = {Utils.valNull(search)} , @__PreviousID = {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"EXEC {SysDataSP} @_LanguageID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @_UserID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @_Search = {Utils.valNull(search)} , @__PreviousID = {id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
         #if REPEAT // built in InvoiceRequest.cs
         public static string RowNext(int id, string search = "")
         {
-            return $"EXEC {SysDataSP} @_LanguageID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @_UserID = {Utils.GetSessionValue(Sessions.SessionID)}, @_Search = {Utils.valNull(search)} , @__NextID = {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"EXEC {SysDataSP} @_LanguageID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @_UserID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @_Search = {Utils.valNull(search)} , @__NextID = {id.ToString(CultureInfo.InvariantCulture)}";
         }
         public override string ToString()
         {

@@ -268,7 +268,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in InvoiceRequest.2.cs
         public static String ALL(String search="",Int32 pageNo=1 ,Int32 pageSize=25)
         {
-            return "SELECT * FROM " + SysDataSP + ".fnInvoiceRequest_All(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," 
+            return "SELECT * FROM " + SysDataSP + ".fnInvoiceRequest_All(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "," 
             +" "+ ErpWeb.Services.MyCode.Utils.valNull(search) + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
@@ -282,7 +282,7 @@ namespace ErpWeb.Services.Models
         /// <param name="search">String to filter data on call</param>
         public static String RowFirst(Int32 id,String search="")
         {
-            return "SELECT * FROM " + SysDataSP + ".fnInvoiceRequest_All(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," 
+            return "SELECT * FROM " + SysDataSP + ".fnInvoiceRequest_All(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "," 
             +" "+ ErpWeb.Services.MyCode.Utils.valNull(search) + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
 
@@ -295,7 +295,7 @@ namespace ErpWeb.Services.Models
         /// <param name="search">String to filter data on call</param>
         public static String RowLast(Int32 id,String search="")
         {
-            return "SELECT * FROM " + SysDataSP + ".fnInvoiceRequest_All(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," 
+            return "SELECT * FROM " + SysDataSP + ".fnInvoiceRequest_All(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "," 
             +" "+ ErpWeb.Services.MyCode.Utils.valNull(search) + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
 
@@ -308,7 +308,7 @@ namespace ErpWeb.Services.Models
         /// <param name="search">String to filter data on call</param>
         public static String RowPrevious(Int32 id,String search="")
         {
-            return "SELECT * FROM " + SysDataSP + ".fnInvoiceRequest_All(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," 
+            return "SELECT * FROM " + SysDataSP + ".fnInvoiceRequest_All(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "," 
             +" "+ ErpWeb.Services.MyCode.Utils.valNull(search) + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
 
@@ -321,7 +321,7 @@ namespace ErpWeb.Services.Models
         /// <param name="search">String to filter data on call</param>
         public static String RowNext(Int32 id,String search="")
         {
-            return "SELECT * FROM " + SysDataSP + ".fnInvoiceRequest_All(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," 
+            return "SELECT * FROM " + SysDataSP + ".fnInvoiceRequest_All(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "," 
             +" "+ ErpWeb.Services.MyCode.Utils.valNull(search) + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
 
@@ -386,7 +386,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in InvoiceRequest_Search.cs.__L3-88_.cs
         public string Search()
         {
-            return "SELECT * FROM " + SysDataSP + ".fnInvoiceRequest_All(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ") WHERE 1=1" 
+            return "SELECT * FROM " + SysDataSP + ".fnInvoiceRequest_All(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ") WHERE 1=1" 
             +""+ (EntryID_1 == null ? "" : " AND EntryID >= "+ ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) +"") 
             +""+ (EntryID_2 == null ? "" : " AND EntryID <= "+ ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) +"") 
             +""+ (IsForEmployee_1 == null ? "" : " AND IsForEmployee = "+ ErpWeb.Services.MyCode.Utils.valNull(IsForEmployee_1.ToString(), true) +"") 

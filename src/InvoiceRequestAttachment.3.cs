@@ -377,7 +377,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + // to cascade-authorise programmatically
-                ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +  // to cascade-authorise programmatically
+                ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +  // to cascade-authorise programmatically
                 ", @Search = " + Utils.valNull(search) +
                 ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) +
                 ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -388,7 +388,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + // to cascade-authorise programmatically
-                ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +  // to cascade-authorise programmatically
+                ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +  // to cascade-authorise programmatically
                 ", @Search = " + Utils.valNull(search) +
                 ", @RowFirstInvoiceRequestAttachmentEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -398,7 +398,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + // to cascade-authorise programmatically
-                ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +  // to cascade-authorise programmatically
+                ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +  // to cascade-authorise programmatically
                 ", @Search = " + Utils.valNull(search) +
                 ", @RowLastInvoiceRequestAttachmentEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -408,7 +408,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + // to cascade-authorise programmatically
-                ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +  // to cascade-authorise programmatically
+                ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +  // to cascade-authorise programmatically
                 ", @Search = " + Utils.valNull(search) +
                 ", @RowPreviousInvoiceRequestAttachmentEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -418,7 +418,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + // to cascade-authorise programmatically
-                ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +  // to cascade-authorise programmatically
+                ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +  // to cascade-authorise programmatically
                 ", @Search = " + Utils.valNull(search) +
                 ", @RowNextInvoiceRequestAttachmentEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }

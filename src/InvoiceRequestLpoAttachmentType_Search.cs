@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
         #region Search
         public string Search()
         {
-            var search = @"exec " + SysDataSP + " -1," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID)+ (EntryID_1 == null ? "" : ",Entry;ID=" + Utils.valNull(EntryID_1.ToString(),true))
+            var search = @"exec " + SysDataSP + " -1," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+ (EntryID_1 == null ? "" : ",Entry;ID=" + Utils.valNull(EntryID_1.ToString(),true))
                 + (EntryID_2 == null ? "" : ",Entry;ID<=" + Utils.valNull(EntryID_2.ToString(),true))
                 + (InvoiceRequestLpoAttachmentTypeName_1 == null ? "" : ",LPO Attachment Type Name like " + Utils.valNull(InvoiceRequestLpoAttachmentTypeName_1,false))
                 + (IsRequired_1 == null ? "" : ",Is Required=" + Utils.valNull(IsRequired_1.ToString(),true))

@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             string criteria = "Exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ (EntryID_1.HasValue ? ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") + (!EntryID_2.HasValue ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
 				+ (!InvoiceRequestFK_1.HasValue ? "" : ", @InvoiceRequestFK_1=" + Utils.valNull(InvoiceRequestFK_1.ToString(), true)) + (!InvoiceRequestFK_2.HasValue ? "" : ", @InvoiceRequestFK_2=" + Utils.valNull(InvoiceRequestFK_2.ToString(), true))
 				+ (!InvoiceRequestProcessingActionFK_1.HasValue ? "" : ", @InvoiceRequestProcessingActionFK_1=" + Utils.valNull(InvoiceRequestProcessingActionFK_1.ToString(), true)) + (!InvoiceRequestProcessingActionFK_2.HasValue ? "" : ", @InvoiceRequestProcessingActionFK_2=" + Utils.valNull(InvoiceRequestProcessingActionFK_2.ToString(), true))

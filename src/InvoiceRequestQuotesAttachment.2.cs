@@ -292,7 +292,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP +  " "
                   + "  @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                  + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                  + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                   +", @fun = 'LI' , @JSearch = " + Utils.valNull(search)
                   +", @pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) 
                   +", @pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -302,7 +302,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP + " "
                                    + "  @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                                   + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                                   + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                                    + ", @fun = 'LI' , @JSearch = " + Utils.valNull(search)
                                    + ", @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -311,7 +311,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP + " "
                                    + "  @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                                   + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                                   + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                                    + ", @fun = 'LI' , @JSearch = " + Utils.valNull(search)
                                    + ", @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -320,7 +320,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP + " "
                                    + "  @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                                   + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                                   + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                                    + ", @fun = 'LI' , @JSearch = " + Utils.valNull(search)
                                    + ", @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -329,7 +329,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP + " "
                                    + "  @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                                   + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                                   + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                                    + ", @fun = 'LI' , @JSearch = " + Utils.valNull(search)
                                    + ", @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -515,7 +515,7 @@ namespace ErpWeb.Services.Models
             return  
             "Exec " + SysDataSP + " "
                 + "  @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + (EntryID_1.HasValue ? ", @EntryID = " + Utils.valNull(EntryID_1.ToString(), true) + "" : "")
                 + (EntryID_2.HasValue ? ", @EntryID2 = "
                                       + Utils.valNull(EntryID_2.ToString(), true) + "" : "")

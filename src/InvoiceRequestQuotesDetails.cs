@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
                 "exec " + SysDataSP + " " +
                 "@Str='S', " +
                 "@_SysUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@_SysSessionFK=" + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@_SysSessionFK=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@_SelectSQL='SELECT TOP (100) PERCENT dbo.tbInvoiceRequestQuotesDetails.* FROM dbo.tbInvoiceRequestQuotesDetails " + Utils.ReplaceQuote(Utils.valNull(search)) + " ', " +
                 "@_PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", " +
                 "@_PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
                 "exec " + SysDataSP + " " +
                 "@Str='S', " +
                 "@_SysUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@_SysSessionFK=" + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@_SysSessionFK=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@_SelectSQL='SELECT TOP (100) PERCENT dbo.tbInvoiceRequestQuotesDetails.* FROM dbo.tbInvoiceRequestQuotesDetails " + Utils.ReplaceQuote(Utils.valNull(search)) + " ', " +
                 "@_PrimaryKeyID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
                 "exec " + SysDataSP + " " +
                 "@Str='S', " +
                 "@_SysUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@_SysSessionFK=" + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@_SysSessionFK=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@_SelectSQL='SELECT TOP (100) PERCENT dbo.tbInvoiceRequestQuotesDetails.* FROM dbo.tbInvoiceRequestQuotesDetails " + Utils.ReplaceQuote(Utils.valNull(search)) + " ', " +
                 "@_PrimaryKeyID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
                 "exec " + SysDataSP + " " +
                 "@Str='S', " +
                 "@_SysUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@_SysSessionFK=" + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@_SysSessionFK=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@_SelectSQL='SELECT TOP (100) PERCENT dbo.tbInvoiceRequestQuotesDetails.* FROM dbo.tbInvoiceRequestQuotesDetails " + Utils.ReplaceQuote(Utils.valNull(search)) + " ', " +
                 "@_PrimaryKeyID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
                 "exec " + SysDataSP + " " +
                 "@Str='S', " +
                 "@_SysUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@_SysSessionFK=" + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@_SysSessionFK=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@_SelectSQL='SELECT TOP (100) PERCENT dbo.tbInvoiceRequestQuotesDetails.* FROM dbo.tbInvoiceRequestQuotesDetails " + Utils.ReplaceQuote(Utils.valNull(search)) + " ', " +
                 "@_PrimaryKeyID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
                 "exec " + SysDataSP + " " +
                 "@Str='S', " +
                 "@_SysUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@_SysSessionFK=" + Utils.GetSessionValue(Sessions.SessionID) +
+                "@_SysSessionFK=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 (EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
                 (InvoiceRequestQuotesFK_1 == null ? "" : ", @InvoiceRequestQuotesFK_1=" + Utils.valNull(InvoiceRequestQuotesFK_1.ToString(), true)) +

@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
         {
             return " EXEC   " + SysDataSP + "          "
             + " @UserEntryID  = " + Utils.GetSessionValue(Sessions.UserEntryID)
-            + ",@SessionID    = " + Utils.GetSessionValue(Sessions.SessionID)
+            + ",@SessionID    = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + ",@Search       = " + Utils.valNull(search)
             + ",@PageNumber   = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
             + ",@PageSize     = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
         {
             return " EXEC   " + SysDataSP + "              "
             + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-            + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+            + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + ",@Search = " + Utils.valNull(search)
             + ",@RowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
         {
             return " EXEC   " + SysDataSP + "              "
             + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-            + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+            + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + ",@Search = " + Utils.valNull(search)
             + ",@RowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
         {
             return " EXEC   " + SysDataSP + "              "
             + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-            + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+            + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + ",@Search = " + Utils.valNull(search)
             + ",@RowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
         {
             return " EXEC   " + SysDataSP + "              "
             + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-            + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+            + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + ",@Search = " + Utils.valNull(search)
             + ",@RowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -261,7 +261,7 @@ namespace ErpWeb.Services.Models
         {
             return " EXEC   " + SysDataSP + "        "
             + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-            + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+            + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + ",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(),true)
             + ",@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(),true)
             + ",@InvoiceFK_1 = " + Utils.valNull(InvoiceFK_1.ToString(),true)

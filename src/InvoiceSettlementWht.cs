@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
         {
             return " EXEC   " + SysDataSP + "          "
             + " @UserEntryID  = " + Utils.GetSessionValue(Sessions.UserEntryID)
-            + ",@SessionID    = " + Utils.GetSessionValue(Sessions.SessionID)
+            + ",@SessionID    = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + ",@Search       = " + Utils.valNull(search)
             + ",@PageNumber   = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
             + ",@PageSize     = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
         {
             return " EXEC   " + SysDataSP + "              "
             + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-            + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+            + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + ",@Search = " + Utils.valNull(search)
             + ",@RowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
         {
             return " EXEC   " + SysDataSP + "              "
             + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-            + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+            + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + ",@Search = " + Utils.valNull(search)
             + ",@RowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
         {
             return " EXEC   " + SysDataSP + "              "
             + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-            + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+            + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + ",@Search = " + Utils.valNull(search)
             + ",@RowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
         {
             return " EXEC   " + SysDataSP + "              "
             + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-            + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+            + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + ",@Search = " + Utils.valNull(search)
             + ",@RowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

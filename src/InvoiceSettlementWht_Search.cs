@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP
                 + " @RequestTypeCode=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @BranchCode=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @BranchCode=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 
                 + ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)
                 + ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)

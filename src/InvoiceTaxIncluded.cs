@@ -151,23 +151,23 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + InvoiceTaxIncluded.SysDataSP + " @pRequestTypeFK=257 " + ", @pUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @pSearchPhrase=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @pRowNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pPageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + InvoiceTaxIncluded.SysDataSP + " @pRequestTypeFK=257 " + ", @pUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @pSearchPhrase=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @pRowNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pPageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + InvoiceTaxIncluded.SysDataSP + " @pRequestTypeFK=258 " + ", @pUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @pSearchPhrase=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @pID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + InvoiceTaxIncluded.SysDataSP + " @pRequestTypeFK=258 " + ", @pUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @pSearchPhrase=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @pID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + InvoiceTaxIncluded.SysDataSP + " @pRequestTypeFK=259 " + ", @pUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @pSearchPhrase=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @pID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + InvoiceTaxIncluded.SysDataSP + " @pRequestTypeFK=259 " + ", @pUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @pSearchPhrase=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @pID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + InvoiceTaxIncluded.SysDataSP + " @pRequestTypeFK=260 " + ", @pUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @pSearchPhrase=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @pID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + InvoiceTaxIncluded.SysDataSP + " @pRequestTypeFK=260 " + ", @pUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @pSearchPhrase=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @pID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + InvoiceTaxIncluded.SysDataSP + " @pRequestTypeFK=261 " + ", @pUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @pSearchPhrase=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @pID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + InvoiceTaxIncluded.SysDataSP + " @pRequestTypeFK=261 " + ", @pUserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @pSearchPhrase=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @pID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
 

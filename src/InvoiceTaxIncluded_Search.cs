@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + SysDataSP + " "
 				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+				+ ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
 				+ (EntryID_1 == null ? "" : ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true)) + (EntryID_2 == null ? "" : ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true))
 				+ (InvoiceFK_1 == null ? "" : ", @InvoiceFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(InvoiceFK_1.ToString(),true)) + (InvoiceFK_2 == null ? "" : ", @InvoiceFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(InvoiceFK_2.ToString(),true))
 				+ (Amount_1 == null ? "" : ", @Amount_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)) + (Amount_2 == null ? "" : ", @Amount_2 = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "",true))

@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 
-			return "Exec " + SysDataSP + " @SearchUser="+Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + 
+			return "Exec " + SysDataSP + " @SearchUser="+Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
 				(EntryID_1.HasValue ? ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
 				(EntryID_2.HasValue ? ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
 				(IssueCategoryName_1 == null ? "" : ", @IssueCategoryName_1=" + Utils.valNull(IssueCategoryName_1, false)) +
@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "Exec " + SysDataSP + " @SearchUser = " + Utils.GetSessionValue(Sessions.UserEntryID) + 
-				", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + 
+				", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
 				", @SearchString = " + Utils.valNull(search) + 
 				", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + 
 				", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture) + "";
@@ -233,7 +233,7 @@ namespace ErpWeb.Services.Models
 		public static string RowFirst(int id, string search = "")
 		{
 			return "Exec " + SysDataSP + " @SearchUser = " + Utils.GetSessionValue(Sessions.UserEntryID) + 
-				", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + 
+				", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
 				", @SearchString = " + Utils.valNull(search) + 
 				", @NavigationMode = 'First', @CurrentId = " + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -241,7 +241,7 @@ namespace ErpWeb.Services.Models
 		public static string RowLast(int id, string search = "")
 		{
 			return "Exec " + SysDataSP + " @SearchUser = " + Utils.GetSessionValue(Sessions.UserEntryID) + 
-				", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + 
+				", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
 				", @SearchString = " + Utils.valNull(search) + 
 				", @NavigationMode = 'Last', @CurrentId = " + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -249,7 +249,7 @@ namespace ErpWeb.Services.Models
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "Exec " + SysDataSP + " @SearchUser = " + Utils.GetSessionValue(Sessions.UserEntryID) + 
-				", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + 
+				", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
 				", @SearchString = " + Utils.valNull(search) + 
 				", @NavigationMode = 'Previous', @CurrentId = " + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -257,7 +257,7 @@ namespace ErpWeb.Services.Models
 		public static string RowNext(int id, string search = "")
 		{
 			return "Exec " + SysDataSP + " @SearchUser = " + Utils.GetSessionValue(Sessions.UserEntryID) + 
-				", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + 
+				", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
 				", @SearchString = " + Utils.valNull(search) + 
 				", @NavigationMode = 'Next', @CurrentId = " + id.ToString(CultureInfo.InvariantCulture);
 		}

@@ -244,7 +244,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP 
                 + " @UserId = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionId = " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionId = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @search = " + Utils.valNull(search)
                 + ", @pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ""
                 + ", @pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture) + "";
@@ -253,7 +253,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP 
                 + " @UserId = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionId = " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionId = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @search = " + Utils.valNull(search)
                 + ", @entryIDlast = " + id.ToString(CultureInfo.InvariantCulture) + "";
         }
@@ -261,7 +261,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP 
                 + " @UserId = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionId = " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionId = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @search = " + Utils.valNull(search)
                 + ", @entryIDlast = " + id.ToString(CultureInfo.InvariantCulture) + "";
         }
@@ -269,7 +269,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP 
                 + " @UserId = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionId = " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionId = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @search = " + Utils.valNull(search)
                 + ", @entryIDlast = " + id.ToString(CultureInfo.InvariantCulture) + "";
         }
@@ -277,7 +277,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP 
                 + " @UserId = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionId = " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionId = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @search = " + Utils.valNull(search)
                 + ", @entryIDlast = " + id.ToString(CultureInfo.InvariantCulture) + "";
         }

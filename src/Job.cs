@@ -373,32 +373,32 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Job.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "EXEC " + Job.SysDataSP + " @Act='all'" +
                     ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                    ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                    ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                     ", @Search = " + Utils.valNull(search) +
                     ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) +
                     ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture) +
                     "";
         public static string RowFirst(int id, string search = "") => "EXEC " + Job.SysDataSP + " @Act='first'" +
                     ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                    ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                    ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                     ", @Search = " + Utils.valNull(search) +
                     ", @ID = " + id.ToString(CultureInfo.InvariantCulture) +
                     "";
         public static string RowLast(int id, string search = "") => "EXEC " + Job.SysDataSP + " @Act='last'" +
                     ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                    ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                    ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                     ", @Search = " + Utils.valNull(search) +
                     ", @ID = " + id.ToString(CultureInfo.InvariantCulture) +
                     "";
         public static string RowPrevious(int id, string search = "") => "EXEC " + Job.SysDataSP + " @Act='previous'" +
                     ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                    ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                    ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                     ", @Search = " + Utils.valNull(search) +
                     ", @ID = " + id.ToString(CultureInfo.InvariantCulture) +
                     "";
         public static string RowNext(int id, string search = "") => "EXEC " + Job.SysDataSP + " @Act='next'" +
                     ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                    ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                    ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                     ", @Search = " + Utils.valNull(search) +
                     ", @ID = " + id.ToString(CultureInfo.InvariantCulture) +
                     "";

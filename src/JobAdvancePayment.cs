@@ -149,24 +149,24 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "SELECT * FROM " + JobAdvancePayment.SysDataSP + "(" + "0" + "," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + "" + Utils.valNull(search) + "" + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture) + ")";
+            return "SELECT * FROM " + JobAdvancePayment.SysDataSP + "(" + "0" + "," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + "" + Utils.valNull(search) + "" + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "SELECT * FROM " + JobAdvancePayment.SysDataSP + "(" + "0" + "," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + "" + Utils.valNull(search) + "" + "," + "2," + id.ToString(CultureInfo.InvariantCulture) + ")";
+            return "SELECT * FROM " + JobAdvancePayment.SysDataSP + "(" + "0" + "," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + "" + Utils.valNull(search) + "" + "," + "2," + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
         public static string RowLast(int id, string search = "")
         {
-            return "SELECT * FROM " + JobAdvancePayment.SysDataSP + "(" + "0" + "," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + "" + Utils.valNull(search) + "" + "," + "3," + id.ToString(CultureInfo.InvariantCulture) + ")";
+            return "SELECT * FROM " + JobAdvancePayment.SysDataSP + "(" + "0" + "," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + "" + Utils.valNull(search) + "" + "," + "3," + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "SELECT * FROM " + JobAdvancePayment.SysDataSP + "(" + "0" + "," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + "" + Utils.valNull(search) + "" + "," + "4," + id.ToString(CultureInfo.InvariantCulture) + ")";
+            return "SELECT * FROM " + JobAdvancePayment.SysDataSP + "(" + "0" + "," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + "" + Utils.valNull(search) + "" + "," + "4," + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
         public static string RowNext(int id, string search = "")
         {
-            return "SELECT * FROM " + JobAdvancePayment.SysDataSP + "(" + "0" + "," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + "" + Utils.valNull(search) + "" + "," + "5," + id.ToString(CultureInfo.InvariantCulture) + ")";
+            return "SELECT * FROM " + JobAdvancePayment.SysDataSP + "(" + "0" + "," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + "" + Utils.valNull(search) + "" + "," + "5," + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         #endregion

@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
             return "EXEC [dbo].spSysData" + SysDataSP + @"
             @Realm = 'JobApplicantAttachment_All',
             @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-            @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+            @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",
             @Search = " + Utils.valNull(search) + @",
             @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + @",
             @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture) + @"";
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             return "EXEC [dbo].spSysData" + SysDataSP + @"
             @Realm = 'JobApplicantAttachment_RowFirst',
             @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-            @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+            @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",
             @Search = " + Utils.valNull(search) + @",
             @EntryID = " + id.ToString(CultureInfo.InvariantCulture) + @"";
         }
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
             return "EXEC [dbo].spSysData" + SysDataSP + @"
             @Realm = 'JobApplicantAttachment_RowLast',
             @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-            @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+            @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",
             @Search = " + Utils.valNull(search) + @",
             @EntryID = " + id.ToString(CultureInfo.InvariantCulture) + @"";
         }
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             return "EXEC [dbo].spSysData" + SysDataSP + @"
             @Realm = 'JobApplicantAttachment_RowPrevious',
             @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-            @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+            @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",
             @Search = " + Utils.valNull(search) + @",
             @EntryID = " + id.ToString(CultureInfo.InvariantCulture) + @"";
         }
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             return "EXEC [dbo].spSysData" + SysDataSP + @"
             @Realm = 'JobApplicantAttachment_RowNext',
             @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-            @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+            @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",
             @Search = " + Utils.valNull(search) + @",
             @EntryID = " + id.ToString(CultureInfo.InvariantCulture) + @"";
         }
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             return "EXEC [dbo].spSysData" + SysDataSP + @"
             @Realm = 'JobApplicantAttachment_Search',
             @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-            @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+            @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + (this.EntryID_1.HasValue ? @",
             @EntryID_1 = " + Utils.valNull(this.EntryID_1.ToString(), true) : "")
             + (this.EntryID_2.HasValue ? @",

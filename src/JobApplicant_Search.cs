@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             return "EXEC [dbo].spSysData" + SysDataSP + @"
             @Realm = 'JobApplicant_Search',
             @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-            @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+            @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + (this.EntryID_1.HasValue ? @",
             @EntryID_1 = " + Utils.valNull(this.EntryID_1.ToString(), true) : "")
             + (this.EntryID_2.HasValue ? @",

@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
       SqlClause = 
  "exec " + SysDataSP + 
  "\n" + "  @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)  +
- "\n" + ", @SessionID    = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)  +
+ "\n" + ", @SessionID    = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))  +
   (EntryID_1 == null ? "" : "\n" + ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true))  +
   (EntryID_2 == null ? "" : "\n" + ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true))  +
   (JobFK_1 == null ? "" : "\n" + ", @JobFK_1 = " + MyCode.Utils.valNull(JobFK_1.ToString(), true))  +

@@ -148,23 +148,23 @@ namespace ErpWeb.Services.Models
 		public static string SysDataSP { private get; set; } = "jsp_Data_Manager_Select";
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "EXEC " + SysDataSP + " @UserEntryID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+", @SessionID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+", @Search=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @Page="+(pageNo).ToString(CultureInfo.InvariantCulture)+", @PageSize="+(pageSize).ToString(CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @UserEntryID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+", @SessionID="+ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))+", @Search=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @Page="+(pageNo).ToString(CultureInfo.InvariantCulture)+", @PageSize="+(pageSize).ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowFirst(int id, string search = "")
 		{
-			return "EXEC "+SysDataSP+" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @Row=" + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC "+SysDataSP+" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @Row=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "")
 		{
-			return "EXEC "+SysDataSP+" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @RowLast=" + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC "+SysDataSP+" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @RowLast=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "EXEC "+SysDataSP+" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @RowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC "+SysDataSP+" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @RowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "")
 		{
-			return "EXEC "+SysDataSP+" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @RowNext=" + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC "+SysDataSP+" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @RowNext=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public decimal Amount { get { return _Amount; } set { _Amount = value; } }
 		public int ContractAwardMilestoneFK { get { return _ContractAwardMilestoneFK; } set { _ContractAwardMilestoneFK = value; } }
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			return 
-			"EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+			"EXEC " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
 			 + (EntryID_1.HasValue ?	", @EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
 			 + (EntryID_2.HasValue ?	", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
 			 + (JobFK_1.HasValue ?	", @JobFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(JobFK_1.ToString(), true) : "")

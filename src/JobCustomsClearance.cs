@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + ".All" +
                 " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @SearchText = " + Utils.valNull(search) +
                 ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + ".RowFirst" +
                 " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @SearchText = " + Utils.valNull(search) +
                 ", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + ".RowLast" +
                 " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @SearchText = " + Utils.valNull(search) +
                 ", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + ".RowPrevious" +
                 " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @SearchText = " + Utils.valNull(search) +
                 ", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + ".RowNext" +
                 " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @SearchText = " + Utils.valNull(search) +
                 ", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
             return
                 $@"EXEC {SysDataSP}" +
                 $" @EntryID = { ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) }" +
-                $", @SessionID = { ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) }" +
+                $", @SessionID = { ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) }" +
                 (EntryID_1.HasValue ? ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
                 (EntryID_2.HasValue ? ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +
                 (JobFK_1.HasValue ? ", @JobFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(JobFK_1.ToString(), true) : "") +

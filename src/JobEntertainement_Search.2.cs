@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "" +
-            "exec " + SysDataSP + " @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            "exec " + SysDataSP + " @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             (!EntryID_1.HasValue ? "" : (", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))) +
             (!EntryID_2.HasValue?"":(", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)))+
             (!JobFK_1.HasValue ? "" : (", @JobFK_1=" + Utils.valNull(JobFK_1.ToString(), true))) +

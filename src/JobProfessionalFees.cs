@@ -164,27 +164,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + " 'DataPaging', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + @", '" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"', '" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
+            return "exec " + SysDataSP + " 'DataPaging', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + @", '" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"', '" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 'DataRowFirst', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + @", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " 'DataRowFirst', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + @", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 'DataRowLast', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + @", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " 'DataRowLast', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + @", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 'DataRowPrevious', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + @", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " 'DataRowPrevious', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + @", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 'DataRowNext', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + @", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " 'DataRowNext', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + @", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public decimal Amount { get { return _Amount; } set { _Amount = value; } }
         public int? BillingFrequencyFK { get { return _BillingFrequencyFK; } set { _BillingFrequencyFK = value; } }
@@ -286,7 +286,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in JobProfessionalFees_Search.cs
         public string Search()
         {
-            return "exec " + SysDataSP + " 'DataSearch', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID)
+            return "exec " + SysDataSP + " 'DataSearch', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + (EntryID_1 != null ? ", EntryID >= " + Utils.valNull(EntryID_1.ToString(), true) : "")
                 + (EntryID_2 == null ? "" : ", EntryID <= " + Utils.valNull(EntryID_2.ToString(), true))
                 + (JobFK_1 == null ? "" : ", JobFK >= " + Utils.valNull(JobFK_1.ToString(), true))

@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
         {
             return $"EXEC {SysDataSP} " +
             $"@EntryID_User = {Utils.GetSessionValue(Sessions.UserEntryID)} " +
-            $",@Session_ID = {Utils.GetSessionValue(Sessions.SessionID)} " +
+            $",@Session_ID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))} " +
             $",@Search = {Utils.valNull(search)}" +
             $",@Action = N'BROWSE'" +
             $",@PageNo = {pageNo.ToString(CultureInfo.InvariantCulture)}" +
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         {
             return $"EXEC {SysDataSP} " +
             $"@EntryID_User = {Utils.GetSessionValue(Sessions.UserEntryID)} " +
-            $",@Session_ID = {Utils.GetSessionValue(Sessions.SessionID)} " +
+            $",@Session_ID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))} " +
             $",@Search = {Utils.valNull(search)}" +
             $",@Action = N'FIRST'" +
             $",@Row_ID = {id.ToString(CultureInfo.InvariantCulture)}";
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
         {
             return $"EXEC {SysDataSP} " +
             $"@EntryID_User = {Utils.GetSessionValue(Sessions.UserEntryID)} " +
-            $",@Session_ID = {Utils.GetSessionValue(Sessions.SessionID)} " +
+            $",@Session_ID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))} " +
             $",@Search = {Utils.valNull(search)}" +
             $",@Action = N'LAST'" +
             $",@Row_ID = {id.ToString(CultureInfo.InvariantCulture)}";
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         {
             return $"EXEC {SysDataSP} " +
             $"@EntryID_User = {Utils.GetSessionValue(Sessions.UserEntryID)} " +
-            $",@Session_ID = {Utils.GetSessionValue(Sessions.SessionID)} " +
+            $",@Session_ID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))} " +
             $",@Search = {Utils.valNull(search)}" +
             $",@Action = N'PREVIOUS'" +
             $",@Row_ID = {id.ToString(CultureInfo.InvariantCulture)}";
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         {
             return $"EXEC {SysDataSP} " +
             $"@EntryID_User = {Utils.GetSessionValue(Sessions.UserEntryID)} " +
-            $",@Session_ID = {Utils.GetSessionValue(Sessions.SessionID)} " +
+            $",@Session_ID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))} " +
             $",@Search = {Utils.valNull(search)}" +
             $",@Action = N'NEXT'" +
             $",@Row_ID = {id.ToString(CultureInfo.InvariantCulture)}";
@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
         {
             return $"EXEC {SysDataSP} " +
             $"@EntryID_User = {Utils.GetSessionValue(Sessions.UserEntryID)} " +
-            $",@Session_ID = {Utils.GetSessionValue(Sessions.SessionID)}" +
+            $",@Session_ID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" +
             $"{(!EntryID_1.HasValue? "" : $",@EntryID_1 = {Utils.valNull(EntryID_1.ToString(),true)}" )}" +
             $"{(!EntryID_2.HasValue? "" : $",@EntryID_2 = {Utils.valNull(EntryID_2.ToString(),true)}" )}" +
             $"{(!JobFK_1.HasValue ? "" : $",@JobFK_1 = {Utils.valNull(JobFK_1.ToString(),true)}" )}" +

@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "Exec " + SysDataSP + " 2 "
 				+ ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @Search = " + Utils.valNull(search)
 				+ ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
 				+ ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -233,7 +233,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "Exec " + SysDataSP + " 11 "
 				+ ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @Search = " + Utils.valNull(search)
 				+ ", @EntryID = " + id.ToString(CultureInfo.InvariantCulture) //EntryID
 			;
@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "Exec " + SysDataSP + " 12 "
 				+ ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @Search = " + Utils.valNull(search)
 				+ ", @EntryID = " + id.ToString(CultureInfo.InvariantCulture) //EntryID
 			;
@@ -251,7 +251,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "Exec " + SysDataSP + " 13 "
 				+ ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @Search = " + Utils.valNull(search)
 				+ ", @EntryID = " + id.ToString(CultureInfo.InvariantCulture) //EntryID
 			;
@@ -260,7 +260,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "Exec " + SysDataSP + " 14 "
 				+ ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @Search = " + Utils.valNull(search)
 				+ ", @EntryID = " + id.ToString(CultureInfo.InvariantCulture) //EntryID
 			;
@@ -383,7 +383,7 @@ namespace ErpWeb.Services.Models
 			return
 				"Exec " + SysDataSP + " 3 "
 				+ ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
 
 				+ (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))

@@ -327,7 +327,7 @@ namespace ErpWeb.Services.Models
 		{
 			string _sp = " EXEC " + QuoteProcedureName(this.SysDataSP);
 			_sp = _sp + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID);
-			_sp = _sp + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID);
+			_sp = _sp + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID));
 
 			_sp = _sp + ((this.EntryID_1 == null) ? "" : ", " + MyCode.Utils.valNull(this.EntryID_1.ToString(), true) );
 			_sp = _sp + ((this.EntryID_2 == null) ? "" : ", " + MyCode.Utils.valNull(this.EntryID_2.ToString(), true) );

@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " @pUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@pSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ",@Search=" + MyCode.Utils.valNull(search)
                 + ",@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ",@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " @pUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@pSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ",@Search=" + MyCode.Utils.valNull(search) + ",@FirstRowId="+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         /// <summary>
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " @pUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@pSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ",@Search=" + MyCode.Utils.valNull(search) + ",@LastRowId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " @pUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@pSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ",@Search=" + MyCode.Utils.valNull(search) + ",@PreviousRowId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " @pUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@pSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ",@Search=" + MyCode.Utils.valNull(search) + ",@NextRowId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public decimal Amount { get; set; }
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
         {
             string search = "exec " + SysDataSP
                 + " @pUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@pSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + (this.EntryID_1 == null ? "" : ",@EntryID_1=" + MyCode.Utils.valNull(this.EntryID_1.ToString(), true))
                 + (this.EntryID_2 == null ? "" : ",@EntryID_2=" + MyCode.Utils.valNull(this.EntryID_2.ToString(), true))
                 + (this.JobFK_1 == null ? "" : ",@JobFK_1=" + MyCode.Utils.valNull(this.JobFK_1.ToString(), true))

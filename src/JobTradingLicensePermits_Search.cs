@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in JobTradingLicensePermits_.cs
 		public string Search()
 		{
-            return "Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID)
+            return "Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ (this.EntryID_1!=null ? ", @EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true) : "")
 				+ (this.EntryID_2!=null ? ", @EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true) : "")
 				+ (this.JobFK_1!=null ? ", @JobFK_1=" + Utils.valNull(this.JobFK_1.ToString(), true) : "")

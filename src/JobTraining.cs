@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                  + " @_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                 + ", @_SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                 + ", @_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                  + ", @_Search = " + Utils.valNull(search)
                  + ", @_PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
                  + ", @_PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                  + " @_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                 + ", @_SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                 + ", @_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                  + ", @_Search = " + Utils.valNull(search)
                  + ", @_RowFirst = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                  + " @_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                 + ", @_SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                 + ", @_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                  + ", @_Search = " + Utils.valNull(search)
                  + ", @_RowLast = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                  + " @_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                 + ", @_SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                 + ", @_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                  + ", @_Search = " + Utils.valNull(search)
                  + ", @_RowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                  + " @_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                 + ", @_SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                 + ", @_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                  + ", @_Search = " + Utils.valNull(search)
                  + ", @_RowNext = " + id.ToString(CultureInfo.InvariantCulture);
         }

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                  + " @_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                 + ", @_SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                 + ", @_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                  + (!(EntryID_1 != null) ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
                  + (!(EntryID_2 != null) ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
                  + (!(JobFK_1 != null) ? "" : ", @JobFK_1 = " + Utils.valNull(JobFK_1.ToString(), true))

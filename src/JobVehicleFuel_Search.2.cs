@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             string _Returns = "";
             _Returns += "EXEC " + SysDataSP + ".dbo.JobVehicleFuel_List";
             _Returns += " @UserEntryFK = " + Utils.GetSessionValue(Sessions.UserEntryID);
-            _Returns += " ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID);
+            _Returns += " ,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID));
 
             _Returns += EntryID_1 != null ? " ,@EntryID1 = " + Utils.valNull(EntryID_1.ToString(), true) : "";
             _Returns += EntryID_2 != null ? " ,@EntryID2 = " + Utils.valNull(EntryID_2.ToString(), true) : "";

@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
 @Action = 'Tbl',
 @Entity = 'JobVehicleInsurance',
 @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)},
-@SessionID = {Utils.GetSessionValue(Sessions.SessionID)}"
+@SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}"
 + (EntryID_1.HasValue ? "\n , @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "")
 + (EntryID_2.HasValue ? "\n , @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "")
 + (JobFK_1.HasValue ? "\n , @JobFK_1 = " + Utils.valNull(JobFK_1.ToString(), true) : "")

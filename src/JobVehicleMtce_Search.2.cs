@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return this.SysDataSP +
-            " @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+            " @pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             ", @pUserentryid = " + Utils.GetSessionValue(Sessions.UserEntryID) +
             (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
             (!EntryID_2.HasValue ? "" : ",@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +

@@ -181,23 +181,23 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { set { _SysDataSP = value; } private get { return _SysDataSP; } }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return SysDataSP + @" 2, "+ Utils.GetSessionValue(Sessions.UserEntryID)+ @", "+ Utils.GetSessionValue(Sessions.SessionID)+ @", " + Utils.valNull(search) + @", " + pageNo.ToString(CultureInfo.InvariantCulture) + @", " + pageSize.ToString(CultureInfo.InvariantCulture);
+            return SysDataSP + @" 2, "+ Utils.GetSessionValue(Sessions.UserEntryID)+ @", "+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+ @", " + Utils.valNull(search) + @", " + pageNo.ToString(CultureInfo.InvariantCulture) + @", " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return SysDataSP + @" 2, "+ Utils.GetSessionValue(Sessions.UserEntryID)+ @", "+ Utils.GetSessionValue(Sessions.SessionID)+ @", " + Utils.valNull(search) + @", 6, " + id.ToString(CultureInfo.InvariantCulture);
+            return SysDataSP + @" 2, "+ Utils.GetSessionValue(Sessions.UserEntryID)+ @", "+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+ @", " + Utils.valNull(search) + @", 6, " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return SysDataSP + @" 2, "+ Utils.GetSessionValue(Sessions.UserEntryID)+ @", "+ Utils.GetSessionValue(Sessions.SessionID)+ @", " + Utils.valNull(search) + @", 7, " + id.ToString(CultureInfo.InvariantCulture);
+            return SysDataSP + @" 2, "+ Utils.GetSessionValue(Sessions.UserEntryID)+ @", "+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+ @", " + Utils.valNull(search) + @", 7, " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return SysDataSP + @" 2, "+ Utils.GetSessionValue(Sessions.UserEntryID)+ @", "+ Utils.GetSessionValue(Sessions.SessionID)+ @", " + Utils.valNull(search) + @", 8, " + id.ToString(CultureInfo.InvariantCulture);
+            return SysDataSP + @" 2, "+ Utils.GetSessionValue(Sessions.UserEntryID)+ @", "+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+ @", " + Utils.valNull(search) + @", 8, " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return SysDataSP + @" 2, "+ Utils.GetSessionValue(Sessions.UserEntryID)+ @", "+ Utils.GetSessionValue(Sessions.SessionID)+ @", " + Utils.valNull(search) + @", 9, " + id.ToString(CultureInfo.InvariantCulture);
+            return SysDataSP + @" 2, "+ Utils.GetSessionValue(Sessions.UserEntryID)+ @", "+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+ @", " + Utils.valNull(search) + @", 9, " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endregion
         public DateTime? BookKeepingFeePayableDate { get; set; }
@@ -317,7 +317,7 @@ namespace ErpWeb.Services.Models
         #region Methods
         public string Search()
         {
-            return SysDataSP + @" 2, "+ Utils.GetSessionValue(Sessions.UserEntryID)+ @", "+ Utils.GetSessionValue(Sessions.SessionID) +
+            return SysDataSP + @" 2, "+ Utils.GetSessionValue(Sessions.UserEntryID)+ @", "+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                                 (this.EntryID_1 == null ? "" : (@", @EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(),true)))
                                  +
                                 (this.EntryID_2 == null ? "" : (@", @EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(),true)))

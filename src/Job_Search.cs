@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             string query = "execute " + SysDataSP
             + " "
             + Utils.GetSessionValue(Sessions.UserEntryID)
-            + "," + Utils.GetSessionValue(Sessions.SessionID)
+            + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + (EntryID_1 == null ? "" : (" , @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)))
             + (EntryID_2 == null ? "" : (" , @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)))
             + (ParentFK_1 == null ? "" : (" , @ParentFK_1=" + Utils.valNull(ParentFK_1.ToString(), true)))

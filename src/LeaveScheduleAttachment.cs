@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 		/*== DATASET METHOD ================================================================================================*/
 		public static string ALL(string search="", int pageNo=1, int pageSize=25)
 		{
-			return "EXEC "+ SysDataSP+" " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," + ErpWeb.Services.MyCode.Utils.valNull(search) + 
+			return "EXEC "+ SysDataSP+" " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "," + ErpWeb.Services.MyCode.Utils.valNull(search) + 
 						",'" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
 						"','" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
 		}
@@ -111,28 +111,28 @@ namespace ErpWeb.Services.Models
 
 		public static string RowFirst(int id, string search="")
 		{
-			return "EXEC "+ SysDataSP+" " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," + ErpWeb.Services.MyCode.Utils.valNull(search) + 
+			return "EXEC "+ SysDataSP+" " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "," + ErpWeb.Services.MyCode.Utils.valNull(search) + 
 						",'" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
 		}
 
 
 		public static string RowLast(int id, string search="")
 		{
-			return "EXEC "+ SysDataSP+" " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," + ErpWeb.Services.MyCode.Utils.valNull(search) + 
+			return "EXEC "+ SysDataSP+" " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "," + ErpWeb.Services.MyCode.Utils.valNull(search) + 
 						",'" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
 		}
 
 
 		public static string RowPrevious(int id, string search="")
 		{
-			return "EXEC "+ SysDataSP+" " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," + ErpWeb.Services.MyCode.Utils.valNull(search) + 
+			return "EXEC "+ SysDataSP+" " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "," + ErpWeb.Services.MyCode.Utils.valNull(search) + 
 						",'" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
 		}
 
 
 		public static string RowNext(int id, string search="")
 		{
-			return "EXEC "+ SysDataSP+" " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," + ErpWeb.Services.MyCode.Utils.valNull(search) + 
+			return "EXEC "+ SysDataSP+" " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "," + ErpWeb.Services.MyCode.Utils.valNull(search) + 
 						",'" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
 		}
 	}

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 		/*=== METHOD: Search ========================================================================*/
 		#if REPEAT // built in LeaveScheduleAttachment.2.cs
 		public string Search() {
-			return "EXEC " + SysDataSP + " "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+","+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+			return "EXEC " + SysDataSP + " "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+","+ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 						
 						(EntryID_1==null				?"" : ",' AND a.EntryID >= "					+ ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), noQuote:true)) +
 						(EntryID_2==null				?"" : ",' AND a.EntryID <= "					+ ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), noQuote:true)) +

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
 
 		/*=== METHOD: Search ========================================================================*/
 		public string Search() {
-			return "EXEC " + SysDataSP + " "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+","+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+			return "EXEC " + SysDataSP + " "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+","+ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 						
 						(EntryID_1==null				?"" : ",' AND a.EntryID >= "					+ ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
 						(EntryID_2==null				?"" : ",' AND a.EntryID <= "					+ ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +

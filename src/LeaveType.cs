@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models {
             + "EXEC " + SysDataSP
             + ".LeaveType_ALL "
             + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-            + Utils.GetSessionValue(Sessions.SessionID) + ", "
+            + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", "
             + "N'" + (search ?? "").Replace("'", "''") + "', "
             + pageNo.ToString(CultureInfo.InvariantCulture) + ", "
             + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models {
             + "EXEC " + SysDataSP
             + ".LeaveType_First "
             + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-            + Utils.GetSessionValue(Sessions.SessionID) + ", "
+            + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", "
             + "N'" + (search ?? "").Replace("'", "''") + "', "
             + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models {
             + "EXEC " + SysDataSP
             + ".LeaveType_Last "
             + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-            + Utils.GetSessionValue(Sessions.SessionID) + ", "
+            + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", "
             + "N'" + (search ?? "").Replace("'", "''") + "', "
             + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models {
             + "EXEC " + SysDataSP
             + ".LeaveType_Previous "
             + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-            + Utils.GetSessionValue(Sessions.SessionID) + ", "
+            + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", "
             + "N'" + (search ?? "").Replace("'", "''") + "', "
             + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models {
             + "EXEC " + SysDataSP
             + ".LeaveType_Next "
             + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-            + Utils.GetSessionValue(Sessions.SessionID) + ", "
+            + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", "
             + "N'" + (search ?? "").Replace("'", "''") + "', "
             + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models {
             + "EXEC " + SysDataSP
             + ".LeaveType_Search "
             + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-            + Utils.GetSessionValue(Sessions.SessionID)
+            + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + ", " + Utils.valNull(EntryID_1?.ToString(), isNumeric: true) + ""
             + ", " + Utils.valNull(EntryID_2?.ToString(), isNumeric: true) + ""
             + (LeaveTypeName_1 == null ? "" : ", N'" + (LeaveTypeName_1 ?? "").Replace("'", "''") + "'");

@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models {
             + "EXEC " + SysDataSP
             + ".LeaveUtilization_ALL "
             + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-            + Utils.GetSessionValue(Sessions.SessionID) + ", "
+            + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", "
             + "N'" + (search ?? "").Replace("'", "''") + "', "
             + pageNo.ToString(CultureInfo.InvariantCulture) + ", "
             + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models {
             + "EXEC " + SysDataSP
             + ".LeaveUtilization_First "
             + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-            + Utils.GetSessionValue(Sessions.SessionID) + ", "
+            + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", "
             + "N'" + (search ?? "").Replace("'", "''") + "', "
             + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models {
             + "EXEC " + SysDataSP
             + ".LeaveUtilization_Last "
             + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-            + Utils.GetSessionValue(Sessions.SessionID) + ", "
+            + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", "
             + "N'" + (search ?? "").Replace("'", "''") + "', "
             + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models {
             + "EXEC " + SysDataSP
             + ".LeaveUtilization_Previous "
             + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-            + Utils.GetSessionValue(Sessions.SessionID) + ", "
+            + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", "
             + "N'" + (search ?? "").Replace("'", "''") + "', "
             + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models {
             + "EXEC " + SysDataSP
             + ".LeaveUtilization_Next "
             + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-            + Utils.GetSessionValue(Sessions.SessionID) + ", "
+            + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", "
             + "N'" + (search ?? "").Replace("'", "''") + "', "
             + id.ToString(CultureInfo.InvariantCulture);
         }

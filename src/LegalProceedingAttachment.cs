@@ -74,35 +74,35 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in LegalProceedingAttachment.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " @db = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionid = " + Utils.GetSessionValue(Sessions.SessionID) + ", @search = " + Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @db = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionid = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search = " + Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         #endif
         
         #if REPEAT // built in LegalProceedingAttachment.2.cs
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @db = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionid = " + Utils.GetSessionValue(Sessions.SessionID) + ", @search = " + Utils.valNull(search) + ", @first = " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @db = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionid = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search = " + Utils.valNull(search) + ", @first = " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in LegalProceedingAttachment.2.cs
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @db = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionid = " + Utils.GetSessionValue(Sessions.SessionID) + ", @search = " + Utils.valNull(search) + ", @last = " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @db = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionid = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search = " + Utils.valNull(search) + ", @last = " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in LegalProceedingAttachment.2.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @db = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionid = " + Utils.GetSessionValue(Sessions.SessionID) + ", @search = " + Utils.valNull(search) + ", @previous = " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @db = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionid = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search = " + Utils.valNull(search) + ", @previous = " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
         
         #if REPEAT // built in LegalProceedingAttachment.2.cs
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @db = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionid = " + Utils.GetSessionValue(Sessions.SessionID) + ", @search = " + Utils.valNull(search) + ", @next = " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @db = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionid = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search = " + Utils.valNull(search) + ", @next = " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
     }

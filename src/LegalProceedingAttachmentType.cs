@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC "
             + SysDataSP
 			+ " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-			+ ", @EntitySessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+			+ ", @EntitySessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 			+ ", @Logic=" + Utils.valNull(search)
 			+ ", @SubLogic='', @DataSource='LegalProceedingAttachmentType_ALL', @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
 			+ ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -233,7 +233,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC "
             + SysDataSP
 			+ " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-			+ ", @EntitySessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+			+ ", @EntitySessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 			+ ", @Logic=" + Utils.valNull(search)
 			+ ", @SubLogic='', @DataSource='LegalProceedingAttachmentType_ONE', @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -243,7 +243,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC "
             + SysDataSP
 			+ " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-			+ ", @EntitySessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+			+ ", @EntitySessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 			+ ", @Logic=" + Utils.valNull(search)
 			+ ", @SubLogic='TOP 1', @DataSource='LegalProceedingAttachmentType_LAST', @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -253,7 +253,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC "
             + SysDataSP
 			+ " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-			+ ", @EntitySessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+			+ ", @EntitySessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 			+ ", @Logic=" + Utils.valNull(search)
 			+ ", @SubLogic='', @DataSource='LegalProceedingAttachmentType_PREV', @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -263,7 +263,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC "
             + SysDataSP
 			+ " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-			+ ", @EntitySessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+			+ ", @EntitySessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 			+ ", @Logic=" + Utils.valNull(search)
 			+ ", @SubLogic='', @DataSource='LegalProceedingAttachmentType_NEXT', @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}

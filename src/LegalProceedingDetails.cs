@@ -301,7 +301,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC "
             + SysDataSP
 			+ " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-			+ ", @EntitySessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+			+ ", @EntitySessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 			+ ", @Logic=" + Utils.valNull(search)
 			+ ", @SubLogic='', @DataSource='LegalProceedingDetails_ALL', @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
 			+ ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -312,7 +312,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC "
             + SysDataSP
 			+ " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-			+ ", @EntitySessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+			+ ", @EntitySessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 			+ ", @Logic=" + Utils.valNull(search)
 			+ ", @SubLogic='', @DataSource='LegalProceedingDetails_ONE', @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -322,7 +322,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC "
             + SysDataSP
 			+ " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-			+ ", @EntitySessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+			+ ", @EntitySessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 			+ ", @Logic=" + Utils.valNull(search)
 			+ ", @SubLogic='TOP 1', @DataSource='LegalProceedingDetails_LAST', @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -332,7 +332,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC "
             + SysDataSP
 			+ " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-			+ ", @EntitySessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+			+ ", @EntitySessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 			+ ", @Logic=" + Utils.valNull(search)
 			+ ", @SubLogic='', @DataSource='LegalProceedingDetails_PREV', @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -342,7 +342,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC "
             + SysDataSP
 			+ " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-			+ ", @EntitySessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+			+ ", @EntitySessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 			+ ", @Logic=" + Utils.valNull(search)
 			+ ", @SubLogic='', @DataSource='LegalProceedingDetails_NEXT', @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}

@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
 			return
 			 "EXEC " + SysDataSP +" "
 			 + "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-			 + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+			 + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 			 + ", @Search = " + Utils.valNull(search)
 			 + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
 			 + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
 			return
 			 "EXEC " + SysDataSP +" "
 			 + "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-			 + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+			 + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 			 + ", @Search = " + Utils.valNull(search)
 			 + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
 			return
 			 "EXEC " + SysDataSP +" "
 			 + "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-			 + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+			 + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 			 + ", @Search = " + Utils.valNull(search)
 			 + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
 			return
 			 "EXEC " + SysDataSP +" "
 			 + "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-			 + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+			 + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 			 + ", @Search = " + Utils.valNull(search) 
 			 + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
 			return
 			 "EXEC " + SysDataSP +" "
 			 + "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-			 + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+			 + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 			 + ", @Search = " + Utils.valNull(search)
 			 + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -311,7 +311,7 @@ namespace ErpWeb.Services.Models
 			return
 			 "EXEC " + SysDataSP +" "
 			 + "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-			 + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+			 + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 			 + (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
 			 + (!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
 			 + (!LicenseApplicationFK_1.HasValue ? "" : ", @LicenseApplicationFK_1 = " + Utils.valNull(LicenseApplicationFK_1.ToString(), true))

@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " " +     //uses security queries
                 Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                Utils.GetSessionValue(Sessions.SessionID) + "," +
+                Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," +
                 "'" + SqlLiteralText(search) + "'," +
                 pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," +
                 pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " " +     //uses security queries
                 Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                Utils.GetSessionValue(Sessions.SessionID) + "," +
+                Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," +
                 "'" + SqlLiteralText(search) + "'," +
                 "'ThisRow'," +
                 id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " " +     //uses security queries
                 Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                Utils.GetSessionValue(Sessions.SessionID) + "," +
+                Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," +
                 "'" + SqlLiteralText(search) + "'," +
                 "'LastRow'," +
                 id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " " +     //uses security queries
                 Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                Utils.GetSessionValue(Sessions.SessionID) + "," +
+                Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," +
                 "'" + SqlLiteralText(search) + "'," +
                 "'PreviousRow'," +
                 id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " " +     //uses security queries
                 Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                Utils.GetSessionValue(Sessions.SessionID) + "," +
+                Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," +
                 "'" + SqlLiteralText(search) + "'," +
                 "'NextRow'," +
                 id.ToString(System.Globalization.CultureInfo.InvariantCulture);

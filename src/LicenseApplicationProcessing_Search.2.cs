@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             res += " @" + SysData.LicenseApplicationProcessingCols.UserEntryID +
                "=" + Utils.GetSessionValue(Sessions.UserEntryID)
             + ",@" + SysData.LicenseApplicationProcessingCols.SessionID +
-            "=" + Utils.GetSessionValue(Sessions.SessionID)
+            "=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + (EntryID_1 != null ? ", @" + SysData.LicenseApplicationProcessingCols.EntryID + "=" +
                 Utils.valNull(EntryID_1.ToString(), true) : "")
             + (EntryID_2 != null ? ", @" + SysData.LicenseApplicationProcessingCols.EntryID + "_O" + "=" +

@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + SysDataSP + @" @Fld='ALL_LicenseFee'" +
                                             @" , @CompanyFK=" + GetSessionValue(Sessions.UserEntryID) +
-                                            @" , @UserLogID=" + GetSessionValue(Sessions.SessionID) +
+                                            @" , @UserLogID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) +
                                             @" , @Search=" + valNull(search) +
                                             @" , @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
                                             @" , @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + SysDataSP + @" @Fld='ROW_FIRST_LicenseFee'" +
                                             @" , @CompanyFK=" + GetSessionValue(Sessions.UserEntryID) +
-                                            @" , @UserLogID=" + GetSessionValue(Sessions.SessionID) +
+                                            @" , @UserLogID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) +
                                             @" , @Search=" + valNull(search) +
                                             @" , @PageNo=" + id.ToString(CultureInfo.InvariantCulture)
                                             ;
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + SysDataSP + @" @Fld='ROW_LAST_LicenseFee'" +
                                             @" , @CompanyFK=" + GetSessionValue(Sessions.UserEntryID) +
-                                            @" , @UserLogID=" + GetSessionValue(Sessions.SessionID) +
+                                            @" , @UserLogID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) +
                                             @" , @Search=" + valNull(search) +
                                             @" , @PageNo=" + id.ToString(CultureInfo.InvariantCulture)
                                             ;
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + SysDataSP + @" @Fld='ROW_PREVIOUS_LicenseFee'" +
                                             @" , @CompanyFK=" + GetSessionValue(Sessions.UserEntryID) +
-                                            @" , @UserLogID=" + GetSessionValue(Sessions.SessionID) +
+                                            @" , @UserLogID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) +
                                             @" , @Search=" + valNull(search) +
                                             @" , @PageNo=" + id.ToString(CultureInfo.InvariantCulture)
                                             ;
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + SysDataSP + @" @Fld='ROW_NEXT_LicenseFee'" +
                                             @" , @CompanyFK=" + GetSessionValue(Sessions.UserEntryID) +
-                                            @" , @UserLogID=" + GetSessionValue(Sessions.SessionID) +
+                                            @" , @UserLogID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) +
                                             @" , @Search=" + valNull(search) +
                                             @" , @PageNo=" + id.ToString(CultureInfo.InvariantCulture)
                                             ;
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + SysDataSP + @" @Fld='Search_LicenseFee'" +
                                             @" , @CompanyFK=" + GetSessionValue(Sessions.UserEntryID) +
-                                            @" , @UserLogID=" + GetSessionValue(Sessions.SessionID) +
+                                            @" , @UserLogID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) +
                                             @" , @EntryID_1=" + valNull(EntryID_1.ToString(), true) +
                                             @" , @EntryID_2=" + valNull(EntryID_2.ToString(), true) +
                                             @" , @LicensedCustomerFK_1=" + valNull(LicensedCustomerFK_1.ToString(), true) +

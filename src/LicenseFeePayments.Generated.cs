@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + SysDataSP + @" @Fld='ALL_LicenseFeePayments'" +
                                             @" , @CompanyFK=" + GetSessionValue(Sessions.UserEntryID) +
-                                            @" , @UserLogID=" + GetSessionValue(Sessions.SessionID) +
+                                            @" , @UserLogID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) +
                                             @" , @Search=" + valNull(search) +
                                             @" , @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
                                             @" , @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + SysDataSP + @" @Fld='ROW_FIRST_LicenseFeePayments'" +
                                             @" , @CompanyFK=" + GetSessionValue(Sessions.UserEntryID) +
-                                            @" , @UserLogID=" + GetSessionValue(Sessions.SessionID) +
+                                            @" , @UserLogID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) +
                                             @" , @Search=" + valNull(search) +
                                             @" , @PageNo=" + id.ToString(CultureInfo.InvariantCulture)
                                             ;
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + SysDataSP + @" @Fld='ROW_LAST_LicenseFeePayments'" +
                                             @" , @CompanyFK=" + GetSessionValue(Sessions.UserEntryID) +
-                                            @" , @UserLogID=" + GetSessionValue(Sessions.SessionID) +
+                                            @" , @UserLogID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) +
                                             @" , @Search=" + valNull(search) +
                                             @" , @PageNo=" + id.ToString(CultureInfo.InvariantCulture)
                                             ;
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + SysDataSP + @" @Fld='ROW_PREVIOUS_LicenseFeePayments'" +
                                             @" , @CompanyFK=" + GetSessionValue(Sessions.UserEntryID) +
-                                            @" , @UserLogID=" + GetSessionValue(Sessions.SessionID) +
+                                            @" , @UserLogID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) +
                                             @" , @Search=" + valNull(search) +
                                             @" , @PageNo=" + id.ToString(CultureInfo.InvariantCulture)
                                             ;
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + SysDataSP + @" @Fld='ROW_NEXT_LicenseFeePayments'" +
                                             @" , @CompanyFK=" + GetSessionValue(Sessions.UserEntryID) +
-                                            @" , @UserLogID=" + GetSessionValue(Sessions.SessionID) +
+                                            @" , @UserLogID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) +
                                             @" , @Search=" + valNull(search) +
                                             @" , @PageNo=" + id.ToString(CultureInfo.InvariantCulture)
                                             ;
@@ -266,7 +266,7 @@ namespace ErpWeb.Services.Models
     {
         return @"exec " + SysDataSP + @" @Fld='Search_LicenseFeePayments'" +
                                         @" , @CompanyFK=" + GetSessionValue(Sessions.UserEntryID) +
-                                        @" , @UserLogID=" + GetSessionValue(Sessions.SessionID) +
+                                        @" , @UserLogID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) +
                                         @" , @EntryID_1=" + valNull(EntryID_1.ToString(), true) +
                                         @" , @EntryID_2=" + valNull(EntryID_2.ToString(), true) +
                                         @" , @LicenseFeeFK_1=" + valNull(LicenseFeeFK_1.ToString(), true) +

@@ -134,31 +134,31 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
 			// Note that sessionID and UserEntryID are dynamically passed into the procedure call for each user
-            return " EXEC " + SysDataSP + " @Command = 'ALL', @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = "
+            return " EXEC " + SysDataSP + " @Command = 'ALL', @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = "
                 + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return " EXEC " + SysDataSP + " @Command = 'RowFirst', @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +", @Search = "
+            return " EXEC " + SysDataSP + " @Command = 'RowFirst', @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +", @Search = "
                 + Utils.valNull(search) + ", @OldKeyValue = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return " EXEC " + SysDataSP + " @Command = 'RowLast', @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +", @Search = "
+            return " EXEC " + SysDataSP + " @Command = 'RowLast', @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +", @Search = "
                 + Utils.valNull(search) + ", @OldKeyValue = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return " EXEC " + SysDataSP + " @Command = 'RowPrevious', @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +", @Search = "
+            return " EXEC " + SysDataSP + " @Command = 'RowPrevious', @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +", @Search = "
                 + Utils.valNull(search) + ", @OldKeyValue = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return " EXEC " + SysDataSP + " @Command = 'RowNext', @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +", @Search = "
+            return " EXEC " + SysDataSP + " @Command = 'RowNext', @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +", @Search = "
                 + Utils.valNull(search) + ", @OldKeyValue = " + id.ToString(CultureInfo.InvariantCulture);
         }
 		

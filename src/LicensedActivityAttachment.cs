@@ -170,35 +170,35 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + "ALL @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @UserSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            return "EXEC " + SysDataSP + "ALL @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @UserSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @Search=" + MyCode.Utils.valNull(search) +
                 ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSizePerPage=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + "ALL @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @UserSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
+            return "EXEC " + SysDataSP + "ALL @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @UserSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + 
                 ", @Search=" + MyCode.Utils.valNull(search) +
                 ", @FirstRow=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + "ALL @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @UserSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            return "EXEC " + SysDataSP + "ALL @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @UserSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @Search=" + MyCode.Utils.valNull(search) +
                 ", @LastRow=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + "ALL @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @UserSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            return "EXEC " + SysDataSP + "ALL @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @UserSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @Search=" + MyCode.Utils.valNull(search) +
                 ", @PreviousRow=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + "ALL @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @UserSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            return "EXEC " + SysDataSP + "ALL @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @UserSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @Search=" + MyCode.Utils.valNull(search) +
                 ", @NextRow=" + id.ToString(CultureInfo.InvariantCulture);
         }

@@ -26,7 +26,7 @@ public class LicensedActivityAttachmentType
         var userEntryID = ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID);
         var sessionID = ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID);
 
-        var qry = $"exec " + SysDataSP + $" 'LicensedActivityAttachmentType', 'All', {userEntryID}, {sessionID}, {ErpWeb.Services.MyCode.Utils.valNull(search)}, {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        var qry = $"exec " + SysDataSP + $" 'LicensedActivityAttachmentType', 'All', {userEntryID}, {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(sessionID)}, {ErpWeb.Services.MyCode.Utils.valNull(search)}, {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         return qry;
     }
 
@@ -35,7 +35,7 @@ public class LicensedActivityAttachmentType
         var userEntryID = ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID);
         var sessionID = ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID);
 
-        var qry = $"exec " + SysDataSP + $" 'LicensedActivityAttachmentType', 'Row_First', {userEntryID}, {sessionID}, {ErpWeb.Services.MyCode.Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        var qry = $"exec " + SysDataSP + $" 'LicensedActivityAttachmentType', 'Row_First', {userEntryID}, {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(sessionID)}, {ErpWeb.Services.MyCode.Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         return qry;
     }
     
@@ -44,7 +44,7 @@ public class LicensedActivityAttachmentType
         var userEntryID = ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID);
         var sessionID = ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID);
 
-        var qry = $"exec " + SysDataSP + $" 'LicensedActivityAttachmentType', 'Row_Last', {userEntryID}, {sessionID}, {ErpWeb.Services.MyCode.Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        var qry = $"exec " + SysDataSP + $" 'LicensedActivityAttachmentType', 'Row_Last', {userEntryID}, {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(sessionID)}, {ErpWeb.Services.MyCode.Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         return qry;
     }
 
@@ -53,7 +53,7 @@ public class LicensedActivityAttachmentType
         var userEntryID = ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID);
         var sessionID = ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID);
 
-        var qry = $"exec " + SysDataSP + $" 'LicensedActivityAttachmentType', 'Row_Previous', {userEntryID}, {sessionID}, {ErpWeb.Services.MyCode.Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        var qry = $"exec " + SysDataSP + $" 'LicensedActivityAttachmentType', 'Row_Previous', {userEntryID}, {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(sessionID)}, {ErpWeb.Services.MyCode.Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         return qry;
     }
 
@@ -62,7 +62,7 @@ public class LicensedActivityAttachmentType
         var userEntryID = ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID);
         var sessionID = ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID);
 
-        var qry = $"exec " + SysDataSP + $" 'LicensedActivityAttachmentType', 'Row_Next', {userEntryID}, {sessionID}, {ErpWeb.Services.MyCode.Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        var qry = $"exec " + SysDataSP + $" 'LicensedActivityAttachmentType', 'Row_Next', {userEntryID}, {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(sessionID)}, {ErpWeb.Services.MyCode.Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         return qry;
     }
 

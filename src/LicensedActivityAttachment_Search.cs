@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "EXEC " + SysDataSP + "Search @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @UserSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            return "EXEC " + SysDataSP + "Search @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @UserSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                 ((EntryID_1.HasValue) ? ", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
                 ((EntryID_2.HasValue) ? ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +
                 ((LicensedActivityFK_1.HasValue) ? ", @LicensedActivityFK_1=" + MyCode.Utils.valNull(LicensedActivityFK_1.ToString(), true) : "") +

@@ -93,23 +93,23 @@ namespace ErpWeb.Services.Models
         public string _SelectSQL { get { return "SELECT * FROM erp.tbLicensedActivityRate /**join**/ /**where**/ /**orderby**/ /**pagination**/"; } }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + @" @osm='row', @lo='erp.tbLicensedActivityRate', @ouid=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @session_id=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + ", @page_no=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @page_size=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + @" @osm='row', @lo='erp.tbLicensedActivityRate', @ouid=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @session_id=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search) + ", @page_no=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @page_size=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {            
-            return "exec " + SysDataSP + @" @osm='row', @lo='erp.tbLicensedActivityRate', @ouid=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @session_id=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + ", @page_no=" + 1.ToString(CultureInfo.InvariantCulture) + ", @entry_id=" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + @" @osm='row', @lo='erp.tbLicensedActivityRate', @ouid=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @session_id=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search) + ", @page_no=" + 1.ToString(CultureInfo.InvariantCulture) + ", @entry_id=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + @" @osm='row', @lo='erp.tbLicensedActivityRate', @ouid=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @session_id=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + ", @page_no=" + 999999999.ToString(CultureInfo.InvariantCulture) + ", @entry_id=" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + @" @osm='row', @lo='erp.tbLicensedActivityRate', @ouid=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @session_id=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search) + ", @page_no=" + 999999999.ToString(CultureInfo.InvariantCulture) + ", @entry_id=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + @" @osm='row', @lo='erp.tbLicensedActivityRate', @ouid=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @session_id=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + ", @pn_offset=-1, @entry_id=" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + @" @osm='row', @lo='erp.tbLicensedActivityRate', @ouid=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @session_id=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search) + ", @pn_offset=-1, @entry_id=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + @" @osm='row', @lo='erp.tbLicensedActivityRate', @ouid=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @session_id=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + ", @pn_offset=1, @entry_id=" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + @" @osm='row', @lo='erp.tbLicensedActivityRate', @ouid=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @session_id=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search) + ", @pn_offset=1, @entry_id=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public override string ToString()

@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "EXEC " + SysDataSP + "spLinkBook_SELECT @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + 
-					", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + 
+					", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
 					", @Search = " + Utils.valNull(search) + 
 					", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + 
 					", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
 		public static string RowFirst(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + "spLinkBook_SELECT @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + 
-					", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + 
+					", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
 					", @Search = " + Utils.valNull(search) + 
 					", @PageNo = 1, @PageSize = 1, @OrderByCol = EntryID, @OrderByDesc = 0, @IsDeleted = 0" +
 					", @FilterCol1 = EntryID, @FilterVal1 = " + id.ToString(CultureInfo.InvariantCulture);
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
 		public static string RowLast(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + "spLinkBook_SELECT @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + 
-					", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + 
+					", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
 					", @Search = " + Utils.valNull(search) + 
 					", @PageNo = 1, @PageSize = 1, @OrderByCol = EntryID, @OrderByDesc = 1, @IsDeleted = 0" +
 					", @FilterCol1 = EntryID, @FilterVal1 = " + id.ToString(CultureInfo.InvariantCulture);
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + "spLinkBook_SELECT @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + 
-					", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + 
+					", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
 					", @Search = " + Utils.valNull(search) + 
 					", @PageNo = 1, @PageSize = 1, @OrderByCol = EntryID, @OrderByDesc = 1, @IsDeleted = 0" +
 					", @FilterCol1 = EntryID, @FilterOp1 = ComparisonLESSTHAN, @FilterVal1 = " + id.ToString(CultureInfo.InvariantCulture);
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
 		public static string RowNext(int id, string search = "")
 		{
 			return "EXEC " + SysDataSP + "spLinkBook_SELECT @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + 
-					", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + 
+					", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
 					", @Search = " + Utils.valNull(search) + 
 					", @PageNo = 1, @PageSize = 1, @OrderByCol = EntryID, @OrderByDesc = 0, @IsDeleted = 0" +
 					", @FilterCol1 = EntryID, @FilterOp1 = ComparisonGREATERTHAN, @FilterVal1 = " + id.ToString(CultureInfo.InvariantCulture);

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 		    return "EXEC " + SysDataSP + "spLinkBook_SELECT @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + 
-					", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + 
+					", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
 					(EntryID_1 == null ? "" : ", @FilterCol1 = EntryID, @FilterOp1 = ComparisonGREATEROREQUALTHAN, @FilterVal1 = " + Utils.valNull((EntryID_1).ToString(),true)) + 
 					(EntryID_2 == null ? "" : ", @FilterCol2 = EntryID, @FilterOp2 = ComparisonLESSOREQUALTHAN, @FilterVal2 = " + Utils.valNull((EntryID_2).ToString(),true)) + 
 					(UserDataFK_1 == null ? "" : ", @FilterCol3 = UserDataFK, @FilterOp3 = ComparisonGREATEROREQUALTHAN, @FilterVal3 = " + Utils.valNull((UserDataFK_1).ToString(),true)) + 

@@ -153,35 +153,35 @@ namespace ErpWeb.Services.Models
         {
             return
                 $"exec {SysDataSP}" +
-                $"@SqlFilter=N'EXEC upLoanALL @EntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @Search={MyCode.Utils.ReplaceQuote(MyCode.Utils.valNull(search))}, @PageNo={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @PageSize={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}'";
+                $"@SqlFilter=N'EXEC upLoanALL @EntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @Search={MyCode.Utils.ReplaceQuote(MyCode.Utils.valNull(search))}, @PageNo={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @PageSize={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}'";
         }
         
         public static string RowFirst(int id, string search = "")
         {
             return
                 $"exec {SysDataSP}" +
-                $"@SqlFilter=N'EXEC upLoanFirst @EntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @Search={MyCode.Utils.ReplaceQuote(MyCode.Utils.valNull(search))}, @IdRef={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}'";
+                $"@SqlFilter=N'EXEC upLoanFirst @EntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @Search={MyCode.Utils.ReplaceQuote(MyCode.Utils.valNull(search))}, @IdRef={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}'";
         }
         
         public static string RowLast(int id, string search = "")
         {
             return
                 $"exec {SysDataSP}" +
-                $"@SqlFilter=N'EXEC upLoanLast @EntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @Search={MyCode.Utils.ReplaceQuote(MyCode.Utils.valNull(search))}, @IdRef={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}'";
+                $"@SqlFilter=N'EXEC upLoanLast @EntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @Search={MyCode.Utils.ReplaceQuote(MyCode.Utils.valNull(search))}, @IdRef={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}'";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
             return
                 $"exec {SysDataSP}" +
-                $"@SqlFilter=N'EXEC upLoanPrevious @EntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @Search={MyCode.Utils.ReplaceQuote(MyCode.Utils.valNull(search))}, @IdRef={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}'";
+                $"@SqlFilter=N'EXEC upLoanPrevious @EntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @Search={MyCode.Utils.ReplaceQuote(MyCode.Utils.valNull(search))}, @IdRef={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}'";
         }
 
         public static string RowNext(int id, string search = "")
         {
             return
                 $"exec {SysDataSP}" +
-                $"@SqlFilter=N'EXEC upLoanNext @EntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @Search={MyCode.Utils.ReplaceQuote(MyCode.Utils.valNull(search))}, @IdRef={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}'";
+                $"@SqlFilter=N'EXEC upLoanNext @EntryID={MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @Search={MyCode.Utils.ReplaceQuote(MyCode.Utils.valNull(search))}, @IdRef={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}'";
         }
 
         #region Model Properties 

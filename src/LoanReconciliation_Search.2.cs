@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in LoanReconciliation_Search.cs
         public string Search()
         {
-            return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+            return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : "" + ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
                 + (IceCheckFK_1 == null ? "" : ", @IceCheckFK_1 = " + Utils.valNull(IceCheckFK_1.ToString(), true)) + (IceCheckFK_2 == null ? "" : "" + ", @IceCheckFK_2 = " + Utils.valNull(IceCheckFK_2.ToString(), true))
                 + (IcePaymentFK_1 == null ? "" : ", @IcePaymentFK_1 = " + Utils.valNull(IcePaymentFK_1.ToString(), true)) + (IcePaymentFK_2 == null ? "" : "" + ", @IcePaymentFK_2 = " + Utils.valNull(IcePaymentFK_2.ToString(), true))

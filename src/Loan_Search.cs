@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
         {
             return $"EXEC {SysDataSP} @UserEntryID = " +
                 $"{Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = " +
-                $"{Utils.GetSessionValue(Sessions.SessionID)} " +
+                $"{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))} " +
                 (EntryID_1.HasValue ? $",@EntryID_1={Utils.valNull(EntryID_1.ToString(), true)}" : "") +
                 (EntryID_2 == null ? "" : $",@EntryID_2={Utils.valNull(EntryID_2.ToString(), true)} ") +
                 (BankNameFK_1 == null ? "" : $",@BankNameFK_1={Utils.valNull(BankNameFK_1.ToString(), true)} ") +

@@ -118,23 +118,23 @@ namespace ErpWeb.Services.Models
 		// Generic Search Functions for Fields - Database Agnostic
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return SysDataSP + "spGet" + typeof(LucBilling).Name + "s " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture) ;
+			return SysDataSP + "spGet" + typeof(LucBilling).Name + "s " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture) ;
 		}
 		public static string RowFirst(int id, string search = "")
 		{
-			return SysDataSP + "spGet" + typeof(LucBilling).Name + "s " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", true, " + id.ToString(CultureInfo.InvariantCulture) ;
+			return SysDataSP + "spGet" + typeof(LucBilling).Name + "s " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", true, " + id.ToString(CultureInfo.InvariantCulture) ;
 		}
 		public static string RowLast(int id, string search = "")
 		{
-			return SysDataSP + "spGet" + typeof(LucBilling).Name + "s " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", false, " + id.ToString(CultureInfo.InvariantCulture) ;
+			return SysDataSP + "spGet" + typeof(LucBilling).Name + "s " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", false, " + id.ToString(CultureInfo.InvariantCulture) ;
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
-			return SysDataSP + "spGet" + typeof(LucBilling).Name + "s " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", false, " + id.ToString(CultureInfo.InvariantCulture) ;
+			return SysDataSP + "spGet" + typeof(LucBilling).Name + "s " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", false, " + id.ToString(CultureInfo.InvariantCulture) ;
 		}
 		public static string RowNext(int id, string search = "")
 		{
-			return SysDataSP + "spGet" + typeof(LucBilling).Name + "s " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", true, " + id.ToString(CultureInfo.InvariantCulture) ;
+			return SysDataSP + "spGet" + typeof(LucBilling).Name + "s " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", true, " + id.ToString(CultureInfo.InvariantCulture) ;
 		}
 	} // Class End
 
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in LucBilling_Search.cs
 		public string Search()
 		{
-			return SysDataSP + "spGet" + typeof(LucBilling).Name + "_Search " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + 
+			return SysDataSP + "spGet" + typeof(LucBilling).Name + "_Search " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
 			", " + Utils.valNull(EntryID_1.ToString(), isNum: true) + ", " + Utils.valNull(EntryID_2.ToString(), isNum: true) + 
 			", " + Utils.valNull(LucChargeFK_1.ToString(), isNum: true) + ", " + Utils.valNull(LucChargeFK_2.ToString(), isNum: true) + 
 			", " + Utils.valNull(AmountDue_1.HasValue ? AmountDue_1.Value.ToString(CultureInfo.InvariantCulture) : "", isNum: true) + ", " + Utils.valNull(AmountDue_2.HasValue ? AmountDue_2.Value.ToString(CultureInfo.InvariantCulture) : "", isNum: true) + 

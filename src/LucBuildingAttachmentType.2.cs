@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
         public static String ALL(String search = "", int pageNo = 1, int pageSize = 25)
             => "exec " + SysDataSP +
             " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             ", @TableName = 'tbLucBuildingAttachmentType', @Search=" + Utils.valNull(search) +
             ", @Start_PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) +
             ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -128,28 +128,28 @@ namespace ErpWeb.Services.Models
         public static String RowFirst(int id, String search = "")
              => "exec " + SysDataSP +
             " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             ", @TableName = 'tbLucBuildingAttachmentType', @Search=" + Utils.valNull(search) +
             ", @EntryID_1=" + id.ToString(CultureInfo.InvariantCulture);
         
         public static String RowLast(int id, String search = "")
             => "exec " + SysDataSP +
             " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             ", @TableName = 'tbLucBuildingAttachmentType', @Search=" + Utils.valNull(search) +
             ", @EntryID_2=" + id.ToString(CultureInfo.InvariantCulture);
 
         public static String RowPrevious(int id, String search = "")
             => "exec " + SysDataSP +
             " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             ", @TableName = 'tbLucBuildingAttachmentType', @Search=" + Utils.valNull(search) +
             ", @EntryID_100=" + id.ToString(CultureInfo.InvariantCulture);
 
         public static String RowNext(int id, String search = "")
             => "exec " + SysDataSP +
             " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             ", @TableName = 'tbLucBuildingAttachmentType', @Search=" + Utils.valNull(search) +
             ", @EntryID_101=" + id.ToString(CultureInfo.InvariantCulture);
     }

@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP +
                 " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 (EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
                 (LucBuildingFK_1 == null ? "" : ", @LucBuildingFK_1=" + Utils.valNull(LucBuildingFK_1.ToString(), true)) +

@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP + " "
 				+ "0, "
 				+ Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-				+ Utils.GetSessionValue(Sessions.SessionID)
+				+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ (EntryID_1.HasValue ? "," + Utils.valNull(EntryID_1.ToString(), true) : "")
 				+ (EntryID_2.HasValue ? "," + Utils.valNull(EntryID_2.ToString(), true) : "")
 				+ (LucBuildingFK_1.HasValue ? "," + Utils.valNull(LucBuildingFK_1.ToString(), true) : "")

@@ -292,7 +292,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP + " "
 				+ "0, "
 				+ Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-				+ Utils.GetSessionValue(Sessions.SessionID)
+				+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ "," + Utils.valNull(search) + ""
 				+ "," + pageNo.ToString(CultureInfo.InvariantCulture) + ""
 				+ "," + pageSize.ToString(CultureInfo.InvariantCulture) + "";
@@ -305,7 +305,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP + " "
 				+ "0, "
 				+ Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-				+ Utils.GetSessionValue(Sessions.SessionID)
+				+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ "," + Utils.valNull(search)
 				+ "," + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -317,7 +317,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP + " "
 				+ "0, "
 				+ Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-				+ Utils.GetSessionValue(Sessions.SessionID)
+				+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ "," + Utils.valNull(search)
 				+ "," + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -329,7 +329,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP + " "
 				+ "0, "
 				+ Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-				+ Utils.GetSessionValue(Sessions.SessionID)
+				+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ "," + Utils.valNull(search)
 				+ "," + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -340,7 +340,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP + " "
 				+ "0, "
 				+ Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-				+ Utils.GetSessionValue(Sessions.SessionID)
+				+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ "," + Utils.valNull(search) + ""
 				+ "," + id.ToString(CultureInfo.InvariantCulture);
 

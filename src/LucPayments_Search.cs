@@ -274,7 +274,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP + " "
 				+ "0, "
 				+ Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-				+ Utils.GetSessionValue(Sessions.SessionID)
+				+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ "," + Utils.valNull(EntryID_1.ToString(), true)
 				+ "," + Utils.valNull(EntryID_2.ToString(), true)
 				+ "," + Utils.valNull(LucBillingFK_1.ToString(), true)

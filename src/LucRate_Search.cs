@@ -77,7 +77,7 @@ public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; 
             string sQL =
                      " EXEC " + SysDataSP +
                      " @UserEntryID = " +Utils.GetSessionValue(Sessions.UserEntryID) +
-                     " ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                     " ,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
  + (EntryID_1 != null ? " ,@EntryID_1 = "+Utils.valNull(EntryID_1.ToString(), true) : "") //[EntryID] 
 		 + (EntryID_2 != null ? " ,@EntryID_2 = "+Utils.valNull(EntryID_2.ToString(), true) : "") //[EntryID] 
 		 + (AddressStreetFk_1 != null ? " ,@AddressStreetFk_1 = "+Utils.valNull(AddressStreetFk_1.ToString(), true) : "") //[AddressStreetFk] 

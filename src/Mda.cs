@@ -61,11 +61,11 @@ namespace ErpWeb.Services.Models
 
 		public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
 
-		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => $"EXEC {SysDataSP} @Action='All', @Parameter1={Utils.GetSessionValue(Sessions.UserEntryID)}, @Parameter2={Utils.GetSessionValue(Sessions.SessionID)}, @Parameter3={Utils.valNull(search)}, @pageNo={pageNo.ToString(CultureInfo.InvariantCulture)}, @pageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
-		public static string RowFirst(int id, string search = "") => $"EXEC {SysDataSP} @Action='First', @Parameter1={Utils.GetSessionValue(Sessions.UserEntryID)}, @Parameter2={Utils.GetSessionValue(Sessions.SessionID)}, @Parameter3={Utils.valNull(search)}, @RowID={id.ToString(CultureInfo.InvariantCulture)}";
-		public static string RowLast(int id, string search = "") => $"EXEC {SysDataSP} @Action='Last', @Parameter1={Utils.GetSessionValue(Sessions.UserEntryID)}, @Parameter2={Utils.GetSessionValue(Sessions.SessionID)}, @Parameter3={Utils.valNull(search)}, @RowID={id.ToString(CultureInfo.InvariantCulture)}";
-		public static string RowPrevious(int id, string search = "") => $"EXEC {SysDataSP} @Action='Previous', @Parameter1={Utils.GetSessionValue(Sessions.UserEntryID)}, @Parameter2={Utils.GetSessionValue(Sessions.SessionID)}, @Parameter3={Utils.valNull(search)}, @RowID={id.ToString(CultureInfo.InvariantCulture)}";
-		public static string RowNext(int id, string search = "") => $"EXEC {SysDataSP} @Action='Next', @Parameter1={Utils.GetSessionValue(Sessions.UserEntryID)}, @Parameter2={Utils.GetSessionValue(Sessions.SessionID)}, @Parameter3={Utils.valNull(search)}, @RowID={id.ToString(CultureInfo.InvariantCulture)}";
+		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => $"EXEC {SysDataSP} @Action='All', @Parameter1={Utils.GetSessionValue(Sessions.UserEntryID)}, @Parameter2={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @Parameter3={Utils.valNull(search)}, @pageNo={pageNo.ToString(CultureInfo.InvariantCulture)}, @pageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
+		public static string RowFirst(int id, string search = "") => $"EXEC {SysDataSP} @Action='First', @Parameter1={Utils.GetSessionValue(Sessions.UserEntryID)}, @Parameter2={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @Parameter3={Utils.valNull(search)}, @RowID={id.ToString(CultureInfo.InvariantCulture)}";
+		public static string RowLast(int id, string search = "") => $"EXEC {SysDataSP} @Action='Last', @Parameter1={Utils.GetSessionValue(Sessions.UserEntryID)}, @Parameter2={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @Parameter3={Utils.valNull(search)}, @RowID={id.ToString(CultureInfo.InvariantCulture)}";
+		public static string RowPrevious(int id, string search = "") => $"EXEC {SysDataSP} @Action='Previous', @Parameter1={Utils.GetSessionValue(Sessions.UserEntryID)}, @Parameter2={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @Parameter3={Utils.valNull(search)}, @RowID={id.ToString(CultureInfo.InvariantCulture)}";
+		public static string RowNext(int id, string search = "") => $"EXEC {SysDataSP} @Action='Next', @Parameter1={Utils.GetSessionValue(Sessions.UserEntryID)}, @Parameter2={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @Parameter3={Utils.valNull(search)}, @RowID={id.ToString(CultureInfo.InvariantCulture)}";
 
 		#endregion
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
@@ -104,6 +104,6 @@ namespace ErpWeb.Services.Models
 		/// Query to select all data from the table based on the criteria defined by the <T>Class</T>
 		/// </summary>
 		/// <returns>SQL executable query as <see cref="string"/>.</returns>
-		public string Search() => $"EXEC {SysDataSP} @Action='Search', @Parameter1={Utils.GetSessionValue(Sessions.UserEntryID)}, @Parameter2={Utils.GetSessionValue(Sessions.SessionID)}" + (EntryID_1.HasValue ? $", @Parameter3={Utils.valNull(EntryID_1.ToString(), true)}" : "") + (EntryID_2.HasValue ? $", @Parameter4={Utils.valNull(EntryID_2.ToString(), true)}" : "") + (MdaName_1 != null ? $", @Parameter5={Utils.valNull(MdaName_1, false)}" : "");
+		public string Search() => $"EXEC {SysDataSP} @Action='Search', @Parameter1={Utils.GetSessionValue(Sessions.UserEntryID)}, @Parameter2={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" + (EntryID_1.HasValue ? $", @Parameter3={Utils.valNull(EntryID_1.ToString(), true)}" : "") + (EntryID_2.HasValue ? $", @Parameter4={Utils.valNull(EntryID_2.ToString(), true)}" : "") + (MdaName_1 != null ? $", @Parameter5={Utils.valNull(MdaName_1, false)}" : "");
 	}
 }

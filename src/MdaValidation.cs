@@ -68,35 +68,35 @@ public string _SelectSQL {
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize=25)
         {
-			return @"EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SP_Name = 'tp_2_MdaValidation_Search' "
+			return @"EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SP_Name = 'tp_2_MdaValidation_Search' "
 				+ ",@_Filter = " + Utils.valNull(search)
 				+ ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SP_Name = 'tp_2_MdaValidation_Search' "
+            return @"EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SP_Name = 'tp_2_MdaValidation_Search' "
                 + ",@_Filter = " + Utils.valNull(search)
                 + ", @pageNo = 0, @pageSize = 0, @_withNavigation = 1,@_FirstEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SP_Name = 'tp_2_MdaValidation_Search' "
+            return @"EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SP_Name = 'tp_2_MdaValidation_Search' "
                 + ",@_Filter = " + Utils.valNull(search)
                 + ", @pageNo = 0, @pageSize = 0, @_withNavigation = 1,@_LastEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SP_Name = 'tp_2_MdaValidation_Search' "
+            return @"EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SP_Name = 'tp_2_MdaValidation_Search' "
                 + ",@_Filter = " + Utils.valNull(search)
                 + ", @pageNo = 0, @pageSize = 0, @_withNavigation = 1,@_PreviousEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SP_Name = 'tp_2_MdaValidation_Search' "
+            return @"EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SP_Name = 'tp_2_MdaValidation_Search' "
                 + ",@_Filter = " + Utils.valNull(search)
                 + ", @pageNo = 0, @pageSize = 0, @_withNavigation = 1,@_NextEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

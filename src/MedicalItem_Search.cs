@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models {
     public string Search() {
       return $"EXEC [dbo].[{SysDataSP}] " +
         $" @LoggedInEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)} " +
-        $" , @LoggedInSessionID = {Utils.GetSessionValue(Sessions.SessionID)}"+
+        $" , @LoggedInSessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}"+
         (EntryID_1 == null ? "" : $" , @EntryID_1 = {Utils.valNull(EntryID_1.ToString(), true)}") +
         (EntryID_2 == null ? "" : $", @EntryID_2 = {Utils.valNull(EntryID_2.ToString(), true)}") +
         (MedicalItemName_1 == null ? "" : $", @MedicalItemName_1 = {Utils.valNull(MedicalItemName_1, false)}")+

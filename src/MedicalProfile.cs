@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models {
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
       return $"EXEC [dbo].[{SysDataSP}] " +
         $" @LoggedInEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)} " +
-        $" , @LoggedInSessionID = {Utils.GetSessionValue(Sessions.SessionID)}" +
+        $" , @LoggedInSessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" +
         $" , @Search = {Utils.valNull(search)}" +
         $" , @PageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}" +
         $" , @PageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
@@ -67,28 +67,28 @@ namespace ErpWeb.Services.Models {
     public static string RowFirst(int id, string search = "") {
       return $"EXEC [dbo].[{SysDataSP}] " +
         $" @LoggedInEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)} " +
-        $" , @LoggedInSessionID = {Utils.GetSessionValue(Sessions.SessionID)}" +
+        $" , @LoggedInSessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" +
         $" , @Search = {Utils.valNull(search)}" +
         $" ,@FirstRowEntryId = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
     public static string RowLast(int id, string search = "") {
       return $"EXEC [dbo].[{SysDataSP}] " +
         $" @LoggedInEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)} " +
-        $" , @LoggedInSessionID = {Utils.GetSessionValue(Sessions.SessionID)}" +
+        $" , @LoggedInSessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" +
         $" , @Search = {Utils.valNull(search)}" +
         $" ,@LastRowEntryId = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
     public static string RowPrevious(int id, string search = "") {
       return $"EXEC [dbo].[{SysDataSP}] " +
         $" @LoggedInEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)} " +
-        $" , @LoggedInSessionID = {Utils.GetSessionValue(Sessions.SessionID)}" +
+        $" , @LoggedInSessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" +
         $" , @Search = {Utils.valNull(search)}" +
         $" ,@PrevRowEntryId = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
     public static string RowNext(int id, string search = "") {
       return $"EXEC [dbo].[{SysDataSP}] " +
         $" @LoggedInEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)} " +
-        $" , @LoggedInSessionID = {Utils.GetSessionValue(Sessions.SessionID)}" +
+        $" , @LoggedInSessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" +
         $" , @Search = {Utils.valNull(search)}" +
         $" ,@NextRowEntryId = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }

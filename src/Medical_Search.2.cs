@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
         {
             return
                 "EXEC " + QuoteProcedureName(SysDataSP) + " " +
-                "\r\n @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                "\r\n @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 (EntryID_1 == null ? "" : ", @EntryID = " + Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : ", @EntryID1 = " + Utils.valNull(EntryID_2.ToString(), true)) +                (EmployeeFK_1 == null ? "" : ", @EmployeeFK = " + Utils.valNull(EmployeeFK_1.ToString(), true)) +
                 (EmployeeFK_2 == null ? "" : ", @EmployeeFK1 = " + Utils.valNull(EmployeeFK_2.ToString(), true)) +

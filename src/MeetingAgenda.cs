@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
 				String cmd =
 								"EXEC [" + SysDataSP + "] " +
 								"@LoggedIn_UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-								"@LoggedIn_SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," +
+								"@LoggedIn_SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "," +
 								"@ModelName = 'MeetingAgenda', " +
 								"@search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " +
 								"@pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
 				String cmd =
 								"EXEC [" + SysDataSP + "] " +
 								"@LoggedIn_UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-								"@LoggedIn_SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," +
+								"@LoggedIn_SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "," +
 								"@ModelName = 'MeetingAgenda', " +
 								"@search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " +
 								"@firstEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
 				String cmd =
 								"EXEC [" + SysDataSP + "] " +
 								"@LoggedIn_UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-								"@LoggedIn_SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," +
+								"@LoggedIn_SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "," +
 								"@ModelName = 'MeetingAgenda', " +
 								"@search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " +
 								"@lastEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
 				String cmd =
 								"EXEC [" + SysDataSP + "] " +
 								"@LoggedIn_UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-								"@LoggedIn_SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," +
+								"@LoggedIn_SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "," +
 								"@ModelName = 'MeetingAgenda', " +
 								"@search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " +
 								"@basisEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
 				String cmd =
 								"EXEC [" + SysDataSP + "] " +
 								"@LoggedIn_UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-								"@LoggedIn_SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," +
+								"@LoggedIn_SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "," +
 								"@ModelName = 'MeetingAgenda', " +
 								"@search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " +
 								"@basisEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +

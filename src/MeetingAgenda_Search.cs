@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
 				String cmd =
 								"EXEC [" + SysDataSP + "] " +
 								"@LoggedIn_UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-								"@LoggedIn_SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+								"@LoggedIn_SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 							"" +
 					(EntryID_1==null?"":",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true)) +
 					(EntryID_2==null?"":",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true)) +

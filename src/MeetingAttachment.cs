@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
 				String cmd =
 								"EXEC [" + SysDataSP + "] " +
 								"@LoggedIn_UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-								"@LoggedIn_SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," +
+								"@LoggedIn_SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "," +
 								"@ModelName = 'MeetingAttachment', " +
 								"@search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " +
 								"@pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
 				String cmd =
 								"EXEC [" + SysDataSP + "] " +
 								"@LoggedIn_UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-								"@LoggedIn_SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," +
+								"@LoggedIn_SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "," +
 								"@ModelName = 'MeetingAttachment', " +
 								"@search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " +
 								"@firstEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
 				String cmd =
 								"EXEC [" + SysDataSP + "] " +
 								"@LoggedIn_UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-								"@LoggedIn_SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," +
+								"@LoggedIn_SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "," +
 								"@ModelName = 'MeetingAttachment', " +
 								"@search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " +
 								"@lastEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
 				String cmd =
 								"EXEC [" + SysDataSP + "] " +
 								"@LoggedIn_UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-								"@LoggedIn_SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," +
+								"@LoggedIn_SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "," +
 								"@ModelName = 'MeetingAttachment', " +
 								"@search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " +
 								"@basisEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
 				String cmd =
 								"EXEC [" + SysDataSP + "] " +
 								"@LoggedIn_UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-								"@LoggedIn_SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," +
+								"@LoggedIn_SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "," +
 								"@ModelName = 'MeetingAttachment', " +
 								"@search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", " +
 								"@basisEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +

@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @Action='GridPaging'"
             +",@UserFK = "+MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-            +",@SessionId = "+MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            +",@SessionId = "+MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                     + ",@GridSearch=" + MyCode.Utils.valNull(search)
                     + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
                     + ",@RowspPage=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @Action='GridGoFirst'"
             +",@UserFK = "+MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-            +",@SessionId = "+MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            +",@SessionId = "+MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                     + ",@GridSearch=" + MyCode.Utils.valNull(search)
                    + ",@EntryID =" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @Action='GridGoLast'"
             +",@UserFK = "+MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-            +",@SessionId = "+MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            +",@SessionId = "+MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                     + ",@GridSearch=" + MyCode.Utils.valNull(search)
                    + ",@EntryID =" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @Action='GridGoPrevious'"
             +",@UserFK = "+MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-            +",@SessionId = "+MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            +",@SessionId = "+MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                     + ",@GridSearch=" + MyCode.Utils.valNull(search)
                    + ",@EntryID =" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @Action='GridGoNext'"
             +",@UserFK = "+MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-            +",@SessionId = "+MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            +",@SessionId = "+MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                     + ",@GridSearch=" + MyCode.Utils.valNull(search)
                    + ",@EntryID =" + id.ToString(CultureInfo.InvariantCulture);
         }

@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @Action='GridSearch'"
              + ",@UserFK = "+MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-             +",@SessionId = "+ MyCode.Utils.GetSessionValue(Sessions.SessionID)   
+             +",@SessionId = "+ MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))   
 														                + (EntryID_1.HasValue? ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString()):"")
                                                          + (EntryID_2.HasValue? ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString()):"")
                                                          + (MeetingFK_1.HasValue? ",@MeetingFK_1=" + MyCode.Utils.valNull(MeetingFK_1.ToString()):"")

@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in MembershipCorporateBillingPayments_Search.cs
         public string Search()
         {
-            return @"Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + @",
+            return @"Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",
 " + Utils.valNull(this.EntryID_1.ToString(), true) + @",
 " + Utils.valNull(this.EntryID_2.ToString(), true) + @",
 " + Utils.valNull(this.MembershipCorporateBillingFK_1.ToString(), true) + @",

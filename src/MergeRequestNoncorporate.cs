@@ -152,31 +152,31 @@ namespace ErpWeb.Services.Models
         /// Function: ALL
         /// Purpose: to get All items with optional pagination: pageNo, pageSize and optional search for columns: 
         /// </summary>
-        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "EXEC " + SysDataSP + " '[#ALL]', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "EXEC " + SysDataSP + " '[#ALL]', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + Utils.valNull(search) + ",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 
         /// <summary>
         /// Function: RowFirst
         /// Purpose: to Get the first Row, relative to the row identified by the primary key value
         /// </summary>
-        public static string RowFirst(int id, string search = "") => "EXEC " + SysDataSP + " '[#RowFirst]',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ",@RowReference=" + id.ToString(CultureInfo.InvariantCulture);
+        public static string RowFirst(int id, string search = "") => "EXEC " + SysDataSP + " '[#RowFirst]',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + Utils.valNull(search) + ",@RowReference=" + id.ToString(CultureInfo.InvariantCulture);
 
         /// <summary>
         /// Function: RowLast
         /// Purpose: to Get the last Row, relative to the row identified by the primary key value
         /// </summary>
-        public static string RowLast(int id, string search = "") => "EXEC " + SysDataSP + " '[#RowLast]',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ",@RowReference=" + id.ToString(CultureInfo.InvariantCulture);
+        public static string RowLast(int id, string search = "") => "EXEC " + SysDataSP + " '[#RowLast]',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + Utils.valNull(search) + ",@RowReference=" + id.ToString(CultureInfo.InvariantCulture);
 
         /// <summary>
         /// Function: RowPrevious
         /// Purpose: to Get the Row before the row identified by the primary key value
         /// </summary>
-        public static string RowPrevious(int id, string search = "") => "EXEC " + SysDataSP + " '[#RowPrevious]',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ",@RowReference=" + id.ToString(CultureInfo.InvariantCulture);
+        public static string RowPrevious(int id, string search = "") => "EXEC " + SysDataSP + " '[#RowPrevious]',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + Utils.valNull(search) + ",@RowReference=" + id.ToString(CultureInfo.InvariantCulture);
 
         /// <summary>
         /// Function: RowNext
         /// Purpose: to Get the Row after the row identified by the primary key value
         /// </summary>
-        public static string RowNext(int id, string search = "") => "EXEC " + SysDataSP + " '[#RowNext]',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ",@RowReference=" + id.ToString(CultureInfo.InvariantCulture);
+        public static string RowNext(int id, string search = "") => "EXEC " + SysDataSP + " '[#RowNext]',@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + Utils.valNull(search) + ",@RowReference=" + id.ToString(CultureInfo.InvariantCulture);
         #endregion
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int? ApprovedBy { get; set; }

@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC    " + SysDataSP + " @UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID) + ","
-                + " @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ","
+                + " @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","
                 + " @search = N" + Utils.valNull(search) + ","
                 + " @pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ","
                 + " @pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC    " + SysDataSP + " @UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID) + ","
-                + " @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ","
+                + " @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","
                 + " @search = N" + Utils.valNull(search) + ","
                 + " @EntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return "EXEC    " + SysDataSP + " @UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID) + ","
-                + " @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ","
+                + " @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","
                 + " @search = N" + Utils.valNull(search) + ","
                 + " @EntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC    " + SysDataSP + " @UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID) + ","
-                + " @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ","
+                + " @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","
                 + " @search = N" + Utils.valNull(search) + ","
                 + " @EntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return "EXEC    " + SysDataSP + " @UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID) + ","
-                + " @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ","
+                + " @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","
                 + " @search = N" + Utils.valNull(search) + ","
                 + " @EntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }

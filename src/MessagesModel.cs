@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " "
                 + "@SessionUser=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + (EntryID_1.HasValue ? ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "")
                 + (EntryID_2.HasValue ? ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "")
                 + (EngineTypeName_1 == null ? "" : ", @EngineTypeName_1=" + Utils.valNull(EngineTypeName_1))
@@ -286,7 +286,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " "
                 + "@SessionUser=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -298,7 +298,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " "
                 + "@SessionUser=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -309,7 +309,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " "
                 + "@SessionUser=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -320,7 +320,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " "
                 + "@SessionUser=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -331,7 +331,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " "
                 + "@SessionUser=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

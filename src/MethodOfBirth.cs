@@ -124,35 +124,35 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in MethodOfBirth.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + " @ModelName='MethodOfBirth'" + ",@UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@searchAllColumns=" + MyCode.Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @ModelName='MethodOfBirth'" + ",@UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@searchAllColumns=" + MyCode.Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in MethodOfBirth.2.cs
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @ModelName='MethodOfBirth'" + ",@UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@searchAllColumns=" + MyCode.Utils.valNull(search) + ",@RowFirstWhere=" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @ModelName='MethodOfBirth'" + ",@UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@searchAllColumns=" + MyCode.Utils.valNull(search) + ",@RowFirstWhere=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in MethodOfBirth.2.cs
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @ModelName='MethodOfBirth'" + ",@UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@searchAllColumns=" + MyCode.Utils.valNull(search) + ",@RowLastWhere=" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @ModelName='MethodOfBirth'" + ",@UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@searchAllColumns=" + MyCode.Utils.valNull(search) + ",@RowLastWhere=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in MethodOfBirth.2.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @ModelName='MethodOfBirth'" + ",@UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@searchAllColumns=" + MyCode.Utils.valNull(search) + ",@RowPreviousWhere=" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @ModelName='MethodOfBirth'" + ",@UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@searchAllColumns=" + MyCode.Utils.valNull(search) + ",@RowPreviousWhere=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in MethodOfBirth.2.cs
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @ModelName='MethodOfBirth'" + ",@UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@searchAllColumns=" + MyCode.Utils.valNull(search) + ",@RowNextWhere=" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @ModelName='MethodOfBirth'" + ",@UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@searchAllColumns=" + MyCode.Utils.valNull(search) + ",@RowNextWhere=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
     }
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             string[] x = new string[9];
-            x[0] = "exec " + SysDataSP + " @ModelName='MethodOfBirth'" + ",@UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + (!(EntryID_1.HasValue) ? "" : ",@Search_EntryID=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (!(EntryID_2.HasValue) ? "" : ",@Search_EntryID_Max=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + ((MethodOfBirthName_1 == null) ? "" : ",@Search_MethodOfBirthName=" + MyCode.Utils.valNull(MethodOfBirthName_1, false));
+            x[0] = "exec " + SysDataSP + " @ModelName='MethodOfBirth'" + ",@UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + (!(EntryID_1.HasValue) ? "" : ",@Search_EntryID=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (!(EntryID_2.HasValue) ? "" : ",@Search_EntryID_Max=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + ((MethodOfBirthName_1 == null) ? "" : ",@Search_MethodOfBirthName=" + MyCode.Utils.valNull(MethodOfBirthName_1, false));
             x[8] = "";
             return string.Concat(x);
         }

@@ -171,7 +171,7 @@ FROM            dbo.tbMissingItemReportAttachment"; }
         {
             return "EXEC " + SysDataSP + " 'ALL'," +
                  Utils.GetSessionValue(Sessions.UserEntryID) + ", " +  
-                 Utils.GetSessionValue(Sessions.SessionID) + ", " +  
+                 Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +  
                  "@Search=" + Utils.valNull(search) + ", " +  
                  "@PageNo='" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "', " +  
                  "@PageSize='" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
@@ -181,7 +181,7 @@ FROM            dbo.tbMissingItemReportAttachment"; }
         {
             return "EXEC " + SysDataSP + " 'ROWFIRST'," +
                  Utils.GetSessionValue(Sessions.UserEntryID) + ", " +  
-                 Utils.GetSessionValue(Sessions.SessionID) + ", " +  
+                 Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +  
                  "@Search=" + Utils.valNull(search) + ", " +  
                  "@ID='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
@@ -190,7 +190,7 @@ FROM            dbo.tbMissingItemReportAttachment"; }
         {
             return "EXEC " + SysDataSP + " 'ROWLAST'," +
                  Utils.GetSessionValue(Sessions.UserEntryID) + ", " +  
-                 Utils.GetSessionValue(Sessions.SessionID) + ", " +  
+                 Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +  
                  "@Search=" + Utils.valNull(search) + ", " +   
                  "@ID='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
@@ -199,7 +199,7 @@ FROM            dbo.tbMissingItemReportAttachment"; }
         {
             return "EXEC " + SysDataSP + " 'ROWPREVIOUS'," +
                  Utils.GetSessionValue(Sessions.UserEntryID) + ", " +  
-                 Utils.GetSessionValue(Sessions.SessionID) + ", " +  
+                 Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +  
                  "@Search=" + Utils.valNull(search) + ", " +  
                   "@ID='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
@@ -208,7 +208,7 @@ FROM            dbo.tbMissingItemReportAttachment"; }
         {
             return "EXEC " + SysDataSP + " 'ROWNEXT'," +
                  Utils.GetSessionValue(Sessions.UserEntryID) + ", " +  
-                 Utils.GetSessionValue(Sessions.SessionID) + ", " +  
+                 Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +  
                  "@Search=" + Utils.valNull(search) + ", " +  
                   "@ID='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }

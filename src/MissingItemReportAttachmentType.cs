@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC [dbo].[sp_tbMissingItemReportAttachmentType_ALL] '" + SysDataSP + @"'
                 , " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"
-                , " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"
+                , " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @"
                 , " + ErpWeb.Services.MyCode.Utils.valNull(search) + @"
                 , " + pageNo.ToString(CultureInfo.InvariantCulture) + @"
                 , " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC [dbo].[sp_tbMissingItemReportAttachmentType_ALL] '" + SysDataSP + @"'
                 , " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"
-                , " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"
+                , " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @"
                 , " + ErpWeb.Services.MyCode.Utils.valNull(search) + @"
                 , -1 , " + id.ToString(CultureInfo.InvariantCulture)
             ;
@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC [dbo].[sp_tbMissingItemReportAttachmentType_ALL] '" + SysDataSP + @"'
                 , " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"
-                , " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"
+                , " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @"
                 , " + ErpWeb.Services.MyCode.Utils.valNull(search) + @"
                 , -2 , " + id.ToString(CultureInfo.InvariantCulture)
             ;
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC [dbo].[sp_tbMissingItemReportAttachmentType_ALL] '" + SysDataSP + @"'
                 , " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"
-                , " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"
+                , " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @"
                 , " + ErpWeb.Services.MyCode.Utils.valNull(search) + @"
                 , -3 , " + id.ToString(CultureInfo.InvariantCulture)
             ;
@@ -240,7 +240,7 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC [dbo].[sp_tbMissingItemReportAttachmentType_ALL] '" + SysDataSP + @"'
                 , " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"
-                , " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"
+                , " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @"
                 , " + ErpWeb.Services.MyCode.Utils.valNull(search) + @"
                 , -4 , " + id.ToString(CultureInfo.InvariantCulture)
             ;

@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC [dbo].[sp_tbMissingItemReportAttachmentType_ALL] '" + this.SysDataSP + @"'
                     , " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"
-                    , " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                    , " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
 
                     + (this.EntryID_1.HasValue == false ? "" : @"
                     , €MissingItemReportAttachmentType.EntryID >= " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true))

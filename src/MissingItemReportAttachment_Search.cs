@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             return 
             "EXEC " + SysDataSP + " 'SEARCH'," +
                  Utils.GetSessionValue(Sessions.UserEntryID) + ", " +  
-                 Utils.GetSessionValue(Sessions.SessionID) +
+                 Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                  (EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
                 (MissingItemReportFK_1 == null ? "" : ",@MissingItemReportFK_1=" + Utils.valNull(MissingItemReportFK_1.ToString(), true)) +

@@ -218,7 +218,7 @@ public partial class MissingPersonReportAttachment
 	#if REPEAT // built in MissingPersonReportAttachment.cs
 	public static string ALL(string search = "",int pageNo = 1, int pageSize = 25)
 	{
-		return "EXEC dbo." + SysDataSP + " @H2_UserEntryID="+ Utils.GetSessionValue(Sessions.UserEntryID) +",@H2_SessionID="+ Utils.GetSessionValue(Sessions.SessionID) +",@Search=" + Utils.valNull(search) + ",@pageNo="+ pageNo.ToString(CultureInfo.InvariantCulture) +",@pageSize="+ pageSize.ToString(CultureInfo.InvariantCulture);
+		return "EXEC dbo." + SysDataSP + " @H2_UserEntryID="+ Utils.GetSessionValue(Sessions.UserEntryID) +",@H2_SessionID="+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +",@Search=" + Utils.valNull(search) + ",@pageNo="+ pageNo.ToString(CultureInfo.InvariantCulture) +",@pageSize="+ pageSize.ToString(CultureInfo.InvariantCulture);
 	}
 	#endif
 
@@ -228,7 +228,7 @@ public partial class MissingPersonReportAttachment
 	#if REPEAT // built in MissingPersonReportAttachment.cs
 	public static string RowFirst(int id, string search = "")
 	{
-		return "EXEC dbo." + SysDataSP + " @H2_UserEntryID="+ Utils.GetSessionValue(Sessions.UserEntryID) +",@H2_SessionID="+ Utils.GetSessionValue(Sessions.SessionID) +",@Search=" + Utils.valNull(search) + ",@find="+ id.ToString(CultureInfo.InvariantCulture);
+		return "EXEC dbo." + SysDataSP + " @H2_UserEntryID="+ Utils.GetSessionValue(Sessions.UserEntryID) +",@H2_SessionID="+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +",@Search=" + Utils.valNull(search) + ",@find="+ id.ToString(CultureInfo.InvariantCulture);
 	}
 	#endif
 
@@ -238,7 +238,7 @@ public partial class MissingPersonReportAttachment
 	#if REPEAT // built in MissingPersonReportAttachment.cs
 	public static string RowLast(int id, string search = "")
 	{
-		return "EXEC dbo." + SysDataSP + " @H2_UserEntryID="+ Utils.GetSessionValue(Sessions.UserEntryID) +",@H2_SessionID="+ Utils.GetSessionValue(Sessions.SessionID) +",@Search=" + Utils.valNull(search) + ",@last="+ id.ToString(CultureInfo.InvariantCulture);
+		return "EXEC dbo." + SysDataSP + " @H2_UserEntryID="+ Utils.GetSessionValue(Sessions.UserEntryID) +",@H2_SessionID="+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +",@Search=" + Utils.valNull(search) + ",@last="+ id.ToString(CultureInfo.InvariantCulture);
 	}
 	#endif
 
@@ -248,7 +248,7 @@ public partial class MissingPersonReportAttachment
 	#if REPEAT // built in MissingPersonReportAttachment.cs
 	public static string RowPrevious(int id, string search = "")
 	{
-		return "EXEC dbo." + SysDataSP + " @H2_UserEntryID="+ Utils.GetSessionValue(Sessions.UserEntryID) +",@H2_SessionID="+ Utils.GetSessionValue(Sessions.SessionID) +",@Search=" + Utils.valNull(search) + ",@previous="+ id.ToString(CultureInfo.InvariantCulture);
+		return "EXEC dbo." + SysDataSP + " @H2_UserEntryID="+ Utils.GetSessionValue(Sessions.UserEntryID) +",@H2_SessionID="+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +",@Search=" + Utils.valNull(search) + ",@previous="+ id.ToString(CultureInfo.InvariantCulture);
 	}
 	#endif
 
@@ -258,7 +258,7 @@ public partial class MissingPersonReportAttachment
 	#if REPEAT // built in MissingPersonReportAttachment.cs
 	public static string RowNext(int id, string search = "")
 	{
-		return "EXEC dbo." + SysDataSP + " @H2_UserEntryID="+ Utils.GetSessionValue(Sessions.UserEntryID) +",@H2_SessionID="+ Utils.GetSessionValue(Sessions.SessionID) +",@Search=" + Utils.valNull(search) + ",@next="+ id.ToString(CultureInfo.InvariantCulture);
+		return "EXEC dbo." + SysDataSP + " @H2_UserEntryID="+ Utils.GetSessionValue(Sessions.UserEntryID) +",@H2_SessionID="+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +",@Search=" + Utils.valNull(search) + ",@next="+ id.ToString(CultureInfo.InvariantCulture);
 	}
 	#endif
 }

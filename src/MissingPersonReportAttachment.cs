@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
         {
             return "[dbo].[" + SysDataSP + "] " +
                 "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@Search = " + Utils.valNull(search) + ", " +
                 "@PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " +
                 "@PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         {
             return "[dbo].[" + SysDataSP + "] " +
                 "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@Search = " + Utils.valNull(search) + ", " +
                 "@ForRowFirstEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
         {
             return "[dbo].[" + SysDataSP + "] " +
                 "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@Search = " + Utils.valNull(search) + ", " +
                 "@ForRowLastEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
         {
             return "[dbo].[" + SysDataSP + "] " +
                 "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@Search = " + Utils.valNull(search) + ", " +
                 "@ForRowPreviousEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
         {
             return "[dbo].[" + SysDataSP + "] " +
                 "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@Search = " + Utils.valNull(search) + ", " +
                 "@ForRowNextEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }

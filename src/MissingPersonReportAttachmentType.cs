@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
         {
             return "[dbo].[" + SysDataSP + "] " +
                 "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@Search = " + Utils.valNull(search) + ", " +
                 "@PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " +
                 "@PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
         {
             return "[dbo].[" + SysDataSP + "] " +
                 "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@Search = " + Utils.valNull(search) + ", " +
                 "@ForRowFirstEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
         {
             return "[dbo].[" + SysDataSP + "] " +
                 "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@Search = " + Utils.valNull(search) + ", " +
                 "@ForRowLastEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
         {
             return "[dbo].[" + SysDataSP + "] " +
                 "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@Search = " + Utils.valNull(search) + ", " +
                 "@ForRowPreviousEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
         {
             return "[dbo].[" + SysDataSP + "] " +
                 "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@Search = " + Utils.valNull(search) + ", " +
                 "@ForRowNextEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }

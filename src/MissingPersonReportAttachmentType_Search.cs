@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             String sql =
                 "[dbo]." + QuoteName(SysDataSP) + " " +
                 "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ""
+                "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + (EntryID_1 != null ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "")
                 + (EntryID_2 != null ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "")
                 + (MissingPersonReportAttachmentTypeName_1 != null ? ", @MissingPersonReportAttachmentTypeName = " + Utils.valNull(MissingPersonReportAttachmentTypeName_1, false) : "")

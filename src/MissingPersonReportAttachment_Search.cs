@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
             String sql =
                 "[dbo]." + QuoteName(SysDataSP) + " " +
                 "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ""
+                "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + (EntryID_1 != null ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "")
                 + (EntryID_2 != null ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "")
                 + (MissingPersonReportFK_1 != null ? ", @MissingPersonReportFK_1 = " + Utils.valNull(MissingPersonReportFK_1.ToString(), true) : "")

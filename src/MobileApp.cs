@@ -66,25 +66,25 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<MobileAppRating>> MobileAppRatingMobileAppFKs(string sqlFilter = "")
         {  // Lazy loading navigation property and also for API calls
             return await DTO.MobileAppRating("dbo.spMobileAppRating_ALL @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                    ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @MobileAppFK_1=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : ", " + sqlFilter));
+                    ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @MobileAppFK_1=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : ", " + sqlFilter));
         }
 
         public virtual async Task<ICollection<UserDeviceApp>> UserDeviceAppMobileAppFKs(string sqlFilter = "")
         {  // Lazy loading navigation property and also for API calls
             return await DTO.UserDeviceApp("dbo.spUserDeviceApp_ALL @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                    ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @MobileAppFK_1=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : ", " + sqlFilter));
+                    ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @MobileAppFK_1=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : ", " + sqlFilter));
         }
 
         public virtual async Task<ICollection<UserDeviceNotice>> UserDeviceNoticeMobileAppFKs(string sqlFilter = "")
         {  // Lazy loading navigation property and also for API calls
             return await DTO.UserDeviceNotice("dbo.spUserDeviceNotice_ALL @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                    ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @MobileAppFK_1=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : ", " + sqlFilter));
+                    ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @MobileAppFK_1=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : ", " + sqlFilter));
         }
 
         public virtual async Task<ICollection<UserDeviceToken>> UserDeviceTokenMobileAppFKs(string sqlFilter = "")
         {  // Lazy loading navigation property and also for API calls
             return await DTO.UserDeviceToken("dbo.spUserDeviceToken_ALL @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                    ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @MobileAppFK_1=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : ", " + sqlFilter));   }
+                    ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @MobileAppFK_1=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : ", " + sqlFilter));   }
 
         public static string SysDataSP { private get; set; } = "dbo.spMobileApp_ALL";   // Table's *_ALL stored procedure
 
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC " + SysDataSP +
                     " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                    ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                    ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                     ",@Search=" + Utils.valNull(search) +
                     ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                     ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC " + SysDataSP +
                     " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                    ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                    ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                     ",@Search=" + Utils.valNull(search) +
                     ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC " + SysDataSP +
                     " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                    ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                    ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                     ",@Search=" + Utils.valNull(search) +
                     ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC " + SysDataSP +
                     " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                    ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                    ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                     ",@Search=" + Utils.valNull(search) +
                     ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC " + SysDataSP +
                     " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                    ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                    ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                     ",@Search=" + Utils.valNull(search) +
                     ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }

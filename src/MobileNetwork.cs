@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
     {
       return "EXEC " + SysDataSP + " " +
         ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+        ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " +
         ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + "'', " +
         pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +
         pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
     {
       return "EXEC " + SysDataSP + " " +
         ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+        ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " +
         ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + "'',0," +
         id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
     {
       return "EXEC " + SysDataSP + " " +
         ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+        ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " +
         ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + "'',-1," +
         id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
     {
       return "EXEC " + SysDataSP + " " +
         ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+        ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " +
         ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + "'',-2," +
         id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
     {
       return "EXEC " + SysDataSP + " " +
         ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+        ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " +
         ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + "'',2," +
         id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
     {
       return "EXEC " + SysDataSP + " " +
         ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-        ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+        ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
         (EntryID_1.HasValue
           ? @"*EntryID >= = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)
          : "")

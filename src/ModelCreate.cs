@@ -143,23 +143,23 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "Exec " + SysDataSP + " @xUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @xSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @xSearch=" + Utils.valNull(search) + ", @xNextPage=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @xPageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "Exec " + SysDataSP + " @xUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @xSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @xSearch=" + Utils.valNull(search) + ", @xNextPage=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @xPageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " @xUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @xSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @xSearch=" + Utils.valNull(search) + ", @xSetFirst=" + id.ToString(CultureInfo.InvariantCulture);
+            return "Exec " + SysDataSP + " @xUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @xSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @xSearch=" + Utils.valNull(search) + ", @xSetFirst=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " @xUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @xSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @xSearch=" + Utils.valNull(search) + ", @xSetLast=" + id.ToString(CultureInfo.InvariantCulture);
+            return "Exec " + SysDataSP + " @xUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @xSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @xSearch=" + Utils.valNull(search) + ", @xSetLast=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " @xUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @xSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @xSearch=" + Utils.valNull(search) + ", @xSetPrevious=" + id.ToString(CultureInfo.InvariantCulture);
+            return "Exec " + SysDataSP + " @xUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @xSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @xSearch=" + Utils.valNull(search) + ", @xSetPrevious=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "Exec " + SysDataSP + " @xUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @xSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @xSearch=" + Utils.valNull(search) + ", @xSetNext=" + id.ToString(CultureInfo.InvariantCulture);
+            return "Exec " + SysDataSP + " @xUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @xSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @xSearch=" + Utils.valNull(search) + ", @xSetNext=" + id.ToString(CultureInfo.InvariantCulture);
         }
     }
 
@@ -246,7 +246,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in VesselOwnershipAppnAttachmentModels.cs
         public string Search()
         {
-            return "Exec " + SysDataSP + " @xUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @xSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "" + (EntryID_1==null ? "" : ", @xEntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + ( EntryID_2==null ? "" : ", @xEntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + (VesselOwnershipAppnFK_1==null ? "" : ", @xVesselOwnershipAppnFK_1=" + Utils.valNull(VesselOwnershipAppnFK_1.ToString(), true)) + (VesselOwnershipAppnFK_2==null ? "" : ", @xVesselOwnershipAppnFK_2=" + Utils.valNull(VesselOwnershipAppnFK_2.ToString(), true)) + (Filename_1 == null ? "" : ", @xFilename_1=" + Utils.valNull(Filename_1, false)) + (FileSize_1==null ? "" : ", @xFileSize_1=" + Utils.valNull(FileSize_1.ToString(), true)) + (FileSize_2==null ? "" : ", @xFileSize_2=" + Utils.valNull(FileSize_2.ToString(), true)) + (MimeType_1 == null ? "" : ", @xMimeType_1=" + Utils.valNull(MimeType_1, false)) + (Notes_1 == null ? "" : ", @xNotes_1=" + Utils.valNull(Notes_1, false)) + (AttachmentType_1==null ? "" : ", @xAttachmentType_1=" + Utils.valNull(AttachmentType_1.ToString(), true)) + (AttachmentType_2==null ? "" : ", @xAttachmentType_2=" + Utils.valNull(AttachmentType_2.ToString(), true)) + "";
+            return "Exec " + SysDataSP + " @xUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @xSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" + (EntryID_1==null ? "" : ", @xEntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + ( EntryID_2==null ? "" : ", @xEntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + (VesselOwnershipAppnFK_1==null ? "" : ", @xVesselOwnershipAppnFK_1=" + Utils.valNull(VesselOwnershipAppnFK_1.ToString(), true)) + (VesselOwnershipAppnFK_2==null ? "" : ", @xVesselOwnershipAppnFK_2=" + Utils.valNull(VesselOwnershipAppnFK_2.ToString(), true)) + (Filename_1 == null ? "" : ", @xFilename_1=" + Utils.valNull(Filename_1, false)) + (FileSize_1==null ? "" : ", @xFileSize_1=" + Utils.valNull(FileSize_1.ToString(), true)) + (FileSize_2==null ? "" : ", @xFileSize_2=" + Utils.valNull(FileSize_2.ToString(), true)) + (MimeType_1 == null ? "" : ", @xMimeType_1=" + Utils.valNull(MimeType_1, false)) + (Notes_1 == null ? "" : ", @xNotes_1=" + Utils.valNull(Notes_1, false)) + (AttachmentType_1==null ? "" : ", @xAttachmentType_1=" + Utils.valNull(AttachmentType_1.ToString(), true)) + (AttachmentType_2==null ? "" : ", @xAttachmentType_2=" + Utils.valNull(AttachmentType_2.ToString(), true)) + "";
         }
         #endif
     }

@@ -120,19 +120,19 @@ namespace ErpWeb.Services.Models
 	
 		public static string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-			return "  exec " + SysDataSP + @"GET  @webUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",  @webSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @",  @search=" + Utils.valNull(search) + @",  @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @",  @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "  exec " + SysDataSP + @"GET  @webUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",  @webSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",  @search=" + Utils.valNull(search) + @",  @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @",  @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowFirst(int id, string search = "") {
-			return "  exec " + SysDataSP + @"GET  @webUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",  @webSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @",  @search=" + Utils.valNull(search) + @",  @first=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "  exec " + SysDataSP + @"GET  @webUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",  @webSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",  @search=" + Utils.valNull(search) + @",  @first=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "") {
-			return "  exec " + SysDataSP + @"GET  @webUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",  @webSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @",  @search=" + Utils.valNull(search) + @",  @last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "  exec " + SysDataSP + @"GET  @webUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",  @webSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",  @search=" + Utils.valNull(search) + @",  @last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "") {
-			return "  exec " + SysDataSP + @"GET  @webUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",  @webSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @",  @search=" + Utils.valNull(search) + @",  @previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "  exec " + SysDataSP + @"GET  @webUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",  @webSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",  @search=" + Utils.valNull(search) + @",  @previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "") {
-			return "  exec " + SysDataSP + @"GET  @webUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",  @webSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @",  @search=" + Utils.valNull(search) + @",  @next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "  exec " + SysDataSP + @"GET  @webUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",  @webSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",  @search=" + Utils.valNull(search) + @",  @next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
 		private bool? oncePerAcademicPeriod_1;
 		
 		public string Search() {
-			return "  exec " + SysDataSP + @"GET  @webUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",  @webSessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+			return "  exec " + SysDataSP + @"GET  @webUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",  @webSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 				(EntryID_1 == null ? "" : "  , @entryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + 
 				(EntryID_2 == null ? "" : "  , @entryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + 
 				(SchoolFK_1 == null ? "" : "  , @schoolFK_1=" + Utils.valNull(SchoolFK_1.ToString(), true)) + 

@@ -182,32 +182,32 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return 
                 " EXEC SysGetValues @tablename = '" + SysDataSP + "', " +
                 " @tableentryid = " + GetSessionValue(Sessions.UserEntryID) + ", " +
-                " @sessionid = " + GetSessionValue(Sessions.SessionID) + ", " +
+                " @sessionid = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) + ", " +
                 " @search = N" + valNull(search) + ", " +
                 " @pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " +
                 " @pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture); }
         public static string RowFirst(int id, string search = "") { return 
                 " EXEC SysGetValues @tablename = '" + SysDataSP + "', " +
                 " @tableentryid = " + GetSessionValue(Sessions.UserEntryID) + ", " +
-                " @sessionid = " + GetSessionValue(Sessions.SessionID) + ", " +
+                " @sessionid = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) + ", " +
                 " @search = N" + valNull(search) + ", " +
                 " @first = " + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowLast(int id, string search = "") { return 
                 " EXEC SysGetValues @tablename = '" + SysDataSP + "', " +
                 " @tableentryid = " + GetSessionValue(Sessions.UserEntryID) + ", " +
-                " @sessionid = " + GetSessionValue(Sessions.SessionID) + ", " +
+                " @sessionid = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) + ", " +
                 " @search = N" + valNull(search) + ", " +
                 " @last = " + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowPrevious(int id, string search = "") { return 
                 " EXEC SysGetValues @tablename = '" + SysDataSP + "', " +
                 " @tableentryid = " + GetSessionValue(Sessions.UserEntryID) + ", " +
-                " @sessionid = " + GetSessionValue(Sessions.SessionID) + ", " +
+                " @sessionid = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) + ", " +
                 " @search = N" + valNull(search) + ", " +
                 " @previous = " + id.ToString(CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search = "") { return 
                 " EXEC SysGetValues @tablename = '" + SysDataSP + "', " +
                 " @tableentryid = " + GetSessionValue(Sessions.UserEntryID) + ", " +
-                " @sessionid = " + GetSessionValue(Sessions.SessionID) + ", " +
+                " @sessionid = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) + ", " +
                 " @search = N" + valNull(search) + ", " +
                 " @next = " + id.ToString(CultureInfo.InvariantCulture); }
         #endif
@@ -292,7 +292,7 @@ namespace ErpWeb.Services.Models
             return
                 " EXEC SysGetValues @tablename = '" + SysDataSP + "', " +
                 " @tableentryid = " + GetSessionValue(Sessions.UserEntryID) + ", " +
-                " @sessionid = " + GetSessionValue(Sessions.SessionID) +
+                " @sessionid = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) +
                 (!EntryID_1.HasValue ? "": $", @filterEntryID_1 = {valNull(EntryID_1.ToString(), true)}" ) +
                 (!EntryID_2.HasValue ? "": $", @filterEntryID_2 = {valNull(EntryID_2.ToString(), true)}" ) +
                 (!IcePaymentEscrowFK_1.HasValue ? "": $", @filterIcePaymentEscrowFK_1 = {valNull(IcePaymentEscrowFK_1.ToString(), true)}" ) +

@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         {
            return "exec " + SysDataSP
                 + " @pLoginUser=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @pSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + (EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
                 + (FunctionName_1 == null ? "" : ", @FunctionName_1=" + Utils.valNull(FunctionName_1))
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                          + " @pLoginUser=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                         + ", @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                         + ", @pSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                          + ", @pSearch=" + Utils.valNull(search)
                          + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                          + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                          + " @pLoginUser=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                         + ", @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                         + ", @pSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                          + ", @pSearch=" + Utils.valNull(search)
                 + ", @LookupFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                          + " @pLoginUser=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                         + ", @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                         + ", @pSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                          + ", @pSearch=" + Utils.valNull(search)
                 + ", @LookupLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                          + " @pLoginUser=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                         + ", @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                         + ", @pSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                          + ", @pSearch=" + Utils.valNull(search)
                 + ", @LookupPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                          + " @pLoginUser=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                         + ", @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                         + ", @pSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                          + ", @pSearch=" + Utils.valNull(search)
                 + ", @LookupNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
@@ -278,7 +278,7 @@ namespace ErpWeb.Services.Models
         {
            return "exec " + SysDataSP
                 + " @pLoginUser=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @pSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + (EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
                 + (HotelFK_1 == null ? "" : ", @HotelFK_1=" + Utils.valNull(HotelFK_1.ToString(), true))

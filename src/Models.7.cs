@@ -102,23 +102,23 @@ namespace ErpWeb.Services.Models
 		}
 
 		public static String ALL(String search="", int pageNo = 1, int pageSize = 25) {
-			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @ClassProcName = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowNoFirst = {pageNo.ToString(CultureInfo.InvariantCulture)}, @RowNoLast = {pageSize.ToString(CultureInfo.InvariantCulture)}";
+			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @ClassProcName = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowNoFirst = {pageNo.ToString(CultureInfo.InvariantCulture)}, @RowNoLast = {pageSize.ToString(CultureInfo.InvariantCulture)}";
 		}
 
 		public static String RowFirst(Int32 id, String search="") {
-			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @ClassProcName = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowFirst = {id.ToString(CultureInfo.InvariantCulture)}";
+			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @ClassProcName = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowFirst = {id.ToString(CultureInfo.InvariantCulture)}";
 		}
 
 		public static String RowLast(Int32 id, String search="") {
-			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @ClassProcName = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowLast = {id.ToString(CultureInfo.InvariantCulture)}";
+			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @ClassProcName = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowLast = {id.ToString(CultureInfo.InvariantCulture)}";
 		}
 
 		public static String RowPrevious(Int32 id, String search="") {
-			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @ClassProcName = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowPrevious = {id.ToString(CultureInfo.InvariantCulture)}";
+			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @ClassProcName = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowPrevious = {id.ToString(CultureInfo.InvariantCulture)}";
 		}
 
 		public static String RowNext(Int32 id, String search="") {
-			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @ClassProcName = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowNext = {id.ToString(CultureInfo.InvariantCulture)}";
+			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @ClassProcName = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowNext = {id.ToString(CultureInfo.InvariantCulture)}";
 		}
 
 
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
 		}
 
 		public String Search() {
-			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}"
+			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}"
 			 + (EntryID_1 == null? "" : $", @EntryID_1 = {ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true )}")
 			 + (EntryID_2 == null? "" : $", @EntryID_2 = {ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true )}")
 			 + (SparepartAttachmentTypeName_1 == null? "" : $", @SparepartAttachmentTypeName_1 = {ErpWeb.Services.MyCode.Utils.valNull(SparepartAttachmentTypeName_1, false )}")
@@ -345,23 +345,23 @@ namespace ErpWeb.Services.Models
 		}
 
 		public static String ALL(String search="", int pageNo = 1, int pageSize = 25) {
-			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @ClassProcName = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowNoFirst = {pageNo.ToString(CultureInfo.InvariantCulture)}, @RowNoLast = {pageSize.ToString(CultureInfo.InvariantCulture)}";
+			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @ClassProcName = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowNoFirst = {pageNo.ToString(CultureInfo.InvariantCulture)}, @RowNoLast = {pageSize.ToString(CultureInfo.InvariantCulture)}";
 		}
 
 		public static String RowFirst(Int32 id, String search="") {
-			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @ClassProcName = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowFirst = {id.ToString(CultureInfo.InvariantCulture)}";
+			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @ClassProcName = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowFirst = {id.ToString(CultureInfo.InvariantCulture)}";
 		}
 
 		public static String RowLast(Int32 id, String search="") {
-			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @ClassProcName = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowLast = {id.ToString(CultureInfo.InvariantCulture)}";
+			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @ClassProcName = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowLast = {id.ToString(CultureInfo.InvariantCulture)}";
 		}
 
 		public static String RowPrevious(Int32 id, String search="") {
-			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @ClassProcName = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowPrevious = {id.ToString(CultureInfo.InvariantCulture)}";
+			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @ClassProcName = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowPrevious = {id.ToString(CultureInfo.InvariantCulture)}";
 		}
 
 		public static String RowNext(Int32 id, String search="") {
-			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @ClassProcName = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowNext = {id.ToString(CultureInfo.InvariantCulture)}";
+			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @ClassProcName = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowNext = {id.ToString(CultureInfo.InvariantCulture)}";
 		}
 
 
@@ -492,7 +492,7 @@ namespace ErpWeb.Services.Models
 		}
 
 		public String Search() {
-			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}"
+			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}"
 			 + (EntryID_1 == null? "" : $", @EntryID_1 = {ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true )}")
 			 + (EntryID_2 == null? "" : $", @EntryID_2 = {ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true )}")
 			 + (SparepartFK_1 == null? "" : $", @SparepartFK_1 = {ErpWeb.Services.MyCode.Utils.valNull(SparepartFK_1.ToString(), true )}")

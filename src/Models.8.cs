@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return $@"Exec {SysDataSP} @sys_user_entry_id = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                   ", @sys_session_id = " + Utils.GetSessionValue(Sessions.SessionID) +
+                   ", @sys_session_id = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                    (EntryID_1 == null ? "" : ",@sys_search_EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
                    (EntryID_2 == null ? "" : ",@sys_search_EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
                    (CustomerName_1 == null ? "" : ",@sys_search_CustomerName_1 = " + Utils.valNull(CustomerName_1, false)) +
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return $@"Exec {SysDataSP} @sys_user_entry_id = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                $", @sys_session_id = " + Utils.GetSessionValue(Sessions.SessionID) +
+                $", @sys_session_id = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 $", @sys_search_query = " + Utils.valNull(search) +
                 $", @sys_message_code=1, @sys_page_no = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 $", @sys_page_size = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return $@"Exec {SysDataSP} @sys_user_entry_id = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                $", @sys_session_id = " + Utils.GetSessionValue(Sessions.SessionID) +
+                $", @sys_session_id = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 $", @sys_search_query = " + Utils.valNull(search) +
                 $", @sys_message_code=2, @sys_search_EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return $@"Exec {SysDataSP} @sys_user_entry_id = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                $", @sys_session_id = " + Utils.GetSessionValue(Sessions.SessionID) +
+                $", @sys_session_id = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 $", @sys_search_query = " + Utils.valNull(search) +
                 $", @sys_message_code=3, @sys_search_EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return $@"Exec {SysDataSP} @sys_user_entry_id = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                $", @sys_session_id = " + Utils.GetSessionValue(Sessions.SessionID) +
+                $", @sys_session_id = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 $", @sys_search_query = " + Utils.valNull(search) +
                 $", @sys_message_code=4, @sys_search_EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return $@"Exec {SysDataSP} @sys_user_entry_id = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                $", @sys_session_id = " + Utils.GetSessionValue(Sessions.SessionID) +
+                $", @sys_session_id = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 $", @sys_search_query = " + Utils.valNull(search) +
                 $", @sys_message_code=5, @sys_search_EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return $@"Exec {SysDataSP} @sys_user_entry_id = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                   ", @sys_session_id = " + Utils.GetSessionValue(Sessions.SessionID) +
+                   ", @sys_session_id = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                    (EntryID_1 == null ? "" : ",@sys_search_EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
                    (EntryID_2 == null ? "" : ",@sys_search_EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
                    (OfficerName_1 == null ? "" : ",@sys_search_OfficerName_1 = " + Utils.valNull(OfficerName_1, false)) +
@@ -281,7 +281,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return $@"Exec {SysDataSP} @sys_user_entry_id = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                $", @sys_session_id = " + Utils.GetSessionValue(Sessions.SessionID) +
+                $", @sys_session_id = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 $", @sys_search_query = " + Utils.valNull(search) +
                 $", @sys_message_code=1, @sys_page_no = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 $", @sys_page_size = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -290,7 +290,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return $@"Exec {SysDataSP} @sys_user_entry_id = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                $", @sys_session_id = " + Utils.GetSessionValue(Sessions.SessionID) +
+                $", @sys_session_id = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 $", @sys_search_query = " + Utils.valNull(search) +
                 $", @sys_message_code=2, @sys_search_EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -298,7 +298,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return $@"Exec {SysDataSP} @sys_user_entry_id = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                $", @sys_session_id = " + Utils.GetSessionValue(Sessions.SessionID) +
+                $", @sys_session_id = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 $", @sys_search_query = " + Utils.valNull(search) +
                 $", @sys_message_code=3, @sys_search_EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -306,7 +306,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return $@"Exec {SysDataSP} @sys_user_entry_id = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                $", @sys_session_id = " + Utils.GetSessionValue(Sessions.SessionID) +
+                $", @sys_session_id = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 $", @sys_search_query = " + Utils.valNull(search) +
                 $", @sys_message_code=4, @sys_search_EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -314,7 +314,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return $@"Exec {SysDataSP} @sys_user_entry_id = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                $", @sys_session_id = " + Utils.GetSessionValue(Sessions.SessionID) +
+                $", @sys_session_id = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 $", @sys_search_query = " + Utils.valNull(search) +
                 $", @sys_message_code=5, @sys_search_EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

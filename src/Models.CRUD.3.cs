@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
                 var userConfig = await DTO.Config(@"Select ConfigJson From Config Where KeyEntryID=" + postedData.UpdatedBy.Value.ToString() + @" and ConfigType='Design'");
                 if (userConfig == null || userConfig.Count == 0)
                 {
-                    var userList = await DTO.UserData(@"EXEC uspUserByID " + GetSessionValue(Sessions.UserEntryID) + @", " + GetSessionValue(Sessions.SessionID) + @", " + oldObj.CreatedBy.Value.ToString() + @", 1, 1");
+                    var userList = await DTO.UserData(@"EXEC uspUserByID " + GetSessionValue(Sessions.UserEntryID) + @", " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) + @", " + oldObj.CreatedBy.Value.ToString() + @", 1, 1");
                     if (userList != null && userList.Count > 0 && userList[0].IsActive && !userList[0].IsDeleted)
                     {
                         var dt = await GetDTAsync(@"SELECT (1-COUNT(*)) FROM [FK_Permission_dependency] WHERE [childTable] IN ('BillComplaints') AND ([PreChildFormName] IS NULL OR ([PreChildFormName] IS NOT NULL AND [PreChildFormName] NOT IN (SELECT [pageUrl] FROM tblForms WHERE fkUserID = " + postedData.UpdatedBy.Value.ToString() + @" and fkTransactionTypeID = 1)))

@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
     {
       return "DECLARE @Return_Value int; EXEC @Return_Value = " + Models.ChangeOfNameCorporateAttachment.SysDataSP +
       " @pUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-       + ",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+       + ",@pSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
       + ",@pSearch=" + MyCode.Utils.valNull(search)
       + ",@pPageNo=" + pageNo.ToString(CultureInfo.InvariantCulture.NumberFormat)
       + ",@pPageSize=" + pageSize.ToString(CultureInfo.InvariantCulture.NumberFormat)
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
     {
       return "DECLARE @Return_Value int; EXEC @Return_Value = " + Models.ChangeOfNameCorporateAttachment.SysDataSP +
       " @pUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-       + ",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+       + ",@pSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
       + ",@pSearch=" + MyCode.Utils.valNull(search)
       + ",@pRowFirst=" + id.ToString(CultureInfo.InvariantCulture.NumberFormat)
       ;
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
     {
       return "DECLARE @Return_Value int; EXEC @Return_Value = " + Models.ChangeOfNameCorporateAttachment.SysDataSP +
       " @pUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-       + ",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+       + ",@pSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
       + ",@pSearch=" + MyCode.Utils.valNull(search)
       + ",@pRowLast=" + id.ToString(CultureInfo.InvariantCulture.NumberFormat)
       ;
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
     {
       return "DECLARE @Return_Value int; EXEC @Return_Value = " + Models.ChangeOfNameCorporateAttachment.SysDataSP +
       " @pUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-       + ",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+       + ",@pSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
       + ",@pSearch=" + MyCode.Utils.valNull(search)
       + ",@pRowPrevious=" + id.ToString(CultureInfo.InvariantCulture.NumberFormat)
       ;
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
     {
       return "DECLARE @Return_Value int; EXEC @Return_Value = " + Models.ChangeOfNameCorporateAttachment.SysDataSP +
       " @pUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-       + ",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+       + ",@pSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
       + ",@pSearch=" + MyCode.Utils.valNull(search)
       + ",@pRowNext=" + id.ToString(CultureInfo.InvariantCulture.NumberFormat)
       ;
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
     {
       return "DECLARE @Return_Value int; EXEC @Return_Value = " + SysDataSP +
       " @pUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-       + ",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+       + ",@pSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
       + (!EntryID_1.HasValue ? "" : ",@pEntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true))
       + (!EntryID_2.HasValue ? "" : ",@pEntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true))
       + (!ChangeOfNameCorporateFK_1.HasValue ? "" : ",@pChangeOfNameCorporateFK_1=" + MyCode.Utils.valNull(ChangeOfNameCorporateFK_1.ToString(), true))

@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
     {
       return "DECLARE @Return_Value int; EXEC @Return_Value = " + Models.ChangeOfNameCorporateAttachmentType.SysDataSP +
       " @pUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-       + ",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+       + ",@pSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
       + ",@pSearch=" + MyCode.Utils.valNull(search)
       + ",@pPageNo=" + pageNo.ToString(CultureInfo.InvariantCulture.NumberFormat)
       + ",@pPageSize=" + pageSize.ToString(CultureInfo.InvariantCulture.NumberFormat)
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
     {
       return "DECLARE @Return_Value int; EXEC @Return_Value = " + Models.ChangeOfNameCorporateAttachmentType.SysDataSP +
       " @pUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-       + ",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+       + ",@pSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
       + ",@pSearch=" + MyCode.Utils.valNull(search)
       + ",@pRowFirst=" + id.ToString(CultureInfo.InvariantCulture.NumberFormat)
       ;
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
     {
       return "DECLARE @Return_Value int; EXEC @Return_Value = " + Models.ChangeOfNameCorporateAttachmentType.SysDataSP +
       " @pUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-       + ",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+       + ",@pSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
       + ",@pSearch=" + MyCode.Utils.valNull(search)
       + ",@pRowLast=" + id.ToString(CultureInfo.InvariantCulture.NumberFormat)
       ;
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
     {
       return "DECLARE @Return_Value int; EXEC @Return_Value = " + Models.ChangeOfNameCorporateAttachmentType.SysDataSP +
       " @pUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-       + ",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+       + ",@pSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
       + ",@pSearch=" + MyCode.Utils.valNull(search)
       + ",@pRowPrevious=" + id.ToString(CultureInfo.InvariantCulture.NumberFormat)
       ;
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
     {
       return "DECLARE @Return_Value int; EXEC @Return_Value = " + Models.ChangeOfNameCorporateAttachmentType.SysDataSP +
       " @pUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-       + ",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+       + ",@pSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
       + ",@pSearch=" + MyCode.Utils.valNull(search)
       + ",@pRowNext=" + id.ToString(CultureInfo.InvariantCulture.NumberFormat)
       ;
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
     {
       return "DECLARE @Return_Value int; EXEC @Return_Value = " + SysDataSP +
       " @pUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-       + ",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+       + ",@pSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
       + (!EntryID_1.HasValue ? "" : ",@pEntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true))
       + (!EntryID_2.HasValue ? "" : ",@pEntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true))
       + (ChangeOfNameCorporateAttachmentTypeName_1 == null ? "" : ",@pChangeOfNameCorporateAttachmentTypeName_1=" + MyCode.Utils.valNull(ChangeOfNameCorporateAttachmentTypeName_1))

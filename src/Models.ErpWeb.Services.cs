@@ -95,16 +95,16 @@ namespace ErpWeb.Services.Models
     public static string SysDataSP { private get; set; } = "spPropertyOwnershipChangeProcessingException_Selects"; // Stored Procedure to use
   
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-      return "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=\"" + MyCode.Utils.valNull(search) + "\", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+      return "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=\"" + MyCode.Utils.valNull(search) + "\", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
   
-  	public static string RowFirst (int id, string search = "") => "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=\"" + MyCode.Utils.valNull(search) + "\", @FirstPage=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+  	public static string RowFirst (int id, string search = "") => "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=\"" + MyCode.Utils.valNull(search) + "\", @FirstPage=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
   
-  	public static string RowLast (int id, string search = "") => "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=\"" + MyCode.Utils.valNull(search) + "\", @LastPage=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+  	public static string RowLast (int id, string search = "") => "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=\"" + MyCode.Utils.valNull(search) + "\", @LastPage=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
   
-  	public static string RowPrevious (int id, string search = "") => "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=\"" + MyCode.Utils.valNull(search) + "\", @PreviousPage=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+  	public static string RowPrevious (int id, string search = "") => "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=\"" + MyCode.Utils.valNull(search) + "\", @PreviousPage=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
   
-  	public static string RowNext(int id, string search = "") => "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=\"" + MyCode.Utils.valNull(search) + "\", @NextPage=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+  	public static string RowNext(int id, string search = "") => "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=\"" + MyCode.Utils.valNull(search) + "\", @NextPage=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
   
     #endregion
   }
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
     #if REPEAT // built in PropertyOwnershipChangeProcessingException.Search.cs
     public string Search()
     {
-      return "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
+      return "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + 
       (EntryID_1.HasValue ? ", @EntryID1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") + 
       (EntryID_2.HasValue ? ", @EntryID2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") + 
       (PropertyOwnershipChangeFK_1.HasValue ? ", @PropertyOwnershipChangeFK1=" + MyCode.Utils.valNull(PropertyOwnershipChangeFK_1.ToString(), true) : "") + 
@@ -244,24 +244,24 @@ namespace ErpWeb.Services.Models
   
     #if REPEAT // built in PayrollManager.cs
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-      return "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=\"" + MyCode.Utils.valNull(search) + "\", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+      return "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=\"" + MyCode.Utils.valNull(search) + "\", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
     #endif
   
   	#if REPEAT // built in PayrollManager.cs
-  	public static string RowFirst (int id, string search = "") => "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=\"" + MyCode.Utils.valNull(search) + "\", @FirstPage=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+  	public static string RowFirst (int id, string search = "") => "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=\"" + MyCode.Utils.valNull(search) + "\", @FirstPage=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
   	#endif
   
   	#if REPEAT // built in PayrollManager.cs
-  	public static string RowLast (int id, string search = "") => "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=\"" + MyCode.Utils.valNull(search) + "\", @LastPage=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+  	public static string RowLast (int id, string search = "") => "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=\"" + MyCode.Utils.valNull(search) + "\", @LastPage=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
   	#endif
   
   	#if REPEAT // built in PayrollManager.cs
-  	public static string RowPrevious (int id, string search = "") => "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=\"" + MyCode.Utils.valNull(search) + "\", @PreviousPage=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+  	public static string RowPrevious (int id, string search = "") => "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=\"" + MyCode.Utils.valNull(search) + "\", @PreviousPage=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
   	#endif
   
   	#if REPEAT // built in PayrollManager.cs
-  	public static string RowNext(int id, string search = "") => "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=\"" + MyCode.Utils.valNull(search) + "\", @NextPage=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+  	public static string RowNext(int id, string search = "") => "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=\"" + MyCode.Utils.valNull(search) + "\", @NextPage=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
   	#endif
   
     #endregion

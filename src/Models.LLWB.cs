@@ -65,23 +65,23 @@ namespace ErpWeb.Services.Models
 		public static string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value;} }
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return $"EXEC {SysDataSP} @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID)}, @Search = {Utils.valNull(search)}, @PageNo = {pageNo.ToString(CultureInfo.InvariantCulture)}, @PageSize = {pageSize.ToString(CultureInfo.InvariantCulture)}";
+			return $"EXEC {SysDataSP} @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @Search = {Utils.valNull(search)}, @PageNo = {pageNo.ToString(CultureInfo.InvariantCulture)}, @PageSize = {pageSize.ToString(CultureInfo.InvariantCulture)}";
 		}
 		public static string RowFirst(int id, string search = "")
 		{
-			return $"EXEC {SysDataSP} @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID)}, @Search = {Utils.valNull(search)}, @First = {id.ToString(CultureInfo.InvariantCulture)}";
+			return $"EXEC {SysDataSP} @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @Search = {Utils.valNull(search)}, @First = {id.ToString(CultureInfo.InvariantCulture)}";
 		}
 		public static string RowLast(int id, string search = "")
 		{
-			return $"EXEC {SysDataSP} @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID)}, @Search = {Utils.valNull(search)}, @Last = {id.ToString(CultureInfo.InvariantCulture)}";
+			return $"EXEC {SysDataSP} @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @Search = {Utils.valNull(search)}, @Last = {id.ToString(CultureInfo.InvariantCulture)}";
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
-			return $"EXEC {SysDataSP} @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID)}, @Search = {Utils.valNull(search)}, @Previous = {id.ToString(CultureInfo.InvariantCulture)}";
+			return $"EXEC {SysDataSP} @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @Search = {Utils.valNull(search)}, @Previous = {id.ToString(CultureInfo.InvariantCulture)}";
 		}
 		public static string RowNext(int id, string search = "")
 		{
-			return $"EXEC {SysDataSP} @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID)}, @Search = {Utils.valNull(search)}, @Next = {id.ToString(CultureInfo.InvariantCulture)}";
+			return $"EXEC {SysDataSP} @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @Search = {Utils.valNull(search)}, @Next = {id.ToString(CultureInfo.InvariantCulture)}";
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
 		public int? CreatedBy { get; set; }
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in ExpatriateQuota_Search.cs
 		public string Search()
 		{
-			return $"EXEC {SysDataSP} @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID)}{(EntryID_1==null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))}{(EntryID_2==null ? "" : ", @EntryID_2 = " + Utils.valNull( EntryID_2.ToString(), true))}{(Expatriate_1==null ? "" : ", @Expatriate_1 = " + Utils.valNull(Expatriate_1.ToString(), true))}{(Expatriate_2==null ? "" : ", @Expatriate_2 = " + Utils.valNull(Expatriate_2.ToString(), true))}{(Employer_1==null ? "" : ", @Employer_1 = " + Utils.valNull(Employer_1.ToString(), true))}{(Employer_2==null ? "" : ", @Employer_2 = " + Utils.valNull( Employer_2.ToString(), true))}{(EmploymentAddress_1==null ? "" : ", @EmploymentAddress_1 = " + Utils.valNull(EmploymentAddress_1.ToString(), true))}{(EmploymentAddress_2==null ? "" : ", @EmploymentAddress_2 = " + Utils.valNull( EmploymentAddress_2.ToString(), true))}{(DateGranted_1==null ? "" : ", @DateGranted_1 = " + Utils.valNull(Utils.ToDateString(DateGranted_1) ))}{(DateGranted_2==null ? "" : ", @DateGranted_2 = " + Utils.valNull( Utils.ToDateString(DateGranted_2) ))}{(DateExpired_1==null ? "" : ", @DateExpired_1 = " + Utils.valNull(Utils.ToDateString(DateExpired_1) ))}{(DateExpired_2==null ? "" : ", @DateExpired_2 = " + Utils.valNull( Utils.ToDateString(DateExpired_2) ))}{(ExpectedAnnualEmolument_1==null ? "" : ", @ExpectedAnnualEmolument_1 = " + Utils.valNull(ExpectedAnnualEmolument_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))}{(ExpectedAnnualEmolument_2==null ? "" : ", @ExpectedAnnualEmolument_2 = " + Utils.valNull( ExpectedAnnualEmolument_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))}{(Ref_1==null ? "" : ", @Ref_1 = " + Utils.valNull(Ref_1))}{(Notes_1==null ? "" : ", @Notes_1 = " + Utils.valNull(Notes_1))}";
+			return $"EXEC {SysDataSP} @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}{(EntryID_1==null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))}{(EntryID_2==null ? "" : ", @EntryID_2 = " + Utils.valNull( EntryID_2.ToString(), true))}{(Expatriate_1==null ? "" : ", @Expatriate_1 = " + Utils.valNull(Expatriate_1.ToString(), true))}{(Expatriate_2==null ? "" : ", @Expatriate_2 = " + Utils.valNull(Expatriate_2.ToString(), true))}{(Employer_1==null ? "" : ", @Employer_1 = " + Utils.valNull(Employer_1.ToString(), true))}{(Employer_2==null ? "" : ", @Employer_2 = " + Utils.valNull( Employer_2.ToString(), true))}{(EmploymentAddress_1==null ? "" : ", @EmploymentAddress_1 = " + Utils.valNull(EmploymentAddress_1.ToString(), true))}{(EmploymentAddress_2==null ? "" : ", @EmploymentAddress_2 = " + Utils.valNull( EmploymentAddress_2.ToString(), true))}{(DateGranted_1==null ? "" : ", @DateGranted_1 = " + Utils.valNull(Utils.ToDateString(DateGranted_1) ))}{(DateGranted_2==null ? "" : ", @DateGranted_2 = " + Utils.valNull( Utils.ToDateString(DateGranted_2) ))}{(DateExpired_1==null ? "" : ", @DateExpired_1 = " + Utils.valNull(Utils.ToDateString(DateExpired_1) ))}{(DateExpired_2==null ? "" : ", @DateExpired_2 = " + Utils.valNull( Utils.ToDateString(DateExpired_2) ))}{(ExpectedAnnualEmolument_1==null ? "" : ", @ExpectedAnnualEmolument_1 = " + Utils.valNull(ExpectedAnnualEmolument_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))}{(ExpectedAnnualEmolument_2==null ? "" : ", @ExpectedAnnualEmolument_2 = " + Utils.valNull( ExpectedAnnualEmolument_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))}{(Ref_1==null ? "" : ", @Ref_1 = " + Utils.valNull(Ref_1))}{(Notes_1==null ? "" : ", @Notes_1 = " + Utils.valNull(Notes_1))}";
 		}
 		#endif
 	}

@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 		public String Search()
 		{
 			return
-			"SELECT * FROM dbo." + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," +
+			"SELECT * FROM dbo." + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," +
 			(!EntryID_1.HasValue ? "" : "" + Utils.valNull(EntryID_1.ToString())) +
 			(!EntryID_2.HasValue ? "" : "," + Utils.valNull(EntryID_2.ToString())) +
 			(!SentBy_1.HasValue ? "" : "," + Utils.valNull(SentBy_1.ToString())) +

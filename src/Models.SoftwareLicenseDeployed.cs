@@ -244,24 +244,24 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " @Mode='ALL'" + ", @UserId=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionId=" + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchPhrase=" + Utils.valNull(search) + ", @Page=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @Mode='ALL'" + ", @UserId=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @SearchPhrase=" + Utils.valNull(search) + ", @Page=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @Mode='First'" + ", @UserId=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionId=" + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchPhrase=" + Utils.valNull(search) + ", @CurrentId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @Mode='First'" + ", @UserId=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @SearchPhrase=" + Utils.valNull(search) + ", @CurrentId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @Mode='Last'" + ", @UserId=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionId=" + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchPhrase=" + Utils.valNull(search) + ", @CurrentId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @Mode='Last'" + ", @UserId=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @SearchPhrase=" + Utils.valNull(search) + ", @CurrentId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @Mode='Previous'" + ", @UserId=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionId=" + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchPhrase=" + Utils.valNull(search) + ", @CurrentId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @Mode='Previous'" + ", @UserId=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @SearchPhrase=" + Utils.valNull(search) + ", @CurrentId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @Mode='Next'" + ", @UserId=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionId=" + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchPhrase=" + Utils.valNull(search) + ", @CurrentId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @Mode='Next'" + ", @UserId=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @SearchPhrase=" + Utils.valNull(search) + ", @CurrentId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     }
 }

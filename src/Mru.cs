@@ -141,31 +141,31 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return @"exec " + SysDataSP + @" @Action='List', @Table = 'tbMru', @UserEntryID="
-            + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
             + @", @Search = " + MyCode.Utils.valNull(search) + @", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + @", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
             return @"exec " + SysDataSP + @" @Action='First', @Table = 'tbMru', @UserEntryID="
-            + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
             + @", @Search = " + MyCode.Utils.valNull(search) + @", @id = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
             return @"exec " + SysDataSP + @" @Action='Last', @Table = 'tbMru', @UserEntryID="
-            + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
             + @", @Search = " + MyCode.Utils.valNull(search) + @", @id = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
             return @"exec " + SysDataSP + @" @Action='Previous', @Table = 'tbMru', @UserEntryID="
-            + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
             + @", @Search = " + MyCode.Utils.valNull(search) + @", @id = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
             return @"exec " + SysDataSP + @" @Action='Next', @Table = 'tbMru', @UserEntryID="
-            + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
             + @", @Search = " + MyCode.Utils.valNull(search) + @", @id = " + id.ToString(CultureInfo.InvariantCulture);
         }
         #endregion
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + SysDataSP + @" @Action='Search', @Table = 'tbMru', @UserEntryID=" 
                 + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) 
-                + @", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + @", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + (EntryID_1 == null? @"" : @", @EntryID=" + MyCode.Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null? "" : @", @EntryID_to=" + MyCode.Utils.valNull(EntryID_2.ToString(), true))
                 + (UserDataFK_1 == null? "" : @", @UserDataFK=" + MyCode.Utils.valNull(UserDataFK_1.ToString(), true))

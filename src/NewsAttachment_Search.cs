@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in NewsAttachment.cs
         public string Search()
         {
-            return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 (EntryID_1 == null ? "" : ", AND EntryID >= " + Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : ", AND EntryID <= " + Utils.valNull(EntryID_2.ToString(), true)) +
                 (NewsFK_1 == null ? "" : ", AND NewsFK >= " + Utils.valNull(NewsFK_1.ToString(), true)) +

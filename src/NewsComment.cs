@@ -147,31 +147,31 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in NewsComment.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + " @Action='NewsComment_ALL'"
                 + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture); }
+                + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture); }
         #endif
         
         #if REPEAT // built in NewsComment.2.cs
         public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " @Action='NewsComment_RowFirst'"
                 + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + @", @Id=" + id.ToString(CultureInfo.InvariantCulture); }
+                + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search) + @", @Id=" + id.ToString(CultureInfo.InvariantCulture); }
         #endif
 
         #if REPEAT // built in NewsComment.2.cs
         public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " @Action='NewsComment_RowLast'"
                 + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + @", @Id=" + id.ToString(CultureInfo.InvariantCulture); }
+                + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search) + @", @Id=" + id.ToString(CultureInfo.InvariantCulture); }
         #endif
 
         #if REPEAT // built in NewsComment.2.cs
         public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " @Action='NewsComment_RowPrevious'"
                 + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + @", @Id=" + id.ToString(CultureInfo.InvariantCulture); }
+                + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search) + @", @Id=" + id.ToString(CultureInfo.InvariantCulture); }
         #endif
 
         #if REPEAT // built in NewsComment.2.cs
         public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " @Action='NewsComment_RowNext'"
                 + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + @", @Id=" + id.ToString(CultureInfo.InvariantCulture); }
+                + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search) + @", @Id=" + id.ToString(CultureInfo.InvariantCulture); }
         #endif
 
 
@@ -233,7 +233,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in NewsComment.2.cs
         public string Search() { return "EXEC " + SysDataSP + " @Action='NewsComment_Search'"
                 + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)+ 
+                + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+ 
                 (!EntryID_1.HasValue ? "" : (" , @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)))+
 (!EntryID_2.HasValue ? "" : (" , @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)))+
 (!UserDataFK_1.HasValue ? "" : (" , @UserDataFK_1=" + Utils.valNull(UserDataFK_1.ToString(), true)))+

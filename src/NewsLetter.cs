@@ -130,23 +130,23 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + " @Action='NewsLetter_ALL'"
                 + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture); }
+                + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture); }
         
         public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " @Action='NewsLetter_RowFirst'"
                 + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + @", @Id=" + id.ToString(CultureInfo.InvariantCulture); }
+                + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search) + @", @Id=" + id.ToString(CultureInfo.InvariantCulture); }
 
         public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " @Action='NewsLetter_RowLast'"
                 + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + @", @Id=" + id.ToString(CultureInfo.InvariantCulture); }
+                + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search) + @", @Id=" + id.ToString(CultureInfo.InvariantCulture); }
 
         public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " @Action='NewsLetter_RowPrevious'"
                 + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + @", @Id=" + id.ToString(CultureInfo.InvariantCulture); }
+                + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search) + @", @Id=" + id.ToString(CultureInfo.InvariantCulture); }
 
         public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " @Action='NewsLetter_RowNext'"
                 + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + @", @Id=" + id.ToString(CultureInfo.InvariantCulture); }
+                + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search) + @", @Id=" + id.ToString(CultureInfo.InvariantCulture); }
 
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }

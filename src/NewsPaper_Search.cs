@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models {
     {
       return "exec " + SysDataSP + " @O=1"
         + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-        + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+        + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
         + (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
         + (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
         + (NewsPaperName_1 == null ? "" : ",@NewsPaperName_1=" + Utils.valNull(NewsPaperName_1, false))

@@ -101,25 +101,25 @@ namespace  ErpWeb.Services.Models
 
         public static string ALL(string search = "" , int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC dbo." + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SearchParams="+Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC dbo." + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SearchParams="+Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
 
         public static string RowFirst(int id , string search = "")
         {
-            return "EXEC dbo." + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SearchParams="+Utils.valNull(search) + ",@PageNo=1, @PageSize=1, @MasterEntryID="+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC dbo." + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SearchParams="+Utils.valNull(search) + ",@PageNo=1, @PageSize=1, @MasterEntryID="+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id , string search = "")
         {
-            return "EXEC dbo." + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SearchParams="+Utils.valNull(search) + ",@PageNo=-1, @PageSize=1, @MasterEntryID="+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC dbo." + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SearchParams="+Utils.valNull(search) + ",@PageNo=-1, @PageSize=1, @MasterEntryID="+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id , string search = "")
         {
-            return "EXEC dbo." + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SearchParams="+Utils.valNull(search) + ",@PageNo=-2, @PageSize=1, @MasterEntryID="+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC dbo." + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SearchParams="+Utils.valNull(search) + ",@PageNo=-2, @PageSize=1, @MasterEntryID="+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id , string search = "")
         {
-            return "EXEC dbo." + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SearchParams="+Utils.valNull(search) + ",@PageNo=-3, @PageSize=1, @MasterEntryID="+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC dbo." + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SearchParams="+Utils.valNull(search) + ",@PageNo=-3, @PageSize=1, @MasterEntryID="+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
 

@@ -48,7 +48,7 @@ namespace  ErpWeb.Services.Models
 
         public string Search()
         {
-            return "EXEC dbo." + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ""+ (EntryID_1==null? "" : ",@EntryID=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true) ) + "" + (EntryID_2==null? "" : ",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true) ) + "" + (NfcCardAttachmentTypeName_1==null? "" : ",@NfcCardAttachmentTypeName=" + ErpWeb.Services.MyCode.Utils.valNull(NfcCardAttachmentTypeName_1,false) ) + "" + (IsRequired_1==null? "" : ",@IsRequired=" + ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1.ToString(),true) );
+            return "EXEC dbo." + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ""+ (EntryID_1==null? "" : ",@EntryID=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true) ) + "" + (EntryID_2==null? "" : ",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true) ) + "" + (NfcCardAttachmentTypeName_1==null? "" : ",@NfcCardAttachmentTypeName=" + ErpWeb.Services.MyCode.Utils.valNull(NfcCardAttachmentTypeName_1,false) ) + "" + (IsRequired_1==null? "" : ",@IsRequired=" + ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1.ToString(),true) );
         }
 
         #endregion		

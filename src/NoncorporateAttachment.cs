@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP +
             " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-            " , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            " , @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
             " , @search=" + MyCode.Utils.valNull(search) +
             " , @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
             " , @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP +
             " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-            " , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            " , @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
             " , @search=" + MyCode.Utils.valNull(search) +
             " , @getRow=1 , @getEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP +
             " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-            " , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            " , @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
             " , @search=" + MyCode.Utils.valNull(search) +
             " , @getRow=2 , @getEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP +
             " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-            " , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            " , @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
             " , @search=" + MyCode.Utils.valNull(search) +
             " , @getRow=3 , @getEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP +
             " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-            " , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            " , @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
             " , @search=" + MyCode.Utils.valNull(search) +
             " , @getRow=4 , @getEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

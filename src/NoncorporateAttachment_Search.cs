@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in NoncorporateAttachment_Search.2.cs
         public string Search()
         {
-            return "EXEC " + SysDataSP + @".Noncorporateattachment_Select @pSessionID="   + Utils.GetSessionValue(Sessions.SessionID) + @",@pUserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+            return "EXEC " + SysDataSP + @".Noncorporateattachment_Select @pSessionID="   + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",@pUserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                         + (EntryID_1.HasValue    ? ",@pEntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "")
                         + (EntryID_2.HasValue    ? ",@pEntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "")
                         + (NoncorporateFK_1.HasValue    ? ",@pNoncorporateFK_1=" + Utils.valNull(NoncorporateFK_1.ToString(), true) : "")

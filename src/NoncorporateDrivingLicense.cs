@@ -26,27 +26,27 @@ namespace ErpWeb.Services.Models
         
         public static string ALL(string search="", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " @SessionUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionSessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+            return "EXEC " + SysDataSP + " @SessionUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                                  ", @Search = N" + Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " +SysDataSP+ " @SessionUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionSessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+            return "EXEC " +SysDataSP+ " @SessionUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                                  ", @Search = N" + Utils.valNull(search) + ", @RowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @SessionUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionSessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+            return "EXEC " + SysDataSP + " @SessionUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                                   ", @Search = N" + Utils.valNull(search) + ", @RowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @SessionUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionSessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+            return "EXEC " + SysDataSP + " @SessionUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                                    ", @Search = N" + Utils.valNull(search) + ", @RowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " +SysDataSP+ " @SessionUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionSessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+            return "EXEC " +SysDataSP+ " @SessionUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                                     ", @Search = N" + Utils.valNull(search) + ", @RowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
         
         #if REPEAT // built in NoncorporateDrivingLicense_Search.generated.cs
         public string Search() {
-            return "EXEC " + SysDataSP + " @SessionUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionSessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+            return "EXEC " + SysDataSP + " @SessionUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                  (EntryID_1==null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
                  (EntryID_2==null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
                  (NoncorporateFK_1==null ? "" : ", @NoncorporateFK_1 = " + Utils.valNull(NoncorporateFK_1.ToString(), true)) +

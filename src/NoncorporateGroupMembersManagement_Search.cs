@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models {
 		{
 			return "EXEC " + SysDataSP + " "
 				+ "@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
 				+ ((EntryID_1 == null) ? "" : (", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)))
 				+ ((EntryID_2 == null) ? "" : (", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)))
 				+ ((NoncorporateGroupMembersFK_1 == null) ? "" : (", @NoncorporateGroupMembersFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(NoncorporateGroupMembersFK_1.ToString(), true)))

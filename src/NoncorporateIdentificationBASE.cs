@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
                 "DataSelect" +
                 " @TableName='" + table_tbNoncorporateIdentification.TableName +
                 "', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @SearchPhrase=" + Utils.valNull(search) +
                 ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
                 ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
                 "DataSelect" +
                 " @TableName='" + table_tbNoncorporateIdentification.TableName +
                 "', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @SearchPhrase=" + Utils.valNull(search) +
                 ", @PageNo=1 " +
                 ", @PageSize=1 " +
@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models
                 "DataSelect" +
                 " @TableName='" + table_tbNoncorporateIdentification.TableName +
                 "', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @SearchPhrase=" + Utils.valNull(search) +
                 ", @PageNo=999999 " +
                 ", @PageSize=999999 " +
@@ -248,7 +248,7 @@ namespace ErpWeb.Services.Models
                 "DataSelect" +
                 " @TableName='" + table_tbNoncorporateIdentification.TableName +
                 "', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @SearchPhrase=" + Utils.valNull(search) +
                 ", @PageNo=" + "999999" +
                 ", @PageSize=" + "999999" +
@@ -262,7 +262,7 @@ namespace ErpWeb.Services.Models
                 "DataSelect" +
                 " @TableName='" + table_tbNoncorporateIdentification.TableName +
                 "', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @SearchPhrase=" + Utils.valNull(search) +
                 ", @PageNo=" + "1" +
                 ", @PageSize=" + "1" +

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
                       "DataSelect" +
                       ", @TableName='" + table_tbNoncorporateIdentification.TableName +
                       "', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                      ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                      ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                       (EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
                       (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
                       (NoncorporateFK_1 == null ? "" : ",@NoncorporateFK_1=" + Utils.valNull(NoncorporateFK_1.ToString(), true)) +

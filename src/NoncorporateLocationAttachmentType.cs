@@ -104,27 +104,27 @@ namespace ErpWeb.Services.Models
 
         public static string SysDataSP { private get { return SysDataSP_; } set { SysDataSP_ = value; } }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "EXECUTE " + SysDataSP + "  " + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-                 ", " + Utils.GetSessionValue(Sessions.SessionID) + "" +
+                 ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
                  ", " + Utils.valNull(search) + "" +
                  ",  1, " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "" +
                  ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         public static string RowFirst(int id, string search = "") => "EXECUTE " + SysDataSP + "  " + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-                ", " + Utils.GetSessionValue(Sessions.SessionID) + "" +
+                ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
                 ", " + Utils.valNull(search) + "" +
                 ",  3, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
         public static string RowLast(int id, string search = "") => "EXECUTE " + SysDataSP + "  " + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-                ", " + Utils.GetSessionValue(Sessions.SessionID) + "" +
+                ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
                 ", " + Utils.valNull(search) + "" +
                 ",  4, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
         public static string RowPrevious(int id, string search = "") => "EXECUTE " + SysDataSP + "  " + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-                ", " + Utils.GetSessionValue(Sessions.SessionID) + "" +
+                ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
                 ", " + Utils.valNull(search) + "" +
                 ",  5, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
         public static string RowNext(int id, string search = "") => "EXECUTE " + SysDataSP + "  " + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-                ", " + Utils.GetSessionValue(Sessions.SessionID) + "" +
+                ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
                 ", " + Utils.valNull(search) + "" +
                 ",  6, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
         public string SysDataSP { private get { return SysDataSP_; } set { SysDataSP_ = value; } }
 
         public string Search() => "EXECUTE " + SysDataSP + "  " + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-                ", " + Utils.GetSessionValue(Sessions.SessionID) + "" +
+                ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
                 (EntryID_1 == null ? "" : ", @EntryID=" + Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : ", @EntryIDEnd=" + Utils.valNull(EntryID_2.ToString(), true)) +
                 (NoncorporateLocationAttachmentTypeName_1 == null ? "" : ", @NoncorporateLocationAttachmentTypeName=" + Utils.valNull(NoncorporateLocationAttachmentTypeName_1, false)) +

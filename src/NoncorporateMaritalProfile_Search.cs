@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
 	{
 		public string Search()
 		{
-			string SQL = ($"EXEC {SysDataSP} @UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}" +
+			string SQL = ($"EXEC {SysDataSP} @UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}" +
 				(EntryID_1 == null?"":$",@EntryID_1={ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)}") +
 				(EntryID_2 == null?"":$",@EntryID_2={ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)}") +
 				(NoncorporateFK_1 == null?"":$",@NoncorporateFK_1={ErpWeb.Services.MyCode.Utils.valNull(NoncorporateFK_1.ToString(), true)}") +

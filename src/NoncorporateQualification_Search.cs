@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models {
 
         public string Search() {
             return SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                 + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                 + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 
                  + (EntryID_1 == null ? "" : ", @" + nameof(EntryID_1) + "=" + Utils.valNull(EntryID_1.ToString(), true))
                  + (EntryID_2 == null ? "" : ", @" + nameof(EntryID_2) + "=" + Utils.valNull(EntryID_2.ToString(), true))

@@ -134,23 +134,23 @@ namespace ErpWeb.Services.Models
 		
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return $"EXEC {SysDataSP} @UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)},@search={ErpWeb.Services.MyCode.Utils.valNull(search)},@pageNo={pageNo.ToString(CultureInfo.InvariantCulture)},@pageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
+			return $"EXEC {SysDataSP} @UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))},@search={ErpWeb.Services.MyCode.Utils.valNull(search)},@pageNo={pageNo.ToString(CultureInfo.InvariantCulture)},@pageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
 		}
 		public static string RowFirst(int id, string search = "") //id is req
 		{
-			return $"EXEC {SysDataSP} @UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)},@search={ErpWeb.Services.MyCode.Utils.valNull(search)},@id={id.ToString(CultureInfo.InvariantCulture)}";
+			return $"EXEC {SysDataSP} @UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))},@search={ErpWeb.Services.MyCode.Utils.valNull(search)},@id={id.ToString(CultureInfo.InvariantCulture)}";
 		}
 		public static string RowLast(int id, string search = "") //id is req
 		{
-			return $"EXEC {SysDataSP} @UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)},@search={ErpWeb.Services.MyCode.Utils.valNull(search)},@id={id.ToString(CultureInfo.InvariantCulture)}";
+			return $"EXEC {SysDataSP} @UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))},@search={ErpWeb.Services.MyCode.Utils.valNull(search)},@id={id.ToString(CultureInfo.InvariantCulture)}";
 		}
 		public static string RowPrevious(int id, string search = "") //id is req
 		{
-			return $"EXEC {SysDataSP} @UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)},@search={ErpWeb.Services.MyCode.Utils.valNull(search)},@id={id.ToString(CultureInfo.InvariantCulture)}";
+			return $"EXEC {SysDataSP} @UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))},@search={ErpWeb.Services.MyCode.Utils.valNull(search)},@id={id.ToString(CultureInfo.InvariantCulture)}";
 		}
 		public static string RowNext(int id, string search = "") //id is req
 		{
-			return $"EXEC {SysDataSP} @UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)},@search={ErpWeb.Services.MyCode.Utils.valNull(search)},@id={id.ToString(CultureInfo.InvariantCulture)}";
+			return $"EXEC {SysDataSP} @UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))},@search={ErpWeb.Services.MyCode.Utils.valNull(search)},@id={id.ToString(CultureInfo.InvariantCulture)}";
 		}
 		#endregion
 		#region Attributes
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
 	{
 		public string Search()
 		{
-			string SQL = ($"EXEC {SysDataSP} @UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}" +
+			string SQL = ($"EXEC {SysDataSP} @UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}" +
 				(EntryID_1 == null?"":$",@EntryID_1={ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)}") +
 				(EntryID_2 == null?"":$",@EntryID_2={ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)}") +
 				(NoncorporateFK_1 == null?"":$",@NoncorporateFK_1={ErpWeb.Services.MyCode.Utils.valNull(NoncorporateFK_1.ToString(), true)}") +

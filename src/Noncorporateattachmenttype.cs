@@ -94,27 +94,27 @@ namespace ErpWeb.Services.Models
 
         #region Static CRUD Functions
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { 
-                                return "EXEC " + SysDataSP + @".Noncorporateattachmenttype_Select_ByUserID @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @",@pUserID="  + Utils.GetSessionValue(Sessions.UserEntryID) + @",@pNoncorporateAttachmentTypeName=" + Utils.valNull(search) + ",@pPageNumber=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@pRowspPage=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) +"";
+                                return "EXEC " + SysDataSP + @".Noncorporateattachmenttype_Select_ByUserID @pSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",@pUserID="  + Utils.GetSessionValue(Sessions.UserEntryID) + @",@pNoncorporateAttachmentTypeName=" + Utils.valNull(search) + ",@pPageNumber=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@pRowspPage=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) +"";
         }
                  
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + @".Noncorporateattachmenttype_Select_ByUserID @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @",@pUserID="  + Utils.GetSessionValue(Sessions.UserEntryID) + @",@pNoncorporateAttachmentTypeName=" + Utils.valNull(search) + @", @pFirstEntryID="+ id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "EXEC " + SysDataSP + @".Noncorporateattachmenttype_Select_ByUserID @pSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",@pUserID="  + Utils.GetSessionValue(Sessions.UserEntryID) + @",@pNoncorporateAttachmentTypeName=" + Utils.valNull(search) + @", @pFirstEntryID="+ id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + @".Noncorporateattachmenttype_Select_ByUserID @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @",@pUserID="  + Utils.GetSessionValue(Sessions.UserEntryID) + @",@pNoncorporateAttachmentTypeName=" + Utils.valNull(search) + @", @pLastEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "EXEC " + SysDataSP + @".Noncorporateattachmenttype_Select_ByUserID @pSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",@pUserID="  + Utils.GetSessionValue(Sessions.UserEntryID) + @",@pNoncorporateAttachmentTypeName=" + Utils.valNull(search) + @", @pLastEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + @".Noncorporateattachmenttype_Select_ByUserID @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @",@pUserID="  + Utils.GetSessionValue(Sessions.UserEntryID) + @",@pNoncorporateAttachmentTypeName=" + Utils.valNull(search) + @", @pAction='Previous', @pCurrentEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + @".Noncorporateattachmenttype_Select_ByUserID @pSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",@pUserID="  + Utils.GetSessionValue(Sessions.UserEntryID) + @",@pNoncorporateAttachmentTypeName=" + Utils.valNull(search) + @", @pAction='Previous', @pCurrentEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + @".Noncorporateattachmenttype_Select_ByUserID @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @",@pUserID="  + Utils.GetSessionValue(Sessions.UserEntryID) + @",@pNoncorporateAttachmentTypeName=" + Utils.valNull(search) + @", @pAction='Next', @pCurrentEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + @".Noncorporateattachmenttype_Select_ByUserID @pSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",@pUserID="  + Utils.GetSessionValue(Sessions.UserEntryID) + @",@pNoncorporateAttachmentTypeName=" + Utils.valNull(search) + @", @pAction='Next', @pCurrentEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
         #region Methods
         public string Search()
         {
-            return "EXEC " + SysDataSP + @".Noncorporateattachmenttype_Select @pSessionID="   + Utils.GetSessionValue(Sessions.SessionID) + @",@pUserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
+            return "EXEC " + SysDataSP + @".Noncorporateattachmenttype_Select @pSessionID="   + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",@pUserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                         + (EntryID_1.HasValue    ? ",@pEntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "")
                         + (EntryID_2.HasValue    ? ",@pEntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "")
                         + (NoncorporateAttachmentTypeName_1 != null    ? ",@pNoncorporateAttachmentTypeName_1=" + Utils.valNull(NoncorporateAttachmentTypeName_1, false) : "")

@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         {
             return this.SysDataSP +
                 $@" @UserLogin=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + $@", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + $@", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + $@"{(this.EntryID_1 == null ? "" : $", @P0=" + Utils.valNull(this.EntryID_1.ToString(), true))}"
                 + $@"{(this.EntryID_2 == null ? "" : $", @P1=" + Utils.valNull(this.EntryID_2.ToString(), true))}"
                 + $@"{(this.NotifyAttachmentTypeName_1 == null ? "" : $", @P2=" + Utils.valNull(this.NotifyAttachmentTypeName_1))}" 

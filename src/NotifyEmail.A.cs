@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP +
                 $@" @UserLogin=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + $@", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + $@", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + $@", @SearchString=" + Utils.valNull(search)
                 + $@", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + $@", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -240,7 +240,7 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP +
                 $@" @UserLogin=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + $@", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + $@", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + $@", @SearchString=" + Utils.valNull(search)
                 + $@", @First=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + $@"";
@@ -249,7 +249,7 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP +
                 $@" @UserLogin=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + $@", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + $@", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + $@", @SearchString=" + Utils.valNull(search)
                 + $@", @Last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + $@"";
@@ -258,7 +258,7 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP +
                 $@" @UserLogin=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + $@", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + $@", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + $@", @SearchString=" + Utils.valNull(search)
                 + $@", @Previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + $@"";
@@ -267,7 +267,7 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP +
                 $@" @UserLogin=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + $@", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + $@", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + $@", @SearchString=" + Utils.valNull(search)
                 + $@", @Next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + $@"";

@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC " + SysDataSP
 + @" @_UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-+ @", @_SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
++ @", @_SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
 + (EntryID_1 == null ? "" : " AND [NotifyPush].[EntryID]>=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : " AND [NotifyPush].[EntryID]<=" + MyCode.Utils.valNull(EntryID_2.ToString(), true))
 + (SenderFK_1 == null ? "" : " AND [NotifyPush].[SenderFK]>=" + MyCode.Utils.valNull(SenderFK_1.ToString(), true)) + (SenderFK_2 == null ? "" : " AND [NotifyPush].[SenderFK]<=" + MyCode.Utils.valNull(SenderFK_2.ToString(), true))
 + (ReceiverFK_1 == null ? "" : " AND [NotifyPush].[ReceiverFK]>=" + MyCode.Utils.valNull(ReceiverFK_1.ToString(), true)) + (ReceiverFK_2 == null ? "" : " AND [NotifyPush].[ReceiverFK]<=" + MyCode.Utils.valNull(ReceiverFK_2.ToString(), true))

@@ -181,27 +181,27 @@ namespace ErpWeb.Services.Models
         }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return @"EXEC " + SysDataSP + @" @_UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @_SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            return @"EXEC " + SysDataSP + @" @_UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @_SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
 + @", @_WDICRUDSearch=" + MyCode.Utils.valNull(search) + @", @_WDICRUDPageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", @_WDICRUDPageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + " @_UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @_SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            return @"EXEC " + SysDataSP + " @_UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @_SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
 + @", @_WDICRUDSearch=" + MyCode.Utils.valNull(search) + @", @_WDICRUDRowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + " @_UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @_SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            return @"EXEC " + SysDataSP + " @_UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @_SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
 + @", @_WDICRUDSearch=" + MyCode.Utils.valNull(search) + @", @_WDICRUDRowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + " @_UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @_SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            return @"EXEC " + SysDataSP + " @_UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @_SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
 + @", @_WDICRUDSearch=" + MyCode.Utils.valNull(search) + @", @_WDICRUDRowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return @"EXEC " + SysDataSP + " @_UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @_SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            return @"EXEC " + SysDataSP + " @_UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @_SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
 + @", @_WDICRUDSearch=" + MyCode.Utils.valNull(search) + @", @_WDICRUDRowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     }

@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
                 + " @UserEntryID = "
                 + Utils.GetSessionValue(Sessions.UserEntryID)
                 + ", @SessionID = "
-                + Utils.GetSessionValue(Sessions.SessionID)
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search = " + Utils.valNull(search)
                 + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
                 + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture)
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
                 + " @UserEntryID = "
                 + Utils.GetSessionValue(Sessions.UserEntryID)
                 + ", @SessionID = "
-                + Utils.GetSessionValue(Sessions.SessionID)
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search = " + Utils.valNull(search)
                 + ", @RowFirst = " + id.ToString(CultureInfo.InvariantCulture)
                 + "";
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
                 + " @UserEntryID = "
                 + Utils.GetSessionValue(Sessions.UserEntryID)
                 + ", @SessionID = "
-                + Utils.GetSessionValue(Sessions.SessionID)
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search = " + Utils.valNull(search)
                 + ", @RowLast = " + id.ToString(CultureInfo.InvariantCulture)
                 + "";
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
                 + " @UserEntryID = "
                 + Utils.GetSessionValue(Sessions.UserEntryID)
                 + ", @SessionID = "
-                + Utils.GetSessionValue(Sessions.SessionID)
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search = " + Utils.valNull(search)
                 + ", @RowCurrent = " + id.ToString(CultureInfo.InvariantCulture)
                 + ", @RowPrevious = 1"
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
                 + " @UserEntryID = "
                 + Utils.GetSessionValue(Sessions.UserEntryID)
                 + ", @SessionID = "
-                + Utils.GetSessionValue(Sessions.SessionID)
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search = " + Utils.valNull(search)
                 + ", @RowCurrent = " + id.ToString(CultureInfo.InvariantCulture)
                 + ", @RowNext = 1"

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
                 + " @UserEntryID = "
                 + Utils.GetSessionValue(Sessions.UserEntryID)
                 + ", @SessionID = "
-                + Utils.GetSessionValue(Sessions.SessionID)
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ((this.EntryID_1.HasValue) ? ", @EntryID_1 = " + Utils.valNull(this.EntryID_1.ToString(), true) : "")
                 + ((!this.EntryID_2.HasValue) ? "" : ", @EntryID_2 = " + Utils.valNull(this.EntryID_2.ToString(), true))
                 + ((this.NIPCode_1 == null) ? "" : ", @NIPCode_1 = " + Utils.valNull(this.NIPCode_1, false))

@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
 		
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXECUTE dbo." + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + MyCode.Utils.valNull(search) + ",@PageNumber=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXECUTE dbo." + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + MyCode.Utils.valNull(search) + ",@PageNumber=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         // The form CRUD.1246.cs calls for its list (filters, how many rows, page): a page of ALL.
@@ -222,22 +222,22 @@ namespace ErpWeb.Services.Models
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "EXECUTE dbo." + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + MyCode.Utils.valNull(search) + ",@FirstEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXECUTE dbo." + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + MyCode.Utils.valNull(search) + ",@FirstEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "EXECUTE dbo." + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + MyCode.Utils.valNull(search) + ",@LastEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXECUTE dbo." + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + MyCode.Utils.valNull(search) + ",@LastEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXECUTE dbo." + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + MyCode.Utils.valNull(search) + ",@PreviousToEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXECUTE dbo." + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + MyCode.Utils.valNull(search) + ",@PreviousToEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "EXECUTE dbo." + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + MyCode.Utils.valNull(search) + ",@NextToEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXECUTE dbo." + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + MyCode.Utils.valNull(search) + ",@NextToEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int AddressLocationFK { get; set; }

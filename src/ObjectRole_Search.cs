@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
                                 " @@@Fun='Src'" +
                                 ", @@@UsrFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
                                 ", @@@TblName='ObjectRole'" +
-                                ", @@@UsrLng=" + Utils.GetSessionValue(Sessions.SessionID) +
+                                ", @@@UsrLng=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                                 (EntryID_1.HasValue == false ? "" : ", @@@EntryID_1=" + EntryID_1.ToString().valNull(true)) +
                                 (EntryID_2.HasValue == false ? "" : ", @@@EntryID_2=" + EntryID_2.ToString().valNull(true)) +
                                 (ACLRoleFK_1.HasValue == false ? "" : ", @@@ACLRoleFK_1=" + ACLRoleFK_1.ToString().valNull(true)) +

@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXECUTE " + SysDataSP
                     + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                    + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ", @SearchBlank=" + Utils.valNull(search)
                     + ", @PageNumber=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                     + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXECUTE " + SysDataSP
                     + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                    + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ", @SearchBlank=" + Utils.valNull(search)
                     + ", @RowFirstID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXECUTE " + SysDataSP
                     + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                    + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ", @SearchBlank=" + Utils.valNull(search)
                     + ", @RowLastID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXECUTE " + SysDataSP
                     + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                    + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ", @SearchBlank=" + Utils.valNull(search)
                     + ", @RowPreviousID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXECUTE " + SysDataSP
                     + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                    + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ", @SearchBlank=" + Utils.valNull(search)
                     + ", @RowNextID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXECUTE " + SysDataSP
                     + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                    + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + (EntryID_1.HasValue ? (", @SearchBlankEntryID=" + Utils.valNull(EntryID_1.ToString(), true)) : "")
                     + (!EntryID_2.HasValue ? "" : (", @SearchBlankEntryID_1data=" + Utils.valNull(EntryID_2.ToString(), true)))
                     + (!DashboardProceduresFK_1.HasValue ? "" : (", @SearchBlankDashboardProceduresFK=" + Utils.valNull(DashboardProceduresFK_1.ToString(), true)))

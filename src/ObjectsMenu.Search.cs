@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 
         public String Search() {
 
-            return "exec " + SysDataSP + " @SysAction = 'Search',@EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+            return "exec " + SysDataSP + " @SysAction = 'Search',@EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + (EntryID_1 == null ? "" : (", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)))
                 + (EntryID_2 == null ? "" : (", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)))
                 + (Roots_1 == null ? "" : (", @Roots_1 = " + Utils.valNull(Roots_1.ToString(), true)))

@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { private get => sysDataSP; set => sysDataSP = value;}
         public static String ALL(String search = "", int pageNo = 1, int pageSize = 25) {
 
-            return "exec " + SysDataSP + " @SysAction = 'All',@EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ","
+            return "exec " + SysDataSP + " @SysAction = 'All',@EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","
             + "@Search = " + Utils.valNull(search) + ","
             + "@PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +","
             + "@PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) +""
@@ -58,28 +58,28 @@ namespace ErpWeb.Services.Models
         
         public static String RowFirst(int id, String search = "") {
 
-            return "exec " + SysDataSP + " @SysAction = 'Row/first',@EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ","
+            return "exec " + SysDataSP + " @SysAction = 'Row/first',@EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","
             + "@Search = " + Utils.valNull(search) + ","
                 + "@ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;}
         
         public static String RowLast(int id, String search = "") {
 
-            return "exec " + SysDataSP + " @SysAction = 'Row/last',@EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ","
+            return "exec " + SysDataSP + " @SysAction = 'Row/last',@EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","
             + "@Search = " + Utils.valNull(search) + ","
                 + "@ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;}
         
         public static String RowPrevious(int id, String search = "") {
 
-            return "exec " + SysDataSP + " @SysAction = 'Row/previous',@EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ","
+            return "exec " + SysDataSP + " @SysAction = 'Row/previous',@EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","
             + "@Search = " + Utils.valNull(search) + ","
                 + "@ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;}
         
         public static String RowNext(int id, String search = "") {
 
-            return "exec " + SysDataSP + " @SysAction = 'Row/next',@EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ","
+            return "exec " + SysDataSP + " @SysAction = 'Row/next',@EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","
             + "@Search = " + Utils.valNull(search) + ","
                 + "@ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;}

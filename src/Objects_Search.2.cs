@@ -397,7 +397,7 @@ namespace ErpWeb.Services.Models
             var sql =
                 $" exec {SysDataSP}" +
                 $" @User={Utils.GetSessionValue(Sessions.UserEntryID)}" +
-                $" , @SessionID={Utils.GetSessionValue(Sessions.SessionID)}" +
+                $" , @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" +
                 (EntryID_1.HasValue ?                 $" , @EntryID = {Utils.valNull(EntryID_1?.ToString(), true)}" : "") +
                 (EntryID_2.HasValue ?                 $" , @EntryID2 = {Utils.valNull(EntryID_2?.ToString(), true)}" : "") +
                 (ObjectName_1 !=null ?                 $" , @ObjectName = {Utils.valNull(ObjectName_1, false)}" : "") +

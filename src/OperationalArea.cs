@@ -113,7 +113,7 @@ EXECUTE @RC = " + SysDataSP + @"
 'ALL'
 ," + Utils.GetSessionValue(Sessions.UserEntryID) +
 @"
-," + Utils.GetSessionValue(Sessions.SessionID) +
+," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 @"
 ," + Utils.valNull(search) + @"
 " + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
@@ -129,7 +129,7 @@ EXECUTE @RC = " + SysDataSP + @"
 'ALL'
 ," + Utils.GetSessionValue(Sessions.UserEntryID) +
 @"
-," + Utils.GetSessionValue(Sessions.SessionID) +
+," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 @"
 ," + Utils.valNull(search) + @"
 " + ",-1" +
@@ -143,7 +143,7 @@ EXECUTE @RC = " + SysDataSP + @"
 'ALL'
 ," + Utils.GetSessionValue(Sessions.UserEntryID) +
 @"
-," + Utils.GetSessionValue(Sessions.SessionID) +
+," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 @"
 ," + Utils.valNull(search) + @"
 " + ",-2" +
@@ -157,7 +157,7 @@ EXECUTE @RC = " + SysDataSP + @"
 'ALL'
 ," + Utils.GetSessionValue(Sessions.UserEntryID) +
 @"
-," + Utils.GetSessionValue(Sessions.SessionID) +
+," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 @"
 ," + Utils.valNull(search) + @"
 " + ",-3" +
@@ -171,7 +171,7 @@ EXECUTE @RC = " + SysDataSP + @"
 'ALL'
 ," + Utils.GetSessionValue(Sessions.UserEntryID) +
 @"
-," + Utils.GetSessionValue(Sessions.SessionID) +
+," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 @"
 ," + Utils.valNull(search) + @"
 " + ",-4" +

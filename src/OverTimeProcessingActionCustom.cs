@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {  //with this code, the database method courses does not need to be used
             return "select * from " + SysDataSP + ".OverTimeProcessingAction(" +
-                       GetSessionValue(Sessions.UserEntryID) + "," + GetSessionValue(Sessions.SessionID) + "," +
+                       GetSessionValue(Sessions.UserEntryID) + "," + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) + "," +
                        valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," +
                        pageSize.ToString(CultureInfo.InvariantCulture) + ")";
         }
@@ -89,28 +89,28 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {  //with this code, the database method courses does not need to be used
             return "select * from " + SysDataSP + ".OverTimeProcessingAction(" +
-                       GetSessionValue(Sessions.UserEntryID) + "," + GetSessionValue(Sessions.SessionID) + "," +
+                       GetSessionValue(Sessions.UserEntryID) + "," + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) + "," +
                        valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowLast(int id, string search = "")
         {  //with this code, the database method courses does not need to be used
             return "select * from " + SysDataSP + ".OverTimeProcessingAction(" +
-                       GetSessionValue(Sessions.UserEntryID) + "," + GetSessionValue(Sessions.SessionID) + "," +
+                       GetSessionValue(Sessions.UserEntryID) + "," + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) + "," +
                        valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowPrevious(int id, string search = "")
         {  //with this code, the database method courses does not need to be used
             return "select * from " + SysDataSP + ".OverTimeProcessingAction(" +
-                       GetSessionValue(Sessions.UserEntryID) + "," + GetSessionValue(Sessions.SessionID) + "," +
+                       GetSessionValue(Sessions.UserEntryID) + "," + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) + "," +
                        valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowNext(int id, string search = "")
         {  //with this code, the database method courses does not need to be used
             return "select * from " + SysDataSP + ".OverTimeProcessingAction(" +
-                       GetSessionValue(Sessions.UserEntryID) + "," + GetSessionValue(Sessions.SessionID) + "," +
+                       GetSessionValue(Sessions.UserEntryID) + "," + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) + "," +
                        valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
 

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "select * from " + SysDataSP + ".OverTimeProcessingAction(" +
-                       GetSessionValue(Sessions.UserEntryID) + "," + GetSessionValue(Sessions.SessionID) +
+                       GetSessionValue(Sessions.UserEntryID) + "," + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) +
                        (EntryID_1.HasValue ? ",@EntryID_1=" + valNull(EntryID_1.ToString(), true) : "") +
                        (EntryID_2.HasValue ? ",@EntryID_2=" + valNull(EntryID_2.ToString(), true) : "") +
                        (ProcessingActionFK_1.HasValue ? ",@ProcessingActionFK_1=" + valNull(ProcessingActionFK_1.ToString(), true) : "") +

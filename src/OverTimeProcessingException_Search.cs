@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            string strCode = "Select * from " + SysDataSP + ".OverTimeProcessingExceptions WHERE UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " AND SessionID=" + Utils.GetSessionValue(Sessions.SessionID);
+            string strCode = "Select * from " + SysDataSP + ".OverTimeProcessingExceptions WHERE UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " AND SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID));
             strCode += (EntryID_1.HasValue ? " AND EntryID>=" + Utils.valNull(EntryID_1.ToString(),true) : "");
             strCode += (EntryID_2.HasValue ? " AND EntryID<=" + Utils.valNull(EntryID_2.ToString(), true) : "");
             strCode += (OverTimeFK_1.HasValue ? " AND OverTimeFK>=" + Utils.valNull(OverTimeFK_1.ToString(), true) : "");

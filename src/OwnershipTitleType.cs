@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
         {
             return $"EXEC {SysDataSP} " +
                   $" @UserFK={Utils.GetSessionValue(Sessions.UserEntryID)}" +
-                  $",@SessionFK={Utils.GetSessionValue(Sessions.SessionID)}" +
+                  $",@SessionFK={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" +
                   $",@Search={Utils.valNull(search)}" +
                   $",@PageNo={pageNo.ToString(CultureInfo.InvariantCulture)}" +
                   $",@PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
         {
             return $"EXEC {SysDataSP} " +
                   $" @UserFK={Utils.GetSessionValue(Sessions.UserEntryID)}" +
-                  $",@SessionFK={Utils.GetSessionValue(Sessions.SessionID)}" +
+                  $",@SessionFK={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" +
                   $",@Search={Utils.valNull(search)}" +
                   $",@FirstEntryID={id.ToString(CultureInfo.InvariantCulture)}";
         }
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
         {
             return $"EXEC {SysDataSP} " +
                   $" @UserFK={Utils.GetSessionValue(Sessions.UserEntryID)}" +
-                  $",@SessionFK={Utils.GetSessionValue(Sessions.SessionID)}" +
+                  $",@SessionFK={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" +
                   $",@Search={Utils.valNull(search)}" +
                   $",@LastEntryID={id.ToString(CultureInfo.InvariantCulture)}";
         }
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
         {
             return $"EXEC {SysDataSP} " +
                   $" @UserFK={Utils.GetSessionValue(Sessions.UserEntryID)}" +
-                  $",@SessionFK={Utils.GetSessionValue(Sessions.SessionID)}" +
+                  $",@SessionFK={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" +
                   $",@Search={Utils.valNull(search)}" +
                   $",@LessThanEntryID={id.ToString(CultureInfo.InvariantCulture)}";
         }
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
         {
             return $"EXEC {SysDataSP} " +
                   $" @UserFK={Utils.GetSessionValue(Sessions.UserEntryID)}" +
-                  $",@SessionFK={Utils.GetSessionValue(Sessions.SessionID)}" +
+                  $",@SessionFK={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" +
                   $",@Search={Utils.valNull(search)}" +
                   $",@MoreThanEntryID={id.ToString(CultureInfo.InvariantCulture)}";
         }
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
         {
             return $"EXEC {SysDataSP} " +
                         $" @UserFK={Utils.GetSessionValue(Sessions.UserEntryID)}" +
-                        $",@SessionFK={Utils.GetSessionValue(Sessions.SessionID)}" +
+                        $",@SessionFK={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" +
                 $"{(EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))}" +
                 $"{(EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))}" +
                 $"{(OwnershipTitleTypeName_1 == null ? "" : ",@OwnershipTitleTypeName_1=" + Utils.valNull(OwnershipTitleTypeName_1))}" +

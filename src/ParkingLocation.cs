@@ -699,7 +699,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return @"EXEC " + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + @", 
-                        @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @", 
+                        @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", 
                         @Search = "+Utils.valNull(search) + @", 
                         @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", 
                         @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -708,28 +708,28 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return @"EXEC " + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + @", 
-                        @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @", 
+                        @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", 
                         @Search = '"+Utils.valNull(search) + A.OTWB.B(16506) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
             return @"EXEC " + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + @", 
-                        @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @", 
+                        @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", 
                         @Search = '"+Utils.valNull(search) + A.OTWB.B(16535) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
             return @"EXEC " + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + @", 
-                        @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @", 
+                        @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", 
                         @Search = '"+Utils.valNull(search) + A.OTWB.B(16562) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         
         public static string RowNext(int id, string search = "")
         {
             return @"EXEC " + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + @", 
-                        @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @", 
+                        @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", 
                         @Search = '"+Utils.valNull(search) + A.OTWB.B(16597) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     
@@ -1072,7 +1072,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return @"EXEC " + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID) + @", 
-                        @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"" +
+                        @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"" +
                         (!EntryID_1.HasValue ? "" :  @", 
                         @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
                         (!EntryID_2.HasValue ? "" :  @", 

@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC "+SysDataSP+"SEARCH "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+", "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            return "EXEC "+SysDataSP+"SEARCH "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+", "+ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 +", @Search="+ErpWeb.Services.MyCode.Utils.valNull(search)+", @PageNo="+pageNo.ToString(CultureInfo.InvariantCulture)+", @PageSize="+pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC "+SysDataSP+"SEARCH "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+", "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            return "EXEC "+SysDataSP+"SEARCH "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+", "+ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 +", @Search="+ErpWeb.Services.MyCode.Utils.valNull(search)+", @RowFirst="+id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC "+SysDataSP+"SEARCH "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+", "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            return "EXEC "+SysDataSP+"SEARCH "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+", "+ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 +", @Search="+ErpWeb.Services.MyCode.Utils.valNull(search)+", @RowLast="+id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -233,7 +233,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC "+SysDataSP+"SEARCH "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+", "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            return "EXEC "+SysDataSP+"SEARCH "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+", "+ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 +", @Search="+ErpWeb.Services.MyCode.Utils.valNull(search)+", @RowPrevious="+id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC "+SysDataSP+"SEARCH "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+", "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            return "EXEC "+SysDataSP+"SEARCH "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+", "+ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 +", @Search="+ErpWeb.Services.MyCode.Utils.valNull(search)+", @RowNext="+id.ToString(CultureInfo.InvariantCulture);
         }
     }

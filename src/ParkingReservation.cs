@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
         public static String ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXECUTE " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                    ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                    ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                     ", @Search='" + SearchLiteral(search) +
         "', @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
         ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
         public static String RowFirst(int id, string search = "")
         {
             return "EXECUTE " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @Search='" + SearchLiteral(search) +
                 "', @GetRow='First" +
                 "', @Row=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
         public static String RowLast(int id, string search = "")
         {
             return "EXECUTE " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @Search='" + SearchLiteral(search) +
                 "', @GetRow='Last" +
                 "', @Row=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
         public static String RowPrevious(int id, string search = "")
         {
             return "EXECUTE " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @Search='" + SearchLiteral(search) +
                 "', @GetRow='Previous" +
                 "', @Row=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
         public static String RowNext(int id, string search = "")
         {
             return "EXECUTE " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @Search='" + SearchLiteral(search) +
                 "', @GetRow='Next" +
                 "', @Row=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";

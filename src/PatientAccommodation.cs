@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models {
 		{
 			return "EXEC " + SysDataSP + " "
 				+ "@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search)
 				+ ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
 				+ ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture)
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models {
 		{
 			return "EXEC " + SysDataSP + " "
 				+ "@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) 
 				+ ", @RowFirst = " + id.ToString(CultureInfo.InvariantCulture)
 				;
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models {
 		{
 			return "EXEC " + SysDataSP + " "
 				+ "@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search)
 				+ ", @RowLast = " + id.ToString(CultureInfo.InvariantCulture)
 				;
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models {
 		{
 			return "EXEC " + SysDataSP + " "
 				+ "@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search)
 				+ ", @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture)
 				;
@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models {
 		{
 			return "EXEC " + SysDataSP + " "
 				+ "@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search)
 				+ ", @RowNext = " + id.ToString(CultureInfo.InvariantCulture)
 				;

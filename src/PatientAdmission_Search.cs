@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXECUTE " + SysDataSP + " NULL,0,1"
             + "," + Utils.GetSessionValue(Sessions.UserEntryID)
-            + "," + Utils.GetSessionValue(Sessions.SessionID)
+            + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + (EntryID_1.HasValue ? ",AND a.EntryID>=" + Utils.valNull(EntryID_1.ToString(), true) : "")
             + (EntryID_2.HasValue ? ",AND a.EntryID<=" + Utils.valNull(EntryID_2.ToString(), true) : "")
             + (PatientFK_1.HasValue ? ",AND a.PatientFK>=" + Utils.valNull(PatientFK_1.ToString(), true) : "")

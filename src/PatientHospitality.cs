@@ -160,19 +160,19 @@ namespace ErpWeb.Services.Models {
 			return (value ?? "").Replace("'", "''");
 		}
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-			return "exec [dbo]." + SysDataSP + " @SessionUserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionFK=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @parameters=N'" + SqlText(search) + "', @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); 
+			return "exec [dbo]." + SysDataSP + " @SessionUserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionFK=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @parameters=N'" + SqlText(search) + "', @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); 
 		}
 		public static string RowFirst(int id, string search = "") {
-			return "exec [dbo]." + SysDataSP + " @SessionUserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionFK=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @parameters=N'" + SqlText(search) + "', @first=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec [dbo]." + SysDataSP + " @SessionUserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionFK=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @parameters=N'" + SqlText(search) + "', @first=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "") {
-			return "exec [dbo]." + SysDataSP + " @SessionUserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionFK=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @parameters=N'" + SqlText(search) + "', @last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec [dbo]." + SysDataSP + " @SessionUserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionFK=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @parameters=N'" + SqlText(search) + "', @last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "") {
-			return "exec [dbo]." + SysDataSP + " @SessionUserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionFK=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @parameters=N'" + SqlText(search) + "', @previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec [dbo]." + SysDataSP + " @SessionUserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionFK=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @parameters=N'" + SqlText(search) + "', @previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "") {
-			return "exec [dbo]." + SysDataSP + " @SessionUserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionFK=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @parameters=N'" + SqlText(search) + "', @next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec [dbo]." + SysDataSP + " @SessionUserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionFK=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @parameters=N'" + SqlText(search) + "', @next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 	}
 }

@@ -156,35 +156,35 @@ namespace ErpWeb.Services.Models
         
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + " @Method='x', @UpdatedBy=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            return "exec " + SysDataSP + " @Method='x', @UpdatedBy=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ", @TableName='tbPatientProfileAttachment', @ColumnNameList='EntryID,PatientProfileFK,Filename,FileSize,MimeType,Notes,AttachmentType,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion,SysRef'"
                     + ", @Search=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @Method='r', @UpdatedBy=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            return "exec " + SysDataSP + " @Method='r', @UpdatedBy=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ", @TableName='tbPatientProfileAttachment', @ColumnNameList='EntryID,PatientProfileFK,Filename,FileSize,MimeType,Notes,AttachmentType,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion,SysRef'"
                     + ", @Search=" + Utils.valNull(search) + ", @CurrentRowID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @Method='r', @PageNo=99999999, @PageSize=1, @UpdatedBy=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            return "exec " + SysDataSP + " @Method='r', @PageNo=99999999, @PageSize=1, @UpdatedBy=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ", @TableName='tbPatientProfileAttachment', @ColumnNameList='EntryID,PatientProfileFK,Filename,FileSize,MimeType,Notes,AttachmentType,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion,SysRef'"
                     + ", @Search=" + Utils.valNull(search) + ", @CurrentRowID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @Method='r', @PageSize=1, @UpdatedBy=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            return "exec " + SysDataSP + " @Method='r', @PageSize=1, @UpdatedBy=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ", @TableName='tbPatientProfileAttachment', @ColumnNameList='EntryID,PatientProfileFK,Filename,FileSize,MimeType,Notes,AttachmentType,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion,SysRef'"
                     + ", @Search=" + Utils.valNull(search) + ", @CurrentRowID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @Method='r', @PageSize=1, @UpdatedBy=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            return "exec " + SysDataSP + " @Method='r', @PageSize=1, @UpdatedBy=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ", @TableName='tbPatientProfileAttachment', @ColumnNameList='EntryID,PatientProfileFK,Filename,FileSize,MimeType,Notes,AttachmentType,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion,SysRef'"
                     + ", @Search=" + Utils.valNull(search) + ", @CurrentRowID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -256,7 +256,7 @@ namespace ErpWeb.Services.Models
         
         public string Search()
         {
-            return "exec " + SysDataSP + " @Method='x', @UpdatedBy=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            return "exec " + SysDataSP + " @Method='x', @UpdatedBy=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                      + (EntryID_1 != null ? ", @EntryID= " + Utils.valNull(EntryID_1.ToString(), true) : "")
                      + (EntryID_2 != null ? ", @EntryID_2= " + Utils.valNull(EntryID_2.ToString(), true) : "")
                      + (PatientProfileFK_1 != null ? ", @PatientProfileFK= " + Utils.valNull(PatientProfileFK_1.ToString(), true) : "")

@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
            string SearchSql = @"
 EXEC " + SysDataSP + @"
      @pUserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @" 
-    ,@pSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+    ,@pSessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
     @"" +
     (EntryID_1 == null ? "" : "\n \t ,@EntryID_1= "+ ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
     (EntryID_2 == null ? "" : "\n \t ,@EntryID_2= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +

@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return SysDataSP + "  "
-                    + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID)
+                    + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                         + (EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(),true))
                         + (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
                         + (PayItemFK_1 == null ? "" : ",@PayItemFK_1=" + Utils.valNull(PayItemFK_1.ToString(), true) )

@@ -329,7 +329,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " @Mode = 'PayRollProcess', @UserEntryId = "
                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                  + ", @SessionId = "
-                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                 + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                  + ", @Search = "
                  + ErpWeb.Services.MyCode.Utils.valNull(search)
                  + ", @PageNo = "
@@ -343,7 +343,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " @Mode = 'PayRollProcess-RowFirst', @UserEntryId = "
                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                  + ", @SessionId = "
-                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                 + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                  + ", @Search = "
                  + ErpWeb.Services.MyCode.Utils.valNull(search)
                  + ", @Id = "
@@ -355,7 +355,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " @Mode = 'PayRollProcess-RowLast', @UserEntryId = "
                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                  + ", @SessionId = "
-                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                 + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                  + ", @Search = "
                  + ErpWeb.Services.MyCode.Utils.valNull(search)
                  + ", @Id = "
@@ -367,7 +367,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " @Mode = 'PayRollProcess-RowPrevious', @UserEntryId = "
                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                  + ", @SessionId = "
-                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                 + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                  + ", @Search = "
                  + ErpWeb.Services.MyCode.Utils.valNull(search)
                  + ", @Id = "
@@ -379,7 +379,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " @Mode = 'PayRollProcess-RowNext', @UserEntryId = "
                  + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                  + ", @SessionId = "
-                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                 + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                  + ", @Search = "
                  + ErpWeb.Services.MyCode.Utils.valNull(search)
                  + ", @Id = "

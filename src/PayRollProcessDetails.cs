@@ -110,19 +110,19 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in PayRollProcessDetails.2.cs
         public static string
             ALL(string search="", int pageNo=1, int pageSize=25)
-        { return @"select * from " + SysDataSP + @"(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"," + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"," + MyCode.Utils.valNull(search) + @"," + pageNo.ToString(CultureInfo.InvariantCulture) + @"," + pageSize.ToString(CultureInfo.InvariantCulture) + ")"; }
+        { return @"select * from " + SysDataSP + @"(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @"," + MyCode.Utils.valNull(search) + @"," + pageNo.ToString(CultureInfo.InvariantCulture) + @"," + pageSize.ToString(CultureInfo.InvariantCulture) + ")"; }
         public static string
             RowFirst(int id, string search="")
-        { return @"select * from " + SysDataSP + @"(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"," + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"," + MyCode.Utils.valNull(search) + @",1," + id.ToString(CultureInfo.InvariantCulture) + ")"; }
+        { return @"select * from " + SysDataSP + @"(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @"," + MyCode.Utils.valNull(search) + @",1," + id.ToString(CultureInfo.InvariantCulture) + ")"; }
         public static string
             RowLast(int id, string search="")
-        { return @"select * from " + SysDataSP + @"(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"," + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"," + MyCode.Utils.valNull(search) + @",2," + id.ToString(CultureInfo.InvariantCulture) + ")"; }
+        { return @"select * from " + SysDataSP + @"(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @"," + MyCode.Utils.valNull(search) + @",2," + id.ToString(CultureInfo.InvariantCulture) + ")"; }
         public static string
             RowPrevious(int id, string search="")
-        { return @"select * from " + SysDataSP + @"(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"," + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"," + MyCode.Utils.valNull(search) + @",3," + id.ToString(CultureInfo.InvariantCulture) + ")"; }
+        { return @"select * from " + SysDataSP + @"(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @"," + MyCode.Utils.valNull(search) + @",3," + id.ToString(CultureInfo.InvariantCulture) + ")"; }
         public static string
             RowNext(int id, string search="")
-        { return @"select * from " + SysDataSP + @"(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"," + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"," + MyCode.Utils.valNull(search) + @",4," + id.ToString(CultureInfo.InvariantCulture) + ")"; }
+        { return @"select * from " + SysDataSP + @"(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @"," + MyCode.Utils.valNull(search) + @",4," + id.ToString(CultureInfo.InvariantCulture) + ")"; }
         #endif
     }
 
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in PayRollProcessDetails_Search.cs
         public string Search()
         {
-            return @"select * from " + SysDataSP + @"(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ") WHERE 1=1 "
+            return @"select * from " + SysDataSP + @"(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ") WHERE 1=1 "
                 + (!EntryID_1.HasValue ? "" : @"and EntryID >= " + MyCode.Utils.valNull(EntryID_1.ToString(), true))
                 + (!EntryID_2.HasValue ? "" : @"and EntryID <= " + MyCode.Utils.valNull(EntryID_2.ToString(), true))
                 + (!PayRollProcessFK_1.HasValue ? "" : @"and PayRollProcessFK >= " + MyCode.Utils.valNull(PayRollProcessFK_1.ToString(), true))

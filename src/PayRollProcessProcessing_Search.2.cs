@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
                 @pageNum=1
                 ,@pageSize=30
                 ,@UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @"
-                ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"
+                ,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"
                 " + (EntryID_1 == null ? "" : @",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) + @"
                 " + (EntryID_2 == null ? "" : @",@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) + @"
                 " + (PayRollProcessFK_1 == null ? "" : @",@PayRollProcessFK_1 = " + Utils.valNull(PayRollProcessFK_1.ToString(), true)) + @"

@@ -123,30 +123,30 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return @"EXEC dbo." + SysDataSP + @" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @CallTypeID = 331, @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageLimit = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXEC dbo." + SysDataSP + @" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(search) + ", @CallTypeID = 331, @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageLimit = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return @"EXEC dbo." + SysDataSP + @" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @CallTypeID = 335, @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXEC dbo." + SysDataSP + @" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(search) + ", @CallTypeID = 335, @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
 
         public static string RowLast(int id, string search = "")
         {
-            return @"EXEC dbo." + SysDataSP + @" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @CallTypeID = 338, @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXEC dbo." + SysDataSP + @" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(search) + ", @CallTypeID = 338, @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
 
         public static string RowPrevious(int id, string search = "")
         {
-            return @"EXEC dbo." + SysDataSP + @" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @CallTypeID = 336, @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXEC dbo." + SysDataSP + @" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(search) + ", @CallTypeID = 336, @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
 
         public static string RowNext(int id, string search = "")
         {
-            return @"EXEC dbo." + SysDataSP + @" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @CallTypeID = 337, @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"EXEC dbo." + SysDataSP + @" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(search) + ", @CallTypeID = 337, @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         #endregion crud

@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-            ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + 
+            ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
             ", @Search = " + Utils.valNull(search) +
             ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) +
             ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -114,28 +114,28 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-            ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + 
+            ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
             ", @Search = " + Utils.valNull(search) +
             ", @FirstEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
             return "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-            ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + 
+            ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
             ", @Search = " + Utils.valNull(search) +
             ", @LastEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
             return "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-            ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + 
+            ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
             ", @Search = " + Utils.valNull(search) +
             ", @PreviousThanEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
             return "exec " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-            ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + 
+            ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
             ", @Search = " + Utils.valNull(search) +
             ", @NextThanEntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }

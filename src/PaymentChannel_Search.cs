@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP +
             " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
-            ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+            ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
               (EntryID_1 == null?"": " ,@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) + 
               (EntryID_2 == null?"": " ,@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) + 
               (PaymentChannelName_1 == null?"": " ,@PaymentChannelName_1 = " + Utils.valNull(PaymentChannelName_1, false));

@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in PaymentCheckout.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "EXEC " + SysDataSP
             + " @pUserID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-            + ", @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+            + ", @pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + ", @pSearch = " + Utils.valNull(search)
             + ", @pPageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
             + ", @pPageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in PaymentCheckout.cs
         public static string RowFirst(int id, string search = "") => "EXEC " + SysDataSP
             + " @pUserID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-            + ", @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+            + ", @pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + ", @pSearch = " + Utils.valNull(search)
             + ", @pEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         #endif
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in PaymentCheckout.cs
         public static string RowLast(int id, string search = "") => "EXEC " + SysDataSP
             + " @pUserID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-            + ", @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+            + ", @pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + ", @pSearch = " + Utils.valNull(search)
             + ", @pLast_EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         #endif
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in PaymentCheckout.cs
         public static string RowPrevious(int id, string search = "") => "EXEC " + SysDataSP
             + " @pUserID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-            + ", @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+            + ", @pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + ", @pSearch = " + Utils.valNull(search)
             + ", @pLast_EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         #endif
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in PaymentCheckout.cs
         public static string RowNext(int id, string search = "") => "EXEC " + SysDataSP
             + " @pUserID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-            + ", @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+            + ", @pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + ", @pSearch = " + Utils.valNull(search)
             + ", @pLast_EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         #endif

@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
         {
             return "DECLARE @return_value int; EXEC @return_value = " + sysDataSP
                 + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @Session=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", @Session=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
         {
             return "DECLARE @return_value int; EXEC @return_value = " + sysDataSP
                 + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @Session=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", @Session=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ", @FirstRowForID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
         {
             return "DECLARE @return_value int; EXEC @return_value = " + sysDataSP
                 + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @Session=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", @Session=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ", @LastRowForID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
         {
             return "DECLARE @return_value int; EXEC @return_value = " + sysDataSP
                 + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @Session=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", @Session=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ", @PreviousRowForID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
         {
             return "DECLARE @return_value int; EXEC @return_value = " + sysDataSP
                 + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @Session=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", @Session=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ", @NextRowForID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in PaymentCheckout_Search.cs
         public string Search() => "EXEC " + SysDataSP
             + " @pUserID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-            + ", @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+            + ", @pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + (EntryID_1.HasValue ? ", @pEntryID_Start = " + Utils.valNull(EntryID_1.ToString(), true) : "")
             + (EntryID_2.HasValue ? ", @pEntryID_End = " + Utils.valNull(EntryID_2.ToString(), true) : "")
             + (UserDataFK_1.HasValue ? ", @pUserDataFK_Start = " + Utils.valNull(UserDataFK_1.ToString(), true) : "")

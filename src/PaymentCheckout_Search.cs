@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
         {	
             return "DECLARE @return_value int; EXEC @return_value = " + QuoteProcedureName(SysDataSP)
 					+ " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) 
-					+ ", @Session=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) 
+					+ ", @Session=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) 
 					+ (EntryID_1 == null ? "" : ", @EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) 
 					+ (EntryID_2 == null ? "" : ", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) 
 					+ (UserDataFK_1 == null ? "" : ", @UserDataFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(UserDataFK_1.ToString(), true)) 

@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             , int pageSize = 25
             )
         {
-            return "exec " + SysDataSP + @" 18, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @Search=" + Utils.valNull(search) + @", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + @" 18, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @Search=" + Utils.valNull(search) + @", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion All
         #region RowFirst
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             , string search = ""
             )
         {
-            return "exec " + SysDataSP + @" 19, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @Search=" + Utils.valNull(search) + @", @Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + @" 19, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @Search=" + Utils.valNull(search) + @", @Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion RowFirst
         #region RowLast
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             , string search = ""
             )
         {
-            return "exec " + SysDataSP + @" 20, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @Search=" + Utils.valNull(search) + @", @Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + @" 20, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @Search=" + Utils.valNull(search) + @", @Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion RowLast
         #region RowPrevious
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             , string search = ""
             )
         {
-            return "exec " + SysDataSP + @" 21, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @Search=" + Utils.valNull(search) + @", @Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + @" 21, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @Search=" + Utils.valNull(search) + @", @Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion RowPrevious
         #region RowNext
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             , string search = ""
             )
         {
-            return "exec " + SysDataSP + @" 22, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @Search=" + Utils.valNull(search) + @", @Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + @" 22, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @Search=" + Utils.valNull(search) + @", @Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion RowNext
         #endregion SP
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         public string Search()
         {
-            return "exec " + SysDataSP + @" 18, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            return "exec " + SysDataSP + @" 18, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + (!this.EntryID_1.HasValue ? "" : @", @EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true))
             + (!this.EntryID_2.HasValue ? "" : @", @EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true))
             + (!this.PaymentGatewayFK_1.HasValue ? "" : @", @PaymentGatewayFK_1=" + Utils.valNull(this.PaymentGatewayFK_1.ToString(), true))

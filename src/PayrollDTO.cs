@@ -123,35 +123,35 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in EmployeeGuarantorAttachmentType.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.GetSessionValue(Sessions.SessionID)}" + ",@Search=" + Utils.valNull(search) + $",@PageNo={pageNo.ToString(CultureInfo.InvariantCulture)},@PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
+            return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" + ",@Search=" + Utils.valNull(search) + $",@PageNo={pageNo.ToString(CultureInfo.InvariantCulture)},@PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
         #if REPEAT // built in EmployeeGuarantorAttachmentType.cs
         public static string RowFirst(int id, string search = "")
         {
-            return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.GetSessionValue(Sessions.SessionID)}" + ",@Search=" + Utils.valNull(search) + $",@IDFirst={id.ToString(CultureInfo.InvariantCulture)}";
+            return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" + ",@Search=" + Utils.valNull(search) + $",@IDFirst={id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
         #if REPEAT // built in EmployeeGuarantorAttachmentType.cs
         public static string RowLast(int id, string search = "")
         {
-            return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.GetSessionValue(Sessions.SessionID)}" + ",@Search=" + Utils.valNull(search) + $",@IDLast={id.ToString(CultureInfo.InvariantCulture)}";
+            return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" + ",@Search=" + Utils.valNull(search) + $",@IDLast={id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
         #if REPEAT // built in EmployeeGuarantorAttachmentType.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.GetSessionValue(Sessions.SessionID)}" + ",@Search=" + Utils.valNull(search) + $",@IDPrevious={id.ToString(CultureInfo.InvariantCulture)}";
+            return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" + ",@Search=" + Utils.valNull(search) + $",@IDPrevious={id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
         #if REPEAT // built in EmployeeGuarantorAttachmentType.cs
         public static string RowNext(int id, string search = "")
         {
-            return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.GetSessionValue(Sessions.SessionID)}" + ",@Search=" + Utils.valNull(search) + $",@IDNext={id.ToString(CultureInfo.InvariantCulture)}";
+            return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" + ",@Search=" + Utils.valNull(search) + $",@IDNext={id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
         #endregion
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.GetSessionValue(Sessions.SessionID)}" +
+            return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" +
                 (EntryID_1.HasValue ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
                 (EntryID_2.HasValue ? ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
                 (EmployeeGuarantorAttachmentTypeName_1 == null ? "" : ",@EmployeeGuarantorAttachmentTypeName_1=" + Utils.valNull(EmployeeGuarantorAttachmentTypeName_1, false)) +
@@ -305,27 +305,27 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.GetSessionValue(Sessions.SessionID)}" + ",@Search=" + Utils.valNull(search) + $",@PageNo={pageNo.ToString(CultureInfo.InvariantCulture)},@PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
+            return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" + ",@Search=" + Utils.valNull(search) + $",@PageNo={pageNo.ToString(CultureInfo.InvariantCulture)},@PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.GetSessionValue(Sessions.SessionID)}" + ",@Search=" + Utils.valNull(search) + $",@IDFirst={id.ToString(CultureInfo.InvariantCulture)}";
+            return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" + ",@Search=" + Utils.valNull(search) + $",@IDFirst={id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.GetSessionValue(Sessions.SessionID)}" + ",@Search=" + Utils.valNull(search) + $",@IDLast={id.ToString(CultureInfo.InvariantCulture)}";
+            return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" + ",@Search=" + Utils.valNull(search) + $",@IDLast={id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.GetSessionValue(Sessions.SessionID)}" + ",@Search=" + Utils.valNull(search) + $",@IDPrevious={id.ToString(CultureInfo.InvariantCulture)}";
+            return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" + ",@Search=" + Utils.valNull(search) + $",@IDPrevious={id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.GetSessionValue(Sessions.SessionID)}" + ",@Search=" + Utils.valNull(search) + $",@IDNext={id.ToString(CultureInfo.InvariantCulture)}";
+            return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" + ",@Search=" + Utils.valNull(search) + $",@IDNext={id.ToString(CultureInfo.InvariantCulture)}";
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
@@ -383,7 +383,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in EmployeePencom_Search.cs
         public string Search()
         {
-            return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.GetSessionValue(Sessions.SessionID)}" +
+            return "EXECUTE " + SysDataSP + $" @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID)},@pSessionEntryID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" +
                 (EntryID_1.HasValue ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
                 (EntryID_2.HasValue ? ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
                 (EmployeeFK_1.HasValue ? ",@EmployeeFK_1=" + Utils.valNull(EmployeeFK_1.ToString(), true) : "") +

@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP +
                 " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @Search = " + Utils.valNull(search) +
                 ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) +
                 ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture) +
@@ -247,7 +247,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP +
                 " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @Search = " + Utils.valNull(search) +
                 ", @FirstRow = " + id.ToString(CultureInfo.InvariantCulture) +
                 "";
@@ -258,7 +258,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP +
                 " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @Search = " + Utils.valNull(search) +
                 ", @LastRow = " + id.ToString(CultureInfo.InvariantCulture) +
                 "";
@@ -269,7 +269,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP +
                 " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @Search = " + Utils.valNull(search) +
                 ", @PreviousRow = " + id.ToString(CultureInfo.InvariantCulture) +
                 "";
@@ -279,7 +279,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP +
             " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+            ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             ", @Search = " + Utils.valNull(search) +
             ", @NextRow = " + id.ToString(CultureInfo.InvariantCulture) +
             "";

@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP +
                 " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 (EntryID_1.HasValue == false ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2.HasValue == false ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
 

@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
 			return
 				SysDataSP + ".spPayrollPaymentInstruction_Search " +
 				"@UserEntryID = " + Convert.ToString(Utils.GetSessionValue(Sessions.UserEntryID)) + "," +
-				"@SessionID = " + Convert.ToString(Utils.GetSessionValue(Sessions.SessionID)) + "" +
+				"@SessionID = " + Convert.ToString(Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))) + "" +
 				((EntryID_1 == null) ? "" : ",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
 				((EntryID_2 == null) ? "" : ",@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
 				((EmployeeFK_1 == null) ? "" : ",@EmployeeFK_1 = " + Utils.valNull(EmployeeFK_1.ToString(), true)) +

@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
             return "exec " + SysDataSP +
                 " @UserInfo_ID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @Session_ID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @Session_ID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 global::A.OTWB.B(16427) + Utils.valNull(search) +
                 ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
                 ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "") { 
             return "exec " + SysDataSP +
                 " @UserInfo_ID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @Session_ID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @Session_ID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 global::A.OTWB.B(16427) + Utils.valNull(search) +
                 ", @Row_First = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "") { 
             return "exec " + SysDataSP +
                 " @UserInfo_ID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @Session_ID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @Session_ID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 global::A.OTWB.B(16427) + Utils.valNull(search) +
                 ", @Row_Last = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "") { 
             return "exec " + SysDataSP +
                 " @UserInfo_ID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @Session_ID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @Session_ID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 global::A.OTWB.B(16427) + Utils.valNull(search) +
                 ", @Row_Previous = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "") { 
             return "exec " + SysDataSP +
                 " @UserInfo_ID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @Session_ID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                ", @Session_ID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 global::A.OTWB.B(16427) + Utils.valNull(search) +
                 ", @Row_Next = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -229,7 +229,7 @@ namespace ErpWeb.Services.Models
        public string Search() {
                 return "exec " + SysDataSP +
                     " @UserInfo_ID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                    ", @Session_ID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                    ", @Session_ID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                     (EntryID_1 == null? "" : ", @EntryID_1 = " +  Utils.valNull(EntryID_1.ToString(), true)) +
                     (EntryID_2 == null? "" : ", @EntryID_2 = " +  Utils.valNull(EntryID_2.ToString(), true)) +
                     (EmployerFK_1 == null? "" : ", @EmployerFK_1 = " +  Utils.valNull(EmployerFK_1.ToString(), true)) +

@@ -75,15 +75,15 @@ namespace ErpWeb.Services.Models
         // static function for mode independent code
         public static string SysDataSP { private get; set; } = "ErpWeb.DTO"; // replace with your sql service
 
-        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @p1=" + Utils.valNull(search) + ", @p2=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @p3=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @p1=" + Utils.valNull(search) + ", @p2=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @p3=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         /// <summary>
         /// RowFirst, RowLast, RowPrevious and RowNext build identical text; nothing here tells them
         /// apart.
         /// </summary>
-        public static string RowFirst(int id, string search = "") => SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @p1=" + Utils.valNull(search) + ", @p2=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); // (PKID)
-        public static string RowLast(int id, string search = "") => SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @p1=" + Utils.valNull(search) + ", @p2=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); // (PKID)
-        public static string RowPrevious(int id, string search = "") => SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @p1=" + Utils.valNull(search) + ", @p2=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); // (PKID)
-        public static string RowNext(int id, string search = "") => SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @p1=" + Utils.valNull(search) + ", @p2=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); // (PKID)
+        public static string RowFirst(int id, string search = "") => SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @p1=" + Utils.valNull(search) + ", @p2=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); // (PKID)
+        public static string RowLast(int id, string search = "") => SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @p1=" + Utils.valNull(search) + ", @p2=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); // (PKID)
+        public static string RowPrevious(int id, string search = "") => SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @p1=" + Utils.valNull(search) + ", @p2=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); // (PKID)
+        public static string RowNext(int id, string search = "") => SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @p1=" + Utils.valNull(search) + ", @p2=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); // (PKID)
 
         public int EntryID { get; set; }
 

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
             // Each bound is added only when it has a value, so an empty filter sends just the user
             // and session ids. Values use the current culture's ToString, so a decimal bound may
             // carry a comma separator.
-            return SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            return SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + (!EntryID_1.HasValue ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
             + (!EntryID_2.HasValue ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
             + (!PayrollServiceFK_1.HasValue ? "" : ", @PayrollServiceFK_1=" + Utils.valNull(PayrollServiceFK_1.ToString(), true))

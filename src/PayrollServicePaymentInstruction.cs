@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
 		{
 			return @"EXEC " + SysDataSP +
 																" @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-																", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+																", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 																", @Search=" + Utils.valNull(search) + 
 																", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
 																", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
 		{
 			return @"EXEC " + SysDataSP +
 																" @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-																", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+																", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 																", @Search=" + Utils.valNull(search) + 
 																", @GetFirst=1" +
 																", @Id=" + id.ToString(CultureInfo.InvariantCulture);
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
 		{
 			return @"EXEC " + SysDataSP +
 																" @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-																", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+																", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 																", @Search=" + Utils.valNull(search) + 
 																", @GetLast=1" +
 																", @Id=" + id.ToString(CultureInfo.InvariantCulture);
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
 		{
 			return @"EXEC " + SysDataSP +
 																" @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-																", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+																", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 																", @Search=" + Utils.valNull(search) + 
 																", @GetPrevious=1" +
 																", @Id=" + id.ToString(CultureInfo.InvariantCulture);
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
 		{
 			return @"EXEC " + SysDataSP +
 																" @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-																", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+																", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 																", @Search=" + Utils.valNull(search) + 
 																", @GetNext=1" +
 																", @Id=" + id.ToString(CultureInfo.InvariantCulture);

@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
             // before any named ones, so the named arguments must stay after it.
             string search = " EXECUTE " + SysDataSP + " 1000 "
                 + ",@Session_Entry_ID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@Session_Session_ID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@Session_Session_ID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + (EntryID_1 == null ? "" : ",@EntryID = " + MyCode.Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ",@EntryID_AsEndValue = " + MyCode.Utils.valNull(EntryID_2.ToString(), true))
                 + (EmployeeFK_1 == null ? "" : ",@EmployeeFK = " + MyCode.Utils.valNull(EmployeeFK_1.ToString(), true))

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
 		{
 			return @"EXEC " + SysDataSP + 
 																" @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + 
-																", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + 
+																", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
 				(!EntryID_1.HasValue ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + 
 				(!EntryID_2.HasValue ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + 
 				(!PayrollServiceFK_1.HasValue ? "" : ", @PayrollServiceFK_1=" + Utils.valNull(PayrollServiceFK_1.ToString(), true)) + 

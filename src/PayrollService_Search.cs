@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in PayrollService.cs
         public string Search()
         {
-            return "Execute " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) +
+            return "Execute " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 (!EntryID_1.HasValue ? "" : ", 1, " + Utils.valNull(EntryID_1.ToString())) +
                 (!EntryID_2.HasValue ? "" : ", 2, " + Utils.valNull(EntryID_2.ToString())) +
                 (!EmployerFK_1.HasValue ? "" : ", 3, " + Utils.valNull(EmployerFK_1.ToString())) +

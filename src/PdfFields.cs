@@ -212,23 +212,23 @@ namespace ErpWeb.Services.Models
     //----------------------------------------------------------------------------------------
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
-      return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SearchTerm=" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+      return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SearchTerm=" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
     }
     public static string RowFirst(int id, string search = "")
     {
-      return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SearchTerm=" + Utils.valNull(search) + ",@RowAction='first',@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+      return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SearchTerm=" + Utils.valNull(search) + ",@RowAction='first',@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
     }
     public static string RowLast(int id, string search = "")
     {
-      return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SearchTerm=" + Utils.valNull(search) + ",@RowAction='last',@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+      return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SearchTerm=" + Utils.valNull(search) + ",@RowAction='last',@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
     }
     public static string RowPrevious(int id, string search = "")
     {
-      return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SearchTerm=" + Utils.valNull(search) + ",@RowAction='previous',@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+      return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SearchTerm=" + Utils.valNull(search) + ",@RowAction='previous',@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
     }
     public static string RowNext(int id, string search = "")
     {
-      return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SearchTerm=" + Utils.valNull(search) + ",@RowAction='next',@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+      return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SearchTerm=" + Utils.valNull(search) + ",@RowAction='next',@EntryID=" + id.ToString(CultureInfo.InvariantCulture);
     }
       /// <summary>The files attached to this record (tbPdfFieldsAttachment), in the order given.</summary>
       public virtual System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PdfFieldsAttachment>> PdfFieldsAttachmentPdfFieldsFKs(string orderBy = "")

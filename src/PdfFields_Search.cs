@@ -550,7 +550,7 @@ namespace ErpWeb.Services.Models
         {
             string SQL = "EXEC " + QuoteProcedureName(SysDataSP)
             + " @UserEmployeeEntryId = " + Utils.GetSessionValue(Sessions.UserEntryID)
-            + ", @SessionSessionId = " + Utils.GetSessionValue(Sessions.SessionID)
+            + ", @SessionSessionId = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + (EntryID_1.HasValue == true ? ", @SearchEntryID1 = " + Utils.valNull(EntryID_1.ToString(), true) : "")
             + (EntryID_2.HasValue == true ? ", @SearchEntryID2 = " + Utils.valNull(EntryID_2.ToString(), true) : "")
             + (PdfFK_1.HasValue == true ? ", @SearchPdfFK1 = " + Utils.valNull(PdfFK_1.ToString(), true) : "")

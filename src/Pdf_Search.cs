@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP +
                   " @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                  " ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                  " ,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                   (!EntryID_1.HasValue ? "" : " ,@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
                   (!EntryID_2.HasValue ? "" : " ,@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
                   (PdfFileName_1 == null ? "" : " ,@PdfFileName_1 = " + Utils.valNull(PdfFileName_1.ToString(), false)) +

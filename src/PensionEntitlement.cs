@@ -243,7 +243,7 @@ namespace ErpWeb.Services.Models {
         /// Get list of all <br />
         /// </summary>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25 ) { 
-            return "EXEC " + SysDataSP + " 'PensionEntitlement_ALL'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," + MyCode.Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture); 
+            return "EXEC " + SysDataSP + " 'PensionEntitlement_ALL'," + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "," + MyCode.Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture); 
         }
 
         /// <summary>

@@ -95,35 +95,35 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in PensionerAttachment.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString("0", System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString("0", System.Globalization.CultureInfo.InvariantCulture);
+            return SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString("0", System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString("0", System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in PensionerAttachment.2.cs
         public static string RowFirst(int id, string search = "")
         {
-            return SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ",@FirstId=" + id.ToString("0", System.Globalization.CultureInfo.InvariantCulture);
+            return SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + Utils.valNull(search) + ",@FirstId=" + id.ToString("0", System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in PensionerAttachment.2.cs
         public static string RowLast(int id, string search = "")
         {
-            return SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ",@LastId=" + id.ToString("0", System.Globalization.CultureInfo.InvariantCulture);
+            return SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + Utils.valNull(search) + ",@LastId=" + id.ToString("0", System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in PensionerAttachment.2.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ",@PreviousId=" + id.ToString("0", System.Globalization.CultureInfo.InvariantCulture);
+            return SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + Utils.valNull(search) + ",@PreviousId=" + id.ToString("0", System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in PensionerAttachment.2.cs
         public static string RowNext(int id, string search = "")
         {
-            return SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ",@NextId=" + id.ToString("0", System.Globalization.CultureInfo.InvariantCulture);
+            return SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + Utils.valNull(search) + ",@NextId=" + id.ToString("0", System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
         #endregion
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in PensionerAttachment.2.cs
         public string Search()
         {
-            return SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            return SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             (EntryID_1 == null ? "" : @",@EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true)) +
             (EntryID_2 == null ? "" : @",@EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true)) +
             (PensionerFK_1 == null ? "" : @",@PensionerFK_1=" + Utils.valNull(this.PensionerFK_1.ToString(), true)) +

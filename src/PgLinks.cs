@@ -116,28 +116,28 @@ namespace ErpWeb.Services.Models
 		#region "List"
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "Exec " + SysDataSP + " @Mode=-1,@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);												
+			return "Exec " + SysDataSP + " @Mode=-1,@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);												
 		}
 
 		public static string RowFirst(int id, string search = "")
 		{
-			return "Exec " + SysDataSP + " @Mode=-2,@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ", @id=" + id.ToString(CultureInfo.InvariantCulture);
+			return "Exec " + SysDataSP + " @Mode=-2,@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + Utils.valNull(search) + ", @id=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowLast(int id, string search = "")
 		{
-			return "Exec " + SysDataSP + " @Mode=-3,@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ", @id=" + id.ToString(CultureInfo.InvariantCulture);
+			return "Exec " + SysDataSP + " @Mode=-3,@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + Utils.valNull(search) + ", @id=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "Exec " + SysDataSP + " @Mode=-4,@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ", @id=" + id.ToString(CultureInfo.InvariantCulture);
+			return "Exec " + SysDataSP + " @Mode=-4,@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + Utils.valNull(search) + ", @id=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowNext(int id, string search = "")
 		{
-			return "Exec " + SysDataSP + " @Mode=-5,@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ", @id=" + id.ToString(CultureInfo.InvariantCulture);
+			return "Exec " + SysDataSP + " @Mode=-5,@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + Utils.valNull(search) + ", @id=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
 
 		public string Search()
 		{
-			return "Exec " + SysDataSP + " @Mode=-1,@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + 
+			return "Exec " + SysDataSP + " @Mode=-1,@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
 			(!EntryID_1.HasValue ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + ""+
 			(!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + ""+
 			(!PgSelfFK_1.HasValue ? "" : ",@PgSelfFK_1=" + Utils.valNull(PgSelfFK_1.ToString(), true)) + ""+

@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         #region Actions
 
         public string Search() {
-            return  "Exec " + SysDataSP + " 'SEARCH', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1 == null ? "" : "AND ([EntryID] >= " + Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : "AND ([EntryID] <= " + Utils.valNull(EntryID_2.ToString(), true)) + (PhysicalVerificationAttachmentTypeName_1 == null ? "" : "AND ([PhysicalVerificationAttachmentTypeName] = " + Utils.valNull(PhysicalVerificationAttachmentTypeName_1, false)) + (IsRequired_1 == null ? "" : "AND ([IsRequired] = " + Utils.valNull(IsRequired_1.ToString(), true));
+            return  "Exec " + SysDataSP + " 'SEARCH', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + (EntryID_1 == null ? "" : "AND ([EntryID] >= " + Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : "AND ([EntryID] <= " + Utils.valNull(EntryID_2.ToString(), true)) + (PhysicalVerificationAttachmentTypeName_1 == null ? "" : "AND ([PhysicalVerificationAttachmentTypeName] = " + Utils.valNull(PhysicalVerificationAttachmentTypeName_1, false)) + (IsRequired_1 == null ? "" : "AND ([IsRequired] = " + Utils.valNull(IsRequired_1.ToString(), true));
         }
         #endregion
     }

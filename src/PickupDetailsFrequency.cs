@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             int pageSize = 25)
         {
             return
-                "exec " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                "exec " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @Search=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) + "";
         }
 
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             string search = "")
         {
             return
-                "exec " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                "exec " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @Search=" + Utils.valNull(search) + ", @RowOffset=-1, @DataEntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             string search = "")
         {
             return
-                "exec " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                "exec " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @Search=" + Utils.valNull(search) + ", @RowOffset=1, @DataEntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             string search = "")
         {
             return
-                "exec " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                "exec " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @Search=" + Utils.valNull(search) + ", @RowOffset=-2, @DataEntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
             string search = "")
         {
             return
-                "exec " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                "exec " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @Search=" + Utils.valNull(search) + ", @RowOffset=2, @DataEntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
             return
               "exec " + SysDataSP +
               " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-              ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+              ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
               (!EntryID_1.HasValue ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
               (!EntryID_2.HasValue ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
               (!PickupDetailsFK_1.HasValue ? "" : ", @PickupDetailsFK_1=" + Utils.valNull(PickupDetailsFK_1.ToString(), true)) +

@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
 
             return SysDataSP + " exec PA_PickupRequest_Search" +
                  " @UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID)
-                 + ", @SessionID= " + Utils.GetSessionValue(Sessions.SessionID)
+                 + ", @SessionID= " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                    + (EntryID_1.HasValue ? ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "")
                   + (EntryID_2.HasValue ? ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "")
                   + (CourierCustomerFK_1.HasValue ? ", @CourierCustomerFK_1=" + Utils.valNull(CourierCustomerFK_1.ToString(), true) : "")

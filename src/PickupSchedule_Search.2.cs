@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
         
 		public string Search()
         {
-            return "SELECT * FROM " + SysDataSP + "('*S*Search', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID)
+            return "SELECT * FROM " + SysDataSP + "('*S*Search', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 			  + ", " + Utils.valNull(EntryID_1?.ToString(), true)
 			  + ", " + Utils.valNull(EntryID_2?.ToString(), true)
 			  + ", " + Utils.valNull(ScheduleName_1, false)

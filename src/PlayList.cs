@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             public static string ALL(string search = "",int pageNo = 1, int pageSize = 25) // Procedure to get all the data 
             { 
                 return "EXEC " + SysDataSP + " @_CreatedBy=" + Utils.GetSessionValue(Sessions.UserEntryID) //audit trail
-                    + " ,@_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) 
+                    + " ,@_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
                     + " ,@_Search = " + Utils.valNull(search)
                     + " ,@_PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) 
                     + " ,@_PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
             public static string RowFirst(int id, string search = "") // Procedure to get the First entry of data 
             { 
                 return "EXEC " + SysDataSP + " @_CreatedBy=" + Utils.GetSessionValue(Sessions.UserEntryID) //audit trail
-                    + " ,@_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) 
+                    + " ,@_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
                     + " ,@_Search = " + Utils.valNull(search)
                     + " ,@_CurrentFirstRowKeyID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); 
             }       //RowFirst
@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
             public static string RowLast(int id, string search = "") // Procedure to get the Last entry of data 
             { 
                 return "EXEC " + SysDataSP + " @_CreatedBy=" + Utils.GetSessionValue(Sessions.UserEntryID) //audit trail
-                    + " ,@_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) 
+                    + " ,@_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
                     + " ,@_Search = " + Utils.valNull(search)
                     + " ,@_CurrentLastRowKeyID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); 
             }       //RowLast
@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
             public static string RowPrevious(int id, string search = "") // Procedure to get the Previous entry of data 
             { 
                 return "EXEC " + SysDataSP + " @_CreatedBy=" + Utils.GetSessionValue(Sessions.UserEntryID) //audit trail
-                    + " ,@_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) 
+                    + " ,@_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
                     + " ,@_Search = " + Utils.valNull(search)
                     + " ,@_CurrentRowKeyID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); 
             }       //RowPrevious
@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
             public static string RowNext(int id, string search = "") // Procedure to get the Next entry of data 
             { 
                 return "EXEC " + SysDataSP + " @_CreatedBy=" + Utils.GetSessionValue(Sessions.UserEntryID) //audit trail
-                    + " ,@_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) 
+                    + " ,@_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
                     + " ,@_Search = " + Utils.valNull(search)
                     + " ,@_CurrentNextRowKeyID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); 
             }       //RowNext

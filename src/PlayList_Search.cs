@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + this.SysDataSP
                 + " @_CreatedBy="   + Utils.GetSessionValue(Sessions.UserEntryID) //audit trail
-                + ",@_SessionID="   + Utils.GetSessionValue(Sessions.SessionID) 
+                + ",@_SessionID="   + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
                 + (!EntryID_1.HasValue ? "" : ",@_EntryID_1="   + Utils.valNull(EntryID_1.ToString(), true))
                 + (!EntryID_2.HasValue ? "" : ",@_EntryID_2="   + Utils.valNull(EntryID_2.ToString(), true))
                 + (PlayListName_1 == null ? "" : ",@_PlayListName_1="   + Utils.valNull(PlayListName_1, false))

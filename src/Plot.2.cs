@@ -306,23 +306,23 @@ namespace ErpWeb.Services.Models
         }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $"{"exec "}{SysDataSP} @pRequestingUserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @pRequestingSessionID={Utils.GetSessionValue(Sessions.SessionID)}, @pSearch ={Utils.valNull(QuoteLiteral(search))}, @pPageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @pPageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"{"exec "}{SysDataSP} @pRequestingUserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @pRequestingSessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @pSearch ={Utils.valNull(QuoteLiteral(search))}, @pPageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @pPageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return $"{"exec "}{SysDataSP} @pRequestingUserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @pRequestingSessionID={Utils.GetSessionValue(Sessions.SessionID)}, @pSearch ={Utils.valNull(QuoteLiteral(search))}, @pBookmarkEntryID = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"{"exec "}{SysDataSP} @pRequestingUserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @pRequestingSessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @pSearch ={Utils.valNull(QuoteLiteral(search))}, @pBookmarkEntryID = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowLast(int id, string search = "")
         {
-            return $"{"exec "}{SysDataSP} @pRequestingUserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @pRequestingSessionID={Utils.GetSessionValue(Sessions.SessionID)}, @pSearch ={Utils.valNull(QuoteLiteral(search))}, @pBookmarkEntryID = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"{"exec "}{SysDataSP} @pRequestingUserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @pRequestingSessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @pSearch ={Utils.valNull(QuoteLiteral(search))}, @pBookmarkEntryID = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return $"{"exec "}{SysDataSP} @pRequestingUserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @pRequestingSessionID={Utils.GetSessionValue(Sessions.SessionID)}, @pSearch ={Utils.valNull(QuoteLiteral(search))}, @pBookmarkEntryID = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"{"exec "}{SysDataSP} @pRequestingUserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @pRequestingSessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @pSearch ={Utils.valNull(QuoteLiteral(search))}, @pBookmarkEntryID = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowNext(int id, string search = "")
         {
-            return $"{"exec "}{SysDataSP} @pRequestingUserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @pRequestingSessionID={Utils.GetSessionValue(Sessions.SessionID)}, @pSearch ={Utils.valNull(QuoteLiteral(search))}, @pBookmarkEntryID = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"{"exec "}{SysDataSP} @pRequestingUserID={Utils.GetSessionValue(Sessions.UserEntryID)}, @pRequestingSessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @pSearch ={Utils.valNull(QuoteLiteral(search))}, @pBookmarkEntryID = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
         #endregion

@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
             => @"" + SysDataSP
              + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-             + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+             + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
              + ", @Search=" + Utils.valNull(search)
              + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
              + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
             => @"" + SysDataSP
              + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-             + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+             + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
              + ", @Search=" + Utils.valNull(search)
              + ", @CurrentEntryID=" + id.ToString(CultureInfo.InvariantCulture)
              + "";
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
             => @"" + SysDataSP
              + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-             + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+             + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
              + ", @Search=" + Utils.valNull(search)
              + ", @CurrentEntryID=" + id.ToString(CultureInfo.InvariantCulture)
              + "";
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
             => @"" + SysDataSP
              + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-             + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+             + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
              + ", @Search=" + Utils.valNull(search)
              + ", @CurrentEntryID=" + id.ToString(CultureInfo.InvariantCulture)
              + "";
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
              => @"" + SysDataSP
               + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-              + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+              + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
               + ", @Search=" + Utils.valNull(search)
               + ", @CurrentEntryID=" + id.ToString(CultureInfo.InvariantCulture)
               + "";
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
         public string Search()
              => @"" + SysDataSP
              + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-             + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+             + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
              + (!EntryID_1.HasValue ? "" : ", @EntryID1=" + Utils.valNull(EntryID_1.ToString(), true))
              + (!EntryID_2.HasValue ? "" : ", @EntryID2=" + Utils.valNull(EntryID_2.ToString(), true))
              + (!PlotFK_1.HasValue ? "" : ", @PlotFK1=" + Utils.valNull(PlotFK_1.ToString(), true))

@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
             => @"" + SysDataSP
              + ", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-             + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+             + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
              + ", @Search=" + Utils.valNull(search)
              + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
              + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
             => @"" + SysDataSP
              + ", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-             + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+             + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
              + ", @Search=" + Utils.valNull(search)
              + ", @CurrentEntryID=" + id.ToString(CultureInfo.InvariantCulture)
              + "";
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
             => @"" + SysDataSP
              + ", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-             + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+             + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
              + ", @Search=" + Utils.valNull(search)
              + ", @CurrentEntryID=" + id.ToString(CultureInfo.InvariantCulture)
              + "";
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
             => @"" + SysDataSP
              + ", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-             + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+             + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
              + ", @Search=" + Utils.valNull(search)
              + ", @CurrentEntryID=" + id.ToString(CultureInfo.InvariantCulture)
              + "";
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
              => @"" + SysDataSP
               + ", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-              + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+              + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
               + ", @Search=" + Utils.valNull(search)
               + ", @CurrentEntryID=" + id.ToString(CultureInfo.InvariantCulture)
               + "";
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
         public string Search()
              => @"" + SysDataSP
              + ", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-             + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+             + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
              + (!EntryID_1.HasValue ? "" : ", @EntryID1=" + Utils.valNull(EntryID_1.ToString(), true))
              + (!EntryID_2.HasValue ? "" : ", @EntryID2=" + Utils.valNull(EntryID_2.ToString(), true))
              + (PlotAttachmentTypeName_1 == null ? "" : ", @PlotAttachmentTypeName1=" + Utils.valNull(PlotAttachmentTypeName_1, false))

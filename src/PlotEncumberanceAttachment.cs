@@ -115,23 +115,23 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in PlotEncumberanceAttachment.2.cs
 		public static string ALL(string search="", int pageNo=1, int pageSize=25)
 		{
-			return ""+SysDataSP+"Table_Get '" + "tbPlotEncumberanceAttachment" + "'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +"," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +",'PlotEncumberanceAttachment',"+ErpWeb.Services.MyCode.Utils.valNull(search)+",0,0,"+pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)+","+pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return ""+SysDataSP+"Table_Get '" + "tbPlotEncumberanceAttachment" + "'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +"," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +",'PlotEncumberanceAttachment',"+ErpWeb.Services.MyCode.Utils.valNull(search)+",0,0,"+pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)+","+pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowFirst(int id, string search="")
 		{
-			return ""+SysDataSP+"Table_Get '" + "tbPlotEncumberanceAttachment" + "'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +"," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +",'PlotEncumberanceAttachment',"+ErpWeb.Services.MyCode.Utils.valNull(search)+",1,"+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return ""+SysDataSP+"Table_Get '" + "tbPlotEncumberanceAttachment" + "'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +"," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +",'PlotEncumberanceAttachment',"+ErpWeb.Services.MyCode.Utils.valNull(search)+",1,"+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search="")
 		{
-			return ""+SysDataSP+"Table_Get '" + "tbPlotEncumberanceAttachment" + "'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +"," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +",'PlotEncumberanceAttachment',"+ErpWeb.Services.MyCode.Utils.valNull(search)+",2,"+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return ""+SysDataSP+"Table_Get '" + "tbPlotEncumberanceAttachment" + "'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +"," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +",'PlotEncumberanceAttachment',"+ErpWeb.Services.MyCode.Utils.valNull(search)+",2,"+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search="")
 		{
-			return ""+SysDataSP+"Table_Get '" + "tbPlotEncumberanceAttachment" + "'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +"," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +",'PlotEncumberanceAttachment',"+ErpWeb.Services.MyCode.Utils.valNull(search)+",3,"+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return ""+SysDataSP+"Table_Get '" + "tbPlotEncumberanceAttachment" + "'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +"," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +",'PlotEncumberanceAttachment',"+ErpWeb.Services.MyCode.Utils.valNull(search)+",3,"+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search="")
 		{
-			return ""+SysDataSP+"Table_Get '" + "tbPlotEncumberanceAttachment" + "'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +"," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +",'PlotEncumberanceAttachment',"+ErpWeb.Services.MyCode.Utils.valNull(search)+",4,"+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return ""+SysDataSP+"Table_Get '" + "tbPlotEncumberanceAttachment" + "'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +"," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +",'PlotEncumberanceAttachment',"+ErpWeb.Services.MyCode.Utils.valNull(search)+",4,"+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 

@@ -83,23 +83,23 @@ namespace ErpWeb.Services.Models
 		#region Search
 		public static string ALL(string search="", int pageNo=1, int pageSize=25)
 		{
-			return ""+SysDataSP+"Table_Get '" + "tbPlotEncumberanceAttachmentType" + "'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +"," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +",'PlotEncumberanceAttachmentType',"+ErpWeb.Services.MyCode.Utils.valNull(search)+",0,0,"+pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)+","+pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return ""+SysDataSP+"Table_Get '" + "tbPlotEncumberanceAttachmentType" + "'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +"," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +",'PlotEncumberanceAttachmentType',"+ErpWeb.Services.MyCode.Utils.valNull(search)+",0,0,"+pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)+","+pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowFirst(int id, string search="")
 		{
-			return ""+SysDataSP+"Table_Get '" + "tbPlotEncumberanceAttachmentType" + "'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +"," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +",'PlotEncumberanceAttachmentType',"+ErpWeb.Services.MyCode.Utils.valNull(search)+",1,"+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return ""+SysDataSP+"Table_Get '" + "tbPlotEncumberanceAttachmentType" + "'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +"," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +",'PlotEncumberanceAttachmentType',"+ErpWeb.Services.MyCode.Utils.valNull(search)+",1,"+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search="")
 		{
-			return ""+SysDataSP+"Table_Get '" + "tbPlotEncumberanceAttachmentType" + "'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +"," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +",'PlotEncumberanceAttachmentType',"+ErpWeb.Services.MyCode.Utils.valNull(search)+",2,"+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return ""+SysDataSP+"Table_Get '" + "tbPlotEncumberanceAttachmentType" + "'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +"," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +",'PlotEncumberanceAttachmentType',"+ErpWeb.Services.MyCode.Utils.valNull(search)+",2,"+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search="")
 		{
-			return ""+SysDataSP+"Table_Get '" + "tbPlotEncumberanceAttachmentType" + "'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +"," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +",'PlotEncumberanceAttachmentType',"+ErpWeb.Services.MyCode.Utils.valNull(search)+",3,"+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return ""+SysDataSP+"Table_Get '" + "tbPlotEncumberanceAttachmentType" + "'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +"," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +",'PlotEncumberanceAttachmentType',"+ErpWeb.Services.MyCode.Utils.valNull(search)+",3,"+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search="")
 		{
-			return ""+SysDataSP+"Table_Get '" + "tbPlotEncumberanceAttachmentType" + "'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +"," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +",'PlotEncumberanceAttachmentType',"+ErpWeb.Services.MyCode.Utils.valNull(search)+",4,"+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return ""+SysDataSP+"Table_Get '" + "tbPlotEncumberanceAttachmentType" + "'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +"," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +",'PlotEncumberanceAttachmentType',"+ErpWeb.Services.MyCode.Utils.valNull(search)+",4,"+id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		#endregion Search

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 
 		public string Search()
 		{
-			return ""+SysDataSP+"Table_Get '" + "tbPlotEncumberanceAttachmentType" + "'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +"," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+			return ""+SysDataSP+"Table_Get '" + "tbPlotEncumberanceAttachmentType" + "'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +"," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
 					+ (!EntryID_1.HasValue      ? "" : " AND EntryID >= " + Utils.valNull(EntryID_1.ToString(),true))  
 					+ (!EntryID_2.HasValue      ? "" : " AND EntryID <= " + Utils.valNull(EntryID_2.ToString(),true))  
 					+ (PlotEncumberanceAttachmentTypeName_1      == null ? "" : " AND PlotEncumberanceAttachmentTypeName LIKE '%' + " + Utils.valNull(PlotEncumberanceAttachmentTypeName_1,false) + " + '%'")

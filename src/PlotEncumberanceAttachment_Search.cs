@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in PlotEncumberanceAttachment.2.cs
 		public string Search()
 		{
-			return ""+SysDataSP+"Table_Get '" + "tbPlotEncumberanceAttachment" + "'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +"," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+			return ""+SysDataSP+"Table_Get '" + "tbPlotEncumberanceAttachment" + "'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +"," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
 					+ (!EntryID_1.HasValue      ? "" : " AND EntryID >= " + Utils.valNull(EntryID_1.ToString(),true))  
 					+ (!EntryID_2.HasValue      ? "" : " AND EntryID <= " + Utils.valNull(EntryID_2.ToString(),true))  
 					+ (!PlotEncumberanceFK_1.HasValue      ? "" : " AND PlotEncumberanceFK >= " + Utils.valNull(PlotEncumberanceFK_1.ToString(),true))  

@@ -218,26 +218,26 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in PlotOwnerShipAttachment.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "EXEC " + PlotOwnerShipAttachment.SysDataSP + " @LoggedInID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=N" + Utils.valNull( search) + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+			return "EXEC " + PlotOwnerShipAttachment.SysDataSP + " @LoggedInID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionEntryID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=N" + Utils.valNull( search) + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowFirst(int id, string search = "")  
 		{
-			return "EXEC " + PlotOwnerShipAttachment.SysDataSP + " @LoggedInID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=N" + Utils.valNull( search) + ", @OnlyFirstRowAfter=" + id.ToString(CultureInfo.InvariantCulture); 
+			return "EXEC " + PlotOwnerShipAttachment.SysDataSP + " @LoggedInID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionEntryID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=N" + Utils.valNull( search) + ", @OnlyFirstRowAfter=" + id.ToString(CultureInfo.InvariantCulture); 
 		}
 		public static string RowLast(int id, string search = "") 
 		{
-			return "EXEC " + PlotOwnerShipAttachment.SysDataSP + " @LoggedInID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=N" + Utils.valNull( search) + ", @OnlyLastRowBefore=" + id.ToString(CultureInfo.InvariantCulture); 
+			return "EXEC " + PlotOwnerShipAttachment.SysDataSP + " @LoggedInID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionEntryID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=N" + Utils.valNull( search) + ", @OnlyLastRowBefore=" + id.ToString(CultureInfo.InvariantCulture); 
 		}
 		public static string RowPrevious(int id, string search = "") 
 		{
-			return "EXEC " + PlotOwnerShipAttachment.SysDataSP + " @LoggedInID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=N" + Utils.valNull( search) + ", @RowBefore=" + id.ToString(CultureInfo.InvariantCulture); 
+			return "EXEC " + PlotOwnerShipAttachment.SysDataSP + " @LoggedInID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionEntryID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=N" + Utils.valNull( search) + ", @RowBefore=" + id.ToString(CultureInfo.InvariantCulture); 
 		} 
 		#endif
 
 		#if REPEAT // built in PlotOwnerShipAttachment.cs
 		public static string RowNext(int id, string search = "")
 		{
-			return "EXEC " + PlotOwnerShipAttachment.SysDataSP + " @LoggedInID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=N" + Utils.valNull( search) + ", @RowAfter=" + id.ToString(CultureInfo.InvariantCulture); 
+			return "EXEC " + PlotOwnerShipAttachment.SysDataSP + " @LoggedInID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionEntryID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=N" + Utils.valNull( search) + ", @RowAfter=" + id.ToString(CultureInfo.InvariantCulture); 
 		} 
 		#endif
 		

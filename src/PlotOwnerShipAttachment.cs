@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             return ""
             + " exec " + SysDataSP
             + " @UserFK = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-            + ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            + ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
             + ",@Action = 'PlotOwnerShipAttachmentAll'"
             + ",@Search = " + MyCode.Utils.valNull(search)
             + ",@PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             return ""
             + " exec " + SysDataSP
             + " @UserFK = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-            + ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            + ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
             + ",@Action = 'PlotOwnerShipAttachmentFirst'"
             + ",@Search = " + MyCode.Utils.valNull(search)
             + ",@SearchEntryID = " + id.ToString(CultureInfo.InvariantCulture)
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
             return ""
             + " exec " + SysDataSP
             + " @UserFK = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-            + ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            + ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
             + ",@Action = 'PlotOwnerShipAttachmentLast'"
             + ",@Search = " + MyCode.Utils.valNull(search)
             + ",@SearchEntryID = " + id.ToString(CultureInfo.InvariantCulture)
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             return ""
             + " exec " + SysDataSP
             + " @UserFK = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-            + ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            + ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
             + ",@Action = 'PlotOwnerShipAttachmentPrevious'"
             + ",@Search = " + MyCode.Utils.valNull(search)
             + ",@SearchEntryID = " + id.ToString(CultureInfo.InvariantCulture)
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
             return ""
             + " exec " + SysDataSP
             + " @UserFK = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-            + ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            + ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
             + ",@Action = 'PlotOwnerShipAttachmentNext'"
             + ",@Search = " + MyCode.Utils.valNull(search)
             + ",@SearchEntryID = " + id.ToString(CultureInfo.InvariantCulture)

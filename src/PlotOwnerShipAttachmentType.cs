@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
             return ""
             + " exec " + SysDataSP
             + " @UserFK = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-            + ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            + ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
             + ",@Action = 'PlotOwnerShipAttachmentTypeAll'"
             + ",@Search = " + MyCode.Utils.valNull(search)
             + ",@PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             return ""
             + " exec " + SysDataSP
             + " @UserFK = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-            + ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            + ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
             + ",@Action = 'PlotOwnerShipAttachmentTypeFirst'"
             + ",@Search = " + MyCode.Utils.valNull(search)
             + ",@SearchEntryID = " + id.ToString(CultureInfo.InvariantCulture)
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             return ""
             + " exec " + SysDataSP
             + " @UserFK = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-            + ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            + ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
             + ",@Action = 'PlotOwnerShipAttachmentTypeLast'"
             + ",@Search = " + MyCode.Utils.valNull(search)
             + ",@SearchEntryID = " + id.ToString(CultureInfo.InvariantCulture)
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             return ""
             + " exec " + SysDataSP
             + " @UserFK = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-            + ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            + ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
             + ",@Action = 'PlotOwnerShipAttachmentTypePrevious'"
             + ",@Search = " + MyCode.Utils.valNull(search)
             + ",@SearchEntryID = " + id.ToString(CultureInfo.InvariantCulture)
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
             return ""
             + " exec " + SysDataSP
             + " @UserFK = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-            + ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            + ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
             + ",@Action = 'PlotOwnerShipAttachmentTypeNext'"
             + ",@Search = " + MyCode.Utils.valNull(search)
             + ",@SearchEntryID = " + id.ToString(CultureInfo.InvariantCulture)

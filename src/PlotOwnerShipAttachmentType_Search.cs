@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             return ""
                 + " exec " + SysDataSP
                 + " @UserFK = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
             + (!EntryID_1.HasValue ? "" : ",@EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true ) + "")
             + (!EntryID_2.HasValue ? "" : ",@EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true ) + "")
             + (PlotOwnerShipAttachmentTypeName_1 == null ? "" : ",@PlotOwnerShipAttachmentTypeName_1 = " + MyCode.Utils.valNull(PlotOwnerShipAttachmentTypeName_1, false) + "")

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             return ""
                 + " exec " + SysDataSP
                 + " @UserFK = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
             + (!EntryID_1.HasValue ? "" : ",@EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true ) + "")
             + (!EntryID_2.HasValue ? "" : ",@EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true ) + "")
             + (!PlotOwnerShipFK_1.HasValue ? "" : ",@PlotOwnerShipFK_1 = " + MyCode.Utils.valNull(PlotOwnerShipFK_1.ToString(), true ) + "")

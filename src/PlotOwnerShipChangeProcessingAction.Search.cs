@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
             string strSQLUpdateCode = "EXEC " + SysDataSP;
 
             strSQLUpdateCode += " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID);
-            strSQLUpdateCode += " ,@SessionID=" + Utils.GetSessionValue(Sessions.SessionID);
+            strSQLUpdateCode += " ,@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID));
 
             strSQLUpdateCode += EntryID_1 == null ? "" : " ,@EntryIDFrom= " + Utils.valNull(EntryID_1.ToString(),true);
             strSQLUpdateCode += EntryID_2 == null ? "" : " ,@EntryIDTo= " + Utils.valNull(EntryID_2.ToString(),true);

@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
         {
             string QueryString = " select * from " + SysDataSP + "(" +
                 Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                Utils.GetSessionValue(Sessions.SessionID) +
+                Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 "," + Utils.valNull(search) +
                 "," + pageNo.ToString(CultureInfo.InvariantCulture) +
                 "," + pageSize.ToString(CultureInfo.InvariantCulture) + ")";
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
         {
             string QueryString = " select * from " + SysDataSP + "(" +
                 Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                Utils.GetSessionValue(Sessions.SessionID) +
+                Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 "," + Utils.valNull(search) +
                 ",'First'," + id.ToString(CultureInfo.InvariantCulture) + ")";
             return QueryString;
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
         {
             string QueryString = " select * from " + SysDataSP + "(" +
                 Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                Utils.GetSessionValue(Sessions.SessionID) +
+                Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 "," + Utils.valNull(search) +
                 ",'Last'," + id.ToString(CultureInfo.InvariantCulture) + ")";
             return QueryString;
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
         {
             string QueryString = " select * from " + SysDataSP + "(" +
                 Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                Utils.GetSessionValue(Sessions.SessionID) +
+                Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 "," + Utils.valNull(search) +
                 ",'Previous'," + id.ToString(CultureInfo.InvariantCulture) + ")";
             return QueryString;
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
         {
             string QueryString = " select * from " + SysDataSP + "(" +
                 Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                Utils.GetSessionValue(Sessions.SessionID) +
+                Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 "," + Utils.valNull(search) +
                 ",'Next'," + id.ToString(CultureInfo.InvariantCulture) + ")";
             return QueryString;

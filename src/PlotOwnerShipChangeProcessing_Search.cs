@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
         {
             return " select * from " + SysDataSP +"(" +
                 Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                Utils.GetSessionValue(Sessions.SessionID) +
+                Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 (EntryID_1 != null ? "," + Utils.valNull(EntryID_1.ToString(), true) : "") +
                 (EntryID_2 != null ? "," + Utils.valNull(EntryID_2.ToString(), true) : "") +
                 (PlotOwnerShipChangeFK_1 != null ? "," + Utils.valNull(PlotOwnerShipChangeFK_1.ToString(), true) : "") +

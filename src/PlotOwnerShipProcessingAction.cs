@@ -251,7 +251,7 @@ namespace ErpWeb.Services.Models{
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
             return $"exec {SysDataSP} " +
                    $"@SessionUserID={Utils.GetSessionValue(Sessions.UserEntryID)}," +
-                   $"@SessionID={Utils.GetSessionValue(Sessions.SessionID)}," +
+                   $"@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}," +
                    $"@Search={Utils.valNull(search)}," +
                    $"@PgNo={pageNo.ToString(CultureInfo.InvariantCulture)}," +
                    $"@PgSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
@@ -259,7 +259,7 @@ namespace ErpWeb.Services.Models{
         public static string RowFirst(int id, string search="") {
             return $"exec {SysDataSP} " +
                    $"@SessionUserID={Utils.GetSessionValue(Sessions.UserEntryID)}," +
-                   $"@SessionID={Utils.GetSessionValue(Sessions.SessionID)}," +
+                   $"@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}," +
                    $"@Search={Utils.valNull(search)}," +
                    $"@SP_Arg1={id.ToString(CultureInfo.InvariantCulture)}" +
                    "";
@@ -267,21 +267,21 @@ namespace ErpWeb.Services.Models{
         public static string RowLast(int id, string search="") {
             return $"exec {SysDataSP} " +
                    $"@SessionUserID={Utils.GetSessionValue(Sessions.UserEntryID)}," +
-                   $"@SessionID={Utils.GetSessionValue(Sessions.SessionID)}," +
+                   $"@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}," +
                    $"@Search={Utils.valNull(search)}," +
                    $"@SP_Arg1={id.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowPrevious(int id, string search="") {
             return $"exec {SysDataSP} " +
                    $"@SessionUserID={Utils.GetSessionValue(Sessions.UserEntryID)}," +
-                   $"@SessionID={Utils.GetSessionValue(Sessions.SessionID)}," +
+                   $"@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}," +
                    $"@Search={Utils.valNull(search)}," +
                    $"@SP_Arg1={id.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowNext(int id, string search="") {
             return $"exec {SysDataSP} " +
                    $"@SessionUserID={Utils.GetSessionValue(Sessions.UserEntryID)}," +
-                   $"@SessionID={Utils.GetSessionValue(Sessions.SessionID)}," +
+                   $"@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}," +
                    $"@Search={Utils.valNull(search)}," +
                    $"@SP_Arg1={id.ToString(CultureInfo.InvariantCulture)}" +
                    "";
@@ -318,7 +318,7 @@ namespace ErpWeb.Services.Models{
         public string Search() {
             return $"exec {SysDataSP} " +
                    $"@SessionUserID={Utils.GetSessionValue(Sessions.UserEntryID)}," +
-                   $"@SessionID={Utils.GetSessionValue(Sessions.SessionID)}" +
+                   $"@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" +
                    $"{(EntryID_1 == null ? "" : ",@EntryID_1="+ Utils.valNull(EntryID_1.ToString(), true)) }" +
                    $"{(EntryID_2 == null ? "" : ",@EntryID_2="+ Utils.valNull(EntryID_2.ToString(), true)) }" +
                    $"{(ProcessingActionFK_1 == null ? "" : ",@ProcessingActionFK_1="+ Utils.valNull(ProcessingActionFK_1.ToString(), true)) }" +

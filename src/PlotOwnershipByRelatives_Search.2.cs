@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
 						 " EXEC "
 				 /**/  + SysDataSP
 				 /**/  + " @EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-				 /**/  + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+				 /**/  + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
 				 /**/  + (EntryID_1						== null	? "" : ", @EntryID_1						= "	+ MyCode.Utils.valNull(EntryID_1.ToString(), true))
 				 /**/  + (EntryID_2						== null	? "" : ", @EntryID_2						= "	+ MyCode.Utils.valNull(EntryID_2.ToString(), true))
 				 /**/  + (PlotOwnershipChangeFK_1		== null	? "" : ", @PlotOwnershipChangeFK_1		= "	+ MyCode.Utils.valNull(PlotOwnershipChangeFK_1.ToString(), true))

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " +
                    SysDataSP +
                    " @SesEntityID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                   ",@SesSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                   ",@SesSessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                    (EntryID_1 ==null?"":",@EntryID_1 = " + 
                    ErpWeb.Services.MyCode.Utils.valNull(EntryID_1 .ToString(),true)) +
                    (EntryID_2 ==null?"":",@EntryID_2 = " + 

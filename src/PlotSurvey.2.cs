@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in PlotSurvey.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", "
+			return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", "
 				+ Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " 
 				+ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in PlotSurvey.cs
 		public static string RowFirst(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", "
+			return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", "
 				+ Utils.valNull(search) + ", f, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in PlotSurvey.cs
 		public static string RowLast(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", "
+			return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", "
 				+ Utils.valNull(search) + ", l, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in PlotSurvey.cs
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", "
+			return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", "
 				+ Utils.valNull(search) + ", p, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in PlotSurvey.cs
 		public static string RowNext(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", "
+			return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", "
 				+ Utils.valNull(search) + ", n, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif

@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             string sql = "" +
             "exec dbo.tbPlotSurvey_ALL " + SysDataSP + ", " +
 "@UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-"@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+"@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " +
 "@Search = " + MyCode.Utils.valNull(search) + ", " +
             "@PageNumber = " + pageNo.ToString(CultureInfo.InvariantCulture) +  ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
             return sql;
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
             string sql = "" +
             "exec dbo.tbPlotSurvey_ALL " + SysDataSP + ", " +
 "@UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-"@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+"@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " +
 "@Search = " + MyCode.Utils.valNull(search) + ", " +
  "@EntryID = " + id.ToString(CultureInfo.InvariantCulture);
             return sql;
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
             string sql = "" +
             "exec dbo.tbPlotSurvey_ALL " + SysDataSP + ", " +
 "@UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-"@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+"@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " +
 "@Search = " + MyCode.Utils.valNull(search) + ", " +
  "@IDLast = " + id.ToString(CultureInfo.InvariantCulture);
             return sql;
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
             string sql = "" +
             "exec dbo.tbPlotSurvey_ALL " + SysDataSP + ", " +
 "@UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-"@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+"@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " +
 "@Search = " + MyCode.Utils.valNull(search) + ", " +
  "@GotoDirection = 2, @IDCurrent = " + id.ToString(CultureInfo.InvariantCulture);
             return sql;
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
             string sql = "" +
             "exec dbo.tbPlotSurvey_ALL " + SysDataSP + ", " +
 "@UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-"@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+"@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " +
 "@Search = " + MyCode.Utils.valNull(search) + ", " +
  "@GotoDirection = 3, @IDCurrent = " + id.ToString(CultureInfo.InvariantCulture);
             return sql;

@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
 		{
 			return @"EXEC " + SysDataSP
 			  + " @SessionUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-			  + ", @SessionSessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+			  + ", @SessionSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 			  + ", @Search = " + Utils.valNull(search)
 			  + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
 			  + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
 		{
 			return @"EXEC " + SysDataSP
 			  + " @SessionUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-			  + ", @SessionSessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+			  + ", @SessionSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 			  + ", @Search = " + Utils.valNull(search)
 			  + ", @ID = " + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
 		{
 			return @"EXEC " + SysDataSP
 			  + " @SessionUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-			  + ", @SessionSessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+			  + ", @SessionSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 			  + ", @Search = " + Utils.valNull(search)
 			  + ", @ID_Last = " + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
 		{
 			return @"EXEC " + SysDataSP
 			  + " @SessionUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-			  + ", @SessionSessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+			  + ", @SessionSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 			  + ", @Search = " + Utils.valNull(search)
 			  + ", @ID_Previous = " + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
 		{
 			return @"EXEC " + SysDataSP
 			  + " @SessionUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-			  + ", @SessionSessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+			  + ", @SessionSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 			  + ", @Search = " + Utils.valNull(search)
 			  + ", @ID_Next = " + id.ToString(CultureInfo.InvariantCulture);
 		}

@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
             string _Query = "Exec " + SysDataSP + " " +
                 "@SysUserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
                 "@SysSearch=1, " +
-                "@SysSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                "@SysSessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
             (EntryID_1 == null ? "" : ", @EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString())) +
             (EntryID_2 == null ? "" : ", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString())) +
             (PlotSurveyAttachmentTypeName_1 == null ? "" : ", @PlotSurveyAttachmentTypeName_1=" + ErpWeb.Services.MyCode.Utils.valNull(PlotSurveyAttachmentTypeName_1)) +

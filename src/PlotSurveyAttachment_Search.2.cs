@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
         {
             string sql = @"EXEC " + SysDataSP
               + " @SessionUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-              + ", @SessionSessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+              + ", @SessionSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
               + (EntryID_1 != null ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "")
               + (EntryID_2 != null ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "")
               + (PlotSurveyFK_1 != null ? ", @PlotSurveyFK_1 = " + Utils.valNull(PlotSurveyFK_1.ToString(), true) : "")

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
             string sqlFilter = "" +
                 "exec dbo.tbPlotSurvey_ALL " + SysDataSP + ", " +
                 "@UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
+                "@SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "" +
                 "" + ((EntryID_1 == null) ? "" : ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true) + "") + "" +
                 "" + ((EntryID_2 == null) ? "" : ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true) + "") + "" +
                 "" + ((PlotFK_1 == null) ? "" : ", @PlotFK_1 = " + MyCode.Utils.valNull(PlotFK_1.ToString(), true) + "") + "" +

@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP + " " +
             "@SysUserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-            "@SysSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+            "@SysSessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " +
             "@EntryID=-1 " +
             ", @SysSearch=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @SysPageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @SysPageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP + " " +
             "@SysUserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-            "@SysSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+            "@SysSessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " +
             "@EntryID=-1 " +
             ", @SysSearch=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @SysMove=0, @SysID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP + " " +
             "@SysUserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-            "@SysSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+            "@SysSessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " +
             "@EntryID=-1 " +
             ", @SysSearch=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @SysMove=1, @SysID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP + " " +
             "@SysUserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-            "@SysSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+            "@SysSessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " +
             "@EntryID=-1 " +
             ", @SysSearch=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @SysMove=10, @SysID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP + " " +
             "@SysUserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-            "@SysSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
+            "@SysSessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " +
             "@EntryID=-1 " +
             ", @SysSearch=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @SysMove=11, @SysID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
             string _Query = "Exec " + SysDataSP + " " +
                 "@SysUserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
                 "@SysSearch=1, " +
-                "@SysSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                "@SysSessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
             (EntryID_1 == null ? "" : ", @EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString())) +
             (EntryID_2 == null ? "" : ", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString())) +
             (PollName_1 == null ? "" : ", @PollName_1=" + ErpWeb.Services.MyCode.Utils.valNull(PollName_1)) +

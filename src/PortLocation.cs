@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
         {
             return " exec " + SysDataSP
                 + " @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search = " + Utils.valNull(search)
                 + ", @CurrentPage = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
         {
             return " exec " + SysDataSP
                 + " @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search = " + Utils.valNull(search)
                 + ", @RowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 ;
@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
         {
             return " exec " + SysDataSP
                 + " @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search = " + Utils.valNull(search)
                 + ", @RowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 ;
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         {
             return " exec " + SysDataSP
                 + " @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search = " + Utils.valNull(search)
                 + ", @RowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 ;
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
         {
             return " exec " + SysDataSP
                 + " @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search = " + Utils.valNull(search)
                 + ", @RowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 ;

@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
         {
 
             return "exec " + SysDataSP +
-                   " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                   " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                    (EntryID_1 != null ? ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2 != null ? ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +
                    (AuthorisationId_1 != null ? ",@AuthorisationId_1=" + MyCode.Utils.valNull(AuthorisationId_1.ToString(), false) : "") + 
                    (ExpectedRowCount_1 != null ? ",@ExpectedRowCount_1=" + MyCode.Utils.valNull(ExpectedRowCount_1.ToString(), true) : "") + (ExpectedRowCount_2 != null ? ",@ExpectedRowCount_2=" + MyCode.Utils.valNull(ExpectedRowCount_2.ToString(), true) : "") +

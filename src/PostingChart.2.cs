@@ -484,31 +484,31 @@ public partial class PostingChart {
 
     #if REPEAT // built in PostingChart.cs
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-        return $@"EXEC {SysDataSP} 'PostingChart', {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, {ErpWeb.Services.MyCode.Utils.valNull(search)}, {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        return $@"EXEC {SysDataSP} 'PostingChart', {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, {ErpWeb.Services.MyCode.Utils.valNull(search)}, {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
     #endif
 
     #if REPEAT // built in PostingChart.cs
     public static string RowFirst(int id, string search = "") {
-        return $@"EXEC {SysDataSP} 'PostingChart', {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, {ErpWeb.Services.MyCode.Utils.valNull(search)}, 'First', {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        return $@"EXEC {SysDataSP} 'PostingChart', {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, {ErpWeb.Services.MyCode.Utils.valNull(search)}, 'First', {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
     #endif
 
     #if REPEAT // built in PostingChart.cs
     public static string RowLast(int id, string search = "") {
-        return $@"EXEC {SysDataSP} 'PostingChart', {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, {ErpWeb.Services.MyCode.Utils.valNull(search)}, 'Last', {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        return $@"EXEC {SysDataSP} 'PostingChart', {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, {ErpWeb.Services.MyCode.Utils.valNull(search)}, 'Last', {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
     #endif
 
     #if REPEAT // built in PostingChart.cs
     public static string RowPrevious(int id, string search = "") {
-        return $@"EXEC {SysDataSP} 'PostingChart', {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, {ErpWeb.Services.MyCode.Utils.valNull(search)}, 'Previous', {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        return $@"EXEC {SysDataSP} 'PostingChart', {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, {ErpWeb.Services.MyCode.Utils.valNull(search)}, 'Previous', {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
     #endif
 
     #if REPEAT // built in PostingChart.cs
     public static string RowNext(int id, string search = "") {
-        return $@"EXEC {SysDataSP} 'PostingChart', {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, {ErpWeb.Services.MyCode.Utils.valNull(search)}, 'Next', {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        return $@"EXEC {SysDataSP} 'PostingChart', {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, {ErpWeb.Services.MyCode.Utils.valNull(search)}, 'Next', {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
     #endif
 

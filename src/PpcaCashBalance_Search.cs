@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
            // keeps its place.
            return " SELECT * from " + SysDataSP + "PpcaCashBalance ( " +
                 "" + Utils.GetSessionValue(Sessions.UserEntryID) +
-				", " + Utils.GetSessionValue(Sessions.SessionID) +
+				", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 				", " + Utils.valNull(EntryID_1?.ToString(), true) +
 				", " + Utils.valNull(EntryID_2?.ToString(), true) +
 				", " + Utils.valNull(CustomerBankAccountFK_1?.ToString(), true) +

@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            string sql = "exec "+ SysDataSP +" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search="+ Utils.valNull(search) +",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            string sql = "exec "+ SysDataSP +" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search="+ Utils.valNull(search) +",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return sql;
         }
 
@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowFirst(int id, string search="")
         {
-            string sql = "exec "+ SysDataSP +" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search="+ Utils.valNull(search) +",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            string sql = "exec "+ SysDataSP +" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search="+ Utils.valNull(search) +",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return sql;
         }
 
@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowLast(int id, string search="")
         {
-            string sql = "exec "+ SysDataSP +" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search="+ Utils.valNull(search) +",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            string sql = "exec "+ SysDataSP +" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search="+ Utils.valNull(search) +",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return sql;
         }
 
@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowPrevious(int id, string search="")
         {
-            string sql = "exec "+ SysDataSP +" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search="+ Utils.valNull(search) +",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            string sql = "exec "+ SysDataSP +" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search="+ Utils.valNull(search) +",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return sql;
         }
         /// <summary>
@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowNext(int id, string search="")
         {
-            string sql = "exec "+ SysDataSP +" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search="+ Utils.valNull(search) +",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            string sql = "exec "+ SysDataSP +" @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search="+ Utils.valNull(search) +",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return sql;
         }
         #endregion

@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
   
-            string S = $@"exec {SysDataSP}Select @UserEntryIDFK={Utils.GetSessionValue(Sessions.UserEntryID)},@SessionFK={Utils.GetSessionValue(Sessions.SessionID)}"
+            string S = $@"exec {SysDataSP}Select @UserEntryIDFK={Utils.GetSessionValue(Sessions.UserEntryID)},@SessionFK={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}"
             + (EntryID_1 != null ? "," + "@EntryID_1=" + Utils.valNull(EntryID_1.ToString()) : "")
             + (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString()))
             + (CustomerFK_1 == null ? "" : ",@CustomerFK_1=" + Utils.valNull(CustomerFK_1.ToString()))

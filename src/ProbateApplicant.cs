@@ -68,24 +68,24 @@ namespace ErpWeb.Services.Models
         private RelationType _RelationTypeRelationshipToDeceased;
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $"EXEC {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)}," + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
+            return $"EXEC {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}," + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return $"EXEC {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)}," + Utils.valNull(search) + ",'FIRST'," + id.ToString(CultureInfo.InvariantCulture);
+            return $"EXEC {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}," + Utils.valNull(search) + ",'FIRST'," + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return $"EXEC {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)}," + Utils.valNull(search) + ",'LAST'," + id.ToString(CultureInfo.InvariantCulture);
+            return $"EXEC {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}," + Utils.valNull(search) + ",'LAST'," + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return $"EXEC {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)}," + Utils.valNull(search) + ",'PREVIOUS'," + id.ToString(CultureInfo.InvariantCulture);
+            return $"EXEC {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}," + Utils.valNull(search) + ",'PREVIOUS'," + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return $"EXEC {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)}," + Utils.valNull(search) + ",'NEXT'," + id.ToString(CultureInfo.InvariantCulture);
+            return $"EXEC {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}," + Utils.valNull(search) + ",'NEXT'," + id.ToString(CultureInfo.InvariantCulture);
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public DateTime? Created { get; set; }

@@ -64,27 +64,27 @@ return "/?" + (EntryID < 1 ? "EntryID=&" : "EntryID=" + EntryID + "&") + (Probat
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + " 'ProbateAssetsDebtors', @as_user = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @as_session = " + Utils.GetSessionValue(Sessions.SessionID) + ", @as_SQL = " + Utils.valNull(search) + ", @as_page_no = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @as_page_size = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " 'ProbateAssetsDebtors', @as_user = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @as_session = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @as_SQL = " + Utils.valNull(search) + ", @as_page_no = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @as_page_size = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 'ProbateAssetsDebtors', @as_user = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @as_session = " + Utils.GetSessionValue(Sessions.SessionID) + ", @as_SQL = " + Utils.valNull(search) + ", @as_row_first = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " 'ProbateAssetsDebtors', @as_user = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @as_session = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @as_SQL = " + Utils.valNull(search) + ", @as_row_first = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 'ProbateAssetsDebtors', @as_user = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @as_session = " + Utils.GetSessionValue(Sessions.SessionID) + ", @as_SQL = " + Utils.valNull(search) + ", @as_row_last = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " 'ProbateAssetsDebtors', @as_user = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @as_session = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @as_SQL = " + Utils.valNull(search) + ", @as_row_last = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 'ProbateAssetsDebtors', @as_user = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @as_session = " + Utils.GetSessionValue(Sessions.SessionID) + ", @as_SQL = " + Utils.valNull(search) + ", @as_row_previous = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " 'ProbateAssetsDebtors', @as_user = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @as_session = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @as_SQL = " + Utils.valNull(search) + ", @as_row_previous = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 'ProbateAssetsDebtors', @as_user = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @as_session = " + Utils.GetSessionValue(Sessions.SessionID) + ", @as_SQL = " + Utils.valNull(search) + ", @as_row_next = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " 'ProbateAssetsDebtors', @as_user = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @as_session = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @as_SQL = " + Utils.valNull(search) + ", @as_row_next = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
 

@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec [" + SysDataSP + "].[PROBATE_ASSETS_LAND_DISTRIBUTION_ALL] "
             + "\n 	  @UserEntryID	= " + Utils.GetSessionValue(Sessions.UserEntryID)
-            + "\n	, @SessionID	= " + Utils.GetSessionValue(Sessions.SessionID)
+            + "\n	, @SessionID	= " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + "\n	, @Search		= " + Utils.valNull(search)
             + "\n	, @PageNo		= " + pageNo.ToString()
             + "\n	, @PageSize		= " + pageSize.ToString();
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec [" + SysDataSP + "].[PROBATE_ASSETS_LAND_DISTRIBUTION_FIRST] "
             + "\n 	  @UserEntryID	= " + Utils.GetSessionValue(Sessions.UserEntryID)
-            + "\n	, @SessionID	= " + Utils.GetSessionValue(Sessions.SessionID)
+            + "\n	, @SessionID	= " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + "\n	, @Search		= " + Utils.valNull(search)
             + "\n	, @EntryID		= " + id.ToString();
         }
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec [" + SysDataSP + "].[PROBATE_ASSETS_LAND_DISTRIBUTION_LAST] "
             + "\n 	  @UserEntryID	= " + Utils.GetSessionValue(Sessions.UserEntryID)
-            + "\n	, @SessionID	= " + Utils.GetSessionValue(Sessions.SessionID)
+            + "\n	, @SessionID	= " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + "\n	, @Search		= " + Utils.valNull(search)
             + "\n	, @EntryID		= " + id.ToString();
         }
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec [" + SysDataSP + "].[PROBATE_ASSETS_LAND_DISTRIBUTION_PREV] "
             + "\n 	  @UserEntryID	= " + Utils.GetSessionValue(Sessions.UserEntryID)
-            + "\n	, @SessionID	= " + Utils.GetSessionValue(Sessions.SessionID)
+            + "\n	, @SessionID	= " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + "\n	, @Search		= " + Utils.valNull(search)
             + "\n	, @EntryID		= " + id.ToString();
         }
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec [" + SysDataSP + "].[PROBATE_ASSETS_LAND_DISTRIBUTION_NEXT] "
             + "\n 	  @UserEntryID	= " + Utils.GetSessionValue(Sessions.UserEntryID)
-            + "\n	, @SessionID	= " + Utils.GetSessionValue(Sessions.SessionID)
+            + "\n	, @SessionID	= " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + "\n	, @Search		= " + Utils.valNull(search)
             + "\n	, @EntryID		= " + id.ToString();
         }

@@ -152,27 +152,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return Constant.Exec + SysDataSP + Constant.Entry + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + Constant.Compress + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return Constant.Exec + SysDataSP + Constant.Entry + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + Constant.Compress + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return Constant.Exec + SysDataSP + Constant.Entry + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + Constant.Compress + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search) + ", >, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return Constant.Exec + SysDataSP + Constant.Entry + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + Constant.Compress + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + MyCode.Utils.valNull(search) + ", >, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return Constant.Exec + SysDataSP + Constant.Entry + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + Constant.Compress + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search) + ", <, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return Constant.Exec + SysDataSP + Constant.Entry + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + Constant.Compress + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + MyCode.Utils.valNull(search) + ", <, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return Constant.Exec + SysDataSP + Constant.Entry + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + Constant.Compress + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search) + ", <<, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return Constant.Exec + SysDataSP + Constant.Entry + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + Constant.Compress + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + MyCode.Utils.valNull(search) + ", <<, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return Constant.Exec + SysDataSP + Constant.Entry + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + Constant.Compress + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + MyCode.Utils.valNull(search) + ", >>, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return Constant.Exec + SysDataSP + Constant.Entry + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + Constant.Compress + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + MyCode.Utils.valNull(search) + ", >>, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         #endregion

@@ -118,23 +118,23 @@ set { sysDataSP=value;}
 #if REPEAT // built in ProbateLiabilitiesDistribution.2.cs
 public static string ALL(string search = "", int pageNo = 1 , int pageSize = 25)
 {
- return "exec " + SysDataSP + " @SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +" , @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + " , @SearchQuery=" + Utils.valNull(search) + " , @RowNoFirst=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + " , @RowNoLast=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+ return "exec " + SysDataSP + " @SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +" , @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + " , @SearchQuery=" + Utils.valNull(search) + " , @RowNoFirst=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + " , @RowNoLast=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 }
 public static string RowFirst(int id, string search = "")
 {
- return "exec " + SysDataSP + " @SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +" , @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + " , @SearchQuery=" + Utils.valNull(search) + " ,  @RowNoFirst=1" +" , @RowNoLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+ return "exec " + SysDataSP + " @SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +" , @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + " , @SearchQuery=" + Utils.valNull(search) + " ,  @RowNoFirst=1" +" , @RowNoLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 }
 public static string RowLast(int id, string search = "")
 {
- return "exec " + SysDataSP + " @SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +" , @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + " , @SearchQuery=" + Utils.valNull(search) + " , @RowNoFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+ return "exec " + SysDataSP + " @SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +" , @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + " , @SearchQuery=" + Utils.valNull(search) + " , @RowNoFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 }
 public static string RowPrevious(int id, string search = "")
 {
- return "exec " + SysDataSP + " @SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +" , @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + " , @SearchQuery=" + Utils.valNull(search) + " ,  @RowNoFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+ return "exec " + SysDataSP + " @SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +" , @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + " , @SearchQuery=" + Utils.valNull(search) + " ,  @RowNoFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 }
 public static string RowNext(int id, string search = "")
 {
- return "exec " + SysDataSP + " @SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +" , @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + " , @SearchQuery=" + Utils.valNull(search) + " , @RowNoFirst=1" +" , @RowNoLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+ return "exec " + SysDataSP + " @SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +" , @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + " , @SearchQuery=" + Utils.valNull(search) + " , @RowNoFirst=1" +" , @RowNoLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 }
 #endif
     }

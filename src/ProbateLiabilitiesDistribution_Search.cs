@@ -24,7 +24,7 @@ set { sysDataSP=value; }
 }
          public string Search()
         {
-             return "exec " + SysDataSP + " @SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " , @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+             return "exec " + SysDataSP + " @SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " , @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
  +(!this.EntryID_1.HasValue? "" : " , @EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true))
  +(!this.EntryID_2.HasValue? "" : " , @EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true))
  +(!this.ProbateLiabilitiesFK_1.HasValue? "" : " , @ProbateLiabilitiesFK_1=" + Utils.valNull(this.ProbateLiabilitiesFK_1.ToString(), true))

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
 			return	"call " + SysDataSP + "ProbateLiabilities_Search(" +
 				"(select @out_var := `out_var`), " +
 				"" + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-				"" + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+				"" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
 				"" + Utils.valNull(EntryID_1?.ToString(), true) +
 				", " + Utils.valNull(EntryID_2?.ToString(), true) +
 				", " + Utils.valNull(ProbateFK_1?.ToString(), true) +

@@ -34,7 +34,7 @@ set { sysDataSP=value; }
          #if REPEAT // built in ProbateLiabilities_Search.2.cs
          public string Search()
         {
-             return "exec " + SysDataSP + " @SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " , @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+             return "exec " + SysDataSP + " @SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " , @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
  +(!this.EntryID_1.HasValue? "" : " , @EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true))
  +(!this.EntryID_2.HasValue? "" : " , @EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true))
  +(!this.ProbateFK_1.HasValue? "" : " , @ProbateFK_1=" + Utils.valNull(this.ProbateFK_1.ToString(), true))

@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + 
                 " @SesEntityID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                ",@SesSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                ",@SesSessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                 ",@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + 
                 ",@PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) +
                 ",@PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + 
                 " @SesEntityID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                ",@SesSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                ",@SesSessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                 ",@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + 
                 ",@EntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + 
                 " @SesEntityID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                ",@SesSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                ",@SesSessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                 ",@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + 
                 ",@EntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + 
                 " @SesEntityID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                ",@SesSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                ",@SesSessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                 ",@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + 
                 ",@EntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + 
                 " @SesEntityID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                ",@SesSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                ",@SesSessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                 ",@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) +
                 ",@EntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }

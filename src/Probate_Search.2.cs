@@ -281,7 +281,7 @@ namespace ErpWeb.Services.Models
         {
             string sql = $"SysDataSP='{SysDataSP?.Replace("'", "''")}'" +
                 $" AND UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}" +
-                $" AND UserSID={Utils.GetSessionValue(Sessions.SessionID)}" +
+                $" AND UserSID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" +
                 $"{(EntryID_1.HasValue ? " AND EntryID >= " + Utils.valNull(EntryID_1.ToString(), true) : string.Empty)}" +
                 $"{(EntryID_2.HasValue ? " AND EntryID <= " + Utils.valNull(EntryID_2.ToString(), true) : string.Empty)}" +
                 $"{(DeathsFK_1.HasValue ? " AND DeathsFK >= " + Utils.valNull(DeathsFK_1.ToString(), true) : string.Empty)}" +

@@ -467,19 +467,19 @@ using MyApp = ErpWeb.Services;
 		}
 		#if REPEAT // built in ProcessingAction.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-			return "EXEC " + _SysDataSP + " 'ProcessingAction', @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)+ ", @LangID = " + MyCode.Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
+			return "EXEC " + _SysDataSP + " 'ProcessingAction', @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))+ ", @LangID = " + MyCode.Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowFirst(int id, string search = "") {
-			return "EXEC " + _SysDataSP + " 'ProcessingAction', @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)+ ", @LangID = " + MyCode.Utils.valNull(search) + ", @RowFilter = " + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC " + _SysDataSP + " 'ProcessingAction', @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))+ ", @LangID = " + MyCode.Utils.valNull(search) + ", @RowFilter = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "") {
-			return "EXEC " + _SysDataSP + " 'ProcessingAction', @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)+ ", @LangID = " + MyCode.Utils.valNull(search) + ", @RowFilterReverse = " + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC " + _SysDataSP + " 'ProcessingAction', @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))+ ", @LangID = " + MyCode.Utils.valNull(search) + ", @RowFilterReverse = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "") {
-			return "EXEC " + _SysDataSP + " 'ProcessingAction', @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)+ ", @LangID = " + MyCode.Utils.valNull(search) + ", @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC " + _SysDataSP + " 'ProcessingAction', @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))+ ", @LangID = " + MyCode.Utils.valNull(search) + ", @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "") {
-			return "EXEC " + _SysDataSP + " 'ProcessingAction', @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)+ ", @LangID = " + MyCode.Utils.valNull(search) + ", @RowNext = " + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC " + _SysDataSP + " 'ProcessingAction', @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))+ ", @LangID = " + MyCode.Utils.valNull(search) + ", @RowNext = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 	}

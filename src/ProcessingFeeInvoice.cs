@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
 			return ""	
 				+ "execute " + SysDataSP + ""
 				+ " @UserEntryID = "   + Utils.GetSessionValue(Sessions.UserEntryID)
-				+ " ,@SessionId = " + Utils.GetSessionValue(Sessions.SessionID)
+				+ " ,@SessionId = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ " ,@SearchString = "  + Utils.valNull(search) + ""
 				+ " ,@PageNo = "  + pageNo.ToString(CultureInfo.InvariantCulture) + ""
 				+ " ,@PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture) + ""
@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
 			return ""	
 				+ "execute " + SysDataSP + ""
 				+ " @UserEntryID = "   + Utils.GetSessionValue(Sessions.UserEntryID)
-				+ " ,@SessionId = " + Utils.GetSessionValue(Sessions.SessionID)
+				+ " ,@SessionId = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ " ,@SearchString = "  + Utils.valNull(search) + ""
 				+ " ,@CurrentEntryID = " + id.ToString(CultureInfo.InvariantCulture) + ""
 			;
@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
 			return ""
 							+ "execute " + SysDataSP + ""
 				+ " @UserEntryID = "   + Utils.GetSessionValue(Sessions.UserEntryID)
-				+ " ,@SessionId = " + Utils.GetSessionValue(Sessions.SessionID)
+				+ " ,@SessionId = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ " ,@SearchString = "  + Utils.valNull(search) + ""
 				+ " ,@CurrentEntryID = " + id.ToString(CultureInfo.InvariantCulture) + ""	
 			;
@@ -250,7 +250,7 @@ namespace ErpWeb.Services.Models
 			return ""
 											+ "execute " + SysDataSP + ""
 				+ " @UserEntryID = "   + Utils.GetSessionValue(Sessions.UserEntryID)
-				+ " ,@SessionId = " + Utils.GetSessionValue(Sessions.SessionID)
+				+ " ,@SessionId = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ " ,@SearchString = "  + Utils.valNull(search) + ""
 				+ " ,@CurrentEntryID = " + id.ToString(CultureInfo.InvariantCulture) + ""	
 			;
@@ -264,7 +264,7 @@ namespace ErpWeb.Services.Models
 			return ""
 							+ "execute " + SysDataSP + ""
 				+ " @UserEntryID = "   + Utils.GetSessionValue(Sessions.UserEntryID)
-				+ " ,@SessionId = " + Utils.GetSessionValue(Sessions.SessionID)
+				+ " ,@SessionId = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ " ,@SearchString = "  + Utils.valNull(search) + ""
 				+ " ,@CurrentEntryID = " + id.ToString(CultureInfo.InvariantCulture) + ""	
 			;

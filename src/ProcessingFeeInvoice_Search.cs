@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
 			return ""	
 				+ "execute " + SysDataSP + ""
 				+ " @UserEntryID = "   + Utils.GetSessionValue(Sessions.UserEntryID)
-				+ " ,@SessionId = " + Utils.GetSessionValue(Sessions.SessionID)
+				+ " ,@SessionId = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ ((EntryID_1==null) ? "" : " ,@EntryWhere1 = " + Utils.valNull(EntryID_1.ToString(), true) + "")
 				+ ((EntryID_2==null) ? "" : " ,@EntryWhere2 = " + Utils.valNull(EntryID_2.ToString(), true) + "")
 				+ ((InvoicePaymentInstructionFK_1==null) ? "" : " ,@InvoicePaymentInstructionFKWhere1 = " + Utils.valNull(InvoicePaymentInstructionFK_1.ToString(), true) + "")

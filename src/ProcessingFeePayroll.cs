@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             return
                   "EXEC " + SysDataSP + " 'PatchLinkType_ProcessingFeePayroll_SEL_ALL',"
                 + "@pLinkType=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@pLinkSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@pLinkSessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ",@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ",@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             return
                   "EXEC " + SysDataSP + " 'PatchLinkType_ProcessingFeePayroll_SEL_X',"
                 + "@pLinkType=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@pLinkSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@pLinkSessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ",@pEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
             return
                   "EXEC " + SysDataSP + " 'PatchLinkType_ProcessingFeePayroll_SEL_Last',"
                 + "@pLinkType=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@pLinkSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@pLinkSessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ",@pEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
             return
                   "EXEC " + SysDataSP + " 'PatchLinkType_ProcessingFeePayroll_SEL_Previous',"
                 + "@pLinkType=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@pLinkSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@pLinkSessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ",@pEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             return
                   "EXEC " + SysDataSP + " 'PatchLinkType_ProcessingFeePayroll_SEL_Next',"
                 + "@pLinkType=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@pLinkSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@pLinkSessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ",@pEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
             ;
@@ -258,7 +258,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " 'PatchLinkType_ProcessingFeePayroll_SEL_Search',"
               + "@pLinkType=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-              + ",@pLinkSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+              + ",@pLinkSessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
               + ((EntryID_1 == null) ? "" : ",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
               + ((EntryID_2 == null) ? "" : ",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
               + ((PayrollPaymentInstructionFK_1 == null) ? "" : ",@PayrollPaymentInstructionFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(PayrollPaymentInstructionFK_1.ToString(), true))

@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + ProjectBilling.SysDataSP + " 'ALL', " +
 				   Utils.GetSessionValue(Sessions.UserEntryID) + ",  " +
-				   Utils.GetSessionValue(Sessions.SessionID) + " , " +
+				   Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + " , " +
 				   Utils.valNull(search) + ", " +
 				   pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +
 				   pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + ProjectBilling.SysDataSP + " 'FIRST' ," +
 				   Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-				   Utils.GetSessionValue(Sessions.SessionID) + " , " +
+				   Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + " , " +
 				   Utils.valNull(search) + ", " +
 				   id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + ProjectBilling.SysDataSP + " 'LAST'," +
 				  Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-				  Utils.GetSessionValue(Sessions.SessionID) + " , " +
+				  Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + " , " +
 				   Utils.valNull(search) + ", " +
 				  id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + ProjectBilling.SysDataSP + " 'PREVIOUS', " +
 				    Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-				    Utils.GetSessionValue(Sessions.SessionID) + " , " +
+				    Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + " , " +
 				     Utils.valNull(search) + ", " +
 				    id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + ProjectBilling.SysDataSP + " 'NEXT', " +
 				    Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-				    Utils.GetSessionValue(Sessions.SessionID) + " , " +
+				    Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + " , " +
 				     Utils.valNull(search) + ", " +
 				    id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}

@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
         }
         public string Search()
         {
-            return "select * from " + this.SysDataSP + " where UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " and SessionID= " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""
+            return "select * from " + this.SysDataSP + " where UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " and SessionID= " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + (EntryID_1.HasValue ? " And EntryID >= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
                 + (EntryID_2.HasValue ? " And EntryID <= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
                 + (ProjectFK_1.HasValue ? " And ProjectFK >= " + ErpWeb.Services.MyCode.Utils.valNull(ProjectFK_1.ToString(), true) : "")

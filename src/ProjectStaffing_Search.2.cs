@@ -326,7 +326,7 @@ private int? _TestedBy_2;
         public string Search()
         {
 
-            return " EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + 
+            return " EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
 		(!EntryID_1.HasValue ? "" : (", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))) + 
 		(!EntryID_2.HasValue ? "" : (", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))) + 
 		(!ProjectFK_1.HasValue ? "" : (", @ProjectFK_1 = " + Utils.valNull(ProjectFK_1.ToString(), true))) + 

@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
                 {
                     return
                         "EXEC " + SysDataSP + " @AppUserFk=" + Utils.GetSessionValue(Sessions.UserEntryID) + 
-                        ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + 
+                        ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
                         ",@Search=" + Utils.valNull(search) +
                         ",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
                         ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
                 {
                     return
                         "EXEC " + SysDataSP + " @AppUserFk=" + Utils.GetSessionValue(Sessions.UserEntryID) + 
-                        ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                        ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                         ",@Search=" + Utils.valNull(search) +
                         ",@IDFirst=" + id.ToString(CultureInfo.InvariantCulture);
                 }
@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
                 {
                     return
                         "EXEC " + SysDataSP + " @AppUserFk=" + Utils.GetSessionValue(Sessions.UserEntryID) + 
-                        ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                        ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                         ",@Search=" + Utils.valNull(search) +
                         ",@IDLast=" + id.ToString(CultureInfo.InvariantCulture);
                 }
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
                 {
                     return
                         "EXEC " + SysDataSP + " @AppUserFk=" + Utils.GetSessionValue(Sessions.UserEntryID) + 
-                        ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                        ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                         ",@Search=" + Utils.valNull(search) +
                         ",@IDPrevious=" + id.ToString(CultureInfo.InvariantCulture);
                 }
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
                 {
                     return
                         "EXEC " + SysDataSP + " @AppUserFk=" + Utils.GetSessionValue(Sessions.UserEntryID) + 
-                        ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                        ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                         ",@Search=" + Utils.valNull(search) +
                         ",@IDNext=" + id.ToString(CultureInfo.InvariantCulture);
                 }
@@ -286,7 +286,7 @@ namespace ErpWeb.Services.Models
         {
             return 
             "EXEC " + SysDataSP + " @AppUserFk=" + Utils.GetSessionValue(Sessions.UserEntryID) + 
-            ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
             (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
             (!TeamFK_1.HasValue ? "" : ",@TeamFK_1=" + Utils.valNull(TeamFK_1.ToString(), true)) +

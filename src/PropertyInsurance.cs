@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
             return "SELECT " + SysDataSP +
             " FROM dbo.UDF_PropertyInsurance_Select(" +
             U.GetSessionValue(Sessions.UserEntryID) + ", " +
-            U.GetSessionValue(Sessions.SessionID) + ", " +
+            U.SingleQuotesExceptNull(U.GetSessionValue(Sessions.SessionID)) + ", " +
             U.valNull(search) + ") " +
             "ORDER BY 1 OFFSET " + ((pageNo - 1) * pageSize).ToString(System.Globalization.CultureInfo.InvariantCulture) +
             " ROWS FETCH NEXT " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ROWS ONLY";
@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models
             return "SELECT " + SysDataSP +
             " FROM dbo.UDF_PropertyInsurance_Select(" +
             U.GetSessionValue(Sessions.UserEntryID) + ", " +
-            U.GetSessionValue(Sessions.SessionID) + ", " +
+            U.SingleQuotesExceptNull(U.GetSessionValue(Sessions.SessionID)) + ", " +
             U.valNull(search) +
             ") ORDER BY 1 OFFSET 0 ROWS FETCH NEXT " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ROWS ONLY";
         }
@@ -244,7 +244,7 @@ namespace ErpWeb.Services.Models
             return "SELECT " + SysDataSP +
             " FROM dbo.UDF_PropertyInsurance_Select(" +
             U.GetSessionValue(Sessions.UserEntryID) + ", " +
-            U.GetSessionValue(Sessions.SessionID) + ", " +
+            U.SingleQuotesExceptNull(U.GetSessionValue(Sessions.SessionID)) + ", " +
             U.valNull(search) +
             ") ORDER BY 1 OFFSET " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ROWS";
         }
@@ -253,7 +253,7 @@ namespace ErpWeb.Services.Models
             return "SELECT " + SysDataSP +
             " FROM dbo.UDF_PropertyInsurance_Select(" +
             U.GetSessionValue(Sessions.UserEntryID) + ", " +
-            U.GetSessionValue(Sessions.SessionID) + ", " +
+            U.SingleQuotesExceptNull(U.GetSessionValue(Sessions.SessionID)) + ", " +
             U.valNull(search) +
             ") ORDER BY 1 OFFSET " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ROWS";
         }
@@ -262,7 +262,7 @@ namespace ErpWeb.Services.Models
             return "SELECT " + SysDataSP +
             " FROM dbo.UDF_PropertyInsurance_Select(" +
             U.GetSessionValue(Sessions.UserEntryID) + ", " +
-            U.GetSessionValue(Sessions.SessionID) + ", " +
+            U.SingleQuotesExceptNull(U.GetSessionValue(Sessions.SessionID)) + ", " +
             U.valNull(search) +
             ") ORDER BY 1 OFFSET " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ROWS";
         }
@@ -433,7 +433,7 @@ namespace ErpWeb.Services.Models
             return ("SELECT " + SysDataSP +
                 " FROM dbo.UDF_PropertyInsurance_Select(" +
                 U.GetSessionValue(Sessions.UserEntryID) + ", " +
-                U.GetSessionValue(Sessions.SessionID) + ", " +
+                U.SingleQuotesExceptNull(U.GetSessionValue(Sessions.SessionID)) + ", " +
                 U.valNull("") + ") WHERE 1 = 1" +
                 (EntryID_1 == null ? "" : " AND EntryID >= " + U.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : " AND EntryID <= " + U.valNull(EntryID_2.ToString(), true)) +

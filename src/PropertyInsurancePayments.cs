@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @PageIndex=" + pageNo.ToString(CultureInfo.InvariantCulture)
                 + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @FirstID=" + id.ToString(CultureInfo.InvariantCulture);
         } //RowFirst
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @LastID=" + id.ToString(CultureInfo.InvariantCulture);
         } //RowLast
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @PreviousID=" + id.ToString(CultureInfo.InvariantCulture);
         } //RowPrevious
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @NextID=" + id.ToString(CultureInfo.InvariantCulture);
         } //RowNext
@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             #region EntryID
                 + ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)
                 + ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)

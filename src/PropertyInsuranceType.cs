@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @PageIndex=" + pageNo.ToString(CultureInfo.InvariantCulture)
                 + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @FirstID=" + id.ToString(CultureInfo.InvariantCulture);
         } //RowFirst
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @LastID=" + id.ToString(CultureInfo.InvariantCulture);
         } //RowLast
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @PreviousID=" + id.ToString(CultureInfo.InvariantCulture);
         } //RowPrevious
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @NextID=" + id.ToString(CultureInfo.InvariantCulture);
         } //RowNext
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             #region EntryID
                 + (EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))

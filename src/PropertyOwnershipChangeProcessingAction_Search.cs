@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
 		{
 			return $@"exec {SysDataSP}
 				@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)} 
-				,@SessionID={Utils.GetSessionValue(Sessions.SessionID)}
+				,@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}
 				{(EntryID_1 == null ? "" : " ,@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))}{(EntryID_2 == null ? "" : " ,@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))}
 				{(ProcessingActionFK_1 == null ? "" : " ,@ProcessingActionFK_1=" + Utils.valNull(ProcessingActionFK_1.ToString(), true))}{(ProcessingActionFK_2 == null ? "" : " ,@ProcessingActionFK_2=" + Utils.valNull(ProcessingActionFK_2.ToString(), true))}
 				{(ParentFK_1 == null ? "" : " ,@ParentFK_1=" + Utils.valNull(ParentFK_1.ToString(), true))}{(ParentFK_2 == null ? "" : " ,@ParentFK_2=" + Utils.valNull(ParentFK_2.ToString(), true))}

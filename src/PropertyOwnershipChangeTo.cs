@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
         {
             return "{CALL " + PropertyOwnershipChangeTo.SysDataSP + "(" +
                     "@parameterEntryIdUser = " + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                    "@parameterSessionId = " + Utils.GetSessionValue(Sessions.SessionID) + "," +
+                    "@parameterSessionId = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," +
                     "@search = " + Utils.valNull(search) + "," +
                     "@pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + "," +
                     "@pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture) + ")}";
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         {
             return "{CALL " + PropertyOwnershipChangeTo.SysDataSP + "(" +
                     "@parameterEntryIdUser = " + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                    "@parameterSessionId = " + Utils.GetSessionValue(Sessions.SessionID) + "," +
+                    "@parameterSessionId = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," +
                     "@search = " + Utils.valNull(search) + "," +
                     "@first = " + id.ToString(CultureInfo.InvariantCulture) + ")}";
         }
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
         {
             return "{CALL " + PropertyOwnershipChangeTo.SysDataSP + "(" +
                     "@parameterEntryIdUser = " + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                    "@parameterSessionId = " + Utils.GetSessionValue(Sessions.SessionID) + "," +
+                    "@parameterSessionId = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," +
                     "@search = " + Utils.valNull(search) + "," +
                     "@last = " + id.ToString(CultureInfo.InvariantCulture) + ")}";
         }
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
         {
             return "{CALL " + PropertyOwnershipChangeTo.SysDataSP + "(" +
                     "@parameterEntryIdUser = " + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                    "@parameterSessionId = " + Utils.GetSessionValue(Sessions.SessionID) + "," +
+                    "@parameterSessionId = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," +
                     "@search = " + Utils.valNull(search) + "," +
                     "@previous = " + id.ToString(CultureInfo.InvariantCulture) + ")}";
         }
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
         {
             return "{CALL " + PropertyOwnershipChangeTo.SysDataSP + "(" +
                     "@parameterEntryIdUser = " + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                    "@parameterSessionId = " + Utils.GetSessionValue(Sessions.SessionID) + "," +
+                    "@parameterSessionId = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," +
                     "@search = " + Utils.valNull(search) + "," +
                     "@next = " + id.ToString(CultureInfo.InvariantCulture) + ")}";
         }

@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
             string search = 
                 "{CALL " + this.SysDataSP + "(" +
                     "@parameterEntryIdUser = " + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                    "@parameterSessionId = " + Utils.GetSessionValue(Sessions.SessionID) +
+                    "@parameterSessionId = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                     ((this.EntryID_1 == null)                   ? "" : ",@EntryID_1 = " + Utils.valNull(this.EntryID_1.ToString(), true)) +
                     ((this.EntryID_2 == null)                   ? "" : ",@EntryID_2 = " + Utils.valNull(this.EntryID_2.ToString(), true)) +
                     ((this.PropertyOwnershipChange_1 == null)   ? "" : ",@PropertyOwnershipChange_1 = " + Utils.valNull(this.PropertyOwnershipChange_1.ToString(), true)) +

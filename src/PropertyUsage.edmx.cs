@@ -154,31 +154,31 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " 'ALL', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", null, "
+            return "EXEC " + SysDataSP + " 'ALL', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", null, "
                 + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + "";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " 'ROW_FIRST', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", null, "
+            return "EXEC " + SysDataSP + " 'ROW_FIRST', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", null, "
                 + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + "";
         }
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " 'ROW_LAST', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", null, "
+            return "EXEC " + SysDataSP + " 'ROW_LAST', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", null, "
                 + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + "";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " 'ROW_PREVIOUS', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", null, "
+            return "EXEC " + SysDataSP + " 'ROW_PREVIOUS', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", null, "
                 + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + "";
         }
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " 'ROW_NEXT', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", null, "
+            return "EXEC " + SysDataSP + " 'ROW_NEXT', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", null, "
                 + Utils.valNull(search) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + "";
         }

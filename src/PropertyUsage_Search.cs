@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "EXEC " + SysDataSP + " 'SEARCH', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID)
+            return "EXEC " + SysDataSP + " 'SEARCH', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", " + Utils.valNull(EntryID_1?.ToString(), true)
                 + ", " + Utils.valNull(EntryID_2?.ToString(), true)
                 + ", " + Utils.valNull(PropertyUsageName_1)

@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
             string sqlSearch = "";
             sqlSearch += "exec " + SysDataSP;
             sqlSearch += " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID);
-            sqlSearch += ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID);
+            sqlSearch += ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID));
             sqlSearch += ", @Search=" + Utils.valNull(search);
             sqlSearch += ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture);
             sqlSearch += ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             string sqlS = "";
             sqlS += "exec " + SysDataSP;
             sqlS += " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID);
-            sqlS += ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID);
+            sqlS += ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID));
             sqlS += ", @Search=" + Utils.valNull(search);
             sqlS += ", @FirstRecord=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             string sqlS = "";
             sqlS += "exec " + SysDataSP;
             sqlS += " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID);
-            sqlS += ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID);
+            sqlS += ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID));
             sqlS += ", @Search=" + Utils.valNull(search);
             sqlS += ", @LastRecord=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
             string sqlS = "";
             sqlS += "exec " + SysDataSP;
             sqlS += " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID);
-            sqlS += ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID);
+            sqlS += ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID));
             sqlS += ", @Search=" + Utils.valNull(search);
             sqlS += ", @PreviousEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             string sqlS = "";
             sqlS += "exec " + SysDataSP;
             sqlS += " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID);
-            sqlS += ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID);
+            sqlS += ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID));
             sqlS += ", @Search=" + Utils.valNull(search);
             sqlS += ", @NextEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 

@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
             string sqlSearch = "";
             sqlSearch += "exec " + SysDataSP;
             sqlSearch += " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID);
-            sqlSearch += ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID);
+            sqlSearch += ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID));
             sqlSearch += (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true));
             sqlSearch += (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true));
             sqlSearch += (PublicEventPermitFK_1 == null ? "" : ", @PublicEventPermitFK_1 = " + Utils.valNull(PublicEventPermitFK_1.ToString(), true));

@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             string findStr = "exec " +
                 SysDataSP +
                 " @UserId = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ",@SessionId = " + Utils.GetSessionValue(Sessions.SessionID) +
+                ",@SessionId = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 (EntryID_1.HasValue?",@EntryID_1 = " + valNull(EntryID_1.ToString(), true):"") +
                 (EntryID_2 == null ? "" : ",@EntryID_2 = " + valNull(EntryID_2.ToString(), true)) +
                 (PublicEventPermitFK_1 == null ? "" : ",@PublicEventPermitFK_1 = " + valNull(PublicEventPermitFK_1.ToString(), true)) +

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " " +
                               Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                              Utils.GetSessionValue(Sessions.SessionID) +
+                              Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                               (EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
                               (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
                               (PublicEventPermitFK_1 == null ? "" : ",@PublicEventPermitFK_1=" + Utils.valNull(PublicEventPermitFK_1.ToString(), true)) +

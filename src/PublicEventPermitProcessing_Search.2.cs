@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
 
             sql = " [" + _SysDataSP + "]"
                 + " " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + "," + Utils.GetSessionValue(Sessions.SessionID)
+                + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + "," + Utils.valNull(EntryID_1?.ToString(), true)
                 + "," + Utils.valNull(EntryID_2?.ToString(), true)
                 + "," + Utils.valNull(PublicEventPermitFK_1?.ToString(), true)

@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " 'Search'" +
                                        ", @xUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + 
-                                       ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + 
+                                       ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
 (EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + 
 (EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + 
 (PublicEventPermitFK_1 == null ? "" : ", @PublicEventPermitFK_1=" + Utils.valNull(PublicEventPermitFK_1.ToString(), true)) + 

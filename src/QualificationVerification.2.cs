@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
     
                 " @SysServiceAPI = " + Utils.GetSessionValue(Sessions.UserEntryID) +
     
-                ", @SysServiceUserSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull("1=1" +
+                ", @SysServiceUserSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull("1=1" +
     
                 (EntryID_1.HasValue ? " AND QualificationVerification.EntryID >= " + Utils.valNull(EntryID_1.ToString(), true) : "") +
     
@@ -233,7 +233,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP +
                     " @SysServiceAPI = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                    ", @SysServiceUserSessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                    ", @SysServiceUserSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                     ", @Search=" + Utils.valNull(search) + 
                     ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
                     ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -245,7 +245,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP +
                     " @SysServiceAPI = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                    ", @SysServiceUserSessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                    ", @SysServiceUserSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                     ", @Search=" + Utils.valNull(search) + 
                     ", @FirstRowKey=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -253,7 +253,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP +
                     " @SysServiceAPI = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                    ", @SysServiceUserSessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                    ", @SysServiceUserSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                     ", @Search=" + Utils.valNull(search) + 
                     ", @LastRowKey=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -261,7 +261,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP +
                     " @SysServiceAPI = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                    ", @SysServiceUserSessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                    ", @SysServiceUserSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                     ", @Search=" + Utils.valNull(search) + 
                     ", @PreviousRowKey=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -269,7 +269,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP +
                     " @SysServiceAPI = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                    ", @SysServiceUserSessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                    ", @SysServiceUserSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                     ", @Search=" + Utils.valNull(search) + 
                     ", @NextRowKey=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -313,7 +313,7 @@ namespace ErpWeb.Services.Models
     
                 " @SysServiceAPI = " + Utils.GetSessionValue(Sessions.UserEntryID) +
     
-                ", @SysServiceUserSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull("1=1" +
+                ", @SysServiceUserSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull("1=1" +
     
                 (EntryID_1.HasValue ? " AND QualificationVerificationAttachment.EntryID >= " + Utils.valNull(EntryID_1.ToString(), true) : "") +
     

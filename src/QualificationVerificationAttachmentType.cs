@@ -81,31 +81,31 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return $"EXEC {SysDataSP}QualificationVerificationAttachmentType_ALL " +
-                $"@CurrentUserLoginID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@CurrentSessionID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}" +
+                $"@CurrentUserLoginID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@CurrentSessionID = {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}" +
                 $",@Search = {ErpWeb.Services.MyCode.Utils.valNull(search)},@PageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)},@PageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowFirst(int id, string search = "")
         {
             return $"EXEC {SysDataSP}QualificationVerificationAttachmentType_ALL " +
-                $"@CurrentUserLoginID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@CurrentSessionID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}" +
+                $"@CurrentUserLoginID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@CurrentSessionID = {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}" +
                 $",@Search = {ErpWeb.Services.MyCode.Utils.valNull(search)},@GoToRow = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowLast(int id, string search = "")
         {
             return $"EXEC {SysDataSP}QualificationVerificationAttachmentType_ALL " +
-                $"@CurrentUserLoginID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@CurrentSessionID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}" +
+                $"@CurrentUserLoginID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@CurrentSessionID = {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}" +
                 $",@Search = {ErpWeb.Services.MyCode.Utils.valNull(search)},@GoToRow = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowPrevious(int id, string search = "")
         {
             return $"EXEC {SysDataSP}QualificationVerificationAttachmentType_ALL " +
-                $"@CurrentUserLoginID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@CurrentSessionID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}" +
+                $"@CurrentUserLoginID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@CurrentSessionID = {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}" +
                 $",@Search = {ErpWeb.Services.MyCode.Utils.valNull(search)},@GoToRow = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowNext(int id, string search = "")
         {
             return $"EXEC {SysDataSP}QualificationVerificationAttachmentType_ALL " +
-                $"@CurrentUserLoginID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@CurrentSessionID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}" +
+                $"@CurrentUserLoginID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@CurrentSessionID = {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}" +
                 $",@Search = {ErpWeb.Services.MyCode.Utils.valNull(search)},@GoToRow = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
     }
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return $"EXEC {SysDataSP}QualificationVerificationAttachmentType_ALL" +
-                $" @CurrentUserLoginID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@CurrentSessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}" +
+                $" @CurrentUserLoginID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@CurrentSessionID={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}" +
                 $"{(!EntryID_1.HasValue ? "" : $",@EntryID_1={ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)}")}" +
                 $"{(!EntryID_2.HasValue ? "" : $",@EntryID_2={ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)}")}" +
                 $"{(QualificationVerificationAttachmentTypeName_1 == null ? "" : $",@QualificationVerificationAttachmentType_1={ErpWeb.Services.MyCode.Utils.valNull(QualificationVerificationAttachmentTypeName_1, false)}")}" +

@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
         {
             return @"exec "          + SysDataSP +
                      " @UserEntriesIDs  = "          + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                     " ,@SessionID      = "          + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                     " ,@SessionID      = "          + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 				 (EntryID_1 == null?"":" ,@EntryID_1 = "+ Utils.valNull(EntryID_1.ToString(),true)) +
  (EntryID_2 == null?"":" ,@EntryID_2 = "+ Utils.valNull(EntryID_2.ToString(),true)) +
  (QualificationVerificationAttachmentTypeName_1 == null?"":" ,@QualificationVerificationAttachmentTypeName_1 = "+ Utils.valNull(QualificationVerificationAttachmentTypeName_1) )  +

@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP
                 + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@SessionSysRef=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@SessionSysRef=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ",@pageno=" + pageNo.ToString(CultureInfo.InvariantCulture)
                 + ",@pagesize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP
                 + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@SessionSysRef=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@SessionSysRef=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ",@RowFirstID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP
                 + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@SessionSysRef=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@SessionSysRef=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ",@RowLastID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP
                 + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@SessionSysRef=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@SessionSysRef=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ",@RowPreviousID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP
                 + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@SessionSysRef=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@SessionSysRef=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
                 + ",@RowNextID=" + id.ToString(CultureInfo.InvariantCulture);
         }

@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "exec " +  SysDataSP + " @Action='ALL', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            return "exec " +  SysDataSP + " @Action='ALL', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @RegistryFeesEntryID0=" + Utils.valNull(EntryID_1.ToString(), true) +
                 ", @RegistryFeesEntryID1=" + Utils.valNull(EntryID_2.ToString(), true) +
                 ", @RegistryFeesRegistrationTypeFK0=" + Utils.valNull(RegistrationTypeFK_1.ToString(), true) +

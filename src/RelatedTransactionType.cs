@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search = " + MyCode.Utils.valNull(search)
                 + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search = " + MyCode.Utils.valNull(search)
                 + ", @RowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search = " + MyCode.Utils.valNull(search)
                 + ", @RowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search = " + MyCode.Utils.valNull(search)
                 + ", @RowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search = " + MyCode.Utils.valNull(search)
                 + ", @RowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

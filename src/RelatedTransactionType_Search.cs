@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC @RC = " + SysDataSP
                 + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + (this.EntryID_1 == null ? "" : ", @EntryID_1 = " + MyCode.Utils.valNull(this.EntryID_1.ToString(), true))
                 + (this.EntryID_2 == null ? "" : ", @EntryID_2 = " + MyCode.Utils.valNull(this.EntryID_2.ToString(), true))
                 + (this.RelatedTransactionTypeName_1 == null ? "" : ", @RelatedTransactionTypeName_1 = " + MyCode.Utils.valNull(this.RelatedTransactionTypeName_1))

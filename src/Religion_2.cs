@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + _sysDataSP + " " +
                    Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                   Utils.GetSessionValue(Sessions.SessionID) + "," +
+                   Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," +
                    Utils.valNull(search) + "," +
                    pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," +
                    pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + _sysDataSP + " " +
                    Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                   Utils.GetSessionValue(Sessions.SessionID) + "," +
+                   Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," +
                    Utils.valNull(search) + "," +
                    "0," + "0," +
                    id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + _sysDataSP + " " +
                    Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                   Utils.GetSessionValue(Sessions.SessionID) + "," +
+                   Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," +
                    Utils.valNull(search) + "," +
                    "0," + "0," +
                    id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + _sysDataSP + " " +
                    Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                   Utils.GetSessionValue(Sessions.SessionID) + "," +
+                   Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," +
                    Utils.valNull(search) + "," +
                    "0," + "0," +
                    id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + _sysDataSP + " " +
                    Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                   Utils.GetSessionValue(Sessions.SessionID) + "," +
+                   Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," +
                    Utils.valNull(search) + "," +
                    "0," + "0," +
                    id.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -342,16 +342,16 @@ namespace ErpWeb.Services.Models
      }
 
 
-public static string ALL(string search = "" , int pageNo = 1 , int pageSize = 25) { return "EXEC \n" + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + " , @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + " , @Search = " + MyCode.Utils.valNull(search) + " , @Page = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + " , @Size = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) ;}
+public static string ALL(string search = "" , int pageNo = 1 , int pageSize = 25) { return "EXEC \n" + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + " , @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + " , @Search = " + MyCode.Utils.valNull(search) + " , @Page = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + " , @Size = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) ;}
 
 
-public static string RowFirst(int id , string search = "") { return "EXEC \n" + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + " , @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + " , @Search = " + MyCode.Utils.valNull(search) + " , @RowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;}
+public static string RowFirst(int id , string search = "") { return "EXEC \n" + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + " , @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + " , @Search = " + MyCode.Utils.valNull(search) + " , @RowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;}
 
-public static string RowLast(int id, string search = "") { return "EXEC \n" + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + " , @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + " , @Search = " + MyCode.Utils.valNull(search) + " , @RowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);  }
+public static string RowLast(int id, string search = "") { return "EXEC \n" + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + " , @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + " , @Search = " + MyCode.Utils.valNull(search) + " , @RowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);  }
 
-public static string RowPrevious(int id, string search = "") { return "EXEC \n" + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + " , @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + " , @Search = " + MyCode.Utils.valNull(search) + " , @RowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);}
+public static string RowPrevious(int id, string search = "") { return "EXEC \n" + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + " , @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + " , @Search = " + MyCode.Utils.valNull(search) + " , @RowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);}
 
-public static string RowNext(int id, string search = "") { return "EXEC \n" + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + " , @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + " , @Search = " + MyCode.Utils.valNull(search) + " , @RowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);}
+public static string RowNext(int id, string search = "") { return "EXEC \n" + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + " , @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + " , @Search = " + MyCode.Utils.valNull(search) + " , @RowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);}
 
 
     }
@@ -508,7 +508,7 @@ public static string RowNext(int id, string search = "") { return "EXEC \n" + Sy
 
             return     "EXEC \n" +
                 SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + 
-                 " , @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + 
+                 " , @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
             (EntryID_1.HasValue ? " , @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "") 
             + (!EntryID_2.HasValue ? "" : " , @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))  
             + (!ChatUserFK_1.HasValue ? "" : " , @ChatUserFK_1 = " + Utils.valNull(ChatUserFK_1.ToString(), true))  

@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models {
         }
 
         public string Search() {
-            var val = "EXEC " + this.SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
+            var val = "EXEC " + this.SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + 
                 (!this.EntryID_1.HasValue ? "" : ", __ 'EntryID', " + MyCode.Utils.valNull(this.EntryID_1.ToString(),true)) + 
                 (!this.EntryID_2.HasValue ? "" : ", __ 'EntryID>', " + MyCode.Utils.valNull(this.EntryID_2.ToString(),true)) + 
                 (!this.ReportNameUserFK_1.HasValue ? "" : ", __ 'ReportNameUserFK', " + MyCode.Utils.valNull(this.ReportNameUserFK_1.ToString(),true)) + 

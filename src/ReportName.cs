@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " 'ALL'" +
                     ",@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                    ",@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                    ",@SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                     ",@Search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                     ",@PageNumber = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                     ",@RowspPage = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " 'FIRST'" +
                     ",@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                    ",@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                    ",@SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                     ",@Search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                     ",@RowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " 'LAST'" +
                     ",@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                    ",@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                    ",@SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                     ",@Search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                     ",@RowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " 'PREVIOUS'" +
                     ",@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                    ",@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                    ",@SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                     ",@Search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                     ",@RowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " 'NEXT'" +
                     ",@UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                    ",@SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                    ",@SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                     ",@Search = N" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                     ",@RowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " 'SEARCH'" +
                     ",@UserEntryID = " +ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                    ",@SessionID = " +ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                    ",@SessionID = " +ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                             (this.EntryID_1  == null ? "" :
                       ",@EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(),true)) +
                             (this.EntryID_2  == null ? "" :

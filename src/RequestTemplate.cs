@@ -21,23 +21,23 @@ public RequestTemplate()
 		 public static string SysDataSP { private get;  set; } = "spRequestTemplate_X";
             public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
             {
-                return $"EXEC { SysDataSP } '-1', { MyCode.Utils.GetSessionValue(Sessions.UserEntryID) }, { MyCode.Utils.GetSessionValue(Sessions.SessionID) }, '', 0, { MyCode.Utils.valNull(search) }, { pageNo.ToString( global::System.Globalization.CultureInfo.InvariantCulture ) }, { pageSize.ToString( global::System.Globalization.CultureInfo.InvariantCulture) }";
+                return $"EXEC { SysDataSP } '-1', { MyCode.Utils.GetSessionValue(Sessions.UserEntryID) }, { MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) }, '', 0, { MyCode.Utils.valNull(search) }, { pageNo.ToString( global::System.Globalization.CultureInfo.InvariantCulture ) }, { pageSize.ToString( global::System.Globalization.CultureInfo.InvariantCulture) }";
             }
             public static string RowFirst(int id, string search = "")
             {
-                return $"EXEC { SysDataSP } '-1', { MyCode.Utils.GetSessionValue(Sessions.UserEntryID) }, { MyCode.Utils.GetSessionValue(Sessions.SessionID) }, '', { MyCode.Utils.valNull(search) }, 1, { id.ToString(global::System.Globalization.CultureInfo.InvariantCulture) }";
+                return $"EXEC { SysDataSP } '-1', { MyCode.Utils.GetSessionValue(Sessions.UserEntryID) }, { MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) }, '', { MyCode.Utils.valNull(search) }, 1, { id.ToString(global::System.Globalization.CultureInfo.InvariantCulture) }";
             }
             public static string RowLast(int id, string search = "")
             {
-                return $"EXEC { SysDataSP } '-1', { MyCode.Utils.GetSessionValue(Sessions.UserEntryID) }, { MyCode.Utils.GetSessionValue(Sessions.SessionID) }, '', { MyCode.Utils.valNull(search) }, 2, { id.ToString(global::System.Globalization.CultureInfo.InvariantCulture) }";
+                return $"EXEC { SysDataSP } '-1', { MyCode.Utils.GetSessionValue(Sessions.UserEntryID) }, { MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) }, '', { MyCode.Utils.valNull(search) }, 2, { id.ToString(global::System.Globalization.CultureInfo.InvariantCulture) }";
             }
             public static string RowPrevious(int id, string search = "")
             {
-                return $"EXEC { SysDataSP } '-1', { MyCode.Utils.GetSessionValue(Sessions.UserEntryID) }, { MyCode.Utils.GetSessionValue(Sessions.SessionID) }, '', { MyCode.Utils.valNull(search) }, 3, { id.ToString(global::System.Globalization.CultureInfo.InvariantCulture) }";
+                return $"EXEC { SysDataSP } '-1', { MyCode.Utils.GetSessionValue(Sessions.UserEntryID) }, { MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) }, '', { MyCode.Utils.valNull(search) }, 3, { id.ToString(global::System.Globalization.CultureInfo.InvariantCulture) }";
             }
             public static string RowNext(int id, string search = "")
             {
-                return $"EXEC { SysDataSP } '-1', { MyCode.Utils.GetSessionValue(Sessions.UserEntryID) }, { MyCode.Utils.GetSessionValue(Sessions.SessionID) }, '', { MyCode.Utils.valNull(search) }, 4, { id.ToString(global::System.Globalization.CultureInfo.InvariantCulture) }"; 
+                return $"EXEC { SysDataSP } '-1', { MyCode.Utils.GetSessionValue(Sessions.UserEntryID) }, { MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) }, '', { MyCode.Utils.valNull(search) }, 4, { id.ToString(global::System.Globalization.CultureInfo.InvariantCulture) }"; 
             }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -175,7 +175,7 @@ public RequestTemplate()
 
         public string SysDataSP { private get;  set; } = "spRequestTemplate_X";
         public string Search() { 
-			return $"EXEC { SysDataSP } '-1', { MyCode.Utils.GetSessionValue(Sessions.UserEntryID) }, { MyCode.Utils.GetSessionValue(Sessions.SessionID) }" +
+			return $"EXEC { SysDataSP } '-1', { MyCode.Utils.GetSessionValue(Sessions.UserEntryID) }, { MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) }" +
 				$"{(!EntryID_1.HasValue ? "": $", { MyCode.Utils.valNull($"{EntryID_1}", true) }")}" +
 				$"{(!EntryID_2.HasValue ? "": $", { MyCode.Utils.valNull($"{EntryID_2}", true) }")}" +
 				$"{(Request_1 == null ? "": $", { MyCode.Utils.valNull($"{Request_1}", false) }")}" +

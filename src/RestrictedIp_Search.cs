@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in RestrictedIp_Search.2.cs
         public string Search()
         {
-            return "[" + SysDataSP + "] '@SearchXML=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            return "[" + SysDataSP + "] '@SearchXML=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + (!EntryID_1.HasValue ? "" : ",EntryID greaterthanorequal " + MyCode.Utils.valNull(EntryID_1.ToString(), true))
                 + (!EntryID_2.HasValue ? "" : ",EntryID lessthanorequal " + MyCode.Utils.valNull(EntryID_2.ToString(), true))
                 + (!UserDataFK_1.HasValue ? "" : ",UserDataFK greaterthanorequal " + MyCode.Utils.valNull(UserDataFK_1.ToString(), true))

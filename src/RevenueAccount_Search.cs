@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
         {
             return
                 $"exec {SysDataSP} " +
-                $"{Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}, " +
+                $"{Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, " +
                 $"{Utils.valNull(this.EntryID_1.ToString(), true)}, {Utils.valNull(this.EntryID_2.ToString(), true)}, {Utils.valNull(this.RevenueFK_1.ToString(), true)}, {Utils.valNull(this.RevenueFK_2.ToString(), true)}, {Utils.valNull(this.BankAccountFK_1.ToString(), true)}, {Utils.valNull(this.BankAccountFK_2.ToString(), true)}, {Utils.valNull(Utils.ToDateString(this.DateStarted_1))}, {Utils.valNull(Utils.ToDateString(this.DateStarted_2))}, {Utils.valNull(Utils.ToDateString(this.DateStopped_1))}, {Utils.valNull(Utils.ToDateString(this.DateStopped_2))}"
                 ;
         }

@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
       public string Search()
       {
         return "exec " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                                   + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) 
+                                   + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
                         + ((EntryID_1.HasValue) ? (", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) : ("")) 
                         + ((EntryID_2.HasValue) ? (", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) : ("")) 
                         + ((ReversalRequestFK_1.HasValue) ? (", @ReversalRequestFK_1=" + Utils.valNull(ReversalRequestFK_1.ToString(), true)) : ("")) 
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 		  return "exec " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + 
-		         ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + 
+		         ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
 		         ", @Search=" + Utils.valNull(search) + 
 		         ", @PageNumber=" + pageNo.ToString() + 
 		         ", @PageSize=" + pageSize.ToString()
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
 		public static string RowFirst(int id, string search = "")
 		{
 		  return "exec " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + 
-		         ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + 
+		         ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
 		         ", @Search=" + Utils.valNull(search) + 
 		         ", @PageNumberRow=" + id.ToString()
 		         ;
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
 		public static string RowLast(int id, string search = "")
 		{
 		  return "exec " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + 
-		         ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + 
+		         ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
 		         ", @Search=" + Utils.valNull(search) + 
 		         ", @PageNumberRowLast=1, @PageNumberRow=" + id.ToString()
 		         ;
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
 		public static string RowPrevious(int id, string search = "")
 		{
 		  return "exec " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + 
-		         ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + 
+		         ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
 		         ", @Search=" + Utils.valNull(search) + 
 		         ", @PageNumberRowPrevious=1, @PageNumberRow=" + id.ToString()
 		         ;
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
 		public static string RowNext(int id, string search = "")
 		{
 		  return "exec " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + 
-		         ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + 
+		         ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
 		         ", @Search=" + Utils.valNull(search) + 
 		         ", @PageNumberRowNext=1, @PageNumberRow=" + id.ToString()
 		         ;

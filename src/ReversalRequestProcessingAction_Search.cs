@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         }
     
         public string Search() {
-            return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + (EntryID_1 == null ? "" : " AND EntryID >= " + Utils.valNull(EntryID_1.ToString()))
                 + (EntryID_2 == null ? "" : " AND EntryID <= " + Utils.valNull(EntryID_2.ToString()))
                 + (ProcessingActionFK_1 == null ? "" : " AND ProcessingActionFK >= " + Utils.valNull(ProcessingActionFK_1.ToString()))

@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
     
         #if REPEAT // built in ReversalRequestProcessing_Search.2.cs
         public string Search() {
-            return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + (EntryID_1 == null ? "" : " AND EntryID >= " + Utils.valNull(EntryID_1.ToString()))
                 + (EntryID_2 == null ? "" : " AND EntryID <= " + Utils.valNull(EntryID_2.ToString()))
                 + (ReversalRequestFK_1 == null ? "" : " AND ReversalRequestFK >= " + Utils.valNull(ReversalRequestFK_1.ToString()))

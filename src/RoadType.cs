@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
         {
             return ("SELECT * FROM " + SysDataSP + '('
                 + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-                + Utils.GetSessionValue(Sessions.SessionID) + ""
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ""
 
                 + ", " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture) + ")"
 
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
         {
             return ("SELECT * FROM " + SysDataSP + '('
                 + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-                + Utils.GetSessionValue(Sessions.SessionID) + ""
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ""
 
                 + ", " + Utils.valNull(search) + ", 0, 1, '{\"EntryID\": " + id.ToString(CultureInfo.InvariantCulture) + "}')"
                 );
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
         {
             return ("SELECT * FROM " + SysDataSP + '('
                 + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-                + Utils.GetSessionValue(Sessions.SessionID) + ""
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ""
 
                 + ", " + Utils.valNull(search) + ", 0, 1, '{\"EntryID\": " + id.ToString(CultureInfo.InvariantCulture) + "}')"
                 );
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
         {
             return ("SELECT * FROM " + SysDataSP + '('
                 + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-                + Utils.GetSessionValue(Sessions.SessionID) + ""
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ""
 
                 + ", " + Utils.valNull(search) + ", 0, 1, '{\"EntryID\": " + id.ToString(CultureInfo.InvariantCulture) + "}')"
                 );
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
         {
             return ("SELECT * FROM " + SysDataSP + '('
                 + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-                + Utils.GetSessionValue(Sessions.SessionID) + ""
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ""
 
                 + ", " + Utils.valNull(search) + ", 0, 1, '{\"EntryID\": " + id.ToString(CultureInfo.InvariantCulture) + "}')"
                 );
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
             var sql = 
                   "SELECT * FROM " + SysDataSP + "(" 
                     + Utils.GetSessionValue(Sessions.UserEntryID) + ", " 
-                    + Utils.GetSessionValue(Sessions.SessionID) + "" 
+                    + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" 
                     + ", " + Utils.valNull(EntryID_1?.ToString(), isNumeric: true) + ""
                     + ", " + Utils.valNull(EntryID_2?.ToString(), isNumeric: true) + ""
                     + ", " + Utils.valNull(RoadTypeName_1, isNumeric: false) + "" + ")";

@@ -94,28 +94,28 @@ namespace ErpWeb.Services.Models
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + " 'Load'," +
 			(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)) + "," +
-			(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "," +
+			(ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))) + "," +
 			(ErpWeb.Services.MyCode.Utils.valNull(search)) + "," +
 			(pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)) + "," +
 			(pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)); }
 		public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " 'RowFirst'," +
 			(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)) + "," +
-			(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "," +
+			(ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))) + "," +
 			(ErpWeb.Services.MyCode.Utils.valNull(search)) + "," +
 			(id.ToString(System.Globalization.CultureInfo.InvariantCulture)); }
 		public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " 'RowLast'," +
 			(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)) + "," +
-			(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "," +
+			(ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))) + "," +
 			(ErpWeb.Services.MyCode.Utils.valNull(search)) + "," +
 			(id.ToString(System.Globalization.CultureInfo.InvariantCulture)); }
 		public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " 'RowPrevious'," +
 			(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)) + "," +
-			(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "," +
+			(ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))) + "," +
 			(ErpWeb.Services.MyCode.Utils.valNull(search)) + "," +
 			(id.ToString(System.Globalization.CultureInfo.InvariantCulture)); }
 		public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " 'RowNext'," +
 			(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)) + "," +
-			(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "," +
+			(ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))) + "," +
 			(ErpWeb.Services.MyCode.Utils.valNull(search)) + "," +
 			(id.ToString(System.Globalization.CultureInfo.InvariantCulture)); }
 	}

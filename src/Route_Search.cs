@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
 		public string Search() {
 			return "EXEC " + QuoteProcedureName(SysDataSP) + " 'Load'," +
 			        (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)) + "," +
-			        (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
+			        (ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))) +
 			        (!EntryID_1.HasValue ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
 			        (!EntryID_2.HasValue ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
 			        (RouteName_1 == null ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(RouteName_1, false)) +

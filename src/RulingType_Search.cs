@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
         {
             return
                 $"exec {SysDataSP} " +
-                $"{Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}"
+                $"{Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}"
                 + (this.EntryID_1 == null ? "" : ", @EntryID=" + Utils.valNull(this.EntryID_1.ToString(), true))
                 + (this.EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true))
                 + (this.RulingTypeName_1 == null ? "" : ", @RulingTypeName=" + Utils.valNull(this.RulingTypeName_1, false))

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
 		{
 			return System.String.Format(@"Exec {0} 0,{1},{2},'{3}',{4},{5}", SysDataSP,
 			MyCode.Utils.GetSessionValue(Sessions.UserEntryID),
-			MyCode.Utils.GetSessionValue(Sessions.SessionID),
+			MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)),
 			EscapeLiteral(search),
 			pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture), pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture));
 		}
@@ -99,28 +99,28 @@ namespace ErpWeb.Services.Models
 		{
 			return System.String.Format(@"Exec {0} 2,{1},{2},'{3}',{4}", SysDataSP,
 			MyCode.Utils.GetSessionValue(Sessions.UserEntryID),
-			MyCode.Utils.GetSessionValue(Sessions.SessionID),
+			MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)),
 			EscapeLiteral(search), id.ToString(System.Globalization.CultureInfo.InvariantCulture));
 		}
 		public static string RowLast(int id, string search = "")
 		{
 			return System.String.Format(@"Exec {0} 3,{1},{2},'{3}',{4}", SysDataSP, 
 			MyCode.Utils.GetSessionValue(Sessions.UserEntryID),
-			MyCode.Utils.GetSessionValue(Sessions.SessionID),
+			MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)),
 			EscapeLiteral(search), id.ToString(System.Globalization.CultureInfo.InvariantCulture));
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
 			return System.String.Format(@"Exec {0} 4,{1},{2},'{3}',{4}", SysDataSP,
 			MyCode.Utils.GetSessionValue(Sessions.UserEntryID),
-			MyCode.Utils.GetSessionValue(Sessions.SessionID),
+			MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)),
 			EscapeLiteral(search), id.ToString(System.Globalization.CultureInfo.InvariantCulture));
 		}
 		public static string RowNext(int id, string search = "")
 		{
 			return System.String.Format(@"Exec {0} 5,{1},{2},'{3}',{4}", SysDataSP,
 			MyCode.Utils.GetSessionValue(Sessions.UserEntryID),
-			MyCode.Utils.GetSessionValue(Sessions.SessionID),
+			MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)),
 			EscapeLiteral(search), id.ToString(System.Globalization.CultureInfo.InvariantCulture));
 		}
 	}

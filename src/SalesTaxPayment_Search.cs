@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
 		{
 			return System.String.Format(@"Exec {0} 1,{1},{2},{3},{4},{5},{6},{7},{8},{9},{10},'{11}','{12}'", SysDataSP
 			,MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-			,MyCode.Utils.GetSessionValue(Sessions.SessionID)
+			,MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
 			,MyCode.Utils.valNull(EntryID_1.ToString(), true)
 			,MyCode.Utils.valNull(EntryID_2.ToString(), true)
 			,MyCode.Utils.valNull(VatFilingFK_1.ToString(), true)

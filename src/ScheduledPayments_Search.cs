@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
 			string SQL = SysDataSP +
 				" @Top = 50" +
 				", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-				", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+				", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 			//Single Value Fields
 			(EntryID_1.HasValue ? ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
 			//Between Fields

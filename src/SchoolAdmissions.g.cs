@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
         {
             return Constants.exec + SysDataSP + "_SchoolAdmissions " +
                 "@pUserEntryID = " + MyCode.Utils.GetSessionValue(Models.Sessions.UserEntryID) + "" +
-                ", @pSessionID = " + MyCode.Utils.GetSessionValue(Models.Sessions.SessionID) + "" +
+                ", @pSessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Models.Sessions.SessionID)) + "" +
                 ", @search = " + MyCode.Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
         {
             return Constants.exec + SysDataSP + "_SchoolAdmissions " +
                 "@pUserEntryID = " + MyCode.Utils.GetSessionValue(Models.Sessions.UserEntryID) + "" +
-                ", @pSessionID = " + MyCode.Utils.GetSessionValue(Models.Sessions.SessionID) + "" +
+                ", @pSessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Models.Sessions.SessionID)) + "" +
                 ", @search = " + MyCode.Utils.valNull(search) + ", @is = 0, @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
         {
             return Constants.exec + SysDataSP + "_SchoolAdmissions " +
                 "@pUserEntryID = " + MyCode.Utils.GetSessionValue(Models.Sessions.UserEntryID) + "" +
-                ", @pSessionID = " + MyCode.Utils.GetSessionValue(Models.Sessions.SessionID) + "" +
+                ", @pSessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Models.Sessions.SessionID)) + "" +
                 ", @search = " + MyCode.Utils.valNull(search) + ", @is = 1, @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
         {
             return Constants.exec + SysDataSP + "_SchoolAdmissions " +
                 "@pUserEntryID = " + MyCode.Utils.GetSessionValue(Models.Sessions.UserEntryID) + "" +
-                ", @pSessionID = " + MyCode.Utils.GetSessionValue(Models.Sessions.SessionID) + "" +
+                ", @pSessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Models.Sessions.SessionID)) + "" +
                 ", @search = " + MyCode.Utils.valNull(search) + ", @is = 2, @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
         {
             return Constants.exec + SysDataSP + "_SchoolAdmissions " +
                 "@pUserEntryID = " + MyCode.Utils.GetSessionValue(Models.Sessions.UserEntryID) + "" +
-                ", @pSessionID = " + MyCode.Utils.GetSessionValue(Models.Sessions.SessionID) + "" +
+                ", @pSessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Models.Sessions.SessionID)) + "" +
                 ", @search = " + MyCode.Utils.valNull(search) + ", @is = 3, @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -315,7 +315,7 @@ namespace ErpWeb.Services.Models
         {
             return Constants.exec + SysDataSP + "_SchoolAdmissions " +
                 "@pUserEntryID = " + MyCode.Utils.GetSessionValue(Models.Sessions.UserEntryID) + "" +
-                ", @pSessionID = " + MyCode.Utils.GetSessionValue(Models.Sessions.SessionID) + "" +
+                ", @pSessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Models.Sessions.SessionID)) + "" +
                 (EntryID_1 == null ? "" : ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
                 (School_1 == null ? "" : ", @School_1 = " + MyCode.Utils.valNull(School_1.ToString(), true)) +

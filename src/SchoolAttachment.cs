@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
 		{
 			return SchoolAttachment.SysDataSP
 				+ " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @SecurityGroupEntryID=" + Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @SecurityGroupEntryID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @Search=" + Utils.valNull(search)
 				+ ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
 				+ ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
 		{
 			return SchoolAttachment.SysDataSP
 				+ " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @SecurityGroupEntryID=" + Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @SecurityGroupEntryID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @Search=" + Utils.valNull(search)
 				+ ", @JumpToPage=first, @SelectedEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
 		{
 			return SchoolAttachment.SysDataSP
 				+ " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @SecurityGroupEntryID=" + Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @SecurityGroupEntryID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @Search=" + Utils.valNull(search)
 				+ ", @JumpToPage=last, @SelectedEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
 		{
 			return SchoolAttachment.SysDataSP
 				+ " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @SecurityGroupEntryID=" + Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @SecurityGroupEntryID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @Search=" + Utils.valNull(search)
 				+ ", @JumpToPage=previous, @SelectedEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
 		{
 			return SchoolAttachment.SysDataSP
 				+ " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-				+ ", @SecurityGroupEntryID=" + Utils.GetSessionValue(Sessions.SessionID)
+				+ ", @SecurityGroupEntryID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @Search=" + Utils.valNull(search)
 				+ ", @JumpToPage=next, @SelectedEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}

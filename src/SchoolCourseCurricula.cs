@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search = " + Utils.valNull(search)
                 + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search = " + Utils.valNull(search)
                 + ", @RowFirstID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search = " + Utils.valNull(search)
                 + ", @RowLastID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search = " + Utils.valNull(search)
                 + ", @RowPreviousID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search = " + Utils.valNull(search)
                 + ", @RowNextID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
         public string Search(){
             return "EXEC " + this.SysDataSP
                 + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + (!this.EntryID_1.HasValue ? "" : ", @EntryID_1 = " + Utils.valNull(this.EntryID_1.ToString(), true))
                 + (!this.EntryID_2.HasValue ? "" : ", @EntryID_2 = " + Utils.valNull(this.EntryID_2.ToString(), true))
                 + (!this.SchoolCourseFK_1.HasValue ? "" : ", @SchoolCourseFK_1 = " + Utils.valNull(this.SchoolCourseFK_1.ToString(), true))

@@ -136,32 +136,32 @@ namespace ErpWeb.Services.Models
             public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     => "EXEC " + SysDataSP + " @XSQLFilter=1,"
     + "  @XUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ","
-    + "  @XSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ","
+    + "  @XSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","
     + "  @XSearch =" + Utils.valNull(search) + ","
     + "  @XPageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ","
     + "  @XPageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
             public static string RowFirst(int id, string search = "")
             => "EXEC " + SysDataSP + " @XSQLFilter=1,"
             + "  @XUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ","
-            + "  @XSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ","
+            + "  @XSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","
             + "  @XSearch =" + Utils.valNull(search) + ","
             + "  @XFirstid=" + id.ToString(CultureInfo.InvariantCulture);
             public static string RowLast(int id, string search = "")
             => "EXEC " + SysDataSP + " @XSQLFilter=1,"
             + "  @XUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ","
-            + "  @XSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ","
+            + "  @XSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","
             + "  @XSearch =" + Utils.valNull(search) + ","
             + "  @XLastid=" + id.ToString(CultureInfo.InvariantCulture);
             public static string RowPrevious(int id, string search = "")
             => "EXEC " + SysDataSP + " @XSQLFilter=1,"
             + "  @XUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ","
-            + "  @XSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ","
+            + "  @XSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","
             + "  @XSearch =" + Utils.valNull(search) + ","
             + "  @XPrevid=" + id.ToString(CultureInfo.InvariantCulture);
             public static string RowNext(int id, string search = "")
             => "EXEC " + SysDataSP + " @XSQLFilter=1,"
             + "  @XUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ","
-            + "  @XSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ","
+            + "  @XSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ","
             + "  @XSearch =" + Utils.valNull(search) + ","
             + "  @XNextid=" + id.ToString(CultureInfo.InvariantCulture);
         #endregion
@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in SchoolFeesAcademicPeriod_Search.cs
         public string Search() => "EXEC " + SysDataSP + " @XSQLFilter=1"
                                                     + " ,@XUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                                                    + " ,@XSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                                                    + " ,@XSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                                                     + (!EntryID_1.HasValue ? "" : " ,@XEntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
                                                     + (!EntryID_2.HasValue ? "" : " ,@XEntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
                                                     + (!SchoolYearFK_1.HasValue ? "" : " ,@XSchoolYearFK_1=" + Utils.valNull(SchoolYearFK_1.ToString(), true))

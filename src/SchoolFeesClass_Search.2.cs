@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + QuoteProcedureName(SysDataSP)
                 + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                              + (EntryID_1 == null ? "" : ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true))
                 + (SchoolClassFK_1 == null ? "" : ",@SchoolClassFK_1=" + MyCode.Utils.valNull(SchoolClassFK_1.ToString(), true))

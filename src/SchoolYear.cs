@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search = " + Utils.valNull(search)
                 + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search = " + Utils.valNull(search)
                 + ", @RowFirstID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search = " + Utils.valNull(search)
                 + ", @RowLastID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search = " + Utils.valNull(search)
                 + ", @RowPreviousID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search = " + Utils.valNull(search)
                 + ", @RowNextID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) =>
 			"Exec " + SysDataSP + "] " +
 				"'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
-				", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+				", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 				", " + MyCode.Utils.valNull(search) +
 				", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
 				", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) +
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
 		public static string RowFirst(int id, string search = "") =>
 			"Exec " + SysDataSP + "] " +			
 				"'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
-				", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+				", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 				", " + MyCode.Utils.valNull(search) +
 				", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
 				"";
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
 		public static string RowLast(int id, string search = "") =>
 			"Exec " + SysDataSP + "] " +
 				"'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
-				", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+				", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 				", " + MyCode.Utils.valNull(search) +
 				", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
 				"";
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
 		public static string RowPrevious(int id, string search = "") =>
 			"Exec " + SysDataSP + "] " +
 				"'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
-				", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+				", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 				", " + MyCode.Utils.valNull(search) +
 				", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
 				"";
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
 		public static string RowNext(int id, string search = "") =>
 			"Exec " + SysDataSP + "] " +
 				"'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
-				", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+				", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 				", " + MyCode.Utils.valNull(search) +
 				", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
 				"";

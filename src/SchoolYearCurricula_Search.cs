@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             return @"Exec " + SysDataSP
                 + "'zTVFAllFields sbSchoolYearCurricula''sbSchoolYearCurricula',"
                 + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + (EntryID_1 == null ? "" : ",@EntryID1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ",@EntryID2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true))
 				+ (SchoolYearFK_1 == null ? "" : ",@SchoolYearFK1=" + MyCode.Utils.valNull(SchoolYearFK_1.ToString(), true))

@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
             return @"Exec " + SysDataSP
                 + "'zTVFAllFields sbSchoolYear','sbSchoolYear',"
                 + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + (EntryID_1 == null ? "" : ",@EntryID1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ",@EntryID2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true))
                 + (SchoolFK_1 == null ? "" : ",@SchoolFK1=" + MyCode.Utils.valNull(SchoolFK_1.ToString(), true))

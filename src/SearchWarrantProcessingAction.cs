@@ -214,27 +214,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + ErpWeb.Services.Models.SearchWarrantProcessingAction.SysDataSP + " @Action='All', @LogonUserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + ErpWeb.Services.Models.SearchWarrantProcessingAction.SysDataSP + " @Action='All', @LogonUserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + ErpWeb.Services.Models.SearchWarrantProcessingAction.SysDataSP + " @Action='First', @LogonUserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@PKID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + ErpWeb.Services.Models.SearchWarrantProcessingAction.SysDataSP + " @Action='First', @LogonUserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@PKID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + ErpWeb.Services.Models.SearchWarrantProcessingAction.SysDataSP + " @Action='Last', @LogonUserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@PKID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + ErpWeb.Services.Models.SearchWarrantProcessingAction.SysDataSP + " @Action='Last', @LogonUserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@PKID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + ErpWeb.Services.Models.SearchWarrantProcessingAction.SysDataSP + " @Action='Previous', @LogonUserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@PKID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + ErpWeb.Services.Models.SearchWarrantProcessingAction.SysDataSP + " @Action='Previous', @LogonUserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@PKID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + ErpWeb.Services.Models.SearchWarrantProcessingAction.SysDataSP + " @Action='Next', @LogonUserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@PKID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + ErpWeb.Services.Models.SearchWarrantProcessingAction.SysDataSP + " @Action='Next', @LogonUserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@PKID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
         // Columns BusinessLogic.210.cs reads on SearchWarrantProcessingAction.

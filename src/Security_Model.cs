@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
         {
             return " exec " + SysDataSP +
                 " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull("1=1" +
+                ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull("1=1" +
                 (EntryID_1.HasValue ? " and EntryID>=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
                 (EntryID_2.HasValue ? " and EntryID<=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
                 (TypeOfConfidentialReportName_1 != null ? " and TypeOfConfidentialReportName=" + Utils.valNull(TypeOfConfidentialReportName_1, false) : ""));
@@ -164,35 +164,35 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in TypeOfConfidentialReport.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return " exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + ", @Page=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @RecsPerPage=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return " exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search) + ", @Page=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @RecsPerPage=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in TypeOfConfidentialReport.cs
         public static string RowFirst(int id, string search = "")
         {
-            return " exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + ", @GetNextID=0, @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+            return " exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search) + ", @GetNextID=0, @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in TypeOfConfidentialReport.cs
         public static string RowLast(int id, string search = "")
         {
-            return " exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + ", @GetNextID=1, @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+            return " exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search) + ", @GetNextID=1, @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in TypeOfConfidentialReport.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return " exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + ", @GetNextID=2, @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+            return " exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search) + ", @GetNextID=2, @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in TypeOfConfidentialReport.cs
         public static string RowNext(int id, string search = "")
         {
-            return " exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + ", @GetNextID=3, @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+            return " exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search) + ", @GetNextID=3, @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
         #endregion

@@ -165,23 +165,23 @@ namespace ErpWeb.Services.Models
     #region Data Access Methods
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
-      return "EXEC " + SysDataSP + ".[spSel_SelectionRows_ALL] @EntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @TransactionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+      return "EXEC " + SysDataSP + ".[spSel_SelectionRows_ALL] @EntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @TransactionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
     }
     public static string RowFirst(int id, string search = "")
     {
-      return "EXEC " + SysDataSP + ".[spSel_SelectionRows_RowFirst] @EntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @TransactionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + MyCode.Utils.valNull(search) + ", @SelectionRowsID=" + id.ToString(CultureInfo.InvariantCulture);
+      return "EXEC " + SysDataSP + ".[spSel_SelectionRows_RowFirst] @EntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @TransactionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + MyCode.Utils.valNull(search) + ", @SelectionRowsID=" + id.ToString(CultureInfo.InvariantCulture);
     }
     public static string RowLast(int id, string search = "")
     {
-      return "EXEC " + SysDataSP + ".[spSel_SelectionRows_RowLast] @EntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @TransactionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + MyCode.Utils.valNull(search) + ", @SelectionRowsID=" + id.ToString(CultureInfo.InvariantCulture);
+      return "EXEC " + SysDataSP + ".[spSel_SelectionRows_RowLast] @EntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @TransactionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + MyCode.Utils.valNull(search) + ", @SelectionRowsID=" + id.ToString(CultureInfo.InvariantCulture);
     }
     public static string RowPrevious(int id, string search = "")
     {
-      return "EXEC " + SysDataSP + ".[spSel_SelectionRows_RowPrevious] @EntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @TransactionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + MyCode.Utils.valNull(search) + ", @SelectionRowsID=" + id.ToString(CultureInfo.InvariantCulture);
+      return "EXEC " + SysDataSP + ".[spSel_SelectionRows_RowPrevious] @EntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @TransactionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + MyCode.Utils.valNull(search) + ", @SelectionRowsID=" + id.ToString(CultureInfo.InvariantCulture);
     }
     public static string RowNext(int id, string search = "")
     {
-      return "EXEC " + SysDataSP + ".[spSel_SelectionRows_RowNext] @EntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @TransactionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + MyCode.Utils.valNull(search) + ", @SelectionRowsID=" + id.ToString(CultureInfo.InvariantCulture);
+      return "EXEC " + SysDataSP + ".[spSel_SelectionRows_RowNext] @EntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @TransactionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + MyCode.Utils.valNull(search) + ", @SelectionRowsID=" + id.ToString(CultureInfo.InvariantCulture);
     }
     #endregion
       // Columns used by the class and its callers (DTO readers, searches) that no file declared.
@@ -264,7 +264,7 @@ namespace ErpWeb.Services.Models
       #if REPEAT // built in SelectionRows_Search.cs
       public string Search()
       {
-        return "EXEC " + SysDataSP + ".[spSel_SelectionRows_Search] @EntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @TransactionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+        return "EXEC " + SysDataSP + ".[spSel_SelectionRows_Search] @EntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @TransactionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
           (!EntryID_1.HasValue ? "" : ", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
           (!EntryID_2.HasValue ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
           (!ObjectsFK_1.HasValue ? "" : ", @ObjectsFK_1=" + MyCode.Utils.valNull(ObjectsFK_1.ToString(), true)) +

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models {
 
         #if REPEAT // built in SentChat_Search.2.cs
         public string Search() {
-            return "exec " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SID=" + Utils.GetSessionValue(Sessions.SessionID)
+            return "exec " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + (EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
                     + (EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
                     + (SenderFK_1 == null ? "" : ", @SenderFK_1=" + Utils.valNull(SenderFK_1.ToString(), true))

@@ -73,27 +73,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + _SysDataSP + " @UserID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + GetSessionValue(Sessions.SessionID)
+            return "EXEC " + _SysDataSP + " @UserID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID))
                  + ", @Search=" + valNull(search) + ", @pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + _SysDataSP + " @UserID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + GetSessionValue(Sessions.SessionID)
+            return "EXEC " + _SysDataSP + " @UserID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID))
                  + ", @Search=" + valNull(search) + ", @First=1, @RowID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + _SysDataSP + " @UserID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + GetSessionValue(Sessions.SessionID)
+            return "EXEC " + _SysDataSP + " @UserID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID))
                  + ", @Search=" + valNull(search) + ", @Last=1, @RowID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + _SysDataSP + " @UserID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + GetSessionValue(Sessions.SessionID)
+            return "EXEC " + _SysDataSP + " @UserID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID))
                  + ", @Search=" + valNull(search) + ", @Previous=1, @RowID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + _SysDataSP + " @UserID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + GetSessionValue(Sessions.SessionID)
+            return "EXEC " + _SysDataSP + " @UserID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID))
                  + ", @Search=" + valNull(search) + ", @Next=1, @RowID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         [Key]

@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC " + SysDataSP + @"
 @LoggedUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-@Call = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+@Call = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",
 @SearchTerms = " + Utils.valNull(search) + @",
 @RowSerialNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @",
 @RowsPerPage = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC " + SysDataSP + @"
 @LoggedUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-@Call = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+@Call = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",
 @SearchTerms = " + Utils.valNull(search) + @",
 @RowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC " + SysDataSP + @"
 @LoggedUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-@Call = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+@Call = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",
 @SearchTerms = " + Utils.valNull(search) + @",
 @RowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC " + SysDataSP + @"
 @LoggedUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-@Call = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+@Call = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",
 @SearchTerms = " + Utils.valNull(search) + @",
 @RowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC " + SysDataSP + @"
 @LoggedUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-@Call = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+@Call = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",
 @SearchTerms = " + Utils.valNull(search) + @",
 @RowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC " + SysDataSP + @"
 @LoggedUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-@Call = " + Utils.GetSessionValue(Sessions.SessionID)
+@Call = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                  + (!EntryID_1.HasValue ? "" : @",
 @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
                  + (!EntryID_2.HasValue ? "" : @",
@@ -369,7 +369,7 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC " + SysDataSP + @"
 @LoggedUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-@Call = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+@Call = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",
 @SearchTerms = " + Utils.valNull(search) + @",
 @RowSerialNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @",
 @RowsPerPage = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -379,7 +379,7 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC " + SysDataSP + @"
 @LoggedUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-@Call = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+@Call = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",
 @SearchTerms = " + Utils.valNull(search) + @",
 @RowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -388,7 +388,7 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC " + SysDataSP + @"
 @LoggedUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-@Call = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+@Call = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",
 @SearchTerms = " + Utils.valNull(search) + @",
 @RowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -397,7 +397,7 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC " + SysDataSP + @"
 @LoggedUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-@Call = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+@Call = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",
 @SearchTerms = " + Utils.valNull(search) + @",
 @RowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -406,7 +406,7 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC " + SysDataSP + @"
 @LoggedUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-@Call = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+@Call = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",
 @SearchTerms = " + Utils.valNull(search) + @",
 @RowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

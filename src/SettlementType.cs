@@ -81,25 +81,25 @@ namespace ErpWeb.Services.Models
 		
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "Exec " + SysDataSP + "  @Mode='ALL', @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+			return "Exec " + SysDataSP + "  @Mode='ALL', @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 		
 		public static string RowFirst(int id, string search = "")
 		{
-			return "Exec " + SysDataSP + "  @Mode='FIRST', @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + " , @SelectID=" + id.ToString(CultureInfo.InvariantCulture);
+			return "Exec " + SysDataSP + "  @Mode='FIRST', @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search) + " , @SelectID=" + id.ToString(CultureInfo.InvariantCulture);
 		}	
 		
 		public static string RowLast(int id, string search = "")
 		{
-			return "Exec " + SysDataSP + "  @Mode='LAST', @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + " , @SelectID=" + id.ToString(CultureInfo.InvariantCulture);
+			return "Exec " + SysDataSP + "  @Mode='LAST', @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search) + " , @SelectID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "Exec " + SysDataSP + "  @Mode='PREVIOUS', @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + ", @SelectID=" + id.ToString(CultureInfo.InvariantCulture);
+			return "Exec " + SysDataSP + "  @Mode='PREVIOUS', @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search) + ", @SelectID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "")
 		{
-			return "Exec " + SysDataSP + "  @Mode='NEXT', @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + ", @SelectID=" + id.ToString(CultureInfo.InvariantCulture);
+			return "Exec " + SysDataSP + "  @Mode='NEXT', @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search) + ", @SelectID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
 		public SettlementType_Search() {}
 		public string Search()
 		{
-			return "Exec " + SysDataSP + "  @Mode='SEARCH', @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+			return "Exec " + SysDataSP + "  @Mode='SEARCH', @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 			 ((EntryID_1 == null) ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
 			 ((EntryID_2 == null) ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
 			 ((SettlementTypeName_1 == null) ? "" : ", @SettlementType_Name=" + Utils.valNull(SettlementTypeName_1)) +

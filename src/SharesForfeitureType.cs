@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models {
         public static string ALL(string search = "", 
                     int pageNo = 1, int pageSize = 25) {
             return "Exec " + SysDataSP + " @pUserEntryID  = " + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-            ", @pSessionID  = " + Utils.GetSessionValue(Sessions.SessionID) + "" +
+            ", @pSessionID  = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
             ", @pGetPostSearch  = " + Utils.valNull(search) + "" +
             ", @pPageNo  = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
             ", @pPageSize  = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models {
 
         public static string RowFirst(int id, string search = "") {
             return "Exec " + SysDataSP + " @pUserEntryID  = " + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-            ", @pSessionID  = " + Utils.GetSessionValue(Sessions.SessionID) + "" +
+            ", @pSessionID  = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
             ", @pGetPostSearch  = " + Utils.valNull(search) + "" +
             ", @pID  = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
             "";
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models {
 
          public static string RowLast(int id, string search = "") {
             return "Exec " + SysDataSP + " @pUserEntryID  = " + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-            ", @pSessionID  = " + Utils.GetSessionValue(Sessions.SessionID) + "" +
+            ", @pSessionID  = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
             ", @pGetPostSearch  = " + Utils.valNull(search) + "" +
             ", @pLast  = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
             "";
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models {
 
         public static string RowPrevious(int id, string search = "") {
             return "Exec " + SysDataSP + " @pUserEntryID  = " + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-            ", @pSessionID  = " + Utils.GetSessionValue(Sessions.SessionID) + "" +
+            ", @pSessionID  = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
             ", @pGetPostSearch  = " + Utils.valNull(search) + "" +
             ", @pPrevious  = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
             "";
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models {
        
         public static string RowNext(int id, string search = "") {
             return "Exec " + SysDataSP + " @pUserEntryID  = " + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-            ", @pSessionID  = " + Utils.GetSessionValue(Sessions.SessionID) + "" +
+            ", @pSessionID  = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
             ", @pGetPostSearch  = " + Utils.valNull(search) + "" +
             ", @pNext  = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
             "";
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models {
 
         public string Search() {
             return "Exec " + SysDataSP + " @pUserEntryID  = " + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-            ", @pSessionID  = " + Utils.GetSessionValue(Sessions.SessionID) + "" +
+            ", @pSessionID  = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
             ((EntryID_1 == null)? "" : ", @pEntryID_1  = " + Utils.valNull(EntryID_1.ToString(), true) + "") +
             ((EntryID_2 == null)? "" : ", @pEntryID_2  = " + Utils.valNull(EntryID_2.ToString(), true) + "") +
             ((SharesForfeitureTypeName_1 == null)? "" : ", @pSharesForfeitureTypeName_1  = " + Utils.valNull(SharesForfeitureTypeName_1, false) + "") +

@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
         public string Search() {
             return "EXEC " + QuoteProcedureName(SysDataSP) + " @SysMode='Search'" + 
                           ", @SysUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + 
-                          ", @SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                          ", @SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                               ((EntryID_1 != null) ? (", @EntryID_1=" + Utils.valNull(EntryID_1.ToString())) : "") +
                               ((EntryID_2 != null) ? (", @EntryID_2=" + Utils.valNull(EntryID_2.ToString())) : "") +
                               ((ShipmentFK_1 != null) ? (", @ShipmentFK_1=" + Utils.valNull(ShipmentFK_1.ToString())) : "") +

@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + QuoteProcedureName(SysDataSP) + " @SysMode='Search'" +
                           ", @SysUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                          ", @SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                          ", @SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                               ((EntryID_1 != null) ? (", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) : "") +
                               ((EntryID_2 != null) ? (", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) : "") +
                               ((ShipmentItemsFK_1 != null) ? (", @ShipmentItemsFK_1=" + Utils.valNull(ShipmentItemsFK_1.ToString(), true)) : "") +

@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @SysMode='Rows'" +
                           ", @SysUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                          ", @SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                          ", @SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                           ", @SysXtra=" + Utils.valNull(search) +
                           ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
                           ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @SysMode='RowFirst'" +
                           ", @SysUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                          ", @SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                          ", @SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                           ", @SysXtra=" + Utils.valNull(search) +
                           ", @SysRowID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @SysMode='RowLast'" +
                           ", @SysUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                          ", @SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                          ", @SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                           ", @SysXtra=" + Utils.valNull(search) +
                           ", @SysRowID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @SysMode='RowPrevious'" +
                           ", @SysUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                          ", @SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                          ", @SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                           ", @SysXtra=" + Utils.valNull(search) +
                           ", @SysRowID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @SysMode='RowNext'" +
                           ", @SysUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                          ", @SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                          ", @SysSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                           ", @SysXtra=" + Utils.valNull(search) +
                           ", @SysRowID=" + id.ToString(CultureInfo.InvariantCulture);
         }

@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
         {
             return
             "EXEC " + SysDataSP
-            + " @id=0, @user=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @session=" + Utils.GetSessionValue(Sessions.SessionID) + ""
+            + " @id=0, @user=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @session=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ""
             + ", @search=" + Utils.valNull(search)
             + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + ShopAttendant.SysDataSP + " @id=0, @user=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @session=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + ", @pageNo=-2, @pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + ShopAttendant.SysDataSP + " @id=0, @user=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @session=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search) + ", @pageNo=-2, @pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + ShopAttendant.SysDataSP + " @id=0, @user=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @session=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + ", @pageNo=-3, @pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + ShopAttendant.SysDataSP + " @id=0, @user=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @session=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search) + ", @pageNo=-3, @pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + ShopAttendant.SysDataSP + " @id=0, @user=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @session=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + ", @pageNo=-4, @pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + ShopAttendant.SysDataSP + " @id=0, @user=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @session=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search) + ", @pageNo=-4, @pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + ShopAttendant.SysDataSP + " @id=0, @user=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @session=" + Utils.GetSessionValue(Sessions.SessionID) + ", @search=" + Utils.valNull(search) + ", @pageNo=-5, @pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + ShopAttendant.SysDataSP + " @id=0, @user=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @session=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search=" + Utils.valNull(search) + ", @pageNo=-5, @pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int Attendant { get; set; }

@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
         {
             return "use erp; exec " + SysDataSP + " " +
 				"@WhoID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-				"@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+				"@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
 				"@ModelName = 'ShopLocationAttachmentType', @ActionID = 'SearchAll', " +
 				"@Search = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
         {
             return "use erp; exec " + SysDataSP + " " +
 				"@WhoID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-				"@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+				"@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
 				"@ModelName = 'ShopLocationAttachmentType', @ActionID = 'SearchAll', " +
 				"@Search = " + Utils.valNull(search) + ", @RowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
         {
             return "use erp; exec " + SysDataSP + " " +
 				"@WhoID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-				"@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+				"@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
 				"@ModelName = 'ShopLocationAttachmentType', @ActionID = 'SearchAll', " +
 				"@Search = " + Utils.valNull(search) + ", @RowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
         {
             return "use erp; exec " + SysDataSP + " " +
 				"@WhoID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-				"@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+				"@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
 				"@ModelName = 'ShopLocationAttachmentType', @ActionID = 'SearchAll', " +
 				"@Search = " + Utils.valNull(search) + ", @RowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
         {
             return "use erp; exec " + SysDataSP + " " +
 				"@WhoID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-				"@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+				"@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
 				"@ModelName = 'ShopLocationAttachmentType', @ActionID = 'SearchAll', " +
 				"@Search = " + Utils.valNull(search) + ", @RowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }

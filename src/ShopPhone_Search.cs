@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models {
         {
             return "EXEC" + " " + SysDataSP + " "
                + "@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-               + "@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+               + "@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                + (!EntryID_1.HasValue ? "" : ", @EntryID=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
                + (!EntryID_2.HasValue ? "" : ", @EntryID_BiggerThanOREqualTo=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
                + (!ShopLocationFK_1.HasValue ? "" : ", @ShopLocationFK=" + ErpWeb.Services.MyCode.Utils.valNull(ShopLocationFK_1.ToString(), true))

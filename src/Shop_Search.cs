@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Shop_Search.2.cs
         public string Search()
         {
-            string search = "EXEC [" + SysDataSP.Trim() + "] @id=0, @user=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @session=" + Utils.GetSessionValue(Sessions.SessionID);
+            string search = "EXEC [" + SysDataSP.Trim() + "] @id=0, @user=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @session=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID));
             search +=
             (EntryID_1 == null ? "" : @",[EntryID]>=" + Utils.valNull(EntryID_1.ToString(), true))
                        + (EntryID_2 == null ? "" : @",[EntryID]<=" + Utils.valNull(EntryID_2.ToString(), true))

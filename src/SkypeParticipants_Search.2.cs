@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in SkypeParticipants_Search.cs
         public string Search()
         {
-            return "exec dbo." + SysDataSP + " 'Search', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            return "exec dbo." + SysDataSP + " 'Search', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                     + (EntryID_1 != null ? ", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
                     + (EntryID_2 == null ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true))
                     + (SkypeTopicFK_1 == null ? "" : ", @SkypeTopicFK_1=" + MyCode.Utils.valNull(SkypeTopicFK_1.ToString(), true))

@@ -19,7 +19,7 @@ private string _sysDataSP = "";
         {
             return "" 
             
- + "EXEC " + SysDataSP + " @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+ + "EXEC " + SysDataSP + " @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
  + (EntryID_1 == null ? "" : "  , @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
  + (EntryID_2 == null ? "" : "  , @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
  + (SkypeTopicFK_1 == null ? "" : "  , @SkypeTopicFK_1 = " + Utils.valNull(SkypeTopicFK_1.ToString(), true))

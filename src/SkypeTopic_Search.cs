@@ -19,7 +19,7 @@ private string _sysDataSP = "";
         {
             return "" 
             
- + "EXEC " + SysDataSP + " @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+ + "EXEC " + SysDataSP + " @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
  + (EntryID_1 == null ? "" : "  , @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), isNumeric:true))
  + (EntryID_2 == null ? "" : "  , @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), isNumeric:true))
  + (TopicName_1 == null ? "" : "  , @TopicName_1 = " + Utils.valNull(TopicName_1, isNumeric:false))

@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { private get; set; } = @"[dbo].[spAdmSysData]";
         private static string _SysDataSP => @"EXEC " + SysDataSP + @" 
 						       @UserID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @",
-						       @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID);
+						       @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID));
 
 		public static string ALL(string search="", int pageNo = 1, int pageSize=25)
         { 
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
         public string SysDataSP { private get; set; } = @"[dbo].[spAdmSysData]";
         private string _SysDataSP => @"EXEC " + SysDataSP + @" 
 						       @UserID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @",
-						       @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID);
+						       @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID));
 
 		public string Search()
 		{

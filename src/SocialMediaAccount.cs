@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { get; set; } = @"[dbo].[spAdmSysData]";
         private static string _SysDataSP => @"EXEC " + SysDataSP + @" 
 						       @UserID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @",
-						       @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID);
+						       @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID));
 
 		public static string ALL(string search="", int pageNo = 1, int pageSize=25)
         { 

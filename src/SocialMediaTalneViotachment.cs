@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
 		//ListAll
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			var x="exec " + SysDataSP + ((@" @pID = " + _Sv.GetSessionValue(Sessions.UserEntryID)) + (@", @pSs_ID = " + _Sv.GetSessionValue(Sessions.SessionID)));
+			var x="exec " + SysDataSP + ((@" @pID = " + _Sv.GetSessionValue(Sessions.UserEntryID)) + (@", @pSs_ID = " + _Sv.SingleQuotesExceptNull(_Sv.GetSessionValue(Sessions.SessionID))));
 			return (
 			  x
 			+ (@", @pSearch = " + _Sv.valNull(search))
@@ -132,28 +132,28 @@ namespace ErpWeb.Services.Models
 		//FirstRow
 		public static string RowFirst(int id, string search = "")
 		{ return 
-			"exec " + SysDataSP + (@" @pID = " + _Sv.GetSessionValue(Sessions.UserEntryID)) + (@", @pSs_ID = " + _Sv.GetSessionValue(Sessions.SessionID)) 
+			"exec " + SysDataSP + (@" @pID = " + _Sv.GetSessionValue(Sessions.UserEntryID)) + (@", @pSs_ID = " + _Sv.SingleQuotesExceptNull(_Sv.GetSessionValue(Sessions.SessionID))) 
 			+ (@", @pSearch = " + _Sv.valNull(search)) + @", @pIDFirst = " + id.ToString(CultureInfo.InvariantCulture)
 			;}
 
 		//LastRow
 		public static string RowLast(int id, string search = "")
 		{ return 
-			"exec " + SysDataSP + (@" @pID = " + _Sv.GetSessionValue(Sessions.UserEntryID)) + (@", @pSs_ID = " + _Sv.GetSessionValue(Sessions.SessionID)) 
+			"exec " + SysDataSP + (@" @pID = " + _Sv.GetSessionValue(Sessions.UserEntryID)) + (@", @pSs_ID = " + _Sv.SingleQuotesExceptNull(_Sv.GetSessionValue(Sessions.SessionID))) 
 			+ (@", @pSearch = " + _Sv.valNull(search)) + @", @pIDLast = " + id.ToString(CultureInfo.InvariantCulture)
 			;}
 
 		//PreviousRow
 		public static string RowPrevious(int id, string search = "")
 		{ return 
-			"exec " + SysDataSP + (@" @pID = " + _Sv.GetSessionValue(Sessions.UserEntryID)) + (@", @pSs_ID = " + _Sv.GetSessionValue(Sessions.SessionID)) 
+			"exec " + SysDataSP + (@" @pID = " + _Sv.GetSessionValue(Sessions.UserEntryID)) + (@", @pSs_ID = " + _Sv.SingleQuotesExceptNull(_Sv.GetSessionValue(Sessions.SessionID))) 
 			+ (@", @pSearch = " + _Sv.valNull(search)) + @", @pIDPrevious = " + id.ToString(CultureInfo.InvariantCulture)
 			;}
 
 		//NextRow
 		public static string RowNext(int id, string search = "")
 		{ return 
-			"exec " + SysDataSP + (@" @pID = " + _Sv.GetSessionValue(Sessions.UserEntryID)) + (@", @pSs_ID = " + _Sv.GetSessionValue(Sessions.SessionID)) 
+			"exec " + SysDataSP + (@" @pID = " + _Sv.GetSessionValue(Sessions.UserEntryID)) + (@", @pSs_ID = " + _Sv.SingleQuotesExceptNull(_Sv.GetSessionValue(Sessions.SessionID))) 
 			+ (@", @pSearch = " + _Sv.valNull(search)) + @", @pIDNext = " + id.ToString(CultureInfo.InvariantCulture)
 			;}
 	#endregion

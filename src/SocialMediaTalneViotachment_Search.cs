@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			string Txt =
-			    "exec " + SysDataSP + @" @pID = " + _Sv.GetSessionValue(Sessions.UserEntryID) + @", @pSs_ID = " + _Sv.GetSessionValue(Sessions.SessionID) +
+			    "exec " + SysDataSP + @" @pID = " + _Sv.GetSessionValue(Sessions.UserEntryID) + @", @pSs_ID = " + _Sv.SingleQuotesExceptNull(_Sv.GetSessionValue(Sessions.SessionID)) +
 				( EntryID_1==null? "" : @",@EntryID_1 = " + _Sv.valNull(EntryID_1.ToString(),true)) +
 				( EntryID_2==null? "" : @",@EntryID_2 = " + _Sv.valNull(EntryID_2.ToString(),true)) +
 				( SocialMediaAccountFK_1==null? "" : @",@SocialMediaAccountFK_1 = " + _Sv.valNull(SocialMediaAccountFK_1.ToString(),true)) +

@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models {
 		{
 			return "Exec [" + SysDataSP + "]"
 				   + " @EntryID_User = " + Utils.GetSessionValue(Sessions.UserEntryID)
-				   + ", @SessionID_User = " + Utils.GetSessionValue(Sessions.SessionID)
+				   + ", @SessionID_User = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				   + ", @Search = " + Utils.valNull(search)
 				   + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
 				   + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models {
 		{
 			return "Exec [" + SysDataSP + "]"
 				   + " @EntryID_User = " + Utils.GetSessionValue(Sessions.UserEntryID)
-				   + ", @SessionID_User = " + Utils.GetSessionValue(Sessions.SessionID)
+				   + ", @SessionID_User = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				   + ", @Search = " + Utils.valNull(search)
 				   + ", @PageNo = 1000000, @pageSize = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models {
 		{
 			return "Exec [" + SysDataSP + "]"
 				   + " @EntryID_User = " + Utils.GetSessionValue(Sessions.UserEntryID)
-				   + ", @SessionID_User = " + Utils.GetSessionValue(Sessions.SessionID)
+				   + ", @SessionID_User = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				   + ", @Search = " + Utils.valNull(search)
 				   + ", @PageNo = 99999, @pageSize = -" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models {
 		{
 			return "Exec [" + SysDataSP + "]"
 				   + " @EntryID_User = " + Utils.GetSessionValue(Sessions.UserEntryID)
-				   + ", @SessionID_User = " + Utils.GetSessionValue(Sessions.SessionID)
+				   + ", @SessionID_User = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				   + ", @Search = " + Utils.valNull(search)
 				   + ", @PageNo = 100000, @pageSize = -" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models {
 		{
 			return "Exec [" + SysDataSP + "]"
 				   + " @EntryID_User = " + Utils.GetSessionValue(Sessions.UserEntryID)
-				   + ", @SessionID_User = " + Utils.GetSessionValue(Sessions.SessionID)
+				   + ", @SessionID_User = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				   + ", @Search = " + Utils.valNull(search)
 				   + ", @PageNo = 1000001, @pageSize = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}

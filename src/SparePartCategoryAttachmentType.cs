@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models {
 		{
 			return "Exec [" + SysDataSP + "]"
 				   + " @EntryID_User = " + Utils.GetSessionValue(Sessions.UserEntryID)
-				   + ", @SessionID_User = " + Utils.GetSessionValue(Sessions.SessionID)
+				   + ", @SessionID_User = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				   + ", @Search = " + Utils.valNull(search)
 				   + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
 				   + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models {
 		{
 			return "Exec [" + SysDataSP + "]"
 				   + " @EntryID_User = " + Utils.GetSessionValue(Sessions.UserEntryID)
-				   + ", @SessionID_User = " + Utils.GetSessionValue(Sessions.SessionID)
+				   + ", @SessionID_User = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				   + ", @Search = " + Utils.valNull(search)
 				   + ", @PageNo = 1000000, @pageSize = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models {
 		{
 			return "Exec [" + SysDataSP + "]"
 				   + " @EntryID_User = " + Utils.GetSessionValue(Sessions.UserEntryID)
-				   + ", @SessionID_User = " + Utils.GetSessionValue(Sessions.SessionID)
+				   + ", @SessionID_User = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				   + ", @Search = " + Utils.valNull(search)
 				   + ", @PageNo = 99999, @pageSize = -" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models {
 		{
 			return "Exec [" + SysDataSP + "]"
 				   + " @EntryID_User = " + Utils.GetSessionValue(Sessions.UserEntryID)
-				   + ", @SessionID_User = " + Utils.GetSessionValue(Sessions.SessionID)
+				   + ", @SessionID_User = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				   + ", @Search = " + Utils.valNull(search)
 				   + ", @PageNo = 100000, @pageSize = -" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models {
 		{
 			return "Exec [" + SysDataSP + "]"
 				   + " @EntryID_User = " + Utils.GetSessionValue(Sessions.UserEntryID)
-				   + ", @SessionID_User = " + Utils.GetSessionValue(Sessions.SessionID)
+				   + ", @SessionID_User = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				   + ", @Search = " + Utils.valNull(search)
 				   + ", @PageNo = 1000001, @pageSize = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models {
 		public string Search() {
 			return "Exec [" + SysDataSP + "]"
 			 + " @EntryID_User = " + Utils.GetSessionValue(Sessions.UserEntryID)
-			 + ", @SessionID_User = " + Utils.GetSessionValue(Sessions.SessionID)
+			 + ", @SessionID_User = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 			 + (!EntryID_1.HasValue ? "" : (", @EntryID_1  = " + Utils.valNull(EntryID_1.ToString(), true)))
 			 + (!EntryID_2.HasValue ? "" : (", @EntryID_2  = " + Utils.valNull(EntryID_2.ToString(), true)))
 			 + (!SparePartCategoryFK_1.HasValue ? "" : (", @SparePartCategoryFK_1  = " + Utils.valNull(SparePartCategoryFK_1.ToString(), true)))

@@ -208,24 +208,24 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in SparepartAttachment.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC "+ SysDataSP +".[SparepartAttachment_ALL] "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.GetSessionValue(Sessions.SessionID)+", "+Utils.valNull(search)+", " + pageNo.ToString(CultureInfo.InvariantCulture)+", "+pageSize.ToString(CultureInfo.InvariantCulture)+"";
+            return "EXEC "+ SysDataSP +".[SparepartAttachment_ALL] "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+", "+Utils.valNull(search)+", " + pageNo.ToString(CultureInfo.InvariantCulture)+", "+pageSize.ToString(CultureInfo.InvariantCulture)+"";
         }
         #endif
 
 		#if REPEAT // built in SparepartAttachment.2.cs
-		public static string RowFirst(int id, string search=""){ return "EXEC "+ SysDataSP +".[SparepartAttachment_RowFirst] "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.GetSessionValue(Sessions.SessionID)+", "+Utils.valNull(search)+", " + id.ToString(CultureInfo.InvariantCulture); }
+		public static string RowFirst(int id, string search=""){ return "EXEC "+ SysDataSP +".[SparepartAttachment_RowFirst] "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+", "+Utils.valNull(search)+", " + id.ToString(CultureInfo.InvariantCulture); }
 		#endif
         
         #if REPEAT // built in SparepartAttachment.2.cs
-        public static string RowLast(int id, string search=""){ return "EXEC "+ SysDataSP +".[SparepartAttachment_RowLast] "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.GetSessionValue(Sessions.SessionID)+", "+Utils.valNull(search)+", " + id.ToString(CultureInfo.InvariantCulture); }
+        public static string RowLast(int id, string search=""){ return "EXEC "+ SysDataSP +".[SparepartAttachment_RowLast] "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+", "+Utils.valNull(search)+", " + id.ToString(CultureInfo.InvariantCulture); }
         #endif
         
         #if REPEAT // built in SparepartAttachment.2.cs
-        public static string RowPrevious(int id, string search=""){ return "EXEC "+ SysDataSP +".[SparepartAttachment_RowPrevious] "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.GetSessionValue(Sessions.SessionID)+", "+Utils.valNull(search)+", " + id.ToString(CultureInfo.InvariantCulture); }
+        public static string RowPrevious(int id, string search=""){ return "EXEC "+ SysDataSP +".[SparepartAttachment_RowPrevious] "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+", "+Utils.valNull(search)+", " + id.ToString(CultureInfo.InvariantCulture); }
         #endif
         
         #if REPEAT // built in SparepartAttachment.2.cs
-        public static string RowNext(int id, string search=""){ return "EXEC " + SysDataSP +".[SparepartAttachment_RowNext] "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.GetSessionValue(Sessions.SessionID)+", "+Utils.valNull(search)+", " + id.ToString(CultureInfo.InvariantCulture); }
+        public static string RowNext(int id, string search=""){ return "EXEC " + SysDataSP +".[SparepartAttachment_RowNext] "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+", "+Utils.valNull(search)+", " + id.ToString(CultureInfo.InvariantCulture); }
         #endif
 
     	#endregion Static Methods
@@ -310,7 +310,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in SparepartAttachment.2.cs
         public string Search()
         {
-            return "EXEC "+ SysDataSP +".[SparepartAttachment_Search] "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.GetSessionValue(Sessions.SessionID)+ (EntryID_1==null?"":(", " + Utils.valNull(EntryID_1.ToString(),true)))+ (EntryID_2==null?"":(", " + Utils.valNull(EntryID_2.ToString(),true)))+ (SparepartFK_1==null?"":(", " + Utils.valNull(SparepartFK_1.ToString(),true)))+ (SparepartFK_2==null?"":(", " + Utils.valNull(SparepartFK_2.ToString(),true)))+ (Filename_1==null?"":(", " + Utils.valNull(Filename_1)))+ (FileSize_1==null?"":(", " + Utils.valNull(FileSize_1.ToString(),true)))+ (FileSize_2==null?"":(", " + Utils.valNull(FileSize_2.ToString(),true)))+ (MimeType_1==null?"":(", " + Utils.valNull(MimeType_1)))+ (Notes_1==null?"":(", " + Utils.valNull(Notes_1)))+ (AttachmentType_1==null?"":(", " + Utils.valNull(AttachmentType_1.ToString(),true)))+ (AttachmentType_2==null?"":(", " + Utils.valNull(AttachmentType_2.ToString(),true)))+"";
+            return "EXEC "+ SysDataSP +".[SparepartAttachment_Search] "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+ (EntryID_1==null?"":(", " + Utils.valNull(EntryID_1.ToString(),true)))+ (EntryID_2==null?"":(", " + Utils.valNull(EntryID_2.ToString(),true)))+ (SparepartFK_1==null?"":(", " + Utils.valNull(SparepartFK_1.ToString(),true)))+ (SparepartFK_2==null?"":(", " + Utils.valNull(SparepartFK_2.ToString(),true)))+ (Filename_1==null?"":(", " + Utils.valNull(Filename_1)))+ (FileSize_1==null?"":(", " + Utils.valNull(FileSize_1.ToString(),true)))+ (FileSize_2==null?"":(", " + Utils.valNull(FileSize_2.ToString(),true)))+ (MimeType_1==null?"":(", " + Utils.valNull(MimeType_1)))+ (Notes_1==null?"":(", " + Utils.valNull(Notes_1)))+ (AttachmentType_1==null?"":(", " + Utils.valNull(AttachmentType_1.ToString(),true)))+ (AttachmentType_2==null?"":(", " + Utils.valNull(AttachmentType_2.ToString(),true)))+"";
         }
         #endif
 

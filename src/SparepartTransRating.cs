@@ -262,7 +262,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP + "AllWithParents " 
 				      + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 					  + ", "
-						 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+						 + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
 							+ ", " + ErpWeb.Services.MyCode.Utils.valNull(search)
 							+ ", " + pageNo.ToString(CultureInfo.InvariantCulture)
 							+ ", " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -273,7 +273,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP + "RowFirstWithParents " 
 				      + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 					  + ", "
-						 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+						 + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
 							+ ", " + ErpWeb.Services.MyCode.Utils.valNull(search)
 							 + ", " + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -283,7 +283,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP + "RowLastWithParents " 
 				      + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 					  + ", "
-						 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+						 + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
 							+ ", " + ErpWeb.Services.MyCode.Utils.valNull(search)
 							 + ", " + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -293,7 +293,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP + "RowPreviousWithParents " 
 				      + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 					  + ", "
-						 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+						 + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
 							+ ", " + ErpWeb.Services.MyCode.Utils.valNull(search)
 							 + ", " + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -303,7 +303,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP + "RowNextWithParents " 
 				      + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 					  + ", "
-						 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+						 + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
 							+ ", " + ErpWeb.Services.MyCode.Utils.valNull(search)
 							 + ", " + id.ToString(CultureInfo.InvariantCulture);
 		}

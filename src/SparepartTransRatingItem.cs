@@ -123,16 +123,16 @@ namespace ErpWeb.Services.Models
         
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC "+ SysDataSP +".[SparepartTransRatingItem_ALL] "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.GetSessionValue(Sessions.SessionID)+", "+Utils.valNull(search)+", " + pageNo.ToString(CultureInfo.InvariantCulture)+", "+pageSize.ToString(CultureInfo.InvariantCulture)+"";
+            return "EXEC "+ SysDataSP +".[SparepartTransRatingItem_ALL] "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+", "+Utils.valNull(search)+", " + pageNo.ToString(CultureInfo.InvariantCulture)+", "+pageSize.ToString(CultureInfo.InvariantCulture)+"";
         }
 
-		public static string RowFirst(int id, string search=""){ return "EXEC "+ SysDataSP +".[SparepartTransRatingItem_RowFirst] "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.GetSessionValue(Sessions.SessionID)+", "+Utils.valNull(search)+", " + id.ToString(CultureInfo.InvariantCulture); }
+		public static string RowFirst(int id, string search=""){ return "EXEC "+ SysDataSP +".[SparepartTransRatingItem_RowFirst] "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+", "+Utils.valNull(search)+", " + id.ToString(CultureInfo.InvariantCulture); }
         
-        public static string RowLast(int id, string search=""){ return "EXEC "+ SysDataSP +".[SparepartTransRatingItem_RowLast] "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.GetSessionValue(Sessions.SessionID)+", "+Utils.valNull(search)+", " + id.ToString(CultureInfo.InvariantCulture); }
+        public static string RowLast(int id, string search=""){ return "EXEC "+ SysDataSP +".[SparepartTransRatingItem_RowLast] "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+", "+Utils.valNull(search)+", " + id.ToString(CultureInfo.InvariantCulture); }
         
-        public static string RowPrevious(int id, string search=""){ return "EXEC "+ SysDataSP +".[SparepartTransRatingItem_RowPrevious] "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.GetSessionValue(Sessions.SessionID)+", "+Utils.valNull(search)+", " + id.ToString(CultureInfo.InvariantCulture); }
+        public static string RowPrevious(int id, string search=""){ return "EXEC "+ SysDataSP +".[SparepartTransRatingItem_RowPrevious] "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+", "+Utils.valNull(search)+", " + id.ToString(CultureInfo.InvariantCulture); }
         
-        public static string RowNext(int id, string search=""){ return "EXEC " + SysDataSP +".[SparepartTransRatingItem_RowNext] "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.GetSessionValue(Sessions.SessionID)+", "+Utils.valNull(search)+", " + id.ToString(CultureInfo.InvariantCulture); }
+        public static string RowNext(int id, string search=""){ return "EXEC " + SysDataSP +".[SparepartTransRatingItem_RowNext] "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+", "+Utils.valNull(search)+", " + id.ToString(CultureInfo.InvariantCulture); }
 
     	#endregion Static Methods
     }
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
         
         public string Search()
         {
-            return "EXEC "+ SysDataSP +".[SparepartTransRatingItem_Search] "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.GetSessionValue(Sessions.SessionID)+ ", " + Utils.valNull(EntryID_1?.ToString(),true)+ ", " + Utils.valNull(EntryID_2?.ToString(),true)+ ", " + Utils.valNull(SparepartTransRatingItemName_1)+"";
+            return "EXEC "+ SysDataSP +".[SparepartTransRatingItem_Search] "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+ ", " + Utils.valNull(EntryID_1?.ToString(),true)+ ", " + Utils.valNull(EntryID_2?.ToString(),true)+ ", " + Utils.valNull(SparepartTransRatingItemName_1)+"";
             
         }
 

@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP + "Search_json "
 				      + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 					  + ", "
-						 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+						 + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
 								+ ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1?.ToString(),true)  
 								 +   ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2?.ToString(),true)  
 								

@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
         {
             return @" exec  "+ QuoteProcedureName(SysDataSP)
                 + "   @ActorEID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + " , @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                + " , @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + (EntryID_1 == null ? "" : ", @EntryID_1 =" + Utils.valNull(EntryID_1.ToString()))
                 + (EntryID_2 == null ? "" : ", @EntryID_2 =" + Utils.valNull(EntryID_2.ToString()))
                 + (SqlChangeDeleteFK_1 == null ? "" : ", @SqlChangeDeleteFK_1 =" + Utils.valNull(SqlChangeDeleteFK_1.ToString()))

@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             // Base call for the detail view; one " and ..." clause per non-null bound goes into the filter argument.
-            string p = "exec " + QuoteProcedureName(SysDataSP) + " 'SqlChangeRequestDetails_X', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + "";
+            string p = "exec " + QuoteProcedureName(SysDataSP) + " 'SqlChangeRequestDetails_X', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "";
             string s = "1=1";
             s += EntryID_1 == null ? "" : " and EntryID>=" + Utils.valNull(EntryID_1.ToString(), true);
             s += EntryID_2 == null ? "" : " and EntryID<=" + Utils.valNull(EntryID_2.ToString(), true);
@@ -77,19 +77,19 @@ namespace ErpWeb.Services.Models
         /// locale, e.g. page 3 of 25 ends ", 3, 25".
         /// </summary>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
-           => "exec " + QuoteProcedureName(SysDataSP) + " 'SqlChangeRequestDetails_X', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", "
+           => "exec " + QuoteProcedureName(SysDataSP) + " 'SqlChangeRequestDetails_X', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", "
               + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         /// <summary>
         /// The navigation queries reuse the paging slot with a code (1 first, -1 last, -2 previous,
         /// 2 next) and pass the current id where the page size would go.
         /// </summary>
-        public static string RowFirst(int id, string search = "") => "exec " + QuoteProcedureName(SysDataSP) + " 'SqlChangeRequestDetails_X', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", "
+        public static string RowFirst(int id, string search = "") => "exec " + QuoteProcedureName(SysDataSP) + " 'SqlChangeRequestDetails_X', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", "
             + Utils.valNull(search) + ", 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
-        public static string RowLast(int id, string search = "") => "exec " + QuoteProcedureName(SysDataSP) + " 'SqlChangeRequestDetails_X', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", "
+        public static string RowLast(int id, string search = "") => "exec " + QuoteProcedureName(SysDataSP) + " 'SqlChangeRequestDetails_X', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", "
             + Utils.valNull(search) + ", -1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
-        public static string RowPrevious(int id, string search = "") => "exec " + QuoteProcedureName(SysDataSP) + " 'SqlChangeRequestDetails_X', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", "
+        public static string RowPrevious(int id, string search = "") => "exec " + QuoteProcedureName(SysDataSP) + " 'SqlChangeRequestDetails_X', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", "
             + Utils.valNull(search) + ", -2, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
-        public static string RowNext(int id, string search = "") => "exec " + QuoteProcedureName(SysDataSP) + " 'SqlChangeRequestDetails_X', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", "
+        public static string RowNext(int id, string search = "") => "exec " + QuoteProcedureName(SysDataSP) + " 'SqlChangeRequestDetails_X', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", "
             + Utils.valNull(search) + ", 2, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
 

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models {
             return @"
 	" + SysDataSP + @" 
 		  @SessionUID =" + Utils.GetSessionValue(Sessions.UserEntryID) +
-          @",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+          @",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
          (this.EntryID_1 == null ? "" : (", @EntryID_1 = " + Utils.valNull(this.EntryID_1.ToString(), true))) +
         (this.EntryID_2 == null ? "" : (", @EntryID_2 = " + Utils.valNull(this.EntryID_2.ToString(), true))) +
         (this.RequestedBy_1 == null ? "" : (", @RequestedBy_1 = " + Utils.valNull(this.RequestedBy_1.ToString(), true))) +

@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
         {
             // Base call with the view name and the current session's user and session ids; each
             // set filter adds an " and ..." clause to the filter argument.
-            string p = "exec " + QuoteProcedureName(SysDataSP) + " 'SqlChangeRequest_X', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + "";
+            string p = "exec " + QuoteProcedureName(SysDataSP) + " 'SqlChangeRequest_X', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "";
             string s = "1=1";
             s += EntryID_1 == null ? "" : " and EntryID>=" + Utils.valNull(EntryID_1.ToString(), true);
             s += EntryID_2 == null ? "" : " and EntryID<=" + Utils.valNull(EntryID_2.ToString(), true);

@@ -258,7 +258,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @UserFk=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionFk=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionFk=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -267,7 +267,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @UserFk=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionFk=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionFk=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @FirstRowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -275,7 +275,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @UserFk=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionFk=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionFk=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @LastRowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -283,7 +283,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @UserFk=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionFk=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionFk=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @PreviousRowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -291,7 +291,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                 + " @UserFk=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionFk=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionFk=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @NextRowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

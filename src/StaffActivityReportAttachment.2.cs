@@ -158,25 +158,25 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
             return @"DECLARE @IncludeArchived as bit = 0 " +
-                "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @search = " + MyCode.Utils.valNull(search) +
+                "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @search = " + MyCode.Utils.valNull(search) +
                 ", @pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "") {
             return @"DECLARE @IncludeArchived as bit = 0 " +
-                "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @search = " + MyCode.Utils.valNull(search) + ", @action = 'first', @id = " + id.ToString(CultureInfo.InvariantCulture);
+                "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @search = " + MyCode.Utils.valNull(search) + ", @action = 'first', @id = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "") {
             return @"DECLARE @IncludeArchived as bit = 0 " +
-                   "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @search = " + MyCode.Utils.valNull(search) + ", @action = 'last' , @id = " + id.ToString(CultureInfo.InvariantCulture);
+                   "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @search = " + MyCode.Utils.valNull(search) + ", @action = 'last' , @id = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "") {
             return @"DECLARE @IncludeArchived as bit = 0 " +
-                   "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @search = " + MyCode.Utils.valNull(search) + ",  @action = 'previous', @id = " + id.ToString(CultureInfo.InvariantCulture);
+                   "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @search = " + MyCode.Utils.valNull(search) + ",  @action = 'previous', @id = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "") {
             return @"DECLARE @IncludeArchived as bit = 0 " +
-                   "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @search = " + MyCode.Utils.valNull(search) + ", @action = 'next' , @id = " + id.ToString(CultureInfo.InvariantCulture);
+                   "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @search = " + MyCode.Utils.valNull(search) + ", @action = 'next' , @id = " + id.ToString(CultureInfo.InvariantCulture);
         }
     }
 
@@ -248,7 +248,7 @@ namespace ErpWeb.Services.Models
         public string Search() {
             return  "DECLARE @IncludeArchived as bit = 0 " +
                    " " +
-                   "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +  
+                   "EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +  
                             ((EntryID_1 == null)? "" : ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +  
                             ((EntryID_2 == null)? "" : ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +  
                             ((StaffActivityReportFK_1 == null)? "" : ", @StaffActivityReportFK_1 = " + MyCode.Utils.valNull(StaffActivityReportFK_1.ToString(), true)) +  

@@ -225,27 +225,27 @@ namespace ErpWeb.Services.Models
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-            return "EXEC " + SysDataSP + " @ACTION='ALL', @User_ID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @AuditDescription=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) + "";
+            return "EXEC " + SysDataSP + " @ACTION='ALL', @User_ID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @AuditDescription=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) + "";
 		}
 
 		public static string RowFirst(int id, string search = "")
 		{
-             return "EXEC " + SysDataSP + " @ACTION='FIRST', @User_ID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @AuditDescription=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @PageId=" + id.ToString(CultureInfo.InvariantCulture) + "";
+             return "EXEC " + SysDataSP + " @ACTION='FIRST', @User_ID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @AuditDescription=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @PageId=" + id.ToString(CultureInfo.InvariantCulture) + "";
 		}
 
 		public static string RowLast(int id, string search = "")
 		{
-             return "EXEC " + SysDataSP + " @ACTION='LAST', @User_ID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @AuditDescription=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @PageId=" + id.ToString(CultureInfo.InvariantCulture) + "";
+             return "EXEC " + SysDataSP + " @ACTION='LAST', @User_ID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @AuditDescription=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @PageId=" + id.ToString(CultureInfo.InvariantCulture) + "";
 		}
 
 		public static string RowPrevious(int id, string search = "")
 		{
-             return "EXEC " + SysDataSP + " @ACTION='PREVIOUS', @User_ID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @AuditDescription=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @PageId=" + id.ToString(CultureInfo.InvariantCulture) + "";
+             return "EXEC " + SysDataSP + " @ACTION='PREVIOUS', @User_ID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @AuditDescription=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @PageId=" + id.ToString(CultureInfo.InvariantCulture) + "";
 		}
 
 		public static string RowNext(int id, string search = "")
 		{
-             return "EXEC " + SysDataSP + " @ACTION='NEXT', @User_ID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @AuditDescription=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @PageId=" + id.ToString(CultureInfo.InvariantCulture) + "";
+             return "EXEC " + SysDataSP + " @ACTION='NEXT', @User_ID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @AuditDescription=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @PageId=" + id.ToString(CultureInfo.InvariantCulture) + "";
 		}
 	}
 
@@ -345,7 +345,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in StaffAttendanceAttachment.cs
 		public string Search()
 		{
-            return "EXEC " + SysDataSP + " @ACTION='SEARCH', @User_ID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1 == null ? "" : ", @EntryID=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true) + "") + (EntryID_2 == null ? "" : ", @EntryID2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true) + "") + (StaffAttendanceFK_1 == null ? "" : ", @StaffAttendanceFK=" + ErpWeb.Services.MyCode.Utils.valNull(StaffAttendanceFK_1.ToString(),true) + "") + (StaffAttendanceFK_2 == null ? "" : ", @StaffAttendanceFK2=" + ErpWeb.Services.MyCode.Utils.valNull(StaffAttendanceFK_2.ToString(),true) + "") + (Filename_1 == null ? "" : ", @Filename=" + ErpWeb.Services.MyCode.Utils.valNull(Filename_1,false)) + (FileSize_1 == null ? "" : ", @FileSize=" + ErpWeb.Services.MyCode.Utils.valNull(FileSize_1.ToString(),true) + "") + (FileSize_2 == null ? "" : ", @FileSize2=" + ErpWeb.Services.MyCode.Utils.valNull(FileSize_2.ToString(),true) + "") + (MimeType_1 == null ? "" : ", @MimeType=" + ErpWeb.Services.MyCode.Utils.valNull(MimeType_1,false)) + (Notes_1 == null ? "" : ", @Notes=" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1,false)) + (AttachmentType_1 == null ? "" : ", @AttachmentType=" + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_1.ToString(),true) + "") + (AttachmentType_2 == null ? "" : ", @AttachmentType2=" + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(),true) + "") + "";
+            return "EXEC " + SysDataSP + " @ACTION='SEARCH', @User_ID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + (EntryID_1 == null ? "" : ", @EntryID=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true) + "") + (EntryID_2 == null ? "" : ", @EntryID2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true) + "") + (StaffAttendanceFK_1 == null ? "" : ", @StaffAttendanceFK=" + ErpWeb.Services.MyCode.Utils.valNull(StaffAttendanceFK_1.ToString(),true) + "") + (StaffAttendanceFK_2 == null ? "" : ", @StaffAttendanceFK2=" + ErpWeb.Services.MyCode.Utils.valNull(StaffAttendanceFK_2.ToString(),true) + "") + (Filename_1 == null ? "" : ", @Filename=" + ErpWeb.Services.MyCode.Utils.valNull(Filename_1,false)) + (FileSize_1 == null ? "" : ", @FileSize=" + ErpWeb.Services.MyCode.Utils.valNull(FileSize_1.ToString(),true) + "") + (FileSize_2 == null ? "" : ", @FileSize2=" + ErpWeb.Services.MyCode.Utils.valNull(FileSize_2.ToString(),true) + "") + (MimeType_1 == null ? "" : ", @MimeType=" + ErpWeb.Services.MyCode.Utils.valNull(MimeType_1,false)) + (Notes_1 == null ? "" : ", @Notes=" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1,false)) + (AttachmentType_1 == null ? "" : ", @AttachmentType=" + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_1.ToString(),true) + "") + (AttachmentType_2 == null ? "" : ", @AttachmentType2=" + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(),true) + "") + "";
 		}
 		#endif
 	}

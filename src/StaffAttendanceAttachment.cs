@@ -136,11 +136,11 @@ namespace ErpWeb.Services.Models
         }
 
         #if REPEAT // built in StaffAttendanceAttachment.2.cs
-        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + "STAFFATTENDANCEATTACHMENT_DT @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SysSearch=" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-        public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + "STAFFATTENDANCEATTACHMENT_DT @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SysSearch=" + Utils.valNull(search) + ",@CurrentRowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-        public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + "STAFFATTENDANCEATTACHMENT_DT @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SysSearch=" + Utils.valNull(search) + ",@PreviousID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-        public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + "STAFFATTENDANCEATTACHMENT_DT @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SysSearch=" + Utils.valNull(search) + ",@PreviousID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-        public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + "STAFFATTENDANCEATTACHMENT_DT @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SysSearch=" + Utils.valNull(search) + ",@NextID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + "STAFFATTENDANCEATTACHMENT_DT @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SysSearch=" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + "STAFFATTENDANCEATTACHMENT_DT @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SysSearch=" + Utils.valNull(search) + ",@CurrentRowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + "STAFFATTENDANCEATTACHMENT_DT @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SysSearch=" + Utils.valNull(search) + ",@PreviousID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + "STAFFATTENDANCEATTACHMENT_DT @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SysSearch=" + Utils.valNull(search) + ",@PreviousID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + "STAFFATTENDANCEATTACHMENT_DT @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SysSearch=" + Utils.valNull(search) + ",@NextID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endif
     }
 
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "EXEC " + SysDataSP + "STAFFATTENDANCEATTACHMENT_DT @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            return "EXEC " + SysDataSP + "STAFFATTENDANCEATTACHMENT_DT @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
                 (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
                 (!StaffAttendanceFK_1.HasValue ? "" : ",@StaffAttendanceFK_1=" + Utils.valNull(StaffAttendanceFK_1.ToString(), true)) +

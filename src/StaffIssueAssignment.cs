@@ -158,31 +158,31 @@ using static ErpWeb.Services.MyCode.Utils;
 
             public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
             {
-                return "EXEC " + SysDataSP + " @UserEntryID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + GetSessionValue(Sessions.SessionID) +
+                return "EXEC " + SysDataSP + " @UserEntryID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) +
                     ", @Search=" + valNull(search) + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
             }
 
             public static string RowFirst(int id, string search = "")
             {
-                return "EXEC " + SysDataSP + " @UserEntryID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + GetSessionValue(Sessions.SessionID) +
+                return "EXEC " + SysDataSP + " @UserEntryID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) +
                     ", @Search=" + valNull(search) + ", @RowFirst=" + id.ToString(CultureInfo.InvariantCulture);
             }
 
             public static string RowLast(int id, string search = "")
             {
-                return "EXEC " + SysDataSP + " @UserEntryID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + GetSessionValue(Sessions.SessionID) +
+                return "EXEC " + SysDataSP + " @UserEntryID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) +
                     ", @Search=" + valNull(search) + ", @RowLast=" + id.ToString(CultureInfo.InvariantCulture);
             }
 
             public static string RowPrevious(int id, string search = "")
             {
-                return "EXEC " + SysDataSP + " @UserEntryID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + GetSessionValue(Sessions.SessionID) +
+                return "EXEC " + SysDataSP + " @UserEntryID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) +
                     ", @Search=" + valNull(search) + ", @RowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
             }
 
             public static string RowNext(int id, string search = "")
             {
-                return "EXEC " + SysDataSP + " @UserEntryID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + GetSessionValue(Sessions.SessionID) +
+                return "EXEC " + SysDataSP + " @UserEntryID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) +
                     ", @Search=" + valNull(search) + ", @RowNext=" + id.ToString(CultureInfo.InvariantCulture);
             }
 		} // StaffIssueAssignment

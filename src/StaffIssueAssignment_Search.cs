@@ -44,7 +44,7 @@ using static ErpWeb.Services.MyCode.Utils;
 
             public string Search()
             {
-                return "EXEC " + SysDataSP + " @UserEntryID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + GetSessionValue(Sessions.SessionID) + 
+                return "EXEC " + SysDataSP + " @UserEntryID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) + 
                     (!EntryID_1.HasValue ? "" :  ", @EntryID_1=" + valNull(EntryID_1.ToString(),true) + "" ) +
                     (!EntryID_2.HasValue ? ""    :  ", @EntryID_2=" + valNull(EntryID_2.ToString(),true) ) + 
                     (!StaffReportIssuesFK_1.HasValue ? "" :  ", @StaffReportIssuesFK_1=" + valNull(StaffReportIssuesFK_1.ToString(),true) + "" ) +

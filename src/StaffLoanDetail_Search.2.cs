@@ -314,7 +314,7 @@ namespace ErpWeb.Services.Models
 			var sSqlReturn = "" +
 				"	" + SysDataSP + "" +
 				"	and UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-				"	and SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "" +
+				"	and SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
 				"	" + (EntryID_1.HasValue ? @"
 	and a.[EntryID]>=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
 		(EntryID_2.HasValue ? @"

@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @"
             + Sessions.UserEntryID + " = " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + " @"
-            + Sessions.SessionID + " = " + Utils.GetSessionValue(Sessions.SessionID) + "," + " @"
+            + Sessions.SessionID + " = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + " @"
             + "Search" + " = " + Utils.valNull(search) + "," + " @"
             + "PageNo" + " = " + pageNo.ToString(CultureInfo.InvariantCulture) + "," + " @"
             + "PageSize" + " = " + pageSize.ToString(CultureInfo.InvariantCulture) + "" + "";
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @" 
             + Sessions.UserEntryID + " = " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + " @"
-            + Sessions.SessionID + " = " + Utils.GetSessionValue(Sessions.SessionID) + "," + " @"
+            + Sessions.SessionID + " = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + " @"
                 + "Search" + " = " + Utils.valNull(search) + "," + " @" 
                 + "RowFirst" + " = " + id.ToString(CultureInfo.InvariantCulture) + "" + "";
         }
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @"
             + Sessions.UserEntryID + " = " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + " @"
-            + Sessions.SessionID + " = " + Utils.GetSessionValue(Sessions.SessionID) + "," + " @"
+            + Sessions.SessionID + " = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + " @"
                 + "Search" + " = " + Utils.valNull(search) + "," + " @" 
                 + "RowLast" + " = " + id.ToString(CultureInfo.InvariantCulture) + "" + "";
         }
@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @"
             + Sessions.UserEntryID + " = " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + " @"
-            + Sessions.SessionID + " = " + Utils.GetSessionValue(Sessions.SessionID) + "," + " @"
+            + Sessions.SessionID + " = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + " @"
                 + "Search" + " = " + Utils.valNull(search) + "," + " @" 
                 + "RowPrevious" + " = " + id.ToString(CultureInfo.InvariantCulture) + "" + "";
         }
@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @"
             + Sessions.UserEntryID + " = " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + " @"
-            + Sessions.SessionID + " = " + Utils.GetSessionValue(Sessions.SessionID) + "," + " @"
+            + Sessions.SessionID + " = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + " @"
                 + "Search" + " = " + Utils.valNull(search) + "," + " @" 
                 + "RowNext" + " = " + id.ToString(CultureInfo.InvariantCulture) + "" + "";
         }

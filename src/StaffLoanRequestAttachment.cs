@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
         {
             return "[" + SysDataSP + "] " +
                 "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@Search = " + Utils.valNull(search) + ", " +
                 "@PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " +
                 "@PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture)
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
         {
             return "[" + SysDataSP + "] " +
                 "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@Search = " + Utils.valNull(search) + ", " +
                 "@GetFirst = " + id.ToString(CultureInfo.InvariantCulture)
                 ;
@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
         {
             return "[" + SysDataSP + "] " +
                 "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@Search = " + Utils.valNull(search) + ", " +
                 "@GetLast = " + id.ToString(CultureInfo.InvariantCulture)
                 ;
@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
         {
             return "[" + SysDataSP + "] " +
                 "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@Search = " + Utils.valNull(search) + ", " +
                 "@GetPrevious = " + id.ToString(CultureInfo.InvariantCulture)
                 ;
@@ -237,7 +237,7 @@ namespace ErpWeb.Services.Models
         {
             return "[" + SysDataSP + "] " +
                 "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@Search = " + Utils.valNull(search) + ", " +
                 "@GetNext = " + id.ToString(CultureInfo.InvariantCulture)
                 ;

@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "exec [dbo].[" + SysDataSP + "] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + ErpWeb.Services.MyCode.Utils.valNull(_EntryID_1?.ToString(), true) + ", " + ErpWeb.Services.MyCode.Utils.valNull(_EntryID_2?.ToString(), true) + ", " + ErpWeb.Services.MyCode.Utils.valNull(_StaffLoanRequestAttachmentTypeName_1) + ", " + ErpWeb.Services.MyCode.Utils.valNull(_IsRequired_1?.ToString(), true);
+            return "exec [dbo].[" + SysDataSP + "] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + ErpWeb.Services.MyCode.Utils.valNull(_EntryID_1?.ToString(), true) + ", " + ErpWeb.Services.MyCode.Utils.valNull(_EntryID_2?.ToString(), true) + ", " + ErpWeb.Services.MyCode.Utils.valNull(_StaffLoanRequestAttachmentTypeName_1) + ", " + ErpWeb.Services.MyCode.Utils.valNull(_IsRequired_1?.ToString(), true);
         }
     }
 }

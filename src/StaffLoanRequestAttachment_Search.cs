@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             string Query =
                 "[" + SysDataSP + "] " +
                 "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 (EntryID_1 == null ? "" : ", " + "@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : ", " + "@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
                 (StaffLoanRequestFK_1 == null ? "" : ", " + "@StaffLoanRequestFK_1 = " + Utils.valNull(StaffLoanRequestFK_1.ToString(), true)) +

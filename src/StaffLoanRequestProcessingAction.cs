@@ -121,19 +121,19 @@ namespace ErpWeb.Services.Models
         //-------------------
         //-------------------
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
-        { return "SELECT * FROM " + SysDataSP + ".fnStaffLoanRequestProcessingAction( " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture) + ")"; }
+        { return "SELECT * FROM " + SysDataSP + ".fnStaffLoanRequestProcessingAction( " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture) + ")"; }
 
         public static string RowFirst(int id, string search = "")
-        { return "SELECT * FROM " + SysDataSP + ".fnStaffLoanRequestProcessingAction( " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + "NULL" + ", " + "1" + ") WHERE EntryID <= " + id.ToString(CultureInfo.InvariantCulture); }
+        { return "SELECT * FROM " + SysDataSP + ".fnStaffLoanRequestProcessingAction( " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", " + "NULL" + ", " + "1" + ") WHERE EntryID <= " + id.ToString(CultureInfo.InvariantCulture); }
 
         public static string RowLast(int id, string search = "")
-        { return "SELECT * FROM " + SysDataSP + ".fnStaffLoanRequestProcessingAction( " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + "NULL" + ", " + "1" + ") WHERE EntryID >= " + id.ToString(CultureInfo.InvariantCulture); }
+        { return "SELECT * FROM " + SysDataSP + ".fnStaffLoanRequestProcessingAction( " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", " + "NULL" + ", " + "1" + ") WHERE EntryID >= " + id.ToString(CultureInfo.InvariantCulture); }
 
         public static string RowPrevious(int id, string search = "")
-        { return "SELECT * FROM " + SysDataSP + ".fnStaffLoanRequestProcessingAction( " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + "NULL" + ", " + "1" + ") WHERE EntryID < " + id.ToString(CultureInfo.InvariantCulture); }
+        { return "SELECT * FROM " + SysDataSP + ".fnStaffLoanRequestProcessingAction( " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", " + "NULL" + ", " + "1" + ") WHERE EntryID < " + id.ToString(CultureInfo.InvariantCulture); }
 
         public static string RowNext(int id, string search = "")
-        { return "SELECT * FROM " + SysDataSP + ".fnStaffLoanRequestProcessingAction( " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + "NULL" + ", " + "1" + ") WHERE EntryID > " + id.ToString(CultureInfo.InvariantCulture); }
+        { return "SELECT * FROM " + SysDataSP + ".fnStaffLoanRequestProcessingAction( " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", " + "NULL" + ", " + "1" + ") WHERE EntryID > " + id.ToString(CultureInfo.InvariantCulture); }
 
         //-------------------
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.

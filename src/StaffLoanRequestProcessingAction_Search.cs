@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in StaffLoanRequestProcessingAction_Search.2.cs
         public string Search()
         {
-            return "SELECT * FROM " + SysDataSP + ".fnStaffLoanRequestProcessingAction( " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) +
+            return "SELECT * FROM " + SysDataSP + ".fnStaffLoanRequestProcessingAction( " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                                                     (EntryID_1 == null ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true)) +
                                                     (EntryID_2 == null ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true)) +
                                                     (ProcessingActionFK_1 == null ? "" : ", " + Utils.valNull(ProcessingActionFK_1.ToString(), true)) +

@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
 			return "<" + SysDataSP + " @in_UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-				", @in_SessionID= " + Utils.GetSessionValue(Sessions.SessionID) +
+				", @in_SessionID= " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 				", @in_Search= " + Utils.valNull(search) +
 				", @in_UpToPageNumber= " + pageNo.ToString(CultureInfo.InvariantCulture) +
 				", @in_PageSize= " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
 		public static string RowFirst(int id, string search = "")
         {
 			return "<" + SysDataSP + " @in_UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-				", @in_SessionID= " + Utils.GetSessionValue(Sessions.SessionID) +
+				", @in_SessionID= " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 				", @in_Search= " + Utils.valNull(search) +
 				", @in_FirstRowID= " + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
 		public static string RowLast(int id, string search = "")
 		{
 			return "<" + SysDataSP + " @in_UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-				", @in_SessionID= " + Utils.GetSessionValue(Sessions.SessionID) +
+				", @in_SessionID= " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 				", @in_Search= " + Utils.valNull(search) +
 				", @in_LastRowID= " + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "<" + SysDataSP + " @in_UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-				", @in_SessionID= " + Utils.GetSessionValue(Sessions.SessionID) +
+				", @in_SessionID= " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 				", @in_Search= " + Utils.valNull(search) +
 				", @in_PreviousToID= " + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
 		public static string RowNext(int id, string search = "")
 		{
 			return "<" + SysDataSP + " @in_UserFK = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-				", @in_SessionID= " + Utils.GetSessionValue(Sessions.SessionID) +
+				", @in_SessionID= " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 				", @in_Search= " + Utils.valNull(search) +
 				", @in_NextToID= " + id.ToString(CultureInfo.InvariantCulture);
 		}

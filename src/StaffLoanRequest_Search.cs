@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
 		{
 			return SysDataSP
 			+ " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-			+ ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+			+ ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
 			+ (!EntryID_1.HasValue ? "" : ", @EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), numberMoney: true))
 			+ (!EntryID_2.HasValue ? "" : ", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), numberMoney: true))
 			+ (!EmployeeFK_1.HasValue ? "" : ", @EmployeeFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(EmployeeFK_1.ToString(), numberMoney: true))

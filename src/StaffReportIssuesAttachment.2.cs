@@ -109,24 +109,24 @@ namespace ErpWeb.Services.Models
        #endif
        static public string ALL(String search = "", int pageNo = 1, int pageSize = 25)
        {
-           return "EXEC " + SysDataSP + " @Action = 'ALL', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+           return "EXEC " + SysDataSP + " @Action = 'ALL', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + @", @Search=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
        }
        static public string RowFirst(int id, String search = "")
        {
-        return "EXEC " + SysDataSP + " @Action = 'RowFirst', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @Search=" + Utils.valNull(search) + ", @PageNo = 0, @PageSize = " + id.ToString(CultureInfo.InvariantCulture);
+        return "EXEC " + SysDataSP + " @Action = 'RowFirst', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @Search=" + Utils.valNull(search) + ", @PageNo = 0, @PageSize = " + id.ToString(CultureInfo.InvariantCulture);
        }
        static public string RowLast(int id, String search = "")
        {
-        return "EXEC " + SysDataSP + " @Action = 'RowLast', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @Search=" + Utils.valNull(search) + ", @PageNo = 0, @PageSize = " + id.ToString(CultureInfo.InvariantCulture);
+        return "EXEC " + SysDataSP + " @Action = 'RowLast', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @Search=" + Utils.valNull(search) + ", @PageNo = 0, @PageSize = " + id.ToString(CultureInfo.InvariantCulture);
        }
        static public string RowPrevious(int id, String search = "")
        {
-        return "EXEC " + SysDataSP + " @Action = 'RowPrevious', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @Search=" + Utils.valNull(search) + ", @PageNo = 0, @PageSize = " + id.ToString(CultureInfo.InvariantCulture);
+        return "EXEC " + SysDataSP + " @Action = 'RowPrevious', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @Search=" + Utils.valNull(search) + ", @PageNo = 0, @PageSize = " + id.ToString(CultureInfo.InvariantCulture);
        }
        static public string RowNext(int id, String search = "")
        {
-        return "EXEC " + SysDataSP + " @Action = 'RowNext', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @Search=" + Utils.valNull(search) + ", @PageNo = 0, @PageSize = " + id.ToString(CultureInfo.InvariantCulture);
+        return "EXEC " + SysDataSP + " @Action = 'RowNext', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @Search=" + Utils.valNull(search) + ", @PageNo = 0, @PageSize = " + id.ToString(CultureInfo.InvariantCulture);
        }
        public override string ToString()
        {
@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
 		public Int32? AttachmentType_2 {get; set;}
         public String Search()
         {
-            return "EXEC " + this.SysDataSP + " @Action = 'ALL', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            return "EXEC " + this.SysDataSP + " @Action = 'ALL', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                    + "" + (!EntryID_1.HasValue ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) 
                    + "" + (!EntryID_2.HasValue ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) 
                    + "" + (!StaffReportIssuesFK_1.HasValue ? "" : ", @StaffReportIssuesFK_1=" + Utils.valNull(StaffReportIssuesFK_1.ToString(), true)) 

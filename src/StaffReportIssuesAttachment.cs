@@ -106,23 +106,23 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in StaffReportIssuesAttachment.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + ".Rv_StaffReportIssuesAttachment@uid = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @ssid = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + MyCode.Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + ".Rv_StaffReportIssuesAttachment@uid = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @ssid = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + MyCode.Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + ".Rv_StaffReportIssuesAttachment@uid = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @ssid = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + MyCode.Utils.valNull(search) + ", @RowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + ".Rv_StaffReportIssuesAttachment@uid = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @ssid = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + MyCode.Utils.valNull(search) + ", @RowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + ".Rv_StaffReportIssuesAttachment@uid = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @ssid = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + MyCode.Utils.valNull(search) + ", @RowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + ".Rv_StaffReportIssuesAttachment@uid = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @ssid = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + MyCode.Utils.valNull(search) + ", @RowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + ".Rv_StaffReportIssuesAttachment@uid = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @ssid = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + MyCode.Utils.valNull(search) + ", @RowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + ".Rv_StaffReportIssuesAttachment@uid = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @ssid = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + MyCode.Utils.valNull(search) + ", @RowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + ".Rv_StaffReportIssuesAttachment@uid = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @ssid = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + MyCode.Utils.valNull(search) + ", @RowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + ".Rv_StaffReportIssuesAttachment@uid = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @ssid = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + MyCode.Utils.valNull(search) + ", @RowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in StaffReportIssuesAttachment.2.cs
         public string Search()
         {
-            return "EXEC " + SysDataSP + ".Rv_StaffReportIssuesAttachment@uid = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @ssid = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ((EntryID_1.HasValue) ? ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") + ((EntryID_2.HasValue) ? ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") + ((StaffReportIssuesFK_1.HasValue) ? ", @StaffReportIssuesFK_1 = " + MyCode.Utils.valNull(StaffReportIssuesFK_1.ToString(), true) : "") + ((StaffReportIssuesFK_2.HasValue) ? ", @StaffReportIssuesFK_2 = " + MyCode.Utils.valNull(StaffReportIssuesFK_2.ToString(), true) : "") + ((Filename_1 != null) ? ", @Filename_1 = " + MyCode.Utils.valNull(Filename_1, false) : "") + ((FileSize_1.HasValue) ? ", @FileSize_1 = " + MyCode.Utils.valNull(FileSize_1.ToString(), true) : "") + ((FileSize_2.HasValue) ? ", @FileSize_2 = " + MyCode.Utils.valNull(FileSize_2.ToString(), true) : "") + ((MimeType_1 != null) ? ", @MimeType_1 = " + MyCode.Utils.valNull(MimeType_1, false) : "") + ((Notes_1 != null) ? ", @Notes_1 = " + MyCode.Utils.valNull(Notes_1, false) : "") + ((AttachmentType_1.HasValue) ? ", @AttachmentType_1 = " + MyCode.Utils.valNull(AttachmentType_1.ToString(), true) : "") + ((AttachmentType_2.HasValue) ? ", @AttachmentType_2 = " + MyCode.Utils.valNull(AttachmentType_2.ToString(), true) : "");
+            return "EXEC " + SysDataSP + ".Rv_StaffReportIssuesAttachment@uid = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @ssid = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ((EntryID_1.HasValue) ? ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") + ((EntryID_2.HasValue) ? ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") + ((StaffReportIssuesFK_1.HasValue) ? ", @StaffReportIssuesFK_1 = " + MyCode.Utils.valNull(StaffReportIssuesFK_1.ToString(), true) : "") + ((StaffReportIssuesFK_2.HasValue) ? ", @StaffReportIssuesFK_2 = " + MyCode.Utils.valNull(StaffReportIssuesFK_2.ToString(), true) : "") + ((Filename_1 != null) ? ", @Filename_1 = " + MyCode.Utils.valNull(Filename_1, false) : "") + ((FileSize_1.HasValue) ? ", @FileSize_1 = " + MyCode.Utils.valNull(FileSize_1.ToString(), true) : "") + ((FileSize_2.HasValue) ? ", @FileSize_2 = " + MyCode.Utils.valNull(FileSize_2.ToString(), true) : "") + ((MimeType_1 != null) ? ", @MimeType_1 = " + MyCode.Utils.valNull(MimeType_1, false) : "") + ((Notes_1 != null) ? ", @Notes_1 = " + MyCode.Utils.valNull(Notes_1, false) : "") + ((AttachmentType_1.HasValue) ? ", @AttachmentType_1 = " + MyCode.Utils.valNull(AttachmentType_1.ToString(), true) : "") + ((AttachmentType_2.HasValue) ? ", @AttachmentType_2 = " + MyCode.Utils.valNull(AttachmentType_2.ToString(), true) : "");
         }
         #endif
     }

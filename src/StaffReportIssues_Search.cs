@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
 		public string Search() {
 			return  "[Admin].[Sp_SysData] @Data =" + SysDataSP +
                     ", @UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                    ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                    ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 					(!EntryID_1.HasValue ? "" : ", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
 					(!EntryID_2.HasValue ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
 					(!ParentFK_1.HasValue ? "" : ", @ParentFK_1=" + MyCode.Utils.valNull(ParentFK_1.ToString(), true)) +

@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
 		#region SQL DataAccess
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-			return "[Admin].[Sp_SysData] @Data ='" + SysDataSP + "', @UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+			return "[Admin].[Sp_SysData] @Data ='" + SysDataSP + "', @UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 					", @Search=" + MyCode.Utils.valNull(search) +
 					", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
 					", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -169,22 +169,22 @@ namespace ErpWeb.Services.Models
 
 
 		public static string RowFirst(int id, string search = "") {
-			return "[Admin].[Sp_SysData] @Data ='" + SysDataSP + "', @UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + MyCode.Utils.valNull(search) +
+			return "[Admin].[Sp_SysData] @Data ='" + SysDataSP + "', @UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + MyCode.Utils.valNull(search) +
 					", @First=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowLast(int id, string search = "") {
-			return "[Admin].[Sp_SysData] @Data ='" + SysDataSP + "', @UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + MyCode.Utils.valNull(search) +
+			return "[Admin].[Sp_SysData] @Data ='" + SysDataSP + "', @UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + MyCode.Utils.valNull(search) +
 					", @Last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowPrevious(int id, string search = "") {
-			return "[Admin].[Sp_SysData] @Data ='" + SysDataSP + "', @UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + MyCode.Utils.valNull(search) +
+			return "[Admin].[Sp_SysData] @Data ='" + SysDataSP + "', @UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + MyCode.Utils.valNull(search) +
 					", @Previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		public static string RowNext(int id, string search = "") {
-			return "[Admin].[Sp_SysData] @Data ='" + SysDataSP + "', @UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + MyCode.Utils.valNull(search) +
+			return "[Admin].[Sp_SysData] @Data ='" + SysDataSP + "', @UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + MyCode.Utils.valNull(search) +
 					", @Next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 

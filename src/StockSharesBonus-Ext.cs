@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
         //------------------------------------------------------  
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture) + ")";
+            return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture) + ")";
         } // ALL
 
         //------------------------------------------------------  
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
         //------------------------------------------------------  
         public static string RowFirst(int id, string search = "")
         {
-            return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture) + ")";
+            return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture) + ")";
         } // RowFirst
 
         //------------------------------------------------------  
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
         //------------------------------------------------------  
         public static string RowLast(int id, string search = "")
         {
-            return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ", -" + id.ToString(CultureInfo.InvariantCulture) + ")";
+            return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ", -" + id.ToString(CultureInfo.InvariantCulture) + ")";
         } // RowLast
 
         //------------------------------------------------------  
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
         //------------------------------------------------------  
         public static string RowPrevious(int id, string search = "")
         {
-            return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ", -1, -" + id.ToString(CultureInfo.InvariantCulture) + ")";
+            return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ", -1, -" + id.ToString(CultureInfo.InvariantCulture) + ")";
         } // RowPrevious
 
         //------------------------------------------------------  
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
         //------------------------------------------------------  
         public static string RowNext(int id, string search = "")
         {
-            return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ", 1, " + id.ToString(CultureInfo.InvariantCulture) + ")";
+            return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ", 1, " + id.ToString(CultureInfo.InvariantCulture) + ")";
         } // RowNext
 
     } // StockSharesBonus   

@@ -168,11 +168,11 @@ namespace ErpWeb.Services.Models
     private static string _SysDataSP = "tmp_erp_SysData_StockSharesBonus";
     #if REPEAT // built in StockSharesBonus-Ext.cs
     public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
-    public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + " 'ALL'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + "," + pageNo.ToString() + "," + pageSize.ToString() + ""; }
-    public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " 'ROW_1'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + "," + id.ToString() + ""; }
-    public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " 'ROWLAST'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + "," + id.ToString() + ""; }
-    public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " 'ROWPREVIOUS'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + "," + id.ToString() + ""; }
-    public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " 'ROWNEXT'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + "," + id.ToString() + ""; }
+    public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + " 'ALL'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + "," + pageNo.ToString() + "," + pageSize.ToString() + ""; }
+    public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " 'ROW_1'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + "," + id.ToString() + ""; }
+    public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " 'ROWLAST'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + "," + id.ToString() + ""; }
+    public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " 'ROWPREVIOUS'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + "," + id.ToString() + ""; }
+    public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " 'ROWNEXT'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + "," + id.ToString() + ""; }
     #endif
 
     #endregion
@@ -244,7 +244,7 @@ namespace ErpWeb.Services.Models
     private string _SysDataSP = "tmp_erp_SysData_StockSharesBonus";
     public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
     public string Search() {
-        return "EXEC " + SysDataSP + " 'SEARCH'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + 
+        return "EXEC " + SysDataSP + " 'SEARCH'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
         	(!EntryID_1.HasValue ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
             (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
             (!StockSharesFK_1.HasValue ? "" : ",@StockSharesFK_1=" + Utils.valNull(StockSharesFK_1.ToString(), true)) +

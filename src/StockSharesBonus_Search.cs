@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in StockSharesBonus.cs
         public string Search()
         {
-            return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + (!EntryID_1.HasValue ? "" : ',' + Utils.valNull(EntryID_1.ToString(), true)) +
+            return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + (!EntryID_1.HasValue ? "" : ',' + Utils.valNull(EntryID_1.ToString(), true)) +
                                                                                                           (!EntryID_2.HasValue ? "" : ',' + Utils.valNull(EntryID_2.ToString(), true)) +
                                                                                                           (!StockSharesFK_1.HasValue ? "" : ',' + Utils.valNull(StockSharesFK_1.ToString(), true)) +
                                                                                                           (!StockSharesFK_2.HasValue ? "" : ',' + Utils.valNull(StockSharesFK_2.ToString(), true)) +

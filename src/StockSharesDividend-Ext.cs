@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in StockSharesDividend.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture) + ")";
+            return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture) + ")";
         } // ALL
         #endif
 
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in StockSharesDividend.cs
         public static string RowFirst(int id, string search = "")
         {
-            return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture) + ")";
+            return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture) + ")";
         } // RowFirst
         #endif
 
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in StockSharesDividend.cs
         public static string RowLast(int id, string search = "")
         {
-            return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ", -" + id.ToString(CultureInfo.InvariantCulture) + ")";
+            return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ", -" + id.ToString(CultureInfo.InvariantCulture) + ")";
         } // RowLast
         #endif
 
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in StockSharesDividend.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ", -1, -" + id.ToString(CultureInfo.InvariantCulture) + ")";
+            return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ", -1, -" + id.ToString(CultureInfo.InvariantCulture) + ")";
         } // RowPrevious
         #endif
 
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in StockSharesDividend.cs
         public static string RowNext(int id, string search = "")
         {
-            return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ", 1, " + id.ToString(CultureInfo.InvariantCulture) + ")";
+            return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ", 1, " + id.ToString(CultureInfo.InvariantCulture) + ")";
         } // RowNext
         #endif
 

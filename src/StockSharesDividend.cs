@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + " @SessionUserID=" + Utils.GetSessionValue(Models.Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Models.Sessions.SessionID)
+            return "exec " + SysDataSP + " @SessionUserID=" + Utils.GetSessionValue(Models.Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Models.Sessions.SessionID))
                  + ",@Search=" + search.valNull()
                  + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
                  + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -158,28 +158,28 @@ namespace ErpWeb.Services.Models
 
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @SessionUserID=" + Utils.GetSessionValue(Models.Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Models.Sessions.SessionID)
+            return "exec " + SysDataSP + " @SessionUserID=" + Utils.GetSessionValue(Models.Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Models.Sessions.SessionID))
                  + ",@Search=" + search.valNull()
                  + ",@RowFirst=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @SessionUserID=" + Utils.GetSessionValue(Models.Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Models.Sessions.SessionID)
+            return "exec " + SysDataSP + " @SessionUserID=" + Utils.GetSessionValue(Models.Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Models.Sessions.SessionID))
                  + ",@Search=" + search.valNull()
                  + ",@RowLast=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @SessionUserID=" + Utils.GetSessionValue(Models.Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Models.Sessions.SessionID)
+            return "exec " + SysDataSP + " @SessionUserID=" + Utils.GetSessionValue(Models.Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Models.Sessions.SessionID))
                  + ",@Search=" + search.valNull()
                  + ",@RowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @SessionUserID=" + Utils.GetSessionValue(Models.Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Models.Sessions.SessionID)
+            return "exec " + SysDataSP + " @SessionUserID=" + Utils.GetSessionValue(Models.Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Models.Sessions.SessionID))
                  + ",@Search=" + search.valNull()
                  + ",@RowNext=" + id.ToString(CultureInfo.InvariantCulture);
         }

@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in StockSharesDividend_Search.cs
         public string Search()
         {
-            return "exec " + SysDataSP + " @SessionUserID=" + Utils.GetSessionValue(Models.Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Models.Sessions.SessionID)
+            return "exec " + SysDataSP + " @SessionUserID=" + Utils.GetSessionValue(Models.Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Models.Sessions.SessionID))
                  + (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + EntryID_1.ToString().valNull(true))
                  + (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + EntryID_2.ToString().valNull(true))
                  + (!StockSharesFK_1.HasValue ? "" : ",@StockSharesFK_1=" + StockSharesFK_1.ToString().valNull(true))

@@ -225,27 +225,27 @@ namespace ErpWeb.Services.Models
         //
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC [" + SysDataSP + "] @UserEntryID = " + Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Services.MyCode.Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC [" + SysDataSP + "] @UserEntryID = " + Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Services.MyCode.Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         // RowFirst
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC [" + SysDataSP + "] @UserEntryID = " + Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Services.MyCode.Utils.valNull(search) + ", @RowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC [" + SysDataSP + "] @UserEntryID = " + Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Services.MyCode.Utils.valNull(search) + ", @RowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         // RowLast
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC [" + SysDataSP + "] @UserEntryID = " + Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Services.MyCode.Utils.valNull(search) + ", @RowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC [" + SysDataSP + "] @UserEntryID = " + Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Services.MyCode.Utils.valNull(search) + ", @RowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         // RowPrevious
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC [" + SysDataSP + "] @UserEntryID = " + Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Services.MyCode.Utils.valNull(search) + ", @RowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC [" + SysDataSP + "] @UserEntryID = " + Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Services.MyCode.Utils.valNull(search) + ", @RowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         // RowNext
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC [" + SysDataSP + "] @UserEntryID = " + Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Services.MyCode.Utils.valNull(search) + ", @RowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC [" + SysDataSP + "] @UserEntryID = " + Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Services.MyCode.Utils.valNull(search) + ", @RowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     }
 }

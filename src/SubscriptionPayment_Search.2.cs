@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
         {
             return	SysDataSP +  
             " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-            "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + 
+            "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
 	        (EntryID_1!=null?",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true):"") + 
 	        (EntryID_2!=null?",@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true):"") + 
 	        (SubscriptionSubscribersFK_1!=null?",@SubscriptionSubscribersFK_1 = " + Utils.valNull(SubscriptionSubscribersFK_1.ToString(), true):"") + 

@@ -128,24 +128,24 @@ namespace ErpWeb.Services.Models {
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "exec "+ SysDataSP +"..spSupplierRating_X @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @ParentID=-1, @SearchTerms=" + Utils.valNull( search ) + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+			return "exec "+ SysDataSP +"..spSupplierRating_X @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @ParentID=-1, @SearchTerms=" + Utils.valNull( search ) + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowFirst(int id, string search = "")
 		{
-			return "exec "+ SysDataSP +"..spSupplierRating_X @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @ParentID=-1, @SearchTerms=" + Utils.valNull(search) + ", @ID=" + id.ToString(CultureInfo.InvariantCulture);
+			return "exec "+ SysDataSP +"..spSupplierRating_X @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @ParentID=-1, @SearchTerms=" + Utils.valNull(search) + ", @ID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "")
 		{
-			return "exec "+ SysDataSP +"..spSupplierRating_X @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @ParentID=-1, @SearchTerms=" + Utils.valNull(search) + ", @LastID=" + id.ToString(CultureInfo.InvariantCulture);
+			return "exec "+ SysDataSP +"..spSupplierRating_X @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @ParentID=-1, @SearchTerms=" + Utils.valNull(search) + ", @LastID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "exec "+ SysDataSP +"..spSupplierRating_X @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @ParentID=-1, @SearchTerms=" + Utils.valNull(search) + ", @PreviousID=" + id.ToString(CultureInfo.InvariantCulture);
+			return "exec "+ SysDataSP +"..spSupplierRating_X @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @ParentID=-1, @SearchTerms=" + Utils.valNull(search) + ", @PreviousID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "")
 		{
-			return "exec "+ SysDataSP +"..spSupplierRating_X @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @ParentID=-1, @SearchTerms=" + Utils.valNull(search) + ", @NextID=" + id.ToString(CultureInfo.InvariantCulture);
+			return "exec "+ SysDataSP +"..spSupplierRating_X @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @ParentID=-1, @SearchTerms=" + Utils.valNull(search) + ", @NextID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
 
 		public string Search()
 		{
-			return	"exec "+ SysDataSP + "..spSupplierRating_X @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+			return	"exec "+ SysDataSP + "..spSupplierRating_X @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ (EntryID_1.HasValue ? ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "")
 				+ (EntryID_2.HasValue ? ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "")
 				+ (InvoiceFK_1.HasValue ? ", @InvoiceFK_1=" + Utils.valNull(InvoiceFK_1.ToString(), true) : "")

@@ -306,23 +306,23 @@ namespace ErpWeb.Services.Models
        
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) 
         { 
-            return $"select * from {SysDataSP}('dbo.fnSupportActions()', {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}, {Utils.valNull(search)}, {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)})"; 
+            return $"select * from {SysDataSP}('dbo.fnSupportActions()', {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, {Utils.valNull(search)}, {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)})"; 
         }
         public static string RowFirst(int id, string search = "") 
         { 
-            return $"select * from {SysDataSP}('dbo.fnSupportActions()', {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}, {Utils.valNull(search)}, -1, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)})"; 
+            return $"select * from {SysDataSP}('dbo.fnSupportActions()', {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, {Utils.valNull(search)}, -1, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)})"; 
         }
         public static string RowLast(int id, string search = "") 
         { 
-            return $"select * from {SysDataSP}('dbo.fnSupportActions()', {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}, {Utils.valNull(search)}, -2, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)})"; 
+            return $"select * from {SysDataSP}('dbo.fnSupportActions()', {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, {Utils.valNull(search)}, -2, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)})"; 
         }
         public static string RowPrevious(int id, string search = "") 
         { 
-            return $"select * from {SysDataSP}('dbo.fnSupportActions()', {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}, {Utils.valNull(search)}, -3, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)})"; 
+            return $"select * from {SysDataSP}('dbo.fnSupportActions()', {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, {Utils.valNull(search)}, -3, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)})"; 
         }
         public static string RowNext(int id, string search = "") 
         { 
-            return $"select * from {SysDataSP}('dbo.fnSupportActions()', {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}, {Utils.valNull(search)}, -4, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)})"; 
+            return $"select * from {SysDataSP}('dbo.fnSupportActions()', {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, {Utils.valNull(search)}, -4, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)})"; 
         }
     }
 
@@ -470,7 +470,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return $"select * from {SysDataSP}('dbo.fnSupportActions()', {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}"
+            return $"select * from {SysDataSP}('dbo.fnSupportActions()', {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}"
 				+ ", " + Utils.valNull(EntryID_1?.ToString(), true)
 				+ ", " + Utils.valNull(EntryID_2?.ToString(), true)
 				+ ", " + Utils.valNull(SupportFK_1?.ToString(), true)

@@ -71,7 +71,7 @@ using ErpWeb.Services.Controllers;
 
 		public string Search()
         {
-			return "Exec " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+			return "Exec " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 				(EntryID_1 == null ? "" : ", @EntryID=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
 				(EntryID_2 == null ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
 				(SupportFK_1 == null ? "" : ", @SupportFK=" + MyCode.Utils.valNull(SupportFK_1.ToString(), true)) +

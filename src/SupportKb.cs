@@ -130,7 +130,7 @@ namespace  ErpWeb.Services.Models
 			string SQL;
 			SQL = @"exec " + QuotedSysDataSP() + " " +
 			 @"  @UserNo = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-			 @", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+			 @", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 			 @", @Filter = " + ErpWeb.Services.MyCode.Utils.valNull(search) + 
 			 @", @UiAction = 'grid' " +
 			 @", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
@@ -143,7 +143,7 @@ namespace  ErpWeb.Services.Models
 			string SQL;
 			SQL = @"exec " + QuotedSysDataSP() + " " +
 			 @"  @UserNo = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-			 @", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+			 @", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 			 @", @Filter = " + ErpWeb.Services.MyCode.Utils.valNull(search) + 
 			 @", @UiAction = 'first' " +
 			 @", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -155,7 +155,7 @@ namespace  ErpWeb.Services.Models
 			string SQL;
 			SQL = @"exec " + QuotedSysDataSP() + " " +
 			 @"  @UserNo = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-			 @", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+			 @", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 			 @", @Filter = " + ErpWeb.Services.MyCode.Utils.valNull(search) + 
 			 @", @UiAction = 'last' " +
 			 @", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -167,7 +167,7 @@ namespace  ErpWeb.Services.Models
 			string SQL;
 			SQL = @"exec " + QuotedSysDataSP() + " " +
 			 @"  @UserNo = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-			 @", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+			 @", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 			 @", @Filter = " + ErpWeb.Services.MyCode.Utils.valNull(search) + 
 			 @", @UiAction = 'previous' " +
 			 @", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -179,7 +179,7 @@ namespace  ErpWeb.Services.Models
 			string SQL;
 			SQL = @"exec " + QuotedSysDataSP() + " " +
 			 @"  @UserNo = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-			 @", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+			 @", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 			 @", @Filter = " + ErpWeb.Services.MyCode.Utils.valNull(search) + 
 			 @", @UiAction = 'next' " +
 			 @", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

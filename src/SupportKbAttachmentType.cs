@@ -116,11 +116,11 @@ List<SupportKbAttachment> ss1 = DTO.SupportKbAttachment(await Utils.V("SELECT * 
 ICollection<SupportKbAttachment> ss2 = ss1; // 2nd line necessary
 return ss2;
 }
-public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + " '', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + "" + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""; }
-public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " '', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", @intRowNo = 1, @intEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " '', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", @intRowNo = -1, @intEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " '', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", @intRowNo = -2, @intEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " '', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", @intRowNo = 2, @intEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + " '', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + "" + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""; }
+public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " '', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", @intRowNo = 1, @intEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " '', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", @intRowNo = -1, @intEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " '', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", @intRowNo = -2, @intEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " '', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", @intRowNo = 2, @intEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 	}
 
 	/// <summary>
@@ -159,7 +159,7 @@ public static string RowNext(int id, string search = "") { return "EXEC " + SysD
 		}
 public string Search()
 {
-return "EXEC " + SysDataSP + " '', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + "" + (EntryID_1 == null? "": (", @EntryID_1 = "+ Utils.valNull(EntryID_1.ToString(), true))) + "" + (EntryID_2 == null? "": (", @EntryID_2 = "+ Utils.valNull(EntryID_2.ToString(), true))) + "" + (SupportKbAttachmentTypeName_1 == null? "": (", @SupportKbAttachmentTypeName_1 = "+ Utils.valNull(SupportKbAttachmentTypeName_1) + "")) + "" + (IsRequired_1 == null? "": (", @IsRequired_1 = "+ Utils.valNull(IsRequired_1.ToString(), true))) + "";
+return "EXEC " + SysDataSP + " '', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" + (EntryID_1 == null? "": (", @EntryID_1 = "+ Utils.valNull(EntryID_1.ToString(), true))) + "" + (EntryID_2 == null? "": (", @EntryID_2 = "+ Utils.valNull(EntryID_2.ToString(), true))) + "" + (SupportKbAttachmentTypeName_1 == null? "": (", @SupportKbAttachmentTypeName_1 = "+ Utils.valNull(SupportKbAttachmentTypeName_1) + "")) + "" + (IsRequired_1 == null? "": (", @IsRequired_1 = "+ Utils.valNull(IsRequired_1.ToString(), true))) + "";
 }
 	}
 

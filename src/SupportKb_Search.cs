@@ -54,7 +54,7 @@ namespace  ErpWeb.Services.Models
 			string SQL;
 			SQL = @"exec [" + (SysDataSP ?? "").Replace("]", "]]") + "] " +
 			 @"  @UserNo = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-			 @", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+			 @", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 			 ((EntryID_1.HasValue) ? @", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true) + "" : "") +
 			 ((!EntryID_2.HasValue ) ? "" : @", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true) + "") +
 			 ((ErrorMessage_1 == null ) ? "" : @", @ErrorMessage_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ErrorMessage_1,false));

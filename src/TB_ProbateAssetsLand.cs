@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec [" + SysDataSP + "].[PROBATE_ASSETS_LAND_ALL] "
             + "\n 	  @UserEntryID	= " + Utils.GetSessionValue(Sessions.UserEntryID)
-            + "\n	, @SessionID	= " + Utils.GetSessionValue(Sessions.SessionID)
+            + "\n	, @SessionID	= " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + "\n	, @Search		= " + Utils.valNull(search)
             + "\n	, @PageNo		= " + pageNo.ToString()
             + "\n	, @PageSize		= " + pageSize.ToString();
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec [" + SysDataSP + "].[PROBATE_ASSETS_LAND_FIRST] "
             + "\n 	  @UserEntryID	= " + Utils.GetSessionValue(Sessions.UserEntryID)
-            + "\n	, @SessionID	= " + Utils.GetSessionValue(Sessions.SessionID)
+            + "\n	, @SessionID	= " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + "\n	, @Search		= " + Utils.valNull(search)
             + "\n	, @EntryID		= " + id.ToString();
         }
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec [" + SysDataSP + "].[PROBATE_ASSETS_LAND_LAST] "
             + "\n 	  @UserEntryID	= " + Utils.GetSessionValue(Sessions.UserEntryID)
-            + "\n	, @SessionID	= " + Utils.GetSessionValue(Sessions.SessionID)
+            + "\n	, @SessionID	= " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + "\n	, @Search		= " + Utils.valNull(search)
             + "\n	, @EntryID		= " + id.ToString();
         }
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec [" + SysDataSP + "].[PROBATE_ASSETS_LAND_PREV] "
             + "\n 	  @UserEntryID	= " + Utils.GetSessionValue(Sessions.UserEntryID)
-            + "\n	, @SessionID	= " + Utils.GetSessionValue(Sessions.SessionID)
+            + "\n	, @SessionID	= " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + "\n	, @Search		= " + Utils.valNull(search)
             + "\n	, @EntryID		= " + id.ToString();
         }
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec [" + SysDataSP + "].[PROBATE_ASSETS_LAND_NEXT] "
             + "\n 	  @UserEntryID	= " + Utils.GetSessionValue(Sessions.UserEntryID)
-            + "\n	, @SessionID	= " + Utils.GetSessionValue(Sessions.SessionID)
+            + "\n	, @SessionID	= " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + "\n	, @Search		= " + Utils.valNull(search)
             + "\n	, @EntryID		= " + id.ToString();
         }
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec [" + SysDataSP + "].[PROBATE_ASSETS_LAND_SEARCH] "
             + "\n 	  @UserEntryID	= " + Utils.GetSessionValue(Sessions.UserEntryID)
-            + "\n	, @SessionID	= " + Utils.GetSessionValue(Sessions.SessionID)
+            + "\n	, @SessionID	= " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + (!EntryID_1.HasValue ? "" : "\n	, @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
             + (!EntryID_2.HasValue ? "" : "\n	, @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
             + (!ProbateFK_1.HasValue ? "" : "\n	, @ProbateFK_1 = " + Utils.valNull(ProbateFK_1.ToString(), true))

@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
 			return
 				  "EXEC " + SysDataSP
 				+ " " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID))
-				+ ", " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
+				+ ", " + (ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)))
 				+ ", " + (ErpWeb.Services.MyCode.Utils.valNull(search))
 				+ ", @Page=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
 				+ ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -249,7 +249,7 @@ namespace ErpWeb.Services.Models
 			return
 				  "EXEC " + SysDataSP
 				+ " " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID))
-				+ ", " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
+				+ ", " + (ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)))
 				+ ", " + (ErpWeb.Services.MyCode.Utils.valNull(search))
 				+ ", @First=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -259,7 +259,7 @@ namespace ErpWeb.Services.Models
 			return
 				  "EXEC " + SysDataSP
 				+ " " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID))
-				+ ", " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
+				+ ", " + (ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)))
 				+ ", " + (ErpWeb.Services.MyCode.Utils.valNull(search))
 				+ ", @Last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -269,7 +269,7 @@ namespace ErpWeb.Services.Models
 			return
 				  "EXEC " + SysDataSP
 				+ " " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID))
-				+ ", " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
+				+ ", " + (ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)))
 				+ ", " + (ErpWeb.Services.MyCode.Utils.valNull(search))
 				+ ", @Prev=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -279,7 +279,7 @@ namespace ErpWeb.Services.Models
 			return
 				  "EXEC " + SysDataSP
 				+ " " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID))
-				+ ", " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
+				+ ", " + (ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)))
 				+ ", " + (ErpWeb.Services.MyCode.Utils.valNull(search))
 				+ ", @Next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}

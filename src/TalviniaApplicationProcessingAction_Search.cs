@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
         {
             return (" exec " + SysDataSP 
                     + " \r\n	@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) 
-                    + "\r\n	,@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) 
+                    + "\r\n	,@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
                     + (EntryID_1!=null ? ("\r\n	,@EntryID=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)):"")
                     + (EntryID_2!=null ? ("\r\n	,@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)):"")
                     + (ProcessingActionFK_1!=null ? ("\r\n	,@ProcessingActionFK=" + ErpWeb.Services.MyCode.Utils.valNull(ProcessingActionFK_1.ToString(), true)):"")

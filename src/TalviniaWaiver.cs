@@ -369,7 +369,7 @@ namespace ErpWeb.Services.Models
             // position, so the order must match its parameter list. The numbers are formatted with
             // the invariant culture so no culture-specific digits or separators reach the SQL
             // text.
-            return "exec " + TalviniaWaiver.SysDataSP + " \'TalviniaWaiver\', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", \'" + SearchLiteral(search) + "\', " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "exec " + TalviniaWaiver.SysDataSP + " \'TalviniaWaiver\', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", \'" + SearchLiteral(search) + "\', " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -384,7 +384,7 @@ namespace ErpWeb.Services.Models
             // id in the page-size position, and a trailing direction keyword. The keywords FIRST,
             // LAST, PREV and NEXT are passed as they are and must match what the stored procedure
             // expects.
-            return "exec " + TalviniaWaiver.SysDataSP + " \'TalviniaWaiver\', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", \'" + SearchLiteral(search) + "\', " + "1, " + "" + id.ToString(CultureInfo.InvariantCulture) + "" + ", \'FIRST\'";
+            return "exec " + TalviniaWaiver.SysDataSP + " \'TalviniaWaiver\', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", \'" + SearchLiteral(search) + "\', " + "1, " + "" + id.ToString(CultureInfo.InvariantCulture) + "" + ", \'FIRST\'";
 
         }
 
@@ -397,7 +397,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             // This differs from RowFirst only in the direction keyword 'LAST'.
-            return "exec " + TalviniaWaiver.SysDataSP + " \'TalviniaWaiver\', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", \'" + SearchLiteral(search) + "\', " + "1, " + "" + id.ToString(CultureInfo.InvariantCulture) + "" + ", \'LAST\'";
+            return "exec " + TalviniaWaiver.SysDataSP + " \'TalviniaWaiver\', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", \'" + SearchLiteral(search) + "\', " + "1, " + "" + id.ToString(CultureInfo.InvariantCulture) + "" + ", \'LAST\'";
         }
 
         /// <summary>
@@ -410,7 +410,7 @@ namespace ErpWeb.Services.Models
         {
             // This differs from RowFirst only in the direction keyword 'PREV'. The id is the
             // current record that the step is taken from.
-            return "exec " + TalviniaWaiver.SysDataSP + " \'TalviniaWaiver\', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", \'" + SearchLiteral(search) + "\', " + "1, " + "" + id.ToString(CultureInfo.InvariantCulture) + "" + ", \'PREV\'";
+            return "exec " + TalviniaWaiver.SysDataSP + " \'TalviniaWaiver\', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", \'" + SearchLiteral(search) + "\', " + "1, " + "" + id.ToString(CultureInfo.InvariantCulture) + "" + ", \'PREV\'";
         }
 
         /// <summary>
@@ -423,7 +423,7 @@ namespace ErpWeb.Services.Models
         {
             // This differs from RowFirst only in the direction keyword 'NEXT'. The id is the
             // current record that the step is taken from.
-            return "exec " + TalviniaWaiver.SysDataSP + " \'TalviniaWaiver\', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", \'" + SearchLiteral(search) + "\', " + "1, " + "" + id.ToString(CultureInfo.InvariantCulture) + "" + ", \'NEXT\'";
+            return "exec " + TalviniaWaiver.SysDataSP + " \'TalviniaWaiver\', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", \'" + SearchLiteral(search) + "\', " + "1, " + "" + id.ToString(CultureInfo.InvariantCulture) + "" + ", \'NEXT\'";
         }
     }
 }

@@ -161,7 +161,7 @@ var ret = await DTO.TaxAgentRating(
 			return "exec " + SysDataSP +
 				" @panelName = 'grid'" +
 				",@user = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-				",@sessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+				",@sessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 				",@search = " + Utils.valNull(search) +
 				",@pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
 				",@pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -172,7 +172,7 @@ var ret = await DTO.TaxAgentRating(
 			return "exec " + SysDataSP +
 				" @panelName = 'first'" +
 				",@user = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-				",@sessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+				",@sessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 				",@search = " + Utils.valNull(search) +
 				",@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -183,7 +183,7 @@ var ret = await DTO.TaxAgentRating(
 			return "exec " + SysDataSP +
 				" @panelName = 'last'" +
 				",@user = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-				",@sessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+				",@sessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 				",@search = " + Utils.valNull(search) +
 				",@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -194,7 +194,7 @@ var ret = await DTO.TaxAgentRating(
 			return "exec " + SysDataSP +
 				" @panelName = 'previous'" +
 				",@user = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-				",@sessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+				",@sessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 				",@search = " + Utils.valNull(search) +
 				",@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -205,7 +205,7 @@ var ret = await DTO.TaxAgentRating(
 			return "exec " + SysDataSP +
 				" @panelName = 'next'" +
 				",@user = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-				",@sessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+				",@sessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 				",@search = " + Utils.valNull(search) +
 				",@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}

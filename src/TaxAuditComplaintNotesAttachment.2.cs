@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
 		{
 			return 
 				"exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) 
-				        + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) 
+				        + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
 			            + ", @Search=" + Utils.valNull(search) 
 			            + ", @pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
 			            + ", @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
 		{
 			return 
                 "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) 
-                        + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) 
+                        + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
                         + ", @Search=" + Utils.valNull(search) 
                         + ", @RowFirst=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
 		{
 			return 
                 "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) 
-                        + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) 
+                        + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
                         + ", @Search=" + Utils.valNull(search) 
                         + ", @RowLast=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
 		{
 			return 
                 "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) 
-                        + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) 
+                        + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
                         + ", @Search=" + Utils.valNull(search) 
                         + ", @RowPrevious=" + id.ToString(CultureInfo.InvariantCulture); 
 		}
@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
 		{
 			return 
                 "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) 
-                        + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) 
+                        + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
                         + ", @Search=" + Utils.valNull(search) 
                         + ", @RowNext=" + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -293,7 +293,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) 
-			               + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) 
+			               + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
 			+ (EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) 
 			+ (EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
 			+ (TaxAuditComplaintNotesFK_1 == null ? "" : ", @TaxAuditComplaintNotesFK_1=" + Utils.valNull(TaxAuditComplaintNotesFK_1.ToString(), true))

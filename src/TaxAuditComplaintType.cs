@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 		{
 			return $@"EXEC {SysDataSP}
 				@UserID = {Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}
-				,@SessionID = {Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}
+				,@SessionID = {Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}
 				,@Search = {Services.MyCode.Utils.valNull(search)}
 				,@EntryID_1 = NULL 
 				,@PageNo = {pageNo.ToString(CultureInfo.InvariantCulture)}
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
 		{
 			return $@"EXEC {SysDataSP}
 				@UserID = {Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}
-				,@SessionID = {Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}
+				,@SessionID = {Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}
 				,@Search = {Services.MyCode.Utils.valNull(search)}
 				,@HasRow = 1
 				,@PageNo = 1
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
 		{
 			return $@"EXEC {SysDataSP}
 				@UserID = {Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}
-				,@SessionID = {Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}
+				,@SessionID = {Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}
 				,@Search = {Services.MyCode.Utils.valNull(search)}
 				,@LastRow = 1
 				,@PageNo = 1
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 		{
 			return $@"EXEC {SysDataSP}
 				@UserID = {Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}
-				,@SessionID = {Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}
+				,@SessionID = {Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}
 				,@Search = {Services.MyCode.Utils.valNull(search)}
 				,@PreviousRow = 1
 				,@PageNo = 1
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
 		{
 			return $@"EXEC {SysDataSP}
 				@UserID = {Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}
-				,@SessionID = {Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}
+				,@SessionID = {Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}
 				,@Search = {Services.MyCode.Utils.valNull(search)}
 				,@NextRow = 1
 				,@PageNo = 1

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
 		{
 			return $@"EXEC {SysDataSP}
 				@UserID = {Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}
-				,@SessionID = {Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}"
+				,@SessionID = {Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}"
 				+ (!EntryID_1.HasValue ? "" : $@"
 				,@EntryID_1 = {Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)}")
 				+ (!EntryID_2.HasValue ? "" : $@"

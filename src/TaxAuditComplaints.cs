@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
 		{
 			return $@"EXEC {SysDataSP}
 				@UserID = {Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}
-				,@SessionID = {Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}
+				,@SessionID = {Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}
 				,@Search = {Services.MyCode.Utils.valNull(search)}
 				,@EntryID_1 = NULL 
 				,@PageNo = {pageNo.ToString(CultureInfo.InvariantCulture)}
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
 		{
 			return $@"EXEC {SysDataSP}
 				@UserID = {Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}
-				,@SessionID = {Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}
+				,@SessionID = {Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}
 				,@Search = {Services.MyCode.Utils.valNull(search)}
 				,@HasRow = 1
 				,@PageNo = 1
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
 		{
 			return $@"EXEC {SysDataSP}
 				@UserID = {Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}
-				,@SessionID = {Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}
+				,@SessionID = {Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}
 				,@Search = {Services.MyCode.Utils.valNull(search)}
 				,@LastRow = 1
 				,@PageNo = 1
@@ -243,7 +243,7 @@ namespace ErpWeb.Services.Models
 		{
 			return $@"EXEC {SysDataSP}
 				@UserID = {Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}
-				,@SessionID = {Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}
+				,@SessionID = {Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}
 				,@Search = {Services.MyCode.Utils.valNull(search)}
 				,@PreviousRow = 1
 				,@PageNo = 1
@@ -256,7 +256,7 @@ namespace ErpWeb.Services.Models
 		{
 			return $@"EXEC {SysDataSP}
 				@UserID = {Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}
-				,@SessionID = {Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}
+				,@SessionID = {Services.MyCode.Utils.SingleQuotesExceptNull(Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}
 				,@Search = {Services.MyCode.Utils.valNull(search)}
 				,@NextRow = 1
 				,@PageNo = 1

@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " +SysDataSP +
                 " @UserEntryID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+
-			    ", @SessionID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+
+			    ", @SessionID="+ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))+
                 ",@Search = " +ErpWeb.Services.MyCode.Utils.valNull(search)+ ",@PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) 
                 + ",@PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -125,27 +125,27 @@ namespace ErpWeb.Services.Models
 		{
             return "exec " +SysDataSP + 
                 " @UserEntryID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+
-			    ", @SessionID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+
+			    ", @SessionID="+ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))+
                 ",@Search = "+ErpWeb.Services.MyCode.Utils.valNull(search)+",@RowFirst = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
             return "exec " +SysDataSP + 
                 " @UserEntryID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+
-			    ", @SessionID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+
+			    ", @SessionID="+ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))+
                 ",@Search = "+ErpWeb.Services.MyCode.Utils.valNull(search)+",@RowLast = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
             return "exec " +SysDataSP + 
                 " @UserEntryID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+
-			    ", @SessionID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+
+			    ", @SessionID="+ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))+
                 ",@Search = "+ErpWeb.Services.MyCode.Utils.valNull(search)+",@RowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "") {
             return "exec " +SysDataSP + 
                 " @UserEntryID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+
-			    ", @SessionID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+
+			    ", @SessionID="+ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))+
                 ",@Search = "+ErpWeb.Services.MyCode.Utils.valNull(search)+",@RowNext = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
 		{
             return "exec " +SysDataSP+
 			" @UserEntryID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+
-			", @SessionID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+
+			", @SessionID="+ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))+
 			", @EntryID_1="+ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true)+
 			", @EntryID_2="+ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true)+
 			", @TaxAuditFK_1="+ErpWeb.Services.MyCode.Utils.valNull(TaxAuditFK_1.ToString(),true)+

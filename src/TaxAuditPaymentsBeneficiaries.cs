@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " +SysDataSP +
                 " @UserEntryID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+
-			    ", @SessionID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+
+			    ", @SessionID="+ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))+
                 ",@Search = " +ErpWeb.Services.MyCode.Utils.valNull(search)+ ",@PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) 
                 + ",@PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -91,27 +91,27 @@ namespace ErpWeb.Services.Models
 		{
             return "exec " +SysDataSP + 
                 " @UserEntryID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+
-			    ", @SessionID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+
+			    ", @SessionID="+ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))+
                 ",@Search = "+ErpWeb.Services.MyCode.Utils.valNull(search)+",@RowFirst = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
             return "exec " +SysDataSP + 
                 " @UserEntryID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+
-			    ", @SessionID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+
+			    ", @SessionID="+ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))+
                 ",@Search = "+ErpWeb.Services.MyCode.Utils.valNull(search)+",@RowLast = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
             return "exec " +SysDataSP + 
                 " @UserEntryID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+
-			    ", @SessionID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+
+			    ", @SessionID="+ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))+
                 ",@Search = "+ErpWeb.Services.MyCode.Utils.valNull(search)+",@RowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "") {
             return "exec " +SysDataSP + 
                 " @UserEntryID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+
-			    ", @SessionID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+
+			    ", @SessionID="+ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))+
                 ",@Search = "+ErpWeb.Services.MyCode.Utils.valNull(search)+",@RowNext = " + id.ToString(CultureInfo.InvariantCulture);
         }
 		#endif
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
 		{
             return "exec " +SysDataSP+
 			" @UserEntryID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+
-			", @SessionID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+
+			", @SessionID="+ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))+
 			", @EntryID_1="+ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true)+
 			", @EntryID_2="+ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true)+
 			", @TaxAuditPaymentsFK_1="+ErpWeb.Services.MyCode.Utils.valNull(TaxAuditPaymentsFK_1.ToString(),true)+

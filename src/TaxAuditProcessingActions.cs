@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + SysDataSP + @" 
                 @UserEntryID_ = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-                @SessionID_ = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+                @SessionID_ = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",
                 @SearchKeywords_ = " + Utils.valNull(search) + @"
                 , @PageNo_ = " + pageNo.ToString(CultureInfo.InvariantCulture) + @"
                 , @PageSize_ = " + pageSize.ToString(CultureInfo.InvariantCulture) + @"";
@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + SysDataSP + @" 
                 @UserEntryID_ = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-                @SessionID_ = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+                @SessionID_ = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",
                 @SearchKeywords_ = " + Utils.valNull(search) + @",
                 @FirstRowOfEntryID_ = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + SysDataSP + @" 
                 @UserEntryID_ = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-                @SessionID_ = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+                @SessionID_ = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",
                 @SearchKeywords_ = " + Utils.valNull(search) + @",
                 @LastRowOfEntryID_ = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + SysDataSP + @" 
                 @UserEntryID_ = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-                @SessionID_ = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+                @SessionID_ = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",
                 @SearchKeywords_ = " + Utils.valNull(search) + @",
                 @PreviousRowOfEntryID_ = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -248,7 +248,7 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + SysDataSP + @" 
                 @UserEntryID_ = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-                @SessionID_ = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+                @SessionID_ = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",
                 @SearchKeywords_ = " + Utils.valNull(search) + @",
                 @NextRowOfEntryID_ = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -296,7 +296,7 @@ namespace ErpWeb.Services.Models
         {
             return @"exec " + SysDataSP + @" 
                 @UserEntryID_ = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-                @SessionID_ = " + Utils.GetSessionValue(Sessions.SessionID)
+                @SessionID_ = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + (EntryID_1.HasValue ? @",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "")
                 + (EntryID_2.HasValue ? @",@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "")
                 + (ProcessingActionFK_1.HasValue ? @",@ProcessingActionFK_1 = " + Utils.valNull(ProcessingActionFK_1.ToString(), true) : "")

@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in TaxAuditProcessingAssessment.cs
         public string Search()
         {
-            return "EXEC " + QuoteProcedureName(SysDataSP ?? "") + " @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @PageID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            return "EXEC " + QuoteProcedureName(SysDataSP ?? "") + " @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @PageID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ((this.EntryID_1.HasValue) ? ", @EntryID=" + MyCode.Utils.valNull(this.EntryID_1.ToString(), true) : "")
 				    + ((this.EntryID_2.HasValue) ? ", @EntryID2=" + MyCode.Utils.valNull(this.EntryID_2.ToString(), true) : "")
 				    + ((this.TaxAuditProcessingFK_1.HasValue) ? ", @TaxAuditProcessingFK=" + MyCode.Utils.valNull(this.TaxAuditProcessingFK_1.ToString(), true) : "")

@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 			return "SELECT * FROM " + SysDataSP + "("
 				+ Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-				+ Utils.GetSessionValue(Sessions.SessionID) + ", "
+				+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", "
 				+ Utils.valNull(search) + ", "
 				+ pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", "
 				+ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
@@ -77,14 +77,14 @@ namespace ErpWeb.Services.Models
 		public static string RowFirst(int id, string search = "") {
 			return "SELECT * FROM " + SysDataSP + "("
 				+ Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-				+ Utils.GetSessionValue(Sessions.SessionID) + ", "
+				+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", "
 				+ Utils.valNull(search) + ", "
 				+ id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 		}
 		public static string RowLast(int id, string search = "") {
 			return "SELECT * FROM " + SysDataSP + "("
 				+ Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-				+ Utils.GetSessionValue(Sessions.SessionID) + ", "
+				+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", "
 				+ Utils.valNull(search) + ", "
 				+ "0" + ", "
 				+ "0" + ", "
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
 		public static string RowPrevious(int id, string search = "") {
 			return "SELECT * FROM " + SysDataSP + "("
 				+ Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-				+ Utils.GetSessionValue(Sessions.SessionID) + ", "
+				+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", "
 				+ Utils.valNull(search) + ", "
 				+ "0" + ", "
 				+ "0" + ", "
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
 		public static string RowNext(int id, string search = "") {
 			return "SELECT * FROM " + SysDataSP + "("
 				+ Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-				+ Utils.GetSessionValue(Sessions.SessionID) + ", "
+				+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", "
 				+ Utils.valNull(search) + ", "
 				+ id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 		}

@@ -166,35 +166,35 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in TaxAuditProcessingPaymentsBeneficiaries.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{ 
-			return $"EXEC {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)}, @SearchText={Utils.valNull(search)}, @PageNo={pageNo.ToString(CultureInfo.InvariantCulture)}, @PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
+			return $"EXEC {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @SearchText={Utils.valNull(search)}, @PageNo={pageNo.ToString(CultureInfo.InvariantCulture)}, @PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
 		}
 		#endif
 
 		#if REPEAT // built in TaxAuditProcessingPaymentsBeneficiaries.cs
 		public static string RowFirst(int id, string search = "")
 		{ 
-			return $"EXEC {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)}, @SearchText={Utils.valNull(search)}, @FirstEntryID={id.ToString(CultureInfo.InvariantCulture)}";
+			return $"EXEC {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @SearchText={Utils.valNull(search)}, @FirstEntryID={id.ToString(CultureInfo.InvariantCulture)}";
 		}
 		#endif
 
 		#if REPEAT // built in TaxAuditProcessingPaymentsBeneficiaries.cs
 		public static string RowLast(int id, string search = "")
 		{ 
-			return $"EXEC {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)}, @SearchText={Utils.valNull(search)}, @LastEntryID={id.ToString(CultureInfo.InvariantCulture)}";
+			return $"EXEC {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @SearchText={Utils.valNull(search)}, @LastEntryID={id.ToString(CultureInfo.InvariantCulture)}";
 		}
 		#endif
 
 		#if REPEAT // built in TaxAuditProcessingPaymentsBeneficiaries.cs
 		public static string RowPrevious(int id, string search = "")
 		{ 
-			return $"EXEC {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)}, @SearchText={Utils.valNull(search)}, @PreviousToEntryID={id.ToString(CultureInfo.InvariantCulture)}";
+			return $"EXEC {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @SearchText={Utils.valNull(search)}, @PreviousToEntryID={id.ToString(CultureInfo.InvariantCulture)}";
 		}
 		#endif
 
 		#if REPEAT // built in TaxAuditProcessingPaymentsBeneficiaries.cs
 		public static string RowNext(int id, string search = "")
 		{ 
-			return $"EXEC {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)}, @SearchText={Utils.valNull(search)}, @NextToEntryID={id.ToString(CultureInfo.InvariantCulture)}";
+			return $"EXEC {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @SearchText={Utils.valNull(search)}, @NextToEntryID={id.ToString(CultureInfo.InvariantCulture)}";
 		}
 		#endif
 

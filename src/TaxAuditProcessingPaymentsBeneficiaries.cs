@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 			return "SELECT * FROM " + SysDataSP + "("
 				+ Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-				+ Utils.GetSessionValue(Sessions.SessionID) + ", "
+				+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", "
 				+ Utils.valNull(search) + ", "
 				+ pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", "
 				+ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
@@ -50,14 +50,14 @@ namespace ErpWeb.Services.Models
 		public static string RowFirst(int id, string search = "") {
 			return "SELECT * FROM " + SysDataSP + "("
 				+ Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-				+ Utils.GetSessionValue(Sessions.SessionID) + ", "
+				+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", "
 				+ Utils.valNull(search) + ", "
 				+ id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 		}
 		public static string RowLast(int id, string search = "") {
 			return "SELECT * FROM " + SysDataSP + "("
 				+ Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-				+ Utils.GetSessionValue(Sessions.SessionID) + ", "
+				+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", "
 				+ Utils.valNull(search) + ", "
 				+ "0" + ", "
 				+ "0" + ", "
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
 		public static string RowPrevious(int id, string search = "") {
 			return "SELECT * FROM " + SysDataSP + "("
 				+ Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-				+ Utils.GetSessionValue(Sessions.SessionID) + ", "
+				+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", "
 				+ Utils.valNull(search) + ", "
 				+ "0" + ", "
 				+ "0" + ", "
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
 		public static string RowNext(int id, string search = "") {
 			return "SELECT * FROM " + SysDataSP + "("
 				+ Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-				+ Utils.GetSessionValue(Sessions.SessionID) + ", "
+				+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", "
 				+ Utils.valNull(search) + ", "
 				+ id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 		}

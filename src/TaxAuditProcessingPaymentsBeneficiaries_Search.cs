@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
 		public string Search() {
 			return "SELECT * FROM " + SysDataSP + "("
 				+ Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-				+ Utils.GetSessionValue(Sessions.SessionID) + ", "
+				+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", "
 				+ "EntryID=" + Utils.valNull(EntryID_1.ToString(), true) + "|" + Utils.valNull(EntryID_2.ToString(), true) + "|" + "TaxAuditProcessingPaymentsFK=" + Utils.valNull(TaxAuditProcessingPaymentsFK_1.ToString(), true) + "|" + Utils.valNull(TaxAuditProcessingPaymentsFK_2.ToString(), true) + "|" + "Beneficiary=" + Utils.valNull(Beneficiary_1.ToString(), true) + "|" + Utils.valNull(Beneficiary_2.ToString(), true) + "|" + "Amount=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "|" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + ")";
 		}
 		#endif

@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec SP_ALL_" + SysDataSP + "TaxAuditTeamAgent "
                 + "  @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ""
-                + ", @UserSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""
+                + ", @UserSessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ""
                 + ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
                 + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec SP_ALL_" + SysDataSP + "TaxAuditTeamAgent "
                 + "  @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ""
-                + ", @UserSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""
+                + ", @UserSessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ""
                 + ", @FocusRecord = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
                 ;
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec SP_ALL_" + SysDataSP + "TaxAuditTeamAgent "
                 + "  @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ""
-                + ", @UserSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""
+                + ", @UserSessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ""
                 + ", @BottomRecord = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
                 ;
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec SP_ALL_" + SysDataSP + "TaxAuditTeamAgent "
                 + "  @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ""
-                + ", @UserSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""
+                + ", @UserSessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ""
                 + ", @PreviousRecord = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
                 ;
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec SP_ALL_" + SysDataSP + "TaxAuditTeamAgent "
                 + "  @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ""
-                + ", @UserSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""
+                + ", @UserSessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ""
                 + ", @NextRecord = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
                 ;

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec sp_Search" + SysDataSP + "TaxAuditTeamAgent "
                 + "  @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ""
-                + ", @UserSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""
+                + ", @UserSessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + (!EntryID_1.HasValue ? ""
                     : ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
                 + (!EntryID_2.HasValue ? ""

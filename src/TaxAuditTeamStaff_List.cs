@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec SP_ALL_" + SysDataSP + "TaxAuditTeamStaff "
                 + "  @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ""
-                + ", @UserSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""
+                + ", @UserSessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ""
                 + ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
                 + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec SP_ALL_" + SysDataSP + "TaxAuditTeamStaff "
                 + "  @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ""
-                + ", @UserSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""
+                + ", @UserSessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ""
                 + ", @FocusRecord = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
                 ;
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec SP_ALL_" + SysDataSP + "TaxAuditTeamStaff "
                 + "  @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ""
-                + ", @UserSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""
+                + ", @UserSessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ""
                 + ", @BottomRecord = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
                 ;
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec SP_ALL_" + SysDataSP + "TaxAuditTeamStaff "
                 + "  @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ""
-                + ", @UserSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""
+                + ", @UserSessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ""
                 + ", @PreviousRecord = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
                 ;
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec SP_ALL_" + SysDataSP + "TaxAuditTeamStaff "
                 + "  @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ""
-                + ", @UserSessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""
+                + ", @UserSessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + ", @search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ""
                 + ", @NextRecord = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
                 ;

@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
 		{
 			return $@"exec {SysDataSP}
 							@UserEntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},
-							@SessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID)}
+							@SessionID = {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}
 
 							{(EntryID_1.HasValue ? $", @EntryID_Start = {Utils.valNull(EntryID_1.ToString())}" : "")} {( EntryID_2.HasValue ? $", @EntryID_End = {Utils.valNull(EntryID_2.ToString())}" : "")}
 							{(TaxAuditFK_1.HasValue ? $", @TaxAuditFK_Start = {Utils.valNull(TaxAuditFK_1.ToString())}" : "")} {( TaxAuditFK_2.HasValue ? $", @TaxAuditFK_End = {Utils.valNull(TaxAuditFK_2.ToString())}" : "")}

@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in SystemCls.cs
 		public static string ALL(string search="", int pageNo=1, int pageSize=25)
 		{
-			return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
+			return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 		
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in SystemCls.cs
 		public static string RowFirst(int id, string search="")
 		{
-			return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",1," + id.ToString(CultureInfo.InvariantCulture);
+			return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ",1," + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 		
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in SystemCls.cs
 		public static string RowLast(int id, string search="")
 		{
-			return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ",2," + id.ToString(CultureInfo.InvariantCulture);
+			return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ",2," + id.ToString(CultureInfo.InvariantCulture);
 		}	 
 		#endif
 		
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in SystemCls.cs
 		public static string RowPrevious(int id, string search="")
 		{
-			return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ",3," + id.ToString(CultureInfo.InvariantCulture);
+			return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ",3," + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 		
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in SystemCls.cs
 		public static string RowNext(int id, string search="")
 		{
-			return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ",4," + id.ToString(CultureInfo.InvariantCulture);
+			return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ",4," + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 	}

@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in SystemCls.cs
         public string Search()
         {
-            return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) +
+            return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 (!EntryID_1.HasValue ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true))
               + (!EntryID_2.HasValue ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true))
               + (TaxCategoryName_1 == null ? "" : "," + Utils.valNull(this.TaxCategoryName_1))

@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in TaxClassification.2.cs
 		public static string ALL(string search="", int pageNo=1, int pageSize=25)
 		{
-			return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
+			return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 		
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in TaxClassification.2.cs
 		public static string RowFirst(int id, string search="")
 		{
-			return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",1," + id.ToString(CultureInfo.InvariantCulture);
+			return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ",1," + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 		
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in TaxClassification.2.cs
 		public static string RowLast(int id, string search="")
 		{
-			return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ",2," + id.ToString(CultureInfo.InvariantCulture);
+			return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ",2," + id.ToString(CultureInfo.InvariantCulture);
 		}	 
 		#endif
 		
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in TaxClassification.2.cs
 		public static string RowPrevious(int id, string search="")
 		{
-			return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ",3," + id.ToString(CultureInfo.InvariantCulture);
+			return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ",3," + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 		
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in TaxClassification.2.cs
 		public static string RowNext(int id, string search="")
 		{
-			return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ",4," + id.ToString(CultureInfo.InvariantCulture);
+			return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ",4," + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 	}

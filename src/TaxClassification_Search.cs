@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) +
+            return SysDataSP + "Grid " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 "," + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1?.ToString(), true)
               + "," + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2?.ToString(), true)
               + "," + ErpWeb.Services.MyCode.Utils.valNull(this.ParentFK_1?.ToString(), true)

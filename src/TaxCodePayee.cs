@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
           return @"
           exec " + SysDataSP + @"Entry_Select
 	            @UserEntryId = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"
-	            ,@SessionID  = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"
+	            ,@SessionID  = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @"
               ,@search=" + MyCode.Utils.valNull(search) + @"
               ,@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"
               ,@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
           return @"
           exec " + SysDataSP + @"Entry_Select
 	            @UserEntryId = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"
-	            ,@SessionID  = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"
+	            ,@SessionID  = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @"
               ,@search=" + MyCode.Utils.valNull(search) + @"
               ,@EntryID_1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
           return @"
           exec " + SysDataSP + @"Entry_Select
 	            @UserEntryId = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"
-	            ,@SessionID  = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"
+	            ,@SessionID  = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @"
               ,@search=" + MyCode.Utils.valNull(search) + @"
               ,@EntryID_2=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
           return @"
           exec " + SysDataSP + @"Entry_Select
 	            @UserEntryId = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"
-	            ,@SessionID  = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"
+	            ,@SessionID  = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @"
               ,@search=" + MyCode.Utils.valNull(search) + @"
               ,@EntryID_1=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
           return @"
           exec " + SysDataSP + @"Entry_Select
 	            @UserEntryId = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"
-	            ,@SessionID  = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"
+	            ,@SessionID  = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @"
               ,@search=" + MyCode.Utils.valNull(search) + @"
               ,@EntryID_2=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
             return @"
             exec " + SysDataSP + @"Entry_Select
 	              @UserEntryId = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"
-	              ,@SessionID  = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+	              ,@SessionID  = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
               + (this.EntryID_1==null ? "" : ("   ,@EntryID_1=" + MyCode.Utils.valNull(this.EntryID_1.ToString(),true)))
               + (this.EntryID_2==null ? "" : ("   ,@EntryID_2=" + MyCode.Utils.valNull(this.EntryID_2.ToString(),true)))
               + (this.TaxCodePayerFK_1==null ? "" : ("   ,@TaxCodePayerFK_1=" + MyCode.Utils.valNull(this.TaxCodePayerFK_1.ToString(),true)))

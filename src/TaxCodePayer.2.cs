@@ -122,19 +122,19 @@ namespace ErpWeb.Services.Models {
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #if REPEAT // built in TaxCodePayer.cs
         public static string ALL(string search = "", int pageNo=1, int pageSize=25) {
-            return "Exec " + TaxCodePayer.SysDataSP + " @UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionId=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "Exec " + TaxCodePayer.SysDataSP + " @UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionId=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "") {
-            return "Exec " + TaxCodePayer.SysDataSP + " @UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionId=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + MyCode.Utils.valNull(search) + ", @RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "Exec " + TaxCodePayer.SysDataSP + " @UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionId=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + MyCode.Utils.valNull(search) + ", @RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "") {
-            return "Exec " + TaxCodePayer.SysDataSP + " @UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionId=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + MyCode.Utils.valNull(search) + ", @RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "Exec " + TaxCodePayer.SysDataSP + " @UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionId=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + MyCode.Utils.valNull(search) + ", @RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "") {
-            return "Exec " + TaxCodePayer.SysDataSP + " @UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionId=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + MyCode.Utils.valNull(search) + ", @CurrPK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "Exec " + TaxCodePayer.SysDataSP + " @UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionId=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + MyCode.Utils.valNull(search) + ", @CurrPK=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "") {
-            return "Exec " + TaxCodePayer.SysDataSP + " @UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionId=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + MyCode.Utils.valNull(search) + ", @PkNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "Exec " + TaxCodePayer.SysDataSP + " @UserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionId=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + MyCode.Utils.valNull(search) + ", @PkNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
     }

@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
 			return 
-				SysDataSP +" "+ Utils.GetSessionValue(Sessions.UserEntryID) +", "+ Utils.GetSessionValue(Sessions.SessionID)
+				SysDataSP +" "+ Utils.GetSessionValue(Sessions.UserEntryID) +", "+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ ((EntryID_1 == null) ? "" : ", @EntryID_1 =" + Utils.valNull(EntryID_1.ToString(),true)) 					
 					+ ((EntryID_2 == null) ? "" : ", @EntryID_2 =" + Utils.valNull(EntryID_2.ToString(),true)) 			
 					+ ((PayerFK_1 == null) ? "" : ", @PayerFK_1 =" + Utils.valNull(PayerFK_1.ToString(),true)) 					
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
 			return 
-				SysDataSP +" "+ Utils.GetSessionValue(Sessions.UserEntryID) +", "+ Utils.GetSessionValue(Sessions.SessionID)
+				SysDataSP +" "+ Utils.GetSessionValue(Sessions.UserEntryID) +", "+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 					+ ", @Search = " + Utils.valNull(search)
 					+ ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture)
 					+ ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
 			return 
-				SysDataSP +" "+ Utils.GetSessionValue(Sessions.UserEntryID) +", "+ Utils.GetSessionValue(Sessions.SessionID)
+				SysDataSP +" "+ Utils.GetSessionValue(Sessions.UserEntryID) +", "+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 					+ ", @Search = " + Utils.valNull(search)
 					+ ", @First = " + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
 			return 
-				SysDataSP +" "+ Utils.GetSessionValue(Sessions.UserEntryID) +", "+ Utils.GetSessionValue(Sessions.SessionID)
+				SysDataSP +" "+ Utils.GetSessionValue(Sessions.UserEntryID) +", "+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 					+ ", @Search = " + Utils.valNull(search)
 					+ ", @Last = " + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
 			return 
-				SysDataSP +" "+ Utils.GetSessionValue(Sessions.UserEntryID) +", "+ Utils.GetSessionValue(Sessions.SessionID)
+				SysDataSP +" "+ Utils.GetSessionValue(Sessions.UserEntryID) +", "+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 					+ ", @Search = " + Utils.valNull(search)
 					+ ", @Prev = " + id.ToString(CultureInfo.InvariantCulture);
 		}
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
 			return 
-				SysDataSP +" "+ Utils.GetSessionValue(Sessions.UserEntryID) +", "+ Utils.GetSessionValue(Sessions.SessionID)
+				SysDataSP +" "+ Utils.GetSessionValue(Sessions.UserEntryID) +", "+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 					+ ", @Search = " + Utils.valNull(search)
 					+ ", @Next = " + id.ToString(CultureInfo.InvariantCulture);
 		}

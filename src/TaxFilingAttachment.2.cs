@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         {
             return "Data '" + SysDataSP
                 + "', @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search_Str = " + MyCode.Utils.valNull(search)
                 + ", @Page_No = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ", @Page_Size = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
         {
             return "Data '" + SysDataSP
                 + "', @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search_Str = " + MyCode.Utils.valNull(search)
                 + ", @GoTo_Row_First = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
         {
             return "Data '" + SysDataSP
                 + "', @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search_Str = " + MyCode.Utils.valNull(search)
                 + ", @GoTo_Row_Last = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
         {
             return "Data '" + SysDataSP
                 + "', @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search_Str = " + MyCode.Utils.valNull(search)
                 + ", @GoTo_Row_Previous = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
         {
             return "Data '" + SysDataSP
                 + "', @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search_Str = " + MyCode.Utils.valNull(search)
                 + ", @GoTo_Row_Next = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
 
 		public string Search()
 		{
-			return "Data '" + SysDataSP + "', @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+			return "Data '" + SysDataSP + "', @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
 						+ (EntryID_1 == null ? "" : ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true))
 						+ (EntryID_2 == null ? "" : ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true))
 						+ (TaxFilingFK_1 == null ? "" : ", @TaxFilingFK_1 = " + MyCode.Utils.valNull(TaxFilingFK_1.ToString(), true))

@@ -105,25 +105,25 @@ from ""tbTaxFilingAttachmentType"" ""TaxFilingAttachmentType""
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return System.FormattableString.Invariant($@"exec {SysDataSP} @DataAction=""rpt_Data"", @UserEntryID={GetSessionValue(Sessions.UserEntryID)}, @SessionID={GetSessionValue(Sessions.SessionID)}, @search={valNull(search)}, @pageNo={pageNo}, @pageSize={pageSize}");
+            return System.FormattableString.Invariant($@"exec {SysDataSP} @DataAction=""rpt_Data"", @UserEntryID={GetSessionValue(Sessions.UserEntryID)}, @SessionID={SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID))}, @search={valNull(search)}, @pageNo={pageNo}, @pageSize={pageSize}");
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return System.FormattableString.Invariant($@"exec {SysDataSP} @DataAction=""rpt_Data"", @UserEntryID={GetSessionValue(Sessions.UserEntryID)}, @SessionID={GetSessionValue(Sessions.SessionID)}, @search={valNull(search)}, @command=""first"", @id={id}");
+            return System.FormattableString.Invariant($@"exec {SysDataSP} @DataAction=""rpt_Data"", @UserEntryID={GetSessionValue(Sessions.UserEntryID)}, @SessionID={SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID))}, @search={valNull(search)}, @command=""first"", @id={id}");
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return System.FormattableString.Invariant($@"exec {SysDataSP} @DataAction=""rpt_Data"", @UserEntryID={GetSessionValue(Sessions.UserEntryID)}, @SessionID={GetSessionValue(Sessions.SessionID)}, @search={valNull(search)}, @command=""last"", @id={id}");
+            return System.FormattableString.Invariant($@"exec {SysDataSP} @DataAction=""rpt_Data"", @UserEntryID={GetSessionValue(Sessions.UserEntryID)}, @SessionID={SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID))}, @search={valNull(search)}, @command=""last"", @id={id}");
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return System.FormattableString.Invariant($@"exec {SysDataSP} @DataAction=""rpt_Data"", @UserEntryID={GetSessionValue(Sessions.UserEntryID)}, @SessionID={GetSessionValue(Sessions.SessionID)}, @search={valNull(search)}, @command=""previous"", @id={id}");
+            return System.FormattableString.Invariant($@"exec {SysDataSP} @DataAction=""rpt_Data"", @UserEntryID={GetSessionValue(Sessions.UserEntryID)}, @SessionID={SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID))}, @search={valNull(search)}, @command=""previous"", @id={id}");
         }
         public static string RowNext(int id, string search = "")
         {
-            return System.FormattableString.Invariant($@"exec {SysDataSP} @DataAction=""rpt_Data"", @UserEntryID={GetSessionValue(Sessions.UserEntryID)}, @SessionID={GetSessionValue(Sessions.SessionID)}, @search={valNull(search)}, @command=""next"", @id={id}");
+            return System.FormattableString.Invariant($@"exec {SysDataSP} @DataAction=""rpt_Data"", @UserEntryID={GetSessionValue(Sessions.UserEntryID)}, @SessionID={SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID))}, @search={valNull(search)}, @command=""next"", @id={id}");
         }
 
         #endregion SQL
@@ -153,7 +153,7 @@ from ""tbTaxFilingAttachmentType"" ""TaxFilingAttachmentType""
         #region SQL
         public string Search()
         {
-            return System.FormattableString.Invariant($@"exec {SysDataSP} @DataAction=""rpt_Data"", @UserEntryID={GetSessionValue(Sessions.UserEntryID)}, @SessionID={GetSessionValue(Sessions.SessionID)}")
+            return System.FormattableString.Invariant($@"exec {SysDataSP} @DataAction=""rpt_Data"", @UserEntryID={GetSessionValue(Sessions.UserEntryID)}, @SessionID={SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID))}")
                 + (EntryID_1 == null ? "" : $@", @EntryID_1={valNull(EntryID_1.ToString(), true)}")
                 + (EntryID_2 == null ? "" : $@", @EntryID_2={valNull(EntryID_2.ToString(), true)}")
                 + (TaxFilingAttachmentTypeName_1 == null ? "" : $@", @TaxFilingAttachmentTypeName_1={valNull(TaxFilingAttachmentTypeName_1, false)}")

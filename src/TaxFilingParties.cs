@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @Ref=1" +
             ",@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
             ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
             ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
             ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @Ref=5" +
             ",@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
             ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
             ",@RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @Ref=6" +
             ",@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
             ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
             ",@RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @Ref=7" +
             ",@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
             ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
             ",@RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @Ref=8" +
             ",@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
             ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
             ",@RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " @Ref=1" +
             ",@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
             ((EntryID_1 == null) ? "" : ",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
             ((EntryID_2 == null) ? "" : ",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
             ((TaxFilingFK_1 == null) ? "" : ",@TaxFilingFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(TaxFilingFK_1.ToString(), true)) +

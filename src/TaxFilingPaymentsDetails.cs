@@ -133,28 +133,28 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + "  'TaxFilingPaymentsDetails', " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " +
+            return "exec " + SysDataSP + "  'TaxFilingPaymentsDetails', " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", " +
              pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);  
         } 
 
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + "  'TaxFilingPaymentsDetails', " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", 1, " + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + "  'TaxFilingPaymentsDetails', " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", 1, " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + "  'TaxFilingPaymentsDetails', " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", -1, " + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + "  'TaxFilingPaymentsDetails', " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", -1, " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + "  'TaxFilingPaymentsDetails', " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", -2, " + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + "  'TaxFilingPaymentsDetails', " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", -2, " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + "  'TaxFilingPaymentsDetails', " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", 2, " + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + "  'TaxFilingPaymentsDetails', " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", 2, " + id.ToString(CultureInfo.InvariantCulture);
         }
     }
 
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return  "exec " + SysDataSP + "  'TaxFilingPaymentsDetails', " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) +
+            return  "exec " + SysDataSP + "  'TaxFilingPaymentsDetails', " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
              ((EntryID_1.HasValue) ? (", " + Utils.valNull(EntryID_1.ToString(), true)) : ", null") +
              ((!EntryID_2.HasValue) ? ", null" : ", " + Utils.valNull(EntryID_2.ToString(), true)) +
              ((!TaxFilingPaymentsFK_1.HasValue) ? ", null" : ", " + Utils.valNull(TaxFilingPaymentsFK_1.ToString(), true)) +

@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             // it holds a value, so an empty field sends no argument at all rather than a null one.
             // The two ends of a range go as separate arguments: EntryID 10 to 20 adds both
             // @EntryID_1 and @EntryID_2, while 10 alone adds only @EntryID_1.
-            return "EXEC " + this.SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            return "EXEC " + this.SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
 
             + (EntryID_1.HasValue ? ", @EntryID_1 = " + MyCode.Utils.valNull(this.EntryID_1.ToString(), true) : "")
             + (EntryID_2.HasValue ? ", @EntryID_2 = " + MyCode.Utils.valNull(this.EntryID_2.ToString(), true) : "")

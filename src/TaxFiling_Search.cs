@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
 			return
 				"Exec " + SysDataSP + " "
 				+ "@" + SQLColumns.EntryLogEntryUserFK + " = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", "
-				+ "@" + SQLColumns.SessionID + " = " + Utils.GetSessionValue(Sessions.SessionID)
+				+ "@" + SQLColumns.SessionID + " = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
 				+ (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
 				+ (CustomerTaxAuthorityFK_1 == null ? "" : ", @CustomerTaxAuthorityFK_1 = " + Utils.valNull(CustomerTaxAuthorityFK_1.ToString(), true))

@@ -209,7 +209,7 @@ FOR JSON PATH ";}
             return
 @"EXEC " + SysDataSP + @"
     @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-    @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+    @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",
     @Search=" + Utils.valNull(search) + @",
     @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @",
     @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -220,7 +220,7 @@ FOR JSON PATH ";}
             return
 @"EXEC " + SysDataSP + @"
     @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-    @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+    @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",
     @Search=" + Utils.valNull(search) + @",
     @RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -230,7 +230,7 @@ FOR JSON PATH ";}
             return
 @"EXEC " + SysDataSP + @"
     @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-    @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+    @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",
     @Search=" + Utils.valNull(search) + @",
     @RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -240,7 +240,7 @@ FOR JSON PATH ";}
             return
 @"EXEC " + SysDataSP + @"
     @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-    @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+    @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",
     @Search=" + Utils.valNull(search) + @",
     @RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -250,7 +250,7 @@ FOR JSON PATH ";}
             return
 @"EXEC " + SysDataSP + @"
     @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-    @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @",
+    @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @",
     @Search=" + Utils.valNull(search) + @",
     @RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

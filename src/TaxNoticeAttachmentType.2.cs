@@ -239,35 +239,35 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in TaxNoticeAttachmentType.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + "_Entity_SELECT @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @TaxNoticeAttachmentTypeName = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @Page=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @RecsPerPage=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "exec " + SysDataSP + "_Entity_SELECT @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @TaxNoticeAttachmentTypeName = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @Page=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @RecsPerPage=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         #endif
 
         #if REPEAT // built in TaxNoticeAttachmentType.cs
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + "_Entity_SELECT @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @TaxNoticeAttachmentTypeName = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @Pos='1', @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "exec " + SysDataSP + "_Entity_SELECT @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @TaxNoticeAttachmentTypeName = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @Pos='1', @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         #endif
 
         #if REPEAT // built in TaxNoticeAttachmentType.cs
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + "_Entity_SELECT @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @TaxNoticeAttachmentTypeName = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @Pos='0', @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "exec " + SysDataSP + "_Entity_SELECT @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @TaxNoticeAttachmentTypeName = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @Pos='0', @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         #endif
 
         #if REPEAT // built in TaxNoticeAttachmentType.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + "_Entity_SELECT @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @TaxNoticeAttachmentTypeName = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @Pos='3', @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "exec " + SysDataSP + "_Entity_SELECT @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @TaxNoticeAttachmentTypeName = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @Pos='3', @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         #endif
 
         #if REPEAT // built in TaxNoticeAttachmentType.cs
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + "_Entity_SELECT @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @TaxNoticeAttachmentTypeName = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @Pos='4', @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "exec " + SysDataSP + "_Entity_SELECT @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @TaxNoticeAttachmentTypeName = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @Pos='4', @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         #endif
 

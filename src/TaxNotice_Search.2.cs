@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             return
 $@"EXEC {SysDataSP}
     @EntryID = {Utils.GetSessionValue(Sessions.UserEntryID)},
-    @SessionID = {Utils.GetSessionValue(Sessions.SessionID)}" +
+    @SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" +
     (EntryID_1.HasValue ? @",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "") +
     (EntryID_2.HasValue ? @",@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "") +
     (CustomerTaxAuthorityFK_1.HasValue ? @",@CustomerTaxAuthorityFK_1 = " + Utils.valNull(CustomerTaxAuthorityFK_1.ToString(), true) : "") +

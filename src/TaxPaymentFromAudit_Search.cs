@@ -460,7 +460,7 @@ namespace ErpWeb.Services.Models
 
             stb.Append(@"EXECUTE " + SysDataSP + @"
  @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @"
-,@SessionID=" + Utils.GetSessionValue(Sessions.SessionID));
+,@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)));
 
              if (this.EntryID_1.HasValue)
             {

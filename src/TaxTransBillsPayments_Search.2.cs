@@ -174,7 +174,7 @@ public  partial class TaxTransBillsPayments_Search
     public string Search()
     {
         return SysDataSP + " @P_OP_ACTION='Select', @P_XML='" + "@P_UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-            + "@P_SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            + "@P_SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
             + (EntryID_1.HasValue ? " and EntryID >=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
             + (EntryID_2.HasValue ? " and EntryID <=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
             + (TaxTransBillsFK_1.HasValue ? " and TaxTransBillsFK >=" + MyCode.Utils.valNull(TaxTransBillsFK_1.ToString(), true) : "")

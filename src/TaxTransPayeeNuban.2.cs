@@ -156,19 +156,19 @@ namespace ErpWeb.Services.Models {
 			set { _SysDataSP = value; }
 		}
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-			return " EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @UserSessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @WhereClause = N" + MyCode.Utils.valNull(search) + ", @PageNumber = " + pageNo.ToString() + ", @PageSize = " + pageSize.ToString();
+			return " EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @UserSessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @WhereClause = N" + MyCode.Utils.valNull(search) + ", @PageNumber = " + pageNo.ToString() + ", @PageSize = " + pageSize.ToString();
 		}
 		public static string RowFirst(int id, string search = "") {
-			return " EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @UserSessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @WhereClause = N" + MyCode.Utils.valNull(search) + ", @CurrentId = " + id.ToString();
+			return " EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @UserSessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @WhereClause = N" + MyCode.Utils.valNull(search) + ", @CurrentId = " + id.ToString();
 		}
 		public static string RowLast(int id, string search = "") {
-			return " EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @UserSessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @WhereClause = N" + MyCode.Utils.valNull(search) + ", @NavOption = 'Last', @CurrentId = " + id.ToString();
+			return " EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @UserSessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @WhereClause = N" + MyCode.Utils.valNull(search) + ", @NavOption = 'Last', @CurrentId = " + id.ToString();
 		}
 		public static string RowPrevious(int id, string search = "") {
-			return " EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @UserSessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @WhereClause = N" + MyCode.Utils.valNull(search) + ", @NavOption = 'Previous', @CurrentId = " + id.ToString();
+			return " EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @UserSessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @WhereClause = N" + MyCode.Utils.valNull(search) + ", @NavOption = 'Previous', @CurrentId = " + id.ToString();
 		}
 		public static string RowNext(int id, string search = "") {
-			return " EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @UserSessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @WhereClause = N" + MyCode.Utils.valNull(search) + ", @NavOption = 'Next', @CurrentId = " + id.ToString();
+			return " EXEC " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @UserSessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @WhereClause = N" + MyCode.Utils.valNull(search) + ", @NavOption = 'Next', @CurrentId = " + id.ToString();
 		}
         #endif
 		//#<End>

@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models {
 		{
             return 
 				" EXEC " + SysDataSP +" @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + 
-				", @UserSessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+				", @UserSessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 				(EntryID_1 == null ? "" : " AND [EntryID] >= " + MyCode.Utils.valNull(EntryID_1.ToString(), true))+
 				(EntryID_2 == null ? "" : " AND [EntryID] <= " + MyCode.Utils.valNull(EntryID_2.ToString(), true))+
 				(CustomerFK_1 == null ? "" : " AND [CustomerFK] >= " + MyCode.Utils.valNull(CustomerFK_1.ToString(), true))+

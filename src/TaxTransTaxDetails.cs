@@ -100,11 +100,11 @@ namespace ErpWeb.Services.Models
         #region static sql strings
 
         public static string SysDataSP { set { _SysDataSP = value; } private get { return _SysDataSP; } }
-        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + " @userEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @search = " + Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture); }
-        public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " @userEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @search = " + Utils.valNull(search) + ",@first = 1, @id = " + id.ToString(CultureInfo.InvariantCulture); }
-        public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " @userEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @search = " + Utils.valNull(search) + ",@last = 1, @id = " + id.ToString(CultureInfo.InvariantCulture); }
-        public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " @userEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @search = " + Utils.valNull(search) + ",@previous = 1, @id = " + id.ToString(CultureInfo.InvariantCulture); }
-        public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " @userEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @search = " + Utils.valNull(search) + ",@next = 1, @id = " + id.ToString(CultureInfo.InvariantCulture); }
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + " @userEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search = " + Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture); }
+        public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " @userEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search = " + Utils.valNull(search) + ",@first = 1, @id = " + id.ToString(CultureInfo.InvariantCulture); }
+        public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " @userEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search = " + Utils.valNull(search) + ",@last = 1, @id = " + id.ToString(CultureInfo.InvariantCulture); }
+        public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " @userEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search = " + Utils.valNull(search) + ",@previous = 1, @id = " + id.ToString(CultureInfo.InvariantCulture); }
+        public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " @userEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @sessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @search = " + Utils.valNull(search) + ",@next = 1, @id = " + id.ToString(CultureInfo.InvariantCulture); }
 
         #endregion
 
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXEC " + SysDataSP + " @userEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-            + ", @sessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+            + ", @sessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + (!EntryID_1.HasValue ? "" : ",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
             + (!EntryID_2.HasValue ? "" : ",@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
             + (!TaxTransPayeeFK_1.HasValue ? "" : ",@TaxTransPayeeFK_1 = " + Utils.valNull(TaxTransPayeeFK_1.ToString(), true))

@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
         {            
             return "EXECUTE " + SysDataSP
                  + " @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                 + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                 + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                  + (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
                  + (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
                  + (TaxTypeName_1 == null ? "" : ",@TaxTypeName_1=" + Utils.valNull(TaxTypeName_1))

@@ -199,19 +199,19 @@ From
 		}
 		#if REPEAT // built in TaxType_Ext.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-			return "Exec " + TaxType.SysDataSP + " 'All'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",N" + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
+			return "Exec " + TaxType.SysDataSP + " 'All'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",N" + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowFirst(int id, string search = "") {
-			return "Exec " + TaxType.SysDataSP + " 'First'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",N" + Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture);
+			return "Exec " + TaxType.SysDataSP + " 'First'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",N" + Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "") {
-			return "Exec " + TaxType.SysDataSP + " 'Last'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",N" + Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture);
+			return "Exec " + TaxType.SysDataSP + " 'Last'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",N" + Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "") {
-			return "Exec " + TaxType.SysDataSP + " 'Previous'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",N" + Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture);
+			return "Exec " + TaxType.SysDataSP + " 'Previous'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",N" + Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "") {
-			return "Exec " + TaxType.SysDataSP + " 'Next'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + ",N" + Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture);
+			return "Exec " + TaxType.SysDataSP + " 'Next'," + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",N" + Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 		[ForeignKey("PaymentFrequencyFK")]

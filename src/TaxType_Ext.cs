@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     /// </returns>
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
-      return "SET NOCOUNT ON EXEC " + TaxType.SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+      return "SET NOCOUNT ON EXEC " + TaxType.SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
     /// <summary> 
@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
     /// </returns>
     public static string RowFirst(int id, string search = "")
     {
-      return "SET NOCOUNT ON EXEC " + TaxType.SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + ", @PrimaryKeyEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+      return "SET NOCOUNT ON EXEC " + TaxType.SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search) + ", @PrimaryKeyEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
     /// <summary> 
@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
     /// </returns>
     public static string RowLast(int id, string search = "")
     {
-      return "SET NOCOUNT ON EXEC " + TaxType.SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + ", @LastEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+      return "SET NOCOUNT ON EXEC " + TaxType.SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search) + ", @LastEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
     /// <summary> 
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
     /// </returns>
     public static string RowPrevious(int id, string search = "")
     {
-      return "SET NOCOUNT ON EXEC " + TaxType.SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + ", @PreviousEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+      return "SET NOCOUNT ON EXEC " + TaxType.SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search) + ", @PreviousEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 
     /// <summary> 
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
     /// </returns>
     public static string RowNext(int id, string search = "")
     {
-      return "SET NOCOUNT ON EXEC " + TaxType.SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + ", @NextEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+      return "SET NOCOUNT ON EXEC " + TaxType.SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search) + ", @NextEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
   }
 }

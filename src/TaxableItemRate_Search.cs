@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
 
             sSQLcmd = "EXEC " + this.SysDataSP
                     + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + " , @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                    + " , @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 
                     + (((EntryID_1 == null) ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))) + (((EntryID_2 == null) ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)))
                     + (((IncomeSourceFK_1 == null) ? "" : ", @IncomeSourceFK_1 = " + Utils.valNull(IncomeSourceFK_1.ToString(), true))) + (((IncomeSourceFK_2 == null) ? "" : ", @IncomeSourceFK_2 = " + Utils.valNull(IncomeSourceFK_2.ToString(), true)))

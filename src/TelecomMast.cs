@@ -129,31 +129,31 @@ namespace ErpWeb.Services.Models
         /// Other parameters may be added accordingly to what's defined
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + " @dsid=2, @LangID=1" + ", @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + MyCode.Utils.valNull(search) + ", @pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @dsid=2, @LangID=1" + ", @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + MyCode.Utils.valNull(search) + ", @pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         
         /// <summary>Sql to call the RowFirst of Get All</summary>  
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @dsid=3, @LangID=1" + ", @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + MyCode.Utils.valNull(search) + ", @Id=" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @dsid=3, @LangID=1" + ", @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + MyCode.Utils.valNull(search) + ", @Id=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>Sql to call the RowLast of Get All</summary>  
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @dsid=4, @LangID=1" + ", @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + MyCode.Utils.valNull(search) + ", @Id=" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @dsid=4, @LangID=1" + ", @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + MyCode.Utils.valNull(search) + ", @Id=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>Sql to call the RowPrevious of Get All</summary>  
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @dsid=5, @LangID=1" + ", @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + MyCode.Utils.valNull(search) + ", @Id=" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @dsid=5, @LangID=1" + ", @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + MyCode.Utils.valNull(search) + ", @Id=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>Sql to call the RowNext of Get All</summary>  
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @dsid=6, @LangID=1" + ", @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + MyCode.Utils.valNull(search) + ", @Id=" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @dsid=6, @LangID=1" + ", @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + MyCode.Utils.valNull(search) + ", @Id=" + id.ToString(CultureInfo.InvariantCulture);
         }
         
         public string _ModelName => "TelecomMast";

@@ -18,19 +18,19 @@ namespace ErpWeb.Services.Models
     
         public static string SysDataSP {private get; set;} = "cTelecomMastAttachmentTypesGetData";
         public static string ALL(string search="", int pageNo=1, int pageSize=25) {
-            return " EXEC " + SysDataSP + " @UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return " EXEC " + SysDataSP + " @UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search) + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }    
         public static string RowFirst(int id, string search="") {
-            return " EXEC " + SysDataSP + " @UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + ", @actionValue=1 " +", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return " EXEC " + SysDataSP + " @UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search) + ", @actionValue=1 " +", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }  
         public static string RowLast(int id, string search="") {
-            return " EXEC " + SysDataSP + " @UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + ", @actionValue=-1 " +", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return " EXEC " + SysDataSP + " @UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search) + ", @actionValue=-1 " +", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search="") {
-            return " EXEC " + SysDataSP + " @UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + ", @actionValue=2 " +", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return " EXEC " + SysDataSP + " @UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search) + ", @actionValue=2 " +", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         } 
         public static string RowNext(int id, string search="") {
-            return " EXEC " + SysDataSP + " @UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + ", @actionValue=-2 " +", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return " EXEC " + SysDataSP + " @UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search) + ", @actionValue=-2 " +", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
         
         
         public virtual async Task<ICollection<TelecomMastAttachment>> TelecomMastAttachmentAttachmentTypes(string sqlFilter = ""){
-                string sql1 = " EXEC " + TelecomMastAttachment.SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", " + " @actionValue='TelecomMastAttachmentAttachmentTypes', @FilterID1=" + EntryID;
+                string sql1 = " EXEC " + TelecomMastAttachment.SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + " @actionValue='TelecomMastAttachmentAttachmentTypes', @FilterID1=" + EntryID;
                 return DTO.TelecomMastAttachment(await Utils.V(sql1));
 
         }

@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         public bool? IsRequired_2 { get; set; } = null;
         
         public string Search() {
-            return " EXEC " + SysDataSP + " @UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            return " EXEC " + SysDataSP + " @UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             ((EntryID_1 != null) ? " AND [EntryID]>=" + Utils.valNull(EntryID_1.ToString(), true) : "") + 
         	((EntryID_2 == null) ? "" : " AND [EntryID]<=" + Utils.valNull(EntryID_2.ToString(), true)) +
         	((TelecomMastAttachmentTypeName_1 == null) ? "" : " AND [TelecomMastAttachmentTypeName] LIKE " + Utils.valNull(TelecomMastAttachmentTypeName_1)) +

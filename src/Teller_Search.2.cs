@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
         {
             string s = "EXECUTE " + SysDataSP;
             s += " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID);
-            s += ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID);
+            s += ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID));
             s += ((EntryID_1.HasValue) ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "");
             s += ((EntryID_2.HasValue) ? ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "");
             s += ((BankFK_1.HasValue) ? ",@BankFK_1=" + Utils.valNull(BankFK_1.ToString(), true) : "");

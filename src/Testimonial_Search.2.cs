@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
               + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-              + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ""
+              + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ""
               + (_EntryID_1 == null ? "" : (",@EntryID_1=" + Utils.valNull(_EntryID_1.ToString(), true)))
               + (_EntryID_2 == null ? "" : (",@EntryID_2=" + Utils.valNull(_EntryID_2.ToString(), true)))
               + (_FullName_1 == null ? "" : (",@FullName_1=" + Utils.valNull(_FullName_1, false)))

@@ -194,27 +194,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search="", int pageNo = 1, int pageSize = 25)
         {
-			return $"exec {SysDataSP} " + $"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, {MyCode.Utils.valNull(search)}, {pageNo.ToString(CultureInfo.InvariantCulture)}, {pageSize.ToString(CultureInfo.InvariantCulture)}";
+			return $"exec {SysDataSP} " + $"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, {MyCode.Utils.valNull(search)}, {pageNo.ToString(CultureInfo.InvariantCulture)}, {pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowFirst(int id, string search = "")
         {
-			return $"exec {SysDataSP} " + $"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, {MyCode.Utils.valNull(search)}, {id.ToString(CultureInfo.InvariantCulture)}";
+			return $"exec {SysDataSP} " + $"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, {MyCode.Utils.valNull(search)}, {id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowLast(int id, string search = "")
         {
-			return $"exec {SysDataSP} " + $"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, {MyCode.Utils.valNull(search)}, {id.ToString(CultureInfo.InvariantCulture)}";
+			return $"exec {SysDataSP} " + $"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, {MyCode.Utils.valNull(search)}, {id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-			return $"exec {SysDataSP} " + $"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, {MyCode.Utils.valNull(search)}, {id.ToString(CultureInfo.InvariantCulture)}";
+			return $"exec {SysDataSP} " + $"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, {MyCode.Utils.valNull(search)}, {id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowNext(int id, string search = "")
         {
-			return $"exec {SysDataSP} " + $"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, {MyCode.Utils.valNull(search)}, {id.ToString(CultureInfo.InvariantCulture)}";
+			return $"exec {SysDataSP} " + $"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, {MyCode.Utils.valNull(search)}, {id.ToString(CultureInfo.InvariantCulture)}";
         }
 		
 
@@ -262,7 +262,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-			return $"exec {SysDataSP} " + $"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.GetSessionValue(Sessions.SessionID)}" +
+			return $"exec {SysDataSP} " + $"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}" +
             (!this.EntryID_1.HasValue ? "" :$" , @EntryID_1 = {MyCode.Utils.valNull(this.EntryID_1.ToString(),true)}") +
             (!this.EntryID_2.HasValue ? "" :$" , @EntryID_2 = {MyCode.Utils.valNull(this.EntryID_2.ToString(),true)}") +
             (this.TicketTypeName_1==null ? "" :$" , @TicketTypeName_1 = {MyCode.Utils.valNull(this.TicketTypeName_1)}");

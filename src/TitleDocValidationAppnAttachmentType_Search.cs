@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "exec " + SysDataSP + " " + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + (!EntryID_1.HasValue ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + (TitleDocValidationAppnAttachmentTypeName_1 == null ? "" : ", @TitleDocValidationAppnAttachmentTypeName_1=" + Utils.valNull(TitleDocValidationAppnAttachmentTypeName_1.ToString(), false)) + (!IsRequired_1.HasValue ? "" : ", @IsRequired_1=" + Utils.valNull(IsRequired_1.ToString(), true));
+            return "exec " + SysDataSP + " " + "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @UserSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + (!EntryID_1.HasValue ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + (TitleDocValidationAppnAttachmentTypeName_1 == null ? "" : ", @TitleDocValidationAppnAttachmentTypeName_1=" + Utils.valNull(TitleDocValidationAppnAttachmentTypeName_1.ToString(), false)) + (!IsRequired_1.HasValue ? "" : ", @IsRequired_1=" + Utils.valNull(IsRequired_1.ToString(), true));
         }
 
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.

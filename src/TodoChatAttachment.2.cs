@@ -260,7 +260,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC [dbo].[" + SysDataSP +
                               "] @UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                             ",@SessionFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                             ",@SessionFK=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                              ",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                              ",@pageNo=" + pageNo +
                              ",@pageSize=" + pageSize;
@@ -270,7 +270,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC [dbo].[" + SysDataSP +
                                      "] @UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                                    ",@SessionFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                                    ",@SessionFK=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                                     ",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                                     ",@id=" + id;
         }
@@ -278,7 +278,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC [dbo].[" + SysDataSP +
                                    "] @UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                                  ",@SessionFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                                  ",@SessionFK=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                                   ",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                                   ",@id=" + id;
         }
@@ -286,7 +286,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC [dbo].[" + SysDataSP +
                                  "] @UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                                ",@SessionFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                                ",@SessionFK=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                                 ",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                                 ",@id=" + id;
         }
@@ -294,7 +294,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC [dbo].[" + SysDataSP +
                                 "] @UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                               ",@SessionFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                               ",@SessionFK=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                                ",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                                ",@id=" + id;
         }

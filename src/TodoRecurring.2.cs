@@ -153,23 +153,23 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "SELECT * FROM " + TodoRecurring.SysDataSP + "(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
+            return "SELECT * FROM " + TodoRecurring.SysDataSP + "(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "SELECT * FROM " + TodoRecurring.SysDataSP + "(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", 998, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
+            return "SELECT * FROM " + TodoRecurring.SysDataSP + "(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", 998, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
         public static string RowLast(int id, string search = "")
         {
-            return "SELECT * FROM " + TodoRecurring.SysDataSP + "(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", 999, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
+            return "SELECT * FROM " + TodoRecurring.SysDataSP + "(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", 999, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "SELECT * FROM " + TodoRecurring.SysDataSP + "(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", 997, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
+            return "SELECT * FROM " + TodoRecurring.SysDataSP + "(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", 997, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
         public static string RowNext(int id, string search = "")
         {
-            return "SELECT * FROM " + TodoRecurring.SysDataSP + "(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", 996, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
+            return "SELECT * FROM " + TodoRecurring.SysDataSP + "(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", " + Utils.valNull(search) + ", 996, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
     }
 }

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in TodoRecurring_Search.cs
         public string Search()
         {
-            return "SELECT * FROM " + this.SysDataSP + "(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            return "SELECT * FROM " + this.SysDataSP + "(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
             + (EntryID_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
             + (TodoFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(TodoFK_1.ToString(), true)) + (TodoFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(TodoFK_2.ToString(), true))
             + (FrequencyFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(FrequencyFK_1.ToString(), true)) + (FrequencyFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(FrequencyFK_2.ToString(), true))

@@ -80,28 +80,28 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return " EXECUTE " + _SysDataSP +
-            " @SysAppEntryFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SysSessionFK=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SearchCriteria=" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) +
+            " @SysAppEntryFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SysSessionFK=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SearchCriteria=" + Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) +
             "";
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return " EXECUTE " + _SysDataSP + " @SysAppEntryFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SysSessionFK=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SearchCriteria=" + Utils.valNull(search) + ",@CurrentEntryFK=" + id.ToString(CultureInfo.InvariantCulture);
+            return " EXECUTE " + _SysDataSP + " @SysAppEntryFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SysSessionFK=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SearchCriteria=" + Utils.valNull(search) + ",@CurrentEntryFK=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return " EXECUTE " + _SysDataSP + " @SysAppEntryFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SysSessionFK=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SearchCriteria=" + Utils.valNull(search) + ",@CurrentEntryFK=-" + id.ToString(CultureInfo.InvariantCulture);
+            return " EXECUTE " + _SysDataSP + " @SysAppEntryFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SysSessionFK=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SearchCriteria=" + Utils.valNull(search) + ",@CurrentEntryFK=-" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return " EXECUTE " + _SysDataSP + " @SysAppEntryFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SysSessionFK=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SearchCriteria=" + Utils.valNull(search) + ",@MoveCursorBy=-1,@CurrentEntryFK=" + id.ToString(CultureInfo.InvariantCulture);
+            return " EXECUTE " + _SysDataSP + " @SysAppEntryFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SysSessionFK=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SearchCriteria=" + Utils.valNull(search) + ",@MoveCursorBy=-1,@CurrentEntryFK=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return " EXECUTE " + _SysDataSP + " @SysAppEntryFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SysSessionFK=" + Utils.GetSessionValue(Sessions.SessionID) + ",@SearchCriteria=" + Utils.valNull(search) + ",@MoveCursorBy=+1,@CurrentEntryFK=-" + id.ToString(CultureInfo.InvariantCulture);
+            return " EXECUTE " + _SysDataSP + " @SysAppEntryFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SysSessionFK=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@SearchCriteria=" + Utils.valNull(search) + ",@MoveCursorBy=+1,@CurrentEntryFK=-" + id.ToString(CultureInfo.InvariantCulture);
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int? CreatedBy { get; set; }

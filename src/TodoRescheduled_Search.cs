@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
         {
             return " EXECUTE " + SysDataSP +
             " @SysAppEntryFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-            ",@SysSessionFK=" + Utils.GetSessionValue(Sessions.SessionID) +
+            ",@SysSessionFK=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             "" + ((EntryID_1.HasValue) ? (",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) : "") +
             "" + ((EntryID_2.HasValue) ? (",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) : "") +
             "" + ((TodoFK_1.HasValue) ? (",@TodoFK_1=" + Utils.valNull(TodoFK_1.ToString(), true)) : "") +

@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
         public string Search()
 		{
             return SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) 
-				+ "," + Utils.GetSessionValue(Sessions.SessionID) 
+				+ "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
 				+ (EntryID_1.HasValue ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "")
 				+ (EntryID_2.HasValue ? ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "")
 				+ (TopUpGloTransFK_1.HasValue ? ",@TopUpGloTransFK_1=" + Utils.valNull(TopUpGloTransFK_1.ToString(), true) : "")

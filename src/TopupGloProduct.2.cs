@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
             {
             return @"exec " + SysDataSP + @" @Action='ALL'" +
                 @",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                @",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                @",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 @",@Search=" + Utils.valNull(search) +
                 @",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 @",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)+
@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
             {
             return @"exec " + SysDataSP + @" @Action='FIRST'" +
                 @",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                @",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                @",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 @",@Search=" + Utils.valNull(search) +
                 @",@PageRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)+
                 @"";
@@ -237,7 +237,7 @@ namespace ErpWeb.Services.Models
             {
             return @"exec " + SysDataSP + @" @Action='LAST'" +
                 @",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                @",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                @",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 @",@Search=" + Utils.valNull(search) +
                 @",@PageRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)+
                 @"";
@@ -246,7 +246,7 @@ namespace ErpWeb.Services.Models
             {
             return @"exec " + SysDataSP + @" @Action='PREVIOUS'" +
                 @",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                @",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                @",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 @",@Search=" + Utils.valNull(search) +
                 @",@PageRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)+
                 @"";
@@ -255,7 +255,7 @@ namespace ErpWeb.Services.Models
             {
             return @"exec " + SysDataSP + @" @Action='NEXT'" +
                 @",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                @",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                @",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 @",@Search=" + Utils.valNull(search) +
                 @",@PageRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)+
                 @"";

@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             return "Exec " + SysDataSP
                     + " @qry=1" // query type 0 count, 1 all, 2 row first, 3 row last, 4 row previous, 5 row next, 6 row
                     + ", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                    + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ", @search=" + search.valNull()
                     + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                     + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             return "Exec " + SysDataSP
                     + " @qry=2" // query type 0 count, 1 all, 2 row first, 3 row last, 4 row previous, 5 row next, 6 row
                     + ", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                    + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ", @search=" + search.valNull()
                     + ", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             return "Exec " + SysDataSP
                     + " @qry=3" // query type 0 count, 1 all, 2 row first, 3 row last, 4 row previous, 5 row next, 6 row
                     + ", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                    + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ", @search=" + search.valNull()
                     + ", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
             return "Exec " + SysDataSP
                     + " @qry=4" // query type 0 count, 1 all, 2 row first, 3 row last, 4 row previous, 5 row next, 6 row
                     + ", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                    + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ", @search=" + search.valNull()
                     + ", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
             return "Exec " + SysDataSP
                     + " @qry=5" // query type 0 count, 1 all, 2 row first, 3 row last, 4 row previous, 5 row next, 6 row
                     + ", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                    + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ", @search=" + search.valNull()
                     + ", @id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

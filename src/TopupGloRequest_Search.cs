@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP
                     + " @qry=1, @pageNo=1, @pageSize=10000, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                    + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     +(EntryID_1 == null ? "" : ", @EntryID_1=" + EntryID_1.ToString().valNull(true))
                     +(EntryID_2 == null ? "" : ", @EntryID_2=" + EntryID_2.ToString().valNull(true))
                     +((RequestType_1 ?? null) == null ? "" : ", @RequestType_1=" + RequestType_1.valNull(false))

@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 			return 
 			"select * from "+SysDataSP+ "(" +
 			""+Utils.GetSessionValue(Sessions.UserEntryID)+"," +
-			""+Utils.GetSessionValue(Sessions.SessionID)+","+ 
+			""+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+","+ 
 			"NULL,"+
 		     Utils.valNull(search) + "," +
 			pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," +
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
 			return 
 			"select * from "+SysDataSP+ "(" +
 			""+Utils.GetSessionValue(Sessions.UserEntryID)+"," +
-			""+Utils.GetSessionValue(Sessions.SessionID)+","+ 
+			""+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+","+ 
 			"NULL,"+
 			"" + Utils.valNull(search) + "," +
 			"'|@TopupGloSettings.EntryID='+cast(" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
 			return 
 			"select * from "+SysDataSP+ "(" +
 			""+Utils.GetSessionValue(Sessions.UserEntryID)+"," +
-			""+Utils.GetSessionValue(Sessions.SessionID)+","+ 
+			""+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+","+ 
 			"NULL,"+
 			"" + Utils.valNull(search) + "," +
 			"'|@TopupGloSettings.EntryID='+cast(" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
 			return 
 			"select * from "+SysDataSP+ "(" +
 			""+Utils.GetSessionValue(Sessions.UserEntryID)+"," +
-			""+Utils.GetSessionValue(Sessions.SessionID)+","+ 
+			""+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+","+ 
 			"NULL," +
 			"" + Utils.valNull(search) + "," +
 			"'|@TopupGloSettings.EntryID='+cast(" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
 			return 
 			"select * from "+SysDataSP+ "(" +
 			""+Utils.GetSessionValue(Sessions.UserEntryID)+"," +
-			""+Utils.GetSessionValue(Sessions.SessionID)+","+ 
+			""+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+","+ 
 			"NULL," +
 			"" + Utils.valNull(search) + "," +
 			"'|@TopupGloSettings.EntryID='+cast(" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

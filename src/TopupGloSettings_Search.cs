@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
 			return 
 			"select * from "+SysDataSP+ "(" +
 			""+Utils.GetSessionValue(Sessions.UserEntryID)+"," +
-			""+Utils.GetSessionValue(Sessions.SessionID)+",'Page=TopupGloSettings" +
+			""+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+",'Page=TopupGloSettings" +
 			(!EntryID_1.HasValue ? "" : "|Id=" +Utils.valNull(EntryID_1.ToString(),true)) +
 			(!EntryID_2.HasValue ? "" : "|_Id=" +Utils.valNull(EntryID_2.ToString(),true)) +
 			(SettingsKey_1 == null ? "" : "|SettingsKey=" +Utils.ReplaceQuote(Utils.valNull(SettingsKey_1,false))) +

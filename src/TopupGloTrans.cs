@@ -203,13 +203,13 @@ namespace ErpWeb.Services.Models
 		/// <param name="sqlFilter">SQL Where clause that could specify list filtering conditions.
 		///   You can also add "ORDER BY" clause to have rows in specific order</param>
 		public virtual async Task<ICollection<TopUpGloResponse>> TopUpGloResponseTopupGloTransFKs(string sqlFilter = "")
-		{ return await DTO.TopUpGloResponse($"{SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)} ,@Filter={TopupGloTransFKFilter} {sqlFilter}"); }
+		{ return await DTO.TopUpGloResponse($"{SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))} ,@Filter={TopupGloTransFKFilter} {sqlFilter}"); }
 
 		/// <summary>Query to get list of &lt;TopupGloTransDetails&gt; Associated with current instance</summary>
 		/// <param name="sqlFilter">SQL Where clause that could specify list filtering conditions.
 		///   You can also add "ORDER BY" clause to have rows in specific order</param>
 		public virtual async Task<ICollection<TopUpGloTransDetails>> TopUpGloTransDetailsTopUpGloTransFKs(string sqlFilter = "")
-		{ return await DTO.TopUpGloTransDetails($"{SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)} ,@Filter={TopupGloTransFKFilter} {sqlFilter}"); }
+		{ return await DTO.TopUpGloTransDetails($"{SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))} ,@Filter={TopupGloTransFKFilter} {sqlFilter}"); }
 
 		private TopupGloPrincipal _topupGloPrincipalSenderFK;
 
@@ -281,27 +281,27 @@ namespace ErpWeb.Services.Models
 		/// <param name="search">search text for those columns which is of type string</param>
 		/// <param name="pageNo">Page No</param>
 		/// <param name="pageSize">Page Size</param>
-		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => $"{SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)} ,@sqlWhere={Utils.valNull(search)}, @PageNo={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @PageSize={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => $"{SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))} ,@sqlWhere={Utils.valNull(search)}, @PageNo={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @PageSize={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 
 		/// <summary>Retrieves the first row in this table. 1st page.</summary>
 		/// <param name="id">'Current' page's id number</param>
 		/// <param name="search">search text for those columns which is of type string</param>
-		public static string RowFirst(int id, string search = "") => $"{SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)} ,@sqlWhere={Utils.valNull(search)} , @RowsPre=0, @rowsPageID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+		public static string RowFirst(int id, string search = "") => $"{SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))} ,@sqlWhere={Utils.valNull(search)} , @RowsPre=0, @rowsPageID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 
 		/// <summary>Retrieves the last row in this table. 'Last' page.</summary>
 		/// <param name="id">'Current' page's id number</param>
 		/// <param name="search">search text for those columns which is of type string</param>
-		public static string RowLast(int id, string search = "") => $"{SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)} ,@sqlWhere={Utils.valNull(search)} , @RowsNext=0, @rowsPageID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+		public static string RowLast(int id, string search = "") => $"{SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))} ,@sqlWhere={Utils.valNull(search)} , @RowsNext=0, @rowsPageID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 
 		/// <summary>Retrieves the previous row in this table. Previous page.</summary>
 		/// <param name="id">'Current' page's id number</param>
 		/// <param name="search">search text for those columns which is of type string</param>
-		public static string RowPrevious(int id, string search = "") => $"{SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)} ,@sqlWhere={Utils.valNull(search)} , @RowsPre=1, @rowsPageID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+		public static string RowPrevious(int id, string search = "") => $"{SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))} ,@sqlWhere={Utils.valNull(search)} , @RowsPre=1, @rowsPageID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 
 		/// <summary>Retrieves the next row in this table. 'Next' page.</summary>
 		/// <param name="id">'Current' page's id number</param>
 		/// <param name="search">search text for those columns which is of type string</param>
-		public static string RowNext(int id, string search = "") => $"{SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)} ,@sqlWhere={Utils.valNull(search)} , @RowsNext=1, @rowsPageID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+		public static string RowNext(int id, string search = "") => $"{SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))} ,@sqlWhere={Utils.valNull(search)} , @RowsNext=1, @rowsPageID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
 		public static string SysDataSP { get; set; }
 	}

@@ -112,23 +112,23 @@ namespace ErpWeb.Services.Models
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) =>
 			"exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-			", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+			", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 			", @Search=" + Utils.valNull(search) +
 			", @RetAttachmentCount=null, @RetSelect=1" +
 			", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
 			", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 
 		public static string RowFirst(int id, string search = "") =>
-															 $"exec {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)}, @Search={Utils.valNull(search)}, @RetAttachmentCount=null, @RetSelect=1, @RowID = {id.ToString(CultureInfo.InvariantCulture)}";
+															 $"exec {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @Search={Utils.valNull(search)}, @RetAttachmentCount=null, @RetSelect=1, @RowID = {id.ToString(CultureInfo.InvariantCulture)}";
 
 		public static string RowLast(int id, string search = "") =>
-															$"exec {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)}, @Search={Utils.valNull(search)}, @RetAttachmentCount=null, @RetSelect=1, @RowLast = {id.ToString(CultureInfo.InvariantCulture)}";
+															$"exec {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @Search={Utils.valNull(search)}, @RetAttachmentCount=null, @RetSelect=1, @RowLast = {id.ToString(CultureInfo.InvariantCulture)}";
 
 		public static string RowPrevious(int id, string search = "") =>
-															$"exec {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)}, @Search={Utils.valNull(search)}, @RetAttachmentCount=null, @RetSelect=1, @RowPrevious = {id.ToString(CultureInfo.InvariantCulture)}";
+															$"exec {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @Search={Utils.valNull(search)}, @RetAttachmentCount=null, @RetSelect=1, @RowPrevious = {id.ToString(CultureInfo.InvariantCulture)}";
 
 		public static string RowNext(int id, string search = "") =>
-															$"exec {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)}, @Search={Utils.valNull(search)}, @RetAttachmentCount=null, @RetSelect=1, @RowNext = {id.ToString(CultureInfo.InvariantCulture)}";
+															$"exec {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @Search={Utils.valNull(search)}, @RetAttachmentCount=null, @RetSelect=1, @RowNext = {id.ToString(CultureInfo.InvariantCulture)}";
 
 
 		#endregion
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
 		#endif
 
 		#if REPEAT // built in TrafficViolation_Search.cs
-		public string Search() => "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+		public string Search() => "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 			+ (!EntryID_1.HasValue ? "" : ", @RetAttachmentCount=null" + ", @EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true))
 			+ (!EntryID_2.HasValue ? "" : ", @EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true))
 			+ (!VehicleFK_1.HasValue ? "" : ", @VehicleFK_1=" + Utils.valNull(this.VehicleFK_1.ToString(), true))

@@ -175,27 +175,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $"EXECUTE {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={Utils.GetSessionValue(Sessions.SessionID)},@Search={Utils.valNull(search)},@PageNo={pageNo.ToString(CultureInfo.InvariantCulture)},@PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
+            return $"EXECUTE {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))},@Search={Utils.valNull(search)},@PageNo={pageNo.ToString(CultureInfo.InvariantCulture)},@PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return $"EXECUTE {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={Utils.GetSessionValue(Sessions.SessionID)},@Search={Utils.valNull(search)},@SelectFirst={id.ToString(CultureInfo.InvariantCulture)}";
+            return $"EXECUTE {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))},@Search={Utils.valNull(search)},@SelectFirst={id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return $"EXECUTE {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={Utils.GetSessionValue(Sessions.SessionID)},@Search={Utils.valNull(search)},@SelectLast={id.ToString(CultureInfo.InvariantCulture)}";
+            return $"EXECUTE {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))},@Search={Utils.valNull(search)},@SelectLast={id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return $"EXECUTE {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={Utils.GetSessionValue(Sessions.SessionID)},@Search={Utils.valNull(search)},@SelectPrevious={id.ToString(CultureInfo.InvariantCulture)}";
+            return $"EXECUTE {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))},@Search={Utils.valNull(search)},@SelectPrevious={id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return $"EXECUTE {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={Utils.GetSessionValue(Sessions.SessionID)},@Search={Utils.valNull(search)},@SelectNext={id.ToString(CultureInfo.InvariantCulture)}";
+            return $"EXECUTE {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))},@Search={Utils.valNull(search)},@SelectNext={id.ToString(CultureInfo.InvariantCulture)}";
         }
     }
 }

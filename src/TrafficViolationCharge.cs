@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
             return
             "EXEC " + SysDataSP + " 'TrafficViolationCharge' "
                 + " ,@SysLoginUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + " ,@SysSessionRowVersion = " + Utils.GetSessionValue(Sessions.SessionID)
+                + " ,@SysSessionRowVersion = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + " ,@SearchText = " + Utils.valNull(search)
                 + " ,@PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + " ,@PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
             return 
             "EXEC " + SysDataSP + " 'TrafficViolationCharge' "
                 + " ,@SysLoginUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + " ,@SysSessionRowVersion = " + Utils.GetSessionValue(Sessions.SessionID)
+                + " ,@SysSessionRowVersion = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + " ,@SearchText = " + Utils.valNull(search)
                 + " ,@FirstRowId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
             return 
             "EXEC " + SysDataSP + " 'TrafficViolationCharge' "
                 + " ,@SysLoginUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + " ,@SysSessionRowVersion = " + Utils.GetSessionValue(Sessions.SessionID)
+                + " ,@SysSessionRowVersion = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + " ,@SearchText = " + Utils.valNull(search)
                 + " ,@LastRowId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
             return
             "EXEC " + SysDataSP + " 'TrafficViolationCharge' "
                 + " ,@SysLoginUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + " ,@SysSessionRowVersion = " + Utils.GetSessionValue(Sessions.SessionID)
+                + " ,@SysSessionRowVersion = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + " ,@SearchText = " + Utils.valNull(search)
                 + " ,@PrevRowId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
             return
             "EXEC " + SysDataSP + " 'TrafficViolationCharge' "
                 + " ,@SysLoginUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + " ,@SysSessionRowVersion = " + Utils.GetSessionValue(Sessions.SessionID)
+                + " ,@SysSessionRowVersion = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + " ,@SearchText = " + Utils.valNull(search)
                 + " ,@NextRowId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -270,7 +270,7 @@ namespace ErpWeb.Services.Models
             return 
             "EXEC " + SysDataSP + " 'TrafficViolationCharge' "
                 + " ,@SysLoginUserFK = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + " ,@SysSessionRowVersion = " + Utils.GetSessionValue(Sessions.SessionID)
+                + " ,@SysSessionRowVersion = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ (EntryID_1 == null ? "" : " ,@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
 				+ (EntryID_2 == null ? "" : " ,@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
 				+ (ViolationTypeFK_1 == null ? "" : " ,@ViolationTypeFK_1 = " + Utils.valNull(ViolationTypeFK_1.ToString(), true))

@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC " + SysDataSP
             + @" @UpdatedBy = " + Utils.GetSessionValue(Sessions.UserEntryID) + @" "
-            + @" ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"  "
+            + @" ,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"  "
             + @" ,@Search=" + Utils.valNull(search) + @" "
             + @" ,@PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + @" "
             + @" ,@PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC " + SysDataSP
             + @" @UpdatedBy = " + Utils.GetSessionValue(Sessions.UserEntryID) + @" "
-            + @" ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"  "
+            + @" ,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"  "
             + @" ,@Search=" + Utils.valNull(search) + @" "
             + @" ,@First=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC " + SysDataSP
             + @" @UpdatedBy = " + Utils.GetSessionValue(Sessions.UserEntryID) + @" "
-            + @" ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"  "
+            + @" ,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"  "
             + @" ,@Search=" + Utils.valNull(search) + @" "
             + @" ,@Last=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC " + SysDataSP
             + @" @UpdatedBy = " + Utils.GetSessionValue(Sessions.UserEntryID) + @" "
-            + @" ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"  "
+            + @" ,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"  "
             + @" ,@Search=" + Utils.valNull(search) + @" "
             + @" ,@Previous=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
         {
             return @"EXEC " + SysDataSP
             + @" @UpdatedBy = " + Utils.GetSessionValue(Sessions.UserEntryID) + @" "
-            + @" ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"  "
+            + @" ,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"  "
             + @" ,@Search=" + Utils.valNull(search) + @" "
             + @" ,@Next=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
         { 
             return @"EXEC " + SysDataSP
             + @" @UpdatedBy = " + Utils.GetSessionValue(Sessions.UserEntryID) + @" "
-            + @" ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+            + @" ,@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
  			+ (!EntryID_1.HasValue ? "" : @" ,@EntryID_1=" + Utils.valNull(EntryID_1.ToString(),true) )
  			+ (!EntryID_2.HasValue ? "" : @" ,@EntryID_2=" + Utils.valNull(EntryID_2.ToString(),true) )
  			+ (!TransTypeFK_1.HasValue ? "" : @" ,@TransTypeFK_1=" + Utils.valNull(TransTypeFK_1.ToString(),true) )

@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             string strSql;
             strSql = "EXEC dbo.UnitsOfMeasure_Search @SysDataSP = '" + (SysDataSP ?? "").Replace("'", "''") + "'" + Environment.NewLine;
             strSql += ", @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "" + Environment.NewLine;
-            strSql += ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "" + Environment.NewLine;
+            strSql += ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" + Environment.NewLine;
             strSql += EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true);
             strSql += EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true);
             strSql += ParentFK_1 == null ? "" : ", @ParentFK_1=" + Utils.valNull(ParentFK_1.ToString(), true);

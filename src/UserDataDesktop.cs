@@ -133,23 +133,23 @@ namespace ErpWeb.Services.Models {
         }
 
         public static string ALL(string search="", int pageNo = 1, int pageSize = 25) {
-            return "EXEC " + SysDataSP + " @Mode='ALL',@ConnectionID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+",@UserID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+",@Search="+ErpWeb.Services.MyCode.Utils.valNull(search)+",@PageNo="+pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)+",@PageSize="+pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); 
+            return "EXEC " + SysDataSP + " @Mode='ALL',@ConnectionID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+",@UserID="+ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))+",@Search="+ErpWeb.Services.MyCode.Utils.valNull(search)+",@PageNo="+pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)+",@PageSize="+pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); 
         }
 
         public static string RowFirst(int id, string search="") {
-            return "EXEC " + SysDataSP + " @Mode='RowFirst',@ConnectionID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+",@UserID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+",@Search="+ErpWeb.Services.MyCode.Utils.valNull(search)+",@Id="+id.ToString(System.Globalization.CultureInfo.InvariantCulture); 
+            return "EXEC " + SysDataSP + " @Mode='RowFirst',@ConnectionID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+",@UserID="+ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))+",@Search="+ErpWeb.Services.MyCode.Utils.valNull(search)+",@Id="+id.ToString(System.Globalization.CultureInfo.InvariantCulture); 
         }
 
         public static string RowLast(int id, string search="") {
-            return "EXEC " + SysDataSP + " @Mode='RowLast',@ConnectionID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+",@UserID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+",@Search="+ErpWeb.Services.MyCode.Utils.valNull(search)+",@Id="+id.ToString(System.Globalization.CultureInfo.InvariantCulture); 
+            return "EXEC " + SysDataSP + " @Mode='RowLast',@ConnectionID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+",@UserID="+ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))+",@Search="+ErpWeb.Services.MyCode.Utils.valNull(search)+",@Id="+id.ToString(System.Globalization.CultureInfo.InvariantCulture); 
         }
 
         public static string RowPrevious(int id, string search="") {
-            return "EXEC " + SysDataSP + " @Mode='RowPrevious',@ConnectionID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+",@UserID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+",@Search="+ErpWeb.Services.MyCode.Utils.valNull(search)+",@Id="+id.ToString(System.Globalization.CultureInfo.InvariantCulture); 
+            return "EXEC " + SysDataSP + " @Mode='RowPrevious',@ConnectionID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+",@UserID="+ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))+",@Search="+ErpWeb.Services.MyCode.Utils.valNull(search)+",@Id="+id.ToString(System.Globalization.CultureInfo.InvariantCulture); 
         }
 
         public static string RowNext(int id, string search="") {
-            return "EXEC " + SysDataSP + " @Mode='RowNext',@ConnectionID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+",@UserID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+",@Search="+ErpWeb.Services.MyCode.Utils.valNull(search)+",@Id="+id.ToString(System.Globalization.CultureInfo.InvariantCulture); 
+            return "EXEC " + SysDataSP + " @Mode='RowNext',@ConnectionID="+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+",@UserID="+ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))+",@Search="+ErpWeb.Services.MyCode.Utils.valNull(search)+",@Id="+id.ToString(System.Globalization.CultureInfo.InvariantCulture); 
         }
 
 

@@ -108,27 +108,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $"EXEC [dbo].[{SysDataSP}_Select] {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}"
+            return $"EXEC [dbo].[{SysDataSP}_Select] {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}"
                                        + $", @Search={Utils.valNull(search)}, @PageNo={pageNo}, @PageSize={pageSize}";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return $"EXEC [dbo].[{SysDataSP}_Select] {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}"
+            return $"EXEC [dbo].[{SysDataSP}_Select] {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}"
                                        + $", @Search={Utils.valNull(search)}, @FirstEntryID={id}";
         }
         public static string RowLast(int id, string search = "")
         {
-            return $"EXEC [dbo].[{SysDataSP}_Select] {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}"
+            return $"EXEC [dbo].[{SysDataSP}_Select] {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}"
                                        + $", @Search={Utils.valNull(search)}, @LastEntryID={id}";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return $"EXEC [dbo].[{SysDataSP}_Select] {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}"
+            return $"EXEC [dbo].[{SysDataSP}_Select] {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}"
                                        + $", @Search={Utils.valNull(search)}, @PreviousEntryID={id}";
         }
         public static string RowNext(int id, string search = "")
         {
-            return $"EXEC [dbo].[{SysDataSP}_Select] {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}"
+            return $"EXEC [dbo].[{SysDataSP}_Select] {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}"
                                        + $", @Search={Utils.valNull(search)}, @NextEntryID={id}";
         }
         #endregion

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in VacancyProcessing_Search.2.cs
         public string Search()
         {
-            return $"EXEC [dbo].[{SysDataSP}_Select] " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID)
+            return $"EXEC [dbo].[{SysDataSP}_Select] " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + (EntryID_1 != null ? (", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) : "")
                 + (EntryID_2 == null ? "" : (", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)))
                 + (VacancyFK_1 == null ? "" : (", @VacancyFK_1=" + Utils.valNull(VacancyFK_1.ToString(), true)))

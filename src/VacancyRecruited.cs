@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
        /// </summary>
         public static string ALL(string search="", int pageNo=1, int pageSize=25)
         {
-              return "EXEC " + SysDataSP + $" 0, {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}, {Utils.valNull(search)}, {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+              return "EXEC " + SysDataSP + $" 0, {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, {Utils.valNull(search)}, {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
        /// <summary>
        ///     RowFirst(id, search)
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
        /// </summary>
         public static string RowFirst(int id, string search="")
         {
-           return "EXEC " + SysDataSP + $" 1, {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}, {Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+           return "EXEC " + SysDataSP + $" 1, {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, {Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
        /// <summary>
        ///     RowLast(id, search)
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
        /// </summary>
         public static string RowLast(int id, string search="")
         {
-           return "EXEC " + SysDataSP + $" 2, {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}, {Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+           return "EXEC " + SysDataSP + $" 2, {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, {Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
        /// <summary>
        ///     RowPrevious(id,search)
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
        /// </summary>
         public static string RowPrevious(int id, string search="")
         {
-           return "EXEC " + SysDataSP + $" 3, {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}, {Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+           return "EXEC " + SysDataSP + $" 3, {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, {Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
        /// <summary>
        ///     RowNext(id, search)
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
        /// </summary>
         public static string RowNext(int id, string search="")
         {
-           return "EXEC " + SysDataSP + $" 4, {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}, {Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+           return "EXEC " + SysDataSP + $" 4, {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, {Utils.valNull(search)}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         #endregion
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.

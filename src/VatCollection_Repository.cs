@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP +
             " @A0199       = 'tb46',"
             + "@A0188       = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + 
-            ",@A9000       = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
+            ",@A9000       = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + 
             ",@A0022       = " + Utils.valNull(search) + 
             ",@A0036       = " + pageNo.ToString(CultureInfo.InvariantCulture) +
             ",@A0035       = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP +
             " @A0199       = 'tb46',"
             + "@A0188       = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-            ",@A9000       = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            ",@A9000       = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
             ",@A0022       = " + Utils.valNull(search) + 
             ",@A9003       = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP +
             " @A0199       = 'tb46',"
             + "@A0188       = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-            ",@A9000       = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            ",@A9000       = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
             ",@A0022       = " + Utils.valNull(search) + 
             ",@A9004       = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP +
             " @A0199       = 'tb46',"
             + "@A0188       = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + 
-            ",@A9000       = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            ",@A9000       = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
             ",@A0022       = " + Utils.valNull(search) +
             ",@A9009       = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP +
             " @A0199       = 'tb46',"
             + "@A0188       = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + 
-            ",@A9000       = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            ",@A9000       = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
             ",@A0022       = " + Utils.valNull(search) +
             ",@A9008       = " + id.ToString(CultureInfo.InvariantCulture);
         }

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP +
                      " @A0199       = 'tb46'," +
                      "@A0188       = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                     ",@A9000       = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                     ",@A9000       = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                      (EntryID_1.HasValue ? ",@A1177       = " + Utils.valNull(EntryID_1.ToString(), true) : "") +
                      (EntryID_2.HasValue ? ",@A1178       = " + Utils.valNull(EntryID_2.ToString(), true) : "") +
                      (CollectedBy_1.HasValue ? ",@A1179       = " + Utils.valNull(CollectedBy_1.ToString(), true) : "") +

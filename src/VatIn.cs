@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models // VatIn
         {
             return $"SELECT * FROM {VatIn.SysDataSP}.sfVatIn_Search("
                  + Utils.GetSessionValue(Sessions.UserEntryID)
-                 + ", " + Utils.GetSessionValue(Sessions.SessionID)
+                 + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                  + ", " + Utils.valNull(search)
                  + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                  + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models // VatIn
         {
             return $"SELECT * FROM {VatIn.SysDataSP}.sfVatIn_Search("
                  + Utils.GetSessionValue(Sessions.UserEntryID)
-                 + ", " + Utils.GetSessionValue(Sessions.SessionID)
+                 + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                  + ", " + Utils.valNull(search)
                  + ", 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models // VatIn
         {
             return $"SELECT * FROM {VatIn.SysDataSP}.sfVatIn_Search("
                  + Utils.GetSessionValue(Sessions.UserEntryID)
-                 + ", " + Utils.GetSessionValue(Sessions.SessionID)
+                 + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                  + ", " + Utils.valNull(search)
                  + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models // VatIn
         {
             return $"SELECT * FROM {VatIn.SysDataSP}.sfVatIn_Search("
                  + Utils.GetSessionValue(Sessions.UserEntryID)
-                 + ", " + Utils.GetSessionValue(Sessions.SessionID)
+                 + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                  + ", " + Utils.valNull(search)
                  + ", 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models // VatIn
         {
             return $"SELECT * FROM {VatIn.SysDataSP}.sfVatIn_Search("
                  + Utils.GetSessionValue(Sessions.UserEntryID)
-                 + ", " + Utils.GetSessionValue(Sessions.SessionID)
+                 + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                  + ", " + Utils.valNull(search)
                  + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models // VatIn
         {
             return $"SELECT * FROM {SysDataSP}.sfVatIn_Search("
                 + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + (!this.EntryID_1.HasValue ? "" : ", entryid_=" + Utils.valNull(this.EntryID_1.ToString(), true))
                 + (!this.EntryID_2.HasValue ? "" : ", entryid_=" + Utils.valNull(this.EntryID_2.ToString(), true))
                 + (!this.VatFilingFK_1.HasValue ? "" : ", vatfilingfk_=" + Utils.valNull(this.VatFilingFK_1.ToString(), true))

@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) =>
             "exec " + SysDataSP +
             " @user = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", @session = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            ", @session = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
             ", @filter = " + MyCode.Utils.valNull(search) +
             ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) +
             ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "") =>
             "exec " + SysDataSP +
             " @user = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", @session = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            ", @session = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
             ", @filter = " + MyCode.Utils.valNull(search) +
             ", @first = " + id.ToString(CultureInfo.InvariantCulture);
         #endif
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "") =>
             "exec " + SysDataSP +
             " @user = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", @session = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            ", @session = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
             ", @filter = " + MyCode.Utils.valNull(search) +
             ", @last = " + id.ToString(CultureInfo.InvariantCulture);
         #endif
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "") =>
             "exec " + SysDataSP +
             " @user = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", @session = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            ", @session = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
             ", @filter = " + MyCode.Utils.valNull(search) +
             ", @prev = " + id.ToString(CultureInfo.InvariantCulture);
         #endif
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "") =>
             "exec " + SysDataSP +
             " @user = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", @session = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            ", @session = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
             ", @filter = " + MyCode.Utils.valNull(search) +
             ", @next = " + id.ToString(CultureInfo.InvariantCulture);
         #endif
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
         public string Search() =>
             "exec " + SysDataSP +
             " @user = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", @session = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            ", @session = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
             ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true) +
             ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true) +
             ", @VatFilingFK_1 = " + MyCode.Utils.valNull(VatFilingFK_1.ToString(), true) +

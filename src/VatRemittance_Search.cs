@@ -102,7 +102,7 @@ public partial class VatRemittance_Search
     }
     #if REPEAT // built in VatRemittance.cs
     public string Search() {       
-        return $"EXEC {SysDataSP} @CurrentUserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @CurrentSessionID = {Utils.GetSessionValue(Sessions.SessionID)}" + 
+        return $"EXEC {SysDataSP} @CurrentUserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @CurrentSessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" + 
             (EntryID_1.HasValue == false ? "" : " , @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) + 
             (EntryID_2.HasValue == false ? "" : " , @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) + 
             (RemittanceRef_1 == null ? "" : " , @RemittanceRef_1 = " + Utils.valNull(RemittanceRef_1, false)) + 

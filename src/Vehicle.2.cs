@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM " +
                                 SysDataSP + "('dbo', @@PROCID, " +
                                 MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                                + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                                + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                                 + ", " + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
         public static string RowFirst(int id, string search = "")
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM " +
                                 SysDataSP + "('dbo', @@PROCID, " +
                                 MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                                + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                                + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                                 + ", " + MyCode.Utils.valNull(search) + ", " +
                                 "0" + ", " +" " + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM " +
                                 SysDataSP + "('dbo', @@PROCID, " +
                                 MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                                + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                                + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                                 + ", " + MyCode.Utils.valNull(search) + ", " +
                                 "0" + ", " + "0" + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM " +
                                 SysDataSP + "('dbo', @@PROCID, " +
                                 MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                                + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                                + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                                 + ", " + MyCode.Utils.valNull(search) + ", " +
                                 "0" + ", " + "-1" + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM " +
                                 SysDataSP + "('dbo', @@PROCID, " +
                                 MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                                + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                                + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                                 + ", " + MyCode.Utils.valNull(search) + ", " +
                                 "0" + ", " + "1" + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
         {
             return "SELECT * FROM " +
                                 SysDataSP + "('dbo', @@PROCID, " +
-                                MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                                MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                                                     + (EntryID_1 != null ? ", " + (MyCode.Utils.valNull(EntryID_1.ToString(), true)) : "")
                                                             + (EntryID_2 != null ? ", " + (MyCode.Utils.valNull(EntryID_2.ToString(), true)) : "")
                                                     + (VehicleFK_1 != null ? ", " + (MyCode.Utils.valNull(VehicleFK_1.ToString(), true)) : "")

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 		public string Search() {
 		return "EXEC " + SysDataSP +
 			" @UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-			", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
+			", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + 
 			(this.EntryID_1.HasValue ? ", @EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
 			(this.EntryID_2.HasValue ? ", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +
 			(this.VehicleAccidentReportFK_1.HasValue ? ", @VehicleAccidentReportFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(VehicleAccidentReportFK_1.ToString(), true) : "") +

@@ -159,23 +159,23 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in VehicleAlert.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@tablename='" + "tbVehicleAlert" + "' ,@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@tablename='" + "tbVehicleAlert" + "' ,@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowFirst(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@tablename='" + "tbVehicleAlert" + "' ,@position='first' ,@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@tablename='" + "tbVehicleAlert" + "' ,@position='first' ,@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		} 
 		public static string RowLast(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@tablename='" + "tbVehicleAlert" + "' ,@position='last' ,@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@tablename='" + "tbVehicleAlert" + "' ,@position='last' ,@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		} 
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@tablename='" + "tbVehicleAlert" + "' ,@position='previous' ,@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@tablename='" + "tbVehicleAlert" + "' ,@position='previous' ,@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		} 
 		public static string RowNext(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@tablename='" + "tbVehicleAlert" + "' ,@position='next' ,@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@tablename='" + "tbVehicleAlert" + "' ,@position='next' ,@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		} 
 		#endif
 	}

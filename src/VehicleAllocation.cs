@@ -114,7 +114,7 @@ public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 {
 return "EXEC " + SysDataSP +
 " @UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
+", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + 
 ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
 ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
 ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -126,7 +126,7 @@ public static string RowFirst(int id, string search = "")
 {
 return "EXEC " + SysDataSP +
 " @UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
+", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + 
 ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
 ", @SelectedEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 }
@@ -137,7 +137,7 @@ public static string RowLast(int id, string search = "")
 {
 return "EXEC " + SysDataSP +
 " @UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
+", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + 
 ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
 ", @SelectedEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 }
@@ -148,7 +148,7 @@ public static string RowPrevious(int id, string search = "")
 {
 return "EXEC " + SysDataSP +
 " @UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
+", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + 
 ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
 ", @SelectedEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 }
@@ -159,7 +159,7 @@ public static string RowNext(int id, string search = "")
 {
 return "EXEC " + SysDataSP +
 " @UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
+", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + 
 ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
 ", @SelectedEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 }

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 		public string Search() {
 		return "EXEC " + SysDataSP +
 			" @UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-			", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
+			", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + 
 			(this.EntryID_1.HasValue ? ", @EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
 			(this.EntryID_2.HasValue ? ", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +
 			(this.GoodsReceivedNotesFK_1.HasValue ? ", @GoodsReceivedNotesFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(GoodsReceivedNotesFK_1.ToString(), true) : "") +

@@ -112,19 +112,19 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in VehicleHackneyAttachment.2.cs
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 'First' , @EntryID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + GetSessionValue(Sessions.SessionID) + ", @search=" + valNull(search) + ", @Identifier=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " 'First' , @EntryID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) + ", @search=" + valNull(search) + ", @Identifier=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 'Last' , @EntryID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + GetSessionValue(Sessions.SessionID) + ", @search=" + valNull(search) + ", @Identifier=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " 'Last' , @EntryID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) + ", @search=" + valNull(search) + ", @Identifier=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 'Previous' , @EntryID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + GetSessionValue(Sessions.SessionID) + ", @search=" + valNull(search) + ", @Identifier=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " 'Previous' , @EntryID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) + ", @search=" + valNull(search) + ", @Identifier=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 'Next' , @EntryID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + GetSessionValue(Sessions.SessionID) + ", @search=" + valNull(search) + ", @Identifier=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " 'Next' , @EntryID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) + ", @search=" + valNull(search) + ", @Identifier=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
         #endregion
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
         #endif
         public string Search()
         {
-            return "exec " + SysDataSP + " 'Search', @EntryID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + GetSessionValue(Sessions.SessionID)
+            return "exec " + SysDataSP + " 'Search', @EntryID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID))
      + $@"{(EntryID_1 == null ? "" : ", @EntryID_1=" + EntryID_1.ToString().valNull(true) + "")}"
      + $@"{(EntryID_2 == null ? "" : ", @EntryID_2=" + EntryID_2.ToString().valNull(true) + "")}"
      + $@"{(VehicleHackneyFK_1 == null ? "" : ", @VehicleHackneyFK_1=" + VehicleHackneyFK_1.ToString().valNull(true) + "")}"

@@ -70,24 +70,24 @@ namespace ErpWeb.Services.Models
         #region Read
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + " '" + GetSessionValue(Sessions.UserEntryID) + "', @EntryID=" + GetSessionValue(Sessions.SessionID) + ", @search=" + valNull(search) + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " '" + GetSessionValue(Sessions.UserEntryID) + "', @EntryID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) + ", @search=" + valNull(search) + ", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 'First' , @EntryID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + GetSessionValue(Sessions.SessionID) + ", @search=" + valNull(search) + ", @Identifier=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " 'First' , @EntryID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) + ", @search=" + valNull(search) + ", @Identifier=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 'Last' , @EntryID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + GetSessionValue(Sessions.SessionID) + ", @search=" + valNull(search) + ", @Identifier=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " 'Last' , @EntryID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) + ", @search=" + valNull(search) + ", @Identifier=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 'Previous' , @EntryID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + GetSessionValue(Sessions.SessionID) + ", @search=" + valNull(search) + ", @Identifier=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " 'Previous' , @EntryID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) + ", @search=" + valNull(search) + ", @Identifier=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 'Next' , @EntryID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + GetSessionValue(Sessions.SessionID) + ", @search=" + valNull(search) + ", @Identifier=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " 'Next' , @EntryID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) + ", @search=" + valNull(search) + ", @Identifier=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
         public string Search()
         {
-            return "exec " + SysDataSP + " 'Search', @EntryID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + GetSessionValue(Sessions.SessionID)
+            return "exec " + SysDataSP + " 'Search', @EntryID=" + GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID))
      + $@"{(EntryID_1 == null ? "" : ", @EntryID_1=" + EntryID_1.ToString().valNull(true) + "")}"
      + $@"{(EntryID_2 == null ? "" : ", @EntryID_2=" + EntryID_2.ToString().valNull(true) + "")}"
      + $@"{(VehicleHackneyAttachmentTypeName_1 == null ? "" : ", @VehicleHackneyAttachmentTypeName_1=" + VehicleHackneyAttachmentTypeName_1.valNull() + "")}"

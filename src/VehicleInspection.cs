@@ -146,27 +146,27 @@ public string ToStringJson(bool withParents = true)
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return $"EXECUTE {SysDataSP} @UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) }, @SessionID={ Utils.GetSessionValue(Sessions.SessionID) }, @Search={Utils.valNull(search)}, @PageNo={pageNo}, @PageSize={pageSize}" ;
+			return $"EXECUTE {SysDataSP} @UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) }, @SessionID={ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) }, @Search={Utils.valNull(search)}, @PageNo={pageNo}, @PageSize={pageSize}" ;
 		}
 
 		public static string RowFirst(int id, string search = "")
 		{
- 			return $"EXECUTE {SysDataSP} @UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) }, @SessionID={ Utils.GetSessionValue(Sessions.SessionID) }, @Search={Utils.valNull(search)}, @GetFirstEntryID={id}" ;
+ 			return $"EXECUTE {SysDataSP} @UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) }, @SessionID={ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) }, @Search={Utils.valNull(search)}, @GetFirstEntryID={id}" ;
 		}
 
 		public static string RowLast(int id, string search = "")
 		{
- 			return $"EXECUTE {SysDataSP} @UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) }, @SessionID={ Utils.GetSessionValue(Sessions.SessionID) }, @Search={Utils.valNull(search)}, @GetLastEntryID={id}";
+ 			return $"EXECUTE {SysDataSP} @UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) }, @SessionID={ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) }, @Search={Utils.valNull(search)}, @GetLastEntryID={id}";
 		}
 
 		public static string RowPrevious(int id, string search = "")
 		{
- 			return $"EXECUTE {SysDataSP} @UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) }, @SessionID={ Utils.GetSessionValue(Sessions.SessionID) }, @Search={Utils.valNull(search)}, @GetPrevEntryID={id}";
+ 			return $"EXECUTE {SysDataSP} @UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) }, @SessionID={ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) }, @Search={Utils.valNull(search)}, @GetPrevEntryID={id}";
 		}
 
 		public static string RowNext(int id, string search = "")
 		{
- 			return $"EXECUTE {SysDataSP} @UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) }, @SessionID={ Utils.GetSessionValue(Sessions.SessionID) }, @Search={Utils.valNull(search)}, @GetNextEntryID={id}";
+ 			return $"EXECUTE {SysDataSP} @UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) }, @SessionID={ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) }, @Search={Utils.valNull(search)}, @GetNextEntryID={id}";
 		}
     #endregion
 

@@ -166,7 +166,7 @@ FROM     [dbo].[tbVehicleInspectionAttachment]
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return @"EXEC " + SysDataSP + @" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @"
-    , @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"
+    , @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"
     , @SearchText = " + Utils.valNull(search) + @"
     , @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + @"
     , @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -175,7 +175,7 @@ FROM     [dbo].[tbVehicleInspectionAttachment]
         public static string RowFirst(int id, string search = "")
         {
             return @"EXEC " + SysDataSP + @" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @"
-    , @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"
+    , @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"
     , @SearchText = " + Utils.valNull(search) + @"
     , @RowFirst = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -183,7 +183,7 @@ FROM     [dbo].[tbVehicleInspectionAttachment]
         public static string RowLast(int id, string search = "")
         {
             return @"EXEC " + SysDataSP + @" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @"
-    , @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"
+    , @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"
     , @SearchText = " + Utils.valNull(search) + @"
     , @RowLast = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -191,7 +191,7 @@ FROM     [dbo].[tbVehicleInspectionAttachment]
         public static string RowPrevious(int id, string search = "")
         {
             return @"EXEC " + SysDataSP + @" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @"
-    , @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"
+    , @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"
     , @SearchText = " + Utils.valNull(search) + @"
     , @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -199,7 +199,7 @@ FROM     [dbo].[tbVehicleInspectionAttachment]
         public static string RowNext(int id, string search = "")
         {
             return @"EXEC " + SysDataSP + @" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @"
-    , @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + @"
+    , @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"
     , @SearchText = " + Utils.valNull(search) + @"
     , @RowNext = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -273,7 +273,7 @@ FROM     [dbo].[tbVehicleInspectionAttachment]
         public string Search()
         {
             return @"EXEC " + SysDataSP + @" @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @"
-    , @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+    , @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 (EntryID_1 == null ? "" : @"[EntryID] >= " + Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : @") OR (" + @"[EntryID] <= " + Utils.valNull(EntryID_2.ToString(), true)) +
                 (VehicleInspectionFK_1 == null ? "" : @") OR (" + @"[VehicleInspectionFK] >= " + Utils.valNull(VehicleInspectionFK_1.ToString(), true)) +

@@ -182,11 +182,11 @@ namespace ErpWeb.Services.Models
             // stays one bracketed identifier, and a null suffix gives the bare base name. All
             // parameters are passed by name, so the order of the optional parts carries no
             // meaning. A null filter is left out of the call rather than sent as an empty value.
-            // @SysUserFK is quoted while @SysSessionFK is inserted as raw text.
+            // @SysUserFK and @SysSessionFK are both quoted.
             return " exec [sp_VehicleInspectionFrequency_SelectBySearch" +
             (SysDataSP ?? "").Replace("]", "]]") + "]" +
             $" @SysUserFK='{Utils.GetSessionValue(Sessions.UserEntryID)}'" +
-            $",@SysSessionFK={Utils.GetSessionValue(Sessions.SessionID)}" +
+            $",@SysSessionFK={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" +
             $"{(EntryID_1!=null?"  ,@EntryID_1='"+Utils.valNull(EntryID_1.ToString(), true)+"'":"")}"+
             $"{(EntryID_2!=null?"  ,@EntryID_2='"+Utils.valNull(EntryID_2.ToString(), true)+"'":"")}"+
             $"{(VehicleClassFK_1!=null?"  ,@VehicleClassFK_1='"+Utils.valNull(VehicleClassFK_1.ToString(), true)+"'":"")}"+

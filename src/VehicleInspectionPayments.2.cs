@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP
                                 + " @Action = '" + Sessions.SELECT_ALL + "'" +
                                    ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-                                   ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + "" +
+                                   ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
                                    ", @Search = " + Utils.valNull(search) +
                                    ", @ShowPage = " + pageNo.ToString(CultureInfo.InvariantCulture) +
                                    ", @ShowMaxRows = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP
                             + " @Action = '" + Sessions.SELECT_FIRST + "'" +
                                ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-                               ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + "" +
+                               ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
                                ", @Search = " + Utils.valNull(search) +
                                ", @EntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP
                             + " @Action = '" + Sessions.SELECT_LAST + "'" +
                                ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-                               ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + "" +
+                               ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
                                ", @Search = " + Utils.valNull(search) +
                                ", @EntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP
                             + " @Action = '" + Sessions.SELECT_PREVIOUS + "'" +
                                ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-                               ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + "" +
+                               ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
                                ", @Search = " + Utils.valNull(search) +
                                ", @EntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP
                             + " @Action = '" + Sessions.SELECT_NEXT + "'" +
                                ", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-                               ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + "" +
+                               ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
                                ", @Search = " + Utils.valNull(search) +
                                ", @EntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }

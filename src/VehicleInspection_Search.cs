@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in VehicleInspection_Search.2.cs
 		public string Search()
 		{
-			return $"EXECUTE {SysDataSP} @UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) }, @SessionID={ Utils.GetSessionValue(Sessions.SessionID) }" +
+			return $"EXECUTE {SysDataSP} @UserEntryID={ Utils.GetSessionValue(Sessions.UserEntryID) }, @SessionID={ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) }" +
 				$"{ ( EntryID_1 != null ? $", @EntryID={Utils.valNull(EntryID_1.ToString(), true)}" : "" ) }" +
 				$"{ (EntryID_2 == null ? "" : $", @EntryID_2= {Utils.valNull(EntryID_2.ToString(), true)}") }" +
 				$"{ (VehicleFK_1 == null ? "" : $", @VehicleFK={Utils.valNull(VehicleFK_1.ToString(), true)}") }" +

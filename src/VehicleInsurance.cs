@@ -143,12 +143,12 @@ namespace ErpWeb.Services.Models
 
         static string SysDataSP = "dbo.spGetVehicleInsurance";
 
-        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => $"EXEC {SysDataSP} @UserEntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @Search = {MyCode.Utils.valNull(search)}, @PageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @PageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => $"EXEC {SysDataSP} @UserEntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @Search = {MyCode.Utils.valNull(search)}, @PageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @PageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 
-        public static string RowFirst(int id, string search = "") => $"EXEC {SysDataSP} @UserEntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @Search = {MyCode.Utils.valNull(search)}, @IDFirst = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
-        public static string RowLast(int id, string search = "") => $"EXEC {SysDataSP} @UserEntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @Search = {MyCode.Utils.valNull(search)}, @IDLast = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
-        public static string RowPrevious(int id, string search = "") => $"EXEC {SysDataSP} @UserEntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @Search = {MyCode.Utils.valNull(search)}, @IDPrevious = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
-        public static string RowNext(int id, string search = "") => $"EXEC {SysDataSP} @UserEntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @Search = {MyCode.Utils.valNull(search)}, @IDNext = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        public static string RowFirst(int id, string search = "") => $"EXEC {SysDataSP} @UserEntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @Search = {MyCode.Utils.valNull(search)}, @IDFirst = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        public static string RowLast(int id, string search = "") => $"EXEC {SysDataSP} @UserEntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @Search = {MyCode.Utils.valNull(search)}, @IDLast = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        public static string RowPrevious(int id, string search = "") => $"EXEC {SysDataSP} @UserEntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @Search = {MyCode.Utils.valNull(search)}, @IDPrevious = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        public static string RowNext(int id, string search = "") => $"EXEC {SysDataSP} @UserEntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID = {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @Search = {MyCode.Utils.valNull(search)}, @IDNext = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 
     }
 
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
         public string Search() =>
             $"EXEC {SysDataSP}" +
             $" @UserEntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}" +
-            $", @SessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID)}" +
+            $", @SessionID = {MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}" +
             $"{(!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true))}" +
             $"{(!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true))}" +
             $"{(!VehicleFK_1.HasValue ? "" : ", @VehicleFK_1 = " + MyCode.Utils.valNull(VehicleFK_1.ToString(), true))}" +

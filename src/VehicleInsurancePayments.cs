@@ -118,23 +118,23 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $@"exec {SysDataSP} @What='sql_ALL',@UserFK={Utils.GetSessionValue(Sessions.UserEntryID)},@SessionId={Utils.GetSessionValue(Sessions.SessionID)},@Lang='{search?.Replace("'", "''")}',@PageNo={pageNo.ToString(CultureInfo.InvariantCulture)},@PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
+            return $@"exec {SysDataSP} @What='sql_ALL',@UserFK={Utils.GetSessionValue(Sessions.UserEntryID)},@SessionId={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))},@Lang='{search?.Replace("'", "''")}',@PageNo={pageNo.ToString(CultureInfo.InvariantCulture)},@PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return $@"exec {SysDataSP} @What='FIRST',@UserFK={Utils.GetSessionValue(Sessions.UserEntryID)},@SessionId={Utils.GetSessionValue(Sessions.SessionID)},@Lang='{search?.Replace("'", "''")}',@id={id.ToString(CultureInfo.InvariantCulture)}";
+            return $@"exec {SysDataSP} @What='FIRST',@UserFK={Utils.GetSessionValue(Sessions.UserEntryID)},@SessionId={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))},@Lang='{search?.Replace("'", "''")}',@id={id.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowLast(int id, string search = "")
         {
-            return $@"exec {SysDataSP} @What='LAST',@UserFK={Utils.GetSessionValue(Sessions.UserEntryID)},@SessionId={Utils.GetSessionValue(Sessions.SessionID)},@Lang='{search?.Replace("'", "''")}',@id={id.ToString(CultureInfo.InvariantCulture)}";
+            return $@"exec {SysDataSP} @What='LAST',@UserFK={Utils.GetSessionValue(Sessions.UserEntryID)},@SessionId={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))},@Lang='{search?.Replace("'", "''")}',@id={id.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return $@"exec {SysDataSP} @What='PREVIOUS',@UserFK={Utils.GetSessionValue(Sessions.UserEntryID)},@SessionId={Utils.GetSessionValue(Sessions.SessionID)},@Lang='{search?.Replace("'", "''")}',@id={id.ToString(CultureInfo.InvariantCulture)}";
+            return $@"exec {SysDataSP} @What='PREVIOUS',@UserFK={Utils.GetSessionValue(Sessions.UserEntryID)},@SessionId={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))},@Lang='{search?.Replace("'", "''")}',@id={id.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowNext(int id, string search = "")
         {
-            return $@"exec {SysDataSP} @What='NEXT',@UserFK={Utils.GetSessionValue(Sessions.UserEntryID)},@SessionId={Utils.GetSessionValue(Sessions.SessionID)},@Lang='{search?.Replace("'", "''")}',@id={id.ToString(CultureInfo.InvariantCulture)}";
+            return $@"exec {SysDataSP} @What='NEXT',@UserFK={Utils.GetSessionValue(Sessions.UserEntryID)},@SessionId={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))},@Lang='{search?.Replace("'", "''")}',@id={id.ToString(CultureInfo.InvariantCulture)}";
         }
     } // End of Class
 } // End of Namespace

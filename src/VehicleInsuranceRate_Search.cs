@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
 			string query_param_str = "USE ErpSYSBACD " +
 										"EXEC " + QuoteProcedureName(this.SysDataSP) +
 										  " @IDUser = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-										  ",@IDSession = " + Utils.GetSessionValue(Sessions.SessionID) +
+										  ",@IDSession = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 											((this.EntryID_1 == null) ? "" : ", @EntryID_1 = " + Utils.valNull(this.EntryID_1.ToString(), true)) +
 											((this.EntryID_2 == null) ? "" : ", @EntryID_2 = " + Utils.valNull(this.EntryID_2.ToString(), true)) +
 											((this.InsuranceCompany_1 == null) ? "" : ", @InsuranceCompany_1 = " + Utils.valNull(this.InsuranceCompany_1.ToString(), true)) +

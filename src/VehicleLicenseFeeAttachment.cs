@@ -60,29 +60,29 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in VehicleLicenseFeeAttachment.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + ".ModelEntry_all @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchString = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + ".ModelEntry_all @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @SearchString = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in VehicleLicenseFeeAttachment.2.cs
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + ".ModelEntry_all @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchString = " + Utils.valNull(search) + ", @TopRow = 1, @WhereClause = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + ".ModelEntry_all @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @SearchString = " + Utils.valNull(search) + ", @TopRow = 1, @WhereClause = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + ".ModelEntry_all @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchString = " + Utils.valNull(search) + ", @BottomRow = 1, @WhereClause = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + ".ModelEntry_all @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @SearchString = " + Utils.valNull(search) + ", @BottomRow = 1, @WhereClause = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + ".ModelEntry_all @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchString = " + Utils.valNull(search) + ", @RowPrevious = 1, @WhereClause = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + ".ModelEntry_all @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @SearchString = " + Utils.valNull(search) + ", @RowPrevious = 1, @WhereClause = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in VehicleLicenseFeeAttachment.2.cs
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + ".ModelEntry_all @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @SearchString = " + Utils.valNull(search) + ", @RowNext = 1, @WhereClause = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + ".ModelEntry_all @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @SearchString = " + Utils.valNull(search) + ", @RowNext = 1, @WhereClause = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in VehicleLicenseFeeAttachment_Search.cs
         public string Search()
         {
-            return "EXEC " + SysDataSP + ".tbVehicleLicenseFeeAttachment_search @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @EntryID_1 = " + Utils.valNull(this.EntryID_1.ToString(), true) + "" + ", @EntryID_2 = " + Utils.valNull(this.EntryID_2.ToString(), true) + "" + ", @VehicleLicenseFeeFK_1 = " + Utils.valNull(this.VehicleLicenseFeeFK_1.ToString(), true) + "" + ", @VehicleLicenseFeeFK_2 = " + Utils.valNull(this.VehicleLicenseFeeFK_2.ToString(), true) + "" + ", @Filename_1 = " + Utils.valNull(this.Filename_1) + "" + ", @FileSize_1 = " + Utils.valNull(this.FileSize_1.ToString(), true) + "" + ", @FileSize_2 = " + Utils.valNull(this.FileSize_2.ToString(), true) + "" + ", @MimeType_1 = " + Utils.valNull(this.MimeType_1) + "" + ", @Notes_1 = " + Utils.valNull(this.Notes_1) + "" + ", @AttachmentType_1 = " + Utils.valNull(this.AttachmentType_1.ToString(), true) + "" + ", @AttachmentType_2 = " + Utils.valNull(this.AttachmentType_2.ToString(), true);
+            return "EXEC " + SysDataSP + ".tbVehicleLicenseFeeAttachment_search @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @EntryID_1 = " + Utils.valNull(this.EntryID_1.ToString(), true) + "" + ", @EntryID_2 = " + Utils.valNull(this.EntryID_2.ToString(), true) + "" + ", @VehicleLicenseFeeFK_1 = " + Utils.valNull(this.VehicleLicenseFeeFK_1.ToString(), true) + "" + ", @VehicleLicenseFeeFK_2 = " + Utils.valNull(this.VehicleLicenseFeeFK_2.ToString(), true) + "" + ", @Filename_1 = " + Utils.valNull(this.Filename_1) + "" + ", @FileSize_1 = " + Utils.valNull(this.FileSize_1.ToString(), true) + "" + ", @FileSize_2 = " + Utils.valNull(this.FileSize_2.ToString(), true) + "" + ", @MimeType_1 = " + Utils.valNull(this.MimeType_1) + "" + ", @Notes_1 = " + Utils.valNull(this.Notes_1) + "" + ", @AttachmentType_1 = " + Utils.valNull(this.AttachmentType_1.ToString(), true) + "" + ", @AttachmentType_2 = " + Utils.valNull(this.AttachmentType_2.ToString(), true);
         }
         #endif
     }

@@ -126,11 +126,11 @@ namespace ErpWeb.Services.Models
         ///   'VehicleMake.Row' api call  => 'SP_SysData '0', {{UserID}}, {{SessionID}}, GetVehicleMakeFirst,   ''
         /// </summary>
         public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
-        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return $"exec {SysDataSP} '0', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + $", GetMyAllVehicleMake, {Utils.valNull(search)}, " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture); }
-        public static string RowFirst(int id, string search = "") { return $"exec {SysDataSP} '0', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + $", GetVehicleMakeFirst, {Utils.valNull(search)}, " + id.ToString(CultureInfo.InvariantCulture); }
-        public static string RowLast(int id, string search = "") { return $"exec {SysDataSP} '0', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + $", GetVehicleMakeLast, {Utils.valNull(search)}, " + id.ToString(CultureInfo.InvariantCulture); }
-        public static string RowPrevious(int id, string search = "") { return $"exec {SysDataSP} '0', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + $", GetVehicleMakePrevious, {Utils.valNull(search)}, " + id.ToString(CultureInfo.InvariantCulture); }
-        public static string RowNext(int id, string search = "") { return $"exec {SysDataSP} '0', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + $", GetVehicleMakeNext, {Utils.valNull(search)}, " + id.ToString(CultureInfo.InvariantCulture); }
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return $"exec {SysDataSP} '0', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + $", GetMyAllVehicleMake, {Utils.valNull(search)}, " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture); }
+        public static string RowFirst(int id, string search = "") { return $"exec {SysDataSP} '0', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + $", GetVehicleMakeFirst, {Utils.valNull(search)}, " + id.ToString(CultureInfo.InvariantCulture); }
+        public static string RowLast(int id, string search = "") { return $"exec {SysDataSP} '0', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + $", GetVehicleMakeLast, {Utils.valNull(search)}, " + id.ToString(CultureInfo.InvariantCulture); }
+        public static string RowPrevious(int id, string search = "") { return $"exec {SysDataSP} '0', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + $", GetVehicleMakePrevious, {Utils.valNull(search)}, " + id.ToString(CultureInfo.InvariantCulture); }
+        public static string RowNext(int id, string search = "") { return $"exec {SysDataSP} '0', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + $", GetVehicleMakeNext, {Utils.valNull(search)}, " + id.ToString(CultureInfo.InvariantCulture); }
 
     }
     public class VehicleMake_Search
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
         #endregion Properties
         public string Search()
         {
-            return $"exec {SysDataSP} '0', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+            return $"exec {SysDataSP} '0', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 (EntryID_1 == null ? "" : " AND t.EntryID >= " + Utils.valNull(EntryID_1.ToString(), true)) +
                (EntryID_2 == null ? "" : " AND t.EntryID <= " + Utils.valNull(EntryID_2.ToString(), true)) +
                (VehicleMakeName_1 == null ? "" : " AND t.VehicleMakeName LIKE '%' + " + Utils.valNull(VehicleMakeName_1) + " + '%'")

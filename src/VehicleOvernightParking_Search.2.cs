@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
         {
             var res = "exec " + SysDataSP + " " +
                 "@p1=" + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-                ", @p2=" + Utils.GetSessionValue(Sessions.SessionID) + "" +
+                ", @p2=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
 
                   ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) + ""
 

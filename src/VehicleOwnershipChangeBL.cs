@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in VehicleOwnershipChange_Search.cs
         public string Search()
         {
-            string s = "exec " + SysDataSP + " @C=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@T=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            string s = "exec " + SysDataSP + " @C=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@T=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                 (EntryID_1 == null ? "" : ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
                 (VehicleFK_1 == null ? "" : ",@VehicleFK_1=" + MyCode.Utils.valNull(VehicleFK_1.ToString(), true)) +
@@ -138,11 +138,11 @@ namespace ErpWeb.Services.Models
         #region CRUD Methods
         #region SELECT
         #if REPEAT // built in VehicleOwnershipChangeAttachment.cs
-        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "exec " + SysDataSP + " @C=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@T=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + MyCode.Utils.valNull(search) + ",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture); }
-        public static string RowFirst(int id, string search = "") { return "exec " + SysDataSP + " @C=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@T=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + MyCode.Utils.valNull(search) + ",@id=" + id.ToString(CultureInfo.InvariantCulture); }
-        public static string RowLast(int id, string search = "") { return "exec " + SysDataSP + " @C=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@T=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + MyCode.Utils.valNull(search) + ",@id_last=" + id.ToString(CultureInfo.InvariantCulture); }
-        public static string RowPrevious(int id, string search = "") { return "exec " + SysDataSP + " @C=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@T=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + MyCode.Utils.valNull(search) + ",@id_prev=" + id.ToString(CultureInfo.InvariantCulture); }
-        public static string RowNext(int id, string search = "") { return "exec " + SysDataSP + " @C=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@T=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + MyCode.Utils.valNull(search) + ",@id_next=" + id.ToString(CultureInfo.InvariantCulture); }
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "exec " + SysDataSP + " @C=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@T=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@search=" + MyCode.Utils.valNull(search) + ",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture); }
+        public static string RowFirst(int id, string search = "") { return "exec " + SysDataSP + " @C=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@T=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@search=" + MyCode.Utils.valNull(search) + ",@id=" + id.ToString(CultureInfo.InvariantCulture); }
+        public static string RowLast(int id, string search = "") { return "exec " + SysDataSP + " @C=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@T=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@search=" + MyCode.Utils.valNull(search) + ",@id_last=" + id.ToString(CultureInfo.InvariantCulture); }
+        public static string RowPrevious(int id, string search = "") { return "exec " + SysDataSP + " @C=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@T=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@search=" + MyCode.Utils.valNull(search) + ",@id_prev=" + id.ToString(CultureInfo.InvariantCulture); }
+        public static string RowNext(int id, string search = "") { return "exec " + SysDataSP + " @C=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@T=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@search=" + MyCode.Utils.valNull(search) + ",@id_next=" + id.ToString(CultureInfo.InvariantCulture); }
         #endif
         #endregion
         #endregion
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in VehicleOwnershipChangeAttachment_Search.cs
         public string Search()
         {
-            string s = "exec " + SysDataSP + " @C=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@T=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            string s = "exec " + SysDataSP + " @C=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@T=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                 (EntryID_1 == null ? "" : ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
                 (VehicleOwnershipChangeFK_1 == null ? "" : ",@VehicleOwnershipChangeFK_1=" + MyCode.Utils.valNull(VehicleOwnershipChangeFK_1.ToString(), true)) +

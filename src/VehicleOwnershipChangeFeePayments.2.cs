@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
                 return
                      "EXEC " + SysDataSP
                     + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                    + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ",@FullTextSearch = " + Utils.valNull(search)
                     + ",@PageNumber = " + (pageNo).ToString(CultureInfo.InvariantCulture)
                     + ",@PageSize = " + (pageSize).ToString(CultureInfo.InvariantCulture);
@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
                 return
                      "EXEC " + SysDataSP
                     + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                    + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ",@FullTextSearch = " + Utils.valNull(search)
                     + ",@CurrentRowID = " + (id).ToString(CultureInfo.InvariantCulture);
             }
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
                 return
                      "EXEC " + SysDataSP
                     + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                    + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ",@FullTextSearch = " + Utils.valNull(search)
                     + ",@CurrentRowID = " + (id).ToString(CultureInfo.InvariantCulture);
             }
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
                 return
                      "EXEC " + SysDataSP
                     + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                    + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ",@FullTextSearch = " + Utils.valNull(search)
                     + ",@CurrentRowID = " + (id).ToString(CultureInfo.InvariantCulture);
             }
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
                 return
                      "EXEC " + SysDataSP
                     + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                    + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ",@FullTextSearch = " + Utils.valNull(search)
                     + ",@CurrentRowID = " + (id).ToString(CultureInfo.InvariantCulture);
             }

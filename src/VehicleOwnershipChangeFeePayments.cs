@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in VehicleOwnershipChangeFeePayments.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return Constants.cURL + SysDataSP + Constants.cPARA + Utils.GetSessionValue(Sessions.UserEntryID) + Constants.cPARB + Utils.GetSessionValue(Sessions.SessionID) + Constants.cPARIA + Utils.valNull(search) + Constants.cPARIB + pageNo.ToString(CultureInfo.InvariantCulture) + Constants.cPARIC + pageSize.ToString(CultureInfo.InvariantCulture);    
+            return Constants.cURL + SysDataSP + Constants.cPARA + Utils.GetSessionValue(Sessions.UserEntryID) + Constants.cPARB + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + Constants.cPARIA + Utils.valNull(search) + Constants.cPARIB + pageNo.ToString(CultureInfo.InvariantCulture) + Constants.cPARIC + pageSize.ToString(CultureInfo.InvariantCulture);    
         }
         #endif
         
@@ -110,14 +110,14 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in VehicleOwnershipChangeFeePayments.2.cs
         public static string RowFirst (int id, string search = "")
         {
-            return Constants.cURL + SysDataSP + Constants.cPARA + Utils.GetSessionValue(Sessions.UserEntryID) + Constants.cPARB + Utils.GetSessionValue(Sessions.SessionID) + Constants.cPARIA + Utils.valNull(search) + Constants.cPARIId + id.ToString(CultureInfo.InvariantCulture);
+            return Constants.cURL + SysDataSP + Constants.cPARA + Utils.GetSessionValue(Sessions.UserEntryID) + Constants.cPARB + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + Constants.cPARIA + Utils.valNull(search) + Constants.cPARIId + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in VehicleOwnershipChangeFeePayments.2.cs
         public static string RowLast (int id, string search = "")
         {
-            return Constants.cURL + SysDataSP + Constants.cPARA + Utils.GetSessionValue(Sessions.UserEntryID) + Constants.cPARB + Utils.GetSessionValue(Sessions.SessionID) + Constants.cPARIA + Utils.valNull(search) + Constants.cPARIIId + id.ToString(CultureInfo.InvariantCulture);
+            return Constants.cURL + SysDataSP + Constants.cPARA + Utils.GetSessionValue(Sessions.UserEntryID) + Constants.cPARB + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + Constants.cPARIA + Utils.valNull(search) + Constants.cPARIIId + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -126,14 +126,14 @@ namespace ErpWeb.Services.Models
         {
             // The search text is passed again on each step, so stepping stays within the rows the
             // user filtered.
-            return Constants.cURL + SysDataSP + Constants.cPARA + Utils.GetSessionValue(Sessions.UserEntryID) + Constants.cPARB  + Utils.GetSessionValue(Sessions.SessionID) + Constants.cPARIA + Utils.valNull(search) + Constants.cPARIIIId + id.ToString(CultureInfo.InvariantCulture);
+            return Constants.cURL + SysDataSP + Constants.cPARA + Utils.GetSessionValue(Sessions.UserEntryID) + Constants.cPARB  + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + Constants.cPARIA + Utils.valNull(search) + Constants.cPARIIIId + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in VehicleOwnershipChangeFeePayments.2.cs
         public static string RowNext (int id, string search = "")
         {
-            return Constants.cURL + SysDataSP + Constants.cPARA + Utils.GetSessionValue(Sessions.UserEntryID) + Constants.cPARB + Utils.GetSessionValue(Sessions.SessionID) + Constants.cPARIA + Utils.valNull(search) + Constants.cPARIVId + id.ToString(CultureInfo.InvariantCulture);
+            return Constants.cURL + SysDataSP + Constants.cPARA + Utils.GetSessionValue(Sessions.UserEntryID) + Constants.cPARB + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + Constants.cPARIA + Utils.valNull(search) + Constants.cPARIVId + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
 

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             // Unlike the fee search, every bound is always appended, whether or not it holds a
             // value. Empty bounds therefore arrive as parameters with the value valNull produces,
             // not as missing parameters.
-            return Constants.cURL + SysDataSP + Constants.cPARA + Utils.GetSessionValue(Sessions.UserEntryID) + Constants.cPARB + Utils.GetSessionValue(Sessions.SessionID) + 
+            return Constants.cURL + SysDataSP + Constants.cPARA + Utils.GetSessionValue(Sessions.UserEntryID) + Constants.cPARB + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
             Constants.cPARC + Utils.valNull(EntryID_1.ToString(), true) +
             Constants.cPARD + Utils.valNull(EntryID_2.ToString(), true) +
             Constants.cPARIE + Utils.valNull(VehicleOwnershipChangeFeeFK_1.ToString(), true) +

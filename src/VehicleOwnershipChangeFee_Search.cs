@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             // then one parameter per bound that is set. A null bound adds nothing, so the back end
             // sees only the limits the user filled in; each _1/_2 pair gives the lower and upper
             // end of a range.
-            return Constants.cURL + SysDataSP + Constants.cPARA + Utils.GetSessionValue(Sessions.UserEntryID) + Constants.cPARB + Utils.GetSessionValue(Sessions.SessionID) + 
+            return Constants.cURL + SysDataSP + Constants.cPARA + Utils.GetSessionValue(Sessions.UserEntryID) + Constants.cPARB + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
             (EntryID_1 == null ? "" : Constants.cPARC + Utils.valNull(EntryID_1.ToString(), true)) +
             (EntryID_2 == null ? "" : Constants.cPARD + Utils.valNull(EntryID_2.ToString(), true)) +
             (VehicleClassFK_1 == null ? "" : Constants.cPARE + Utils.valNull(VehicleClassFK_1.ToString(), true)) +

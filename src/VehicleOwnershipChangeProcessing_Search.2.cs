@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
         public string Search()
 		{
 			string SearchString = SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID);
-			SearchString += ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID);
+			SearchString += ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID));
 			SearchString += (EntryID_1 == null ? "" : ",@EntryID1=" + Utils.valNull(EntryID_1.ToString(), true));
 			SearchString += (EntryID_2 == null ? "" : ",@EntryID2=" + Utils.valNull(EntryID_2.ToString(), true));
 			SearchString += (VehicleOwnershipChangeFK_1 == null ? "" : ",@VehicleOwnershipChangeFK1=" + Utils.valNull(VehicleOwnershipChangeFK_1.ToString(), true));

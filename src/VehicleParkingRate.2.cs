@@ -315,7 +315,7 @@ namespace ErpWeb.Services.Models {
         static string _sysDataSP = "prcVehicleParkingRate";
         public static string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
         #if REPEAT // built in VehicleParkingRate.cs
-        public static string ALL(string search = "",  int pageNo = 1, int pageSize = 25) => "execute " + SysDataSP + " @p1='sal', @p2=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @p3=" + Utils.GetSessionValue(Sessions.SessionID) + ", @p4=" + Utils.valNull(search) + ", @p5=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @p6=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        public static string ALL(string search = "",  int pageNo = 1, int pageSize = 25) => "execute " + SysDataSP + " @p1='sal', @p2=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @p3=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @p4=" + Utils.valNull(search) + ", @p5=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @p6=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         #endif
 
         /// <summary>
@@ -325,7 +325,7 @@ namespace ErpWeb.Services.Models {
         /// <param name="search">Search Condition to append to the where clause.</param>
         /// <returns>First Row in the query result.</returns>
         #if REPEAT // built in VehicleParkingRate.cs
-        public static string RowFirst(int id, string search = "") => "execute " + SysDataSP + " @p1='frw', @p2=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @p3=" + Utils.GetSessionValue(Sessions.SessionID) + ", @p4=" + Utils.valNull(search) + ", @p6=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+        public static string RowFirst(int id, string search = "") => "execute " + SysDataSP + " @p1='frw', @p2=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @p3=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @p4=" + Utils.valNull(search) + ", @p6=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         #endif
 
         /// <summary>
@@ -335,7 +335,7 @@ namespace ErpWeb.Services.Models {
         /// <param name="search">Search Condition to append to the where clause.</param>
         /// <returns>Last Row in the query result.</returns>
         #if REPEAT // built in VehicleParkingRate.cs
-        public static string RowLast(int id, string search = "") => "execute " + SysDataSP + " @p1='lrw', @p2=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @p3=" + Utils.GetSessionValue(Sessions.SessionID) + ", @p4=" + Utils.valNull(search) + ", @p6=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+        public static string RowLast(int id, string search = "") => "execute " + SysDataSP + " @p1='lrw', @p2=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @p3=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @p4=" + Utils.valNull(search) + ", @p6=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         #endif
 
         /// <summary>
@@ -345,7 +345,7 @@ namespace ErpWeb.Services.Models {
         /// <param name="search">Search Condition to append to the where clause.</param>
         /// <returns>Row directly preceeding the entryID passed in based on the search criteris passed in.</returns>
         #if REPEAT // built in VehicleParkingRate.cs
-        public static string RowPrevious(int id, string search = "") => "execute " + SysDataSP + " @p1='prw', @p2=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @p3=" + Utils.GetSessionValue(Sessions.SessionID) + ", @p4=" + Utils.valNull(search) + ", @p6=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+        public static string RowPrevious(int id, string search = "") => "execute " + SysDataSP + " @p1='prw', @p2=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @p3=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @p4=" + Utils.valNull(search) + ", @p6=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         #endif
 
         /// <summary>
@@ -355,7 +355,7 @@ namespace ErpWeb.Services.Models {
         /// <param name="search">Search Condition to append to the where clause.</param>
         /// <returns>Row directly after the entryID passed in based on the search criteris passed in.</returns>
         #if REPEAT // built in VehicleParkingRate.cs
-        public static string RowNext(int id, string search = "") => "execute " + SysDataSP + " @p1='nrw', @p2=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @p3=" + Utils.GetSessionValue(Sessions.SessionID) + ", @p4=" + Utils.valNull(search) + ", @p6=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+        public static string RowNext(int id, string search = "") => "execute " + SysDataSP + " @p1='nrw', @p2=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @p3=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @p4=" + Utils.valNull(search) + ", @p6=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         #endif
    }
 }

@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
         {
             return $"{SysDataSP} " +
             $"{GetSessionValue(Sessions.UserEntryID)}," +
-            $"{GetSessionValue(Sessions.SessionID)}," +
+            $"{SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID))}," +
             $"{valNull(search)}," +
             $"{pageNo.ToString(CultureInfo.InvariantCulture)}," +
             $"{pageSize.ToString(CultureInfo.InvariantCulture)}";
@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
         {
             return $"{SysDataSP} " +
             $"{GetSessionValue(Sessions.UserEntryID)}," +
-            $"{GetSessionValue(Sessions.SessionID)}," +
+            $"{SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID))}," +
             $"{valNull(search)}," +
             $"{id.ToString(CultureInfo.InvariantCulture)}";
         }
@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
         {
             return $"{SysDataSP} " +
             $"{GetSessionValue(Sessions.UserEntryID)}," +
-            $"{GetSessionValue(Sessions.SessionID)}," +
+            $"{SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID))}," +
             $"{valNull(search)}," +
             $"{id.ToString(CultureInfo.InvariantCulture)}";
         }
@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
         {
             return $"{SysDataSP} " +
             $"{GetSessionValue(Sessions.UserEntryID)}," +
-            $"{GetSessionValue(Sessions.SessionID)}," +
+            $"{SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID))}," +
             $"{valNull(search)}," +
             $"{id.ToString(CultureInfo.InvariantCulture)}";
         }
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
         {
             return $"{SysDataSP} " +
             $"{GetSessionValue(Sessions.UserEntryID)}," +
-            $"{GetSessionValue(Sessions.SessionID)}," +
+            $"{SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID))}," +
             $"{valNull(search)}," +
             $"{id.ToString(CultureInfo.InvariantCulture)}";
         }

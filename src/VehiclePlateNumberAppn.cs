@@ -123,23 +123,23 @@ namespace ErpWeb.Services.Models
 		}
 		public static string ALL(string search="", int pageNo = 1, int pageSize = 25) 
 		{
-			return "execute " + SysDataSP + " @SP='VehiclePlateNumberAppn_ALL', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID="+Utils.GetSessionValue(Sessions.SessionID) + ", @strSQL=" + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "execute " + SysDataSP + " @SP='VehiclePlateNumberAppn_ALL', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID="+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @strSQL=" + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowFirst(int id, string search="") 
 		{
-			return  "execute " + SysDataSP + " @SP='VehiclePlateNumberAppn_ALL_FIRST', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID="+Utils.GetSessionValue(Sessions.SessionID) + ", @strSQL=" + Utils.valNull(search) + ", @ID="+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return  "execute " + SysDataSP + " @SP='VehiclePlateNumberAppn_ALL_FIRST', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID="+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @strSQL=" + Utils.valNull(search) + ", @ID="+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search="") 
 		{
-			return  "execute " + SysDataSP + " @SP='VehiclePlateNumberAppn_ALL_LAST', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID="+Utils.GetSessionValue(Sessions.SessionID) + ", @strSQL=" + Utils.valNull(search) + ", @ID="+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return  "execute " + SysDataSP + " @SP='VehiclePlateNumberAppn_ALL_LAST', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID="+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @strSQL=" + Utils.valNull(search) + ", @ID="+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search="") 
 		{
-			return  "execute " + SysDataSP + " @SP='VehiclePlateNumberAppn_ALL_PREVIOUS', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID="+Utils.GetSessionValue(Sessions.SessionID) + ", @strSQL=" + Utils.valNull(search) + ", @ID="+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return  "execute " + SysDataSP + " @SP='VehiclePlateNumberAppn_ALL_PREVIOUS', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID="+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @strSQL=" + Utils.valNull(search) + ", @ID="+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search="") 
 		{
-			return  "execute " + SysDataSP + " @SP='VehiclePlateNumberAppn_ALL_NEXT', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID="+Utils.GetSessionValue(Sessions.SessionID) + ", @strSQL=" + Utils.valNull(search) + ", @ID="+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return  "execute " + SysDataSP + " @SP='VehiclePlateNumberAppn_ALL_NEXT', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID="+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @strSQL=" + Utils.valNull(search) + ", @ID="+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 	}
 	
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
 		public string SysDataSP {private get; set;} = "spReturnrecords";
 		public string Search() 
 		{
-			return "execute " + SysDataSP + " @SP='VehiclePlateNumberAppn_SEARCH', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID="+Utils.GetSessionValue(Sessions.SessionID) 
+			return "execute " + SysDataSP + " @SP='VehiclePlateNumberAppn_SEARCH', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID="+Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
 			+ (EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) + "")
 			+ (EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) + "")
 			+ (VehicleFK_1 == null ? "" : ", @VehicleFK_1=" + Utils.valNull(VehicleFK_1.ToString(), true) + "")

@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXECUTE " + SysDataSP
                 + " " + Utils.GetSessionValue(Sessions.UserEntryID) //@UserEntryID
-                + ", " + Utils.GetSessionValue(Sessions.SessionID) //@UserSessionID
+                + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) //@UserSessionID
                 + ", @Search=" + Utils.valNull(search)
                 + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
                 + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXECUTE " + SysDataSP
                 + " " + Utils.GetSessionValue(Sessions.UserEntryID) //@UserEntryID
-                + ", " + Utils.GetSessionValue(Sessions.SessionID) //@UserSessionID
+                + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) //@UserSessionID
                 + ", @Search=" + Utils.valNull(search)
                 + ", @RowFirst=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXECUTE " + SysDataSP
                 + " " + Utils.GetSessionValue(Sessions.UserEntryID) //@UserEntryID
-                + ", " + Utils.GetSessionValue(Sessions.SessionID) //@UserSessionID
+                + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) //@UserSessionID
                 + ", @Search=" + Utils.valNull(search)
                 + ", @RowLast=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXECUTE " + SysDataSP
                 + " " + Utils.GetSessionValue(Sessions.UserEntryID) //@UserEntryID
-                + ", " + Utils.GetSessionValue(Sessions.SessionID) //@UserSessionID
+                + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) //@UserSessionID
                 + ", @Search=" + Utils.valNull(search)
                 + ", @RowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXECUTE " + SysDataSP
                 + " " + Utils.GetSessionValue(Sessions.UserEntryID) //@UserEntryID
-                + ", " + Utils.GetSessionValue(Sessions.SessionID) //@UserSessionID
+                + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) //@UserSessionID
                 + ", @Search=" + Utils.valNull(search)
                 + ", @RowNext=" + id.ToString(CultureInfo.InvariantCulture);
         }

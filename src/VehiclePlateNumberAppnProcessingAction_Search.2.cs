@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in VehiclePlateNumberAppnProcessingAction_Search.cs
         public string Search()
         {
-            return "EXEC " + SysDataSP + " @CurrentEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@CurrentSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
+            return "EXEC " + SysDataSP + " @CurrentEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@CurrentSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
                 (ProcessingActionFK_1 == null ? "" : ", @ProcessingActionFK_1 = " + Utils.valNull(ProcessingActionFK_1.ToString(), true)) +
                 (ProcessingActionFK_2 == null ? "" : ", @ProcessingActionFK_2 = " + Utils.valNull(ProcessingActionFK_2.ToString(), true)) +
                 (ParentFK_1 == null ? "" : ", @ParentFK_1 = " + Utils.valNull(ParentFK_1.ToString(), true)) +

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXECUTE " + SysDataSP
                     + " " + Utils.GetSessionValue(Sessions.UserEntryID) //@UserEntryID
-                    + ", " + Utils.GetSessionValue(Sessions.SessionID) //@UserSessionID
+                    + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) //@UserSessionID
 
             + (EntryID_1.HasValue ? ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "")
                 + (EntryID_2.HasValue ? ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "")

@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
 		{
 			return SysDataSP
 					+ " @UserEntryId = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-					+ ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+					+ ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
 					+ (EntryID_1 == null ? "" : ", @EntryID_1 = " + valNull(EntryID_1.ToString(), true))
 					+ (EntryID_2 == null ? "" : ", @EntryID_2 = " + valNull(EntryID_2.ToString(), true))
 					+ (RegisterCompanyFK_1 == null	? "" : ", @RegisterCompanyFK_1 = " + valNull(RegisterCompanyFK_1.ToString(), true))

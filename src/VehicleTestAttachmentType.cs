@@ -116,24 +116,24 @@ namespace ErpWeb.Services.Models
         }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + " @UserEntryID=" +MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" +MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + MyCode.Utils.valNull(search)+",@PageNo="+pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)+",@PageSize="+pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)+"";
+            return "exec " + SysDataSP + " @UserEntryID=" +MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" +MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + MyCode.Utils.valNull(search)+",@PageNo="+pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)+",@PageSize="+pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)+"";
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @UserEntryID=" +MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" +MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + MyCode.Utils.valNull(search)+",@FirstEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "exec " + SysDataSP + " @UserEntryID=" +MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" +MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + MyCode.Utils.valNull(search)+",@FirstEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @UserEntryID=" +MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" +MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + MyCode.Utils.valNull(search)+",@LastEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "exec " + SysDataSP + " @UserEntryID=" +MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" +MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + MyCode.Utils.valNull(search)+",@LastEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @UserEntryID=" +MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" +MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + MyCode.Utils.valNull(search)+",@PreviousEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "exec " + SysDataSP + " @UserEntryID=" +MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" +MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + MyCode.Utils.valNull(search)+",@PreviousEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @UserEntryID=" +MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" +MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + MyCode.Utils.valNull(search)+",@NextEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "exec " + SysDataSP + " @UserEntryID=" +MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" +MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + MyCode.Utils.valNull(search)+",@NextEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
 
     }

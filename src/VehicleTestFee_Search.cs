@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models {
         }
 
         public string Search() {
-            return "exec " + SysDataSP + " @UserEntryID=" +MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" +MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            return "exec " + SysDataSP + " @UserEntryID=" +MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" +MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + (EntryID_1 != null ? ",@EntryID1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
                  + (EntryID_2 != null ? ",@EntryID2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
                  + (VehicleClassFK_1 != null ? ",@VehicleClassFK1=" + MyCode.Utils.valNull(VehicleClassFK_1.ToString(), true) : "")

@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " " +
                    "@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "," + 
-                   "@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                   "@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                    (EntryID_1.HasValue ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
 	               (EntryID_2.HasValue ? ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
 	               (VehicleFK_1.HasValue ? ",@VehicleFK_1=" + Utils.valNull(VehicleFK_1.ToString(), true) : "") +

@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM " +
                                 SysDataSP + "('dbo', @@PROCID, " +
                                 MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                                + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                                + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                                 + ", " + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
         public static string RowFirst(int id, string search = "")
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM " +
                                 SysDataSP + "('dbo', @@PROCID, " +
                                 MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                                + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                                + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                                 + ", " + MyCode.Utils.valNull(search) + ", " +
                                 "0" + ", " +" " + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM " +
                                 SysDataSP + "('dbo', @@PROCID, " +
                                 MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                                + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                                + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                                 + ", " + MyCode.Utils.valNull(search) + ", " +
                                 "0" + ", " + "0" + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM " +
                                 SysDataSP + "('dbo', @@PROCID, " +
                                 MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                                + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                                + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                                 + ", " + MyCode.Utils.valNull(search) + ", " +
                                 "0" + ", " + "-1" + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
             return "SELECT * FROM " +
                                 SysDataSP + "('dbo', @@PROCID, " +
                                 MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                                + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                                + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                                 + ", " + MyCode.Utils.valNull(search) + ", " +
                                 "0" + ", " + "1" + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
         {
             return "SELECT * FROM " +
                                 SysDataSP + "('dbo', @@PROCID, " +
-                                MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                                MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                                                     + (EntryID_1 != null ? ", " + (MyCode.Utils.valNull(EntryID_1.ToString(), true)) : "")
                                                             + (EntryID_2 != null ? ", " + (MyCode.Utils.valNull(EntryID_2.ToString(), true)) : "")
                                                     + (VehicleTypeName_1 != null ? ", " + (MyCode.Utils.valNull(VehicleTypeName_1, false)) : "") + ")";

@@ -127,28 +127,28 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $"EXECUTE {SysDataSP} {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, {ErpWeb.Services.MyCode.Utils.valNull(search)}, {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"EXECUTE {SysDataSP} {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, {ErpWeb.Services.MyCode.Utils.valNull(search)}, {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return $"EXECUTE {SysDataSP} {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, {ErpWeb.Services.MyCode.Utils.valNull(search)}, {ErpWeb.Services.MyCode.ControlCommands.First}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"EXECUTE {SysDataSP} {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, {ErpWeb.Services.MyCode.Utils.valNull(search)}, {ErpWeb.Services.MyCode.ControlCommands.First}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
 
         public static string RowLast(int id, string search = "")
         {
-            return $"EXECUTE {SysDataSP} {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, {ErpWeb.Services.MyCode.Utils.valNull(search)}, {ErpWeb.Services.MyCode.ControlCommands.Last}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"EXECUTE {SysDataSP} {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, {ErpWeb.Services.MyCode.Utils.valNull(search)}, {ErpWeb.Services.MyCode.ControlCommands.Last}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return $"EXECUTE {SysDataSP} {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, {ErpWeb.Services.MyCode.Utils.valNull(search)}, {ErpWeb.Services.MyCode.ControlCommands.Goto}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"EXECUTE {SysDataSP} {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, {ErpWeb.Services.MyCode.Utils.valNull(search)}, {ErpWeb.Services.MyCode.ControlCommands.Goto}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return $"EXECUTE {SysDataSP} {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, {ErpWeb.Services.MyCode.Utils.valNull(search)}, {ErpWeb.Services.MyCode.ControlCommands.Goto}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"EXECUTE {SysDataSP} {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, {ErpWeb.Services.MyCode.Utils.valNull(search)}, {ErpWeb.Services.MyCode.ControlCommands.Goto}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
         #endregion
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
 
 		public string Search()
         {
-			var res = $"EXECUTE {SysDataSP} {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}{(EntryID_1 == null ? "" : $", {ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)}")}{(EntryID_2 == null ? "" : $", {ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)}")}{(UsageCategoryName_1 == null ? "" : $", {ErpWeb.Services.MyCode.Utils.valNull(UsageCategoryName_1)}")}{(ParentFK_1 == null ? "" : $", {ErpWeb.Services.MyCode.Utils.valNull(ParentFK_1.ToString(), true)}")}{(ParentFK_2 == null ? "" : $", {ErpWeb.Services.MyCode.Utils.valNull(ParentFK_2.ToString(), true)}")}";
+			var res = $"EXECUTE {SysDataSP} {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, {ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}{(EntryID_1 == null ? "" : $", {ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)}")}{(EntryID_2 == null ? "" : $", {ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)}")}{(UsageCategoryName_1 == null ? "" : $", {ErpWeb.Services.MyCode.Utils.valNull(UsageCategoryName_1)}")}{(ParentFK_1 == null ? "" : $", {ErpWeb.Services.MyCode.Utils.valNull(ParentFK_1.ToString(), true)}")}{(ParentFK_2 == null ? "" : $", {ErpWeb.Services.MyCode.Utils.valNull(ParentFK_2.ToString(), true)}")}";
             return res;
         }
 	}

@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP +
 					" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-					",@SysSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+					",@SysSessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 					",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
 					",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
 					",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP +
 					" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-					",@SysSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+					",@SysSessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 					",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
 					",@id_first=" + id.ToString(CultureInfo.InvariantCulture)
 				;
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP +
 					" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-					",@SysSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+					",@SysSessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 					",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
 					",@id_last=" + id.ToString(CultureInfo.InvariantCulture)
 				;
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP +
 					" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-					",@SysSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+					",@SysSessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 					",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
 					",@id_previous=" + id.ToString(CultureInfo.InvariantCulture)
 				;
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP +
 					" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-					",@SysSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+					",@SysSessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 					",@search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
 					",@id_next=" + id.ToString(CultureInfo.InvariantCulture)
 				;

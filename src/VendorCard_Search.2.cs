@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return $@"SELECT *, TotalRecords = COUNT(*) OVER() 
-                FROM {SysDataSP}(default,default,default,default,{Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)}) WHERE 1=1" +
+                FROM {SysDataSP}(default,default,default,default,{Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}) WHERE 1=1" +
                 (EntryID_1 != null ? " AND EntryID >= "+Utils.valNull(EntryID_1.ToString(), true) : "") +
                 (EntryID_2 != null ? " AND EntryID <= "+Utils.valNull(EntryID_2.ToString(), true) : "") +
                 (NfcCardFK_1 != null ? " AND NfcCardFK >= "+Utils.valNull(NfcCardFK_1.ToString(), true) : "") +
@@ -256,7 +256,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return sql1 +
-                $@"{SysDataSP}({Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)},{Utils.valNull(search)},{pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)},{pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+                $@"{SysDataSP}({Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))},{Utils.valNull(search)},{pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)},{pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         #endif
 
@@ -264,7 +264,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return sql1 +
-                $@"{SysDataSP}({Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)},{Utils.valNull(search)},default,{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+                $@"{SysDataSP}({Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))},{Utils.valNull(search)},default,{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         #endif
 
@@ -272,7 +272,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return sql1 +
-                $@"{SysDataSP}({Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)},{Utils.valNull(search)},default,-{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+                $@"{SysDataSP}({Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))},{Utils.valNull(search)},default,-{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         #endif
 
@@ -280,7 +280,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return sql1 +
-                $@"{SysDataSP}({Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)},{Utils.valNull(search)},default,{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+                $@"{SysDataSP}({Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))},{Utils.valNull(search)},default,{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         #endif
 
@@ -288,7 +288,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return sql1 +
-                $@"{SysDataSP}({Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)},{Utils.valNull(search)},default,{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+                $@"{SysDataSP}({Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))},{Utils.valNull(search)},default,{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         #endif
     }

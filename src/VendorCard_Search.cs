@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC " + SysDataSP +
 				" @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-				",@SysSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+				",@SysSessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 				(!EntryID_1.HasValue ? "" : ",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
 				(!EntryID_2.HasValue ? "" : ",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
 				(!NfcCardFK_1.HasValue ? "" : ",@NfcCardFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(NfcCardFK_1.ToString(), true)) +

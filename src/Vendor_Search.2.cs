@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Vendor_Search.cs
         public string Search()
         {
-            return "exec " + SysDataSP + " 'Search', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            return "exec " + SysDataSP + " 'Search', " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
 				 + (EntryID_1 == null ? "" : (", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) ))
 				 + (EntryID_2 == null ? "" : (", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) ))
 				 + (CustomerFK_1 == null ? "" : (", @CustomerFK_1=" + MyCode.Utils.valNull(CustomerFK_1.ToString(), true) ))

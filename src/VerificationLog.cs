@@ -503,23 +503,23 @@ namespace ErpWeb.Services.Models
         // ALL
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + VerificationLog.SysDataSP + "LIST_Page @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@Session_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + Utils.valNull(search) + ",@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + VerificationLog.SysDataSP + "LIST_Page @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@Session_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@search=" + Utils.valNull(search) + ",@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + VerificationLog.SysDataSP + "LIST_Page @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@Session_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + Utils.valNull(search) + ",@FirstID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + VerificationLog.SysDataSP + "LIST_Page @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@Session_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@search=" + Utils.valNull(search) + ",@FirstID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + VerificationLog.SysDataSP + "LIST_Page @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@Session_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + Utils.valNull(search) + ",@LastID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + VerificationLog.SysDataSP + "LIST_Page @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@Session_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@search=" + Utils.valNull(search) + ",@LastID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + VerificationLog.SysDataSP + "LIST_Page @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@Session_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + Utils.valNull(search) + ",@PreviousID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + VerificationLog.SysDataSP + "LIST_Page @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@Session_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@search=" + Utils.valNull(search) + ",@PreviousID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + VerificationLog.SysDataSP + "LIST_Page @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@Session_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@search=" + Utils.valNull(search) + ",@NextID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + VerificationLog.SysDataSP + "LIST_Page @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@Session_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@search=" + Utils.valNull(search) + ",@NextID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion // Class Data Source
 

@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
         {
            return "EXEC " + SysDataSP + " 'ALL', " +
            Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-           Utils.GetSessionValue(Sessions.SessionID) + ", " +
+           Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
            Utils.valNull(search) + ", " +
            pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + 
            pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " 'ALL', " +
             Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-            Utils.GetSessionValue(Sessions.SessionID) + ", " + 
+            Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + 
             Utils.valNull(search) + ", 1, " +
             id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " 'ALL', " +
             Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-            Utils.GetSessionValue(Sessions.SessionID) + ", " + 
+            Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + 
             Utils.valNull(search) + ", 2, " +
             id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " 'ALL', " +
             Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-            Utils.GetSessionValue(Sessions.SessionID) + ", " + 
+            Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + 
             Utils.valNull(search) + ", 3, " +
             id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " 'ALL', " +
             Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-            Utils.GetSessionValue(Sessions.SessionID) + ", " + 
+            Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " + 
             Utils.valNull(search) + ", 4, " +
             id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " 'S', " +
                    Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
-                   Utils.GetSessionValue(Sessions.SessionID) +
+                   Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                    ", " + Utils.valNull(EntryID_1?.ToString(), true) +
                    ", " + Utils.valNull(EntryID_2?.ToString(), true) +
                    ", " + Utils.valNull(VerifyResourceName_1, false);

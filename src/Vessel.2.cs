@@ -325,23 +325,23 @@ namespace ErpWeb.Services.Models
 		public static string SysDataSP { set { sysDataSP = value;  } private get { return sysDataSP; }  } private static string sysDataSP = "spVessel";
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "exec " + SysDataSP + " @Option='ALL' " + ", @UserEntryID =" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Keywords= " + Utils.valNull(search) + ", @Page_CurrentIndex=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @Page_RecsPerPage=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
+			return "exec " + SysDataSP + " @Option='ALL' " + ", @UserEntryID =" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Keywords= " + Utils.valNull(search) + ", @Page_CurrentIndex=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @Page_RecsPerPage=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
 		}
 		public static string RowFirst(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @Option='RowFirst' " + ", @UserEntryID =" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Keywords= " + Utils.valNull(search) + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
+			return "exec " + SysDataSP + " @Option='RowFirst' " + ", @UserEntryID =" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Keywords= " + Utils.valNull(search) + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
 		}
 		public static string RowLast(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @Option='RowLast' " + ", @UserEntryID =" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Keywords= " + Utils.valNull(search) + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
+			return "exec " + SysDataSP + " @Option='RowLast' " + ", @UserEntryID =" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Keywords= " + Utils.valNull(search) + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @Option='RowPrevious' " + ", @UserEntryID =" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Keywords= " + Utils.valNull(search) + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
+			return "exec " + SysDataSP + " @Option='RowPrevious' " + ", @UserEntryID =" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Keywords= " + Utils.valNull(search) + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
 		}
 		public static string RowNext(int id, string search = "")
 		{
-			return "exec " + SysDataSP + " @Option='RowNext' " + ", @UserEntryID =" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Keywords= " + Utils.valNull(search) + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
+			return "exec " + SysDataSP + " @Option='RowNext' " + ", @UserEntryID =" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Keywords= " + Utils.valNull(search) + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
 		}
 	}
 }

@@ -255,7 +255,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in Vessel.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return $"EXEC {SysDataSP} 'View.Vessel' , {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)} ,{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, '" + SqlSearch(search) + $"' ,{pageNo.ToString(CultureInfo.InvariantCulture)},{pageSize.ToString(CultureInfo.InvariantCulture)}";
+			return $"EXEC {SysDataSP} 'View.Vessel' , {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)} ,{ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, '" + SqlSearch(search) + $"' ,{pageNo.ToString(CultureInfo.InvariantCulture)},{pageSize.ToString(CultureInfo.InvariantCulture)}";
 		}
 		#endif
 		/// <summary>
@@ -264,7 +264,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in Vessel.2.cs
 		public static string RowFirst(int id, string search = "")
 		{
-			return $"EXEC {SysDataSP} 'View.Vessel' , {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)} ,{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, '" + SqlSearch(search) + $"' ,1,{id.ToString(CultureInfo.InvariantCulture)}";
+			return $"EXEC {SysDataSP} 'View.Vessel' , {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)} ,{ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, '" + SqlSearch(search) + $"' ,1,{id.ToString(CultureInfo.InvariantCulture)}";
 		}
 		#endif
 		/// <summary>
@@ -273,7 +273,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in Vessel.2.cs
 		public static string RowLast(int id, string search = "")
 		{
-			return $"EXEC {SysDataSP} 'View.Vessel' , {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)} ,{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, '" + SqlSearch(search) + $"' ,-1,{id.ToString(CultureInfo.InvariantCulture)}";
+			return $"EXEC {SysDataSP} 'View.Vessel' , {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)} ,{ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, '" + SqlSearch(search) + $"' ,-1,{id.ToString(CultureInfo.InvariantCulture)}";
 		}
 		#endif
 		/// <summary>
@@ -282,7 +282,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in Vessel.2.cs
 		public static string RowPrevious(int id, string search = "")
 		{
-			return $"EXEC {SysDataSP} 'View.Vessel' , {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)} ,{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, '" + SqlSearch(search) + $"' ,-2,{id.ToString(CultureInfo.InvariantCulture)}";
+			return $"EXEC {SysDataSP} 'View.Vessel' , {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)} ,{ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, '" + SqlSearch(search) + $"' ,-2,{id.ToString(CultureInfo.InvariantCulture)}";
 		}
 		#endif
 		/// <summary>
@@ -291,7 +291,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in Vessel.2.cs
 		public static string RowNext(int id, string search = "")
 		{
-			return $"EXEC {SysDataSP} 'View.Vessel' , {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)} ,{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, '" + SqlSearch(search) + $"' ,2,{id.ToString(CultureInfo.InvariantCulture)}";
+			return $"EXEC {SysDataSP} 'View.Vessel' , {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)} ,{ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, '" + SqlSearch(search) + $"' ,2,{id.ToString(CultureInfo.InvariantCulture)}";
 		}
 		#endif
 		#endregion

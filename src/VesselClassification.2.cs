@@ -118,35 +118,35 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in VesselClassification.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + "SEARCH @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@Session=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + "SEARCH @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@Session=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in VesselClassification.cs
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + "SEARCH @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@Session=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ", @RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + "SEARCH @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@Session=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + Utils.valNull(search) + ", @RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in VesselClassification.cs
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + "SEARCH @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@Session=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ", @RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + "SEARCH @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@Session=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + Utils.valNull(search) + ", @RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in VesselClassification.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + "SEARCH @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@Session=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ", @RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + "SEARCH @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@Session=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + Utils.valNull(search) + ", @RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in VesselClassification.cs
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + "SEARCH @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@Session=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + Utils.valNull(search) + ", @RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + "SEARCH @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@Session=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + Utils.valNull(search) + ", @RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
     }
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in VesselClassification_Search.cs
         public string Search()
         {
-            return "exec " + SysDataSP + "SEARCH @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@Session=" + Utils.GetSessionValue(Sessions.SessionID) + (!EntryID_1.HasValue ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + (!VesselFK_1.HasValue ? "" : ", @VesselFK_1=" + Utils.valNull(VesselFK_1.ToString(), true)) + (!VesselFK_2.HasValue ? "" : ", @VesselFK_2=" + Utils.valNull(VesselFK_2.ToString(), true)) + (!VesselClassFK_1.HasValue ? "" : ", @VesselClassFK_1=" + Utils.valNull(VesselClassFK_1.ToString(), true)) + (!VesselClassFK_2.HasValue ? "" : ", @VesselClassFK_2=" + Utils.valNull(VesselClassFK_2.ToString(), true)) + (!DateStarted_1.HasValue ? "" : ", @DateStarted_1=" + Utils.valNull(Utils.ToDateString(DateStarted_1))) + (!DateStarted_2.HasValue ? "" : ", @DateStarted_2=" + Utils.valNull(Utils.ToDateString(DateStarted_2))) + (!DateStopped_1.HasValue ? "" : ", @DateStopped_1=" + Utils.valNull(Utils.ToDateString(DateStopped_1))) + (!DateStopped_2.HasValue ? "" : ", @DateStopped_2=" + Utils.valNull(Utils.ToDateString(DateStopped_2)));
+            return "exec " + SysDataSP + "SEARCH @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@Session=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + (!EntryID_1.HasValue ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + (!VesselFK_1.HasValue ? "" : ", @VesselFK_1=" + Utils.valNull(VesselFK_1.ToString(), true)) + (!VesselFK_2.HasValue ? "" : ", @VesselFK_2=" + Utils.valNull(VesselFK_2.ToString(), true)) + (!VesselClassFK_1.HasValue ? "" : ", @VesselClassFK_1=" + Utils.valNull(VesselClassFK_1.ToString(), true)) + (!VesselClassFK_2.HasValue ? "" : ", @VesselClassFK_2=" + Utils.valNull(VesselClassFK_2.ToString(), true)) + (!DateStarted_1.HasValue ? "" : ", @DateStarted_1=" + Utils.valNull(Utils.ToDateString(DateStarted_1))) + (!DateStarted_2.HasValue ? "" : ", @DateStarted_2=" + Utils.valNull(Utils.ToDateString(DateStarted_2))) + (!DateStopped_1.HasValue ? "" : ", @DateStopped_1=" + Utils.valNull(Utils.ToDateString(DateStopped_1))) + (!DateStopped_2.HasValue ? "" : ", @DateStopped_2=" + Utils.valNull(Utils.ToDateString(DateStopped_2)));
         }
         #endif
     }

@@ -194,34 +194,34 @@ namespace ErpWeb.Services.Models
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
       return "EXEC " + SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-        ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @RowIDFirst = NULL, @RowIDLast = NULL, @Search = " + Utils.valNull(search) +
+        ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @RowIDFirst = NULL, @RowIDLast = NULL, @Search = " + Utils.valNull(search) +
         ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
     }
 
     public static string RowFirst(int id, string search = "")
     {
       return "EXEC " + SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-       ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @RowIDFirst = NULL, @RowIDLast = NULL, @Search = " + Utils.valNull(search) +
+       ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @RowIDFirst = NULL, @RowIDLast = NULL, @Search = " + Utils.valNull(search) +
      ", @RowIDFirst = " + id.ToString(CultureInfo.InvariantCulture);
     }
 
     public static string RowLast(int id, string search = "")
     {
       return "EXEC " + SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-       ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @RowIDFirst = NULL, @RowIDLast = NULL, @Search = " + Utils.valNull(search) +
+       ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @RowIDFirst = NULL, @RowIDLast = NULL, @Search = " + Utils.valNull(search) +
      ", @RowIDLast = " + id.ToString(CultureInfo.InvariantCulture);
     }
 
     public static string RowPrevious(int id, string search = "")
     {
       return "EXEC " + SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-         ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @RowIDFirst = NULL, @RowIDLast = NULL, @Search = " + Utils.valNull(search) +
+         ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @RowIDFirst = NULL, @RowIDLast = NULL, @Search = " + Utils.valNull(search) +
        ", @RowIDPrevious = " + id.ToString(CultureInfo.InvariantCulture);
     }
     public static string RowNext(int id, string search = "")
     {
       return "EXEC " + SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-         ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @RowIDFirst = NULL, @RowIDLast = NULL, @Search = " + Utils.valNull(search) +
+         ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @RowIDFirst = NULL, @RowIDLast = NULL, @Search = " + Utils.valNull(search) +
        ", @RowIDNext = " + id.ToString(CultureInfo.InvariantCulture);
     }
   } //EOF 

@@ -150,31 +150,31 @@ namespace ErpWeb.Services.Models
         /// <returns>All rows of the EntryDate <see cref="VesselFlagAttachment"/> fields.</returns>
         #if REPEAT // built in Data.VesselFlagAttachment.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) =>
-            @"EXEC " + SysDataSP + @" @MySqlSelect='SELECT * FROM tbVesselFlagAttachment WHERE ', @userId=" + Utils.GetSessionValue(Sessions.UserEntryID)+ @", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + @", @myFilter=" + Utils.valNull(search) + @", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            @"EXEC " + SysDataSP + @" @MySqlSelect='SELECT * FROM tbVesselFlagAttachment WHERE ', @userId=" + Utils.GetSessionValue(Sessions.UserEntryID)+ @", @sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @myFilter=" + Utils.valNull(search) + @", @pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", @pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         #endif
 
 
         /// <returns>First row of the EntryDate <see cref="VesselFlagAttachment"/> fields.</returns>
         #if REPEAT // built in Data.VesselFlagAttachment.cs
         public static string RowFirst(int id, string search = "") =>
-            @"EXEC " + SysDataSP + @" @MySqlSelect='SELECT * FROM tbVesselFlagAttachment WHERE ', @userId=" + Utils.GetSessionValue(Sessions.UserEntryID)+ @", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + @", @myFilter=" + Utils.valNull(search) + @", @pageNo=-3, @pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            @"EXEC " + SysDataSP + @" @MySqlSelect='SELECT * FROM tbVesselFlagAttachment WHERE ', @userId=" + Utils.GetSessionValue(Sessions.UserEntryID)+ @", @sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @myFilter=" + Utils.valNull(search) + @", @pageNo=-3, @pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         #endif
 
         /// <returns>Last row of the EntryDate <see cref="VesselFlagAttachment"/> fields.</returns> 
         #if REPEAT // built in Data.VesselFlagAttachment.cs
         public static string RowLast(int id, string search = "") =>
-            @"EXEC " + SysDataSP + @" @MySqlSelect='SELECT * FROM tbVesselFlagAttachment WHERE ', @userId=" + Utils.GetSessionValue(Sessions.UserEntryID)+ @", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + @", @myFilter=" + Utils.valNull(search) + @", @pageNo=-4, @pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            @"EXEC " + SysDataSP + @" @MySqlSelect='SELECT * FROM tbVesselFlagAttachment WHERE ', @userId=" + Utils.GetSessionValue(Sessions.UserEntryID)+ @", @sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @myFilter=" + Utils.valNull(search) + @", @pageNo=-4, @pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         #endif
    
         /// <returns>Previous row of the EntryDate <see cref="VesselFlagAttachment"/> fields.</returns>
         #if REPEAT // built in Data.VesselFlagAttachment.cs
         public static string RowPrevious(int id, string search = "") =>
-            @"EXEC " + SysDataSP + @" @MySqlSelect='SELECT * FROM tbVesselFlagAttachment WHERE ', @userId=" + Utils.GetSessionValue(Sessions.UserEntryID)+ @", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + @", @myFilter=" + Utils.valNull(search) + @", @pageNo=-1, @pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            @"EXEC " + SysDataSP + @" @MySqlSelect='SELECT * FROM tbVesselFlagAttachment WHERE ', @userId=" + Utils.GetSessionValue(Sessions.UserEntryID)+ @", @sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @myFilter=" + Utils.valNull(search) + @", @pageNo=-1, @pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         #endif
         /// <returns>Next row of the EntryDate <see cref="VesselFlagAttachment"/> fields.</returns>
         #if REPEAT // built in Data.VesselFlagAttachment.cs
         public static string RowNext(int id, string search = "") =>
-            @"EXEC " + SysDataSP + @" @MySqlSelect='SELECT * FROM tbVesselFlagAttachment WHERE ', @userId=" + Utils.GetSessionValue(Sessions.UserEntryID)+ @", @sessionId=" + Utils.GetSessionValue(Sessions.SessionID) + @", @myFilter=" + Utils.valNull(search) + @", @pageNo=-2, @pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            @"EXEC " + SysDataSP + @" @MySqlSelect='SELECT * FROM tbVesselFlagAttachment WHERE ', @userId=" + Utils.GetSessionValue(Sessions.UserEntryID)+ @", @sessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @myFilter=" + Utils.valNull(search) + @", @pageNo=-2, @pageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         #endif
 
         #endregion

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
     #if REPEAT // built in VesselFlag.cs
     public string Search() {
       return "EXEC " + SysDataSP + " @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-        ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+        ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
         (EntryID_1.HasValue ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "") +
         (!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
         (!VesselFK_1.HasValue ? "" : ", @VesselFK_1 = " + Utils.valNull(VesselFK_1.ToString(), true)) +

@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 
 
 		#if REPEAT // built in VesselNameAppnProcessingException_Search.2.cs
-		public string Search() { return "EXEC " + SysDataSP + " '' ,''," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+		public string Search() { return "EXEC " + SysDataSP + " '' ,''," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
 						+ (this.EntryID_1.HasValue ? ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true) : "") 
 						+ (!this.EntryID_2.HasValue ? "" : ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true)) 
 						+ (!this.VesselNameAppnFK_1.HasValue ? "" : ", @VesselNameAppnFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(this.VesselNameAppnFK_1.ToString(), true)) 

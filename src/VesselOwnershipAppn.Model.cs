@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) =>
             "EXEC " + SysDataSP + ".[tbVesselOwnershipAppn_Get] " +
                 "@UserName = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@search = " + Utils.valNull(search) + ", " +
                 "@PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + 
                 "@PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
 
                 "EXEC " + SysDataSP + ".[tbVesselOwnershipAppn_Get] " +
                 "@UserName = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@search = " + Utils.valNull(search) + ", " +
 
                 "@rowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
 
              "EXEC " + SysDataSP + ".[tbVesselOwnershipAppn_Get] " +
                                 "@UserName = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
              "@search = " + Utils.valNull(search) + ", " +
 
                 "@rowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
 
             "EXEC " + SysDataSP + ".[tbVesselOwnershipAppn_Get] " +
                                 "@UserName = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
             "@search = " + Utils.valNull(search) + ", " +
 
                "@rowPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
 
                             "EXEC " + SysDataSP + ".[tbVesselOwnershipAppn_Get] " +
                                                 "@UserName = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                         "@search = " + Utils.valNull(search) + ", " +
 
               "@rowNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC [dbo].[" + SysDataSP + "] " +
                 "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@UserSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@UserSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@SearchWhere = " + Utils.valNull(search) + ", " +
                 "@PageNumber = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " +
                 "@RowsPerPage = " + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC [dbo].[" + SysDataSP + "] " +
                 "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@UserSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@UserSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@SearchWhere = " + Utils.valNull(search) + ", " +
                 "@EntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC [dbo].[" + SysDataSP + "] " +
                 "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@UserSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@UserSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@SearchWhere = " + Utils.valNull(search) + ", " +
                 "@EntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -245,7 +245,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC [dbo].[" + SysDataSP + "] " +
                 "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@UserSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@UserSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@SearchWhere = " + Utils.valNull(search) + ", " +
                 "@EntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -264,7 +264,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC [dbo].[" + SysDataSP + "] " +
                 "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@UserSessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", " +
+                "@UserSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", " +
                 "@SearchWhere = " + Utils.valNull(search) + ", " +
                 "@EntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }

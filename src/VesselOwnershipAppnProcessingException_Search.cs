@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC [dbo].[" + SysDataSP + "] " +
                 "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                "@UserSessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                "@UserSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ((this.EntryID_1.HasValue) ? ", @EntryID_1 = " + Utils.valNull(this.EntryID_1.ToString(), true) : "") +
                 ((this.EntryID_2.HasValue) ? ", @EntryID_2 = " + Utils.valNull(this.EntryID_2.ToString(), true) : "") +
                 ((this.VesselOwnershipAppnFK_1.HasValue) ? ", @VesselOwnershipAppnFK_1 = " + Utils.valNull(this.VesselOwnershipAppnFK_1.ToString(), true) : "") +

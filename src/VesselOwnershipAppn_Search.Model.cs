@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
         {
            return "EXEC " + SysDataSP + ".[tbVesselOwnershipAppn_Get] " +
                     "@UserName = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-                    "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                    "@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                     (EntryID_1 == null ? "" : ",@prmEntryID = " + Utils.valNull(EntryID_1.ToString(), true)) +
                     (EntryID_2 == null ? "" : ",@prmEntryID2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
                     (VesselRegisterFK_1 == null ? "" : ",@prmVesselRegisterFK = " + Utils.valNull(VesselRegisterFK_1.ToString(), true)) +

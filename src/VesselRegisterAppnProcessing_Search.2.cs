@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
             return
             "EXEC " + SysDataSP + " " +
             Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", " + Utils.GetSessionValue(Sessions.SessionID) +
+            ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             (EntryID_1.HasValue ? ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
             (EntryID_2.HasValue ? ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
             (VesselRegisterAppnFK_1.HasValue ? ", @VesselRegisterAppnFK_1=" + Utils.valNull(VesselRegisterAppnFK_1.ToString(), true) : "") +

@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
 				)
 		 {
 			return 
-			    "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+			    "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @Search_Text=N" + ErpWeb.Services.MyCode.Utils.valNull(search)
 				+ ", @Paging_PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
 				+ ", @Paging_PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
 				)
 		 {
 			return 
-				    "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) 
+				    "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) 
 				    + ", @Search_Text=N" + ErpWeb.Services.MyCode.Utils.valNull(search)
 				    + ", @Search_FirstEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
 				;
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
 				)
 		 {
 			return 
-				    "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) 
+				    "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) 
 				    + ", @Search_Text=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @Search_LastEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		 }
 
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 				)
 		 {
 			return 
-				    "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) 
+				    "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) 
 				    + ", @Search_Text=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @Search_PreviousEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		 }
 
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
 				)
 		 {
 			return 
-				    "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) 
+				    "exec " + SysDataSP + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) 
 				    + ", @Search_Text=N" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @Search_NextEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		 }
     	// Columns used by the class and its callers (DTO readers, searches) that no file declared.

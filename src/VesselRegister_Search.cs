@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             // is named, so the order they are appended in doesn't matter to the procedure.
             return   "  "+ SysDataSP
                 + " @UserEntryID =" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@SessionID =" + Utils.GetSessionValue(Sessions.SessionID)
+                + ",@SessionID =" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + (EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
                 + (VesselFK_1 == null ? "" : ", @VesselFK_1=" + Utils.valNull(VesselFK_1.ToString(), true))

@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
 		public static string ALL(string search="", int pageNo=1, int pageSize=25){
             var y = "EXEC dbo.ViolationType_Json @DataSP=" + SysDataSP
                 + ", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @Page=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ", @PageSz=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
 		{
             return "EXEC dbo.ViolationType_FirstRow @DataSP=" + SysDataSP
                 + ", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
 		{
             return "EXEC dbo.ViolationType_FirstRow @DataSP=" + SysDataSP
                 + ", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC dbo.ViolationType_FirstRow @DataSP=" + SysDataSP
                 + ", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC dbo.ViolationType_FirstRow @DataSP=" + SysDataSP
                 + ", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC dbo.ViolationType_Json @DataSP=" + SysDataSP
                 + ", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ ((EntryID_1.HasValue)?", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(),true):"")
 				+ ((EntryID_2.HasValue)?", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true):"")
 				+ ((ViolationTypeName_1 == null)?"":", @ViolationTypeName_1=" + Utils.valNull(ViolationTypeName_1))

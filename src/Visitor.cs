@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
 		public static string ALL(string search="", int pageNo=1, int pageSize=25){
             var y = "EXEC dbo.ViolationType_Json @DataSP=" + SysDataSP
                 + ", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @Page=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ", @PageSz=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
 		{
             return "EXEC dbo.ViolationType_FirstRow @DataSP=" + SysDataSP
                 + ", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models
 		{
             return "EXEC dbo.ViolationType_FirstRow @DataSP=" + SysDataSP
                 + ", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -244,7 +244,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC dbo.ViolationType_FirstRow @DataSP=" + SysDataSP
                 + ", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -253,7 +253,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC dbo.ViolationType_FirstRow @DataSP=" + SysDataSP
                 + ", @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ", @Search=" + Utils.valNull(search)
                 + ", @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

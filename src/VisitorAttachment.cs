@@ -157,7 +157,7 @@ public partial class VisitorAttachment
         return ""
             + " EXEC " + VisitorAttachment.SysDataSP
             + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-            + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + ", @search=" + Utils.valNull(search)
             + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
             + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -168,7 +168,7 @@ public partial class VisitorAttachment
         return ""
             + " EXEC " + VisitorAttachment.SysDataSP
             + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-            + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + ", @search=" + Utils.valNull(search)
             + ", @id=" + id.ToString(CultureInfo.InvariantCulture);
     }
@@ -178,7 +178,7 @@ public partial class VisitorAttachment
         return ""
             + " EXEC " + VisitorAttachment.SysDataSP
             + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-            + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + ", @search=" + Utils.valNull(search)
             + ", @id=" + id.ToString(CultureInfo.InvariantCulture);
     }
@@ -188,7 +188,7 @@ public partial class VisitorAttachment
         return ""
             + " EXEC " + VisitorAttachment.SysDataSP
             + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-            + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + ", @search=" + Utils.valNull(search)
             + ", @id=" + id.ToString(CultureInfo.InvariantCulture);
     }
@@ -198,7 +198,7 @@ public partial class VisitorAttachment
         return ""
             + " EXEC " + VisitorAttachment.SysDataSP
             + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-            + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + ", @search=" + Utils.valNull(search)
             + ", @id=" + id.ToString(CultureInfo.InvariantCulture);
     }

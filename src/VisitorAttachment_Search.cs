@@ -11,7 +11,7 @@ public partial class VisitorAttachment_Search
     {
         return $"EXEC {SysDataSP}" 
             + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-            + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + (EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
             + (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
             + (VisitorFK_1 == null ? "" : ",@VisitorFK_1=" + Utils.valNull(VisitorFK_1.ToString(), true))

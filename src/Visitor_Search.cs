@@ -105,7 +105,7 @@ public partial class Visitor_Search
     {
         return $"EXEC {SysDataSP}" 
             + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-            + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + (EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
             + (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
             + (TagId_1 == null ? "" : ",@TagId_1=" + Utils.valNull(TagId_1, false))

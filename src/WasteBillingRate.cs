@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                     + " @i_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", @i_SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                    + ", @i_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ", @i_Search=" + Utils.valNull(search)
                     + ", @i_PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
                     + ", @i_PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                     + " @i_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", @i_SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                    + ", @i_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ", @i_Search=" + Utils.valNull(search)
                     + ", @i_ID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                     + " @i_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", @i_SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                    + ", @i_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ", @i_Search=" + Utils.valNull(search)
                     + ", @i_ID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                     + " @i_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", @i_SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                    + ", @i_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ", @i_Search=" + Utils.valNull(search)
                     + ", @i_ID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                     + " @i_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", @i_SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                    + ", @i_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + ", @i_Search=" + Utils.valNull(search)
                     + ", @i_ID=" + id.ToString(CultureInfo.InvariantCulture);
         }

@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " " 
                         + ErpWeb.Services.MyCode.Utils.GetSessionValue(Models.Sessions.UserEntryID) 
-                        + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Models.Sessions.SessionID) 
+                        + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Models.Sessions.SessionID)) 
                         + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) 
                         + ", @PageNo="  + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) 
                         + ", @PageSize="  + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) 
@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " " 
                         + ErpWeb.Services.MyCode.Utils.GetSessionValue(Models.Sessions.UserEntryID) 
-                        + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Models.Sessions.SessionID) 
+                        + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Models.Sessions.SessionID)) 
                         + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) 
                         + ", @SelectRowNo=1, @SelectEntryID="  + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " " 
                         + ErpWeb.Services.MyCode.Utils.GetSessionValue(Models.Sessions.UserEntryID) 
-                        + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Models.Sessions.SessionID) 
+                        + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Models.Sessions.SessionID)) 
                         + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) 
                         + ", @SelectRowNo=-1, @SelectEntryID="  + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
@@ -243,7 +243,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " " 
                         + ErpWeb.Services.MyCode.Utils.GetSessionValue(Models.Sessions.UserEntryID) 
-                        + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Models.Sessions.SessionID) 
+                        + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Models.Sessions.SessionID)) 
                         + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) 
                         + ", @SelectRowNo=-2, @SelectEntryID="  + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
@@ -256,7 +256,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " " 
                          + ErpWeb.Services.MyCode.Utils.GetSessionValue(Models.Sessions.UserEntryID) 
-                         + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Models.Sessions.SessionID) 
+                         + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Models.Sessions.SessionID)) 
                          + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) 
                         + ", @SelectRowNo=+2, @SelectEntryID="  + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }

@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " "
                             + "" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Models.Sessions.UserEntryID)
-                            + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Models.Sessions.SessionID)
+                            + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Models.Sessions.SessionID))
                             + (!EntryID_1.HasValue ? "" : ", @EntryID1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
                             + (!EntryID_2.HasValue ? "" : ", @EntryID2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
                             + (!AddressLocationFK_1.HasValue ? "" : ", @AddressLocationFK1=" + ErpWeb.Services.MyCode.Utils.valNull(AddressLocationFK_1.ToString(), true))

@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + @"
       @UserEntryID =" + Utils.GetSessionValue(Sessions.UserEntryID) + @"
-      ,@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @"
+      ,@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"
       ,@Search=" + Utils.valNull(search) + @"
       ,@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"
       ,@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + @"
       @UserEntryID =" + Utils.GetSessionValue(Sessions.UserEntryID) + @"
-      ,@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @"
+      ,@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"
       ,@Search=" + Utils.valNull(search) + @"
       ,@ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + @"
       @UserEntryID =" + Utils.GetSessionValue(Sessions.UserEntryID) + @"
-      ,@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @"
+      ,@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"
       ,@Search=" + Utils.valNull(search) + @"
       ,@ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + @"
       @UserEntryID =" + Utils.GetSessionValue(Sessions.UserEntryID) + @"
-      ,@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @"
+      ,@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"
       ,@Search=" + Utils.valNull(search) + @"
       ,@PreviousID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + @"
       @UserEntryID =" + Utils.GetSessionValue(Sessions.UserEntryID) + @"
-      ,@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @"
+      ,@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @"
       ,@Search=" + Utils.valNull(search) + @"
       ,@NextID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
         {
             string s = "EXEC " + SysDataSP + " @sysDataMode=1"
                        + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                       + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                       + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                        + ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)
                        + ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)
                        + ",@WeddingFK_1=" + Utils.valNull(WeddingFK_1.ToString(), true)

@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         {
             string s = "EXEC " + SysDataSP + " @sysDataMode=1"
                        + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                       + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                       + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                        + ",@search=" + Utils.valNull(search)
                        + ",@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                        + ",@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
         {
             string s = "EXEC " + SysDataSP + " @sysDataMode=1"
                        + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                       + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                       + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                        + ",@search=" + Utils.valNull(search)
                        + ",@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                        ;
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
         {
             string s = "EXEC " + SysDataSP + " @sysDataMode=1"
                        + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                       + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                       + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                        + ",@search=" + Utils.valNull(search)
                        + ",@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                        ;
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
         {
             string s = "EXEC " + SysDataSP + " @sysDataMode=1"
                        + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                       + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                       + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                        + ",@search=" + Utils.valNull(search)
                        + ",@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                        ;
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
         {
             string s = "EXEC " + SysDataSP + " @sysDataMode=1"
                        + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                       + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                       + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                        + ",@search=" + Utils.valNull(search)
                        + ",@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                        ;

@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return " EXEC " + SysDataSP + " @p0='[WeddingRegistrationPayment_Search]' , @p1=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " , @p2=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @" 
+            return " EXEC " + SysDataSP + " @p0='[WeddingRegistrationPayment_Search]' , @p1=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " , @p2=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + @" 
             , @p3=" + MyCode.Utils.valNull(EntryID_1.ToString(),true) + @" 
             , @p4=" + MyCode.Utils.valNull(EntryID_2.ToString(),true) + @" 
             , @p5=" + MyCode.Utils.valNull(WeddingRegistrationFeeFK_1.ToString(),true) + @" 

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return $"exec {SysDataSP} @iUserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @iSessionID = {Utils.GetSessionValue(Sessions.SessionID)}{((this.EntryID_1.HasValue) ? "," + Utils.valNull(EntryID_1.ToString(), true) : "")}{((this.EntryID_2.HasValue) ? "," + Utils.valNull(EntryID_2.ToString(), true) : "")}{((this.WeekDayName_1 !=null) ? "," + Utils.valNull(this.WeekDayName_1) : "")}";
+            return $"exec {SysDataSP} @iUserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @iSessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}{((this.EntryID_1.HasValue) ? "," + Utils.valNull(EntryID_1.ToString(), true) : "")}{((this.EntryID_2.HasValue) ? "," + Utils.valNull(EntryID_2.ToString(), true) : "")}{((this.WeekDayName_1 !=null) ? "," + Utils.valNull(this.WeekDayName_1) : "")}";
         }
 
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.

@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP
                  + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                 + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                 + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                  + ", @EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true)
                  + ", @EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true)
                  + ", @WhtOnContractFK_1=" + Utils.valNull(this.WhtOnContractFK_1.ToString(), true)

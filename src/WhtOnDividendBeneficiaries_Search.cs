@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             return
                 " EXEC " + QuoteProcedureName(SysDataSP)
                 + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + " , @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+                + " , @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + (EntryID_1.HasValue ? " , @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "")
                 + (EntryID_2.HasValue ? " , @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "")
                 + (WhtOnDividendFK_1.HasValue ? " , @WhtOnDividendFK_1 = " + Utils.valNull(WhtOnDividendFK_1.ToString(), true) : "")

@@ -172,23 +172,23 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in WhtRate.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXECUTE dbo." + SysDataSP + " @pUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @pSearch=" + Utils.valNull(search) + ", @pPageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pPageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "EXECUTE dbo." + SysDataSP + " @pUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @pSearch=" + Utils.valNull(search) + ", @pPageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pPageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "EXECUTE dbo." + SysDataSP + " @pUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @pSearch=" + Utils.valNull(search) + ", @pPageNo=1, @pPageSize=1";
+            return "EXECUTE dbo." + SysDataSP + " @pUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @pSearch=" + Utils.valNull(search) + ", @pPageNo=1, @pPageSize=1";
         }
         public static string RowLast(int id, string search = "")
         {
-            return "EXECUTE dbo." + SysDataSP + " @pUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @pSearch=" + Utils.valNull(search) + ", @pPageNo=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXECUTE dbo." + SysDataSP + " @pUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @pSearch=" + Utils.valNull(search) + ", @pPageNo=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXECUTE dbo." + SysDataSP + " @pUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @pSearch=" + Utils.valNull(search) + ", @pPageNo=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXECUTE dbo." + SysDataSP + " @pUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @pSearch=" + Utils.valNull(search) + ", @pPageNo=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "EXECUTE dbo." + SysDataSP + " @pUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @pSearch=" + Utils.valNull(search) + ", @pPageNo=" + id.ToString(CultureInfo.InvariantCulture);
+            return "EXECUTE dbo." + SysDataSP + " @pUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @pSearch=" + Utils.valNull(search) + ", @pPageNo=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
     }

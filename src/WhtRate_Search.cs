@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
         }
         public string Search()
         {
-            return "EXECUTE dbo." + SysDataSP + " @pUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            return "EXECUTE dbo." + SysDataSP + " @pUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + (EntryID_1 == null ? "" : ", @[EntryID_1]=" + Utils.valNull(EntryID_1.ToString(), true))
             + (EntryID_2 == null ? "" : ", @[EntryID_2]=" + Utils.valNull(EntryID_2.ToString(), true))
             + (WhtTypeFK_1 == null ? "" : ", @[WhtTypeFK_1]=" + Utils.valNull(WhtTypeFK_1.ToString(), true))

@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return @"EXEC " + SysDataSP + @" @pUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+            return @"EXEC " + SysDataSP + @" @pUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @", @pSessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + (EntryID_1.HasValue ? @" AND EntryID>=" + Utils.valNull(EntryID_1.ToString(), true) : "")
                     + (EntryID_2.HasValue ? @" AND EntryID<=" + Utils.valNull(EntryID_2.ToString(), true) : "")
                     + (WhtDeductionFK_1.HasValue ? @" AND WhtDeductionFK>=" + Utils.valNull(WhtDeductionFK_1.ToString(), true) : "")

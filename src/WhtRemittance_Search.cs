@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in WhtRemittance_Search.2.cs
         public string Search() => $"EXEC {SysDataSP} "+
         $"@xParam1={Utils.GetSessionValue(Sessions.UserEntryID)}, "+
-        $"@xParam2={Utils.GetSessionValue(Sessions.SessionID)}" +
+        $"@xParam2={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" +
         (EntryID_1   == null ? "" : $", @EntryID_1={valNull(EntryID_1.ToString(),true)}") +
         (EntryID_2   == null ? "" : $", @EntryID_2={valNull(EntryID_2.ToString(),true)}") +
         (WhtDeductionFK_1   == null ? "" : $", @WhtDeductionFK_1={valNull(WhtDeductionFK_1.ToString(),true)}") +

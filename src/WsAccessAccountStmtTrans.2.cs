@@ -249,27 +249,27 @@ namespace ErpWeb.Services.Models
 		
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return @"EXEC " + SysDataSP + @" @UserID =" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @PageNumber = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return @"EXEC " + SysDataSP + @" @UserID =" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(search) + ", @PageNumber = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
     	}
 		
 		public static string RowFirst(int id, string search="")
 		{
-			return @"EXEC " + SysDataSP + @" @UserID =" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @MoveTo = 'F', @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return @"EXEC " + SysDataSP + @" @UserID =" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(search) + ", @MoveTo = 'F', @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     	}
 		
 		public static string RowLast(int id, string search="")
 		{
-			return @"EXEC " + SysDataSP + @" @UserID =" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @MoveTo = 'L', @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return @"EXEC " + SysDataSP + @" @UserID =" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(search) + ", @MoveTo = 'L', @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     	}
 		
 		public static string RowPrevious(int id, string search="")
 		{
-			return @"EXEC " + SysDataSP + @" @UserID =" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @MoveTo = 'P', @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return @"EXEC " + SysDataSP + @" @UserID =" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(search) + ", @MoveTo = 'P', @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     	}
 		
 		public static string RowNext(int id, string search="")
 		{
-			return @"EXEC " + SysDataSP + @" @UserID =" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @MoveTo = 'N', @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return @"EXEC " + SysDataSP + @" @UserID =" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(search) + ", @MoveTo = 'N', @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     	}
 	}
 }

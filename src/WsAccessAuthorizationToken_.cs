@@ -84,16 +84,16 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { private get; set; } = "dbo.spSysDataII";
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) 
         {
-            return "EXECUTE " + SysDataSP + " @Url='WsAccessAuthorizationToken/ALL',@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) 
+            return "EXECUTE " + SysDataSP + " @Url='WsAccessAuthorizationToken/ALL',@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
             + ",@Search=" +   Utils.valNull(search)
             + ",@PageNo=" +   pageNo.ToString(CultureInfo.InvariantCulture)
             + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
             + "";
         }
-        public static string RowFirst(int id, string search = "") { return "EXECUTE " + SysDataSP + " @Url='WsAccessAuthorizationToken/RowFirst',@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" +  Utils.valNull(search) + ",@ID=" +   id.ToString(CultureInfo.InvariantCulture) + "" + ""; }
-        public static string RowLast(int id, string search = "") { return "EXECUTE " + SysDataSP + " @Url='WsAccessAuthorizationToken/RowLast',@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" +  Utils.valNull(search) + ",@ID=" +   id.ToString(CultureInfo.InvariantCulture) + "" + ""; }
-        public static string RowPrevious(int id, string search = "") { return "EXECUTE " + SysDataSP + " @Url='WsAccessAuthorizationToken/RowPrevious',@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" +  Utils.valNull(search) + ",@ID=" +   id.ToString(CultureInfo.InvariantCulture) + "" + ""; }
-        public static string RowNext(int id, string search = "") { return "EXECUTE " + SysDataSP + " @Url='WsAccessAuthorizationToken/RowNext',@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" +  Utils.valNull(search) + ",@ID=" +   id.ToString(CultureInfo.InvariantCulture) + "" + ""; }
+        public static string RowFirst(int id, string search = "") { return "EXECUTE " + SysDataSP + " @Url='WsAccessAuthorizationToken/RowFirst',@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" +  Utils.valNull(search) + ",@ID=" +   id.ToString(CultureInfo.InvariantCulture) + "" + ""; }
+        public static string RowLast(int id, string search = "") { return "EXECUTE " + SysDataSP + " @Url='WsAccessAuthorizationToken/RowLast',@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" +  Utils.valNull(search) + ",@ID=" +   id.ToString(CultureInfo.InvariantCulture) + "" + ""; }
+        public static string RowPrevious(int id, string search = "") { return "EXECUTE " + SysDataSP + " @Url='WsAccessAuthorizationToken/RowPrevious',@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" +  Utils.valNull(search) + ",@ID=" +   id.ToString(CultureInfo.InvariantCulture) + "" + ""; }
+        public static string RowNext(int id, string search = "") { return "EXECUTE " + SysDataSP + " @Url='WsAccessAuthorizationToken/RowNext',@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" +  Utils.valNull(search) + ",@ID=" +   id.ToString(CultureInfo.InvariantCulture) + "" + ""; }
 
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public string AppId { get; set; }
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         public string Search() 
         {
             return "EXECUTE " + SysDataSP + " @Url='WsAccessAuthorizationToken/Search',@UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) 
-                + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1 == null ? "":",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "":",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + (WsAccessApiFK_1 == null ? "":",@WsAccessApiFK_1=" + Utils.valNull(WsAccessApiFK_1.ToString(), true)) + (WsAccessApiFK_2 == null ? "":",@WsAccessApiFK_2=" + Utils.valNull(WsAccessApiFK_2.ToString(), true)) 
+                + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + (EntryID_1 == null ? "":",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "":",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + (WsAccessApiFK_1 == null ? "":",@WsAccessApiFK_1=" + Utils.valNull(WsAccessApiFK_1.ToString(), true)) + (WsAccessApiFK_2 == null ? "":",@WsAccessApiFK_2=" + Utils.valNull(WsAccessApiFK_2.ToString(), true)) 
                 + (CustomerID_1 == null ? "":",@CustomerID_1=" + Utils.valNull(CustomerID_1,false)) + (UserName_1 == null ? "":",@UserName_1=" + Utils.valNull(UserName_1,false)) + (Password_1 == null ? "":",@Password_1=" + Utils.valNull(Password_1,false)) + (AppId_1 == null ? "":",@AppId_1=" + Utils.valNull(AppId_1,false)) + (ResponseCode_1 == null ? "":",@ResponseCode_1=" + Utils.valNull(ResponseCode_1,false)) + (ErrorMessage_1 == null ? "":",@ErrorMessage_1=" + Utils.valNull(ErrorMessage_1,false));
         }
         #endif

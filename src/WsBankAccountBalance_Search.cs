@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
 			return
 				"execute " + SysDataSP +
 				" @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-				",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+				",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 				(this.EntryID_1.HasValue == false ? "" : ",@EntryID_1=" + MyCode.Utils.valNull(this.EntryID_1.ToString(), true)) +
 				(this.EntryID_2.HasValue == false ? "" : ",@EntryID_2=" + MyCode.Utils.valNull(this.EntryID_2.ToString(), true)) +
 				(this.WsBankApiFK_1.HasValue == false ? "" : ",@WsBankApiFK_1=" + MyCode.Utils.valNull(this.WsBankApiFK_1.ToString(), true)) +

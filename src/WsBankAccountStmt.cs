@@ -170,19 +170,19 @@ namespace ErpWeb.Services.Models
 		#region GetCollection
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) =>
-			"execute " + Models.WsBankAccountStmt.SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + MyCode.Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+			"execute " + Models.WsBankAccountStmt.SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + MyCode.Utils.valNull(search) + ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 
 		public static string RowFirst(int id, string search = "") =>
-			"execute " + Models.WsBankAccountStmt.SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + MyCode.Utils.valNull(search) + ",@FirstRowEntryID=" + id.ToString(CultureInfo.InvariantCulture);
+			"execute " + Models.WsBankAccountStmt.SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + MyCode.Utils.valNull(search) + ",@FirstRowEntryID=" + id.ToString(CultureInfo.InvariantCulture);
 
 		public static string RowLast(int id, string search = "") =>
-			"execute " + Models.WsBankAccountStmt.SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + MyCode.Utils.valNull(search) + ",@LastRowEntryID=" + id.ToString(CultureInfo.InvariantCulture);
+			"execute " + Models.WsBankAccountStmt.SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + MyCode.Utils.valNull(search) + ",@LastRowEntryID=" + id.ToString(CultureInfo.InvariantCulture);
 
 		public static string RowPrevious(int id, string search = "") =>
-			"execute " + Models.WsBankAccountStmt.SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + MyCode.Utils.valNull(search) + ",@LastRowEntryID=" + id.ToString(CultureInfo.InvariantCulture);
+			"execute " + Models.WsBankAccountStmt.SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + MyCode.Utils.valNull(search) + ",@LastRowEntryID=" + id.ToString(CultureInfo.InvariantCulture);
 
 		public static string RowNext(int id, string search = "") =>
-			"execute " + Models.WsBankAccountStmt.SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",@Search=" + MyCode.Utils.valNull(search) + ",@FirstRowEntryID=" + id.ToString(CultureInfo.InvariantCulture);
+			"execute " + Models.WsBankAccountStmt.SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + MyCode.Utils.valNull(search) + ",@FirstRowEntryID=" + id.ToString(CultureInfo.InvariantCulture);
 
 		#endregion
 

@@ -456,7 +456,7 @@ namespace ErpWeb.Services.Models
 				+ " @pUserEntryID="
 				+ Utils.GetSessionValue(Sessions.UserEntryID)
 				+ ", @pSessionID="
-				+ Utils.GetSessionValue(Sessions.SessionID)
+				+ Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ (EntryID_1 == null ? "" : ", @pEntryIDFrom=" + Utils.valNull(EntryID_1.ToString(), true))
 				+ (EntryID_2 == null ? "" : ", @pEntryIDTo=" + Utils.valNull(EntryID_2.ToString(), true))
 				+ (WsBankAccountStmtFK_1 == null ? "" : ", @pWsBankAccountStmtFKFrom=" + Utils.valNull(WsBankAccountStmtFK_1.ToString(), true))

@@ -122,23 +122,23 @@ namespace ErpWeb.Services.Models {
 
         #region
         public static string ALL(string search="", int pageNo=1,int pageSize =25){
-            return "EXEC " + SysDataSP + " @UID = "+MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+", @SessionID = "+MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            return "EXEC " + SysDataSP + " @UID = "+MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+", @SessionID = "+MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
             +", @Search = "+ MyCode.Utils.valNull(search) +", @pageNo = "+ pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize = "+ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) +"";
         }
         public static string RowFirst(int id, string search=""){
-            return "EXEC " + SysDataSP + " @UID = "+MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+", @SessionID = "+MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            return "EXEC " + SysDataSP + " @UID = "+MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+", @SessionID = "+MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
             +", @Search = "+ MyCode.Utils.valNull(search) +", @RowFirst_ID = "+ id.ToString(System.Globalization.CultureInfo.InvariantCulture) +"";
         }
         public static string RowLast(int id, string search=""){
-            return "EXEC " + SysDataSP + " @UID = "+MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+", @SessionID = "+MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            return "EXEC " + SysDataSP + " @UID = "+MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+", @SessionID = "+MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
             +", @Search = "+ MyCode.Utils.valNull(search) +", @RowLast_ID = "+ id.ToString(System.Globalization.CultureInfo.InvariantCulture) +"";
         }
         public static string RowPrevious(int id, string search=""){
-            return "EXEC " + SysDataSP + " @UID = "+MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+", @SessionID = "+MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            return "EXEC " + SysDataSP + " @UID = "+MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+", @SessionID = "+MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
             +", @Search = "+ MyCode.Utils.valNull(search) +", @RowPrevious_ID = "+ id.ToString(System.Globalization.CultureInfo.InvariantCulture) +"";
         }
         public static string RowNext(int id, string search=""){
-            return "EXEC " + SysDataSP + " @UID = "+MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+", @SessionID = "+MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            return "EXEC " + SysDataSP + " @UID = "+MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+", @SessionID = "+MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
             +", @Search = "+ MyCode.Utils.valNull(search) +", @RowNext_ID = "+ id.ToString(System.Globalization.CultureInfo.InvariantCulture) +"";
         }
         #endregion

@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
         {
             string result = ""
                 + "exec " + SysDataSP + " @Action=N'Filter', @SessionUserId=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                     + (EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
                     + (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
                     + (WsBraberexPmtRequestFK_1 == null ? "" : ",@WsBraberexPmtRequestFK_1=" + Utils.valNull(WsBraberexPmtRequestFK_1.ToString(), true))

@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models {
             return String.Join(".", parts);
         }
         #if REPEAT // built in WsBraberexPmtRequestTrans_Search.2.cs
-        public string Search(){return "EXEC " + QuoteProcName(SysDataSP) + " @UID = "+MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+", @SessionID = "+MyCode.Utils.GetSessionValue(Sessions.SessionID)
+        public string Search(){return "EXEC " + QuoteProcName(SysDataSP) + " @UID = "+MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+", @SessionID = "+MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
         + (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(),true))
         + (!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(),true))
         + (!WsBraberexPmtRequestFK_1.HasValue ? "" : ", @WsBraberexPmtRequestFK_1 = " + MyCode.Utils.valNull(WsBraberexPmtRequestFK_1.ToString(),true))

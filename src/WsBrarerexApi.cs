@@ -67,27 +67,27 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " @pEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            return "EXEC " + SysDataSP + " @pEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @pJsonFilter = " + Utils.valNull(search) + ", @pPageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pRowsPerPage = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @pEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            return "EXEC " + SysDataSP + " @pEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @pJsonFilter = " + Utils.valNull(search) + ", @pID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @pEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            return "EXEC " + SysDataSP + " @pEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @pJsonFilter = " + Utils.valNull(search) + ", @pLastID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @pEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            return "EXEC " + SysDataSP + " @pEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @pJsonFilter = " + Utils.valNull(search) + ", @pPrevID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @pEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            return "EXEC " + SysDataSP + " @pEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ", @pJsonFilter = " + Utils.valNull(search) + ", @pNextID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in WsBrarerexApi_Search.cs
         public string Search()
         {
-            return "EXEC " + SysDataSP + " @pEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            return "EXEC " + SysDataSP + " @pEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @pSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 (!EntryID_1.HasValue ? "": ", @pEntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
 				(!EntryID_2.HasValue ? "": ", @pEntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
 				(FunctionName_1 == null ? "": ", @pFunctionName_1 = " + Utils.valNull(FunctionName_1, false)) +

@@ -276,15 +276,15 @@ namespace ErpWeb.Services.Models
 		
 		public static string SysDataSP { private get; set; } = "SP_tbWsBrarerexApiPaymentRequest_Json";
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
-            => $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)},{Utils.valNull(search)},{pageNo.ToString(CultureInfo.InvariantCulture)},{pageSize.ToString(CultureInfo.InvariantCulture)}" ;
+            => $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))},{Utils.valNull(search)},{pageNo.ToString(CultureInfo.InvariantCulture)},{pageSize.ToString(CultureInfo.InvariantCulture)}" ;
         public static string RowFirst(int id, string search = "")
-            => $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)},{Utils.valNull(search)},null,{id.ToString(CultureInfo.InvariantCulture)}";
+            => $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))},{Utils.valNull(search)},null,{id.ToString(CultureInfo.InvariantCulture)}";
         public static string RowLast(int id, string search = "")
-            => $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)},{Utils.valNull(search)},null,null,{id.ToString(CultureInfo.InvariantCulture)}";
+            => $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))},{Utils.valNull(search)},null,null,{id.ToString(CultureInfo.InvariantCulture)}";
         public static string RowPrevious(int id, string search = "")
-            => $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)},{Utils.valNull(search)},null,null,null,{id.ToString(CultureInfo.InvariantCulture)}";
+            => $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))},{Utils.valNull(search)},null,null,null,{id.ToString(CultureInfo.InvariantCulture)}";
         public static string RowNext(int id, string search = "")
-            => $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)},{Utils.valNull(search)},null,null,null,null,{id.ToString(CultureInfo.InvariantCulture)}";
+            => $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))},{Utils.valNull(search)},null,null,null,null,{id.ToString(CultureInfo.InvariantCulture)}";
 		#endregion // Table SPs
 	}  
 	
@@ -300,7 +300,7 @@ namespace ErpWeb.Services.Models
 
         #region Search
         public string Search()
-             => $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)}"
+             => $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}"
                + (EntryID_1 == null ? "" : $",EntryID={Utils.valNull(EntryID_1.ToString(), true)}")
                + (EntryID_2 == null ? "" : $",EntryID-={Utils.valNull(EntryID_2.ToString(), true)}")
 

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
 		{
 			return @"exec " + SysDataSP + @"
 @pUserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @",
-@pSessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+@pSessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
 + (EntryID_1.HasValue ? ",@pEntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
 + (!EntryID_2.HasValue ? "" : ",@pEntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true))
 + (FunctionName_1 == null ? "" : ",@pFunctionName_1 = " + MyCode.Utils.valNull(FunctionName_1))

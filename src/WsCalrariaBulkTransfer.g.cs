@@ -220,19 +220,19 @@ namespace ErpWeb.Services.Models
 
 		public static string SysDataSP { private get { return _SysDataSP;} set { _SysDataSP = value; } }
 		public static string ALL(string search = "", int pageNo=1, int pageSize=25) {
-			return $"EXEC dbo.{SysDataSP}_X @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)}, @sqlWhere={Utils.valNull(search)}, @PageNo={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @PageSize={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $"EXEC dbo.{SysDataSP}_X @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @sqlWhere={Utils.valNull(search)}, @PageNo={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @PageSize={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		public static string RowFirst(int id, string search = "") {
-			return $"EXEC dbo.{SysDataSP}_X @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)}, @sqlWhere={Utils.valNull(search)}, @FirstRecordBeforeThisID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $"EXEC dbo.{SysDataSP}_X @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @sqlWhere={Utils.valNull(search)}, @FirstRecordBeforeThisID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		public static string RowLast(int id, string search = "") {
-			return $"EXEC dbo.{SysDataSP}_X @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)}, @sqlWhere={Utils.valNull(search)}, @LastRecordAfterThisID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $"EXEC dbo.{SysDataSP}_X @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @sqlWhere={Utils.valNull(search)}, @LastRecordAfterThisID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		public static string RowPrevious(int id, string search = "") {
-			return $"EXEC dbo.{SysDataSP}_X @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)}, @sqlWhere={Utils.valNull(search)}, @GoToPreviousIDfrom={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $"EXEC dbo.{SysDataSP}_X @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @sqlWhere={Utils.valNull(search)}, @GoToPreviousIDfrom={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		public static string RowNext(int id, string search = "") {
-			return $"EXEC dbo.{SysDataSP}_X @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.GetSessionValue(Sessions.SessionID)}, @sqlWhere={Utils.valNull(search)}, @GoToNextIDfrom={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $"EXEC dbo.{SysDataSP}_X @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @sqlWhere={Utils.valNull(search)}, @GoToNextIDfrom={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
 		public string BulkPaymentDebitType { get { return _BulkPaymentDebitType; } set { _BulkPaymentDebitType = value; } }

@@ -388,7 +388,7 @@ namespace ErpWeb.Services.Models
             string result = SysDataSP
                     + " @Action='Search'"
                     + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                    + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 
                     + (EntryID_1.HasValue ? (",@EntryID1=" + Utils.valNull(EntryID_1.ToString(), true)) : "")
                     + (EntryID_2.HasValue ? (",@EntryID2=" + Utils.valNull(EntryID_2.ToString(), true)) : "")

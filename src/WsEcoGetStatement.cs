@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return @"EXEC " + SysDataSP + @" @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-						+ @" , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+						+ @" , @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
 						+ @" , @Search=" + MyCode.Utils.valNull(search)
 						+ @" , @PageNo=" + pageNo.ToString(global::System.Globalization.CultureInfo.InvariantCulture)
 						+ @" , @PageSize=" + pageSize.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
@@ -108,28 +108,28 @@ namespace ErpWeb.Services.Models
 		public static string RowFirst(int id, string search = "")
 		{
 			return @"EXEC " + SysDataSP + @" @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-						+ @" , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+						+ @" , @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
 						+ @" , @Search=" + MyCode.Utils.valNull(search)
 						+ @" , @First=" + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "")
 		{
 			return @"EXEC " + SysDataSP + @" @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-						+ @" , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+						+ @" , @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
 						+ @" , @Search=" + MyCode.Utils.valNull(search)
 						+ @" , @Last=" + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
 			return @"EXEC " + SysDataSP + @" @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-						+ @" , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+						+ @" , @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
 						+ @" , @Search=" + MyCode.Utils.valNull(search)
 						+ @" , @Previous=" + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "")
 		{
 			return @"EXEC " + SysDataSP + @" @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-						+ @" , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+						+ @" , @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
 						+ @" , @Search=" + MyCode.Utils.valNull(search)
 						+ @" , @Next=" + id.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
 		}

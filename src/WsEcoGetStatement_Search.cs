@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 		return @"EXEC " + SysDataSP + @" @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-			+ @" , @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+			+ @" , @SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
 			+ (!this.EntryID_1.HasValue ? "" : @" , @EntryID1=" + MyCode.Utils.valNull(this.EntryID_1.ToString(), true)) 
 			+ (!this.EntryID_2.HasValue ? "" : @" , @EntryID2=" + MyCode.Utils.valNull(this.EntryID_2.ToString(), true)) 
 			+ (!this.WsEcoApiFK_1.HasValue ? "" : @" , @WsEcoApiFK_1=" + MyCode.Utils.valNull(this.WsEcoApiFK_1.ToString(), true)) 

@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP
                 + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + (EntryID_1.HasValue ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "")
                 + (EntryID_2.HasValue ? ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "")
                 + (WsElvedorAccountBalanceAllFK_1.HasValue ? ",@WsElvedorAccountBalanceAllFK_1=" + Utils.valNull(WsElvedorAccountBalanceAllFK_1.ToString(), true) : "")

@@ -121,21 +121,21 @@ namespace ErpWeb.Services.Models
         }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) =>
-        "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",'" + pageNo.ToString(CultureInfo.InvariantCulture) + "'" + "," + pageSize.ToString(CultureInfo.InvariantCulture);
+        "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ",'" + pageNo.ToString(CultureInfo.InvariantCulture) + "'" + "," + pageSize.ToString(CultureInfo.InvariantCulture);
 
         public static string RowFirst(int id, string search = "") =>
-            "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",'1'" + ",'1'" + "," + id.ToString(CultureInfo.InvariantCulture);
+            "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ",'1'" + ",'1'" + "," + id.ToString(CultureInfo.InvariantCulture);
 
 
         public static string RowLast(int id, string search = "") =>
-            "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",'1'" + ",'26'" + "," + id.ToString(CultureInfo.InvariantCulture);
+            "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ",'1'" + ",'26'" + "," + id.ToString(CultureInfo.InvariantCulture);
 
         public static string RowPrevious(int id, string search = "") =>
-            "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",'O'" + ",'24'" + "," + id.ToString(CultureInfo.InvariantCulture);
+            "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ",'O'" + ",'24'" + "," + id.ToString(CultureInfo.InvariantCulture);
 
 
         public static string RowNext(int id, string search = "") =>
-            "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",'O'" + ",'25'" + "," + id.ToString(CultureInfo.InvariantCulture);
+            "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," + Utils.valNull(search) + ",'O'" + ",'25'" + "," + id.ToString(CultureInfo.InvariantCulture);
 
         #endregion "Static Methods"
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
 
         #if REPEAT // built in WsElvedorAccountBalanceTrans_Search.cs
         public string Search() =>
-            "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "" +
+            "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
             (EntryID_1 != null ? "," + Utils.valNull(EntryID_1.ToString(), true) : "") +
             (EntryID_2 == null ? "" : "," + Utils.valNull(EntryID_2.ToString(), true)) +
             (WsElvedorAccountBalanceFK_1 == null ? "" : "," + Utils.valNull(WsElvedorAccountBalanceFK_1.ToString(), true)) +

@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
 
             strSQL = "exec " + this.SysDataSP;
             strSQL = strSQL + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID);
-            strSQL = strSQL + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID);
+            strSQL = strSQL + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID));
             strSQL = strSQL + ((this.EntryID_1 == null) ? "" : ", @EntryID_1 = " + Utils.valNull(this.EntryID_1.ToString(),true));
             strSQL = strSQL + ((this.EntryID_2 == null) ? "" : ", @EntryID_2 = " + Utils.valNull(this.EntryID_2.ToString(),true));
             strSQL = strSQL + ((this.WsElvedorAccountBalanceFK_1 == null) ? "" : ", @WsElvedorAccountBalanceFK_1 = " + Utils.valNull(this.WsElvedorAccountBalanceFK_1.ToString(),true));

@@ -256,19 +256,19 @@ namespace ErpWeb.Services.Models {
 
 		#if REPEAT // built in WsElvedorApi.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-			return "EXEC " + SysDataSP + " @EntryId=18, @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @Token=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @SearchText=" + MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @EntryId=18, @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @Token=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @SearchText=" + MyCode.Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowFirst(int id, string search = "") {
-			return "EXEC " + SysDataSP + " @EntryId=18, @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @Token=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @SearchText=" + MyCode.Utils.valNull(search) + ", @Vartype=first, @KeyId0=" + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @EntryId=18, @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @Token=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @SearchText=" + MyCode.Utils.valNull(search) + ", @Vartype=first, @KeyId0=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "") {
-			return "EXEC " + SysDataSP + " @EntryId=18, @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @Token=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @SearchText=" + MyCode.Utils.valNull(search) + ", @Vartype=last, @KeyId0=" + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @EntryId=18, @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @Token=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @SearchText=" + MyCode.Utils.valNull(search) + ", @Vartype=last, @KeyId0=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "") {
-			return "EXEC " + SysDataSP + " @EntryId=18, @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @Token=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @SearchText=" + MyCode.Utils.valNull(search) + ", @Vartype=previous, @KeyId0=" + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @EntryId=18, @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @Token=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @SearchText=" + MyCode.Utils.valNull(search) + ", @Vartype=previous, @KeyId0=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "") {
-			return "EXEC " + SysDataSP + " @EntryId=18, @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @Token=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @SearchText=" + MyCode.Utils.valNull(search) + ", @Vartype=next, @KeyId0=" + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @EntryId=18, @UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @Token=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @SearchText=" + MyCode.Utils.valNull(search) + ", @Vartype=next, @KeyId0=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 

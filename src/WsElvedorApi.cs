@@ -502,7 +502,7 @@ FROM tbWsElvedorApi AS this
             var x = "EXEC " + SysDataSP + " " 
             + "0," 
             + Utils.GetSessionValue(Sessions.UserEntryID) + "," 
-            + Utils.GetSessionValue(Sessions.SessionID) 
+            + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
             + ",'ALL'" 
             + "," + Utils.valNull(search) 
             + "," + pageNo.ToString(CultureInfo.InvariantCulture) 
@@ -516,7 +516,7 @@ FROM tbWsElvedorApi AS this
             var x = "EXEC " + SysDataSP + " " 
             + "0," 
             + Utils.GetSessionValue(Sessions.UserEntryID) + "," 
-            + Utils.GetSessionValue(Sessions.SessionID) 
+            + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
             + ",'ALL'" 
             + "," + Utils.valNull(search) 
             + "," + id.ToString(CultureInfo.InvariantCulture);
@@ -529,7 +529,7 @@ FROM tbWsElvedorApi AS this
             var x = "EXEC " + SysDataSP + " " 
             + "0," 
             + Utils.GetSessionValue(Sessions.UserEntryID) + "," 
-            + Utils.GetSessionValue(Sessions.SessionID) 
+            + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
             + ",'ALL'" 
             + "," + Utils.valNull(search) 
             + "," + id.ToString(CultureInfo.InvariantCulture);
@@ -542,7 +542,7 @@ FROM tbWsElvedorApi AS this
             var x = "EXEC " + SysDataSP + " " 
             + "0," 
             + Utils.GetSessionValue(Sessions.UserEntryID) + "," 
-            + Utils.GetSessionValue(Sessions.SessionID) 
+            + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
             + ",'ALL'" 
             + "," + Utils.valNull(search) 
             + "," + id.ToString(CultureInfo.InvariantCulture);
@@ -555,7 +555,7 @@ FROM tbWsElvedorApi AS this
             var x = "EXEC " + SysDataSP + " " 
             + "0," 
             + Utils.GetSessionValue(Sessions.UserEntryID) + "," 
-            + Utils.GetSessionValue(Sessions.SessionID) 
+            + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
             + ",'ALL'" 
             + "," + Utils.valNull(search) 
             + "," + id.ToString(CultureInfo.InvariantCulture);
@@ -872,7 +872,7 @@ FROM tbWsElvedorApi AS this
             var x = "EXEC " + SysDataSP + " " 
           + "0," 
           + Utils.GetSessionValue(Sessions.UserEntryID) + "," 
-          + Utils.GetSessionValue(Sessions.SessionID) 
+          + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
           + "," + Utils.valNull(EntryID_1?.ToString(), true) 
           + "," + Utils.valNull(EntryID_2?.ToString(), true) 
           + "," + Utils.valNull(FunctionName_1, false) 

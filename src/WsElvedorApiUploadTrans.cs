@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
             return
                 "exec " + SysDataSP +
                 " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ",@SearchNo=" + Utils.valNull(search) +
                 ",@Page_No=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 ",@Page_Size=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) +
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             return
                 "exec " + SysDataSP +
                 " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ",@SearchNo=" + Utils.valNull(search) +
                 ",@RowFirstNumber=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
             "";
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             return
                 "exec " + SysDataSP +
                 " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ",@SearchNo=" + Utils.valNull(search) +
                 ",@RowLastNumber=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
             "";
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             return
                 "exec " + SysDataSP +
                 " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ",@SearchNo=" + Utils.valNull(search) +
                 ",@RowPreviousNumber=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
             "";
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
             return
                 "exec " + SysDataSP +
                 " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ",@SearchNo=" + Utils.valNull(search) +
                 ",@RowNextNumber=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
             "";
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
                 "exec " +
                 SysDataSP +
                 " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
                 (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
                 (!WsElvedorApiUploadFileFK_1.HasValue ? "" : ",@WsElvedorApiUploadFileFK_1=" + Utils.valNull(WsElvedorApiUploadFileFK_1.ToString(), true)) +

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @LoggedInUserFK="
                 + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @LoggedInSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @LoggedInSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 
                 + (EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))

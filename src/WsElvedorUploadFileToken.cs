@@ -161,23 +161,23 @@ namespace ErpWeb.Services.Models
 		public static string SysDataSP { set { _SysDataSP = value; } private get { return _SysDataSP; } }
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "EXEC " + SysDataSP + " @Action = 'X', @SessionUserFK = " + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @PageName = " + global::ErpWeb.Services.MyCode.Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @Action = 'X', @SessionUserFK = " + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + global::ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @PageName = " + global::ErpWeb.Services.MyCode.Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowFirst(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @Action = 'ROWFIRST', @SessionUserFK = " + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @PageName = " + global::ErpWeb.Services.MyCode.Utils.valNull(search) + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @Action = 'ROWFIRST', @SessionUserFK = " + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + global::ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @PageName = " + global::ErpWeb.Services.MyCode.Utils.valNull(search) + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @Action = 'ROWLAST', @SessionUserFK = " + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @PageName = " + global::ErpWeb.Services.MyCode.Utils.valNull(search) + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @Action = 'ROWLAST', @SessionUserFK = " + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + global::ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @PageName = " + global::ErpWeb.Services.MyCode.Utils.valNull(search) + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @Action = 'ROWPREVIOUS', @SessionUserFK = " + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @PageName = " + global::ErpWeb.Services.MyCode.Utils.valNull(search) + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @Action = 'ROWPREVIOUS', @SessionUserFK = " + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + global::ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @PageName = " + global::ErpWeb.Services.MyCode.Utils.valNull(search) + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @Action = 'ROWNEXT', @SessionUserFK = " + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @PageName = " + global::ErpWeb.Services.MyCode.Utils.valNull(search) + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @Action = 'ROWNEXT', @SessionUserFK = " + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + global::ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @PageName = " + global::ErpWeb.Services.MyCode.Utils.valNull(search) + ", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
@@ -244,7 +244,7 @@ namespace ErpWeb.Services.Models
 		#endif
 		public string Search()
 		{
-			return "EXEC " + SysDataSP + " @Action = 'X', @SessionUserFK = " + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+			return "EXEC " + SysDataSP + " @Action = 'X', @SessionUserFK = " + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + global::ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 				(EntryID_1 == null ? "" : ", @EntryID_1 = " + global::ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
 				(EntryID_2 == null ? "" : ", @EntryID_2 = " + global::ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
 				(WsElvedorApiFK_1 == null ? "" : ", @WsElvedorApiFK_1 = " + global::ErpWeb.Services.MyCode.Utils.valNull(WsElvedorApiFK_1.ToString(), true)) +

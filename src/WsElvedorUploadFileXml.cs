@@ -148,31 +148,31 @@ namespace ErpWeb.Services.Models
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "EXEC " + SysDataSP + " @LoggedInUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@LoggedInSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+			return "EXEC " + SysDataSP + " @LoggedInUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@LoggedInSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @Search=" + Utils.valNull(search) + ",@PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ",@PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowFirst(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @LoggedInUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@LoggedInSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+			return "EXEC " + SysDataSP + " @LoggedInUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@LoggedInSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @Search=" + Utils.valNull(search) + ",@First = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowLast(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @LoggedInUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@LoggedInSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+			return "EXEC " + SysDataSP + " @LoggedInUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@LoggedInSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @Search=" + Utils.valNull(search) + ",@Last = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @LoggedInUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@LoggedInSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+			return "EXEC " + SysDataSP + " @LoggedInUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@LoggedInSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @Search=" + Utils.valNull(search) + ",@Previous = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowNext(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @LoggedInUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@LoggedInSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+			return "EXEC " + SysDataSP + " @LoggedInUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@LoggedInSessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
 				+ ", @Search=" + Utils.valNull(search) + ",@Next = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endregion

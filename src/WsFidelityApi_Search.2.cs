@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
             return " exec " + this.SysDataSP
                 + " @DataAction=1"
                 + ",@LoggedUserId=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@LoggedSessionId=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@LoggedSessionId=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                 + (EntryID_1 == null ? "" : ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true))
                 + (FunctionName_1 == null ? "" : ",@FunctionName_1=" + MyCode.Utils.valNull(FunctionName_1, false))

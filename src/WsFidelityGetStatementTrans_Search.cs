@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
             string ret = 
                 "exec " + this.SysDataSP 
                 + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + (EntryID_1.HasValue ? ", @EntryID_1=" + Utils.valNull("" + EntryID_1,true) : "")
                 + (EntryID_2.HasValue ? ", @EntryID_2=" + Utils.valNull("" + EntryID_2,true) : "")
                 + (WsFidelityGetStatementFK_1.HasValue ? ", @WsFidelityGetStatementFK_1=" + Utils.valNull("" + WsFidelityGetStatementFK_1,true) : "")

@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
 		{
 			return @"EXEC " + SysDataSP + " @OutputOption = 'ALL' " + 
 				", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + 
-				", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + 
+				", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
 				", @IncludeRelated = '<None/>'" + 
 				", @RowFilter = " + Utils.valNull(search) + 
 				", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
 		{
 			return @"EXEC " + SysDataSP + " @OutputOption = 'RowFirst' " +
 				", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-				", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + 
+				", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
 				", @IncludeRelated = '<None/>'" + 
 				", @RowFilter = " + Utils.valNull(search) + 
 				", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
 		{
 			return @"EXEC " + SysDataSP + " @OutputOption = 'RowLast' " +
 				", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-				", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + 
+				", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
 				", @IncludeRelated = '<None/>'" + 
 				", @RowFilter = " + Utils.valNull(search) + 
 				", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -244,7 +244,7 @@ namespace ErpWeb.Services.Models
 		{
 			return @"EXEC " + SysDataSP + " @OutputOption = 'RowPrevious' " +
 				", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-				", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + 
+				", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
 				", @IncludeRelated = '<None/>'" + 
 				", @RowFilter = " + Utils.valNull(search) + 
 				", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -257,7 +257,7 @@ namespace ErpWeb.Services.Models
 		{
 			return @"EXEC " + SysDataSP + " @OutputOption = 'RowNext' " +
 				", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-				", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + 
+				", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
 				", @IncludeRelated = '<None/>'" + 
 				", @RowFilter = " + Utils.valNull(search) + 
 				", @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
 		{
 			return @"EXEC " + SysDataSP + @" @OutputOption = 'ALL' " + 
 				", @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + 
-				", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + 
+				", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
 				(!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) + 
 				(!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) + 
 				(!WsGlobalPayApiFK_1.HasValue ? "" : ", @WsGlobalPayApiFK_1 = " + Utils.valNull(WsGlobalPayApiFK_1.ToString(), true)) + 

@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
 
             return "EXEC [" + SysDataSP + "]" +
             " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+            ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             ", @Search = " + Utils.valNull(search) +
             ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
             ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) +
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
 
             return "EXEC [" + SysDataSP + "]" +
             " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+            ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             ", @Search = " + Utils.valNull(search) +
             ", @RecordId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
             ", @Action = 'First'" +
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
 
             return "EXEC [" + SysDataSP + "]" +
             " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+            ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             ", @Search = " + Utils.valNull(search) +
             ", @RecordId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
             ", @Action = 'Last'" +
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
 
             return "EXEC [" + SysDataSP + "]" +
             " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+            ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             ", @Search = " + Utils.valNull(search) +
             ", @RecordId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
             ", @Action = 'Previous'" +
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
 
             return "EXEC [" + SysDataSP + "]" +
             " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+            ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             ", @Search = " + Utils.valNull(search) +
             ", @RecordId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
             ", @Action = 'Next'" +

@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 			return "  Where (1=1) "
 				+ SysDataSP
 				+ " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-				+ " ,@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+				+ " ,@SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
 				+ (EntryID_1.HasValue ? "  AND EntryID >= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
 				+ (EntryID_2.HasValue ? "  AND EntryID <= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
 				+ (WsGlobalPayMerchantFK_1.HasValue ? "  AND WsGlobalPayMerchantFK >= " + ErpWeb.Services.MyCode.Utils.valNull(WsGlobalPayMerchantFK_1.ToString(), true) : "")

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             string sql = "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
-            + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+            + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + (this.EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(this.EntryID_1.ToString(), true)) 
             + (this.EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(this.EntryID_2.ToString(), true)) 
             + (this.WsheritageApiFK_1 == null ? "" : ", @WsheritageApiFK_1 = " + Utils.valNull(this.WsheritageApiFK_1.ToString(), true)) 

@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " @EntryAccess=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + ",@Search=" + Utils.valNull(search)
                 + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -144,14 +144,14 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @EntryAccess=" + Utils.GetSessionValue(Sessions.UserEntryID)
-              + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+              + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
               + ",@Search=" + Utils.valNull(search)
               + ",@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @EntryAccess=" + Utils.GetSessionValue(Sessions.UserEntryID)
-              + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+              + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
               + ",@Search=" + Utils.valNull(search)
               + ",@EntryID_last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @EntryAccess=" + Utils.GetSessionValue(Sessions.UserEntryID)
-              + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+              + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
               + ",@Search=" + Utils.valNull(search)
               + ",@EntryID_dec=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " @EntryAccess=" + Utils.GetSessionValue(Sessions.UserEntryID)
-              + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+              + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
               + ",@Search=" + Utils.valNull(search)
               + ",@EntryID_inc=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

@@ -167,7 +167,7 @@ public partial class WsNqrAPI
     {
         return "execute " + SysDataSP + 
             " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + 
-            ", @sesEntryID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
+            ", @sesEntryID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + 
             ", @sqlSearch = " +  MyCode.Utils.valNull(search) +
             ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
             ", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
@@ -177,7 +177,7 @@ public partial class WsNqrAPI
     {
         return "execute " + SysDataSP + 
             " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + 
-            ", @sesEntryID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
+            ", @sesEntryID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + 
             ", @sqlSearch = " +  MyCode.Utils.valNull(search) +
             ", @sqlFilter = 'And EntryID > ', @pageNo = 1, @pageSize = 1, @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
     }
@@ -186,7 +186,7 @@ public partial class WsNqrAPI
     {
         return "execute " + SysDataSP + 
             " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + 
-            ", @sesEntryID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
+            ", @sesEntryID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + 
             ", @sqlSearch = " +  MyCode.Utils.valNull(search) +
             ", @sqlFilter = 'And EntryID < ', @pageNo = 1, @pageSize = 1, @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
     }
@@ -195,7 +195,7 @@ public partial class WsNqrAPI
     {
         return "execute " + SysDataSP + 
             " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + 
-            ", @sesEntryID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
+            ", @sesEntryID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + 
             ", @sqlSearch = " +  MyCode.Utils.valNull(search) +
             ", @sqlFilter = 'And EntryID < ', @pageNo = 1, @pageSize = 1, @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
     }
@@ -204,7 +204,7 @@ public partial class WsNqrAPI
     {
         return "execute " + SysDataSP + 
             " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + 
-            ", @sesEntryID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
+            ", @sesEntryID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + 
             ", @sqlSearch = " +  MyCode.Utils.valNull(search) +
             ", @sqlFilter = 'And EntryID > ', @pageNo = 1, @pageSize = 1, @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ;
     }

@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             // построение по запроса по выборке данных
             return "exec " + SysDataSP +
                      " @USER_ENTRY_ID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                   + ",@SESSION_ID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                   + ",@SESSION_ID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                    + (EntryID_1 == null ? "" : ",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
                    + (EntryID_2 == null ? "" : ",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
                    + (WsNqrAPIFK_1 == null ? "" : ",@WsNqrAPIFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(WsNqrAPIFK_1.ToString(), true))

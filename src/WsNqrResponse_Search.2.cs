@@ -512,7 +512,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in WsNqrResponse_Search.cs
         public string Search()
         {
-            return "exec " + SysDataSP + " @UserEntryID_="+ Utils.GetSessionValue(Sessions.UserEntryID)+ ", @SessionID_=" + Utils.GetSessionValue(Sessions.SessionID) +
+            return "exec " + SysDataSP + " @UserEntryID_="+ Utils.GetSessionValue(Sessions.UserEntryID)+ ", @SessionID_=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                   (EntryID_1 != null ? ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
                 (EntryID_2 != null ? ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
                 (WsNqrRequestFK_1 != null ? ", @WsNqrRequestFK_1=" + Utils.valNull(WsNqrRequestFK_1.ToString(), true) : "") +

@@ -79,19 +79,19 @@ namespace ErpWeb.Services.Models
         }
         //Procs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
-                        => $"exec {SysDataSP} @iUserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @iSessionID = {Utils.GetSessionValue(Sessions.SessionID)}, @sFilter = {Utils.valNull(search)}, @iPageNumber = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @iPageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+                        => $"exec {SysDataSP} @iUserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @iSessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @sFilter = {Utils.valNull(search)}, @iPageNumber = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @iPageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 
         public static string RowFirst(int id, string search = "")
-                        => $"exec {SysDataSP} @iUserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @iSessionID = {Utils.GetSessionValue(Sessions.SessionID)}, @sFilter = {Utils.valNull(search)}, @sRelativePosition = '" + GeneralRetrieveType.First + $"', @iRelativeEntryID = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+                        => $"exec {SysDataSP} @iUserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @iSessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @sFilter = {Utils.valNull(search)}, @sRelativePosition = '" + GeneralRetrieveType.First + $"', @iRelativeEntryID = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 
         public static string RowLast(int id, string search = "")
-                        => $"exec {SysDataSP} @iUserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @iSessionID = {Utils.GetSessionValue(Sessions.SessionID)}, @sFilter = {Utils.valNull(search)}, @sRelativePosition = '" + GeneralRetrieveType.Last + $"', @iRelativeEntryID = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+                        => $"exec {SysDataSP} @iUserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @iSessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @sFilter = {Utils.valNull(search)}, @sRelativePosition = '" + GeneralRetrieveType.Last + $"', @iRelativeEntryID = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 
         public static string RowPrevious(int id, string search = "")
-                        => $"exec {SysDataSP} @iUserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @iSessionID = {Utils.GetSessionValue(Sessions.SessionID)}, @sFilter = {Utils.valNull(search)}, @sRelativePosition = '" + GeneralRetrieveType.Previous + $"', @iRelativeEntryID = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+                        => $"exec {SysDataSP} @iUserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @iSessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @sFilter = {Utils.valNull(search)}, @sRelativePosition = '" + GeneralRetrieveType.Previous + $"', @iRelativeEntryID = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 
         public static string RowNext(int id, string search = "")
-                        => $"exec {SysDataSP} @iUserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @iSessionID = {Utils.GetSessionValue(Sessions.SessionID)}, @sFilter = {Utils.valNull(search)}, @sRelativePosition = '" + GeneralRetrieveType.Next + $"', @iRelativeEntryID = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+                        => $"exec {SysDataSP} @iUserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}, @iSessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, @sFilter = {Utils.valNull(search)}, @sRelativePosition = '" + GeneralRetrieveType.Next + $"', @iRelativeEntryID = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int? CreatedBy { get; set; }

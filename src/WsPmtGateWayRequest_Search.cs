@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return
-            $"{SysDataSP} 0, {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}, " +
+            $"{SysDataSP} 0, {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}, " +
             $"{(!EntryID_1.HasValue ? "" : Utils.valNull(EntryID_1.ToString(), true))}" +
             $"{(!EntryID_2.HasValue ? "" : Utils.valNull(EntryID_2.ToString(), true))}" +
             $"{(!WsPmtGateWayApiFK_1.HasValue ? "" : Utils.valNull(WsPmtGateWayApiFK_1.ToString(), true))}" +

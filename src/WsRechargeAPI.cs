@@ -121,32 +121,32 @@ namespace ErpWeb.Services.Models
 		public static string SysDataSP { private get; set; } = "xsp_SysData";
 		public static string ALL(string search="", int pageNo = 1,int pageSize = 25) {
 		return "Exec " + SysDataSP + " @Mode='WsRechargeAPI_ALL',@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +""
-		+",@UserSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""
+		+",@UserSessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ""
 		+",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ""
 		+ ",@PageNo="+pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +""
 		+ ",@PageSize="+pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) +"";
 		}
 		public static string RowFirst(int id,string search="") {
 		return "Exec " + SysDataSP + " @Mode='WsRechargeAPI_First',@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +""
-		+",@UserSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""
+		+",@UserSessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ""
 		+",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ""
 		+ ",@EntryID="+id.ToString(System.Globalization.CultureInfo.InvariantCulture) +"";
 		}
 		public static string RowLast(int id,string search="") {
 		return "Exec " + SysDataSP + " @Mode='WsRechargeAPI_Last',@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +""
-		+",@UserSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""
+		+",@UserSessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ""
 		+",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ""
 		+ ",@EntryID="+id.ToString(System.Globalization.CultureInfo.InvariantCulture) +"";
 		}
 		public static string RowPrevious(int id,string search="") {
 		return "Exec " + SysDataSP + " @Mode='WsRechargeAPI_Previous',@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +""
-		+",@UserSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""
+		+",@UserSessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ""
 		+",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ""
 		+ ",@EntryID="+id.ToString(System.Globalization.CultureInfo.InvariantCulture) +"";
 		}
 		public static string RowNext(int id,string search="") {
 		return "Exec " + SysDataSP + " @Mode='WsRechargeAPI_Next',@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +""
-		+",@UserSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""
+		+",@UserSessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ""
 		+",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ""
 		+ ",@EntryID="+id.ToString(System.Globalization.CultureInfo.InvariantCulture) +"";
 		}
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
 		{
 		
 				return "Exec " + SysDataSP + " @Mode='WsRechargeAPI_Search',@UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +""
-				+",@UserSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""
+				+",@UserSessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ""
 				+ (EntryID_1 == null ? "" :
 				",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) ) 
 				+ (EntryID_2 == null ? "" :

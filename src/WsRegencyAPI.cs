@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + ".sp_WsRegencyAPI_ALL"
                  + " @UserEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                 + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                 + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                  + ",@Search=" + Utils.valNull(search)
                  + ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                  + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + ".sp_WsRegencyAPI_ROW"
                                        + " @UserEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                                       + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                                       + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                                        + ",@Search=" + Utils.valNull(search)
                                        + ",@ID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                                        + "";
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + ".sp_WsRegencyAPI_ROW"
                                        + " @UserEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                                       + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                                       + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                                        + ",@Search=" + Utils.valNull(search)
                                        + ",@LastID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                                        + "";
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + ".sp_WsRegencyAPI_ROW"
                              + " @UserEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                             + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                             + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                              + ",@Search=" + Utils.valNull(search)
                              + ",@PreviousID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                              + "";
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + ".sp_WsRegencyAPI_ROW"
                                        + " @UserEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                                       + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                                       + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                                        + ",@Search=" + Utils.valNull(search)
                                        + ",@NextID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                                        + "";
@@ -244,7 +244,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + ".sp_WsRegencyAPI_ALL"
                  + " @UserEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                 + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                 + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                  + (EntryID_1 == null ? "" : ",@EntryID=" + Utils.valNull(EntryID_1.ToString(), true))
                  + (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
                  + (FunctionName_1 == null ? "" : ",@FunctionName=" + Utils.valNull(FunctionName_1))

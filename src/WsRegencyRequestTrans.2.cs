@@ -392,7 +392,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ""
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ""
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + ", @Search = " + Utils.valNull(search) + ""
                 + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ""
                 + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture) + "";
@@ -402,7 +402,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ""
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ""
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + ", @Search = " + Utils.valNull(search) + ""
                 + ", @EntryID = " + id.ToString(CultureInfo.InvariantCulture) + "";
         }
@@ -411,7 +411,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ""
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ""
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + ", @Search = " + Utils.valNull(search) + ""
                 + ", @LastEntryID = " + id.ToString(CultureInfo.InvariantCulture) + "";
         }
@@ -420,7 +420,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ""
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ""
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + ", @Search = " + Utils.valNull(search) + ""
                 + ", @CurrentEntryID = " + id.ToString(CultureInfo.InvariantCulture) + "";
         }
@@ -429,7 +429,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP
                 + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ""
-                + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ""
+                + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + ", @Search = " + Utils.valNull(search) + ""
                 + ", @NextEntryID = " + id.ToString(CultureInfo.InvariantCulture) + "";
         }

@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + " " +
             "@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-            ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
             (EntryID_1 == null ? "" : ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
             (EntryID_2 == null ? "" : ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
             (WsRmtAccountEnquiryHdrFK_1 == null ? "" : ",@WsRmtAccountEnquiryHdrFK_1=" + MyCode.Utils.valNull(WsRmtAccountEnquiryHdrFK_1.ToString(), true)) +

@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
         {
             StringBuilder sbSearch = new StringBuilder("Exec " + SysDataSP + " @Entry='WsRmtAddMerchantOut_Search'");
             sbSearch.Append(",@UserCd=" + Utils.GetSessionValue(Sessions.UserEntryID));
-            sbSearch.Append(",@UserSes=" + Utils.GetSessionValue(Sessions.SessionID));
+            sbSearch.Append(",@UserSes=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)));
 
             sbSearch.Append(EntryID_1 == null ? "" : (",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)));
             sbSearch.Append(EntryID_2 == null ? "" : (",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)));

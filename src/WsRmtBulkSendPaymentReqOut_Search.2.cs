@@ -465,7 +465,7 @@ namespace ErpWeb.Services.Models
 
         Utils.GetSessionValue(Sessions.UserEntryID)+ ",  " +
 
-        Utils.GetSessionValue(Sessions.SessionID)+ "  " +
+        Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))+ "  " +
 
 	    (EntryID_1==null ? "" : "  ,@EntryID_1   ="+Utils.valNull(EntryID_1.ToString(),true)) +
 	    (EntryID_2==null ? "" : " ,@EntryID_2   ="+Utils.valNull(EntryID_2.ToString(),true)) +

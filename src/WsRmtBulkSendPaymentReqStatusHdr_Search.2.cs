@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models {
                 ,@IcePaymentFK=NULL
                 ,@DateConfirmed=NULL
                 ,@CustomerMandateFK=NULL,@UserEntryId=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"
-                ,@sessionid=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                ,@sessionid=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
 
                 + (EntryID_1.HasValue == false ? "" : @",@EntryID=" + MyCode.Utils.valNull(EntryID_1.ToString(), isNumeric: true))
                 + (EntryID_2.HasValue == false ? "" : @",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), isNumeric: true))

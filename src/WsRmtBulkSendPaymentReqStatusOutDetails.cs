@@ -17,23 +17,23 @@ public partial class WsRmtBulkSendPaymentReqStatusOutDetails
 
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
-        return $"EXEC {SysDataSP} @UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @SrchCondition={ErpWeb.Services.MyCode.Utils.valNull(search)}, @PageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @PageSize ={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        return $"EXEC {SysDataSP} @UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @SrchCondition={ErpWeb.Services.MyCode.Utils.valNull(search)}, @PageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @PageSize ={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
     public static string RowFirst(int id, string search = "")
     {
-        return $"EXEC {SysDataSP} @UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @SrchCondition={ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowTrace_1StRow={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        return $"EXEC {SysDataSP} @UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @SrchCondition={ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowTrace_1StRow={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
     public static string RowLast(int id, string search = "")
     {
-        return $"EXEC {SysDataSP} @UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @SrchCondition={ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowTrace_LastRow={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        return $"EXEC {SysDataSP} @UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @SrchCondition={ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowTrace_LastRow={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
     public static string RowPrevious(int id, string search = "")
     {
-        return $"EXEC {SysDataSP} @UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @SrchCondition={ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowTrace_PreviousID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        return $"EXEC {SysDataSP} @UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @SrchCondition={ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowTrace_PreviousID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
     public static string RowNext(int id, string search = "")
     {
-        return $"EXEC {SysDataSP} @UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @SrchCondition={ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowTrace_NextID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        return $"EXEC {SysDataSP} @UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},@SessionID={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @SrchCondition={ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowTrace_NextID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
 
 

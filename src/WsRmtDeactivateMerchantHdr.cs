@@ -130,14 +130,14 @@ int _EntryID;
         {
             return "exec " + SysDataSP + " "
                        + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                       + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                       + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                        + ", " + MyCode.Utils.valNull(search) + ", " + pageNo + ", " + pageSize;
         }
         public static string RowFirst(int id, string search = "")
         {
             return "exec "
                        + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                       + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                       + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                        + ", " + MyCode.Utils.valNull(search)
                        + ", -" + id;
         }
@@ -146,7 +146,7 @@ int _EntryID;
         {
             return "exec "
                        + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                       + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                       + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                        + ", " + MyCode.Utils.valNull(search)
                        + ", " + id;
         }
@@ -155,7 +155,7 @@ int _EntryID;
         {
             return "exec "
                        + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                       + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                       + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                        + ", " + MyCode.Utils.valNull(search)
                        + ", " + id;
         }
@@ -164,7 +164,7 @@ int _EntryID;
         {
             return "exec "
                        + SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                       + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                       + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                        + ", " + MyCode.Utils.valNull(search)
                        + ", " + id;
         }
@@ -222,7 +222,7 @@ int? _SenderFK_2;
         {
              return "exec " + SysDataSP + " "
                        + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                       + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                       + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                        + ", " +  MyCode.Utils.valNull(EntryID_1?.ToString(), true)
                        + ", " +  MyCode.Utils.valNull(EntryID_2?.ToString(), true)
                        + ", " +  MyCode.Utils.valNull(WsRmtGatewayFunctionsFK_1?.ToString(), true)

@@ -262,24 +262,24 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { private get { return CB; } set { CB = value; } }
 
         #if REPEAT // built in WsRmtFirsPmtIn.cs
-        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => $"EXEC {SysDataSP} @LastUpdateBy={MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @LoginSessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID)}, " +
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => $"EXEC {SysDataSP} @LastUpdateBy={MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @LoginSessionID={MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, " +
        $" @Search={MyCode.Utils.valNull(search)}, @PageNo={pageNo.ToString(CultureInfo.InvariantCulture)}, @PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
         #endif
 
         #if REPEAT // built in WsRmtFirsPmtIn.cs
-        public static string RowFirst(int id, string search = "") => $"EXEC {SysDataSP} @LastUpdateBy={MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @LoginSessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @Search ={MyCode.Utils.valNull(search)}, @modeStatus='first', @currentIndex={id.ToString(CultureInfo.InvariantCulture)}";
+        public static string RowFirst(int id, string search = "") => $"EXEC {SysDataSP} @LastUpdateBy={MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @LoginSessionID={MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @Search ={MyCode.Utils.valNull(search)}, @modeStatus='first', @currentIndex={id.ToString(CultureInfo.InvariantCulture)}";
         #endif
 
         #if REPEAT // built in WsRmtFirsPmtIn.cs
-        public static string RowLast(int id, string search = "") => $"EXEC {SysDataSP} @LastUpdateBy={MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @LoginSessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @Search ={MyCode.Utils.valNull(search)}, @modeStatus='last', @currentIndex={id.ToString(CultureInfo.InvariantCulture)}";
+        public static string RowLast(int id, string search = "") => $"EXEC {SysDataSP} @LastUpdateBy={MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @LoginSessionID={MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @Search ={MyCode.Utils.valNull(search)}, @modeStatus='last', @currentIndex={id.ToString(CultureInfo.InvariantCulture)}";
         #endif
 
         #if REPEAT // built in WsRmtFirsPmtIn.cs
-        public static string RowPrevious(int id, string search = "") => $"EXEC {SysDataSP} @LastUpdateBy={MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @LoginSessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @Search ={MyCode.Utils.valNull(search)}, @modeStatus='previous', @currentIndex={id.ToString(CultureInfo.InvariantCulture)}";
+        public static string RowPrevious(int id, string search = "") => $"EXEC {SysDataSP} @LastUpdateBy={MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @LoginSessionID={MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @Search ={MyCode.Utils.valNull(search)}, @modeStatus='previous', @currentIndex={id.ToString(CultureInfo.InvariantCulture)}";
         #endif
 
         #if REPEAT // built in WsRmtFirsPmtIn.cs
-        public static string RowNext(int id, string search = "") => $"EXEC {SysDataSP} @LastUpdateBy={MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @LoginSessionID={MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @Search ={MyCode.Utils.valNull(search)}, @modeStatus='next', @currentIndex={id.ToString(CultureInfo.InvariantCulture)}";
+        public static string RowNext(int id, string search = "") => $"EXEC {SysDataSP} @LastUpdateBy={MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @LoginSessionID={MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))}, @Search ={MyCode.Utils.valNull(search)}, @modeStatus='next', @currentIndex={id.ToString(CultureInfo.InvariantCulture)}";
         #endif
     }
 }

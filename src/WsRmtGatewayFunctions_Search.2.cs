@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             string whereClause =
             " DataSP = \"" + (SysDataSP ?? "").Replace("\"", "\"\"") + "\"" +
             " And UserEntryID = N\'" + Utils.GetSessionValue(Sessions.UserEntryID) + "\'" +
-            " And SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+            " And SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             (EntryID_1.HasValue ? " And EntryID = " + Utils.valNull(EntryID_1.ToString(), true) : "") +
             (EntryID_2.HasValue ? " And EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "") +
             (FunctionName_1 != null ? " And FunctionName = N" + Utils.valNull(FunctionName_1, false) : "") +

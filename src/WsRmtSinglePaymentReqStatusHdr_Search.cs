@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " +
 				SysDataSP + " " +
 				Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
-				Utils.GetSessionValue(Sessions.SessionID) +
+				Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 				(EntryID_1 == null ? "" : ", @EntryID=" + Utils.valNull(EntryID_1.ToString(),true)) +
 				(EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(),true)) +
 				(WsRmtGatewayFunctionsFK_1 == null ? "" : ", @WsRmtGatewayFunctionsFK=" + Utils.valNull(WsRmtGatewayFunctionsFK_1.ToString(),true)) +

@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ErpWeb.Services.Models.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + " 1975, " + "" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @Sys_Row_ID = " + "" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""
+            return "exec " + SysDataSP + " 1975, " + "" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @Sys_Row_ID = " + "" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + ", @Search = " + MyCode.Utils.valNull(search)
                 + ", @Page_No = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + ", @Page_Size = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
 
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 3040, " + "" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @Sys_Row_ID = " + "" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""
+            return "exec " + SysDataSP + " 3040, " + "" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @Sys_Row_ID = " + "" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + ", @Search = " + MyCode.Utils.valNull(search)
                 + ", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
 
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 2720, " + "" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @Sys_Row_ID = " + "" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""
+            return "exec " + SysDataSP + " 2720, " + "" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @Sys_Row_ID = " + "" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + ", @Search = " + MyCode.Utils.valNull(search)
                 + ", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 4741, " + "" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @Sys_Row_ID = " + "" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""
+            return "exec " + SysDataSP + " 4741, " + "" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @Sys_Row_ID = " + "" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + ", @Search = " + MyCode.Utils.valNull(search)
                 + ", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
 
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 6206, " + "" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @Sys_Row_ID = " + "" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""
+            return "exec " + SysDataSP + " 6206, " + "" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @Sys_Row_ID = " + "" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + ", @Search = " + MyCode.Utils.valNull(search)
                 + ", @id = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 

@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
         {
         	return $@"EXEC {_sysDataSP} 
         		  @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, 
-        		  @SessionID={Utils.GetSessionValue(Sessions.SessionID)} 
+        		  @SessionID={Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))} 
         		  {(EntryID_1.HasValue ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "")}
         		  {(EntryID_2.HasValue ? ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "")}
         		  {(WsRmtSinglePaymentReqStatusHdrFK_1.HasValue ? ",@WsRmtSinglePaymentReqStatusHdrFK_1=" + Utils.valNull(WsRmtSinglePaymentReqStatusHdrFK_1.ToString(), true) : "")}

@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return @"SELECT 
-          * FROM fnInfo('" + QuoteText(SysDataSP) + @"', " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+          * FROM fnInfo('" + QuoteText(SysDataSP) + @"', " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
            + (EntryID_1.HasValue ? ", EntryID = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
                     + (EntryID_2.HasValue ? ", EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
                     + (WsRmtGatewayFunctionsFK_1.HasValue ? ", WsRmtGatewayFunctionsFK = " + ErpWeb.Services.MyCode.Utils.valNull(WsRmtGatewayFunctionsFK_1.ToString(), true) : "")

@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
         {
             return @"SELECT 
                 * FROM fnWsRmtUnLinkAccountIn_ALL('" + QuoteText(SysDataSP) + @"',  " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                    + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                     + ", " + ErpWeb.Services.MyCode.Utils.valNull(search)
                     + ", " + pageNo.ToString(CultureInfo.InvariantCulture)
                     + ", " + pageSize.ToString(CultureInfo.InvariantCulture) + ")";
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
         {
             return @"SELECT 
                 * FROM fnWsRmtUnLinkAccountIn_ALL('" + QuoteText(SysDataSP) + @"',  " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                    + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                     + ", " + ErpWeb.Services.MyCode.Utils.valNull(search)
                     + ", " + "'[FIRST]'-" + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
         {
             return @"SELECT 
                 * FROM fnWsRmtUnLinkAccountIn_ALL('" + QuoteText(SysDataSP) + @"',  " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                    + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                     + ", " + ErpWeb.Services.MyCode.Utils.valNull(search)
                     + ", " + "'[LAST]'-" + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
         {
             return @"SELECT 
                 * FROM fnWsRmtUnLinkAccountIn_ALL('" + QuoteText(SysDataSP) + @"',  " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                    + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                     + ", " + ErpWeb.Services.MyCode.Utils.valNull(search)
                     + ", " + "'[PREVIOUS]-'-" + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
         {
             return @"SELECT 
                 * FROM fnWsRmtUnLinkAccountIn_ALL('" + QuoteText(SysDataSP) + @"',  " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                    + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID))
                     + ", " + ErpWeb.Services.MyCode.Utils.valNull(search)
                     + ", " + "'[NEXT]-'-" + id.ToString(CultureInfo.InvariantCulture) + ")";
         }

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in WsRmtValidateLinkAccountReqIn_Search.2.cs
 		public string Search()
 		{
-			return $"EXEC {SysDataSP} @SessionUserFk = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionFK = {Utils.GetSessionValue(Sessions.SessionID)}" +
+			return $"EXEC {SysDataSP} @SessionUserFk = {Utils.GetSessionValue(Sessions.UserEntryID)}, @SessionFK = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}" +
 				$"{(EntryID_1 == null ? "" : $", @EntryID_1 ={Utils.valNull(EntryID_1.ToString(), true)}")}" +
 				$"{(EntryID_2 == null ? "" : $", @EntryID_2 ={Utils.valNull(EntryID_2.ToString(), true)}")}" +
 				$"{(WsRmtValidateLinkAccountReqHdrFK_1 == null ? "" : $", @WsRmtValidateLinkAccountReqHdrFK_1 ={Utils.valNull(WsRmtValidateLinkAccountReqHdrFK_1.ToString(), true)}")}" +

@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP + " " +
 
                     Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                    Utils.GetSessionValue(Sessions.SessionID) + "," +
+                    Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," +
                     Utils.valNull(search) + "," +
 
                 pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," +
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 
 
                     Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                    Utils.GetSessionValue(Sessions.SessionID) + "," +
+                    Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," +
                     Utils.valNull(search) + "," +
 
                 id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 
 
                     Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                    Utils.GetSessionValue(Sessions.SessionID) + "," +
+                    Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," +
                     Utils.valNull(search) + "," +
 
                 id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
 
 
                     Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                    Utils.GetSessionValue(Sessions.SessionID) + "," +
+                    Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," +
                     Utils.valNull(search) + "," +
 
                 id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP + " " +
 
                     Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                    Utils.GetSessionValue(Sessions.SessionID) + "," +
+                    Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "," +
                     Utils.valNull(search) + "," +
 
                 id.ToString(System.Globalization.CultureInfo.InvariantCulture) +
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP + " " +
 
                     Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                    Utils.GetSessionValue(Sessions.SessionID) +
+                    Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 
 
                     //Support for randing

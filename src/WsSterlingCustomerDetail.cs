@@ -126,27 +126,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + SysDataSP + " @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionKey = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionKey = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionKey = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @RowFirst = " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionKey = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(search) + ", @RowFirst = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionKey = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @RowLast = " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionKey = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(search) + ", @RowLast = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionKey = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionKey = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(search) + ", @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionKey = " + Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + Utils.valNull(search) + ", @RowNext = " + id.ToString(CultureInfo.InvariantCulture);
+            return "EXEC " + SysDataSP + " @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionKey = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(search) + ", @RowNext = " + id.ToString(CultureInfo.InvariantCulture);
         }
         // Columns BusinessLogic.115.cs reads on WsSterlingCustomerDetail.
         public string AddressLine1 { get; set; }
@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return
-                $"{"EXEC " + SysDataSP + " @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionKey = " + Utils.GetSessionValue(Sessions.SessionID)}{(EntryID_1.HasValue ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "")}{(EntryID_2.HasValue ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "")}{(WsSterlingApiFK_1.HasValue ? ", @WsSterlingApiFK_1 = " + Utils.valNull(WsSterlingApiFK_1.ToString(), true) : "")}{(WsSterlingApiFK_2.HasValue ? ", @WsSterlingApiFK_2 = " + Utils.valNull(WsSterlingApiFK_2.ToString(), true) : "")}{(CustomerBankAccountFK_1.HasValue ? ", @CustomerBankAccountFK_1 = " + Utils.valNull(CustomerBankAccountFK_1.ToString(), true) : "")}{(CustomerBankAccountFK_2.HasValue ? ", @CustomerBankAccountFK_2 = " + Utils.valNull(CustomerBankAccountFK_2.ToString(), true) : "")}{(AccountNumber_1 != null ? ", @AccountNumber_1 = " + Utils.valNull(AccountNumber_1) : "")}{(ReferenceID_1 != null ? ", @ReferenceID_1 = " + Utils.valNull(ReferenceID_1) : "")}{(RequestType_1 != null ? ", @RequestType_1 = " + Utils.valNull(RequestType_1) : "")}{(StartDate_1.HasValue ? ", @StartDate_1 = " + Utils.valNull(Utils.ToDateString(StartDate_1)) : "")}{(StartDate_2.HasValue ? ", @StartDate_2 = " + Utils.valNull(Utils.ToDateString(StartDate_2)) : "")}{(EndDate_1.HasValue ? ", @EndDate_1 = " + Utils.valNull(Utils.ToDateString(EndDate_1)) : "")}{(EndDate_2.HasValue ? ", @EndDate_2 = " + Utils.valNull(Utils.ToDateString(EndDate_2)) : "")}{(RequestDate_1.HasValue ? ", @RequestDate_1 = " + Utils.valNull(Utils.ToDateString(RequestDate_1)) : "")}{(RequestDate_2.HasValue ? ", @RequestDate_2 = " + Utils.valNull(Utils.ToDateString(RequestDate_2)) : "")}{(ResponseCode_1 != null ? ", @ResponseCode_1 = " + Utils.valNull(ResponseCode_1) : "")}{(CustomerName_1 != null ? ", @CustomerName_1 = " + Utils.valNull(CustomerName_1) : "")}{(CustomerEmail_1 != null ? ", @CustomerEmail_1 = " + Utils.valNull(CustomerEmail_1) : "")}";
+                $"{"EXEC " + SysDataSP + " @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionKey = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))}{(EntryID_1.HasValue ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "")}{(EntryID_2.HasValue ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "")}{(WsSterlingApiFK_1.HasValue ? ", @WsSterlingApiFK_1 = " + Utils.valNull(WsSterlingApiFK_1.ToString(), true) : "")}{(WsSterlingApiFK_2.HasValue ? ", @WsSterlingApiFK_2 = " + Utils.valNull(WsSterlingApiFK_2.ToString(), true) : "")}{(CustomerBankAccountFK_1.HasValue ? ", @CustomerBankAccountFK_1 = " + Utils.valNull(CustomerBankAccountFK_1.ToString(), true) : "")}{(CustomerBankAccountFK_2.HasValue ? ", @CustomerBankAccountFK_2 = " + Utils.valNull(CustomerBankAccountFK_2.ToString(), true) : "")}{(AccountNumber_1 != null ? ", @AccountNumber_1 = " + Utils.valNull(AccountNumber_1) : "")}{(ReferenceID_1 != null ? ", @ReferenceID_1 = " + Utils.valNull(ReferenceID_1) : "")}{(RequestType_1 != null ? ", @RequestType_1 = " + Utils.valNull(RequestType_1) : "")}{(StartDate_1.HasValue ? ", @StartDate_1 = " + Utils.valNull(Utils.ToDateString(StartDate_1)) : "")}{(StartDate_2.HasValue ? ", @StartDate_2 = " + Utils.valNull(Utils.ToDateString(StartDate_2)) : "")}{(EndDate_1.HasValue ? ", @EndDate_1 = " + Utils.valNull(Utils.ToDateString(EndDate_1)) : "")}{(EndDate_2.HasValue ? ", @EndDate_2 = " + Utils.valNull(Utils.ToDateString(EndDate_2)) : "")}{(RequestDate_1.HasValue ? ", @RequestDate_1 = " + Utils.valNull(Utils.ToDateString(RequestDate_1)) : "")}{(RequestDate_2.HasValue ? ", @RequestDate_2 = " + Utils.valNull(Utils.ToDateString(RequestDate_2)) : "")}{(ResponseCode_1 != null ? ", @ResponseCode_1 = " + Utils.valNull(ResponseCode_1) : "")}{(CustomerName_1 != null ? ", @CustomerName_1 = " + Utils.valNull(CustomerName_1) : "")}{(CustomerEmail_1 != null ? ", @CustomerEmail_1 = " + Utils.valNull(CustomerEmail_1) : "")}";
         }
         #endif
     }

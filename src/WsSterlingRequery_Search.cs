@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in WsSterlingRequery.cs
         public string Search()
         {
-            return SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            return SysDataSP + " " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                                   + (EntryID_1 != null ? ", " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2 != null ? ", " + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") + (WsSterlingApiFK_1 != null ? ", " + MyCode.Utils.valNull(WsSterlingApiFK_1.ToString(), true) : "") + (WsSterlingApiFK_2 != null ? ", " + MyCode.Utils.valNull(WsSterlingApiFK_2.ToString(), true) : "") + (CustomerBankAccountFK_1 != null ? ", " + MyCode.Utils.valNull(CustomerBankAccountFK_1.ToString(), true) : "") + (CustomerBankAccountFK_2 != null ? ", " + MyCode.Utils.valNull(CustomerBankAccountFK_2.ToString(), true) : "") + (AppID_1 != null ? ", " + MyCode.Utils.valNull(AppID_1, false) : "") + (ReferenceID_1 != null ? ", " + MyCode.Utils.valNull(ReferenceID_1, false) : "") + (RequestType_1 != null ? ", " + MyCode.Utils.valNull(RequestType_1, false) : "") + (ResponseCode_1 != null ? ", " + MyCode.Utils.valNull(ResponseCode_1, false) : "") + (ResponseText_1 != null ? ", " + MyCode.Utils.valNull(ResponseText_1, false) : "");
         }
         #endif

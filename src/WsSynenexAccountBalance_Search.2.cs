@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "Exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-            + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + (!EntryID_1.HasValue ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
             + (!EntryID_2.HasValue ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
             + (!WsNibssppApiFK_1.HasValue ? "" : ", @WsNibssppApiFK_1=" + Utils.valNull(WsNibssppApiFK_1.ToString(), true))

@@ -189,7 +189,7 @@ public partial class WsSynenexBalance_Search
 			return
 			 "EXEC " + SysDataSP + @"
 				@UserEntryID  = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-				@SessionID    = " + Utils.GetSessionValue(Sessions.SessionID) +	
+				@SessionID    = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +	
 			@"" + ((EntryID_1 == null) ? "" : @",
 				@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
 				((EntryID_2 == null) ? "" : @",

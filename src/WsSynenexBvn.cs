@@ -251,7 +251,7 @@ namespace ErpWeb.Services.Models
             return ""
                 + " exec " + SysDataSP + " "
                 + " @user_fk = " +  MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ""
-                + ", @user_sid = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""
+                + ", @user_sid = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + ", @search = " + MyCode.Utils.valNull(search) + ""
                 + ", @pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ""
                 + ", @pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture) + ""
@@ -270,7 +270,7 @@ namespace ErpWeb.Services.Models
             return ""
                 + " exec " + SysDataSP + " "
                 + " @user_fk = " +  MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ""
-                + ", @user_sid = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""
+                + ", @user_sid = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + ", @search = " + MyCode.Utils.valNull(search) + ""
                 + ", @rowFirst = " + id.ToString(CultureInfo.InvariantCulture) + ""
                 ;
@@ -288,7 +288,7 @@ namespace ErpWeb.Services.Models
             return ""
                 + " exec " + SysDataSP + " "
                 + " @user_fk = " +  MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ""
-                + ", @user_sid = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""
+                + ", @user_sid = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + ", @search = " + MyCode.Utils.valNull(search) + ""
                 + ", @rowLast = " + id.ToString(CultureInfo.InvariantCulture) + ""
                 ;
@@ -306,7 +306,7 @@ namespace ErpWeb.Services.Models
             return ""
                 + " exec " + SysDataSP + " "
                 + " @user_fk = " +  MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ""
-                + ", @user_sid = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""
+                + ", @user_sid = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + ", @search = " + MyCode.Utils.valNull(search) + ""
                 + ", @rowPrevious = " + id.ToString(CultureInfo.InvariantCulture) + ""
                 ;
@@ -324,7 +324,7 @@ namespace ErpWeb.Services.Models
             return ""
                 + " exec " + SysDataSP + " "
                 + " @user_fk = " +  MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ""
-                + ", @user_sid = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""
+                + ", @user_sid = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + ", @search = " + MyCode.Utils.valNull(search) + ""
                 + ", @rowNext = " + id.ToString(CultureInfo.InvariantCulture) + ""
                 ;
@@ -565,7 +565,7 @@ namespace ErpWeb.Services.Models
                 + " exec " + SysDataSP + " "
 
                 + " @user_fk = " +  MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ""
-                + ", @user_sid = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ""
+                + ", @user_sid = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + ((EntryID_1 == null) ? "" : ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true))
                 + ((EntryID_2 == null) ? "" : ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true))
                 + ((WsNibssppApiFK_1 == null) ? "" : ", @WsNibssppApiFK_1 = " + MyCode.Utils.valNull(WsNibssppApiFK_1.ToString(), true))

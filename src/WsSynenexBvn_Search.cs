@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return
-                SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 ((EntryID_1.HasValue == false) ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
                 ((EntryID_2.HasValue == false) ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
                 ((WsNibssppApiFK_1.HasValue == false) ? "" : ", @WsNibssppApiFK_1=" + Utils.valNull(WsNibssppApiFK_1.ToString(), true)) +

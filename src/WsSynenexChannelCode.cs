@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models {
             return "DECLARE	  @rtn INT " +
                 "EXEC	  [dbo]." + _SysDataSP + " " +
                 "		  " + GetSessionValue(Sessions.UserEntryID) +
-                "		, " + GetSessionValue(Sessions.SessionID) +
+                "		, " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) +
                 "		, " + valNull(search) +
                 "		, " + pageNo.ToString(CultureInfo.InvariantCulture) +
                 "		, " + pageSize.ToString(CultureInfo.InvariantCulture) ;
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models {
             return "DECLARE   @rtn INT " +
                 "EXEC     [dbo]." + _SysDataSP + " " +
                 "		  " + GetSessionValue(Sessions.UserEntryID) +
-                "		, " + GetSessionValue(Sessions.SessionID) +
+                "		, " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) +
                 "		, " + valNull(search) +
                 "		, " + "1,1,3, " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models {
             return "DECLARE	  @rtn INT " +
                 "EXEC     [dbo]." + _SysDataSP + " " +
                 "		  " + GetSessionValue(Sessions.UserEntryID) +
-                "		, " + GetSessionValue(Sessions.SessionID) +
+                "		, " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) +
                 "		, " + valNull(search) +
                 "		, " + "1,1,4, " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models {
             return "DECLARE	  @rtn INT " +
                 "EXEC	  [dbo]." + _SysDataSP + " " +
                 "		  " + GetSessionValue(Sessions.UserEntryID) +
-                "		, " + GetSessionValue(Sessions.SessionID) +
+                "		, " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) +
                 "		, " + valNull(search) +		
                 "		, " + "1,1,1, " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models {
             return "DECLARE	  @rtn INT " +
                 "EXEC     [dbo]." + _SysDataSP + " " +
                 "		  " + GetSessionValue(Sessions.UserEntryID) +
-                "		, " + GetSessionValue(Sessions.SessionID) +
+                "		, " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) +
                 "		, " + valNull(search) +
                 "		, " + "1,1,2, " + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -267,7 +267,7 @@ namespace ErpWeb.Services.Models {
             return "DECLARE	  @rtn INT " +
                 "EXEC	  [dbo]." + _SysDataSP + " " +
                 "		  " + GetSessionValue(Sessions.UserEntryID) +
-                "		, " + GetSessionValue(Sessions.SessionID) +
+                "		, " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) +
                 (!this.EntryID_1.HasValue ? "" : ",  @EntryID_1=" + valNull(EntryID_1.ToString(), true)) +
                 (!this.EntryID_2.HasValue ? "" : ",  @EntryID_2=" + valNull(EntryID_2.ToString(), true)) +
                 ( this.ChannelCodeName_1 == null ? "" : ",  @ChannelCodeName_1=" + valNull(ChannelCodeName_1, false)) +

@@ -276,7 +276,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in WsSynenexFundTransfer_Search.cs
         public string Search()
         {
-            return SysDataSP + " " + GetSessionValue(Sessions.UserEntryID) + "," + GetSessionValue(Sessions.SessionID) +
+            return SysDataSP + " " + GetSessionValue(Sessions.UserEntryID) + "," + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) +
                 (!EntryID_1.HasValue ? "" : ",[EntryID],>=," + valNull(EntryID_1.ToString(), true)) +
                 (!EntryID_2.HasValue ? "" : ",[EntryID],<=," + valNull(EntryID_2.ToString(), true)) +
                 (!WsNibssppApiFK_1.HasValue ? "" : ",[WsNibssppApiFK],>=," + valNull(WsNibssppApiFK_1.ToString(), true)) +

@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models {
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { 
 			return "exec " + SysDataSP + " @action='ALL'"
 				+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) 
-				+ ",@SysRowVersion=" + Utils.GetSessionValue(Sessions.SessionID) 
+				+ ",@SysRowVersion=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
 				+ ",@search=" + Utils.valNull(search)
 				+ ",@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
 				+ ",@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models {
 		public static string RowFirst(int id, string search = "") { 
 			return "exec " + SysDataSP + " @action='RowFirst'"
 				+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) 
-				+ ",@SysRowVersion=" + Utils.GetSessionValue(Sessions.SessionID) 
+				+ ",@SysRowVersion=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
 				+ ",@search=" + Utils.valNull(search)
 				+ ",@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
 				+ "";
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models {
 		public static string RowLast(int id, string search = "") { 
 			return "exec " + SysDataSP + " @action='RowLast'"
 				+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) 
-				+ ",@SysRowVersion=" + Utils.GetSessionValue(Sessions.SessionID) 
+				+ ",@SysRowVersion=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
 				+ ",@search=" + Utils.valNull(search)
 				+ ",@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
 				+ "";
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models {
 		public static string RowPrevious(int id, string search = "") { 
 			return "exec " + SysDataSP + " @action='RowPrevious'"
 				+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) 
-				+ ",@SysRowVersion=" + Utils.GetSessionValue(Sessions.SessionID) 
+				+ ",@SysRowVersion=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
 				+ ",@search=" + Utils.valNull(search)
 				+ ",@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
 				+ "";
@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models {
 		public static string RowNext(int id, string search = "") { 
 			return "exec " + SysDataSP + " @action='RowNext'"
 				+ ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) 
-				+ ",@SysRowVersion=" + Utils.GetSessionValue(Sessions.SessionID) 
+				+ ",@SysRowVersion=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
 				+ ",@search=" + Utils.valNull(search)
 				+ ",@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
 				+ "";

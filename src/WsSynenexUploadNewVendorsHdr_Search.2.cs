@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models {
                 + "1" + ","
                 + Utils.GetSessionValue(Sessions.UserEntryID) + ","
                 + "1" + ","
-                + Utils.GetSessionValue(Sessions.SessionID) + ""
+                + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ""
                 + ((EntryID_1.HasValue) ? ("," + Utils.valNull(EntryID_1.ToString(), true)) : "")
                 + ((EntryID_2.HasValue) ? ("," + Utils.valNull(EntryID_2.ToString(), true)) : "")
                 + ((WsNibssppApiFK_1.HasValue) ? ("," + Utils.valNull(WsNibssppApiFK_1.ToString(), true)) : "")

@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
         {
             var d = SysDataSP
                 + " " + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ", " + Utils.GetSessionValue(Sessions.SessionID)
+                + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                             + (EntryID_1 == null ? "" : ", " + valNull(EntryID_1.ToString(), true))
              + (EntryID_2 == null ? "" : ", " + valNull(EntryID_2.ToString(), true))
             + (WsNibssppApiFK_1 == null ? "" : ", " + valNull(WsNibssppApiFK_1.ToString(), true))

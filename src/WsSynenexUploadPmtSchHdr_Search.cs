@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
             return A.OTWB.B(5722)
                 + SysDataSP 
                 + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) 
+                + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) 
 				+ (EntryID_1==null?"": ", @Eid_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true) )
 				+ (EntryID_2==null?"": ", @Eid_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true) )
 				+ (WsNibssppApiFK_1==null?"": ", @WsNibssppApiFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(WsNibssppApiFK_1.ToString(),true) )

@@ -152,15 +152,15 @@ namespace ErpWeb.Services.Models
 
 		public static string SysDataSP { private get => sysDataSP; set => sysDataSP = value; }
 
-		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "exec " + SysDataSP + " 'all', 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", 'WsSynenexUploadPmtSchIn', " + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture)+ "";
+		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "exec " + SysDataSP + " 'all', 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", 'WsSynenexUploadPmtSchIn', " + MyCode.Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture)+ "";
 
-		public static string RowFirst(int id, string search = "") => "exec " + SysDataSP + " 'first', 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", 'WsSynenexUploadPmtSchIn', " + MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture)+ "";
+		public static string RowFirst(int id, string search = "") => "exec " + SysDataSP + " 'first', 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", 'WsSynenexUploadPmtSchIn', " + MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture)+ "";
 
-		public static string RowLast(int id, string search = "") => "exec " + SysDataSP + " 'last', 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", 'WsSynenexUploadPmtSchIn', " + MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture)+ "";
+		public static string RowLast(int id, string search = "") => "exec " + SysDataSP + " 'last', 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", 'WsSynenexUploadPmtSchIn', " + MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture)+ "";
 
-		public static string RowPrevious(int id, string search = "") => "exec " + SysDataSP + " 'prev', 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", 'WsSynenexUploadPmtSchIn', " + MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture)+ "";
+		public static string RowPrevious(int id, string search = "") => "exec " + SysDataSP + " 'prev', 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", 'WsSynenexUploadPmtSchIn', " + MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture)+ "";
 
-		public static string RowNext(int id, string search = "") => "exec " + SysDataSP + " 'next', 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", 'WsSynenexUploadPmtSchIn', " + MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture)+ "";
+		public static string RowNext(int id, string search = "") => "exec " + SysDataSP + " 'next', 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", 'WsSynenexUploadPmtSchIn', " + MyCode.Utils.valNull(search) + ", " + id.ToString(CultureInfo.InvariantCulture)+ "";
 
 		private static string sysDataSP = "sysDataSvr";
 

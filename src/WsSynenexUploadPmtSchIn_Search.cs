@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
             myLine = "SELECT * FROM dbo." + SysDataSP;
             myLine += " WHERE 1=1";
             myLine += " AND UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID);
-            myLine += " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID);
+            myLine += " AND SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID));
 
 
             myLine += EntryID_1.HasValue ? " AND EntryID >= " + Utils.valNull(EntryID_1.ToString(), true) : "";

@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + this.SysDataSP
                 + " @LoginUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
 
                 + (EntryID_1.HasValue ? ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
                + (EntryID_2 == null ? "" : ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true))

@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             //add static and seesion params
             sourceString = "EXEC " + SysDataSP + @" 
 	            @UserEntryID  = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +  @",
-	            @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID);
+	            @SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID));
 
 
             //add search params

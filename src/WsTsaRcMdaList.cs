@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         #if REPEAT // built in WsTsaRcMdaList.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
-        { return "EXEC " + SysDataSP + " @Option = -1, @EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + MyCode.Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        { return "EXEC " + SysDataSP + " @Option = -1, @EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + MyCode.Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endif
 
         /// <summary>
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         #if REPEAT // built in WsTsaRcMdaList.2.cs
         public static string RowFirst(int id, string search = "")
-        { return "EXEC " + SysDataSP + " @Option = -2, @EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + MyCode.Utils.valNull(search) + ", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        { return "EXEC " + SysDataSP + " @Option = -2, @EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + MyCode.Utils.valNull(search) + ", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endif
 
         /// <summary>
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         #if REPEAT // built in WsTsaRcMdaList.2.cs
         public static string RowLast(int id, string search = "")
-        { return "EXEC " + SysDataSP + " @Option = -3, @EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + MyCode.Utils.valNull(search) + ", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        { return "EXEC " + SysDataSP + " @Option = -3, @EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + MyCode.Utils.valNull(search) + ", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endif
 
         /// <summary>
@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         #if REPEAT // built in WsTsaRcMdaList.2.cs
         public static string RowPrevious(int id, string search = "")
-        { return "EXEC " + SysDataSP + " @Option = -4, @EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + MyCode.Utils.valNull(search) + ", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        { return "EXEC " + SysDataSP + " @Option = -4, @EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + MyCode.Utils.valNull(search) + ", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endif
 
         /// <summary>
@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         #if REPEAT // built in WsTsaRcMdaList.2.cs
         public static string RowNext(int id, string search = "")
-        { return "EXEC " + SysDataSP + " @Option = -5, @EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", @Search = " + MyCode.Utils.valNull(search) + ", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        { return "EXEC " + SysDataSP + " @Option = -5, @EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + MyCode.Utils.valNull(search) + ", @ID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endif
 
         #endregion
@@ -278,7 +278,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in WsTsaRcMdaList_Search.cs
         public string Search()
         {
-            return "EXEC " + SysDataSP + " @Option = 2, @EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1 == null ? "" : ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (MdaName_1 == null ? "" : ", @MdaName_1 = " + MyCode.Utils.valNull(MdaName_1)) + (MdaCode_1 == null ? "" : ", @MdaCode_1 = " + MyCode.Utils.valNull(MdaCode_1)) + (ZoneId_1 == null ? "" : ", @ZoneId_1 = " + MyCode.Utils.valNull(ZoneId_1)) + (Status_1 == null ? "" : ", @Status_1 = " + MyCode.Utils.valNull(Status_1.ToString(), true)) + (ResponseCode_1 == null ? "" : ", @ResponseCode_1 = " + MyCode.Utils.valNull(ResponseCode_1)) + (ResponseDesp_1 == null ? "" : ", @ResponseDesp_1 = " + MyCode.Utils.valNull(ResponseDesp_1)) + (CorporateFK_1 == null ? "" : ", @CorporateFK_1 = " + MyCode.Utils.valNull(CorporateFK_1.ToString(), true)) + (CorporateFK_2 == null ? "" : ", @CorporateFK_2 = " + MyCode.Utils.valNull(CorporateFK_2.ToString(), true));
+            return "EXEC " + SysDataSP + " @Option = 2, @EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + (EntryID_1 == null ? "" : ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (MdaName_1 == null ? "" : ", @MdaName_1 = " + MyCode.Utils.valNull(MdaName_1)) + (MdaCode_1 == null ? "" : ", @MdaCode_1 = " + MyCode.Utils.valNull(MdaCode_1)) + (ZoneId_1 == null ? "" : ", @ZoneId_1 = " + MyCode.Utils.valNull(ZoneId_1)) + (Status_1 == null ? "" : ", @Status_1 = " + MyCode.Utils.valNull(Status_1.ToString(), true)) + (ResponseCode_1 == null ? "" : ", @ResponseCode_1 = " + MyCode.Utils.valNull(ResponseCode_1)) + (ResponseDesp_1 == null ? "" : ", @ResponseDesp_1 = " + MyCode.Utils.valNull(ResponseDesp_1)) + (CorporateFK_1 == null ? "" : ", @CorporateFK_1 = " + MyCode.Utils.valNull(CorporateFK_1.ToString(), true)) + (CorporateFK_2 == null ? "" : ", @CorporateFK_2 = " + MyCode.Utils.valNull(CorporateFK_2.ToString(), true));
         }
         #endif
     }

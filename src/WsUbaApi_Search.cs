@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models {
         #region Methods
         #if REPEAT // built in WsUbaApi_Search.2.cs
         public string Search() {
-            return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+            return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 (this.EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true)) +
                 (this.EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true)) +
                 (this.FunctionName_1 == null ? "" : ", @FunctionName_1=" + Utils.valNull(this.FunctionName_1)) +

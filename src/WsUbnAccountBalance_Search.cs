@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP
                 + " " + Utils.GetSessionValue(Sessions.UserEntryID) 
-                + ", " + Utils.GetSessionValue(Sessions.SessionID) 
+                + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
                 + "" + ", " + Utils.valNull(EntryID_1?.ToString(), true)
                 + "" + ", " + Utils.valNull(EntryID_2?.ToString(), true)
                 + "" + ", " + Utils.valNull(WsUbnAuthorizationTokenFK_1?.ToString(), true)

@@ -654,7 +654,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return SysDataSP + " @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+            return SysDataSP + " @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                            (EntryID_1.HasValue ? ", @WsUbnAccountStmtTrans_EntryID = " + Utils.valNull(EntryID_1.ToString(), true) : "")
             + (EntryID_2.HasValue ? ", @WsUbnAccountStmtTrans_EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "")
             + (WsUbnAccountStmtFK_1.HasValue ? ", @WsUbnAccountStmt_EntryID = " + Utils.valNull(WsUbnAccountStmtFK_1.ToString(), true) : "")

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models {
 
         #if REPEAT // built in WsUbnAuthorizationToken_Search.cs
         public string Search() {
-            return "exec " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            return "exec " + SysDataSP + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                 (EntryID_1.HasValue ? ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
                 (EntryID_2.HasValue ? ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +
                 (WsUbnApiFK_1.HasValue ? ", @WsUbnApiFK_1 = " + MyCode.Utils.valNull(WsUbnApiFK_1.ToString(), true) : "") +

@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in WsUnityAccountStmtTrans_Search.2.cs
         public string Search()
         {
-            return "exec " + SysDataSP + " '_default', 'WsUnityAccountStmtTrans_1', 'search', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+            return "exec " + SysDataSP + " '_default', 'WsUnityAccountStmtTrans_1', 'search', @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                         + (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))
                            + (!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
                            + (!WsUnityAccountStmtFK_1.HasValue ? "" : ", @WsUnityAccountStmtFK_1 = " + Utils.valNull(WsUnityAccountStmtFK_1.ToString(), true))

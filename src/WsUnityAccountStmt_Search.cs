@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
         {
             return "Exec " + SysDataSP + " "
                 + "@Z_UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ",@Z_SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                ",@Z_SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 
                 (EntryID_1 == null ? "" : (", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))) +
                 (EntryID_2 == null ? "" : (", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))) +

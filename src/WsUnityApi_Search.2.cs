@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
         {
             return "[dbo].[" + SysDataSP.Replace("]", "]]") + "]"
             + " " + "@EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-            + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+            + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
             + (this.EntryID_1.HasValue ? (" ,@EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true)) : "")
             + (this.EntryID_2.HasValue ? (" ,@EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true)) : "")
             + (this.FunctionName_1 != null ? (" ,@FunctionName_1=" + Utils.valNull(this.FunctionName_1, false)) : "")

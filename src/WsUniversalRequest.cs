@@ -124,31 +124,31 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return
-                    "EXEC " + SysDataSP + " @UserID = " + GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + GetSessionValue(Sessions.SessionID) + 
+                    "EXEC " + SysDataSP + " @UserID = " + GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) + 
                     ",	@search = N" + valNull(search)  + ",	@pageNo = "	+ pageNo.ToString(CultureInfo.InvariantCulture) + ",	@pageSize = "	+ pageSize.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
             return
-                    "EXEC " + SysDataSP + " @UserID = " + GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + GetSessionValue(Sessions.SessionID) + 
+                    "EXEC " + SysDataSP + " @UserID = " + GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) + 
                     ",	@search = N" + valNull(search)  + ",	@RowFirst = "	+ id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
             return
-                    "EXEC " + SysDataSP + " @UserID = " + GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + GetSessionValue(Sessions.SessionID) + 
+                    "EXEC " + SysDataSP + " @UserID = " + GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) + 
                     ",	@search = N" + valNull(search)  + ",	@RowLast = "	+ id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
             return
-                    "EXEC " + SysDataSP + " @UserID = " + GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + GetSessionValue(Sessions.SessionID) + 
+                    "EXEC " + SysDataSP + " @UserID = " + GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) + 
                     ",	@search = N" + valNull(search)  + ",	@RowPrevious = "	+ id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
             return
-                    "EXEC " + SysDataSP + " @UserID = " + GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + GetSessionValue(Sessions.SessionID) + 
+                    "EXEC " + SysDataSP + " @UserID = " + GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) + 
                     ",	@search = N" + valNull(search)  + ",	@RowNext = "	+ id.ToString(CultureInfo.InvariantCulture);
         }
 

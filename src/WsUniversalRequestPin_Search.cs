@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models {
             return (
                 @"EXEC " + SysDataSP + @"Sp_tbWsUniversalRequestPin " +
                 @" @SysEntryID =      " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                @", @Se_SessionID =   " + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                @", @Se_SessionID =   " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                 (!EntryID_1.HasValue ? "" : @", @Se_EntryID_1 =             " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
                 (!EntryID_2.HasValue ? "" : @", @Se_EntryID_2 =             " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
                 (!WsUniversalRequestFK_1.HasValue ? "" : @", @Se_WsUniversalRequestFK_1 =             " + MyCode.Utils.valNull(WsUniversalRequestFK_1.ToString(), true)) +

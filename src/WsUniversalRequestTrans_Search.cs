@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             string sql = ""
                 + " " + SysDataSP
                 + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + (!this.EntryID_1.HasValue ? "" : ",@EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), false))
                 + (!this.EntryID_2.HasValue ? "" : ",@EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), false))
 

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in WsUniversalRequest_Search.2.cs
         public string Search()
         {
-            string query = "EXEC " + SysDataSP + " @UserID = " + GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + GetSessionValue(Sessions.SessionID) + 
+            string query = "EXEC " + SysDataSP + " @UserID = " + GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID)) + 
                             (EntryID_1 == null ? "" : ", @EntryID_1 = " + valNull(EntryID_1.ToString(), true)) +
                             (EntryID_2 == null ? "" : ", @EntryID_2 = " + valNull(EntryID_2.ToString(), true)) +
                             (WsUniversalAPIFK_1 == null ? "" : ", @WsUniversalAPIFK_1 = " + valNull(WsUniversalAPIFK_1.ToString(), true)) +

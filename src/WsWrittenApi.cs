@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
             , int pageSize = 25
             )
         {
-            return "exec " + SysDataSP + @" 18, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @Search=" + Utils.valNull(search) + @", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + @" 18, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @Search=" + Utils.valNull(search) + @", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion All
         #region RowFirst
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
             , string search = ""
             )
         {
-            return "exec " + SysDataSP + @" 19, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @Search=" + Utils.valNull(search) + @", @Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + @" 19, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @Search=" + Utils.valNull(search) + @", @Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion RowFirst
         #region RowLast
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             , string search = ""
             )
         {
-            return "exec " + SysDataSP + @" 20, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @Search=" + Utils.valNull(search) + @", @Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + @" 20, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @Search=" + Utils.valNull(search) + @", @Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion RowLast
         #region RowPrevious
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
             , string search = ""
             )
         {
-            return "exec " + SysDataSP + @" 21, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @Search=" + Utils.valNull(search) + @", @Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + @" 21, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @Search=" + Utils.valNull(search) + @", @Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion RowPrevious
         #region RowNext
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
             , string search = ""
             )
         {
-            return "exec " + SysDataSP + @" 22, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @", @Search=" + Utils.valNull(search) + @", @Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + @" 22, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", @Search=" + Utils.valNull(search) + @", @Id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion RowNext
         #endregion SP

@@ -184,19 +184,19 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
-        { return "EXEC " + _sysDataSP + " 'ALL', " + Utils.GetSessionValue(Sessions.UserEntryID) + @", " + Utils.GetSessionValue(Sessions.SessionID) + @", " + Utils.valNull(search) + @", " + pageNo.ToString(CultureInfo.InvariantCulture) + @", " + pageSize.ToString(CultureInfo.InvariantCulture); }
+        { return "EXEC " + _sysDataSP + " 'ALL', " + Utils.GetSessionValue(Sessions.UserEntryID) + @", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", " + Utils.valNull(search) + @", " + pageNo.ToString(CultureInfo.InvariantCulture) + @", " + pageSize.ToString(CultureInfo.InvariantCulture); }
 
         public static string RowFirst(int id, string search = "")
-        { return "EXEC " + _sysDataSP + " 'FIRST', " + Utils.GetSessionValue(Sessions.UserEntryID) + @", " + Utils.GetSessionValue(Sessions.SessionID) + @", " + Utils.valNull(search) + @", " + id.ToString(CultureInfo.InvariantCulture); }
+        { return "EXEC " + _sysDataSP + " 'FIRST', " + Utils.GetSessionValue(Sessions.UserEntryID) + @", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", " + Utils.valNull(search) + @", " + id.ToString(CultureInfo.InvariantCulture); }
 
         public static string RowLast(int id, string search = "")
-        { return "EXEC " + _sysDataSP + " 'LAST', " + Utils.GetSessionValue(Sessions.UserEntryID) + @", " + Utils.GetSessionValue(Sessions.SessionID) + @", " + Utils.valNull(search) + @", " + id.ToString(CultureInfo.InvariantCulture); }
+        { return "EXEC " + _sysDataSP + " 'LAST', " + Utils.GetSessionValue(Sessions.UserEntryID) + @", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", " + Utils.valNull(search) + @", " + id.ToString(CultureInfo.InvariantCulture); }
 
         public static string RowPrevious(int id, string search = "")
-        { return "EXEC " + _sysDataSP + " 'PREVIOUS', " + Utils.GetSessionValue(Sessions.UserEntryID) + @", " + Utils.GetSessionValue(Sessions.SessionID) + @", " + Utils.valNull(search) + @", " + id.ToString(CultureInfo.InvariantCulture); }
+        { return "EXEC " + _sysDataSP + " 'PREVIOUS', " + Utils.GetSessionValue(Sessions.UserEntryID) + @", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", " + Utils.valNull(search) + @", " + id.ToString(CultureInfo.InvariantCulture); }
 
         public static string RowNext(int id, string search = "")
-        { return "EXEC " + _sysDataSP + " 'NEXT', " + Utils.GetSessionValue(Sessions.UserEntryID) + @", " + Utils.GetSessionValue(Sessions.SessionID) + @", " + Utils.valNull(search) + @", " + id.ToString(CultureInfo.InvariantCulture); }
+        { return "EXEC " + _sysDataSP + " 'NEXT', " + Utils.GetSessionValue(Sessions.UserEntryID) + @", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + @", " + Utils.valNull(search) + @", " + id.ToString(CultureInfo.InvariantCulture); }
 
         #endregion WsZbCibUploadService SP value Lists
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
@@ -276,7 +276,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + @" 'SEARCH',
                 " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-                " + Utils.GetSessionValue(Sessions.SessionID) +
+                " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
                 (!EntryID_1.HasValue ? "" : @",
                 " + Utils.valNull(EntryID_1.ToString(), true)) +
                 (!EntryID_2.HasValue ? "" : @",

@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
         public string SysDataSP { private get; set; } = "SP_WsZbGetAccountBal_S";
         public string Search()
         {
-            return "Exec " + this.SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ",  @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+            return "Exec " + this.SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ",  @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(this.EntryID_1.ToString(), true)) +
             (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(this.EntryID_2.ToString(), true)) +
             (WsZbApiFK_1 == null ? "" : ", @WsZbApiFK_1 = " + Utils.valNull(this.WsZbApiFK_1.ToString(), true)) +

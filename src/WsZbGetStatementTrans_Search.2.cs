@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             return "[" + SysDataSP + "].[WsZbGetStatementTrans_Search] @" 
                 + "PermID = " + Utils.GetSessionValue(Sessions.UserEntryID)
  
-                + ",@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) 
+                + ",@SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) 
                 + (!EntryID_1.HasValue ? "" : ",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) 
                 + (!EntryID_2.HasValue ? "" : ",@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) 
                 + (!WsZbGetStatementFK_1.HasValue ? "" : ",@WsZbGetStatementFK_1 = " + Utils.valNull(WsZbGetStatementFK_1.ToString(), true)) 

@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return SysDataSP + " @intUserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + "@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            return SysDataSP + " @intUserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + "@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                  + (EntryID_1 == null ? "" : ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true))
                  + (EntryID_2 == null ? "" : ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true))
                  + (WsZbApiFK_1 == null ? "" : ",@WsZbApiFK_1=" + MyCode.Utils.valNull(WsZbApiFK_1.ToString(), true))

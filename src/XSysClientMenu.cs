@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + XSysClientMenu.SysDataSP +
                     " @EID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                    ",@ClientID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                    ",@ClientID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                     ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                     ",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
                     ",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + XSysClientMenu.SysDataSP +
                     " @EID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                    ",@ClientID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                    ",@ClientID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                     ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                     ",@ROWFIRSTID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + XSysClientMenu.SysDataSP +
                     " @EID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                    ",@ClientID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                    ",@ClientID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                     ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                     ",@ROWLASTID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + XSysClientMenu.SysDataSP +
                     " @EID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                    ",@ClientID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                    ",@ClientID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                     ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                     ",@ROWPREVIOUSID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + XSysClientMenu.SysDataSP +
                     " @EID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-                    ",@ClientID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+                    ",@ClientID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
                     ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
                     ",@ROWNEXTID=" + id.ToString(CultureInfo.InvariantCulture);
         }

@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             return
                "EXEC " + SysDataSP +
                 " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+                ",@SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
 
                 sWhere;
 

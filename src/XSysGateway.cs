@@ -52,15 +52,15 @@ namespace ErpWeb.Services.Models
 
         /// <summary>
         /// Arguments go in a fixed order: table name, user entry id, session id, quoted search,
-        /// page number, page size. The two session values are placed without quotes, as they are
-        /// returned.
+        /// page number, page size. The user entry id is placed without quotes, as it is returned;
+        /// the session id (nvarchar) is quoted by SingleQuotesExceptNull.
         /// </summary>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            // The search text is the only argument passed through SqlLiteral. Every other value is
-            // joined into the command as raw text.
+            // The search text is passed through SqlLiteral and the session id through
+            // SingleQuotesExceptNull. Every other value is joined into the command as raw text.
             string rv = "exec " + SysDataSP + " 'tbxSysGateway', " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                        ", " + Utils.GetSessionValue(Sessions.SessionID) + ", '" + SqlLiteral(search) + "', " + 
+                        ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", '" + SqlLiteral(search) + "', " + 
                         pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
             return rv;
         }
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
             // Uses the same leading arguments as ALL. The last place carries a row id in place of
             // the page number and page size.
             string rv = "exec " + SysDataSP + " 'tbxSysGateway', " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                        ", " + Utils.GetSessionValue(Sessions.SessionID) + ", '" + SqlLiteral(search) + "', " + 
+                        ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", '" + SqlLiteral(search) + "', " + 
                         id.ToString(CultureInfo.InvariantCulture);
             return rv;
         }
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             // that sets it apart from the RowNext and RowFirst commands, so keep the prefix as it
             // is.
             string rv = "exec " + SysDataSP + " 'tbxSysGateway', " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                        ", " + Utils.GetSessionValue(Sessions.SessionID) + ", '" + SqlLiteral(search) + "', 00" + 
+                        ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", '" + SqlLiteral(search) + "', 00" + 
                         id.ToString(CultureInfo.InvariantCulture);
             return rv;
         }
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
             // The id is prefixed with "0-", so id 7 is sent as 0-7. The stored procedure gets this
             // text in the same argument place that RowNext uses for a bare id.
             string rv = "exec " + SysDataSP + " 'tbxSysGateway', " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                        ", " + Utils.GetSessionValue(Sessions.SessionID) + ", '" + SqlLiteral(search) + "', 0-" + 
+                        ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", '" + SqlLiteral(search) + "', 0-" + 
                         id.ToString(CultureInfo.InvariantCulture);
             return rv;
         }
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             // The id goes in as a bare number. RowLast and RowPrevious send the same place with a
             // "00" or "0-" prefix.
             string rv = "exec " + SysDataSP + " 'tbxSysGateway', " + Utils.GetSessionValue(Sessions.UserEntryID) +
-                        ", " + Utils.GetSessionValue(Sessions.SessionID) + ", '" + SqlLiteral(search) + "', " + 
+                        ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", '" + SqlLiteral(search) + "', " + 
                         id.ToString(CultureInfo.InvariantCulture);
             return rv;
         }

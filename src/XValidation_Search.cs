@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-		    return  @"execute [dbo]." + SysDataSP + @" @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + 
+		    return  @"execute [dbo]." + SysDataSP + @" @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + 
 				(EntryID_1.HasValue ? @", @EntryID_1="+ Utils.valNull(EntryID_1.ToString(),true) : "") + 
 				(EntryID_2.HasValue ? @", @EntryID_2="+ Utils.valNull(EntryID_2.ToString(),true) : "") + 
 				(TableName_1 != null ? @", @TableName_1="+ Utils.valNull(TableName_1)  : "") + 

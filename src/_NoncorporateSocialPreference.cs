@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 		public static string ALL(string search="", int pageNo=1, int pageSize=25){
 			return "EXEC " + SysDataSP + ".dtoNoncorporateSocialPreference_ALL"+
 						" @UserEntryID_=" 			+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+
-						", @SessionID="				+ MyCode.Utils.GetSessionValue(Sessions.SessionID)+
+						", @SessionID="				+ MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))+
 						", @Search="            	+ MyCode.Utils.valNull(search) +
 						", @PageNo="            	+ pageNo.ToString(CultureInfo.InvariantCulture) +
 						", @PageSize="          	+ pageSize.ToString(CultureInfo.InvariantCulture) +
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
 		public static string RowFirst(int id, string search=""){
 			return "EXEC " + SysDataSP + ".dtoNoncorporateSocialPreference_ALL"+
 						" @UserEntryID_=" 			+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+
-						", @SessionID="				+ MyCode.Utils.GetSessionValue(Sessions.SessionID)+
+						", @SessionID="				+ MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))+
 						", @Search="            	+ MyCode.Utils.valNull(search) + 
 						", @RowFirst="          	+ id.ToString(CultureInfo.InvariantCulture) + 
 						"";
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
 		public static string RowLast(int id, string search=""){
 			return "EXEC " + SysDataSP + ".dtoNoncorporateSocialPreference_ALL"+
 						" @UserEntryID_=" 			+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+
-						", @SessionID="				+ MyCode.Utils.GetSessionValue(Sessions.SessionID)+
+						", @SessionID="				+ MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))+
 						", @Search="            	+ MyCode.Utils.valNull(search) + 
 						", @RowLast="           	+ id.ToString(CultureInfo.InvariantCulture) + 
 						"";
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
 		public static string RowPrevious(int id, string search=""){
 			return "EXEC " + SysDataSP + ".dtoNoncorporateSocialPreference_ALL"+
 						" @UserEntryID_=" 			+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+
-						", @SessionID="				+ MyCode.Utils.GetSessionValue(Sessions.SessionID)+
+						", @SessionID="				+ MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))+
 						", @Search="            	+ MyCode.Utils.valNull(search) + 
 						", @RowPrevious="       	+ id.ToString(CultureInfo.InvariantCulture) + 
 						"";
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
 		public static string RowNext(int id, string search=""){
 			return "EXEC " + SysDataSP + ".dtoNoncorporateSocialPreference_ALL"+
 						" @UserEntryID_=" 			+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+
-						", @SessionID="				+ MyCode.Utils.GetSessionValue(Sessions.SessionID)+
+						", @SessionID="				+ MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))+
 						", @Search="            	+ MyCode.Utils.valNull(search) + 
 						", @RowNext="           	+ id.ToString(CultureInfo.InvariantCulture) + 
 						"";
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
 		public string Search(){
 			return "EXEC " + SysDataSP + ".schNoncorporateSocialPreference"+
 								" @UserEntryID_=" 	+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+
-								", @SessionID="		+ MyCode.Utils.GetSessionValue(Sessions.SessionID)+
+								", @SessionID="		+ MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))+
 								""+ (!EntryID_1.HasValue ? "" : ", @EntryID_1="+ MyCode.Utils.valNull(EntryID_1.ToString(), true) +"")
 								  + (!EntryID_2.HasValue ? "" : ", @EntryID_2="+ MyCode.Utils.valNull(EntryID_2.ToString(), true) +"")
 								  + (!NoncorporateFK_1.HasValue ? "" : ", @NoncorporateFK_1="+ MyCode.Utils.valNull(NoncorporateFK_1.ToString(), true) +"")

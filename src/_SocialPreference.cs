@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
 		public static string ALL(string search="", int pageNo=1, int pageSize=25){
 			return "EXEC " + SysDataSP + ".dtoSocialPreference_ALL"+
 						" @UserEntryID_=" 			+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+
-						", @SessionID="				+ MyCode.Utils.GetSessionValue(Sessions.SessionID)+
+						", @SessionID="				+ MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))+
 						", @Search="            	+ MyCode.Utils.valNull(search) +
 						", @PageNo="            	+ pageNo.ToString(CultureInfo.InvariantCulture) +
 						", @PageSize="          	+ pageSize.ToString(CultureInfo.InvariantCulture) +
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
 		public static string RowFirst(int id, string search=""){
 			return "EXEC " + SysDataSP + ".dtoSocialPreference_ALL"+
 						" @UserEntryID_=" 			+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+
-						", @SessionID="				+ MyCode.Utils.GetSessionValue(Sessions.SessionID)+
+						", @SessionID="				+ MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))+
 						", @Search="            	+ MyCode.Utils.valNull(search) + 
 						", @RowFirst="          	+ id.ToString(CultureInfo.InvariantCulture) + 
 						"";
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
 		public static string RowLast(int id, string search=""){
 			return "EXEC " + SysDataSP + ".dtoSocialPreference_ALL"+
 						" @UserEntryID_=" 			+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+
-						", @SessionID="				+ MyCode.Utils.GetSessionValue(Sessions.SessionID)+
+						", @SessionID="				+ MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))+
 						", @Search="            	+ MyCode.Utils.valNull(search) + 
 						", @RowLast="           	+ id.ToString(CultureInfo.InvariantCulture) + 
 						"";
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
 		public static string RowPrevious(int id, string search=""){
 			return "EXEC " + SysDataSP + ".dtoSocialPreference_ALL"+
 						" @UserEntryID_=" 			+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+
-						", @SessionID="				+ MyCode.Utils.GetSessionValue(Sessions.SessionID)+
+						", @SessionID="				+ MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))+
 						", @Search="            	+ MyCode.Utils.valNull(search) + 
 						", @RowPrevious="       	+ id.ToString(CultureInfo.InvariantCulture) + 
 						"";
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
 		public static string RowNext(int id, string search=""){
 			return "EXEC " + SysDataSP + ".dtoSocialPreference_ALL"+
 						" @UserEntryID_=" 			+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+
-						", @SessionID="				+ MyCode.Utils.GetSessionValue(Sessions.SessionID)+
+						", @SessionID="				+ MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))+
 						", @Search="            	+ MyCode.Utils.valNull(search) + 
 						", @RowNext="           	+ id.ToString(CultureInfo.InvariantCulture) + 
 						"";
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
 		public string Search(){
 			return "EXEC " + SysDataSP + ".schSocialPreference"+
 								" @UserEntryID_=" 	+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+
-								", @SessionID="		+ MyCode.Utils.GetSessionValue(Sessions.SessionID)+
+								", @SessionID="		+ MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))+
 								""+ (!EntryID_1.HasValue ? "" : ", @EntryID_1="+ MyCode.Utils.valNull(EntryID_1.ToString(), true) +"")
 								  + (!EntryID_2.HasValue ? "" : ", @EntryID_2="+ MyCode.Utils.valNull(EntryID_2.ToString(), true) +"")
 								  + (!SocialPreferenceTypeFK_1.HasValue ? "" : ", @SocialPreferenceTypeFK_1="+ MyCode.Utils.valNull(SocialPreferenceTypeFK_1.ToString(), true) +"")

@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP +
-            " ,@SessionId=" + Utils.GetSessionValue(Sessions.SessionID) +
+            " ,@SessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             " ,@UserId=" + Utils.GetSessionValue(Sessions.UserEntryID) +
             "" + Utils.valNull(search) +
             "" + pageNo.ToString(CultureInfo.InvariantCulture) +
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP +
-            " ,@SessionId=" + Utils.GetSessionValue(Sessions.SessionID) +
+            " ,@SessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             " ,@UserId=" + Utils.GetSessionValue(Sessions.UserEntryID) +
             "" + Utils.valNull(search) +
             "" + id.ToString(CultureInfo.InvariantCulture);
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP +
-            " ,@SessionId=" + Utils.GetSessionValue(Sessions.SessionID) +
+            " ,@SessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             " ,@UserId=" + Utils.GetSessionValue(Sessions.UserEntryID) +
             "" + Utils.valNull(search) +
             "" + id.ToString(CultureInfo.InvariantCulture);
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP +
-            " ,@SessionId=" + Utils.GetSessionValue(Sessions.SessionID) +
+            " ,@SessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             " ,@UserId=" + Utils.GetSessionValue(Sessions.UserEntryID) +
             "" + Utils.valNull(search) +
             "" + id.ToString(CultureInfo.InvariantCulture);
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP +
-            " ,@SessionId=" + Utils.GetSessionValue(Sessions.SessionID) +
+            " ,@SessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             " ,@UserId=" + Utils.GetSessionValue(Sessions.UserEntryID) +
             "" + Utils.valNull(search) +
             "" + id.ToString(CultureInfo.InvariantCulture);
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXEC " + SysDataSP +
-            " ,@SessionId=" + Utils.GetSessionValue(Sessions.SessionID) +
+            " ,@SessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             " ,@UserId=" + Utils.GetSessionValue(Sessions.UserEntryID) +
             (EntryID_1 == null ? "" : " ,@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
             (EntryID_2 == null ? "" : " ,@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +

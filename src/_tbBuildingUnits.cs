@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP +
-            " ,@SessionId=" + Utils.GetSessionValue(Sessions.SessionID) +
+            " ,@SessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             " ,@UserId=" + Utils.GetSessionValue(Sessions.UserEntryID) +
             "" + Utils.valNull(search) +
             "" + pageNo.ToString(CultureInfo.InvariantCulture) +
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP +
-            " ,@SessionId=" + Utils.GetSessionValue(Sessions.SessionID) +
+            " ,@SessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             " ,@UserId=" + Utils.GetSessionValue(Sessions.UserEntryID) +
             "" + Utils.valNull(search) +
             "" + id.ToString(CultureInfo.InvariantCulture);
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP +
-            " ,@SessionId=" + Utils.GetSessionValue(Sessions.SessionID) +
+            " ,@SessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             " ,@UserId=" + Utils.GetSessionValue(Sessions.UserEntryID) +
             "" + Utils.valNull(search) +
             "" + id.ToString(CultureInfo.InvariantCulture);
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP +
-            " ,@SessionId=" + Utils.GetSessionValue(Sessions.SessionID) +
+            " ,@SessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             " ,@UserId=" + Utils.GetSessionValue(Sessions.UserEntryID) +
             "" + Utils.valNull(search) +
             "" + id.ToString(CultureInfo.InvariantCulture);
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP +
-            " ,@SessionId=" + Utils.GetSessionValue(Sessions.SessionID) +
+            " ,@SessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             " ,@UserId=" + Utils.GetSessionValue(Sessions.UserEntryID) +
             "" + Utils.valNull(search) +
             "" + id.ToString(CultureInfo.InvariantCulture);
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXEC " + SysDataSP +
-            " ,@SessionId=" + Utils.GetSessionValue(Sessions.SessionID) +
+            " ,@SessionId=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             " ,@UserId=" + Utils.GetSessionValue(Sessions.UserEntryID) +
             (EntryID_1 == null ? "" : " ,@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
             (EntryID_2 == null ? "" : " ,@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +

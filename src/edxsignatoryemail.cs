@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             string _SQL = "";
             _SQL = "EXEC " + _SysDataSP + " "
                     + " @xEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", @xSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                    + ", @xSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                     + ", @xSearch=" + MyCode.Utils.valNull(search)
                     + ", @xPageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
                     + ", @xPageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             string _SQL = "";
             _SQL = "EXEC " + _SysDataSP + " "
                     + " @xEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", @xSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                    + ", @xSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                     + ", @xSearch=" + MyCode.Utils.valNull(search)
                     + ", @xGetFirst=" + id.ToString(CultureInfo.InvariantCulture);
             return _SQL;
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
             string _SQL = "";
             _SQL = "EXEC " + _SysDataSP + " "
                     + " @xEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", @xSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                    + ", @xSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                     + ", @xSearch=" + MyCode.Utils.valNull(search)
                     + ", @xGetLast=" + id.ToString(CultureInfo.InvariantCulture);
             return _SQL;
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
             string _SQL = "";
             _SQL = "EXEC " + _SysDataSP + " "
                     + " @xEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", @xSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                    + ", @xSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                     + ", @xSearch=" + MyCode.Utils.valNull(search)
                     + ", @xGetPrevious=" + id.ToString(CultureInfo.InvariantCulture);
             return _SQL;
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
             string _SQL = "";            
             _SQL = "EXEC " + _SysDataSP + " "
                     + " @xEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", @xSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                    + ", @xSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                     + ", @xSearch=" + MyCode.Utils.valNull(search)
                     + ", @xGetNext=" + id.ToString(CultureInfo.InvariantCulture);
             return _SQL;
@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models
             string _SQL = "";
             _SQL = "EXEC " + _SysDataSP + " "
                     + " @xEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
-                    + ", @xSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+                    + ", @xSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID))
                     + (this.EntryID_1 == null ? "" : ", @xFilter_EntryID_1=" + MyCode.Utils.valNull(this.EntryID_1.ToString(), true))
                     + (this.EntryID_2 == null ? "" : ", @xFilter_EntryID_2=" + MyCode.Utils.valNull(this.EntryID_2.ToString(), true))
                     + (this.Id_1 == null ? "" : ", @xFilter_Id_1=" + MyCode.Utils.valNull(this.Id_1.ToString(), true))

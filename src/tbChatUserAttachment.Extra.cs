@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
             string sql =
                 "EXEC [" + SysDataSP + "].[tbChatUserAttachment_Search]" +
                 " @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-                " ,@_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "" +
+                " ,@_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
                 (EntryID_1 == null ? "" : " ,@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : " ,@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
                 (ChatUserFK_1 == null ? "" : " ,@ChatUserFK_1=" + Utils.valNull(ChatUserFK_1.ToString(), true)) +

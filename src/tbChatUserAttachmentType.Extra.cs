@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             string sql =
                 "EXEC [" + SysDataSP + "].[tbChatUserAttachmentType_ALL]" +
                 " @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-                " ,@_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "" +
+                " ,@_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
                 " ,@_Search=" + Utils.valNull(search) + "" +
                 " ,@_PageNumber=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 " ,@_PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             string sql =
                 "EXEC [" + SysDataSP + "].[tbChatUserAttachmentType_ALL]" +
                 " @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-                " ,@_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "" +
+                " ,@_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
                 " ,@_Search=" + Utils.valNull(search) + " ,@_FirstEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return sql;
         }
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
             string sql =
                 "EXEC [" + SysDataSP + "].[tbChatUserAttachmentType_ALL]" +
                 " @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-                " ,@_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "" +
+                " ,@_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
                 " ,@_Search=" + Utils.valNull(search) + " ,@_LastEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return sql;
         }
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
             string sql =
                 "EXEC [" + SysDataSP + "].[tbChatUserAttachmentType_ALL]" +
                 " @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-                " ,@_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "" +
+                " ,@_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
                 " ,@_Search=" + Utils.valNull(search) + " ,@_PreviousEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return sql;
         }
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             string sql =
                 "EXEC [" + SysDataSP + "].[tbChatUserAttachmentType_ALL]" +
                 " @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-                " ,@_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "" +
+                " ,@_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
                 " ,@_Search=" + Utils.valNull(search) + " ,@_NextEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return sql;
         }

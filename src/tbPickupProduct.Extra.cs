@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             string sql =
                 "EXEC [" + SysDataSP + "].[tbPickupProduct_ALL]" +
                 " @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-                " ,@_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "" +
+                " ,@_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
                 " ,@_Search=" + Utils.valNull(search) + "" +
                 " ,@_PageNumber=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 " ,@_PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             string sql =
                 "EXEC [" + SysDataSP + "].[tbPickupProduct_ALL]" +
                 " @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-                " ,@_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "" +
+                " ,@_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
                 " ,@_Search=" + Utils.valNull(search) + " ,@_FirstEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return sql;
         }
@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
             string sql =
                 "EXEC [" + SysDataSP + "].[tbPickupProduct_ALL]" +
                 " @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-                " ,@_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "" +
+                " ,@_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
                 " ,@_Search=" + Utils.valNull(search) + " ,@_LastEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return sql;
         }
@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
             string sql =
                 "EXEC [" + SysDataSP + "].[tbPickupProduct_ALL]" +
                 " @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-                " ,@_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "" +
+                " ,@_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
                 " ,@_Search=" + Utils.valNull(search) + " ,@_PreviousEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return sql;
         }
@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
             string sql =
                 "EXEC [" + SysDataSP + "].[tbPickupProduct_ALL]" +
                 " @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-                " ,@_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "" +
+                " ,@_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
                 " ,@_Search=" + Utils.valNull(search) + " ,@_NextEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             return sql;
         }

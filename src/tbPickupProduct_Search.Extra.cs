@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             string sql =
                 "EXEC [" + SysDataSP + "].[tbPickupProduct_Search]" +
                 " @_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
-                " ,@_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "" +
+                " ,@_SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + "" +
                 (EntryID_1 == null ? "" : " ,@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : " ,@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
                 (ProductName_1 == null ? "" : " ,@ProductName_1=" + Utils.valNull(ProductName_1, false)) +

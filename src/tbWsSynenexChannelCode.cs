@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec [" + SysDataSP +
             "] @pUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", @pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            ", @pSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
             ", @pSearch=" + MyCode.Utils.valNull(search) +
             ", @pPageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
             ", @pPageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec [" + SysDataSP +
             "] @pUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", @pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            ", @pSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
             ", @pSearch=" + MyCode.Utils.valNull(search) +
             ", @pEntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec [" + SysDataSP +
             "] @pUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", @pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            ", @pSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
             ", @pSearch=" + MyCode.Utils.valNull(search) +
             ", @pEntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec [" + SysDataSP +
             "] @pUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", @pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            ", @pSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
             ", @pSearch=" + MyCode.Utils.valNull(search) +
             ", @pEntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec [" + SysDataSP +
             "] @pUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", @pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            ", @pSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
             ", @pSearch=" + MyCode.Utils.valNull(search) +
             ", @pEntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec [" + SysDataSP +
             "] @pUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-            ", @pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            ", @pSessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
             (EntryID_1.HasValue ? ", @pEntryID=" + MyCode.Utils.valNull(EntryID_1.ToString(), isnumeric: true) : "") +
             (EntryID_2.HasValue ? ", @pEntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), isnumeric: true) : "") +
             (ChannelCodeName_1 == null ? "" : ", @pChannelCodeName=" + MyCode.Utils.valNull(ChannelCodeName_1, isnumeric: false)) +

@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in XValidation_Search.cs
 		public string Search()
 		{
-			return "Select * FROM " + SysDataSP + " WHERE SqlID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " And UserID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
+			return "Select * FROM " + SysDataSP + " WHERE SqlID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " And UserID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + 
 				((EntryID_1.HasValue) ? (" And EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString())) : "") + 
 				((!EntryID_2.HasValue) ? "" : (" And EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString()))) + 
 				((TableName_1 == null) ? "" : (" And TableName_1=" + MyCode.Utils.valNull(TableName_1, false))) + 

@@ -96,7 +96,7 @@ public string Search()
             return
                "EXEC " + SysDataSP
                 + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                + " , @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                + " , @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
                 + (EntryID_1 != null ? " , @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), isNumeric: true) : "")
                 + (EntryID_2 != null ? " , @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), isNumeric: true) : "")
                 + (FromFK_1 != null ? " , @FromFK_1=" + Utils.valNull(FromFK_1.ToString(), isNumeric: true) : "")
