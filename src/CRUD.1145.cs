@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<GarvaliaPhone>> ReadPhone(string queryType, string state, int localGovID, int iDisplayStart, int iDisplayLength)
         {
-            var s = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.GarvaliaPhone.ALL(queryType, iDisplayStart, iDisplayLength) + " AND [State]=" + state + " AND [LocalGovID]=" + localGovID.ToString(CultureInfo.InvariantCulture));
+            var s = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.GarvaliaPhone.ALL(queryType, iDisplayStart, iDisplayLength) + " AND [State]='" + state.Replace("'", "''") + "' AND [LocalGovID]=" + localGovID.ToString(CultureInfo.InvariantCulture));
 
             return DTO.GarvaliaPhone(s);
         }
@@ -63,9 +63,9 @@ namespace ErpWeb.Services.Models
             string columns, columnsParam, valuesParam, values;
             columns = ""; columnsParam = ""; valuesParam = ""; values = "";
             string value;
-            value = Utils.valNull(Post.QueriedBy.ToString(CultureInfo.InvariantCulture), true); columnsParam = columnsParam + "," + value; values = values + ", " + value; columns += "QueriedBy"; valuesParam = valuesParam + ", \r\n[QueriedBy]= " + value;
-            value = Utils.valNull(Post.QueryFor.ToString(CultureInfo.InvariantCulture), true); columnsParam = columnsParam + "," + value; values = values + ", " + value; columns += ",[QueryFor]"; valuesParam = valuesParam + ", \r\n[QueryFor]= " + value;
-            value = Utils.valNull(Utils.ToDateString(Post.QueryTime)); columnsParam = columnsParam + "," + value; values = values + ", " + value; columns += ",[QueryTime]"; valuesParam = valuesParam + ",\r\n[QueryTime]=" + value;
+            value = Utils.valNull(Post.QueriedBy.ToString(CultureInfo.InvariantCulture), true); columnsParam = columnsParam + " and [QueriedBy]=" + value; values = values + ", " + value; columns += ", [QueriedBy]"; valuesParam = valuesParam + ", \r\n[QueriedBy]= " + value;
+            value = Utils.valNull(Post.QueryFor.ToString(CultureInfo.InvariantCulture), true); columnsParam = columnsParam + " and [QueryFor]=" + value; values = values + ", " + value; columns += ",[QueryFor]"; valuesParam = valuesParam + ", \r\n[QueryFor]= " + value;
+            value = Utils.valNull(Utils.ToDateString(Post.QueryTime)); columnsParam = columnsParam + " and [QueryTime]=" + value; values = values + ", " + value; columns += ",[QueryTime]"; valuesParam = valuesParam + ",\r\n[QueryTime]=" + value;
             value = Utils.valNull(Post.Lat.ToString(CultureInfo.InvariantCulture), true); values = values + ", " + value; columns += ",[Lat]"; valuesParam = valuesParam + ", \r\n[Lat]= " + value;
             value = Utils.valNull(Post.Lng.ToString(CultureInfo.InvariantCulture), true); values = values + ", " + value; columns += ",[Lng]"; valuesParam = valuesParam + ", \r\n[Lng]= " + value;
             value = Utils.valNull(Post.GoogleStreetName); values = values + ", " + value; columns += ",[GoogleStreetName]"; valuesParam = valuesParam + ", \r\n[GoogleStreetName]= " + value;
