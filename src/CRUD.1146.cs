@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid date filter");
             System.Data.SqlClient.SqlDataReader _SqlDataReader = await Utils.V("EXEC GarvaliaQuery_Filter " + GsnFilter
                                                                                + ", " + UserFilter
-                                                                               + ", " + DateFilter);
+                                                                               + ", " + (DateFilter.ToLower() != "null" ? "'" + DateTime.Parse(DateFilter).ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "'" : DateFilter));
             List<GarvaliaQuery> _Garvalia = DTO.GarvaliaQuery(_SqlDataReader);
             return _Garvalia;
         }
