@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
                     if (crudUserlist != null && crudUserlist.Count > 0 && crudUserlist[0].IsActive && !crudUserlist[0].IsDeleted)
                     {
                         DataTable propManager = await Utils.GetDTAsync("select dbo.propManager(" + DataToSave.UpdatedBy.Value.ToString() + "," + Original.CreatedBy.Value.ToString() + ")", false, "", "");
-                        if (propManager == null || propManager.Rows.Count == 0 || propManager.Rows[0][0].ToString() == "1")
+                        if (propManager == null || propManager.Rows.Count == 0 || propManager.Rows[0][0].ToString() != "1")
                         {
                             throw new Exception("Cannot save.\nYou don't have permission to make this change");
                         }
