@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
         {
             await BusinessLogic.ValidateBeforePost(weekDayq, Utils.CrudAction.Edit);
             string changes = "", keys = "", oldValue, newValue;
-            var original = await WeekDayq(weekDayq.EntryID);
+            var original = (await WeekDayq(weekDayq.EntryID))[0];
             newValue = valNull(weekDayq.EntryID.ToString(CultureInfo.InvariantCulture), true);
             keys += NL + "     [EntryID]:" + newValue;
             oldValue = valNull(original.WeekNumberqFK.ToString(), true);
