@@ -147,8 +147,8 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> list3 =
                     await DTO.Config(
-                        "select ConfigValue From Config Where Active=1 and ConfigName=IsSupervisorEmpFK and ConfigValue like '%" +
-                        item.UpdatedBy.Value + "%'");
+                        "select ConfigValue From Config Where Active=1 and ConfigName='IsSupervisorEmpFK' and ','+REPLACE(ConfigValue,' ','')+',' like '%," +
+                        item.UpdatedBy.Value + ",%'");
                 List<Config> list4 = list3;
                 if (list4 == null || list4.Count == 0)
                 {
