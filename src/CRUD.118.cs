@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<System.Collections.Generic.List<InvoiceSettlementWht>> InvoiceSettlementWhtAsync(string strWhere, string colName, int direction, int pageNo, int pageSize)
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.InvoiceSettlementWht.ALL(strWhere, pageNo, pageSize) + " ORDER BY " + SafeSortColumn(colName) + " " + direction.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.InvoiceSettlementWht.ALL(strWhere, pageNo, pageSize) + " ORDER BY " + SafeSortColumn(colName) + " " + ((System.ComponentModel.ListSortDirection)direction == System.ComponentModel.ListSortDirection.Descending ? "DESC" : "ASC"));
             return DTO.InvoiceSettlementWht(dr);
         }
 
@@ -127,15 +127,15 @@ namespace ErpWeb.Services.Models
             values = values + ", " + _rw;
             columns = columns + ", [CreatedOn]";
             assignments = assignments + ", [CreatedOn]=" + _rw;
-            _rw = Sessions.UserEntryID;
+            _rw = Utils.valNull(Convert.ToString(Utils.GetSessionValue(Sessions.UserEntryID), CultureInfo.InvariantCulture), true);
             values = values + ", " + _rw;
             columns = columns + ", [EntryUserID]";
             assignments = assignments + ", [EntryUserID]=" + _rw;
-            _rw = Sessions.SessionID;
+            _rw = Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID));
             values = values + ", " + _rw;
             columns = columns + ", [SessionID]";
             assignments = assignments + ", [SessionID]=" + _rw;
-            _rw = "N";
+            _rw = "0";
             values = values + ", " + _rw;
             columns = columns + ", [IsDeleted]";
             assignments = assignments + ", [IsDeleted]=" + _rw;
