@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
                 dbFields.Substring(1),
                 sql_Value.Substring(1),
                 sqlIns.Substring(1),
-                sql_Select.Substring(5).Replace("And", "Where")
+                sql_Select.Substring(5)
             );
             var rsp = DTO.SchoolTimetable(reader);
             return rsp;
