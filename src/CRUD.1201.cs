@@ -3,6 +3,7 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using System.Text.RegularExpressions;
 using ErpWeb.Services.MyCode;
 
 
@@ -12,7 +13,7 @@ namespace ErpWeb.Services.Models
     {
         public async static Task<ReportDownloadDuplicate> ReportDownloadDuplicate(ReportDownloadDuplicate Model)
         {
-            var Duplicates = await ReportDownloadDuplicate(Model.EntryID);
+            var Duplicates = DTO.ReportDownloadDuplicate(await Utils.V("SELECT * FROM ReportDownloadDuplicate WHERE EntryID=" + Model.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)));
             if (Duplicates == null || Duplicates.Count != 1) throw new Exception("Invalid Export Type for Print");
             Models.ReportDownloadDuplicate Duplicate = Duplicates[0];
             if (Duplicate.SysRowVersion != Model.SysRowVersion) throw new Exception("Duplicate Report.");
@@ -65,6 +66,10 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<Models.ReportDownloadDuplicate>> ReportDownloadDuplicate(string pagecount, string ColumnName, int ColumnValue, int pagenumber, int CreatedBy)
         {
+            if (ColumnName == null || !Regex.IsMatch(ColumnName, @"^[A-Za-z0-9_\.\[\]]+$"))
+            {
+                throw new Exception("ColumnName is not valid");
+            }
             var info = await Utils.V(Models.ReportDownloadDuplicate.ALL(pagecount, pagenumber, CreatedBy) +
                 " AND " + ColumnName + "=" + ColumnValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.ReportDownloadDuplicate(info);
