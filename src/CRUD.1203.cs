@@ -23,9 +23,13 @@ namespace ErpWeb.Services.Models
 
                 if (TransactionDateFrom.ToLower() != "null" && !DateTime.TryParse(TransactionDateFrom, out DateTime date))
                     throw new Exception("Please provide an valid TransactionDateFrom");
+                if (TransactionDateFrom.ToLower() != "null")
+                    TransactionDateFrom = "'" + DateTime.Parse(TransactionDateFrom).ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture) + "'";
 
                 if (TransactionDateTo.ToLower() != "null" && !DateTime.TryParse(TransactionDateTo, out date))
                     throw new Exception("Please provide an valid TransactionDateTo");
+                if (TransactionDateTo.ToLower() != "null")
+                    TransactionDateTo = "'" + DateTime.Parse(TransactionDateTo).ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture) + "'";
 
                 SqlDataReader Table = await Utils.V("Get_CC @StakeholderFK=" + stakeholderfk + ",@CompanyFK=" + CompanyFK + ",@TransactionDateTo=" + TransactionDateTo + ",@TransactionDateFrom=" + TransactionDateFrom);
 
