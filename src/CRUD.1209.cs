@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<RequestTemplateProvider>> RequestTemplateProvider(string orderByClause, int startRowIndex, int maximumRows, string filterWhereClause)
         {
-            return DTO.RequestTemplateProvider(await Utils.V(ErpWeb.Services.Models.RequestTemplateProvider.ALL(filterWhereClause, startRowIndex, maximumRows) + " ORDER BY " + orderByClause + " " + (startRowIndex + 1).ToString() + " AND " + (startRowIndex + maximumRows).ToString()));
+            return DTO.RequestTemplateProvider(await Utils.V(ErpWeb.Services.Models.RequestTemplateProvider.ALL(filterWhereClause, startRowIndex, maximumRows) + " ORDER BY " + orderByClause));
         }
     }
 
