@@ -55,7 +55,7 @@ and EntryID = " + E.CreatedBy.Value.ToString() + @" and IsActive = " + 1.ToStrin
 
         public async static Task<List<AgentBanking>> AgentBanking(int EntryID)
         {
-            return DTO.AgentBanking(await Utils.V(@"select * from ENVConfigurationFilesView
+            return DTO.AgentBanking(await Utils.V(@"select * from tbAgentBanking
 where EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
 
