@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception(global::A.OTWB.B(2330818));
             }
-            SqlDataReader dr = await Utils.V(@"SELECT * FROM GalriniaClient WHERE " + SingleQuotesExceptNull(Query));
+            SqlDataReader dr = await Utils.V(@"SELECT * FROM GalriniaClient WHERE " + Query);
             Data = DTO.GalriniaClient(dr);
             return Data;
         }
