@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             v0 = p.BankTransactionFK.ToString(CultureInfo.InvariantCulture).valNull(true); v1 = originalData.BankTransactionFK.ToString(CultureInfo.InvariantCulture).valNull(true); if (v1 != v0) fields += ", BankTransactionFK=" + v0;
             if (fields == "") return null;
             List<ReversalRequest> data = DTO.ReversalRequest(await V(MyStoreProcedure.cUpdateReversalRequest
-                , fields.Substring(2), values.Substring(5).Replace(",'", "','")));
+                , fields.Substring(2), values.Substring(2).Replace(",'", "','")));
             return data;
         }
         #endif
@@ -128,9 +128,9 @@ namespace ErpWeb.Services.Models
             values = p.EntryID.ToString(CultureInfo.InvariantCulture);
             if (String.IsNullOrEmpty(values)) values = "null";
 
-            fields += ",'" + values;
+            fields += ", EntryID=" + values;
             rtn = await M(MyStoreProcedure.cUpdateReversalRequest
-                , fields.Substring(5).Replace(",'", "','"));
+                , fields.Substring(2).Replace(",'", "','"));
 
             return rtn;
         }
