@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<GalriniaSettings>> GalriniaSettings(int EntryID)
         {
-            SqlDataReader rdr = await Utils.V("SELECT EntryID, SettingsName FROM GalriniaSettings WHERE (IsDeleted = 0) AND EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader rdr = await Utils.V("SELECT * FROM GalriniaSettings WHERE (IsDeleted = 0) AND EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.GalriniaSettings(rdr);
         }
 
@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception(Resources.Error_PageLoad2);
             }
-            SqlDataReader rdr = await Utils.V("SELECT EntryID, SettingsName FROM GalriniaSettings WHERE (IsDeleted = 0) AND SettingsName LIKE " + Utils.SingleQuotesExceptNull(SettingsName));
+            SqlDataReader rdr = await Utils.V("SELECT * FROM GalriniaSettings WHERE (IsDeleted = 0) AND SettingsName LIKE " + Utils.SingleQuotesExceptNull(SettingsName));
             return DTO.GalriniaSettings(rdr);
         }
 
