@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("DatePosted.IsDateValid == false @9433037");
             }
 
-            return DTO.SchoolFeesAcademicPeriod(await Utils.V("EXEC SchoolFeesAcademicPeriodUpdate @UpdatedBy = " + UpdatedBy + ", @EntryID = " + EntryID + ", @SysRowVersion = " + SysRowVersion + ", @DatePosted = " + DatePosted + ""));
+            return DTO.SchoolFeesAcademicPeriod(await Utils.V("EXEC SchoolFeesAcademicPeriodUpdate @UpdatedBy = " + UpdatedBy + ", @EntryID = " + EntryID + ", @SysRowVersion = " + SysRowVersion + ", @DatePosted = " + (DatePosted.ToLower() == "null" ? "NULL" : "'" + DatePosted.Replace("'", "''") + "'") + ""));
         }
 
         #endregion
