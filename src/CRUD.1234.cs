@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Globalization;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
@@ -29,6 +30,11 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BackupCall>> BackupCall(string filterExpression, string orderColumn,
             int orderDirection, int pageNumber, int pageSize)
         {
+            if (orderColumn == null || !Regex.IsMatch(orderColumn, @"^[A-Za-z0-9_\.\[\]]+$"))
+            {
+                throw new ArgumentException("Invalid order column.", nameof(orderColumn));
+            }
+
             var cmd = ErpWeb.Services.Models.BackupCall.ALL(filterExpression, pageNumber, pageSize)
                 + global::A.OTWB.B(1493668) + orderColumn
                 + global::A.OTWB.B(1493675) + orderDirection.ToString(CultureInfo.InvariantCulture);
