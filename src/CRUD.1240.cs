@@ -29,8 +29,8 @@ namespace ErpWeb.Services.Models
                     List<UserData> Ra = await DTO.UserData("UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "' AND EntryID=" + r.CreatedBy.Value.ToString() + " AND ROWNUM<=" + 1.ToString() + " AND ROWNUM>=" + 1.ToString());
                     if (Ra != null && Ra.Count > 0 && Ra[0].IsActive && !Ra[0].IsDeleted)
                     {
-                        DataTable dta = await ErpWeb.Services.MyCode.Utils.GetDTAsync("Select AccessRight FROM Management_User Where SessionID='" + o.UpdatedBy.Value.ToString() + "' AND UserEntryID='" + r.CreatedBy.Value.ToString() + "'", false, "", "");
-                        if (dta == null || dta.Rows.Count == 0 || dta.Rows[0][0].ToString() == "Administrator")
+                        DataTable dta = await ErpWeb.Services.MyCode.Utils.GetDTAsync("Select AccessRight FROM Management_User Where SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "' AND UserEntryID='" + o.UpdatedBy.Value.ToString() + "'", false, "", "");
+                        if (dta == null || dta.Rows.Count == 0 || dta.Rows[0][0].ToString() != "Administrator")
                         {
 
                             throw new Exception("You do not have the required rights to update this record");
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
             if (ZaltanoPhaseMappingEntryID.ToLower() != "null" && !int.TryParse(ZaltanoPhaseMappingEntryID, out n)) throw new Exception("Invalid integer value for ZaltanoPhaseMappingEntryID parameter, a whole number expected");
             if (DateSubmitted.ToLower() != "null" && !int.TryParse(DateSubmitted, out n)) throw new Exception("Invalid integer value for DateSubmitted parameter, a whole number expected");
 
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("ClientServiceEntryID=" + ClientServiceEntryID + " AND BatchNo=" + BatchNo + " AND ZaltanoPhaseMappingEntryID=" + ZaltanoPhaseMappingEntryID + " AND DateSubmitted=" + DateSubmitted + "");
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(("ClientServiceEntryID=" + ClientServiceEntryID.ToLower() + " AND BatchNo=" + BatchNo.ToLower() + " AND ZaltanoPhaseMappingEntryID=" + ZaltanoPhaseMappingEntryID.ToLower() + " AND DateSubmitted=" + DateSubmitted.ToLower() + "").Replace("=null", " IS NULL"));
             return DTO.BilledPreviousYearsArrears(dr);
         }
         async public static System.Threading.Tasks.Task<List<BilledPreviousYearsArrears>> BilledPreviousYearsArrears(string ClientServiceEntryID, int BatchNo, int ZaltanoPhaseMappingEntryID)
