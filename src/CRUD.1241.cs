@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
                         List<Config> config = await DTO.Config(@"WHERE EntryID=" + r.UpdatedBy.Value.ToString() + @" AND SysRowVersion=DEFAULT");
                         if (config != null && config.Count > 0)
                             return o;
-                        List<UserData> UserData = await DTO.UserData(@"WHERE EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") +@" AND SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + @" AND Tid=" + o.CreatedBy.Value.ToString() + @" AND IsAdmin=" + 1.ToString() + @" AND IsActive=" + 1.ToString());
+                        List<UserData> UserData = await DTO.UserData(@"WHERE EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") +@" AND SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + @" AND Tid=" + o.CreatedBy.Value.ToString() + @" AND IsAdmin=" + 1.ToString() + @" AND IsActive=" + 1.ToString());
                         if (UserData != null && UserData.Count > 0 && UserData[0].IsActive && !UserData[0].IsDeleted)
                         {
                             DataTable dtSecurity = await Utils.GetDTAsync(@"SELECT LOWER(IsAllowed) FROM fnUSerModuleSecurity('" + r.UpdatedBy.Value.ToString() + @"', '" + o.CreatedBy.Value.ToString() + @"') WHERE ModuleID=1 AND IsDeleted=0",false,"","");
