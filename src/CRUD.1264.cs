@@ -44,7 +44,8 @@ namespace ErpWeb.Services.Models
                     throw new Exception("Invalid name for 'Week'");
             }
 
-            SqlDataReader awaited = await Utils.V("uspListSend @ItemType=" + ItemType + ", @ItemId=" + ItemId + ", @LastUpdated=" + LastUpdated + ", @Year=" + Year + ", @Week=" + Week);
+            string lastUpdatedValue = LastUpdated.ToLower() != "null" ? "'" + dateTime.ToString("yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + "'" : "null";
+            SqlDataReader awaited = await Utils.V("uspListSend @ItemType=" + ItemType + ", @ItemId=" + ItemId + ", @LastUpdated=" + lastUpdatedValue + ", @Year=" + Year + ", @Week=" + Week);
             return DTO.JobBankCharges(awaited);
         }
         public static async Task<List<JobBankCharges>> ReadJobBankCharges(string EntityName, int EntityPk, int JobFk)
@@ -195,7 +196,7 @@ namespace ErpWeb.Services.Models
                 DataTable configDataTable = new DataTable();
                 DataTable userdataDataTable = new DataTable();
 
-                return projectTeam;
+                return projectteam;
             }
             catch (Exception e) { throw e; }
         }
