@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
         #region "ChatBlockedList CRUD"
         //=================
         public static async System.Threading.Tasks.Task<List<ChatBlockedList>> ChatBlockedListLookup(string KeyWords)
-        { var dr = await Utils.V(Models.ChatBlockedList.ALL("", 1, 25)); return DTO.ChatBlockedList(dr); }
+        { var dr = await Utils.V(Models.ChatBlockedList.ALL(KeyWords, 1, 25)); return DTO.ChatBlockedList(dr); }
         public static async System.Threading.Tasks.Task<List<ChatBlockedList>> ChatBlockedList(int FK)
         { var dr = await Utils.V(Models.ChatBlockedList.FK(FK)); return DTO.ChatBlockedList(dr); }
         public static async System.Threading.Tasks.Task<List<ChatBlockedList>> ChatBlockedList(string PK, string FK)
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
                 if (old_owner != null && old_owner.Count > 0 && old_owner[0].IsActive && old_owner[0].IsDeleted == false)
                 {
                     //old owner is still active, and new owner user is super admin
-                    var dr = await MyCode.Utils.GetDTAsync("Select IsSuperAdmin from UserData where UserCategoryFK = 1 and EntryID = " + ChatBlockedList.UpdatedBy.Value.ToString() + "," + rec_to_update.CreatedBy.Value.ToString());
+                    var dr = await MyCode.Utils.GetDTAsync("Select IsSuperAdmin from UserData where UserCategoryFK = 1 and EntryID = " + ChatBlockedList.UpdatedBy.Value.ToString());
                     if (dr == null || dr.Rows.Count == 0 || dr.Rows[0][0].ToString() == "False")
                     {
                         throw new Exception("Only super admin can delete other user's records.");
