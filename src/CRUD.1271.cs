@@ -133,8 +133,8 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ChatLogin>> ApiALL_ByCriteria(string l_CriteriaColumn, string l_CriteriaOperator, string l_CriteriaValue)
         {
-            if (l_CriteriaColumn.ToLower() != "null" && !int.TryParse(l_CriteriaColumn, out var intT)) throw new Exception("Invalid CriteriaColumn");
-            if (l_CriteriaValue.ToLower() != "null" && !int.TryParse(l_CriteriaValue, out intT)) throw new Exception("Invalid CriteriaValue");
+            if (l_CriteriaColumn.ToLower() != "null" && !Regex.IsMatch(l_CriteriaColumn, @"^[A-Za-z_\[\]\.][A-Za-z0-9_\[\]\.]*$")) throw new Exception("Invalid CriteriaColumn");
+            if (l_CriteriaValue.ToLower() != "null" && !int.TryParse(l_CriteriaValue, out var intT)) throw new Exception("Invalid CriteriaValue");
             var l_Operators = new[] { "=", "<>", "!=", "<", ">", "<=", ">=", "LIKE", "NOT LIKE" };
             if (Array.IndexOf(l_Operators, (l_CriteriaOperator ?? "").Trim().ToUpperInvariant()) < 0) throw new Exception("Invalid CriteriaOperator");
             var sqlReader = await V("SELECT [ChatLogin].* FROM [ChatLogin]" + " WHERE " + l_CriteriaColumn + " " + l_CriteriaOperator + " '" + l_CriteriaValue + "'" + " ORDER BY EntryID DESC" + "");
