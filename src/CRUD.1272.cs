@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             x = "'N'";
             f += SQLCommand.StandardColumns7; v += SQLCommand.UserInquiry5 + x;
             hv += SQLCommand.StandardFields7 + x;
-            x = "'Y''";
+            x = "'Y'";
             f += SQLCommand.StandardColumns8; v += SQLCommand.UserInquiry5 + x;
             hv += SQLCommand.StandardFields8 + x;
             x = Utils.valNull(c.Gender);
