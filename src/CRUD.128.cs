@@ -22,9 +22,9 @@ namespace ErpWeb.Services.Models
         public static async Task<List<ReversalRequestProcessingAction>> ReversalRequestProcessingAction(string Value1, string Value2, string Value3)
         {
             int Number;
-            if (Value1.ToLower() != "NULL" && !int.TryParse(Value1, out Number)) throw new Exception("");
-            if (Value2.ToLower() != "NULL" && !int.TryParse(Value2, out Number)) throw new Exception("");
-            if (Value3.ToLower() != "NULL" && !int.TryParse(Value3, out Number)) throw new Exception("");
+            if (Value1.ToUpperInvariant() != "NULL" && !int.TryParse(Value1, out Number)) throw new Exception("");
+            if (Value2.ToUpperInvariant() != "NULL" && !int.TryParse(Value2, out Number)) throw new Exception("");
+            if (Value3.ToUpperInvariant() != "NULL" && !int.TryParse(Value3, out Number)) throw new Exception("");
             return DTO.ReversalRequestProcessingAction(await Utils.V("" + Value1 + "" + Value2 + "" + Value3));
         }
 
