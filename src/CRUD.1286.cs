@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
             sValues = sValues + ", " + sTemp;
             sColumns = sColumns + ", UpdatedOn";
             sData = sData + ", UpdatedOn=" + sTemp;
-            sTemp = @"1";
+            sTemp = @"0";
             sValues = sValues + ", " + sTemp;
             sColumns = sColumns + ", IsDeleted";
             sData = sData + ", IsDeleted=" + sTemp;
