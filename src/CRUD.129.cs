@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
                 var lkp = await DTO.UserData($"EntryID = {Utils.GetSessionValue(Sessions.UserEntryID, Utils.CoNull)} AND SessionID = {Utils.GetSessionValue(Sessions.SessionID, Utils.CoNull)} AND BN1UserProfileFK = {OriginalVersion.CreatedBy.Value} AND Nomen_UserProfile_MasterPage = 1 AND PF_BN2UserLevelFK = 1");
                 if (lkp != null && lkp.Count > 0 && lkp[0].IsActive && !lkp[0].IsDeleted)
                 {
-                    var SecurityCheckDT = await Utils.GetDTAsync($"SELECT * FROM ClientDb.dbo.Security_UserTasks WHERE UserProfileFK = {thisType.UpdatedBy.Value}{Utils.P}{OriginalVersion.CreatedBy.Value} AND Nomen_Secu_Section = 15 AND Nomen_Secu_Membership = 1 AND Nomen_Secu_Privilege = 1 AND IsDeleted = 0", false, "", "");
+                    var SecurityCheckDT = await Utils.GetDTAsync($"SELECT * FROM ClientDb.dbo.Security_UserTasks WHERE UserProfileFK = {thisType.UpdatedBy.Value} AND Nomen_Secu_Section = 15 AND Nomen_Secu_Membership = 1 AND Nomen_Secu_Privilege = 1 AND IsDeleted = 0", false, "", "");
                     if (SecurityCheckDT == null || (SecurityCheckDT.Rows.Count == 0 || SecurityCheckDT.Rows[0][0].ToString() == Utils.CoInactive))
                     {
                         throw new Exception("The user is not authorized to process any Application Exception Type");
