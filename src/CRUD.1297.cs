@@ -78,10 +78,10 @@ namespace ErpWeb.Services.Models
                 List<Config> cfg = await DTO.Config("select * from Config where id in ( " + x.UpdatedBy.Value + " )");
                 if (cfg == null || cfg.Count == 0)
                 {
-                    List<UserData> distr = await DTO.UserData("select * from UserData where isActive = 1 and isDeleted != 1 " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + @" and 
+                    List<UserData> distr = await DTO.UserData("select * from UserData where isActive = 1 and isDeleted != 1 and EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + @" and 
                              ( LocationFK in ( select EntryID from Config where [Role] like N'%" + Utils.GetSessionValue(Sessions.SessionID, "null") + "%'  ) " + @"
                                     or LocationFK in ( select EntryID from Config where id in (  SELECT  id  FROM    dbo.GetAllParentConfig( " + y.CreatedBy.Value + @" , " + 1 + @" , 1 )  ) 
-                                       and [CONDITION] = N'Sở hữu vị trí' and [Role] = " + CommonConstants.LocationAssignType.EFFECTED);
+                                       and [CONDITION] = N'Sở hữu vị trí' and [Role] = " + CommonConstants.LocationAssignType.EFFECTED + " ) )");
 
                     if (!(distr != null && distr.Count > 0 && distr[0].IsActive && !distr[0].IsDeleted)) return y;
 
