@@ -60,41 +60,41 @@ namespace ErpWeb.Services.Models
             string values = "";
             string parameters = "";
             value = MyCode.Utils.valNull(O.DeploymentFK.ToString(CultureInfo.InvariantCulture), true);
-            where = where + ",    DeploymentFK  " + value;
-            values = values + "   ,      '" + value;
-            columns += "DeploymentFK";
-            parameters = parameters + "  ,   @DeploymentFK=" + value;
+            where = where + " AND DeploymentFK=" + value;
+            values = values + "," + value;
+            columns += ",DeploymentFK";
+            parameters = parameters + ",@DeploymentFK=" + value;
             value = MyCode.Utils.valNull(O.PayRollProcessFK.ToString(CultureInfo.InvariantCulture), true);
-            where = where + ",    PayRollProcessFK  " + value;
-            values = values + "   ,      '" + value;
+            where = where + " AND PayRollProcessFK=" + value;
+            values = values + "," + value;
             columns += ",PayRollProcessFK";
             parameters = parameters + ",@PayRollProcessFK=" + value;
             value = MyCode.Utils.valNull(O.IsApproved.ToString(CultureInfo.InvariantCulture), true);
-            values = values + "   ,      '" + value;
+            values = values + "," + value;
             columns += ",IsApproved";
             parameters = parameters + ",@IsApproved=" + value;
             value = MyCode.Utils.valNull(O.CreatedBy.ToString(), true);
-            values = values + "   ,      '" + value;
+            values = values + "," + value;
             columns += ",CreatedBy";
             parameters = parameters + ",@CreatedBy=" + value;
             value = MyCode.Utils.valNull(MyCode.Utils.ToDateString(O.CreatedOn));
-            values = values + "   ,      '" + value;
+            values = values + "," + value;
             columns += ",CreatedOn";
             parameters = parameters + ",@CreatedOn=" + value;
             value = "NULL";
-            values = values + "   ,      '" + value;
+            values = values + "," + value;
             columns += ",UpdatedBy";
             parameters = parameters + ",@UpdatedBy=" + value;
             value = "NULL";
-            values = values + "   ,      '" + value;
+            values = values + "," + value;
             columns += ",UpdatedOn";
             parameters = parameters + ",@UpdatedOn=" + value;
             value = "0";
-            values = values + "   ,      '" + value;
+            values = values + "," + value;
             columns += ",IsDeleted";
             parameters = parameters + ",@IsDeleted=" + value;
             using (var reader = await MyCode.Utils.I("DeploymentPayrollApproval",
-                columns.Substring(2), values.Substring(2), parameters.Substring(2), where.Substring(5).Replace("NULL =", "")))
+                columns.Substring(1), values.Substring(1), parameters.Substring(1), where.Substring(5).Replace("NULL =", "")))
                 return DTO.DeploymentPayrollApproval(reader);
         }
         public static async Task<List<DeploymentPayrollApproval>> Update(DeploymentPayrollApproval O)
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             if(string.IsNullOrEmpty(sets))return null;
 
             using (var reader = await MyCode.Utils.K("DeploymentPayrollApproval",
-                sets.Substring(2), where.Substring(5).Replace(",WHERE", "WHERE")))
+                sets.Substring(1), where.Substring(7)))
                 return DTO.DeploymentPayrollApproval(reader);
         }
         public static async Task<int> Delete(DeploymentPayrollApproval O)
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
                 value = "NULL";
             where = where + ",WHERE EntryID= " + value;
             return await MyCode.Utils.M("DeploymentPayrollApproval",
-                where.Substring(5).Replace(",WHERE", "WHERE"));
+                where.Substring(7));
         }
     }
 }
