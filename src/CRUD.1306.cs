@@ -148,6 +148,7 @@ namespace ErpWeb.Services.Models
             I.Read();
             string TMaxVal = I["MaxVal"].ToString();
             string TMinVal = I["MinVal"].ToString();
+            I.Close();
             
             if (string.IsNullOrEmpty(TMaxVal))
             {
@@ -156,11 +157,13 @@ namespace ErpWeb.Services.Models
                     var II = await Utils.V(global::A.OTWB.B(2384113) + SectionStart + global::A.OTWB.B(2384061) + ((m.PageNo - 1) * m.PageSize) + global::A.OTWB.B(2384126) + (SectionStart + 9));
                     II.Read();
                     TMaxVal = II["MaxVal"].ToString();
+                    II.Close();
                     TMinVal = "-1";
                 } else if(m.PageNo == 0) {
                     var III = await Utils.V(global::A.OTWB.B(2384113) + SectionStart + global::A.OTWB.B(2384126) + (SectionStart + 1));
                     III.Read();
                     TMaxVal = III["MaxVal"].ToString();
+                    III.Close();
                     TMinVal = "-1";
                 }
             } else
