@@ -63,15 +63,15 @@ namespace ErpWeb.Services.Models
 			Val2 = "NULL";
 			lstrInsertFields += ",N'UpdatedBy'";
 			lstrInsertValues += "," + Val2;
-			lstrAutoEntryID += ",N'UpdatedBy'" + Val2;
+			lstrAutoEntryID += ",N'@UpdatedBy'," + Val2;
 			Val2 = "NULL";
 			lstrInsertFields += ",N'UpdatedOn'";
 			lstrInsertValues += "," + Val2;
-			lstrAutoEntryID += ",N'UpdatedOn'" + Val2;
+			lstrAutoEntryID += ",N'@UpdatedOn'," + Val2;
 			Val2 = "0";
 			lstrInsertFields += ",N'IsDeleted'";
 			lstrInsertValues += "," + Val2;
-			lstrAutoEntryID += ",N'IsDeleted'" + Val2;
+			lstrAutoEntryID += ",N'@IsDeleted'," + Val2;
 			var dr = await Utils.I("ProbateAssetsVehiclesDistribution", lstrInsertFields.Substring(2), lstrInsertValues.Substring(1), lstrAutoEntryID.Substring(2), Val1.Substring(5).Replace(",'@", ",N'@"));
 			return DTO.ProbateAssetsVehiclesDistribution(dr);
 		}
@@ -104,15 +104,15 @@ namespace ErpWeb.Services.Models
 			valEntry = Utils.valNull(Entry.UpdatedBy.ToString(), true);
 			valServer = Utils.valNull(EditableServerRow.UpdatedBy.ToString(), true);
 
-			if (valEntry != valServer) lstrFields += ",N'UpdatedBy'" + valEntry;
+			if (valEntry != valServer) lstrFields += ",N'@UpdatedBy'," + valEntry;
 			valEntry = Utils.valNull(Utils.ToDateString(Entry.UpdatedOn));
 			valServer = Utils.valNull(Utils.ToDateString(EditableServerRow.UpdatedOn));
 
-			if (valEntry != valServer) lstrFields += ",N'UpdatedOn'" + valEntry;
+			if (valEntry != valServer) lstrFields += ",N'@UpdatedOn'," + valEntry;
 			valEntry = Utils.valNull(Entry.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
 			valServer = Utils.valNull(EditableServerRow.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
 
-			if (valEntry != valServer) lstrFields += ",N'IsDeleted'" + valEntry;
+			if (valEntry != valServer) lstrFields += ",N'@IsDeleted'," + valEntry;
 			if (lstrFields == "") return null;
 
 			var dr = await Utils.K("ProbateAssetsVehiclesDistribution", lstrFields.Substring(2), lstrCriteria.Substring(5).Replace(",'@", ",N'@"));
