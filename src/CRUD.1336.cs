@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
 
             // Execute async SQL call with validated parameters
             SqlDataReader rs = await Utils.V("[dbo].[ProbateLiabilitiesFilter] " +
-                ID + ", " + Value + ", " + Date + "");
+                ID + ", " + Value + ", " + (Date.ToLower() == "null" ? "null" : "'" + Date.Replace("'", "''") + "'") + "");
             return DTO.ProbateLiabilities(rs);
 
         }
@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
 
 
             SqlDataReader rs = await Utils.V(
-             ProbateLiabilities.ALL(ID, skip, take) + ", " + Filter + " , " + Status.ToString(CultureInfo.InvariantCulture) 
+             ProbateLiabilities.ALL(ID, skip, take) + ", " + Utils.SingleQuotesExceptNull(Filter) + " , " + Status.ToString(CultureInfo.InvariantCulture) 
              );
             return DTO.ProbateLiabilities(rs);
 
