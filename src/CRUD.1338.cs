@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<ProbateNotice>> ProbateNotice(string QueryClause, string Remarks, int ParameterEntryID, int PageNumber, int RecordPerPage)
         {
             string SQLString = ErpWeb.Services.Models.ProbateNotice.ALL(QueryClause,
-                PageNumber, RecordPerPage) + "" + Remarks + "" + ParameterEntryID.ToString(CultureInfo.InvariantCulture);
+                PageNumber, RecordPerPage) + "" + (Remarks ?? "").Replace("'", "''") + "" + ParameterEntryID.ToString(CultureInfo.InvariantCulture);
 
             return DTO.ProbateNotice(await Utils.V(SQLString));
         }
