@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
 
 		public async Task<List<ExceptionType>> SortedPage(string SearchString, string OrderByField, int SortedBy, int CurrentPage, int PageSize)
 		{
-			var dr = await MyCode.Utils.V(ErpWeb.Services.Models.ExceptionType.ALL(SearchString, CurrentPage, PageSize) + " ORDER BY " + OrderByField + " " + SortedBy.ToString(System.Globalization.CultureInfo.InvariantCulture));
+			var dr = await MyCode.Utils.V(ErpWeb.Services.Models.ExceptionType.ALL(SearchString, CurrentPage, PageSize) + " ORDER BY [" + OrderByField.Replace("]", "]]").Replace(".", "].[") + "] " + ((SortDirection)SortedBy == SortDirection.Descending ? "DESC" : "ASC"));
 
 			return DTO.ExceptionType(dr);
 		}
