@@ -42,10 +42,10 @@ namespace ErpWeb.Services.Models
                         await DTO.UserData("select * from Framework.UserData where EntryID = " +
                                            Utils.GetSessionValue(Sessions.UserEntryID, "-1") +
                                            " and SessionID = '" +
-                                           Utils.GetSessionValue(Sessions.SessionID, "-1") + "' and '|' +" +
+                                           Utils.GetSessionValue(Sessions.SessionID, "-1") + "' and '|" +
                                            old_NewsCategory.CreatedBy.Value.ToString() +
-                                           "' | ' not in (select MappedData from Framework.UserMapping where MapFK = " +
-                                           1.ToString() + " and SourceFK = " + 1.ToString());
+                                           "|' not in (select MappedData from Framework.UserMapping where MapFK = " +
+                                           1.ToString() + " and SourceFK = " + 1.ToString() + ")");
 
                     if (createdBy != null && createdBy.Count > 0 && createdBy[0].IsActive &&
                         !createdBy[0].IsDeleted)
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         public static async System.Threading.Tasks.Task<List<NewsCategory>> NewsCategory(int NewsCategoryID)
         {
             SqlDataReader dr =
-                await Utils.V("select * from News.NewsGroup where EntryID = " +
+                await Utils.V("select * from News.NewsCategory where EntryID = " +
                               NewsCategoryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.NewsCategory(dr);
         }
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
             }
 
             SqlDataReader dr =
-                await Utils.V("select * from News.NewsGroup where EntryID" + (name.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(name)));
+                await Utils.V("select * from News.NewsCategory where EntryID" + (name.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(name)));
             return DTO.NewsCategory(dr);
         }
 
