@@ -176,9 +176,9 @@ namespace ErpWeb.Services.Models {
                 }
                 List<UserData> userdata = await DTO.UserData(@"SELECT EntryID, Name, UserTypeFK, IsActive, IsDeleted
                               FROM GB_User
-                              WHERE SessionID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND EntryID = " + Utils.GetSessionValue(Sessions.SessionID, "") + @" 
+                              WHERE SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "").ToString().Replace("'", "''") + "' AND EntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "").ToString().Replace("'", "''") + @"' 
                               And ( GB_User.EntryID = " + ourUpdatedRecord1.CreatedBy.Value.ToString() + @"
-                                 or GB_User.UserTypeFK in (Select UserTypeFK from GB_UserAction where UserActionFK = " + 1.ToString() + " and ModuleTypeFK = " + 1.ToString());
+                                 or GB_User.UserTypeFK in (Select UserTypeFK from GB_UserAction where UserActionFK = " + 1.ToString() + " and ModuleTypeFK = " + 1.ToString() + "))");
                 if ((userdata != null &&
                 userdata.Count > 0 &&
                 userdata[0].IsActive &&
