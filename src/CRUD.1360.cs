@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
             var rdr = await Utils.V(Models.WhtRate.ALL() +
                     " AND [ID] LIKE '" + whtrateid.Replace("'", "''") +
                     "%' AND [WhtRateDate] LIKE '" + whtratedate.Replace("'", "''") +
-                    "%' AND [WhtRateValue] = " + whtratevalue.Replace("'", "''"));
+                    "%'" + (whtratevalue.ToLower() == Models.Config.txtADVANCESearchValues ? "" : " AND [WhtRateValue] = " + filternowhtratevalue.ToString(CultureInfo.InvariantCulture)));
             var vm = DTO.WhtRate(rdr);
             return vm;
         }
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
                 fieldsToLog.Substring(2), 
                 valuesToLog.Substring(2), 
                 Columns.Substring(2), 
-                Values.Substring(5).Replace(ErpWebResource.ChrComma, "', '")
+                Values.Substring(ErpWebResource.ChrComma.Length + 1).Replace(ErpWebResource.ChrComma, "', '")
                 );
             var vm = DTO.WhtType(rdr);
             return vm;
