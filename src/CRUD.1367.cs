@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
 
             return DTO.BilledMeterCustomer(
                     await
-                    Utils.V(" BilledMeterCustomer_CancelledByUser " + UserEntryID + " , " + OnDate)
+                    Utils.V(" BilledMeterCustomer_CancelledByUser " + UserEntryID + " , " + (OnDate.ToLower() == Constants.EMPTY ? OnDate : "'" + OnDate + "'"))
                 );
         }
 
