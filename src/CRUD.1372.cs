@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             var vb = await GetForChange(v);
 
             a = valNull(v.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            qt += "  and    ( e.EntryID = " + a;
+            qt += "  and    ( e.EntryID = " + a + " )";
             a = valNull(v.ObjectsMenuFK.ToString(CultureInfo.InvariantCulture), true); b = valNull(vb.ObjectsMenuFK.ToString(CultureInfo.InvariantCulture), true);
             if (a != b) s += " , ObjectsMenuFK = " + a;
             a = valNull(v.ACLRoleFK.ToString(CultureInfo.InvariantCulture), true); b = valNull(vb.ACLRoleFK.ToString(CultureInfo.InvariantCulture), true);
@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
                 a = "null";
 
 
-            qt += "  and    ( e.EntryID = " + a;
+            qt += "  and    ( e.EntryID = " + a + " )";
 
             return await M("rr>7000002", qt.Substring(5).Replace("[$$]", "''"));
 
