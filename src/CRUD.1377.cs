@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             if (strCaseSensitive.ToLower() != "") if (!int.TryParse(strCaseSensitive, out _)) throw new Exception("parsing error strCaseSensitive");
             if (strConditionTwo.ToLower() != "") if (!DateTime.TryParse(strConditionTwo, out _)) throw new Exception("parsing error strConditionTwo");
 
-            SqlDataReader DR = await Utils.V("SQL_MedicalHospitalFee WHERE IsDeleted = 0 AND MedicalHospitalFK = " + strOperator + " AND InvoiceItemFK = " + strValue + " AND CurrencyFK = " + strCaseSensitive + " AND DateStarted >= " + strConditionTwo);
+            SqlDataReader DR = await Utils.V(("SQL_MedicalHospitalFee WHERE IsDeleted = 0 AND MedicalHospitalFK = " + Utils.valNull(strOperator, true) + " AND InvoiceItemFK = " + Utils.valNull(strValue, true) + " AND CurrencyFK = " + Utils.valNull(strCaseSensitive, true)).Replace("= null", "IS NULL") + " AND DateStarted >= '" + strConditionTwo.Replace("'", "''") + "'");
             return DTO.MedicalHospitalFee(DR);
         }
 
