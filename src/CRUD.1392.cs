@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                return DTO.Vacancylocation(await Utils.V(ErpWeb.Services.Models.Vacancylocation.ALL(columns, offset, pagesize) + " " + filters + " and substring(userentryfk," + UserEntryPK.ToString(CultureInfo.InvariantCulture)));
+                return DTO.Vacancylocation(await Utils.V(ErpWeb.Services.Models.Vacancylocation.ALL(columns, offset, pagesize) + " " + filters + " and substring(userentryfk," + UserEntryPK.ToString(CultureInfo.InvariantCulture) + ",1)=1"));
             }
             catch (Exception ex) { throw ex; }
         }
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
                 val = Utils.Activity.Modified.ToString(); setters = setters + ", UserActivityFK = " + val;
                 val = Utils.TransactionStatus.Saved.ToString(); setters = setters + ", TransStatusFK = " + val;
                 sql =
-                "update VacancyQualification " + setters.Substring(2) + " where ( EntryID = '" + rec.EntryID.ToString(CultureInfo.InvariantCulture) + "') " +
+                "update VacancyQualification set " + setters.Substring(2) + " where ( EntryID = '" + rec.EntryID.ToString(CultureInfo.InvariantCulture) + "') " +
                 " insert into Transactional(BusinessEntityFK,UserActivityFK ,UserEntryFK) select BusinessEntityFK,UserActivityFK , 1 from VacancyQualification where EntryID = '" + rec.EntryID.ToString(CultureInfo.InvariantCulture) + "' " +
                 " select * from VacancyQualification where EntryID = '" + rec.EntryID.ToString(CultureInfo.InvariantCulture) + "' ";
                 return DTO.VacancyQualification(await Utils.I(sql, "", ""));
