@@ -115,7 +115,8 @@ namespace ErpWeb.Services.Models
                 throw new Exception(@"The date raised must be a date or null!");
             return DTO.LicenseApplicationProcessingException(await Utils.V(@"exec dbo.proc_LicenseApplicationProcessingException_S @LicenseApplicationFK=" + licenseApplicationFK +
                                                                           @", @ExceptionTypeFK=" + exceptionTypeFK +
-                                                                          @", @DateRaised=" + dateRaised));
+                                                                          @", @DateRaised=" + (dateRaised.ToLower() == "null" ? dateRaised :
+                                                                          "'" + DateTime.Parse(dateRaised).ToString("yyyy-MM-dd'T'HH:mm:ss", CultureInfo.InvariantCulture) + "'")));
         }
 
         public static async Task<List<LicenseApplicationProcessingException>> GetListOfRecords(string lic, int pageNumber, int pageSize)
