@@ -59,8 +59,8 @@ namespace ErpWeb.Services.Models
         {
             if (ColumnName.ToLower() != "null" && !int.TryParse(ColumnName, out int parsedColumnName)) { throw new Exception("114"); }
             if (search.ToLower() != "null" && !int.TryParse(search, out int parsedSearch)) { throw new Exception("117"); }
-            System.Data.SqlClient.SqlDataReader rdr1 = await Utils.V("SELECT TOP 25 * FROM CustomerMandateSignatory AS X WHERE /*IN "
-                + ColumnName + "*/" + search);
+            System.Data.SqlClient.SqlDataReader rdr1 = await Utils.V("SELECT TOP 25 * FROM CustomerMandateSignatory AS X WHERE " + search + " IN ("
+                + ColumnName + ")");
             return DTO.CustomerMandateSignatory(rdr1);
         }
         public static async System.Threading.Tasks.Task<List<CustomerMandateSignatory>> BasicGetData(string ColumnName, int PageSize, int PageNumber)
