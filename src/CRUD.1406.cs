@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
             string sqlVals = "";
             string sqlCondition = "";
 
-            string val = Utils.valNull(obj.TeamName); sqlCondition += " AND (CourierTeamTable.TeamName =" + val; sqlParms += ", @TeamName NVARCHAR(60) = " + val; sqlVals += ", " + val; sqlFlds += ", TeamName";
+            string val = Utils.valNull(obj.TeamName); sqlCondition += " AND (CourierTeamTable.TeamName =" + val + ")"; sqlParms += ", @TeamName NVARCHAR(60) = " + val; sqlVals += ", " + val; sqlFlds += ", TeamName";
             val = Utils.valNull(obj.CorporateFK.ToString(), true); sqlParms += ", @CorporateFK INT = " + val; sqlVals += ", " + val; sqlFlds += ", CorporateFK";
             val = Utils.valNull(obj.CreatedBy.ToString(), true); sqlParms += ", @CreatedBy INT = " + val; sqlVals += ", " + val; sqlFlds += ", CreatedBy";
             val = Utils.valNull(Utils.ToDateString(obj.CreatedOn)); sqlParms += ", @CreatedOn DATETIME = " + val; sqlVals += ", " + val; sqlFlds += ", CreatedOn";
