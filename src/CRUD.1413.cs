@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception(OTWB.B(2449877));
             }
 
-            using (SqlDataReader dr = await Utils.V(OTWB.B(2449966) + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(Procedure) + OTWB.B(2449232) + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(UserName) + OTWB.B(2362313) + BranchPublicKey))
+            using (SqlDataReader dr = await Utils.V(OTWB.B(2449966) + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(Procedure) + OTWB.B(2449232) + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(UserName) + OTWB.B(2362313) + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(BranchPublicKey)))
             {
 
                 return DTO.WebServiceLogging(dr);
