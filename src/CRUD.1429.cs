@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
       if (Parameters == "")
 				return null;
 
-			SqlDataReader dr = await Utils.K(TableName, Parameters.Substring(2), Fields.Substring(5).Replace("EntryID", "NULL"));
+			SqlDataReader dr = await Utils.K(TableName, Parameters.Substring(2), Fields.Substring(5));
 			return DTO.InsuranceCompanyAttachmentType(dr);
 		}
 
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
 			FieldValue = objInsuranceCompanyAttachmentType.EntryID.ToString(); if (string.IsNullOrEmpty(FieldValue)) { FieldValue = "NULL"; }
       Fields += " AND EntryID=" + (FieldValue);
 
-			int intReturn = await Utils.M(TableName, Fields.Substring(5).Replace("EntryID", "NULL"));
+			int intReturn = await Utils.M(TableName, Fields.Substring(5));
 			return intReturn;
 		}
 
