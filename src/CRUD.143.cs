@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PlotEncumberanceProcessingException>> PlotEncumberanceProcessingException(int EntryID)
         {
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(" EXEC dbo.S_GetPlotEncumberanceProcessingException @WhereClause = ' PlotEncumberanceProcessingException.EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(" EXEC dbo.S_GetPlotEncumberanceProcessingException @WhereClause = ' PlotEncumberanceProcessingException.EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture) + "'");
             return DTO.PlotEncumberanceProcessingException(reader);
         }
         public static async Task<List<PlotEncumberanceProcessingException>> PlotEncumberanceProcessingException(string Sort, int PageNo, int PageSize)
@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid filter applied on EntryID field ...");
             if (Filter_UDTLastViewedOn.ToLower() != "null" && !DateTime.TryParse(Filter_UDTLastViewedOn, out DateTime tmp))
                 throw new Exception("Invalid filter applied on UDTLastViewedOn field ...");
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(" EXEC dbo.S_GetPlotEncumberanceProcessingException @WhereClause = ' PlotEncumberanceProcessingException.UDTLastViewByUserFK = " + Filter_UDTLastViewByUserFK + " And PlotEncumberanceProcessingException.EntryID = " + Filter_PlotEncumberanceProcessingExceptionEntryID + " And PlotEncumberanceProcessingException.UDTLastViewedOn = " + Filter_UDTLastViewedOn);
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(" EXEC dbo.S_GetPlotEncumberanceProcessingException @WhereClause = ' PlotEncumberanceProcessingException.UDTLastViewByUserFK = " + Filter_UDTLastViewByUserFK + " And PlotEncumberanceProcessingException.EntryID = " + Filter_PlotEncumberanceProcessingExceptionEntryID + " And PlotEncumberanceProcessingException.UDTLastViewedOn = " + (Filter_UDTLastViewedOn.ToLower() == "null" ? "null" : "''" + Filter_UDTLastViewedOn + "''") + "'");
             return DTO.PlotEncumberanceProcessingException(reader);
         }
         public static async Task<List<PlotEncumberanceProcessingException>> PlotEncumberanceProcessingException(string Sort, string UDTLastViewedOn, int PlotEncumberanceProcessingExceptionEntryID, int PageNo, int PageSize)
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             fieldNames = fieldNames + "," + tmp;
             fieldValues += ",IsMigratedRecord";
             FilterFieldValues = FilterFieldValues + "," + "|IsMigratedRecord=" + tmp;
-            SqlDataReader reader = await Utils.I("PlotOwnerShipProcessingException", fieldValues.Substring(2), fieldNames.Substring(2), FilterFieldValues.Substring(2), UpdateFieldValues.Substring(5).Replace("=null", " Is Null"));
+            SqlDataReader reader = await Utils.I("PlotOwnerShipProcessingException", fieldValues.Substring(1), fieldNames.Substring(1), FilterFieldValues.Substring(2), UpdateFieldValues.Substring(5).Replace("=null", " Is Null"));
             return DTO.PlotOwnerShipProcessingException(reader);
         }
     }
