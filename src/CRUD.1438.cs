@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             }
 
 
-            return DTO.InsuranceSubscription(await MyCode.Utils.V("SP_Get_InsuranceSubscription " + InsuranceValueFrom + ", " + InsuranceValueTo + ", "+ RegistrationDateFrom + ", " + RegistrationDateTo));
+            return DTO.InsuranceSubscription(await MyCode.Utils.V("SP_Get_InsuranceSubscription " + InsuranceValueFrom + ", " + InsuranceValueTo + ", "+ MyCode.Utils.SingleQuotesExceptNull(RegistrationDateFrom) + ", " + MyCode.Utils.SingleQuotesExceptNull(RegistrationDateTo)));
         }
 
 
