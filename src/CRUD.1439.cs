@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
         {
             if (ID.ToLower() != "all" && !int.TryParse(ID, out var xInt)) throw new Exception("InvalidOpration");
             if (InsuranceSubscriptionFK.ToLower() != "all" && !int.TryParse(InsuranceSubscriptionFK, out xInt)) throw new Exception("InvalidParameter");
-            SqlDataReader RS = await MyCode.Utils.V("Select * From InsuranceSubscriptionBeneficiary Where EntryID = " + ID + " AND InsuranceSubscriptionFK =" + InsuranceSubscriptionFK);
+            SqlDataReader RS = await MyCode.Utils.V("Select * From InsuranceSubscriptionBeneficiary Where 1 = 1" + (ID.ToLower() != "all" ? " AND EntryID = " + ID : "") + (InsuranceSubscriptionFK.ToLower() != "all" ? " AND InsuranceSubscriptionFK =" + InsuranceSubscriptionFK : ""));
             return DTO.InsuranceSubscriptionBeneficiary(RS);
         }
 
