@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             System.Data.SqlClient.SqlDataReader dr;
             string strEmployeeID = int.TryParse(EmployeeID, out int n) ? n.ToString(System.Globalization.CultureInfo.InvariantCulture) : "null";
             string sql = ErpWeb.Services.Models.Expertise.ALL(strSearch, maximumRows, startRow) +
-                " AND [EmployeeFK] = " + strEmployeeID + "AND [CheckedInFK] = " + CheckedInFK.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                " AND [EmployeeFK] = " + strEmployeeID + " AND [CheckedInFK] = " + CheckedInFK.ToString(System.Globalization.CultureInfo.InvariantCulture);
  
             dr = await Utils.V(sql);
 
@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
                     {
                         DataTable dtb2 = await Utils.GetDTAsync("SELECT 1 FROM Employees WHERE EmployeeFK= " + r.UpdatedBy.Value.ToString() + " AND CreatedBy=" + UOld.CreatedBy.Value.ToString() + " AND (EXISTS (SELECT 1 FROM RoleRights WHERE RoleFK = Employees.RoleFK AND AllowUpdate=0 AND FormCode = 'TCL')  OR  EXISTS (SELECT 1 FROM RoleFormNodes WHERE RoleFK = Employees.RoleFK AND FormNodeFK = '1652' AND AllowUpdate=0 AND CompanyID = Employees.CompanyID))");
 
-                        if (dtb2 == null || dtb2.Rows.Count == 0 || dtb2.Rows[0][0].ToString() == "1")
+                        if (dtb2 != null && dtb2.Rows.Count > 0 && dtb2.Rows[0][0].ToString() == "1")
                         {
                             throw new System.Exception("Does not have Update Rights Rights for this record");
                         }
