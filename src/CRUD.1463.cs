@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
         List<Config> configs = await DTO.Config("EntryID = " + c.UpdatedBy.Value.ToString() + " AND GroupName = 'ALLOW_USER_TO_EDIT_OTHERS_RECORD'");
         if (configs == null || configs.Count == 0)
         {
-          List<UserData> users = await DTO.UserData("UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "  AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " AND UserEntryID = " + current.CreatedBy.Value.ToString() + " AND IsActive = " + 1.ToString() + " AND IsApproved = " + 1.ToString());
+          List<UserData> users = await DTO.UserData("UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "  AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " AND IsActive = " + 1.ToString() + " AND IsApproved = " + 1.ToString());
           if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
           {
             DataTable permission = await Utils.GetDTAsync("SELECT dbo.fn_CanEditOthersRecord(" + c.UpdatedBy.Value.ToString() + ", " + current.CreatedBy.Value.ToString() + ", 'NotifyPush')", false, "", "");
