@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
                 {
                     List<UserData> userDataList = await DTO.UserData(
                     " and T1.IsActive = 1 and T1.IsDeleted = 0 "
-                    + "and T1.UserMgmtTypeFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " "
+                    + "and T1.EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " "
                     + "and T1.LimitedToGroupTypeFk = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + " "
                     + "and T1.UserMgmtTypeFK = " + oldDataObject.CreatedBy.Value.ToString() + " "
                     + "and ntfyP.RoleEntryID=" + 1.ToString() + " and ntfyP.FormName='ConfigurationParameters'  "
