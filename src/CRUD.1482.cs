@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
             fetched = null;
 
             newValue = ErpWeb.Services.MyCode.Utils.valNull(record.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            where = where + ", entryid=" + newValue;
+            where = where + " AND entryid=" + newValue;
 
             newValue = ErpWeb.Services.MyCode.Utils.valNull(record.TaxFilingPaymentsFK.ToString(CultureInfo.InvariantCulture), true);
             oldValue = ErpWeb.Services.MyCode.Utils.valNull(existing.TaxFilingPaymentsFK.ToString(CultureInfo.InvariantCulture), true);
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 
             id = record.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(id)) id = "null";
-            where = where + ", entryid=" + id;
+            where = where + " AND entryid=" + id;
 
             var deleteTask = ErpWeb.Services.MyCode.Utils.M("tb_taxfilingpaymentsdetails", where.Substring(5).Replace("'NULL'", "NULL"));
             var deleted = await deleteTask;
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
                 throw new System.Exception("Only the ALL filter is allowed for this support action");
             }
 
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM gfn_CustomersSupport(" + active + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(filterCol));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM gfn_CustomersSupport(" + active + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(filterCol) + ")");
             var result = DTO.SupportActions(reader);
 
             return result;
