@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models {
                     ", '" + DBData.CreatedBy.Value.ToString() + "'" +
                     ", 'AND,IsActive,IsDeleted'" +
                     ", '" + 1.ToString() +
-                    "," + 1.ToString()
+                    "," + 1.ToString() + "'"
                     );
                 if (userDataList != null && userDataList.Count > 0 && userDataList[0].IsActive && !userDataList[0].IsDeleted) {
                     DataTable dataTable = await ErpWeb.Services.MyCode.Utils.GetDTAsync(
