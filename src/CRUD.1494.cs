@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
 
             if (ToChange.UpdatedBy != null && Current.CreatedBy != null && Current.CreatedBy.Value != ToChange.UpdatedBy.Value)
             {
-                List<UserData> users = await DTO.UserData("AND UserID IN(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "'," + Current.CreatedBy.Value.ToString() + ") AND IsActive=" + 1.ToString() + " AND IsDeleted<>" + 1.ToString());
+                List<UserData> users = await DTO.UserData("AND UserID IN(" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",TRY_CONVERT(INT,'" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "')," + Current.CreatedBy.Value.ToString() + ") AND IsActive=" + 1.ToString() + " AND IsDeleted<>" + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && users[0].IsDeleted == false)
                 {
                     DataTable dt = await Utils.GetDTAsync("SELECT dbo.Fun_UserCheckChangeAuth(" + ToChange.UpdatedBy.Value.ToString() + ", " + Current.CreatedBy.Value.ToString() + ",'BirthRegistrationFee',29,'a0bac3b0') As Result");
