@@ -63,7 +63,12 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid ActionBy");
             if (CompletedOn.ToLower() != "" && !DateTime.TryParse(CompletedOn, out tempdate))
                 throw new Exception("Invalid CompletedOn");
-            var ds = await Utils.V("select * from TaxRegistrationProcessing WHERE TaxRegistrationFK=" + TaxRegistrationFK + " and CompletedBy=" + CompletedBy + " and ActionBy=" + ActionBy + " and CompletedOn=" + CompletedOn);
+            var where = "1=1";
+            if (TaxRegistrationFK != "") where += " and TaxRegistrationFK=" + TaxRegistrationFK;
+            if (CompletedBy != "") where += " and CompletedBy=" + CompletedBy;
+            if (ActionBy != "") where += " and ActionBy=" + ActionBy;
+            if (CompletedOn != "") where += " and CompletedOn='" + DateTime.Parse(CompletedOn).ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "'";
+            var ds = await Utils.V("select * from TaxRegistrationProcessing WHERE " + where);
             return DTO.TaxRegistrationProcessing(ds);
         }
 
@@ -83,7 +88,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<TaxRegistrationProcessing>> TaxRegistrationProcessing(string keywords, string SortExpression, int SortDirection, int PageIndex, int PageSize)
         {
             var safeSortExpression = Regex.Replace(SortExpression ?? "", @"[^\w\.\,\s\[\]]", "");
-            var ds = await Utils.V(ErpWeb.Services.Models.TaxRegistrationProcessing.ALL(keywords, PageIndex, PageSize) + " Order By " + safeSortExpression + " " + SortDirection.ToString(CultureInfo.InvariantCulture));
+            var ds = await Utils.V(ErpWeb.Services.Models.TaxRegistrationProcessing.ALL(keywords, PageIndex, PageSize) + " Order By " + safeSortExpression + " " + (SortDirection == 1 ? "DESC" : "ASC"));
             return DTO.TaxRegistrationProcessing(ds);
         }
         #endregion SelectSearch TaxRegistrationProcessing
@@ -143,11 +148,11 @@ namespace ErpWeb.Services.Models
             tempsql_value += ", " + tempvalue;
             tempsql_fileld += ", CreatedOn";
             tempsql_parameter += ", @CreatedOn=" + tempvalue;
-            tempvalue = "";
+            tempvalue = "null";
             tempsql_value += ", " + tempvalue;
             tempsql_fileld += ", UpdatedBy";
             tempsql_parameter += ", @UpdatedBy=" + tempvalue;
-            tempvalue = "";
+            tempvalue = "null";
             tempsql_value += ", " + tempvalue;
             tempsql_fileld += ", UpdatedOn";
             tempsql_parameter += ", @UpdatedOn=" + tempvalue;
@@ -171,7 +176,7 @@ namespace ErpWeb.Services.Models
             tempval = Utils.valNull(TaxRegistrationProcessingAction.ProcessingActionFK.ToString(CultureInfo.InvariantCulture), true); tempsql += ",ProcessingActionFK=" + tempval;
             tempval = Utils.valNull(TaxRegistrationProcessingAction.ParentFK.ToString(), true); tempsql += ",ParentFK=" + tempval;
             tempval = Utils.valNull(TaxRegistrationProcessingAction.ActionBy.ToString(CultureInfo.InvariantCulture), true); tempsql += ",ActionBy=" + tempval;
-            tempval = Utils.valNull(TaxRegistrationProcessingAction.ActionRequired); tempsql += ",ActionRequired=N'" + tempval + "'";
+            tempval = Utils.valNull(TaxRegistrationProcessingAction.ActionRequired); tempsql += ",ActionRequired=" + tempval;
             tempval = Utils.valNull(TaxRegistrationProcessingAction.ExpectedDuration.ToString(), true); tempsql += ",ExpectedDuration=" + tempval;
             tempval = Utils.valNull(TaxRegistrationProcessingAction.DurationUnit.ToString(CultureInfo.InvariantCulture), true); tempsql += ",DurationUnit=" + tempval;
             tempval = Utils.valNull(TaxRegistrationProcessingAction.SortOrder); tempsql += ",SortOrder=" + tempval;
