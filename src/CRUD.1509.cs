@@ -73,7 +73,7 @@ and pkUserAccountID={clean.CreatedBy.Value} and fkConfigurationOptionKeyID={1} a
                     && !selector[0].IsDeleted)
                 {
                     var udata = await Utils.GetDTAsync($@"exec pkGetManagerIDs
-                    @PUserAccountID={review.UpdatedBy.Value},@CUserAccountID={clean.CreatedBy.Value},", false, "", "");
+                    @PUserAccountID={review.UpdatedBy.Value},@CUserAccountID={clean.CreatedBy.Value}", false, "", "");
                     if (udata == null || udata.Rows.Count == 0 ||
                         udata.Rows[0][0].ToString() == "0") throw new Exception(
                               "You do not have permision to update this Record.");
