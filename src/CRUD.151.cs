@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<TaxRegistrationProcessingAction>> TaxRegistrationProcessingAction(string OData, string sortField, int sortOrder, int start, int end)
         {
             return DTO.TaxRegistrationProcessingAction(await Utils.V(ErpWeb.Services.Models.TaxRegistrationProcessingAction.ALL(OData, start, end) +
-                    $" order by {SafeSortField(sortField)}  {sortOrder.ToString(CultureInfo.InvariantCulture)}"));
+                    $" order by {SafeSortField(sortField)}  {(sortOrder < 0 ? "desc" : "asc")}"));
         }
 
         public static async Task<List<TaxRegistrationProcessingAction>> TaxRegistrationProcessingAction()
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
                 return null;
             else
                 return DTO.TaxRegistrationProcessingAction(await Utils.K("TaxRegistrationProcessingAction_updt",
-                rs0.Substring(2), rs1.Substring(5).Replace("'", "''")));
+                rs0.Substring(1), rs1.Substring(1).Replace("'", "''")));
         }
 
         public static async Task<int> DeleteTaxRegistrationProcessingAction(TaxRegistrationProcessingAction C)
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
             rs1 += ",EntryID=" + FldVal0;
 
             return await Utils.M("TaxRegistrationProcessingAction_del",
-                rs1.Substring(5).Replace("'", "''"));
+                rs1.Substring(1).Replace("'", "''"));
         }
 
         public static async Task<TaxRegistrationProcessingAction> TaxRegistrationProcessingActionCheck(TaxRegistrationProcessingAction C)
