@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
                         DataTable dt = await ErpWeb.Services.MyCode.Utils.GetDTAsync("declare @accessEditable as sql_variant; select @accessEditable = PropertyValue from config.CUSTOMER_Data "
                                                                                     + "where IsDeleted=0 and PropertyName like 'editableAccount' and iif(isnull(EntryByUserFK,-1)<0,0,isnull(EntryByUserFK,0)) "
                                                                                     + "in (" + b.UpdatedBy.Value.ToString() + global.Common.Comma + temp.CreatedBy.Value.ToString() + "); "
-                                                                                    + "iif(isnull(@accessEditable,-1)=-1,convert(sql_variant," + global.Common.yes + "),@accessEditable);",
+                                                                                    + "select iif(isnull(@accessEditable,-1)=-1,convert(sql_variant," + global.Common.yes + "),@accessEditable);",
                                                                                     false, "", "");
                         if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == global.Common.no)
                         {
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
             insertValues += "@IsDeleted,";
             bvalsPost = bvalsPost + global.SQLItem.Alias + "IsDeleted" + global.Common.EqualTo + global.Common.AlNull + temp;
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.I(global.Crud.Insert.AddressBuilding,
-                                                                   insertValues.Substring(2),
+                                                                   insertValues.TrimEnd(','),
                                                                    musts.Substring(2),
                                                                    bvalsPost.Substring(2),
                                                                    insertItems.Substring(5).Replace(global.Common.Comma, global.Common.Crlf + global.Common.Comma));
@@ -212,8 +212,8 @@ namespace ErpWeb.Services.Models
                         DataTable dt = await ErpWeb.Services.MyCode.Utils.GetDTAsync("declare @accessEditable as sql_variant; select @accessEditable = PropertyValue from config.CUSTOMER_Data "
                                                                                     + "where IsDeleted=0 and PropertyName like 'editableAccount' and iif(isnull(EntryByUserFK,-1)<0,0,isnull(EntryByUserFK,0)) "
                                                                                     + "in (" + b.UpdatedBy + global.Common.Comma + temp.CreatedBy + "); "
-                                                                                    + "iif(isnull(@accessEditable,-1)=-1,convert(sql_variant," + global.Common.yes + "),@accessEditable);");
-                        if(dt!=null && dt.Rows.Count!=0 && dt.Rows[0][0].ToString() == global.Common.no)
+                                                                                    + "select iif(isnull(@accessEditable,-1)=-1,convert(sql_variant," + global.Common.yes + "),@accessEditable);");
+                        if(dt==null || dt.Rows.Count==0 || dt.Rows[0][0].ToString() == global.Common.no)
                         {
                             throw new Exception(translate.get(90896));
                         }
