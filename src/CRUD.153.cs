@@ -64,19 +64,19 @@ namespace ErpWeb.Services.Models
             String ColumnNamesToCompareString = "", ColumnNamesToCompareString1 = "", ColumnNamesToCompareString2 = "";
 
             valAttribute = Utils.valNull(NewItem.VacancyFK.ToString(), true);
-            ColumnNamesToCompareString += ", " + valAttribute;
+            ColumnNamesToCompareString += " AND VacancyFK = " + valAttribute;
             ColumnNamesToCompareString1 += ", " + valAttribute;
             ColumnNamesToInsertString += ", VacancyFK";
             ColumnNamesToCompareString2 += ", VacancyFK = " + valAttribute;
 
             valAttribute = Utils.valNull(NewItem.ExceptionTypeFK.ToString(), true);
-            ColumnNamesToCompareString += ", " + valAttribute;
+            ColumnNamesToCompareString += " AND ExceptionTypeFK = " + valAttribute;
             ColumnNamesToCompareString1 += ", " + valAttribute;
             ColumnNamesToInsertString += ", ExceptionTypeFK";
             ColumnNamesToCompareString2 += ", ExceptionTypeFK = " + valAttribute;
 
             valAttribute = Utils.valNull(Utils.ToDateString(NewItem.DateRaised));
-            ColumnNamesToCompareString += ", " + valAttribute;
+            ColumnNamesToCompareString += " AND DateRaised = " + valAttribute;
             ColumnNamesToCompareString1 += ", " + valAttribute;
             ColumnNamesToInsertString += ", DateRaised";
             ColumnNamesToCompareString2 += ", DateRaised = " + valAttribute;
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             VacancyProcessingException oldValues = await VerifyRecordForUpdate(NewItem);
 
             valAttribute = Utils.valNull(NewItem.EntryID.ToString(), true);
-            ColumnNamesToCompareString1 += ", " + valAttribute;
+            ColumnNamesToCompareString1 += " AND EntryID = " + valAttribute;
 
             valAttribute = Utils.valNull(NewItem.VacancyFK.ToString(), true);
             valREFERENCE = Utils.valNull(oldValues.VacancyFK.ToString(), true);
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
             String EntryIDstring = Convert.ToString(itemToDelete.EntryID);
             if (string.IsNullOrEmpty(EntryIDstring))
                 EntryIDstring = "null";
-            whereClause += ", EntryID = " + EntryIDstring;
+            whereClause += " AND EntryID = " + EntryIDstring;
 
             return await Utils.M("VacancyProcessingException", whereClause.Substring(5).Replace(", null", ""));
         }
