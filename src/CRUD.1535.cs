@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             values += ", " + dateValue;
             setValues += ", " + dateValue;
 
-            var sdr = await Utils.I("eRecruitmentSystem.ApplicationSubmittedItems", columns.Substring(2), values.Substring(2), setValues.Substring(2), sqlValues.Substring(5).Replace(", ", Utils.COMMAND_ADD_PARAMETER));
+            var sdr = await Utils.I("eRecruitmentSystem.ApplicationSubmittedItems", columns.Substring(2), values.Substring(2), setValues.Substring(2), sqlValues.Substring(2).Replace(", ", Utils.COMMAND_ADD_PARAMETER));
             return DTO.ApplicationSubmittedItems(sdr);
         }
 
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
 
             if (values != "")
             {
-                var sqlParams = sqlValues.Substring(5).Replace(", ", Utils.COMMAND_ADD_PARAMETER);
+                var sqlParams = sqlValues.Substring(2).Replace(", ", Utils.COMMAND_ADD_PARAMETER);
 
                 var sdr = await Utils.K("eRecruitmentSystem.ApplicationSubmittedItems", values.Substring(2), sqlParams);
                 return DTO.ApplicationSubmittedItems(sdr);
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
             sqlValues += ", ";
             sqlValues += "@EntryID" + dateValue;
 
-            return await Utils.M("eRecruitmentSystem.ApplicationSubmittedItems", sqlValues.Substring(5).Replace(", ", Utils.COMMAND_ADD_PARAMETER));
+            return await Utils.M("eRecruitmentSystem.ApplicationSubmittedItems", sqlValues.Substring(2).Replace(", ", Utils.COMMAND_ADD_PARAMETER));
         }
 
         private static async Task<ApplicationSubmittedItems> GetApplicationSubmittedItemsCurrent(ApplicationSubmittedItems ApplicationSubmittedItems)
