@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
         {
             SqlDataReader ObjR;
 
-            ObjR = await V("SELECT * FROM ApplicationSubmitted WHERE EntryID = " + pId.ToString(CultureInfo.InvariantCulture));
+            ObjR = await V("SELECT * FROM eRecruitmentSystem.ApplicationSubmittedItems WHERE EntryID = " + pId.ToString(CultureInfo.InvariantCulture));
             return DTO.ApplicationSubmittedItems(ObjR);
         }
         public static async Task<List<ApplicationSubmittedItems>> ApplicationSubmittedItems(string pField, string pSearch, int pPage, int pLength)
