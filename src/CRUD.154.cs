@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
             return DTO.VacancyProcessingException(await ErpWeb.Services.MyCode.Utils.V(
                     "exec VacancyProcessingException_Search '" + PageNumber +
                     "'" + ", '" + RowsPerPage +
-                    "'" + ", '" + SearchString));
+                    "'" + ", '" + SearchString + "'"));
         }
         public static async Task<List<VacancyProcessingException>> VacancyProcessingException(string PartialFK, int RowsPerPage, int EntryID)
         {
