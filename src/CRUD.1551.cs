@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
         }
         async public static Task<List<AssetType>> AssetType(int nEntryID)
         {
-            var oSqlReader = await MyCode.Utils.V(ErpWeb.Services.Models.AssetType.ALL("", 1, 25));
+            var oSqlReader = await MyCode.Utils.V($"SELECT * FROM dbo.AssetType WHERE EntryID={nEntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)}");
             return DTO.AssetType(oSqlReader);
         }
         private async static Task<AssetType> LoadAndVerify(AssetType oAssetType)
