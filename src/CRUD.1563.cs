@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
             if (_EmployeeType.ToLower() != "null" && !int.TryParse(_EmployeeType, out _)) { throw new Exception("Please select a valid employee type"); }
             if (_GeneratedDate.ToLower() != "null" && !DateTime.TryParse(_GeneratedDate, out _)) { throw new Exception("_GeneratedDate must be valid date or empty"); }
 
-            SqlDataReader dr = await Utils.V("spEvents @Kind=96,@Year=" + _Year + ",@DepartmentId=" + _DepartmentId + ",@EmployeeType=" + _EmployeeType + ",@GeneratedDate=" + _GeneratedDate);
+            SqlDataReader dr = await Utils.V("spEvents @Kind=96,@Year=" + _Year + ",@DepartmentId=" + _DepartmentId + ",@EmployeeType=" + _EmployeeType + ",@GeneratedDate=" + Utils.SingleQuotesExceptNull(_GeneratedDate));
             return DTO.BenefitInKind(dr);
         }
 
