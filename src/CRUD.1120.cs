@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SparepartAttachmentType>> SparepartAttachmentType(string Search)
         {
-            if (Search.ToLower() != "NULL" && (Search.Length > 150))
+            if (Search.ToLower() != "null" && (Search.Length > 150))
             {
                 throw new Exception("OUT:Maaf, Pencarian Terlalu Panjang");
             };

@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
 		}
 		public async static Task<List<WeekDayq>> WeekDayq_Search(string WeekDayName)
         {
-			if (WeekDayName != null && WeekDayName.ToLower() != "NULL" && WeekDayName.Length > 25) throw new Exception("Length exceeds!");
+			if (WeekDayName != null && WeekDayName.ToLower() != "null" && WeekDayName.Length > 25) throw new Exception("Length exceeds!");
 			return DTO.WeekDayq(await V("SELECT * FROM tdWeekDays"
 				+ " WHERE " + "WeekDayName LIKE " + SingleQuotesExceptNull(WeekDayName)));
 		}

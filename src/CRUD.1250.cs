@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<NqrType>> NqrType( string FunctionName )
         {
-            if (FunctionName.ToLower() != "NULL" && FunctionName.Length > 150)
+            if (FunctionName.ToLower() != "null" && FunctionName.Length > 150)
             {
                 throw new Exception("FunctionName cannot be longer than 150 characters.");
             }

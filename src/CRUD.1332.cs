@@ -39,8 +39,8 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ProbateAssetsVehicles>> ProbateAssetsVehicles(string order, string where)
         {
-            if (order.ToLower() != "NULL" && !int.TryParse(order, out int n)) throw new Exception("Bad input!");
-            if (where.ToLower() != "NULL" && !int.TryParse(where, out n)) throw new Exception("Bad input!");
+            if (order.ToLower() != "null" && !int.TryParse(order, out int n)) throw new Exception("Bad input!");
+            if (where.ToLower() != "null" && !int.TryParse(where, out n)) throw new Exception("Bad input!");
             return DTO.ProbateAssetsVehicles(await MyCode.Utils.V(@"SELECT * FROM ProbateAssetsVehicles alt WHERE alt." + order + " = " + where));
         }
 

@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<AssessmentBasis>> AssessmentBasis(string AssessmentBasisName)
         {
-            if (AssessmentBasisName.ToLower() != "Null" && AssessmentBasisName.Length > 150)
+            if (AssessmentBasisName.ToLower() != "null" && AssessmentBasisName.Length > 150)
             {
                 throw new Exception("AssessmentBasisName must not be longer than 150 characters");
             }

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader reader;
             List<TopupGloChannel> objList;
 
-            if (Where.ToLower() != "NULL" && Where.Length > 300)
+            if (Where.ToLower() != "null" && Where.Length > 300)
             {
                 throw new Exception("Invalid query.");
             }

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<AuditType>> AuditType(string EntryID)      //GetByID
         {
-            if (EntryID.ToLower() != "NULL" && EntryID.Length > 150) { throw new Exception(""); }
+            if (EntryID.ToLower() != "null" && EntryID.Length > 150) { throw new Exception(""); }
             SqlDataReader sdr = await Utils.V(@"SELECT TOP 1 * FROM dbo.[AuditType] WITH(NOLOCK)  WHERE Isnull([IsDeleted],0)<>1 And [EntryID]" + (EntryID.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(EntryID)));
             return DTO.AuditType(sdr);
         }

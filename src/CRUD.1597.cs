@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BirthsAttachmentType>> BirthsAttachmentTypeName(string birthsAttachmentTypeName)
         {
-            if (birthsAttachmentTypeName.ToLower() != "NULL" && birthsAttachmentTypeName.Length > 150)
+            if (birthsAttachmentTypeName.ToLower() != "null" && birthsAttachmentTypeName.Length > 150)
             {
                 throw new Exception("ValueTooLong BirthsAttachmentType.BirthsAttachmentTypeName-> MaxLength:150");
             }

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmployeePreviousWorkHistoryAttachmentType>> EmployeePreviousWorkHistoryAttachmentType(string name)
         {
-            if (name.ToLower() != "NULL" && name.Length > 150)
+            if (name.ToLower() != "null" && name.Length > 150)
                 throw new Exception("EmployeePreviousWorkHistoryAttachmentTypeName cannot be longer than 150 characters.");
 
             return DTO.EmployeePreviousWorkHistoryAttachmentType(await Utils.V("SELECT * FROM dbo.EmployeePreviousWorkHistoryAttachmentType WHERE EmployeePreviousWorkHistoryAttachmentTypeName" + (name.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(name))));

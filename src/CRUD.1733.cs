@@ -24,11 +24,11 @@ namespace ErpWeb.Services.Models
         public static async Task<List<EmployeeVehicle>> EmployeeVehicle(string VehicleFK,
             string EmployeeFK, string StartDate)
         {
-            if (VehicleFK.ToLower() != "NULL" && !int.TryParse(VehicleFK, out int I))
+            if (VehicleFK.ToLower() != "null" && !int.TryParse(VehicleFK, out int I))
                 throw new Exception("Invalid VehicleFK parameter");
-            if (EmployeeFK.ToLower() != "NULL" && !int.TryParse(EmployeeFK, out I))
+            if (EmployeeFK.ToLower() != "null" && !int.TryParse(EmployeeFK, out I))
                 throw new Exception("Invalid EmployeeFK parameter");
-            if (StartDate.ToLower() != "NULL" && !DateTime.TryParse(StartDate, out DateTime D))
+            if (StartDate.ToLower() != "null" && !DateTime.TryParse(StartDate, out DateTime D))
                 throw new Exception("Invalid StartDate parameter");
 
             var a = await Utils.V(

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<EnvironmentalNuisanceComplaintAttachmentType>> EnvironmentalNuisanceComplaintAttachmentType(string environmentalNuisanceComplaintAttachmentTypeName)
         {
-            if (environmentalNuisanceComplaintAttachmentTypeName.ToLower() != "NULL" && environmentalNuisanceComplaintAttachmentTypeName.Length > 150) throw new Exception("The name is too long.");
+            if (environmentalNuisanceComplaintAttachmentTypeName.ToLower() != "null" && environmentalNuisanceComplaintAttachmentTypeName.Length > 150) throw new Exception("The name is too long.");
             var rdr = await Utils.V("select * from EnvironmentalNuisanceComplaintAttachmentType where EnvironmentalNuisanceComplaintAttachmentTypeName" + (environmentalNuisanceComplaintAttachmentTypeName.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(environmentalNuisanceComplaintAttachmentTypeName)));
             return DTO.EnvironmentalNuisanceComplaintAttachmentType(rdr);
         }

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<BiometricFace>> Links(string id)
         {
-            if (id.ToLower() != "NULL" && !int.TryParse(id, out int n))
+            if (id.ToLower() != "null" && !int.TryParse(id, out int n))
             {
                 throw new Exception("invalid id");
             }

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<Events>> Events(string orderBy)
         {
-            if (orderBy.ToLower() != "NULL" && orderBy.Length > 150)
+            if (orderBy.ToLower() != "null" && orderBy.Length > 150)
             {
                 throw new Exception("Invalid Params");
             }

@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<Holidays>> ByWhere(string Where)
         {
-            if (Where.ToLower() != "NULL" && Where.Length > 50)
+            if (Where.ToLower() != "null" && Where.Length > 50)
             {
                throw new System.Exception("Exceeding where character limit of 50.");
             }

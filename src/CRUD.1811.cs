@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
 
             int n;
 
-            if (pageSize.ToLower() != "NULL")
+            if (pageSize.ToLower() != "null")
             {
                 if (!int.TryParse(pageSize, out n))
                 {
@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
                 }
             }
 
-            if (totalCount.ToLower() != "NULL" && !int.TryParse(totalCount, out n))
+            if (totalCount.ToLower() != "null" && !int.TryParse(totalCount, out n))
             {
                 throw new Exception("Invalid total count.");
             }

@@ -126,12 +126,12 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LandFeeDetails>> LandFeeDetails(string entryID, string textFilter)
         {
-            if (entryID.ToLower() != "NULL" && !int.TryParse(entryID, out int _))
+            if (entryID.ToLower() != "null" && !int.TryParse(entryID, out int _))
             {
                 throw new Exception(@"WrongBinaryParameterReq");
             }
 
-            if (textFilter.ToLower() != "NULL" && textFilter.Length > 100)
+            if (textFilter.ToLower() != "null" && textFilter.Length > 100)
             {
                 throw new Exception(@"SearchTextIsLenght");
             }

@@ -32,10 +32,10 @@ namespace ErpWeb.Services.Models
         {
             int FK;
 
-            if (CorporateLocationFK.ToLower() != "NULL" && !int.TryParse(CorporateLocationFK, out FK))
+            if (CorporateLocationFK.ToLower() != "null" && !int.TryParse(CorporateLocationFK, out FK))
                 throw new Exception("CorporateLocationFK must be a number.");
 
-            if (Filename.ToLower() != "NULL" && Filename.Length > 250)
+            if (Filename.ToLower() != "null" && Filename.Length > 250)
                 throw new Exception("Filename cannot be longer than 250 characters.");
 
             var sql = "SELECT * FROM ERP.CorporateLocationAttachment WHERE CorporateLocationFK = " + CorporateLocationFK + " AND Filename" + (Filename.ToLower() == "null" ? " IS NULL" : " = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(Filename));

@@ -21,9 +21,9 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<AppraisalDetails>> AppraisalDetails(string searchField, string searchText)
 		{
 			int EntryIDParsed;
-			if (searchField.ToLower() != "NULL" && !int.TryParse(searchField, out EntryIDParsed))
+			if (searchField.ToLower() != "null" && !int.TryParse(searchField, out EntryIDParsed))
 				throw new Exception("searchField Error");
-			if (searchText.ToLower() != "NULL" && !int.TryParse(searchText, out EntryIDParsed))
+			if (searchText.ToLower() != "null" && !int.TryParse(searchText, out EntryIDParsed))
 				throw new Exception("searchText Error");
 			return DTO.AppraisalDetails(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM AppraisalDetails WHERE " + searchField + " = " + searchText));
 		}

@@ -69,12 +69,12 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ShipmentTracking>> AdvanceSearchShipmentTracking(string SearchFrom, string SearchTo)
         {
-            if (SearchFrom.ToLower() != "NULL" && !int.TryParse(SearchFrom, out int SearchFromInt))
+            if (SearchFrom.ToLower() != "null" && !int.TryParse(SearchFrom, out int SearchFromInt))
             {
                 throw new Exception("Invalid SearchFrom for Range");
             }
 
-            if (SearchTo.ToLower() != "NULL" && !int.TryParse(SearchTo, out int SearchToInt))
+            if (SearchTo.ToLower() != "null" && !int.TryParse(SearchTo, out int SearchToInt))
             {
                 throw new Exception("Invalid SearchTo for Range");
             }

@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxAuditAttachmentType>> TaxAuditAttachmentTypeByName(string taxAuditAttachmentTypeName)
         {
-            if(taxAuditAttachmentTypeName.ToLower() != "NULL" && taxAuditAttachmentTypeName.Length > 150)
+            if(taxAuditAttachmentTypeName.ToLower() != "null" && taxAuditAttachmentTypeName.Length > 150)
             {
                 throw new Exception("Validations Failed: " + "Filtering value for TaxAuditAttachmentTypeName cannot exceed 150 characters ");
             }

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<TaxNoticeAttachmentType>> TaxNoticeAttachmentType(string keyValue)
         {
-            if (keyValue.ToLower() != "NULL" && keyValue.Length > 150)
+            if (keyValue.ToLower() != "null" && keyValue.Length > 150)
                 throw new Exception("Key value is too long.");
             SqlDataReader rs = await Utils.V("SELECT * FROM usr_Core_TaxNoticeAttachmentType WHERE EntryID LIKE " + Utils.SingleQuotesExceptNull(keyValue));
             return DTO.TaxNoticeAttachmentType(rs);

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
         public async static System.Threading.Tasks.Task<List<Title>> Title(string TitleName)
         {
             List<Title> rv = new List<Title>();
-            if (TitleName.ToLower() != "NULL" && TitleName.Length > 20) throw new Exception("Invalid Title Name, it can not be longer than 20 characters");
+            if (TitleName.ToLower() != "null" && TitleName.Length > 20) throw new Exception("Invalid Title Name, it can not be longer than 20 characters");
             using (var reader = await Utils.V("Select * from Title where TitleName" + (TitleName.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(TitleName))))
             {
                 rv = DTO.Title(reader);

@@ -28,11 +28,11 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CaseRulingAttachment>> CaseRulingAttachment(string id, string judgementType)
         {
             int parsedId;
-            if (id.ToLower() != "NULL" && !int.TryParse(id, out parsedId))
+            if (id.ToLower() != "null" && !int.TryParse(id, out parsedId))
             {
                 throw new Exception("");
             }
-            if (judgementType.ToLower() != "NULL" && judgementType.Length > 250)
+            if (judgementType.ToLower() != "null" && judgementType.Length > 250)
             {
                 throw new Exception("");
             }

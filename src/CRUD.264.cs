@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<PatientCareAttachmentType>> PatientCareAttachmentType(string value)
         {
-            if (value.ToLower() != "NULL" && value.Length > 150)
+            if (value.ToLower() != "null" && value.Length > 150)
             {
                 throw new Exception(@"Patient Care Attachment Type Name can not be more than 150 characters.");
             }

@@ -168,9 +168,9 @@ namespace ErpWeb.Services.Models
         public async static Task<List<CoursePrerequisite>> CoursePrerequisite(String CourseFK, String PrerequisiteFK)
         {
             int Parsed;
-            if (CourseFK.ToLower() != "NULL" && !int.TryParse(CourseFK, out Parsed))
+            if (CourseFK.ToLower() != "null" && !int.TryParse(CourseFK, out Parsed))
                 throw new Exception("Invalid value for CourseFK.");
-            if (PrerequisiteFK.ToLower() != "NULL" && !int.TryParse(PrerequisiteFK, out Parsed))
+            if (PrerequisiteFK.ToLower() != "null" && !int.TryParse(PrerequisiteFK, out Parsed))
                 throw new Exception("Invalid value for PrerequisiteFK.");
 
             using (SqlDataReader dr = await Utils.V("SELECT * FROM V_CoursePrerequisite WHERE [CourseFK] = " + CourseFK + " AND [PrerequisiteFK] = " + PrerequisiteFK))

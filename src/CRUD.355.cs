@@ -72,15 +72,15 @@ namespace ErpWeb.Services.Models
         {
             int number;
             DateTime date;
-            if (firstID.ToLower() != "NULL" && !int.TryParse(firstID, out number))
+            if (firstID.ToLower() != "null" && !int.TryParse(firstID, out number))
             {
                 throw new Exception("The first key is not a valid number.");
             }
-            if (secondID.ToLower() != "NULL" && !int.TryParse(secondID, out number))
+            if (secondID.ToLower() != "null" && !int.TryParse(secondID, out number))
             {
                 throw new Exception("The second key is not a valid number.");
             }
-            if (dateValue.ToLower() != "NULL" && !DateTime.TryParse(dateValue, out date))
+            if (dateValue.ToLower() != "null" && !DateTime.TryParse(dateValue, out date))
             {
                 throw new Exception("The date is not valid.");
             }

@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AuditPlanWorkAttachmentType>> AuditPlanWorkAttachmentType(string condition)
         {
-            if (condition.ToLower() != "NULL")
+            if (condition.ToLower() != "null")
             {
                 if (condition.Length > 150)
                     throw new Exception("طول شرط بیش از حد مجاز می باشد");

@@ -18,11 +18,11 @@ namespace ErpWeb.Services.Models
         public static async Task<List<PaymentLogging>> PaymentLoggingFind(
             string firstKey, string secondKey)
         {
-            if (firstKey.ToLower() != "NULL" && firstKey.Length > 150)
+            if (firstKey.ToLower() != "null" && firstKey.Length > 150)
             {
                 throw new Exception("The first search value is longer than 150 characters.");
             }
-            if (secondKey.ToLower() != "NULL" && secondKey.Length > 150)
+            if (secondKey.ToLower() != "null" && secondKey.Length > 150)
             {
                 throw new Exception("The second search value is longer than 150 characters.");
             }

@@ -199,9 +199,9 @@ namespace ErpWeb.Services.Models
 		public static async System.Threading.Tasks.Task<List<AllatiaSignatoryEmail>> SearchAsync(string top, string where)
 		{
 			int topValue;
-			if (top.ToLower() != "NULL" && !int.TryParse(top, out topValue))
+			if (top.ToLower() != "null" && !int.TryParse(top, out topValue))
 				throw new Exception("TopMustBeNumeric");
-			if (where.ToLower() != "NULL" && where.Length > 150)
+			if (where.ToLower() != "null" && where.Length > 150)
 				throw new Exception("PropMaxLength");
 
 			SqlDataReader sqlReader = await Utils.V("SELECT " + top + " vw.* FROM [cdx].[dbo].[vw_allatia_SignatoryEmail] vw " + Utils.SingleQuotesExceptNull(where) + " ");

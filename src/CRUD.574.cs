@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VesselCrewCertificationAttachmentType>> VesselCrewCertificationAttachmentType(string FilterExpr)
         {
             // Validate Syntax
-            if (FilterExpr.ToLower() != "NULL" && FilterExpr.Length > 150)
+            if (FilterExpr.ToLower() != "null" && FilterExpr.Length > 150)
                 throw new Exception("MsgErrFilter");
 
             SqlDataReader r = await Utils.V("SELECT * FROM \"Server.T_VesselCrewCertificationAttachmentType\" WHERE \"Filter\" = " + Utils.SingleQuotesExceptNull(FilterExpr));

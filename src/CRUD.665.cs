@@ -169,11 +169,11 @@ namespace ErpWeb.Services.Models
         public static async Task< List<WsSynenexUploadDocumentIn> > GetByWsSynenexUploadDocumentHdrFKAndDocumentNumber(string strWsSynenexUploadDocumentHdrFK, string strDocumentNumber)
         {
             int intWsSynenexUploadDocumentHdrFK;
-            if (strWsSynenexUploadDocumentHdrFK.ToLower() != "NULL" && !int.TryParse(strWsSynenexUploadDocumentHdrFK, out intWsSynenexUploadDocumentHdrFK))
+            if (strWsSynenexUploadDocumentHdrFK.ToLower() != "null" && !int.TryParse(strWsSynenexUploadDocumentHdrFK, out intWsSynenexUploadDocumentHdrFK))
             {
                 throw new Exception("WsSynenexUploadDocumentHdrFK must be a whole number.");
             }
-            if (strDocumentNumber.ToLower() != "NULL" && strDocumentNumber.Length > 50)
+            if (strDocumentNumber.ToLower() != "null" && strDocumentNumber.Length > 50)
             {
                 throw new Exception("DocumentNumber cannot be longer than 50 characters.");
             }

@@ -23,11 +23,11 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsRmtFirsPmtHdr>> WsRmtFirsPmtHdr(string Action, string SearchParam)
         {
-            if (Action.ToLower() != "NULL" && !int.TryParse(Action, out _))
+            if (Action.ToLower() != "null" && !int.TryParse(Action, out _))
             {
                 throw new Exception("Search parameter is incorrect");
             }
-            if (SearchParam.ToLower() != "NULL" && SearchParam.Length > 500)
+            if (SearchParam.ToLower() != "null" && SearchParam.Length > 500)
             {
                 throw new Exception("Search param too long");
             }

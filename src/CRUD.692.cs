@@ -64,9 +64,9 @@ namespace ErpWeb.Services.Models
         public static async Task<List<PayrollManager>> PayrollManager(string userEntryID, string endID_PageNumber)
         {
             int _num;
-            if (userEntryID.ToLower() != "NULL" && !Int32.TryParse(userEntryID, out _num))
+            if (userEntryID.ToLower() != "null" && !Int32.TryParse(userEntryID, out _num))
                 throw new Exception("Invalid filter: userEntryID");
-            if (endID_PageNumber.ToLower() != "NULL" && !Int32.TryParse(endID_PageNumber, out _num))
+            if (endID_PageNumber.ToLower() != "null" && !Int32.TryParse(endID_PageNumber, out _num))
                 throw new Exception("Invalid filter: endID_PageNumber");
             SqlDataReader _dr = await MyCode.Utils.V(
                 " WHERE TblPayrollManager.IsDeleted = 0 AND TblPayrollManager.EntryID = " + userEntryID +

@@ -22,11 +22,11 @@ namespace ErpWeb.Services.Models
         {
             int iSubscriptionSubscribersFK;
             DateTime dInvoiceDate;
-            if (SubscriptionSubscribersFK.ToLower() != "NULL" && !int.TryParse(SubscriptionSubscribersFK, out iSubscriptionSubscribersFK))
+            if (SubscriptionSubscribersFK.ToLower() != "null" && !int.TryParse(SubscriptionSubscribersFK, out iSubscriptionSubscribersFK))
             {
                 throw new Exception("");
             }
-            if (InvoiceDate.ToLower() != "NULL" && !DateTime.TryParse(InvoiceDate, out dInvoiceDate))
+            if (InvoiceDate.ToLower() != "null" && !DateTime.TryParse(InvoiceDate, out dInvoiceDate))
             {
                 throw new Exception("");
             }

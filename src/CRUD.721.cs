@@ -22,11 +22,11 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<CmsSite>> CmsSite(string CmsClientFK, string SiteName)
 		{
 			int clientFK;
-			if (CmsClientFK.ToLower() != "NULL" && !int.TryParse(CmsClientFK, out clientFK))
+			if (CmsClientFK.ToLower() != "null" && !int.TryParse(CmsClientFK, out clientFK))
 			{
 				throw new System.Exception("Invalid value for CmsClientFK");
 			}
-			if (SiteName.ToLower() != "NULL" && SiteName.Length > 250)
+			if (SiteName.ToLower() != "null" && SiteName.Length > 250)
 			{
 				throw new System.Exception("SiteName is longer than 250 characters");
 			}

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<DrivingLicenseAppnAttachmentType>> DrivingLicenseAppnAttachmentType(string DrivingLicenseAppnAttachmentTypeName)
         {
 
-            if (DrivingLicenseAppnAttachmentTypeName.ToLower() != "NULL" && DrivingLicenseAppnAttachmentTypeName.Length > 150) throw new Exception("كود الصنف لا ينبغي أن يزيد عن 150 حرف");
+            if (DrivingLicenseAppnAttachmentTypeName.ToLower() != "null" && DrivingLicenseAppnAttachmentTypeName.Length > 150) throw new Exception("كود الصنف لا ينبغي أن يزيد عن 150 حرف");
             SqlDataReader R = await Utils.V("DS [DrivingLicenseAppnAttachmentType_View] DrivingLicenseAppnAttachmentTypeName LIKE" + Utils.SingleQuotesExceptNull(DrivingLicenseAppnAttachmentTypeName));
             return DTO.DrivingLicenseAppnAttachmentType(R);
         }

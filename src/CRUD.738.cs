@@ -201,10 +201,10 @@ namespace ErpWeb.Services.Models
         PlotEncumberanceDetailsRange(String fromEntryID, String toEntryID)
         {
             Int32 parsed;
-            if (fromEntryID.ToLower() != "NULL" && !Int32.TryParse(fromEntryID, out parsed))
+            if (fromEntryID.ToLower() != "null" && !Int32.TryParse(fromEntryID, out parsed))
                 throw new Exception("The start of the range is not a valid number!");
 
-            if (toEntryID.ToLower() != "NULL" && !Int32.TryParse(toEntryID, out parsed))
+            if (toEntryID.ToLower() != "null" && !Int32.TryParse(toEntryID, out parsed))
                 throw new Exception("The end of the range is not a valid number!");
 
             return DTO.PlotEncumberanceDetails(await Utils.V("select * from [PlotEncumberanceDetailsView] where EntryID between " + fromEntryID + " and " + toEntryID));

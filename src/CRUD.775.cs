@@ -189,13 +189,13 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<PayrollServicePayment>> SEARCH(string checkintfrom, string checkintto, string checkdatefrom, string checkdateto)
         {
-            if (checkintfrom.ToLower()!="NULL" && !int.TryParse(checkintfrom, out _))
+            if (checkintfrom.ToLower()!="null" && !int.TryParse(checkintfrom, out _))
                 throw new System.Exception(OTWB.B(2033659));
-            if (checkintto.ToLower()!="NULL" && !int.TryParse(checkintto, out _))
+            if (checkintto.ToLower()!="null" && !int.TryParse(checkintto, out _))
                 throw new System.Exception(OTWB.B(1960472));
-            if (checkdatefrom.ToLower()!="NULL" && !DateTime.TryParse(checkdatefrom, out _))
+            if (checkdatefrom.ToLower()!="null" && !DateTime.TryParse(checkdatefrom, out _))
                 throw new System.Exception(OTWB.B(2028240));
-            if (checkdateto.ToLower()!="NULL" && !DateTime.TryParse(checkdateto, out _))
+            if (checkdateto.ToLower()!="null" && !DateTime.TryParse(checkdateto, out _))
                 throw new System.Exception(OTWB.B(2028349));
 
             var sqlDataReader = await ErpWeb.Services.MyCode.Utils.V("checkdate = "+checkintfrom+"&checkint = "+checkintto+"&checkdatefrom = "+checkdatefrom+"&checkdateto = "+checkdateto+"|");

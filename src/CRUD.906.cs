@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
         /// <param name="EquipmentName">The name of the Equipment to be fetched.</param>
         public static async Task<List<Equipment>> EquipmentByName(string EquipmentName)
         {
-            if (EquipmentName.ToLower() != "NULL" && EquipmentName.Length > 250)
+            if (EquipmentName.ToLower() != "null" && EquipmentName.Length > 250)
             {
                 throw new Exception("EquipmentName may not be longer than 250 characters.");
             }

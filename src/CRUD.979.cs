@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
         { return DTO.SmsPayment(await V("SELECT * FROM SmsPayment WHERE IsDeleted = 0 AND EntryID = " + intEntryID.ToString(CultureInfo.InvariantCulture))); }
         public static async System.Threading.Tasks.Task<List<SmsPayment>> SmsPayment(string strField, string strValue)
         {
-            if (strValue.ToLower() != "NULL" && strValue.Length > 50) throw new Exception("Value is too long.");
+            if (strValue.ToLower() != "null" && strValue.Length > 50) throw new Exception("Value is too long.");
             if (!string.IsNullOrEmpty(strField) && !strField.All(ch => char.IsLetterOrDigit(ch) || ch == '_'))
                 throw new ArgumentException("Invalid field name.");
             return DTO.SmsPayment(await V("SELECT * FROM SmsPayment WHERE IsDeleted = 0 AND " + strField + " = " + SingleQuotesExceptNull(strValue)));

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
 
 		public static async System.Threading.Tasks.Task<List<PayHistoryUnremitted>> GetByID(string id)
 		{
-			if (id.ToLower() != "NULL" && !int.TryParse(id, out _))
+			if (id.ToLower() != "null" && !int.TryParse(id, out _))
 				throw new Exception("Invalid Parameters");
 
 			SqlDataReader sqlDataReader = await Utils.V("SELECT * FROM dbo.PayHistoryUnremitted g WHERE g.[EntryID] = " + id);
