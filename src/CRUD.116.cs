@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<WasteWaterCriteria>> WasteWaterCriteria(string keywords, string orderby, int ts, int pageNumber, int pageSize)
         {
-            SqlDataReader DR = await MyCode.Utils.V(Models.WasteWaterCriteria.ALL(keywords, pageNumber, pageSize) + ", @orderBy = "+ orderby + ", @ts ="+ ts.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader DR = await MyCode.Utils.V(Models.WasteWaterCriteria.ALL(keywords, pageNumber, pageSize) + ", @orderBy = "+ Utils.SingleQuotesExceptNull(orderby) + ", @ts ="+ ts.ToString(CultureInfo.InvariantCulture));
             return DTO.WasteWaterCriteria(DR);
         }
         public async static Task<List<WasteWaterCriteria>> WasteWaterCriteria(string keywords, int pageNumber, int pageSize, string filter)
@@ -315,7 +315,7 @@ namespace ErpWeb.Services.Models
             
             #endregion
 
-            fieldData = fieldData.Substring(5).Replace(@", , , ",@""",""");
+            fieldData = fieldData.Substring(2).Replace(@", , , ",@""",""");
 
             SqlDataReader DR =await Utils.I("dbo.WasteWaterCriteriaDetails_PUT", fieldData, "", "", sqlParameters.Substring(5).Replace(@", , , ",@""",""")); 
             return DTO.WasteWaterDetails(DR);
