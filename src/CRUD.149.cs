@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxFilingProcessingException>> GetTaxFilingProcessingExceptions(string filter, string column, int value, int first, int last)
         {
-            return DTO.TaxFilingProcessingException(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxFilingProcessingException.ALL(filter, first, last) + " AND [" + column + "] = " + value.ToString(CultureInfo.InvariantCulture)));
+            return DTO.TaxFilingProcessingException(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxFilingProcessingException.ALL(filter, first, last) + " AND [" + column.Replace("]", "]]") + "] = " + value.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<TaxFilingProcessingException>> GetTaxFilingProcessingExceptions(string taxFilingFK, string taxFilingProcessingFK, string exceptionDate)
@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
 
             if (exceptionDate.ToLower() != "null" && !DateTime.TryParse(exceptionDate, out DateTime date)) throw new System.Exception("Invalid ExceptionDate value.");
 
-            return DTO.TaxFilingProcessingException(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [TaxFilingProcessingException] WHERE TaxFilingFK" + (taxFilingFK.ToLower() == "null" ? " IS NULL" : " = " + taxFilingFK) + " AND TaxFilingProcessingFK" + (taxFilingProcessingFK.ToLower() == "null" ? " IS NULL" : " = " + taxFilingProcessingFK) + " AND ExceptionDate" + (exceptionDate.ToLower() == "null" ? " IS NULL" : " = " + exceptionDate)));
+            return DTO.TaxFilingProcessingException(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [TaxFilingProcessingException] WHERE TaxFilingFK" + (taxFilingFK.ToLower() == "null" ? " IS NULL" : " = " + taxFilingFK) + " AND TaxFilingProcessingFK" + (taxFilingProcessingFK.ToLower() == "null" ? " IS NULL" : " = " + taxFilingProcessingFK) + " AND ExceptionDate" + (exceptionDate.ToLower() == "null" ? " IS NULL" : " = '" + DateTime.Parse(exceptionDate).ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "'")));
         }
 
         public static async Task<List<TaxRegistrationProcessing>> CreateTaxRegistrationProcessing(TaxRegistrationProcessing item)
