@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
                 List<Config> lstC = await DTO.Config($"MainRole='{entry.UpdatedBy.Value.ToString()}' ");
                 if (lstC==null || lstC.Count == 0)    //NO DELEGATION
                 {
-                    List<UserData> lstUD = await DTO.UserData("Delegate=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "' AND DelegateSession='" + Utils.GetSessionValue(Sessions.SessionID, "") + "' AND MainRole='" + tmp.CreatedBy.Value.ToString() + "' AND IsActive=" + 1.ToString() + " AND IsDeleted=" + 0.ToString());
+                    List<UserData> lstUD = await DTO.UserData("Delegate='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "' AND DelegateSession='" + Utils.GetSessionValue(Sessions.SessionID, "") + "' AND MainRole='" + tmp.CreatedBy.Value.ToString() + "' AND IsActive=" + 1.ToString() + " AND IsDeleted=" + 0.ToString());
                     if (lstUD != null && lstUD.Count > 0 && lstUD[0].IsActive && !lstUD[0].IsDeleted)
                     {
                         DataTable dt = await Utils.GetDTAsync("select top 1 rest from supsys.[user] where entryId=" + entry.UpdatedBy.Value.ToString() + " and userId=" + tmp.CreatedBy.Value.ToString() + " and SessionId='' and SessionBy=''");
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             f = Utils.valNull(Utils.ToDateString(entry.CreatedOn)); chg += $",'{f}"; val += "[CreatedOn],"; col += $",CreatedOn='{f}";
             f = ""; chg += $",'{f}"; val += "[UpdatedBy],"; col += $",UpdatedBy='{f}";
             f = ""; chg += $",'{f}"; val += "[UpdatedOn],"; col += $",UpdatedOn='{f}";
-            f = "True"; chg += $",'{f}"; val += "[IsDeleted],"; col += $",IsDeleted='{f}";
+            f = "0"; chg += $",'{f}"; val += "[IsDeleted],"; col += $",IsDeleted='{f}";
 
             SDR = await Utils.I("pgProcessing", val.TrimEnd(',', ' '), chg.Substring(2), col.Substring(1), fld.Substring(5).Replace("1=1,", ""));
             return DTO.PgProcessing(SDR);
