@@ -183,7 +183,8 @@ where GroupUser.UserFK=" + C.UpdatedBy.Value + @"");
                 throw new Exception("Invalid.");
 
             NqrApplication Parent = objs[0];
-            if (Parent.SysRowVersion != C.SysRowVersion)
+            List<NqrIssued> Current = await NqrIssued(C.EntryID);
+            if (Current != null && Current.Count == 1 && Current[0].SysRowVersion != C.SysRowVersion)
                 throw new Exception("Someone has changed this record. Please check if your changes are no longer needed, and then try again.");
 
             if (C.UpdatedBy != null && Parent.CreatedBy != null && Parent.CreatedBy.Value != C.UpdatedBy.Value)
