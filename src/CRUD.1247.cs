@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<NqrIssuedAttachment>> NqrIssuedAttachment(string EntryID)
         {
             SqlDataReader dr;
-            dr = await Utils.V(Models.NqrIssuedAttachment.ALL("", 1, 25));
+            dr = await Utils.V("SELECT * FROM tbNqrIssuedAttachment WHERE EntryID = " + Utils.valNull(EntryID, true));
             return DTO.NqrIssuedAttachment(dr);
         }
     }
