@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
             fieldsA += ", NqrTypeName";
             valuesB += ", " + tempstr;
             fieldsB += ", NqrTypeName = " + tempstr;
-            valuesA += ", " + tempstr;
+            valuesA += ", NqrTypeName = " + tempstr;
 
             tempstr = valNull(nqrType.CreatedBy.ToString(), true);
             fieldsA += ", CreatedBy";
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             valuesB += ", " + tempstr;
             fieldsB += ", IsDeleted = " + tempstr;
 
-            System.Data.SqlClient.SqlDataReader dr = await I(PROCEDURES.espNqrIssuedAttachmentType, fieldsA.Substring(2), valuesB.Substring(2), fieldsB.Substring(2), valuesA.Substring(5).Replace("espNqrIssuedAttachmentType", "spNqr_Issued_Attachment_Type"));
+            System.Data.SqlClient.SqlDataReader dr = await I(PROCEDURES.espNqrIssuedAttachmentType, fieldsA.Substring(2), valuesB.Substring(2), fieldsB.Substring(2), valuesA.Substring(2).Replace("espNqrIssuedAttachmentType", "spNqr_Issued_Attachment_Type"));
 
             return DTO.NqrType(dr);
         }
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
             System.Data.SqlClient.SqlDataReader dr = await K(
                 PROCEDURES.espNqrIssuedAttachmentType,
                 setter.Substring(2),
-                fields.Substring(5).Replace("espNqrIssuedAttachmentType", "spNqr_Issued_Attachment_Type"));
+                fields.Substring(2).Replace("espNqrIssuedAttachmentType", "spNqr_Issued_Attachment_Type"));
 
             return DTO.NqrType(dr);
         }
