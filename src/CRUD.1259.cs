@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models {
 			sReValue = valNull(oSocialMediaAccountDB.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
 			if (sValue != sReValue) sLogFields += ",IsDeleted|" + sValue;
 			if (sLogFields == "") return null;
-			var oSqlDataReader = await K("formerSocialMediaAccount", sLogFields.Substring(1), sLogValues.Substring(5).Replace("=NULL", "=NULL"));
+			var oSqlDataReader = await K("formerSocialMediaAccount", sLogFields.Substring(1), sLogValues.Substring(1).Replace("=NULL", "=NULL"));
 			List<SocialMediaAccount> oSocialMediaAccounts = DTO.SocialMediaAccount(oSqlDataReader);
 			return oSocialMediaAccounts;
 		}
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models {
 			sLogValues = oSocialMediaAccount.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			if (string.IsNullOrEmpty(sLogValues)) sLogValues = "null";
 			sLogFields += "|" + sLogValues;
-			return await M("formerSocialMediaAccount", sLogFields.Substring(5).Replace("=NULL", "=NULL"));
+			return await M("formerSocialMediaAccount", sLogFields.Substring(1).Replace("=NULL", "=NULL"));
 		}
 		public static async Task<SocialMediaAccount> ValidFKPost(SocialMediaAccount oSocialMediaAccount) {
 			var oSocialMediaAccountR = await CRUD.SocialMediaAccount(oSocialMediaAccount.EntryID);
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models {
 			if (oSocialMediaAccount.UpdatedBy.HasValue && oSocialMediaAccountDB.CreatedBy.HasValue && oSocialMediaAccountDB.CreatedBy.Value != oSocialMediaAccount.UpdatedBy.Value) {
 				var vUserEntries = await DTO.Config("EntryID=" + oSocialMediaAccount.UpdatedBy.Value.ToString() + " AND ConfigName IN ('AREA','DEVELOPER')");
 				if (vUserEntries == null || vUserEntries.Count == 0) {
-					var vUserDatas = await DTO.UserData("WHERE UserData.EntryID=" + GetSessionValue(Sessions.UserEntryID, "null") + " AND ConfigTx=" + GetSessionValue(Sessions.SessionID, "null") + " AND EntryID=" + oSocialMediaAccountDB.CreatedBy.Value.ToString() + " AND AREA='" + 1.ToString() + "' AND DEVELOPER='" + 1.ToString());
+					var vUserDatas = await DTO.UserData("WHERE UserData.EntryID=" + GetSessionValue(Sessions.UserEntryID, "null") + " AND ConfigTx=" + GetSessionValue(Sessions.SessionID, "null") + " AND EntryID=" + oSocialMediaAccountDB.CreatedBy.Value.ToString() + " AND AREA='" + 1.ToString() + "' AND DEVELOPER='" + 1.ToString() + "'");
 					if (vUserDatas != null && vUserDatas.Count > 0 && vUserDatas[0].IsActive && !vUserDatas[0].IsDeleted) {
 						var dtC = await GetDTAsync("SELECT UserData.EntryID FROM view_UserData AS UserData WHERE UserData.ConfigName='DEVELOPER' AND UserData.ConfigTx='NO' AND UserData.EntryID=" + oSocialMediaAccount.UpdatedBy.Value.ToString() + " AND UserData.SocialMediaFK IN (SELECT Config.SocialMediaFK FROM view_UserData AS Config WHERE Config.ConfigName='AREA' AND Config.ConfigTx='NO' AND Config.EntryID=" + oSocialMediaAccountDB.CreatedBy.Value.ToString() + ")", false, "", "");
 						if (dtC == null ||  dtC.Rows.Count == 0 || dtC.Rows[0][0].ToString() == "NO") {
