@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
                         + " AND SESSIONGUID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
                         + "' AND USERGROUPFK IN (SELECT USERGROUPFK FROM USERDATA WHERE ENTRYID = " + dto.CreatedBy.Value.ToString()
                         + ") AND ISACTIVE = " + 1.ToString()
-                        + " AND USERGROUPFK IN (SELECT ENTRYID FROM USERGROUP WHERE ADMTRANSFERCOPY = " + 1.ToString());
+                        + " AND USERGROUPFK IN (SELECT ENTRYID FROM USERGROUP WHERE ADMTRANSFERCOPY = " + 1.ToString() + ")");
                     if (cGantiKepunyaan != null && cGantiKepunyaan.Count > 0 && cGantiKepunyaan[0].IsActive && !cGantiKepunyaan[0].IsDeleted)
                     {
                         DataTable vLvl5 = await ErpWeb.Services.MyCode.Utils.GetDTAsync("SELECT AccessLevel FROM fn_mnGetMenuUserAccess('MN_CHAT'," + ENTRY.UpdatedBy.Value.ToString() + "," + dto.CreatedBy.Value.ToString() + ")", false, "", "");
@@ -123,8 +123,8 @@ namespace ErpWeb.Services.Models
 
             var sqlr = await ErpWeb.Services.MyCode.Utils.V(" SELECT   TOP 100 * FROM SENTCHAT WHERE ENTRYID"
                 + (QS.ToLower() == "null" ? " IS NULL" : " = " + QS)
-                + " AND TIMESENT <= "
-                + QSDATE);
+                + " AND TIMESENT"
+                + (QSDATE.ToLower() == "null" ? " IS NULL" : " <= " + ErpWeb.Services.MyCode.Utils.valNull(QSDATE)));
             return DTO.SentChat(sqlr);
         }
 
