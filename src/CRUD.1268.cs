@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
         {
             SqlDataReader reader = await MyCode.Utils.V(
                 Models.SentChatAttachment.ALL(searchWords, pageNumber, rowspPage) +
-                $" ORDER BY {QuoteSortColumn(sortColumn)} {sortOrder.ToString(CultureInfo.InvariantCulture)}"
+                $" ORDER BY {QuoteSortColumn(sortColumn)} {(sortOrder < 0 ? "DESC" : "ASC")}"
                 );
             return DTO.SentChatAttachment(reader);
         }
