@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsTsaRcMdaCollection>> CollectionList(int EntryID)
         {
-            return DTO.WsTsaRcMdaCollection(await ErpWeb.Services.MyCode.Utils.V(Models.WsTsaRcMdaCollection.ALL("", 1, 25)));
+            return DTO.WsTsaRcMdaCollection(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM tbWsTsaRcMdaCollection WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
     }
 }

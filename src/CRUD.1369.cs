@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         #region Base CRUD Methods
         public static async Task<List<VehicleRegistration>> Details(string id)
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(Models.VehicleRegistration.ALL("", 1, 25));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM tbVehicleRegistration WHERE EntryID = " + ErpWeb.Services.MyCode.Utils.valNull(id, true));
             List<VehicleRegistration> dto = DTO.VehicleRegistration(dr);
             return dto;
         }

@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TodoRescheduled>> TodoRescheduled(int EntryID)
         {
-            return DTO.TodoRescheduled(await Utils.V(Models.TodoRescheduled.ALL("", 1, 25)));
+            return DTO.TodoRescheduled(await Utils.V("SELECT * FROM tbTodoRescheduled WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<TodoRescheduled>> GetTodoRescheduled(int EntryID)

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<WsElvedorGetAccountInElvedor>> WsElvedorGetAccountInElvedor(int entryid)
         {
             List<WsElvedorGetAccountInElvedor> rowList = new List<WsElvedorGetAccountInElvedor>();
-            SqlDataReader reader = await Utils.V(Models.WsElvedorGetAccountInElvedor.ALL("", 1, 25));
+            SqlDataReader reader = await Utils.V("SELECT * FROM tbWsElvedorGetAccountInElvedor WHERE EntryID = " + entryid.ToString(CultureInfo.InvariantCulture));
             rowList = DTO.WsElvedorGetAccountInElvedor(reader);
 
             return rowList;
