@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
             if (AdressWardID.ToLower() != "null" && !int.TryParse(AdressWardID, out _)) throw new Exception("Invalid usage of CRUD.AddressWard()");
             if (WhereClause.ToLower() != "null" && WhereClause.Length > 150) throw new Exception("CRUD.AddressWard() : suspected SQL injection attempt");
 
-            var l = DTO.AddressWard(await V("SELECT * from [erp].[vloc_Locations] WHERE [AdressWardID]" + (AdressWardID.ToLower() == "null" ? " IS NULL" : " = " + AdressWardID) + " AND " + SingleQuotesExceptNull(WhereClause)));
+            var l = DTO.AddressWard(await V("SELECT * from [erp].[vloc_Locations] WHERE [AdressWardID]" + (AdressWardID.ToLower() == "null" ? " IS NULL" : " = " + AdressWardID) + (string.IsNullOrEmpty(WhereClause) ? "" : " AND " + SingleQuotesExceptNull(WhereClause))));
             return l;
         }
         public static async Task<List<AddressWard>> AddressWardAll(string SearchField, int SkipN, int PickN)
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             _v = valNull(a.CreatedBy.ToString(), true);
             Qy = Qy + ", " + _v;
             Fl += " [CreatedBy] ";
-            DB = DB + " @CreatedBy = " + _v;
+            DB = DB + ", @CreatedBy = " + _v;
 
             _v = valNull(ErpWeb.Services.MyCode.Utils.ToDateString(a.CreatedOn));
             Qy = Qy + ", " + _v;
