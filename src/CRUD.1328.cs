@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
                 }
             }
 
-            WC += "    Find = " + Find;
+            WC += Find.ToLower() != "undefined" ? "    Find = " + Find : "    1 = 1";
             WC += " AND Code = " + Utils.SingleQuotesExceptNull(Code);
             SqlDataReader R = await Utils.V(_ProbateAssetsMovableItems + WC + " ORDER BY  Code");
 
