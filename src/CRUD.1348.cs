@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
                     List<UserData> Users2 = await DTO.UserData($"SELECT * FROM VW_EMPLOYEE u WHERE EmployeeCode='{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")}' AND u.CompanyCode = { ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") } AND AuthenticateId = {OriginalValue.CreatedBy.Value.ToString()}  ORDER BY 1 OFFSET (" + 1.ToString() + " - 1) ROWS FETCH NEXT " + 1.ToString() + " ROWS ONLY");
                     if (Users2 != null && Users2.Count > 0 && Users2[0].IsActive && !Users2[0].IsDeleted)
                     {
-                        DataTable DT = await ErpWeb.Services.MyCode.Utils.GetDTAsync($"SELECT username FROM tblAuthenticate WHERE authenticateid IN ({v.UpdatedBy.Value.ToString()}, {OriginalValue.CreatedBy.Value.ToString()}) ORDER BY RoleID DESC LIMIT 1", false, "", "");
+                        DataTable DT = await ErpWeb.Services.MyCode.Utils.GetDTAsync($"SELECT TOP 1 username FROM tblAuthenticate WHERE authenticateid IN ({v.UpdatedBy.Value.ToString()}, {OriginalValue.CreatedBy.Value.ToString()}) ORDER BY RoleID DESC", false, "", "");
                         if (DT == null || DT.Rows.Count == 0 || DT.Rows[0][0].ToString() == "admin")
                             throw new Exception("You don't have write permissions. Kindly contact Admin for proper permissions. Thanks");
                         DT=null;
