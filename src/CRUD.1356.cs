@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Type mismatch: Expected an integer");
             if (effectiveFrom.ToLower() != "null" && !DateTime.TryParse(effectiveFrom, out _))
                 throw new Exception("Type mismatch: Expected a datetime");
-            return DTO.WhtDeduction(await Utils.V("EXEC dbo.WhtDeductionFilter @WhtDeductionTypeFK=" + whtDeductionTypeFK + ", @PageNumber=" + pageNumber + ", @PageSize=" + pageSize + ", @EffectiveFrom=" + effectiveFrom));
+            return DTO.WhtDeduction(await Utils.V("EXEC dbo.WhtDeductionFilter @WhtDeductionTypeFK=" + whtDeductionTypeFK + ", @PageNumber=" + pageNumber + ", @PageSize=" + pageSize + ", @EffectiveFrom=" + Utils.SingleQuotesExceptNull(effectiveFrom)));
         }
 
         public async static Task<List<WhtDeductionAttachment>> WhtDeductionAttachmentCreate(WhtDeductionAttachment o)
