@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
             if (log == "") return null;
             // The Substring calls rely on the guard above, which ensures log holds at least one
             // entry.
-            SqlDataReader dr = await Utils.K("s_StaffLoanRequestGuarantor_update_sql", log.Substring(1), almostSame.Substring(5).Replace("Edited", "-Record Edited"));
+            SqlDataReader dr = await Utils.K("s_StaffLoanRequestGuarantor_update_sql", log.Substring(1), almostSame.Substring(0).Replace("Edited", "-Record Edited"));
             return DTO.StaffLoanRequestGuarantor(dr);
         }
 
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(prev))
                 prev = "";
             log += "Edited " + prev;
-            return await Utils.M("s_StaffLoanRequestGuarantor_update_sql", log.Substring(5).Replace("Edited", "-Record Edited"));
+            return await Utils.M("s_StaffLoanRequestGuarantor_update_sql", log.Substring(0).Replace("Edited", "-Record Edited"));
         }
 
         // <summary>
