@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
 		{
 			SqlDataReader logs = await Utils.V("SELECT  X.EntryID , X.RowNumber  FROM(SELECT  ROW_NUMBER() OVER (ORDER BY U.EntryID) as RowNumber , U.EntryID  " +
 			" FROM ExpertiseAssessment U " +
-			" WHERE U.EntryID =" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+			" WHERE U.EntryID =" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture) + ") X");
 			return DTO.ExpertiseAssessment(logs);
 		}
 		static public async Task<List<Models.ExpertiseAssessment>> ExpertiseAssessment(string EntryID,
