@@ -96,13 +96,13 @@ namespace ErpWeb.Services.Models
 			if (OldData.SysRowVersion != record.SysRowVersion) throw new Exception("The record was changed by another user.");
 			if (record.UpdatedBy.HasValue && OldData.CreatedBy != null && OldData.CreatedBy.Value != record.UpdatedBy.Value)
 			{
-				List<Config> AllowAdmin = await DTO.Config("select * from config where key1 = '" + record.UpdatedBy.Value.ToString() + "' and group1 = 'adminsysid' and value1 = '1' limit 0,1");
+				List<Config> AllowAdmin = await DTO.Config("select top 1 * from config where key1 = '" + record.UpdatedBy.Value.ToString() + "' and group1 = 'adminsysid' and value1 = '1'");
 				if (AllowAdmin != null && AllowAdmin.Count > 0)
 					return OldData;
 				List<UserData> IsAdmin = await DTO.UserData("select isdeleted, isactive from userdata where isdeleted = 0 and isactive = 1 and entryid = " + Utils.GetSessionValue(Sessions.UserEntryID,"") + " and sessionid = '" + Utils.GetSessionValue(Sessions.SessionID,"") + "' and userid != " + OldData.CreatedBy.Value.ToString() + " and hasadminlevel = " + 1.ToString() + " and hassupervisorlevel = " + 1.ToString());
 				if (IsAdmin != null && IsAdmin.Count > 0 && IsAdmin[0].IsActive && !IsAdmin[0].IsDeleted)
 				{
-					DataTable DT = await Utils.GetDTAsync("select inherit1 from config where key1 = '" + record.UpdatedBy.Value.ToString() + "' and key2 = '" + OldData.CreatedBy.Value.ToString() + "' and group1 = 'session' limit 0,1");
+					DataTable DT = await Utils.GetDTAsync("select top 1 inherit1 from config where key1 = '" + record.UpdatedBy.Value.ToString() + "' and key2 = '" + OldData.CreatedBy.Value.ToString() + "' and group1 = 'session'");
 					if (DT == null || DT.Rows.Count == 0 || DT.Rows[0][0].ToString() == "1")
 						throw new Exception("The record is locked for saving.");
 					else

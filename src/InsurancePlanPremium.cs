@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
             {
                 sqlFilter = " and " + sqlFilter;
             }
-            return await DTO.InsuranceBrokerage("SELECT [SysRowVersion], [EntryID], [InsurancePlanPremiumFK], [InsuranceSubscriptionFK],  [BrandName] FROM tbInsuranceBrokerage WHERE InsurancePlanPremiumFK = " + EntryID + sqlFilter + " Order By EntryID LIMIT 500");
+            return await DTO.InsuranceBrokerage("SELECT TOP 500 [SysRowVersion], [EntryID], [InsurancePlanPremiumFK], [InsuranceSubscriptionFK],  [BrandName] FROM tbInsuranceBrokerage WHERE InsurancePlanPremiumFK = " + EntryID + sqlFilter + " Order By EntryID");
         }
         public virtual async Task<ICollection<InsuranceSubscription>> InsuranceSubscriptionInsurancePlanPremiumFKs(string sqlFilter = "")
         {
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
             {
                 sqlFilter = " and " + sqlFilter;
             }
-            return await DTO.InsuranceSubscription("SELECT [SysRowVersion], [EntryID], [InsurancePlanPremiumFK], [BrokerFK],  [BrandName] FROM tbInsuranceSubscription WHERE InsurancePlanPremiumFK = " + EntryID + sqlFilter + " Order By EntryID LIMIT 500");
+            return await DTO.InsuranceSubscription("SELECT TOP 500 [SysRowVersion], [EntryID], [InsurancePlanPremiumFK], [BrokerFK],  [BrandName] FROM tbInsuranceSubscription WHERE InsurancePlanPremiumFK = " + EntryID + sqlFilter + " Order By EntryID");
         }
         #endregion
         #region "ParentPreNav"
