@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
                 return null;
             else
             {
-                SqlDataReader result = await Utils.K("InsuranceBroker", updateText.Substring(1), updateText_sql.Substring(5).Replace("'NULL'", "NULL"));
+                SqlDataReader result = await Utils.K("InsuranceBroker", updateText.Substring(1), updateText_sql.Substring(1).Replace("'NULL'", "NULL"));
                 return DTO.InsuranceBroker(result);
             }
         }
@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
                     wc = "null";
                 ft += ",ENTRY_ID=" + wc;
 
-                int result = await Utils.M("InsuranceBroker", ft.Substring(5).Replace("'NULL'", "NULL"));
+                int result = await Utils.M("InsuranceBroker", ft.Substring(1).Replace("'NULL'", "NULL"));
                 return result;
             }
             catch
