@@ -136,7 +136,12 @@ namespace ErpWeb.Services.Models
                 throw new Exception("invalid MinuteOfHour");
             if (SecondOfMinute.ToLower() != "" && !int.TryParse(SecondOfMinute, out number))
                 throw new Exception("invalid SecondOfMinute");
-            var list = await Utils.V(@"SELECT * FROM tblFrequencyPerDay WHERE EntryID = " + EntryID + " and HoursInterval = " + HoursInterval + " and MinuteOfHour = " + MinuteOfHour + " and SecondOfMinute = " + SecondOfMinute);
+            string xWhere = "1=1";
+            if (EntryID != "") xWhere += " and EntryID = " + EntryID;
+            if (HoursInterval != "") xWhere += " and HoursInterval = " + HoursInterval;
+            if (MinuteOfHour != "") xWhere += " and MinuteOfHour = " + MinuteOfHour;
+            if (SecondOfMinute != "") xWhere += " and SecondOfMinute = " + SecondOfMinute;
+            var list = await Utils.V(@"SELECT * FROM tblFrequencyPerDay WHERE " + xWhere);
             return DTO.FrequencyPerDay(list);
         }
 
