@@ -29,13 +29,13 @@ namespace ErpWeb.Services.Models
                 // may UpdatedBy be the CreatedBy, if so, then no need for below check
                 if (Config == null || Config.Count == 0)
                 {
-                    List<UserData> UserData = await DTO.UserData("IsActive AND NOT IsDeleted AND UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " AND UserEntryID IN (ANY(SELECT COALESCE(UpdatedBy, CreatedBy) FROM HealthInsuranceHospital WHERE EntryID = " + existing.CreatedBy.Value + ") LIMIT " + 1 + " OFFSET " + 0);
+                    List<UserData> UserData = await DTO.UserData("IsActive AND NOT IsDeleted AND UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " AND UserEntryID IN (ANY(SELECT COALESCE(UpdatedBy, CreatedBy) FROM HealthInsuranceHospital WHERE EntryID = " + existing.EntryID + ") LIMIT " + 1 + " OFFSET " + 0);
                     //check userAccount for chk.IsActive
                     if (UserData != null && UserData.Count > 0 && UserData[0].IsActive && !UserData[0].IsDeleted)
                     {
                         // if availabe, then we check if he is HR/IT
                         DataTable DTVerify = await Utils.GetDTAsync($"SELECT IsUserAuthorised({HealthInsuranceHospital.UpdatedBy.Value}, {existing.CreatedBy.Value}, '');");
-                        if (!(DTVerify != null && DTVerify.Rows.Count != 0 && DTVerify.Rows[0][0].ToString() != "1"))
+                        if (!(DTVerify != null && DTVerify.Rows.Count != 0 && DTVerify.Rows[0][0].ToString() == "1"))
                         {
                             throw new Exception(Utils.Error.LinkingError);
                         }
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
             if (!(InsuranceEntryID.ToLower() == "null" || int.TryParse(InsuranceEntryID, out int i))) throw new Exception("The InsuranceEntryID must be interger or column name");
             if (!(HospitalEntryID.ToLower() == "null" || int.TryParse(HospitalEntryID, out i))) throw new Exception("The HospitalEntryID must be interger or column name");
             if (!(SnapshotDate.ToLower() == "null" || DateTime.TryParse(SnapshotDate, out DateTime date))) throw new Exception("The SnapshotDate must be datetime or column name");
-            return DTO.HealthInsuranceHospital(await Utils.V("SELECT * FROM HealthInsuranceHospital WHERE InsuranceEntryID = " + InsuranceEntryID + " AND HospitalEntryID = " + HospitalEntryID + " AND SnapshotDate = " + SnapshotDate));
+            return DTO.HealthInsuranceHospital(await Utils.V("SELECT * FROM HealthInsuranceHospital WHERE InsuranceEntryID = " + InsuranceEntryID + " AND HospitalEntryID = " + HospitalEntryID + " AND SnapshotDate = " + Utils.SingleQuotesExceptNull(SnapshotDate)));
         }
 
         public static async Task<List<InsuranceBenefits>> Create(Models.InsuranceBenefits InsuranceBenefits)
