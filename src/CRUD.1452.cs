@@ -212,15 +212,17 @@ namespace ErpWeb.Services.Models
                 {
                     //VALIDA QUE SEA EL LIDER O EL ASISTENTE
                     List<UserData> ud = await DTO.UserData(" AND (AssignedLeaderFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
-                        + "  OR AssignedAssistantFK = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ")"
+                        + "  OR AssignedAssistantFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ")"
                         + " and ApplicationUserFK = " + orig.CreatedBy.Value + "  and IsActive = " + 1 + " and IsDeleted = " + 0);
                     if (ud != null && ud.Count > 0 && ud[0].IsActive && !ud[0].IsDeleted)
                     {
-                        DataTable dtLeaderAssistant = await GetDTAsync(" and (AssignedLeaderFK = " + o.UpdatedBy.Value + " OR AssignedAssistantFK = " + orig.CreatedBy.Value + ")");
+                        DataTable dtLeaderAssistant = await GetDTAsync(" and (AssignedLeaderFK = " + o.UpdatedBy.Value + " OR AssignedAssistantFK = " + o.UpdatedBy.Value + ")");
                         if (dtLeaderAssistant == null || dtLeaderAssistant.Rows.Count == 0 || dtLeaderAssistant.Rows[0][0].ToString() == "0")
                             throw new Exception("¡No autorizado! No tiene Permiso para Actualizar. Contacte con el administrador  -  ES LIDER PERO NO DE ESA PERSONA");
                         dtLeaderAssistant = null;
                     }
+                    else
+                        throw new Exception("¡No autorizado! No tiene Permiso para Actualizar. Contacte con el administrador");
                     ud = null;
                 }
                 objsConfig = null;
