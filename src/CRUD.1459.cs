@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
 
                         DataTable dtAdminRequired = await Utils.GetDTAsync("select IsNull((select GroupName from FW_Users_Groups where UserEntryID = " + M.UpdatedBy.Value.ToString() + " and GroupEntryID = 1), 'NotAdmin') +  ' is trying to edit a record created by ' +  IsNull((select UserName from FW_Users where EntryID = " + oldMissingItemType_Server.CreatedBy.Value.ToString() + "), '') as RecordCreatedBy", false, "", "");
 
-                        if (dtAdminRequired == null || dtAdminRequired.Rows.Count == 0 || dtAdminRequired.Rows[0][0].ToString() == "NotAdmin")
+                        if (dtAdminRequired == null || dtAdminRequired.Rows.Count == 0 || dtAdminRequired.Rows[0][0].ToString().StartsWith("NotAdmin", StringComparison.Ordinal))
                         {
                             throw new Exception("The user enetered in the Edited By does NOT have the right to edit a record created by another user");
                         }
