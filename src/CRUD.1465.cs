@@ -28,9 +28,9 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NotifySms>> GetNotifySmsByPhone(string ph, string SmsTemplateFK, string dt)
         {
-            if (ph.ToLower() != "null" && !int.TryParse(ph, out var a))
+            if (ph.ToLower() != "null" && !long.TryParse(ph, out var p))
             { throw new Exception("invalid phone"); }
-            if (SmsTemplateFK.ToLower() != "null" && !int.TryParse(SmsTemplateFK, out a))
+            if (SmsTemplateFK.ToLower() != "null" && !int.TryParse(SmsTemplateFK, out var a))
             { throw new Exception("invalid SmsTemplateFK"); }
             if (dt.ToLower() != "null" && !DateTime.TryParse(dt, out var d))
             { throw new Exception("invalid EffectiveDateSchedule"); }
@@ -39,8 +39,8 @@ namespace ErpWeb.Services.Models
                 "SELECT NotificationSmsQueue.EntryID, NotificationSmsQueue.* , SmsTemplate.GroupFK " +
                 "FROM NotificationSmsQueue INNER JOIN SmsTemplate " +
                 "ON NotificationSmsQueue.SmsTemplateFK = SmsTemplate.EntryID " +
-                "WHERE PhoneNos = '" + ph + "' AND SmsTemplateFK" + (SmsTemplateFK.ToLower() == "null" ? " IS NULL" : " = " + SmsTemplateFK) +
-                " AND EffectiveDateSchedule = '" + dt + "'");
+                "WHERE PhoneNos" + (ph.ToLower() == "null" ? " IS NULL" : " = '" + ph + "'") + " AND SmsTemplateFK" + (SmsTemplateFK.ToLower() == "null" ? " IS NULL" : " = " + SmsTemplateFK) +
+                " AND EffectiveDateSchedule" + (dt.ToLower() == "null" ? " IS NULL" : " = '" + dt + "'"));
             return DTO.NotifySms(R);
         }
 
