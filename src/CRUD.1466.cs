@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
                     var aCreatedBy = await DTO.Config($"select * from Users where EntryID = {R.UpdatedBy.Value.ToString()} and IsAdminUser = 1");
                     if (aCreatedBy == null || aCreatedBy.Count == 0)
                     {
-                        var userOutput = await DTO.UserData($"select top 1 * from Users where EntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "null")} and SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))} and EntryIDString in (select UserEntryIDString from vUserOrganization where UserEntryID = {original.CreatedBy.Value.ToString()} and IsActive = {1.ToString()} and IsDeleted = {0.ToString()}");
+                        var userOutput = await DTO.UserData($"select top 1 * from Users where EntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "null")} and SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null"))} and EntryIDString in (select UserEntryIDString from vUserOrganization where UserEntryID = {original.CreatedBy.Value.ToString()} and IsActive = {1.ToString()} and IsDeleted = {0.ToString()})");
                         if (userOutput != null && userOutput.Count > 0 && userOutput[0].IsActive && !userOutput[0].IsDeleted)
                         {
                             var userVisibility = await Utils.GetDTAsync($"select case when count(1) > 0 then '100' else '0' end x from vUserOrganization o inner join (values ({R.UpdatedBy.Value.ToString()}, {original.CreatedBy.Value.ToString()})) v(UserEntryID, CreatedBy) on o.UserEntryID = v.UserEntryID and o.CreatedBy = v.CreatedBy", false, "", "");
@@ -32,6 +32,10 @@ namespace ErpWeb.Services.Models
                             {
                                 throw new Exception("data entry operator does not have enough rights to update data");
                             }
+                        }
+                        else
+                        {
+                            throw new Exception("data entry operator does not have enough rights to update data");
                         }
                     }
                 }
@@ -60,7 +64,7 @@ public static async Task<List<PayHistoryRemitted>> PayHistoryRemitted(string Amo
         throw new Exception("date entry is not valid date");
     }
 
-    var x = await Utils.V("select * from PayHistoryRemitted where AmountRemitted" + (AmountRemitted.ToLower() == "null" ? " IS NULL" : " = " + AmountRemitted) + " and CreatedOn" + (CreatedOn.ToLower() == "null" ? " IS NULL" : " = " + CreatedOn));
+    var x = await Utils.V("select * from PayHistoryRemitted where AmountRemitted" + (AmountRemitted.ToLower() == "null" ? " IS NULL" : " = " + AmountRemitted) + " and CreatedOn" + (CreatedOn.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(CreatedOn)));
     return DTO.PayHistoryRemitted(x);
 }
 public static async Task<List<PayHistoryRemitted>> PayHistoryRemitted(string filter, int page, int pageSize)
