@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                SqlDataReader dr = await Utils.K("AssessmentBasis", f1.Substring(2), Comments.Substring(5).Replace(", ", "\r"));
+                SqlDataReader dr = await Utils.K("AssessmentBasis", f1.Substring(2), Comments.Substring(2).Replace(", ", "\r"));
                 o = DTO.AssessmentBasis(dr);
                 return o;
             }
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
             Comments = Comments + ", EntryID = " + f + "";
 
 
-            o = await Utils.M("AssessmentBasis", Comments.Substring(5).Replace(", ", "\r"));
+            o = await Utils.M("AssessmentBasis", Comments.Substring(2).Replace(", ", "\r"));
             return o;
         }
 

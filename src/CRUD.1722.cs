@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
             L = L + ", entryID = " + id;
 
             V = await MyCode.Utils.M("employeeGuarantorAttachmentTypeEntryPoint",
-                L.Substring(5).Replace(", 0, null)", ", -1, GETDATE())"));
+                L.Substring(2).Replace(", 0, null)", ", -1, GETDATE())"));
 
             return V;
         }

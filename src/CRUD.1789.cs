@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
             if (Utils.valNull(insType.IsDeleted.ToString(CultureInfo.InvariantCulture), true) != Utils.valNull(savedIns.IsDeleted.ToString(CultureInfo.InvariantCulture), true)) { PostClause += ", IsDeleted = " + Utils.valNull(insType.IsDeleted.ToString(CultureInfo.InvariantCulture), true); }
 
             if (PostClause == "") { return null; }
-            return DTO.InspectionType(await Utils.K("InspectionType", PostClause.Substring(2), PostValue.Substring(5).Replace(", ", " WHERE ")));
+            return DTO.InspectionType(await Utils.K("InspectionType", PostClause.Substring(2), PostValue.Substring(2).Replace(", ", " WHERE ")));
         }
         public static async Task<int> Delete(InspectionType insType)
         {
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             if (String.IsNullOrEmpty(EntryID)) { EntryID = "null"; }
 
             PostValue += ", EntryID =" + EntryID;
-            return await Utils.M("InspectionType", PostValue.Substring(5).Replace(", ", " WHERE "));
+            return await Utils.M("InspectionType", PostValue.Substring(2).Replace(", ", " WHERE "));
         }
     }
 }

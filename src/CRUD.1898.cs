@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
                 return null;
             }
 
-            var sda = await Utils.K("createtslog", errSummary.Substring(2), cmdSet.Substring(5).Replace(",", " | "));
+            var sda = await Utils.K("createtslog", errSummary.Substring(2), cmdSet.Substring(1).Replace(",", " | "));
 
             var user = DTO.News(sda);
 
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
                 entryId = "<null>";
             cmdSet = cmdSet + ",entryid=" + entryId;
 
-            var result = await Utils.M("createtslog", cmdSet.Substring(5).Replace(",", " | "));
+            var result = await Utils.M("createtslog", cmdSet.Substring(1).Replace(",", " | "));
 
             return result;
         }

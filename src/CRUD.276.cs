@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(sValue)) sValue = "null";
             sValuesForSQL += ",EntryID=" + sValue;
 
-            int _Delete = await Utils.M("Usp_RulingType_Insert", sValuesForSQL.Substring(5).Replace("''", "null"));
+            int _Delete = await Utils.M("Usp_RulingType_Insert", sValuesForSQL.Substring(1).Replace("''", "null"));
             return _Delete;
         }
         #endif

@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
             if (sqlUpdateFieldNames == "") return null;
 
             return DTO.TodoRescheduled(await Utils.K("TodoRescheduled",
-                sqlUpdateFieldNames.Substring(2), sqlUpdateFieldValues.Substring(5).Replace("''", "null")));
+                sqlUpdateFieldNames.Substring(2), sqlUpdateFieldValues.Substring(2).Replace("''", "null")));
         }
 
         public static async Task<int> TodoRescheduled_Deleted(TodoRescheduled Item)
@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(itemEntryID)) { itemEntryID = ""; }
             sqlUpdateFieldValues += ", EntryID = " + itemEntryID;
             return await Utils.M("TodoRescheduled",
-                sqlUpdateFieldValues.Substring(5).Replace("''", "null"));
+                sqlUpdateFieldValues.Substring(2).Replace("''", "null"));
         }
         public static async Task<TodoRescheduled> TodoRescheduled_Created(TodoRescheduled Item)
         {

@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models {
                 logger += ",IsDeleted= " + loggerValue;
 
             if (logger == "") return null;
-            return DTO.VerificationLog(await Utils.K("Sp_VerificationLog", logger.Substring(1), loggerColumn.Substring(5).Replace("=", "=N'")));
+            return DTO.VerificationLog(await Utils.K("Sp_VerificationLog", logger.Substring(1), loggerColumn.Substring(1).Replace("=", "=N'")));
         }
         public static async Task<int> PostDeletedVerificationLog(VerificationLog VerificationLog) {
             await BusinessLogic.ValidateBeforePost(VerificationLog, Utils.CrudAction.Delete);
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models {
             loggerColumn = VerificationLog.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(loggerColumn)) loggerColumn = "NULL";
             logger += ",EntryID=" + loggerColumn;
-            var i = await Utils.M("Sp_VerificationLog", logger.Substring(5).Replace("=", "=N'"));
+            var i = await Utils.M("Sp_VerificationLog", logger.Substring(1).Replace("=", "=N'"));
             return i;
         }
         private static async Task<VerificationLog> CheckVerificationLogBeforePost(VerificationLog VerificationLog) {

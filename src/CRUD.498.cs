@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             str4 = MyCode.Utils.valNull(r.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             if (str3 != str4) str1 = str1 + ", IsDeleted = " + str3;
         if (str1 == "") return null;
-        var reader = (SqlDataReader)await MyCode.Utils.K("CpDriverToDestination", str1.Substring(2), str2.Substring(5).Replace(", Null",", NULL"));
+        var reader = (SqlDataReader)await MyCode.Utils.K("CpDriverToDestination", str1.Substring(2), str2.Substring(2).Replace(", Null",", NULL"));
         return DTO.CpDriverToDestination(reader);
     }
 
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             str2 = q.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(str2)) str2 = "Null";
             str1 = str1 + ", EntryID = " + str2;
-        return await MyCode.Utils.M("CpDriverToDestination", str1.Substring(5).Replace(", Null",", NULL"));
+        return await MyCode.Utils.M("CpDriverToDestination", str1.Substring(2).Replace(", Null",", NULL"));
     }
 
     public static async Task<CpDriverToDestination> CpDriverToDestination(CpDriverToDestination q)

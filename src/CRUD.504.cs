@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
 				if (string.IsNullOrEmpty(E)) E = "null";
 				B += ",EntryID=" + E;
 				#endregion
-				C = await Utils.M("Cp_Vehicle", B.Substring(5).Replace("This", "Create"));
+				C = await Utils.M("Cp_Vehicle", B.Substring(1).Replace("This", "Create"));
 			}
 			catch (Exception ex)
 			{
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 				#endregion
 
                 if (B == "") return null;
-                SqlDataReader Z = await Utils.K("Cp_Vehicle", B.Substring(1), E.Substring(5).Replace("This", "Create"));
+                SqlDataReader Z = await Utils.K("Cp_Vehicle", B.Substring(1), E.Substring(1).Replace("This", "Create"));
                 D = DTO.CpVehicle(Z);
             }
 			catch (Exception ex)

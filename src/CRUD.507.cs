@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                reader = await Utils.K("Functions_ChatBotNumbers_Edit", AT.Substring(2), fields.Substring(5).Replace("EntryID", "Entry_ID"));
+                reader = await Utils.K("Functions_ChatBotNumbers_Edit", AT.Substring(2), fields.Substring(2).Replace("EntryID", "Entry_ID"));
             }         
 
             return DTO.ChatBotNumbers(reader);
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
 
 
             int result;
-            result = await Utils.M("Functions_ChatBotNumbers_Edit", AT.Substring(5).Replace("EntryID", "Entry_ID"));
+            result = await Utils.M("Functions_ChatBotNumbers_Edit", AT.Substring(2).Replace("EntryID", "Entry_ID"));
 
             return result;
 

@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models
             }
             return DTO.TaxTransCode
                 (await MyCode.Utils.K("Erp_TaxTransCodes", upd_script.Substring(2),
-                cJ.Substring(5).Replace("'", "''")));
+                cJ.Substring(1).Replace("'", "''")));
         }
 
         /// <summary>

@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             if (v1 != v2) w += ",CurrencyFK=" + v1;
 
             if (w == "") return null;
-            var reader = await ErpWeb.Services.MyCode.Utils.K("core.PropertyOwnershipChange_EDIT", w.Substring(1), n.Substring(5).Replace(",", ", "));
+            var reader = await ErpWeb.Services.MyCode.Utils.K("core.PropertyOwnershipChange_EDIT", w.Substring(1), n.Substring(1).Replace(",", ", "));
             return DTO.PropertyOwnershipChange(reader);
         }
 
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(n)) n = "null";
             w += ",EntryID=" + n;
 
-            var reader = await ErpWeb.Services.MyCode.Utils.M("core.PropertyOwnershipChange_EDIT", w.Substring(5).Replace(",", ", "));
+            var reader = await ErpWeb.Services.MyCode.Utils.M("core.PropertyOwnershipChange_EDIT", w.Substring(1).Replace(",", ", "));
             return reader;
         }
 

@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
       colNameValOld = ErpWeb.Services.MyCode.Utils.valNull(objOld.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
       if (colNameVal != colNameValOld) prms += ", @IsDeleted = " + colNameVal;
       if (prms == "") return null;// New're identical, Ignored.
-      SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.K("DataChangeRequestAttachmentType", prms.Substring(2), SQLValues.Substring(5).Replace("'NULL'", "NULL"));
+      SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.K("DataChangeRequestAttachmentType", prms.Substring(2), SQLValues.Substring(2).Replace("'NULL'", "NULL"));
       return Models.DTO.DataChangeRequestAttachmentType(dr);
     }
     public static async Task<int> Delete(DataChangeRequestAttachmentType obj)

@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
             if (Val != Val1) Data = Data + ", [IsDeleted] =" +  Val;
         
             if (Data == "") return null;
-            SqlDataReader dataReader = await Utils.K("النوع" ,Data.Substring(2),DataSet.Substring(5).Replace("," , "], ["));
+            SqlDataReader dataReader = await Utils.K("النوع" ,Data.Substring(2),DataSet.Substring(2).Replace("," , "], ["));
             var dto = DTO.CacRegistrationAppnProcessingException(dataReader);
             return dto;
         }

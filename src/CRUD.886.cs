@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             cude = cude + ",EntryID=" + id;
 
 
-            var result = await Utils.M("dbo.WsZbCibUploadServiceTransCrud", cude.Substring(5).Replace("' null", "null"));
+            var result = await Utils.M("dbo.WsZbCibUploadServiceTransCrud", cude.Substring(1).Replace("' null", "null"));
             return result;
         }
 

@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
             if (Value1 != Value2) Stmt += ", [ExitTime] = " + Value1;
             if (Stmt != "")
             {
-                SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.K("uspUpdate_MeetingParticipant", Stmt.Substring(2), SetList.Substring(5).Replace("''", "NULL"));
+                SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.K("uspUpdate_MeetingParticipant", Stmt.Substring(2), SetList.Substring(2).Replace("''", "NULL"));
                 return DTO.MeetingParticipant(dr);
             }
             return null;
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             EntryID = DeleteRec.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(EntryID)) EntryID = "";
             Stmt += ", [EntryID] = " + EntryID;
-            int result = await ErpWeb.Services.MyCode.Utils.M("uspUpdate_MeetingParticipant", Stmt.Substring(5).Replace("''", "NULL"));
+            int result = await ErpWeb.Services.MyCode.Utils.M("uspUpdate_MeetingParticipant", Stmt.Substring(2).Replace("''", "NULL"));
             return result;
         }
         private static async Task<MeetingParticipant> GetCheckedRow(MeetingParticipant NewRow)
