@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
                     if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                     {
                         var ret = await Utils.GetDTAsync("Select Permits From Config Where EntryID=" + PostedEntry.UpdatedBy.Value.ToString() + " and SessionID='" + Entry.CreatedBy.Value.ToString() + "'");
-                        if (!(ret != null && ret.Rows.Count != 0 && ret.Rows[0][0].ToString() != "Y"))
+                        if (!(ret != null && ret.Rows.Count != 0 && ret.Rows[0][0].ToString() == "Y"))
                         {
                             throw new Exception("You do not have required rights to Save this Record.\r\nPlease consult support!");
                         }
