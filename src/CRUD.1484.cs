@@ -140,9 +140,9 @@ namespace ErpWeb.Services.Models
         {
             int n;
             DateTime d;
-            if (incomeSourceFK.ToLower() != "Null" && !int.TryParse(incomeSourceFK, out n)) throw new Exception("");
-            if (taxableItemFK.ToLower() != "Null" && !int.TryParse(taxableItemFK, out n)) throw new Exception("");
-            if (date.ToLower() != "Null" && !DateTime.TryParse(date, out d)) throw new Exception("");
+            if (incomeSourceFK.ToLower() != "null" && !int.TryParse(incomeSourceFK, out n)) throw new Exception("");
+            if (taxableItemFK.ToLower() != "null" && !int.TryParse(taxableItemFK, out n)) throw new Exception("");
+            if (date.ToLower() != "null" && !DateTime.TryParse(date, out d)) throw new Exception("");
 
             return DTO.TaxableItemRate(await ErpWeb.Services.MyCode.Utils.V("" + incomeSourceFK + "" + taxableItemFK + "" + date));
         }
