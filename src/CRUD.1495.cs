@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<BirthRegistrationPayment>> BirthRegistrationPayment(string WHR, string OrderBy)
         {
-            SqlDataReader x = (await Utils.V("SELECT * FROM BirthRegistration" + WHR + " ORDER BY " + OrderBy));
+            SqlDataReader x = (await Utils.V("SELECT * FROM tbBirthRegistrationPayment" + WHR + " ORDER BY " + OrderBy));
 
             return DTO.BirthRegistrationPayment(x);
         }
