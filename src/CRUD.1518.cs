@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
 		private static async Task<AddressLocationOwner> CheckBeforeChange(AddressLocationOwner _AddressLocationOwner)
 		{
 			//ISE GORE KOD BLOGU
-			List<AddressLocationOwner> _AddressLocationOwners = await AddressLocationOwner(_AddressLocationOwner.EntryID);
+			List<AddressLocationOwner> _AddressLocationOwners = DTO.AddressLocationOwner(await Utils.V("SELECT * FROM dbo.AddressLocationOwner WHERE EntryID=" + _AddressLocationOwner.EntryID.ToString(CultureInfo.InvariantCulture)));
 			if (_AddressLocationOwners == null || _AddressLocationOwners.Count != 1)
 				throw new Exception(DTO.Choose_one_record);
 
