@@ -158,9 +158,9 @@ namespace ErpWeb.Services.Models
                 + " WHERE BillBoardRateFK" + (BillBoardRateFK.ToLower() == "null" ? " IS NULL" : "=" + BillBoardRateFK)
                 + " AND CustomerFK" + (CustomerFK.ToLower() == "null" ? " IS NULL" : "=" + CustomerFK)
                 + " AND AddressLocationFK" + (AddressLocationFK.ToLower() == "null" ? " IS NULL" : "=" + AddressLocationFK)
-                + " AND DisplayStartDate" + (DisplayStartDate.ToLower() == "null" ? " IS NULL" : "=" + DisplayStartDate)
-                + " AND DisplayEndDate" + (DisplayEndDate.ToLower() == "null" ? " IS NULL" : "=" + DisplayEndDate)
-                + " AND DueDate" + (DueDate.ToLower() == "null" ? " IS NULL" : "=" + DueDate));
+                + " AND DisplayStartDate" + (DisplayStartDate.ToLower() == "null" ? " IS NULL" : "=" + SingleQuotesExceptNull(DisplayStartDate))
+                + " AND DisplayEndDate" + (DisplayEndDate.ToLower() == "null" ? " IS NULL" : "=" + SingleQuotesExceptNull(DisplayEndDate))
+                + " AND DueDate" + (DueDate.ToLower() == "null" ? " IS NULL" : "=" + SingleQuotesExceptNull(DueDate)));
             return DTO.BillBoardBooking(r);
         }
     }
