@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 			{
 				throw new Exception("Invalid Format PassportNo");
 			}
-			System.Data.SqlClient.SqlDataReader reader = await Utils.V("SELECT * FROM dbo.tbExpatriateQuota n WHERE 1=1 AND n.\"nav_No.\"" + (QuotaNumber.ToLower() == "null" ? " IS NULL" : " = " + QuotaNumber) + " AND p.PassportNo" + (PassportNo.ToLower() == "null" ? " IS NULL" : " = " + PassportNo));
+			System.Data.SqlClient.SqlDataReader reader = await Utils.V("SELECT * FROM dbo.tbExpatriateQuota n WHERE 1=1 AND n.\"nav_No.\"" + (QuotaNumber.ToLower() == "null" ? " IS NULL" : " = " + QuotaNumber) + " AND p.PassportNo" + (PassportNo.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(PassportNo)));
 			return DTO.ExpatriateQuota(reader);
 		}
 

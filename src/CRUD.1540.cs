@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
             if (UpdatedBy.ToLower() != "null" && !int.TryParse(UpdatedBy, out TestInt)) throw new Exception("Error de validación de tipo de dato UpdatedBy");
             if (UpdatedOn.ToLower() != "null" && !DateTime.TryParse(UpdatedOn, out TestDateTime)) throw new Exception("Error de validación de tipo de dato UpdatedOn");
 
-            var p1 = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM dbo.tbAppointmentRequest AppointmentRequest WHERE 1=1 AND AppointmentRequest.CreatedBy" + (CreatedBy.ToLower() == "null" ? " IS NULL" : " = " + CreatedBy) + " AND AppointmentRequest.UpdatedBy" + (UpdatedBy.ToLower() == "null" ? " IS NULL" : " = " + UpdatedBy) + " AND AppointmentRequest.UpdatedOn" + (UpdatedOn.ToLower() == "null" ? " IS NULL" : " = " + UpdatedOn));
+            var p1 = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM dbo.tbAppointmentRequest AppointmentRequest WHERE 1=1 AND AppointmentRequest.CreatedBy" + (CreatedBy.ToLower() == "null" ? " IS NULL" : " = " + CreatedBy) + " AND AppointmentRequest.UpdatedBy" + (UpdatedBy.ToLower() == "null" ? " IS NULL" : " = " + UpdatedBy) + " AND AppointmentRequest.UpdatedOn" + (UpdatedOn.ToLower() == "null" ? " IS NULL" : " = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(UpdatedOn)));
             return (DTO.AppointmentRequest(p1));
         }
 

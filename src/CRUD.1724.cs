@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 
             SqlDataReader r = await Utils.V("SELECT * FROM EmployeePencom WHERE EmployeeFK" + (employeeFK.ToLower() == "null" ? " IS NULL" : "=" + employeeFK)
                                             + " AND PencomManagerFK" + (pencomManagerFK.ToLower() == "null" ? " IS NULL" : "=" + pencomManagerFK)
-                                            + " AND DateStarted" + (dateStarted.ToLower() == "null" ? " IS NULL" : "=" + dateStarted));
+                                            + " AND DateStarted" + (dateStarted.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(dateStarted)));
             return DTO.EmployeePencom(r);
         }
 

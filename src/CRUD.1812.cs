@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("CreatedOn must be a date");
             }
-            return DTO.InvoiceRequestQuotesProcessing(await Utils.V("select * from InvoiceRequestQuotesProcessing where EntryID" + (EntryID.ToLower() == "null" ? " IS NULL" : "=" + EntryID) + " and ParentFK" + (ParentFK.ToLower() == "null" ? " IS NULL" : "=" + ParentFK) + " and ProcessingActionFK" + (ProcessingActionFK.ToLower() == "null" ? " IS NULL" : "=" + ProcessingActionFK) + " and CreatedOn" + (CreatedOn.ToLower() == "null" ? " IS NULL" : "=" + CreatedOn)));
+            return DTO.InvoiceRequestQuotesProcessing(await Utils.V("select * from InvoiceRequestQuotesProcessing where EntryID" + (EntryID.ToLower() == "null" ? " IS NULL" : "=" + EntryID) + " and ParentFK" + (ParentFK.ToLower() == "null" ? " IS NULL" : "=" + ParentFK) + " and ProcessingActionFK" + (ProcessingActionFK.ToLower() == "null" ? " IS NULL" : "=" + ProcessingActionFK) + " and CreatedOn" + (CreatedOn.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(CreatedOn))));
         }
         public static async Task<List<InvoiceRequestQuotesProcessing>> INVOICE_REQUEST_QUOTES_PROCESSING_ALL(string EntryIDList, int page, int pagesize)
         {

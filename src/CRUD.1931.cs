@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 				throw new Exception("Invalid Created On");
 			}
 
-			SqlDataReader rdr = await Utils.V("SELECT * FROM dbo.tbOverTimeProcessing Where EntryID" + (EntryID.ToLower() == "null" ? " IS NULL" : "= " + EntryID) + " And TenantFK" + (TenantFK.ToLower() == "null" ? " IS NULL" : "= " + TenantFK) + " And CreatedBy" + (CreatedBy.ToLower() == "null" ? " IS NULL" : "= " + CreatedBy) + " And CreatedOn" + (CreatedOn.ToLower() == "null" ? " IS NULL" : "= " + CreatedOn));
+			SqlDataReader rdr = await Utils.V("SELECT * FROM dbo.tbOverTimeProcessing Where EntryID" + (EntryID.ToLower() == "null" ? " IS NULL" : "= " + EntryID) + " And TenantFK" + (TenantFK.ToLower() == "null" ? " IS NULL" : "= " + TenantFK) + " And CreatedBy" + (CreatedBy.ToLower() == "null" ? " IS NULL" : "= " + CreatedBy) + " And CreatedOn" + (CreatedOn.ToLower() == "null" ? " IS NULL" : "= " + Utils.SingleQuotesExceptNull(CreatedOn)));
 			return DTO.OverTimeProcessing(rdr);
 		}
 

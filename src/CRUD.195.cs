@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("لم يتم اختيار تاريخ لتنفيذ العملية");
             }
 
-            SqlDataReader R = await V("Select * from LocationServiceProviderView Where CountryFK" + (CountryFK.ToLower() == "null" ? " IS NULL" : "=" + CountryFK) + " and GovernorateFK" + (GovernorateFK.ToLower() == "null" ? " IS NULL" : "=" + GovernorateFK) + " and CityFK" + (CityFK.ToLower() == "null" ? " IS NULL" : "=" + CityFK) + " and CAST(CreatedOn As Date)" + (Date.ToLower() == "null" ? " IS NULL" : "=" + Date));
+            SqlDataReader R = await V("Select * from LocationServiceProviderView Where CountryFK" + (CountryFK.ToLower() == "null" ? " IS NULL" : "=" + CountryFK) + " and GovernorateFK" + (GovernorateFK.ToLower() == "null" ? " IS NULL" : "=" + GovernorateFK) + " and CityFK" + (CityFK.ToLower() == "null" ? " IS NULL" : "=" + CityFK) + " and CAST(CreatedOn As Date)" + (Date.ToLower() == "null" ? " IS NULL" : "=" + SingleQuotesExceptNull(Date)));
             return DTO.LocationServiceProvider(R);
         }
         public static async T.Task<List<LocationServiceProvider>> LocationServiceProvider(string SearchText, string ColumnName, int ColumnValue, int PageIndex, int PageSize)

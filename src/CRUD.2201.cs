@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
                                                             A.EntryID, A.WhtOnRentFK, A.AmountPaid, A.CurrencyFK, A.TransDate, A.ValueDate, A.CustomerBankAccountFK, 
                                                             A.PaidBy, A.PaymentRef, A.ReceiptRef,A.CreatedBy, A.CreatedOn 
                                                             From Account_WhtOnRentRemittances A
-                                                            Where A.WhtOnRentFK" + (WhtOnRentFK.ToLower() == "null" ? " IS NULL" : "=" + WhtOnRentFK) + " AND A.CurrencyFK" + (CurrencyFK.ToLower() == "null" ? " IS NULL" : "=" + CurrencyFK) + " AND A.CustomerBankAccountFK" + (CustomerBankAccountFK.ToLower() == "null" ? " IS NULL" : "=" + CustomerBankAccountFK) + " AND A.TransDate" + (TransDate.ToLower() == "null" ? " IS NULL" : "=" + TransDate));
+                                                            Where A.WhtOnRentFK" + (WhtOnRentFK.ToLower() == "null" ? " IS NULL" : "=" + WhtOnRentFK) + " AND A.CurrencyFK" + (CurrencyFK.ToLower() == "null" ? " IS NULL" : "=" + CurrencyFK) + " AND A.CustomerBankAccountFK" + (CustomerBankAccountFK.ToLower() == "null" ? " IS NULL" : "=" + CustomerBankAccountFK) + " AND A.TransDate" + (TransDate.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(TransDate)));
             return DTO.WhtOnRent(SQLReader);
         }
 

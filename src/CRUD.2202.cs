@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Please make sure TransDate is a valid DateTime value.");
             }
-            SqlDataReader dr = await Utils.V("SELECT * FROM WhtOnRentRemittance WHERE WhtOnRentFK" + (pFilterExpression.ToLower() == "null" ? " IS NULL" : " = " + pFilterExpression) + " AND AmountPaid" + (pAmountPaid.ToLower() == "null" ? " IS NULL" : " = " + pAmountPaid) + " AND TransDate" + (pTransDate.ToLower() == "null" ? " IS NULL" : " = " + pTransDate));
+            SqlDataReader dr = await Utils.V("SELECT * FROM WhtOnRentRemittance WHERE WhtOnRentFK" + (pFilterExpression.ToLower() == "null" ? " IS NULL" : " = " + pFilterExpression) + " AND AmountPaid" + (pAmountPaid.ToLower() == "null" ? " IS NULL" : " = " + pAmountPaid) + " AND TransDate" + (pTransDate.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(pTransDate)));
             return DTO.WhtOnRentRemittance(dr);
         }
 

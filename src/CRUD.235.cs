@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
 
             SqlDataReader _ = await V("SELECT * FROM CaseRegistrar WHERE JudicialCaseFK" + (JudicialCaseFK.ToLower() == "null" ? " IS NULL" : " = " + JudicialCaseFK) +
                 " AND RegistrarFK" + (RegistrarFK.ToLower() == "null" ? " IS NULL" : " = " + RegistrarFK) +
-                " AND DateStarted" + (DateStarted.ToLower() == "null" ? " IS NULL" : " = " + DateStarted));
+                " AND DateStarted" + (DateStarted.ToLower() == "null" ? " IS NULL" : " = " + SingleQuotesExceptNull(DateStarted)));
             return DTO.CaseRegistrar(_);
         }
 

@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
             return DTO.HotelRating(await Utils.V(@"SELECT * FROM dbo.HotelRating WHERE IsDeleted = 0
                 AND HotelRatingUnique" + (HotelRatingUnique.ToLower() == "null" ? " IS NULL" : " = " + HotelRatingUnique) + @"
                 AND AssignedRating" + (AssignedRating.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(AssignedRating)) + @"
-                AND DateRatingStarted" + (DateRatingStarted.ToLower() == "null" ? " IS NULL" : " = " + DateRatingStarted)));
+                AND DateRatingStarted" + (DateRatingStarted.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(DateRatingStarted))));
         }
         #endregion
 

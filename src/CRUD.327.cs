@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             if (PropThis.ToLower() != "null" && !int.TryParse(PropThis, out int t)) throw new Exception("Wrong param. PropThis");
             if (PageIndex.ToLower() != "null" && !int.TryParse(PageIndex, out int t2)) throw new Exception("Wrong param. PageIndex");
             if (PageSize.ToLower() != "null" && !DateTime.TryParse(PageSize, out DateTime t3)) throw new Exception("Wrong param. PageSize");
-            var rSet = await Utils.V("select * from [StudentRegistration] where IsActive=1 and IsDeleted=0 and PropThis" + (PropThis.ToLower() == "null" ? " IS NULL" : "=" + PropThis) + " and PageIndex" + (PageIndex.ToLower() == "null" ? " IS NULL" : "=" + PageIndex) + " and PageSize" + (PageSize.ToLower() == "null" ? " IS NULL" : "=" + PageSize));
+            var rSet = await Utils.V("select * from [StudentRegistration] where IsActive=1 and IsDeleted=0 and PropThis" + (PropThis.ToLower() == "null" ? " IS NULL" : "=" + PropThis) + " and PageIndex" + (PageIndex.ToLower() == "null" ? " IS NULL" : "=" + PageIndex) + " and PageSize" + (PageSize.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(PageSize)));
             L = DTO.StudentRegistration(rSet);
             return L;
         }

@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
             if (EmployeeKpiFK.ToLower() != "null" && !int.TryParse(EmployeeKpiFK, out int ResultINT)) throw new Exception("invalid parameter data in request @EmployeeKpiFK");
             if (ActualDate.ToLower() != "null" && !DateTime.TryParse(ActualDate, out DateTime ResultDT)) throw new Exception("invalid parameter data in request @ActualDate");
 
-            return DTO.EmployeeKpiActual(await Utils.V("select * from A_EmployeeKpiActual where coalesce(IsDeleted, 0)=0 and EmployeeKpiFK" + (EmployeeKpiFK.ToLower() == "null" ? " IS NULL" : " = " + EmployeeKpiFK) + " and ActualDate" + (ActualDate.ToLower() == "null" ? " IS NULL" : " = " + ActualDate)));
+            return DTO.EmployeeKpiActual(await Utils.V("select * from A_EmployeeKpiActual where coalesce(IsDeleted, 0)=0 and EmployeeKpiFK" + (EmployeeKpiFK.ToLower() == "null" ? " IS NULL" : " = " + EmployeeKpiFK) + " and ActualDate" + (ActualDate.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(ActualDate))));
         }
 
         /// <summary>

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Invalid CreatedOn value");
             }
-            return DTO.SearchWarrant(await V("SELECT * FROM tblSearchWarrant WHERE CreatedBy" + (pCreatedBy.ToLower() == "null" ? " IS NULL" : "=" + pCreatedBy) + " AND SysRowVersion" + (pSysRowVersion.ToLower() == "null" ? " IS NULL" : "=" + pSysRowVersion) + " AND CreatedOn" + (pCreatedOn.ToLower() == "null" ? " IS NULL" : "=" + pCreatedOn)));
+            return DTO.SearchWarrant(await V("SELECT * FROM tblSearchWarrant WHERE CreatedBy" + (pCreatedBy.ToLower() == "null" ? " IS NULL" : "=" + pCreatedBy) + " AND SysRowVersion" + (pSysRowVersion.ToLower() == "null" ? " IS NULL" : "=" + pSysRowVersion) + " AND CreatedOn" + (pCreatedOn.ToLower() == "null" ? " IS NULL" : "=" + SingleQuotesExceptNull(pCreatedOn))));
 
         }
         #endregion

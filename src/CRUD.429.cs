@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
             if (dateAdded.ToLower() != "null" && !DateTime.TryParse(dateAdded, out d)) throw new Exception("Неверное значение параметра dateAdded");
 
             // выполняется запрос SELECT
-            SqlDataReader dr = await V("SELECT * FROM " + Models.ParkingZoneCoverage.TABLE_NAME + " WHERE " + nameof(Models.ParkingZoneCoverage.PrepaidParkingZoneFK) + (prepaidParkingZoneFK.ToLower() == "null" ? " IS NULL" : " = " + prepaidParkingZoneFK) + " AND " + nameof(Models.ParkingZoneCoverage.ParkingLocationFK) + (parkingLocationFK.ToLower() == "null" ? " IS NULL" : " = " + parkingLocationFK) + " AND " + nameof(Models.ParkingZoneCoverage.DateAdded) + (dateAdded.ToLower() == "null" ? " IS NULL" : " = " + dateAdded));
+            SqlDataReader dr = await V("SELECT * FROM " + Models.ParkingZoneCoverage.TABLE_NAME + " WHERE " + nameof(Models.ParkingZoneCoverage.PrepaidParkingZoneFK) + (prepaidParkingZoneFK.ToLower() == "null" ? " IS NULL" : " = " + prepaidParkingZoneFK) + " AND " + nameof(Models.ParkingZoneCoverage.ParkingLocationFK) + (parkingLocationFK.ToLower() == "null" ? " IS NULL" : " = " + parkingLocationFK) + " AND " + nameof(Models.ParkingZoneCoverage.DateAdded) + (dateAdded.ToLower() == "null" ? " IS NULL" : " = " + SingleQuotesExceptNull(dateAdded)));
             return DTO.ParkingZoneCoverage(dr); // сохраняются данные и возвращается список обьектов
         }
         #endregion

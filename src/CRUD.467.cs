@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             if (ActionBy.ToLower() != "null" && !int.TryParse(ActionBy, out intValue)) { throw new Exception("Invalid action by given"); }
             if (ActionDate.ToLower() != "null" && !DateTime.TryParse(ActionDate, out dateValue)) { throw new Exception("Invalid action date given"); }
 
-            return DTO.TalviniaApplicationProcessing(await Utils.V("  AND X.EntryID" + (EntryID.ToLower() == "null" ? " IS NULL" : " = " + EntryID) + " AND X.ProcessingActionFK" + (ProcessingActionFK.ToLower() == "null" ? " IS NULL" : " = " + ProcessingActionFK) + " AND ActionBy" + (ActionBy.ToLower() == "null" ? " IS NULL" : " = " + ActionBy) + " AND X.ActionDate" + (ActionDate.ToLower() == "null" ? " IS NULL" : " = " + ActionDate)));
+            return DTO.TalviniaApplicationProcessing(await Utils.V("  AND X.EntryID" + (EntryID.ToLower() == "null" ? " IS NULL" : " = " + EntryID) + " AND X.ProcessingActionFK" + (ProcessingActionFK.ToLower() == "null" ? " IS NULL" : " = " + ProcessingActionFK) + " AND ActionBy" + (ActionBy.ToLower() == "null" ? " IS NULL" : " = " + ActionBy) + " AND X.ActionDate" + (ActionDate.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(ActionDate))));
         }
 
         public static async Task<List<TalviniaApplicationProcessing>> TalviniaApplicationProcessing(string Sort, int PageNo, int PageSize)

@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid Parameter ReportingDate");
             }
 
-            return DTO.AllatiaBankReport(await MyCode.Utils.V(ErpWeb.Services.Models.AllatiaBankReport.SelectTable() + " Where EntryID" + (EntryID.ToLower() == "null" ? " IS NULL" : "=" + EntryID) + " And ReportingDate" + (ReportingDate.ToLower() == "null" ? " IS NULL" : "= " + ReportingDate)));
+            return DTO.AllatiaBankReport(await MyCode.Utils.V(ErpWeb.Services.Models.AllatiaBankReport.SelectTable() + " Where EntryID" + (EntryID.ToLower() == "null" ? " IS NULL" : "=" + EntryID) + " And ReportingDate" + (ReportingDate.ToLower() == "null" ? " IS NULL" : "= " + MyCode.Utils.SingleQuotesExceptNull(ReportingDate))));
         }
 
         public static async Task<List<AllatiaBankReport>> AllatiaBankReport()

@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
             if (actionBy.ToLower() != "null" && !int.TryParse(actionBy, out iTmp)) throw new Exception("Invalid Action By value");
             if (actionDate.ToLower() != "null" && !DateTime.TryParse(actionDate, out dTmp)) throw new Exception("Invalid Action Date value");
 
-            return DTO.VesselNameAppnProcessing(await Utils.V("Select * From dbo.fnVesselNameAppnProcessing(NULL) A Where A.ActionRequiredBy" + (actionRequiredBy.ToLower() == "null" ? " IS NULL" : "=" + actionRequiredBy) + " and A.VesselFK" + (VesselFK.ToLower() == "null" ? " IS NULL" : "=" + VesselFK) + " and A.ActionBy" + (actionBy.ToLower() == "null" ? " IS NULL" : "=" + actionBy) + " and A.ActionDate" + (actionDate.ToLower() == "null" ? " IS NULL" : "=" + actionDate)));
+            return DTO.VesselNameAppnProcessing(await Utils.V("Select * From dbo.fnVesselNameAppnProcessing(NULL) A Where A.ActionRequiredBy" + (actionRequiredBy.ToLower() == "null" ? " IS NULL" : "=" + actionRequiredBy) + " and A.VesselFK" + (VesselFK.ToLower() == "null" ? " IS NULL" : "=" + VesselFK) + " and A.ActionBy" + (actionBy.ToLower() == "null" ? " IS NULL" : "=" + actionBy) + " and A.ActionDate" + (actionDate.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(actionDate))));
         }
 
         public async static Task<List<VesselNameAppnProcessing>> VesselNameAppnProcessing(string SearchWhereClause, int page, int rec)

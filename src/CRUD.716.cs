@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
             {
                 ScheduledDeliveryDate = "null";
             }
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("select * from [dbo].[UserDeviceNotice] WHERE [UserDeviceTokenFK]" + (UserDeviceTokenFK.ToLower() == "null" ? " IS NULL" : "  = " + UserDeviceTokenFK) + " AND [MessageToDevice]" + (MessageToDevice.ToLower() == "null" ? " IS NULL" : "  = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(MessageToDevice)) + " AND [ScheduledDeliveryDate]" + (ScheduledDeliveryDate.ToLower() == "null" ? " IS NULL" : "  = " + ScheduledDeliveryDate) + " AND [ResponseCount]" + (ResponseCount.ToLower() == "null" ? " IS NULL" : "  = " + ResponseCount) + " AND [MobileAppFK]" + (MobileAppFK.ToLower() == "null" ? " IS NULL" : "  = " + MobileAppFK));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("select * from [dbo].[UserDeviceNotice] WHERE [UserDeviceTokenFK]" + (UserDeviceTokenFK.ToLower() == "null" ? " IS NULL" : "  = " + UserDeviceTokenFK) + " AND [MessageToDevice]" + (MessageToDevice.ToLower() == "null" ? " IS NULL" : "  = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(MessageToDevice)) + " AND [ScheduledDeliveryDate]" + (ScheduledDeliveryDate.ToLower() == "null" ? " IS NULL" : "  = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ScheduledDeliveryDate)) + " AND [ResponseCount]" + (ResponseCount.ToLower() == "null" ? " IS NULL" : "  = " + ResponseCount) + " AND [MobileAppFK]" + (MobileAppFK.ToLower() == "null" ? " IS NULL" : "  = " + MobileAppFK));
             return DTO.UserDeviceNotice(dr);
         }
 

@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             if (CacCompanyLienFK.ToLower() != "null" && !int.TryParse(CacCompanyLienFK, out number)) throw new Exception("CacCompanyLienFK must be a number");
             if (LienHolderFK.ToLower() != "null" && !int.TryParse(LienHolderFK, out number)) throw new Exception("LienHolderFK must be a number");
             if (DateStarted.ToLower() != "null" && !DateTime.TryParse(DateStarted, out date)) throw new Exception("DateStarted must be a date");
-            SqlDataReader result = await Utils.V("select * from CacCompanyLienHolders where CacCompanyLienFK" + (CacCompanyLienFK.ToLower() == "null" ? " IS NULL" : " = " + CacCompanyLienFK) + " and LienHolderFK" + (LienHolderFK.ToLower() == "null" ? " IS NULL" : " = " + LienHolderFK) + " and DateStarted" + (DateStarted.ToLower() == "null" ? " IS NULL" : " = " + DateStarted));
+            SqlDataReader result = await Utils.V("select * from CacCompanyLienHolders where CacCompanyLienFK" + (CacCompanyLienFK.ToLower() == "null" ? " IS NULL" : " = " + CacCompanyLienFK) + " and LienHolderFK" + (LienHolderFK.ToLower() == "null" ? " IS NULL" : " = " + LienHolderFK) + " and DateStarted" + (DateStarted.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(DateStarted)));
             return DTO.CacCompanyLienHolders(result);
         }
 

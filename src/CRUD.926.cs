@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             DateTime AccountBalanceDateDateTime;
             if (AccountBalanceDate.ToLower() != "null" && !DateTime.TryParse(AccountBalanceDate, out AccountBalanceDateDateTime)) { throw (new System.Exception("AccountBalanceDate is invalid.")); }
             if (AccountID.ToLower() != "null" && !int.TryParse(AccountID, out EntryIDFromInt)) { throw (new System.Exception("AccountID is invalid.")); }
-            var reader = await Utils.V("SELECT TOP 25 * FROM dbo.tbWsAccessAccountBalance where EntryID < " + EntryIDFrom + " and AccountBalanceCurrency" + (AccountBalanceCurrency.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(AccountBalanceCurrency)) + " and AccountBalanceDate" + (AccountBalanceDate.ToLower() == "null" ? " IS NULL" : " = " + AccountBalanceDate) + " and AccountID" + (AccountID.ToLower() == "null" ? " IS NULL" : " = " + AccountID) + " order by EntryID desc ");
+            var reader = await Utils.V("SELECT TOP 25 * FROM dbo.tbWsAccessAccountBalance where EntryID < " + EntryIDFrom + " and AccountBalanceCurrency" + (AccountBalanceCurrency.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(AccountBalanceCurrency)) + " and AccountBalanceDate" + (AccountBalanceDate.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(AccountBalanceDate)) + " and AccountID" + (AccountID.ToLower() == "null" ? " IS NULL" : " = " + AccountID) + " order by EntryID desc ");
 
             var rows = reader;
             return DTO.WsAccessAccountBalance(rows);

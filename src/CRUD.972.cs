@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
             if (searchCondition.ToLower() != "null" && searchCondition.Length > 50) throw new Exception("Invalid input");
             if (searchText2.ToLower() != "null" && !DateTime.TryParse(searchText2, out dateTest)) throw new Exception("Invalid input");
             if (orderByClause.ToLower() != "null" && !int.TryParse(orderByClause, out intTest)) throw new Exception("Invalid input");
-            var sqlDataReader = await Utils.V("select * from WsZbGetStatementTrans where " + fieldType + " = " + Utils.SingleQuotesExceptNull(searchCondition) + " and " + "searchText2" + (searchText2.ToLower() == "null" ? " IS NULL" : " = " + searchText2) + " and " + "rslt" + " = " + rslt + " and " + "dateFrom" + " = " + dateFrom + " and " + "dateTo" + " = " + dateTo + " " + whereClause + " " + orderByClause + "");
+            var sqlDataReader = await Utils.V("select * from WsZbGetStatementTrans where " + fieldType + " = " + Utils.SingleQuotesExceptNull(searchCondition) + " and " + "searchText2" + (searchText2.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(searchText2)) + " and " + "rslt" + " = " + rslt + " and " + "dateFrom" + " = " + dateFrom + " and " + "dateTo" + " = " + dateTo + " " + whereClause + " " + orderByClause + "");
             return DTO.WsZbGetStatementTrans(sqlDataReader);
         }
         public static async Task<List<WsZbGetStatementTrans>> WsZbGetStatementTrans(string searchKeywords, int pageSize, int pageNo, string sortOrder)

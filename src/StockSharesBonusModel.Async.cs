@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
             }
             SqlDataReader oDr;
             string CMDText = @"SELECT EntryID,StockSharesFK,BonusDate,BonusFactor,Notes,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,SysRowVersion,IsDeleted
-    FROM StockSharesBonus WHERE IsDeleted = 0 and StockSharesFK" + (query.ToLower() == "null" ? " IS NULL" : " = " + query) + " AND BonusDate" + (pBonusDate.ToLower() == "null" ? " IS NULL" : " = " + pBonusDate);
+    FROM StockSharesBonus WHERE IsDeleted = 0 and StockSharesFK" + (query.ToLower() == "null" ? " IS NULL" : " = " + query) + " AND BonusDate" + (pBonusDate.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(pBonusDate));
 
             oDr = await Utils.V(CMDText);
             return DTO.StockSharesBonus(oDr);

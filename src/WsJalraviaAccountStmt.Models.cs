@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             if (WsJalraviaApiFK.ToLower() != "null" && !int.TryParse(WsJalraviaApiFK, out ParsedApiFK)) throw new Exception("Invalid WsJalraviaApiFK value.");
             if (AccountNumber.ToLower() != "null" && AccountNumber.Length > 50) throw new Exception("AccountNumber is too long.");
             if (StartDate.ToLower() != "null" && !DateTime.TryParse(StartDate, out ParsedStartDate)) throw new Exception("Invalid StartDate value.");
-            return DTO.WsJalraviaAccountStmt(await ErpWeb.Services.MyCode.Utils.V(@"SELECT * FROM WsJalraviaAccountStmt WHERE WsJalraviaApiFK" + (WsJalraviaApiFK.ToLower() == "null" ? " IS NULL" : "=" + WsJalraviaApiFK) + " AND AccountNumber" + (AccountNumber.ToLower() == "null" ? " IS NULL" : "=" + SingleQuotesExceptNull(AccountNumber)) + " AND StartDate" + (StartDate.ToLower() == "null" ? " IS NULL" : "=" + StartDate)));
+            return DTO.WsJalraviaAccountStmt(await ErpWeb.Services.MyCode.Utils.V(@"SELECT * FROM WsJalraviaAccountStmt WHERE WsJalraviaApiFK" + (WsJalraviaApiFK.ToLower() == "null" ? " IS NULL" : "=" + WsJalraviaApiFK) + " AND AccountNumber" + (AccountNumber.ToLower() == "null" ? " IS NULL" : "=" + SingleQuotesExceptNull(AccountNumber)) + " AND StartDate" + (StartDate.ToLower() == "null" ? " IS NULL" : "=" + SingleQuotesExceptNull(StartDate))));
         }
 
         public static async Task<List<WsJalraviaAccountStmt>> WsJalraviaAccountStmt(string filterWhere = "", int SkipRecords = 1, int PageSize = 25)
