@@ -41,5 +41,16 @@ namespace ErpWeb.Services.Tests {
 			Assert.Null(read.EndDate);
 			Assert.Equal(1, await Utils.M("RegistryFees", "EntryID = " + stored.EntryID));
 		}
+
+		[Fact]
+		public async Task ABillBoardBookingsFilterByDateFindsTheRowOfThatDate() {
+			// the date went into the WHERE unquoted (2026-01-05 read as the number 2020), so no row was found
+			foreach (var day in new[] { "2026-01-05", "2026-01-06" })
+				using (await Utils.I("BillBoardBooking", "BillBoardRateFK, CustomerFK, AddressLocationFK, DisplayStartDate, DueDate",
+					"3, 4, 5, " + Utils.valNull(day) + ", " + Utils.valNull("2026-02-01"), "IsDeleted = 0", "DisplayStartDate = " + Utils.valNull(day))) { }
+			var found = Assert.Single(await CRUD.ALL("3", "4", "5", "2026-01-06", "null", "2026-02-01"));
+			Assert.Equal(new DateTime(2026, 1, 6), found.DisplayStartDate);
+			Assert.Equal(2, await Utils.M("BillBoardBooking", "CustomerFK = 4"));
+		}
 	}
 }

@@ -54,5 +54,22 @@ namespace ErpWeb.Services.Tests {
 			Assert.Empty(await CRUD.DataPlan(ids[1]));
 			Assert.Equal(1, await Utils.M("tbDataPlan", "EntryID = " + ids[0]));
 		}
+
+		[Fact]
+		public async Task ATaxFilingPaymentDetailsDeleteRemovesItsRowAlone() {
+			// the delete's key text ", entryid=<id>" was cut by five to "ryid=<id>", an unknown column
+			int[] ids = new int[2];
+			for (int i = 0; i < 2; i++)
+				using (var created = await Utils.I("tb_taxfilingpaymentsdetails", "TaxFilingPaymentsFK, TaxFilingDetailsFK, ReconciledAmount, SysRef", "8, " + (20 + i) + ", 100, " + Utils.valNull("detail-" + i),
+					"ReconciledAmount = 100", "SysRef = " + Utils.valNull("detail-" + i))) {
+					Assert.True(created.Read());
+					ids[i] = Utils.GetDBInt32(created["EntryID"]);
+				}
+			TaxFilingPaymentsDetails removed = Assert.Single(await CRUD.TaxFilingPaymentsDetails(ids[1]));
+			Assert.Equal(1, await CRUD.Delete(removed));
+			Assert.Empty(await CRUD.TaxFilingPaymentsDetails(ids[1]));
+			Assert.Equal(20, Assert.Single(await CRUD.TaxFilingPaymentsDetails(ids[0])).TaxFilingDetailsFK);
+			Assert.Equal(1, await Utils.M("tb_taxfilingpaymentsdetails", "EntryID = " + ids[0]));
+		}
 	}
 }
