@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
               " SELECT	@S = ISNULL(Sum(AmountPaid), 0), @Count = IsNull(Count(*), 0)" +
               " From	BillPayment WHERE BillTrackerFK = " + BillTrackerFK +
               " SELECT ISNULL(AmountPaid, 0) As LBal, 0 As CBal, ISNULL(AmountCarried, 0) As TBal, @Count AS BillPayment_Count, @S As SumAmt FROM BillTracker WHERE id = " + BillTrackerFK + " SET @U =@@ROWCOUNT " +
-              " Select * FROM (SELECT b.*, IsNull(p1.p1,0) As p1 , ROW_NUMBER()  OVER " + "(order by BillPayment.PmtCount ) as RowNun FROM BillPayment b LEFT OUTER JOIN (Select PmtCode, prefix + BillPaymentPart1UDF + BillPaymentPart2UDF  As p1 From lkpPaymentCodes) p1 on b.PmtCode=p1.PmtCode Where b.BillTrackerFK = " + BillTrackerFK + "" +
+              " Select * FROM (SELECT b.*, IsNull(p1.p1,0) As p1 , ROW_NUMBER()  OVER " + "(order by b.PmtCount ) as RowNun FROM BillPayment b LEFT OUTER JOIN (Select PmtCode, prefix + BillPaymentPart1UDF + BillPaymentPart2UDF  As p1 From lkpPaymentCodes) p1 on b.PmtCode=p1.PmtCode Where b.BillTrackerFK = " + BillTrackerFK + "" +
               "Union all select BillPayment.*, WgtSumPmtDays as p1,1 as RowNun FROM BillPayment where IsDeleted=0 " + wh + " and UI15 = 0 and (UDF02 >= 2 and UDF02 <= 3)) as "+
               "BillPmts Order By PmtCount, RowNun Desc OFFSET " + Skipper + " ROWS FETCH NEXT " + size + " ROWS ONLY";
             return DTO.BillPayment(await ErpWeb.Services.MyCode.Utils.V(SQL));
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
               " SELECT	@S = ISNULL(Sum(AmountPaid), 0), @Count = IsNull(Count(*), 0)" +
               " From	BillPayment WHERE BillTrackerFK = " + BillTrackerFK +
               " SELECT ISNULL(AmountPaid, 0) As LBal, 0 As CBal, ISNULL(AmountCarried, 0) As TBal, @Count AS BillPayment_Count, @S As SumAmt FROM BillTracker WHERE id = " + BillTrackerFK + " SET @U =@@ROWCOUNT " +
-              " Select * FROM (SELECT b.*, IsNull(p1.p1,0) As p1 , ROW_NUMBER()  OVER " + "(order by BillPayment.PmtCount ) as RowNun FROM BillPayment b LEFT OUTER JOIN (Select PmtCode, prefix + BillPaymentPart1UDF + BillPaymentPart2UDF  As p1 From lkpPaymentCodes) p1 on b.PmtCode=p1.PmtCode Where b.BillTrackerFK = " + BillTrackerFK + "" +
+              " Select * FROM (SELECT b.*, IsNull(p1.p1,0) As p1 , ROW_NUMBER()  OVER " + "(order by b.PmtCount ) as RowNun FROM BillPayment b LEFT OUTER JOIN (Select PmtCode, prefix + BillPaymentPart1UDF + BillPaymentPart2UDF  As p1 From lkpPaymentCodes) p1 on b.PmtCode=p1.PmtCode Where b.BillTrackerFK = " + BillTrackerFK + "" +
               "Union all select top 0 BillPayment.*, WgtSumPmtDays as p1,1 as RowNun FROM BillPayment where IsDeleted=0 " + wh + " and UI15 = 0 and (UDF02 = 1 or UDF02> 3)) as " +
               "BillPmts Order By PmtCount, RowNun Desc OFFSET " + Skipper + " ROWS FETCH NEXT " + size + " ROWS ONLY";
             return DTO.BillPayment(await ErpWeb.Services.MyCode.Utils.V(SQL));
@@ -208,11 +208,11 @@ namespace ErpWeb.Services.Models
 
                 if (LC == null || LC.Count == 0)
                 {
-                    List<UserData> LU = await DTO.UserData("select top 1 * from UserData where EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + " and SecKey='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "' and EntryID=" + O.CreatedBy.Value.ToString() + " and IsDeleted=" + 0.ToString() + "o and IsActive=" + 1.ToString());
+                    List<UserData> LU = await DTO.UserData("select top 1 * from UserData where EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + " and SecKey='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "' and EntryID=" + O.CreatedBy.Value.ToString() + " and IsDeleted=" + 0.ToString() + " and IsActive=" + 1.ToString());
                     if (LU != null && LU.Count > 0 && LU[0].IsActive && !LU[0].IsDeleted)
                     {
                         DataTable dt = await GetDTAsync("Select 'TheStatus'=Case When Exists(Select IsNull(IsDeleted,0) From UserData Where IsActive=1 and IsDeleted=0 and EntryID=" + C.UpdatedBy.Value.ToString() + " and EntryID in (Select AssignedToUserDataFK from UserGroup Where IsDeleted=0 and IsActive=1 and UserGroupFK in (Select UserGroupFK from UserGroup Where IsDeleted=0 and IsActive=1 and AssignedToUserDataFK=" + O.CreatedBy.Value.ToString() + "))) Then 'Exists' Else 'NO' End", false, "", "");
-                        if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "Exists") throw new Exception("CRUD.EXCEPTION.NO_ACCESS_TO_RECORD");
+                        if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() != "Exists") throw new Exception("CRUD.EXCEPTION.NO_ACCESS_TO_RECORD");
                     }
                 }
             }
