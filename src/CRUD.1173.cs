@@ -90,8 +90,8 @@ namespace ErpWeb.Services.Models
             SqlDataReader rd = await I("BillReminderCall",
                             FIELDS.Substring(1),
                             OLDVALUE.Substring(2),
-                            WHERE.Substring(2),
-                            VALUE.Substring(5).Replace("null", "Default")
+                            WHERE.Substring(5),
+                            VALUE.Substring(1).Replace("null", "Default")
                         );
             return DTO.BillReminderCall(rd);
         }
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             if (stringValue != stringValueOld) FIELDS = FIELDS + " and IsDeleted = " + stringValue;
             if (FIELDS == "") return null;
             SqlDataReader rd = await K("BillReminderCall",
-                            FIELDS.Substring(2),
+                            FIELDS.Substring(5).Replace(" and ", ", "),
                             VALUE.Substring(5).Replace("null", "Default")
                         );
             return DTO.BillReminderCall(rd);
