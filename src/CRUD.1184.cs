@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<MaintenanceAttachmentType>> MaintenanceAttachmentType(int Page, int PageSize)
         {
-            SqlDataReader SqlDataReader = await MyCode.Utils.V(ErpWeb.Services.Models.MaintenanceAttachmentType.ALL("", 1, 25));
+            SqlDataReader SqlDataReader = await MyCode.Utils.V(ErpWeb.Services.Models.MaintenanceAttachmentType.ALL("", Page, PageSize));
             return DTO.MaintenanceAttachmentType(SqlDataReader);
         }
 
