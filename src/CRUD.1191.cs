@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
             s += "~HasSqlError=" + sError;
 
 
-            var aid = await M("GEN_LogEntry", s.Substring(5).Replace("`", "'"));
+            var aid = await M("GEN_LogEntry", s.Substring(1).Replace("`", "'"));
 
             return aid;
         }
