@@ -69,9 +69,9 @@ SELECT * FROM A WHERE 0=0
                     var Config = await DTO.Config(@"
 WITH A AS
 (
-SELECT TOP 1 LogFields,LogType,TableName,TableEntryID,TableActionType,LogTime FROM TableLog
+SELECT LogFields,LogType,TableName,TableEntryID,TableActionType,LogTime FROM TableLog
 )
-SELECT TOP 1 * FROM A WHERE LogFields LIKE '%[UpdatedBy=" + P.UpdatedBy.Value.ToString() +"]%'");
+SELECT TOP 1 * FROM A WHERE LogFields LIKE '%[[]UpdatedBy=" + P.UpdatedBy.Value.ToString() +"]%'");
                     if (Config == null || Config.Count == 0)
                     {
                         var Data = await DTO.UserData(@"
