@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
 				var items = await DTO.Config("SELECT * FROM Config WHERE IDR=" + oPosted.UpdatedBy.Value.ToString() + "");
 				if (items == null || items.Count == 0)
 				{
-					var _user = await DTO.UserData("SELECT TOP 1 Config.*,(Select Number from Config where Name='UsersForGroup' and Parametro='GroupsAdmin' and IDR=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " and SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + " and Number=" + oGalriniaClientProjectFramework.CreatedBy.Value.ToString() + ") as GroupsAdmin,(Select Number from Config where Name='UsersForGroup' and Parametro='GroupsConsultant' and IDR=" + 1.ToString() + " and Number=" + 1.ToString());
+					var _user = await DTO.UserData("SELECT TOP 1 Config.*,(Select Number from Config where Name='UsersForGroup' and Parametro='GroupsAdmin' and IDR=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " and SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + " and Number=" + oGalriniaClientProjectFramework.CreatedBy.Value.ToString() + ") as GroupsAdmin,(Select Number from Config where Name='UsersForGroup' and Parametro='GroupsConsultant' and IDR=" + 1.ToString() + " and Number=" + 1.ToString() + ") as GroupsConsultant FROM Config");
 					var isAuth = (_user != null && _user.Count > 0 && _user[0].IsActive && !_user[0].IsDeleted);
 					if (isAuth)
 					{
