@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<LeaveSchedule>> LeaveSchedule(int Page, int PageSize)
         {
             List<LeaveSchedule> li;
-            SqlDataReader dr = await MyCode.Utils.V(Models.LeaveSchedule.ALL("", 1, 25));
+            SqlDataReader dr = await MyCode.Utils.V(Models.LeaveSchedule.ALL("", Page, PageSize));
             li = DTO.LeaveSchedule(dr);
             return li;
         }

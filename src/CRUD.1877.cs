@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<MaritalStatus>> MaritalStatusPagerSearchNoCount(int EntryID, int page, int take)
         {
-            var dr = await Utils.V(Models.MaritalStatus.ALL("", 1, 25));
+            var dr = await Utils.V(Models.MaritalStatus.ALL("", page, take));
             return DTO.MaritalStatus(dr);
         }
 

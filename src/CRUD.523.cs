@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WhtCollection>> WhtCollection(int intPageIndex, int intPageSize)
         {
-            var rstData = await Utils.V(Models.WhtCollection.ALL("", 1, 25));
+            var rstData = await Utils.V(Models.WhtCollection.ALL("", intPageIndex, intPageSize));
             return DTO.WhtCollection(rstData);
         }
 
