@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid report date.");
             }
 
-            return DTO.EmergencyReport(await Utils.V("EXEC EmergencyReportFilter @CompanyBranchFK=" + companyBranchFK + ", @CompanyClientFK=" + companyClientFK + ", @ReportDate=" + reportDate));
+            return DTO.EmergencyReport(await Utils.V("EXEC EmergencyReportFilter @CompanyBranchFK=" + companyBranchFK + ", @CompanyClientFK=" + companyClientFK + ", @ReportDate=" + Utils.SingleQuotesExceptNull(reportDate)));
         }
 
         public static async Task<List<EmergencyReport>> EmergencyReport(string where, int rowNo, int maximumRows)

@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
             if (errordate.ToLower() != "null" && !DateTime.TryParse(errordate, out errordateValue))
                 throw new Exception("Errordate must be a date or null.");
 
-            var v = await Utils.V("exec pErrorLogging @UserDataFK=" + userDataFK + "@Errordate=" + errordate);
+            var v = await Utils.V("exec pErrorLogging @UserDataFK=" + userDataFK + "@Errordate=" + Utils.SingleQuotesExceptNull(errordate));
 
             return DTO.ErrorLogging(v);
         }

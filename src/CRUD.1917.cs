@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception(@"Invalid date");
             }
 
-            var reader = await V(@"EXEC [dbo].[spNoncorporateMaritalProfile] @NoncorporateFK = " + noncorporateFk + @", @MaritalStatusFK = " + maritalStatusFk + @", @EffectiveDate = " + effectiveDate + @";");
+            var reader = await V(@"EXEC [dbo].[spNoncorporateMaritalProfile] @NoncorporateFK = " + noncorporateFk + @", @MaritalStatusFK = " + maritalStatusFk + @", @EffectiveDate = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(effectiveDate) + @";");
 
             return DTO.NoncorporateMaritalProfile(reader);
         }

@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             if (strUserID.ToLower() != "null" && !int.TryParse(strUserID, out intValue))
                 throw new Exception("Invalid user.");
 
-            SqlDataReader oReader = await Utils.GetDataReaderAsync("EXEC PlotEncumberance_Search @PlotFK=" + strPlotFK + ", @TypeFK=" + strTypeFK + ", @DateFrom=" + strDateFrom + ", @DateTo=" + strDateTo + ", @UserID=" + strUserID);
+            SqlDataReader oReader = await Utils.GetDataReaderAsync("EXEC PlotEncumberance_Search @PlotFK=" + strPlotFK + ", @TypeFK=" + strTypeFK + ", @DateFrom=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(strDateFrom) + ", @DateTo=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(strDateTo) + ", @UserID=" + strUserID);
             return DTO.PlotEncumberance(oReader);
         }
 

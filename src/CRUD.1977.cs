@@ -12,7 +12,7 @@ public partial class CRUD
 	public static async Task<List<Poll>> PollAdd(string name, string pollDate) {
 		if (name.ToLower() != "null" && name.Length > 150) throw new Exception("Name should not contian more than 150 charector."); //Name
 		if (pollDate.ToLower() != "null" && !DateTime.TryParse(pollDate, out var parsedDate)) throw new Exception("Invalid date supplied."); //PollDate
-		return DTO.Poll(await Utils.V("EXECUTE dbo.PollAdd @p1=" + Utils.SingleQuotesExceptNull(name) + ", @p2= " + pollDate));
+		return DTO.Poll(await Utils.V("EXECUTE dbo.PollAdd @p1=" + Utils.SingleQuotesExceptNull(name) + ", @p2= " + Utils.SingleQuotesExceptNull(pollDate)));
 	}
 
 	public static async Task<List<Poll>> PollGet(int entryId) { return DTO.Poll(await Utils.V("select * from [Poll] where [IsDeleted] is null and EntryID = " + entryId.ToString(CultureInfo.InvariantCulture))); }

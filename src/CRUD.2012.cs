@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
 				+ ", @FareTypeFK = " + fareTypeFK
 				+ ", @TicketTypeFK = " + ticketTypeFK
 				+ ", @TicketTenorFK = " + ticketTenorFK
-				+ ", @Date = " + fareDate);
+				+ ", @Date = " + MyCode.Utils.SingleQuotesExceptNull(fareDate));
 			List<RouteFare> results = DTO.RouteFare(p);
 			return results;
 		}

@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("در بازپرسی پارامترهای ورودی واسط برنامه‌نویسی مربوط به شماره محل خرج خطای داده شده که پارامتر نامعتبر است.");
             if (inSysActiveFromDateTime.ToLower() != "null" && !DateTime.TryParse(inSysActiveFromDateTime, out DateTime d))
                 throw new Exception("در بازپرسی پارامترهای ورودی واسط برنامه‌نویسی مربوط به شماره حساب خطای داده شده که پارامتر نامعتبر است.");
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("spUserTaxAuthorityRecord_SELECT @User=" + inUser + ",@TaxAuthority=" + inTaxAuthority + ",@NameEnglish=" + inNameEnglish + ",@SysActiveFromDateTime=" + inSysActiveFromDateTime + "");
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("spUserTaxAuthorityRecord_SELECT @User=" + inUser + ",@TaxAuthority=" + inTaxAuthority + ",@NameEnglish=" + inNameEnglish + ",@SysActiveFromDateTime=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(inSysActiveFromDateTime) + "");
             return DTO.UserTaxAuthority(dr);
         }
         public static async Task<List<UserTaxAuthority>> UserTaxAuthorityByUserAndTaxAuthorityAndRowCountAndPageNumber(string inUser, int rowCount, int pageNumber)

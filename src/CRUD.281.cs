@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             if (toDate.ToLower() != "null" && !DateTime.TryParse(toDate, out parsedDate))
                 throw new Exception("The end date is not a date.");
 
-            SqlDataReader CrudReader = await Utils.V("exec AccountChartBankAccountReport @FirstID = " + firstID + ", @SecondID = " + secondID + ", @FromDate = " + fromDate + ", @ToDate = " + toDate + ";");
+            SqlDataReader CrudReader = await Utils.V("exec AccountChartBankAccountReport @FirstID = " + firstID + ", @SecondID = " + secondID + ", @FromDate = " + Utils.SingleQuotesExceptNull(fromDate) + ", @ToDate = " + Utils.SingleQuotesExceptNull(toDate) + ";");
             return DTO.AccountChartBankAccount( CrudReader );
         }
 

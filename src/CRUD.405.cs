@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid ID value");
             if (!string.Equals(psDate, "NULL", StringComparison.OrdinalIgnoreCase) && !DateTime.TryParse(psDate, out ldDate))
                 throw new Exception("Invalid date value");
-            loItem = await Utils.V("EXEC spBilledVehicleCustomerByDate @ID=" + psID + ", @Date=" + psDate);
+            loItem = await Utils.V("EXEC spBilledVehicleCustomerByDate @ID=" + psID + ", @Date=" + Utils.SingleQuotesExceptNull(psDate));
             return DTO.BilledVehicleCustomer(loItem);
         }
 

@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
             if (PostingChartFK.ToLower() != "null" && !int.TryParse(PostingChartFK, out intVal)) throw new Exception("Invalid PostingChartFK filter value.");
             if (CreatedOn.ToLower() != "null" && !DateTime.TryParse(CreatedOn, out dateVal)) throw new Exception("Invalid CreatedOn filter value.");
             if (CreatedBy.ToLower() != "null" && !int.TryParse(CreatedBy, out intVal)) throw new Exception("Invalid CreatedBy filter value.");
-            return DTO.BilledVehicleItem(await Utils.V("EXEC sp_cr_BilledVehicleItem @EntryIDFilterVal = " + EntryID + ", @BilledVehicleFKFilterVal = " + BilledVehicleFK + ", @BilledVehicleItemFKFilterVal = " + BilledVehicleItemFK + ", @PostingChartFKFilterVal = " + PostingChartFK + ", @CreatedOnFilterVal = " + CreatedOn + ", @CreatedByFilterVal = " + CreatedBy + " "));
+            return DTO.BilledVehicleItem(await Utils.V("EXEC sp_cr_BilledVehicleItem @EntryIDFilterVal = " + EntryID + ", @BilledVehicleFKFilterVal = " + BilledVehicleFK + ", @BilledVehicleItemFKFilterVal = " + BilledVehicleItemFK + ", @PostingChartFKFilterVal = " + PostingChartFK + ", @CreatedOnFilterVal = " + Utils.SingleQuotesExceptNull(CreatedOn) + ", @CreatedByFilterVal = " + CreatedBy + " "));
         }
 
         public async static Task<List<BilledVehicleItem>> BilledVehicleItem(string Select, int index, int count)

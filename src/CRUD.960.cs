@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new System.Exception("Cannot parse MaxFinishDate");
             }
-            var db = await Utils.V("EXEC usp_Q_AIW_ContractAwardeeMilestoneDetails @ContractAwardee_EntryID = " + contractAwardeeEntryId + ", @MilestoneReferenceNumber = " + milestoneReferenceNumber + ", @MaxFinishDate = " + maxFinishDate);
+            var db = await Utils.V("EXEC usp_Q_AIW_ContractAwardeeMilestoneDetails @ContractAwardee_EntryID = " + contractAwardeeEntryId + ", @MilestoneReferenceNumber = " + milestoneReferenceNumber + ", @MaxFinishDate = " + Utils.SingleQuotesExceptNull(maxFinishDate));
             var data1 = DTO.ContractAwardee(db);
             return data1;
         }

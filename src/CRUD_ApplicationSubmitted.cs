@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 			{
 				throw (new System.Exception("Third parameter doesn't contain a valid date"));
 			}
-			return DTO.ApplicationSubmitted(await Utils.V("exec [SPG_ApplicationSubmitted] @First_FK = " + firstFK + ", @Second_FK = " + secondFK + ", @OnDate = " + onDate));
+			return DTO.ApplicationSubmitted(await Utils.V("exec [SPG_ApplicationSubmitted] @First_FK = " + firstFK + ", @Second_FK = " + secondFK + ", @OnDate = " + Utils.SingleQuotesExceptNull(onDate)));
 		}
 
 		public static async Task<List<ApplicationSubmitted>> ApplicationSubmitted(string vals, int Page, int Rows)
