@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
         }		
 		public static async Task<List<ProcessingFeeBill>> ProcessingFeeBillLookup(string filter, int excludedId, int pageNo, string pageSize)
 		{
-			var dtReturn = await Utils.V("SELECT EntryID, ProcessingFeeBillName FROM ProcessingFeeBill  WHERE IsDeleted=0 AND IsActive=1 AND EntryID NOT IN ( " + excludedId.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")");
+			var dtReturn = await Utils.V("SELECT * FROM ProcessingFeeBill  WHERE IsDeleted=0 AND IsActive=1 AND EntryID NOT IN ( " + excludedId.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")");
 			var objReturn = new List<ProcessingFeeBill>();
 			objReturn = DTO.ProcessingFeeBill(dtReturn);
 			return objReturn;

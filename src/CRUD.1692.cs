@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
         {
             if (PrefixText.ToLower() != "undefined" && PrefixText.Length > 150)
                 throw new Exception("PrefixText Length cannot be greater than 150.");
-            return DTO.DivorceAttachmentType(await ErpWeb.Services.MyCode.Utils.V("SELECT EntryID,DivorceAttachmentTypeName FROM vDivorceAttachmentType WHERE IsDeleted=0 and DivorceAttachmentTypeName like " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(PrefixText)));
+            return DTO.DivorceAttachmentType(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM vDivorceAttachmentType WHERE IsDeleted=0 and DivorceAttachmentTypeName like " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(PrefixText)));
         }
 
         public static async Task<DivorceAttachmentType> GetOldDivorceAttachmentType(DivorceAttachmentType collection)
