@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             if (SchoolCourseFK.ToLower() != "all" && !int.TryParse(SchoolCourseFK, out tmpInt)) throw new Exception("Invalid parameter passed");
             if (CourseTeacherFK.ToLower() != "all" && CourseTeacherFK.Length > 150) throw new Exception("Invalid parameter passed");
             var dr = await Utils.V(
-                $"SELECT * FROM impSchool.CourseAssignment a WHERE a.EntryID in ({EntryID}) AND a.SchoolCourseFK in ({SchoolCourseFK}) AND a.CourseTeacherFK=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(CourseTeacherFK));
+                $"SELECT * FROM impSchool.CourseAssignment a WHERE 1 = 1" + (EntryID.ToLower() != "all" ? $" AND a.EntryID in ({EntryID})" : "") + (SchoolCourseFK.ToLower() != "all" ? $" AND a.SchoolCourseFK in ({SchoolCourseFK})" : "") + (CourseTeacherFK.ToLower() != "all" ? " AND a.CourseTeacherFK=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(CourseTeacherFK) : ""));
             return DTO.CourseAssignment(dr);
         }
         public async static Task<List<CourseAssignment>> CourseAssignment()

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<FormqDutyPayment>> FormqDutyPayment(string ID)
         {
             if (ID.ToLower() != "all" && !int.TryParse(ID, out int EntryID)) { throw new Exception("Incorrect value"); }
-            SqlDataReader DR = await Utils.V("select * from Table_FormqDutyPayment where EntryID=" + ID);
+            SqlDataReader DR = await Utils.V("select * from Table_FormqDutyPayment" + (ID.ToLower() != "all" ? " where EntryID=" + ID : ""));
             return DTO.FormqDutyPayment(DR);
         }
         public static async Task<List<FormqDutyPayment>> FormqDutyPayment(string Select, int Start, int End)

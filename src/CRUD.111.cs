@@ -131,8 +131,8 @@ namespace ErpWeb.Services.Models
 
             try
             {
-                dr = await Utils.V("select * from MeetingToDos where MeetingToDos.MeetingToDoID = " + meetingToDoID +
-                    " and MeetingToDos.MeetingID = " + meetingID);
+                dr = await Utils.V("select * from MeetingToDos where 1 = 1" + (meetingToDoID.ToLower() != "all" ? " and MeetingToDos.MeetingToDoID = " + meetingToDoID : "") +
+                    (meetingID.ToLower() != "all" ? " and MeetingToDos.MeetingID = " + meetingID : ""));
 
                 s = DTO.MeetingToDos(dr);
             }

@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
             if (ProcessingTemplateFK.ToLower() != "all" && !int.TryParse(ProcessingTemplateFK, out Temp)) throw new Exception(Resources.ResourceManager.GetString("PleaseEnterValidDataForProcessingTemplateFK"));
             if (ReasonFK.ToLower() != "all" && !int.TryParse(ReasonFK, out Temp)) throw new Exception(Resources.ResourceManager.GetString("PleaseEnterValidDataForReasonFK"));
             if (ChangedOn.ToLower() != "all" && !DateTime.TryParse(ChangedOn, out DateTime Temp1)) throw new Exception(Resources.ResourceManager.GetString("PleaseEnterValidDataForChangedOn"));
-            SqlDataReader SDR = await V("select * from tblReversalRequestProcessing where WorkflowModuleFK = " + WorkflowModuleFK + " and ProcessingTemplateFK = " + ProcessingTemplateFK + " and ReasonFK = " + ReasonFK + " and ChangedOn = " + ChangedOn);
+            SqlDataReader SDR = await V("select * from tblReversalRequestProcessing where 1 = 1" + (WorkflowModuleFK.ToLower() != "all" ? " and WorkflowModuleFK = " + WorkflowModuleFK : "") + (ProcessingTemplateFK.ToLower() != "all" ? " and ProcessingTemplateFK = " + ProcessingTemplateFK : "") + (ReasonFK.ToLower() != "all" ? " and ReasonFK = " + ReasonFK : "") + (ChangedOn.ToLower() != "all" ? " and ChangedOn = " + ChangedOn : ""));
             return DTO.ReversalRequestProcessing(SDR);
         }
 

@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
 			{
 				throw new Exception("Invalid EntryID");
 			}
-			SqlDataReader sqlDataReader = await ErpWeb.Services.MyCode.Utils.V(string.Concat("select top 50 * from [IcePaymentEscrow] where EntryID=", pSearchText));
+			SqlDataReader sqlDataReader = await ErpWeb.Services.MyCode.Utils.V(string.Concat("select top 50 * from [IcePaymentEscrow]", pSearchText.ToLower() != "all" ? " where EntryID=" + pSearchText : ""));
 			icePaymentEscrows = DTO.IcePaymentEscrow(sqlDataReader);
 			return icePaymentEscrows;
 		}

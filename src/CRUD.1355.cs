@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Error [4].");
             }
 
-            SqlDataReader rsTemp = await Utils.V($"SELECT * FROM MergeRequestOthers WHERE departmentFK = {departmentFK} AND createdBy = {createdBy} AND TransactionTypeFK = {formIDs}");
+            SqlDataReader rsTemp = await Utils.V($"SELECT * FROM MergeRequestOthers WHERE 1 = 1" + (departmentFK.ToLower() != "all" ? $" AND departmentFK = {departmentFK}" : "") + (createdBy.ToLower() != "all" ? $" AND createdBy = {createdBy}" : "") + (formIDs.ToLower() != "all" ? $" AND TransactionTypeFK = {formIDs}" : ""));
 
             return DTO.MergeRequestOthers(rsTemp);
         }

@@ -28,8 +28,8 @@ namespace ErpWeb.Services.Models
             if (s.ToLower() != "all" && !DateTime.TryParse(s, out DateTime serviceDate)) throw new Exception("ServiceDate must be passed");
 
             SqlDataReader myReader = await Utils.V(@"SELECT * FROM [CustomerMandateLimit]" +
-                                                        " WHERE CustomerMandateFK = " + r +
-                                                        " AND ServiceDate = '" + s + "'");
+                                                        " WHERE 1 = 1" + (r.ToLower() != "all" ? " AND CustomerMandateFK = " + r : "") +
+                                                        (s.ToLower() != "all" ? " AND ServiceDate = '" + s + "'" : ""));
             List<CustomerMandateLimit> l = DTO.CustomerMandateLimit(myReader);
 
             return l;

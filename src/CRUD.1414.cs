@@ -115,8 +115,8 @@ namespace ErpWeb.Services.Models
             }
             SqlDataReader rdr = await Utils.V("" +
                 "select * from EmailReportHistory " +
-                "WHERE EmailReportScheduleFK = " + colFKs + " " +
-                "AND datetimeStart >= '" + startDate + "'");
+                "WHERE 1 = 1 " + (colFKs.ToLower() != "all" ? "AND EmailReportScheduleFK = " + colFKs + " " : "") +
+                (startDate.ToLower() != "all" ? "AND datetimeStart >= '" + startDate + "'" : ""));
             return DTO.EmailReportHistory(rdr);
         }
         public static async Task<List<EmailReportHistory>> EmailReportHistoryFilter(string colFKs, string CL, int filterValue, int filterType, int filterFK)

@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<JobApplicantEmail>> JobApplicantEmail(string id)
 		{
 			if (id.ToLower() != "all" && !(int.TryParse(id, out _))) throw new Exception("رکورد مورد نظر یافت نشد");
-			return DTO.JobApplicantEmail(await MyCode.Utils.V("SELECT * FROM dbo.tbJobApplicantEmail JobApplicantEmail WHERE JobApplicantEmail.EntryID=0" + id));
+			return DTO.JobApplicantEmail(await MyCode.Utils.V("SELECT * FROM dbo.tbJobApplicantEmail JobApplicantEmail" + (id.ToLower() != "all" ? " WHERE JobApplicantEmail.EntryID=0" + id : "")));
 		}
 
 		public static async Task<List<JobApplicantEmail>> JobApplicantEmail(string w, int pn, int ps)

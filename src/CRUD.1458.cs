@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             if (NameEN.ToLower() != "all" && NameEN.Length > 150)
                 throw new Exception("Invalid NameEN");
 
-            return DTO.MissingItemReportAttachmentType(await Utils.V("SELECT * FROM [MissingItemReportAttachmentType] WHERE [NameEN] = " + Utils.SingleQuotesExceptNull(NameEN)));
+            return DTO.MissingItemReportAttachmentType(await Utils.V("SELECT * FROM [MissingItemReportAttachmentType]" + (NameEN.ToLower() != "all" ? " WHERE [NameEN] = " + Utils.SingleQuotesExceptNull(NameEN) : "")));
         }
         public static async Task<List<MissingItemReportAttachmentType>> MissingItemReportAttachmentType(string QueryString, int skip, int take)
         {

@@ -43,8 +43,8 @@ namespace ErpWeb.Services.Models
             }
 
             SqlDataReader dr = await Utils.V(
-                "select " + ErpWeb.Services.Models.Births.SelectAll + " from Births where EntryID = " + entryid +
-                    " and OrgParent_EntryID = " + orgparententryid);
+                "select " + ErpWeb.Services.Models.Births.SelectAll + " from Births where 1 = 1" + (entryid.ToLower() != "all" ? " and EntryID = " + entryid : "") +
+                    (orgparententryid.ToLower() != "all" ? " and OrgParent_EntryID = " + orgparententryid : ""));
 
             return DTO.Births(dr);
         }

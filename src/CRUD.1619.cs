@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
         {
             if ((Key.ToLower() != "all") && Key.Length > 150) throw new Exception(@"أكبر عدد للحروف المفتاحية المسموح به للبحث هو 150 حرف! وتم إدخال ");
 
-            return DTO.CommunicationType(await V(BusinessLogic.sqlSelect_CommunicationType + "Where CommType LIKE " + SingleQuotesExceptNull(Key)));
+            return DTO.CommunicationType(await V(BusinessLogic.sqlSelect_CommunicationType + (Key.ToLower() != "all" ? "Where CommType LIKE " + SingleQuotesExceptNull(Key) : "")));
         }
 
         public static async Task<List<CommunicationType>> CommunicationType(string key,

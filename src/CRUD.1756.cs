@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Wrong Financial Item Name Or Code!");
             }
 
-            SqlDataReader sdr = await V("Select * from [FinancialItem] where FinancialItemName = " + SingleQuotesExceptNull(pFinancialItemNameOrCode));
+            SqlDataReader sdr = await V("Select * from [FinancialItem]" + (pFinancialItemNameOrCode.ToLower() != "all" ? " where FinancialItemName = " + SingleQuotesExceptNull(pFinancialItemNameOrCode) : ""));
             return DTO.FinancialItem(sdr);
         }
       

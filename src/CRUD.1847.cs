@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             if (LicenseNumberLike.ToLower() != "all" && !DateTime.TryParse(LicenseNumberLike, out DateTime output1)) throw new Exception("Please enter valid LicenseEndDate");
             if (Offset.ToLower() != "all" && !int.TryParse(Offset, out int output2)) throw new Exception("Please enter valid LicenseAuthorityFK");
 
-            return DTO.LicenseApplication(await Utils.V("select * from vw_LicenseApplication where EntryID=" + NameLike + " and LicenseEndDate=" + LicenseNumberLike + " and LicenseAuthorityFK=" + Offset));
+            return DTO.LicenseApplication(await Utils.V("select * from vw_LicenseApplication where 1=1" + (NameLike.ToLower() != "all" ? " and EntryID=" + NameLike : "") + (LicenseNumberLike.ToLower() != "all" ? " and LicenseEndDate=" + LicenseNumberLike : "") + (Offset.ToLower() != "all" ? " and LicenseAuthorityFK=" + Offset : "")));
         }
 
         public static async Task<List<LicenseApplication>> LicenseApplication(string WhereClause, int Offset, int Next)

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("The 'SSON' parameter is too long.");
             }
-            return ErpWeb.Services.Models.DTO.ProjectReportingAttachment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM viewProjectReportingAttachment WHERE projectID=" + projectID + " AND documentCode=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(documentCode)));
+            return ErpWeb.Services.Models.DTO.ProjectReportingAttachment(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM viewProjectReportingAttachment WHERE 1=1" + (projectID.ToLower() != "all" ? " AND projectID=" + projectID : "") + (documentCode.ToLower() != "all" ? " AND documentCode=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(documentCode) : "")));
         }
 
         private static async System.Threading.Tasks.Task<List<ProjectReportingAttachment>> GetProjectReportingAttachments(string criteria, int skip, int take)

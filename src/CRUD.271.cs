@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception($@"Invalid {DOB} Entered");
             }
 
-            string result2 = "Select * from vwPatientProfile where PatientID like '%" + PatientID + "%' and LastName + FirstName like'%" + LastName + "%' and DOB = '" + DOB + "'";
+            string result2 = "Select * from vwPatientProfile where 1 = 1" + (PatientID.ToLower() != "all" ? " and PatientID like '%" + PatientID + "%'" : "") + (LastName.ToLower() != "all" ? " and LastName + FirstName like'%" + LastName + "%'" : "") + (DOB.ToLower() != "all" ? " and DOB = '" + DOB + "'" : "");
             SqlDataReader reader = await Utils.V(result2);
             return DTO.PatientProfile(reader);
         }

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("e2!" + " fd in");
             }
-            var dr = await Utils.V("SELECT * FROM dbo.InvoiceBatch where CreatedBy=" + Utils.SingleQuotesExceptNull(param));
+            var dr = await Utils.V("SELECT * FROM dbo.InvoiceBatch" + (param.ToLower() != "all" ? " where CreatedBy=" + Utils.SingleQuotesExceptNull(param) : ""));
             return DTO.InvoiceBatch(dr);
         }
         public static async Task<List<InvoiceBatch>> InvoiceBatch(string SearchText, int PageNo, int RecordNoFrom)

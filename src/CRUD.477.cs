@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         {
             if (Key.ToLower() != "all" && !int.TryParse(Key, out int keyint)) throw new Exception("Invalid parameter Key");
             if (Val.ToLower() != "all" && !DateTime.TryParse(Val, out DateTime valdt)) throw new Exception("Invalid parameter Val");
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM CustomsDutyRates WHERE GoodsClassificationFK=" + Key + " AND DutyRateStartDate='" + Val + "'");
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM CustomsDutyRates WHERE 1=1" + (Key.ToLower() != "all" ? " AND GoodsClassificationFK=" + Key : "") + (Val.ToLower() != "all" ? " AND DutyRateStartDate='" + Val + "'" : ""));
             return DTO.CustomsDutyRate(dr);
         }
 

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
                 if (sEntryID.ToLower() != "all" && !int.TryParse(sEntryID, out iNumber)) throw new Exception("EntryID should be a number");
                 if (sStorageFK.ToLower() != "all" && !int.TryParse(sStorageFK, out iNumber)) throw new Exception("StorageFK should be a number");
                 if (sStatus.ToLower() != "all" && !int.TryParse(sStatus, out iNumber)) throw new Exception("Status should be a number");
-                SqlDataReader oSqlDataReader = await Utils.V("SELECT * FROM [DataChangeRequestProcessingAction_view] WHERE EntryID = " + sEntryID + " AND StorageFK = " + sStorageFK + " AND Status = " + sStatus);
+                SqlDataReader oSqlDataReader = await Utils.V("SELECT * FROM [DataChangeRequestProcessingAction_view] WHERE 1 = 1" + (sEntryID.ToLower() != "all" ? " AND EntryID = " + sEntryID : "") + (sStorageFK.ToLower() != "all" ? " AND StorageFK = " + sStorageFK : "") + (sStatus.ToLower() != "all" ? " AND Status = " + sStatus : ""));
                 return DTO.DataChangeRequestProcessingAction(oSqlDataReader);
             }
             catch (Exception) { throw; }

@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
             if (z.ToLower() != "all" && !int.TryParse(z, out _))
                 throw new Exception("Invalid query call");
 
-            var reader = await Utils.V("SELECT EntryID, PublicEventPermitProcessingFK, ActionTypeFK, DateAssigned, DateCompleted, ActionTaken, NextStepDescription, FORMAT(ActionDeadline, 'yyyy-MM-dd') As ActionDeadline, AssignedBy, AssignedTo, IsDeleted, CreatedBy, FORMAT(CreatedOn, 'yyyy-MM-dd') As CreatedOn FROM parkevents.PublicEventPermitProcessingAction WHERE PublicEventPermitProcessingFK = '" + s + "' AND ActionTypeFK = " + u + " AND AssignedTo = " + z);
+            var reader = await Utils.V("SELECT EntryID, PublicEventPermitProcessingFK, ActionTypeFK, DateAssigned, DateCompleted, ActionTaken, NextStepDescription, FORMAT(ActionDeadline, 'yyyy-MM-dd') As ActionDeadline, AssignedBy, AssignedTo, IsDeleted, CreatedBy, FORMAT(CreatedOn, 'yyyy-MM-dd') As CreatedOn FROM parkevents.PublicEventPermitProcessingAction WHERE 1 = 1" + (s.ToLower() != "all" ? " AND PublicEventPermitProcessingFK = '" + s + "'" : "") + (u.ToLower() != "all" ? " AND ActionTypeFK = " + u : "") + (z.ToLower() != "all" ? " AND AssignedTo = " + z : ""));
 
             List<PublicEventPermitProcessingAction> _items = DTO.PublicEventPermitProcessingAction(reader);
             return _items;

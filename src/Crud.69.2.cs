@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Access Violation");
             }
-            var DTR = await Utils.V("select * from CashFlowMandate where EntryID = " + x);
+            var DTR = await Utils.V("select * from CashFlowMandate" + (x.ToLower() != "all" ? " where EntryID = " + x : ""));
             List<CashFlowMandate> MyModel = DTO.CashFlowMandate(DTR);
             return MyModel;
         }
