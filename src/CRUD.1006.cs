@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
 
           public static async Task<List<ClassAssignmentSubmittedAttachment>> ClassAssignmentSubmittedAttachment(int ClassAssignmentSubmittedFK)
           {
-               var dr = await MyCode.Utils.V(Models.ClassAssignmentSubmittedAttachment.ALL("", 1, 25));
+               var dr = await MyCode.Utils.V("SELECT * FROM Cbo.ClassAssignmentSubmittedAttachment WHERE ClassAssignmentSubmittedFK = @ClassAssignmentSubmittedFK", new System.Data.SqlClient.SqlParameter("@ClassAssignmentSubmittedFK", ClassAssignmentSubmittedFK));
                return DTO.ClassAssignmentSubmittedAttachment(dr);
           }
 

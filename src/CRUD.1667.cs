@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
         {
             List<CourtFilingFee> courtfilingfee;
 
-            SqlDataReader sqldatareader = await Utils.V(Models.CourtFilingFee.ALL("", 1, 25));
+            SqlDataReader sqldatareader = await Utils.V("SELECT * FROM CourtFilingFee WHERE CourtFilingFK = " + CourtFilingFK.ToString(CultureInfo.InvariantCulture));
             courtfilingfee = DTO.CourtFilingFee(sqldatareader);
 
             return courtfilingfee;
