@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
-			List<AddressLocationValuation> rawrecords = await DTO.AddressLocationValuation("DC_EntryID = " + this.EntryID.ToString() + " " + CustomFilter + "  order by DC_EntryDateTime Desc Limit 1");
+			List<AddressLocationValuation> rawrecords = await DTO.AddressLocationValuation("DC_EntryID = " + this.EntryID.ToString() + " " + CustomFilter + "  order by DC_EntryDateTime Desc OFFSET 0 ROWS FETCH NEXT 1 ROWS ONLY");
 			return rawrecords; 
 		} 		
 

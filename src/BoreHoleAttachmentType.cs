@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
         public string _ModelName { get { return "BoreHoleAttachmentType"; } }
         public string _TableName { get { return "tbBoreHoleAttachmentType"; } }
 
-        public string _SelectSQL { get { return "SELECT * FROM tbBoreHoleAttachmentType LIMIT 25"; } }
+        public string _SelectSQL { get { return "SELECT TOP 25 * FROM tbBoreHoleAttachmentType"; } }
         
         public override string ToString() { 
             return this.ToStringUrlParameters().Replace("{", "[").Replace("}", "]").Replace("&", "");

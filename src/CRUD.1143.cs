@@ -136,9 +136,8 @@ namespace ErpWeb.Services.Models
                     List<UserData> cUD = await DTO.UserData($"WHERE UserEntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")} AND Guid = '{MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")}' AND IfNull(IsSessionAlive,1) = {ret.CreatedBy.Value} AND IsActive = 1 AND IsDeleted = 0");
                     if (cUD != null && cUD.Count > 0 && cUD[0].IsActive && !cUD[0].IsDeleted)
                     {
-                        DataTable dt = await MyCode.Utils.GetDTAsync("SELECT UserEntryID AS ReportingToUserEntryID FROM Vw_AllRptDataView_a " +
-                            " WHERE AssigneeUserEntryID = " + o.UpdatedBy.Value.ToString() + ", " + ret.CreatedBy.Value.ToString() +
-                            " LIMIT 1", false, "", "");
+                        DataTable dt = await MyCode.Utils.GetDTAsync("SELECT TOP 1 UserEntryID AS ReportingToUserEntryID FROM Vw_AllRptDataView_a " +
+                            " WHERE AssigneeUserEntryID = " + o.UpdatedBy.Value.ToString() + ", " + ret.CreatedBy.Value.ToString(), false, "", "");
                         if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "0") throw new Exception("The Assignee of GarvaliaDevice can not update!");
                     }
                 }

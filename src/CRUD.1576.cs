@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
 		{
 			List<BillDeliveryAttachment> oItems;
 
-				oItems = DTO.BillDeliveryAttachment(await V(Models.BillDeliveryAttachment.ALL(GetByFilter, idFrom, idTo) + " ORDER BY " + AddTopDelimitedOrderByFilter + " LIMIT 0, " + AddMaxRow.ToString(CultureInfo.InvariantCulture)));
+				oItems = DTO.BillDeliveryAttachment(await V(Models.BillDeliveryAttachment.ALL(GetByFilter, idFrom, idTo) + " ORDER BY " + AddTopDelimitedOrderByFilter + " OFFSET 0 ROWS FETCH NEXT " + AddMaxRow.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY"));
 
 			
 
