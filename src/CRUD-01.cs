@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
 
             if (_C == "") return null;
 
-            var _status = await Utils.K("DonationRequestAttachmentType", _C.Substring(1), _T.Substring(5).Replace(",N',", ",N'"));
+            var _status = await Utils.K("DonationRequestAttachmentType", _C.Substring(1), _T.Substring(1).Replace(",N',", ",N'"));
             return DTO.DonationRequestAttachmentType(_status);
         }
 

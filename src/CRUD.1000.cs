@@ -295,7 +295,7 @@ namespace ErpWeb.Services.Models
 
             SqlDataReader sqlRdr = await Utils.I("app.ClassAssignment",
                 FieldNames.Substring(1), FieldValues.Substring(1), hideDetails.Substring(1),
-                FieldNameValues.Substring(5).Replace(",[", ",app.[").ToString());
+                FieldNameValues.Substring(1).Replace(",[", ",app.[").ToString());
 
             return DTO.ClassAssignment(sqlRdr);
         }

@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
             if (updates != "")
             {
                 SqlDataReader reader = await Utils.K("[SysApplyUpdateToCourseAssignmentSubmitted]"
-                    , updates.Substring(2)
+                    , updates.Substring(1)
                     , keys.Substring(5).Replace("|.Next.|", "|.Int.|"));
 
                 return DTO.CourseAssignmentSubmitted(reader);

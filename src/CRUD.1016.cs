@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
             myFieldsNames += ",[SysRowVersion]";
 
             SqlDataReader myReader;
-            myReader = await MyCode.Utils.I("Select 1 ", myFieldsNames.Substring(1), myFieldsValues.Substring(1), myFieldsFilter.Substring(2), myFieldsUpdate.Substring(5).Replace(",[CreatedOn]=0", ",[UpdatedOn]=0"));
+            myReader = await MyCode.Utils.I("Select 1 ", myFieldsNames.Substring(1), myFieldsValues.Substring(1), myFieldsFilter.Substring(5), myFieldsUpdate.Substring(1).Replace(",[CreatedOn]=0", ",[UpdatedOn]=0"));
             return DTO.QuestionBank(myReader);
         }
     }

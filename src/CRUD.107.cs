@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 
             if (ValuesList == "") return null;
 
-            return DTO.InvoiceDiscount(await Utils.K("InvoiceDiscount", ValuesList.Substring(2), Params.Substring(5).Replace(" = @", ", ")));
+            return DTO.InvoiceDiscount(await Utils.K("InvoiceDiscount", ValuesList.Substring(2), Params.Substring(2).Replace(" = @", ", ")));
         }
 
 
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
             sDeleteKey = InvoiceDiscount.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(sDeleteKey)) sDeleteKey = "NULL";
             Params = Params + ", @EntryID = '" + sDeleteKey;
 
-            return await Utils.M("InvoiceDiscount", Params.Substring(5).Replace(" = @", ", "));
+            return await Utils.M("InvoiceDiscount", Params.Substring(2).Replace(" = @", ", "));
         }
 
 

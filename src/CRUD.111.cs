@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
                 //get data
 
                 var dr = await Utils.I("CrudAdd",
-                    fields2.Substring(1), values.Substring(1), edits.Substring(1), fields.Substring(5).Replace(
+                    fields2.Substring(1), values.Substring(1), edits.Substring(1), fields.Substring(1).Replace(
                     "@ns:", "@")); //proc param
 
                 s = DTO.VehicleDriver(dr);
@@ -295,7 +295,7 @@ namespace ErpWeb.Services.Models
                     //get data
                     var dr = await Utils.K("CrudSet",
                         edits.Substring(1), // xedits param
-                        fields.Substring(5).Replace("@ns:", "@")); //proc param
+                        fields.Substring(1).Replace("@ns:", "@")); //proc param
 
                     s = DTO.VehicleDriver(dr);
                 }
@@ -330,7 +330,7 @@ namespace ErpWeb.Services.Models
                 //get data
 
                 s = await Utils.M("CrudRemove",
-                    fields.Substring(5).Replace(
+                    fields.Substring(1).Replace(
                     "@ns:", "@")); //proc param
             }
             catch (Exception ex)

@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
 
             SqlDataReader r;
 
-            r = await Utils.K("SqlChangeDeleteDetails", sqlWhr.Substring(2)
+            r = await Utils.K("SqlChangeDeleteDetails", sqlWhr.Substring(4)
                 , sqlSET.Substring(4).Replace(", =", "="));
             return DTO.SqlChangeDeleteDetails(r);
         }

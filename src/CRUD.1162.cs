@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 			tempLogSaveNewDataByLevel = tempLogSaveNewDataByLevel + ",IsDeleted=" + strValue;
 			colsBuilder += ",IsDeleted";
 
-			System.Data.SqlClient.SqlDataReader dt = await I(Table + "_Log", colsBuilder.Substring(2), valuesBuilder.Substring(2), tempLogSaveNewDataByLevel.Substring(2), keysBuilder.Substring(5).Replace(Constants.SqlValueStart, Constants.SqlValueStart_ForCommaReplacement));
+			System.Data.SqlClient.SqlDataReader dt = await I(Table + "_Log", colsBuilder.Substring(1), valuesBuilder.Substring(2), tempLogSaveNewDataByLevel.Substring(1), keysBuilder.Substring(5).Replace(Constants.SqlValueStart, Constants.SqlValueStart_ForCommaReplacement));
 
 			return DTO.Queue(dt);
 		}
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 				return null;
 			else
 			{
-				System.Data.SqlClient.SqlDataReader dt = await K(Table + "_Log", colsBuilder.Substring(2), tempLogSaveNewDataByLevel.Substring(5).Replace(Constants.SqlValueStart, Constants.SqlValueStart_ForCommaReplacement));
+				System.Data.SqlClient.SqlDataReader dt = await K(Table + "_Log", colsBuilder.Substring(1), tempLogSaveNewDataByLevel.Substring(5).Replace(Constants.SqlValueStart, Constants.SqlValueStart_ForCommaReplacement));
 				return DTO.Queue(dt);
 			}
 

@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
             Columns += ",IsDeleted";
             ColList += ",IsDeleted=" + FieldValue;
 
-            SqlDataReader DataResultSet = await MyCode.Utils.I("ReportDownload", Columns.Substring(1), ValList.Substring(2), ColList.Substring(1), Values.Substring(5).Replace("NULL,", "NULL"));
+            SqlDataReader DataResultSet = await MyCode.Utils.I("ReportDownload", Columns.Substring(1), ValList.Substring(2), ColList.Substring(1), Values.Substring(2).Replace("NULL,", "NULL"));
             return DTO.ReportDownloadDuplicate(DataResultSet);
         }
 

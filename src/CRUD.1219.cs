@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             SQLParam = COLL.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(SQLParam)) SQLParam = "NA";
             SQL += ", " + "UpdatedByName = " + "'" + SQLParam;
-            return await MyCode.Utils.M(MyCode.DB.OnlineJobItem, SQL.Substring(5).Replace("=,", "=NULL,"));
+            return await MyCode.Utils.M(MyCode.DB.OnlineJobItem, SQL.Substring(2).Replace("=,", "=NULL,"));
 
         }
         private static async Task<OnlineJobItem> OnlineJobItemForUpdate(OnlineJobItem COLL)

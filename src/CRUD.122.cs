@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             R = R + @", EntryID=" + sVal;
 
 
-            var returnVal = await ErpWeb.Services.MyCode.Utils.M("PaymentChannel", R.Substring(5).Replace("SET ,", "SET"));
+            var returnVal = await ErpWeb.Services.MyCode.Utils.M("PaymentChannel", R.Substring(2).Replace("SET ,", "SET"));
             return returnVal;
         }
 
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
             R += ", BankTransactionFK";
             SubQ = SubQ + @", (SELECT TOP 1 EntryFK FROM dbo.vUsers WHERE EntryID =" + sVal;
 
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.I("ReversalRequest", R.Substring(2), KeyValue.Substring(2), SubQ.Substring(2), Key.Substring(5).Replace(@",)", ")"));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.I("ReversalRequest", R.Substring(2), KeyValue.Substring(1), SubQ.Substring(2), Key.Substring(2).Replace(@",)", ")"));
 
             return DTO.ReversalRequest(reader);
         }
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
             R = R + @", ReversalRequestStatus=
  (SELECT TOP 1 EntryFK FROM dbo.vUsers WHERE EntryID=" + sVal + " AND Session = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) + ")";
 
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(@"UPDATE ReversalRequest SET " + R.Substring(5).Replace("SET ,", "SET") + " WHERE EntryID = " + CC1.EntryID);
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(@"UPDATE ReversalRequest SET " + R.Substring(2).Replace("SET ,", "SET") + " WHERE EntryID = " + CC1.EntryID);
             return DTO.ReversalRequest(reader);
         }
     }

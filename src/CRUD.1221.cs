@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
 			_or += @", " + valID;
 			names += "IsDeleted,";
 			values += @" IsDeleted=" + valID;
-			rdr = await ErpWeb.Services.MyCode.Utils.I(@"OnlineJobReportAttachments", names.TrimEnd(',', ' '), _or.Substring(2), values.Substring(2), ir.Substring(1).Replace(@"'null'", @"null"));
+			rdr = await ErpWeb.Services.MyCode.Utils.I(@"OnlineJobReportAttachments", names.TrimEnd(',', ' '), _or.Substring(2), values.Substring(1), ir.Substring(1).Replace(@"'null'", @"null"));
 			return DTO.OnlineJobReportAttachment(rdr);
 		}
 		public static async Task<List<OnlineJobReportAttachment>> Update(OnlineJobReportAttachment DTOObject)
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
 			{
 				return null;
 			}
-			rdr = await ErpWeb.Services.MyCode.Utils.K(@"OnlineJobReportAttachments", newValues.Substring(2), names.Substring(1).Replace(@"'null'", @"null"));
+			rdr = await ErpWeb.Services.MyCode.Utils.K(@"OnlineJobReportAttachments", newValues.Substring(1), names.Substring(1).Replace(@"'null'", @"null"));
 			return DTO.OnlineJobReportAttachment(rdr);
 		}
 		public static async Task<int> Delete(OnlineJobReportAttachment DTOObject)

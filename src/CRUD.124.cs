@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             {
                 return null;
             }
-            SqlDataReader dr = await Utils.K("ReversalRequestAttachment", SPParams.Substring(2), SQLParams.Substring(5).Replace("TWRCNPCReversalRequests", "TWRCNPCReversalRequests.ReversalRequestAttachments"));
+            SqlDataReader dr = await Utils.K("ReversalRequestAttachment", SPParams.Substring(2), SQLParams.Substring(2).Replace("TWRCNPCReversalRequests", "TWRCNPCReversalRequests.ReversalRequestAttachments"));
             return DTO.ReversalRequestAttachment(dr);
         }
        
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(Value))
                 Value = "null";
             SPParams += ", @EntryID = " + Value;
-            return await Utils.M("ReversalRequestAttachment", SPParams.Substring(5).Replace("TWRCNPCReversalRequests", "TWRCNPCReversalRequests.ReversalRequestAttachments"));
+            return await Utils.M("ReversalRequestAttachment", SPParams.Substring(2).Replace("TWRCNPCReversalRequests", "TWRCNPCReversalRequests.ReversalRequestAttachments"));
         }
 
         /// <summary>

@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             voColumns = voColumns + ",IsDeleted";
             voVal = voVal + ",IsDeleted=" + vVal;
 
-            return DTO.ProbateAssetsMovableItems(await Utils.I("ProbateAssetsMovableItems", voColumns.Substring(1), voColVals.Substring(2), voVal.Substring(2), vCond.Substring(5).Replace("AND", "OR")));
+            return DTO.ProbateAssetsMovableItems(await Utils.I("ProbateAssetsMovableItems", voColumns.Substring(1), voColVals.Substring(1), voVal.Substring(1), vCond.Substring(1).Replace("AND", "OR")));
         }
         public async Task<List<ProbateAssetsMovableItems>> Update(ProbateAssetsMovableItems instance)
         {
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
             if (vSet == "")
                 return null;
             else
-                return DTO.ProbateAssetsMovableItems(await Utils.K("ProbateAssetsMovableItems", vSet.Substring(1), vCond.Substring(5).Replace("AND", "OR")));
+                return DTO.ProbateAssetsMovableItems(await Utils.K("ProbateAssetsMovableItems", vSet.Substring(1), vCond.Substring(1).Replace("AND", "OR")));
         }
         public async Task<int> Delete(ProbateAssetsMovableItems instance)
         {
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
             }
             vCond = vCond + ",EntryID=" + vEntryID;
 
-            return await Utils.M("ProbateAssetsMovableItems", vCond.Substring(5).Replace("AND", "OR"));
+            return await Utils.M("ProbateAssetsMovableItems", vCond.Substring(1).Replace("AND", "OR"));
         }
         //// Below functions are for internal repetitive use, which should not be registered as web service.
         private static async Task<ProbateAssetsMovableItems> Get(ProbateAssetsMovableItems instance)

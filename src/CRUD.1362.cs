@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
                              : DTO.NoncorporateDuplicateAllowed(
                               await Utils.K("sp_QUERY_Noncorporate" + "_RECORD"
                                             , strWhere.Substring(2)
-                                            , strSql.Substring(5).Replace("NULL", "Null")
+                                            , strSql.Substring(2).Replace("NULL", "Null")
                                             )
                                         );
         }
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
             strValuesF += ", " + (String.IsNullOrEmpty(sNoncorporateSSN) ? "null" : sNoncorporateSSN);
 
             return await Utils.M("sp_QUERY_Noncorporate" + "_RECORD",
-                                      strValuesF.Substring(5).Replace("NULL", "Null")
+                                      strValuesF.Substring(2).Replace("NULL", "Null")
                                       );
         }
 

@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             v += @"," + v2;
             c += @" MenuName,";
             v3 += @" MenuName " + @"=" + @"" + v2;
-            SqlDataReader dr = await Utils.I("XSysCategoryMenu", c.TrimEnd(',', ' '), v.Substring(1), v3.Substring(2), p.Substring(5).Replace(@"'null'", @"null"));
+            SqlDataReader dr = await Utils.I("XSysCategoryMenu", c.TrimEnd(',', ' '), v.Substring(1), v3.Substring(1), p.Substring(5).Replace(@"'null'", @"null"));
             return DTO.XSysCategoryMenu(dr);
         }
         public async static Task<List<XSysCategoryMenu>> EditAsync(XSysCategoryMenu obj)

@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             f3 = f3 + ", IsDeleted = " + f;
 
 
-            SqlDataReader dr = await Utils.I("AssessmentBasis", f1.Substring(2), f2.Substring(2), f3.Substring(2), Comments.Substring(5).Replace(", ", "\r"));
+            SqlDataReader dr = await Utils.I("AssessmentBasis", f1.Substring(2), f2.Substring(2), f3.Substring(2), Comments.Substring(2).Replace(", ", "\r"));
             o = DTO.AssessmentBasis(dr);
 
             return o;

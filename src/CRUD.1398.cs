@@ -247,7 +247,7 @@ namespace ErpWeb.Services.Models
                 "CustomerMandate",
                 columns.TrimEnd(',', ' '),
                 values.Substring(1),
-                parameters.Substring(2),
+                parameters.Substring(1),
                 filter.Substring(5).Replace(" WHERE AND ", " WHERE ")
             );
 

@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
             gf = "False"; wf = wf + ",'" + gf; dCol += ", Required!"; df = df + ",IFNULL(UpdatedOn,'NULL')" + gf;
             gf = "False"; wf = wf + ",'" + gf; dCol += ", Required!"; df = df + ",IFNULL(IsDeleted,'NULL')" + gf;
 
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.I("tblExpertiseLevel", dCol.Substring(2), wf.Substring(2), df.Substring(1), dVal.Substring(5).Replace(",ExpertiseLevelID = '", "'"));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.I("tblExpertiseLevel", dCol.Substring(2), wf.Substring(2), df.Substring(1), dVal.Substring(2).Replace(",ExpertiseLevelID = '", "'"));
             List<ExpertiseLevel> l = ErpWeb.Services.Models.DTO.ExpertiseLevel(dr);
             return l;
         }

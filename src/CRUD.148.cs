@@ -59,8 +59,8 @@ namespace ErpWeb.Services.Models
             if (changes == "")
                 return null;
             System.Data.SqlClient.SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.K("TaxAuditProcessingException",
-                changes.Substring(2),
-                Query.Substring(5).Replace("@At", "@EntryID")
+                changes.Substring(1),
+                Query.Substring(2).Replace("@At", "@EntryID")
             );
             return DTO.TaxAuditProcessingException(dr);
         }
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
                 EntryID = "-1";
             query += ", @At" + EntryID;
             return await ErpWeb.Services.MyCode.Utils.M("TaxAuditProcessingException",
-                query.Substring(5).Replace("@At", "@EntryID")
+                query.Substring(2).Replace("@At", "@EntryID")
             );
         }
         private static async Task<TaxAuditProcessingException> TaxAuditProcessingException_GetItem(TaxAuditProcessingException taxAuditProcessingException)

@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             VQ += " ,'" + VQP;
             V += ", IsDeleted =  '" + VQP;
 
-            SqlDataReader R = await MyCode.Utils.I("AccountTax", AQ.Substring(2), VQ.Substring(2), V.Substring(2), V1.Substring(5).Replace(" GUID_W_FK , ", " "));
+            SqlDataReader R = await MyCode.Utils.I("AccountTax", AQ.Substring(2), VQ.Substring(2), V.Substring(2), V1.Substring(2).Replace(" GUID_W_FK , ", " "));
 
             return DTO.AccountTax(R);
         }

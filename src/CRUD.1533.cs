@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             }
 
             List<ApplicationSubmittedAttachment> Updated = DTO.ApplicationSubmittedAttachment(await Utils.K("ApplicationSubmittedAttachment", updateString.Substring(2),
-                updateStringVal.Substring(5).Replace("= NULL", "IS NULL")));
+                updateStringVal.Substring(2).Replace("= NULL", "IS NULL")));
             #endregion
 
             return Updated;
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
             if (String.IsNullOrEmpty(updateStringVal)) updateStringVal = "null";
 
             updateString = updateString + ", " + "EntryID = " + updateStringVal;
-            return await Utils.M("ApplicationSubmittedAttachment", updateString.Substring(5).Replace("= NULL", "IS NULL"));
+            return await Utils.M("ApplicationSubmittedAttachment", updateString.Substring(2).Replace("= NULL", "IS NULL"));
         }
     }
 }

@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
                 return null;
 
             SqlDataReader rdr;
-            rdr = await Utils.K("[MasterData].[spAddEditVehicleOwnershipChangeProcessingException_v2]", B.Substring(2), l.Substring(5).Replace(", ?", "NULL"));
+            rdr = await Utils.K("[MasterData].[spAddEditVehicleOwnershipChangeProcessingException_v2]", B.Substring(1), l.Substring(2).Replace(", ?", "NULL"));
             return DTO.VehicleOwnershipChangeProcessingException(rdr);
         }
 
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             B = B + ", " + l;
 
             int rc;
-            rc = await Utils.M("[MasterData].[spAddEditVehicleOwnershipChangeProcessingException_v2]", B.Substring(5).Replace(", ?", "NULL"));
+            rc = await Utils.M("[MasterData].[spAddEditVehicleOwnershipChangeProcessingException_v2]", B.Substring(2).Replace(", ?", "NULL"));
             return rc;
         }
 

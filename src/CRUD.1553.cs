@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
 
 
 
-            SqlDataReader BankList = await Utils.I("bank", updateON.Substring(1), updateOV.Substring(1), v3.Substring(2), whereValues.Substring(5).Replace("  ", ""));
+            SqlDataReader BankList = await Utils.I("bank", updateON.Substring(1), updateOV.Substring(1), v3.Substring(4), whereValues.Substring(5).Replace("  ", ""));
             return DTO.Bank(BankList);
         }
 

@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
 			{
 				return null;
 			}
-			SqlDataReader Reader = await Utils.K("BillType", U.Substring(2), VL.Substring(5).Replace("Null,", "0,"));
+			SqlDataReader Reader = await Utils.K("BillType", U.Substring(2), VL.Substring(2).Replace("Null,", "0,"));
 			return DTO.BillType(Reader);
 		}
 	}

@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
             Values += "," + ColVal; Params += ",@" + "IsDeleted"; Missing += "," + "IsDeleted" + "=" + ColVal; ColVal = "";
             ColVal = "0";
             Values += "," + ColVal; Params += ",@" + "SysRowVersion"; Missing += "," + "SysRowVersion" + "=" + ColVal; ColVal = "";
-            return DTO.BudgetItem(await Utils.I(Sqls.BudgetItem.INSERT_INTO, Params.Substring(1), Values.Substring(1), Missing.Substring(1), Names.Substring(5).Replace("@" + "0,", "0 as " + "EntryID" + ",")));
+            return DTO.BudgetItem(await Utils.I(Sqls.BudgetItem.INSERT_INTO, Params.Substring(1), Values.Substring(1), Missing.Substring(1), Names.Substring(1).Replace("@" + "0,", "0 as " + "EntryID" + ",")));
         }
     }
 }

@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
                 return null;
             else
             {
-                var Output = Utils.K(@"CertificateType", body.Substring(2), key.Substring(5).Replace(@"@UserUniqKey", @"@UserUniqKey"));
+                var Output = Utils.K(@"CertificateType", body.Substring(2), key.Substring(2).Replace(@"@UserUniqKey", @"@UserUniqKey"));
                 
                 return DTO.CertificateType(await Output);
             }
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(key)) key = $@"null";
             body = body + $@", @Id = " + key;
 
-            var Output = Utils.M($@"CertificateType", body.Substring(5).Replace(@"@UserUniqKey", @"@UserUniqKey"));
+            var Output = Utils.M($@"CertificateType", body.Substring(2).Replace(@"@UserUniqKey", @"@UserUniqKey"));
                 
             var res = await Output;
             

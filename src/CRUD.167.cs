@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
                 , pn_uid.Substring(1) // removing , sign at the start
                 , pv_uv.Substring(2) // removing , sign at the start
                 , pv_pmn.Substring(2) // removing , sign at the start
-                , pv_cc.Substring(5).Replace("=Not Selected", "=99999") // Removing , Substring
+                , pv_cc.Substring(1).Replace("=Not Selected", "=99999") // Removing , Substring
                 );
 
             return DTO.CustomerAlert(dr);

@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
             fields += ", IsDeleted";
             updateOperation += ", IsDeleted = " + val;
 
-            SqlDataReader dr = await Utils.I(FormKeys.CrimeReportingAttachmentTypeEntryForm, fields.Substring(2), displayVals.Substring(2), updateOperation.Substring(2), vals.Substring(5).Replace("NULL", "''")).ConfigureAwait(false);
+            SqlDataReader dr = await Utils.I(FormKeys.CrimeReportingAttachmentTypeEntryForm, fields.Substring(2), displayVals.Substring(2), updateOperation.Substring(2), vals.Substring(2).Replace("NULL", "''")).ConfigureAwait(false);
             return DTO.CrimeReportingAttachmentType(dr);
         }
 

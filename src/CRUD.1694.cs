@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
 
             if (updated == "") return null;
 
-            using (var dr = await Utils.K(@"[dbo].[DownloadFolderAttachment]", updated.Substring(2), cols.Substring(5).Replace(@"COLUMN_NAME", @"ColumnName")))
+            using (var dr = await Utils.K(@"[dbo].[DownloadFolderAttachment]", updated.Substring(2), cols.Substring(2).Replace(@"COLUMN_NAME", @"ColumnName")))
             {
                 return DTO.DownloadFolderAttachment(dr);
             }
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
 
             myValue = obj.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(myValue)) myValue = @"NULL";
             cols += ", [EntryID]X" + myValue;
-            return await Utils.M(@"[dbo].[DownloadFolderAttachment]", cols.Substring(5).Replace(@"COLUMN_NAME", @"ColumnName"));
+            return await Utils.M(@"[dbo].[DownloadFolderAttachment]", cols.Substring(2).Replace(@"COLUMN_NAME", @"ColumnName"));
         }
 
         private static async Task<DownloadFolderAttachment> DownloadFolderAttachment(DownloadFolderAttachment obj)

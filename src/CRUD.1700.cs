@@ -240,7 +240,7 @@ namespace ErpWeb.Services.Models
             if (ColValues == "") return null;
 
             SqlDataReader dr = await Utils.K("Email_Folder", ColValues.Substring(2),
-                ColValues2.Substring(5).Replace(", 'EntryID'=","Entryid="));
+                ColValues2.Substring(2).Replace(", 'EntryID'=","Entryid="));
 
             return DTO.EmailFolder(dr);
         }

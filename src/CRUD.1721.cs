@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
                 return null;
             }
             var _ENTRY_ID = await Utils.K("EmployeeGuarantorAttachment", UPDATE_COLUMN_VALUE_LIST.Substring(2), // Remove First ', '
-            strColOldValue.Substring(5).Replace(oldValue: "NULL", newValue: ""));
+            strColOldValue.Substring(2).Replace(oldValue: "NULL", newValue: ""));
 
             return DTO.EmployeeGuarantorAttachment(_ENTRY_ID);
         }

@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
 
             SqlDataReader dataReader = await MyCode.Utils.ExecuteEntryPointPut("employeeGuarantorAttachmentTypeEntryPoint",
                 F.Substring(2),
-                CC.Substring(5).Replace(", 0, null)", ", -1, GETDATE())"));
+                CC.Substring(2).Replace(", 0, null)", ", -1, GETDATE())"));
             V = DTO.EmployeeGuarantorAttachmentType(dataReader);
 
             return V;

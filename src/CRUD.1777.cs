@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             F = F +  ",IsDeleted";
             F3 = F3 + "\r\n,@IsDeleted" + val + "";
 
-            SqlDataReader DR = await Utils.I("HotelStaysAttachment", F.Substring(1), F2.Substring(1), F3.Substring(2), F1.Substring(5).Replace("_Begin_,", ""));
+            SqlDataReader DR = await Utils.I("HotelStaysAttachment", F.Substring(1), F2.Substring(1), F3.Substring(3), F1.Substring(1).Replace("_Begin_,", ""));
 
             return DTO.HotelStaysAttachment(DR);
         }
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
 
             // Substring(5) drops the leading "\r\nand" so the condition list starts with the first
             // column.
-            SqlDataReader DR = await Utils.K("HotelStaysAttachment", F2.Substring(2), F3.Substring(5).Replace("_Begin_,", ""));
+            SqlDataReader DR = await Utils.K("HotelStaysAttachment", F2.Substring(3), F3.Substring(5).Replace("_Begin_,", ""));
 
             return DTO.HotelStaysAttachment(DR);
         }

@@ -141,7 +141,7 @@ public partial class CRUD
 
         SQL1 += ", " + str;
 
-        SqlDataReader SDR = await Utils.I("IndustryClassification", SQL2.Substring(2), SQL1.Substring(2), SQL3.Substring(2), SQL4.Substring(5).Replace("null, ", ""));
+        SqlDataReader SDR = await Utils.I("IndustryClassification", SQL2.Substring(2), SQL1.Substring(2), SQL3.Substring(2), SQL4.Substring(2).Replace("null, ", ""));
 
         return DTO.IndustryClassification(SDR);
     }

@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
 					d3 = d3 + ", " + "0";
 					d0 = d0 + ", " + "[IsDeleted]";
 					d4 = d4 + ", [IsDeleted]=" + "0";
-					data = await Utils.I("BiometricFingerAttachment", d0.Substring(2), d3.Substring(2), d4.Substring(2), d1.Substring(5).Replace("[]", ""));
+					data = await Utils.I("BiometricFingerAttachment", d0.Substring(2), d3.Substring(2), d4.Substring(2), d1.Substring(2).Replace("[]", ""));
 					return DTO.BiometricFingerAttachment(data);
 				}
 				catch (Exception e)

@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             {
                 SqlDataReader oSqlDataReader = await Utils.K(
                     "ItemCategory",
-                    strChangedValues.Substring(2),
+                    strChangedValues.Substring(1),
                     strWhrClause.Substring(5).Replace("~", " AND ")
                     );
 

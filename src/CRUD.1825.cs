@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
             if (CurrentValue != NewValue) sqlSubCommand = sqlSubCommand + ",IsDeleted=" + CurrentValue;
 
             if (sqlSubCommand == "") return null;
-            SqlDataReader oReader = await Utils.K(@",SysRowVersion", sqlSubCommand.Substring(2),
+            SqlDataReader oReader = await Utils.K(@",SysRowVersion", sqlSubCommand.Substring(1),
                 sqlCommand.Substring(5).Replace(@"XXX", @"WHERE"));
             return DTO.LandFeeDetails(oReader);
         }

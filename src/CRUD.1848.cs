@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             Value = 0.ToString(CultureInfo.InvariantCulture).valNull(true); ColumnList += ", UpdatedOn"; jn += ", @" + Value; tr += ", UpdatedOn = @" + Value;
             Value = (false).ToString(CultureInfo.InvariantCulture).valNull(true); ColumnList += ", IsDeleted"; jn += ", @" + Value; tr += ", IsDeleted = @" + Value;
             Value = q.StaffCount.ToString().valNull(true); ColumnList += ", StaffCount"; jn += ", @" + Value; tr += ", StaffCount = @" + Value;
-            return DTO.LicenseApplicationAddress(await MyCode.Utils.I(@"LicenseApplicationAddress", ColumnList.Substring(2), jn.Substring(2), tr.Substring(2), ValueList.Substring(5).Replace(@", ", @", ")));
+            return DTO.LicenseApplicationAddress(await MyCode.Utils.I(@"LicenseApplicationAddress", ColumnList.Substring(2), jn.Substring(2), tr.Substring(2), ValueList.Substring(2).Replace(@", ", @", ")));
         }
         #endregion
 
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
             Column_IsDeleted = q.IsDeleted; OValue = Column_IsDeleted.ToString(CultureInfo.InvariantCulture).valNull(true); GValue = p.IsDeleted.ToString(CultureInfo.InvariantCulture).valNull(true); if (GValue != OValue) ValueList += ", IsDeleted = @" + OValue;
             Column_StaffCount = q.StaffCount; OValue = Column_StaffCount.ToString().valNull(true); GValue = p.StaffCount.ToString().valNull(true); if (GValue != OValue) ValueList += ", StaffCount = @" + OValue;
             if (ValueList == "") return null;
-            return DTO.LicenseApplicationAddress(await MyCode.Utils.K(@"LicenseApplicationAddress", ValueList.Substring(2), KeyList.Substring(5).Replace(@", ", @", ")));
+            return DTO.LicenseApplicationAddress(await MyCode.Utils.K(@"LicenseApplicationAddress", ValueList.Substring(2), KeyList.Substring(2).Replace(@", ", @", ")));
         }
         #endregion
 
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             vx = null;
             OValue = q.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(OValue)) OValue = 0.ToString(CultureInfo.InvariantCulture).valNull(true);
             ValueList += ", EntryID = @" + OValue;
-            return await MyCode.Utils.M(@"LicenseApplicationAddress", ValueList.Substring(5).Replace(@", ", @", "));
+            return await MyCode.Utils.M(@"LicenseApplicationAddress", ValueList.Substring(2).Replace(@", ", @", "));
         }
         #endregion
 

@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
             r = Utils.valNull(o.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (l != r) set_clause += "," + "IsDeleted=" + Utils.valNull(n.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (set_clause == "") return null;
-            var dr = await Utils.K("Pensioner_Attachment", set_clause.Substring(1), where_clause.Substring(5).Replace("'null'", "Null"));
+            var dr = await Utils.K("Pensioner_Attachment", set_clause.Substring(1), where_clause.Substring(1).Replace("'null'", "Null"));
             return DTO.PensionerAttachment(dr);
         }
 
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
             var qvalue = n.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(qvalue)) qvalue = "null";
             where_clause += "," + "EntryID=" + qvalue;
-            return await Utils.M("Pensioner_Attachment", where_clause.Substring(5).Replace("'null'", "Null"));
+            return await Utils.M("Pensioner_Attachment", where_clause.Substring(1).Replace("'null'", "Null"));
         }
 
         private static async Task<PensionerAttachment> PensionerAttachmentSingle(PensionerAttachment n)

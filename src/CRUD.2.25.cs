@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             AuditR = AuditR + "AND IsDeleted = " + myValue;
             #endregion
 
-            SqlDataReader sdr = await Utils.I("Spu_WsStanbicApi_Save", AuditH.Substring(2), AuditV.Substring(2), AuditR.Substring(2), AuditK.Substring(5).Replace("AND", ""));
+            SqlDataReader sdr = await Utils.I("Spu_WsStanbicApi_Save", AuditH.Substring(1), AuditV.Substring(1), AuditR.Substring(2), AuditK.Substring(5).Replace("AND", ""));
 
             return DTO.WsStanbicApi(sdr);
             #endregion

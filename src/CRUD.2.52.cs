@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
                 return null;
             }
 
-            return DTO.TransTypeCredit(await ErpWeb.Services.MyCode.Utils.K("TransTypeCredit", changes.Substring(2), where.Substring(5)));
+            return DTO.TransTypeCredit(await ErpWeb.Services.MyCode.Utils.K("TransTypeCredit", changes.Substring(2), where.Substring(6)));
         }
 
 

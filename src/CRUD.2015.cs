@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             newVal = ScheduledReport.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture).valNull(true);
             if (oldVal != newVal) {  sqlcommand += ", IsDeleted = " + newVal; }
             if (sqlcommand == "") { return null; }
-            return DTO.ScheduledReport(await K("ScheduledReport", sqlcommand.Substring(2), cmd.Substring(5).Replace("=  ,", "=")));
+            return DTO.ScheduledReport(await K("ScheduledReport", sqlcommand.Substring(2), cmd.Substring(1).Replace("=  ,", "=")));
         }
         async public static Task<int> DeleteScheduledReport(ScheduledReport ScheduledReport)
         {
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             newStr = ScheduledReport.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (String.IsNullOrEmpty(newStr)) { newStr = "null"; }
             cmd = cmd + " EntryID = " + newStr;
-            return await M("ScheduledReport", cmd.Substring(5).Replace("=  ,", "="));
+            return await M("ScheduledReport", cmd.Substring(1).Replace("=  ,", "="));
         }
         async public static Task<ScheduledReport> GetScheduledReportForUpdate(ScheduledReport ScheduledReport)
         {

@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
                 QryValues = QryValues + "," + temp;
 
                 SqlDataReader oSqlDataReader = await
-                    Utils.V("Exec SecurityTpe_Delete " + QryValues.Substring(5).Replace(",,", ",NULL,"));
+                    Utils.V("Exec SecurityTpe_Delete " + QryValues.Substring(1).Replace(",,", ",NULL,"));
                 return DTO.SettlementType(oSqlDataReader);
             }
         }

@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
                 return null;
             }
 
-            SqlDataReader rdr = await MyCode.Utils.K("ShipmentTracking", ColVals.Substring(2), PostData.Substring(5).Replace("\n&", "&"));
+            SqlDataReader rdr = await MyCode.Utils.K("ShipmentTracking", ColVals.Substring(2), PostData.Substring(2).Replace("\n&", "&"));
 
             return DTO.ShipmentTracking(rdr);
         }

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             if (IsDeletedVal != IsDeletedVal_W) strU = strU + ",IsDeleted = " + IsDeletedVal;
             if (strU != "")
             {
-                SqlDataReader reader = await K(ErpWeb.Services.Models.StockSharesRegistrar.StockSharesRegistrarPut, strU.Substring(2), strExcu.Substring(5).Replace(SingleQuote, System.String.Empty));
+                SqlDataReader reader = await K(ErpWeb.Services.Models.StockSharesRegistrar.StockSharesRegistrarPut, strU.Substring(1), strExcu.Substring(1).Replace(SingleQuote, System.String.Empty));
                 var objList = DTO.StockSharesRegistrar(reader);
                 return objList;
             }
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             EntryIDVal = obj.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(EntryIDVal)) EntryIDVal = "null";
             strExcu = strExcu + ",EntryID = " + EntryIDVal;
-            int reader = await M(ErpWeb.Services.Models.StockSharesRegistrar.StockSharesRegistrarDelete, strExcu.Substring(5).Replace(SingleQuote, System.String.Empty));
+            int reader = await M(ErpWeb.Services.Models.StockSharesRegistrar.StockSharesRegistrarDelete, strExcu.Substring(1).Replace(SingleQuote, System.String.Empty));
             return reader;
         }
 
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             strI = strI + SqlComma + IsDeletedVal;
             strIVal = strIVal + ",IsDeleted";
             strV = strV + ",IsDeleted = " + IsDeletedVal;
-            SqlDataReader reader = await I(ErpWeb.Services.Models.StockSharesRegistrar.StockSharesRegistrarPost, strIVal.Substring(2), strI.Substring(2), strV.Substring(2), strExcu.Substring(5).Replace(SingleQuote, System.String.Empty));
+            SqlDataReader reader = await I(ErpWeb.Services.Models.StockSharesRegistrar.StockSharesRegistrarPost, strIVal.Substring(1), strI.Substring(2), strV.Substring(1), strExcu.Substring(5).Replace(SingleQuote, System.String.Empty));
             var objList = DTO.StockSharesRegistrar(reader);
             return objList;
         }

@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
                 {
                     return null;
                 }
-                SqlDataReader DR = await Utils.K("TaxTable", c.Substring(2), e.Substring(5).Replace(", @", ", "));
+                SqlDataReader DR = await Utils.K("TaxTable", c.Substring(2), e.Substring(3).Replace(", @", ", "));
                 return DTO.TaxTable(DR);
             }
             finally
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
                     Where = "null";
                 }
                 LegalFilter = LegalFilter + ", @EntryID = " + Where;
-                int Id = await Utils.M("TaxTable", LegalFilter.Substring(5).Replace(", @", ", "));
+                int Id = await Utils.M("TaxTable", LegalFilter.Substring(3).Replace(", @", ", "));
                 return Id;
             }
             finally

@@ -65,7 +65,7 @@ namespace ErpWeb. Services. Models
             if (sCONTR == "")
                 return null;
             List<EmployeeAttendanceDetails> functionReturnValue = default;
-            var ODR = await Utils.K("SP_ERP_EmployeeAttendanceDetailsUpdate", sCONTR.Substring(2), sATTR.Substring(5).Replace("\'", "''"));
+            var ODR = await Utils.K("SP_ERP_EmployeeAttendanceDetailsUpdate", sCONTR.Substring(2), sATTR.Substring(1).Replace("\'", "''"));
             functionReturnValue = DTO.EmployeeAttendanceDetails(ODR);
             return functionReturnValue;
         }

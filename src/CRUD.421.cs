@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models {
 			TempVar = Utils.valNull(C.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
 			INSERTINTO += ", IsDeleted=" + TempVar;
 
-			var sData = await Utils.K("spSyncC", INSERTINTO.Substring(2), INSERT_VALUES.Substring(5).Replace("@UserEntryID", Utils.GetSessionValue(Sessions.UserEntryID, "0")));
+			var sData = await Utils.K("spSyncC", INSERTINTO.Substring(2), INSERT_VALUES.Substring(2).Replace("@UserEntryID", Utils.GetSessionValue(Sessions.UserEntryID, "0")));
 
 			return DTO.SoftwareLicenseDeployed(sData);
 		}
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models {
 
 			if (INSERTINTO == "") return null;
 
-			var sData = await Utils.K("spSyncC", INSERTINTO.Substring(2), INSERT_VALUES.Substring(5).Replace("@UserEntryID", Utils.GetSessionValue(Sessions.UserEntryID, "0")));
+			var sData = await Utils.K("spSyncC", INSERTINTO.Substring(2), INSERT_VALUES.Substring(2).Replace("@UserEntryID", Utils.GetSessionValue(Sessions.UserEntryID, "0")));
 
 			return DTO.Software(sData);
 		}
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models {
 			if (string.IsNullOrEmpty(TempVar)) { TempVar = "null"; }
 			INSERT_VALUES += ", Longgg=" + TempVar;
 
-			var nr = await Utils.M("spSyncC", INSERT_VALUES.Substring(5).Replace("@UserEntryID", Utils.GetSessionValue(Sessions.UserEntryID, "0")));
+			var nr = await Utils.M("spSyncC", INSERT_VALUES.Substring(2).Replace("@UserEntryID", Utils.GetSessionValue(Sessions.UserEntryID, "0")));
 
 			return nr;
 		}

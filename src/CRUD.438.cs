@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                SqlDataReader sqlResult = await Utils.K("[CustomerTaxAgents]", arrFValues.Substring(2), arrFields.Substring(5).Replace(", ", " AND "));
+                SqlDataReader sqlResult = await Utils.K("[CustomerTaxAgents]", arrFValues.Substring(2), arrFields.Substring(2).Replace(", ", " AND "));
 
                 List<CustomerTaxAgent> oCust = DTO.CustomerTaxAgent(sqlResult);
 
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(strWhere)) strWhere = "null";
             arrFields += ", EntryID" + "=" + strWhere;
 
-            return await Utils.M("[CustomerTaxAgents]", arrFields.Substring(5).Replace(", ", " AND "));
+            return await Utils.M("[CustomerTaxAgents]", arrFields.Substring(2).Replace(", ", " AND "));
         }
 
         public static async Task<List<BillDetailsTax>> BillDetailsTax(string BillMasterId, string CompanyFK)

@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
             mSQLUpdate = mSQLUpdate + ", ProcessingActionID=" + mSQLValues;
 
             return await M("TaxClearanceProcessingAction",
-                                        mSQLUpdate.Substring(5).Replace("'#/Date(", "CONVERT(datetime, '"));
+                                        mSQLUpdate.Substring(2).Replace("'#/Date(", "CONVERT(datetime, '"));
         }
 
         /// <summary>

@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
             if (PKValue == "") { PKValue = "NULL"; }
             PKName = PKName + ", " + "[EntryID]" + "=" + PKValue;
 
-            return await Utils.M("VerificationPin", PKName.Substring(5).Replace("NUL", "NULL"));
+            return await Utils.M("VerificationPin", PKName.Substring(2).Replace("NUL", "NULL"));
         }
         #endregion
 

@@ -153,8 +153,8 @@ namespace ErpWeb.Services.Models
 
             return DTO.TaxTransCode
                 (await MyCode.Utils.I
-                ("Erp_TaxTransCodes", qI.Substring(2), cB.Substring(2),
-                payeeId.Substring(2), pV.Substring(5)
+                ("Erp_TaxTransCodes", qI.Substring(1), cB.Substring(1),
+                payeeId.Substring(1), pV.Substring(5)
                 .Replace("'", "''")));
         }
 
@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
                 return null;
             }
             return DTO.TaxTransCode
-                (await MyCode.Utils.K("Erp_TaxTransCodes", upd_script.Substring(2),
+                (await MyCode.Utils.K("Erp_TaxTransCodes", upd_script.Substring(1),
                 cJ.Substring(1).Replace("'", "''")));
         }
 
@@ -265,7 +265,7 @@ namespace ErpWeb.Services.Models
             cJ = cJ + ",[EntryID]=" + id;
 
             return await MyCode.Utils.M
-                ("Erp_TaxTransCodes", cJ.Substring(5).Replace("'", "''"));
+                ("Erp_TaxTransCodes", cJ.Substring(1).Replace("'", "''"));
         }
     }
 }

@@ -255,7 +255,7 @@ namespace ErpWeb.Services.Models
             }
 
 			SqlDataReader dr;
-            dr = await ErpWeb.Services.MyCode.Utils.K("VesselCrewCertificationAttachmentType", _valuesUpdate.Substring(2), _valuesDelete.Substring(5).Replace("Excluded.", "VesselCrewCertificationAttachmentType."));
+            dr = await ErpWeb.Services.MyCode.Utils.K("VesselCrewCertificationAttachmentType", _valuesUpdate.Substring(1), _valuesDelete.Substring(5).Replace("Excluded.", "VesselCrewCertificationAttachmentType."));
 			return DTO.VesselCrewCertificationAttachmentType(dr);
         }
 

@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             _EntryID = C.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(_EntryID)) { _EntryID = "null"; }
             _Log = _Log + " [EntryID=" + _EntryID;
-            int _i = await Utils.M("VesselRegisterAppnAttachmentType", _Log.Substring(5).Replace("] [","],["));
+            int _i = await Utils.M("VesselRegisterAppnAttachmentType", _Log.Substring(2).Replace("] [","],["));
 
             return _i;
         }

@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             _conditions = _conditions + "," + _valuesFinal;
             _values = _values + ",[TransactionId]" + whereTable + "=[@TransactionId]" + _valuesFinal;
 
-            var dt = await MyCode.Utils.I("wsRmtAccountEnquiryIn", _fields.Substring(1), _conditions.Substring(1), _values.Substring(1), _where.Substring(5).Replace(whereTable, ""));
+            var dt = await MyCode.Utils.I("wsRmtAccountEnquiryIn", _fields.Substring(1), _conditions.Substring(1), _values.Substring(1), _where.Substring(1).Replace(whereTable, ""));
 
             return DTO.WsRmtAccountEnquiryIn(dt);
 

@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
             CommaSeparatedSearchValues = CommaSeparatedSearchValues + ", " + value;
             spNames += ", UpdatedBy";
             
-            using (SqlDataReader dr = await Utils.I("WsRmtAddMerchantIn", spNames.Substring(2), CommaSeparatedDTValues.Substring(2), CommaSeparatedSearchValues.Substring(2), CommaSeparatedSPValues.Substring(5).Replace("@EntryID =,", "@EntryID =")))
+            using (SqlDataReader dr = await Utils.I("WsRmtAddMerchantIn", spNames.Substring(2), CommaSeparatedDTValues.Substring(2), CommaSeparatedSearchValues.Substring(2), CommaSeparatedSPValues.Substring(1).Replace("@EntryID =,", "@EntryID =")))
             {
                 return DTO.WsRmtAddMerchantOut(dr);
             }
@@ -302,7 +302,7 @@ namespace ErpWeb.Services.Models
 
             AuditString = AuditString.Substring(5);
 
-            using (SqlDataReader dr = await Utils.u("WsRmtAddMerchantIn", CommaSeparatedValues.Substring(4), null, CommaSeparatedSearchValues.Substring(3), CommaSeparatedSPValues.Substring(5), AuditString, x.UpdatedOn?.ToString(CultureInfo.InvariantCulture), Utils.GetSessionValue(Sessions.UserEntryID), Utils.GetSessionValue(Sessions.SessionID)))
+            using (SqlDataReader dr = await Utils.u("WsRmtAddMerchantIn", CommaSeparatedValues.Substring(1), null, CommaSeparatedSearchValues.Substring(3), CommaSeparatedSPValues.Substring(1), AuditString, x.UpdatedOn?.ToString(CultureInfo.InvariantCulture), Utils.GetSessionValue(Sessions.UserEntryID), Utils.GetSessionValue(Sessions.SessionID)))
             {
                 return DTO.WsRmtAddMerchantOut(dr);
             }

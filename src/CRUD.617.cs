@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
             if (Value2 != Value1) SyncData += ", E.[IsDeleted] = " + Value2;
             if (SyncData == "") { return null; }
 
-            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.K(@"spu_WsRmtAddMerchantOut", SyncData.Substring(2), SqlKeys.Substring(5).Replace("E.", ""));
+            SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.K(@"spu_WsRmtAddMerchantOut", SyncData.Substring(2), SqlKeys.Substring(2).Replace("E.", ""));
             return DTO.WsRmtAddMerchantOut(reader);
         }
 
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(Where)) Where = " ";
             SqlKeys += ", E.[WsRmtAddMerchantOutPK] = " + Where;
 
-            return await ErpWeb.Services.MyCode.Utils.M(@"spu_WsRmtAddMerchantOut", SqlKeys.Substring(5).Replace("E.", ""));
+            return await ErpWeb.Services.MyCode.Utils.M(@"spu_WsRmtAddMerchantOut", SqlKeys.Substring(2).Replace("E.", ""));
         }
 
         private static async Task<WsRmtAddMerchantOut> ValidateExistingAsync(WsRmtAddMerchantOut R)

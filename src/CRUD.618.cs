@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             s1 += ",[" + vl;
             vlOld += ",IsDeleted='" + vl;
 
-            SqlDataReader js1 = await Utils.I("[dbo].WsRmtBankEnquiryHdr", c.Substring(1), s1.Substring(1), vlOld.Substring(1), vls.Substring(5).Replace("''", "NULL"));
+            SqlDataReader js1 = await Utils.I("[dbo].WsRmtBankEnquiryHdr", c.Substring(1), s1.Substring(1), vlOld.Substring(1), vls.Substring(1).Replace("''", "NULL"));
             _Model = DTO.WsRmtBankEnquiryHdr(js1);
             return _Model;
         }

@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             DbFields = DbFields + ",TransactionId";
             UpadteString = UpadteString + ",TransactionId=" + FieldValue + "";
 
-            return DTO.WsRmtBankEnquiryIn(await MyCode.Utils.I("[WsRmtBankEnquiryIn]", DbFields.Substring(2), DbValues.Substring(2), UpadteString.Substring(2), KeyString.Substring(5).Replace("([WsRmtBankEnquiryIn])", "WsRmtBankEnquiryIn")));
+            return DTO.WsRmtBankEnquiryIn(await MyCode.Utils.I("[WsRmtBankEnquiryIn]", DbFields.Substring(1), DbValues.Substring(2), UpadteString.Substring(1), KeyString.Substring(5).Replace("([WsRmtBankEnquiryIn])", "WsRmtBankEnquiryIn")));
         }
 
         public async static Task<List<WsRmtBankEnquiryIn>> UpdateWsRmtBankEnquiryIn(WsRmtBankEnquiryIn input)
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                return DTO.WsRmtBankEnquiryIn(await MyCode.Utils.K("[WsRmtBankEnquiryIn]", UpadteString.Substring(2), KeyString.Substring(5).Replace("([WsRmtBankEnquiryIn])", "WsRmtBankEnquiryIn")));
+                return DTO.WsRmtBankEnquiryIn(await MyCode.Utils.K("[WsRmtBankEnquiryIn]", UpadteString.Substring(1), KeyString.Substring(5).Replace("([WsRmtBankEnquiryIn])", "WsRmtBankEnquiryIn")));
             }
         }
 

@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
             ValueH += ", IsDeleted = " + Value;
 
             return DTO.WsRmtBankEnquiryOut(await Utils.I(@"-- WsRmtBankEnquiryOut",
-                Field.Substring(2), RHead.Substring(2), ValueH.Substring(2), Param.Substring(5).Replace(" = ", " out, ")));
+                Field.Substring(2), RHead.Substring(2), ValueH.Substring(2), Param.Substring(3).Replace(" = ", " out, ")));
         }
         public async static Task<List<WsRmtBankEnquiryOut>> Update(WsRmtBankEnquiryOut WsRmtBankEnquiryOut)
         {

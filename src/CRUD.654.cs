@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
                 R = R + ",AppUserFk=" + F;
 
 
-                D = await Utils.I("StaffReportIssuesAttachment", I.Substring(1), K.Substring(1), R.Substring(1), V.Substring(5).Replace(",null", " null"));
+                D = await Utils.I("StaffReportIssuesAttachment", I.Substring(1), K.Substring(1), R.Substring(1), V.Substring(1).Replace(",null", " null"));
 
 
                 return DTO.StaffReportIssuesAttachment(D);

@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
             {
                 SqlDataReader dr = await Utils.K("CRUD",
                     returnStr.Substring(2),
-                    logChanges.Substring(5).Replace("''", "''''")  
+                    logChanges.Substring(3).Replace("''", "''''")  
                     );
                 returnData = DTO.WsSynenexUploadDocumentIn(dr);
             }
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             
 
             int retVal = await Utils.M("CRUD",
-                returnStr.Substring(5).Replace("''", "''''")
+                returnStr.Substring(3).Replace("''", "''''")
                 );
                            
             return retVal;

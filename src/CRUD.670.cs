@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
                     }
                     else
                     {
-                        SqlDataReader SqlReader = await Utils.K("Payerpayeetransaction", AuditMessage.Substring(2), AuditSQL.Substring(5).Replace("Latitude =", "Cordinates ="));
+                        SqlDataReader SqlReader = await Utils.K("Payerpayeetransaction", AuditMessage.Substring(2), AuditSQL.Substring(3).Replace("Latitude =", "Cordinates ="));
                         return DTO.PayerPayeeTrans(SqlReader);
                     }
 
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
                     if (string.IsNullOrEmpty(strOldValue)) strOldValue = "null";
                     AuditMessage += " ; EntryID = " + strOldValue;
 
-                  int rowsaffected = await Utils.M("Payerpayeetransaction", AuditMessage.Substring(5).Replace("Latitude =", "Cordinates ="));
+                  int rowsaffected = await Utils.M("Payerpayeetransaction", AuditMessage.Substring(3).Replace("Latitude =", "Cordinates ="));
 		  return rowsaffected;
 		}
 

@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             nField += ", [HttpResponseEndPoint]";
             nLog += ", HttpResponseEndPoint=@" + EntryName; 
 
-            SqlDataReader rs=await Utils.I("tblWsElvedorApi", nField.Substring(2), nValue.Substring(1), nLog.Substring(2), sql.Substring(5).Replace("@ModifiedBy", "@UpdatedBy"));
+            SqlDataReader rs=await Utils.I("tblWsElvedorApi", nField.Substring(2), nValue.Substring(1), nLog.Substring(2), sql.Substring(2).Replace("@ModifiedBy", "@UpdatedBy"));
 
             List<WsElvedorApi> WsElvedorApiList=DTO.WsElvedorApi(rs);
             return WsElvedorApiList;

@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
                 , IcePaymentFK=''" + strId;
 
 
-            SqlDataReader DR = await Utils.I(@"CRUD.WsElvedorApiUploadFile", Columns.Substring(2), Values.Substring(2), Parameters.Substring(2), Update.Substring(5).Replace("xyz_x_zyx,","")); return DTO.WsElvedorApiUploadFile(DR);
+            SqlDataReader DR = await Utils.I(@"CRUD.WsElvedorApiUploadFile", Columns.Substring(2), Values.Substring(2), Parameters.Substring(19), Update.Substring(1).Replace("xyz_x_zyx,","")); return DTO.WsElvedorApiUploadFile(DR);
         }
 
         public static async System.Threading.Tasks.Task<WsElvedorApi> ValidateWsElvedorApiUpdate(WsElvedorApi C)

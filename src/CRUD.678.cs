@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
 			if (string.IsNullOrEmpty(sIDFK)) sIDFK = "NULL";
 			sSQL = sSQL + ", " + "EntryID" + " = " + sIDFK;				
 
-            return await Utils.M("WsBrarerexApiPaymentRequestTrans", sSQL.Substring(5).Replace(", ", " AND "));
+            return await Utils.M("WsBrarerexApiPaymentRequestTrans", sSQL.Substring(2).Replace(", ", " AND "));
         }
 
         private static async Task<WsBrarerexApiPaymentRequestTrans> GetForChange(WsBrarerexApiPaymentRequestTrans WsBrarerexApiPaymentRequestTransData)

@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
             tempVal = Utils.valNull(obj.CurrencyFK.ToString(), true);
             colsName += ", CurrencyFK"; colsVal += ", " + tempVal; valList += ", @CurrencyFK=" + tempVal;
 
-            SqlDataReader rdr = await Utils.I("PropertyOwnershipChange", colsName.Substring(2), colsVal.Substring(2), valList.Substring(2), updateWStmnt.Substring(5).Replace(", ", " AND "));
+            SqlDataReader rdr = await Utils.I("PropertyOwnershipChange", colsName.Substring(2), colsVal.Substring(2), valList.Substring(2), updateWStmnt.Substring(2).Replace(", ", " AND "));
             return DTO.PropertyOwnershipChange(rdr);
 
         }

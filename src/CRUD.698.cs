@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
             await Get(wsElvedorUploadFileTokenTrans);
             str = wsElvedorUploadFileTokenTrans.EntryID.ToString(CultureInfo.InvariantCulture);
             id = id + " WHERE EntryID=" + str;
-            return await ErpWeb.Services.MyCode.Utils.M("UPDATE WsElvedorUploadFileTokenTrans SET ", id.Substring(5).Replace("''", "NULL"));
+            return await ErpWeb.Services.MyCode.Utils.M("UPDATE WsElvedorUploadFileTokenTrans SET ", id.Substring(7).Replace("''", "NULL"));
         }
 
         public static async Task<List<WsElvedorUploadFileTokenTrans>> WsElvedorUploadFileTokenTrans()

@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
       SQLValues = obj.EntryID.ToString(CultureInfo.InvariantCulture);
       if (string.IsNullOrEmpty(SQLValues)) SQLValues = "NULL";
       SQLParams += ", " + SQLValues;
-      return await ErpWeb.Services.MyCode.Utils.M("DataChangeRequestAttachmentType",SQLParams.Substring(5).Replace("'NULL'", "NULL"));
+      return await ErpWeb.Services.MyCode.Utils.M("DataChangeRequestAttachmentType",SQLParams.Substring(2).Replace("'NULL'", "NULL"));
     }
     private static async Task<DataChangeRequestAttachmentType> RetrieveOld(DataChangeRequestAttachmentType obj)
     {

@@ -279,7 +279,7 @@ namespace ErpWeb.Services.Models
             Values += ", " + strValue;
 
             return DTO.DataChangeRequestProcessingAction(await Utils.I(
-            "EXEC " + Constants.SpDataChangeRequestProcessingAction_U, Params.Substring(2), Values.Substring(2), Updates.Substring(2), Fields.Substring(5).Replace(",", " , "), DataChangeRequestProcessingAction.EntryID));
+            "EXEC " + Constants.SpDataChangeRequestProcessingAction_U, Params.Substring(2), Values.Substring(2), Updates.Substring(2), Fields.Substring(2).Replace(",", " , "), DataChangeRequestProcessingAction.EntryID));
         }
 
     }

@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
             sqlCols = sqlCols + ",IsDeleted";
             BTSQL = BTSQL + " , IsDeleted =" + tmpColValue;
 
-            SqlDataReader ObjDR = await Utils.I("SubscriptionService", sqlCols.Substring(2), sqlValues.Substring(2), BTSQL.Substring(2), sqlSTR.Substring(5).Replace("''null''", "null"));
+            SqlDataReader ObjDR = await Utils.I("SubscriptionService", sqlCols.Substring(1), sqlValues.Substring(1), BTSQL.Substring(2), sqlSTR.Substring(5).Replace("''null''", "null"));
             return DTO.SubscriptionService(ObjDR);
 
         }

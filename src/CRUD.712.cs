@@ -237,7 +237,7 @@ namespace ErpWeb.Services.Models
 			
 			SqlDataReader oDr = await Utils.I(
 					"ExpectedFunding",
-					SqlFields.Substring(2),SqlValues.Substring(2),LogParams.Substring(2),SqlParams.Substring(5).Replace("@SysRowVersion", "@SysRowVersion OUTPUT")
+					SqlFields.Substring(2),SqlValues.Substring(2),LogParams.Substring(2),SqlParams.Substring(2).Replace("@SysRowVersion", "@SysRowVersion OUTPUT")
 					);
 
 			return DTO.ExpectedFunding(oDr);

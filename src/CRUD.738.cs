@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
             if (Updates == "")
                 return null;
 
-            return DTO.PlotEncumberanceDetails(await Utils.K("sp_PlotEncumberanceDetailsEdit", Updates.Substring(2), Inserting.Substring(5).Replace("''", "NULL")));
+            return DTO.PlotEncumberanceDetails(await Utils.K("sp_PlotEncumberanceDetailsEdit", Updates.Substring(2), Inserting.Substring(2).Replace("''", "NULL")));
         }
         #endregion
 
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
             if (String.IsNullOrEmpty(ss)) ss = "NULL";
             inserting += ", " + ss;
 
-            return await Utils.M("sp_PlotEncumberanceDetailsEdit", inserting.Substring(5).Replace("''", "NULL"));
+            return await Utils.M("sp_PlotEncumberanceDetailsEdit", inserting.Substring(2).Replace("''", "NULL"));
         }
         #endregion
 

@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
 			fieldValues = fieldValues + "," + fieldValue;
 			onlyFieldNames += ", IsDeleted";
 			fieldPairs = fieldPairs + ", |IsDeleted=" + fieldValue;
-			SqlDataReader dataReaderTask = await Utils.I("Stp_AutoGen_PlotOwnerShipChangeAttachmentType_Insert", onlyFieldNames.Substring(2), fieldValues.Substring(2), fieldPairs.Substring(2), whereClause.Substring(5).Replace("=null", " IS NULL"));
+			SqlDataReader dataReaderTask = await Utils.I("Stp_AutoGen_PlotOwnerShipChangeAttachmentType_Insert", onlyFieldNames.Substring(2), fieldValues.Substring(1), fieldPairs.Substring(2), whereClause.Substring(5).Replace("=null", " IS NULL"));
 			return DTO.PlotOwnerShipChangeAttachmentType(dataReaderTask);
 		}
 
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
 			text = text3 + ", |SysRowVersion=" + Utils.valNull("0");
 			onlyFieldNames += ", SysRowVersion";
 			fieldValues = fieldValues + ",N'" + text2 + "'";
-			SqlDataReader dataReaderTask = await Utils.U("Stp_AutoGen_PlotOwnerShipChangeAttachmentType_Update", onlyFieldNames.Substring(2), fieldCaptions.Substring(2), fieldValues.Substring(2), model.EntryID);
+			SqlDataReader dataReaderTask = await Utils.U("Stp_AutoGen_PlotOwnerShipChangeAttachmentType_Update", onlyFieldNames.Substring(2), fieldCaptions.Substring(2), fieldValues.Substring(1), model.EntryID);
 			return DTO.PlotOwnerShipChangeAttachmentType(dataReaderTask);
 		}
 

@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                var dataTable = await Utils.K("PropertyOwnershipChangeTo", columnNames.Substring(2), sqlParameters.Substring(5).Replace("= '',", "= NULL,"));
+                var dataTable = await Utils.K("PropertyOwnershipChangeTo", columnNames.Substring(2), sqlParameters.Substring(2).Replace("= '',", "= NULL,"));
                 var dto = DTO.PropertyOwnershipChangeTo(dataTable);
                 return dto;
             }
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(strValue)) strValue = "null";
             sqlParameters += ",\n@EntryID = " + strValue;
 
-            var rows = await Utils.M("PropertyOwnershipChangeTo", sqlParameters.Substring(5).Replace("= '',", "= NULL,"));
+            var rows = await Utils.M("PropertyOwnershipChangeTo", sqlParameters.Substring(2).Replace("= '',", "= NULL,"));
             return rows;
         }
     }

@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
             PDM = valNull(BStore.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             if (PDR != PDM) UpdQ += "," + @"IsDeleted=@pIsDeleted " + PDR;
             if (UpdQ == "") { return null; }
-            SqlDataReader SDRD = await K(@"ERP_BillingServiceRecurring", UpdQ.Substring(1), PV.Substring(5).Replace("VALUES", ""));
+            SqlDataReader SDRD = await K(@"ERP_BillingServiceRecurring", UpdQ.Substring(1), PV.Substring(2).Replace("VALUES", ""));
             return DTO.BillingServiceRecurring(SDRD);
         }
 
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 
             if (string.IsNullOrEmpty(AduitingId)) AduitingId = "null";
             PV += @", (@pEntryID," + AduitingId;
-            return await M(@"ERP_BillingServiceRecurring", PV.Substring(5).Replace("VALUES", ""));
+            return await M(@"ERP_BillingServiceRecurring", PV.Substring(2).Replace("VALUES", ""));
         }
     }
 }

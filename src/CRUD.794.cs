@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
 
 			if (validateTxt == "") return null;
 
-			var reader = await Utils.K("edUpAutoSweepSetup", validateTxt.Substring(2), te.Substring(5).Replace("‶", "'"));
+			var reader = await Utils.K("edUpAutoSweepSetup", validateTxt.Substring(2), te.Substring(2).Replace("‶", "'"));
 			return DTO.AutoSweepSetup(reader);
 		}
 	

@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
                     str1 = "0"; str2 = str2 + ", '" + str1; strICols = strICols + ", IsDeleted"; str3 = str3 + ", IsDeleted = '" + str1;
 
 
-                    SqlDataReader rdr = await Utils.I("TXT_OwnershipTitleType", strICols.Substring(2), str2.Substring(2), str3.Substring(2), strIVals.Substring(5).Replace("MthL7", ""));
+                    SqlDataReader rdr = await Utils.I("TXT_OwnershipTitleType", strICols.Substring(2), str2.Substring(2), str3.Substring(2), strIVals.Substring(2).Replace("MthL7", ""));
 
                     return DTO.OwnershipTitleType(rdr);
 

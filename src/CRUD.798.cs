@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             if (Update == "") return null;
 
 
-            List<TitleDocValidationAppn> returnData = DTO.TitleDocValidationAppn(await Utils.K(Sqls.TitleDocValidationAppn_PUT, Update.Substring(2), Insert.Substring(5).Replace("(@I, ", "@I, ")));
+            List<TitleDocValidationAppn> returnData = DTO.TitleDocValidationAppn(await Utils.K(Sqls.TitleDocValidationAppn_PUT, Update.Substring(1), Insert.Substring(5).Replace("(@I, ", "@I, ")));
             return returnData;
         }
 

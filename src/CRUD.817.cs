@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             if (String.IsNullOrEmpty(ErrorMessage)) ErrorMessage = "null";
             ConfigWsElvedorAccountStmtDataTable = ConfigWsElvedorAccountStmtDataTable + ",'" + ErrorMessage;
 
-            return await Utils.M("delete_WsElvedorAccountStmt", ConfigWsElvedorAccountStmtDataTable.Substring(5).Replace("'", "''"));
+            return await Utils.M("delete_WsElvedorAccountStmt", ConfigWsElvedorAccountStmtDataTable.Substring(2).Replace("'", "''"));
         }
 
         // Before Delete [data validation and such]

@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
             val = "OK";
             vs = vs + ", " + val;
             t = t + ", " + val;
-            return DTO.WsElvedorUploadFileJsonTrans(await MyCode.Utils.I("[dbo].[WsElvedorUploadFileJsonTrans]", fs.Substring(2), vs.Substring(2), t.Substring(2), s.Substring(5).Replace("(, ", "(")));
+            return DTO.WsElvedorUploadFileJsonTrans(await MyCode.Utils.I("[dbo].[WsElvedorUploadFileJsonTrans]", fs.Substring(2), vs.Substring(2), t.Substring(2), s.Substring(2).Replace("(, ", "(")));
         }
 
         public static async Task<WsElvedorUploadFileJson> UpdateWsElvedorUploadFileJsonS(WsElvedorUploadFileJson n)

@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
             if (String1 != String2) { UpdateString = UpdateString + "," + nameof(Models.WsWrittenApi.IsDeleted) + " = " + String1; }
             if (UpdateString == "") { return null; }
 
-            List<WsWrittenApi> livestock = DTO.WsWrittenApi((await Utils.ExecuteSP("WsWrittenApi", UpdateString.Substring(2), PropertyString.Substring(5).Replace(",", " and "))));
+            List<WsWrittenApi> livestock = DTO.WsWrittenApi((await Utils.ExecuteSP("WsWrittenApi", UpdateString.Substring(1), PropertyString.Substring(1).Replace(",", " and "))));
             return livestock;
         }
         #endif

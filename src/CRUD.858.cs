@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 
 
 
-            var SQ = Utils.I("CacShareholdersMeeting", SQy.Substring(2), SQx.Substring(2), fld2.Substring(2), fld3.Substring(5).Replace("@@", "v."));
+            var SQ = Utils.I("CacShareholdersMeeting", SQy.Substring(1), SQx.Substring(1), fld2.Substring(2), fld3.Substring(1).Replace("@@", "v."));
             return DTO.CacShareholdersMeeting(await SQ);
         }
 

@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             if (FldVal != FldValTmp) SqlFields = SqlFields + ",IsDeleted=" + FldVal;
             //Field For Update Must Be Kept in Sync With Database Schema
             if (SqlFields == "") { return null; }
-            return DTO.CacShareholdersMeeting(await Utils.K(new Models.CacShareholdersMeeting().SQLTable, SqlFields.Substring(1), SqlValues.Substring(5).Replace(@"""NULL""", "NULL")));
+            return DTO.CacShareholdersMeeting(await Utils.K(new Models.CacShareholdersMeeting().SQLTable, SqlFields.Substring(1), SqlValues.Substring(2).Replace(@"""NULL""", "NULL")));
         }
     }
 }

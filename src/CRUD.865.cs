@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             {
                 return null;
             }
-             SqlDataReader dr = await MyCode.Utils.K("PayrollPaymentInstruction", t.Substring(2), y.Substring(5).Replace(Hi.Hs[36], Hi.Hs[92]));
+             SqlDataReader dr = await MyCode.Utils.K("PayrollPaymentInstruction", t.Substring(1), y.Substring(5).Replace(Hi.Hs[36], Hi.Hs[92]));
 
              var list = DTO.PayrollPaymentInstruction(dr);
             return list;

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
             S2 = S2 + ", IsDeleted";
             W = W + ", IsDeleted = " + V;
 
-            SqlDataReader dr = await Utils.I("CacRegistrationAppnAttachmentType", S2.Substring(2), V2.Substring(2), W.Substring(2), S.Substring(5).Replace(", '", ",@SingleQuote"));
+            SqlDataReader dr = await Utils.I("CacRegistrationAppnAttachmentType", S2.Substring(2), V2.Substring(2), W.Substring(2), S.Substring(2).Replace(", '", ",@SingleQuote"));
 
             return DTO.CacRegistrationAppnAttachmentType(dr);
         }
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
 
             if (S == "") return null;
 
-            SqlDataReader dr = await K("CacRegistrationAppnAttachmentType", S.Substring(2), W.Substring(5).Replace(", '", ",@SingleQuote"));
+            SqlDataReader dr = await K("CacRegistrationAppnAttachmentType", S.Substring(2), W.Substring(2).Replace(", '", ",@SingleQuote"));
 
             return DTO.CacRegistrationAppnAttachmentType(dr);
         }
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(W)) W = "NULL";
             S = S + ", EntryID = " + W;
 
-            int i = await M("CacRegistrationAppnAttachmentType", S.Substring(5).Replace(", '", ",@SingleQuote"));
+            int i = await M("CacRegistrationAppnAttachmentType", S.Substring(2).Replace(", '", ",@SingleQuote"));
 
             return i;
 

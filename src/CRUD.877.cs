@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
             DataSet = DataSet + ",[IsDeleted]";
             DataDesc = DataDesc + "تم مسحة" + Val;
 
-            SqlDataReader dataReader = await Utils.I("النوع" , DataSet.Substring(2), Val0.Substring(2), DataDesc.Substring(2), Data.Substring(5).Replace("," , "],["));
+            SqlDataReader dataReader = await Utils.I("النوع" , DataSet.Substring(1), Val0.Substring(2), DataDesc.Substring(2), Data.Substring(1).Replace("," , "],["));
             var dto = DTO.CacRegistrationAppnProcessingException(dataReader);
             return dto;
         }

@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
             cude4 = cude4 + ",' SET @IsPensionExcluded=''" + id;
 
 
-            var sqldr = await Utils.I("dbo.PaySalaryScaleCrud", cude.Substring(2), cude2.Substring(2), cude4.Substring(2), cude1.Substring(5).Replace("' null", "null"));
+            var sqldr = await Utils.I("dbo.PaySalaryScaleCrud", cude.Substring(2), cude2.Substring(2), cude4.Substring(2), cude1.Substring(1).Replace("' null", "null"));
             var t = DTO.PaySalaryScale(sqldr);
             return t;
         }

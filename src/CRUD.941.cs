@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
             x1 = x.ItemCount.ToString().valNull(true); x2 = y.ItemCount.ToString().valNull(true); if (x1 != x2) _field += ",[ItemCount] = '" + x1;
 
             if (_field.ToString() == "") return null;
-            return DTO.JobEntertainement(await K("GarvolioJobEntertainement", _field.Substring(1), _value.Substring(5).Replace("'布'", "null")));
+            return DTO.JobEntertainement(await K("GarvolioJobEntertainement", _field.Substring(1), _value.Substring(3).Replace("'布'", "null")));
         }
 
         public static async Task<int> JobEntertainement_Deleted(JobEntertainement x)
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             JobEntertainement y = await CRUD.JobEntertainement_Validate(x);
             x1 = x.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(x1)) x1 = "布";
             _value += ", '" + x1;
-            return await M("GarvolioJobEntertainement", _value.Substring(5).Replace("'布'", "null"));
+            return await M("GarvolioJobEntertainement", _value.Substring(3).Replace("'布'", "null"));
         }
     }
 }

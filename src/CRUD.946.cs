@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             sFields = Utils.valNull(LicenseType.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (sFields != Utils.valNull(NewValue.IsDeleted.ToString(CultureInfo.InvariantCulture), true)) sTarget = sTarget + ",IsDeleted=" + sFields;
             if (sTarget == "") return null;
-           SqlDataReader rdr = await Utils.K("CY_LicenseType", sTarget.Substring(2), sValues.Substring(1).Replace("__NULL__", "null"));
+           SqlDataReader rdr = await Utils.K("CY_LicenseType", sTarget.Substring(1), sValues.Substring(1).Replace("__NULL__", "null"));
             return DTO.LicenseType(rdr);
         }
         public static async Task<int> LicenseTypeDelete(LicenseType LicenseType)

@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             EntryID = entity.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(EntryID)) EntryID = "null";
             ContractAwardMilestoneEntity = ContractAwardMilestoneEntity + ", " + EntryID;
-            var save = await Utils.M("RalsaroTable.AIW_ContractAwardMilestoneEntity", ContractAwardMilestoneEntity.Substring(5).Replace(", ,", ",null,"));
+            var save = await Utils.M("RalsaroTable.AIW_ContractAwardMilestoneEntity", ContractAwardMilestoneEntity.Substring(2).Replace(", ,", ",null,"));
 
             return save;
         }

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
             oldValue = Utils.valNull(oldRestrictedIp.NoncorporateFK.ToString(), true);
             if (newValue != oldValue) DBrules = DBrules + ", w.NoncorporateFK=" + newValue;
             if (DBrules == "") return null;
-            var table = await DoQhAsync("exec [RestrictedIp.U] ", DBrules.Substring(2), SqlText.Substring(5).Replace(" w=@entryID logEntryID", " w.EntryID=@entryID, logEntryID"));
+            var table = await DoQhAsync("exec [RestrictedIp.U] ", DBrules.Substring(2), SqlText.Substring(2).Replace(" w=@entryID logEntryID", " w.EntryID=@entryID, logEntryID"));
             return DTO.RestrictedIp(table);
         }
         public static async Task<List<RestrictedIp>> RestrictedIp()
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             s = restrictedIp.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(s)) s = "logEntryID";
             SqlText = SqlText + ", w=" + s;
-            return await M("exec [RestrictedIp.D] ", SqlText.Substring(5).Replace(" w=@entryID logEntryID", " w.EntryID=@entryID, logEntryID"));
+            return await M("exec [RestrictedIp.D] ", SqlText.Substring(2).Replace(" w=@entryID logEntryID", " w.EntryID=@entryID, logEntryID"));
         }
         public static async Task<RestrictedIp> Fetch(RestrictedIp restrictedIp)
         {

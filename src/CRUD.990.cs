@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             d = d + @"
                 , " + p;
 
-            var reader = await Utils.I("tbEmployeeQuerySanction", collist.Substring(2), parmlist.Substring(2), d.Substring(2),
+            var reader = await Utils.I("tbEmployeeQuerySanction", collist.Substring(2), parmlist.Substring(2), d.Substring(19),
                                    condicion.Substring(5).Replace("NULL", "NULL"));
 
             List<EmployeeQuerySanction> response_data = DTO.EmployeeQuerySanction(reader);
@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
 
 
             // ejecutar instruccion SQL
-            var reader = await Utils.K("tbEmployeeQuerySanction", set.Substring(2), condicion.Substring(0).Replace("NULL", "NULL"));
+            var reader = await Utils.K("tbEmployeeQuerySanction", set.Substring(19), condicion.Substring(0).Replace("NULL", "NULL"));
 
             List<EmployeeQuerySanction> response_data = DTO.EmployeeQuerySanction(reader);
             return response_data;

@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
                 InsertValues = InsertValues + ", @IsDeleted";
             }
 
-            SqlDataReader RD = await ErpWeb.Services.MyCode.Utils.I("spr_PayRollProcess2Scripting", InsertValues.Substring(2), OldValues.Substring(2), Keys.Substring(2), ColumnNames.Substring(5).Replace("@UpdatedOn", "GetDate()"));
+            SqlDataReader RD = await ErpWeb.Services.MyCode.Utils.I("spr_PayRollProcess2Scripting", InsertValues.Substring(2), OldValues.Substring(2), Keys.Substring(2), ColumnNames.Substring(2).Replace("@UpdatedOn", "GetDate()"));
             return DTO.PayRollProcessDetails(RD);
         }
 

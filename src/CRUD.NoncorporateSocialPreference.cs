@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
 			strLogFieldValues = strLogFieldValues + ", " + strFieldValue;
 			strLogSetNames = strLogSetNames + ",IsDeleted=" + strFieldValue;
 
-			return DTO.NoncorporateSocialPreference(await I($"NoncorporateSocialPreference", strLogFieldNames.Substring(2), strLogFieldValues.Substring(2), strLogSetNames.Substring(2), strLogSetValues.Substring(5).Replace("''", "'")));
+			return DTO.NoncorporateSocialPreference(await I($"NoncorporateSocialPreference", strLogFieldNames.Substring(2), strLogFieldValues.Substring(2), strLogSetNames.Substring(1), strLogSetValues.Substring(5).Replace("''", "'")));
 		}
 		public static async Task<List<NoncorporateSocialPreference>> Edit(NoncorporateSocialPreference record)
 		{
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
 			strFieldValueOld = valNull(OldRecord.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
 			if (strFieldValueOld != strFieldValueNew) strLogSet = strLogSet + ",IsDeleted=" + strFieldValueNew;
 			if (strLogSet == "") return null;
-			return DTO.NoncorporateSocialPreference(await K($"NoncorporateSocialPreference", strLogSet.Substring(2), strLogSetNames.Substring(5).Replace("''", "'")));
+			return DTO.NoncorporateSocialPreference(await K($"NoncorporateSocialPreference", strLogSet.Substring(1), strLogSetNames.Substring(5).Replace("''", "'")));
 		}
 		public static async Task<int> Delete(NoncorporateSocialPreference record)
 		{

@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
 			values = values + ", " + value;
 			columns += ", IsDeleted";
 			parameters = parameters + ", IsDeleted=" + value;
-			return DTO.CourseToDoList(await Utils.I("CourseToDoList", columns.Substring(2), values.Substring(2), parameters.Substring(2), keyValues.Substring(5).Replace("ISNULL(, )", "NULL")));
+			return DTO.CourseToDoList(await Utils.I("CourseToDoList", columns.Substring(2), values.Substring(2), parameters.Substring(2), keyValues.Substring(2).Replace("ISNULL(, )", "NULL")));
 		}
 
 		public static async Task<List<CourseScheduling>> CourseScheduling(int EntryID)

@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
                 return DTO.BillReminderEmail(
 
                     await Utils.K(
-                    "BillReminderEmail", parameters.Substring(1), values.Substring(5).Replace("/~", "=")
+                    "BillReminderEmail", parameters.Substring(1), values.Substring(1).Replace("/~", "=")
                     )
                 );
         }
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
 
             return await Utils.M(
                 "BillReminderEmail",
-                values.Substring(5).Replace("/~", "="));
+                values.Substring(1).Replace("/~", "="));
         }
 
         private static async Task<BillReminderEmail> BillReminderEmail(BillReminderEmail obj)

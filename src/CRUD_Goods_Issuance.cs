@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             XV = "1";
             SqlQuery2 = SqlQuery2 + ", @IsActive"; SqlQuery3 = SqlQuery3 + ", @V" + XV; SqlQuery4 = SqlQuery4 + ", @P" + XV;
 
-            var _SqlDataReader = await I("GoodsIssuanceAuthorisation", SqlQuery2.Substring(2), SqlQuery3.Substring(2), SqlQuery4.Substring(2), SqlQuery1.Substring(5).Replace(", @V", "@V"));
+            var _SqlDataReader = await I("GoodsIssuanceAuthorisation", SqlQuery2.Substring(2), SqlQuery3.Substring(2), SqlQuery4.Substring(2), SqlQuery1.Substring(2).Replace(", @V", "@V"));
             return DTO.GoodsIssuanceAuthorisation(_SqlDataReader);
         }
     }

@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
 			G += @", " + F;
 			 D += @",IsDeleted"; H += @"
 , " + F;
-			SqlDataReader DR = await MyCode.Utils.I("sSave_VacancyRecruited", D.Substring(2), G.Substring(2), H.Substring(2), L.Substring(5).Replace(",,", ","));
+			SqlDataReader DR = await MyCode.Utils.I("sSave_VacancyRecruited", D.Substring(1), G.Substring(2), H.Substring(2), L.Substring(5).Replace(",,", ","));
 			return DTO.VacancyRecruited(DR);
 		}
 
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
 				//There is no change
 				return null;
 				}
-			SqlDataReader DR = await MyCode.Utils.K("sSave_VacancyRecruited", D.Substring(2), L.Substring(5).Replace(",,", ","));
+			SqlDataReader DR = await MyCode.Utils.K("sSave_VacancyRecruited", D.Substring(2), L.Substring(1).Replace(",,", ","));
 			return DTO.VacancyRecruited(DR);
 		}
 
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
 , EntryID=" + F;
 			
 
-			return await MyCode.Utils.M("sDELETE_VacancyRecruited", D.Substring(5).Replace(",,", ","));
+			return await MyCode.Utils.M("sDELETE_VacancyRecruited", D.Substring(3).Replace(",,", ","));
 		}
 
 		private static async Task<VacancyRecruited> GetBefore(VacancyRecruited C)

@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             r="''"; COLVALS = COLVALS + "," + r + "";QUERYMARKS += ",@p4";UPDATESTR = UPDATESTR + "" + r;
             r="''"; COLVALS = COLVALS + "," + r + "";QUERYMARKS += ",@p5";UPDATESTR = UPDATESTR + "" + r;
             r="0"; COLVALS = COLVALS + "," + r + "";QUERYMARKS += ",@p6";UPDATESTR = UPDATESTR + "" + r;
-            SqlDataReader dr = await Utils.I("", QUERYMARKS.Substring(2), COLVALS.Substring(2), UPDATESTR.Substring(2), QS.Substring(5).Replace("'@p0'", "@p0")); return DTO.DivorceAttachmentType(dr);
+            SqlDataReader dr = await Utils.I("", QUERYMARKS.Substring(1), COLVALS.Substring(1), UPDATESTR.Substring(2), QS.Substring(1).Replace("'@p0'", "@p0")); return DTO.DivorceAttachmentType(dr);
         }
 
 
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
             r="''"; COLVALS = COLVALS + "," + r + "";COLNAMES = COLNAMES + "," + "SysGuid";QUERYMARKS += ",@p6";
             r="0";COLVALS = COLVALS + "," + r + "";COLNAMES = COLNAMES + "," + "Erased";QUERYMARKS += ",@p7";
             r="0";COLVALS = COLVALS + "," + r + "";COLNAMES = COLNAMES + "," + "SysRowVersion";QUERYMARKS += ",@p8";
-            using (var dr = await Utils.U("UPDATE DivorceAttachmentTypes SET " + COLNAMES.Substring(2) + "=" + QUERYMARKS.Substring(2)  + " WHERE DivorceAttachmentTypeID=$$", COLVALS.Substring(2), "",ent.DivorceAttachmentTypeID.ToString())) {return DTO.DivorceAttachmentType(dr); }
+            using (var dr = await Utils.U("UPDATE DivorceAttachmentTypes SET " + COLNAMES.Substring(1) + "=" + QUERYMARKS.Substring(1)  + " WHERE DivorceAttachmentTypeID=$$", COLVALS.Substring(1), "",ent.DivorceAttachmentTypeID.ToString())) {return DTO.DivorceAttachmentType(dr); }
         }
 
         #endregion

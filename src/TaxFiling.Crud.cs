@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
             s = "NULL"; SS1 += ",UpdatedBy"; ss += "," + s; SS2 += ",[UpdatedBy]=" + s;
             s = "NULL"; SS1 += ",UpdatedOn"; ss += "," + s; SS2 += ",[UpdatedOn]=" + s;
             s = "0"; SS1 += ",IsDeleted"; ss += "," + s; SS2 += ",[IsDeleted]=" + s;
-            SqlDataReader DR = await Utils.I("TaxFilingProcessingException", SS1.Substring(2), ss.Substring(2), SS2.Substring(2), sss.Substring(5).Replace("|", " and ")); /* Create Statement */
+            SqlDataReader DR = await Utils.I("TaxFilingProcessingException", SS1.Substring(1), ss.Substring(1), SS2.Substring(1), sss.Substring(5).Replace("|", " and ")); /* Create Statement */
 
             return DTO.TaxFilingProcessingException(DR);
         }
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             if (NewV != OriV) updateStatement += ",[IsDeleted]=" + NewV;
 
             if (updateStatement == "") return null;
-            SqlDataReader DR = await Utils.K("TaxFilingProcessingException", updateStatement.Substring(2), SS2.Substring(5).Replace("|", " and ")); /* Update Statement */
+            SqlDataReader DR = await Utils.K("TaxFilingProcessingException", updateStatement.Substring(1), SS2.Substring(5).Replace("|", " and ")); /* Update Statement */
 
             return DTO.TaxFilingProcessingException(DR);
         }
