@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
             if (MemberFK.ToLower() != "null" && !int.TryParse(MemberFK, out _)) throw new Exception("");
             if (FromDate.ToLower() != "null" && !DateTime.TryParse(FromDate, out _)) throw new Exception("");
             if (MemberRoleFK.ToLower() != "null" && !int.TryParse(MemberRoleFK, out _)) throw new Exception("");
-            SqlDataReader r = await ErpWeb.Services.MyCode.Utils.V("Select * from dbo.fn_DonationRequest(" + AttachmentType + ", " + MemberFK + ", " + FromDate + ", " + MemberRoleFK + ")");
+            SqlDataReader r = await ErpWeb.Services.MyCode.Utils.V("Select * from dbo.fn_DonationRequest(" + AttachmentType + ", " + MemberFK + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(FromDate) + ", " + MemberRoleFK + ")");
 
             return DTO.DonationRequest(r);
         }

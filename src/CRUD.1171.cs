@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Enddate should be valid date with (MM/DD/YYYY) format");
             }
 
-            return DTO.BillPeriod(await MyCode.Utils.V("SELECT * FROM dbo.amt_BillPeriod WHERE 1=1 and Startdate >= " + pStartdate + " and Enddate <= " + pEnddate));
+            return DTO.BillPeriod(await MyCode.Utils.V("SELECT * FROM dbo.amt_BillPeriod WHERE 1=1 and Startdate >= " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(pStartdate) + " and Enddate <= " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(pEnddate)));
         }
 
         public static async Task<int> Delete(BillPeriod pBillPeriod)

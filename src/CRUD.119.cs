@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
                 throw new System.Exception("Column UsageBy has invalid Data Type");
             if(DateStarted.ToLower() != "null" && !DateTime.TryParse(DateStarted, out dtValue))
                 throw new System.Exception("Column DateStarted has invalid Data Type");
-            var sScript = " AND AddressLocationUsage.AddressLocationFK=" + AddressLocationFK + " AND AddressLocationUsage.PropertyUsageFK=" + PropertyUsageFK + " AND AddressLocationUsage.UsageBy=" + UsageBy + " AND AddressLocationUsage.DateStarted=" + DateStarted;
+            var sScript = " AND AddressLocationUsage.AddressLocationFK=" + AddressLocationFK + " AND AddressLocationUsage.PropertyUsageFK=" + PropertyUsageFK + " AND AddressLocationUsage.UsageBy=" + UsageBy + " AND AddressLocationUsage.DateStarted=" + Services.MyCode.Utils.SingleQuotesExceptNull(DateStarted);
             return DTO.AddressLocationUsage(await Services.MyCode.Utils.V(sScript));
         }
 

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid value for ClientID");
             if (fromDate.ToLower() != "null" && !DateTime.TryParse(fromDate, out DateTime tryConvertDateTime))
                 throw new Exception("Invalid value for FromDate");
-            SqlDataReader dr = await Utils.V("EXEC spBilledMeter_ADU " + entryId + ", " + billedMeterId + ", " + clientId + ", " + fromDate);
+            SqlDataReader dr = await Utils.V("EXEC spBilledMeter_ADU " + entryId + ", " + billedMeterId + ", " + clientId + ", " + Utils.SingleQuotesExceptNull(fromDate));
             List<BilledMeter> result = DTO.BilledMeter(dr);
             return result;
         }

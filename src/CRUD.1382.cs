@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             if (DLRType.ToLower() != "null" && !int.TryParse(DLRType, out _)) { throw new Exception("DLRType"); }
             if (MinDate.ToLower() != "null" && !DateTime.TryParse(MinDate, out _)) { throw new Exception("MinDate"); }
             if (MaxDate.ToLower() != "null" && !DateTime.TryParse(MaxDate, out _)) { throw new Exception("MaxDate"); }
-            RDR = await Utils.V("EXEC [GetDirectLoanRequests] " + EntryID + "," + DLRType + ", " + MinDate + ", " + MaxDate + "");
+            RDR = await Utils.V("EXEC [GetDirectLoanRequests] " + EntryID + "," + DLRType + ", " + Utils.SingleQuotesExceptNull(MinDate) + ", " + Utils.SingleQuotesExceptNull(MaxDate) + "");
             return DTO.DirectLoanRequest(RDR);
         }
 

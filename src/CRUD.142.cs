@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
             if (ItemId.ToLower() != "null" && !int.TryParse(ItemId, out n)) throw new System.Exception("Invalid ItemId");
             if (StatusDate.ToLower() != "null" && !System.DateTime.TryParse(StatusDate, out statusDate)) throw new System.Exception("Invalid StatusDate");
 
-            System.Data.SqlClient.SqlDataReader dr = await MyCode.Utils.V("EXEC OTPE.Processing_GetAll " + CategoryId + ", " + ItemId + ", " + StatusDate);
+            System.Data.SqlClient.SqlDataReader dr = await MyCode.Utils.V("EXEC OTPE.Processing_GetAll " + CategoryId + ", " + ItemId + ", " + MyCode.Utils.SingleQuotesExceptNull(StatusDate));
             return DTO.OverTimeProcessingException(dr);
         }
         public static async System.Threading.Tasks.Task<System.Collections.Generic.List<OverTimeProcessingException>> OverTimeProcessingException(string LoginID, int CategoryId, int ItemId)

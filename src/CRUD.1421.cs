@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             { throw new Exception("Invalid input"); }
             if (pEffectiveDate.ToLower() != "null" && !DateTime.TryParse(pEffectiveDate, out DateTime dtmValue))
             { throw new Exception("Invalid input"); }
-            SqlDataReader dr = await Utils.V(@"EXEC dbo.HealthInsuranceBenefit_Select " + pGroupFK + ", " + pHealthInsuranceTypeFK + ", " + pEffectiveDate);
+            SqlDataReader dr = await Utils.V(@"EXEC dbo.HealthInsuranceBenefit_Select " + pGroupFK + ", " + pHealthInsuranceTypeFK + ", " + Utils.SingleQuotesExceptNull(pEffectiveDate));
             return DTO.HealthInsuranceBenefit(dr);
         }
 

@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Invalid Date");
             }
-            var reader = await Utils.V("EXEC sp_HealthInsurancePremium_Select " + planID + ", " + date);
+            var reader = await Utils.V("EXEC sp_HealthInsurancePremium_Select " + planID + ", " + Utils.SingleQuotesExceptNull(date));
             return DTO.HealthInsurancePremium(reader);
         }
 

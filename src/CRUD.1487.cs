@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
                     throw new Exception("formato de numero invalido");
                 if (filterIntervalDT_0.ToLower() != "null" && !DateTime.TryParse(filterIntervalDT_0, out result))
                     throw new Exception("formato de fecha invalido");
-                list = DTO.VehicleTest(await Utils.V("select * from VehicleTest where VehicleRefID" + (Filter.ToLower() == "null" ? " IS NULL" : " = " + Filter) + " and [ModifiedOn] >= " + filterIntervalDT_0));
+                list = DTO.VehicleTest(await Utils.V("select * from VehicleTest where VehicleRefID" + (Filter.ToLower() == "null" ? " IS NULL" : " = " + Filter) + " and [ModifiedOn] >= " + Utils.SingleQuotesExceptNull(filterIntervalDT_0)));
             }
             catch (Exception ex)
             {

@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception(@"Invalid parameter.");
             }
-            var reader = await ErpWeb.Services.MyCode.Utils.V(@"SELECT * FROM dbo.tbApplicationSubmittedProcessing app WHERE 1=1 AND app.EntryId=" + EntryID + @" AND app.CreatedBy=" + CreatedBy + @" AND app.UpdatedBy=" + UpdatedBy + @" AND app.SysUpdatedOn=" + SysUpdatedOn);
+            var reader = await ErpWeb.Services.MyCode.Utils.V(@"SELECT * FROM dbo.tbApplicationSubmittedProcessing app WHERE 1=1 AND app.EntryId=" + EntryID + @" AND app.CreatedBy=" + CreatedBy + @" AND app.UpdatedBy=" + UpdatedBy + @" AND app.SysUpdatedOn=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(SysUpdatedOn));
             return DTO.ApplicationSubmittedProcessing(reader);
         }
 

@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
                                        "', " + istemplate +
                                        ", " + useFilter +
                                        ", " + filterValue +
-                                       ", " + startDate);
+                                       ", " + Utils.SingleQuotesExceptNull(startDate));
 
 
             return DTO.BilledCustomerItem(reader);

@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
             DateTime dtDateOfChange;
             if (DateOfChange.ToLower() != "null" && !DateTime.TryParse(DateOfChange, out dtDateOfChange)) throw new Exception("The value for DateOfChange is not a valid date.");
             if (Notes.ToLower() != "null" && Notes.Length > 550) throw new Exception("The value for Notes can not be longer than 550 characters.");
-            return DTO.ChangeOfNameCorporate(await Utils.V("Select * from ChangeOfNameCorporate where DateOfChange=" + DateOfChange + " and Notes" + (Notes.ToLower() == "null" ? " IS NULL" : "=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(Notes))));
+            return DTO.ChangeOfNameCorporate(await Utils.V("Select * from ChangeOfNameCorporate where DateOfChange=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(DateOfChange) + " and Notes" + (Notes.ToLower() == "null" ? " IS NULL" : "=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(Notes))));
         }
 
         public async static Task<List<ChangeOfNameCorporate>> ChangeOfNameCorporateWhere(string whereClause, int iFirstRowOnPage, int iLastRowOnPage)

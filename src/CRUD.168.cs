@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
             if (IDs.ToLower() != "null" && !(int.TryParse(IDs, out intOut))) throw new Exception("FK Error Invalid MemberFK Search ID used, please correct and try again.");
             if (dateFrom.ToLower() != "null" && !(int.TryParse(dateFrom, out intOut))) throw new Exception("FK Error Invalid DrawTypeFK Search ID used, please correct and try again.");
             DateTime datOut; if (dateTo.ToLower() != "null" && !(System.DateTime.TryParse(dateTo, out datOut))) throw new Exception("Invalid Reference No used, please correct and try again.");
-            System.Data.SqlClient.SqlDataReader dr = await MyCode.Utils.V(" CustomerFK=" + IDs + " and AlertTypeFK=" + dateFrom + " and DateRaised=" + dateTo);
+            System.Data.SqlClient.SqlDataReader dr = await MyCode.Utils.V(" CustomerFK=" + IDs + " and AlertTypeFK=" + dateFrom + " and DateRaised=" + MyCode.Utils.SingleQuotesExceptNull(dateTo));
             return DTO.CustomerAlert(dr);
         }
 

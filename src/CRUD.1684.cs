@@ -111,7 +111,7 @@ AND [SysRowVersion] = (
      @Columns = " + Columns
             + ",@SearchCriteria = " + SearchCriteria
             + ",@Col = " + Col
-            + ",@Val = " + Val);
+            + ",@Val = " + Utils.SingleQuotesExceptNull(Val));
             return DTO.CustomerTaxAuthority(Records);
         }
 

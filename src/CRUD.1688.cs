@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader dr = await Utils.V("[Hr].[DepartmentAppraisalCriteria.ALL] @WindowsLogOn = " + WindowsLogOn +
                 ", @DepartmentFK = " + DepartmentFK +
                 ", @CriteriaAppraisalFK = " + CriteriaAppraisalFK +
-                ", @CriteriaAppraisalDateStart = " + CriteriaAppraisalDateStart + ";");
+                ", @CriteriaAppraisalDateStart = " + Utils.SingleQuotesExceptNull(CriteriaAppraisalDateStart) + ";");
             return DTO.DepartmentAppraisalCriteria(dr);
 
         }

@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid StartDate parameter");
 
             var a = await Utils.V(
-                "SELECT * FROM EmployeeVehicle WHERE VehicleFK=" + VehicleFK + " and EmployeeFK=" + EmployeeFK + " and StartDate=" + StartDate);
+                "SELECT * FROM EmployeeVehicle WHERE VehicleFK=" + VehicleFK + " and EmployeeFK=" + EmployeeFK + " and StartDate=" + Utils.SingleQuotesExceptNull(StartDate));
             
             return DTO.EmployeeVehicle(a);
         }

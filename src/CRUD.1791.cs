@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid date.");
 
             return DTO.Interview(await Utils.V(
-                "EXEC spInterview.proc_RerunAgain " + intervieweeClassFK + ", " + interviewTypeFK + ", " + fromDate));
+                "EXEC spInterview.proc_RerunAgain " + intervieweeClassFK + ", " + interviewTypeFK + ", " + Utils.SingleQuotesExceptNull(fromDate)));
         }
 
         public async Task<List<Interview>> Interview_GetBy(string parameter, int pageNumber, int rows)

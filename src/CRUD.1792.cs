@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
 
             var queryResult = await Utils.V("exec getInvestmentsByScope " +
                  "@EntryIDFrom = " + EntryIDFrom + " ,@EntryIDTo = " + EntryIDTo +
-                 " ,@DateScopeFrom = " + DateScopeFrom +
+                 " ,@DateScopeFrom = " + Utils.SingleQuotesExceptNull(DateScopeFrom) +
                  " ,@UpdatedByFrom = " + UpdatedByFrom + " ,@UpdatedByTo = " + UpdatedByTo);
             return DTO.Investment(queryResult);
         }

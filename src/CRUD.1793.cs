@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
             if (SpText.ToLower() != "null" && !Int32.TryParse(SpText, out int tmp)) { throw new Exception($@"Invalid parameter SpText Value"); }
             if (SpVal.ToLower() != "null" && !DateTime.TryParse(SpVal, out DateTime tmp1)) { throw new Exception($@"Invalid parameter SpVal Value"); }
 
-            var reader = await (V($@"EXEC dbo.spInvestmentReturns_List {SpText},{SpVal}"));
+            var reader = await (V($@"EXEC dbo.spInvestmentReturns_List {SpText},{SingleQuotesExceptNull(SpVal)}"));
             return DTO.InvestmentReturns(reader);
         }
         #endregion List

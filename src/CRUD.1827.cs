@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
                   "SELECT f.*, c.Name FROM LandFeeHeaders AS f "
                 + " INNER JOIN  OrgContacts AS c ON f.LastModifiedBy = c.EntryID"
                 + " WHERE f.FeeHeader LIKE " + Utils.SingleQuotesExceptNull(feeheader)
-                + " AND f.LastModified = " + lastmodified
+                + " AND f.LastModified = " + Utils.SingleQuotesExceptNull(lastmodified)
                 + " AND f.LastModifiedBy = " + lastmodifiedby
             );
 

@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
 
             return DTO.BiometricFingerProcessingException(
                 await Utils.V(
-                    $"EXEC BiometricFingerProcessingException_Search {RowsPerPage}, {CurrentPage}, {SearchText}"
+                    $"EXEC BiometricFingerProcessingException_Search {RowsPerPage}, {CurrentPage}, {Utils.SingleQuotesExceptNull(SearchText)}"
                     )
                 );
         }

@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
             if (IsConcluded1.ToLower() != "null" && !int.TryParse(IsConcluded1, out int b)) throw new Exception("Invalid value for bool IsConcluded");
             if (HearingDate1.ToLower() != "null" && !DateTime.TryParse(HearingDate1, out DateTime Date1)) throw new Exception("Date1 in between filter invalid");
 
-            var dr = await MyCode.Utils.V(@"SELECT * FROM legalservices.LegalProceedingDetails WHERE IsConcluded" + (IsConcluded1.ToLower() == "null" ? " IS NULL" : "=" + IsConcluded1) + " AND HearingDate>=" + HearingDate1);
+            var dr = await MyCode.Utils.V(@"SELECT * FROM legalservices.LegalProceedingDetails WHERE IsConcluded" + (IsConcluded1.ToLower() == "null" ? " IS NULL" : "=" + IsConcluded1) + " AND HearingDate>=" + MyCode.Utils.SingleQuotesExceptNull(HearingDate1));
             return DTO.LegalProceedingDetails(dr);
         }
 

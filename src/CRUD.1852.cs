@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             if (Date.ToLower() != Constants.NULL && !DateTime.TryParse(Date, out _))
                 throw new Exception("Invalid date.");
 
-            var reader = await ErpWeb.Services.MyCode.Utils.V(Constants.Procedures.ProcedureNames.LicenseApplicationOfficersByFilter + Id + " , " + OrderNo + " , " + Date);
+            var reader = await ErpWeb.Services.MyCode.Utils.V(Constants.Procedures.ProcedureNames.LicenseApplicationOfficersByFilter + Id + " , " + OrderNo + " , " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(Date));
             return DTO.LicenseApplicationOfficers(reader);
         }
 

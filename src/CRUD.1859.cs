@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
 			if (ContactName.ToLower() != ("null") && !int.TryParse(ContactName, out x)) { throw new Exception($@"invallid value for ContactName"); }
 			if (LicenseExpiryDate.ToLower() != ("null") && !DateTime.TryParse(LicenseExpiryDate, out DateTime y)) { throw new Exception($@"invallid value for LicenseExpiryDate"); }
 
-			var ins = await Utils.V($@"INSERT INTO [LicensedCustomer](AccountName, CentiliPortalURL, ContactName, LicenseExpiryDate) SELECT " + AccountName + ", " + CentiliPortalURL + ", " + ContactName + ", " + LicenseExpiryDate);
+			var ins = await Utils.V($@"INSERT INTO [LicensedCustomer](AccountName, CentiliPortalURL, ContactName, LicenseExpiryDate) SELECT " + AccountName + ", " + CentiliPortalURL + ", " + ContactName + ", " + Utils.SingleQuotesExceptNull(LicenseExpiryDate));
 
 			return DTO.LicensedCustomer(ins);
 		}

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("EffectiveDate tidak valid");
             }
 
-            SqlDataReader sqlDataReader = await V("WHERE EntryID = " + entryId + " AND LucName = " + lucName + " AND EffectiveDate = " + effectiveDate);
+            SqlDataReader sqlDataReader = await V("WHERE EntryID = " + entryId + " AND LucName = " + lucName + " AND EffectiveDate = " + SingleQuotesExceptNull(effectiveDate));
             return DTO.LucRate(sqlDataReader);
         }
 

@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
                      " AND rtrim(ltrim(isnull(Noncorporate2.GlobalID, ''))) = " + Utils.SingleQuotesExceptNull(GlobalID) +
                      " AND rtrim(ltrim(isnull(Noncorporate2.EntryID, ''))) = " + EntryID +
                      " AND rtrim(ltrim(isnull(Noncorporate2.SysRowVersion, ''))) = " + SysRowVersion +
-                     " AND rtrim(ltrim(isnull(Noncorporate2.CreatedOn, ''))) = " + CreatedOn +
+                     " AND rtrim(ltrim(isnull(Noncorporate2.CreatedOn, ''))) = " + Utils.SingleQuotesExceptNull(CreatedOn) +
                      " ");
             List<Noncorporate> list = DTO.Noncorporate(dr);
             return list;

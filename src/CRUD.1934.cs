@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
             if (LastUpdate.ToLower() != "null" && !DateTime.TryParse(LastUpdate, out dt))
                 throw new Exception("Invalid index[$$LastUpdate] input");
 
-            return DTO.ParkingLocationOwner(await Utils.V(" select * from ViewParkingLocationOwners where GCRecord is null and (EntryID=" + SearchString + " or CreatedBy=" + CreatedBy + ") and Convert(date, UpdatedOn)>=" + LastUpdate));
+            return DTO.ParkingLocationOwner(await Utils.V(" select * from ViewParkingLocationOwners where GCRecord is null and (EntryID=" + SearchString + " or CreatedBy=" + CreatedBy + ") and Convert(date, UpdatedOn)>=" + Utils.SingleQuotesExceptNull(LastUpdate)));
         }
 
 

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
             if (PayEntitlementFK.ToLower() != "null" && !Int32.TryParse(PayEntitlementFK, out i32Temp)) { throw new Exception("รหัสชั้นเงินเดือน ไม่ ถูกต้อง"); }
             #endregion
 
-            var reader = await Utils.V(ErpWeb.Services.Models.PayGradeEmployee.ALL(@" WHERE T1.EntryID=" + EntryID + @" AND T1.PayGradeFK=" + PayGradeFK + @" AND T1.EffectiveFrom= " + EffectiveFrom + @" AND T1.Notes=" + Notes + @" AND T1.PayEntitlementFK=" + PayEntitlementFK));
+            var reader = await Utils.V(ErpWeb.Services.Models.PayGradeEmployee.ALL(@" WHERE T1.EntryID=" + EntryID + @" AND T1.PayGradeFK=" + PayGradeFK + @" AND T1.EffectiveFrom= " + MyCode.Utils.SingleQuotesExceptNull(EffectiveFrom) + @" AND T1.Notes=" + Notes + @" AND T1.PayEntitlementFK=" + PayEntitlementFK));
             var list = DTO.PayGradeEmployee(reader);
             return list;
         }

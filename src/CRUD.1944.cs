@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
                 if (PayrollDate.ToLower() != "null" && !DateTime.TryParse(PayrollDate, out date))
                     throw new Exception("Invalid payroll date");
 
-                return DTO.PayRollProcessDetails(await Utils.V(@"EXEC PayrollProcess_Search " + CustomerTaxAuthorityFK + ", " + CurrencyFK + ", " + PayrollDate));
+                return DTO.PayRollProcessDetails(await Utils.V(@"EXEC PayrollProcess_Search " + CustomerTaxAuthorityFK + ", " + CurrencyFK + ", " + Utils.SingleQuotesExceptNull(PayrollDate)));
             }
             catch (Exception)
             {

@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
             if (quoteDate.ToLower() != "null" && !DateTime.TryParse(quoteDate, out _)) throw new Exception("1002 (invalid filter for Date)");
 
             SqlDataReader dr = await Utils.V("select * from StockSharesPricingHistory where StockSharesFK="
-                + stockSharesFK + " and QuoteDate=" + quoteDate);
+                + stockSharesFK + " and QuoteDate=" + Utils.SingleQuotesExceptNull(quoteDate));
             return DTO.StockSharesPricingHistory(dr);
 
         }

@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("tSearchDate value should be Null 'or should be date as 2019-10-10'");
             }
-            return DTO.StockSharesSplit(await ErpWeb.Services.MyCode.Utils.V("exec prStockSharesSplit_Search " + tSearch + ", " + tSearchDate));
+            return DTO.StockSharesSplit(await ErpWeb.Services.MyCode.Utils.V("exec prStockSharesSplit_Search " + tSearch + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(tSearchDate)));
         }
 
         public static async Task<List<StockSharesSplit>> BeforeSearchOptions(string iOptions, int tSearch, int tSearchDate)

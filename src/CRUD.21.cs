@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
                 }
             }
 
-            SqlDataReader r = await Utils.V("Select * From [TodoChat] Where EntryID=" + EntryID + " and TodoChatFK=" + TodoChatFK + " and CreatedOn=" + CreatedOn);
+            SqlDataReader r = await Utils.V("Select * From [TodoChat] Where EntryID=" + EntryID + " and TodoChatFK=" + TodoChatFK + " and CreatedOn=" + Utils.SingleQuotesExceptNull(CreatedOn));
             return DTO.TodoChat(r);
         }
 

@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             return DTO.VacancyProcessing(await ErpWeb.Services.MyCode.Utils.V(@"SELECT * FROM dbo.V_Processing A WHERE 1=1 AND A.CreatedBy = " + OperatorFK
                 + @" AND E.EntryID = " + ProcessingFK
                 + @" AND B.EntryID = " + ProcessingActionFK
-                + @" AND A.CreatedOn = " + CreatedOn)
+                + @" AND A.CreatedOn = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(CreatedOn))
                 ); 
         }
 

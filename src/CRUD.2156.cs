@@ -273,7 +273,7 @@ namespace ErpWeb.Services.Models
             }
 
             List<VehicleLicense> lstVehicleLicense;
-            var objSDR = await Utils.V("SELECT * FROM dbo.tbVehicleLicense Where VehicleFK=" + vehicleFK + " And LicenseStartDate=" + licenseStartDate);
+            var objSDR = await Utils.V("SELECT * FROM dbo.tbVehicleLicense Where VehicleFK=" + vehicleFK + " And LicenseStartDate=" + Utils.SingleQuotesExceptNull(licenseStartDate));
             lstVehicleLicense = DTO.VehicleLicense(objSDR);
             return lstVehicleLicense;
         }

@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 		{
 		int k; DateTime dt;
 		if (FilingTypeFK.ToLower() != "null") if (!int.TryParse(FilingTypeFK, out k)) throw new Exception("FilingTypeFK should be of type 'Int' but the given value does not conform.");if (ApplicationName.ToLower() != "null")if (ApplicationName.Length > 400) throw new Exception("ApplicationName length should be less than or eqaul to '400'."); if (FiledByApplicantFK.ToLower() != "null") if (!int.TryParse(FiledByApplicantFK, out k)) throw new Exception("FiledByApplicantFK should be of type 'Int' but the given value does not conform.");if (FiledByDefendantFK.ToLower() != "null") if (!int.TryParse(FiledByDefendantFK, out k)) throw new Exception("FiledByDefendantFK should be of type 'Int' but the given value does not conform.");if (DateFiled.ToLower() != "null") if (!DateTime.TryParse(DateFiled, out dt)) throw new Exception("DateFiled is not valid date/time.");
-		SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("exec CaseFiling_Search " + FilingTypeFK + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ApplicationName) + "," + FiledByApplicantFK + "," + FiledByDefendantFK + "," + DateFiled);
+		SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("exec CaseFiling_Search " + FilingTypeFK + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ApplicationName) + "," + FiledByApplicantFK + "," + FiledByDefendantFK + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(DateFiled));
 		return DTO.CaseFiling(dr);
         }
 

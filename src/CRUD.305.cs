@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
             return DTO.GuestBookingAmenity(await Utils.V(
                 " exec crdGetAmenityBooking " + GuestBookingFK
                 + ", " + AmenityFK
-                + ", " + BookingDate));
+                + ", " + Utils.SingleQuotesExceptNull(BookingDate)));
         }
 
 

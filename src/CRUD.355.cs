@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("The date is not valid.");
             }
-            SqlDataReader Reader = await Utils.V("EXEC BailRequestProcessingException_GET " + firstID + ", " + secondID + ", " + dateValue);
+            SqlDataReader Reader = await Utils.V("EXEC BailRequestProcessingException_GET " + firstID + ", " + secondID + ", " + Utils.SingleQuotesExceptNull(dateValue));
             List<BailRequestProcessingException> List = DTO.BailRequestProcessingException(Reader);
             return List;
         }

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             if (CaseInvitationFK.ToLower() != Constants.NullValue && (!Int32.TryParse(CaseInvitationFK, out _))) throw new Exception(Messages.InvalidInputParameter);
             if (CreatedOn.ToLower() != Constants.NullValue && (!DateTime.TryParse(CreatedOn, out _))) throw new Exception(Messages.InvalidInputParameter);
 
-            SqlDataReader dr = await Utils.V("EXEC spGetCaseInvitation " + EntryID + ", " + CaseInvitationFK + ", " + CreatedOn);
+            SqlDataReader dr = await Utils.V("EXEC spGetCaseInvitation " + EntryID + ", " + CaseInvitationFK + ", " + Utils.SingleQuotesExceptNull(CreatedOn));
 
             return DTO.CaseInvitation(dr);
         }

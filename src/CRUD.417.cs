@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             }
 
 
-            var dr = await MyCode.Utils.V("exec GetMru " + Action + ", " + reportFromDate + ", " + reportToDate);
+            var dr = await MyCode.Utils.V("exec GetMru " + Action + ", " + reportFromDate + ", " + MyCode.Utils.SingleQuotesExceptNull(reportToDate));
 
             return DTO.Mru(dr);
 

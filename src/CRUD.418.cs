@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("ErrorInvalidDateFormat");
             }
 
-            var reader = await Utils.V("call sp_sel_tr_PhysicalVerification(" + entryID + ", " + entryDate);
+            var reader = await Utils.V("call sp_sel_tr_PhysicalVerification(" + entryID + ", " + Utils.SingleQuotesExceptNull(entryDate));
             return DTO.PhysicalVerification(reader);
         }
 

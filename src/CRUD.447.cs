@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("الرجاء التأكد من اسم المستخدم   !");
             }
 
-            var dt = await Utils.V("select * from VW_TaxClearanceProcessing  where  1=1  and CreatedOn >= '" + FromDate + "' and CreatedOn <= '" + ToDate + "' and EmployeeID = " + EmployeeID + " and  CreatedOn <= " + userName);
+            var dt = await Utils.V("select * from VW_TaxClearanceProcessing  where  1=1  and CreatedOn >= '" + FromDate + "' and CreatedOn <= '" + ToDate + "' and EmployeeID = " + EmployeeID + " and  CreatedOn <= " + Utils.SingleQuotesExceptNull(userName));
             
             return DTO.TaxClearanceProcessing(dt);
         }

@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
                     await Utils.V(
                         "SELECT * FROM dbo.CorporateGroupMembersManagement WHERE CorporateGroupMembersFK = " + CorporateGroupMembersFK +
                         " AND DepartmentFK = " + DepartmentFK +
-                        " AND DateStarted = " + DateStarted))
+                        " AND DateStarted = " + Utils.SingleQuotesExceptNull(DateStarted)))
                     return DTO.CorporateGroupMembersManagement(Reader);
         }
 

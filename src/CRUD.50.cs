@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             if (ActionOn.ToLower() != "null" && !DateTime.TryParse(ActionOn, out _)) throw new Exception("Invalid From Date");
             return DTO.DeliveryProgress(await Utils.V("sp_DeliveryProgress_Search @PickupRequestScheduleFK=" + PickupRequestScheduleFK
                         + ",@DeliveryActionFK=" + DeliveryActionFK
-                        + ",@ActionOn=" + ActionOn
+                        + ",@ActionOn=" + Utils.SingleQuotesExceptNull(ActionOn)
                         ));
         }
 

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             if (ApplicationDate.ToLower() != "null" && !DateTime.TryParse(ApplicationDate, out DateTime k))
                 throw new Exception("invalid ApplicationDate value");
 
-            var reader = await Utils.V("express1.VesselOwnershipAppn_ALLByOwnerFK_StatusFK_ApplicationDate @OwnerFK = " + OwnerFK + ", @StatusFK = " + StatusFK + ", @ApplicationDate = " + ApplicationDate);
+            var reader = await Utils.V("express1.VesselOwnershipAppn_ALLByOwnerFK_StatusFK_ApplicationDate @OwnerFK = " + OwnerFK + ", @StatusFK = " + StatusFK + ", @ApplicationDate = " + Utils.SingleQuotesExceptNull(ApplicationDate));
             return DTO.VesselOwnershipAppn(reader);
         }
 

@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
             if (Applicant.ToLower() != "null" && !int.TryParse(Applicant, out  intTest))
                 throw new Exception("Applicant required for filtering.");
 
-            var reader = await ErpWeb.Services.MyCode.Utils.V("EXEC core.PropertyOwnershipChange_ALL " + PropertyFK + "," + TransferDate + "," +
+            var reader = await ErpWeb.Services.MyCode.Utils.V("EXEC core.PropertyOwnershipChange_ALL " + PropertyFK + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(TransferDate) + "," +
                 Applicant);
 
             return DTO.PropertyOwnershipChange(reader);

@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             if (CreatedOn.ToLower() != "null" && !DateTime.TryParse(CreatedOn, out DateTime d)) throw new Exception("InvalidCreatedOn");
             #endregion
 
-            return DTO.DataChangeRequest(await ErpWeb.Services.MyCode.Utils.V("exec DataChangeRequest_Search @EntryID=" + EntryID + ", @CreatedBy=" + CreatedBy + ", @RecordStatus=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(RecordStatus) + ", @CreatedOn=" + CreatedOn));
+            return DTO.DataChangeRequest(await ErpWeb.Services.MyCode.Utils.V("exec DataChangeRequest_Search @EntryID=" + EntryID + ", @CreatedBy=" + CreatedBy + ", @RecordStatus=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(RecordStatus) + ", @CreatedOn=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(CreatedOn)));
         }
 
         /// <summary>

@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
               " " + DataChangeRequestTypeFK +
               ", " + ProcessingActionFK +
               ", " + StatusFK +
-              ", " + CreatedOn
+              ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(CreatedOn)
               ));
         }
 

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
                 !DateTime.TryParse(SearchValue, out SV_Date)) throw new Exception("SearchValue is invalid");
             return DTO.HotelRoomAmenityMtce(
                 await Utils.V("SELECT TOP 100 * FROM [dbo].[HotelRoomAmenityMtce] WHERE HotelRoomAmenityFK=" +
-                SearchTerm + " AND MaintenanceDate=" + SearchValue));
+                SearchTerm + " AND MaintenanceDate=" + Utils.SingleQuotesExceptNull(SearchValue)));
         }
         public static async Task<List<HotelRoomAmenityMtce>> HotelRoomAmenityMtce(string HotelRoomAmenityFK,
             int PageNumber, int RowCounts)

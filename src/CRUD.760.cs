@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
             if (pEntryID.ToLower() != "null" && !int.TryParse(pEntryID, out int intEntryID)) { throw new Exception("Invalid Parameter: @EntryID"); }
             if (pCompanyID.ToLower() != "null" && !int.TryParse(pCompanyID, out int intCompanyID)) { throw new Exception("Invalid Parameter: @CompanyID"); }
             if (pDate.ToLower() != "null" && !System.DateTime.TryParse(pDate, out DateTime dtDate)) { throw new Exception("Invalid Parameter: @Date"); }
-            SqlDataReader dtrData = await Utils.V("SELECT * FROM VehiclePlateNumberAppn WHERE EntryID" + (pEntryID.ToLower() == "null" ? " IS NULL" : " = " + pEntryID) + " AND CompanyID" + (pCompanyID.ToLower() == "null" ? " IS NULL" : " = " + pCompanyID) + " AND Date" + (pDate.ToLower() == "null" ? " IS NULL" : " = " + pDate));
+            SqlDataReader dtrData = await Utils.V("SELECT * FROM VehiclePlateNumberAppn WHERE EntryID" + (pEntryID.ToLower() == "null" ? " IS NULL" : " = " + pEntryID) + " AND CompanyID" + (pCompanyID.ToLower() == "null" ? " IS NULL" : " = " + pCompanyID) + " AND Date" + (pDate.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(pDate)));
             List<VehiclePlateNumberAppn> l = DTO.VehiclePlateNumberAppn(dtrData);
             return l;
         }

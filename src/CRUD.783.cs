@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
 
             SqlDataReader r = await MyCode.Utils.V(
             "exec SpWsGlobalPayTrans " +
-            "@WsGlobalPayMerchantFK =" + WsGlobalPayMerchantFK + ",@PayingCustomerFK =" + PayingCustomerFK + ",@TransRef =" + MyCode.Utils.SingleQuotesExceptNull(TransRef) + ",@TransDate =" + TransDate + ",@PaymentMethodFK =" + PaymentMethodFK + "");
+            "@WsGlobalPayMerchantFK =" + WsGlobalPayMerchantFK + ",@PayingCustomerFK =" + PayingCustomerFK + ",@TransRef =" + MyCode.Utils.SingleQuotesExceptNull(TransRef) + ",@TransDate =" + MyCode.Utils.SingleQuotesExceptNull(TransDate) + ",@PaymentMethodFK =" + PaymentMethodFK + "");
             return DTO.WsGlobalPayTrans(r);
         }
 
@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
 
             SqlDataReader r = await MyCode.Utils.V(
             "exec SpWsGlobalPayTrans " +
-            "@WsGlobalPayMerchantFK =" + WsGlobalPayMerchantFK + ",@PayingCustomerFK =" + PayingCustomerFK + ",@TransRef =" + MyCode.Utils.SingleQuotesExceptNull(TransRef) + ",@TransAmount =" + TransAmount + ",@CurrencyFK =" + CurrencyFK + ",@TransDate =" + TransDate + ",@PaymentMethodFK =" + PaymentMethodFK + ",@PaymentStatus =" + MyCode.Utils.SingleQuotesExceptNull(PaymentStatus) + ",@LastStatusCheckDate =" + LastStatusCheckDate + ",@UpdatedBy =" + UpdatedBy + ",@UpdatedOn =" + UpdatedOn + ",@IsDeleted =" + IsDeleted + ",@Narration =" + MyCode.Utils.SingleQuotesExceptNull(Narration) + ",@PaymentStatusRef =" + MyCode.Utils.SingleQuotesExceptNull(PaymentStatusRef) + "");
+            "@WsGlobalPayMerchantFK =" + WsGlobalPayMerchantFK + ",@PayingCustomerFK =" + PayingCustomerFK + ",@TransRef =" + MyCode.Utils.SingleQuotesExceptNull(TransRef) + ",@TransAmount =" + TransAmount + ",@CurrencyFK =" + CurrencyFK + ",@TransDate =" + MyCode.Utils.SingleQuotesExceptNull(TransDate) + ",@PaymentMethodFK =" + PaymentMethodFK + ",@PaymentStatus =" + MyCode.Utils.SingleQuotesExceptNull(PaymentStatus) + ",@LastStatusCheckDate =" + MyCode.Utils.SingleQuotesExceptNull(LastStatusCheckDate) + ",@UpdatedBy =" + UpdatedBy + ",@UpdatedOn =" + MyCode.Utils.SingleQuotesExceptNull(UpdatedOn) + ",@IsDeleted =" + IsDeleted + ",@Narration =" + MyCode.Utils.SingleQuotesExceptNull(Narration) + ",@PaymentStatusRef =" + MyCode.Utils.SingleQuotesExceptNull(PaymentStatusRef) + "");
             return DTO.WsGlobalPayTrans(r);
         }
 

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             if (processType.ToLower() != "null" && Int32.TryParse(processType, out intProcessTypeFK) == false) throw new Exception("ฟอร์แมตของ processType ไม่ถูกต้อง");
 
             SqlDataReader dr;
-            dr = await Utils.V("EXEC FsTrans_GetAll " + date1 + "," + paymentType + "," + paymentSubType + "," + processType);
+            dr = await Utils.V("EXEC FsTrans_GetAll " + Utils.SingleQuotesExceptNull(date1) + "," + paymentType + "," + paymentSubType + "," + processType);
             return DTO.FsTrans(dr);
         }
 

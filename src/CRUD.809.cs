@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Inavlid Parameter passed. @p2 must be an integer");
             if (p3.ToLower() != "null" && !DateTime.TryParse(p3, out v3))
                 throw new Exception("Inavlid Parameter passed. @p3 must be Date formatted");
-            return DTO.EmployeePromotionsProcessingException(await Utils.V($"dbo.[uspEmployeePromotionsProcessingException_GetAll] {p1}, {p2} , {p3}"));
+            return DTO.EmployeePromotionsProcessingException(await Utils.V($"dbo.[uspEmployeePromotionsProcessingException_GetAll] {p1}, {p2} , {Utils.SingleQuotesExceptNull(p3)}"));
         }
 
         public static async Task<List<EmployeePromotionsProcessingException>> EmployeePromotionsProcessingException(string fltr, int pno, int rpp)

@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Invalid value for DateTimeProcessed");
             }
-            SqlDataReader sdr = await Utils.V("exec spCacNameReservationAppnProcessingException @EntryID = " + EntryID + ", @CacNameReservationFK = " + CacNameReservationFK + ", @DateTimeProcessed = " + DateTimeProcessed);
+            SqlDataReader sdr = await Utils.V("exec spCacNameReservationAppnProcessingException @EntryID = " + EntryID + ", @CacNameReservationFK = " + CacNameReservationFK + ", @DateTimeProcessed = " + SingleQuotesExceptNull(DateTimeProcessed));
             return DTO.CacNameReservationAppnProcessingException(sdr);
         }
         public static async Task<List<CacNameReservationAppnProcessingException>> CacNameReservationAppnProcessingException(string SearchPhrase, string FieldName, int FieldValue, int pageno, int rowcount)

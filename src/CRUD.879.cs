@@ -87,7 +87,7 @@ InvoicePaymentInstruction.EntryID=" + EntryID.ToString(CultureInfo.InvariantCult
                 throw new Exception("InvalidCurrencyCode");
             if (AdvicedDate.ToLower() != "null" && !DateTime.TryParse(AdvicedDate, out DateTime pDate))
                 throw new Exception("InvalidAdvicedDate");
-            return DTO.InvoicePaymentInstruction(await Utils.V("exec InvoicePaymentInstructionFilter " + CompanyEntryID + ", " + ProjectEntryID + ", " + ExpenseEntryID + ", " + CurrencyCode + ", " + AdvicedDate));
+            return DTO.InvoicePaymentInstruction(await Utils.V("exec InvoicePaymentInstructionFilter " + CompanyEntryID + ", " + ProjectEntryID + ", " + ExpenseEntryID + ", " + CurrencyCode + ", " + Utils.SingleQuotesExceptNull(AdvicedDate)));
         }
 
         public async static Task<List<InvoicePaymentInstruction>> InvoicePaymentInstruction(string CR = "", int PageN = 1, int Size = 25,string xSQL="")

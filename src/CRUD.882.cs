@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Search Value for number must be a number!");
             }
             SqlDataReader sdr = await V("EXEC [dbo].[Spu_TablePreferences_WithSearch] " +
-                entryID + "," + searchDate + "," + SingleQuotesExceptNull(searchText) + "," + searchNumber + "," + column + "," + oper);
+                entryID + "," + SingleQuotesExceptNull(searchDate) + "," + SingleQuotesExceptNull(searchText) + "," + searchNumber + "," + column + "," + oper);
 
             return DTO.WsStanbicAccountStmtDetail(sdr);
         }

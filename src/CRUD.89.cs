@@ -53,8 +53,8 @@ namespace ErpWeb.Services.Models
             return DTO.TaxResidency(await MyCode.Utils.V(
              "SELECT * FROM [dbo].[TaxResidencyEntries] WHERE ([CustomerFK] = " + customerFK +
              ") AND ([AddressLocationFK] = " + addresLocationFK +
-             ") AND ([DateStopped] >= " + dateStarted +
-             ") AND ([DateStarted] <= " + dateStopped +
+             ") AND ([DateStopped] >= " + MyCode.Utils.SingleQuotesExceptNull(dateStarted) +
+             ") AND ([DateStarted] <= " + MyCode.Utils.SingleQuotesExceptNull(dateStopped) +
              ") AND ([IsDeleted] = 0) ORDER BY [DateStarted] DESC"
                 ));
         }

@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models {
                 throw new Exception("Invalid value in DeliveryUserEntryID field");
             }
 
-            return DTO.WsElvedorPayTrans(await Utils.V(DTO.myApp + ".SP_WsElvedorPayTrans_ALL_Comprehensive " + donorName + ",null," + effForceUUserID + ",null,null,null,null,null,null,null," + Utils.SingleQuotesExceptNull(reference) + ",null," + treatmentDate + ",null,null,null," + deliveryUserEntryID + ",null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null"));
+            return DTO.WsElvedorPayTrans(await Utils.V(DTO.myApp + ".SP_WsElvedorPayTrans_ALL_Comprehensive " + donorName + ",null," + effForceUUserID + ",null,null,null,null,null,null,null," + Utils.SingleQuotesExceptNull(reference) + ",null," + Utils.SingleQuotesExceptNull(treatmentDate) + ",null,null,null," + deliveryUserEntryID + ",null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null,null"));
         }
 
         public static async Task<List<AssignedTask>> CreateAssignedTask(AssignedTask c) {

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             if (ConnectionTypeFK.ToLower() != "null" && int.TryParse(ConnectionTypeFK, out for_int) == false) { throw new Exception("ConnectionTypeFK is invalid"); }
             if (CustomerFK.ToLower() != "null" && int.TryParse(CustomerFK, out for_int) == false) { throw new Exception("CustomerFK parameter is invalid"); }
 
-            return DTO.JobBandwidth(await Utils.V("EntryID = " + EntryID + " and JobFK = " + JobFK + " and FiscalYear = " + FiscalYear + " and FiscalPeriod = " + FiscalPeriod + " and ServiceTypeFK = " + ServiceTypeFK + " and TransDate = " + TransDate + " and ConnectionTypeFK = " + ConnectionTypeFK + " and CustomerFK = " + CustomerFK));
+            return DTO.JobBandwidth(await Utils.V("EntryID = " + EntryID + " and JobFK = " + JobFK + " and FiscalYear = " + FiscalYear + " and FiscalPeriod = " + FiscalPeriod + " and ServiceTypeFK = " + ServiceTypeFK + " and TransDate = " + Utils.SingleQuotesExceptNull(TransDate) + " and ConnectionTypeFK = " + ConnectionTypeFK + " and CustomerFK = " + CustomerFK));
         }
 
         #region " JobBuildingMtce "

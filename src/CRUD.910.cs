@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models {
                     throw new Exception("Invalid input. Value for field: ServiceProviderFK");
                 }
             }
-            SqlDataReader _Reader = await Utils.V("EXEC JobEquipmentMtceFind @EntryID=" + EntryID + ", @JobFK=" + JobFK + ", @EquipmentFK=" + EquipmentFK + ", @AddressLocationFK=" + AddressLocationFK + ", @TransDate=" + TransDate + ", @MaintenanceTypeFK=" + MaintenanceTypeFK + ", @ServiceProviderFK=" + ServiceProviderFK);
+            SqlDataReader _Reader = await Utils.V("EXEC JobEquipmentMtceFind @EntryID=" + EntryID + ", @JobFK=" + JobFK + ", @EquipmentFK=" + EquipmentFK + ", @AddressLocationFK=" + AddressLocationFK + ", @TransDate=" + Utils.SingleQuotesExceptNull(TransDate) + ", @MaintenanceTypeFK=" + MaintenanceTypeFK + ", @ServiceProviderFK=" + ServiceProviderFK);
             return DTO.JobEquipmentMtce(_Reader);
         }
         public static async Task<List<JobEquipmentMtce>> JobEquipmentMtce(string Filter, int PageNumber, int PageSize) {

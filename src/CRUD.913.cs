@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
 			if (_DateExpr.ToLower() != "null" && !System.DateTime.TryParse(_DateExpr, out dtTryParseResult)) throw new Exception("Value of _DateExpr should be date (YYYY-MM-DD)");
 			if (_AmountExpr1.ToLower() != "null" && !int.TryParse(_AmountExpr1, out iTryParseResult)) throw new Exception("Value of _AmountExpr1 should be number (integer)");
 			if (_AmountExpr2.ToLower() != "null" && !int.TryParse(_AmountExpr2, out iTryParseResult)) throw new Exception("Value of _AmountExpr2 should be number (integer)");
-			return DTO.JobHotelStay(await ErpWeb.Services.MyCode.Utils.V("EXEC jobHotelStay_SEARCH " + _NoncoreExpr + ", " + _CoreExpr + ", " + _IDExpr1 + ", " + _IDExpr2 + ", " + _DateExpr + ", " + _AmountExpr1 + ", " + _AmountExpr2 + ";"));
+			return DTO.JobHotelStay(await ErpWeb.Services.MyCode.Utils.V("EXEC jobHotelStay_SEARCH " + _NoncoreExpr + ", " + _CoreExpr + ", " + _IDExpr1 + ", " + _IDExpr2 + ", " + Utils.SingleQuotesExceptNull(_DateExpr) + ", " + _AmountExpr1 + ", " + _AmountExpr2 + ";"));
 		}
 #endregion
 

@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
                 and
                 JobSupplies.SuppliesTypeFK = isnull(" + SuppliesTypeFK + @", JobSupplies.SuppliesTypeFK)
                 and
-                JobSupplies.TransDate = isnull(" + TransDate + @", JobSupplies.TransDate)
+                JobSupplies.TransDate = isnull(" + Utils.SingleQuotesExceptNull(TransDate) + @", JobSupplies.TransDate)
                 and
                 JobSupplies.UnitsOfMeasureFK = isnull(" + UnitsOfMeasureFK + @", JobSupplies.UnitsOfMeasureFK)
                 and

@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
                         +"  and "
 
 
-                        +"TransDate ="+ TransDate
+                        +"TransDate ="+ Utils.SingleQuotesExceptNull(TransDate)
 
                         +"  and "
 

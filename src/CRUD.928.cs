@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
             if (SedOrRec.ToLower() != "null" && SedOrRec.Length > 100 ) throw new Exception("Invalid");
             if (PageNo.ToLower() != "null" && ! int.TryParse(PageNo,out int _)) throw new Exception("Invalid");
 
-            var stmt = await Utils.V("GETUSERBANKTRANS " + BankUniqueID + "," + Utils.SingleQuotesExceptNull(AcNo) + "," + CsvLiteral(UserEmailCsv) + "," + Utils.SingleQuotesExceptNull(TranType) + "," + FromDate + "," + Utils.SingleQuotesExceptNull(SedOrRec) + "," + PageNo + "," + CsvLiteral(UserPhoneCsv) + "," + ToDate + ",25");
+            var stmt = await Utils.V("GETUSERBANKTRANS " + BankUniqueID + "," + Utils.SingleQuotesExceptNull(AcNo) + "," + CsvLiteral(UserEmailCsv) + "," + Utils.SingleQuotesExceptNull(TranType) + "," + Utils.SingleQuotesExceptNull(FromDate) + "," + Utils.SingleQuotesExceptNull(SedOrRec) + "," + PageNo + "," + CsvLiteral(UserPhoneCsv) + "," + Utils.SingleQuotesExceptNull(ToDate) + ",25");
             return DTO.WsAccessAccountStmtTrans(stmt);
         }
         private static string CsvLiteral(string value)

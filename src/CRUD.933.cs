@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
                 DateTime Day;
                 if (User.ToLower() != "null" && !int.TryParse(User, out UserID)) throw new Exception("Invalid @User");
                 if (Date.ToLower() != "null" && !DateTime.TryParse(Date, out Day)) throw new Exception("Invalid @Date");
-                return (DTO.FinancialAudit(await Utils.V(@"exec FinancialAuditByUser @User = " + User + @", @Date = " + Date)));
+                return (DTO.FinancialAudit(await Utils.V(@"exec FinancialAuditByUser @User = " + User + @", @Date = " + Utils.SingleQuotesExceptNull(Date))));
             }
             catch (Exception ex) { throw; }
         }

@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
 
             return DTO.WsZbGetAccountBal(await Utils.V("EXEC WsZbGetAccountBal_Search @WsZbApiFK = " + WsZbApiFK
                 + ", @BatchId = " + Utils.SingleQuotesExceptNull(BatchId)
-                + ", @RequestDate = " + RequestDate
+                + ", @RequestDate = " + Utils.SingleQuotesExceptNull(RequestDate)
                 + ", @SenderFK = " + SenderFK));
         }//WsZbGetAccountBal
 

@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 
                                                 "ClassTimeLocation = " + classTimeLocation + " AND " +
                                                 "SessionTypeCode = " + sessionTypeCode + " AND " +
-                                                "ClassDay =" + ClassDay);
+                                                "ClassDay =" + MyCode.Utils.SingleQuotesExceptNull(ClassDay));
             return DTO.CourseTimetable(dr);
         }
         #endregion

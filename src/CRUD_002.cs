@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
 			{
 				throw new Exception("ค่าของ ProceedingDate ไม่สามารถเป็น วว/ดด/ปป ได้ โปรดเปลี่ยนค่า.");
 			}
-			return DTO.CourseScheduling(await ErpWeb.Services.MyCode.Utils.V("SP FROMTABLE_SEARCH_COURSESCHEDULING" + EntryID + ", " + RowsCount + ", " + ProceedingDate));
+			return DTO.CourseScheduling(await ErpWeb.Services.MyCode.Utils.V("SP FROMTABLE_SEARCH_COURSESCHEDULING" + EntryID + ", " + RowsCount + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ProceedingDate)));
 		}
 
 		public static async Task<List<CourseScheduling>> ALLByEntryID(string EntryID, int RowsCount, int NewSkipRecords)

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             if (Narration.ToLower() != "null" && Narration.Length > 150) throw new Exception("`Narration` must be NULL or VARCHAR[150].");
             if (BillDate.ToLower() != "null" && !DateTime.TryParse(BillDate, out DateTime _)) throw new Exception("`BillDate` must be NULL or a DATETIME.");
 
-            string cmd = $"spu_BillAccount_Create {BillNumber}, {Amount}, {Utils.SingleQuotesExceptNull(Narration)}, {BillDate}";
+            string cmd = $"spu_BillAccount_Create {BillNumber}, {Amount}, {Utils.SingleQuotesExceptNull(Narration)}, {Utils.SingleQuotesExceptNull(BillDate)}";
 
             SqlDataReader rdr = await Utils.V(cmd);
             return DTO.BillAccount(rdr);

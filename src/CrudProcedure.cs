@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             if (!(entryId.ToLower() == "null") && (!int.TryParse(entryId, out parsedEntryId))) throw new Exception("EntryID must be integer or NULL, 445");
             DateTime parsedUpdatedOn;
             if (!(updatedOn.ToLower() == "null") && (!DateTime.TryParse(updatedOn, out parsedUpdatedOn))) throw new Exception("updatedOn must be DateTime or NULL, 446");
-            SqlDataReader reader = await Utils.V("SELECT * FROM VehicleImage WHERE EntryID = " + entryId + " and UpdatedOn = " + updatedOn);
+            SqlDataReader reader = await Utils.V("SELECT * FROM VehicleImage WHERE EntryID = " + entryId + " and UpdatedOn = " + Utils.SingleQuotesExceptNull(updatedOn));
             return DTO.VehicleImage(reader);
         }
         public static async Task<List<VehicleImage>> VehicleImage(string filter, int page, int pageSize)
