@@ -31,10 +31,13 @@ namespace ErpWeb.Services.Models
     , [dbo].[BillBoardSizeAttachment].MimeType
     , [dbo].[BillBoardSizeAttachment].Notes
     , [dbo].[BillBoardSizeAttachment].AttachmentType
+    , [dbo].[BillBoardSizeAttachment].CreatedBy
+    , [dbo].[BillBoardSizeAttachment].CreatedOn
     , [dbo].[BillBoardSizeAttachment].UpdatedBy
     , [dbo].[BillBoardSizeAttachment].UpdatedOn
     , [dbo].[BillBoardSizeAttachment].IsDeleted
     , [dbo].[BillBoardSizeAttachment].SysRowVersion
+    , [dbo].[BillBoardSizeAttachment].SysRef
 FROM [dbo].[BillBoardSizeAttachment]
 WHERE [dbo].[BillBoardSizeAttachment].[EntryID] = " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.BillBoardSizeAttachment(dr);
@@ -156,7 +159,7 @@ WHERE CO.Object = 'BillBoardSize'
                     AND GETDATE() <= EndDate )
             AND IsActive = 1
             AND IsDeleted = 0)", false, "", "");
-                        if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "Full")
+                        if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() != "Full")
                         {
                             throw new Exception("You are not authorized to change this record. Ask your supervisor for help.");
                         }
