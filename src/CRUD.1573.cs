@@ -307,10 +307,10 @@ res = ErpWeb.Services.MyCode.Utils.valNull(Entity.SysIsDeleted.ToString());
 
 
 ColumnNames = ColumnNames.Substring(1);
-IsnotnullValues = IsnotnullValues.Substring(1) + " AND [SysRowVersion] = CONVERT(ROWVERSION, '" + Entity.SysRowVersion + "')";
+IsnotnullValues = "[SysRowVersion] = CONVERT(ROWVERSION, '" + Entity.SysRowVersion + "')";
 
 
-var ds = await V("Update [BillComplaints] Set " + ColumnNames + " where (@EntryID is null or [EntryID] = @EntryID) AND " + IsnotnullValues + "; Select * from [BillComplaints] where [EntryID] = @EntryID");
+var ds = await V("Update [BillComplaints] Set " + ColumnNames + " where [EntryID] = " + Entity.EntryID + " AND " + IsnotnullValues + "; Select * from [BillComplaints] where [EntryID] = " + Entity.EntryID);
 
 return DTO.BillComplaints(ds);
 
