@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
 		{
 			List<BillDeliveryAttachment> oItems;
 
-			oItems = DTO.BillDeliveryAttachment(await V(@"SELECT CAST(0 AS integer) AS EntryID,'' AS BillDeliveryAttachmentName ,CAST(0 AS integer) AS SysRowVersion ,CAST(0 AS boolean) AS IsActive ,CAST(0 AS boolean) AS IsDeleted ,CAST('01/01/1980' AS DATE) AS CreatedOn ,CAST(0 AS integer) AS CreatedBy ,CAST('01/01/1980' AS DATE) AS UpdatedOn ,CAST(0 AS integer) AS UpdatedBy WHERE 1 = 0" + RecordCount.ToString(CultureInfo.InvariantCulture)));
+			oItems = DTO.BillDeliveryAttachment(await V(@"SELECT TOP " + RecordCount.ToString(CultureInfo.InvariantCulture) + @" CAST(0 AS integer) AS EntryID,'' AS BillDeliveryAttachmentName ,CAST(0 AS integer) AS SysRowVersion ,CAST(0 AS boolean) AS IsActive ,CAST(0 AS boolean) AS IsDeleted ,CAST('01/01/1980' AS DATE) AS CreatedOn ,CAST(0 AS integer) AS CreatedBy ,CAST('01/01/1980' AS DATE) AS UpdatedOn ,CAST(0 AS integer) AS UpdatedBy WHERE 1 = 0"));
 
 			return oItems;
 		}
@@ -94,8 +94,8 @@ namespace ErpWeb.Services.Models
                 
 				if (oConfigs == null || oConfigs.Count == 0)
 				{
-					List<UserData> oUserDataDetails = await DTO.UserData(string.Concat("Select entUserData.EntryID,entUserData.FullName FROM entUserData WHERE entUserData.EntryID={UserEntryID} and entUserData.SessionID='", GetSessionValue(Sessions.UserEntryID, ""),
-						"' and entUserData.UserID = ", GetSessionValue(Sessions.SessionID, ""), 
+					List<UserData> oUserDataDetails = await DTO.UserData(string.Concat("Select entUserData.EntryID,entUserData.FullName FROM entUserData WHERE entUserData.EntryID=", GetSessionValue(Sessions.UserEntryID, ""), " and entUserData.SessionID='", GetSessionValue(Sessions.SessionID, ""),
+						"'", 
 						" and entUserData.UserID = ", entStored.CreatedBy.Value.ToString(), " and entUserData.RoleID = " + 1.ToString() + " and entUserData.UserTypeID = " + 1.ToString()));
 
 					if (oUserDataDetails != null && oUserDataDetails.Count > 0 && oUserDataDetails[0].IsActive && !oUserDataDetails[0].IsDeleted)
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
 
 			var entBillDeliveryAttachmentTypeOld = await GetBillDeliveryAttachmentType(entBillDeliveryAttachmentType);
 
-			sCRUD = string.Concat(sCRUD, ", EntryID='", valNull(entBillDeliveryAttachmentType.EntryID.ToString(CultureInfo.InvariantCulture), true));
+			sCRUD = string.Concat(sCRUD, " And EntryID=", valNull(entBillDeliveryAttachmentType.EntryID.ToString(CultureInfo.InvariantCulture), true));
 					sData = valNull(entBillDeliveryAttachmentType.BillDeliveryAttachmentTypeName);
 					sData2 = valNull(entBillDeliveryAttachmentTypeOld.BillDeliveryAttachmentTypeName);
 					if (sData != sData2) strFiledExpCRUD = string.Concat(strFiledExpCRUD, ", BillDeliveryAttachmentTypeName='", sData);
