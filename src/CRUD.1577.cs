@@ -77,13 +77,13 @@ namespace ErpWeb.Services.Models {
           List<UserData> userList = await DTO.UserData(
               "SELECT TOP 1 * FROM UserData WHERE EntryID = "
               + Utils.GetSessionValue(Sessions.UserEntryID)
-              + " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
+              + " AND SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'"
               + " AND PersonnelEntryID = " + old.CreatedBy.Value.ToString()
-              + " AND " + ((int)ProfileData.CurrentRole).ToString() + " IN (SELECT " + ((int)ProfileData.CurrentRole).ToString());
+              + " AND " + ((int)ProfileData.CurrentRole).ToString() + " IN (SELECT " + ((int)ProfileData.CurrentRole).ToString() + ")");
           if (userList != null && userList.Count > 0 && userList[0].IsActive && userList[0].IsDeleted == false) {
             DataTable dbTable = await Utils.GetDTAsync("EXEC [usp_Security_AR] @XotherUser = " + Data.UpdatedBy.Value.ToString() + ", @XtableName = 'BillDeliveryAttachmentType', @XRecPK = " + old.CreatedBy.Value.ToString());
 
-            if (dbTable == null || dbTable.Rows.Count == 0 || Convert.ToString(dbTable.Rows[0][0]) == "OK")
+            if (dbTable == null || dbTable.Rows.Count == 0 || Convert.ToString(dbTable.Rows[0][0]) != "OK")
             {
               throw new Exception("Sorry! You are not the owner of this BillDeliveryAttachmentType. To change this data you have to request to the Admin.");
             }
