@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
                 "FROM V_S999Customer AS A WHERE " +
                 " A.BillPropertyFK=" + BilledPropertyFK +
                 " AND A.CustomerFK=" + CustomerFK +
-                " AND A.DateStarted='" + DateStarted);
+                " AND A.DateStarted='" + DateStarted + "'");
             return DTO.BilledPropertyCustomer(Dr);
         }
         public static async Task<List<BilledPropertyCustomer>> BilledPropertyCustomer(string Condition, int PageNumber, int PageSize)
