@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid Sort column");
             }
 
-            return DTO.BirthsAttachment(await Utils.V(ErpWeb.Services.Models.BirthsAttachment.ALL(WHERE, pageNo, rowsPerPage) + " ORDER BY " + SortColumn + " " + SortAscending.ToString(CultureInfo.InvariantCulture)));
+            return DTO.BirthsAttachment(await Utils.V(ErpWeb.Services.Models.BirthsAttachment.ALL(WHERE, pageNo, rowsPerPage) + " ORDER BY " + SortColumn + " " + (SortAscending == 0 ? "DESC" : "ASC")));
         }
 
         public static async Task<List<BirthsAttachment>> BirthsAttachment(string WHERE, int pageNo, int rowsPerPage, string sortQuery)
@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BirthsAttachment>> FindWhere(string Column, string value)
         {
-            if (Column.ToLower() != "" && !int.TryParse(Column, out _))
+            if (Column.ToLower() != "" && !Regex.IsMatch(Column, @"^[A-Za-z0-9_\.\[\]`]+$"))
             {
                 throw new Exception("Invalid Column");
             }
