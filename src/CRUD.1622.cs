@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             if (search.ToLower() != "null" && search.Length > 250)
                 throw new Exception("Search text is too long.");
 
-            return DTO.ConfidentialReportAttachment(await MyCode.Utils.V($@"select * from ConfidentialReportAttachment where ConfidentialReportID={reportID} and OriginalFileName={MyCode.Utils.SingleQuotesExceptNull(search)}"));
+            return DTO.ConfidentialReportAttachment(await MyCode.Utils.V($@"select * from ConfidentialReportAttachment where ConfidentialReportID{(reportID.ToLower() == "null" ? " is null" : "=" + reportID)} and OriginalFileName{(search.ToLower() == "null" ? " is null" : "=" + MyCode.Utils.SingleQuotesExceptNull(search))}"));
         }
         public static async Task<List<ConfidentialReportAttachment>> ConfidentialReportAttachment(string search, int pageSize, int pageNo)
         {
