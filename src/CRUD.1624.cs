@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             s = Utils.valNull(FC.ConfigName); sAPP = Utils.valNull(loadedItems.ConfigName); if (s != sAPP) sqlSET += String.Concat(",ConfigName=", s);s = Utils.valNull(FC.ConfigValue); sAPP = Utils.valNull(loadedItems.ConfigValue); if (s != sAPP) sqlSET += String.Concat(",ConfigValue=", s);s = Utils.valNull(FC.ParentFK.ToString(), true);sAPP = Utils.valNull(loadedItems.ParentFK.ToString(), true);if (s != sAPP) sqlSET += String.Concat(",ParentFK=", s); s = Utils.valNull(FC.UpdatedBy.ToString(), true);sAPP = Utils.valNull(loadedItems.UpdatedBy.ToString(), true);if (s != sAPP) sqlSET += String.Concat(",UpdatedBy=", s); s = Utils.valNull(Utils.ToDateString(FC.UpdatedOn)); sAPP = Utils.valNull(Utils.ToDateString(loadedItems.UpdatedOn)); if (s != sAPP) sqlSET += String.Concat(",UpdatedOn=", s);s = Utils.valNull(FC.IsDeleted.ToString(CultureInfo.InvariantCulture), true);sAPP = Utils.valNull(loadedItems.IsDeleted.ToString(CultureInfo.InvariantCulture), true);if (s != sAPP) sqlSET += String.Concat(",IsDeleted=", s);
 
             if (sqlSET == "") return null;
-            using (var MyRecordset = await Utils.K("spS_DBMgr_UpdateTable", sqlSET.Substring(2), sqlWHERE.Substring(5).Replace("WHERE", "")))
+            using (var MyRecordset = await Utils.K("spS_DBMgr_UpdateTable", sqlSET.Substring(2), sqlWHERE.Substring(3).Replace("WHERE", "")))
                 return DTO.Config(MyRecordset);
         }
         public static async Task<int> Delete(Config FC)
@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
             id = FC.EntryID.ToString(CultureInfo.InvariantCulture);
             if (String.IsNullOrEmpty(id)) id = "NULL";
             sqlWHERE += String.Concat("\r\n\tEntryID= ", id);
-            return await Utils.M("spS_DBMgr_DeleteFromTable", sqlWHERE.Substring(5).Replace("WHERE", ""));
+            return await Utils.M("spS_DBMgr_DeleteFromTable", sqlWHERE.Substring(3).Replace("WHERE", ""));
         }
         public static async Task<Config> CheckCRUD(Config FC)
         {
@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
                     "Declare @FormRecordedByUserEntryID int " +
                     "\nExecute spS_Security_IsUserSupervisor @UserEntryID=" + FC.UpdatedBy + ",@Recursive=0,@FormRecordedByUserEntryID=" + DBData[0].CreatedBy + " " +
                     "\nSELECT @FormRecordedByUserEntryID",false);
-                    if (DataTest == null || DataTest.Rows.Count == 0 || DataTest.Rows[0][0].ToString() == "NULL") {
+                    if (DataTest == null || DataTest.Rows.Count == 0 || DataTest.Rows[0][0] == DBNull.Value || DataTest.Rows[0][0].ToString() == "NULL") {
                             throw new Exception("Users can only view their Contact Us records.");
                         }
                     DataTest = null;
