@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Globalization;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Web;
 using static ErpWeb.Services.MyCode.Utils;
@@ -49,7 +50,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<ContainerTypeAttachment>> ContainerTypeAttachment(string columnName, string columnValue)
         {
-                if (columnName.ToLower() != "0" && !int.TryParse(columnName, out int result))
+                if (columnName.ToLower() != "0" && !Regex.IsMatch(columnName, @"^[A-Za-z_][A-Za-z0-9_]*$"))
                     throw new Exception(InvalidColumnName);
                 if (columnValue.ToLower() != "0" && columnValue.Length > 250)
                     throw new Exception("parameterValue" + MaxLengthExceeded);
@@ -65,6 +66,8 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<ContainerTypeAttachment>> ContainerTypeAttachment(string searchStr, string columnName, int columnValue, int pn, int rpp)
         {
+                if (columnName == null || !Regex.IsMatch(columnName, @"^[A-Za-z0-9_\.\[\]]+$"))
+                    throw new Exception(InvalidColumnName);
                 SqlDataReader sqlDataReader = await V(Models.ContainerTypeAttachment.ALL(searchStr, pn, rpp) + " AND " + columnName + " = " + columnValue.ToString(CultureInfo.InvariantCulture));
                 return DTO.ContainerTypeAttachment(sqlDataReader);
         }
@@ -113,14 +116,14 @@ BEGIN TRY
 
     BEGIN TRANSACTION
 
-        IF NOT EXISTS (SELECT * FROM {DBO}ContainerTypeAttachmentType WITH (UPDLOCK, HOLDLOCK) WHERE EntryID = {record.EntryID} AND SysRowVersion = {(record.SysRowVersion - 1)})
+        IF NOT EXISTS (SELECT * FROM {DBO}ContainerTypeAttachmentType WITH (UPDLOCK, HOLDLOCK) WHERE EntryID = {record.EntryID} AND SysRowVersion = {record.SysRowVersion})
         BEGIN
             RAISERROR('OTR', 11, 1);
         END
         UPDATE {DBO}ContainerTypeAttachmentType SET
             {SQLUpdate.Substring(2)}
         WHERE
-            EntryID = {record.EntryID} AND SysRowVersion = {(record.SysRowVersion - 1)};
+            EntryID = {record.EntryID} AND SysRowVersion = {record.SysRowVersion};
         IF @@ROWCOUNT = 0
         BEGIN
             RAISERROR('HHH', 11, 1);
