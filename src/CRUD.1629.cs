@@ -46,6 +46,8 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ContainerTypeAttachmentType>> ContainerTypeAttachmentType(string Filters, string SortBy, int SortOrder, int PageNo, int PageSize)
         {
+            if (SortBy != null && !SortBy.All(c => char.IsLetterOrDigit(c) || c == '_' || c == '.' || c == '[' || c == ']'))
+                throw new Exception("Input contains invalid characters.");
             return DTO.ContainerTypeAttachmentType(await V(global::ErpWeb.Services.Models.ContainerTypeAttachmentType.ALL(Filters, PageNo, PageSize) + global::A.OTWB.B(1493668) + SortBy + global::A.OTWB.B(1493675) + SortOrder.ToString(CultureInfo.InvariantCulture)));
         }
 
