@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
 
         private static async Task<ContractParty> GetByID(ContractParty parameters)
         {
-            List<ContractParty> _records = await CRUD.ContractParty(parameters.EntryID);
+            List<ContractParty> _records = await CRUD.ContractParty(parameters.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             if (_records == null || _records.Count != 1) throw new Exception("The record could not be found.");
 
             ContractParty _original = _records[0];
