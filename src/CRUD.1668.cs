@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
                 " AND A1.CreatedBy=" + U2.CreatedBy.Value + " AND UserEntryID1=" + 1 + " AND OfficeEntryID1=" + 1);
                 if (Login != null && Login.Count > 0 && Login[0].IsActive && !Login[0].IsDeleted)
                 {
-                    var dt = await Utils.GetDTAsync("SELECT IsDemo FROM Office where CreatedBy=" + U.UpdatedBy.Value + ", " + U2.CreatedBy.Value + " ", false, "", "");
+                    var dt = await Utils.GetDTAsync("SELECT IsDemo FROM Office where CreatedBy IN (" + U.UpdatedBy.Value + ", " + U2.CreatedBy.Value + ") ", false, "", "");
                     if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "1") { throw new Exception("invalid_login"); }
                     dt = null;
                 }
@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CourtFilingFeePayments>> CourtFilingFeePayments(string UserEntryID, string OfficeEntryID)
         {
-            var r = await Utils.V(Utils.A_CourtFilingFeePayments + UserEntryID + " AND A1.OfficeEntryID" + OfficeEntryID);
+            var r = await Utils.V(Utils.A_CourtFilingFeePayments + UserEntryID + " AND A1.OfficeEntryID=" + OfficeEntryID);
             return DTO.CourtFilingFeePayments(r);
         }
         public static async Task<List<CourtFilingFeePayments>> CourtFilingFeePayments(string UserEntryID, int FromTableRow, int PageSize)
