@@ -33,6 +33,8 @@ namespace ErpWeb.Services.Models
         public async static Task<List<CreditNotesTransaction>> GetCreditNotesByDate(string reportedOnDate, string note_no = null, string year = null)
         {
             if (reportedOnDate.ToLower() != OTWB.B(1525) && !DateTime.TryParse(reportedOnDate, out DateTime _onDate)) { throw new Exception(OTWB.B(1779992)); }
+            note_no = note_no ?? OTWB.B(1525);
+            year = year ?? OTWB.B(1525);
             if (note_no.ToLower() != OTWB.B(1525) && note_no.Length > 50) { throw new Exception(OTWB.B(2039909)); }
             if (year.ToLower() != OTWB.B(1525) && !int.TryParse(year, out int _year)) { throw new Exception(OTWB.B(2543271)); }
 
