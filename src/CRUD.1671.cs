@@ -40,6 +40,9 @@ namespace ErpWeb.Services.Models
 
 
 
+            if (Filter.ToLower() != "undefined")
+                Filter = "'" + Filter.Replace("'", "''") + "'";
+
             return DTO.CrimeReporting(await Utils.V("exec GetCrimeReportings " + EntryID + "," + CurrentPage + "," + Filter));
         }
 
