@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
 
                     if (RecUD != null && RecUD.Count > 0 && RecUD[0].IsActive && !RecUD[0].IsDeleted)
                     {
-                        DataTable dt = await Utils.GetDTAsync("SELECT [Name] From v_userdata WHERE iscurrent = 1 AND RecordEntryID = "+ RecItm.UpdatedBy.Value.ToString() + Q2 + RecO.CreatedBy.Value.ToString() + " AND StaffLoanRequestAttachment0UR = 1 option (OPTIMIZE FOR UNKNOWN)",false,"","");
+                        DataTable dt = await Utils.GetDTAsync("SELECT [Name] From v_userdata WHERE iscurrent = 1 AND RecordEntryID IN ("+ RecItm.UpdatedBy.Value.ToString() + Q2 + RecO.CreatedBy.Value.ToString() + ") AND StaffLoanRequestAttachment0UR = 1 option (OPTIMIZE FOR UNKNOWN)",false,"","");
                          
                         if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == WebGlobal.A61)
                         {
