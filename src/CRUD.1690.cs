@@ -144,11 +144,11 @@ namespace ErpWeb.Services.Models
         {
           return currentData;
         }
-        var mappedusers = await DTO.UserData($"SELECT UserEntryID, LoginName, LocationFK, CountryFK, e.ShortName EmployeeName, EMailAddress,REPLACE(ISNULL(e.ShowOnOrgChart, e.AllowToLogin),'0','false') IsActive,REPLACE(e.Deleted,'0','false') IsDeleted FROM UserData INNER JOIN Employee e ON e.EmployeeID = UserDataEmployeeFK WHERE UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "NULL")}, SessionId = {Utils.GetSessionValue(Sessions.SessionID, "NULL")} AND EXISTS(SELECT * FROM auditTableChange WHERE TableName = 'UserData' AND RowKey = {currentData.CreatedBy.Value.ToString()} AND CreatedBy = 1 AND ActionType = 1)");
+        var mappedusers = await DTO.UserData($"SELECT UserEntryID, LoginName, LocationFK, CountryFK, e.ShortName EmployeeName, EMailAddress,REPLACE(ISNULL(e.ShowOnOrgChart, e.AllowToLogin),'0','false') IsActive,REPLACE(e.Deleted,'0','false') IsDeleted FROM UserData INNER JOIN Employee e ON e.EmployeeID = UserDataEmployeeFK WHERE UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "NULL")} AND SessionId = {Utils.GetSessionValue(Sessions.SessionID, "NULL")} AND EXISTS(SELECT * FROM auditTableChange WHERE TableName = 'UserData' AND RowKey = {currentData.CreatedBy.Value.ToString()} AND CreatedBy = 1 AND ActionType = 1)");
         if (mappedusers != null && mappedusers.Count > 0 && mappedusers[0].IsActive && !mappedusers[0].IsDeleted)
         {
           bool sameDepartment = false;
-          DataTable dt = await Utils.GetDTAsync($"SELECT 1 FROM Employee WHERE EmployeeID = {DepartmentMapping.UpdatedBy.Value.ToString()} AND DepartmentFK = {currentData.CreatedBy.Value.ToString()}", false, "", "");
+          DataTable dt = await Utils.GetDTAsync($"SELECT 1 FROM Employee WHERE EmployeeID = {DepartmentMapping.UpdatedBy.Value.ToString()} AND DepartmentFK = (SELECT DepartmentFK FROM Employee WHERE EmployeeID = {currentData.CreatedBy.Value.ToString()})", false, "", "");
 
           if (dt != null && dt.Rows.Count > 0)
           {
