@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
 
             var dt = await Utils.V(
                 "SELECT * FROM StaffLoanRequestAttachment WHERE EntryID" + (_EntryID.ToLower() == "null" ? " IS NULL" : "=" + _EntryID) +
-                " AND " + Utils.SingleQuotesExceptNull(_Where));
+                (string.IsNullOrEmpty(_Where) || _Where.ToLower() == "null" ? "" : " AND " + _Where));
             return DTO.StaffLoanRequestAttachment(dt);
         }
 
