@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
                     "=" + obj.CreatedBy + " and GroupRights.RightCode=" + 1 + " and GroupRights.RightValue=" + 1);
                     if (lst2 != null && lst2.Count > 0 && lst2[0].IsActive == true && lst2[0].IsDeleted == false)
                     {
-                        DataTable dtA = await Utils.GetDTAsync("SELECT UserGroup1C.RecordID as CompanyEntryID from UserGroup1c" +
+                        DataTable dtA = await Utils.GetDTAsync("SELECT 1 as CompanyEntryID from UserGroup1c" +
                         " WHERE UserGroup1c.userfk=" + dt.UpdatedBy + " and UserGroup1C.RecordID=" + obj.CreatedBy + " and exists" +
                         " (SELECT 1 from UserGroup1c as UserGroup1c2 where UserGroup1C.Recordid=UserGroup1c2.recordid and UserGroup1c2.UserFk" +
                         "=6  and UserGroup1c2.Grouptype=1 and UserGroup1c2.RecType=1) and UserGroup1C.GroupType=1 and UserGroup1C.Rectype=1" +
