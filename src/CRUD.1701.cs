@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid Page Size");
             }
 
-            SqlDataReader SqlReader = await Utils.V("Exec dbo.EmailFolder_Search " + Utils.SingleQuotesExceptNull(objString) + "," + pageNo + "," + pageSize);
+            SqlDataReader SqlReader = await Utils.V("Exec dbo.EmailFolder_Search " + Utils.SingleQuotesExceptNull(objString) + "," + (pageNo == "" ? "Null" : intPageNumber.ToString(CultureInfo.InvariantCulture)) + "," + (pageSize == "" ? "Null" : intPageSize.ToString(CultureInfo.InvariantCulture)));
             var Result = DTO.EmailFolder(SqlReader);
             return Result;
         }
