@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
             ParamValue = ParamValue + ", " + val;
             param = param + ",@IsDeleted";
             Paramstring = Paramstring + ", IsDeleted = " + val;
-            return DTO.EmailReceivedAttachmentType(await ErpWeb.Services.MyCode.Utils.I("EmailReceivedAttachmentType", param.Substring(2), ParamValue.Substring(2), Paramstring.Substring(2), Field.Substring(5).Replace(",", " AND ")));
+            return DTO.EmailReceivedAttachmentType(await ErpWeb.Services.MyCode.Utils.I("EmailReceivedAttachmentType", param.Substring(2), ParamValue.Substring(2), Paramstring.Substring(2), Field.Substring(5)));
         }
         public async static Task<List<EmailReceivedAttachmentType>> EmailReceivedAttachmentTypeUpdate(EmailReceivedAttachmentType myModel)
         {
