@@ -61,9 +61,9 @@ namespace ErpWeb.Services.Models
             SqlDataReader dr = await Utils.V("EXEC pyEmployeeSave @StaffID=" + Utils.SingleQuotesExceptNull(StaffID) +
                                                           ", @FirstName=" + Utils.SingleQuotesExceptNull(FirstName) +
                                                           ", @LastName=" + Utils.SingleQuotesExceptNull(LastName) +
-                                                          ", @DateEmployed='" + DateEmployed.Replace("'", "''") +
-                                                          "', @DateTerminated='" + DateTerminated.Replace("'", "''") +
-                                                          "', @TitleFK=" + TitleFK + ";"); //1. GET RECORD
+                                                          ", @DateEmployed=" + Utils.SingleQuotesExceptNull(DateEmployed) +
+                                                          ", @DateTerminated=" + Utils.SingleQuotesExceptNull(DateTerminated) +
+                                                          ", @TitleFK=" + TitleFK + ";"); //1. GET RECORD
             return DTO.Employee(dr);
         }
 
