@@ -40,8 +40,8 @@ namespace ErpWeb.Services.Models
             var _existing = await CheckEmployeeCvAttachmentType(x);
             _val = x.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(_val)) _val = "null";
-            _col = _col + ", EntryID:" + _val;
-            return await Utils.M("spErpDelete", _col.Substring(5).Replace("\"", "'"));
+            _col = _col + " and EntryID = " + _val;
+            return await Utils.M("EmployeeCvAttachmentType", _col.Substring(5));
         }
 
         public static async Task<List<EmployeeCvAttachmentType>> UiEmployeeCvAttachmentType() { return DTO.EmployeeCvAttachmentType(await Utils.V(ErpWeb.Services.Models.EmployeeCvAttachmentType.ALL("", 1, 25))); }
