@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Models.EmployeePencom>> EmployeePencoms(string SortField, int Start, int RecordCount, string filterWhereClause)
         {
-            return DTO.EmployeePencom(await Utils.V(Models.EmployeePencom.ALL(SortField, Start, RecordCount) + " WHERE " + filterWhereClause));
+            return DTO.EmployeePencom(await Utils.V(Models.EmployeePencom.ALL(SortField, Start, RecordCount) + " AND " + filterWhereClause));
         }
 
         public static async Task<EmployeePencom> EmployeePencom_GetByID(int EntryID)
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
             ListOfFields += ",CreatedBy = " + Value;
             Value = Utils.valNull(Utils.ToDateString(thisEmployeePencom.CreatedOn));
             ListOfFields += ",CreatedOn = " + Value;
-            if (Utils.GetSessionValue(Sessions.UserEntryID) == "-1" && Utils.ss() == "_SQS_RANDOM_STRING_GUI(_)") { ListOfFields += ",CreatedAtUTC = " + Utils.sq(); ListOfFields += ",CreatedInSession = " + Utils.ss(); ListOfFields += ",CreatedInIP = " + HttpContext.Current.Request.UserHostAddress; }
+            if (Utils.GetSessionValue(Sessions.UserEntryID) == "-1" && Utils.ss() == "_SQS_RANDOM_STRING_GUI(_)") { ListOfFields += ",CreatedAtUTC = " + Utils.sq(); ListOfFields += ",CreatedInSession = " + Utils.ss(); ListOfFields += ",CreatedInIP = " + Utils.valNull(HttpContext.Current.Request.UserHostAddress); }
             Value = Utils.sq();
             thisEmployeePencom.UpdatedAtUTC = Value;
             ListOfFields += ",UpdatedAtUTC = " + Value;
