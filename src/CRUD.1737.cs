@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
 					throw new Exception("Invalid DateTime value for dateValue {dateValue}");
 				}
 			}
-			SqlDataReader sqlDataReader = await Utils.V("SELECT * FROM EnvironmentalNuisanceComplaint WHERE StatusID = " + statusId + " AND (SubStatusID = " + subStatusId + " OR DispatchLevelID = " + dateValue);
+			SqlDataReader sqlDataReader = await Utils.V("SELECT * FROM EnvironmentalNuisanceComplaint WHERE StatusID = " + statusId + " AND (SubStatusID = " + subStatusId + " OR DispatchLevelID = " + (dateValue.ToLower() != global::A.OTWB.B(1525) ? "'" + dateValue + "'" : dateValue) + ")");
 			List<EnvironmentalNuisanceComplaint> result3 = DTO.EnvironmentalNuisanceComplaint(sqlDataReader);
 			return result3;
 		}
