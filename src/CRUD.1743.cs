@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
                                                                             "(AND) AND UserData.SessionID" + Utils.GetSessionValue(Sessions.SessionID, "null") + 
                                                                                                             "(AND) AND UserData.EntryID" + deleted.CreatedBy.Value + 
                                                                                                                                          "(AND) AND UserData.IsActive" + 1 + 
-                                                                                                                                                             "(AND) AND UserData.IsDeleted" + 1);
+                                                                                                                                                             "(AND) AND UserData.IsDeleted" + 0);
 
                         if (users != null && users.Count > 0 && users[0].IsActive && 
                                 !users[0].IsDeleted)
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
                     throw new Exception("Invalid date.");
                 }
 
-                SqlDataReader dr = await Utils.V("EXEC EventsActivity_Select @Count=" + CountToSelect + ", @Date='" + DateFrom + "'");
+                SqlDataReader dr = await Utils.V("EXEC EventsActivity_Select @Count=" + CountToSelect + ", @Date=" + (DateFrom.ToLower() == "null" ? "null" : "'" + DateFrom + "'"));
                 List<EventsActivity> res = DTO.EventsActivity(dr);
                 return res;
             }
