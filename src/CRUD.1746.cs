@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                var xRdr = await Utils.V(ErpWeb.Services.Models.EventsTicket.ALL(WhereCondition, StationFK, SpectatorExitTime) + " AND EventDate = " + EventDate + " AND LastMovingSpectatorTicketNumber > " + LastMovingSpectatorTicketNumber.ToString(CultureInfo.InvariantCulture));
+                var xRdr = await Utils.V(ErpWeb.Services.Models.EventsTicket.ALL(WhereCondition, StationFK, SpectatorExitTime) + " AND EventDate = " + Utils.SingleQuotesExceptNull(EventDate) + " AND LastMovingSpectatorTicketNumber > " + LastMovingSpectatorTicketNumber.ToString(CultureInfo.InvariantCulture));
                 return DTO.EventsTicket(xRdr);
             }
             catch
