@@ -108,13 +108,13 @@ namespace ErpWeb.Services.Models
             x = valNull(ToDateString(T.CreatedOn));
             Sql += ", [CreatedOn]=@CreatedOn";
             Vl += @",CreatedOn=N'" + x + @"'";
-            x = "";
+            x = valNull(T.UpdatedBy.ToString(), true);
             Sql += ", [UpdatedBy]=@UpdatedBy";
             Vl += @",UpdatedBy=N'" + x + @"'";
-            x = "";
+            x = valNull(ToDateString(T.UpdatedOn));
             Sql += ", [UpdatedOn]=@UpdatedOn";
             Vl += @",UpdatedOn=N'" + x + @"'";
-            x = "";
+            x = valNull(T.SysRowVersion.ToString(CultureInfo.InvariantCulture), true);
             Sql += ", [RowVersion]=@RowVersion";
             Vl += @",RowVersion=N'" + x + @"'";
             x = valNull(T.IsActive.ToString(), true);
