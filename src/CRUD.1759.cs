@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 		
 		public static async Task<List<FuelSupplier>> FuelSupplier(string fuelSupplierName, string strWhere, int entryID, int CreatedBy, int Top)
 		{
-            return DTO.FuelSupplier(await MyCode.Utils.V(ErpWeb.Services.Models.FuelSupplier.ALL(fuelSupplierName, CreatedBy, Top) + " AND E.FuelSupplierName LIKE '%" + (strWhere ?? "").Replace("'", "''") + "%'" + entryID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.FuelSupplier(await MyCode.Utils.V(ErpWeb.Services.Models.FuelSupplier.ALL(fuelSupplierName, CreatedBy, Top) + " AND E.FuelSupplierName LIKE '%" + (strWhere ?? "").Replace("'", "''") + "%' AND E.EntryID=" + entryID.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<FuelSupplier>> FuelSupplier(string fuelSupplierName, int CreatedBy, int Top, string query)
