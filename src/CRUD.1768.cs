@@ -38,6 +38,8 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<GroupMembers>> GroupMembersAdvancedSearch(string strWords, string fieldName, int fieldValue, int pageIndex, int pageSize)
         {
+            if (!IsColumnName(fieldName))
+                throw new ArgumentException("Invalid field name.", nameof(fieldName));
             return DTO.GroupMembers(await Utils.V(Models.GroupMembers.ALL(strWords, pageIndex, pageSize) + O.B(1493668) + fieldName + O.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture)));
         }
 
