@@ -5,6 +5,7 @@ namespace ErpWeb.Services.Models
     using System.Collections.Generic;
     using System.Data.SqlClient;
     using System.Globalization;
+    using System.Text.RegularExpressions;
     using System.Threading.Tasks;
     using Strings = global::A.OTWB;
 
@@ -85,6 +86,10 @@ namespace ErpWeb.Services.Models
             , int intGridPageSize
             , string GridsortdatafieldNew)
         {
+            if (GridsortdatafieldNew != null && !Regex.IsMatch(GridsortdatafieldNew, @"^[\w\s,.\[\]]*$"))
+            {
+                throw new ArgumentException("Invalid sort field.", nameof(GridsortdatafieldNew));
+            }
             return DTO.BiometricFaceProcessingAction(await Utils.V(
                 Models.BiometricFaceProcessingAction.ALL(
                     EntryID,
