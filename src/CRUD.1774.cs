@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
                 return null;
             }
 
-            SqlDataReader DR = await Utils.K("spHospitalVisitsAttachment", W.Substring(2), I.Substring(5).Replace("''", "NULL"));
+            SqlDataReader DR = await Utils.K("spHospitalVisitsAttachment", W.Substring(2), I.Substring(2).Replace("''", "NULL"));
             return DTO.HospitalVisitsAttachment(DR);
 		}
         public static async Task<int> Delete(HospitalVisitsAttachment C)
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
             W = C.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(W)) W = " NULL ";
             I += Comma + "EntryID = " + W;
 
-            return await Utils.M("spHospitalVisitsAttachment", I.Substring(5).Replace("''", "NULL"));
+            return await Utils.M("spHospitalVisitsAttachment", I.Substring(2).Replace("''", "NULL"));
 		}
         private static async Task<HospitalVisitsAttachment> FindHospitalVisitsAttachment(HospitalVisitsAttachment C)
         {
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
                 if (Locks != null && Locks.Rows.Count != 0)
                     Locked = Locks.Rows[0][0].ToString() == "0";
                 else
-                    Locked = true;
+                    Locked = false;
                 if (Locked)
                 {
                     throw new Exception("Error Code: 20000<br><span style='font-size:large'>Data Locked by The Administrator</span>");
