@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
 			FIELDS += ", [IsDeleted]";
 			UPDATE += ", [IsDeleted]=" + val;
 
-			SQLDATAREADER = await MyCode.Utils.I("HotelStaysAttachmentType", FIELDS.Substring(2), VALUES.Substring(2), UPDATE.Substring(2), WHERE.Substring(5).Replace("and", ""));
+			SQLDATAREADER = await MyCode.Utils.I("HotelStaysAttachmentType", FIELDS.Substring(2), VALUES.Substring(2), UPDATE.Substring(2), WHERE.Substring(5));
 			return DTO.HotelStaysAttachmentType(SQLDATAREADER);
 		}
 
