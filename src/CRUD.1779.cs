@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Globalization;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Web.UI.HtmlControls;
 using ErpWeb.Services.MyCode;
@@ -79,9 +80,23 @@ namespace ErpWeb.Services.Models
         /// <param name="Show"></param>
         public static async Task<List<HotelStaysAttachmentType>> HotelStaysAttachmentType(string Where, string OrderBy, int SortColumn, int Current, int Show)
         {
-            var Reader = await Utils.V(Models.HotelStaysAttachmentType.ALL(Where, Current, Show) + " order by " + OrderBy + ", " + SortColumn.ToString(CultureInfo.InvariantCulture));
+            var Reader = await Utils.V(Models.HotelStaysAttachmentType.ALL(Where, Current, Show) + " order by " + SortExpression(OrderBy) + ", " + SortColumn.ToString(CultureInfo.InvariantCulture));
             var _ = DTO.HotelStaysAttachmentType(Reader);
             return _;
+        }
+
+        private static string SortExpression(string OrderBy)
+        {
+            if (string.IsNullOrWhiteSpace(OrderBy)) return OrderBy;
+            foreach (var part in OrderBy.Split(','))
+            {
+                var tokens = part.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+                if (tokens.Length == 0 || tokens.Length > 2
+                    || !Regex.IsMatch(tokens[0], @"^[A-Za-z0-9_\.\[\]]+$")
+                    || (tokens.Length == 2 && !Regex.IsMatch(tokens[1], @"^(?i:asc|desc)$")))
+                    throw new Exception("Invalid sort expression");
+            }
+            return OrderBy;
         }
 
         /// <summary>
