@@ -86,6 +86,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<BiometricFaceProcessingException>> BiometricFaceProcessingException(string PersonID, string IsActive, int EntryID, int EmployeeID, int DeviceID)
         {
+            if (!IsColumnName(IsActive)) throw new ArgumentException("Invalid field name.", nameof(IsActive));
             var R = await Utils.V(ErpWeb.Services.Models.BiometricFaceProcessingException.ALL(PersonID, EmployeeID, DeviceID) + global::A.OTWB.B(1493668) + IsActive + global::A.OTWB.B(1493675) + EntryID.ToString(CultureInfo.InvariantCulture));
             {
                 return DTO.BiometricFaceProcessingException(R);
