@@ -27,7 +27,7 @@ public partial class CRUD
         string SQL;
         SQL = ErpWeb.Services.Models.IncorporationType.ALL(SearchWhat, StartIdx, PageLength);
 
-        SQL = SQL + @" and IncorporationType.IncorporationTypeName = N'" + (IncorporationTypeName ?? "").Replace("'", "''") + @"'" + RecordEntryID.ToString(CultureInfo.InvariantCulture);
+        SQL = SQL + @" and IncorporationType.IncorporationTypeName = N'" + (IncorporationTypeName ?? "").Replace("'", "''") + @"' and IncorporationType.EntryID = " + RecordEntryID.ToString(CultureInfo.InvariantCulture);
 
         SqlDataReader SDR = await Utils.V(SQL);
 
@@ -42,7 +42,7 @@ public partial class CRUD
     }
     public async static Task<List<IndustryClassification>> IndustryClassification(int RecordEntryID)
     {
-        SqlDataReader SDR = await Utils.V("WHERE A.EntryID = " + RecordEntryID.ToString(CultureInfo.InvariantCulture));
+        SqlDataReader SDR = await Utils.V("SELECT * FROM IndustryClassification WHERE EntryID = " + RecordEntryID.ToString(CultureInfo.InvariantCulture));
 
         return DTO.IndustryClassification(SDR);
     }
@@ -258,7 +258,7 @@ public partial class CRUD
 
                 if (ud != null && ud.Count > 0 && ud[0].IsActive == true && ud[0].IsDeleted == false)
                 {
-                    DataTable dt = await Utils.GetDTAsync("select Au.AllowUserRecordUpdate, U.ReportsTo from Auth Au, Users U where U.EntryID = " + industryclassification.UpdatedBy.Value.ToString() + @", " + oldindustryclassification.CreatedBy.Value.ToString() + @" and Au.AuthUserFk = U.AuthUserTable");
+                    DataTable dt = await Utils.GetDTAsync("select Au.AllowUserRecordUpdate, U.ReportsTo from Auth Au, Users U where U.EntryID = " + industryclassification.UpdatedBy.Value.ToString() + @" and Au.AuthUserFk = U.AuthUserTable");
 
                     if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "0")
                         throw new Exception("Record was created by another User. Additionally this User has not been delegated access permissions to update this Record.");
