@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             try
             {
                 if (!string.IsNullOrEmpty(O) && !Regex.IsMatch(O, @"^[A-Za-z0-9_\[\]\., ]+$")) throw new Exception("Invalid " + nameof(O));
-                var result = DTO.BiometricFingerAttachment(await MyCode.Utils.V(Models.BiometricFingerAttachment.ALL(CMD, LMTS, FR) + " order by " + O + " ASC Offset " + OFS.ToString(CultureInfo.InvariantCulture)));
+                var result = DTO.BiometricFingerAttachment(await MyCode.Utils.V(Models.BiometricFingerAttachment.ALL(CMD, LMTS, FR) + " order by " + O + " ASC Offset " + OFS.ToString(CultureInfo.InvariantCulture) + " Rows"));
                 return result;
             }
             catch (Exception)
