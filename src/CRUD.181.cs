@@ -39,7 +39,16 @@ BiometricFingerAttachmentTypeName" + (BiometricFingerAttachmentTypeName.ToLower(
 
         public static async Task<List<BiometricFingerAttachmentType>> BiometricFingerAttachmentType(string where, string column, int value, int skip, int pageSize)
         {
+            if (!IsValidBiometricFingerAttachmentTypeColumn(column))
+                throw new Exception("Invalid column name.");
             return DTO.BiometricFingerAttachmentType(await Utils.V(ErpWeb.Services.Models.BiometricFingerAttachmentType.ALL(where, skip, pageSize) + "{paging-query-1}" + column + "{paging-query-2}" + value.ToString(CultureInfo.InvariantCulture)));
+        }
+
+        private static bool IsValidBiometricFingerAttachmentTypeColumn(string column)
+        {
+            foreach (char c in column ?? "")
+                if (!char.IsLetterOrDigit(c) && c != '_' && c != '.' && c != '[' && c != ']') return false;
+            return true;
         }
 
         public static async Task<List<BiometricFingerAttachmentType>> BiometricFingerAttachmentType(string where, int skip, int pageSize, string extra)
