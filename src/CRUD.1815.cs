@@ -128,6 +128,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<IpList>> IpList(string filter, string fieldName, int fieldValue, int page, int pageSize)
         {
+            if (fieldName == null || !System.Text.RegularExpressions.Regex.IsMatch(fieldName, @"^[A-Za-z0-9_.\[\]]+$")) throw new ArgumentException("Invalid field name.", nameof(fieldName));
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.IpList.ALL(filter, page, pageSize) + global::A.OTWB.B(1493668) + fieldName + global::A.OTWB.B(1493675) + fieldValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.IpList(reader);
         }
