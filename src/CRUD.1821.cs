@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
                 List<UserData> RESULTUD = await DTO.UserData("PMIS.sp_authorization_get_item" + Utils.GetSessionValue(Sessions.UserEntryID, Globals.Globals.CONST_NULL) + Globals.Globals.CONST_SINGLE_QUOTE + Utils.GetSessionValue(Sessions.SessionID, Globals.Globals.CONST_NULL) + Globals.Globals.CONST_SINGLE_QUOTE + OLD_CLASS.CreatedBy.Value.ToString() + Globals.Globals.CONST_SINGLE_QUOTE + 1.ToString() + Globals.Globals.CONST_SINGLE_QUOTE + 1.ToString());
                 if (RESULTUD != null && RESULTUD.Count > 0 && RESULTUD[0].IsActive && !RESULTUD[0].IsDeleted)
                 {
-                    DataTable dt = await Utils.GetDTAsync("FROM [PMIS].[vw_Userdata] UD  WHERE UD.IsActive=1 AND (UD.IsDeleted IS NULL OR UD.IsDeleted=0) AND UD.JobDescriptionID IN (SELECT JobDescriptionID FROM [PMIS].[tb_Employee] WHERE EntryID=" + CLASS.UpdatedBy.Value.ToString() + ", " + OLD_CLASS.CreatedBy.Value.ToString() + ")", false, "", "");
+                    DataTable dt = await Utils.GetDTAsync("FROM [PMIS].[vw_Userdata] UD  WHERE UD.IsActive=1 AND (UD.IsDeleted IS NULL OR UD.IsDeleted=0) AND UD.JobDescriptionID IN (SELECT JobDescriptionID FROM [PMIS].[tb_Employee] WHERE EntryID IN (" + CLASS.UpdatedBy.Value.ToString() + ", " + OLD_CLASS.CreatedBy.Value.ToString() + "))", false, "", "");
 
                     if (dt == null || dt.Rows.Count == 0 || (dt.Rows[0][0].ToString() == "0"))
                     {
