@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 				List<UserData> l = await DTO.UserData("SELECT * FROM [ITCompanyEmployees] WHERE [EntryID] = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND [SessionID] = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + " AND [CompanyEmployees] = " + czz.CreatedBy.Value.ToString() + " AND [CrudAccess] = " + 1.ToString() + " AND [CanRead] = " + 1.ToString());
 				if (l != null && l.Count > 0 && l[0].IsActive && !l[0].IsDeleted)
 				{
-					DataTable dtCheck = await Utils.GetDTAsync("SELECT [EntryID] FROM [dbo].[ITCompanyEmployees] with (nolock) WHERE [EntryID] = " + c.UpdatedBy.Value.ToString() + ", " + czz.CreatedBy.Value.ToString() + " AND [1428658403] LIKE '%'", false, "", "");
+					DataTable dtCheck = await Utils.GetDTAsync("SELECT [EntryID] FROM [dbo].[ITCompanyEmployees] with (nolock) WHERE [EntryID] IN (" + c.UpdatedBy.Value.ToString() + ", " + czz.CreatedBy.Value.ToString() + ") AND [1428658403] LIKE '%'", false, "", "");
 					if (dtCheck == null || dtCheck.Rows.Count==0 || dtCheck.Rows[0][0].ToString() == "0") throw new Exception("002685|717205");
 					dtCheck = null;
 				}
