@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
                 var active = await DTO.Config("Select * from config where IsActive=1 and IsDeleted=0 and ConfigEntryID IN(" + model.UpdatedBy.Value.ToString() + ")");
                 if (active != null && active.Count > 0)
                     return dbModel;
-                List<UserData> uData = await DTO.UserData("Select Role,[User] from Users where IsActive=1 and IsDeleted=0 and UserEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null").Replace("'", "''") + "' and EntryId=" + dbModel.CreatedBy.Value.ToString() + " AND (SELECT count(*) from UserRolls where RoleFK=" + 1.ToString() + " and SecurityGroupFK=" + 1.ToString());
+                List<UserData> uData = await DTO.UserData("Select Role,[User] from Users where IsActive=1 and IsDeleted=0 and UserEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null").Replace("'", "''") + "' and EntryId=" + dbModel.CreatedBy.Value.ToString() + " AND (SELECT count(*) from UserRolls where RoleFK=" + 1.ToString() + " and SecurityGroupFK=" + 1.ToString() + ") > 0");
                 if (uData != null && uData.Count > 0 && uData[0].IsActive && !uData[0].IsDeleted)
                 {
                     DataTable DT = await Utils.GetDTAsync(@"SELECT  count(*) FROM USERS INNER JOIN SECURITYGROUP ON USERS.SECURITYGROUPFK=SECURITYGROUP.ID 
