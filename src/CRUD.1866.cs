@@ -148,6 +148,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LoanRepaymentSchedule>> LoanRepaymentSchedule(string Filter, string Column, int Value, int PageNumber, int PageSize)
         {
+            if (!string.IsNullOrEmpty(Column) && !System.Text.RegularExpressions.Regex.IsMatch(Column, @"^[A-Za-z0-9_\.\[\]]+$")) throw new ArgumentException("Invalid column name.", nameof(Column));
             SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.LoanRepaymentSchedule.ALL(Filter, PageNumber, PageSize) + OTWB.B(1493668) + Column + OTWB.B(1493675) + Value.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.LoanRepaymentSchedule(DR);
         }
