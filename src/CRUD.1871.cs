@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("OrderType paramater value is too long (250)!");
             }
 
-            SqlDataReader dr = await Utils.V("SELECT * FROM [tblLucBuildingAttachment] ORDER BY [" + orderByColumn + "]," + Utils.SingleQuotesExceptNull(orderType));
+            SqlDataReader dr = await Utils.V("SELECT * FROM [tblLucBuildingAttachment] ORDER BY " + orderByColumn + (orderType.StartsWith("DESC", StringComparison.OrdinalIgnoreCase) ? " DESC" : " ASC"));
             return DTO.LucBuildingAttachment(dr);
         }     
 
@@ -307,7 +307,7 @@ namespace ErpWeb.Services.Models
 
                 if (claim == null || claim.Count == 0)
                 {
-                    List<UserData> userData = await DTO.UserData("SELECT TOP 1 u.EntryID,u.UserName,u.FullName,u.Email,u.IsException,u.IsActive,u.IsDeleted,u.DeletedBy,u.DeletedOn,u.BrandList,u.AreaList,(SELECT dp.DepartmentEntryID as AreaList FROM [tblDepartmentPerson] dp WHERE dp.IsDeleted=0 AND u.EntryID=dp.PersonEntryID FOR XML PATH('')) as DepartmentEntryIDList,(SELECT r.RoleEntryID as AreaList FROM [tblUserRole] r WHERE r.IsDeleted=0 AND u.EntryID=r.UserEntryID FOR XML PATH('')) as RoleEntryIDList FROM [tblUser] u INNER JOIN [tblUserLogin] ul ON ul.UserEntryID=u.EntryID WHERE u.IsDeleted=0 AND u.IsActive=1 And u.EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND ul.SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' AND u.[EntryID]=" + lucbuildingattachment.CreatedBy.Value.ToString() + " ORDER BY u.[EntryID] DESC OPTION(OPTIMIZE FOR (@OffsetRows=" + 1.ToString() + ",@PageRows=" + 1.ToString());
+                    List<UserData> userData = await DTO.UserData("SELECT TOP 1 u.EntryID,u.UserName,u.FullName,u.Email,u.IsException,u.IsActive,u.IsDeleted,u.DeletedBy,u.DeletedOn,u.BrandList,u.AreaList,(SELECT dp.DepartmentEntryID as AreaList FROM [tblDepartmentPerson] dp WHERE dp.IsDeleted=0 AND u.EntryID=dp.PersonEntryID FOR XML PATH('')) as DepartmentEntryIDList,(SELECT r.RoleEntryID as AreaList FROM [tblUserRole] r WHERE r.IsDeleted=0 AND u.EntryID=r.UserEntryID FOR XML PATH('')) as RoleEntryIDList FROM [tblUser] u INNER JOIN [tblUserLogin] ul ON ul.UserEntryID=u.EntryID WHERE u.IsDeleted=0 AND u.IsActive=1 And u.EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND ul.SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' AND u.[EntryID]=" + lucbuildingattachment.CreatedBy.Value.ToString() + " ORDER BY u.[EntryID] DESC");
 
                     if (userData != null && userData.Count > 0 && userData[0].IsActive && !userData[0].IsDeleted)
                     {
