@@ -164,7 +164,11 @@ namespace ErpWeb.Services.Models
                 throw new Exception("HospitalFK can only be a number, received ");
             }
 
-            SqlDataReader reader = await Utils.V("EmployeeFK=" + employeeFK + " AND DateRequested=" + dateRequested + " AND HospitalFK=" + hospitalFK);
+            string where = " WHERE 1 = 1";
+            if (employeeFK != "") where += " AND A.EmployeeFK = " + int.Parse(employeeFK).ToString(CultureInfo.InvariantCulture);
+            if (dateRequested != "") where += " AND A.DateRequested = '" + DateTime.Parse(dateRequested).ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "'";
+            if (hospitalFK != "") where += " AND A.HospitalFK = " + int.Parse(hospitalFK).ToString(CultureInfo.InvariantCulture);
+            SqlDataReader reader = await Utils.V("SELECT A.* , B.Ailment, B.HODNotes, B.HRNotes, B.Diagnose, B.PayrollNo, B.Employee, B.Department, B.Hospital, B.DateRequested, B.IsDeleted, B.ExpectedVisitDate, B.ActualVisitDate, B.PatientFK, B.UpdatedBy, B.UpdatedOn, B.SysRowVersion FROM Medical A  INNER JOIN VOMedical B on A.EntryID = B.EntryID" + where);
             return DTO.Medical(reader);
         }
 
