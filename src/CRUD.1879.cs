@@ -37,32 +37,32 @@ namespace ErpWeb.Services.Models
 
             value = Utils.valNull(item.MedicalItemName);
             whereClause = whereClause + Translations.InsertFields.Medi_20230123_171 + value;
-            values = values + "' " + value;
+            values = values + ", " + value;
             columns = columns + Translations.MessageTexts.Medi_20230123_172;
             assignments = assignments + Translations.FieldNames.Medi_20230123_171 + value;
 
             value = Utils.valNull(item.CreatedBy.ToString(), true);
-            values = values + "' " + value;
+            values = values + ", " + value;
             columns = columns + Translations.MessageTexts.Medi_20230123_173;
             assignments = assignments + Translations.FieldNames.Medi_20230123_277 + value;
 
             value = Utils.valNull(Utils.ToDateString(item.CreatedOn));
-            values = values + "' " + value;
+            values = values + ", " + value;
             columns = columns + Translations.MessageTexts.Medi_20230123_174;
             assignments = assignments + Translations.FieldNames.Medi_20230123_279 + value;
 
             value = "null";
-            values = values + "' " + value;
+            values = values + ", " + value;
             columns = columns + Translations.MessageTexts.Medi_20230123_175;
             assignments = assignments + Translations.FieldNames.Medi_20230123_280 + value;
 
             value = "null";
-            values = values + "' " + value;
+            values = values + ", " + value;
             columns = columns + Translations.MessageTexts.Medi_20230123_176;
             assignments = assignments + Translations.FieldNames.Medi_20230123_281 + value;
 
             value = "0";
-            values = values + "' " + value;
+            values = values + ", " + value;
             columns = columns + Translations.MessageTexts.Medi_20230123_177;
             assignments = assignments + Translations.FieldNames.Medi_20230123_282 + value;
 
