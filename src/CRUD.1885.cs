@@ -9,6 +9,7 @@ using System.Data.SqlClient;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 using System.Globalization;
+using System.Text.RegularExpressions;
 using Newtonsoft.Json.Linq;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
@@ -228,9 +229,23 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<MembershipNoncorporate>> MembershipNoncorporate(string Query, string sortBy, int rows, int pageNumber, int RecordsPerPage)
         {
+            if (!IsValidSortBy(sortBy)) throw new ArgumentException("Invalid sort expression.", "sortBy");
             var reader = await MyCode.Utils.V(Models.MembershipNoncorporate.ALL(Query, pageNumber, RecordsPerPage) + Lang.r(31605) + sortBy + Lang.r(31606) + rows.ToString(CultureInfo.InvariantCulture));
             return DTO.MembershipNoncorporate(reader);
 
+        }
+
+        private static bool IsValidSortBy(string sortBy)
+        {
+            if (string.IsNullOrWhiteSpace(sortBy)) return true;
+            foreach (var part in sortBy.Split(','))
+            {
+                var tokens = part.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+                if (tokens.Length < 1 || tokens.Length > 2) return false;
+                if (!Regex.IsMatch(tokens[0], @"^[A-Za-z0-9_\.\[\]]+$")) return false;
+                if (tokens.Length == 2 && !tokens[1].Equals("asc", StringComparison.OrdinalIgnoreCase) && !tokens[1].Equals("desc", StringComparison.OrdinalIgnoreCase)) return false;
+            }
+            return true;
         }
 
     }
