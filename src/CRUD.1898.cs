@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
                 var v = await DTO.Config(" AND config.EntryID=" + menu.UpdatedBy.Value.ToString() + " ");
                 if (v == null || v.Count == 0)
                 {
-                    var creatorUserData = await DTO.UserData(" AND usd.EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "<null>") + " AND usd.SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "<null>") + " AND usd.EntryID <> " + currentRowForPosting.CreatedBy.Value.ToString() + @" AND (EXISTS (SELECT * from tsuserprofile AS tsup where tsup.EntryID = usd.ProfileFK AND tsup.IsSupervisor = " + 1.ToString() + ") OR usd.IsSuperUser=" + 1.ToString());
+                    var creatorUserData = await DTO.UserData(" AND usd.EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "<null>") + " AND usd.SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "<null>")) + " AND usd.EntryID <> " + currentRowForPosting.CreatedBy.Value.ToString() + @" AND (EXISTS (SELECT * from tsuserprofile AS tsup where tsup.EntryID = usd.ProfileFK AND tsup.IsSupervisor = " + 1.ToString() + ") OR usd.IsSuperUser=" + 1.ToString() + ")");
                     if (creatorUserData != null && creatorUserData.Count > 0 && creatorUserData[0].IsActive && creatorUserData[0].IsDeleted != true)
                     {
                         DataTable o = await Utils.GetDTAsync(" SELECT 1 AS II FROM newsmanager WITH (NOLOCK) where newsmanager.EntryPerson=0 AND newsmanager.EntryFilial=" + menu.UpdatedBy.Value.ToString() + " AND newsmanager.EntryCreatedBy=" + currentRowForPosting.CreatedBy.Value.ToString() + " ", false, "", "");
