@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
 
             return DTO.Todo(await MyCode.Utils.V(
                 "exec Sys_Web_Chat_Todo 1," +
-                ChatUserFK + " and TodoTask=" + MyCode.Utils.SingleQuotesExceptNull(TodoTask)));
+                ChatUserFK + ", " + MyCode.Utils.SingleQuotesExceptNull(TodoTask)));
         }
         #endregion To2
 
