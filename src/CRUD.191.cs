@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
                            "INNER JOIN [UserLevel] ON UserData.Role = UserLevel.EntryID " +
                            "where UserData.EntryID = " + Row.UpdatedBy.Value + Defaults.SqlAnd +
                            "UserData.EntryID IN(SELECT Responsible FROM UserResponsible WHERE UserEntryID = " + OldRow.CreatedBy.Value + ")");
-                        if (dtLevel == null || dtLevel.Rows.Count == 0 || dtLevel.Rows[0][0].ToString() == Const.False) throw new Exception(Messages.User_not_allowed_to_update);
+                        if (dtLevel == null || dtLevel.Rows.Count == 0 || dtLevel.Rows[0][0].ToString() == 2.ToString(CultureInfo.InvariantCulture)) throw new Exception(Messages.User_not_allowed_to_update);
                         dtLevel = null;
                     }
                     UserDatas = null;
