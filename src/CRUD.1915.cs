@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
         {
             System.Data.SqlClient.SqlDataReader dataReader = await Utils.V(
                 ErpWeb.Services.Models.NoncorporateLink.ALL(sortExpression, offSet, pageSize)
-                + ", @UserName = " + userName + ""
+                + ", @UserName = " + Utils.SingleQuotesExceptNull(userName)
                 + ", @EntryID = " + entryId.ToString(CultureInfo.InvariantCulture)
             );
             return DTO.NoncorporateLink(dataReader);
