@@ -138,6 +138,7 @@ namespace ErpWeb.Services.Models
             if (updByParam == OTWB.B(1566)) { throw new Exception(OTWB.B(17112)); }
             if (!_Notification.UserDataIDs.Contains(updByParam)) { _Notification.UserDataIDs += OTWB.B(8917) + updByParam; }
             SqlDataReader reader = await Utils.K(OTWB.B(17269), _Notification.UserDataIDs.ToString(CultureInfo.InvariantCulture));
+            reader?.Dispose();
             return null;
         }
     }
