@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models
                     if (RowsUD2 != null && RowsUD2.Count > 0 && RowsUD2[0].IsActive && !RowsUD2[0].IsDeleted)
                     {
 
-                        DataTable dtbl2 = await Utils.GetDTAsync("SELECT IsManager FROM Config WHERE ConfigID = " + Row.UpdatedBy.Value.ToString() + ", " + CurrentRow.CreatedBy.Value.ToString() + " AND IsDeleted = 0;", false, "", "");
+                        DataTable dtbl2 = await Utils.GetDTAsync("SELECT IsManager FROM Config WHERE ConfigID IN (" + Row.UpdatedBy.Value.ToString() + ", " + CurrentRow.CreatedBy.Value.ToString() + ") AND IsDeleted = 0;", false, "", "");
                         if (dtbl2 == null || dtbl2.Rows.Count == 0 || dtbl2.Rows[0][0].ToString() == "0")
                         {
                             throw new Exception("UpdatedBy value is invalid or You have no right to access this record");
