@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<PayGradeEntitlement>> PayGradeEntitlementWhere(string fieldName, string fieldValues)
         {
             int ParsedValue;
-            if (fieldName.ToLower() != "<blank>" && !int.TryParse(fieldName, out ParsedValue))
+            if (fieldName.ToLower() != "<blank>" && !System.Text.RegularExpressions.Regex.IsMatch(fieldName, @"^[A-Za-z0-9_\.\[\]]+$"))
             {
                 throw new System.Exception("Invalid field lookup for ErpWeb.Services.Models.PayGradeEntitlement");
             }
