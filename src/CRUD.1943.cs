@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
                 if (lstMyCompConfigs != null && lstMyCompConfigs.Count > 0)
                     return dbItem;
 
-                List<UserData> lstUsers = await DTO.UserData(" and UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + " and SessionID = " + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + " and ID = " + dbItem.CreatedBy.Value.ToString() + " and LocationID = " + 1.ToString() + " and ID = " + 1.ToString());
+                List<UserData> lstUsers = await DTO.UserData(" and UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + " and SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525))) + " and ID = " + dbItem.CreatedBy.Value.ToString() + " and LocationID = " + 1.ToString());
 
                 if (lstUsers != null && lstUsers.Count > 0 && lstUsers[0].IsActive && !lstUsers[0].IsDeleted)
                 {
