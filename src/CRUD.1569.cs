@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
                         $" AND Sessions.SessionID='{Utils.GetSessionValue(Sessions.SessionID, "")}'" +
                         $" AND UserData.EntryID={oldObj.CreatedBy.Value}" +
                         $" AND (Login.IsActive = {1})" +
-                        $" AND (Login.IsDeleted = {0}");
+                        $" AND (Login.IsDeleted = {0})");
 
                 if (lusr != null && lusr.Count > 0 && lusr[0].IsActive && !lusr[0].IsDeleted)
                 {
