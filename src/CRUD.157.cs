@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             string val;
             val = Utils.valNull(item.InvoiceItemAttachmentTypeName);
             s_IDColumns_Query += " AND InvoiceItemAttachmentTypeName=N" + val;
-            s_Rows_Query += ", " + val;
+            s_Rows_Query += ", " + (val == "null" ? val : "N" + val);
             s_Columns_Query += " ,InvoiceItemAttachmentTypeName";
             s_IDRows_Query += ", InvoiceItemAttachmentTypeName=N" + val;
 
