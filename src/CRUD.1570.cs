@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<BillBoardSize>> BillBoardSize(int eid, int sqlMXLrowCount)
         {
-            var reader = await Utils.V("select top " + sqlMXLrowCount.ToString(CultureInfo.InvariantCulture));
+            var reader = await Utils.V("select top " + sqlMXLrowCount.ToString(CultureInfo.InvariantCulture) + " 1 as TotalRowsCount, * from BillBoardSizesWithStringsView");
             return DTO.BillBoardSize(reader);
         }
         public static async Task<List<BillBoardSize>> BillBoardSize(string filter, string order)
