@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 			if (BillOfProcessID.ToLower() != "null" && !Int32.TryParse(BillOfProcessID, out TempID)) throw new Exception("بایستی همه یا شماره سند انبار باشد!");
 			if (ProductID.ToLower() != "null" && !Int32.TryParse(ProductID, out TempID)) throw new Exception("بایستی همه یا شماره محصول باشد!");
 			if (Date.ToLower() != "null" && !DateTime.TryParse(Date, out TempDate)) throw new Exception("تاریخ را به درستی وارد کنید");
-			SqlDataReader Reader = await ("SELECT BillProcessDetails.* FROM BillProcessDetails INNER JOIN BillOfProcessMst ON BillOfProcessMst.BillOfProcessId = BillProcessDetails.BillOfProcessId WHERE BillProcessDetails.BillOfProcessId = " + BillOfProcessID + " AND BillProcessDetails.ProductId = " + ProductID + " AND BillProcessDetails.Date = " + Utils.SingleQuotesExceptNull(Date)).V();
+			SqlDataReader Reader = await ("SELECT BillProcessDetails.* FROM BillProcessDetails INNER JOIN BillOfProcessMst ON BillOfProcessMst.BillOfProcessId = BillProcessDetails.BillOfProcessId WHERE " + (BillOfProcessID.ToLower() == "null" ? "1 = 1" : "BillProcessDetails.BillOfProcessId = " + BillOfProcessID) + " AND " + (ProductID.ToLower() == "null" ? "1 = 1" : "BillProcessDetails.ProductId = " + ProductID) + " AND " + (Date.ToLower() == "null" ? "1 = 1" : "BillProcessDetails.Date = " + Utils.SingleQuotesExceptNull(Date))).V();
 			return DTO.BillProcessDetails(Reader);
 		}
 
