@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
                             "    and CreatedBy = " + DBC.CreatedBy.Value.ToString() +
                             "    and IsDeleted = 0 ");
 
-                        if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "t")
+                        if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() != "t")
                         {
                             throw new Exception("You are not the owner of the data, please ask permission");
                         }
