@@ -38,8 +38,8 @@ namespace ErpWeb.Services.Models
                 $",identities.TitleFK,identities.AccountCodeFK,identities.TypesFK" +
                 $" from identities" +
                 $" where identities.Status>=0" +
-                $" and identities.TypesFK = {par1}" +
-                $" and identities.Title ={par2}" +
+                $" and identities.TypesFK{(par1.ToLower() == "null" ? " IS NULL" : " = " + par1)}" +
+                $" and identities.Title{(par2.ToLower() == "null" ? " IS NULL" : " =" + par2)}" +
                 $" and identities.Name like {Utils.SingleQuotesExceptNull(val)}");
             return DTO.AddressBookCustomer(p);
         }

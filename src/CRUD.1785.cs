@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
 		{
 			if (Value.ToLower() != "null" && Value.Length > 150) //Always Guard Size
 				throw new Exception("SQLInjection Suspecion! Value/String is tooooo long");
-			return DTO.InspectionAttachmentType(await V(@" SELECT TOP 1 * FROM " + TblInspectionAttachmentType + $@" WHERE InspectionAttachmentTypeName = {SingleQuotesExceptNull(Value)}"));
+			return DTO.InspectionAttachmentType(await V(@" SELECT TOP 1 * FROM " + TblInspectionAttachmentType + $@" WHERE InspectionAttachmentTypeName{(Value.ToLower() == "null" ? " IS NULL" : " = " + SingleQuotesExceptNull(Value))}"));
 		}
 		public static async Task<List<InspectionAttachmentType>> CreateInspectionAttachmentType(InspectionAttachmentType Value)
 		{

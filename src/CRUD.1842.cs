@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Invalid input.");
             }
-            SqlDataReader dr = await Utils.V($"SELECT * FROM LegalProceedingAttachmentType WHERE IsDeleted=0 AND EntryName = {Utils.SingleQuotesExceptNull(EntNo)}");
+            SqlDataReader dr = await Utils.V($"SELECT * FROM LegalProceedingAttachmentType WHERE IsDeleted=0 AND EntryName{(EntNo.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(EntNo))}");
             return DTO.LegalProceedingAttachmentType(dr);
         }
 

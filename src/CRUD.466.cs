@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception(@"FilenameMustBeNumeric");
             if (Notes.ToLower() != "null" && Notes.Length > 250)
                 throw new Exception(@"NotesLengthTooLong"); // طول یادداشت بیش از حد (حداکثر250 کاراکتر)
-            return DTO.TalviniaApplicationAttachment(await Utils.V($@"SELECT TOP 1 {Models.TalviniaApplicationAttachment.SelectColumns} FROM {Models.TalviniaApplicationAttachment.FromTable} WHERE (talviniaApplicationAttachment.filename={Filename}) AND talviniaApplicationAttachment.Notes={Utils.SingleQuotesExceptNull(Notes)}"));
+            return DTO.TalviniaApplicationAttachment(await Utils.V($@"SELECT TOP 1 {Models.TalviniaApplicationAttachment.SelectColumns} FROM {Models.TalviniaApplicationAttachment.FromTable} WHERE (talviniaApplicationAttachment.filename{(Filename.ToLower() == "null" ? " IS NULL" : "=" + Filename)}) AND talviniaApplicationAttachment.Notes{(Notes.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(Notes))}"));
         }
         public static async Task<List<TalviniaApplicationAttachment>> TalviniaApplicationAttachment(string Where, int PageNumber, int PageSize)
         {
