@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
             if (FilterType.ToLower() != "0" && !int.TryParse(FilterType, out _)) { throw new Exception("Invalid Filter1 value passed"); }
             if (FilterValue.ToLower() != "0" && !int.TryParse(FilterValue, out _)) { throw new Exception("Invalid Filter2 value passed"); }
 
-            var reader = await Utils.V(@"EXEC ERP.stp_BackEndProcessCallOnly Select * From [ERP].[tblERPCorporateFinancialDetails] " + FilterType + "=" + FilterValue);
+            var reader = await Utils.V(@"EXEC ERP.stp_BackEndProcessCallOnly Select * From [ERP].[tblERPCorporateFinancialDetails] Where " + FilterType + "=" + FilterValue);
             return DTO.CorporateFinancialDetails(reader);
         }
 
