@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             ColumnList += ", IsDeleted";
             UpdateList += ", IsDeleted=" + modelValue;
             //Deleted
-            modelValue = "1";
+            modelValue = "0";
             ValueList += ", " + modelValue;
             ColumnList += ", Deleted";
             UpdateList += ", Deleted=" + modelValue;
@@ -170,11 +170,11 @@ namespace ErpWeb.Services.Models
                     return client;
                 }
 
-                List<UserData> list2 = await DTO.UserData("SELECT TOP 1 * FROM dbo.viw_AppUsers WITH(NOLOCK) WHERE UserID=" + GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "null")) + " AND BranchFK IN (SELECT BranchFK FROM dbo.tbl_AppUserBranch WITH(NOLOCK) WHERE AppUserFK=" + client.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND Deleted<>" + 1.ToString());
+                List<UserData> list2 = await DTO.UserData("SELECT TOP 1 * FROM dbo.viw_AppUsers WITH(NOLOCK) WHERE UserID=" + GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "null")) + " AND BranchFK IN (SELECT BranchFK FROM dbo.tbl_AppUserBranch WITH(NOLOCK) WHERE AppUserFK=" + client.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND Deleted<>" + 1.ToString() + ")");
 
                 if (list2 != null && list2.Count > 0 && list2[0].IsActive && !list2[0].IsDeleted)
                 {
-                    DataTable dataTable = await GetDTAsync("SELECT TOP 1 IsOffline FROM dbo.AppUser WITH(NOLOCK) WHERE  EntryID=" + corporatelocation.UpdatedBy.Value.ToString() + ", " + client.CreatedBy.Value.ToString() + ")", false, "", "");
+                    DataTable dataTable = await GetDTAsync("SELECT TOP 1 IsOffline FROM dbo.AppUser WITH(NOLOCK) WHERE  EntryID IN (" + corporatelocation.UpdatedBy.Value.ToString() + ", " + client.CreatedBy.Value.ToString() + ")", false, "", "");
 
                     if (dataTable == null || dataTable.Rows.Count == 0 || dataTable.Rows[0][0].ToString() == "1")
                     {
