@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception(("The date is not valid!"));
             }
-            SqlDataReader R = await MyCode.Utils.V("SELECT * FROM ERP_TR_CourtFiling WHERE Title = " + MyCode.Utils.SingleQuotesExceptNull(pText) + " AND FilingDate = " + pDate);
+            SqlDataReader R = await MyCode.Utils.V("SELECT * FROM ERP_TR_CourtFiling WHERE Title = " + MyCode.Utils.SingleQuotesExceptNull(pText) + " AND FilingDate = " + (pDate == "0" ? pDate : MyCode.Utils.SingleQuotesExceptNull(pDate)));
             return DTO.CourtFiling(R);
         }
         private static async Task<List<CourtFiling>> CourtFiling(String pFilterExp, Int32 pPageIndex, Int32 pPageSize)
