@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
                 var config = await DTO.Config("Select * from sysConfigUser WHERE UserEntryID = " + oCourtFilingAttachmentType.UpdatedBy.Value.ToString() + " AND ConfigID = 'CanUpdateOthersRecords' AND ConfigValue = 'false' ");
 
 
-                if (config != null && config.Count > 0) return oCourtFilingAttachmentType_Current;
+                if (config != null && config.Count > 0) throw new Exception("You cannot update this data");
 
                 //checking may user have access of others data access
                 List<UserData> user = await DTO.UserData(" SELECT top 1 * FROM sysUser where EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "' AND tenant_code = '" + oCourtFilingAttachmentType_Current.CreatedBy.Value.ToString() + "' AND IsActive = " + 1.ToString() + " AND IsDeleted <> " + 1.ToString());
