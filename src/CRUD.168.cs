@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<CustomerAlert>> CustomerAlertT(string IDs, string TDate, int TTime, int page, int take)
         {
-            System.Data.SqlClient.SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.CustomerAlert.ALL(IDs, page, take) + " and DateRaised=" + TDate + " and TimeRaised=" + TTime.ToString(CultureInfo.InvariantCulture));
+            System.Data.SqlClient.SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.CustomerAlert.ALL(IDs, page, take) + " and DateRaised=" + MyCode.Utils.SingleQuotesExceptNull(TDate) + " and TimeRaised=" + TTime.ToString(CultureInfo.InvariantCulture));
             return DTO.CustomerAlert(dr);
         }
 
