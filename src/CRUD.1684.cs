@@ -140,7 +140,7 @@ AND [SysRowVersion] = (
         {
             var Fields = "" + nameof(Deaths.DateOfDeath) + ", " + nameof(Deaths.DepartmentID);
 
-            var sqlCommand = "SELECT [" + nameof(Deaths.EmployeeID) + "]" + " FROM [" + nameof(Deaths) + "]" + " WHERE " + nameof(Deaths.DateOfDeath) + " = '@" + nameof(Deaths.DateOfDeath) + "' " + "AND  " + nameof(Deaths.DepartmentID) + " != " + nameof(Deaths.DepartmentID) + " " + "AND " + nameof(Deaths.BookletNumber) + " != IS NULL";
+            var sqlCommand = "SELECT [" + nameof(Deaths.EmployeeID) + "]" + " FROM [" + nameof(Deaths) + "]" + " WHERE " + nameof(Deaths.DateOfDeath) + " = " + Utils.valNull(Utils.ToDateString(Deaths.DateOfDeath)) + " " + "AND  " + nameof(Deaths.DepartmentID) + " = " + Deaths.DepartmentID.ToString(CultureInfo.InvariantCulture) + " " + "AND " + nameof(Deaths.BookletNumber) + " IS NOT NULL";
 
             using (var EmpID = await Utils.V(sqlCommand))
             {
