@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
         }
         public static async System.Threading.Tasks.Task<List<DepartmentMapping>> DepartmentMapping(string where, string orderBy, int afterRow, int start, int end)
         {
-            return DTO.DepartmentMapping((await MyCode.Utils.V(ErpWeb.Services.Models.DepartmentMapping.ALL(where, start, end) + " " + orderBy + "WHERE Rnum > " + afterRow.ToString(System.Globalization.CultureInfo.InvariantCulture))));
+            return DTO.DepartmentMapping((await MyCode.Utils.V(ErpWeb.Services.Models.DepartmentMapping.ALL(where, start, end) + " " + orderBy + " WHERE Rnum > " + afterRow.ToString(System.Globalization.CultureInfo.InvariantCulture))));
         }
 
         public static async System.Threading.Tasks.Task<List<DepartmentMapping>> DepartmentMapping(string where, int start, int end, string skuid)
