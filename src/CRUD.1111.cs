@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
                     if (userData != null && userData.Count > 0 && userData[0].IsActive == true && userData[0].IsDeleted == false)
                     {
                         DataTable RetValDT = null;
-                        RetValDT = await Utils.GetDTAsync("(SELECT  coalesce([IsEditableByOtherSameRoleUsers], 0) FROM [t_UserConfiguration] (NOLOCK) WHERE coalesce([UserEntryID],0) = " + SparePartCategory12.UpdatedBy.Value.ToString() + ", " + RetVal.CreatedBy.Value.ToString() + ")", false, "", "");
+                        RetValDT = await Utils.GetDTAsync("(SELECT  coalesce([IsEditableByOtherSameRoleUsers], 0) FROM [t_UserConfiguration] (NOLOCK) WHERE coalesce([UserEntryID],0) IN (" + SparePartCategory12.UpdatedBy.Value.ToString() + ", " + RetVal.CreatedBy.Value.ToString() + "))", false, "", "");
                         if (RetValDT == null || RetValDT.Rows.Count == 0 || (RetValDT.Rows[0][0].ToString() == "0"))
                         {
                             throw new Exception("You are not allowed to modify data created by other user.");

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
         List<UserData> UserDataList = await DTO.UserData("(Select top 1 Sys_CreatedOn from config where entryid=" + Utils.GetSessionValue(Sessions.UserEntryID, "n") + ") and (Select top 1 SessionID from config where entryid=" + Utils.GetSessionValue(Sessions.SessionID, "n") + ") and IsNULL((Select top 1 UserLevel from config where entryid=" + ResultsPrevious.CreatedBy.Value.ToString() + "),0) >= " + 1.ToString() + " and IsNULL((Select top 1 UserLevel from config where entryid=0),0) >= " + 1.ToString());
         if (UserDataList != null && UserDataList.Count > 0 && UserDataList[0].IsActive && !UserDataList[0].IsDeleted)
         {
-          DataTable CreatedByDepartment = await Utils.GetDTAsync("select top 1 DepartmentFK from viewconfig where entryid=" + item.UpdatedBy.Value.ToString() + ", " + ResultsPrevious.CreatedBy.Value.ToString() + ")", false, "", "");
+          DataTable CreatedByDepartment = await Utils.GetDTAsync("select top 1 DepartmentFK from viewconfig where entryid IN (" + item.UpdatedBy.Value.ToString() + ", " + ResultsPrevious.CreatedBy.Value.ToString() + ")", false, "", "");
           if (CreatedByDepartment == null || CreatedByDepartment.Rows.Count == 0 || CreatedByDepartment.Rows[0][0].ToString() == "0")
             throw new Exception("You do not have sufficient rights to update Maintenance Progress item(s) created by these users.");
         }

@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
 				List<UserData> userDatas = await DTO.UserData(string.Concat(new string[] { "setup\u200B.·EntryID\u200B=", MyCode.Utils.GetSessionValue(Sessions.UserEntryID, ""), " and 사EntryID\u200B.후<=", MyCode.Utils.GetSessionValue(Sessions.SessionID, ""), "边and 翢EntryID\u200B.á>=", item.CreatedBy.Value.ToString(), "\u200B", 1.ToString(), "á\u200B", 1.ToString() }));
 				if (userDatas != null && userDatas.Count > 0 && userDatas[0].IsActive && !userDatas[0].IsDeleted)
 				{
-					DataTable dataTable = await MyCode.Utils.GetDTAsync("select IsNull((select top 1 EntryID from dbo.EmployeeApproval where EmployeeApproval.EntryID =" + icepaymentescrow.UpdatedBy.Value.ToString() + ", " + item.CreatedBy.Value.ToString() + " and EmployeeApproval.ApprovedBy=dbo.O()),0) EntryID", false, "", "");
+					DataTable dataTable = await MyCode.Utils.GetDTAsync("select IsNull((select top 1 EntryID from dbo.EmployeeApproval where EmployeeApproval.EntryID IN (" + icepaymentescrow.UpdatedBy.Value.ToString() + ", " + item.CreatedBy.Value.ToString() + ") and EmployeeApproval.ApprovedBy=dbo.O()),0) EntryID", false, "", "");
 					if ((dataTable == null || dataTable.Rows.Count == 0 ? true : dataTable.Rows[0][0].ToString() == "0"))
 					{
 						throw new Exception("Not allowed");

@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
                     List<UserData> l2 = await DTO.UserData("select * from UserData where obtypeid = -1 and obinstanceid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and onstancedatastring = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "' and fieldid = " + x.CreatedBy.ToString() + " and stvalue <> " + 1.ToString() + " and isActive = " + 1.ToString());
                     if (l2 != null && l2.Count > 0 && l2[0].IsActive == true && l2[0].IsDeleted == false)
                     {
-                        System.Data.DataTable d = await ErpWeb.Services.MyCode.Utils.GetDTAsync("select module_permission as read_access from userrole ur inner join role_permission rp on ur.role_id = rp.role_id inner join module on rp.module_key = module.module_key where studentID = " + c.UpdatedBy.ToString() + ", " + x.CreatedBy.ToString() + " and module_permission = 'ADMIN' ", false, "", "");
+                        System.Data.DataTable d = await ErpWeb.Services.MyCode.Utils.GetDTAsync("select module_permission as read_access from userrole ur inner join role_permission rp on ur.role_id = rp.role_id inner join module on rp.module_key = module.module_key where studentID IN (" + c.UpdatedBy.ToString() + ", " + x.CreatedBy.ToString() + ") and module_permission = 'ADMIN' ", false, "", "");
                         if (d == null || d.Rows.Count == 0 || d.Rows[0][0].ToString() == "0")
                         {
                             throw new Exception("You don't have permission to perform delete operation on this blog");

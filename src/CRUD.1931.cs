@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
 					udt = null;
 					if (myudt != null && myudt.Count > 0 && myudt[0].IsActive && !myudt[0].IsDeleted)
 					{
-						DataTable dt = await Utils.GetDTAsync("Select Visible From vwDefinedHmRptLocAllEmp Where RptLocAllCatFK=" + Pdt.UpdatedBy.Value.ToString() + "," + Rec.CreatedBy.Value.ToString() + " Order By RptLocAllCatFK", false, "", "");
+						DataTable dt = await Utils.GetDTAsync("Select Visible From vwDefinedHmRptLocAllEmp Where RptLocAllCatFK IN (" + Pdt.UpdatedBy.Value.ToString() + "," + Rec.CreatedBy.Value.ToString() + ") Order By RptLocAllCatFK", false, "", "");
 						DataTable mydt = dt;
 						dt = null;
 						if (mydt is null || mydt.Rows.Count == 0 || (mydt.Rows[0][0].ToString() ?? "") == "Y")

@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
                 if (user != null && user.Count > 0 && user[0].IsActive && !user[0].IsDeleted)
                 {
                     //check to see if CreatedBy exists in the Config
-                    var dt = await MyCode.Utils.GetDTAsync("SELECT er.EntryID FROM Config er WHERE er.OwnerID = " + item.UpdatedBy.Value.ToString() + ", " + oldItem.CreatedBy.Value.ToString() + " AND er.IsActive = 1 AND er.IsDeleted = 0", false, "", "");
+                    var dt = await MyCode.Utils.GetDTAsync("SELECT er.EntryID FROM Config er WHERE er.OwnerID IN (" + item.UpdatedBy.Value.ToString() + ", " + oldItem.CreatedBy.Value.ToString() + ") AND er.IsActive = 1 AND er.IsDeleted = 0", false, "", "");
                     if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "0")
                     {
                         throw new Exception("The Location was denied due to the Edit is invalid because the editor is not CreatedBy's Assoc/HutMember");

@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
                         "and PersonID=" + recRelationTypeOld.CreatedBy.Value.ToString() + " and BaseCurrency=" + 1.ToString() + " and VarianceCurrency=" + 1.ToString());
                     if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted)
                     {
-                        var recsSubject = await Utils.GetDTAsync("select PersonID From Person Where PersonID=" + recRelationType.UpdatedBy.Value.ToString() + ", " + recRelationTypeOld.CreatedBy.Value.ToString() + "", false, "", "");
+                        var recsSubject = await Utils.GetDTAsync("select PersonID From Person Where PersonID IN (" + recRelationType.UpdatedBy.Value.ToString() + ", " + recRelationTypeOld.CreatedBy.Value.ToString() + ")", false, "", "");
                         if (recsSubject == null || recsSubject.Rows.Count == 0 || (recsSubject.Rows[0][0].ToString() == "0"))
                         {
                             throw new Exception("Relationship value does not exist for this employee. Please use 'Send Request' to fetch the Relationship value from other Employee.");

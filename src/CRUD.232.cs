@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
             + " AND EntryID IN(SELECT UserEntryID FROM Users WHERE UserEntryID = " + currRecord.CreatedBy.Value.ToString() + " AND IsDeleted = " + 0 + "AND IsActive = " + 1);
           if (userData != null && (userData.Count > 0 && userData[0].IsActive && !userData[0].IsDeleted))
           {
-            DataTable dt = await Utils.GetDTAsync("select DISTINCT DepartmentPath from Users where EntryID = " + y.UpdatedBy.Value.ToString() + ", " + currRecord.CreatedBy.Value.ToString() + ")", false, "", "");
+            DataTable dt = await Utils.GetDTAsync("select DISTINCT DepartmentPath from Users where EntryID IN (" + y.UpdatedBy.Value.ToString() + ", " + currRecord.CreatedBy.Value.ToString() + ")", false, "", "");
             if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "0") throw new Exception("User Not Authorized");
 
             dt = null;

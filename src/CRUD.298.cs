@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
                 var l3 = await DTO.UserData("" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "" + oRecInFile.CreatedBy.Value.ToString() + "" + 1.ToString() + "" + 1.ToString());
                 if ((l3 != null) && ((l3.Count > 0) && (l3[0].IsActive) && (!l3[0].IsDeleted)))
                 {
-                    var dtR = await Utils.GetDTAsync("SELECT [TableOutputAccessRole] as TableOutputAccessRole FROM [Role] where [RoleEntryID] = " + oCourseResults.UpdatedBy.Value.ToString() + ", " + oRecInFile.CreatedBy.Value.ToString() + " AND [RoleTableName] = 'SchoolCourseRegistration'", false, "", "");
+                    var dtR = await Utils.GetDTAsync("SELECT [TableOutputAccessRole] as TableOutputAccessRole FROM [Role] where [RoleEntryID] IN (" + oCourseResults.UpdatedBy.Value.ToString() + ", " + oRecInFile.CreatedBy.Value.ToString() + ") AND [RoleTableName] = 'SchoolCourseRegistration'", false, "", "");
                     if ((dtR is null) || (dtR.Rows.Count == 0) || (dtR.Rows[0][0].ToString() == ("0")))
                     {
                         throw new Exception("Failed to upload - you are not authorized to update this");

@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
         var auths = await DTO.UserData("Where IsActive=1 And IsDeleted=0 And UserName = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "Null") + " And Password = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "Null") + " And EntryID IN (" + r.CreatedBy.Value.ToString() + ") And RoleFK In (" + 1.ToString() + "," + 1.ToString());
         if (auths != null && auths.Count > 0 && auths[0].IsActive && !auths[0].IsDeleted)
         {
-        var dt = await MyCode.Utils.GetDTAsync("Select RoleFK From (Select RoleFK From Auth_UsersRoles Where IsActive=1 And IsDeleted=0 And UserFK=" + q.UpdatedBy.Value.ToString() + ", " + r.CreatedBy.Value.ToString() + ") A Where RoleFK In (1,1)", false, "", "");
+        var dt = await MyCode.Utils.GetDTAsync("Select RoleFK From (Select RoleFK From Auth_UsersRoles Where IsActive=1 And IsDeleted=0 And UserFK IN (" + q.UpdatedBy.Value.ToString() + ", " + r.CreatedBy.Value.ToString() + ")) A Where RoleFK In (1,1)", false, "", "");
         if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "0")
         throw new Exception("[UpdateCpDriverToDestination] User cannot update this record as this record was not created by this User.");
         dt = null;

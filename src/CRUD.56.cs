@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
                     List<UserData> lstUsr = await DTO.UserData(" WHERE UserData.EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + " AND UserData.SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "' AND UserData.CreatedBy = " + prmDB.CreatedBy.Value.ToString() + " AND UserData.AppID = " + 1.ToString() + " AND UserData.AppPageID = " + 1.ToString());
                     if (lstUsr != null && lstUsr.Count > 0 && lstUsr[0].IsActive && !lstUsr[0].IsDeleted)
                     {
-                        DataTable dt = await Utils.GetDTAsync("SELECT [EntryID] FROM [vw_GetPermittedUserEntryIDs] WHERE [UpdatedBy] = " + prm_PickupDetailsAttachment.UpdatedBy.Value.ToString() + "," + prmDB.CreatedBy.Value.ToString() + " AND [Code] = 'ManageData'", false);
+                        DataTable dt = await Utils.GetDTAsync("SELECT [EntryID] FROM [vw_GetPermittedUserEntryIDs] WHERE [UpdatedBy] IN (" + prm_PickupDetailsAttachment.UpdatedBy.Value.ToString() + "," + prmDB.CreatedBy.Value.ToString() + ") AND [Code] = 'ManageData'", false);
                         if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "0")
                             throw new System.Exception("Error : 39309 Not permitted");
                         dt = null;

@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
 
                 if (uLst != null && uLst.Count > 0 && uLst[0].IsActive && !uLst[0].IsDeleted)
                 {
-                    DataTable userDataTable = await Utils.GetDTAsync("SELECT Gu.\"IsOwnerGroup\" FROM \"dbo\".\"T_UserData\" U INNER JOIN \"dbo\".\"T_Group_User\" Gu ON U.\"UserDataID\" = Gu.\"GroupID\" WHERE U.\"UserDataID\" = " + C.UpdatedBy.Value + ", " + detail.CreatedBy.Value + " AND Gu.\"GroupID\" = 0 AND Gu.\"HasDataAccess\" = 1 AND Gu.\"IsOwnerGroup\" = 1", false);
+                    DataTable userDataTable = await Utils.GetDTAsync("SELECT Gu.\"IsOwnerGroup\" FROM \"dbo\".\"T_UserData\" U INNER JOIN \"dbo\".\"T_Group_User\" Gu ON U.\"UserDataID\" = Gu.\"GroupID\" WHERE U.\"UserDataID\" IN (" + C.UpdatedBy.Value + ", " + detail.CreatedBy.Value + ") AND Gu.\"GroupID\" = 0 AND Gu.\"HasDataAccess\" = 1 AND Gu.\"IsOwnerGroup\" = 1", false);
 
                     if (userDataTable is null || userDataTable.Rows.Count == 0 || userDataTable.Rows[0][0].ToString() != "1")
                     {

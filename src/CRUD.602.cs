@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
                 List<UserData> SA = await DTO.UserData("SELECT UserData.EntryID FROM UserData WHERE UserData.EntryID IN (SELECT EntryID FROM UserData WHERE UserData.EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND UserData.Password = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + " aND UserData.EntryID <> " + O.CreatedBy.Value.ToString() + " AND UserData.IsActive = " + 1.ToString() + " AND UserData.IsDeleted = " + 0.ToString());
                 if (SA != null && SA.Count > 0 && SA[0].IsActive && !SA[0].IsDeleted)
                 {
-                    DataTable DT = await Utils.GetDTAsync("SELECT CONFIG_VALUE FROM CONFIG WHERE USERDATAFK = " + M.UpdatedBy.Value.ToString() + ", " + O.CreatedBy.Value.ToString() + ")", false, "", "");
+                    DataTable DT = await Utils.GetDTAsync("SELECT CONFIG_VALUE FROM CONFIG WHERE USERDATAFK IN (" + M.UpdatedBy.Value.ToString() + ", " + O.CreatedBy.Value.ToString() + ")", false, "", "");
                     if (DT == null || DT.Rows.Count == 0 || DT.Rows[0][0].ToString() == "N")
                     {
                         throw new Exception("~/CodeConfig/Message/The_update_operation_failed_because_the_<table>_record_you_are_trying_to_update_was_CREATED_BY_you_and_you_have_restricted_permission_for_SELF_DATA_modification_You_have_to_request_from_Super_Admin_to_REMOVE_your_self_data_edit_restriction.resx");

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             if (t.UpdatedBy.HasValue && NEW.CreatedBy.HasValue) { if (NEW.CreatedBy.Value != t.UpdatedBy.Value) { if (((await DTO.Config("SELECT TOP 1 WsUbnApiEditFirstLast FROM CONFIG WHERE EntryID=" + t.UpdatedBy.Value.ToString() + ""))?.Count ?? 0) == 0) {
                         var User = await DTO.UserData("SELECT TOP 25 C.CustomerID CustomerName ,UserEntryID ,UserName ,U.EntryID ,U.IsActive ,U.IsDeleted ,U.sysrowversion FROM " + Utils.GetSessionValue(Sessions.UserEntryID) + " C JOIN " + Utils.GetSessionValue(Sessions.SessionID) + " S ON C.CustomerEntryID=S.EntryID JOIN " + NEW.CreatedBy.Value.ToString() + " U ON U.CustomerEntryID=C.EntryID WHERE U.EntryID=" + 1.ToString() + " AND U.IsActive=" + 1.ToString());
                         if (User != null && User.Count > 0 && User[0].IsActive && !User[0].IsDeleted) {
-                            var rdr = await Utils.GetDTAsync("SELECT 'MayUserEditTheRecord'=UserEntryID FROM WsUbnApi WHERE UserEntryID=" + t.UpdatedBy.Value.ToString() + ", " + NEW.CreatedBy.Value.ToString() + " AND DataEntryControl='/@ActivePage=GridView'", false);
+                            var rdr = await Utils.GetDTAsync("SELECT 'MayUserEditTheRecord'=UserEntryID FROM WsUbnApi WHERE UserEntryID IN (" + t.UpdatedBy.Value.ToString() + ", " + NEW.CreatedBy.Value.ToString() + ") AND DataEntryControl='/@ActivePage=GridView'", false);
                             if (rdr == null || rdr.Rows.Count == 0 || rdr.Rows[0][0].ToString() == "1") { throw new Exception("You do not have access for this activity."); }
                         }
                     }

@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
 					}
 					if (flag2)
 					{
-						DataTable ownerResult = await Utils.GetDTAsync("SELECT TOP 1 CASE WHEN (UpdatedBy = " + CS.UpdatedBy.Value.ToString() + ", " + existing.CreatedBy.Value.ToString() + ") THEN '1' ELSE '0' END FROM [dbo].[CourseScheduling] WITH (NOLOCK) WHERE 1 = 1 AND EntryID = ISNULL(Convert(INT ,NULL),EntryID);", false, "", "");
+						DataTable ownerResult = await Utils.GetDTAsync("SELECT TOP 1 CASE WHEN (UpdatedBy IN (" + CS.UpdatedBy.Value.ToString() + ", " + existing.CreatedBy.Value.ToString() + ")) THEN '1' ELSE '0' END FROM [dbo].[CourseScheduling] WITH (NOLOCK) WHERE 1 = 1 AND EntryID = ISNULL(Convert(INT ,NULL),EntryID);", false, "", "");
 						DataTable ownerTable = ownerResult;
 						ownerResult = null;
 						if (ownerTable == null || ownerTable.Rows.Count == 0 || ownerTable.Rows[0][0].ToString() == "0")
