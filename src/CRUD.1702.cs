@@ -169,7 +169,7 @@ CreatedOn, -- datetime
             strFieldNames = strFieldNames + ", " + nameof(Models.EmailReceivedAttachment.IsDeleted);
             strSetValues = strSetValues + ", " + nameof(Models.EmailReceivedAttachment.IsDeleted) + " = " + newValue;
 
-            using (var dr = await Utils.I(nameof(EmailReceived), strFieldNames.Substring(2), strFieldValues.Substring(2), strSetValues.Substring(2), strCondition.Substring(5).Replace("''", "NULL"))) { return DTO.EmailReceivedAttachment(dr); }
+            using (var dr = await Utils.I(nameof(EmailReceivedAttachment), strFieldNames.Substring(2), strFieldValues.Substring(2), strSetValues.Substring(2), strCondition.Substring(5).Replace("''", "NULL"))) { return DTO.EmailReceivedAttachment(dr); }
         }
 
         #endregion
@@ -249,7 +249,7 @@ CreatedOn, -- datetime
                 return null;
             }
 
-            using (var dr = await Utils.K(nameof(EmailReceived), strFieldNames.Substring(2), strFieldValues.Substring(5).Replace("''", "NULL"))) { return DTO.EmailReceivedAttachment(dr); }
+            using (var dr = await Utils.K(nameof(EmailReceivedAttachment), strFieldNames.Substring(2), strFieldValues.Substring(5).Replace("''", "NULL"))) { return DTO.EmailReceivedAttachment(dr); }
         }
 
 
@@ -283,7 +283,7 @@ await BusinessLogic.ValidateBeforePost(emailReceived, ErpWeb.Services.MyCode.Uti
 
 
 
-            return await Utils.M(nameof(EmailReceived), condition.Substring(5).Replace("''", "NULL"));
+            return await Utils.M(nameof(EmailReceivedAttachment), condition.Substring(5).Replace("''", "NULL"));
         }
 
         #endregion
