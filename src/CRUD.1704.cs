@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                var sqlDataReader = await Utils.V(ErpWeb.Services.Models.EmailReceivedAttachmentType.ALL("", 1, 25) + " where EmailReceivedAttachmentType.Title like N%" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(Filter));
+                var sqlDataReader = await Utils.V(ErpWeb.Services.Models.EmailReceivedAttachmentType.ALL("", 1, 25) + " where EmailReceivedAttachmentType.Title like N'%' + " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(Filter) + " + N'%'");
                 return DTO.EmailReceivedAttachmentType(sqlDataReader);
             }
         }
@@ -113,11 +113,11 @@ namespace ErpWeb.Services.Models
                     }
                     else
                     {
-                        var UserInfo = await DTO.UserData("select *,CanEditData=1, CanEditAllData=1 from V_SecUser where EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + " and ParticipantSecurityUserEntryID=" + DBRecoreInfo.CreatedBy.Value.ToString() + " and IgnoreSecurityFilter1In0=" + 1.ToString() + " and (IsActive=1 or " + 1.ToString());
+                        var UserInfo = await DTO.UserData("select *,CanEditData=1, CanEditAllData=1 from V_SecUser where EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + " and ParticipantSecurityUserEntryID=" + DBRecoreInfo.CreatedBy.Value.ToString() + " and IgnoreSecurityFilter1In0=" + 1.ToString() + " and (IsActive=1 or " + 1.ToString() + "=1)");
                         if (UserInfo != null && UserInfo.Count > 0 && UserInfo[0].IsActive && !UserInfo[0].IsDeleted)
                         {
                             System.Data.DataTable dt = await ErpWeb.Services.MyCode.Utils.GetDTAsync("select 1 where getdate() between(select top 1 VAL from SysParam where Code=N'MinDateToAllowEdit') and(select top 1 VAL from SysParam where Code=N'MaxDateToAllowEdit') and " + InputRow.UpdatedBy.Value.ToString() + " in (select CreatedBy from SysAutoUpdateLog l where l.SysAutoUpdateFunctionEntryID= (select top 1 s.Entryid from MetaTable t inner join SysAutoUpdateFunction s on s.MetaTableEntryID=t.EntryID where t.Code=N'EmailReceivedAttachmentType' and s.Code=N'UPD_BLL' and s.IsActive=1 and s.IsDeleted=0) and l.DocumentEntryID=" + DBRecoreInfo.CreatedBy.Value.ToString() + ")");
-                            if ((dt != null && dt.Rows.Count > 0 && dt.Rows[0][0].ToString() != "1"))
+                            if ((dt != null && dt.Rows.Count > 0 && dt.Rows[0][0].ToString() == "1"))
                             {
                                 //Allow to Edit
                                 dt = null;
