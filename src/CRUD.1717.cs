@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
                 throw new System.Exception("dUpdatedOnFrom is of a wrong format.");
             }
 
-            loSqlDataReader = await MyCode.Utils.V("SELECT * FROM EmployeeCv WHERE EmployeeCvFK" + (cEmployeeCvFKFrom.ToLower() == "null" ? " IS NULL" : "=" + cEmployeeCvFKFrom) + " AND UpdatedOn>='" + dUpdatedOnFrom + "'");
+            loSqlDataReader = await MyCode.Utils.V("SELECT * FROM EmployeeCv WHERE EmployeeCvFK" + (cEmployeeCvFKFrom.ToLower() == "null" ? " IS NULL" : "=" + cEmployeeCvFKFrom) + " AND UpdatedOn" + (dUpdatedOnFrom.ToLower() == "null" ? " IS NULL" : ">='" + dUpdatedOnFrom + "'"));
 
             return DTO.EmployeeCv(loSqlDataReader);
         }
@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new System.ArgumentException("SortField is of a wrong format.");
             }
-            loSqlDataReader = await MyCode.Utils.V(Models.EmployeeCv.ALL(cFilter, nFilterType, nTake) + " ORDER BY " + SortField + ", " + nSortColumn.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            loSqlDataReader = await MyCode.Utils.V(Models.EmployeeCv.ALL(cFilter, nFilterType, nTake) + " ORDER BY " + (string.IsNullOrEmpty(SortField) ? "" : SortField + ", ") + nSortColumn.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.EmployeeCv(loSqlDataReader);
         }
 
