@@ -20,6 +20,8 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ErrorLogging>> ErrorLogging(string Searchtext, string OrderBy, int OrderIn, int StartRow, int EndRows)
         {
+            if (OrderBy != null && OrderBy.Any(c => !(char.IsLetterOrDigit(c) || char.IsWhiteSpace(c) || c == '_' || c == ',' || c == '.' || c == '[' || c == ']')))
+                throw new ArgumentException("Invalid sort column.", "OrderBy");
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.ErrorLogging.ALL(Searchtext, StartRow, EndRows)
                 + " Order By " + OrderBy + " " + OrderIn.ToString(CultureInfo.InvariantCulture));
             return DTO.ErrorLogging(dr);
