@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("DateJoined is not valid datetime value");
             if (MembershipCategoryFK.ToLower() != "null" && !int.TryParse(MembershipCategoryFK, out number))
                 throw new Exception("MembershipCategoryFK is not valid integer value");
-            SqlDataReader V = await ErpWeb.Services.MyCode.Utils.V("exec spMembershipCorporateFind @Name='" + Name + "', " + "@MemberCorporateFK='" + MemberCorporateFK + "', @DateJoined = '" + DateJoined + "', @MembershipCategoryFK='" + MembershipCategoryFK + "'");
+            SqlDataReader V = await ErpWeb.Services.MyCode.Utils.V("exec spMembershipCorporateFind @Name='" + Name + "', " + "@MemberCorporateFK='" + MemberCorporateFK + "', @DateJoined = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(DateJoined) + ", @MembershipCategoryFK='" + MembershipCategoryFK + "'");
             return DTO.MembershipCorporate(V);
         }
 

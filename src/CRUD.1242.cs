@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid value for SysOwner. #");
             }
 
-            SqlDataReader LO_R = await Utils.V("EXEC [WsSynenexCppTrans_ReadGivenFilters] " + SysCreator + ", " + SysCreatorTeam + ", " + Utils.SingleQuotesExceptNull(TrackingID) + ", '" + SysCreateDate + "', " + SysOwner + "");
+            SqlDataReader LO_R = await Utils.V("EXEC [WsSynenexCppTrans_ReadGivenFilters] " + SysCreator + ", " + SysCreatorTeam + ", " + Utils.SingleQuotesExceptNull(TrackingID) + ", " + Utils.SingleQuotesExceptNull(SysCreateDate) + ", " + SysOwner + "");
 
             return DTO.WsSynenexCppTrans(LO_R);
         }

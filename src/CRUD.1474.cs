@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid EndDate");
             }
 
-            return DTO.IssueCategoryAssignment(await Utils.V("SELECT * FROM [fnAttachment]( " + f + ", " + b + ",'" + u + "','" + c + "') "));
+            return DTO.IssueCategoryAssignment(await Utils.V("SELECT * FROM [fnAttachment]( " + f + ", " + b + "," + Utils.SingleQuotesExceptNull(u) + "," + Utils.SingleQuotesExceptNull(c) + ") "));
 
 
         }

@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("sorry FromDate is not correct"); ;
             }
-            return DTO.BankReconciliation(await Utils.V("EXEC [BankReconcilePageLoad] " + userid + ",'" + fromdate + "'"));
+            return DTO.BankReconciliation(await Utils.V("EXEC [BankReconcilePageLoad] " + userid + "," + Utils.SingleQuotesExceptNull(fromdate)));
         }
         public static async Task<List<BankReconciliation>> BankReconciliation(string fk, int page,int rows)
         {

@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
             if (DepartmentFK.ToLower() != "null" && !int.TryParse(DepartmentFK, out intValue)) throw new Exception("Invalid DepartmentFK value!");
             if (KeyPerformanceIndicatorFK.ToLower() != "null" && !int.TryParse(KeyPerformanceIndicatorFK, out intValue)) throw new Exception("Invalid KeyPerformanceIndicatorFK value!");
             if (TargetDate.ToLower() != "null" && !DateTime.TryParse(TargetDate, out dateValue)) throw new Exception("Invalid TargetDate value!");
-            return DTO.DepartmentKpi(await Utils.V("exec DepartmentKpi_Find @DepartmentFK = " + DepartmentFK + ", @KeyPerformanceIndicatorFK = " + KeyPerformanceIndicatorFK + ", @TargetDate = '" + TargetDate + "'"));
+            return DTO.DepartmentKpi(await Utils.V("exec DepartmentKpi_Find @DepartmentFK = " + DepartmentFK + ", @KeyPerformanceIndicatorFK = " + KeyPerformanceIndicatorFK + ", @TargetDate = " + Utils.SingleQuotesExceptNull(TargetDate)));
         }
 
         public static async Task<List<DepartmentKpi>> DepartmentKpi(string smartSearchString, int pgIndex, int pgSize)

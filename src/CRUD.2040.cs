@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             if (top.ToLower() != "null" && !int.TryParse(top, out number))
                 throw new Exception("Invalid count value");
 
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("exec StaffActivityReportSearch @StaffFK=" + staffFK + ", @UserFK=" + userFK + ", @Date='" + date + "', @Top=" + top + ";");
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("exec StaffActivityReportSearch @StaffFK=" + staffFK + ", @UserFK=" + userFK + ", @Date=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(date) + ", @Top=" + top + ";");
             return DTO.StaffActivityReport(dr);
         }
 

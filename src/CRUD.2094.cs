@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             if (Text.ToLower() != "null" && Text.Length > 800)
                 throw new Exception("The text is longer than 800 characters.");
 
-            return DTO.TaxNotice(await Utils.V("EXEC TaxNoticeProcedure " + FirstID + ", " + SecondID + ", '" + Date + "', " + Utils.SingleQuotesExceptNull(Text) + ""));
+            return DTO.TaxNotice(await Utils.V("EXEC TaxNoticeProcedure " + FirstID + ", " + SecondID + ", " + Utils.SingleQuotesExceptNull(Date) + ", " + Utils.SingleQuotesExceptNull(Text) + ""));
         }
 
         async public static Task<List<TaxNotice>> TaxNoticeByStatus(string Status, int PageNum, int PageSize) =>

@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Unable to parse SessionDate");
             }
 
-            SqlDataReader reader = await Utils.V("spvehicleallocationbysessionid " + MenuID + ", '" + SessionDate + "'");
+            SqlDataReader reader = await Utils.V("spvehicleallocationbysessionid " + MenuID + ", " + Utils.SingleQuotesExceptNull(SessionDate));
 
             return DTO.VehicleAllocation(reader);
 

@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
 			{
 				throw new Exception("Wrong value is set for the parameter dtmUpdatedOn");
 			}
-			SqlDataReader reader = await Utils.V("ClassTeacher_Sel_EntryID " + id + ", " + updatedBy + ", '" + updatedOn + "'");
+			SqlDataReader reader = await Utils.V("ClassTeacher_Sel_EntryID " + id + ", " + updatedBy + ", " + Utils.SingleQuotesExceptNull(updatedOn));
 			return DTO.ClassTeacher(reader);
 		}
 		

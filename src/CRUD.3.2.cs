@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
             if (HotelRoomFK.ToLower() != "null" && !int.TryParse(HotelRoomFK, out intValue))
                 throw new Exception("Invalid HotelRoomFK value");
 
-            SqlDataReader dr = await Utils.V("EXEC [dbo].[procGuestBookingSearch] @pintBookedBy=" + BookedBy + ", @pdteExpectedCheckin='" + ExpectedCheckin + "', @pintHotelRoomFK=" + HotelRoomFK);
+            SqlDataReader dr = await Utils.V("EXEC [dbo].[procGuestBookingSearch] @pintBookedBy=" + BookedBy + ", @pdteExpectedCheckin=" + Utils.SingleQuotesExceptNull(ExpectedCheckin) + ", @pintHotelRoomFK=" + HotelRoomFK);
             return DTO.GuestBooking(dr);
         }
     }

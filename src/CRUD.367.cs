@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid EntryDate parameter!");
             }
 
-            rdr = await Utils.V("SP_[tblCaseWitness]_GetAll " + id + ", " + CaseSuspectFK + ", '" + EntryDate + "'");
+            rdr = await Utils.V("SP_[tblCaseWitness]_GetAll " + id + ", " + CaseSuspectFK + ", " + Utils.SingleQuotesExceptNull(EntryDate));
 
             return DTO.CaseWitness(rdr);
         }

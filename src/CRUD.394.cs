@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("date is not valid.");
             }
 
-            var reader = await Utils.V("VehicleRoadWorthiness_GET " + id + ",'" + dt + "'");
+            var reader = await Utils.V("VehicleRoadWorthiness_GET " + id + "," + Utils.SingleQuotesExceptNull(dt));
             return DTO.VehicleRoadWorthiness(reader);
         } //End of GetData
 

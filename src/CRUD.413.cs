@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid date");
             if (SecondID.ToLower() != "null" && !int.TryParse(SecondID, out number))
                 throw new Exception("Invalid second id");
-            return DTO.GoodsIssuanceAuthorisation(await Utils.V("EXEC \"GoodsIssuanceAuthorisationsLookup\" " + FirstID + ", '" + OnDate + "', " + SecondID));
+            return DTO.GoodsIssuanceAuthorisation(await Utils.V("EXEC \"GoodsIssuanceAuthorisationsLookup\" " + FirstID + ", " + Utils.SingleQuotesExceptNull(OnDate) + ", " + SecondID));
         }
 
         public static async Task<List<GoodsIssuanceAuthorisation>> GoodsIssuanceAuthorisation(string Filter, int from, int to)

@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
             if (pPaymentDate.ToLower() != "null" && !DateTime.TryParse(pPaymentDate, out _)) throw new Exception("PaymentDate must be a date");
             if (pStatus.ToLower() != "null" && !int.TryParse(pStatus, out _)) throw new Exception("Status must be a number");
 
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("EXEC BillPaymentInstruction_Search @EntryID = " + pEntryID + ", @BillFK = " + pBillFK + ", @BillerFK = " + pBillerFK + ", @BilledCustomerFK = " + pBilledCustomerFK + ", @PaymentDate = '" + pPaymentDate + "', @Status = " + pStatus + ";");
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("EXEC BillPaymentInstruction_Search @EntryID = " + pEntryID + ", @BillFK = " + pBillFK + ", @BillerFK = " + pBillerFK + ", @BilledCustomerFK = " + pBilledCustomerFK + ", @PaymentDate = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(pPaymentDate) + ", @Status = " + pStatus + ";");
             return DTO.BillPaymentInstruction(dr);
         }
 

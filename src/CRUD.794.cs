@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
 			if (startDate.ToLower() != "null" && !DateTime.TryParse(startDate, out dateValue)) throw new Exception("Invalid value for StartDate.");
 			if (endDate.ToLower() != "null" && !DateTime.TryParse(endDate, out dateValue)) throw new Exception("Invalid value for EndDate.");
 
-			var reader = await Utils.V("exec spAutoSweepSetupFilter " + debitAccount + ", " + creditAccount + ", '" + startDate + "', '" + endDate + "'");
+			var reader = await Utils.V("exec spAutoSweepSetupFilter " + debitAccount + ", " + creditAccount + ", " + Utils.SingleQuotesExceptNull(startDate) + ", " + Utils.SingleQuotesExceptNull(endDate));
 			return DTO.AutoSweepSetup(reader);
 		}
 

@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
             if (PageIndex.ToLower() != "null" && !int.TryParse(PageIndex, out intValue)) throw new Exception("ERP : Invalid PageIndex");
             if (PageSize.ToLower() != "null" && !int.TryParse(PageSize, out intValue)) throw new Exception("ERP : Invalid PageSize");
 
-            SqlDataReader sqlDataReader = await MyCode.Utils.V("EXEC ssp_JobFuelSupply_R " + SiteFK + ", " + LocationFK + ", " + JobFK + ", '" + TransDate + "', " + PageIndex + ", " + PageSize + "");
+            SqlDataReader sqlDataReader = await MyCode.Utils.V("EXEC ssp_JobFuelSupply_R " + SiteFK + ", " + LocationFK + ", " + JobFK + ", " + MyCode.Utils.SingleQuotesExceptNull(TransDate) + ", " + PageIndex + ", " + PageSize + "");
             return DTO.JobFuelSupply(sqlDataReader);
         }
 

@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Page size is not valid.");
 
             // Query and Convert to Database Objects
-            var rdr = await MyCode.Utils.V("exec JobTelephone_Search @p_UserId = " + UserId + ", @p_AnotherUserId = " + AnotherUserId + ", @p_JobId = " + JobId + ", @p_CallDate = '" + CallDate + "', @p_PageIndex = " + PageIndex + ", @p_PageSize = " + PageSize + ";");
+            var rdr = await MyCode.Utils.V("exec JobTelephone_Search @p_UserId = " + UserId + ", @p_AnotherUserId = " + AnotherUserId + ", @p_JobId = " + JobId + ", @p_CallDate = " + MyCode.Utils.SingleQuotesExceptNull(CallDate) + ", @p_PageIndex = " + PageIndex + ", @p_PageSize = " + PageSize + ";");
             return DTO.JobTelephone(rdr);
         }
 

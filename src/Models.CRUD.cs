@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
 			if (PageNo.ToLower() != "null" && !int.TryParse(PageNo, out i)) throw new Exception("Cannot parse PageNo to int");
 			if (PageSize.ToLower() != "null" && !int.TryParse(PageSize, out i)) throw new Exception("Cannot parse PageSize to int");
 
-			var a1 = await ErpWeb.Services.MyCode.Utils.V("exec spGetJobVehicleInsurance " + OrganizationID + "," + InsuranceTypeEntryID + "," + VehicleEntryID + ",'" + CancellationDate + "'," + PageNo + "," + PageSize + "");
+			var a1 = await ErpWeb.Services.MyCode.Utils.V("exec spGetJobVehicleInsurance " + OrganizationID + "," + InsuranceTypeEntryID + "," + VehicleEntryID + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(CancellationDate) + "," + PageNo + "," + PageSize + "");
 
             return DTO.JobVehicleInsurance(a1);
 		}
