@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("faild to proceed - too big of data to read in one time!");
             }
-            SqlDataReader _SqlData = await Utils.V("SELECT * from Data_OwnershipChangeType where " + Utils.SingleQuotesExceptNull(whereCondition));
+            SqlDataReader _SqlData = await Utils.V("SELECT * from Data_OwnershipChangeType where " + (string.IsNullOrEmpty(whereCondition) || whereCondition.ToLower() == "null" ? "1=1" : whereCondition));
             return DTO.OwnershipChangeType(_SqlData);
         }
 

@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
         {
             if (Condition.ToLower() != "null" && Condition.Length > 150)
                 throw new Exception("CRUD_AgentProduct ERROR: Condition length exceeding 150 chars!");
-            SqlDataReader dr = await Utils.V("SELECT TOP 1 * FROM AgentProduct WHERE " + Utils.SingleQuotesExceptNull(Condition));
+            SqlDataReader dr = await Utils.V("SELECT TOP 1 * FROM AgentProduct WHERE " + (string.IsNullOrEmpty(Condition) || Condition.ToLower() == "null" ? "1=1" : Condition));
             return DTO.AgentProduct(dr);
         }
         #if REPEAT // built in CRUD.1214.cs

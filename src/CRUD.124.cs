@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception(Language.WhereTooLongError);
             }
-            SqlDataReader dr = await Utils.V("SELECT * FROM TWRCNPCReversalRequests.ReversalRequestAttachments WHERE ReversalRequestFK = " + ParentEntryID + (string.IsNullOrEmpty(WhereLike) ? "" : " AND " + Utils.SingleQuotesExceptNull(WhereLike)));
+            SqlDataReader dr = await Utils.V("SELECT * FROM TWRCNPCReversalRequests.ReversalRequestAttachments WHERE ReversalRequestFK = " + ParentEntryID + (string.IsNullOrEmpty(WhereLike) || WhereLike.ToLower() == "null" ? "" : " AND " + WhereLike));
             return DTO.ReversalRequestAttachment(dr);
         }
     }

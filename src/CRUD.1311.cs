@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
             if (AdressWardID.ToLower() != "null" && !int.TryParse(AdressWardID, out _)) throw new Exception("Invalid usage of CRUD.AddressWard()");
             if (WhereClause.ToLower() != "null" && WhereClause.Length > 150) throw new Exception("CRUD.AddressWard() : suspected SQL injection attempt");
 
-            var l = DTO.AddressWard(await V("SELECT * from [erp].[vloc_Locations] WHERE [AdressWardID]" + (AdressWardID.ToLower() == "null" ? " IS NULL" : " = " + AdressWardID) + (string.IsNullOrEmpty(WhereClause) ? "" : " AND " + SingleQuotesExceptNull(WhereClause))));
+            var l = DTO.AddressWard(await V("SELECT * from [erp].[vloc_Locations] WHERE [AdressWardID]" + (AdressWardID.ToLower() == "null" ? " IS NULL" : " = " + AdressWardID) + (string.IsNullOrEmpty(WhereClause) || WhereClause.ToLower() == "null" ? "" : " AND " + WhereClause)));
             return l;
         }
         public static async Task<List<AddressWard>> AddressWardAll(string SearchField, int SkipN, int PickN)

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Invalid query.");
             }
-            reader = await Utils.V("SELECT " + ErpWeb.Services.Models.TopupGloClient.FieldList + " FROM " + ErpWeb.Services.Models.TopupGloClient.TableName + " WHERE " + Utils.SingleQuotesExceptNull(Where));
+            reader = await Utils.V("SELECT " + ErpWeb.Services.Models.TopupGloClient.FieldList + " FROM " + ErpWeb.Services.Models.TopupGloClient.TableName + " WHERE " + (string.IsNullOrEmpty(Where) || Where.ToLower() == "null" ? "1=1" : Where));
 
             objList = DTO.TopupGloChannel(reader);
             return objList;

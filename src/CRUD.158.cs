@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("3891");
             }
-            SqlDataReader dr = await MyCode.Utils.V("select * from InvoiceItemAttachmentType with (nolock) where " + MyCode.Utils.SingleQuotesExceptNull(filterWhereClause));
+            SqlDataReader dr = await MyCode.Utils.V("select * from InvoiceItemAttachmentType with (nolock) where " + (string.IsNullOrEmpty(filterWhereClause) || filterWhereClause.ToLower() == "null" ? "1=1" : filterWhereClause));
             return DTO.InvoiceItemAttachmentType(dr);
         }
 

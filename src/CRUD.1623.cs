@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Filter length cannot be more than 50!");
             }
-            var r = DTO.ConfidentialReportAttachmentType(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM vwConfidentialReportAttachmentType WHERE " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(a)));
+            var r = DTO.ConfidentialReportAttachmentType(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM vwConfidentialReportAttachmentType WHERE " + (string.IsNullOrEmpty(a) || a.ToLower() == "null" ? "1=1" : a)));
             return r;
         }
 

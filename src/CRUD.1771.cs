@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
                throw new System.Exception("Exceeding where character limit of 50.");
             }
 
-            SqlDataReader RD = await MyCode.Utils.V("SELECT A.EntryID,A.Holiday,A.Notes,A.IsRecurring,A.CreatedBy,A.CreatedOn,A.UpdatedBy,A.UpdatedOn,A.IsDeleted,A.SysRowVersion FROM Holidays A WHERE " + SingleQuotesExceptNull(Where));
+            SqlDataReader RD = await MyCode.Utils.V("SELECT A.EntryID,A.Holiday,A.Notes,A.IsRecurring,A.CreatedBy,A.CreatedOn,A.UpdatedBy,A.UpdatedOn,A.IsDeleted,A.SysRowVersion FROM Holidays A WHERE " + (string.IsNullOrEmpty(Where) || Where.ToLower() == "null" ? "1=1" : Where));
 
             return DTO.Holidays(RD);
         }

@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("The Where syntax is too long, you are only allowed 150 characters upward.");
             }
-            SqlDataReader result = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM VehiclesInvolvedAttachmentType i WHERE " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(strFilter));
+            SqlDataReader result = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM VehiclesInvolvedAttachmentType i WHERE " + (string.IsNullOrEmpty(strFilter) || strFilter.ToLower() == "null" ? "1=1" : strFilter));
             return DTO.VehiclesInvolvedAttachmentType(result);
         }
 

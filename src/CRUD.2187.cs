@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VisitorAttachmentType>> VisitorAttachmentType(string FW)
         {
             if (FW.ToLower() != "null" && FW.Length > 150) throw new Exception("Invalid filter");
-            SqlDataReader DR = await V("Select * From [dbo].[VisitorAttachmentType] Where " + Utils.SingleQuotesExceptNull(FW));
+            SqlDataReader DR = await V("Select * From [dbo].[VisitorAttachmentType] Where " + (string.IsNullOrEmpty(FW) || FW.ToLower() == "null" ? "1=1" : FW));
             return DTO.VisitorAttachmentType(DR);
         }
 

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<CaseHearingType>> CaseHearingType(string WhereClause)
         {
             if (WhereClause.ToLower()!="null" && WhereClause.Length>250) { throw new Exception("WhereClause max length is 250 characters");}
-            return DTO.CaseHearingType(await Utils.V("SELECT * FROM dbo.CaseHearingType WHERE " + Utils.SingleQuotesExceptNull(WhereClause)));
+            return DTO.CaseHearingType(await Utils.V("SELECT * FROM dbo.CaseHearingType WHERE " + (string.IsNullOrEmpty(WhereClause) || WhereClause.ToLower() == "null" ? "1=1" : WhereClause)));
         }
 
         public async static Task<List<CaseHearingType>> CaseHearingType(string WhereClause, int PageSize, int PageNumber)

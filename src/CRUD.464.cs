@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
                     throw new Exception("طول شرط بیش از حد مجاز می باشد");
             }
 
-            var dr = await Utils.V("SELECT * FROM dbo.tbAuditPlanWorkAttachmentType WHERE 1=1 AND " + Utils.SingleQuotesExceptNull(condition));
+            var dr = await Utils.V("SELECT * FROM dbo.tbAuditPlanWorkAttachmentType WHERE 1=1" + (string.IsNullOrEmpty(condition) || condition.ToLower() == "null" ? "" : " AND " + condition));
             return DTO.AuditPlanWorkAttachmentType(dr);
         }
     }

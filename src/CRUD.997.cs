@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BillingServiceAttachmentType>> BillingServiceAttachmentType(String _InitFilters)
         {
             if (_InitFilters.ToLower() != "null" && _InitFilters.Length > 150) throw new Exception("Match Failure.");
-            return DTO.BillingServiceAttachmentType(await ErpWeb.Services.MyCode.Utils.V("SELECT TOP 1 * FROM Fr_BillingServiceAttachmentType_v1 WHERE " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(_InitFilters)));
+            return DTO.BillingServiceAttachmentType(await ErpWeb.Services.MyCode.Utils.V("SELECT TOP 1 * FROM Fr_BillingServiceAttachmentType_v1 WHERE " + (string.IsNullOrEmpty(_InitFilters) || _InitFilters.ToLower() == "null" ? "1=1" : _InitFilters)));
         }
 
         public static async Task<List<BillingServiceAttachmentType>> BillingServiceAttachmentType(String _InitFilters, Int32 _Skip, Int32 _Take)
