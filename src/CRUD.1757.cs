@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
                 throw new System.Exception("Query value is too long (Max Lenth Allowed - 20)");
 
             }
-            SqlDataReader srd = await V("Select " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(code));
+            SqlDataReader srd = await V("select * from Frequency" + (code.ToLower() != "all" ? " where FrequencyName=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(code) : ""));
             return DTO.Frequency(srd);
         } 
         public async static Task<List<Frequency>> Frequency(string code, int page, int pagesize)
