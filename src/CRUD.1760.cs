@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
             if (fuelVoucherPrepaymentFK.ToLower() != "-1" && !int.TryParse(fuelVoucherPrepaymentFK, out intValue)) throw new Exception("Invalid fuel voucher prepayment value.");
             if (projectFK.ToLower() != "-1" && !int.TryParse(projectFK, out intValue)) throw new Exception("Invalid project value.");
             if (createdOn.ToLower() != "-1" && !DateTime.TryParse(createdOn, out dateValue)) throw new Exception("Invalid date value.");
-            SqlDataReader drTable = await Utils.V("SELECT * FROM vw_FuelVoucherAllocation WHERE FuelVoucherPrepaymentFK = " + fuelVoucherPrepaymentFK + " AND ProjectFK = " + projectFK + " AND CreatedOn = " + createdOn);
+            SqlDataReader drTable = await Utils.V("SELECT * FROM vw_FuelVoucherAllocation WHERE 1 = 1" + (fuelVoucherPrepaymentFK.ToLower() != "-1" ? " AND FuelVoucherPrepaymentFK = " + fuelVoucherPrepaymentFK : "") + (projectFK.ToLower() != "-1" ? " AND ProjectFK = " + projectFK : "") + (createdOn.ToLower() != "-1" ? " AND CreatedOn = " + Utils.valNull(Utils.ToDateString(DateTime.Parse(createdOn))) : ""));
             return DTO.FuelVoucherAllocation(drTable);
         }
 
