@@ -18,19 +18,20 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(O, Utils.CrudAction.Create);
             
             // F collects the column names, F2 the values and F3 the "@Column" lines, all in the
-            // same column order. Each entry starts with a comma, which Substring(2) strips.
+            // same column order. Each entry of F and F2 starts with a comma, which Substring(1) strips; F1 collects
+            // the match text, each entry starting with " AND ", which Substring(5) strips.
             string F = "";
             string F1 = "";
             string F2 = "";
             string F3 = "";
             string val = "";
             val = Utils.valNull(O.HotelStaysFK.ToString(CultureInfo.InvariantCulture), true);
-            F1 = F1 + ",HotelStaysFK" + val;
+            F1 = F1 + " AND HotelStaysFK = " + val;
             F2 = F2 + "," + val;
             F = F +  ",HotelStaysFK";
             F3 = F3 + "\r\n,@HotelStaysFK" + val + "";
             val = Utils.valNull(O.Filename);
-            F1 = F1 + ",Filename" + val;
+            F1 = F1 + " AND Filename = " + val;
             F2 = F2 + "," + val;
             F = F +  ",Filename";
             F3 = F3 + "\r\n,@Filename" + val + "";
@@ -73,7 +74,7 @@ namespace ErpWeb.Services.Models
             F = F +  ",IsDeleted";
             F3 = F3 + "\r\n,@IsDeleted" + val + "";
 
-            SqlDataReader DR = await Utils.I("HotelStaysAttachment", F.Substring(1), F2.Substring(1), F3.Substring(3), F1.Substring(1).Replace("_Begin_,", ""));
+            SqlDataReader DR = await Utils.I("HotelStaysAttachment", F.Substring(1), F2.Substring(1), F3.Substring(3), F1.Substring(5).Replace("_Begin_,", ""));
 
             return DTO.HotelStaysAttachment(DR);
         }
