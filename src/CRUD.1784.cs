@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<InspectionAttachment>> InspectionAttachmentByField(string FieldName, string Value)
         {
-            if (FieldName.ToLower() != "null" && !int.TryParse(FieldName, out _))
+            if (!IsColumnName(FieldName))
             {
                 throw new Exception("ERROR: Invalid Query");
             }
