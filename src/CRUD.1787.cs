@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
                     await Utils.V(
                         "SELECT * FROM [dbo].[InspectionTeamAgent] WHERE InspectionFK" + (team.ToLower() == "null" ? " IS NULL" : " = " + team)
                         + " AND EmployeeFK" + (employee.ToLower() == "null" ? " IS NULL" : " = " + employee)
-                        + " AND DateStarted = '" + dateStarted + "'"
+                        + " AND DateStarted" + (dateStarted.ToLower() == "null" ? " IS NULL" : " = '" + dateStarted + "'")
                     )
                 );
         }
