@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> ConfigPostApprovedByCreatorLevel = await DTO.Config("ConfigPostApprovedByCreatorLevel='" + row.UpdatedBy.Value + "'");
                 if (ConfigPostApprovedByCreatorLevel != null && ConfigPostApprovedByCreatorLevel.Count > 0) return rowOld;
-                List<UserData> creator = await DTO.UserData("IsActive=1 AND UserName!=" + " AND UserName=" + GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID=" + GetSessionValue(Sessions.SessionID, "null") + " AND EntryID=" + rowOld.CreatedBy.Value + " AND IsDeleted=" + 0 + " AND IsApproved=" + 1);
+                List<UserData> creator = await DTO.UserData("IsActive=1 AND UserName!=''" + " AND UserName=" + SingleQuotesExceptNull(GetSessionValue(Sessions.UserEntryID, "null")) + " AND SessionID=" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "null")) + " AND EntryID=" + rowOld.CreatedBy.Value + " AND IsDeleted=" + 0 + " AND IsApproved=" + 1);
                 if (creator != null && creator.Count > 0 && creator[0].IsActive && !creator[0].IsDeleted)
                 {
                     DataTable dt = await GetDTAsync("SELECT Level FROM vUserData WHERE IsActive=1 AND EntryID=" + row.UpdatedBy.Value + " UNION ALL SELECT Level FROM vUserData WHERE IsActive=1 AND EntryID=" + rowOld.CreatedBy.Value);
