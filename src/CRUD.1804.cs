@@ -30,7 +30,7 @@ public partial class CRUD
 				throw new Exception("The parameter: 'entityType' must be 'ALL' or 50 characters or less in length.");
 			if (!("all" == entityId.ToLower() || int.TryParse(entityId, out _)))
 				throw new Exception("The parameter: 'entityId' must be 'ALL' or 32-bit integer.");
-			var rdr = await Utils.V("SELECT * FROM INVOICE_REQUEST WHERE INVOICE_REQUEST.ENTITY_TYPE = " + Utils.SingleQuotesExceptNull(entityType) + " AND INVOICE_REQUEST.ENTITY_ID = " + entityId);
+			var rdr = await Utils.V("SELECT * FROM INVOICE_REQUEST WHERE 1 = 1" + ("all" != entityType.ToLower() ? " AND INVOICE_REQUEST.ENTITY_TYPE = " + Utils.SingleQuotesExceptNull(entityType) : "") + ("all" != entityId.ToLower() ? " AND INVOICE_REQUEST.ENTITY_ID = " + entityId : ""));
 			return DTO.InvoiceRequest(rdr);
 		}
 
@@ -122,46 +122,46 @@ public partial class CRUD
 			InvoiceRequestAttachment tmpInvoiceRequestAttachment = originalInvoiceRequestAttachment;
 			originalInvoiceRequestAttachment = null;
 			value = Utils.valNull(invoiceRequestAttachment.EntryID.ToString(CultureInfo.InvariantCulture), true);
-			entryId += "|ENTRY_ID:" + value;
+			entryId += " AND EntryID = " + value;
 			string newValue = Utils.valNull(invoiceRequestAttachment.InvoiceRequestFK.ToString(CultureInfo.InvariantCulture), true);
 			string oldValue = Utils.valNull(tmpInvoiceRequestAttachment.InvoiceRequestFK.ToString(CultureInfo.InvariantCulture), true);
 			if (newValue != oldValue)
-				statements += "|INVOICE_REQUEST_FK = " + newValue;
+				statements += ", INVOICE_REQUEST_FK = " + newValue;
 			newValue = Utils.valNull(invoiceRequestAttachment.Filename);
 			oldValue = Utils.valNull(tmpInvoiceRequestAttachment.Filename);
 			if (newValue != oldValue)
-				statements += "|FILENAME = " + newValue;
+				statements += ", FILENAME = " + newValue;
 			newValue = Utils.valNull(invoiceRequestAttachment.FileSize.ToString(), true);
 			oldValue = Utils.valNull(tmpInvoiceRequestAttachment.FileSize.ToString(), true);
 			if (newValue != oldValue)
-				statements += "|FILE_SIZE = " + newValue;
+				statements += ", FILE_SIZE = " + newValue;
 			newValue = Utils.valNull(invoiceRequestAttachment.MimeType);
 			oldValue = Utils.valNull(tmpInvoiceRequestAttachment.MimeType);
 			if (newValue != oldValue)
-				statements += "|MIME_TYPE = " + newValue;
+				statements += ", MIME_TYPE = " + newValue;
 			newValue = Utils.valNull(invoiceRequestAttachment.Notes);
 			oldValue = Utils.valNull(tmpInvoiceRequestAttachment.Notes);
 			if (newValue != oldValue)
-				statements += "|NOTES = " + newValue;
+				statements += ", NOTES = " + newValue;
 			newValue = Utils.valNull(invoiceRequestAttachment.AttachmentType.ToString(), true);
 			oldValue = Utils.valNull(tmpInvoiceRequestAttachment.AttachmentType.ToString(), true);
 			if (newValue != oldValue)
-				statements += "|ATTACHMENT_TYPE = " + newValue;
+				statements += ", ATTACHMENT_TYPE = " + newValue;
 			newValue = Utils.valNull(invoiceRequestAttachment.UpdatedBy.ToString(), true);
 			oldValue = Utils.valNull(tmpInvoiceRequestAttachment.UpdatedBy.ToString(), true);
 			if (newValue != oldValue)
-				statements += "|UPDATED_BY = " + newValue;
+				statements += ", UPDATED_BY = " + newValue;
 			newValue = Utils.valNull(Utils.ToDateString(invoiceRequestAttachment.UpdatedOn));
 			oldValue = Utils.valNull(Utils.ToDateString(tmpInvoiceRequestAttachment.UpdatedOn));
 			if (newValue != oldValue)
-				statements += "|UPDATED_ON = " + newValue;
+				statements += ", UPDATED_ON = " + newValue;
 			newValue = Utils.valNull(invoiceRequestAttachment.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
 			oldValue = Utils.valNull(tmpInvoiceRequestAttachment.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
 			if (newValue != oldValue)
-				statements += "|IS_DELETED = " + newValue;
+				statements += ", IS_DELETED = " + newValue;
 			if (statements == "")
 				return null;
-			var rdr = await Utils.K("INVOICE_REQUEST_ATTACHMENT", statements.Substring(1), entryId.Substring(5).Replace("SingleQuotesExceptNull", "string"));
+			var rdr = await Utils.K("INVOICE_REQUEST_ATTACHMENT", statements.Substring(2), entryId.Substring(5).Replace("SingleQuotesExceptNull", "string"));
 			return DTO.InvoiceRequestAttachment(rdr);
 		}
 
@@ -174,7 +174,7 @@ public partial class CRUD
 			value = invoiceRequestAttachment.EntryID.ToString(CultureInfo.InvariantCulture);
 			if (string.IsNullOrEmpty(value))
 				value = "NULL";
-			entryId += "|ENTRY_ID:" + value;
+			entryId += " AND EntryID = " + value;
 			var rowsAffected = await Utils.M("INVOICE_REQUEST_ATTACHMENT", entryId.Substring(5).Replace("SingleQuotesExceptNull", "string"));
 			return rowsAffected;
 		}
