@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!DateTime.TryParse(strSortOrder, out dt)) throw new Exception("SortOrder must be a valid date or -1");
             }
-            SqlDataReader dr = await MyCode.Utils.V("SELECT * FROM dbo.NoncorporateGroupMembersManagement WHERE NoncorporateGroupMembersFK=" + strSearch + " AND DepartmentFK=" + strSortBy + " AND DateStarted=" + strSortOrder);
+            SqlDataReader dr = await MyCode.Utils.V("SELECT * FROM dbo.NoncorporateGroupMembersManagement WHERE 1 = 1" + (strSearch.ToLower() != "-1" ? " AND NoncorporateGroupMembersFK=" + strSearch : "") + (strSortBy.ToLower() != "-1" ? " AND DepartmentFK=" + strSortBy : "") + (strSortOrder.ToLower() != "-1" ? " AND DateStarted=" + valNull(ToDateString(DateTime.Parse(strSortOrder))) : ""));
             return DTO.NoncorporateGroupMembersManagement(dr);
         }
 

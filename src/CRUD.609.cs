@@ -131,9 +131,9 @@ namespace ErpWeb.Services.Models
                 throw new Exception("DateRaised must be a valid date.");
 
             SqlDataReader Result = await Utils.V(
-                "SELECT * FROM VesselRegisterAppnProcessingException WHERE VesselRegisterAppnFK = " + vesselRegisterAppnFK +
-                " AND ExceptionTypeFK = " + exceptionTypeFK +
-                " AND DateRaised = " + dateRaised);
+                "SELECT * FROM VesselRegisterAppnProcessingException WHERE 1 = 1" + (vesselRegisterAppnFK.ToLower() != "-1" ? " AND VesselRegisterAppnFK = " + vesselRegisterAppnFK : "") +
+                (exceptionTypeFK.ToLower() != "-1" ? " AND ExceptionTypeFK = " + exceptionTypeFK : "") +
+                (dateRaised.ToLower() != "-1" ? " AND DateRaised = " + Utils.valNull(Utils.ToDateString(DateTime.Parse(dateRaised))) : ""));
             return DTO.VesselRegisterAppnProcessingException(Result);
         }
 
