@@ -21,17 +21,17 @@ namespace ErpWeb.Services.Models
             string WhereString = "";
             string cv = "", ov = "";
             var old = await CheckOldRecord(C);
-            cv = valNull(C.EntryID.ToString(CultureInfo.InvariantCulture), true); WhereString = WhereString + MyCode.Logger.Seperator + "EntryID" + cv;
-            cv = valNull(C.LegalProceedingFK.ToString(CultureInfo.InvariantCulture), true);ov = valNull(old.LegalProceedingFK.ToString(CultureInfo.InvariantCulture), true);if (cv != ov) LogText = LogText + MyCode.Logger.Seperator + "LegalProceedingFK" + cv;
-            cv = valNull(ToDateString(C.HearingDate));ov = valNull(ToDateString(old.HearingDate));if (cv != ov) LogText = LogText + MyCode.Logger.Seperator + "HearingDate" + cv;
-            cv = valNull(ToDateString(C.NextAdjournedDate));ov = valNull(ToDateString(old.NextAdjournedDate));if (cv != ov) LogText = LogText + MyCode.Logger.Seperator + "NextAdjournedDate" + cv;
-            cv = valNull(C.IsConcluded.ToString(CultureInfo.InvariantCulture), true);ov = valNull(old.IsConcluded.ToString(CultureInfo.InvariantCulture), true);if (cv != ov) LogText = LogText + MyCode.Logger.Seperator + "IsConcluded" + cv;
-            cv = valNull(C.Notes);ov = valNull(old.Notes);if (cv != ov) LogText = LogText + MyCode.Logger.Seperator + "Notes" + cv;
-            cv = valNull(C.UpdatedBy.ToString(), true);ov = valNull(old.UpdatedBy.ToString(), true);if (cv != ov) LogText = LogText + MyCode.Logger.Seperator + "UpdatedBy" + cv;
-            cv = valNull(ToDateString(C.UpdatedOn));ov = valNull(ToDateString(old.UpdatedOn));if (cv != ov) LogText = LogText + MyCode.Logger.Seperator + "UpdatedOn" + cv;
-            cv = valNull(C.IsDeleted.ToString(CultureInfo.InvariantCulture), true);ov = valNull(old.IsDeleted.ToString(CultureInfo.InvariantCulture), true);if (cv != ov) LogText = LogText + MyCode.Logger.Seperator + "IsDeleted" + cv;
+            cv = valNull(C.EntryID.ToString(CultureInfo.InvariantCulture), true); WhereString = WhereString + MyCode.Logger.Seperator + "EntryID=" + cv;
+            cv = valNull(C.LegalProceedingFK.ToString(CultureInfo.InvariantCulture), true);ov = valNull(old.LegalProceedingFK.ToString(CultureInfo.InvariantCulture), true);if (cv != ov) LogText = LogText + MyCode.Logger.Seperator + "LegalProceedingFK=" + cv;
+            cv = valNull(ToDateString(C.HearingDate));ov = valNull(ToDateString(old.HearingDate));if (cv != ov) LogText = LogText + MyCode.Logger.Seperator + "HearingDate=" + cv;
+            cv = valNull(ToDateString(C.NextAdjournedDate));ov = valNull(ToDateString(old.NextAdjournedDate));if (cv != ov) LogText = LogText + MyCode.Logger.Seperator + "NextAdjournedDate=" + cv;
+            cv = valNull(C.IsConcluded.ToString(CultureInfo.InvariantCulture), true);ov = valNull(old.IsConcluded.ToString(CultureInfo.InvariantCulture), true);if (cv != ov) LogText = LogText + MyCode.Logger.Seperator + "IsConcluded=" + cv;
+            cv = valNull(C.Notes);ov = valNull(old.Notes);if (cv != ov) LogText = LogText + MyCode.Logger.Seperator + "Notes=" + cv;
+            cv = valNull(C.UpdatedBy.ToString(), true);ov = valNull(old.UpdatedBy.ToString(), true);if (cv != ov) LogText = LogText + MyCode.Logger.Seperator + "UpdatedBy=" + cv;
+            cv = valNull(ToDateString(C.UpdatedOn));ov = valNull(ToDateString(old.UpdatedOn));if (cv != ov) LogText = LogText + MyCode.Logger.Seperator + "UpdatedOn=" + cv;
+            cv = valNull(C.IsDeleted.ToString(CultureInfo.InvariantCulture), true);ov = valNull(old.IsDeleted.ToString(CultureInfo.InvariantCulture), true);if (cv != ov) LogText = LogText + MyCode.Logger.Seperator + "IsDeleted=" + cv;
             if (LogText == "") return null;
-            var dr = await MyCode.Utils.K("legalservices.LegalProceedingDetails", LogText.Substring(2), WhereString.Substring(5).Replace(MyCode.Logger.Seperator, "' and "));
+            var dr = await MyCode.Utils.K("legalservices.LegalProceedingDetails", LogText.Substring(MyCode.Logger.Seperator.Length), WhereString.Substring(MyCode.Logger.Seperator.Length).Replace(MyCode.Logger.Seperator, "' and "));
             return (DTO.LegalProceedingDetails(dr));
         }
 
@@ -47,8 +47,8 @@ namespace ErpWeb.Services.Models
             var old = await CheckOldRecord(C);
             cv = C.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(cv)) cv = "null";
-            WhereString = WhereString + MyCode.Logger.Seperator + "EntryID" + cv;
-            return await MyCode.Utils.M("legalservices.LegalProceedingDetails", WhereString.Substring(5).Replace(MyCode.Logger.Seperator, "' and "));
+            WhereString = WhereString + MyCode.Logger.Seperator + "EntryID=" + cv;
+            return await MyCode.Utils.M("legalservices.LegalProceedingDetails", WhereString.Substring(MyCode.Logger.Seperator.Length).Replace(MyCode.Logger.Seperator, "' and "));
         }
 
         #endregion
