@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
                 List<Config> oConfigList = await DTO.Config("//Config[./ShowOnlyMyRecords_EntryID = " + "'" + oItemCategory.UpdatedBy.Value.ToString() + "'" + "]");
                 if (oConfigList != null && oConfigList.Count > 0)
                     return (oItemCategory_XXXX);
-                List<UserData> userDataList = await DTO.UserData("/UserData[./UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " and ./SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + " and ./EntryID=" + oItemCategory_XXXX.CreatedBy.Value + " and ./IsActive=" + 1 + " and ./IsDeleted=" + 0);
+                List<UserData> userDataList = await DTO.UserData("/UserData[./UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " and ./SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + " and ./EntryID=" + oItemCategory_XXXX.CreatedBy.Value + " and ./IsActive=" + 1 + " and ./IsDeleted=" + 0 + "]");
                 if (userDataList != null && userDataList.Count > 0 && userDataList[0].IsActive && !userDataList[0].IsDeleted)
                 {
                     DataTable oPermissions = await Utils.GetDTAsync("/DataPermissions[./EntryID=" + oItemCategory.UpdatedBy.Value.ToString() + " and ./Rel=" + oItemCategory_XXXX.CreatedBy.Value + "]", false, "", "");
