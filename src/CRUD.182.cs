@@ -210,6 +210,7 @@ namespace ErpWeb.Services.Models
             foreignKey = "GETDATE()";
             s_columns_names += ", [UpdatedOn]";
             s_columns_values += ", " + foreignKey;
+            columns += ", [UpdatedOn] = " + foreignKey;
 
             // generate sql statement to update the record
 
