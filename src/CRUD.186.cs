@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
                 v = "null";
             delete = delete + @" and EntryID=" + v;
 
-            int r = await Utils.M("D", delete.Substring(5).Replace("\r\n", "\\r\\n"));
+            int r = await Utils.M("BiometricIrisAttachmentType", delete.Substring(5).Replace("\r\n", "\\r\\n"));
             return r;
         }
 
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BiometricIrisAttachmentType>> BiometricIrisAttachmentType(int EntryID)
         {
 
-            SqlDataReader dr = await Utils.V("SELECT EntryID, Active, Deleted, Code, Name, Notes, Fields, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, ConcurrencyID, DeletedBy, DeletedOn, DeletedReason, Individual, Entity, Family, Group, CompanyID, HospitalID, BranchID, SysRowversion FROM BiometricIrisAttachmentType WHERE ENTRYID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V("SELECT EntryID, Active, Deleted, Code, Name, Notes, Fields, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, ConcurrencyID, DeletedBy, DeletedOn, DeletedReason, Individual, Entity, Family, [Group], CompanyID, HospitalID, BranchID, SysRowversion FROM BiometricIrisAttachmentType WHERE ENTRYID = " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.BiometricIrisAttachmentType(dr);
         }
 
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid values 150 exceeded.."); 
 
 
-            SqlDataReader dr = await Utils.V("SELECT EntryID, Active, Deleted, Code, Name, Notes, Fields, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, ConcurrencyID, DeletedBy, DeletedOn, DeletedReason, Individual, Entity, Family, Group, CompanyID, HospitalID, BranchID, SysRowversion FROM BiometricIrisAttachmentType WHERE Code"
+            SqlDataReader dr = await Utils.V("SELECT EntryID, Active, Deleted, Code, Name, Notes, Fields, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, ConcurrencyID, DeletedBy, DeletedOn, DeletedReason, Individual, Entity, Family, [Group], CompanyID, HospitalID, BranchID, SysRowversion FROM BiometricIrisAttachmentType WHERE Code"
                 + (X.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(X)));
             return DTO.BiometricIrisAttachmentType(dr);
         }
