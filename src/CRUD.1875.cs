@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("EffectiveDate tidak valid");
             }
 
-            SqlDataReader sqlDataReader = await V("WHERE EntryID = " + entryId + " AND LucName = " + lucName + " AND EffectiveDate = " + SingleQuotesExceptNull(effectiveDate));
+            SqlDataReader sqlDataReader = await V("WHERE EntryID" + (entryId.ToLower() == "null" ? " IS NULL" : " = " + entryId) + " AND LucName" + (lucName.ToLower() == "null" ? " IS NULL" : " = " + lucName) + " AND EffectiveDate" + (effectiveDate.ToLower() == "null" ? " IS NULL" : " = " + SingleQuotesExceptNull(effectiveDate)));
             return DTO.LucRate(sqlDataReader);
         }
 
@@ -57,17 +57,17 @@ namespace ErpWeb.Services.Models
             string parameters = "";
             string str2 = "";
             str2 = valNull(profile.EmployeeFK.ToString(CultureInfo.InvariantCulture), true);
-            text = text + "i.EmployeeFK = " + str2;
+            text = text + " AND i.EmployeeFK = " + str2;
             parameters = parameters + ", " + str2;
             sQLFields += "EmployeeFK, ";
             str = str + ", i.EmployeeFK = " + str2;
             str2 = valNull(profile.MaritalStatusFK.ToString(CultureInfo.InvariantCulture), true);
-            text = text + ", i.MaritalStatusFK = " + str2;
+            text = text + " AND i.MaritalStatusFK = " + str2;
             parameters = parameters + ", " + str2;
             sQLFields += "MaritalStatusFK, ";
             str = str + ", i.MaritalStatusFK = " + str2;
             str2 = valNull(ToDateString(profile.EffectiveDate));
-            text = text + ", i.EffectiveDate = " + str2;
+            text = text + " AND i.EffectiveDate = " + str2;
             parameters = parameters + ", " + str2;
             sQLFields += "EffectiveDate, ";
             str = str + ", i.EffectiveDate = " + str2;
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
             parameters = parameters + ", " + str2;
             sQLFields += "IsDeleted, ";
             str = str + ", i.IsDeleted = " + str2;
-            SqlDataReader sqlDataReader = await I("tbEmployeeMaritalProfile", sQLFields.Substring(2), parameters.Substring(2), str.Substring(2), text.Substring(5).Replace("i.", ""));
+            SqlDataReader sqlDataReader = await I("tbEmployeeMaritalProfile", sQLFields.Substring(0, sQLFields.Length - 2), parameters.Substring(2), str.Substring(2), text.Substring(5).Replace("i.", ""));
             return DTO.MaritalProfile(sqlDataReader);
         }
 
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
             string str3 = "";
             MaritalProfile myProfileBefore = await VerifyForUpdate(profile);
             str2 = valNull(profile.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            text = text + "i.EntryID = " + str2;
+            text = text + " AND i.EntryID = " + str2;
             str2 = valNull(profile.EmployeeFK.ToString(CultureInfo.InvariantCulture), true);
             str3 = valNull(myProfileBefore.EmployeeFK.ToString(CultureInfo.InvariantCulture), true);
             if (str2 != str3)
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
                 entryID = "null";
             }
 
-            text = text + "i.EntryID = " + entryID;
+            text = text + " AND i.EntryID = " + entryID;
             return await M("tbEmployeeMaritalProfile", text.Substring(5).Replace("i.", ""));
         }
     }
