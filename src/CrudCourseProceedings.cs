@@ -105,8 +105,7 @@ namespace ErpWeb.Services.Models
                         "Select top 1 * from UserData with(nolock) where EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "all") +
                         " and SysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "all") +
                         " and UserID = " + OldRow.CreatedBy.Value.ToString() +
-                        " order by EntryID desc " +
-                        " OPTION(OPTIMIZE FOR (@__p_0 = " + 1.ToString() + ", @__p_1 = " + 1.ToString() // Parameter sniffing
+                        " order by EntryID desc "
                         );
                     if (GetRecordsByFK != null && GetRecordsByFK.Count > 0 && GetRecordsByFK[0].IsActive && !GetRecordsByFK[0].IsDeleted)
                     {
