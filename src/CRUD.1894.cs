@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
             if (workingLog != "") //ถ้าไม่มีงานให้ทำ = เงียบไม่ต้องอัพเดท
             {
                 var dataTable = await Utils.K("MissingVehicleReport", //บันทึกงาน
-                    workingLog.Substring(2),
+                    workingLog.Substring(1),
                     SQLCommand.Substring(2).Replace("@_@_Tokenizer_@_@_NEW", "@_@_Tokenizer_@_@_OLD"));
                 return DTO.MissingVehicleReport(dataTable);
             }
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             workingLog += " EntryID:" + removeData;
 
             var result = await Utils.M("MissingVehicleReport", //บันทึกงาน
-                 workingLog.Substring(5).Replace("@_@_Tokenizer_@_@_NEW", "@_@_Tokenizer_@_@_OLD"));
+                 workingLog.Substring(1).Replace("@_@_Tokenizer_@_@_NEW", "@_@_Tokenizer_@_@_OLD"));
 
             return result;
         }
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
             FROM [MissingVehicleReport1] T1 WITH (NOLOCK)
             LEFT OUTER JOIN [Vehicle1] A1 WITH (NOLOCK) ON A1.[EntryID] = T1.[VehicleFK] 
             LEFT OUTER JOIN [Employee1] A2 WITH (NOLOCK) ON A2.[EntryID] = T1.[ReportedBy] 
- WHERE T1.[VehicleFK]" + (parVehicleFK.ToLower() == "null" ? " IS NULL" : " = " + parVehicleFK) + " AND T1.[ReportedBy]" + (parReportedBy.ToLower() == "null" ? " IS NULL" : " = " + parReportedBy) + " AND T1.[MissingDate] between '" + parMinMissingDate + "' AND '" + parMaxMissingDate + @"' 
+ WHERE T1.[VehicleFK]" + (parVehicleFK.ToLower() == "null" ? " IS NULL" : " = " + parVehicleFK) + " AND T1.[ReportedBy]" + (parReportedBy.ToLower() == "null" ? " IS NULL" : " = " + parReportedBy) + " AND T1.[MissingDate] between " + Utils.SingleQuotesExceptNull(parMinMissingDate) + " AND " + Utils.SingleQuotesExceptNull(parMaxMissingDate) + @" 
             FOR JSON AUTO, INCLUDE_NULL_VALUES");
             var result = DTO.MissingVehicleReport(dr);
             return result;
