@@ -31,8 +31,8 @@ namespace ErpWeb.Services.Models
                 throw new Exception("NewsAttachmentID Id is greater than 250 chars");
             }
 
-            SqlDataReader dr = await Utils.V("SELECT * FROM [dbo].[Tbl_NewsAttachment] WHERE NewsCode = "
-                + NewsCode + " AND NewsAttachmentID" + (NewsAttachmentID.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(NewsAttachmentID)));
+            SqlDataReader dr = await Utils.V("SELECT * FROM [dbo].[Tbl_NewsAttachment] WHERE NewsCode"
+                + (NewsCode.ToLower() == "null" ? " IS NULL" : " = " + NewsCode) + " AND NewsAttachmentID" + (NewsAttachmentID.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(NewsAttachmentID)));
             return DTO.NewsAttachment(dr);
         }
 
