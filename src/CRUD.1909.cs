@@ -84,8 +84,8 @@ namespace ErpWeb.Services.Models
                 if (Config != null && Config.Count > 0)
                     return b;
                 List<UserData> UserData = await DTO.UserData(" " +
-                 " AND rtrim(ltrim(isnull(UserData.SessionID, ''))) = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
-                 " AND rtrim(ltrim(isnull(UserData.EntryID, ''))) = " + Utils.GetSessionValue(Sessions.SessionID, "null") +
+                 " AND rtrim(ltrim(isnull(UserData.SessionID, ''))) = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) +
+                 " AND rtrim(ltrim(isnull(UserData.EntryID, ''))) = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
                  " AND rtrim(ltrim(isnull(UserData.UserEntryID, ''))) = " + b.CreatedBy.Value.ToString() +
                  " AND rtrim(ltrim(isnull(UserData.CompanyEntryID, ''))) = " + 1 +
                  " AND rtrim(ltrim(isnull(UserData.IsSelectedCompany, ''))) = " + 1);
