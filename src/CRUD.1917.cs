@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
             col += ", CreatedOn";
             mVal = mVal + ", CreatedOn=" + strVal;
 
-            strVal = "null";
+            strVal = "0";
             val = val + ", " + strVal;
             col += ", IsDeleted";
             mVal = mVal + ", IsDeleted=" + strVal;
@@ -139,13 +139,7 @@ namespace ErpWeb.Services.Models
             //------------------------------
 
 
-            var reader = await I(
-                @"UPDATE [dbo].[corpNoncorporateRelative] SET " + col.Substring(2) + " WHERE RowVersion = " + nonRelative.SysRowVersion + " and EntryID = " + nonRelative.EntryID,
-               col.Substring(2),
-               strCol.Substring(2),
-               strVal.Substring(2),
-                mVal.Substring(5)
-                );
+            var reader = await K(@"[dbo].[tbNoncorporateRelatives]", col.Substring(2), "EntryID = " + nonRelative.EntryID.ToString(CultureInfo.InvariantCulture));
 
 
 
