@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             if (OrderByFields != null && !Regex.IsMatch(OrderByFields, @"^[\w\s,\[\]\.]*$")) {
                 throw new ArgumentException("Invalid order by fields.");
             }
-            return DTO.NoncorporateTaxClassification(await (MyCode.Utils.V(Models.NoncorporateTaxClassification.ALL(sWHERE, iROW_NUMBER, iROW_NUMBER_to) + " ORDER BY " + OrderByFields + " OFFSET " + iOffset.ToString(CultureInfo.InvariantCulture) + " ROWS")));
+            return DTO.NoncorporateTaxClassification(await (MyCode.Utils.V(Models.NoncorporateTaxClassification.ALL(sWHERE, iROW_NUMBER, iROW_NUMBER_to) + " ORDER BY " + (string.IsNullOrWhiteSpace(OrderByFields) ? "(SELECT NULL)" : OrderByFields) + " OFFSET " + iOffset.ToString(CultureInfo.InvariantCulture) + " ROWS")));
         }
 
         public static async Task<List<NoncorporateTaxClassification>> NoncorporateTaxClassification(string sWHERE, int iROW_NUMBER, int iROW_NUMBER_to, string sSuffix)
