@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
                 nullCondition = "null";
             whereCondition =
                    whereCondition +
-                   "EntryID = " + nullCondition
+                   " AND EntryID = " + nullCondition
                     ;
 
             var rtn = await Utils.M(Resource.Query("OfficerDesignation"), whereCondition.Substring(5).Replace("EntryID", "EntryID"));
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             var nullCondition = "";
 
             nullCondition = Utils.valNull(c.GLTransFK.ToString(CultureInfo.InvariantCulture), true);
-            whereCondition = whereCondition + "GLTransFK =" + nullCondition;
+            whereCondition = whereCondition + " AND GLTransFK =" + nullCondition;
             values = values + "," + nullCondition;
             columns += ",GLTransFK"
                 ;
