@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
                     List<UserData> R = await DTO.UserData("select * from UserDataView where IsActive=1 and IsDeleted=0 and EntryID=" + (GetSessionValue(UserEntryID, "null") + "").Replace("'", "''") + " and  " + "[SessionAuthentication] ('" + (GetSessionValue(SessionID, "null") + "").Replace("'", "''") + "',@UserEntryID," + OldValues.CreatedBy.Value.ToString() + "," + 1.ToString() + "," + 1.ToString());
                     if (R != null && R.Count > 0 && R[0].IsActive && !R[0].IsDeleted)
                     {
-                        DataTable dt = await GetDTAsync("select 1 from LocationServiceProviderView where UpdatedBy=" + C.UpdatedBy.Value.ToString() + "," + OldValues.CreatedBy.Value.ToString() + " and CreatedBy=CreatedBy", false, "", "");
+                        DataTable dt = await GetDTAsync("select 1 from LocationServiceProviderView where UpdatedBy=" + C.UpdatedBy.Value.ToString() + " and CreatedBy=" + OldValues.CreatedBy.Value.ToString(), false, "", "");
                         if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() != "1")
                         {
                             throw new Exception("عذرا لايوجد صلاحيه على هذا العنصر");
