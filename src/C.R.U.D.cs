@@ -26,8 +26,8 @@ namespace ErpWeb.Services.Models
                 " [dbo].[UDF_Get_KpiTypeLinkedToVariableInCaseUseVariable](E.KPITypeFK, E.[Date]) [StockPrice] " +
                 " From Core_BusinessObjectsEntries E " +
                 " Left Join Core_Config C On C.REF_ID = E.BranchFK AND C.REF_Table = 'Core_Branches' " +
-                " Where E.IsDeleted = 0 And E.BusinessObjectFK = " + P_1 +
-                " And E.BranchFK = " + P_2 +
+                " Where E.IsDeleted = 0 And E.BusinessObjectFK" + (P_1.ToLower() == "null" ? " IS NULL" : " = " + P_1) +
+                " And E.BranchFK" + (P_2.ToLower() == "null" ? " IS NULL" : " = " + P_2) +
                 " And (CONVERT(VARCHAR(10), E.[Date],23)) = " + MyCode.Utils.SingleQuotesExceptNull(P_3));
             return DTO.StockSharesRegistrar(_sqlDataReader);
         }

@@ -54,8 +54,8 @@ namespace ErpWeb.Services.Models
             if (DateRaised.ToLower() != "null" && !DateTime.TryParse(DateRaised, out DateTime myDate))
                 throw new Exception($"{nameof(DateRaised)} is not a date");
 
-            var dr = await Utils.V("SELECT * FROM InvoiceProcessingException WHERE InvoiceFK = " + InvoiceFK
-                + " AND ExceptionTypeFK = " + ExceptionTypeFK
+            var dr = await Utils.V("SELECT * FROM InvoiceProcessingException WHERE InvoiceFK" + (InvoiceFK.ToLower() == "null" ? " IS NULL" : " = " + InvoiceFK)
+                + " AND ExceptionTypeFK" + (ExceptionTypeFK.ToLower() == "null" ? " IS NULL" : " = " + ExceptionTypeFK)
                 + " AND DateRaised = " + Utils.SingleQuotesExceptNull(DateRaised));
             return DTO.InvoiceProcessingException(dr);
         }

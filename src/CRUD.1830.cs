@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             if (PlotSurveyFK.ToLower() != "null" && !Int32.TryParse(PlotSurveyFK, out progressEntryId)) throw new Exception("FMEFBHGCGHIF26237096AB");
             if (SurveyDate.ToLower() != "null" && !DateTime.TryParse(SurveyDate, out DateTime ExtDate)) throw new Exception("FMEFBHGCGHIF26237969AB");
 
-            Task<SqlDataReader> task = Utils.V(@"SELECT TOP (100) * FROM View_go2_7914712_LandSurveyors tbl WHERE (1=1) AND SurveyorFK = " + SurveyorFK + " AND PlotSurveyFK = " + PlotSurveyFK + " AND SurveyDate = " + Utils.SingleQuotesExceptNull(SurveyDate) + " ORDER BY ISNULL(EditorDate,EntryDate) DESC");
+            Task<SqlDataReader> task = Utils.V(@"SELECT TOP (100) * FROM View_go2_7914712_LandSurveyors tbl WHERE (1=1) AND SurveyorFK" + (SurveyorFK.ToLower() == "null" ? " IS NULL" : " = " + SurveyorFK) + " AND PlotSurveyFK" + (PlotSurveyFK.ToLower() == "null" ? " IS NULL" : " = " + PlotSurveyFK) + " AND SurveyDate = " + Utils.SingleQuotesExceptNull(SurveyDate) + " ORDER BY ISNULL(EditorDate,EntryDate) DESC");
             await task;
             var r = task.Result;
             return DTO.LandSurveyors(r);

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
             if (Filename.ToLower() != "null" && Filename.Length > 250)
                 throw new Exception("Filename cannot be longer than 250 characters.");
 
-            var sql = "SELECT * FROM ERP.CorporateLocationAttachment WHERE CorporateLocationFK = " + CorporateLocationFK + " AND Filename" + (Filename.ToLower() == "null" ? " IS NULL" : " = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(Filename));
+            var sql = "SELECT * FROM ERP.CorporateLocationAttachment WHERE CorporateLocationFK" + (CorporateLocationFK.ToLower() == "null" ? " IS NULL" : " = " + CorporateLocationFK) + " AND Filename" + (Filename.ToLower() == "null" ? " IS NULL" : " = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(Filename));
 
             var dr = await ErpWeb.Services.MyCode.Utils.V(sql);
 

@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Invalid EntryID");
             }
-            SqlDataReader reader = await Utils.V("SELECT * FROM dbo.tbPlotSurvey WHERE 1=1 and EntryID = " + EntryID);
+            SqlDataReader reader = await Utils.V("SELECT * FROM dbo.tbPlotSurvey WHERE 1=1 and EntryID" + (EntryID.ToLower() == "null" ? " IS NULL" : " = " + EntryID));
             return DTO.PlotSurvey(reader);
         }
         public static async Task<List<PlotSurvey>> PlotSurveyList(string Filter, int Rows, int startRowIndex)

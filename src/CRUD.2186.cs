@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
 		public async static Task<List<VisitorAttachment>> WhereVisitorAttachment(string AttachmentType, string Notes) {
 			if (AttachmentType.ToLower() != "null" && !Int32.TryParse(AttachmentType, out int e1)) { throw new Exception("Numbers only for AttachmentType"); }
 			if (Notes.ToLower() != "null" && Notes.Length > 250) { throw new Exception("Text value for Notes is too long"); }
-			SqlDataReader dr = await Utils.V("select * from VisitorAttachment where AttachmentType = " + AttachmentType + " and Notes" + (Notes.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(Notes)));
+			SqlDataReader dr = await Utils.V("select * from VisitorAttachment where AttachmentType" + (AttachmentType.ToLower() == "null" ? " IS NULL" : " = " + AttachmentType) + " and Notes" + (Notes.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(Notes)));
 			return DTO.VisitorAttachment(dr);
 		}
 		public async static Task<List<VisitorAttachment>> VisitorAttachment(string QuerySQL, int TopCount, int SkipCount) {

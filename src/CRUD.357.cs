@@ -32,8 +32,8 @@ namespace ErpWeb.Services.Models
             if (Filename.ToLower() != "null" && Filename.Length > 250)
                 throw new Exception("Filename must not be longer than 250 characters.");
 
-            return DTO.CaseHearingAttachment(await V("select * from CaseHearingAttachments where CaseHearingFK = "
-                + CaseHearingFK + " and Filename" + (Filename.ToLower() == "null" ? " IS NULL" : " = " + SingleQuotesExceptNull(Filename))));
+            return DTO.CaseHearingAttachment(await V("select * from CaseHearingAttachments where CaseHearingFK"
+                + (CaseHearingFK.ToLower() == "null" ? " IS NULL" : " = " + CaseHearingFK) + " and Filename" + (Filename.ToLower() == "null" ? " IS NULL" : " = " + SingleQuotesExceptNull(Filename))));
         }
 
         public static async Task<List<CaseHearingAttachment>> InsertAsync(CaseHearingAttachment CaseHearingAttachment)

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             if (CorporateGroupMembersFK.ToLower() != "null" && !Int32.TryParse(CorporateGroupMembersFK, out intTest))
                 throw new Exception("Invalid parameter value for CorporateGroupMembersFK");
 
-            var dr = await Utils.V("select CorporateGroupMembersPK, CorporateGroupMembersFK, DepartmentFK, DateStarted, DateStopped, SysRowVersion from CorporateGroupMembers where DepartmentFK= " + DepartmentFK + " and CorporateGroupMembersFK= " + CorporateGroupMembersFK);
+            var dr = await Utils.V("select CorporateGroupMembersPK, CorporateGroupMembersFK, DepartmentFK, DateStarted, DateStopped, SysRowVersion from CorporateGroupMembers where DepartmentFK" + (DepartmentFK.ToLower() == "null" ? " IS NULL" : "= " + DepartmentFK) + " and CorporateGroupMembersFK" + (CorporateGroupMembersFK.ToLower() == "null" ? " IS NULL" : "= " + CorporateGroupMembersFK));
             return DTO.CorporateGroupMembers(dr);
             }
 

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
         {
             if (LCODE.ToLower() != "null" && !Int32.TryParse(LCODE, out int LRECID))
             { throw new Exception("EntryIDd is not valid"); }
-            using (SqlDataReader dt = await Utils.V("SELECT * FROM CpDestinationSchedule WHERE CpDestinationSchedule.EntryID = " + LCODE))
+            using (SqlDataReader dt = await Utils.V("SELECT * FROM CpDestinationSchedule WHERE CpDestinationSchedule.EntryID" + (LCODE.ToLower() == "null" ? " IS NULL" : " = " + LCODE)))
             { return DTO.CpDestinationSchedule(dt); }
         }
 

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
 			{
 				throw new System.Exception("SiteName is longer than 250 characters");
 			}
-			using (SqlDataReader dr = await Utils.V("SELECT * FROM CmsSite WHERE IsDeleted=0 AND CmsClientFK=" + CmsClientFK + " AND SiteName" + (SiteName.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(SiteName))))
+			using (SqlDataReader dr = await Utils.V("SELECT * FROM CmsSite WHERE IsDeleted=0 AND CmsClientFK" + (CmsClientFK.ToLower() == "null" ? " IS NULL" : "=" + CmsClientFK) + " AND SiteName" + (SiteName.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(SiteName))))
 			{
 				return DTO.CmsSite(dr);
 			}

@@ -32,8 +32,8 @@ namespace ErpWeb.Services.Models
             if (SearchValue.ToLower() != "null" &&
                 !DateTime.TryParse(SearchValue, out SV_Date)) throw new Exception("SearchValue is invalid");
             return DTO.HotelRoomAmenityMtce(
-                await Utils.V("SELECT TOP 100 * FROM [dbo].[HotelRoomAmenityMtce] WHERE HotelRoomAmenityFK=" +
-                SearchTerm + " AND MaintenanceDate=" + Utils.SingleQuotesExceptNull(SearchValue)));
+                await Utils.V("SELECT TOP 100 * FROM [dbo].[HotelRoomAmenityMtce] WHERE HotelRoomAmenityFK" +
+                (SearchTerm.ToLower() == "null" ? " IS NULL" : "=" + SearchTerm) + " AND MaintenanceDate=" + Utils.SingleQuotesExceptNull(SearchValue)));
         }
         public static async Task<List<HotelRoomAmenityMtce>> HotelRoomAmenityMtce(string HotelRoomAmenityFK,
             int PageNumber, int RowCounts)

@@ -62,9 +62,9 @@ namespace ErpWeb.Services.Models
                 throw new Exception("ActionBy Invalid. ");
             }
 
-            SqlDataReader _Sdr = await Utils.V("SELECT * FROM tblPlotOwnerShipChangeProcessingAction WHERE ProcessingActionFK = " + ProcessingActionFK +
-                " AND ParentFK = " + ParentFK +
-                " AND ActionBy = " + ActionBy);
+            SqlDataReader _Sdr = await Utils.V("SELECT * FROM tblPlotOwnerShipChangeProcessingAction WHERE ProcessingActionFK" + (ProcessingActionFK.ToLower() == "null" ? " IS NULL" : " = " + ProcessingActionFK) +
+                " AND ParentFK" + (ParentFK.ToLower() == "null" ? " IS NULL" : " = " + ParentFK) +
+                " AND ActionBy" + (ActionBy.ToLower() == "null" ? " IS NULL" : " = " + ActionBy));
             PlotOwnerShipChangeProcessingAction_List = DTO.PlotOwnerShipChangeProcessingAction(_Sdr);
             return PlotOwnerShipChangeProcessingAction_List;
         }

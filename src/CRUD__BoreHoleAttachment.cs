@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
             }
             SqlDataReader DR;
             DR = await Utils.V(
-                "SELECT * FROM [BoreHoleAttachment] a WITH (NOLOCK) WHERE a.BoreHoleFK = " + MyBoreHoleFK
+                "SELECT * FROM [BoreHoleAttachment] a WITH (NOLOCK) WHERE a.BoreHoleFK" + (MyBoreHoleFK.ToLower() == "null" ? " IS NULL" : " = " + MyBoreHoleFK)
                 + " AND a.Filename" + (MyFileName.ToLower() == "null" ? " IS NULL" : " = " + SingleQuotesExceptNull(MyFileName))
                 );
             return DTO.BoreHoleAttachment(DR);

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
 			if (id.ToLower() != "null" && !int.TryParse(id, out _))
 				throw new Exception("Invalid Parameters");
 
-			SqlDataReader sqlDataReader = await Utils.V("SELECT * FROM dbo.PayHistoryUnremitted g WHERE g.[EntryID] = " + id);
+			SqlDataReader sqlDataReader = await Utils.V("SELECT * FROM dbo.PayHistoryUnremitted g WHERE g.[EntryID]" + (id.ToLower() == "null" ? " IS NULL" : " = " + id));
 			return DTO.PayHistoryUnremitted(sqlDataReader);
 		}
 
