@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             ncol = ncol + "," + valstring;
             nval = nval + ", IsActive";
             valnt = valnt + ",IsActive=" + valstring;
-            valstring = "null";
+            valstring = "0";
             ncol = ncol + "," + valstring;
             nval = nval + ", IsDeleted";
             valnt = valnt + ",IsDeleted=" + valstring;

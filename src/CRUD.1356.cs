@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             insertSQL += ", IsActive";
             updateSys += ", IsActive=" + value;
 
-            value = "null";
+            value = "0";
             crudFKSQLS += ", " + value;
             insertSQL += ", IsDeleted";
             updateSys += ", IsDeleted=" + value;

@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
             SQLFields = SQLFields + ", CreatedOn=" + val;
             Fields = Fields + ", [CreatedOn]";
             ReturnSQLValues = ReturnSQLValues + ", " + val;
-            val = "null";
+            val = "0";
             SQLFields = SQLFields + ", IsDeleted=" + val;
             Fields = Fields + ", [IsDeleted] ";
             ReturnSQLValues = ReturnSQLValues + ", " + val;

@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             ColumnList += ", IsActive";
             UpdateList += ", IsActive=" + modelValue;
             //IsDeleted
-            modelValue = "null";
+            modelValue = "0";
             ValueList += ", " + modelValue;
             ColumnList += ", IsDeleted";
             UpdateList += ", IsDeleted=" + modelValue;

@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             va += ", " + ent;
             param += ",UpdatedOn";
             assign += ",UpdatedOn=" + ent;
-            ent = "null";
+            ent = "0";
             va += ", " + ent;
             param += ",IsDeleted";
             assign += ",IsDeleted=" + ent;

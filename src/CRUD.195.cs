@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
             D += ",IsActive";
             H += ",IsActive=" + F;
             //-------------------------------------
-            F = "null";
+            F = "0";
             G += "," + F;
             D += ",IsDeleted";
             H += ",IsDeleted=" + F;

@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
                 oldValues = oldValues + @",""UpdatedOn"": " + val;
                 cols += @" ,""UpdatedOn""";
                 pks += @" ," + val;
-                val = "null";
+                val = "0";
                 oldValues = oldValues + @",""IsDeleted"": " + val;
                 cols += @" ,""IsDeleted""";
                 pks += @" ," + val;

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             col += ", CreatedOn"; val += ", " + str_val; brack += ", CreatedOn = " + str_val;
             str_val = "null";
             col += ", IsActive"; val += ", " + str_val; brack += ", IsActive = " + str_val;
-            str_val = "null";
+            str_val = "0";
             col += ", IsDeleted"; val += ", " + str_val; brack += ", IsDeleted = " + str_val;
             str_val = "0";
             col += ", SessionID"; val += ", " + str_val; brack += ", SessionID = " + str_val;

@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             dExpr = dExpr + ", " + cExpr;
             aExpr += ", IsActive";
             eExpr = eExpr + ", " + cExpr;
-            cExpr = "null";
+            cExpr = "0";
             dExpr = dExpr + ", " + cExpr;
             aExpr += ", IsDeleted";
             eExpr = eExpr + ", " + cExpr;

@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             strColumnParamValues += ", " + strValue;
             strColumnParamNames += ", SysSessionID";
             strColumnNames += ", SysSessionID=" + strValue;
-            strValue = "null";
+            strValue = "0";
             strColumnParamValues += ", " + strValue;
             strColumnParamNames += ", IsDeleted";
             strColumnNames += ", IsDeleted=" + strValue;

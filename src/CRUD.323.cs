@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
             inserts = inserts + ", " + temp;
             columns = columns + ", IsActive";
             values = values + ", IsActive = " + temp;
-            temp = "null";
+            temp = "0";
             inserts = inserts + ", " + temp;
             columns = columns + ", IsDeleted";
             values = values + ", IsDeleted = " + temp;

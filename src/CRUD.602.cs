@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             values_string += ", " + temp; columns += ", [CreatedOn]"; valuesUpdation += ", [CreatedOn] = " + temp;
             temp = "null";
             values_string += ", " + temp; columns += ", [IsActive]"; valuesUpdation += ", [IsActive] = " + temp;
-            temp = "null";
+            temp = "0";
             values_string += ", " + temp; columns += ", [IsDeleted]"; valuesUpdation += ", [IsDeleted] = " + temp;
             temp = "N";
             values_string += ", " + temp; columns += ", [ApprovalStatus]"; valuesUpdation += ", [ApprovalStatus] = " + temp;

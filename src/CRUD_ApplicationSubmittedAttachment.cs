@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
             InsVal += ", CreatedOn"; OriColumnValues += ", " + tmp; MySql += ", CreatedOn=" + tmp; //Add column CreatedOn
             tmp = "null";
             InsVal += ", IsActive"; OriColumnValues += ", " + tmp; MySql += ", IsActive=" + tmp; //Add column IsActive
-            tmp = "null";
+            tmp = "0";
             InsVal += ", IsDeleted"; OriColumnValues += ", " + tmp; MySql += ", IsDeleted=" + tmp; //Add column IsDeleted
             tmp = "'False'";
             InsVal += ", HasAttachment"; OriColumnValues += ", " + tmp; MySql += ", HasAttachment=" + tmp; //Add column HasAttachment
