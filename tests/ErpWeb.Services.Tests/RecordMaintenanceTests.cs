@@ -71,5 +71,36 @@ namespace ErpWeb.Services.Tests {
 			Assert.Equal(20, Assert.Single(await CRUD.TaxFilingPaymentsDetails(ids[0])).TaxFilingDetailsFK);
 			Assert.Equal(1, await Utils.M("tb_taxfilingpaymentsdetails", "EntryID = " + ids[0]));
 		}
+
+		[Fact]
+		public async Task ANoncorporateRelativesEditChangesItsRowAlone() {
+			// the edit cut its empty column texts with Substring, so every call threw ArgumentOutOfRangeException
+			int[] ids = new int[2];
+			for (int i = 0; i < 2; i++)
+				using (var created = await Utils.I("tbNoncorporateRelatives", "NoncorporateFK, Relative, RelationTypeFK, CreatedBy, SysRef", "31, " + (40 + i) + ", 2, 1, " + Utils.valNull("relative-" + i),
+					"RelationTypeFK = 2", "SysRef = " + Utils.valNull("relative-" + i))) {
+					Assert.True(created.Read());
+					ids[i] = Utils.GetDBInt32(created["EntryID"]);
+				}
+			NoncorporateRelatives first = Assert.Single(await CRUD.NoncorporateRelatives(ids[0]));
+			NoncorporateRelatives relative = Assert.Single(await CRUD.NoncorporateRelatives(ids[1]));
+			relative.RelationTypeFK = 5;
+			relative.UpdatedBy = 1;
+			await CRUD.Update(relative);
+			NoncorporateRelatives stored = Assert.Single(await CRUD.NoncorporateRelatives(ids[1]));
+			Assert.Equal(5, stored.RelationTypeFK);
+			Assert.Equal(41, stored.Relative);
+			Assert.NotEqual(relative.SysRowVersion, stored.SysRowVersion);
+
+			// a second edit, from a new read, is taken too; the other row keeps its values and version
+			stored.IsNextOfKin = true;
+			await CRUD.Update(stored);
+			Assert.True(Assert.Single(await CRUD.NoncorporateRelatives(ids[1])).IsNextOfKin);
+			NoncorporateRelatives other = Assert.Single(await CRUD.NoncorporateRelatives(ids[0]));
+			Assert.Equal(2, other.RelationTypeFK);
+			Assert.False(other.IsNextOfKin);
+			Assert.Equal(first.SysRowVersion, other.SysRowVersion);
+			Assert.Equal(2, await Utils.M("tbNoncorporateRelatives", "EntryID IN (" + ids[0] + ", " + ids[1] + ")"));
+		}
 	}
 }
