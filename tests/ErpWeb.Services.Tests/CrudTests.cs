@@ -52,5 +52,54 @@ namespace ErpWeb.Services.Tests {
 			Assert.Equal(new DateTime(2026, 1, 6), found.DisplayStartDate);
 			Assert.Equal(2, await Utils.M("BillBoardBooking", "CustomerFK = 4"));
 		}
+
+		[Fact]
+		public async Task ReadsABillBoardSizeAttachmentByItsEntryID() {
+			// the read by EntryID selected no CreatedBy, CreatedOn or SysRef, so the DTO threw IndexOutOfRange and every edit and delete failed
+			int[] ids = new int[2];
+			for (int i = 0; i < 2; i++)
+				using (var created = await Utils.I("dbo.BillBoardSizesAttachment", "BillBoardSizeFK, Filename, CreatedBy, CreatedOn, SysRef",
+					"6, " + Utils.valNull("size-" + i + ".pdf") + ", " + (1 + i) + ", " + Utils.valNull(Utils.ToDateString(new DateTime(2026, 5, 1 + i))) + ", " + Utils.valNull("size-" + i),
+					"BillBoardSizeFK = 6", "SysRef = " + Utils.valNull("size-" + i))) {
+					Assert.True(created.Read());
+					ids[i] = Utils.GetDBInt32(created["EntryID"]);
+				}
+			BillBoardSizeAttachment attachment = Assert.Single(await CRUD.BillBoardSizeAttachment(ids[1]));
+			Assert.Equal("size-1.pdf", attachment.Filename);
+			Assert.Equal(2, attachment.CreatedBy);
+			Assert.Equal(new DateTime(2026, 5, 2), attachment.CreatedOn);
+			Assert.Equal("size-1", attachment.SysRef);
+			Assert.Equal(2, await Utils.M("dbo.BillBoardSizesAttachment", "BillBoardSizeFK = 6"));
+		}
+
+		[Fact]
+		public async Task AnInvoiceRequestAttachmentsEditChangesItsRowAloneAndItsDeleteRemovesIt() {
+			// the edit's sets were joined by "|" and its key "|ENTRY_ID:<id>" was cut by five to "Y_ID:<id>", so every edit and delete was refused as invalid SQL
+			int[] ids = new int[2];
+			for (int i = 0; i < 2; i++)
+				using (var created = await Utils.I("INVOICE_REQUEST_ATTACHMENT", "InvoiceRequestFK, Filename, Notes, SysRef",
+					"11, " + Utils.valNull("invoice-" + i + ".pdf") + ", " + Utils.valNull("scan") + ", " + Utils.valNull("invoice-" + i),
+					"InvoiceRequestFK = 11", "SysRef = " + Utils.valNull("invoice-" + i))) {
+					Assert.True(created.Read());
+					ids[i] = Utils.GetDBInt32(created["EntryID"]);
+				}
+			InvoiceRequestAttachment first = Assert.Single(await CRUD.InvoiceRequestAttachment(ids[0]));
+			InvoiceRequestAttachment attachment = Assert.Single(await CRUD.InvoiceRequestAttachment(ids[1]));
+			attachment.Filename = "invoice-1b.pdf";
+			attachment.Notes = "rescanned";
+			await CRUD.Edit(attachment);
+			InvoiceRequestAttachment stored = Assert.Single(await CRUD.InvoiceRequestAttachment(ids[1]));
+			Assert.Equal("invoice-1b.pdf", stored.Filename);
+			Assert.Equal("rescanned", stored.Notes);
+			Assert.NotEqual(attachment.SysRowVersion, stored.SysRowVersion);
+			InvoiceRequestAttachment untouched = Assert.Single(await CRUD.InvoiceRequestAttachment(ids[0]));
+			Assert.Equal("invoice-0.pdf", untouched.Filename);
+			Assert.Equal("scan", untouched.Notes);
+			Assert.Equal(first.SysRowVersion, untouched.SysRowVersion);
+
+			Assert.Equal(1, await CRUD.Delete(stored));
+			Assert.Empty(await CRUD.InvoiceRequestAttachment(ids[1]));
+			Assert.Equal(1, await Utils.M("INVOICE_REQUEST_ATTACHMENT", "EntryID = " + ids[0]));
+		}
 	}
 }
