@@ -382,7 +382,13 @@ public sealed class Engine : IDisposable
             using var c = Conn.CreateCommand();
             c.CommandText = "SELECT sql FROM sqlite_master WHERE type = 'view' AND name = @n"; c.Parameters.AddWithValue("@n", t[w].Name);
             var m = Regex.Match(c.ExecuteScalar() as string ?? "", @"^\s*CREATE\s+VIEW\s+\S+\s+AS\s+SELECT\s+\*\s+FROM\s+(\S+)\s*;?\s*$", RegexOptions.IgnoreCase);
-            if (m.Success) { t = new List<Tok>(t); t[w] = SqlRewriter.Tokenize(m.Groups[1].Value)[0]; }
+            if (m.Success)
+            {
+                // the view's name as a column's qualifier ([View].[Col]) names the table too
+                string view = t[w].Name; var table = SqlRewriter.Tokenize(m.Groups[1].Value)[0]; t = new List<Tok>(t);
+                for (int i = w; i < t.Count; i++)
+                    if (i == w || t[i].IsName && string.Equals(t[i].Name, view, StringComparison.OrdinalIgnoreCase) && i + 1 < t.Count && t[i + 1].Is(".")) t[i] = table;
+            }
         }
         // OBJECT_ID('name') is answered here from the catalog and the procedures
         for (int i = 0; i + 3 < t.Count; i++)

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Tests {
 		}
 
 		[Fact]
-		public async Task ReadsABillBoardSizeAttachmentByItsEntryID() {
+		public async Task ABillBoardSizeAttachmentsReadEditAndDeleteTakeItsRowAlone() {
 			// the read by EntryID selected no CreatedBy, CreatedOn or SysRef, so the DTO threw IndexOutOfRange and every edit and delete failed
 			int[] ids = new int[2];
 			for (int i = 0; i < 2; i++)
@@ -69,7 +69,16 @@ namespace ErpWeb.Services.Tests {
 			Assert.Equal(2, attachment.CreatedBy);
 			Assert.Equal(new DateTime(2026, 5, 2), attachment.CreatedOn);
 			Assert.Equal("size-1", attachment.SysRef);
-			Assert.Equal(2, await Utils.M("dbo.BillBoardSizesAttachment", "BillBoardSizeFK = 6"));
+			BillBoardSizeAttachment first = Assert.Single(await CRUD.BillBoardSizeAttachment(ids[0]));
+			attachment.Notes = "resized";
+			await CRUD.Update(attachment);
+			BillBoardSizeAttachment stored = Assert.Single(await CRUD.BillBoardSizeAttachment(ids[1]));
+			Assert.Equal("resized", stored.Notes);
+			Assert.NotEqual(attachment.SysRowVersion, stored.SysRowVersion);
+			Assert.Equal(first.SysRowVersion, Assert.Single(await CRUD.BillBoardSizeAttachment(ids[0])).SysRowVersion);
+			Assert.Equal(1, await CRUD.Delete(stored));
+			Assert.Empty(await CRUD.BillBoardSizeAttachment(ids[1]));
+			Assert.Equal(1, await Utils.M("dbo.BillBoardSizesAttachment", "BillBoardSizeFK = 6"));
 		}
 
 		[Fact]
