@@ -309,7 +309,7 @@ def main():
     for m in re.finditer(r'CREATE\s+(?:OR\s+ALTER\s+)?PROC(?:EDURE)?\s+(?:(\[[^\]]+\]|\w+)\.)?(\[[^\]]+\]|\w+)', head, re.I):
         sc = bare(m.group(1) or 'dbo')
         defined.add((bare(m.group(2)) if sc.lower() == 'dbo' else sc + '.' + bare(m.group(2))).lower())
-    procs, tables, read, columns, names = {}, {}, {}, {}, {}
+    procs, tables, read, columns, names, reread = {}, {}, {}, {}, {}, []
     objects = {bare(m.group(2)).lower(): m.group(1).upper() for m in re.finditer(r'CREATE\s+(TABLE|VIEW)\s+(?:\w+\.)?(\[[^\]]+\]|\w+)', head, re.I)}
     for row in open(calls_file, encoding='utf-8'):
         entity, call, line = row.rstrip('\n').split('\t', 2)
@@ -327,6 +327,9 @@ def main():
         if call == 'by id' and m:
             read[entity] = m.group(1)
         if call in ('insert', 'edit', 'delete', 're-read'):
+            # the by-id read that an edit or delete makes first: @EntryID there is the id (kept for a procedure that reads call too)
+            reread += [(entity, name if schema.lower() == 'dbo' else schema + '.' + name) for schema, name, named, _ in calls_in(line)
+                       if any(k.lower() == '@entryid' for k in named)]
             continue
         for schema, name, named, positional in calls_in(line):
             if SYSTEM.match(name):
@@ -334,6 +337,10 @@ def main():
             full = name if schema.lower() == 'dbo' else schema + '.' + name
             p = procs.setdefault(full.lower(), {'name': name, 'schema': schema, 'full': full, 'entities': {}})
             p['entities'].setdefault(entity, []).append((call, named, positional))
+    for entity, full in reread:
+        uses = procs.get(full.lower(), {}).get('entities', {}).get(entity)
+        if uses and not any('@entryid' in (k.lower() for k in named) for _, named, _ in uses):
+            uses.append(('by id', {'@EntryID': ID}, []))
     # the table the schema makes for an entity says so: CREATE TABLE dbo.X ( -- Entity
     named = {m.group(2): m.group(1) for m in re.finditer(r'^CREATE\s+TABLE\s+(\S+)\s*\(\s*--\s*(\w+)\s*$', head, re.I | re.M)}
     made, shared, glued = [], [], []
