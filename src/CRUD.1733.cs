@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid StartDate parameter");
 
             var a = await Utils.V(
-                "SELECT * FROM EmployeeVehicle WHERE VehicleFK=" + VehicleFK + " and EmployeeFK=" + EmployeeFK + " and StartDate=" + Utils.SingleQuotesExceptNull(StartDate));
+                "SELECT * FROM EmployeeVehicle WHERE VehicleFK" + (VehicleFK.ToLower() == "null" ? " IS NULL" : "=" + VehicleFK) + " and EmployeeFK" + (EmployeeFK.ToLower() == "null" ? " IS NULL" : "=" + EmployeeFK) + " and StartDate" + (StartDate.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(StartDate)));
             
             return DTO.EmployeeVehicle(a);
         }
