@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models {
             if (ReferenceID.ToLower () != "null" && !int.TryParse (ReferenceID, out parsedValue)) {
                 throw new Exception ("The second filter value must be a number or null.");
             }
-            SqlDataReader nSDR = await V ("CALL PensionGroupFilter(" + ParentID + ", " + SingleQuotesExceptNull (Name) + ", " + ReferenceID + ")");
+            SqlDataReader nSDR = await V ("EXEC PensionGroupFilter " + ParentID + ", " + SingleQuotesExceptNull (Name) + ", " + ReferenceID);
             return DTO.PensionGroup (nSDR);
         }
         #endregion
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models {
             if (pensiongroup.UpdatedBy != null && Data.CreatedBy != null && Data.CreatedBy.Value != pensiongroup.UpdatedBy.Value) {
                 List<Config> reportingConfig = await DTO.Config ("and BigING in (Select ReportingTo from userreporting where UserEntryID =" + pensiongroup.UpdatedBy.Value + ")");
                 if (reportingConfig == null || reportingConfig.Count == 0) {
-                    List<UserData> userHigher = await DTO.UserData ("UserMaster.TeamID in (" + GetSessionValue (Sessions.UserEntryID, "null") + "," + GetSessionValue (Sessions.SessionID, "null") + ") and u.UserEntryID in (select ReportingTo from userreporting where UserEntryID = " + Data.CreatedBy.Value + " and Hierarchy = " + 1 + " and IsCurrent = " + 1);
+                    List<UserData> userHigher = await DTO.UserData ("UserMaster.TeamID in (" + GetSessionValue (Sessions.UserEntryID, "null") + "," + GetSessionValue (Sessions.SessionID, "null") + ") and u.UserEntryID in (select ReportingTo from userreporting where UserEntryID = " + Data.CreatedBy.Value + " and Hierarchy = " + 1 + " and IsCurrent = " + 1 + ")");
                     if (userHigher != null && userHigher.Count > 0 && userHigher[0].IsActive && !userHigher[0].IsDeleted) {
                         DataTable dTable = await GetDTAsync ("SELECT Max(ProTL1.TeamLevel) AS Tl FROM (SELECT TeamLevel FROM teammaster WHERE EntryId = " + pensiongroup.UpdatedBy.Value + @"
                         UNION ALL
