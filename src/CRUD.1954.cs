@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
 
                 List<UserData> ud = await DTO.UserData("exec st_GetEntries " + Utils.GetSessionValue(Sessions.UserEntryID)
                     + ", 2, " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))
-                    + ", 'UserData', '*', '#IsActive = 1 and EntryID = ''" + Current.CreatedBy.Value.ToString() + "'''', '@UserDataTypeData = ''ZHR''', 1, 1");
+                    + ", 'UserData', '*', '#IsActive = 1 and EntryID = ''" + Current.CreatedBy.Value.ToString() + "''', '@UserDataTypeData = ''ZHR''', 1, 1");
                 if (ud != null && ud.Count > 0 && ud[0].IsActive && !ud[0].IsDeleted)
                 {
                     DataTable DT = await Utils.GetDTAsync("select EntryID from config c where section = 'Staff' and category = 'Pensioner' and value = '" + P.UpdatedBy.Value.ToString() + "' and exists (select 1 from Pensioner where entryid = " + Current.CreatedBy.Value.ToString() + " and level1 = c.key1)");
