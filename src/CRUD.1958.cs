@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models {
                 DTO.UserData(@"Select EntryId,ModifierName,IsActive,IsDeleted From View_UserData Where UserDataEntryId=" +
                              GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionId =" + SingleQuotesExceptNull(GetSessionValue(Sessions.SessionID, "null")) +
                              " and EntryId=" + s_oPensionerVerificationAttachmentBE.CreatedBy.Value + "" +
-                             " And IsActive<>" + 1 + " and IsDeleted <>" + 1);
+                             " And IsActive=" + 1 + " and IsDeleted <>" + 1);
             if (creator == null || creator.Count <= 0 || !creator[0].IsActive || creator[0].IsDeleted)
                 return s_oPensionerVerificationAttachmentBE;
 
