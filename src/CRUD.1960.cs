@@ -24,10 +24,10 @@ namespace ErpWeb.Services.Models
                 List<Config> cnfg = await DTO.Config("UserEntryID=" + Plot.UpdatedBy.Value + " AND ItemKey='HasSuperAccess' AND ItemValue='1'");
                 if (cnfg == null || cnfg.Count == 0)
                 {
-                    List<UserData> user = await DTO.UserData("EntryId IN (SELECT lt.Value field FROM string_split('" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "',',')AS lt)AND SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "' AND LocationFK<>" + _Plot.CreatedBy.Value + ">" + 1 + "AND LocationFK>" + 1);
+                    List<UserData> user = await DTO.UserData("EntryId IN (SELECT lt.Value field FROM string_split('" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "',',')AS lt)AND SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "' AND LocationFK<>" + _Plot.CreatedBy.Value + " AND LocationFK>" + 1);
                     if (user != null && user.Count > 0 && user[0].IsActive && !user[0].IsDeleted)
                     {
-                        DataTable dtSH = await MyCode.Utils.GetDTAsync("SELECT distinct 1 FROM Location l WHERE l.EntryID=" + Plot.UpdatedBy.Value + " OR l.EntryID=" + _Plot.CreatedBy.Value + " AND charindex(',' + CONVERT(nvarchar,l.LocationTypeFK) + ',', ',' + (SELECT TOP 1 ItemValue + ',' FROM dbo.Config WHERE ItemKey='SHCL_LocationTypeFK') + ',') <> 0");
+                        DataTable dtSH = await MyCode.Utils.GetDTAsync("SELECT distinct 1 FROM Location l WHERE (l.EntryID=" + Plot.UpdatedBy.Value + " OR l.EntryID=" + _Plot.CreatedBy.Value + ") AND charindex(',' + CONVERT(nvarchar,l.LocationTypeFK) + ',', ',' + (SELECT TOP 1 ItemValue + ',' FROM dbo.Config WHERE ItemKey='SHCL_LocationTypeFK') + ',') <> 0");
                         if (dtSH == null || dtSH.Rows.Count == 0 || dtSH.Rows[0][0].ToString() != "1") throw new Exception("CONCURRENCY ERROR: Record has been saved by another user while you were editing. || SHCL");
                     }
                 }
