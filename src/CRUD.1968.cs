@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid MyToDate");
 
             r = await Utils.V(" select * from BranchWin.dbo.PlotEncumberanceProcessingActionAllWithDates("
-                    + ID + "," + MyFromDate + "," + MyToDate);
+                    + ID + "," + MyFromDate + "," + MyToDate + ")");
 
             return DTO.PlotEncumberanceProcessingAction(r);
         }
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
                                                             + " AND " + 1.ToString() + " = " + 1.ToString());
                 if (arrUserData != null && arrUserData.Count > 0 && arrUserData[0].IsActive == true && arrUserData[0].IsDeleted == false)
                 {
-                    DataTable myDataTable = await Utils.GetDTAsync("UPDATE dbo.PlotEncumberanceProcessingAction SET UpdatedBy=" + myData.UpdatedBy.Value.ToString() + " WHERE UpdatedBy=" + CurValue.CreatedBy.Value.ToString() + "; SELECT @@ROWCOUNT", false, "", "");
+                    DataTable myDataTable = await Utils.GetDTAsync("UPDATE dbo.PlotEncumberanceProcessingAction SET UpdatedBy=" + myData.UpdatedBy.Value.ToString() + " WHERE UpdatedBy=" + CurValue.CreatedBy.Value.ToString() + " AND EntryID=" + myData.EntryID.ToString(CultureInfo.InvariantCulture) + "; SELECT @@ROWCOUNT", false, "", "");
                     if (myDataTable == null || myDataTable.Rows.Count == 0 || myDataTable.Rows[0][0].ToString() == "0")
                         throw new Exception("Data is already updated; could not override.");
                 }
