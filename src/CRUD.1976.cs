@@ -135,6 +135,7 @@ namespace ErpWeb.Services.Models
             DataTable types;
             polls = await CRUD.Get(poll);
             result = polls.FirstOrDefault();
+            if (result == null) return null;
             pollingMasters = await CRUD.Get(poll);
             pollTypes = await CRUD.CheckCRUD((Config)null);
             createdByUsers = await CRUD.CheckBeforeUpdate((UserData)null);
