@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
                 if (lstUserData != null && lstUserData.Count > 0 && lstUserData[0].IsActive && !lstUserData[0].IsDeleted)
                 {
                     DataTable dtAccess = await GetDTAsync("SELECT ErpWeb_Services.fn_CanEditRecord(" + PollQuestion.UpdatedBy.Value.ToString() + ", " + TempPollQuestion.CreatedBy.Value.ToString() + ")", false, "", "");
-                    if (dtAccess == null || dtAccess.Rows.Count == 0 || dtAccess.Rows[0][0].ToString() == "'false'")
+                    if (dtAccess == null || dtAccess.Rows.Count == 0 || string.Equals(dtAccess.Rows[0][0].ToString(), "false", StringComparison.OrdinalIgnoreCase))
                         throw new Exception("You are not allowed to change this record.");
                 }
             }
