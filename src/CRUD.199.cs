@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
                 Utils.GetSessionValue(Sessions.SessionID, "") +
                 @" and useraccountentryid2 = " +
                 C.CreatedBy.Value.ToString() +
-                @" and (dbo.fOTCheckupdatebysub(projectno, " + 1.ToString() + @")= " + 1.ToString());
+                @" and (dbo.fOTCheckupdatebysub(projectno, " + 1.ToString() + @")= " + 1.ToString() + @")");
                 if (j != null && j.Count > 0 && j[0].IsActive && !j[0].IsDeleted)
                 {
                     var k = await Utils.GetDTAsync(@"select recorduser from DuplicationAuth where recordentryid = " +
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
             if (A_2.ToLower() != @"null" &&!DateTime.TryParse(A_2, out B2))
                 throw new Exception(@"Cannot convert ZIP to DateTime");
 
-        var A = await Utils.V(@"select * from [TaxPaymentExpected] where PIN = " + A_0 + @" and ZIP = " + A_1 + @" and TaxDate = '" + A_2);
+        var A = await Utils.V(@"select * from [TaxPaymentExpected] where PIN = " + A_0 + @" and ZIP = " + A_1 + @" and TaxDate = '" + A_2 + @"'");
 
         return Models.DTO.TaxPaymentExpected(A);
     }
