@@ -19,13 +19,13 @@ namespace ErpWeb.Services.Models
 
             var spE = ""; var spC = ""; var spV = ""; var spEdit = ""; var sp = "";
 
-            sp = Utils.valNull(x.ShopLocationFK.ToString(CultureInfo.InvariantCulture), true); spE += ", ShopLocationFK"; spC = spC + ", " + sp; spV = spV + ", ShopLocationFK=" + sp; spEdit = spEdit + ", " + sp;
-            sp = Utils.valNull(x.Phone.ToString(CultureInfo.InvariantCulture), true); spE += ", Phone"; spC = spC + ", " + sp; spV = spV + ", Phone=" + sp; spEdit = spEdit + ", " + sp;
+            sp = Utils.valNull(x.ShopLocationFK.ToString(CultureInfo.InvariantCulture), true); spE += ", ShopLocationFK"; spC = spC + ", " + sp; spV = spV + ", ShopLocationFK=" + sp; spEdit = spEdit + " and ShopLocationFK=" + sp;
+            sp = Utils.valNull(x.Phone.ToString(CultureInfo.InvariantCulture), true); spE += ", Phone"; spC = spC + ", " + sp; spV = spV + ", Phone=" + sp; spEdit = spEdit + " and Phone=" + sp;
             sp = Utils.valNull(x.CreatedBy.ToString(), true); spE += ", CreatedBy"; spC = spC + ", " + sp; spV = spV + ", CreatedBy=" + sp;
             sp = Utils.valNull(Utils.ToDateString(x.CreatedOn)); spE += ", CreatedOn"; spC = spC + ", " + sp; spV = spV + ", CreatedOn=" + sp;
             sp = "null"; spE += ", UpdatedBy"; spC = spC + ", " + sp; spV = spV + ", UpdatedBy=" + sp;
             sp = "null"; spE += ", UpdatedOn"; spC = spC + ", " + sp; spV = spV + ", UpdatedOn=" + sp;
-            sp = "None"; spE += ", IsDeleted"; spC = spC + ", " + sp; spV = spV + ", IsDeleted=" + sp;
+            sp = "0"; spE += ", IsDeleted"; spC = spC + ", " + sp; spV = spV + ", IsDeleted=" + sp;
 
             return DTO.ShopPhone(await Utils.I(
                 "ShopPhone",
