@@ -134,7 +134,8 @@ namespace ErpWeb.Services.Models
             entryValue = ErpWeb.Services.MyCode.Utils.valNull(entryValue);
             SQLSetParameters += $@"{entryValue}";
 
-            string SQLUpdateCommand = $@"Hris_SP_Employee_Relatives_UPDATE {SQLSetParameters}, {employeeRelatives.EntryID}";
+            string SQLProcParameters = "@" + SQLSetParameters.Replace(", ", ", @");
+            string SQLUpdateCommand = $@"Hris_SP_Employee_Relatives_UPDATE {SQLProcParameters}, @ENTRY_ID = {employeeRelatives.EntryID}";
             string SQLCommand = $@"UPDATE {ErpWeb.Services.MyCode.Utils.SysDataSP}..[Hris_MV_EmployeeRelatives] SET {SQLSetParameters} WHERE ENTRY_ID = {employeeRelatives.EntryID};
 
             ";
