@@ -69,13 +69,13 @@ namespace ErpWeb.Services.Models
             IDM += ", " + FDV;
 
 
-            FDV = "empty";
+            FDV = "NULL";
             FDN += ", UpdatedBy";
             QRS += ", UpdatedBy = " + FDV;
             IDM += ", " + FDV;
 
 
-            FDV = "empty";
+            FDV = "NULL";
             FDN += ", UpdateDevice";
             QRS += ", UpdateDevice = " + FDV;
             IDM += ", " + FDV;
