@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             L = P = Vu = s = "";
             string G_Str, G_Num;
             G_Str = ErpWeb.Services.MyCode.Utils.valNull(T.CaseName);
-            P += $"CaseName =" + G_Str;
+            P += $" and CaseName =" + G_Str;
             Vu = Vu + ", " + G_Str;
             L = L + ", CaseName";
 
