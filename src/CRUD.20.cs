@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
                 if (ConfigObjectDB1 == null || ConfigObjectDB1.Count == 0)
                 {
                     // If user is not defined among recipient list than only proceed with user deligation
-                    var UserDataDB = await DTO.UserData(@"where [UserData].[UserEntryID] = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + @" and [Users].[SessionID] = '" + Convert.ToString(Utils.GetSessionValue(Sessions.SessionID, "NULL"), CultureInfo.InvariantCulture).Replace("'", "''") + @"' and [UserData].[EntryID] = " + TodoChatEntry.CreatedBy.Value.ToString() + @" and [UserData].IsActive < " + 1 + @" and [UserData].IsDeleted < " + 1);
+                    var UserDataDB = await DTO.UserData(@"where [UserData].[UserEntryID] = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + @" and [Users].[SessionID] = '" + Convert.ToString(Utils.GetSessionValue(Sessions.SessionID, "NULL"), CultureInfo.InvariantCulture).Replace("'", "''") + @"' and [UserData].[EntryID] = " + TodoChatEntry.CreatedBy.Value.ToString() + @" and [UserData].IsActive > " + 0 + @" and [UserData].IsDeleted < " + 1);
 
                     bool ValidUser;
                     ValidUser = (UserDataDB != null) && (UserDataDB.Count > 0) && (UserDataDB[0].IsActive) && (!UserDataDB[0].IsDeleted);
