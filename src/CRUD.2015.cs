@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
                 var Config = await DTO.Config("SELECT * FROM Config WHERE EntryID = " + ScheduledReport.UpdatedBy.Value.ToString() + " AND IsDeleted IN (0, NULL)");
                 if (Config == null || Config.Count == 0)
                 {
-                    var UserData = await DTO.UserData("EXEC spu_GetUserData @EntryID=" + GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID='" + GetSessionValue(Sessions.SessionID, "") + "', @vC=Config.EntryID='" + ScheduledReportOldRV.CreatedBy.Value.ToString() + ",vWhere=EntryID=OwnerEntryID AND ( IsActive=" + 1.ToString() + " OR IsDeleted = " + 1.ToString());
+                    var UserData = await DTO.UserData("EXEC spu_GetUserData @EntryID=" + GetSessionValue(Sessions.UserEntryID, "") + ", @SessionID='" + GetSessionValue(Sessions.SessionID, "") + "', @vC=Config.EntryID='" + ScheduledReportOldRV.CreatedBy.Value.ToString() + ",vWhere=EntryID=OwnerEntryID AND ( IsActive=" + 1.ToString() + " OR IsDeleted = " + 1.ToString() + ")'");
                     if (UserData != null && UserData.Count > 0 && UserData[0].IsActive && !UserData[0].IsDeleted)
                     {
                         DataTable DT = await GetDTAsync("SELECT IIF( EXISTS(( SELECT EntryID FROM WFProcess WHERE ProcessStepCategory > 1 AND WFProcess.RecordID = " + ScheduledReport.UpdatedBy.Value.ToString() + " AND WFProcess.AssigneeFK = " + ScheduledReportOldRV.CreatedBy.Value.ToString() + " )), 'true', 'false')");
