@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
 
                 if (UL == null || UL.Count == 0)
                 {
-                    List<UserData> login = await DTO.UserData($"Select Name UserName From dbo.Users Where Isoid = {Utils.GetSessionValue(Sessions.UserEntryID, "")} and UserID = {Utils.GetSessionValue(Sessions.SessionID, "")} and Isoid in (Select Isoid From dbo.Users Where CreatedBy = {DataBeforeModified.CreatedBy.Value.ToString()}) and IsActive = {((int)Utils.AdvYN.Yes).ToString()} and IsDeleted = {((int)Utils.AdvYN.Yes).ToString()}");
+                    List<UserData> login = await DTO.UserData($"Select Name UserName From dbo.Users Where Isoid = {Utils.GetSessionValue(Sessions.UserEntryID, "")} and UserID = {Utils.GetSessionValue(Sessions.SessionID, "")} and Isoid in (Select Isoid From dbo.Users Where CreatedBy = {DataBeforeModified.CreatedBy.Value.ToString()}) and IsActive = {((int)Utils.AdvYN.Yes).ToString()} and IsDeleted = {((int)Utils.AdvYN.No).ToString()}");
                     if (login != null && login.Count > 0 && login[0].IsActive && !login[0].IsDeleted)
                     {
                         System.Data.DataTable dt = await Utils.GetDTAsync(@"Exec dbo.UserMD_Access_InsDel " + Data.UpdatedBy.Value.ToString() + ", " + DataBeforeModified.CreatedBy.Value.ToString() + @", null, null", false, "", "");
