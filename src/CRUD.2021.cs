@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
                 List<Config> Managers = await DTO.Config("select top 1 INT_VALUE as A1 from CONFIG where CONFIG_ID=23 and EMP_ID = " + SchoolAdmissionsAttachment.UpdatedBy.Value.ToString());
                 if (Managers == null || Managers.Count == 0)
                 {
-                    List<UserData> Users = await DTO.UserData("select isnull(ISACTIVE,0) as B1,ISDELETED as B2 from USERPROFILE Join EMP on USERPROFILE.ENTRYID=EMP.USERP_ID where USERPROFILE.ENTRYID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " and SESSIONID='" + Utils.GetSessionValue(Sessions.SessionID) + "' and EMP_ID=" + OldSchoolAdmissionsAttachment.CreatedBy.Value.ToString() + " and ISACTIVE<> " + 1.ToString() + " and ISDELETED<> " + 1);
+                    List<UserData> Users = await DTO.UserData("select isnull(ISACTIVE,0) as B1,ISDELETED as B2 from USERPROFILE Join EMP on USERPROFILE.ENTRYID=EMP.USERP_ID where USERPROFILE.ENTRYID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " and SESSIONID='" + Utils.GetSessionValue(Sessions.SessionID) + "' and EMP_ID=" + OldSchoolAdmissionsAttachment.CreatedBy.Value.ToString() + " and ISACTIVE= " + 1.ToString() + " and ISDELETED<> " + 1);
                     if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted)
                     {
                         DataTable Result = await Utils.GetDTAsync("select ISNULL(convert(nvarchar, AUTH.ENTRYID), '') as A1 from AUTH Join ROLE ON AUTH.ROLE_ID=ROLE.ENTRYID where AUTH.EMP_ID= " + SchoolAdmissionsAttachment.UpdatedBy.Value.ToString() + " and ROLE.EMP_ID=" + OldSchoolAdmissionsAttachment.CreatedBy.Value.ToString() + " ");
