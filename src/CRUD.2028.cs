@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
             fields = fields + ", [UpdatedOn]";
             ifields = ifields + Utils.SQLField + "[UpdatedOn] = " + from;
 
-            from = "N";
+            from = "0";
             values = values + Utils.SQLValue + from;
             fields = fields + ", [IsDeleted]";
             ifields = ifields + Utils.SQLField + "[IsDeleted] = " + from;
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
                     return dvSetup;
 
                 List<UserData> userList = await DTO.UserData("Where UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                    + " and SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
+                    + " and SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))
                     + " and [RoleEntryID] = " + dvSetup.CreatedBy.Value.ToString()
                     + " and [RightEntryID] < " + 1.ToString()
                     + " or [RightEntryID] = " + 1.ToString());
