@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 
                 if (table_UserData != null && table_UserData.Count > 0 && table_UserData[0].IsActive && !table_UserData[0].IsDeleted)
                 {
-                    DataTable table_User = await MyCode.Utils.GetDTAsync("SELECT [UserName] FROM [User] WHERE [EntryID] = " + Record.UpdatedBy.Value.ToString() + "" + oldObj.CreatedBy.Value.ToString() + "", false, "", "");
+                    DataTable table_User = await MyCode.Utils.GetDTAsync("SELECT [UserName] FROM [User] WHERE [EntryID] IN (" + Record.UpdatedBy.Value.ToString() + ", " + oldObj.CreatedBy.Value.ToString() + ")", false, "", "");
                     if (table_User == null || table_User.Rows.Count == 0 || table_User.Rows[0][0].ToString() == "Null") throw new Exception("You're not authorized to modify this record.");
                 }
             }
