@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
 			{
 				throw new Exception("Search value of the StaffActivityReportAttachmentType is null or empty!");
 			}
-			var SQL = "SELECT * FROM " + Utils.SingleQuotesExceptNull(Search);
+			var SQL = "SELECT * FROM [Project.StaffActivityReportAttachmentType] WHERE StaffActivityReportAttachmentTypeName LIKE " + Utils.SingleQuotesExceptNull("%" + Search + "%");
 			var result = await Utils.V(SQL);
 			return DTO.StaffActivityReportAttachmentType(result);
 		}
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
 				var tmpConfig = await DTO.Config("SELECT * FROM Base_User WHERE EntryID=" + objStaffActivityReportAttachmentType.UpdatedBy.Value.ToString() + " AND (RolesList LIKE '%;15;%' OR RolesList LIKE '%;8;%')");
 				if (tmpConfig == null || tmpConfig.Count == 0)
 				{
-					var tmpUserData = await DTO.UserData("SELECT TOP 1 XfrontUserNameItemsTbl.UserName,XfrontUserNameItemsTbl.UserEntryID,XfrontUserNameItemsTbl.DepartmentEntryID,Base_User.IsDeleted,Base_User.IsActive,Base_User.LanguageCultureName,Base_User.CompanyEntryID,Base_User.BranchEntryID,Base_User.FiscalYearEntryID, XfrontUserNameItemsTbl.SessionID FROM [XfrontUserNameItems] XfrontUserNameItemsTbl INNER JOIN Base_User ON XfrontUserNameItemsTbl.UserEntryID=Base_User.EntryID WHERE (SessionID = N'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "') AND (SessionID = N'" + Utils.GetSessionValue(Sessions.SessionID, "") + "') AND (UserEntryID = " + item.CreatedBy.Value.ToString() + ") AND (XfrontUserNameItemsTbl.IsActive = " + 1.ToString() + ") AND XfrontUserNameItemsTbl.IsLoggedIn = " + 1.ToString());
+					var tmpUserData = await DTO.UserData("SELECT TOP 1 XfrontUserNameItemsTbl.UserName,XfrontUserNameItemsTbl.UserEntryID,XfrontUserNameItemsTbl.DepartmentEntryID,Base_User.IsDeleted,Base_User.IsActive,Base_User.LanguageCultureName,Base_User.CompanyEntryID,Base_User.BranchEntryID,Base_User.FiscalYearEntryID, XfrontUserNameItemsTbl.SessionID FROM [XfrontUserNameItems] XfrontUserNameItemsTbl INNER JOIN Base_User ON XfrontUserNameItemsTbl.UserEntryID=Base_User.EntryID WHERE (XfrontUserNameItemsTbl.UserEntryID = N'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "') AND (SessionID = N'" + Utils.GetSessionValue(Sessions.SessionID, "") + "') AND (UserEntryID = " + item.CreatedBy.Value.ToString() + ") AND (XfrontUserNameItemsTbl.IsActive = " + 1.ToString() + ") AND XfrontUserNameItemsTbl.IsLoggedIn = " + 1.ToString());
 					if (tmpUserData != null && tmpUserData.Count > 0 && tmpUserData[0].IsActive && !tmpUserData[0].IsDeleted)
 					{
 						// check if there is a proper row access between staff
