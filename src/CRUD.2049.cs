@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
                 {
                     var us = await DTO.UserData("SELECT SP_UserData.*, DE.DirectoryName, DE.Profile FROM SP_UserData LEFT JOIN DE ON SP_UserData.DirectoryFK=DE.EntryID" +
                         " WHERE SP_UserData.EntryID='" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "' AND SP_UserData.SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") + "'" +
-                        " AND SP_UserData.EntryID IN (SELECT UserFK FROM SP_DelegationBetweenUsers WHERE DelegateeFK='" + bo.CreatedBy.Value.ToString() + "' AND IsActive=1 AND IsDeleted=0 AND FromDate=GetDate() AND ToDate=GetDate())" +
+                        " AND SP_UserData.EntryID IN (SELECT UserFK FROM SP_DelegationBetweenUsers WHERE DelegateeFK='" + bo.CreatedBy.Value.ToString() + "' AND IsActive=1 AND IsDeleted=0 AND FromDate<=GetDate() AND ToDate>=GetDate())" +
                         " AND SP_UserData.IsActive=" + 1.ToString() + " AND SP_UserData.IsDeleted<>" + 1.ToString());
                     if (us != null && us.Count > 0 && us[0].IsActive && !us[0].IsDeleted)
                     {
