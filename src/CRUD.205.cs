@@ -18,8 +18,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<ComplianceExpense>> ComplianceExpense(string UserRights, int ExpenseEntryID)
 		{
-			var T = await Utils.V(ErpWeb.Services.Models.ComplianceExpense.ALL("", 1, 25));
-			return DTO.ComplianceExpense(T);
+			return await ComplianceExpense(ExpenseEntryID);
 		}
 
 		public static async Task<List<ComplianceExpense>> ComplianceExpense(ComplianceExpense g)
