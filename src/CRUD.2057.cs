@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<StockSharesSplit>> BeforeSearchOptionsNRecords(string iOptions, string tCriteria, int top, int tSearch, int tSearchDate)
         {
-            return DTO.StockSharesSplit(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.StockSharesSplit.ALL(iOptions, tSearch, tSearchDate) + " Top(" + tCriteria + ")" + top.ToString(CultureInfo.InvariantCulture)));
+            return DTO.StockSharesSplit(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.StockSharesSplit.ALL(iOptions, tSearch, tSearchDate) + " Top(" + top.ToString(CultureInfo.InvariantCulture) + ")" + tCriteria));
         }
 
         public static async Task<List<StockSharesSplit>> BeforeReadCriteria(string iOptions, int tSearch, int tSearchDate, string tCriteria)
