@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
                                                        " (select top 1 RecipientLevel from ad.eRecipients where EntryID=" + rec.UpdatedBy.Value + ")" +
                                                        " and actionuserobject in ('RecipientLevel','UserGroup') and actionuserID in" +
                                                        " (select top 1 RecipientLevel from ad.eRecipients where EntryID=" + ds.CreatedBy.Value + ")", false, "", "");
-                    if (usrDT == null || (usrDT.Rows.Count == 0 || usrDT.Rows[0][0].ToString() == ("1"))) throw new Exception(Utils.Msg.get(483));
+                    if (usrDT == null || (usrDT.Rows.Count == 0 || usrDT.Rows[0][0].ToString() != ("1"))) throw new Exception(Utils.Msg.get(483));
                     usrDT = null;
                 }
             }
