@@ -347,7 +347,6 @@ namespace ErpWeb.Services.Models
             }
 
             string tempSysRowVersion = " and SysRowVersion=" + MyCode.Utils.valNull(Customer.SysRowVersion.ToString());
-            UpdateSQL += tempSysRowVersion;
 
             if (UpdateSQL.Trim().Length > 0)
             {
@@ -361,11 +360,9 @@ namespace ErpWeb.Services.Models
 
             tSQL = tSQL + ErpWeb.Services.Models.SupportAttachment.Update(Customer.EntryID.ToString(), UpdateSQL, ValuesSQL); 
 
-            tempSysRowVersion = " and " + MyCode.Utils.SingleQuotesExceptNull(tempSysRowVersion);
-
             tSQL = " Update SupportAttachment set SysRowVersion=SysRowVersion+1 where EntryID=" + obj.EntryID.ToString() + tempSysRowVersion
-                    + " and " + MyCode.Utils.SingleQuotesExceptNull(tSQL)
-                    + " Select * from Supportattachment Where EntryID = @@Identity";
+                    + " if @@ROWCOUNT = 1 begin " + tSQL + " end"
+                    + " Select * from Supportattachment Where EntryID = " + obj.EntryID.ToString();
 
             return DTO.SupportAttachment(await MyCode.Utils.V(tSQL));
         }
