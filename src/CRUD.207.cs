@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
                 StrFilter = "1=2";
 
             //Build a paraments
-            UnionBy += DTO._ComplianceResponseTeam.EntryID + " = " + StrFilter;
+            UnionBy += " AND " + DTO._ComplianceResponseTeam.EntryID + " = " + StrFilter;
 
             return await M(DTO._ComplianceResponseTeam.__Table, UnionBy.Substring(5).Replace(" AND ", " OR "));
             #endregion
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
 
             //Build a paraments
             NewVal = valNull(m.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            UnionBy += DTO._ComplianceResponseTeam.EntryID + " = " + NewVal;
+            UnionBy += " AND " + DTO._ComplianceResponseTeam.EntryID + " = " + NewVal;
 
             NewVal = valNull(m.ComplianceVisitFK.ToString(CultureInfo.InvariantCulture), true);
             OldVal = valNull(old.ComplianceVisitFK.ToString(CultureInfo.InvariantCulture), true);
