@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
                         //check htmlautho
                         DataTable drChecker_Hierarchy = await Utils.GetDTAsync(
                             "SELECT KPEmployee.HtmlauthoFK FROM KPEmployee " +
-                            "WHERE KPEmployee.IsActive = 1 AND KPEmployee.IsDeleted = 0 AND KPEmployee.UserEntryID = " + toEdit.UpdatedBy.Value.ToString() + ", " +
+                            "WHERE KPEmployee.IsActive = 1 AND KPEmployee.IsDeleted = 0 AND KPEmployee.UserEntryID IN (" + toEdit.UpdatedBy.Value.ToString() + ", " +
                             MostRecentData.CreatedBy.Value.ToString() + ") ",
                             false, "", "");
                         if (drChecker_Hierarchy == null || drChecker_Hierarchy.Rows.Count == 0 || drChecker_Hierarchy.Rows[0][0].ToString() == "0")
