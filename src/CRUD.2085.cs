@@ -113,7 +113,7 @@ WHERE IsDeleted = 0 AND TaxFilingID = " + taxFilingID + " AND TaxFilingAttachmen
 				if (item.UpdatedBy.HasValue && existing.CreatedBy.HasValue && existing.CreatedBy.Value != item.UpdatedBy.Value)
 				{
 
-				var impersonation = await DTO.Config("Impersonate" + (item.UpdatedBy.Value).ToString() + @" IsImpersonated");
+				var impersonation = await DTO.Config("Impersonate " + (item.UpdatedBy.Value).ToString() + @" IsImpersonated");
 				
 				if (impersonation is null || impersonation.Count == 0)
 				{
@@ -129,7 +129,7 @@ DECLARE @UpdatedBy INT, @CreatedBy INT
 SELECT @UpdatedBy = UpdatedBy, @CreatedBy = CreatedBy FROM (VALUES (" + (item.UpdatedBy.Value).ToString() + @", " + (existing.CreatedBy.Value).ToString() + @")) v(UpdatedBy, CreatedBy)
 
 DECLARE @ApproverIDs NVARCHAR(MAX)
-SELECT  @ApproverIDs=REPLACE(@ApproverIDs,' ','') + REPLACE(REPLACE(REPLACE(code, ':', ''), '{', ''), '}', '')
+SELECT  @ApproverIDs=ISNULL(REPLACE(@ApproverIDs,' ','') + ',', '') + REPLACE(REPLACE(REPLACE(code, ':', ''), '{', ''), '}', '')
         FROM 
 		(
 		SELECT CONVERT(VARCHAR(100), ID, 1) as [code] From [ErpUser] WITH(NOLOCK) WHERE ApprovingAuthority= @UpdatedBy OR SecondaryApprover= @UpdatedBy
@@ -138,7 +138,7 @@ SELECT  @ApproverIDs=REPLACE(@ApproverIDs,' ','') + REPLACE(REPLACE(REPLACE(code
 		) q
 
 DECLARE @CreatedByIDs NVARCHAR(MAX)
-SELECT  @CreatedByIDs=REPLACE(@CreatedByIDs,' ','') + REPLACE(REPLACE(REPLACE(code, ':', ''), '{', ''), '}', '')
+SELECT  @CreatedByIDs=ISNULL(REPLACE(@CreatedByIDs,' ','') + ',', '') + REPLACE(REPLACE(REPLACE(code, ':', ''), '{', ''), '}', '')
         FROM 
 		(
 		SELECT CONVERT(VARCHAR(100), ID, 1) as [code] From [ErpUser] WITH(NOLOCK) WHERE ApprovingAuthority= @CreatedBy OR SecondaryApprover= @CreatedBy
