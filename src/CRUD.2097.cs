@@ -21,31 +21,31 @@ namespace ErpWeb.Services.Models
          string NewValText = "";
 
          OldValText = TheItem.EntryID.ToString(global::System.Globalization.CultureInfo.InvariantCulture).valNull(true);
-         Keys += ", EntryID: " + OldValText;
+         Keys += " and EntryID = " + OldValText;
          NewValText = CurrItem.TaxNoticeFK.ToString(global::System.Globalization.CultureInfo.InvariantCulture).valNull(true);
          OldValText = TheItem.TaxNoticeFK.ToString(global::System.Globalization.CultureInfo.InvariantCulture).valNull(true);
-         if (OldValText != NewValText) Changes += ", TaxNoticeFK: " + OldValText;
+         if (OldValText != NewValText) Changes += ", TaxNoticeFK = " + OldValText;
          NewValText = CurrItem.DateDelivered.ToDateString().valNull();
          OldValText = TheItem.DateDelivered.ToDateString().valNull();
-         if (OldValText != NewValText) Changes += ", DateDelivered: " + OldValText;
+         if (OldValText != NewValText) Changes += ", DateDelivered = " + OldValText;
          NewValText = CurrItem.DeliveredBy.ToString(global::System.Globalization.CultureInfo.InvariantCulture).valNull(true);
          OldValText = TheItem.DeliveredBy.ToString(global::System.Globalization.CultureInfo.InvariantCulture).valNull(true);
-         if (OldValText != NewValText) Changes += ", DeliveredBy: " + OldValText;
+         if (OldValText != NewValText) Changes += ", DeliveredBy = " + OldValText;
          NewValText = CurrItem.ReceivedBy.ToString().valNull(true);
          OldValText = TheItem.ReceivedBy.ToString().valNull(true);
-         if (OldValText != NewValText) Changes += ", ReceivedBy: " + OldValText;
+         if (OldValText != NewValText) Changes += ", ReceivedBy = " + OldValText;
          NewValText = CurrItem.Notes.valNull();
          OldValText = TheItem.Notes.valNull();
-         if (OldValText != NewValText) Changes += ", Notes: " + OldValText;
+         if (OldValText != NewValText) Changes += ", Notes = " + OldValText;
          NewValText = CurrItem.UpdatedBy.ToString().valNull(true);
          OldValText = TheItem.UpdatedBy.ToString().valNull(true);
-         if (OldValText != NewValText) Changes += ", UpdatedBy: " + OldValText;
+         if (OldValText != NewValText) Changes += ", UpdatedBy = " + OldValText;
          NewValText = CurrItem.UpdatedOn.ToDateString().valNull();
          OldValText = TheItem.UpdatedOn.ToDateString().valNull();
-         if (OldValText != NewValText) Changes += ", UpdatedOn: " + OldValText;
+         if (OldValText != NewValText) Changes += ", UpdatedOn = " + OldValText;
          NewValText = CurrItem.IsDeleted.ToString(global::System.Globalization.CultureInfo.InvariantCulture).valNull(true);
          OldValText = TheItem.IsDeleted.ToString(global::System.Globalization.CultureInfo.InvariantCulture).valNull(true);
-         if (OldValText != NewValText) Changes += ", IsDeleted: " + OldValText;
+         if (OldValText != NewValText) Changes += ", IsDeleted = " + OldValText;
 
          if (Changes == "") return null;
 
@@ -64,7 +64,7 @@ public static async Task<int> DELETE(TaxNoticeDelivery TheItem)
 
    OldValText = TheItem.EntryID.ToString(global::System.Globalization.CultureInfo.InvariantCulture);
    if (string.IsNullOrEmpty(OldValText)) OldValText = global::A.OTWB.B(1525);
-   Changes += ", EntryID: " + OldValText;
+   Changes += " and EntryID = " + OldValText;
 
    return await Utils.M(global::A.OTWB.B(2886068), Changes.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
 }
