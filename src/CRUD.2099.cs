@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
                     if (L1 != null && L1.Count > 0 && L1[0].IsActive && !L1[0].IsDeleted)
                     {
                         DataTable DTU = await Utils.GetDTAsync("SELECT ROH.EntryID, RO.RoleName, U.UserName, O.EntryID, O.MnuCaption, RO.Role_CanAdd, RO.Role_CanEdit, RO.Role_CanDelete, RO.Role_CanView, ROH.RoleHeader_HasAccess, O.Mnu_HasAccess FROM MasterUser U JOIN RoleHeader ROH ON ROH.MasterUserFK = U.EntryID AND ROH.IsDeleted != 1 AND ROH.IsActive = 1 JOIN MasterRole RO ON RO.EntryID = ROH.MasterRoleFK AND RO.IsDeleted != 1 AND RO.IsActive = 1 JOIN Mnu O ON O.MnuType = 'Form' AND O.MnuObject LIKE 'TaxPayerCategory%' AND O.IsDeleted != 1 WHERE U.EntryID = " + J.UpdatedBy.Value.ToString() + " AND O.EntryID = " + E.CreatedBy.Value.ToString() + " ORDER BY ROH.isDeleted ASC, O.Mnu_Sort ASC", false, "", "");
-                        if (DTU == null || DTU.Rows.Count == 0 || DTU.Rows[0][0].ToString() == "0") throw new Exception(@"Sorry, you dont have Edit access for this Menu. <br> Please contact your administrator to set this.");
+                        if (DTU == null || DTU.Rows.Count == 0 || !(DTU.Rows[0][6].ToString() == "1" || DTU.Rows[0][6].ToString().Equals("True", StringComparison.OrdinalIgnoreCase))) throw new Exception(@"Sorry, you dont have Edit access for this Menu. <br> Please contact your administrator to set this.");
                         DTU = null;
                     }
                     C = null;
