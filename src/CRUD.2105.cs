@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
         {
             if (SearchText.ToLower() != "null" && SearchText.Length > 150)
                 throw new Exception(Constants.Message.SearchTextLimit);
-            SqlDataReader rd = await Utils.V(Parameters.ALL_TaxableItem + " where TaxableItemName like '%'+" + Utils.SingleQuotesExceptNull(SearchText));
+            SqlDataReader rd = await Utils.V(Parameters.ALL_TaxableItem + " where TaxableItemName like '%'+" + Utils.SingleQuotesExceptNull(SearchText) + "+'%' and IsDeleted = 0");
             return DTO.TaxableItem(rd);
         }
         #endregion
