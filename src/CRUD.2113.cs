@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
 
         private static async Task<TrafficViolationAttachmentType> CheckRecordBeforePost(TrafficViolationAttachmentType R)
         {
-            List<TrafficViolationAttachmentType> Records = await TrafficViolationAttachmentType(R.EntryID);
+            List<TrafficViolationAttachmentType> Records = DTO.TrafficViolationAttachmentType(await MyCode.Utils.V("SELECT * FROM [dbo].[TrafficViolationAttachmentType] WHERE [EntryID] = " + R.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)));
             if (Records == null || Records.Count != 1) throw new Exception("The record was not found.");
 
             TrafficViolationAttachmentType RecordBeforePost = Records[0];
