@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
                 ,ISNULL(TransTypeCredit.DescriptionEn,'') DescriptionEn
                 ,ISNULL(TransTypeCredit.DescriptionAr,'') DescriptionAr
                 ,ISNULL(TransTypeCredit.DeactivationReason,'') DeactivationReason
-                FROM TransTypeCredit WHERE EntryID > " + order);
+                FROM TransTypeCredit " + (int.TryParse(order, out _) ? "WHERE EntryID > " + order : "ORDER BY EntryID ASC"));
             return DTO.TransTypeCredit(rd);
         }
 
