@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
                                                          ", CreatedOn, UpdatedBy, UpdatedOn, Department, Location, PositionTitle, ModifiedBy" +
                                                          ", ModifiedOn, Gender, CNIC, Mobile, DDL_BusinessUnit, PrimaryEmailAddress" +
                                                          ", TelephoneResidence, Extension, PersonalEmailAddress, TelephoneOffice, DateHired" +
-                                                         ", DOB, Address, EmergencyContactPerson, Nationality, ReportsToEntryID FROM dbo.Users  Where  " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(Where)));
+                                                         ", DOB, Address, EmergencyContactPerson, Nationality, ReportsToEntryID FROM dbo.Users  Where  " + (string.IsNullOrEmpty(Where) || Where.ToLower() == "null" ? "1=1" : Where)));
         }
 
 
