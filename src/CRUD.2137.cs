@@ -22,87 +22,87 @@ namespace ErpWeb.Services.Models
             Vehicle Vehicle_Before = await CRUD.GetBefore(Vehicle);
 
             strAfter2 = Utils.valNull(Vehicle.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            strAfter += "EntryID=" + strAfter2;
+            strAfter += " AND EntryID=" + strAfter2;
 
             strAfter2 = Utils.valNull(Vehicle.ChassisNumber);
             strBefore2 = Utils.valNull(Vehicle_Before.ChassisNumber);
-            if (strAfter2 != strBefore2) strBefore += "ChassisNumber=" + strAfter2;
+            if (strAfter2 != strBefore2) strBefore += ", ChassisNumber=" + strAfter2;
 
             strAfter2 = Utils.valNull(Vehicle.TagID);
             strBefore2 = Utils.valNull(Vehicle_Before.TagID);
-            if (strAfter2 != strBefore2) strBefore += "TagID=" + strAfter2;
+            if (strAfter2 != strBefore2) strBefore += ", TagID=" + strAfter2;
 
             strAfter2 = Utils.valNull(Vehicle.VehicleTypeFK.ToString(CultureInfo.InvariantCulture), true);
             strBefore2 = Utils.valNull(Vehicle_Before.VehicleTypeFK.ToString(CultureInfo.InvariantCulture), true);
-            if (strAfter2 != strBefore2) strBefore += "VehicleTypeFK=" + strAfter2;
+            if (strAfter2 != strBefore2) strBefore += ", VehicleTypeFK=" + strAfter2;
 
             strAfter2 = Utils.valNull(Vehicle.VehicleModelFK.ToString(CultureInfo.InvariantCulture), true);
             strBefore2 = Utils.valNull(Vehicle_Before.VehicleModelFK.ToString(CultureInfo.InvariantCulture), true);
-            if (strAfter2 != strBefore2) strBefore += "VehicleModelFK=" + strAfter2;
+            if (strAfter2 != strBefore2) strBefore += ", VehicleModelFK=" + strAfter2;
 
             strAfter2 = Utils.valNull(Vehicle.VehicleColorFK.ToString(), true);
             strBefore2 = Utils.valNull(Vehicle_Before.VehicleColorFK.ToString(), true);
-            if (strAfter2 != strBefore2) strBefore += "VehicleColorFK=" + strAfter2;
+            if (strAfter2 != strBefore2) strBefore += ", VehicleColorFK=" + strAfter2;
 
             strAfter2 = Utils.valNull(Vehicle.IsPrivateUse.ToString(CultureInfo.InvariantCulture), true);
             strBefore2 = Utils.valNull(Vehicle_Before.IsPrivateUse.ToString(CultureInfo.InvariantCulture), true);
-            if (strAfter2 != strBefore2) strBefore += "IsPrivateUse=" + strAfter2;
+            if (strAfter2 != strBefore2) strBefore += ", IsPrivateUse=" + strAfter2;
 
             strAfter2 = Utils.valNull(Vehicle.RegistrationNumber);
             strBefore2 = Utils.valNull(Vehicle_Before.RegistrationNumber);
-            if (strAfter2 != strBefore2) strBefore += "RegistrationNumber=" + strAfter2;
+            if (strAfter2 != strBefore2) strBefore += ", RegistrationNumber=" + strAfter2;
 
             strAfter2 = Utils.valNull(Vehicle.EngineNumber);
             strBefore2 = Utils.valNull(Vehicle_Before.EngineNumber);
-            if (strAfter2 != strBefore2) strBefore += "EngineNumber=" + strAfter2;
+            if (strAfter2 != strBefore2) strBefore += ", EngineNumber=" + strAfter2;
 
             strAfter2 = Utils.valNull(Vehicle.SeatingCapacity.ToString(), true);
             strBefore2 = Utils.valNull(Vehicle_Before.SeatingCapacity.ToString(), true);
-            if (strAfter2 != strBefore2) strBefore += "SeatingCapacity=" + strAfter2;
+            if (strAfter2 != strBefore2) strBefore += ", SeatingCapacity=" + strAfter2;
 
             strAfter2 = Utils.valNull(Utils.ToDateString(Vehicle.DateImported));
             strBefore2 = Utils.valNull(Utils.ToDateString(Vehicle_Before.DateImported));
-            if (strAfter2 != strBefore2) strBefore += "DateImported=" + strAfter2;
+            if (strAfter2 != strBefore2) strBefore += ", DateImported=" + strAfter2;
 
             strAfter2 = Utils.valNull(Vehicle.CifValue?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             strBefore2 = Utils.valNull(Vehicle_Before.CifValue?.ToString(CultureInfo.InvariantCulture) ?? "", true);
-            if (strAfter2 != strBefore2) strBefore += "CifValue=" + strAfter2;
+            if (strAfter2 != strBefore2) strBefore += ", CifValue=" + strAfter2;
 
             strAfter2 = Utils.valNull(Vehicle.CurrencyFK.ToString(), true);
             strBefore2 = Utils.valNull(Vehicle_Before.CurrencyFK.ToString(), true);
-            if (strAfter2 != strBefore2) strBefore += "CurrencyFK=" + strAfter2;
+            if (strAfter2 != strBefore2) strBefore += ", CurrencyFK=" + strAfter2;
 
             strAfter2 = Utils.valNull(Vehicle.CustomsDutyFK.ToString(), true);
             strBefore2 = Utils.valNull(Vehicle_Before.CustomsDutyFK.ToString(), true);
-            if (strAfter2 != strBefore2) strBefore += "CustomsDutyFK=" + strAfter2;
+            if (strAfter2 != strBefore2) strBefore += ", CustomsDutyFK=" + strAfter2;
 
             strAfter2 = Utils.valNull(Vehicle.IsRightHandDrive.ToString(CultureInfo.InvariantCulture), true);
             strBefore2 = Utils.valNull(Vehicle_Before.IsRightHandDrive.ToString(CultureInfo.InvariantCulture), true);
-            if (strAfter2 != strBefore2) strBefore += "IsRightHandDrive=" + strAfter2;
+            if (strAfter2 != strBefore2) strBefore += ", IsRightHandDrive=" + strAfter2;
 
             strAfter2 = Utils.valNull(Vehicle.Notes);
             strBefore2 = Utils.valNull(Vehicle_Before.Notes);
-            if (strAfter2 != strBefore2) strBefore += "Notes=" + strAfter2;
+            if (strAfter2 != strBefore2) strBefore += ", Notes=" + strAfter2;
 
             strAfter2 = Utils.valNull(Vehicle.UpdatedBy.ToString(), true);
             strBefore2 = Utils.valNull(Vehicle_Before.UpdatedBy.ToString(), true);
-            if (strAfter2 != strBefore2) strBefore += "UpdatedBy=" + strAfter2;
+            if (strAfter2 != strBefore2) strBefore += ", UpdatedBy=" + strAfter2;
 
             strAfter2 = Utils.valNull(Utils.ToDateString(Vehicle.UpdatedOn));
             strBefore2 = Utils.valNull(Utils.ToDateString(Vehicle_Before.UpdatedOn));
-            if (strAfter2 != strBefore2) strBefore += "UpdatedOn=" + strAfter2;
+            if (strAfter2 != strBefore2) strBefore += ", UpdatedOn=" + strAfter2;
 
             strAfter2 = Utils.valNull(Vehicle.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             strBefore2 = Utils.valNull(Vehicle_Before.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-            if (strAfter2 != strBefore2) strBefore += "IsDeleted=" + strAfter2;
+            if (strAfter2 != strBefore2) strBefore += ", IsDeleted=" + strAfter2;
 
             strAfter2 = Utils.valNull(Vehicle.YearOfManufacture.ToString(), true);
             strBefore2 = Utils.valNull(Vehicle_Before.YearOfManufacture.ToString(), true);
-            if (strAfter2 != strBefore2) strBefore += "YearOfManufacture=" + strAfter2;
+            if (strAfter2 != strBefore2) strBefore += ", YearOfManufacture=" + strAfter2;
 
             strAfter2 = Utils.valNull(Vehicle.ParentFK.ToString(), true);
             strBefore2 = Utils.valNull(Vehicle_Before.ParentFK.ToString(), true);
-            if (strAfter2 != strBefore2) strBefore += "ParentFK=" + strAfter2;
+            if (strAfter2 != strBefore2) strBefore += ", ParentFK=" + strAfter2;
 
             if (strBefore == "") return null;
 
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
                 strBefore2 = "null";
             }
 
-            strBefore += "EntryID=" + strBefore2;
+            strBefore += " AND EntryID=" + strBefore2;
 
             return await Utils.M("Vehicle", strBefore.Substring(5).Replace(";", ""));
         }
