@@ -101,12 +101,12 @@ namespace ErpWeb.Services.Models
             cols += ", CreatedOn";
             msg += $", CreatedOn = {val}";
 
-            val = "1";
+            val = "NULL";
             vals += $", {val}";
             cols += ", UpdatedBy";
             msg += $", UpdatedBy = {val}";
 
-            val = "1";
+            val = "NULL";
             vals += $", {val}";
             cols += ", UpdatedOn";
             msg += $", UpdatedOn = {val}";
