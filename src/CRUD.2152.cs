@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
 
             if (VehicleInspectionPaymentsItem.UpdatedBy != null && SavedItem.CreatedBy != null && SavedItem.CreatedBy != VehicleInspectionPaymentsItem.UpdatedBy)
             {
-                var UserData = await DTO.UserData("AND Users.EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " AND Users.SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + " AND Users.BureauFK = " + SavedItem.CreatedBy.Value.ToString() + " ORDER BY Users.EntryID WITH (TAKE " + 1.ToString() + " , SKIP " + 1.ToString());
+                var UserData = await DTO.UserData("AND Users.EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " AND Users.SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + " AND Users.BureauFK = " + SavedItem.CreatedBy.Value.ToString() + " ORDER BY Users.EntryID OFFSET " + 0.ToString() + " ROWS FETCH NEXT " + 1.ToString() + " ROWS ONLY");
                 if (UserData != null && UserData.Count > 0 && UserData[0].IsActive && !UserData[0].IsDeleted)
                 {
                     var dt = await Utils.GetDTAsync("SELECT dbo.ZalsavikFn_ADMS_IsUserInGroup(" + VehicleInspectionPaymentsItem.UpdatedBy.Value.ToString() + " , " + SavedItem.CreatedBy.Value .ToString() + ")");
