@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
                     if (xcn)
                     {
                         var dt = await GetDTAsync(@"declare @c int;
-                    SELECT @c = count(*) FROM fc_get_Assigned_Sites(" + ci.UpdatedBy.Value.ToString() + @") x where SiteFK = " + z.CreatedBy.Value.ToString() + @"
+                    SELECT @c = count(*) FROM fc_get_Assigned_Sites(" + ci.UpdatedBy.Value.ToString() + @") x where SiteFK IN (SELECT y.SiteFK FROM fc_get_Assigned_Sites(" + z.CreatedBy.Value.ToString() + @") y)
                     select CASE WHEN @c=0 THEN 'No' ELSE 'Yes' END ");
                         if (dt is null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "No")
                         {
