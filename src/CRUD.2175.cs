@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
                 List<UserData> users = await DTO.UserData(" and UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " and UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + " and CreatedBy=" + modelSaved.CreatedBy.Value.ToString() + " and IsActive=" + 1.ToString() + " and EnableLogin=" + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
-                    DataTable dt = await Utils.GetDTAsync(" Select LocationTransfer as Result From UserData where UserEntryID=" + model.UpdatedBy.Value + " and UserEntryID=" + modelSaved.CreatedBy.Value + "");
+                    DataTable dt = await Utils.GetDTAsync(" Select LocationTransfer as Result From UserData where UserEntryID IN (" + model.UpdatedBy.Value + ", " + modelSaved.CreatedBy.Value + ")");
                     if ((dt == null) || (dt.Rows.Count == 0) || (dt.Rows[0][0].ToString() == "0")) throw new Exception("VALIDATE_UPDATE_DENIED");
                     dt = null;
                 }
