@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
 		/// <returns>لیست اسناد</returns>
 		public static async Task<List<VendorCard>> VendorCard(string searchText, int pageNumber, int pageSize, string sortColumn)
 		{
-			return DTO.VendorCard(await Utils.V(Models.VendorCard.ALL(searchText, pageNumber, pageSize) + SafeSqlName(sortColumn)));
+			return DTO.VendorCard(await Utils.V(Models.VendorCard.ALL(searchText, pageNumber, pageSize) + (string.IsNullOrEmpty(sortColumn) ? "" : " ORDER BY " + SafeSqlName(sortColumn))));
 		}
 		/// <summary>
 		/// انتخاب همه ردیف ها
