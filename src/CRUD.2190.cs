@@ -49,10 +49,10 @@ namespace ErpWeb.Services.Models
         public static async Task<List<WasteBillingRate>> WasteBillingRateSearch(string AddressStreetFk, string PropertyUsageFK, string BillRate)
         {
             int query;
-            DateTime query2;
+            decimal query2;
             if (AddressStreetFk.ToLower() != "" && !int.TryParse(AddressStreetFk, out query)) throw new Exception(" must be numeric.");
             if (PropertyUsageFK.ToLower() != "" && !int.TryParse(PropertyUsageFK, out query)) throw new Exception(" must be numeric.");
-            if (BillRate.ToLower() != "" && !DateTime.TryParse(BillRate, out query2)) throw new Exception(" must be numeric.");
+            if (BillRate.ToLower() != "" && !decimal.TryParse(BillRate, out query2)) throw new Exception(" must be numeric.");
 
             var dr = await MyCode.Utils.V("EXEC [WasteBillingRate_Search] '" + AddressStreetFk + "', '" + PropertyUsageFK + "', '" + BillRate + "'");
             List<WasteBillingRate> records = DTO.WasteBillingRate(dr);
