@@ -138,11 +138,11 @@ namespace ErpWeb.Services.Models
         public static async Task<List<Wedding>> WeddingSearch(string registry, string bride, string weddingDate)
         {
             int number;
-            DateTime date;
+            DateTime date = DateTime.MinValue;
             if (registry.ToLower() != "-1" && !int.TryParse(registry, out number)) throw new Exception("Invalid value for the registry.");
             if (bride.ToLower() != "-1" && !int.TryParse(bride, out number)) throw new Exception("Invalid value for the bride.");
             if (weddingDate.ToLower() != "-1" && !DateTime.TryParse(weddingDate, out date)) throw new Exception("Invalid value for the wedding date.");
-            return DTO.Wedding(await Utils.V("EXEC sp_WeddingSearch @Registry = " + registry + ", @Bride = " + bride + ", @WeddingDate = " + weddingDate));
+            return DTO.Wedding(await Utils.V("EXEC sp_WeddingSearch @Registry = " + registry + ", @Bride = " + bride + ", @WeddingDate = " + (weddingDate.ToLower() != "-1" ? Utils.valNull(Utils.ToDateString(date)) : weddingDate)));
         }
 
         public static async Task<List<Wedding>> Wedding(string sortExpression, int currentPage, int maximumRows) { return DTO.Wedding(await Utils.V(ErpWeb.Services.Models.Wedding.ALL(sortExpression, currentPage, maximumRows))); }
