@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
 
          public static async global::System.Threading.Tasks.Task<List<global::ErpWeb.Services.Models.TodoChatAttachment>> TodoChatAttachment( int EntryID ) 
         {
-            return global::ErpWeb.Services.Models.DTO.TodoChatAttachment(await global::ErpWeb.Services.MyCode.Utils.V( @"INSERT INTO #ERP_TMP_27_ SELECT tca.EntryID, 27.1 FROM TodoChatAttachment tca Where tca.IsActive = 1 AND tca.IsDeleted = 0 And tca.TodoChatAttachmentTypeName = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture) ));
+            return global::ErpWeb.Services.Models.DTO.TodoChatAttachment(await global::ErpWeb.Services.MyCode.Utils.V( @"INSERT INTO #ERP_TMP_27_ SELECT tca.EntryID, 27.1 FROM TodoChatAttachment tca Where tca.IsActive = 1 AND tca.IsDeleted = 0 And tca.EntryID = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture) ));
         }
         
 
