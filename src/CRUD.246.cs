@@ -32,19 +32,19 @@ namespace ErpWeb.Services.Models
 
             oValue = Utils.valNull(oEmployeeTerminatedProcessing.EmployeeTerminatedFK.ToString(CultureInfo.InvariantCulture), true);
             sqlFields = sqlFields + ", [EmployeeTerminatedFK]"; sqlValues = sqlValues + ", " + oValue; oValueString = oValueString + ", [EmployeeTerminatedFK]=" + oValue;
-            z += ", [EmployeeTerminatedFK]=" + oValue;
+            z += " AND [EmployeeTerminatedFK]=" + oValue;
             
             oValue = Utils.valNull(oEmployeeTerminatedProcessing.EmployeeTerminatedProcessingActionFK.ToString(CultureInfo.InvariantCulture), true);
             sqlFields = sqlFields + ", [EmployeeTerminatedProcessingActionFK]"; sqlValues = sqlValues + ", " + oValue; oValueString = oValueString + ", [EmployeeTerminatedProcessingActionFK]=" + oValue;
-            z += ", [EmployeeTerminatedProcessingActionFK]=" + oValue;
+            z += " AND [EmployeeTerminatedProcessingActionFK]=" + oValue;
             
             oValue = Utils.valNull(oEmployeeTerminatedProcessing.ActionBy.ToString(CultureInfo.InvariantCulture), true);
             sqlFields = sqlFields + ", [ActionBy]"; sqlValues = sqlValues + ", " + oValue; oValueString = oValueString + ", [ActionBy]=" + oValue;
-            z += ", [ActionBy]=" + oValue;
+            z += " AND [ActionBy]=" + oValue;
             
             oValue = Utils.valNull(Utils.ToDateString(oEmployeeTerminatedProcessing.DateStarted));
             sqlFields = sqlFields + ", [DateStarted]"; sqlValues = sqlValues + ", " + oValue; oValueString = oValueString + ", [DateStarted]=" + oValue;
-            z += ", [DateStarted]=" + oValue;
+            z += " AND [DateStarted]=" + oValue;
             
             oValue = Utils.valNull(Utils.ToDateString(oEmployeeTerminatedProcessing.DateCompleted));
             sqlFields = sqlFields + ", [DateCompleted]"; sqlValues = sqlValues + ", " + oValue; oValueString = oValueString + ", [DateCompleted]=" + oValue;
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             oAuditOEmployeeTerminatedProcessing = null;
 
             oValue = Utils.valNull(oEmployeeTerminatedProcessing.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            oValueString = oValueString + ", " + oValue;
+            oValueString = oValueString + " AND [EntryID]=" + oValue;
 
             oValue = Utils.valNull(oEmployeeTerminatedProcessing.EmployeeTerminatedFK.ToString(CultureInfo.InvariantCulture), true);
             string oValueInner1 = Utils.valNull(oOldEmployeeTerminatedProcessing.EmployeeTerminatedFK.ToString(CultureInfo.InvariantCulture), true);
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
 
             string oValue = oEmployeeTerminatedProcessing.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(oValue)) oValue = "NULL";
-            sqlValues = sqlValues + ", " + oValue;
+            sqlValues = sqlValues + " AND [EntryID]=" + oValue;
 
             return await Utils.M("[EmployeeTerminatedProcessing]", sqlValues.Substring(5).Replace("IncludeFields=", ""));
         }
