@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<HospitalityType>> HospitalityTypeTop(int Count)
         {
             SqlDataReader DR;
-            DR = await Utils.V("EXEC SPM_Get_Top_HospitalityType" + Count.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            DR = await Utils.V("EXEC SPM_Get_Top_HospitalityType " + Count.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
             return DTO.HospitalityType(DR);
         }
