@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
                     var Lst = await DTO.UserData($"EXEC WUserGet @AtUserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")},@AtSessionID={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, ""))} ,@atEntryID={OldRecord.CreatedBy.Value.ToString()},@atIsActive=1,@atIsDeleted=0");
                     if (Lst != null && Lst.Count > 0 && Lst[0].IsActive == true && Lst[0].IsDeleted == false)
                     {
-                        var Dt = await ErpWeb.Services.MyCode.Utils.GetDTAsync($"Select ISNULL(ConfigValue,'0') from Config where ConfigKey='ImmediateUpperAdmin' and ConfigValue='{T.UpdatedBy.Value}' and ( IsDeleted=@Deleted and SysRowVersion=SysRowVersion  and Grouping=(select Grouping from Config where EntryID={OldRecord.CreatedBy.Value}) ) ");
+                        var Dt = await ErpWeb.Services.MyCode.Utils.GetDTAsync($"Select ISNULL(ConfigValue,'0') from Config where ConfigKey='ImmediateUpperAdmin' and ConfigValue='{T.UpdatedBy.Value}' and ( IsDeleted=0 and SysRowVersion=SysRowVersion  and Grouping=(select Grouping from Config where EntryID={OldRecord.CreatedBy.Value}) ) ");
                         if (Dt == null || Dt.Rows.Count == 0 || Dt.Rows[0][0].ToString() == "0")
                             throw new Exception("You are not allowed to update this record!");
                     }
@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
         {
             if (EntryID.ToLower() != "null" && !int.TryParse(EntryID, out int id)) throw new Exception("Invalid ID passed");
             if (UserEntryID.ToLower() != "null" && UserEntryID.Length > 150) throw new Exception("Invalid LoginID");
-            var R = await ErpWeb.Services.MyCode.Utils.V($"AND A.EntryID={EntryID} AND A.UserEntryID={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(UserEntryID)}");
+            var R = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.HospitalWards.ALL("", 1, 25) + $" AND A.EntryID={EntryID} AND A.UserEntryID={ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(UserEntryID)}");
             return DTO.HospitalWards(R);
         }
 
