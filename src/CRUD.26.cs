@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models {
           SBColumns.Substring(1),
           valOld.Substring(1),
           SBValuesNew.Substring(1),
-          valNew.Substring(5).Replace(",", ",")
+          valNew.Substring(2).Replace(",", ",")
       );
       return DTO.TodoRecurring(SdrTodoRecurring);
     }
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models {
       valOld += ",@" + EntryID;
       return await M(
           "TodoRecurring",
-          valOld.Substring(5).Replace(",", ",")
+          valOld.Substring(2).Replace(",", ",")
       );
     }
   }
