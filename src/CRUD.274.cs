@@ -43,7 +43,9 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<RacialGroup>> RacialGroup(string where, string orderBy, int ListID, int desde, int hasta)
         {
-            return DTO.RacialGroup(await V(Models.RacialGroup.ALL(where, desde, hasta) + @" ORDER BY " + orderBy + " and Account.ListID = " + ListID.ToString(CultureInfo.InvariantCulture)));
+            string listFilter = "Account.ListID = " + ListID.ToString(CultureInfo.InvariantCulture);
+            where = string.IsNullOrWhiteSpace(where) ? listFilter : where + " and " + listFilter;
+            return DTO.RacialGroup(await V(Models.RacialGroup.ALL(where, desde, hasta) + @" ORDER BY " + orderBy));
         }
 
         public static async Task<RacialGroup> RacialGroup(RacialGroup reg)
