@@ -170,8 +170,8 @@ namespace ErpWeb.Services.Models
 
             string SQL = "SELECT * FROM LXROReveneAccountType r";
             SQL += " LEFT JOIN LLookUp r1 ON r.RulingTypeCode=r1.EntryCODE Where LEN(r1.EntryCODE)-1=2 ";
+            SQL += "  AND " + SQLWhere;
             SqlDataReader drP = await V(SQL);
-            SQL += "  Where " + SQLWhere;
             return DTO.RulingType(drP);
         }
 
@@ -223,7 +223,9 @@ namespace ErpWeb.Services.Models
 
             if (SQLInsert == "") return null; //NOTHIG TO SAVE
 
-            SqlDataReader drP = await K("Insert Into LXROReveneAccountType (" + SQLInsert.Substring(1) + ")" + " Values (" + SQLInsert.Substring(5).Replace(",0", ",NULL") + ")");
+            string SQLColumns = string.Join(",", SQLInsert.Substring(1).Split(',').Select(p => p.Substring(0, p.IndexOf('='))));
+            string SQLValues = string.Join(",", SQLInsert.Substring(1).Split(',').Select(p => p.Substring(p.IndexOf('=') + 1)));
+            SqlDataReader drP = await K("Insert Into LXROReveneAccountType (" + SQLColumns + ")" + " Values (" + SQLValues.Replace(",0", ",NULL") + ")");
 
             return DTO.RulingType(drP);
 
@@ -244,7 +246,7 @@ namespace ErpWeb.Services.Models
 
 
 
-            return await M("Delete From LReveneAccount Where " + SQLWhere.Substring(5).Replace(",0", ",NULL"));
+            return await M("Delete From LXROReveneAccountType Where " + SQLWhere.Substring(5).Replace(",0", ",NULL"));
         }
 
         #endregion
