@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<InvoicePayment>> InvoicePayment(string SearchString, string OrderByColumn, int OrderDirection, int PageNo, int PerPage)
         {
-            if (OrderByColumn != null && !Regex.IsMatch(OrderByColumn, @"^[\w\s\[\]\.,]*$")) throw new Exception("Invalid order column.");
+            if (OrderByColumn != null && !Regex.IsMatch(OrderByColumn, @"^(\s*(\w+|\[[\w\s]+\])(\.(\w+|\[[\w\s]+\]))*\s*(,(?=.)|$))*$")) throw new Exception("Invalid order column.");
             return DTO.InvoicePayment(await Utils.V(ErpWeb.Services.Models.InvoicePayment.ALL(SearchString, PageNo, PerPage) + global::A.OTWB.B(1493668) + OrderByColumn + global::A.OTWB.B(1493675) + OrderDirection.ToString(CultureInfo.InvariantCulture)));
         }
         public static async Task<List<InvoicePayment>> InvoicePayment(string SearchString, int PageNo, int PerPage, string OrderStr)
