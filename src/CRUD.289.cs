@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
 				throw new Exception(Utils.MsgDBVersionConflict);
 			if (rParkingLocationAttachment.UpdatedBy.HasValue && nParkingLocationAttachment.CreatedBy.HasValue && nParkingLocationAttachment.CreatedBy.Value != rParkingLocationAttachment.UpdatedBy.Value)
 			{
-				List<Config> sc = await DTO.Config("SELECT * FROM ws__User WHERE EntryID = " + rParkingLocationAttachment.UpdatedBy.Value.ToString() + " AND IsDeleted = 0 AND IsActive = 0 AND AccessLevelFK = (SELECT TOP 1 EntryID FROM ws__AccessLevel WHERE AccessLevel = 'SuperAdministrator')");
+				List<Config> sc = await DTO.Config("SELECT * FROM ws__User WHERE EntryID = " + rParkingLocationAttachment.UpdatedBy.Value.ToString() + " AND IsDeleted = 0 AND IsActive = 1 AND AccessLevelFK = (SELECT TOP 1 EntryID FROM ws__AccessLevel WHERE AccessLevel = 'SuperAdministrator')");
 				if(sc == null || sc.Count == 0)
 				{
 					List<UserData> u = await DTO.UserData("[dbo].[WS_VerifyPageTaskAccess] " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "NULL").Replace("'", "''") + "'," + nParkingLocationAttachment.CreatedBy.Value.ToString() + "," + 1.ToString() + "," + 1.ToString());
