@@ -139,8 +139,19 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CourseVenueAvailability>> CourseVenueAvailabilityPage(string Filter, string SortField, int SortOrder, int pageNumber, int pageSize)
         {
+            if (!IsPlainSortField(SortField))
+                throw new ArgumentException("Invalid sort field.", nameof(SortField));
             SqlDataReader Rows = await MyCode.Utils.V(Models.CourseVenueAvailability.ALL(Filter, pageNumber, pageSize) + global::A.OTWB.B(1493668) + SortField + global::A.OTWB.B(1493675) + SortOrder.ToString(CultureInfo.InvariantCulture));
             return DTO.CourseVenueAvailability(Rows);
+        }
+        private static bool IsPlainSortField(string field)
+        {
+            if (field == null)
+                return true;
+            foreach (char c in field)
+                if (!char.IsLetterOrDigit(c) && c != '_' && c != '.' && c != '[' && c != ']')
+                    return false;
+            return true;
         }
         public static async Task<List<CourseVenueAvailability>> CourseVenueAvailabilityPage(string Filter, int pageNumber, int pageSize, string OrderBy)
         {
