@@ -15,9 +15,9 @@ namespace ErpWeb.Services.Models
             SqlDataReader dr = await Utils.V(Models.BillDelivery.ALL("", 1, 25));
             return DTO.BillDelivery(dr);
         }
-        public static async Task<List<BillDelivery>> BillDelivery(int TotalCount)
+        public static async Task<List<BillDelivery>> BillDelivery(int EntryID)
         {
-            SqlDataReader dr = await Utils.V("Select Top "+ TotalCount.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V("SELECT * FROM [Bills].[Complaints] WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.BillDelivery(dr);
         }
     }
