@@ -125,9 +125,9 @@ namespace ErpWeb.Services.Models
                 ", -1");
                 if (configs == null || configs.Count == 0)
                 {
-                    var userData = await DTO.UserData("SELECT 1, True, False, Null, " +
+                    var userData = await DTO.UserData("SELECT 1, 1, 0, Null, " +
                     "(SELECT TOP 1 [EntryID] FROM [UserData] WHERE [SessionID] = " +
-                    MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND [IsActive] = True AND [IsDeleted] = False) AS [UpdatedBy], " +
+                    MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND [IsActive] = 1 AND [IsDeleted] = 0) AS [UpdatedBy], " +
                     "(SELECT [SysRowVersion] FROM [UserData] WHERE [SessionID] = " +
                     MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL")) +
                     " AND [EntryID] = " + currentData.CreatedBy.Value.ToString() + ") AS [CreatedBy], " +
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
                     {
                         var dt = await GetDTAsync("SELECT [EntryID] FROM [UserData] WHERE [SessionID] = " +
                         entry.UpdatedBy.Value.ToString() + " AND [ParentFK] = " +
-                        currentData.CreatedBy.Value.ToString() + " AND [IsActive] = True",
+                        currentData.CreatedBy.Value.ToString() + " AND [IsActive] = 1",
                         false, "", "");
                         if (dt == null || dt.Rows.Count == 0 ||
                         dt.Rows[0][0].ToString() == "0")
