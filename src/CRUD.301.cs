@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
 			if (!(DegreeClassFK.ToLower() == "top 1000" || int.TryParse(DegreeClassFK, out var i))) throw new Exception("Invalid DegreeClassFK parameter");
 			if (!(StudentFK.ToLower() == "top 1000" || int.TryParse(StudentFK, out i))) throw new Exception("Invalid StudentFK parameter");
 			if (!(AcademicPeriodFK.ToLower() == "top 1000" || int.TryParse(AcademicPeriodFK, out i))) throw new Exception("Invalid AcademicPeriodFK parameter");
-			return DTO.DegreeAward(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [DegreeAward] WITH (NOLOCK) WHERE DegreeClassFK = " + DegreeClassFK + " AND StudentFK = " + StudentFK + " AND AcademicPeriodFK = " + AcademicPeriodFK));
+			return DTO.DegreeAward(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [DegreeAward] WITH (NOLOCK) WHERE 1 = 1" + (DegreeClassFK.ToLower() == "top 1000" ? "" : " AND DegreeClassFK = " + DegreeClassFK) + (StudentFK.ToLower() == "top 1000" ? "" : " AND StudentFK = " + StudentFK) + (AcademicPeriodFK.ToLower() == "top 1000" ? "" : " AND AcademicPeriodFK = " + AcademicPeriodFK)));
 		}
 
 		public static async Task<List<DegreeAward>> DegreeAward(int entryId)
