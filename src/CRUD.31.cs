@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
                     {
 
                         DataTable a = await Utils.GetDTAsync("Select AuthorityValue From TopupGloProduct_Authority('" + vTopupGloProduct.UpdatedBy.Value + "','" + p.CreatedBy.Value + @"')", false);
-                        if (a == null || a.Rows.Count == 0 || a.Rows[0][0].ToString() == "1") throw new Exception(@"You are not authorized to edit this data ['Create or Transfer']..");
+                        if (a == null || a.Rows.Count == 0 || a.Rows[0][0].ToString() != "1") throw new Exception(@"You are not authorized to edit this data ['Create or Transfer']..");
                     }
                 }
             }
