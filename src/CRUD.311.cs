@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
 			lFilter = Utils.valNull(pM.Notes); lFldValues += ", " + lFilter; lFilterInsert += ", Notes"; lIns += ", Notes=" + lFilter; ;
 
 			// create record and return DTO
-			SqlDataReader lReader = await Utils.I("HotelRoom", lFilterInsert.Substring(2), lFldValues.Substring(2), lIns.Substring(2), lFldList.Substring(5).Replace("HotelRoomCategoryFK", "EntryID"));
+			SqlDataReader lReader = await Utils.I("HotelRoom", lFilterInsert.Substring(2), lFldValues.Substring(2), lIns.Substring(2), lFldList.Substring(5));
 			return DTO.HotelRoom(lReader);
 		}
 
