@@ -115,6 +115,10 @@ namespace ErpWeb.Services.Models
 		}
 		public static async System.Threading.Tasks.Task<List<PatientAdmission>> PatientAdmissionPageBy(string filter, string field, int value, int page, int pageSize)
 		{
+			if (!IsColumnName(field))
+			{
+				throw new System.ArgumentException("Invalid field name.", nameof(field));
+			}
 			SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PatientAdmission.ALL(filter, page, pageSize) + global::A.OTWB.B(1493668) + field + global::A.OTWB.B(1493675) + value.ToString(CultureInfo.InvariantCulture));
 			return DTO.PatientAdmission(reader);
 		}
