@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("EntryID must be integer");
             }
 
-            return DTO.TopUpGloResponse(await Utils.V($@"exec TopUpGloResponseSel " + PageNo + ",25," + Utils.SingleQuotesExceptNull(ROP) + ",'','" + EntryID + @"'"));
+            return DTO.TopUpGloResponse(await Utils.V($@"exec TopUpGloResponseSel " + (PageNo == "" ? "NULL" : PageNo) + ",25," + Utils.SingleQuotesExceptNull(ROP) + ",'','" + EntryID + @"'"));
         }
         public static async Task<List<TopUpGloResponse>> TopUpGloResponse(string Filter, int PageNo, int ROP)
         {
