@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("s2 必須是 datetime"   );
         
             SqlDataReader rdr = await V( 
-                "select * from dbo.PlotOwnerShip where is_search_car_info" + (s.ToLower() == "null" ? " IS NULL" : "=" + s) + " and search_operator" + (s1.ToLower() == "null" ? " IS NULL" : "=" + s1) + " and target='" + s2 );
+                "select * from dbo.PlotOwnerShip where is_search_car_info" + (s.ToLower() == "null" ? " IS NULL" : "=" + s) + " and search_operator" + (s1.ToLower() == "null" ? " IS NULL" : "=" + s1) + " and target" + (s2.ToLower() == "null" ? " IS NULL" : "='" + s2 + "'") );
             return DTO.PlotOwnerShip(rdr);
         }
 
