@@ -39,7 +39,7 @@ public partial class CRUD
 				var users = await DTO.UserData("select * from UserData where [EntryID]=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " And SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' and UserProfileFK=" + current.CreatedBy.Value.ToString() + " and CanEdit=" + 1.ToString() + " and Synced=" + 1.ToString());
 				if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
 				{
-					var rights = await Utils.GetDTAsync("SELECT ISNULL((SELECT * FROM USERDATA WHERE EntryID=" + item.UpdatedBy.Value.ToString() + " AND RULECHECK LIKE '%[[]" + current.CreatedBy.Value.ToString() + "[]]%'), '')");
+					var rights = await Utils.GetDTAsync("SELECT ISNULL((SELECT TOP 1 '1' FROM USERDATA WHERE EntryID=" + item.UpdatedBy.Value.ToString() + " AND RULECHECK LIKE '%[[]" + current.CreatedBy.Value.ToString() + "[]]%'), '1234')");
 					if (rights == null || rights.Rows.Count == 0 || rights.Rows[0][0].ToString() == "1234") throw new Exception("You do not have permission to edit others record.");
 				}
 			}
