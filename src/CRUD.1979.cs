@@ -29,31 +29,31 @@ namespace ErpWeb.Services.Models
             PollAnswerOption OldPollAnswerOption = await GetForUpdate(P);
 
             OldValue = MyCode.Utils.valNull(P.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            Values = Values + "~" + OldValue;
+            Values = Values + " AND EntryID = " + OldValue;
 
             OldValue = MyCode.Utils.valNull(P.PollQuestionFK.ToString(CultureInfo.InvariantCulture), true);
             NewValue = MyCode.Utils.valNull(OldPollAnswerOption.PollQuestionFK.ToString(CultureInfo.InvariantCulture), true);
-            if (OldValue != NewValue) Params = Params + "_PollQuestionFK~" + OldValue;
+            if (OldValue != NewValue) Params = Params + ", PollQuestionFK = " + OldValue;
 
             OldValue = MyCode.Utils.valNull(P.PollAnswer.ToString(CultureInfo.InvariantCulture), true);
             NewValue = MyCode.Utils.valNull(OldPollAnswerOption.PollAnswer.ToString(CultureInfo.InvariantCulture), true);
-            if (OldValue != NewValue) Params = Params + "_PollAnswer~" + OldValue;
+            if (OldValue != NewValue) Params = Params + ", PollAnswer = " + OldValue;
 
             OldValue = MyCode.Utils.valNull(P.UpdatedBy.ToString(), true);
             NewValue = MyCode.Utils.valNull(OldPollAnswerOption.UpdatedBy.ToString(), true);
-            if (OldValue != NewValue) Params = Params + "_UpdatedBy~" + OldValue;
+            if (OldValue != NewValue) Params = Params + ", UpdatedBy = " + OldValue;
 
             OldValue = MyCode.Utils.valNull(MyCode.Utils.ToDateString(P.UpdatedOn));
             NewValue = MyCode.Utils.valNull(MyCode.Utils.ToDateString(OldPollAnswerOption.UpdatedOn));
-            if (OldValue != NewValue) Params = Params + "_UpdatedOn~" + OldValue;
+            if (OldValue != NewValue) Params = Params + ", UpdatedOn = " + OldValue;
 
             OldValue = MyCode.Utils.valNull(P.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             NewValue = MyCode.Utils.valNull(OldPollAnswerOption.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-            if (OldValue != NewValue) Params = Params + "_IsDeleted~" + OldValue;
+            if (OldValue != NewValue) Params = Params + ", IsDeleted = " + OldValue;
 
             if (Params == "") return null;
 
-            SqlDataReader dr = await MyCode.Utils.K("EDB_Poll_Answer_Option", Params.Substring(2), Values.Substring(5).Replace("'-1'", "NULL"));
+            SqlDataReader dr = await MyCode.Utils.K("Tbl_Poll_Answer_Option", Params.Substring(2), Values.Substring(5).Replace("'-1'", "NULL"));
             return DTO.PollAnswerOption(dr);
         }
 
@@ -69,9 +69,9 @@ namespace ErpWeb.Services.Models
             {
                 UpdatedBy_s = "null";
             }
-            Params = Params + "~" + UpdatedBy_s;
+            Params = Params + " AND EntryID = " + UpdatedBy_s;
 
-            int res = await MyCode.Utils.M("EDB_Poll_Answer_Option", Params.Substring(5).Replace("'-1'", "NULL"));
+            int res = await MyCode.Utils.M("Tbl_Poll_Answer_Option", Params.Substring(5).Replace("'-1'", "NULL"));
             return res;
         }
         #endregion
