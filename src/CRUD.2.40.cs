@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 		public static async Task<List<AppraisalDetails>> AppraisalDetails(string searchField, string searchText)
 		{
 			int EntryIDParsed;
-			if (searchField.ToLower() != "null" && !int.TryParse(searchField, out EntryIDParsed))
+			if (!IsColumnName(searchField))
 				throw new Exception("searchField Error");
 			if (searchText.ToLower() != "null" && !int.TryParse(searchText, out EntryIDParsed))
 				throw new Exception("searchText Error");
