@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
             if (!(originalRec.SysRowVersion == varRec.SysRowVersion)) { throw new System.Exception(OTWB.B(1492740)); }
             if (varRec.UpdatedBy.HasValue && originalRec.CreatedBy.HasValue && !(originalRec.CreatedBy.Value == varRec.UpdatedBy.Value))
             {
-                globalEditRights = await DTO.Config("Select ConfigValue from Config where Application='GeneralSettings' and ConfigName='GlobalEditRights' and ConfigValue<>'" + varRec.UpdatedBy.Value.ToString() + "'");
+                globalEditRights = await DTO.Config("Select ConfigValue from Config where Application='GeneralSettings' and ConfigName='GlobalEditRights' and ConfigValue='" + varRec.UpdatedBy.Value.ToString() + "'");
                 if (globalEditRights != null && globalEditRights.Count > 0) { return originalRec; }
                 creators = await DTO.UserData(OTWB.B(393123) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + OTWB.B(393186) + originalRec.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
                 if (creators != null && creators.Count > 0 && creators[0].IsActive && !creators[0].IsDeleted)
