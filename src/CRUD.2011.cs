@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
 
         private static string SafeSortClause(string SortBy)
         {
-            if (SortBy != null && !Regex.IsMatch(SortBy, @"^[\w\s\.,\[\]]*$")) throw new ArgumentException("Invalid sort clause.");
+            if (SortBy != null && !Regex.IsMatch(SortBy, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase)) throw new ArgumentException("Invalid sort clause.");
             return SortBy;
         }
         #endregion
