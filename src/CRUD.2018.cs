@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
         {
             if (s.ToLower() != Models.Config._ && Int32.TryParse(s, out Int32 v) == false) { throw new Exception("CRUD.ScheduledTaskHistoryI: id is not valid number."); }
             if (g.ToLower() != Models.Config._ && DateTime.TryParse(g, out DateTime d) == false) { throw new Exception("CRUD.ScheduledTaskHistoryI: Execdate is not valid number."); }
-            SqlDataReader dr = await Utils.V("select top(5) * from ScheduledTaskHistory where 1=1 AND ScheduledTaskHistory.EntryID LIKE('%" + s + "%') AND ScheduledTaskHistory.Execdate LIKE('%" + g);
+            SqlDataReader dr = await Utils.V("select top(5) * from ScheduledTaskHistory where 1=1 AND ScheduledTaskHistory.EntryID LIKE('%" + s + "%') AND ScheduledTaskHistory.Execdate LIKE('%" + g + "%')");
 
             return DTO.ScheduledTaskHistory(dr);
         }
