@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
                                     "INNER JOIN UserGroup ON UserGroup.Login_FK = Login.EntryID " +
                                     "INNER JOIN UserGroupPermision ON UserGroupPermision.UserGroup_FK = UserGroup.EntryID " +
                                     "INNER JOIN UserResource ON UserResource.EntryID = UserGroupPermision.UserResource_FK " +
-                                    ") AND Login.IsActive = 1 AND Login.IsDeleted = 0,1,0) AS IsActive", false, "", "");
+                                    "WHERE Login.IsActive = 1 AND Login.IsDeleted = 0),1,0) AS IsActive", false, "", "");
                     if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == global::A.OTWB.B(1534))
                     {
                         throw new Exception("SchoolCertificateIssued edits are only allowed by the record owner or their manager to the immediate update. Please direct your request to the appropriate user.");
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
                 MD = MD + "," + "IsDeleted" + " = CASE WHEN " + Left_Side;
             if (MD != "")
             {
-                var dt = await Utils.K("_SchoolCertificateIssued", MD.Substring(2), SQLF.Substring(5).Replace(" SET ", " "));
+                var dt = await Utils.K("_SchoolCertificateIssued", MD.Substring(1), SQLF.Substring(5).Replace(" SET ", " "));
 
                 return DTO.SchoolCertificateIssued(dt);
             }
