@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(attachment, ErpWeb.Services.MyCode.Utils.CrudAction.Delete);
 
             StaffActivityReportAttachment data = await GetRecord(attachment);
-            using (SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM _Attachment WHERE EntryID=" + attachment.EntryID))
+            using (SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.K("_Attachment", "IsDeleted=1", "EntryID=" + attachment.EntryID))
             {
                 return DTO.StaffActivityReportAttachment(dr);
             }
