@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<StockShares>> StockShares_GET(string text, string sortcolumns, int PageNum, int findBy, int mob)
         {
             if (!string.IsNullOrEmpty(sortcolumns) && sortcolumns.Any(ch => !char.IsLetterOrDigit(ch) && " _,.[]".IndexOf(ch) < 0)) throw new Exception("CRUD.StockShares.sortcolumns must be val | null.");
-            var rdr = await Utils.V(ErpWeb.Services.Models.StockShares.ALL(text,findBy,mob) + " ORDER BY " + sortcolumns + " OFFSET " + PageNum.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ROWS");
+            var rdr = await Utils.V(ErpWeb.Services.Models.StockShares.ALL(text,findBy,mob) + " ORDER BY " + (string.IsNullOrWhiteSpace(sortcolumns) ? "(SELECT NULL)" : sortcolumns) + " OFFSET " + PageNum.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ROWS");
             return DTO.StockShares(rdr);
         }
 
