@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
             strSQL = strSQL + "DELETE Stock.StockSharesHolding" +
                  " WHERE (EntryID = " + strRowID + ")";
 
-            return await MyCode.Utils.ExecSQLAsync(MyCode.Database.StockDB, strSQL.Substring(5).Replace(MyCode.UI.SingleEnter, MyCode.UI.CloseUI_Elements));
+            return await MyCode.Utils.ExecSQLAsync(MyCode.Database.StockDB, strSQL.Replace(MyCode.UI.SingleEnter, MyCode.UI.CloseUI_Elements));
 
         }
         
@@ -121,8 +121,8 @@ namespace ErpWeb.Services.Models
             reader = await MyCode.Utils.V("exec Stock.Msp_StockSharesHolding_Filter @EntryID = " + strEntryID +
                 ", @StockSharesFK = " + strStockSharesFK +
                 ", @BrokerFK = " + strBrokerFK +
-                ", @HoldingDate = '" + strHoldingDate.Replace("'", "''") +
-                "', @Notes = " + MyCode.Utils.SingleQuotesExceptNull(strNotes) + ";");
+                ", @HoldingDate = " + MyCode.Utils.SingleQuotesExceptNull(strHoldingDate) +
+                ", @Notes = " + MyCode.Utils.SingleQuotesExceptNull(strNotes) + ";");
 
             return DTO.StockSharesHolding(reader);
         }
