@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxAuditAttachment>> TaxAuditAttachment(int EntryID)
         {
-            SqlDataReader r = await Utils.V("SELECT * FROM TaxAudit WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader r = await Utils.V("SELECT * FROM tbTaxAuditAttachment WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.TaxAuditAttachment(r);
         }
 
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("columns sadece EntryID veya * olabilir");
             }
 
-            SqlDataReader r = await Utils.V("SELECT " + taxAuditFK + " FROM TaxAudit WHERE TaxAuditFK" + (filename.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(filename)));
+            SqlDataReader r = await Utils.V("SELECT * FROM tbTaxAuditAttachment WHERE TaxAuditFK" + (taxAuditFK.ToLower() == "null" ? " IS NULL" : " = " + taxAuditFK) + " AND Filename" + (filename.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(filename)));
             return DTO.TaxAuditAttachment(r);
         }
 
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
             if (newValue != oldValue) UpdateSet = UpdateSet + ", IsDeleted = " + newValue;
 
             if (UpdateSet == "") { return null; }   /* Kaydedilmek istenen veri ile tablodaki verinin eski değeri aynı ise işlem sonlanır */
-            SqlDataReader result = await Utils.K("TaxAudit", UpdateSet.Substring(2), UpdateList.Substring(5).Replace("WHERE", "WHERE"));
+            SqlDataReader result = await Utils.K("tbTaxAuditAttachment", UpdateSet.Substring(2), UpdateList.Substring(5).Replace("WHERE", "WHERE"));
             
             return DTO.TaxAuditAttachment(result);
         }
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
             }
             where = where + "WHERE EntryID = " + EntryID;
 
-            return await Utils.M("TaxAudit", where.Substring(5).Replace("WHERE", "WHERE"));
+            return await Utils.M("tbTaxAuditAttachment", where.Substring(5).Replace("WHERE", "WHERE"));
         }
     }
 }
