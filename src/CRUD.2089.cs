@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid AscDesc parameter. Allowed fixed format is : null OR 0 / 1 ... 0 = Asc, 1 = Desc");
             }
 
-            SqlDataReader objSqlDataReader = await Utils.V("SELECT * FROM `TaxFilingProcessingAction` WHERE `EntryID`" + (SearchText.ToLower() == "null" ? " IS NULL" : " = " + SearchText) + " ORDER BY " + OrderBy + " " + AscDesc);
+            SqlDataReader objSqlDataReader = await Utils.V("SELECT * FROM `TaxFilingProcessingAction` WHERE `EntryID`" + (SearchText.ToLower() == "null" ? " IS NULL" : " = " + SearchText) + (OrderBy.ToLower() == "null" ? "" : " ORDER BY " + OrderBy + (AscDesc.Trim() == "1" ? " DESC" : " ASC")));
             return DTO.TaxFilingProcessingAction(objSqlDataReader);
         }
 
