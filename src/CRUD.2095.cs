@@ -149,13 +149,16 @@ namespace ErpWeb.Services.Models
 
             if (item.UpdatedBy != null && existing.CreatedBy != null && existing.CreatedBy.Value != item.UpdatedBy.Value)
             {
-                List<Config> roles;
+                DataTable roles;
 
-                roles = await DTO.Config("Select Count(*) From [UserRole]"
-                                         + " Where UserID = "
-                                         + item.UpdatedBy.Value.ToString()
-                                         + @" And RoleID = 1");
-                if (roles != null && roles.Count > 0)
+                roles = await Utils.GetDTAsync("Select Count(*) From [UserRole]"
+                                               + " Where UserID = "
+                                               + item.UpdatedBy.Value.ToString()
+                                               + @" And RoleID = 1",
+                                               false,
+                                               "",
+                                               "");
+                if (roles != null && roles.Rows.Count > 0 && roles.Rows[0][0].ToString() != "0")
                 {
                     return existing;
                 }
