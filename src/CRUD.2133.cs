@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
                     );
                     if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                     {
-                        var dt4user = await GetDTAsync("select UserName from [User] where EntryID=" + RowToReload.UpdatedBy.Value + " and UserName <> N'" + rowInDatabase.CreatedBy.Value + "'", false);
+                        var dt4user = await GetDTAsync("select UserName from [User] where EntryID=" + RowToReload.UpdatedBy.Value + " and UserName = (select UserName from [User] where EntryID=" + rowInDatabase.CreatedBy.Value + ")", false);
                         if (dt4user == null || dt4user.Rows.Count == 0 || dt4user.Rows[0][0].ToString() == "")
                         {
                             throw new Exception("Sorry, this row was added by a different user.");
