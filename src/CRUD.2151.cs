@@ -90,13 +90,13 @@ namespace ErpWeb.Services.Models
 
             if (r.UpdatedBy != null && OldVersion.CreatedBy != null && OldVersion.CreatedBy.Value != r.UpdatedBy.Value)
             {
-                List<Config> Configs = await DTO.Config("where IsSecurity=1 and `Key`='Allow User To Delete Or Restore Others Items' and UserFk=" + r.UpdatedBy.Value.ToString() + "");
+                List<Config> Configs = await DTO.Config("where IsSecurity=1 and [Key]='Allow User To Delete Or Restore Others Items' and UserFk=" + r.UpdatedBy.Value.ToString() + "");
                 if (Configs == null || Configs.Count == 0)
                 {
                     List<UserData> UserDatas = await DTO.UserData("where [UserData].EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " and [UserData].SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "' and [UserData].UserID=" + OldVersion.CreatedBy.Value.ToString() + " and [UserData].IsActive = " + 1.ToString() + " and [UserData].IsDeleted = " + 0.ToString());
                     if (UserDatas != null && UserDatas.Count > 0 && UserDatas[0].IsActive && !UserDatas[0].IsDeleted)
                     {
-                        DataTable Dt = await ErpWeb.Services.MyCode.Utils.GetDTAsync("Select Case when Exists(Select EntryID from UserData where IsSecurity=1 and `Key`='Allow User To Delete Or Restore Others Items' and UserFK = " + r.UpdatedBy.Value.ToString() + " and Value = " + OldVersion.CreatedBy.Value.ToString() + " and IsActive = 1 and IsDeleted = 0) Then 0 Else 1 End as NotAllowed", false, "", "");
+                        DataTable Dt = await ErpWeb.Services.MyCode.Utils.GetDTAsync("Select Case when Exists(Select EntryID from UserData where IsSecurity=1 and [Key]='Allow User To Delete Or Restore Others Items' and UserFK = " + r.UpdatedBy.Value.ToString() + " and Value = " + OldVersion.CreatedBy.Value.ToString() + " and IsActive = 1 and IsDeleted = 0) Then 0 Else 1 End as NotAllowed", false, "", "");
                         if (Dt == null || Dt.Rows.Count == 0 || Dt.Rows[0][0].ToString() == "1")
                         {
                             throw new Exception("You are not allowed to delete or restore this entry.");
