@@ -29,9 +29,9 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehiclesInvolvedAttachment>> SearchVehiclesInvolvedAttachment(string FileName, string VehiclesInvolvedAttachmentTypeID)
         {
-            if (FileName.ToLower() != "null" && !int.TryParse(FileName, out int ID))
+            if (FileName.ToLower() != "null" && FileName.Length > 250)
             {
-                throw new Exception("Invalid Value VehiclesInvolvedAttachment -> ID");
+                throw new Exception("File name too long 250 chars max");
             }
             if (VehiclesInvolvedAttachmentTypeID.ToLower() != "null" && VehiclesInvolvedAttachmentTypeID.Length > 250)
             {
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
             var dr = await Utils.V(@"SELECT VIA.EntryID, VIA.FileName, VIA.FilePath, VIA.FileSize, VIA.FileExtension, VIA.VehiclesInvolvedAttachmentTypeID, 
                                            VIAT.VehiclesInvolvedAttachmentTypeName, VIA.UploadedFrom, VIA.AttachmentDate, VIA.EntryDocumentID FROM VehiclesInvolvedAttachment VIA
                                            LEFT JOIN VehiclesInvolvedAttachmentType VIAT ON VIAT.EntryID = VIA.VehiclesInvolvedAttachmentTypeID
-                                           WHERE FileName" + (FileName.ToLower() == "null" ? " IS NULL" : " = " + FileName) + @" AND VehiclesInvolvedAttachmentTypeID" + (VehiclesInvolvedAttachmentTypeID.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(VehiclesInvolvedAttachmentTypeID)));
+                                           WHERE FileName" + (FileName.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(FileName)) + @" AND VehiclesInvolvedAttachmentTypeID" + (VehiclesInvolvedAttachmentTypeID.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(VehiclesInvolvedAttachmentTypeID)));
 
             return DTO.VehiclesInvolvedAttachment(dr);
         }
@@ -52,6 +52,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VehiclesInvolvedAttachment>> SearchVehiclesInvolvedAttachmentPaginated(string Filter, string SearchField, int SearchValue, int Skip, int Take)
         {
+            if (!IsColumnName(SearchField)) throw new Exception("Invalid search field");
 
             var dr = await Utils.V(Models.VehiclesInvolvedAttachment.ALL(Filter, Skip, Take) + " AND " + SearchField + " = " + SearchValue.ToString(CultureInfo.InvariantCulture));
 
