@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
         if (config == null || config.Count == 0)
         {
           List<UserData> userData = await DTO.UserData("select * From Users Where EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " And SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, ""))
-            + " AND EntryID IN(SELECT UserEntryID FROM Users WHERE UserEntryID = " + currRecord.CreatedBy.Value.ToString() + " AND IsDeleted = " + 0 + "AND IsActive = " + 1);
+            + " AND EntryID IN(SELECT UserEntryID FROM Users WHERE UserEntryID = " + currRecord.CreatedBy.Value.ToString() + " AND IsDeleted = " + 0 + " AND IsActive = " + 1 + ")");
           if (userData != null && (userData.Count > 0 && userData[0].IsActive && !userData[0].IsDeleted))
           {
             DataTable dt = await Utils.GetDTAsync("select DISTINCT DepartmentPath from Users where EntryID IN (" + y.UpdatedBy.Value.ToString() + ", " + currRecord.CreatedBy.Value.ToString() + ")", false, "", "");
