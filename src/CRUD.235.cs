@@ -120,9 +120,9 @@ namespace ErpWeb.Services.Models
             return DTO.CaseRegistrar(_);
         }
 
-        private static async Task<List<CaseRegistrar>> CaseRegistrar(int JudicialCaseFK)
+        private static async Task<List<CaseRegistrar>> CaseRegistrar(int EntryID)
         {
-            SqlDataReader _ = await V("SELECT * FROM CaseRegistrar WHERE JudicialCaseFK = " + JudicialCaseFK.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader _ = await V("SELECT * FROM CaseRegistrar WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.CaseRegistrar(_);
         }
 
@@ -151,6 +151,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CaseRegistrar>> CaseRegistrar(string Condition, string Column, int Value, int PageNum, int PageSize)
         {
+            if (!IsColumnName(Column)) throw new Exception("Invalid Column value.");
             SqlDataReader _ = await V(ErpWeb.Services.Models.CaseRegistrar.ALL(Condition, PageNum, PageSize) +
                 " AND " + Column +
                 " = " + Value.ToString(CultureInfo.InvariantCulture));
