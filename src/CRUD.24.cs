@@ -158,8 +158,8 @@ namespace ErpWeb.Services.Models
                     List<UserData> uDM = await DTO.UserData("SELECT A.* FROM dbo.AppUsers A WHERE A.EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND A.SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' AND A.UserEntryID=" + e1.CreatedBy.Value.ToString() + " AND A.IsActive=" + 1.ToString() + " AND A.IsDeleted=" + 0.ToString());
                     if (uDM != null && uDM.Count > 0 && uDM[0].IsActive && !uDM[0].IsDeleted)
                     {
-                        DataTable dt = await Utils.GetDTAsync("SELECT CASE WHEN A.CreatedBy=1 THEN 'Y' ELSE 'N' END AS CreatedByAdmin FROM dbo.AppUsers A WHERE A.UserEntryID=" + c.UpdatedBy.Value.ToString() + "," + e1.CreatedBy.Value.ToString(), false, "", "");
-                        if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "0") throw new Exception("Changed record is created by someone else and synched with another system. System Administrator's authorization needed to edit this record.");
+                        DataTable dt = await Utils.GetDTAsync("SELECT CASE WHEN A.CreatedBy=1 THEN 'Y' ELSE 'N' END AS CreatedByAdmin FROM dbo.AppUsers A WHERE A.UserEntryID IN (" + c.UpdatedBy.Value.ToString() + "," + e1.CreatedBy.Value.ToString() + ")", false, "", "");
+                        if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "N") throw new Exception("Changed record is created by someone else and synched with another system. System Administrator's authorization needed to edit this record.");
                         dt = null;
                     }
                     uDM = null;
