@@ -163,16 +163,16 @@ namespace ErpWeb.Services.Models
             if (__patientAccommodation.UpdatedBy != null && pPatientAccommodation.CreatedBy != null && pPatientAccommodation.CreatedBy.Value != __patientAccommodation.UpdatedBy.Value)
             {
                 pConfigs = await DTO.Config("" +
-                "Select ISNull(ConfigKeys.ConfigKeyValue, '0') As SACreatorCanEditAccomm From ConfigKeys WHERE ConfigKeys.ConfigKeyName = 'SAMayEditAccommodation' And ConfigKeys.IsActive = 1 And ConfigKeys.IsDeleted = 0 " +
+                "Select ISNull(ConfigKeys.ConfigKeyValue, '0') As SACreatorCanEditAccomm From ConfigKeys WHERE ConfigKeys.ConfigKeyName = 'SAMayEditAccommodation' And ConfigKeys.IsActive = 1 And ConfigKeys.IsDeleted = 0 And ISNull(ConfigKeys.ConfigKeyValue, '0') <> '0' " +
                 "UNION " +
-                "Select ISNull(ConfigKeys.ConfigKeyValue, '0') As SACreatorCanEditAccomm from Users INNER JOIN UserGroups ON UserGroups.EntryID = Users.UserGroupFK Left JOIN ConfigKeys On ConfigKeys.ConfigKeyName = ('SACreatorCanEditAccommFor' + UserGroups.UserGroupName) WHERE Users.EntryID = " + __patientAccommodation.UpdatedBy.Value.ToString() + " And ConfigKeys.IsActive = 1 And ConfigKeys.IsDeleted = 0" +
+                "Select ISNull(ConfigKeys.ConfigKeyValue, '0') As SACreatorCanEditAccomm from Users INNER JOIN UserGroups ON UserGroups.EntryID = Users.UserGroupFK Left JOIN ConfigKeys On ConfigKeys.ConfigKeyName = ('SACreatorCanEditAccommFor' + UserGroups.UserGroupName) WHERE Users.EntryID = " + __patientAccommodation.UpdatedBy.Value.ToString() + " And ConfigKeys.IsActive = 1 And ConfigKeys.IsDeleted = 0 And ISNull(ConfigKeys.ConfigKeyValue, '0') <> '0'" +
                 "");
                 if (pConfigs != null && pConfigs.Count > 0)
                 {
                     return pPatientAccommodation;
                 }
                 pUserDatas = await DTO.UserData("" +
-                "SELECT UserGroups.UserGroupName, Users.EntryID As UserEntryID FROM UserSessions INNER JOIN Users ON Users.EntryID = UserSessions.UserEntryID INNER JOIN UserGroups ON UserGroups.EntryID = Users.UserGroupFK WHERE UserSessions.EntryID =" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND UserSessions.SessionID = '" + (Utils.GetSessionValue(Sessions.SessionID, "NULL") + "").Replace("'", "''") + "' AND Users.EntryID =" + pPatientAccommodation.CreatedBy.Value.ToString() + " AND UserSessions.IsActive = " + 1.ToString() + " AND UserSessions.IsDeleted = " + 0.ToString());
+                "SELECT Users.* FROM UserSessions INNER JOIN Users ON Users.EntryID = UserSessions.UserEntryID INNER JOIN UserGroups ON UserGroups.EntryID = Users.UserGroupFK WHERE UserSessions.EntryID =" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND UserSessions.SessionID = '" + (Utils.GetSessionValue(Sessions.SessionID, "NULL") + "").Replace("'", "''") + "' AND Users.EntryID =" + pPatientAccommodation.CreatedBy.Value.ToString() + " AND UserSessions.IsActive = " + 1.ToString() + " AND UserSessions.IsDeleted = " + 0.ToString());
                 if (pUserDatas != null && pUserDatas.Count > 0 && pUserDatas[0].IsActive && !pUserDatas[0].IsDeleted)
                 {
                     DataTable Temp;
