@@ -132,58 +132,58 @@ namespace ErpWeb.Services.Models
             strValidate = strValidate + OTWB.Custom_SQLs.and_PatientCareFK + strValue;
             strValues = strValues + ", " + strValue;
             strInsert = strInsert + ", PatientCareFK";
-            strUpsert = strUpsert + ", SET PatientCareFK = " + strValue;
+            strUpsert = strUpsert + ", PatientCareFK = " + strValue;
 
             strValue = MyCode.Utils.valNull(objPatientCareAttachment.Filename);
             strValidate = strValidate + OTWB.Custom_SQLs.and_Filename + strValue;
             strValues = strValues + ", " + strValue;
             strInsert = strInsert + ", Filename";
-            strUpsert = strUpsert + ", SET Filename = " + strValue;
+            strUpsert = strUpsert + ", Filename = " + strValue;
 
             strValue = MyCode.Utils.valNull(objPatientCareAttachment.FileSize.ToString(), true);
             strValues = strValues + ", " + strValue;
             strInsert = strInsert + ", FileSize";
-            strUpsert = strUpsert + ", SET FileSize = " + strValue;
+            strUpsert = strUpsert + ", FileSize = " + strValue;
 
             strValue = MyCode.Utils.valNull(objPatientCareAttachment.MimeType);
             strValues = strValues + ", " + strValue;
             strInsert = strInsert + ", MimeType";
-            strUpsert = strUpsert + ", SET MimeType = " + strValue;
+            strUpsert = strUpsert + ", MimeType = " + strValue;
 
             strValue = MyCode.Utils.valNull(objPatientCareAttachment.Notes);
             strValues = strValues + ", " + strValue;
             strInsert = strInsert + ", Notes";
-            strUpsert = strUpsert + ", SET Notes = " + strValue;
+            strUpsert = strUpsert + ", Notes = " + strValue;
 
             strValue = MyCode.Utils.valNull(objPatientCareAttachment.AttachmentType.ToString(), true);
             strValues = strValues + ", " + strValue;
             strInsert = strInsert + ", AttachmentType";
-            strUpsert = strUpsert + ", SET AttachmentType = " + strValue;
+            strUpsert = strUpsert + ", AttachmentType = " + strValue;
 
             strValue = MyCode.Utils.valNull(objPatientCareAttachment.CreatedBy.ToString(), true);
             strValues = strValues + ", " + strValue;
             strInsert = strInsert + ", CreatedBy";
-            strUpsert = strUpsert + ", SET CreatedBy = " + strValue;
+            strUpsert = strUpsert + ", CreatedBy = " + strValue;
 
             strValue = MyCode.Utils.valNull(MyCode.Utils.ToDateString(objPatientCareAttachment.CreatedOn));
             strValues = strValues + ", " + strValue;
             strInsert = strInsert + ", CreatedOn";
-            strUpsert = strUpsert + ", SET CreatedOn = " + strValue;
+            strUpsert = strUpsert + ", CreatedOn = " + strValue;
 
             strValue = OTWB.Custom_SQLs.NullValue;
             strValues = strValues + ", " + strValue;
-            strInsert = strInsert + ", ModifiedBy";
-            strUpsert = strUpsert + ", SET ModifiedBy = " + strValue;
+            strInsert = strInsert + ", UpdatedBy";
+            strUpsert = strUpsert + ", UpdatedBy = " + strValue;
 
             strValue = OTWB.Custom_SQLs.NullValue;
             strValues = strValues + ", " + strValue;
-            strInsert = strInsert + ", ModifiedOn";
-            strUpsert = strUpsert + ", SET ModifiedOn = " + strValue;
+            strInsert = strInsert + ", UpdatedOn";
+            strUpsert = strUpsert + ", UpdatedOn = " + strValue;
 
             strValue = OTWB.Custom_Messages.no;
             strValues = strValues + ", " + strValue;
-            strInsert = strInsert + ", DeletedBy";
-            strUpsert = strUpsert + ", SET DeletedBy = " + strValue;
+            strInsert = strInsert + ", IsDeleted";
+            strUpsert = strUpsert + ", IsDeleted = " + strValue;
 
             return DTO.PatientCareAttachment(await MyCode.Utils.I("[PatientCareAttachment]"
                                                 , strInsert.Substring(2)
