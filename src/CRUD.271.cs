@@ -42,17 +42,12 @@ namespace ErpWeb.Services.Models
                 throw new Exception($@"Invalid {PatientID} Entered");
             }
 
-            if (LastName.ToLower() != "all" && !Int32.TryParse(LastName, out int result1))
-            {
-                throw new Exception($@"Invalid {LastName} Entered");
-            }
-
             if (DOB.ToLower() != "all" && !DateTime.TryParse(DOB, out DateTime dob))
             {
                 throw new Exception($@"Invalid {DOB} Entered");
             }
 
-            string result2 = "Select * from vwPatientProfile where 1 = 1" + (PatientID.ToLower() != "all" ? " and PatientID like '%" + PatientID + "%'" : "") + (LastName.ToLower() != "all" ? " and LastName + FirstName like'%" + LastName + "%'" : "") + (DOB.ToLower() != "all" ? " and DOB = '" + DOB + "'" : "");
+            string result2 = "Select * from vwPatientProfile where 1 = 1" + (PatientID.ToLower() != "all" ? " and PatientID like '%" + PatientID + "%'" : "") + (LastName.ToLower() != "all" ? " and LastName + FirstName like'%" + LastName.Replace("'", "''") + "%'" : "") + (DOB.ToLower() != "all" ? " and DOB = '" + DOB + "'" : "");
             SqlDataReader reader = await Utils.V(result2);
             return DTO.PatientProfile(reader);
         }
