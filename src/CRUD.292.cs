@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
                 if (cfgs != null && cfgs.Count > 0)
                     return rec;
 
-                List<UserData> uds = await DTO.UserData("SELECT MEM.FullName-MEM.UserName as Identifier FROM VWC0891EE0 AS ORG WITH (READUNCOMMITTED) INNER JOIN dbo.VWC64712D1 AS MEM WITH (READUNCOMMITTED) ON ORG.EntryID = MEM.BranchID AND MEM.UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID, "''") + @" AND MEM.SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "''") + @" INNER JOIN dbo.VWC64712D1 AS MEM_1 WITH (READUNCOMMITTED) ON ORG.ACSP = 0 AND MEM_0.UserEntryID = " + rec.CreatedBy.Value.ToString() + @" AND MEM_0.IsActive = 1 AND MEM_0.IsDeleted = 0 /*THE ACCESS FOR READ:*/WHERE (MEM_0.IsActive = 1 AND MEM_0.IsDeleted = 0) AND " + 1.ToString() + @" = 1 AND " + 1.ToString()
+                List<UserData> uds = await DTO.UserData("SELECT MEM.FullName-MEM.UserName as Identifier FROM VWC0891EE0 AS ORG WITH (READUNCOMMITTED) INNER JOIN dbo.VWC64712D1 AS MEM WITH (READUNCOMMITTED) ON ORG.EntryID = MEM.BranchID AND MEM.UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID, "''") + @" AND MEM.SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "''") + @" INNER JOIN dbo.VWC64712D1 AS MEM_0 WITH (READUNCOMMITTED) ON ORG.ACSP = 0 AND MEM_0.UserEntryID = " + rec.CreatedBy.Value.ToString() + @" AND MEM_0.IsActive = 1 AND MEM_0.IsDeleted = 0 /*THE ACCESS FOR READ:*/WHERE (MEM_0.IsActive = 1 AND MEM_0.IsDeleted = 0) AND " + 1.ToString() + @" = 1 AND " + 1.ToString() + @" = 1"
                );
                 if (uds != null && uds.Count > 0 && uds[0].IsActive && !uds[0].IsDeleted)
                 {
