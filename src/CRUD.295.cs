@@ -49,7 +49,8 @@ namespace ErpWeb.Services.Models
 
         public async Task<List<CaseFilingFee>> GetCaseFilingFeeList(string Where, string OrderBy, int OrderDirection, int Rows, int Page)
         {
-            SqlDataReader reader = await MyCode.Utils.V(CaseFilingFee.ALL(Where, Page, Rows) + " and IsDeleted<>1 ORDER BY " + OrderBy + " " + OrderDirection.ToString(CultureInfo.InvariantCulture));
+            if (!IsColumnName(OrderBy)) throw new ArgumentException("Order column invalid", nameof(OrderBy));
+            SqlDataReader reader = await MyCode.Utils.V(CaseFilingFee.ALL(Where, Page, Rows) + " and IsDeleted<>1 ORDER BY " + OrderBy + (OrderDirection == 1 ? " DESC" : " ASC"));
             List<CaseFilingFee> list = DTO.CaseFilingFee(reader);
             return list;
         }
