@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
         public async Task<List<GuestBookingAmenity>> AddAmenityBooking(string AddAction, string GuestBookingFK, int RequestedBy, int AddItem, int AddQuantity)
             => DTO.GuestBookingAmenity(await Utils.V(
                 GuestBookingAmenity.ALL(AddAction, AddItem, AddQuantity)
-                + " exec crdPostAmenity " + GuestBookingFK
+                + " exec crdPostAmenity " + (GuestBookingFK.ToLower() == "null" ? "null" : int.Parse(GuestBookingFK, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture))
                 + ", " + RequestedBy.ToString(CultureInfo.InvariantCulture)
                 ));
 
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
                         wCol.Substring(2),
                         wVal.Substring(2),
                         wSet.Substring(2),
-                        wSql.Substring(5).Replace(@"and", @" where "))
+                        wSql.Substring(5))
                         );
         }
 
