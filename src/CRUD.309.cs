@@ -105,9 +105,9 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Field CRUD.HotelAmenity.parameterEntryID must be integer");
             }
-            if (parameterSysRowVersion.ToLower() != "null" && (!DateTime.TryParse(parameterSysRowVersion, out DateTime datetimeParameterSysRowVersion)))
+            if (parameterSysRowVersion.ToLower() != "null" && (!long.TryParse(parameterSysRowVersion, out long longParameterSysRowVersion)))
             {
-                throw new Exception("Field CRUD.HotelAmenity.parameterSysRowVersion must be date");
+                throw new Exception("Field CRUD.HotelAmenity.parameterSysRowVersion must be integer");
             }
             if (parameterHACode.ToLower() != "null" && parameterHACode.Length > 150)
             {
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<HotelAmenity>> HotelAmenityFilter(string filter, string sortExpression, int isReverseSort, int page, int pageSize)
         {
             SqlDataReader sqlDataReader = await Utils.V(ErpWeb.Services.Models.HotelAmenity.ALL(filter, page, pageSize) + @" ORDER BY " + sortExpression +
-                            @" DESC" + isReverseSort.ToString(CultureInfo.InvariantCulture));
+                            (isReverseSort != 0 ? @" DESC" : @" ASC"));
 
             return DTO.HotelAmenity(sqlDataReader);
         } 
