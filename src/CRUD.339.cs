@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
                       "outer apply (select isnull(Operators, 'false') [Val] from EmpOtherSettings where EmpEntryID=" +
                       Utils.GetSessionValue(Sessions.UserEntryID, "[sessionMissing:EmployeeEntryID]") + ") as [Config] " +
                       "where ApplicationUsers.SessionID=" +
-                      Utils.GetSessionValue(Sessions.SessionID, "[sessionMissing:Session]") +
+                      Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "[sessionMissing:Session]")) +
                       " and ApplicationUsers.EmployeeFK_I=" + o.CreatedBy.Value.ToString() + " and ApplicationUsers.WebsiteFK_I=" + 1.ToString() +
                       " and ApplicationUsers.SubSystemFK_I=" + 1.ToString()
                       );
@@ -165,8 +165,8 @@ namespace ErpWeb.Services.Models
                 V(
                 "exec [EmployeeKpiPerformance] @EmployeeID=" + pEmpEntryID +
                 ", @KpiID=" + pKpiID +
-                ", @Date='" + pDate +
-                "', @DepartmentID=" + pDepartmentID + ";"
+                ", @Date=" + Utils.SingleQuotesExceptNull(pDate) +
+                ", @DepartmentID=" + pDepartmentID + ";"
                 );
             return DTO.EmployeeKpi(dr);
         }
