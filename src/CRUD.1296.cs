@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
                     if (user != null && user.Count > 0 && user[0].IsActive && !user[0].IsDeleted)
                     {
                         System.Data.DataTable dt = await Utils.GetDTAsync("Select Count(*) From tblConfig Where tblConfig.Name = 'AllowToDeleteOthers' AND tblConfig.EmployeeFK In (" + i.UpdatedBy.Value.ToString() + ", " + record.CreatedBy.Value.ToString() + ")", false, "", "");
-                        if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "'0'") throw new Exception("شما اجازه حذف رکورد ثبت شده توسط کاربر دیگر را ندارید.");
+                        if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "0") throw new Exception("شما اجازه حذف رکورد ثبت شده توسط کاربر دیگر را ندارید.");
                         dt = null;
                     }
                     user = null;

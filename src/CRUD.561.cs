@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
                 if (lstUser != null && lstUser.Count > 0 && lstUser[0].IsActive && !lstUser[0].IsDeleted)
                 {
                     DataTable dt = await Utils.GetDTAsync("SELECT dbo.CanEditFor(" + item.UpdatedBy.Value.ToString() + ", " + current.CreatedBy.Value.ToString() + ")", false, "", "");
-                    if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "'false'")
+                    if (dt == null || dt.Rows.Count == 0 || string.Equals(dt.Rows[0][0].ToString(), "false", StringComparison.OrdinalIgnoreCase))
                     {
                         throw new Exception("You are not permitted to change a record created by another user.");
                     }
