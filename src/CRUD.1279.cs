@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("missing or invalid parameter: 'key'!");
             }
 
-            return DTO.IceCheckDate(await Utils.V("SELECT datechk.CheckDateEntryID, datechk.CheckDate,datechk.VisaNumberFK,datechk.IcePaymentDateFK, vdtl.CustomerFk,vdtl.CustomerName FROM ICE_CheckDate as datechk INNER JOIN ICE_VisaPayment as dte on dte.PaymentEntryID=datechk.IcePaymentDateFK INNER JOIN ICE_BankVisaDetails as vdtl on vdtl.VisaDetailEntryID=dte.VisaFK WHERE vdtl.CustomerFk" + (api_id.ToLower() == "null" ? " IS NULL" : "=" + api_id) + " and datechk.CheckDate<='" + key));
+            return DTO.IceCheckDate(await Utils.V("SELECT datechk.CheckDateEntryID, datechk.CheckDate,datechk.VisaNumberFK,datechk.IcePaymentDateFK, vdtl.CustomerFk,vdtl.CustomerName FROM ICE_CheckDate as datechk INNER JOIN ICE_VisaPayment as dte on dte.PaymentEntryID=datechk.IcePaymentDateFK INNER JOIN ICE_BankVisaDetails as vdtl on vdtl.VisaDetailEntryID=dte.VisaFK WHERE vdtl.CustomerFk" + (api_id.ToLower() == "null" ? " IS NULL" : "=" + api_id) + " and datechk.CheckDate<='" + key + "'"));
         }
 
 

@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Error: Parameter StatusID is invalid");
             }
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM CaseParty WHERE EntryID" + (EntryID.ToLower() == "null" ? " IS NULL" : " = " + EntryID) + " AND StatusID = '" + StatusID);
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM CaseParty WHERE EntryID" + (EntryID.ToLower() == "null" ? " IS NULL" : " = " + EntryID) + " AND StatusID = '" + StatusID + "'");
             List<VehicleRegistration> dto = DTO.VehicleRegistration(dr);
             return dto;
         }

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
         {
             if (_Code.ToLower() != "null" && !int.TryParse(_Code, out int tmp)) throw new System.Exception("Invalid FK value Code.");
             if (_Description.ToLower() != "null" && !int.TryParse(_Description, out int tmp2)) throw new System.Exception("Invalid FK value Description.");
-            SqlDataReader dr = await MyCode.Utils.V("SELECT InsuranceBrokerage.ID FROM InsuranceBrokerage INNER JOIN Branch AS Branch ON InsuranceBrokerage.BranchID = Branch.ID LEFT JOIN Account AS Account ON InsuranceBrokerage.BranchID = Account.CompanyID LEFT JOIN Employee AS Employee ON InsuranceBrokerage.BranchID = Employee.CompanyID LEFT JOIN Contact AS Contact ON InsuranceBrokerage.BranchID = Contact.CompanyID LEFT JOIN Customer AS Customer ON Contact.ID = Customer.ContactID WHERE Code = '" + _Code + "' AND Description = '" + _Description);
+            SqlDataReader dr = await MyCode.Utils.V("SELECT InsuranceBrokerage.ID FROM InsuranceBrokerage INNER JOIN Branch AS Branch ON InsuranceBrokerage.BranchID = Branch.ID LEFT JOIN Account AS Account ON InsuranceBrokerage.BranchID = Account.CompanyID LEFT JOIN Employee AS Employee ON InsuranceBrokerage.BranchID = Employee.CompanyID LEFT JOIN Contact AS Contact ON InsuranceBrokerage.BranchID = Contact.CompanyID LEFT JOIN Customer AS Customer ON Contact.ID = Customer.ContactID WHERE Code = '" + _Code + "' AND Description = '" + _Description + "'");
             return DTO.InsuranceBrokerage(dr);
         }
 

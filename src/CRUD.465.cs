@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
             }
 
 
-            var reader = await Utils.V("SELECT * FROM v_TalviniaApplicationListView WHERE talviniaEmployeeUser='" + UserName + "' and CompanyID='" + CompanyID + "' and TrxDate='" + TrxDate);
+            var reader = await Utils.V("SELECT * FROM v_TalviniaApplicationListView WHERE talviniaEmployeeUser='" + UserName + "' and CompanyID='" + CompanyID + "' and TrxDate='" + TrxDate + "'");
             return DTO.TalviniaApplication(reader);
         }
 
