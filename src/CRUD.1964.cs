@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
         internal static async Task<List<PlotEncumberanceAttachment>> PlotEncumberanceAttachment(string fields, string search)
         {
             int id;
-            if (fields.ToLower() != "null" && !int.TryParse(fields, out id)) throw new Exception("Invalid Fields");
+            if (!IsColumnName(fields)) throw new Exception("Invalid Fields");
             if (search.ToLower() != "null" && search.Length > 250) throw new Exception("Invalid Search");
             SqlDataReader dr = await Utils.V("select * from PlotEncumberanceAttachment where 1=1 and " + fields + " like " + Utils.SingleQuotesExceptNull(search));
             List<PlotEncumberanceAttachment> list = DTO.PlotEncumberanceAttachment(dr);

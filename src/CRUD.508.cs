@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
         {
             int i;
 
-            if (field.ToLower() != "null" && !int.TryParse(field, out i)) { throw new Exception("Invalid value passed in for field when calling GetChatBotIntroAutocompleteList"); }
+            if (!IsColumnName(field)) { throw new Exception("Invalid value passed in for field when calling GetChatBotIntroAutocompleteList"); }
             if (value.ToLower() != "null" && value.Length > 150) { throw new Exception("Value provided is too long for query when calling GetChatBotIntroAutocompleteList"); }
             SqlDataReader sqlDataReader = await Utils.V("SELECT * FROM ChatBotIntro WHERE " + field + " LIKE " + Utils.SingleQuotesExceptNull(value));
             return DTO.ChatBotIntro(sqlDataReader);
