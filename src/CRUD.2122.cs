@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models {
                 throw new Exception("Cannot search more than 150 characters in length");
             }
             SqlDataReader reader;
-            reader = await MyCode.Utils.V("CALL GetTypeOfConfidentialReportList(" + SingleQuotesExceptNull(search));
+            reader = await MyCode.Utils.V("EXEC GetTypeOfConfidentialReportList " + SingleQuotesExceptNull(search));
             return DTO.TypeOfConfidentialReport(reader);
         }
         public static async Task<System.Collections.Generic.List<TypeOfConfidentialReport>> GetTypeOfConfidentialReportsPage(string search = "", int pageno = 1, int recordsperpage = 25)

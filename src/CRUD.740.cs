@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 				{
 					return plotOwnerShipChangeAttachment;
 				}
-				List<UserData> list4 = await DTO.UserData("CALL Stp_GetUserData(" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," + Utils.GetSessionValue(Sessions.SessionID, "null") + "," + plotOwnerShipChangeAttachment.CreatedBy.Value.ToString() + "," + 1.ToString() + "," + 1.ToString());
+				List<UserData> list4 = await DTO.UserData("EXEC Stp_GetUserData " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," + Utils.GetSessionValue(Sessions.SessionID, "null") + "," + plotOwnerShipChangeAttachment.CreatedBy.Value.ToString() + "," + 1.ToString() + "," + 1.ToString());
 				if (list4 != null && list4.Count > 0 && list4[0].IsActive && !list4[0].IsDeleted)
 				{
 					DataTable dataTable = await Utils.GetDTAsync("SELECT ChangePlotOwnershipByLocationUnitAdmin(" + model.UpdatedBy.Value.ToString() + "," + plotOwnerShipChangeAttachment.CreatedBy.Value.ToString() + ")", false, "", "");
@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
 			{
 				throw new Exception("پارامتر فیلتر کردن ارسال شده است");
 			}
-			SqlDataReader dataReaderTask = await Utils.V("CALL Stp_AutoGen_PlotOwnerShipChangeAttachment_SELECT_ALL(" + FilterClause + "," + Utils.SingleQuotesExceptNull(pSearchText));
+			SqlDataReader dataReaderTask = await Utils.V("EXEC Stp_AutoGen_PlotOwnerShipChangeAttachment_SELECT_ALL " + FilterClause + "," + Utils.SingleQuotesExceptNull(pSearchText));
 			return DTO.PlotOwnerShipChangeAttachment(dataReaderTask);
 		}
 

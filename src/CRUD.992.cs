@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<SchoolCourseCurricula>> SchoolCourseCurricula(int SchoolCourseCurriculaEntryID )
         {
-            return DTO.SchoolCourseCurricula(await ErpWeb.Services.MyCode.Utils.V("CALL a_crud_SchoolCourseCurricula( 4, " + SchoolCourseCurriculaEntryID.ToString(System.Globalization.CultureInfo.InvariantCulture) ));
+            return DTO.SchoolCourseCurricula(await ErpWeb.Services.MyCode.Utils.V("EXEC a_crud_SchoolCourseCurricula 4, " + SchoolCourseCurriculaEntryID.ToString(System.Globalization.CultureInfo.InvariantCulture) ));
         }
         public static async Task<List<SchoolCourseCurricula>> SchoolCourseCurricula(string FilterExpression, int Skip, int Take)
         {
@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
             int ParsedEntryID;
             if (SchoolCourseCurriculaEntryID.ToLower() != "null" && !int.TryParse(SchoolCourseCurriculaEntryID, out ParsedEntryID)) throw new Exception(ErpWeb.Services.Models.SchoolCourseCurricula.TableName + ":16502 Entry ID is not a valid number");
             if ( FieldName.ToLower()!="null" && FieldName.Length > 150) throw new Exception(ErpWeb.Services.Models.SchoolCourseCurricula.TableName + ":16502 Field Name exceed the maximum 150 charachters");
-            return DTO.SchoolCourseCurricula(await ErpWeb.Services.MyCode.Utils.V("CALL a_crud_SchoolCourseCurricula( 5, " + SchoolCourseCurriculaEntryID + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(FieldName)));
+            return DTO.SchoolCourseCurricula(await ErpWeb.Services.MyCode.Utils.V("EXEC a_crud_SchoolCourseCurricula 5, " + SchoolCourseCurriculaEntryID + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(FieldName)));
         }
         public static async Task<int> SchoolCourseCurriculaDelete(SchoolCourseCurricula oSchoolCourseCurricula)
         {

@@ -139,14 +139,14 @@ namespace ErpWeb.Services.Models
             
             if(VatFilingAttachmentType.UpdatedBy != null && _OrigVatFilingAttachmentType.CreatedBy != null && _OrigVatFilingAttachmentType.CreatedBy != VatFilingAttachmentType.UpdatedBy)
             {
-                var vUserUpdatedBy = await DTO.Config(@"CALL welmelin.z_GetAccount(" + VatFilingAttachmentType.UpdatedBy + @");");
+                var vUserUpdatedBy = await DTO.Config(@"EXEC welmelin.z_GetAccount " + VatFilingAttachmentType.UpdatedBy + @";");
 
                 if (vUserUpdatedBy != null && vUserUpdatedBy.Count > 0)
                 {
                     return _OrigVatFilingAttachmentType;
                 }
 
-                var vUserUpdatedByAllowed = await DTO.UserData(@"CALL welmelin.z_GetAccess(" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + @", " + Utils.GetSessionValue(Sessions.SessionID, "null") + @", " + _OrigVatFilingAttachmentType.CreatedBy.ToString() + @", " + 1 + @", " + 1);
+                var vUserUpdatedByAllowed = await DTO.UserData(@"EXEC welmelin.z_GetAccess " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + @", " + Utils.GetSessionValue(Sessions.SessionID, "null") + @", " + _OrigVatFilingAttachmentType.CreatedBy.ToString() + @", " + 1 + @", " + 1);
                 if (vUserUpdatedByAllowed != null && vUserUpdatedByAllowed.Count > 0 && vUserUpdatedByAllowed[0].IsActive && !vUserUpdatedByAllowed[0].IsDeleted)
                 {
                     var vAccess = await Utils.GetDTAsync(

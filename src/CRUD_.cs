@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
                     throw new Exception("La longitud máxima en el parametro '_column' de 250 caracteres es excedida.");
                 }
             }
-            SqlDataReader t = await Utils.V(@"CALL TaxClassification_UQN(" + params_filter + "," + Utils.SingleQuotesExceptNull(_column));
+            SqlDataReader t = await Utils.V(@"EXEC TaxClassification_UQN " + params_filter + "," + Utils.SingleQuotesExceptNull(_column));
             return DTO.TaxClassification(t);
         }
 
