@@ -116,8 +116,8 @@ public static async Task<WsCalrariaBulkTransfer> DELETE(WsCalrariaBulkTransfer v
 					if (val.UpdatedBy.HasValue&&val_to_delete.CreatedBy.HasValue && val_to_delete.CreatedBy.Value != val.UpdatedBy.Value)
 						{
 
-							List<Config> config_as_user = await DTO.Config("select count(1) FROM gen.EntryUserRole WHERE UserRoleFK =  (SELECT ConfigValue from gen.Config WHERE ConfigCode = 'bc913553-94ae-4154-aa4d-28ae9add5e29') AND UserFK = " + val.UpdatedBy.Value.ToString() + "");
-							if (config_as_user==null || config_as_user.Count == 0)
+							DataTable config_as_user = await ErpWeb.Services.MyCode.Utils.GetDTAsync("select count(1) FROM gen.EntryUserRole WHERE UserRoleFK =  (SELECT ConfigValue from gen.Config WHERE ConfigCode = 'bc913553-94ae-4154-aa4d-28ae9add5e29') AND UserFK = " + val.UpdatedBy.Value.ToString() + "", false, "", "");
+							if (config_as_user==null || config_as_user.Rows.Count == 0 || config_as_user.Rows[0][0].ToString() == "0")
 							{
 							List<UserData> UpdateUserData = await DTO.UserData("SELECT Entry.* from Entry INNER JOIN eSl.UserData  on Entry.EntryID = UserData.EntryID WHERE Entry.EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND UserData.SessionID= "  + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) +  " AND Entry.CreatedBy = " + val_to_delete.CreatedBy.Value.ToString() + " AND UseFormRoleAnyTime = "+ 1.ToString()+" AND IsActive = "+1.ToString());
 							if (UpdateUserData != null && UpdateUserData.Count>0 && UpdateUserData[0].IsActive == true && !UpdateUserData[0].IsDeleted)

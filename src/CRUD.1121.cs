@@ -174,9 +174,9 @@ namespace ErpWeb.Services.Models
 
             if (SP.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != SP.UpdatedBy.Value)
             {
-                var UserAdminLevel = await DTO.Config(@" SELECT  ISNULL(COUNT(UserPermissions.EntryID) ,0) FROM         UserPermissions INNER JOIN
-                UserPermissionGroups ON UserPermissions.UserPermissionGroupFK = UserPermissionGroups.EntryID WHERE     (UserPermissions.UserFK = " + SP.UpdatedBy.Value.ToString() + @") AND (UserPermissionGroups.Position > 979)");
-                if (UserAdminLevel != null && UserAdminLevel.Count > 0)
+                var UserAdminLevel = await Utils.GetDTAsync(@" SELECT  ISNULL(COUNT(UserPermissions.EntryID) ,0) FROM         UserPermissions INNER JOIN
+                UserPermissionGroups ON UserPermissions.UserPermissionGroupFK = UserPermissionGroups.EntryID WHERE     (UserPermissions.UserFK = " + SP.UpdatedBy.Value.ToString() + @") AND (UserPermissionGroups.Position > 979)", false, "", "");
+                if (UserAdminLevel != null && UserAdminLevel.Rows.Count > 0 && UserAdminLevel.Rows[0][0].ToString() != "0")
                 {
                     return current;
                 }

@@ -29,8 +29,8 @@ namespace ErpWeb.Services.Models
             //Check if the this Created By is the same as the updated By
             if (c.UpdatedBy != null && cDB.CreatedBy != null && cDB.CreatedBy.Value != c.UpdatedBy.Value)
             {
-                List<Config> cfgIsVisibleToClusterInquirer = await DTO.Config("SELECT COUNT(*) FROM Config WHERE IsActive=1 AND IsDeleted=0 AND GroupName = 'IsVisibleToClusterInquirer' AND ENTRYID = " + c.UpdatedBy.Value.ToString() + "");
-                if (cfgIsVisibleToClusterInquirer is null)
+                DataTable cfgIsVisibleToClusterInquirer = await Utils.GetDTAsync("SELECT COUNT(*) FROM Config WHERE IsActive=1 AND IsDeleted=0 AND GroupName = 'IsVisibleToClusterInquirer' AND ENTRYID = " + c.UpdatedBy.Value.ToString() + "", false, "", "");
+                if (cfgIsVisibleToClusterInquirer is null || cfgIsVisibleToClusterInquirer.Rows.Count == 0 || cfgIsVisibleToClusterInquirer.Rows[0][0].ToString() == "0")
                 {
                     List<UserData> lstUD = await DTO.UserData("SELECT EntryID,Forename,Surname,Login,UserGroupFk,PropertyFk,StartDate,EndDate,EmailAddress,City,Country,IsInClusterBasedQuery,Type,EmailSignature,Location,Dept,Title,TelephoneNo, (CASE WHEN Mobile ='' Then '' Else ISNULL(Mobile,'') END) as Mobile,Password,WebCamForeName,WebCamSurname,WebCamLogon,WebCamUserID,WebCamPass,WebCamClientGUID,SalesPresentation,RecruitmentPresentation,Startup,HasSelfServicePortalAccess,IsExternal,AdminSecPassword,CRM_ProFuturisToken,CRM_TotallySitesToken,CRM_CNOToken,IsWorkspaceEnabled,IsMobileEnabled, UsedOfflineDeviceID,AdminRightsFg,AssetsLoggerFg,TrackerFg,SysRowVersion,IsActive,CreatedOn,CreatedBy,UpdatedOn,UpdatedBy,IsDeleted FROM UserData WHERE IsActive=1 AND IsDeleted=0 AND EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " AND CompanyKey='" + Utils.GetSessionValue(Sessions.SessionID, "0") + "' AND CreatedBy = " + cDB.CreatedBy.Value.ToString() + " AND IsExternal = " + 1.ToString() + " AND IsActive = " + 1.ToString());
                     if (lstUD != null && lstUD.Count > 0 && lstUD[0].IsActive is true && lstUD[0].IsDeleted is false)
