@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
                 await Utils.V("EXEC [Config].[SysUserPopulateSingle] " +
                 "@Param1=N'" + param1 +
                 "',@Param2=N'" + param2 +
-                "',@Param3=N'" + param3 + "'"));
+                "',@Param3=" + (param3.ToLower() == "null" ? "null" : "N'" + param3 + "'")));
         }
         public async static Task<List<SchoolFeesYear>> SchoolFeesYear()
         {

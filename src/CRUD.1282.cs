@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
             if (valuationDate.ToLower() != "null" && !DateTime.TryParse(valuationDate, out DateTime Date))
                 { throw new Exception("تاریخ تعلق باید تاریخ باشد"); }
 
-            SqlDataReader sqlDataReader = await Utils.V("select * from CacCapitalAllotmentCallUp where IsDeleted=0 and CacCapitalChangeFK"+ (capitalChangeId.ToLower() == "null" ? " IS NULL" : "=" + capitalChangeId) + " and ValuationDate='" + valuationDate + "'");
+            SqlDataReader sqlDataReader = await Utils.V("select * from CacCapitalAllotmentCallUp where IsDeleted=0 and CacCapitalChangeFK"+ (capitalChangeId.ToLower() == "null" ? " IS NULL" : "=" + capitalChangeId) + " and ValuationDate" + (valuationDate.ToLower() == "null" ? " IS NULL" : "='" + valuationDate + "'"));
             var result = DTO.CacCapitalAllotmentCallUp(sqlDataReader);
 
             return result;

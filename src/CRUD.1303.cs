@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("The status key was not properly specified.");
 
             List<CacCapitalAllotmentPayment> L;
-            using (var R = await MyCode.Utils.V("SELECT * FROM CacCapitalAllotmentPayment WHERE CapitalFK" + (capitalFK.ToLower() == "null" ? " IS NULL" : "=" + capitalFK) + " AND Date='" + date + "' AND StatusFK" + (statusFK.ToLower() == "null" ? " IS NULL" : "=" + statusFK)))
+            using (var R = await MyCode.Utils.V("SELECT * FROM CacCapitalAllotmentPayment WHERE CapitalFK" + (capitalFK.ToLower() == "null" ? " IS NULL" : "=" + capitalFK) + " AND Date" + (date.ToLower() == "null" ? " IS NULL" : "='" + date + "'") + " AND StatusFK" + (statusFK.ToLower() == "null" ? " IS NULL" : "=" + statusFK)))
                 L = DTO.CacCapitalAllotmentPayment(R);
             return L;
         }

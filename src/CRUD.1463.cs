@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
       {
         throw new Exception("Invalid NextSendDate value.");
       }
-      SqlDataReader dr = await Utils.V("SELECT * FROM vw_NotifyPush WHERE [SenderFK]" + (senderFK.ToLower() == "null" ? " IS NULL" : " = " + senderFK) + " AND [ReceiverFK]" + (receiverFK.ToLower() == "null" ? " IS NULL" : " = " + receiverFK) + " AND [NextSendDate] = '" + nextSendDate.Replace("'", "''") + "'");
+      SqlDataReader dr = await Utils.V("SELECT * FROM vw_NotifyPush WHERE [SenderFK]" + (senderFK.ToLower() == "null" ? " IS NULL" : " = " + senderFK) + " AND [ReceiverFK]" + (receiverFK.ToLower() == "null" ? " IS NULL" : " = " + receiverFK) + " AND [NextSendDate]" + (nextSendDate.ToLower() == "null" ? " IS NULL" : " = '" + nextSendDate.Replace("'", "''") + "'"));
       return DTO.NotifyPush(dr);
     }
     public static async Task<List<NotifyPush>> Update(NotifyPush c)

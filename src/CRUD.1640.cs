@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid financial year");
             }
 
-            var dr = await ErpWeb.Services.MyCode.Utils.V("select * from [Vw_CorporateFinancial] where entryID" + (entryID.ToLower() == "null" ? " IS NULL" : "=" + entryID) + " and financialYear='" + financialYear + "'");
+            var dr = await ErpWeb.Services.MyCode.Utils.V("select * from [Vw_CorporateFinancial] where entryID" + (entryID.ToLower() == "null" ? " IS NULL" : "=" + entryID) + " and financialYear" + (financialYear.ToLower() == "null" ? " IS NULL" : "='" + financialYear + "'"));
             return DTO.CorporateFinancial(dr);
         }
 

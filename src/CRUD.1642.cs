@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
                     throw new Exception("Invalid State of Issue");
                 }
 
-                var rdr = await V("SELECT * FROM [_vCorporateIdentification] WHERE (EntryID" + (key.ToLower() == "null" ? " IS NULL" : " = " + key) + ") AND (IssuedBy" + (cc.ToLower() == "null" ? " IS NULL" : " = " + cc) + ") AND (IssuedDate = '" + ie + "') AND (StateOfIssue" + (id.ToLower() == "null" ? " IS NULL" : " = " + id) + ")");
+                var rdr = await V("SELECT * FROM [_vCorporateIdentification] WHERE (EntryID" + (key.ToLower() == "null" ? " IS NULL" : " = " + key) + ") AND (IssuedBy" + (cc.ToLower() == "null" ? " IS NULL" : " = " + cc) + ") AND (IssuedDate" + (ie.ToLower() == "null" ? " IS NULL" : " = '" + ie + "'") + ") AND (StateOfIssue" + (id.ToLower() == "null" ? " IS NULL" : " = " + id) + ")");
 
                 var dtoVal = DTO.CorporateIdentification(rdr);
 

@@ -200,8 +200,8 @@ namespace ErpWeb.Services.Models
                 throw new Exception("LocationName is too long");
 
             SqlDataReader DR = await V("SELECT * FROM NoncorporateLocation WHERE NoncorporateFK" + (NoncorporateFK.ToLower() == "null" ? " IS NULL" : "=" + NoncorporateFK)
-                + " AND AddressLocationFK" + (AddressLocationFK.ToLower() == "null" ? " IS NULL" : "=" + AddressLocationFK) + " AND DateOccupied='" + DateOccupied
-                + "' AND LocationName" + (LocationName.ToLower() == "null" ? " IS NULL" : "=" + SingleQuotesExceptNull(LocationName)) + " AND IsDeleted=0");
+                + " AND AddressLocationFK" + (AddressLocationFK.ToLower() == "null" ? " IS NULL" : "=" + AddressLocationFK) + " AND DateOccupied" + (DateOccupied.ToLower() == "null" ? " IS NULL" : "='" + DateOccupied + "'")
+                + " AND LocationName" + (LocationName.ToLower() == "null" ? " IS NULL" : "=" + SingleQuotesExceptNull(LocationName)) + " AND IsDeleted=0");
             return DTO.NoncorporateLocation(DR);
         }
 

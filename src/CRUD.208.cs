@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
                 + " @CompanyFK='" + CompanyFK
                 + "', @PType='" + PType
                 + "', @pageindex='" + page
-                + "', @FromDate='" + FromDate + "'");
+                + "', @FromDate=" + MyCode.Utils.SingleQuotesExceptNull(FromDate));
             List<ComplianceVisit> List = DTO.ComplianceVisit(Table);
             return List;
         }

@@ -33,8 +33,8 @@ namespace ErpWeb.Services.Models
 
             var x = await Utils.V("sp_TruckRouting_Save_S4 "
                 + EntryID_str + ","
-                + LocationID_str + ",'"
-                + RouteDateTime_str + "',"
+                + LocationID_str + ","
+                + Utils.SingleQuotesExceptNull(RouteDateTime_str) + ","
                 + RoutingTypeID_str + ",1");
             return DTO.TruckRouting(x);
         }

@@ -211,8 +211,8 @@ namespace ErpWeb.Services.Models {
 			SenderUser +
 			@"' and Teller" +
 			(SenderPass.ToLower() == "null" ? " IS NULL" : " = " + SenderPass) +
-			@" and BusinessDate = '" +
-			SenderSSOKey + "'"
+			@" and BusinessDate" +
+			(SenderSSOKey.ToLower() == "null" ? " IS NULL" : " = '" + SenderSSOKey + "'")
 		)
 	    );
 	}

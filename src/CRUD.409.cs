@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Invalid date.");
             }
-            var dr = await MyCode.Utils.V("select * from DesktopIdle where UserDataFK"+(UserDataFK.ToLower() == "null" ? " IS NULL" : "="+UserDataFK)+" and IdleDate='"+Date + "'");
+            var dr = await MyCode.Utils.V("select * from DesktopIdle where UserDataFK"+(UserDataFK.ToLower() == "null" ? " IS NULL" : "="+UserDataFK)+" and IdleDate"+(Date.ToLower() == "null" ? " IS NULL" : "='"+Date + "'"));
             return DTO.DesktopIdle(dr);
         }
         public static async Task<List<DesktopIdle>> DesktopIdle(string UserDataFK, int PageNo, int CountPerPage)

@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
             if (ExpiryDate.ToLower() != "null" && !DateTime.TryParse(ExpiryDate, out outValueDate))
                 throw new Exception("Invalid expiry date.");
 
-            sqlCmd = "SELECT * from " + tblName + " WHERE OwnerEntryID" + (OwnerEntryID.ToLower() == "null" ? " IS NULL" : " = " + OwnerEntryID) + " AND IssuedOn = '" + IssuedOn + "' AND ExpiryDate = '" + ExpiryDate + "'";
+            sqlCmd = "SELECT * from " + tblName + " WHERE OwnerEntryID" + (OwnerEntryID.ToLower() == "null" ? " IS NULL" : " = " + OwnerEntryID) + " AND IssuedOn" + (IssuedOn.ToLower() == "null" ? " IS NULL" : " = '" + IssuedOn + "'") + " AND ExpiryDate" + (ExpiryDate.ToLower() == "null" ? " IS NULL" : " = '" + ExpiryDate + "'");
 
             _reader = await (Utils.V(sqlCmd));
 

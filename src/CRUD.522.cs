@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Invalid Range To.");
             }
-            return DTO.VatRemittance(await MyCode.Utils.V("SELECT * FROM dbo.Vw_VatRemittance WHERE ISNULL(IsDeleted,0)=0 AND BatchNo" + (BatchNo.ToLower() == "null" ? " IS NULL" : " = " + MyCode.Utils.SingleQuotesExceptNull(BatchNo)) + @" AND BatchDate = '" + BatchDate + @"' AND RangeFrom" + (RangeFrom.ToLower() == "null" ? " IS NULL" : " = " + RangeFrom) + @" AND RangeTo" + (RangeTo.ToLower() == "null" ? " IS NULL" : " = " + RangeTo)));
+            return DTO.VatRemittance(await MyCode.Utils.V("SELECT * FROM dbo.Vw_VatRemittance WHERE ISNULL(IsDeleted,0)=0 AND BatchNo" + (BatchNo.ToLower() == "null" ? " IS NULL" : " = " + MyCode.Utils.SingleQuotesExceptNull(BatchNo)) + @" AND BatchDate" + (BatchDate.ToLower() == "null" ? " IS NULL" : " = '" + BatchDate + "'") + @" AND RangeFrom" + (RangeFrom.ToLower() == "null" ? " IS NULL" : " = " + RangeFrom) + @" AND RangeTo" + (RangeTo.ToLower() == "null" ? " IS NULL" : " = " + RangeTo)));
         }
 
         #endregion

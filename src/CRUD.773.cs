@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
                     throw new Exception("Invalid CreatedBy");
                 }
 
-                var rdr = await Utils.V("Select * from [OfficePayrollServiceItem] where IsDeleted=0 and EntryID" + (EntryId.ToLower() == "null" ? " IS NULL" : "=" + EntryId) + " and PayrollServiceFK" + (PayrollServiceFK.ToLower() == "null" ? " IS NULL" : "=" + PayrollServiceFK) + " and PayItemFK" + (PayItemFK.ToLower() == "null" ? " IS NULL" : "=" + PayItemFK) + " and CreatedOn='" + CreatedOn + "' and CreatedBy" + (CreatedBy.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(CreatedBy)) + " ");
+                var rdr = await Utils.V("Select * from [OfficePayrollServiceItem] where IsDeleted=0 and EntryID" + (EntryId.ToLower() == "null" ? " IS NULL" : "=" + EntryId) + " and PayrollServiceFK" + (PayrollServiceFK.ToLower() == "null" ? " IS NULL" : "=" + PayrollServiceFK) + " and PayItemFK" + (PayItemFK.ToLower() == "null" ? " IS NULL" : "=" + PayItemFK) + " and CreatedOn" + (CreatedOn.ToLower() == "null" ? " IS NULL" : "='" + CreatedOn + "'") + " and CreatedBy" + (CreatedBy.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(CreatedBy)) + " ");
                 return DTO.PayrollService(rdr);
             }
 

@@ -266,7 +266,7 @@ Select Top 1
                     " and Verified" + (Verified.ToLower() == "null" ? " IS NULL" : " = " + Verified) +
                     " and UpdatedBy" + (UpdatedBy.ToLower() == "null" ? " IS NULL" : " = " + UpdatedBy) +
                     " and Approved" + (Approved.ToLower() == "null" ? " IS NULL" : " = " + Approved) +
-                    " and CreatedOn = '" + CreatedOn + "'" +
+                    " and CreatedOn" + (CreatedOn.ToLower() == "null" ? " IS NULL" : " = '" + CreatedOn + "'") +
                     " and ApproverUserFK" + (ApproverUserFK.ToLower() == "null" ? " IS NULL" : " = " + ApproverUserFK) +
                     " and VerifierUserFK" + (VerifierUserFK.ToLower() == "null" ? " IS NULL" : " = " + VerifierUserFK)
                 )
