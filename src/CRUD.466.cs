@@ -22,11 +22,11 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<TalviniaApplicationAttachment>> TalviniaApplicationAttachment(string Filename, string Notes)
         {
-            if (Filename.ToLower() != "null" && !int.TryParse(Filename, out _))
-                throw new Exception(@"FilenameMustBeNumeric");
+            if (Filename.ToLower() != "null" && Filename.Length > 250)
+                throw new Exception(@"FilenameLengthTooLong");
             if (Notes.ToLower() != "null" && Notes.Length > 250)
                 throw new Exception(@"NotesLengthTooLong"); // طول یادداشت بیش از حد (حداکثر250 کاراکتر)
-            return DTO.TalviniaApplicationAttachment(await Utils.V($@"SELECT TOP 1 {Models.TalviniaApplicationAttachment.SelectColumns} FROM {Models.TalviniaApplicationAttachment.FromTable} WHERE (talviniaApplicationAttachment.filename{(Filename.ToLower() == "null" ? " IS NULL" : "=" + Filename)}) AND talviniaApplicationAttachment.Notes{(Notes.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(Notes))}"));
+            return DTO.TalviniaApplicationAttachment(await Utils.V($@"SELECT TOP 1 {Models.TalviniaApplicationAttachment.SelectColumns} FROM {Models.TalviniaApplicationAttachment.FromTable} WHERE (talviniaApplicationAttachment.filename{(Filename.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(Filename))}) AND talviniaApplicationAttachment.Notes{(Notes.ToLower() == "null" ? " IS NULL" : "=" + Utils.SingleQuotesExceptNull(Notes))}"));
         }
         public static async Task<List<TalviniaApplicationAttachment>> TalviniaApplicationAttachment(string Where, int PageNumber, int PageSize)
         {
