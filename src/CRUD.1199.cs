@@ -86,12 +86,12 @@ namespace ErpWeb.Services.Models
             FValue = FValue + ", " + SValue;
             SName = SName + ", " + "CreatedOn" + "=" + SValue;
 
-            SValue = "1";
+            SValue = "null";
             FName = FName + ", " + "UpdatedBy";
             FValue = FValue + ", " + SValue;
             SName = SName + ", " + "UpdatedBy" + "=" + SValue;
 
-            SValue = "1";
+            SValue = "null";
             FName = FName + ", " + "UpdatedOn";
             FValue = FValue + ", " + SValue;
             SName = SName + ", " + "UpdatedOn" + "=" + SValue;

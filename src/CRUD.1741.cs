@@ -50,11 +50,11 @@ namespace ErpWeb.Services.Models
             vals = vals + ", " + val;
             cols += ", CreatedOn";
             converted = converted + ", CreatedOn =" + val;            
-            val = "1";
+            val = "null";
             vals = vals + ", " + val  ;
             cols += ", UpdatedBy";
             converted = converted + ", UpdatedBy =" + val;            
-            val = "1";
+            val = "null";
             vals = vals + ", " + val  ;
             cols += ", UpdatedOn";
             converted = converted + ", UpdatedOn =" + val;            

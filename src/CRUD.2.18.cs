@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             varr = Utils.valNull(Utils.ToDateString(wsRmtValidateLinkAccountReqOut.CreatedOn)); vals += "," + varr; flds += ",CreatedOn"; valsAtSession += ", CreatedOn=" + varr;
 
 
-            varr = @"1"; vals += "," + varr; flds += ",UpdatedBy"; valsAtSession += ", UpdatedBy=" + varr;
+            varr = @"null"; vals += "," + varr; flds += ",UpdatedBy"; valsAtSession += ", UpdatedBy=" + varr;
 
 
             varr = @"1"; vals += "," + varr; flds += ",IsActive"; valsAtSession += ", IsActive=" + varr;

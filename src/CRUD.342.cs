@@ -78,12 +78,12 @@ namespace ErpWeb.Services.Models
 				columns += ", [CreatedOn]";
 				colValueList += ", [CreatedOn]=@" + paramName;
 			
-				paramName = "1";
+				paramName = "null";
 				values += ", " + paramName;
 				columns += ", [UpdatedBy]";
 				colValueList += ", [UpdatedBy]=@" + paramName;
 			
-				paramName = "1";
+				paramName = "null";
 				values += ", " + paramName;
 				columns += ", [UpdatedOn]";
 				colValueList += ", [UpdatedOn]=@" + paramName;

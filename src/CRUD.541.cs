@@ -137,7 +137,7 @@ WHERE Employee = {SingleQuotesExceptNull(Employee)}").V();
             Parameters = Parameters + ", " + V;
             Fields += ", UpdatedBy";
             Updates = Updates + ", UpdatedBy = " + V;
-            V = "1";
+            V = "NULL";
             Parameters = Parameters + ", " + V;
             Fields += ", UpdatedOn";
             Updates = Updates + ", UpdatedOn = " + V;

@@ -109,12 +109,12 @@ namespace ErpWeb.Services.Models
             queryValues = queryValues + ", " + Ck;
             PJ = PJ + ", CreatedOn = " + Ck;
 
-            Ck = "1";
+            Ck = "null";
             queryFields = queryFields + ", UpdatedBy";
             queryValues = queryValues + ", " + Ck;
             PJ = PJ + ", UpdatedBy = " + Ck;
 
-            Ck = "1";
+            Ck = "null";
             queryFields = queryFields + ", UpdatedOn";
             queryValues = queryValues + ", " + Ck;
             PJ = PJ + ", UpdatedOn = " + Ck;

@@ -59,12 +59,12 @@ namespace ErpWeb.Services.Models
                 strName += ", CreatedOn";
                 strPairs = strPairs + ", CreatedOn=" + strValue;
 
-                strValue = "1";
+                strValue = "null";
                 strValues = strValues + ", " + strValue;
                 strName += ", UpdatedBy";
                 strPairs = strPairs + ", UpdatedBy=" + strValue;
 
-                strValue = "0";
+                strValue = "null";
                 strValues = strValues + ", " + strValue;
                 strName += ", UpdatedOn";
                 strPairs = strPairs + ", UpdatedOn=" + strValue;
