@@ -47,9 +47,9 @@ namespace ErpWeb.Services.Models
             return DTO.DefendantCounsel(dr);
         }
 
-        public static async Task<List<DefendantCounsel>> DefendantCounsel(int TopRows)
+        public static async Task<List<DefendantCounsel>> DefendantCounsel(int EntryID)
         {
-            System.Data.SqlClient.SqlDataReader dr = await Utils.V("SELECT TOP " + TopRows.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            System.Data.SqlClient.SqlDataReader dr = await Utils.V("SELECT * FROM [dbo].[tbDefendantCounsel] WHERE EntryID = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.DefendantCounsel(dr);
         }
 

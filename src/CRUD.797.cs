@@ -16,10 +16,10 @@ namespace ErpWeb.Services.Models
 
 		}
 
-		public static async System.Threading.Tasks.Task<List<OwnershipTitleType>> OwnershipTitleType(int PageSize)
+		public static async System.Threading.Tasks.Task<List<OwnershipTitleType>> OwnershipTitleType(int EntryID)
 		{
 
-			System.Data.SqlClient.SqlDataReader SqlDataReaderResult = await ErpWeb.Services.MyCode.Utils.V("select top " + PageSize.ToString(System.Globalization.CultureInfo.InvariantCulture));
+			System.Data.SqlClient.SqlDataReader SqlDataReaderResult = await ErpWeb.Services.MyCode.Utils.V("select * from [dbo].[tbOwnershipTitleType] where EntryID = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
 			return DTO.OwnershipTitleType(SqlDataReaderResult);
 
 		}
