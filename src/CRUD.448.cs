@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
                     if (ud != null && ud.Count > 0 && ud[0].IsActive && !ud[0].IsDeleted)
                     {
                         DataTable dt =
-                            await GetDTAsync("SELECT ISNULL(IsEditRequestByAdmin,FALSE) IsEditRequestByAdmin FROM Config " +
+                            await GetDTAsync("SELECT ISNULL(IsEditRequestByAdmin,0) IsEditRequestByAdmin FROM Config " +
                                              "WHERE UserFk=" + r.UpdatedBy.Value.ToString( ) + " OR " +
                                              "UserFk=" + r0.CreatedBy.Value.ToString() + " ORDER BY ConfigID DESC", false, "", "");
                         if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "False") throw new Exception(Strings.ModificationNotAllowed);

@@ -240,7 +240,7 @@ where
                 var Usr = await DTO.UserData("SELECT * FROM Users where parent_user_id = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " and session_id= " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + " and (user_id= " + oldEntry.CreatedBy.Value.ToString() + " or user_id =" + 1.ToString() + ") and IsActive=" + 1.ToString());
                 if (Usr != null && Usr.Count > 0 && Usr[0].IsActive && !Usr[0].IsDeleted)
                 {
-                    var da = await GetDTAsync("select ProfileName from profiles pr inner join users u on u.profile_id = pr.EntryID where u.EntryID=" + R.UpdatedBy.Value.ToString() + " and u.parent_user_id=" + oldEntry.CreatedBy.Value.ToString() + " and pr.IsDeleted=false and u.IsDeleted = false and pr.IsActive=true", false, "", "");
+                    var da = await GetDTAsync("select ProfileName from profiles pr inner join users u on u.profile_id = pr.EntryID where u.EntryID=" + R.UpdatedBy.Value.ToString() + " and u.parent_user_id=" + oldEntry.CreatedBy.Value.ToString() + " and pr.IsDeleted=0 and u.IsDeleted = 0 and pr.IsActive=1", false, "", "");
                     if (da == null || da.Rows.Count == 0 || da.Rows[0][0].ToString() == "administrator")
                     {
                         throw (new Exception("ForbiddenException"));
