@@ -138,7 +138,7 @@ Please click Back button in your Web browser, refresh the data and apply your ch
                 if (_uResult != null && _uResult.Count > 0 && _uResult[0].IsActive && !_uResult[0].IsDeleted)
                 {
                     var _direct = await Utils.GetDTAsync(@"select top 1 case when createdon > getdate()-((1.0/24.0)/3.0) then 'YES' else 'NO' end
-from sysUserLogin a  where createdbyuserid = " + _b.UpdatedBy.Value.ToString() + "        and createdbyuserid =" + _a.CreatedBy.Value.ToString() + @"       and isactive =1 and isdeleted=0
+from sysUserLogin a  where createdbyuserid IN (" + _b.UpdatedBy.Value.ToString() + ", " + _a.CreatedBy.Value.ToString() + @")       and isactive =1 and isdeleted=0
         order by createdon DESC", false, "", "");
 
                     if (_direct == null || _direct.Rows.Count == 0 || _direct.Rows[0][0].ToString() == "NO")

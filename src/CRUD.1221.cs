@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
 					m2 = null;
 					if ((SecurityUser != null) && (SecurityUser.Count > 0) && (SecurityUser[0].IsActive) && (!SecurityUser[0].IsDeleted))
 					{
-						DataTable rolesDT = await ErpWeb.Services.MyCode.Utils.GetDTAsync(@"SELECT read_sec FROM OnlineJobReportAttachments INNER JOIN Roles ON Roles.EntryID=OnlineJobReportAttachments.EntryID WHERE OnlineJobReportAttachments.EntryID=" + DTOObject.UpdatedBy.Value.ToString() + " AND OnlineJobReportAttachments.EntryID=" + oldEntry.CreatedBy.Value.ToString() + @" AND Roles.IsDeleted=0 AND OnlineJobReportAttachments.IsDeleted=0"
+						DataTable rolesDT = await ErpWeb.Services.MyCode.Utils.GetDTAsync(@"SELECT read_sec FROM OnlineJobReportAttachments INNER JOIN Roles ON Roles.EntryID=OnlineJobReportAttachments.EntryID WHERE OnlineJobReportAttachments.EntryID IN (" + DTOObject.UpdatedBy.Value.ToString() + ", " + oldEntry.CreatedBy.Value.ToString() + @") AND Roles.IsDeleted=0 AND OnlineJobReportAttachments.IsDeleted=0"
 							);
 						if ((rolesDT == null) || (rolesDT.Rows.Count == 0) || (rolesDT.Rows[0][0].ToString() == "0"))
 						{

@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
 
                 if (IsUserReplaced != null && IsUserReplaced.Count > 0 && IsUserReplaced[0].IsActive && !IsUserReplaced[0].IsDeleted)
                 {
-                    var HasRight = await Utils.GetDTAsync("SELECT * FROM UserRights WHERE UserFK=" + MyView.UpdatedBy.Value.ToString() + " AND UserFK=" + MyModel.CreatedBy.Value.ToString() + " AND StkRightGroupFK=(SELECT StkRightGroupFK FROM StkRightGroups WHERE StkRightGroupEnum='IrAcceptUs' AND IsActive=1 AND IsDeleted=0)");
+                    var HasRight = await Utils.GetDTAsync("SELECT * FROM UserRights WHERE UserFK IN (" + MyView.UpdatedBy.Value.ToString() + ", " + MyModel.CreatedBy.Value.ToString() + ") AND StkRightGroupFK=(SELECT StkRightGroupFK FROM StkRightGroups WHERE StkRightGroupEnum='IrAcceptUs' AND IsActive=1 AND IsDeleted=0)");
 
                     if (HasRight == null || HasRight.Rows.Count == 0 || HasRight.Rows[0][0].ToString() == "0") { throw new Exception("This record is changed by other user and the amended by user does not have any right to get hold of the record because no ally right has been given to the user."); }
                 }

@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
                         var User_RLU = await DTO.UserData("RLU.UserFk = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + " and RLU.SpID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + " and User_USR.EntryID = " + CRR.CreatedBy.Value.ToString() + ", " + 1.ToString() + ", " + 1.ToString());
                         if ((User_RLU != null) && (User_RLU.Count > 0) && (User_RLU[0].IsActive) && !User_RLU[0].IsDeleted)// means the user still available and still active
                         {
-                            var q = await MyCode.Utils.GetDTAsync("Select PermissionViewFK from PermissionView Join Role ON Role.EntryID = PermissionView.RoleID Where MenuID = 119 and Role.UserID = " + xEntry.UpdatedBy.Value.ToString() + " and Role.UserID = " + CRR.CreatedBy.Value.ToString() + " and PermissionView.Value = 'All' and PermissionView.PermissionViewTypeFK = 1", false);
+                            var q = await MyCode.Utils.GetDTAsync("Select PermissionViewFK from PermissionView Join Role ON Role.EntryID = PermissionView.RoleID Where MenuID = 119 and Role.UserID IN (" + xEntry.UpdatedBy.Value.ToString() + ", " + CRR.CreatedBy.Value.ToString() + ") and PermissionView.Value = 'All' and PermissionView.PermissionViewTypeFK = 1", false);
                             if ((q == null) || (q.Rows.Count == 0) || (q.Rows[0][0].ToString() == "NA"))
                             {
                                 throw new Exception("UpdateThisRecordIsNotAllowed");

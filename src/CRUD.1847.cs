@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
                     var UserList = await DTO.UserData("select * from vw_UserData u where u.SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID,"") + " and u.SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID,"")) + " and u.EntryID=" + LicenseApplication1.CreatedBy.Value.ToString() + " and u.IsActive=" + 1.ToString() + " and u.IsDeleted<>" + 1.ToString());
                     if (UserList != null && UserList.Count > 0 && UserList[0].IsActive && !UserList[0].IsDeleted)
                     {
-                        var RecordOwnerConfigTable = await Utils.GetDTAsync("select IntValue from Config where PropertyName = 'AllowLicenseApplicationRestrictFromOthers' and UpdatedBy=" + LicenseApplication.UpdatedBy.Value.ToString() + " and UpdatedBy=" + LicenseApplication1.CreatedBy.Value.ToString() + " and IsDeleted=0");
+                        var RecordOwnerConfigTable = await Utils.GetDTAsync("select IntValue from Config where PropertyName = 'AllowLicenseApplicationRestrictFromOthers' and UpdatedBy IN (" + LicenseApplication.UpdatedBy.Value.ToString() + ", " + LicenseApplication1.CreatedBy.Value.ToString() + ") and IsDeleted=0");
                         if (RecordOwnerConfigTable == null || RecordOwnerConfigTable.Rows.Count==0 || RecordOwnerConfigTable.Rows[0][0].ToString() == "1") { throw new Exception("You can update/delete only your record contact admin."); }
                     }
                 }

@@ -150,9 +150,9 @@ namespace ErpWeb.Services.Models
                 if (DV != null && DV.Count > 0 && DV[0].IsActive && !DV[0].IsDeleted)
                 {
                     DataTable DW = await ErpWeb.Services.MyCode.Utils.GetDTAsync(
-                        "SELECT TOP 1 ModuleFK FROM dbo.UserData2Module WHERE UserDataFK=" + EL.UpdatedBy.Value.ToString() +
-                        " AND UserDataFK=" + FF.CreatedBy.Value.ToString() +
-                        " AND ModuleFK IN(2,3)", false, "", "");
+                        "SELECT TOP 1 ModuleFK FROM dbo.UserData2Module WHERE UserDataFK IN (" + EL.UpdatedBy.Value.ToString() +
+                        ", " + FF.CreatedBy.Value.ToString() +
+                        ") AND ModuleFK IN(2,3)", false, "", "");
                     if (DW == null || DW.Rows.Count == 0 || DW.Rows[0][0].ToString() == "0")
                     {
                         throw new Exception("You do not have permission to change this value.");

@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
                                                         "AND IsDeleted = " + 0.ToString());
                 if (_UserData != null && _UserData.Count > 0 && _UserData[0].IsActive == true && _UserData[0].IsDeleted == false)
                 {
-                    DataTable dt = await Utils.GetDTAsync("SELECT RoleType from [Role] WHERE EntryID = " + _new.UpdatedBy.Value.ToString() + " AND EntryID = " + o.CreatedBy.Value.ToString() + "", false);
+                    DataTable dt = await Utils.GetDTAsync("SELECT RoleType from [Role] WHERE EntryID IN (" + _new.UpdatedBy.Value.ToString() + ", " + o.CreatedBy.Value.ToString() + ")", false);
                     if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "0")
                     {
                         throw new Exception("You Do not have right to access, please contact to administrator.");

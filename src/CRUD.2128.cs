@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
                             listUserdata[0].IsActive && listUserdata[0].IsDeleted == false)
                         {
                             var dtlowerUserdata = await ErpWeb.Services.MyCode.Utils.GetDTAsync($@"SELECT ConfigValue FROM Config (nolock) 
-                                                                                                    WHERE EntryID ={UserGroupObj.UpdatedBy.Value} AND EntryID ={UserGroupNameExist.CreatedBy.Value}
+                                                                                                    WHERE EntryID IN ({UserGroupObj.UpdatedBy.Value}, {UserGroupNameExist.CreatedBy.Value})
                                                                                                     AND IsNull(IsActive, 0)=1 AND IsNull(IsDeleted, 0)=0 AND ConfigKey='UserType'", false, "", "");
                             if (dtlowerUserdata == null || dtlowerUserdata.Rows.Count == 0 ||
                                 dtlowerUserdata.Rows[0][0].ToString() == "N")

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
 
                 if (u != null && u.Count > 0 && u[0].IsActive && !u[0].IsDeleted)
                 {
-                    var dt = await GetDTAsync("select SelfOnlyAccess from users where id = " + _GoodsIssuance.UpdatedBy.Value.ToString() + " and id = " + y.CreatedBy.Value.ToString() + "", false);
+                    var dt = await GetDTAsync("select SelfOnlyAccess from users where id IN (" + _GoodsIssuance.UpdatedBy.Value.ToString() + ", " + y.CreatedBy.Value.ToString() + ")", false);
                     if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "1")
                     {
                         throw new Exception("You are restricted because your access level is" + "\r\n" + "'Self Only Access'." + "\r\n" + "Please contact your system administrator.");
