@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
                     return O;
                 }
 
-                List<UserData> SA = await DTO.UserData("SELECT UserData.EntryID FROM UserData WHERE UserData.EntryID IN (SELECT EntryID FROM UserData WHERE UserData.EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND UserData.Password = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + " aND UserData.EntryID <> " + O.CreatedBy.Value.ToString() + " AND UserData.IsActive = " + 1.ToString() + " AND UserData.IsDeleted = " + 0.ToString());
+                List<UserData> SA = await DTO.UserData("SELECT UserData.EntryID FROM UserData WHERE UserData.EntryID IN (SELECT EntryID FROM UserData WHERE UserData.EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND UserData.Password = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + " aND UserData.EntryID <> " + O.CreatedBy.Value.ToString() + " AND UserData.IsActive = " + 1.ToString() + " AND UserData.IsDeleted = " + 0.ToString() + ")");
                 if (SA != null && SA.Count > 0 && SA[0].IsActive && !SA[0].IsDeleted)
                 {
                     DataTable DT = await Utils.GetDTAsync("SELECT CONFIG_VALUE FROM CONFIG WHERE USERDATAFK IN (" + M.UpdatedBy.Value.ToString() + ", " + O.CreatedBy.Value.ToString() + ")", false, "", "");
