@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
 			sValues = sValues + "," + sParse;
 			sFields = sFields + ", PCUser";
 			sToSave = sToSave + "; PCUser=" + sParse;
-			sParse = "Y";
+			sParse = "'Y'";
 			sValues = sValues + "," + sParse;
 			sFields = sFields + ", RecordType";
 			sToSave = sToSave + "; RecordType=" + sParse;

@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
             ColumnsComma += $",ModifiedOn";
             ValuesComma += $"," + valueString;
             PairsComma += $",ModifiedOn=" + valueString;
-            valueString = "N";
+            valueString = "'N'";
             ColumnsComma += $",IsSync";
             ValuesComma += $"," + valueString;
             PairsComma += $",IsSync=" + valueString;

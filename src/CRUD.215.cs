@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
             val = MyCode.Utils.valNull(MyCode.Utils.ToDateString(contextValue.CreatedOn)); vals += ", " + val; cols += ", [CreatedOn]"; sets += ", [CreatedOn] = " + val;
             val = "-"; vals += ", " + val; cols += ", [UpdatedBy]"; sets += ", [UpdatedBy] = " + val;
             val = "-"; vals += ", " + val; cols += ", [UpdatedOn]"; sets += ", [UpdatedOn] = " + val;
-            val = "N"; vals += ", " + val; cols += ", [IsDeleted]"; sets += ", [IsDeleted] = " + val;
+            val = "0"; vals += ", " + val; cols += ", [IsDeleted]"; sets += ", [IsDeleted] = " + val;
 
             return DTO.ComplianceReporting(await MyCode.Utils.I("ComplianceReporting", cols.Substring(2), vals.Substring(2), sets.Substring(2), keys.Substring(5).Replace("-", "NULL")));
         }

@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             values_string += ", " + temp; columns += ", [IsActive]"; valuesUpdation += ", [IsActive] = " + temp;
             temp = "0";
             values_string += ", " + temp; columns += ", [IsDeleted]"; valuesUpdation += ", [IsDeleted] = " + temp;
-            temp = "N";
+            temp = "'N'";
             values_string += ", " + temp; columns += ", [ApprovalStatus]"; valuesUpdation += ", [ApprovalStatus] = " + temp;
             return DTO.VesselRegister(await Utils.I("VesselRegister", columns.Substring(2), values_string.Substring(2), valuesUpdation.Substring(2), values.Substring(1).Replace("VesselRegistryFK","UpdatedBy")));
         }

@@ -171,7 +171,7 @@ wHERE M_FriendID_0F=" + x.UpdatedBy.Value.ToString()
 			FieldsName = FieldsName + ", " + nameof(x.SysSessionID) + " = " + Val;
 			Fields = Fields + ", " + nameof(x.SysSessionID);
 			
-			Val = "N";
+			Val = "'N'";
 			SQLVal = SQLVal + ", " + Val;
 			FieldsName = FieldsName + ", " + nameof(x.SysOrganizationCode) + " = " + Val;
 			Fields = Fields + ", " + nameof(x.SysOrganizationCode);
