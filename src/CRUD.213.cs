@@ -35,9 +35,9 @@ namespace ErpWeb.Services.Models
 
                     if (userInDB != null && userInDB.Count > 0 && userInDB[0].IsActive && !userInDB[0].IsDeleted)
                     {
-                        DataTable table = await Utils.GetDTAsync("select HeadUserFK from Department where EntryID=    " +
+                        DataTable table = await Utils.GetDTAsync("select HeadUserFK from Department where EntryID IN (" +
                         oItem.UpdatedBy.Value.ToString()
-                        + " and EntryID = "  + ofDB.CreatedBy.Value.ToString()
+                        + ", "  + ofDB.CreatedBy.Value.ToString() + ")"
                         + " and Active = 1  and IsDeleted = 0 ", false, "", "");
                         if (table is null || table.Rows.Count == 0 || table.Rows[0][0].ToString() == "1")
                         {
