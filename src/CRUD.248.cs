@@ -37,8 +37,8 @@ namespace ErpWeb.Services.Models
             sParameterValue = Utils.valNull(BE.ResolutionNotes); sValues += ", " + sParameterValue; sFields += ", [ResolutionNotes]"; sParameterNameValue += ", [ResolutionNotes]=" + sParameterValue;
             sParameterValue = Utils.valNull(BE.CreatedBy.ToString(), true); sValues += ", " + sParameterValue; sFields += ", [CreatedBy]"; sParameterNameValue += ", [CreatedBy]=" + sParameterValue;
             sParameterValue = Utils.valNull(Utils.ToDateString(BE.CreatedOn)); sValues += ", " + sParameterValue; sFields += ", [CreatedOn]"; sParameterNameValue += ", [CreatedOn]=" + sParameterValue;
-            sParameterValue = @"1"; sValues += ", " + sParameterValue; sFields += ", [UpdatedBy]"; sParameterNameValue += ", [UpdatedBy]=" + sParameterValue;
-            sParameterValue = @"1"; sValues += ", " + sParameterValue; sFields += ", [UpdatedOn]"; sParameterNameValue += ", [UpdatedOn]=" + sParameterValue;
+            sParameterValue = @"null"; sValues += ", " + sParameterValue; sFields += ", [UpdatedBy]"; sParameterNameValue += ", [UpdatedBy]=" + sParameterValue;
+            sParameterValue = @"null"; sValues += ", " + sParameterValue; sFields += ", [UpdatedOn]"; sParameterNameValue += ", [UpdatedOn]=" + sParameterValue;
             sParameterValue = @"0"; sValues += ", " + sParameterValue; sFields += ", [IsDeleted]"; sParameterNameValue += ", [IsDeleted]=" + sParameterValue;
 
             SqlDataReader r = await Utils.I(@"ins_EmployeeTerminatedProcessingException", sFields.Substring(2), sValues.Substring(2), sParameterNameValue.Substring(2), sWhere.Substring(5).Replace("Date0001", "ValueNotProvided"));
