@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             oValue = "NULL";
             sqlFields = sqlFields + ", [UpdatedOn]"; sqlValues = sqlValues + ", " + oValue; oValueString = oValueString + ", [UpdatedOn]=" + oValue;
 
-            oValue = "NULL";
+            oValue = "0";
             sqlFields = sqlFields + ", [IsDeleted]"; sqlValues = sqlValues + ", " + oValue; oValueString = oValueString + ", [IsDeleted]=" + oValue;
             return DTO.EmployeeTerminatedProcessing(await Utils.I("[EmployeeTerminatedProcessing]", sqlFields.Substring(2), sqlValues.Substring(2), oValueString.Substring(2), z.Substring(5).Replace("IncludeFields=", "")));
         }
