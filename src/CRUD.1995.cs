@@ -173,8 +173,8 @@ namespace ErpWeb.Services.Models
 
             var R = await Utils.V(@"dbo.MJDB " 
                 + param1 + ", " 
-                + param2 + ", '" 
-                + param3 + "', " 
+                + param2 + ", " 
+                + Utils.SingleQuotesExceptNull(param3) + ", " 
                 + param4);
                
             return DTO.ProjectStaffing(R);
