@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
                 throw (new Exception(AlertMessages.Case_EntryId_have_a_default_size_of_250_characters_in_this_database));
             }
 
-            SqlDataReader drTemp = (await Utils.V(@"CALL p_casefilingattachment " + CaseFilingAttachmentEntryID + @", " + Utils.SingleQuotesExceptNull(CaseFilingAttachmentCaseEntryID)));
+            SqlDataReader drTemp = (await Utils.V(@"EXEC p_casefilingattachment " + CaseFilingAttachmentEntryID + @", " + Utils.SingleQuotesExceptNull(CaseFilingAttachmentCaseEntryID)));
             return(DTO.CaseFilingAttachment(drTemp));
         }
 
