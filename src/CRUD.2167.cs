@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
                 return DTO.VehicleOvernightParkingFeePayments(dr);
         }
         private static async Task<VehicleOvernightParkingFeePayments> CheckVehicleOvernightParkingFeePayments(VehicleOvernightParkingFeePayments ci) {
-                var x = await CRUD.VehicleOvernightParkingFeePayments(ci.EntryID);
+                var x = await CRUD.VehicleOvernightParkingFeePayments("EntryID", ci.EntryID.ToString(CultureInfo.InvariantCulture));
                 var y = x;
                 if (y is null || y.Count!=1)
                     throw new Exception("Record no longer exists on the database");
