@@ -131,14 +131,14 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Donation>> PagingRead(string FindList, string OrderBy, int SortIndex, int FindFK, int FindText)
         {
-            if (!String.IsNullOrEmpty(OrderBy) && !Regex.IsMatch(OrderBy, @"^[\w\s,\.\[\]]+$")) { throw new Exception("Order By parameter is not valid"); }
+            if (!String.IsNullOrEmpty(OrderBy) && !Regex.IsMatch(OrderBy, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase)) { throw new Exception("Order By parameter is not valid"); }
             SqlDataReader dr = await Utils.V(Models.Donation.ALL(FindList, FindFK, FindText) + " order By " + OrderBy + ", " + SortIndex.ToString(CultureInfo.InvariantCulture));
             return DTO.Donation(dr);
         }
 
         public static async Task<List<Donation>> PagingRead(string FindList, int FindFK, int FindText, String OrderBy)
         {
-            if (!String.IsNullOrEmpty(OrderBy) && !Regex.IsMatch(OrderBy, @"^[\w\s,\.\[\]]+$")) { throw new Exception("Order By parameter is not valid"); }
+            if (!String.IsNullOrEmpty(OrderBy) && !Regex.IsMatch(OrderBy, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase)) { throw new Exception("Order By parameter is not valid"); }
             SqlDataReader dr = await Utils.V(Models.Donation.ALL(FindList, FindFK, FindText) + " order By " + OrderBy);
             return DTO.Donation(dr);
         }

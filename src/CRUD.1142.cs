@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(OrderBy)) return OrderBy;
             // Only word characters, whitespace, dots, commas and square brackets pass. Null or
             // empty is returned unchanged.
-            if (!Regex.IsMatch(OrderBy, @"^[\w\s\.,\[\]]*$")) throw new Exception("Invalid sort order.");
+            if (!Regex.IsMatch(OrderBy, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase)) throw new Exception("Invalid sort order.");
             return OrderBy;
         }
         #endif

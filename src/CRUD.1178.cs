@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
         {
             List<BillTracker> Result;
             string sql;
-            if (!string.IsNullOrEmpty(OrderBy) && !Regex.IsMatch(OrderBy, @"^[A-Za-z0-9_\[\]\.\s,]+$"))
+            if (!string.IsNullOrEmpty(OrderBy) && !Regex.IsMatch(OrderBy, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase))
             {
                 throw new Exception("Invalid sort expression.");
             }

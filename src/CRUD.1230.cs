@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<GalriniaFramework>> GalriniaFramework(string SearchText, int Source, int PageSize, string orderBy)
         {
-            if (!string.IsNullOrEmpty(orderBy) && !Regex.IsMatch(orderBy, @"^[\w\s,\.\[\]]+$"))
+            if (!string.IsNullOrEmpty(orderBy) && !Regex.IsMatch(orderBy, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase))
                 throw new ArgumentException("Invalid sort order.");
 
             return DTO.GalriniaFramework(await Utils.V(Models.GalriniaFramework.ALL(SearchText, Source, PageSize) + orderBy));
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<GalriniaFramework>> GalriniaFramework(string whereCond, string orderBy, int PageIndex, int Source, int PageSize)
         {
-            if (!string.IsNullOrEmpty(orderBy) && !Regex.IsMatch(orderBy, @"^[\w\s,\.\[\]]+$"))
+            if (!string.IsNullOrEmpty(orderBy) && !Regex.IsMatch(orderBy, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase))
                 throw new ArgumentException("Invalid sort order.");
 
             return DTO.GalriniaFramework(await Utils.V(Models.GalriniaFramework.ALL(whereCond, Source, PageSize) + " order by " + orderBy + " OFFSET " + (PageIndex).ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + PageSize.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY"));

@@ -89,13 +89,13 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VacancyAttachment>> SortVacancyAttachment(string SearchText, string orderby, int Rows, int CurrentPage, int PageSize)
         {
-            if (!string.IsNullOrEmpty(orderby) && !Regex.IsMatch(orderby, @"^[\w\s,\.\[\]]*$")) throw new ArgumentException("Invalid sort order.");
+            if (!string.IsNullOrEmpty(orderby) && !Regex.IsMatch(orderby, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase)) throw new ArgumentException("Invalid sort order.");
             SqlDataReader dr = await Utils.V(Models.VacancyAttachment.ALL(SearchText, CurrentPage, PageSize) + A.OTWB.B(1493668) + orderby + A.OTWB.B(1493675) + Rows.ToString(CultureInfo.InvariantCulture));
             return DTO.VacancyAttachment(dr);
         }
         public static async Task<List<VacancyAttachment>> ViewVacancyAttachment(string SearchText, int CurrentPage, int PageSize, string orderby)
         {
-            if (!string.IsNullOrEmpty(orderby) && !Regex.IsMatch(orderby, @"^[\w\s,\.\[\]]*$")) throw new ArgumentException("Invalid sort order.");
+            if (!string.IsNullOrEmpty(orderby) && !Regex.IsMatch(orderby, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase)) throw new ArgumentException("Invalid sort order.");
             SqlDataReader dr = await Utils.V(Models.VacancyAttachment.ALL(SearchText, CurrentPage, PageSize) + orderby);
             return DTO.VacancyAttachment(dr);
         }

@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
             int pageSize
         )
         {
-            if (!Regex.IsMatch(orderBy ?? "", @"^[\w\s,\[\]\.]*$"))
+            if (!Regex.IsMatch(orderBy ?? "", @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase))
             {
                 throw new Exception("Invalid sort expression");
             }

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LicensedCustomerActivity>> LicensedCustomerActivity(string searchKey, int fromYear, int toYear, string sortExp)
         {
-            if (sortExp != null && !Regex.IsMatch(sortExp, @"^[\w\s,\.\[\]]*$"))
+            if (sortExp != null && !Regex.IsMatch(sortExp, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase))
                 { throw new Exception("Invalid SortExpression"); };
             SqlDataReader sdr = await Utils.V(Models.LicensedCustomerActivity.ALL(searchKey, fromYear, toYear) + sortExp);
             return DTO.LicensedCustomerActivity(sdr);
@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LicensedCustomerActivity>> LicensedCustomerActivity(string searchKey, string sortExp, int startRowIndex, int fromYear, int toYear)
         {
-            if (sortExp != null && !Regex.IsMatch(sortExp, @"^[\w\s,\.\[\]]*$"))
+            if (sortExp != null && !Regex.IsMatch(sortExp, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase))
                 { throw new Exception("Invalid SortExpression"); };
             SqlDataReader sdr = await Utils.V(Models.LicensedCustomerActivity.ALL(searchKey, fromYear, toYear) + " ORDER BY " + sortExp + " OFFSET " + startRowIndex.ToString(System.Globalization.CultureInfo.InvariantCulture) + " ROWS");
             return DTO.LicensedCustomerActivity(sdr);

@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
 		
 		public static async Task<List<ExchangeRate>> ExchangeRate(string search, string sortBy, int sortOrder, int PageNo, int RecordCount)
 		{
-			if (sortBy != null && !Regex.IsMatch(sortBy, @"^[\w\[\]\., ]*$")) { throw new Exception("Invalid Sort By"); }
+			if (sortBy != null && !Regex.IsMatch(sortBy, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase)) { throw new Exception("Invalid Sort By"); }
 			var G = DTO.ExchangeRate(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ExchangeRate.ALL(search, PageNo, RecordCount) + " ORDER BY " + sortBy + " " + sortOrder.ToString(CultureInfo.InvariantCulture)));
 			return G;
 		}

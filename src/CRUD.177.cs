@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             , int intGridPageSize
             , string GridsortdatafieldNew)
         {
-            if (GridsortdatafieldNew != null && !Regex.IsMatch(GridsortdatafieldNew, @"^[\w\s,.\[\]]*$"))
+            if (GridsortdatafieldNew != null && !Regex.IsMatch(GridsortdatafieldNew, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase))
             {
                 throw new ArgumentException("Invalid sort field.", nameof(GridsortdatafieldNew));
             }

@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<InvoiceAdvancePaymentSettlement>> InvoiceAdvancePaymentSettlement(string parameters, int currentPage, int pageSize, string orderBy)
         {
-            if (!string.IsNullOrEmpty(orderBy) && !Regex.IsMatch(orderBy, @"^[\w\s\.,\[\]]*$"))
+            if (!string.IsNullOrEmpty(orderBy) && !Regex.IsMatch(orderBy, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase))
             {
                 throw new Exception("Order By Not Allowed!");
             }

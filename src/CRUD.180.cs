@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                if (!string.IsNullOrEmpty(O) && !Regex.IsMatch(O, @"^[A-Za-z0-9_\[\]\., ]+$")) throw new Exception("Invalid " + nameof(O));
+                if (!string.IsNullOrEmpty(O) && !Regex.IsMatch(O, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase)) throw new Exception("Invalid " + nameof(O));
                 var result = DTO.BiometricFingerAttachment(await MyCode.Utils.V(Models.BiometricFingerAttachment.ALL(CMD, LMTS, FR) + O));
                 return result;
             }
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                if (!string.IsNullOrEmpty(O) && !Regex.IsMatch(O, @"^[A-Za-z0-9_\[\]\., ]+$")) throw new Exception("Invalid " + nameof(O));
+                if (!string.IsNullOrEmpty(O) && !Regex.IsMatch(O, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase)) throw new Exception("Invalid " + nameof(O));
                 var result = DTO.BiometricFingerAttachment(await MyCode.Utils.V(Models.BiometricFingerAttachment.ALL(CMD, LMTS, FR) + " order by " + O + " ASC Offset " + OFS.ToString(CultureInfo.InvariantCulture) + " Rows"));
                 return result;
             }

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<LicensedCustomer>> LicensedCustomer(string search_text, int page, int page_size, string sort)
 		{
-			if (!string.IsNullOrEmpty(sort) && !Regex.IsMatch(sort, @"^[\w\s\.,\[\]]*$")) { throw new Exception($@"invallid value for sort"); }
+			if (!string.IsNullOrEmpty(sort) && !Regex.IsMatch(sort, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase)) { throw new Exception($@"invallid value for sort"); }
 			var i = await Utils.V((Models.LicensedCustomer.ALL(search_text, page, page_size) + sort));
 			return DTO.LicensedCustomer(i);
 		}

@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NoncorporateTaxClassification>> NoncorporateTaxClassification(string sWHERE, string OrderByFields, int iOffset, int iROW_NUMBER, int iROW_NUMBER_to)
         {
-            if (OrderByFields != null && !Regex.IsMatch(OrderByFields, @"^[\w\s,\[\]\.]*$")) {
+            if (OrderByFields != null && !Regex.IsMatch(OrderByFields, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase)) {
                 throw new ArgumentException("Invalid order by fields.");
             }
             return DTO.NoncorporateTaxClassification(await (MyCode.Utils.V(Models.NoncorporateTaxClassification.ALL(sWHERE, iROW_NUMBER, iROW_NUMBER_to) + " ORDER BY " + (string.IsNullOrWhiteSpace(OrderByFields) ? "(SELECT NULL)" : OrderByFields) + " OFFSET " + iOffset.ToString(CultureInfo.InvariantCulture) + " ROWS")));

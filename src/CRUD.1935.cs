@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 
 private static bool IsSafeOrderText(string text)
 {
-	return string.IsNullOrEmpty(text) || Regex.IsMatch(text, @"^[A-Za-z0-9_ ,.\[\]]*$");
+	return string.IsNullOrEmpty(text) || Regex.IsMatch(text, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase);
 }
 
 public static async Task < List < PayEntitlement >> PayEntitlementAll()

@@ -131,7 +131,7 @@ using A;namespace ErpWeb.Services.Models
         #if REPEAT // built in CRUD.118.cs
         private static string SafeOrderBy(string orderBy)
         {
-            if (!string.IsNullOrEmpty(orderBy) && !Regex.IsMatch(orderBy, @"^[\w\s,\.\[\]]*$"))
+            if (!string.IsNullOrEmpty(orderBy) && !Regex.IsMatch(orderBy, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase))
             {
                 throw new ArgumentException("Invalid sort expression.", "orderBy");
             }

@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SkypeTopic>> PAGED(string filter, string sortColumn, int sortOrder, int currentPage, int limit)
         {
-            if (!string.IsNullOrEmpty(sortColumn) && !Regex.IsMatch(sortColumn, @"^[A-Za-z0-9_\.\[\], ]*$"))
+            if (!string.IsNullOrEmpty(sortColumn) && !Regex.IsMatch(sortColumn, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase))
             {
                 throw new ArgumentException("Invalid sort column.", "sortColumn");
             }

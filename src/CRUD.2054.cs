@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
         {
             SqlDataReader reader;
 
-            if (!string.IsNullOrEmpty(strColumnToSort) && !Regex.IsMatch(strColumnToSort, @"^[\w\s,\.\[\]]+$"))
+            if (!string.IsNullOrEmpty(strColumnToSort) && !Regex.IsMatch(strColumnToSort, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase))
                 throw new ArgumentException("Invalid sort expression");
 
             reader = await MyCode.Utils.V(Models.StockSharesHolding.ALL(

@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<TaxAuthority>> TaxAuthority(string filter, string sortExpression, int rowCount, int pageNumber, int pageSize)
         {
-            if (!string.IsNullOrEmpty(sortExpression) && !Regex.IsMatch(sortExpression, @"^[\w\s,.\[\]]*$"))
+            if (!string.IsNullOrEmpty(sortExpression) && !Regex.IsMatch(sortExpression, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase))
                 throw new ArgumentException("Invalid sort expression.", "sortExpression");
 
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxAuthority.ALL(filter, pageNumber, pageSize) + OTWB.B(1493668) + sortExpression + OTWB.B(1493675) + rowCount.ToString(CultureInfo.InvariantCulture));

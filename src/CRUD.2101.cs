@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<TaxRate>> TaxRate(string gridFilterString, string orderBy, int sortOrder, int pageIndex, int pageSize)
         {
-            if (!string.IsNullOrEmpty(orderBy) && !System.Text.RegularExpressions.Regex.IsMatch(orderBy, @"^[\w\s,\.\[\]]+$"))
+            if (!string.IsNullOrEmpty(orderBy) && !System.Text.RegularExpressions.Regex.IsMatch(orderBy, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", System.Text.RegularExpressions.RegexOptions.IgnoreCase))
                 throw new Exception("orderBy is not valid.");
             SqlDataReader DR = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxRate.ALL(gridFilterString, pageIndex, pageSize) + " ORDER BY " + orderBy + " " + sortOrder.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.TaxRate(DR);

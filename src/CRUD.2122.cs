@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models {
         }
         public static async Task<System.Collections.Generic.List<TypeOfConfidentialReport>> GetTypeOfConfidentialReportsSorted(string search, string orderBy, int sortOrder, int pageno = 1, int recordsperpage = 25)
         {
-            if (!string.IsNullOrEmpty(orderBy) && !Regex.IsMatch(orderBy, @"^[A-Za-z0-9_\.\s,`]+$"))
+            if (!string.IsNullOrEmpty(orderBy) && !Regex.IsMatch(orderBy, @"^\s*((order\s+by\s+)?[\w\.`]+(\s+(asc|desc))?(\s*,\s*[\w\.`]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase))
             {
                 throw new ArgumentException("Invalid sort column");
             }

@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception($"Incoming Sort has exceeds 250 char lenth");
             }
-            if (sortExpression.ToLower() != "n/a" && !string.IsNullOrEmpty(sortExpression) && !Regex.IsMatch(sortExpression, @"^[A-Za-z0-9_\.\[\], ]+$"))
+            if (sortExpression.ToLower() != "n/a" && !string.IsNullOrEmpty(sortExpression) && !Regex.IsMatch(sortExpression, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase))
             {
                 throw new Exception("Incoming Sort has incorrect characters");
             }
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<UserGroup>> UserGroup(string filterwhere, string fieldName, int fieldValue, int PageNo, int PageSize)
         {
-            if (!string.IsNullOrEmpty(fieldName) && !Regex.IsMatch(fieldName, @"^[A-Za-z0-9_\.\[\]]+$"))
+            if (!string.IsNullOrEmpty(fieldName) && !Regex.IsMatch(fieldName, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase))
             {
                 throw new Exception("Incoming field name has incorrect characters");
             }
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<UserGroup>> UserGroup(string filterwhere, int PageNo, int PageSize, int sessionUserId, string sortExpression)
         {
-            if (!string.IsNullOrEmpty(sortExpression) && !Regex.IsMatch(sortExpression, @"^[A-Za-z0-9_\.\[\], ]+$"))
+            if (!string.IsNullOrEmpty(sortExpression) && !Regex.IsMatch(sortExpression, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase))
             {
                 throw new Exception("Incoming Sort has incorrect characters");
             }

@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VehicleOwnershipChangeAttachmentType>> VehicleOwnershipChangeAttachmentType(string SearchString, string OrderBy, int Count, int PageNumber, int PageSize)
         {
-            if (!string.IsNullOrEmpty(OrderBy) && !Regex.IsMatch(OrderBy, @"^[\w\s,.\[\]]+$"))
+            if (!string.IsNullOrEmpty(OrderBy) && !Regex.IsMatch(OrderBy, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase))
             {
                 throw new Exception("Invalid sort order.");
             }
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VehicleOwnershipChangeAttachmentType>> VehicleOwnershipChangeAttachmentType(string SearchString, int PageNumber, int PageSize, string OrderBy)
         {
-            if (!string.IsNullOrEmpty(OrderBy) && !Regex.IsMatch(OrderBy, @"^[\w\s,.\[\]]+$"))
+            if (!string.IsNullOrEmpty(OrderBy) && !Regex.IsMatch(OrderBy, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase))
             {
                 throw new Exception("Invalid sort order.");
             }

@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<PatientCareAttachment>> PatientCareAttachment(string Filter, string OrderBy, int PatientCareFK, int PageNo, int PageSize)
 		{
-			if (!string.IsNullOrEmpty(OrderBy) && !Regex.IsMatch(OrderBy, @"^[\w\s,\.\[\]]+$")) throw new ArgumentException("Invalid sort expression.");
+			if (!string.IsNullOrEmpty(OrderBy) && !Regex.IsMatch(OrderBy, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase)) throw new ArgumentException("Invalid sort expression.");
 
 			SqlDataReader mfSdr = (await Utils.V(ErpWeb.Services.Models.PatientCareAttachment.ALL(Filter, PageNo, PageSize) + global::A.OTWB.B(1493668) + OrderBy + global::A.OTWB.B(1493675) + PatientCareFK.ToString(CultureInfo.InvariantCulture)));
 			return DTO.PatientCareAttachment(mfSdr);

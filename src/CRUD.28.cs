@@ -121,13 +121,13 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TodoRescheduled>> ApiQueryTODO_Rescheduled3(string Filter, String Order, int Top, int Page, int Rows)
         {
-            if (Order != null && !Regex.IsMatch(Order, @"^[\w\s\.,\[\]]*$")) throw new Exception("Unexpected");
+            if (Order != null && !Regex.IsMatch(Order, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase)) throw new Exception("Unexpected");
             return DTO.TodoRescheduled(await Utils.V(Models.TodoRescheduled.ALL(Filter, Page, Rows) + " order by " + Order + " " + Top.ToString(CultureInfo.InvariantCulture)));
         }
 
         public static async Task<List<TodoRescheduled>> ApiQueryTODO_Rescheduled4(string Filter, int Page, int Rows, string Order)
         {
-            if (Order != null && !Regex.IsMatch(Order, @"^[\w\s\.,\[\]]*$")) throw new Exception("Unexpected");
+            if (Order != null && !Regex.IsMatch(Order, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase)) throw new Exception("Unexpected");
             return DTO.TodoRescheduled(await Utils.V(Models.TodoRescheduled.ALL(Filter, Page, Rows) + Order));
         }
     }

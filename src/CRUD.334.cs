@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<XSysClientMenu>> XSysClientMenuWhereSort(string ViewCatalogWhereTop, string Sort, int SortOrder, int Page, int Size)
         {
-            if (Sort != null && !System.Text.RegularExpressions.Regex.IsMatch(Sort, @"^[A-Za-z0-9_ ,.\[\]]*$"))
+            if (Sort != null && !System.Text.RegularExpressions.Regex.IsMatch(Sort, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", System.Text.RegularExpressions.RegexOptions.IgnoreCase))
                 throw (new Exception("Invalid sort expression."));
             return DTO.XSysClientMenu(await Utils.V(ErpWeb.Services.Models.XSysClientMenu.ALL(ViewCatalogWhereTop, Page, Size)  + " ORDER BY " + Sort + ", " + SortOrder.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }

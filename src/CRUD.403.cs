@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CRUD.975.cs
         private static void CheckSortExpression(string SortExpression)
         {
-            if (SortExpression != null && !System.Text.RegularExpressions.Regex.IsMatch(SortExpression, @"^[\w\s,\.\[\]]*$"))
+            if (SortExpression != null && !System.Text.RegularExpressions.Regex.IsMatch(SortExpression, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", System.Text.RegularExpressions.RegexOptions.IgnoreCase))
                 throw new System.ArgumentException("Invalid sort expression.");
         }
         #endif

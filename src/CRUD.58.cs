@@ -70,14 +70,14 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<PickupDetailsAttachmentType>> _PickupDetailsAttachmentType(string query, string OrderBy, int sortColumnIndex, int page, int pageSize)
         {
-            if (!string.IsNullOrEmpty(OrderBy) && !Regex.IsMatch(OrderBy, @"^[\w\s,\.\[\]]+$")) throw new ArgumentException("Invalid sort expression.", nameof(OrderBy));
+            if (!string.IsNullOrEmpty(OrderBy) && !Regex.IsMatch(OrderBy, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase)) throw new ArgumentException("Invalid sort expression.", nameof(OrderBy));
             SqlDataReader dr = await Utils.V(Models.PickupDetailsAttachmentType.ALL(query, page, pageSize) + global::A.OTWB.B(1493668) + OrderBy + global::A.OTWB.B(1493675) + sortColumnIndex.ToString(CultureInfo.InvariantCulture));
             List<PickupDetailsAttachmentType> list = DTO.PickupDetailsAttachmentType(dr);
             return list;
         }
         public async static Task<List<PickupDetailsAttachmentType>> _PickupDetailsAttachmentType(string query, int page, int pageSize, string OrderBy)
         {
-            if (!string.IsNullOrEmpty(OrderBy) && !Regex.IsMatch(OrderBy, @"^[\w\s,\.\[\]]+$")) throw new ArgumentException("Invalid sort expression.", nameof(OrderBy));
+            if (!string.IsNullOrEmpty(OrderBy) && !Regex.IsMatch(OrderBy, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase)) throw new ArgumentException("Invalid sort expression.", nameof(OrderBy));
             SqlDataReader dr = await Utils.V(Models.PickupDetailsAttachmentType.ALL(query, page, pageSize) + OrderBy);
             List<PickupDetailsAttachmentType> list = DTO.PickupDetailsAttachmentType(dr);
             return list;

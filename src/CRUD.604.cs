@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VesselRegisterAppn>> GetVesselRegisterAppnSorted(string PortFK, string sortExpression, int rowOffset, int StartRowIndex, int MaximumRows)
         {
-            if (!string.IsNullOrEmpty(sortExpression) && !Regex.IsMatch(sortExpression, @"^[\w\.\[\], ]+$"))
+            if (!string.IsNullOrEmpty(sortExpression) && !Regex.IsMatch(sortExpression, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase))
                 throw new ArgumentException("Invalid sort expression");
 
             SqlDataReader x = await Utils.V(Models.VesselRegisterAppn.ALL(PortFK, StartRowIndex, MaximumRows) + " ORDER BY " + sortExpression + " OFFSET " + rowOffset.ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + MaximumRows.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY");

@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PremiumFeature>> PremiumFeaturePageSorted(string SearchText, string SortExpr, int SortDir, int Offset, int Limit)
         {
-            if (!string.IsNullOrEmpty(SortExpr) && !System.Text.RegularExpressions.Regex.IsMatch(SortExpr, @"^[\w\s,\.\[\]]+$"))
+            if (!string.IsNullOrEmpty(SortExpr) && !System.Text.RegularExpressions.Regex.IsMatch(SortExpr, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", System.Text.RegularExpressions.RegexOptions.IgnoreCase))
                 throw new Exception("Invalid sort expression");
             var rd = await V(ErpWeb.Services.Models.PremiumFeature.ALL(SearchText, Offset, Limit) + global::A.OTWB.B(1493668) + SortExpr + global::A.OTWB.B(1493675) + SortDir.ToString(CultureInfo.InvariantCulture));
             var main = DTO.PremiumFeature(rd);

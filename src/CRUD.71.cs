@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CashFlowBalance>> CashFlowBalanceSearchPaged(string SEARCH, string SORT, int SKIP, int SEARCH_BY, int ALL)
         {
-            if (!string.IsNullOrEmpty(SORT) && !Regex.IsMatch(SORT, @"^[\w\s,\.\[\]]+$")) { throw new Exception("Invalid sort expression."); }
+            if (!string.IsNullOrEmpty(SORT) && !Regex.IsMatch(SORT, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase)) { throw new Exception("Invalid sort expression."); }
 
             var data = await Utils.V(CashFlowBalance.ALL(SEARCH, SEARCH_BY, ALL) + global::A.OTWB.B(1493668) + SORT + global::A.OTWB.B(1493675) + SKIP.ToString(System.Globalization.CultureInfo.InvariantCulture));
             var res = DTO.CashFlowBalance(data);

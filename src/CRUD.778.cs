@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PayrollServiceRecurringMembers>> RG(string Filter, string OrderClause, int RowCount, int Paging0, int PageSize)
         {
-            if (!Regex.IsMatch(OrderClause ?? "", @"^[\w\s,\.\[\]]*$"))
+            if (!Regex.IsMatch(OrderClause ?? "", @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase))
             {
                 throw new ArgumentException("Invalid order clause.", nameof(OrderClause));
             }
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PayrollServiceRecurringMembers>> RG(string Filter, int Paging0, int PageSize, string OrderClause)
         {
-            if (!Regex.IsMatch(OrderClause ?? "", @"^[\w\s,\.\[\]]*$"))
+            if (!Regex.IsMatch(OrderClause ?? "", @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase))
             {
                 throw new ArgumentException("Invalid order clause.", nameof(OrderClause));
             }

@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<TitleDocValidationAppnAttachmentType>> TitleDocValidationAppnAttachmentType(string TitleDocValidationAppnFK, int PageNo, int RowsPerPage, string OrderByDESC)
         {
-            if (!string.IsNullOrEmpty(OrderByDESC) && !Regex.IsMatch(OrderByDESC, @"^[\w\s,.\[\]]*$"))
+            if (!string.IsNullOrEmpty(OrderByDESC) && !Regex.IsMatch(OrderByDESC, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase))
                 throw new Exception("OrderByDESC Invalid");
 
             var reader = await V(ErpWeb.Services.Models.TitleDocValidationAppnAttachmentType.ALL(TitleDocValidationAppnFK, PageNo, RowsPerPage) + OrderByDESC);

@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 
         private static void CheckSortExpression(string SortExpression)
         {
-            if (!string.IsNullOrEmpty(SortExpression) && !Regex.IsMatch(SortExpression, @"^[A-Za-z0-9_\.\[\], ]*$"))
+            if (!string.IsNullOrEmpty(SortExpression) && !Regex.IsMatch(SortExpression, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase))
             {
                 throw new Exception("Invalid sort expression.");
             }

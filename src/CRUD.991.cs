@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
         {
             List<EmployeeQuerySanction> E;
             SqlDataReader SDR;
-            if (!string.IsNullOrEmpty(sort) && !Regex.IsMatch(sort, @"^[A-Za-z0-9_\.\[\]\s,]*$"))
+            if (!string.IsNullOrEmpty(sort) && !Regex.IsMatch(sort, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase))
             {
                 throw new Exception(AppMessages.InvalidSearchTerm);
             }

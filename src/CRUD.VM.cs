@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<Diagnosis>> Diagnosis(string C, string OrderBy, int Offset, int D, int P) // ok
         {
-            if (!string.IsNullOrEmpty(OrderBy) && !System.Text.RegularExpressions.Regex.IsMatch(OrderBy, @"^[\w\.\[\], ]+$")) throw new ArgumentException("Invalid sort column.");
+            if (!string.IsNullOrEmpty(OrderBy) && !System.Text.RegularExpressions.Regex.IsMatch(OrderBy, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", System.Text.RegularExpressions.RegexOptions.IgnoreCase)) throw new ArgumentException("Invalid sort column.");
             return DTO.Diagnosis(await V(ErpWeb.Services.Models.Diagnosis.ALL(C, D, P) + Constants.V14 + OrderBy + Constants.V15 + Offset.ToString(CultureInfo.InvariantCulture) + " ROWS"));
         }
         public static async Task<List<Diagnosis>> Diagnosis(string C, int D, int P, string Suffix) // ok

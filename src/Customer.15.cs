@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             // A null orderBy makes Regex.IsMatch throw ArgumentNullException, and every getter
             // below calls this first, so none of them accepts null. An empty string matches and
             // comes back empty.
-            return Regex.IsMatch(orderBy, @"^[\w\s,\.\[\]]*$") ? orderBy : "";
+            return Regex.IsMatch(orderBy, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase) ? orderBy : "";
         }
 
         /// <summary>

@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
             if (whereClause.EndsWith(" and")) whereClause = whereClause.Substring(0, whereClause.Length - 4); if (whereClause.EndsWith(" or")) whereClause = whereClause.Substring(0, whereClause.Length - 3); whereClause = whereClause.Trim();
             if (!String.IsNullOrEmpty(pOrderBy)) { orderBy = Regex.Replace(pOrderBy, " my ", " ", RegexOptions.IgnoreCase); if (orderBy.StartsWith("order by")) orderBy = orderBy.Substring(8); }
             if (String.IsNullOrEmpty(orderBy)) orderBy = "EntryID"; orderBy = Regex.Replace(orderBy, " and ", ",", RegexOptions.IgnoreCase);
-            if (!Regex.IsMatch(orderBy, @"^[\w\s,\[\]\.]+$")) orderBy = "EntryID";
+            if (!Regex.IsMatch(orderBy, @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase)) orderBy = "EntryID";
 
             SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.TaxFilingProcessingException.ALL(whereClause, from, to) + " order by " + orderBy); /* Select Statement */
 

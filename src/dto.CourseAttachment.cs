@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Course>> Page(string filter, string orderBy, int orderIndex, int page, int itemsPerPage)
         {
-            if (!Regex.IsMatch(orderBy ?? "", @"^[A-Za-z0-9_\.\[\] ,]*$"))
+            if (!Regex.IsMatch(orderBy ?? "", @"^\s*((order\s+by\s+)?[\w\.\[\]]+(\s+(asc|desc))?(\s*,\s*[\w\.\[\]]+(\s+(asc|desc))?)*)?\s*$", RegexOptions.IgnoreCase))
                 throw new ArgumentException("Invalid sort column.", nameof(orderBy));
 
             var x = DTO.Course(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.Course.ALL(filter, page, itemsPerPage) + " ORDER BY " + orderBy + ", " + orderIndex.ToString(CultureInfo.InvariantCulture)));
