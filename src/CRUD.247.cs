@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                System.Data.SqlClient.SqlDataReader theReader = await Utils.V("AND EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+                System.Data.SqlClient.SqlDataReader theReader = await Utils.V("SELECT * FROM tbEmployeeTerminatedProcessing WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
                 return DTO.EmployeeTerminatedProcessing(theReader);
             }
             catch (Exception e)
