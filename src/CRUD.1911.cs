@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
                     return NoncorporateAttachmentTypeData;
                 }
                 List<UserData> UserDataL;
-                UserDataL = await DTO.UserData("SELECT TOP 1 * FROM UserData WHERE CreatedBy = '" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "' AND SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' AND MenuName = '" + NoncorporateAttachmentTypeData.CreatedBy.Value.ToString() + "' AND CreateData = '" + 1.ToString() + "' AND EditData = '" + 1.ToString());
+                UserDataL = await DTO.UserData("SELECT TOP 1 * FROM UserData WHERE CreatedBy = '" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "' AND SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' AND MenuName = '" + NoncorporateAttachmentTypeData.CreatedBy.Value.ToString() + "' AND CreateData = '" + 1.ToString() + "' AND EditData = '" + 1.ToString() + "'");
                 if (UserDataL != null && UserDataL.Count > 0 && UserDataL[0].IsActive && !UserDataL[0].IsDeleted)
                 {
                     DataTable OrganizationHierarchyDT;

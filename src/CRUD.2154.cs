@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
                        CreatedOn = format(CreatedOn, 'yyyy-MM-dd'),
                        UpdatedOn = format(UpdatedOn, 'yyyy-MM-dd'),
                        LastUpdated = format(LastUpdated, 'yyyy-MM-dd')from dbo. Users where Users.EntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "undefined") + "' and SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "undefined") + "' and ExpireDate > getdate() and DisableOn is null" + @"
-select * from dbo.Users where EntryID = " + DBObj.CreatedBy.Value.ToString() + @" and IsActive = '" + 1.ToString() + @"' and IsDeleted = '" + 0.ToString());
+select * from dbo.Users where EntryID = " + DBObj.CreatedBy.Value.ToString() + @" and IsActive = '" + 1.ToString() + @"' and IsDeleted = '" + 0.ToString() + "'");
                 if (ObjUserData != null && ObjUserData.Count > 0 && ObjUserData[0].IsActive && !ObjUserData[0].IsDeleted) {
                     DataTable EmpCount = await Utils.GetDTAsync(@"select count(*) from dbo.Employees where EntryID = " + Obj.UpdatedBy.Value.ToString() + " and ResManagerFK = " + DBObj.CreatedBy.Value.ToString() + @" and IsActive = 1 and IsDeleted = 0", false, "", "");
                     if (EmpCount == null || EmpCount.Rows.Count == 0 || EmpCount.Rows[0][0].ToString() == "0") {

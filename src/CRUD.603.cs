@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> Configs = await DTO.Config("Select * from [Config] (nolock) Where UserFK = '" + VesselRegisterAppn.UpdatedBy.Value.ToString() + "'");
                 if (Configs != null && Configs.Count > 0) return Record;
-                List<UserData> User = await DTO.UserData("Select u.* from dbo.[User] as u (nolock) Where u.uEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "' and u.[SessionID] = '" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "' and u.uEntryID = '" + Record.CreatedBy.Value.ToString() + "' and u.[IsActive] = '" + 1 + "' and u.UserTypeFK = '" + 1);
+                List<UserData> User = await DTO.UserData("Select u.* from dbo.[User] as u (nolock) Where u.uEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "' and u.[SessionID] = '" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "' and u.uEntryID = '" + Record.CreatedBy.Value.ToString() + "' and u.[IsActive] = '" + 1 + "' and u.UserTypeFK = '" + 1 + "'");
                 if (User == null || User.Count <= 0 || !User[0].IsActive || User[0].IsDeleted) return Record;
 
                 DataTable dtObj = await Utils.GetDTAsync("Select u.[Menu] from dbo.Role as r (nolock) left join dbo.[Right] as u (nolock) on (r.EntryID = u.[Role]) Inner Join dbo.[User] as ur (nolock) on (r.[EntryID] = ur.[RoleFK]) where ur.uEntryID in (" + VesselRegisterAppn.UpdatedBy.Value.ToString() + ", " + Record.CreatedBy.Value.ToString() + ") and u.[Menu] = '1'", false, "", "");

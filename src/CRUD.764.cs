@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
                 var vConfig = await DTO.Config("SELECT * FROM Config WHERE [User]=" + pBillPaymentInstruction.UpdatedBy.Value.ToString() + " AND Access = 1");
                 if (vConfig == null || vConfig.Count == 0)
                 {
-                    List<UserData> pUserData = await DTO.UserData("SELECT * FROM UserData WHERE UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + " AND LoginID = " + pBillPaymentInstruction_.CreatedBy.Value.ToString() + " AND IsDeleted = 0 AND IsLocked = 0 AND ( DateActiveFrom <= '" + 1.ToString() + "' AND DateActiveTo >= '" + 1.ToString());
+                    List<UserData> pUserData = await DTO.UserData("SELECT * FROM UserData WHERE UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND SessionID = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")) + " AND LoginID = " + pBillPaymentInstruction_.CreatedBy.Value.ToString() + " AND IsDeleted = 0 AND IsLocked = 0 AND ( DateActiveFrom <= '" + 1.ToString() + "' AND DateActiveTo >= '" + 1.ToString() + "')");
 
                     if (pUserData != null && pUserData.Count > 0 && pUserData[0].IsActive && !pUserData[0].IsDeleted)
                     {
