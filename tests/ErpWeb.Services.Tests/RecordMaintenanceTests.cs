@@ -102,5 +102,50 @@ namespace ErpWeb.Services.Tests {
 			Assert.Equal(first.SysRowVersion, other.SysRowVersion);
 			Assert.Equal(2, await Utils.M("tbNoncorporateRelatives", "EntryID IN (" + ids[0] + ", " + ids[1] + ")"));
 		}
+
+		[Fact]
+		public async Task ATaxAuditAttachmentsDeleteRemovesItsRowAloneAndLeavesTheAudit() {
+			// the read, edit and delete worked on the parent table TaxAudit, so deleting an attachment hit the audit with its EntryID
+			int[] ids = new int[2];
+			for (int i = 0; i < 2; i++)
+				using (var created = await Utils.I("tbTaxAuditAttachment", "TaxAuditFK, Filename, CreatedBy, SysRef", "9, " + Utils.valNull("report-" + i + ".pdf") + ", 1, " + Utils.valNull("attachment-" + i),
+					"TaxAuditFK = 9", "SysRef = " + Utils.valNull("attachment-" + i))) {
+					Assert.True(created.Read());
+					ids[i] = Utils.GetDBInt32(created["EntryID"]);
+				}
+			// an audit whose EntryID is that of the attachment deleted below
+			using (var audit = await Utils.I("tbTaxAudit", "EntryID, CustomerTaxAuthorityFK, AuditTypeFK, AssignedBy, SysRef", ids[1] + ", 4, 2, 1, " + Utils.valNull("audit-of-attachments"),
+				"AuditTypeFK = 2", "SysRef = " + Utils.valNull("audit-of-attachments")))
+				Assert.True(audit.Read());
+			TaxAuditAttachment removed = Assert.Single(await CRUD.TaxAuditAttachment(ids[1]));
+			Assert.Equal("report-1.pdf", removed.Filename);
+			Assert.Equal(1, await CRUD.DELETE(removed));
+			Assert.Empty(await CRUD.TaxAuditAttachment(ids[1]));
+			Assert.Equal("report-0.pdf", Assert.Single(await CRUD.TaxAuditAttachment(ids[0])).Filename);
+			Assert.Equal(1, await Utils.M("tbTaxAuditAttachment", "EntryID = " + ids[0]));
+			// the audit with the deleted attachment's EntryID is still there
+			Assert.Equal(1, await Utils.M("tbTaxAudit", "EntryID = " + ids[1] + " AND CustomerTaxAuthorityFK = 4"));
+		}
+
+		[Fact]
+		public async Task AHotelRoomsCreateStoresANewRowAndLeavesTheStoredOneAlone() {
+			// the create's re-read filter compared EntryID with the category key, so a room whose category key was another room's EntryID updated and returned that room
+			int stored;
+			using (var created = await Utils.I("HotelRoom", "HotelRoomCategoryFK, RoomID, MaxAdults, CreatedBy, SysRef", "700, N'101', 2, 1, " + Utils.valNull("room-0"),
+				"MaxAdults = 2", "SysRef = " + Utils.valNull("room-0"))) {
+				Assert.True(created.Read());
+				stored = Utils.GetDBInt32(created["EntryID"]);
+			}
+			HotelRoom before = Assert.Single(await CRUD.HotelRoom(stored));
+			HotelRoom room = Assert.Single(await CRUD.Create(new HotelRoom { HotelRoomCategoryFK = stored, RoomID = "101", MaxAdults = 3, CreatedBy = 1, CreatedOn = new DateTime(2026, 4, 1) }));
+			Assert.NotEqual(stored, room.EntryID);
+			Assert.Equal(stored, room.HotelRoomCategoryFK);
+			Assert.Equal((short)3, Assert.Single(await CRUD.HotelRoom(room.EntryID)).MaxAdults);
+			HotelRoom after = Assert.Single(await CRUD.HotelRoom(stored));
+			Assert.Equal(700, after.HotelRoomCategoryFK);
+			Assert.Equal((short)2, after.MaxAdults);
+			Assert.Equal(before.SysRowVersion, after.SysRowVersion);
+			Assert.Equal(2, await Utils.M("HotelRoom", "EntryID IN (" + stored + ", " + room.EntryID + ")"));
+		}
 	}
 }
