@@ -147,5 +147,36 @@ namespace ErpWeb.Services.Tests {
 			Assert.Equal(before.SysRowVersion, after.SysRowVersion);
 			Assert.Equal(2, await Utils.M("HotelRoom", "EntryID IN (" + stored + ", " + room.EntryID + ")"));
 		}
+
+		[Fact]
+		public async Task ABillDeliverysEditChangesItsRowAlone() {
+			// the edit's read by id sent "Select Top <id>" with no table, so every edit failed
+			int[] ids = new int[2];
+			for (int i = 0; i < 2; i++)
+				using (var created = await Utils.I("[Bills].[Complaints]", "BillHeaderFK, DateDelivered, DeliveredBy, CreatedBy, SysRef", (60 + i) + ", '2026-04-01', 7, 1, " + Utils.valNull("delivery-" + i),
+					"DeliveredBy = 7", "SysRef = " + Utils.valNull("delivery-" + i))) {
+					Assert.True(created.Read());
+					ids[i] = Utils.GetDBInt32(created["EntryID"]);
+				}
+			BillDelivery first = Assert.Single(await CRUD.BillDelivery(ids[0]));
+			BillDelivery delivery = Assert.Single(await CRUD.BillDelivery(ids[1]));
+			delivery.Notes = "Left at the gate";
+			delivery.UpdatedBy = 1;
+			await CRUD.UpdateBillDelivery(delivery);
+			BillDelivery stored = Assert.Single(await CRUD.BillDelivery(ids[1]));
+			Assert.Equal("Left at the gate", stored.Notes);
+			Assert.Equal(61, stored.BillHeaderFK);
+			Assert.NotEqual(delivery.SysRowVersion, stored.SysRowVersion);
+
+			// a second edit, from a new read, is taken too; the other row keeps its values and version
+			stored.ReceivedBy = 9;
+			await CRUD.UpdateBillDelivery(stored);
+			Assert.Equal(9, Assert.Single(await CRUD.BillDelivery(ids[1])).ReceivedBy);
+			BillDelivery other = Assert.Single(await CRUD.BillDelivery(ids[0]));
+			Assert.Equal("", other.Notes);
+			Assert.Null(other.ReceivedBy);
+			Assert.Equal(first.SysRowVersion, other.SysRowVersion);
+			Assert.Equal(2, await Utils.M("[Bills].[Complaints]", "EntryID IN (" + ids[0] + ", " + ids[1] + ")"));
+		}
 	}
 }
