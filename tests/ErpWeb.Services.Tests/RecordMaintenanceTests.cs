@@ -178,5 +178,28 @@ namespace ErpWeb.Services.Tests {
 			Assert.Equal(first.SysRowVersion, other.SysRowVersion);
 			Assert.Equal(2, await Utils.M("[Bills].[Complaints]", "EntryID IN (" + ids[0] + ", " + ids[1] + ")"));
 		}
+
+		[Fact]
+		public async Task AnEmployeeTerminatedProcessingsDeleteRemovesItsRowAlone() {
+			// the delete's key text ", <id>" was cut by five, so it named no column (or no key at all) and the delete failed or hit the wrong rows
+			int[] ids = new int[2];
+			for (int i = 0; i < 2; i++)
+				using (var created = await Utils.I("EmployeeTerminatedProcessing", "EmployeeTerminatedFK, EmployeeTerminatedProcessingActionFK, ActionBy, DateStarted, CreatedBy, SysRef", (70 + i) + ", 4, 7, '2026-04-01', 1, " + Utils.valNull("processing-" + i),
+					"ActionBy = 7", "SysRef = " + Utils.valNull("processing-" + i))) {
+					Assert.True(created.Read());
+					ids[i] = Utils.GetDBInt32(created["EntryID"]);
+				}
+			EmployeeTerminatedProcessing first = Assert.Single(await CRUD.EmployeeTerminatedProcessing(ids[0]));
+			EmployeeTerminatedProcessing removed = Assert.Single(await CRUD.EmployeeTerminatedProcessing(ids[1]));
+			Assert.Equal(1, await new CRUD().Delete(removed, "delete"));
+			Assert.Empty(await CRUD.EmployeeTerminatedProcessing(ids[1]));
+
+			// the other row stays, with its values and version
+			EmployeeTerminatedProcessing other = Assert.Single(await CRUD.EmployeeTerminatedProcessing(ids[0]));
+			Assert.Equal(70, other.EmployeeTerminatedFK);
+			Assert.Equal("processing-0", other.SysRef);
+			Assert.Equal(first.SysRowVersion, other.SysRowVersion);
+			Assert.Equal(1, await Utils.M("EmployeeTerminatedProcessing", "EntryID = " + ids[0]));
+		}
 	}
 }
