@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
                     throw new Exception("Valid Range: 'all', '1', ");
                 }
 
-                res = await MyCode.Utils.V("SELECT TOP " + TopRows);
+                res = await MyCode.Utils.V(TopRows.ToLower() == "all" ? "SELECT * FROM dbo.[BailConditions]" : "SELECT TOP " + TopRows + " * FROM dbo.[BailConditions]");
                 return DTO.BailConditions(res);
             }
             catch (Exception ex)
