@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
             if (UpdateCommand == "") return null;
             var rdr = await Utils.K("spLogUpdate",
                 UpdateCommand.Substring(2),
-                Params.Substring(5).Replace("'", "''"));
+                Params.Substring(2).Replace("'", "''"));
             return DTO.BillItemBudget(rdr);
         }
 
