@@ -71,6 +71,8 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DetentionRequestProcessingException>> DetentionRequestProcessingException(string Filter, string FieldName, int FieldValue, int PageNumber, int PageSize)
         {
+            if (!IsColumnName(FieldName))
+                throw new Exception("Invalid field name.");
             SqlDataReader dataReader = await MyCode.Utils.V(global::ErpWeb.Services.Models.DetentionRequestProcessingException.ALL(Filter, PageNumber, PageSize) + global::A.OTWB.B(1493668) + FieldName + global::A.OTWB.B(1493675) + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.DetentionRequestProcessingException(dataReader);
         }
