@@ -16,6 +16,10 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SearchWarrantProcessingAction>> SearchWarrantProcessingAction(string queryString, int pageNum, int perPage, string orderBy)
         {
+            if (!IsOrderByClause(orderBy))
+            {
+                throw new ArgumentException("Invalid sort clause.", nameof(orderBy));
+            }
             SqlDataReader drEntity = await Utils.V(ErpWeb.Services.Models.SearchWarrantProcessingAction.ALL(queryString, pageNum, perPage) + orderBy);
             return DTO.SearchWarrantProcessingAction(drEntity);
         }
