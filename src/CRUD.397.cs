@@ -29,6 +29,8 @@ namespace ErpWeb.Services.Models
 
     public async Task<List<VehicleRoadWorthinessFee>> SearchVehicleRoadWorthinessFees(string filter, string column, int value, int page, int pageSize)
     {
+      if (!IsColumnName (column))
+        throw new Exception ("Invalid column name.");
       SqlDataReader reader = await Utils.V (ErpWeb.Services.Models.VehicleRoadWorthinessFee.ALL (filter, page, pageSize) + OTWB .B (1493668) + column + OTWB.B (1493675) + value.ToString (CultureInfo.InvariantCulture));
       return DTO.VehicleRoadWorthinessFee (reader);
     }
