@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Params:OrderByField");
             }
             SqlDataReader dr = null;
-            dr = await Utils.V(ErpWeb.Services.Models.VehicleUsage.ALL(EntryID, PageNo, RowsPerPage) + " Order By " + OrderByField + " " + OrderByDir.ToString(CultureInfo.InvariantCulture));
+            dr = await Utils.V(ErpWeb.Services.Models.VehicleUsage.ALL(EntryID, PageNo, RowsPerPage) + " Order By " + OrderByField + " " + (OrderByDir == 1 ? "Desc" : "Asc"));
             return DTO.VehicleUsage(dr);
         }
 
