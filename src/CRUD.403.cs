@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
 
             return await MyCode.Utils.GetExecAsync(
                         A.OTWB.B(1493854) + DBTables.BilledVehicleClass +
-                        A.OTWB.B(1493890));
+                        A.OTWB.B(1493890) + SortBy);
         }
     }
 }
