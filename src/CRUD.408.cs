@@ -11,6 +11,8 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<BilledVehicleItemSchedule>> BilledVehicleItemSchedule(string filter, int page, int pageSize, string order)
         {
+            if (!IsOrderByClause(order))
+                throw new ArgumentException("Invalid sort order.", nameof(order));
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.BilledVehicleItemSchedule.ALL(filter, page, pageSize) + order);
             return DTO.BilledVehicleItemSchedule(reader);
         }
