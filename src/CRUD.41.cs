@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
                 List<Config> cConfigs = await DTO.Config("IsCheckedUserCommand_ForUserEdit = " + s.UpdatedBy.Value.ToString() + " and Action IS NOT NULL");
                 if (cConfigs != null && cConfigs.Count > 0) return sOld;
 
-                List<UserData> L1 = await DTO.UserData("CENo = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND TP = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " AND B (per) WHERE  Permissions = " + sOld.CreatedBy.Value.ToString() + " And Clickable = " + 1.ToString() + " And Entityvisible = " + 1.ToString());
+                List<UserData> L1 = await DTO.UserData("CENo = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND TP = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " AND Permissions = " + sOld.CreatedBy.Value.ToString() + " And Clickable = " + 1.ToString() + " And Entityvisible = " + 1.ToString());
 
                 if ((L1 != null) && (L1.Count > 0) && L1[0].IsActive && !L1[0].IsDeleted)
                 {
