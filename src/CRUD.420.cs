@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
                 PhysicalVerificationAttachmentType dbEntity = await CRUD.CheckRecordBeforeChange(@ENTITY);
                 mySession_TEXT = @ENTITY.EntryID.ToString(CultureInfo.InvariantCulture);
                 if (String.IsNullOrEmpty(mySession_TEXT)) { mySession_TEXT = @"NULL"; };
-                mySession = mySession + "," + mySession_TEXT;
+                mySession = mySession + " EntryID=" + mySession_TEXT;
 
                 int @RETURN_VALUE = await Utils.M("VerificationType", mySession.Substring(1).Replace("''","'"));
                 return @RETURN_VALUE;
