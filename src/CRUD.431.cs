@@ -35,7 +35,7 @@ global::A.OTWB.B(1492892) + PrepaidDuration.UpdatedBy.Value.ToString() + global:
         }
 
 public static async Task<List<PrepaidDuration>> PrepaidDuration(DataTable prepaidduration) {
-            return DTO.PrepaidDuration(await Utils.V(ErpWeb.Services.Models.PrepaidDuration.ALL("", 1, 25)));
+            return await Task.FromResult(Utils.ConvertClassFromDataTable<PrepaidDuration>(prepaidduration));
         }
 
         public static async Task<List<PrepaidDuration>> PrepaidDuration(int entryID) {
