@@ -25,10 +25,11 @@ namespace ErpWeb.Services.Models
                     if (UpdatingStaff == null || UpdatingStaff.Count == 0)
                     {
                         var CreatingStaff = await DTO.UserData("Select u.*, Case When Deleted = 0 AND IsActive = 1 AND (validuntil is null OR validuntil > Convert(Date,GetDate()))  Then 1 Else 0 End IsUserActive from UserData u " +
-                            "Where u.EntryID =" + Utils.GetSessionValue(Sessions.UserEntryID) + " AND sessionid = '" +
-                            Utils.GetSessionValue(Sessions.SessionID) + "' Right Join UserRoles xx ON xx.UserFK = u.EntryID " +
+                            "Right Join UserRoles xx ON xx.UserFK = u.EntryID " +
                             "Where u.EntryID = " + RelatedTransactionType.CreatedBy.Value + " And " +
-                            "xx.RoleFK = " + (int)UserRoleTypes.HelpDesk + " AND xx.RecordStatus = " + (int)DTO.RecordStatuses.Active);
+                            "xx.RoleFK = " + (int)UserRoleTypes.HelpDesk + " AND xx.RecordStatus = " + (int)DTO.RecordStatuses.Active +
+                            " AND Exists (Select 1 From UserData s Where s.EntryID =" + Utils.GetSessionValue(Sessions.UserEntryID) + " AND s.sessionid = '" +
+                            Utils.GetSessionValue(Sessions.SessionID) + "')");
 
                         if (CreatingStaff?.Count > 0 && CreatingStaff[0].IsActive && !CreatingStaff[0].IsDeleted)
                         {
