@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
 			if (TenantFK.ToLower() != "0" && !int.TryParse(TenantFK, out number)) throw new Exception("Invalid TenantFK");
 			if (TenancyStartDate.ToLower() != "0" && !DateTime.TryParse(TenancyStartDate, out date)) throw new Exception("Invalid TenancyStartDate");
 
-			SqlDataReader dr = await Utils.V("exec dbo.AddressLocationLeaseFind " + AddressLocationFK + "," + LandlordFK + "," + TenantFK + "," + TenancyStartDate);
+			SqlDataReader dr = await Utils.V("exec dbo.AddressLocationLeaseFind " + AddressLocationFK + "," + LandlordFK + "," + TenantFK + "," + (TenancyStartDate.ToLower() != "0" ? "'" + TenancyStartDate + "'" : TenancyStartDate));
 			return DTO.AddressLocationLease(dr);
 		}
 
