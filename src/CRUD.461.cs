@@ -53,13 +53,13 @@ namespace ErpWeb.Services.Models
                 MyInsertKeys = "";
 
             v = Utils.valNull(data.AuditPlanName);
-            MyInsertKeys = MyInsertKeys + $"#{nameof(data.AuditPlanName)}#" + v;
+            MyInsertKeys = MyInsertKeys + $" AND [{nameof(data.AuditPlanName)}]=" + v;
             MyInsertCols = MyInsertCols + $",[{nameof(data.AuditPlanName)}]";
             MyUpdate = MyUpdate + $",[{nameof(data.AuditPlanName)}]=#{nameof(data.AuditPlanName)}#" + v;
             MyInsertVals = MyInsertVals + ", " + v;
 
             v = Utils.valNull(data.ParentFK.ToString(), true);
-            MyInsertKeys = MyInsertKeys + $"#{nameof(data.ParentFK)}#" + v;
+            MyInsertKeys = MyInsertKeys + $" AND [{nameof(data.ParentFK)}]=" + v;
             MyInsertCols = MyInsertCols + $",[{nameof(data.ParentFK)}]";
             MyUpdate = MyUpdate + $",[{nameof(data.ParentFK)}]=#{nameof(data.ParentFK)}#" + v;
             MyInsertVals = MyInsertVals + ", " + v;
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
             var oldData = await GetEditableAuditPlan(data);
 
             v = Utils.valNull(data.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            MyInsertKeys = MyInsertKeys + $",[EntryID]={v}";
+            MyInsertKeys = MyInsertKeys + $" AND [EntryID]={v}";
 
             v = Utils.valNull(data.AuditPlanName);
             oldv = Utils.valNull(oldData.AuditPlanName);
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
             var oldData = await GetEditableAuditPlan(data);
 			var v = data.EntryID.ToString(CultureInfo.InvariantCulture);
 			if (string.IsNullOrEmpty(v)) v = Utils.ErpNull;
-			MyUpdateCols = MyUpdateCols + $",[EntryID]={v}";
+			MyUpdateCols = MyUpdateCols + $" AND [EntryID]={v}";
 
 			return await Utils.M($"dbo.{nameof(AuditPlan)}",
 					MyUpdateCols.Substring(5).Replace("=NULL", " IS NULL"));
