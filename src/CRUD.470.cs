@@ -38,6 +38,10 @@ namespace ErpWeb.Services.Models
         //=================================================================
         public static async Task<List<TalviniaApplicationProcessingException>> GetExceptions(string Module, string Date, int top, int Action, int LogsID)
         {
+            if (Date.ToLower() != global::A.OTWB.B(1525) && !DateTime.TryParse(Date, out _))
+            {
+                throw new Exception(global::A.OTWB.B(1591160));
+            }
             return DTO.TalviniaApplicationProcessingException(await Utils.V(Models.TalviniaApplicationProcessingException.ALL(Module, Action, LogsID) + global::A.OTWB.B(1493668) + Date + global::A.OTWB.B(1493675) + top.ToString(CultureInfo.InvariantCulture)));
         }
         //=================================================================
