@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid DiscountBillDetailsID value");
             if (CreatedSince.ToLower() != "" && !DateTime.TryParse(CreatedSince, out DateTime createdSince))
                 throw new Exception("Invalid date value");
-            var rd = await Utils.V("select * from  BillDetailsDiscount where BillDetailsDiscount.DiscountBillDetailsID=" + DiscountBillDetailsID + " and BillDetailsDiscount.CreatedOn>=" + CreatedSince);
+            var rd = await Utils.V("select * from  BillDetailsDiscount where 1=1" + (DiscountBillDetailsID.ToLower() != "" ? " and BillDetailsDiscount.DiscountBillDetailsID=" + DiscountBillDetailsID : "") + (CreatedSince.ToLower() != "" ? " and BillDetailsDiscount.CreatedOn>='" + DateTime.Parse(CreatedSince).ToString("yyyy-MM-dd HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "'" : ""));
             return DTO.BillDetailsDiscount(rd);
         }
 
@@ -124,12 +124,12 @@ namespace ErpWeb.Services.Models
             Fields += ", CreatedOn";
             Sets = Sets + ", CreatedOn=" + Value;
 
-            Value = "";
+            Value = "null";
             Values = Values + ", " + Value;
             Fields += ", UpdatedBy";
             Sets = Sets + ", UpdatedBy=" + Value;
 
-            Value = "";
+            Value = "null";
             Values = Values + ", " + Value;
             Fields += ", UpdatedOn";
             Sets = Sets + ", UpdatedOn=" + Value;
