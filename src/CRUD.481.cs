@@ -271,7 +271,7 @@ namespace ErpWeb.Services.Models
                     if ((UserGroup != null) && (UserGroup.Count > 0) && (UserGroup[0].IsActive) && (!UserGroup[0].IsDeleted))
                     {
                         DataTable Group2;
-                        Group2 = await ErpWeb.Services.MyCode.Utils.GetDTAsync(@"select IsVerticalAccess from Corporate Group where EntryID = " + model.UpdatedBy.Value.ToString() + Utils.SepComa2Space + RetModel.CreatedBy.Value.ToString() + OTWB.B(1492969), false);
+                        Group2 = await ErpWeb.Services.MyCode.Utils.GetDTAsync(@"select IsVerticalAccess from [CorporateGroup] where EntryID in (" + model.UpdatedBy.Value.ToString() + Utils.SepComa2Space + RetModel.CreatedBy.Value.ToString() + ")" + OTWB.B(1492969), false);
                         if ((Group2 == null) || (Group2.Rows.Count == 0) || (Group2.Rows[0][0].ToString() == "0"))
                             throw new Exception(@"You do not have access rights to update this user, please refer to !AlbeRix.DEV.TEAM?");
                     }
