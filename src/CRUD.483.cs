@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<CorporateGroupMembers> CorporateGroupMembersCheck(CorporateGroupMembers corporategroupmembers_dc)
             {
-            var cs = await CorporateGroupMembers(corporategroupmembers_dc.EntryID);
+            var cs = DTO.CorporateGroupMembers(await Utils.V("select * from CorporateGroupMembers where EntryID= " + corporategroupmembers_dc.EntryID.ToString(CultureInfo.InvariantCulture)));
             if (cs == null || cs.Count != 1) throw new Exception("Exactly 1 Corporate Group Members item was not found in the database");
             var corporategroupmembersDB = cs[0];
 
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
             if (corporategroupmembers_dc.UpdatedBy.HasValue && corporategroupmembersDB.CreatedBy.HasValue
                 && corporategroupmembersDB.CreatedBy.Value != corporategroupmembers_dc.UpdatedBy.Value)
                 {
-                var cfgs = await DTO.Config("select EntryID, Value from Config where EntryID in(select CorpSuperUser from Company) or EntryID = " + corporategroupmembers_dc.UpdatedBy.Value + "");
+                var cfgs = await DTO.Config("select EntryID, Value from Config where EntryID in(select CorpSuperUser from Company) and EntryID = " + corporategroupmembers_dc.UpdatedBy.Value + "");
                 if (cfgs == null || cfgs.Count == 0)
                     {
                     var ud_IsCorpSuperUser = await DTO.UserData("username=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "&Sessionid=" + Utils.GetSessionValue(Sessions.SessionID, "null")
