@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
 
             if (filter.ToLower() != "" && filter.Length > 250) { throw new Exception("Terlalu banyak untuk di saring!"); }
             r = await MyCode.Utils.V(
-                Models.DeliveryAction.ALL("", 1, 25) + " and " + MyCode.Utils.SingleQuotesExceptNull(filter));
+                Models.DeliveryAction.ALL("", 1, 25) + " and " + filter);
 
             return DTO.DeliveryAction(r);
         }
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
 
             fullname = DeliveryAction.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(fullname)) fullname = "";
-            y += " action (" + fullname;
+            y += " EntryID=" + fullname;
 
             return await MyCode.Utils.M("error_log",
                 y.Substring(1).Replace(" and ", " dan "));
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
                         );
                     if (ud != null && ud.Count > 0 && ud[0].IsActive && !ud[0].IsDeleted)
                     {
-                        var ds = await MyCode.Utils.GetDTAsync("Select 1 Where dbo.IsCreatorUnder [Action](" + DeliveryAction.UpdatedBy.Value.ToString() + ", " + i.CreatedBy.Value + ")=0", false, "", "");
+                        var ds = await MyCode.Utils.GetDTAsync("Select 1 Where dbo.IsCreatorUnder(" + DeliveryAction.UpdatedBy.Value.ToString() + ", " + i.CreatedBy.Value + ")=0", false, "", "");
                         if (ds == null || ds.Rows.Count == 0 || ds.Rows[0][0].ToString() == "0")
                         {
                             throw new Exception("Kamu cuman boleh log si DeliveryAction ini, Tidak Di Update Log!");
