@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
         async public static Task<List<EmployeeGroup>> GetEmployeeGroupsByName(string groupId, string groupName, int isDeleted = 0, int groupEmployeeArchived = 0, int groupArchived = 0)
         {
             SqlDataReader reader = await Utils.V(Models.EmployeeGroup.ALL(groupId, groupEmployeeArchived, groupArchived)
-                + " AND emg.Name = " + groupName
+                + " AND emg.Name = " + Utils.SingleQuotesExceptNull(groupName)
                 + " AND emg.IsDeleted = " + isDeleted.ToString(CultureInfo.InvariantCulture));
 
             return DTO.EmployeeGroup(reader);
