@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 
         private static string CpDestinationScheduleSqlFragment(string fragment)
         {
-            if (fragment != null && (fragment.Contains(";") || fragment.Contains("'") || fragment.Contains("--") || fragment.Contains("/*")))
+            if (!IsColumnName(fragment) && !IsOrderByClause(fragment))
             { throw new ArgumentException("Invalid sort expression."); }
             return fragment;
         }
