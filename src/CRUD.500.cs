@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
             int ID;
             if (D3.ToLower() != "sa") { if (!int.TryParse(D3, out ID)) { throw new Exception(Languages.Culture.msgInvalidIDLoggedIn); } }
             SqlDataReader dr = await Utils.V(@"SELECT UserDatas.D3 AS D5, UserDatas.D2 AS D1, UserDatas.D1 AS D2, UserDatas.D, Business 
-                FROM UserDatas WHERE UserDatas.D3 = " + D3);
+                FROM UserDatas WHERE UserDatas.D3 = '" + D3.Replace("'", "''") + "'");
             return DTO.CpPatron(dr);
         }
 
