@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
                     var userConfig = await DTO.Config("constantFK = " + CpRider.UpdatedBy.Value.ToString() + " and day1=-1");
                     if (userConfig == null || userConfig.Count == 0)
                     {
-                        var userData = await DTO.UserData("select ud.*, GroupName from admUser ud left join admGroup agrp on ud.groupFK = agrp.EntryID where ud.EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID= '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' and ud.entryID = " + dbVersion.CreatedBy.Value.ToString() + " and IsActive=N'" + 1.ToString() + "' and IsDeleted=N'" + 1.ToString());
+                        var userData = await DTO.UserData("select ud.*, GroupName from admUser ud left join admGroup agrp on ud.groupFK = agrp.EntryID where ud.EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID= '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' and ud.entryID = " + dbVersion.CreatedBy.Value.ToString() + " and IsActive=N'" + 1.ToString() + "' and IsDeleted=N'" + 0.ToString() + "'");
                         if (userData != null && userData.Count > 0 && userData[0].IsActive && !userData[0].IsDeleted)
                         {
                             var _createdBys = await Utils.GetDTAsync("select top(1) userFK from admGroupRights where (userFK = " + CpRider.UpdatedBy.Value.ToString() + " or GroupFK = (select GroupFK from admUser where EntryID = " + dbVersion.CreatedBy.Value.ToString() + ")) and userFK in (select EntryID from admUser where DepartmentFK!=8) and name='adm_COMMITTEE_MANAGEMENT'", false, "", "");
