@@ -20,9 +20,9 @@ namespace ErpWeb.Services.Models
         public static async Task<List<CpTravelFromDestination>> CpTravelFromDestination(string Search, string Value)
         {
             int ID;
-            if (Search.ToLower() != "" && !int.TryParse(Search, out ID))
+            if (!int.TryParse(Search, out ID))
                 throw new Exception("Invalid entry in Search.");
-            if (Value.ToLower() != "" && !int.TryParse(Value, out ID))
+            if (!int.TryParse(Value, out ID))
                 throw new Exception("Invalid entry in Value.");
             return DTO.CpTravelFromDestination(await Utils.V("SELECT * FROM dbo.CpTravelFromDestination WHERE RiderFK = N" + Search + " AND CpDriverFromDestinationFK = N" + Value));
         }
