@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             vWHERE = vWHERE + "  FROM " + "ChatBotClient"
                     + " WHERE EntryID = " + vExceptionFieldName;
 
-            return await MyCode.Utils.M(global::A.OTWB.B(1841641), vWHERE.Substring(5).Replace("FROM ChatBotClient", "ChatBotClient"));
+            return await MyCode.Utils.M(global::A.OTWB.B(1841641), vWHERE.Substring(2).Replace("FROM ChatBotClient WHERE ", ""));
         }
 
         public static async Task<ChatBotClient> CurrentChatBotClient(ChatBotClient pChatBotClient)
@@ -110,13 +110,13 @@ namespace ErpWeb.Services.Models
 
             vValue = MyCode.Utils.valNull(pChatBotNumbers.ChatBotClientFK.ToString(CultureInfo.InvariantCulture), true);
             vValues = vValues + ", "+ vValue;
-            vFields = vFields + "\u0027" + " ChatBotClientFK";
-            vValuesF = vValuesF + "\u0027" +" ChatBotClientFK = " + vValue;
+            vFields = vFields + ", " + "ChatBotClientFK";
+            vValuesF = vValuesF + ", " +"ChatBotClientFK = " + vValue;
             vValue = MyCode.Utils.valNull(pChatBotNumbers.ReceivingNumber?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             vValuesNF = vValuesNF + global::A.OTWB.B(1841977) + vValue;
             vValues = vValues + ", "+ vValue;
-            vFields = vFields + ", "+"\u0027" +" ReceivingNumber";
-            vValuesF = vValuesF + ", "+"\u0027" +" ReceivingNumber = " + vValue;
+            vFields = vFields + ", "+"ReceivingNumber";
+            vValuesF = vValuesF + ", "+"ReceivingNumber = " + vValue;
             vValue = MyCode.Utils.valNull(pChatBotNumbers.CreatedBy.ToString(), true);
             vValues = vValues + ", "+ vValue;
             vFields = vFields + ", "+"CreatedBy";
@@ -135,13 +135,13 @@ namespace ErpWeb.Services.Models
             vValuesF = vValuesF + ", "+"DeletedOn = " + vValue;
             vValue = "1";
             vValues = vValues + ", "+vValue;
-            vFields = vFields + ", "+"\u0027" +" IsEditable";
-            vValuesF = vValuesF + ", "+"\u0027" +" IsEditable = " + vValue;
+            vFields = vFields + ", "+"IsEditable";
+            vValuesF = vValuesF + ", "+"IsEditable = " + vValue;
             vValue = MyCode.Utils.valNull(pChatBotNumbers.DeviceID);
             vValuesNF = vValuesNF + global::A.OTWB.B(1842100) + vValue;
             vValues = vValues + ", " + vValue;
-            vFields = vFields + ", " + "'" + " DeviceID";
-            vValuesF = vValuesF + ", " + "'" + " DeviceID = " + vValue;
+            vFields = vFields + ", " + "DeviceID";
+            vValuesF = vValuesF + ", " + "DeviceID = " + vValue;
 
             System.Data.SqlClient.SqlDataReader vSqlDataReader = await MyCode.Utils.I("ChatBotNumbers", vFields.Substring(2), vValues.Substring(2), vValuesF.Substring(2), vValuesNF.Substring(5).Replace("FROM ChatBotClient", "ChatBotClient"));
             return DTO.ChatBotNumbers(vSqlDataReader);
