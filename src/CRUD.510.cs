@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
 @WhereClause='A.EntryID=" + data.CreatedBy.Value + @"', @PageSize=" + 1.ToString() + @", @PageIndex=" + 1.ToString()); // MIM155
                 if (createdUser != null && createdUser.Count > 0 && createdUser[0].IsActive && !createdUser[0].IsDeleted) // MIM157
                 {
-                    var dtcc_Authorized_Users = await Utils.GetDTAsync(@"select * from Config A Where A.EntryID=" + C.UpdatedBy.Value + @"," + data.CreatedBy.Value + @";", false, "", ""); // MIM161
+                    var dtcc_Authorized_Users = await Utils.GetDTAsync(@"select * from Config A Where A.EntryID in (" + C.UpdatedBy.Value + @"," + data.CreatedBy.Value + @");", false, "", ""); // MIM161
                     if (dtcc_Authorized_Users == null || dtcc_Authorized_Users.Rows.Count == 0 || dtcc_Authorized_Users.Rows[0][0].ToString() == "3") // MIM164
                     {
                         throw new Exception(@"You can update only those entries which have been created by the users with whom the same usergroup has been shared by you."); // MIM167
