@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
         #region GetFilteredPagedData
         public static async Task<List<NoncorporatePassport>> NoncorporatePassport(string searchText, string orderBy, int orderDirection, int pageNumber, int recordCountToReturn)
         {
-            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.NoncorporatePassport.ALL(searchText, pageNumber, recordCountToReturn) + " order by [" + orderBy?.Replace("]", "]]") + "] " + orderDirection.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader rdr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.NoncorporatePassport.ALL(searchText, pageNumber, recordCountToReturn) + " order by [" + orderBy?.Replace("]", "]]") + "]" + (orderDirection == 0 ? " asc" : " desc"));
             return DTO.NoncorporatePassport(rdr);
         }
         #endregion GetFilteredPagedData
