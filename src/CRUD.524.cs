@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             if (CreatedBy.ToLower() != "''" && !int.TryParse(CreatedBy, out Number))
                 throw new Exception("Invalid creator.");
 
-            return DTO.WhtRemittance (await V("exec sp_ErpWhtRemittanceFilter @EntryID=" + EntryID + ", @TaxPointDate=" + TaxPointDate
+            return DTO.WhtRemittance (await V("exec sp_ErpWhtRemittanceFilter @EntryID=" + EntryID + ", @TaxPointDate=" + (TaxPointDate.ToLower() != "''" ? "N'" + TaxPointDate + "'" : TaxPointDate)
                 + ", @BranchFK=" + BranchFK + ", @SupplierFK=" + SupplierFK + ", @CreatedBy=" + CreatedBy));
 		}
 
