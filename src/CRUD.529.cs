@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
                     {
                         DataTable dataTable = await Utils.GetDTAsync("select CDHierarchy.CH.IsDescendantOf" + DbMetadata.ParamPar + taxTransType.UpdatedBy.Value +
                       DbMetadata.ParamComma + returnType.CreatedBy.Value + DbMetadata.ParamPar);
-                        if (dataTable == null || dataTable.Rows.Count == 0 || dataTable.Rows[0][0].ToString() == "1")
+                        if (dataTable == null || dataTable.Rows.Count == 0 || dataTable.Rows[0][0].ToString() != "1")
                             throw new Exception(Ort.ortakpaylasimalaninaerisememeiptaline);
                     }
                 }
@@ -165,41 +165,40 @@ namespace ErpWeb.Services.Models
             #region MenuName
             temp = Utils.valNull(newsMenu.MenuName);
             valueString = valueString + Field.Q + temp;
-            equalString = equalString + Field.EQUAL + temp;
+            equalString = equalString + Field.IS + newsMenu.EntryID.ToString(CultureInfo.InvariantCulture);
             fieldString = fieldString + Field.COMMA + Field.MENUNAME;
-            temp3 = temp3 + Field.COMMA_REAL + temp;
+            temp3 = temp3 + Field.COMMA_REAL + Field.MENUNAME + Field.EQUAL + temp;
             #endregion
             #region ParentFK
             temp = Utils.valNull(newsMenu.ParentFK.ToString(), false);
             valueString = valueString + Field.COMMA + temp;
-            equalString = equalString + Field.COMMA + Field.PARENTFK + Field.EQUAL + temp;
             fieldString = fieldString + Field.COMMA + Field.PARENTFK;
-            temp3 = temp3 + Field.COMMA_REAL + temp;
+            temp3 = temp3 + Field.COMMA_REAL + Field.PARENTFK + Field.EQUAL + temp;
             #endregion
             #region CreatedBy
             temp = Utils.valNull(newsMenu.CreatedBy.ToString(), false);
             valueString = valueString + Field.COMMA + temp;
-            temp3 = temp3 + Field.COMMA_REAL + temp;
+            temp3 = temp3 + Field.COMMA_REAL + Field.CREATEDBY + Field.EQUAL + temp;
             #endregion
             #region CreatedOn
             temp = Utils.valNull(Utils.ToDateString(newsMenu.CreatedOn));
             valueString = valueString + Field.COMMA + temp;
-            temp3 = temp3 + Field.COMMA_REAL + temp;
+            temp3 = temp3 + Field.COMMA_REAL + Field.CREATEDON + Field.EQUAL + temp;
             #endregion
             #region CurrentLogin
             temp = Utils.valNull("1");
             valueString = valueString + Field.COMMA + temp;
-            temp3 = temp3 + Field.COMMA_REAL + temp;
+            temp3 = temp3 + Field.COMMA_REAL + Field.CURRENTLOGIN + Field.EQUAL + temp;
             #endregion
             #region IsDeleted
             temp = Utils.valNull("0");
             valueString = valueString + Field.COMMA + temp;
-            temp3 = temp3 + Field.COMMA_REAL + temp;
+            temp3 = temp3 + Field.COMMA_REAL + Field.ISDELETED + Field.EQUAL + temp;
             #endregion
             #region IsActive
             temp = Utils.valNull("1");
             valueString = valueString + Field.COMMA + temp;
-            temp3 = temp3 + Field.COMMA_REAL + temp;
+            temp3 = temp3 + Field.COMMA_REAL + Field.ISACTIVE + Field.EQUAL + temp;
             #endregion
             var reader = await Utils.I(Tables.NEWSMENU, fieldString.Substring(2), valueString.Substring(2), temp3.Substring(2), equalString.Substring(5).Replace(Field.COMMA, Field.COMMA_REAL));
             return DTO.NewsMenu(reader);
