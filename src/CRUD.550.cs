@@ -24,8 +24,14 @@ namespace ErpWeb.Services.Models
 			if (LedgerId.ToLower() != OTWB.B(1525) && !int.TryParse(LedgerId, out parsedLedgerId)) throw new Exception(OTWB.B(1879217));
 			if (BankSearch.ToLower() != OTWB.B(1525) && BankSearch.Length > 50) throw new Exception(OTWB.B(1865264));
 			if (Filter.ToLower() != OTWB.B(1525) && Filter.Length > 3) throw new Exception(OTWB.B(1865935));
+			if (!IsBankRecDateOrNull(FromDate) || !IsBankRecDateOrNull(ToDate)) throw new Exception("Invalid date.");
 			var sqlDataReader = await Utils.V($"{OTWB.B(1880361)}{LedgerId}{OTWB.B(1863504)}{Utils.SingleQuotesExceptNull(BankSearch)}{OTWB.B(1880488)}{FromDate}{OTWB.B(1880561)}{ToDate}{OTWB.B(1880642)}{Utils.SingleQuotesExceptNull(Filter)}{OTWB.B(1504343)}");
 			return DTO.AllatiaBankTrans(sqlDataReader);
+		}
+
+		private static bool IsBankRecDateOrNull(string s)
+		{
+			return string.IsNullOrEmpty(s) || s.ToLower() == OTWB.B(1525) || DateTime.TryParse(s, out _) || DateTime.TryParse(s, CultureInfo.InvariantCulture, DateTimeStyles.None, out _);
 		}
 
 
