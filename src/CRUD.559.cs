@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<AllatiaSignatoryPhone>> AllatiaSignatoryPhone(string _id, string _name)
         {
             if (_id.ToLower() != A.OTWB.B(1525) && !int.TryParse(_id, out int intTestVal)) { throw new Exception(A.OTWB.B(1883980)); }
-            return DTO.AllatiaSignatoryPhone(await Utils.V(A.OTWB.B(1884806) + _id + A.OTWB.B(1884956) + _name + A.OTWB.B(1508159)));
+            return DTO.AllatiaSignatoryPhone(await Utils.V(A.OTWB.B(1884806) + _id + A.OTWB.B(1884956) + _name?.Replace("'", "''") + A.OTWB.B(1508159)));
         }
 
         public static async Task<List<AllatiaSignatoryPhone>> AllatiaSignatoryPhone(string _filterSortExpr, int _startRowIndex, int _maximumRows)
