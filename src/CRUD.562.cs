@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             sqlA = sqlA + " ,ModifiedOn";
             #endregion
             #region Inactive
-            FieldValue = "1";
+            FieldValue = "0";
             sqlC = sqlC + " ,[Inactive] = " + FieldValue;
             FieldValues = FieldValues + " ," + FieldValue;
             sqlA = sqlA + " ,Inactive";
