@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             aa = ""; bb = ""; cc = ""; dd = ""; ee = "";
 
             cc = Utils.valNull(X.VesselClassName);
-            bb = bb + ", " + cc;
+            bb = bb + ", VesselClassName = " + cc;
             dd = dd + ", " + cc;
             aa = aa + ", VesselClassName";
             ee = ee + ", VesselClassName = " + cc;
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VesselAttachmentType>> VesselAttachmentTypesByVesselClass(string CustFilter, string AdvFilter, int X, int PageNumber, int PageSize)
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.VesselAttachmentType.ALL(CustFilter, PageNumber, PageSize) + " AND " + AdvFilter + "And VesselAttachmentType.VesselClassEntryID = " + X.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.VesselAttachmentType.ALL(CustFilter, PageNumber, PageSize) + (string.IsNullOrEmpty(AdvFilter) ? "" : " AND " + AdvFilter) + " And VesselAttachmentType.VesselClassEntryID = " + X.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.VesselAttachmentType(dr);
         }
         #endregion
