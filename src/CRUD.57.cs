@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
                     sbField.Substring(2),
                     sbFieldDeclare.Substring(2),
                     sbValue.Substring(2),
-                    sbValueDeclare.Substring(5).Replace("SET", "")
+                    sbValueDeclare.Substring(2).Replace("SET", "")
                     );
 
                 _result = DTO.PickupDetailsAttachmentType(data);
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
 
                 referenceColumnValue = (pickupDetailsAttachmentType.EntryID).ToString(CultureInfo.InvariantCulture);
                 referenceColumnValue = Utils.valNull(referenceColumnValue, true);
-                sbField += ", @PickupDetailsAttachmentTypeName = " + referenceColumnValue;
+                sbField += ", @EntryID = " + referenceColumnValue;
 
                 // Check PickupDetailsAttachmentTypeName
                 referenceColumnValue = Utils.valNull(pickupDetailsAttachmentType.PickupDetailsAttachmentTypeName);
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
                 var dt = await Utils.UD(
                     "spScPickupDetailsAttachmentType",
                     Update.Substring(2),
-                    sbField.Substring(5).Replace("SET", "")
+                    sbField.Substring(2).Replace("SET", "")
                     );
 
                 _result = DTO.PickupDetailsAttachmentType(dt);
@@ -249,9 +249,9 @@ namespace ErpWeb.Services.Models
                 if (string.IsNullOrEmpty(EntryID))
                     EntryID = "NULL";
 
-                sbField += ", @PickupDetailsAttachmentTypeName = " + EntryID;
+                sbField += ", @EntryID = " + EntryID;
 
-                returnCode = await Utils.MD("spScPickupDetailsAttachmentType", sbField.Substring(5).Replace("SET", ""));
+                returnCode = await Utils.MD("spScPickupDetailsAttachmentType", sbField.Substring(2).Replace("SET", ""));
             }
             catch (Exception ex)
             {
