@@ -128,6 +128,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VesselFlag>> VesselFlag(string strsuites, string wh, int nValue, int pagesize, int pagination)
         {
+            if (!IsColumnName(wh)) throw new Exception("Invalid value for column name.");
             SqlDataReader reader = await MyCode.Utils.V(ErpWeb.Services.Models.VesselFlag.ALL(strsuites,pagesize,pagination)+ OTW.XRM1("BQdVccCc") + wh + OTW.XRM1("BQRZGUUpUCddASVT") + nValue.ToString(CultureInfo.InvariantCulture));
             return DTO.VesselFlag(reader);
             
