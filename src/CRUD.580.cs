@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             data = data + a.u("258c");
             listVals = listVals + a.u("25da") + val;
 
-            var r = await Utils.I(a.u("255a10c3227d4b5f97a09a4a07467c6b"), data.Substring(2), listVals.Substring(2), listVars.Substring(2), listInsert.Substring(5).Replace(a.u("25be"), a.u("25bd")));
+            var r = await Utils.I(a.u("255a10c3227d4b5f97a09a4a07467c6b"), data.Substring(2), listInsert.Substring(2), listVals.Substring(2), listVars.Substring(5).Replace(a.u("25be"), a.u("25bd")));
 
             return DTO.VesselFlagAttachment(r);
         }
