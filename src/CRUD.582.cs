@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Invalid parameter value1 type");
             }
-            return DTO.VesselInsurance(await Utils.V("SELECT * FROM VesselInsurance WHERE EntryID = " + EntryId + " AND UpdatedOn >= " + Date));
+            return DTO.VesselInsurance(await Utils.V("SELECT * FROM VesselInsurance WHERE EntryID = " + EntryId + " AND UpdatedOn >= " + (Date.ToLower() == "0" ? "0" : "'" + DateTime.Parse(Date).ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "'")));
         }
         public async static Task<List<VesselInsurance>> VesselInsurance(string Where, int Page, int PageSize)
         {
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             columns = columns + ",UpdatedOn = " + Utils.G(Utils.ToDateString(theData.UpdatedOn));
             columns1 = columns1 + ",[UpdatedOn]";
             var1 = var1 + "," + Utils.G(Utils.ToDateString(theData.UpdatedOn));
-            string strv = "IF NOT EXISTS (SELECT 1 from " + Utils.G(ErpWeb.Services.Models.Tables.VesselMaterial) + " WHERE EntryID = " + data.EntryID.ToString() + var1.Substring(5) + ") begin UPDATE " + Utils.G(Tables.VesselMaterial) + "  SET " + columns.Substring(1) + " WHERE EntryId = " + data.EntryID.ToString() + " and SysRowVersion = " + data.SysRowVersion.ToString() + "   IF @@ERROR = 0 BEGIN INSERT INTO [TR_VesselMaterial] (" + columns1.Substring(1) + ") values (" + var1.Substring(1).Replace(Utils.Dict("RP048"), Utils.Dict("RP049")) + ") END END";
+            string strv = "IF NOT EXISTS (SELECT 1 from " + Utils.G(ErpWeb.Services.Models.Tables.VesselMaterial) + " WHERE EntryID = " + data.EntryID.ToString() + " and VesselMaterialName = N" + Utils.G(theData.VesselMaterialName) + ") begin UPDATE " + Utils.G(Tables.VesselMaterial) + "  SET " + columns.Substring(1) + " WHERE EntryId = " + data.EntryID.ToString() + " and SysRowVersion = " + data.SysRowVersion.ToString() + "   IF @@ERROR = 0 BEGIN INSERT INTO [TR_VesselMaterial] (" + columns1.Substring(1) + ") values (" + var1.Substring(1).Replace(Utils.Dict("RP048"), Utils.Dict("RP049")) + ") END END";
             return DTO.VesselMaterial(await Utils.V(strv));
         }
     }
