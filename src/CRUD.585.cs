@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
                 List<Config> config = await DTO.Config("SELECT [MyValue] FROM [dbo].[Config] WHERE ConfigID = " + SCH.UpdatedBy.Value.ToString() + "");
                 if (config == null || config.Count == 0)
                 {
-                    List<UserData> UserData = await DTO.UserData("SELECT TOP (1) VesselNameU.UserEntryID, VesselNameU.UserGrps, VesselNameU.UserRole, VesselNameU.IsActive, VesselNameU.IsDeleted, SecGrp.GroupName FROM VesselNameU WHERE VesselNameU.UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND VesselNameU.SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' AND VesselNameU.UserName = N'" + record.CreatedBy.Value.ToString() + "'" + 1.ToString() + " ORDER BY VesselNameU.SysCreatedDate DESC" + 1.ToString());
+                    List<UserData> UserData = await DTO.UserData("SELECT TOP (1) VesselNameU.UserEntryID, VesselNameU.UserGrps, VesselNameU.UserRole, VesselNameU.IsActive, VesselNameU.IsDeleted FROM VesselNameU WHERE VesselNameU.UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND VesselNameU.SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' AND VesselNameU.UserName = N'" + record.CreatedBy.Value.ToString() + "' ORDER BY VesselNameU.SysCreatedDate DESC");
                     if (UserData != null)
                         if (UserData.Count > 0)
                             if (UserData[0].IsActive && !UserData[0].IsDeleted)
