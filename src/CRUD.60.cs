@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             if (date.ToLower() != "null" && !DateTime.TryParse(date, out _))
                 throw new Exception("Date not valid");
 
-            string q = "Execute ErpWebCheck.PickupRequest_GetAll " + Id + ", '" + date;
+            string q = "Execute ErpWebCheck.PickupRequest_GetAll " + Id + ", " + MyCode.Utils.SingleQuotesExceptNull(date);
 
             var rdr = await ErpWeb.Services.MyCode.Utils.V(q);
             return DTO.PickupRequest(rdr);
@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
         public async Task<List<PickupRequest>> getRequestPickup_V1(string type, string supplierWarehouseAddressId, int pickupType, int EntryID, int accountID)
         {
             var rdr = await ErpWeb.Services.MyCode.Utils.V(PickupRequest.ALL(type, EntryID, accountID) +
-                " and LowerCase(JSON_VALUE(AdditionalField, '$.SupplierWarehouseAddressId')) = '" + (supplierWarehouseAddressId ?? "").Replace("'", "''") +
+                " and LOWER(JSON_VALUE(AdditionalField, '$.SupplierWarehouseAddressId')) = '" + (supplierWarehouseAddressId ?? "").ToLowerInvariant().Replace("'", "''") +
                 "' and a.PickupType = " + pickupType.ToString(CultureInfo.InvariantCulture));
             return DTO.PickupRequest(rdr);
         }
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
             col += ", UpdatedOn";
             param += ", UpdatedOn=" + val;
 
-            val = string.Empty;
+            val = MyCode.Utils.valNull(Data.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             values += ", " + val;
             col += ", IsDeleted";
             param += ", IsDeleted=" + val;
