@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             col += ", authorizationId";
             ColUpdate += ", authorizationId = " + Val1;
             Val1 = (valNull(ObjSave.transRef));
-            SQL += ")) And (Lower(transRef) =Lower(" + Val1;
+            SQL += ")) And (Lower(transRef) =Lower(" + Val1 + "))";
             val += ", " + Val1;
             col += ", transRef";
             ColUpdate += ", transRef = " + Val1;
