@@ -39,6 +39,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<WsRmtDeactivateMerchantOut>> SearchDeactivateMerchants
           (string SortCol, int eid, int pgNo, int PgSize, string SrcTrm, string SrcCol)
         {
+            if (!IsColumnName(SrcTrm)) throw new ArgumentException("Invalid field name.", nameof(SrcTrm));
             var reader = await Utils.V(Models.WsRmtDeactivateMerchantOut.ALL
                     (SortCol, pgNo, PgSize) + global::A.OTWB.B(1493668) + SrcTrm
                     + global::A.OTWB.B(1493675) + eid.ToString(System.Globalization.CultureInfo.InvariantCulture));
