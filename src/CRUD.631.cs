@@ -65,6 +65,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsRmtGatewayFunctions>> USP_ErpGateway_GetWsRmtGatewayFunctions(string O, string N, int ISD, int pageNumber, int rowspPage)
         {
+            if (!IsColumnName(N)) throw new ArgumentException("Invalid field name.", nameof(N));
             SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.WsRmtGatewayFunctions.ALL(O, pageNumber, rowspPage) + A.OTWB.B(1493668) + N + A.OTWB.B(1493675) + (ISD).ToString(CultureInfo.InvariantCulture));
             return DTO.WsRmtGatewayFunctions(dr);
         }
