@@ -22,37 +22,37 @@ namespace ErpWeb.Services.Models
 			await BusinessLogic.ValidateBeforePost(d, Utils.CrudAction.Edit);
 			var objSaved = await GetCheckedWsRmtGetMerchantsHdr(d);
 			s = Utils.valNull(d.EntryID.ToString(CultureInfo.InvariantCulture), true);
-			Updatep = Updatep + "EntryID:" + s;
+			Updatep = Updatep + " AND EntryID = " + s;
 			s = Utils.valNull(d.WsRmtGatewayFunctionsFK.ToString(CultureInfo.InvariantCulture), true);
 			s2 = Utils.valNull(objSaved.WsRmtGatewayFunctionsFK.ToString(CultureInfo.InvariantCulture), true);
-			if (s != s2) { Updatec = Updatec + "WsRmtGatewayFunctionsFK: "+ s; }
+			if (s != s2) { Updatec = Updatec + ", WsRmtGatewayFunctionsFK = "+ s; }
 			s = Utils.valNull(d.REQUEST_ID);
 			s2 = Utils.valNull(objSaved.REQUEST_ID);
-			if (s != s2) { Updatec = Updatec + "REQUEST_ID: " + s; }
+			if (s != s2) { Updatec = Updatec + ", REQUEST_ID = " + s; }
 			s = Utils.valNull(d.REQUEST_TS);
 			s2 = Utils.valNull(objSaved.REQUEST_TS);
-			if (s != s2) { Updatec = Updatec + "REQUEST_TS: " + s; }
+			if (s != s2) { Updatec = Updatec + ", REQUEST_TS = " + s; }
 			s = Utils.valNull(d.REQUEST_HASH);
 			s2 = Utils.valNull(objSaved.REQUEST_HASH);
-			if (s != s2) { Updatec = Updatec + "REQUEST_HASH: " + s; }
+			if (s != s2) { Updatec = Updatec + ", REQUEST_HASH = " + s; }
 			s = Utils.valNull(d.SenderName);
 			s2 = Utils.valNull(objSaved.SenderName);
-			if (s != s2) { Updatec = Updatec + "SenderName: " + s; }
+			if (s != s2) { Updatec = Updatec + ", SenderName = " + s; }
 			s = Utils.valNull(d.SenderId);
 			s2 = Utils.valNull(objSaved.SenderId);
-			if (s != s2) { Updatec = Updatec + "SenderId: " + s; }
+			if (s != s2) { Updatec = Updatec + ", SenderId = " + s; }
 			s = Utils.valNull(d.SenderFK.ToString(CultureInfo.InvariantCulture), true);
 			s2 = Utils.valNull(objSaved.SenderFK.ToString(CultureInfo.InvariantCulture), true);
-			if (s != s2) { Updatec = Updatec + "SenderFK: " + s; }
+			if (s != s2) { Updatec = Updatec + ", SenderFK = " + s; }
 			s = Utils.valNull(d.UpdatedBy.ToString(), true);
 			s2 = Utils.valNull(objSaved.UpdatedBy.ToString(), true);
-			if (s != s2) { Updatec = Updatec + "UpdatedBy:" + s; }
+			if (s != s2) { Updatec = Updatec + ", UpdatedBy = " + s; }
 			s = Utils.valNull(Utils.ToDateString(d.UpdatedOn));
 			s2 = Utils.valNull(Utils.ToDateString(objSaved.UpdatedOn));
-			if (s != s2) { Updatec = Updatec + "UpdatedOn:" + s; }
+			if (s != s2) { Updatec = Updatec + ", UpdatedOn = " + s; }
 			s = Utils.valNull(d.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
 			s2 = Utils.valNull(objSaved.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-			if (s != s2) { Updatec = Updatec + "IsDeleted: " + s; }
+			if (s != s2) { Updatec = Updatec + ", IsDeleted = " + s; }
 
 			if (Updatec == "") { return null; }
 			else
