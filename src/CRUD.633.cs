@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
                 lstConfig = await DTO.Config("ErpUsers_In.UsrEntryID=" + objWsRmtGetMerchantsIn.UpdatedBy.Value.ToString() + "");
                 if (lstConfig != null && lstConfig.Count > 0) return currWsRmtGetMerchantsIn;
                 List<UserData> lstUserData;
-                lstUserData = await DTO.UserData("SELECT COUNT(sys.name) AS ColNameLike FROM sys.all_columns AS sys INNER JOIN sys.all_objects AS so ON so.object_id = sys.object_id WHERE so.is_ms_shipped = 0 AND sys.name LIKE '%EntryInsertAccount_%' AND so.name LIKE '%" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "%' AND so.type='U' AND sys.name LIKE '%" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + "%' AND so.name = 'tblErpSession_In' UNION ALL SELECT COUNT(EntryID) AS ColNameLike FROM ErpUsers_In WHERE UsrEntryID = " + currWsRmtGetMerchantsIn.CreatedBy.Value.ToString() + " AND RoleFK = " + 1.ToString() + " AND IsActive = " + 1.ToString());
+                lstUserData = await DTO.UserData("SELECT * FROM ErpUsers_In WHERE UsrEntryID = " + currWsRmtGetMerchantsIn.CreatedBy.Value.ToString() + " AND RoleFK = " + 1.ToString());
                 if ((lstUserData != null) && (lstUserData.Count > 0) && lstUserData[0].IsActive && !lstUserData[0].IsDeleted)
                 {
                     DataTable objDT = await ErpWeb.Services.MyCode.Utils.GetDTAsync("SELECT TOP 1 CASE WHEN CHARINDEX('EntryInsertAccount_" + objWsRmtGetMerchantsIn.UpdatedBy.Value.ToString() + ", " + currWsRmtGetMerchantsIn.CreatedBy.Value.ToString() + "%') AND T.type='U' AND T.name = 'tblErpSession_In'", false, "", "");
