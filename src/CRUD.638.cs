@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
 
             if (java == "") return null;
 
-            return DTO.WsRmtSinglePaymentReqHdr(await K("dbo.[UpdateRmtSinglePaymentReq]", java.Substring(2), sqlCode.Substring(5).Replace("''", "NULL")));
+            return DTO.WsRmtSinglePaymentReqHdr(await K("dbo.[UpdateRmtSinglePaymentReq]", java.Substring(4), sqlCode.Substring(5).Replace("''", "NULL")));
 
             #endregion
 
