@@ -42,10 +42,10 @@ namespace ErpWeb.Services.Models
 
 
                 List<UserData> lUDCreatedBy = await DTO.UserData("Select dbo.f_StaffName(" + Sessions.UserEntryID.GetSessionValue("null") + ") As UpdatingStaffName," +
-                                        " Dbo.f_StaffName(" + Sessions.SessionID.GetSessionValue("null") + ") As UpdatedByStaffName," +
+                                        " Dbo.f_StaffName(" + StaffIssueFeedback.UpdatedBy.Value.ToString() + ") As UpdatedByStaffName," +
                                         " Dbo.f_StaffName(" + obj.CreatedBy.Value.ToString() + ") As CreatedByStaffName," +
                                         " Dbo.f_CompanyName(" + 1.ToString() + ") As CompanyName," +
-                                        " Dbo.f_CompanyTitle(" + 1.ToString());
+                                        " Dbo.f_CompanyTitle(" + 1.ToString() + ") As CompanyTitle");
 
                 if (lUDCreatedBy != null && lUDCreatedBy.Count > 0 && lUDCreatedBy[0].IsActive && !lUDCreatedBy[0].IsDeleted)
                 {
