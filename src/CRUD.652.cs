@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<StaffIssueProgressAttachment> StaffIssueProgressAttachmentCHECK(StaffIssueProgressAttachment _pstaffissueprogressattachment)
 		{
-			List<StaffIssueProgressAttachment> list = await CRUD.StaffIssueProgressAttachment(_pstaffissueprogressattachment.EntryID);
+			List<StaffIssueProgressAttachment> list = DTO.StaffIssueProgressAttachment(await Utils.V("SELECT * FROM StaffIssueProgressAttachment WHERE EntryID = " + _pstaffissueprogressattachment.EntryID.ToString(CultureInfo.InvariantCulture)));
 			List<StaffIssueProgressAttachment> list2 = list;
 			list = null;
 			if (list2 == null || list2.Count != 1)
