@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
             if (OrderBy.ToLower() != "random" && OrderBy.Length > 150)
                 throw new Exception("Error invalid order by length");
 
-            var V = await Utils.V("select * from StaffIssueProgressAttachmentType order by " + Utils.SingleQuotesExceptNull(OrderBy)).ConfigureAwait(false);
+            var V = await Utils.V("select * from StaffIssueProgressAttachmentType order by " + (OrderBy.ToLower() == "random" ? "NEWID()" : "[" + OrderBy.Replace("]", "]]") + "]")).ConfigureAwait(false);
 
             return DTO.StaffIssueProgressAttachmentType(V);
         }
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 
                     if (UsrUpdatedBy != null && UsrUpdatedBy.Count > 0 && UsrUpdatedBy[0].IsActive && !UsrUpdatedBy[0].IsDeleted)
                     {
-                        DataTable DtIsLocked = await Utils.GetDTAsync("select IsLocked from StaffIssueProgressAttachment where StaffIssueProgressAttachment.EntryID=" + data.UpdatedBy.Value.ToString() + " and CreatedBy = " + TFromDB.CreatedBy.Value.ToString() + "", false, "", "");
+                        DataTable DtIsLocked = await Utils.GetDTAsync("select IsLocked from StaffIssueProgressAttachment where StaffIssueProgressAttachment.EntryID=" + data.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture) + " and CreatedBy = " + TFromDB.CreatedBy.Value.ToString() + "", false, "", "");
 
                         if (DtIsLocked == null || DtIsLocked.Rows.Count == 0 || DtIsLocked.Rows[0][0].ToString() == "0")
                         {
