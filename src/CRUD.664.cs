@@ -34,8 +34,8 @@ namespace ErpWeb.Services.Models
 
                 var users = await DTO.UserData(" Distinct UserData.EntryID From UserData JOIN RoleDetail On UserData.EntryID = RoleDetail.UserDataFK JOIN Role on RoleDetail.RoleFK = Role.EntryID where UserData.EntryID = " +
                     ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") +
-                    " And RoleDetail.SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + " And Lower(Role.Description) = 'administrator' And Lower(Role.Description) = 'admin' " +
-                    "Union All Select UserDataFK From WsSynenexUploadDocumentHdrOLACSignatory Where WsSynenexUploadDocumentHdrHdrFK = " + oldWsSynenexUploadDocumentHdr.CreatedBy.Value.ToString() +
+                    " And RoleDetail.SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + " And Lower(Role.Description) In ('administrator', 'admin') " +
+                    "Union All Select UserDataFK From WsSynenexUploadDocumentHdrOLACSignatory Where WsSynenexUploadDocumentHdrHdrFK = " + oldWsSynenexUploadDocumentHdr.EntryID.ToString() +
                     " And IsActive = " + 1.ToString() + " And IsDeleted <> " + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>		
 		public async static Task<List<WsSynenexUploadDocumentHdr>> ALLBySysRowID(int SysRowID)
 		{
-			return DTO.WsSynenexUploadDocumentHdr(await MyCode.Utils.V("WSNIBSS.spSelectWsSynenexUploadDocumentHdr" + SysRowID.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture)));
+			return DTO.WsSynenexUploadDocumentHdr(await MyCode.Utils.V("WSNIBSS.spSelectWsSynenexUploadDocumentHdr " + SysRowID.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture)));
 		}
 
 		/// <summary>
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
 		public async static Task<List<WsSynenexUploadDocumentHdr>> Browse(string inlinesearch, string fieldName, int descendingOrAsc, int pageNumber, int rowsOfPage)
 		{
 			string orderField = Regex.Replace(fieldName ?? "", @"[^\w\.\[\]]", "");
-			var sdr = await MyCode.Utils.V(ErpWeb.Services.Models.WsSynenexUploadDocumentHdr.ALL(inlinesearch, pageNumber, rowsOfPage) + " Order By " + orderField + " " + descendingOrAsc.ToString((System.IFormatProvider)System.Globalization.CultureInfo.InvariantCulture));
+			var sdr = await MyCode.Utils.V(ErpWeb.Services.Models.WsSynenexUploadDocumentHdr.ALL(inlinesearch, pageNumber, rowsOfPage) + " Order By " + orderField + " " + (descendingOrAsc == 1 ? "Desc" : "Asc"));
 			return DTO.WsSynenexUploadDocumentHdr(sdr);
 		}
 
