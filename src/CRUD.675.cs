@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
                     user = await DTO.UserData("select IsActive,IsDeleted from (SELECT ROW_NUMBER() OVER (ORDER BY UserEntryID desc) AS RowNumber,IsActive,IsDeleted FROM v_UserData where UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + " and UserEntryID <> " + ret.CreatedBy.Value.ToString() + ")  WHERE RowNumber BETWEEN " + 1.ToString() + " and " + 1.ToString());
                     if(user != null && user.Count > 0 && user[0].IsActive && !user[0].IsDeleted)
                     {
-                        DataTable dt = await ErpWeb.Services.MyCode.Utils.GetDTAsync("SELECT TOP 1 [CompanyInfoEntryID] as CIEID FROM v_CompanyInfo WHERE UserEntryID = " + ws.UpdatedBy.Value.ToString() + "," + ret.CreatedBy.Value.ToString() + ")) ", false, "", "");
+                        DataTable dt = await ErpWeb.Services.MyCode.Utils.GetDTAsync("SELECT TOP 1 [CompanyInfoEntryID] as CIEID FROM v_CompanyInfo WHERE UserEntryID IN (" + ws.UpdatedBy.Value.ToString() + "," + ret.CreatedBy.Value.ToString() + ") ", false, "", "");
                         if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "0")
                         {
                             throw new Exception("??, INVALID!");
@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<WsElvedorApiUploadTrans>> WsElvedorApiUploadTrans(int EntryID)
         {
-            System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.V("SELECT [EntryID],[HttpUploadEndPoint],[HttpUploadMethod],[HttpResponseEndPoint],[HttpResponseMethod],[Notes],[CreatedBy],[CreatedOn],[RevisedBy],[RevisedOn],[UpdatedBy],[UpdatedOn] FROM [WsElvedorApiUploadTrans] WHERE [EntryID] = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            System.Data.SqlClient.SqlDataReader rdr = await MyCode.Utils.V("SELECT * FROM [WsElvedorApiUploadTrans] WHERE [EntryID] = " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.WsElvedorApiUploadTrans(rdr);
         }
 
