@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
             sValueToInsert3 += ", " + pText;
             sValueToInsert4 += ", " + "UpdatedOn" + " = " + pText;
 
-            pText = "F";
+            pText = "0";
             sValueToInsert += ", IsDeleted";
             sValueToInsert3 += ", " + pText;
             sValueToInsert4 += ", " + "IsDeleted" + " = " + pText;
