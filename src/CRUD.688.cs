@@ -85,12 +85,14 @@ AND UPPER(Config.PackedKeyValueString) IN (SELECT UPPER(Config.PackedKeyValueStr
         }
         public static async Task<List<PropertyOwnershipChangeAttachmentType>> PropertyOwnershipChangeAttachmentType(string SearchText, Int32 PagingStart, Int32 PagingSize, string OrderBy)
         {
+            if (!IsOrderByClause(OrderBy)) throw new ArgumentException("Invalid order clause.", nameof(OrderBy));
             System.Data.SqlClient.SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PropertyOwnershipChangeAttachmentType.ALL(SearchText, PagingStart, PagingSize) + OrderBy);
             return DTO.PropertyOwnershipChangeAttachmentType(dr);
         }
         public static async Task<List<PropertyOwnershipChangeAttachmentType>> PropertyOwnershipChangeAttachmentType(string SearchText, string OrderBy, Int32 PropertyOwnershipChangeFK, Int32 PagingStart, Int32 PagingSizeExecution)
         {
-            System.Data.SqlClient.SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PropertyOwnershipChangeAttachmentType.ALL(SearchText, PagingStart, PagingSizeExecution) + " " + OrderBy + " AND PropertyOwnershipChangeAttachmentType.PropertyOwnershipChangeFK=" + PropertyOwnershipChangeFK.ToString(CultureInfo.InvariantCulture));
+            if (!IsOrderByClause(OrderBy)) throw new ArgumentException("Invalid order clause.", nameof(OrderBy));
+            System.Data.SqlClient.SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.PropertyOwnershipChangeAttachmentType.ALL(SearchText, PagingStart, PagingSizeExecution) + " AND PropertyOwnershipChangeAttachmentType.PropertyOwnershipChangeFK=" + PropertyOwnershipChangeFK.ToString(CultureInfo.InvariantCulture) + " " + OrderBy);
             return DTO.PropertyOwnershipChangeAttachmentType(dr);
         }
         #endregion
