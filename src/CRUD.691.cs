@@ -44,6 +44,8 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PropertyOwnershipChangeProcessingException>> PropertyOwnershipChangeProcessingException(string searchText, string fieldName, int fieldValue, int currentPage, int rowsPerPage)
         {
+            if (!IsColumnName(fieldName))
+                throw new ArgumentException("Invalid field name.", nameof(fieldName));
             SqlDataReader data = await Utils.V(ErpWeb.Services.Models.PropertyOwnershipChangeProcessingException.ALL(searchText, currentPage, rowsPerPage) + OTWB.B(1493668) + fieldName + OTWB.B(1493675) + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.PropertyOwnershipChangeProcessingException(data);
         }
