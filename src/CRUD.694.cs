@@ -35,6 +35,8 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ClientServiceManager>> ClientServiceManager(string p_IDs, string p_ParamName, int p_ParamValue, int p_ServiceManager_EntryID, int p_Client_EntryID)
         {
+            if (!IsColumnName(p_ParamName))
+            { throw new Exception("ParamName must be a valid parameter name"); }
             var r = DTO.ClientServiceManager
                 (await MyCode.Utils.V(ErpWeb.Services.Models.ClientServiceManager.ALL(p_IDs, p_ServiceManager_EntryID, p_Client_EntryID) +
                                           ", @" + p_ParamName +
