@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
             if (ParentFK.ToLower() != "0" && !int.TryParse(ParentFK, out intValue)) throw new Exception("Invalid ParentFK.");
             if (AsOfDate.ToLower() != "0" && !DateTime.TryParse(AsOfDate, out dtValue)) throw new Exception("Invalid date.");
 
-            return DTO.NoncorporateWorkHistory(await Utils.V("EXEC NoncorporateWorkHistory_Search @EntryID = " + EntryID + ", @ParentFK = " + ParentFK + ", @AsOfDate = " + AsOfDate));
+            return DTO.NoncorporateWorkHistory(await Utils.V("EXEC NoncorporateWorkHistory_Search @EntryID = " + EntryID + ", @ParentFK = " + ParentFK + ", @AsOfDate = " + (AsOfDate.ToLower() != "0" ? Utils.SingleQuotes(AsOfDate) : AsOfDate)));
         }
 
         public static async Task<List<NoncorporateWorkHistory>> NoncorporateWorkHistory(string IsActiveFilter, int PageNo, int RowsPerPage)
