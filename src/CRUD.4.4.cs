@@ -42,10 +42,10 @@ namespace ErpWeb.Services.Models
                     var Rslt = await Utils.GetDTAsync(@"
                         SELECT (SELECT TOP 1(FK_HumanResourceSegments) AS V FROM HumanResourceRepresentatives WHERE 
                         FK_Employees = " + Submitted.UpdatedBy.Value + @"
-                        AND (SELECT TOP 1(FK_HumanResourceSegments) AS V FROM HumanResourceRepresentatives WHERE FK_Employees = " + Rec.CreatedBy.Value + @") 
+                        AND FK_HumanResourceSegments = (SELECT TOP 1(FK_HumanResourceSegments) AS V FROM HumanResourceRepresentatives WHERE FK_Employees = " + Rec.CreatedBy.Value + @") 
                         AND IsNull(IsActive,0) = 1 AND IsNull(IsDeleted,0) = 0) AS V", false);
 
-                    if (Rslt == null || Rslt.Rows.Count == 0 || Rslt.Rows[0][0].ToString() == "NO")
+                    if (Rslt == null || Rslt.Rows.Count == 0 || Convert.IsDBNull(Rslt.Rows[0][0]))
                     {
                         throw new Exception("You do not have access to this document, because you are not in the same department as the creator of this document.");
                     }
