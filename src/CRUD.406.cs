@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
 			StrSql2 += ", " + stringVal;
 			stringSql += ", BilledVehicleItemFK = " + stringVal;
 			
-			stringVal = Utils.valNull(Convert.ToString(Util.Amount), true);
+			stringVal = Utils.valNull(Convert.ToString(Util.Amount, CultureInfo.InvariantCulture), true);
 			StrSql1 += ", Amount";
 			StrSql2 += ", " + stringVal;
 			stringSql += ", Amount = " + stringVal;
