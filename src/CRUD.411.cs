@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BillItemTax>> BillItemTax(int EntryID)
         {
-            SqlDataReader SR = await MyCode.Utils.V("SELECT [EntryID] FROM [dbo].[BillItemTax] WHERE [InActive] = 0 and [EntryID] = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader SR = await MyCode.Utils.V("SELECT * FROM [dbo].[BillItemTax] WHERE [InActive] = 0 and [EntryID] = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.BillItemTax(SR);
         }
 
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
             QMasterArguments += " AND [TransPartyBankAccountFK] = " + DVal;
             #endregion
 
-            SqlDataReader SR = await MyCode.Utils.I("[dbo].[BankTransactionDownload]", QFields.Substring(2), QArguments.Substring(2), QEdits.Substring(2), QMasterArguments.Substring(5).Replace("''", "'"));
+            SqlDataReader SR = await MyCode.Utils.I("[dbo].[BankTransactionDownload]", QFields.Substring(2), QArguments.Substring(2), QEdits.Substring(2), QMasterArguments.Substring(5));
 
             return DTO.BankTransactionDownload(SR);
         }
