@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<GoodsIssuanceAuthorisation>> GoodsIssuanceAuthorisation(string Filter, string SortField, int Reverse, int from, int to)
         {
-            return DTO.GoodsIssuanceAuthorisation(await Utils.V(Models.GoodsIssuanceAuthorisation.ALL(Filter, from, to) + " ORDER BY \"" + SortField?.Replace("\"", "\"\"") + "\" " + Reverse.ToString(CultureInfo.InvariantCulture)));
+            return DTO.GoodsIssuanceAuthorisation(await Utils.V(Models.GoodsIssuanceAuthorisation.ALL(Filter, from, to) + " ORDER BY \"" + SortField?.Replace("\"", "\"\"") + "\" " + (Reverse != 0 ? "DESC" : "ASC")));
         }
 
         public static async Task<List<GoodsIssuanceAuthorisation>> PostGoodsIssuanceAuthorisation(GoodsIssuanceAuthorisation Record)
