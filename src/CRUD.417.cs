@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("ParameterNotExpectedType:Action");
             }
 
-            if (reportFromDate.ToLower() != "null" && !int.TryParse(reportFromDate, out _))
+            if (reportFromDate.ToLower() != "null" && !DateTime.TryParse(reportFromDate, out _))
             {
                 throw new Exception("ParameterNotExpectedType:reportFromDate");
             }
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             }
 
 
-            var dr = await MyCode.Utils.V("exec GetMru " + Action + ", " + reportFromDate + ", " + MyCode.Utils.SingleQuotesExceptNull(reportToDate));
+            var dr = await MyCode.Utils.V("exec GetMru " + Action + ", " + MyCode.Utils.SingleQuotesExceptNull(reportFromDate) + ", " + MyCode.Utils.SingleQuotesExceptNull(reportToDate));
 
             return DTO.Mru(dr);
 
@@ -203,10 +203,10 @@ namespace ErpWeb.Services.Models
                     if (config == null || config.Count == 0)
                     {
                         var list2 = await DTO.UserData(
-                            "Select EntryID, ClientID, Authorized, PersonName, SessionID, LoginCode, LastAccessed, UserTypeFK, isnull(LocationFK,0) as LocationFK, isnull(FirstDayOfWeek,0) as FirstDayOfWeek, isnull(ReportInMonths,0) as ReportInMonths, OnPremise, UserEmail, ClockifyAuth, UserPicUrl, IsActive, UpdatedBy, UpdatedOn, IsDeleted from UserData where EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID='TODO-CHANGED-THIS" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' and (select count(*) from ASP_NET_USERS WHERE ASP_NET_USERS.EntryID = " + rec.CreatedBy.Value.ToString() + " AND PersonName = ASP_NET_USERS.UserID) = " + 1.ToString() + " AND IsActive=" + 1.ToString());
+                            "Select EntryID, ClientID, Authorized, PersonName, SessionID, LoginCode, LastAccessed, UserTypeFK, isnull(LocationFK,0) as LocationFK, isnull(FirstDayOfWeek,0) as FirstDayOfWeek, isnull(ReportInMonths,0) as ReportInMonths, OnPremise, UserEmail, ClockifyAuth, UserPicUrl, IsActive, UpdatedBy, UpdatedOn, IsDeleted from UserData where EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' and (select count(*) from ASP_NET_USERS WHERE ASP_NET_USERS.EntryID = " + rec.CreatedBy.Value.ToString() + " AND PersonName = ASP_NET_USERS.UserID) = " + 1.ToString() + " AND IsActive=" + 1.ToString());
                         if (list2 != null && list2.Count > 0 && list2[0].IsActive && !list2[0].IsDeleted) // is ok, this is the updater!
                         {
-                            var dt = await Utils.GetDTAsync("Select PersonName from ASP_NET_USERS where UpdatedBy IS NULL and EntryID=" + md.UpdatedBy.Value.ToString() + " AND " + " IN (Select PersonName from ASP_NET_USERS where UpdatedBy IS NULL and EntryID=" + rec.CreatedBy.Value.ToString() + ")",
+                            var dt = await Utils.GetDTAsync("Select PersonName from ASP_NET_USERS where UpdatedBy IS NULL and EntryID=" + md.UpdatedBy.Value.ToString() + " AND " + "PersonName IN (Select PersonName from ASP_NET_USERS where UpdatedBy IS NULL and EntryID=" + rec.CreatedBy.Value.ToString() + ")",
                                 false);
 
                             if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "0")
