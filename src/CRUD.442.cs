@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
         }
         internal async static Task<List<VehicleVerificationLog>> TaxClearanceLogListing(string EntryID, string SortExpression, string Filter)
         {
-            return DTO.VehicleVerificationLog(await Utils.V("TaxClearanceLogFTSRC 1, '" + EntryID?.Replace("'", "''") + "', '" + SortExpression?.Replace("'", "''") + "', '" + Filter?.Replace("'", "''")));
+            return DTO.VehicleVerificationLog(await Utils.V("TaxClearanceLogFTSRC 1, '" + EntryID?.Replace("'", "''") + "', '" + SortExpression?.Replace("'", "''") + "', '" + Filter?.Replace("'", "''") + "'"));
         }
         internal async static Task<List<VehicleVerificationLog>> VehicleVerificationLogListing(string Filter, int PageSize, int CurrentPage)
         {
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
         }
         internal async static Task<List<VehicleVerificationLog>> LogListing(string Filter, string ChildCode, int ParentFK, int PageSize, int CurrentPage)
         {
-            return DTO.VehicleVerificationLog(await Utils.V(Models.VehicleVerificationLog.ALL(Filter, CurrentPage, PageSize) + " AND a.RefCode='" + ChildCode?.Replace("'", "''") + "' AND a.ParentFK=(SELECT ISNULL(Max(EntryID), 0) FROM tblVehicleVerification WHERE RefCode='" + ParentFK.ToString(CultureInfo.InvariantCulture)));
+            return DTO.VehicleVerificationLog(await Utils.V(Models.VehicleVerificationLog.ALL(Filter, CurrentPage, PageSize) + " AND a.RefCode='" + ChildCode?.Replace("'", "''") + "' AND a.ParentFK=(SELECT ISNULL(Max(EntryID), 0) FROM tblVehicleVerification WHERE RefCode='" + ParentFK.ToString(CultureInfo.InvariantCulture) + "')"));
         }
 
     }
