@@ -67,18 +67,18 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxClearanceProcessing>> TaxClearanceProcessing(string FromDate = null, string ToDate = null, string EmployeeID = null, string userName = null)
         {
-            if (FromDate.ToLower() != "null" && false == int.TryParse(FromDate, out int n))
+            if (FromDate.ToLower() != "null" && false == DateTime.TryParse(FromDate, out DateTime d))
             {
                 throw new Exception("يرجى التأكد من صحة تاريخ القيد الأول !");
             }
 
-            if (ToDate.ToLower() != "null" && false == int.TryParse(ToDate, out n))
+            if (ToDate.ToLower() != "null" && false == DateTime.TryParse(ToDate, out d))
             {
                 throw new Exception("يرجى التأكد من صحة تاريخ القيد الثاني !");
             }
 
 
-            if (EmployeeID.ToLower() != "null" && false == int.TryParse(EmployeeID, out n))
+            if (EmployeeID.ToLower() != "null" && false == int.TryParse(EmployeeID, out int n))
             {
                 throw new Exception("يرجى التأكد من صحة  تحديد رقم الموظف  !");
             }
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("الرجاء التأكد من اسم المستخدم   !");
             }
 
-            var dt = await Utils.V("select * from VW_TaxClearanceProcessing  where  1=1  and CreatedOn >= '" + FromDate + "' and CreatedOn <= '" + ToDate + "' and EmployeeID = " + EmployeeID + " and  CreatedOn <= " + Utils.SingleQuotesExceptNull(userName));
+            var dt = await Utils.V("select * from VW_TaxClearanceProcessing  where  1=1  and CreatedOn" + (FromDate.ToLower() == "null" ? " IS NULL" : " >= '" + FromDate + "'") + " and CreatedOn" + (ToDate.ToLower() == "null" ? " IS NULL" : " <= '" + ToDate + "'") + " and EmployeeID" + (EmployeeID.ToLower() == "null" ? " IS NULL" : " = " + EmployeeID) + " and  CreatedOn <= " + Utils.SingleQuotesExceptNull(userName));
             
             return DTO.TaxClearanceProcessing(dt);
         }
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
             Fields += ",IsDeleted";
             Values += "," + valStr;
 
-            var dt = await Utils.I("TaxClearanceProcessing", Fields.Substring(1), Values.Substring(1), Columns.Substring(1), UpdateConditions.Substring(3).Replace(" and TaxClearanceProcessing.SysRowVersion = @SysRowVersion_In", ""));
+            var dt = await Utils.I("TaxClearanceProcessing", Fields.Substring(1), Values.Substring(1), Columns.Substring(1), UpdateConditions.Substring(1).Replace(" and TaxClearanceProcessing.SysRowVersion = @SysRowVersion_In", ""));
 
             return DTO.TaxClearanceProcessing(dt);
         }
