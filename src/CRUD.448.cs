@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             TaxClearanceProcessingAction r0 = await GetExistingRecord(r); 
 
             v1 = (System.Convert.ToString(r.EntryID, CultureInfo.InvariantCulture)).valNull(true);     
-            mSQLValues = mSQLValues + $", @ProcessingActionID={ v1 }";
+            mSQLValues = mSQLValues + $" and ProcessingActionID={ v1 }";
             v1 = (System.Convert.ToString(r.ProcessingActionFK, CultureInfo.InvariantCulture)).valNull(true);  v2 = (System.Convert.ToString(r0.ProcessingActionFK, CultureInfo.InvariantCulture)).valNull(true);  
             if(v1 != v2) mSQLUpdate = mSQLUpdate + $", ProcessingActionFK={ v1 }";  
  
@@ -150,19 +150,11 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxClearanceProcessingAction>> TaxClearanceProcessingAction(string sqlWhereCondition, string sqlOrderBy, string sqlSelectMore)
         {
-            if (sqlWhereCondition.ToLower() != "null" && !int.TryParse(sqlWhereCondition, out _))
+            if (!IsOrderByClause("order by " + sqlOrderBy))
             {
-                throw new Exception("Invalid int");
+                throw new Exception("Invalid order by");
             }
-            if (sqlOrderBy.ToLower() != "null" && !int.TryParse(sqlOrderBy, out _))
-            {
-                throw new Exception("Invalid int");
-            }
-            if (sqlSelectMore.ToLower() != "null" && !int.TryParse(sqlSelectMore, out _))
-            {
-                throw new Exception("Invalid int");
-            }
-            SqlDataReader rs = await V("Select TaxClearanceProcessingAction.*" + sqlWhereCondition + " From TaxClearanceProcessingAction where " + sqlOrderBy + " order by " + sqlSelectMore);
+            SqlDataReader rs = await V("Select TaxClearanceProcessingAction.*" + sqlSelectMore + " From TaxClearanceProcessingAction where " + sqlWhereCondition + " order by " + sqlOrderBy);
             return DTO.TaxClearanceProcessingAction(rs);
         }
 
