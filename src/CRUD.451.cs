@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models {
                 throw new Exception(A.OTWB.B(1807336));
             }
 
-            if (dateFrom.ToLower() != "null" && !int.TryParse(dateFrom, out i)) {
+            if (dateFrom.ToLower() != "null" && !DateTime.TryParse(dateFrom, out _)) {
                 throw new Exception(A.OTWB.B(1807451));
             }
 
