@@ -26,35 +26,35 @@ namespace ErpWeb.Services.Models
 
             A = valNull(chatBot.ChatBotSessionFK.ToString(CultureInfo.InvariantCulture), true);
             Db = valNull(chatBotDB.ChatBotSessionFK.ToString(CultureInfo.InvariantCulture), true);
-            if (A != Db) sql = sql + ", //UpdateVsDB ChatBotSessionFK: " + A;
+            if (A != Db) sql = sql + ", ChatBotSessionFK=" + A;
 
             A = valNull(chatBot.ChatBotqFK.ToString(), true);
             Db = valNull(chatBotDB.ChatBotqFK.ToString(), true);
-            if (A != Db) sql = sql + ", //UpdateVsDB ChatBotqFK: " + A;
+            if (A != Db) sql = sql + ", ChatBotqFK=" + A;
 
             A = valNull(chatBot.ChoiceLetter);
             Db = valNull(chatBotDB.ChoiceLetter);
-            if (A != Db) sql = sql + ", //UpdateVsDB ChoiceLetter: '" + A;
+            if (A != Db) sql = sql + ", ChoiceLetter=" + A;
 
             A = valNull(chatBot.Notes);
             Db = valNull(chatBotDB.Notes);
-            if (A != Db) sql = sql + ", //UpdateVsDB Notes: '" + A;
+            if (A != Db) sql = sql + ", Notes=" + A;
 
             A = valNull(chatBot.Eid.ToString(), true);
             Db = valNull(chatBotDB.Eid.ToString(), true);
-            if (A != Db) sql = sql + ", //UpdateVsDB Eid: " + A;
+            if (A != Db) sql = sql + ", Eid=" + A;
 
             A = valNull(chatBot.UpdatedBy.ToString(), true);
             Db = valNull(chatBotDB.UpdatedBy.ToString(), true);
-            if (A != Db) sql = sql + ", //UpdateVsDB UpdatedBy: " + A;
+            if (A != Db) sql = sql + ", UpdatedBy=" + A;
 
             A = valNull(ToDateString(chatBot.UpdatedOn));
             Db = valNull(ToDateString(chatBotDB.UpdatedOn));
-            if (A != Db) sql = sql + ", //UpdateVsDB UpdatedOn: " + A;
+            if (A != Db) sql = sql + ", UpdatedOn=" + A;
 
             A = valNull(chatBot.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             Db = valNull(chatBotDB.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-            if (A != Db) sql = sql + ", //UpdateVsDB IsDeleted: " + A;
+            if (A != Db) sql = sql + ", IsDeleted=" + A;
 
             if (sql == "")
                 return null;
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
 
                 if (lstUserDataRoles != null && lstUserDataRoles.Count > 0 && lstUserDataRoles[0].IsActive && !lstUserDataRoles[0].IsDeleted)
                 {
-                    DataTable DT = await GetDTAsync($"select EntryID from UserData where SessionID = {chatBot.UpdatedBy.Value} and (select UserEntryID from UserData where EntryID = {chatBotDB.CreatedBy.Value} )= UserEntryID and IsActive = 1 and IsDeleted = 0;");
+                    DataTable DT = await GetDTAsync($"select EntryID from UserData where EntryID = {chatBot.UpdatedBy.Value} and (select UserEntryID from UserData where EntryID = {chatBotDB.CreatedBy.Value} )= UserEntryID and IsActive = 1 and IsDeleted = 0;");
                     if (DT == null || DT.Rows.Count == 0 || DT.Rows[0][0].ToString() == "0") 
                     {
                         throw new Exception("Loged in user does not have the permission to update a record created by other user of different organization");
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
 
         static public async Task<List<ChatBota>> ChatBota(int EntryID)
         {
-            SqlDataReader MyReader = await V("CHAT_BOT.EntryID=" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SqlDataReader MyReader = await V("SELECT * FROM ChatBota CHAT_BOT WHERE CHAT_BOT.EntryID=" + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.ChatBota(MyReader);
         }
 
