@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
         return r;
         if ((await DTO.Config("Where IsActive=1 And IsDeleted=0 And TypeCode = 'IDTYPE' And FieldName = 'WRKA0100' And EntryID = " + q.UpdatedBy.Value.ToString() + ""))?.Count > 0)
         return r;
-        var auths = await DTO.UserData("Where IsActive=1 And IsDeleted=0 And UserName = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "Null") + " And Password = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "Null") + " And EntryID IN (" + r.CreatedBy.Value.ToString() + ") And RoleFK In (" + 1.ToString() + "," + 1.ToString());
+        var auths = await DTO.UserData("Where IsActive=1 And IsDeleted=0 And UserName = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "Null") + " And Password = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "Null") + " And EntryID IN (" + r.CreatedBy.Value.ToString() + ") And RoleFK In (" + 1.ToString() + "," + 1.ToString() + ")");
         if (auths != null && auths.Count > 0 && auths[0].IsActive && !auths[0].IsDeleted)
         {
         var dt = await MyCode.Utils.GetDTAsync("Select RoleFK From (Select RoleFK From Auth_UsersRoles Where IsActive=1 And IsDeleted=0 And UserFK IN (" + q.UpdatedBy.Value.ToString() + ", " + r.CreatedBy.Value.ToString() + ")) A Where RoleFK In (1,1)", false, "", "");
