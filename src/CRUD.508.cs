@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
             sqlInsertLog += " AND ChatBotClientFK = " + v; sqlInsertValues += ", " + v;
             sqlInsert += ", ChatBotClientFK"; sqlInsertLogValues += ", ChatBotClientFK = " + v;
 
-            v = Utils.valNull(chatBotIntro.MessageText); sqlInsertLog += " LIKE " + v; sqlInsertValues += ", " + v;
+            v = Utils.valNull(chatBotIntro.MessageText); sqlInsertLog += " AND MessageText LIKE " + v; sqlInsertValues += ", " + v;
             sqlInsert += ", MessageText"; sqlInsertLogValues += ", MessageText = " + v;
 
             v = Utils.valNull(chatBotIntro.CreatedBy.ToString(), true); sqlInsertValues += ", " + v;
