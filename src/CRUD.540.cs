@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid value in Branch ID");
             }
 
-            SqlDataReader reader = await Utils.V("SELECT t2.TaxTypeName, t1.* FROM TaxTransTaxNuban t1 JOIN TaxTransTaxType t2 ON t2.TaxID = t1.TaxID WHERE t1.EntryID" + (strEntryID.ToLower() == "null" ? " IS NULL" : " = " + strEntryID) + " AND t1.TaxID" + (strTaxID.ToLower() == "null" ? " IS NULL" : " = " + strTaxID) + " AND t1.BranchId" + (BranchId.ToLower() == "null" ? " IS NULL" : " = " + BranchId));
+            SqlDataReader reader = await Utils.V("SELECT t2.TaxTypeName, t1.* FROM TaxTransTaxNuban t1 JOIN TaxTransTaxType t2 ON t2.TaxID = t1.TaxID WHERE t1.EntryID" + (strEntryID.ToLower() == "null" ? " IS NULL" : " = " + strEntryID) + " AND t1.TaxID" + (strTaxID.ToLower() == "null" ? " IS NULL" : " = " + strTaxID) + " AND t1.BranchId" + (BranchId == null || BranchId.ToLower() == "null" ? " IS NULL" : " = " + BranchId));
             return DTO.TaxTransTaxNuban(reader);
         }
 
