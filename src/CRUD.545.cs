@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             if (searchText.ToLower() != "null" && searchText.Length > 50) throw new Exception("Invalid chars in searchText");
 
             SqlDataReader dr = await Utils.V("SELECT *,TotalRecords = count(*) over() FROM AllatiaAccountCorporate "
-                    + "WHERE(Code LIKE '%' + " + id + " + '%' OR Name LIKE '%' + " + Utils.SingleQuotesExceptNull(name) + " + '%' OR Excerpt LIKE '%' + " + Utils.SingleQuotesExceptNull(searchText) + " + '%') ORDER BY EntryID ASC OFFSET (25 * 0) ROWS FETCH NEXT 25 ROWS ONLY"
+                    + "WHERE(Code LIKE '%' + " + Utils.SingleQuotesExceptNull(id) + " + '%' OR Name LIKE '%' + " + Utils.SingleQuotesExceptNull(name) + " + '%' OR Excerpt LIKE '%' + " + Utils.SingleQuotesExceptNull(searchText) + " + '%') ORDER BY EntryID ASC OFFSET (25 * 0) ROWS FETCH NEXT 25 ROWS ONLY"
 
               );
             return DTO.AllatiaAccountCorporate(dr);
