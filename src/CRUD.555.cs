@@ -45,7 +45,8 @@ namespace ErpWeb.Services.Models
 					throw new Exception("Unauthorized");
 				}
 			}
-			SqlDataReader reader = (await Utils.V("SELECT * FROM [AllatiaCorporatePhone] WHERE " + CustomWHEREclause + " ORDER BY " + CustomOrderbyClause + ";")); // parameter sent if any is inserted
+			if (!IsOrderByClause("ORDER BY " + CustomOrderbyClause)) throw new Exception("Unauthorized");
+			SqlDataReader reader = (await Utils.V("SELECT * FROM [AllatiaCorporatePhone] WHERE [Id]" + (CustomWHEREclause.ToLower() == "null" ? " IS NULL" : " = " + CustomWHEREclause) + " ORDER BY " + CustomOrderbyClause + ";")); // parameter sent if any is inserted
 
 			List<AllatiaCorporatePhone> s = DTO.AllatiaCorporatePhone(reader);
 
@@ -176,10 +177,10 @@ namespace ErpWeb.Services.Models
 			columns += ", [UpdatedOn]";
 			updateValues = updateValues + ", [UpdatedOn] = " + IdVal;
 
-			IdVal = "true";
+			IdVal = "0";
 			values = values + ", " + IdVal;
-			columns += ", [IsActive]";
-			updateValues = updateValues + ", [IsActive] = " + IdVal;
+			columns += ", [IsDeleted]";
+			updateValues = updateValues + ", [IsDeleted] = " + IdVal;
 
 			SqlDataReader reader = (await Utils.I("AllatiaSignatoryAddress", columns.Substring(2), values.Substring(2), updateValues.Substring(2), conditions.Substring(5).Replace(" = null", " IS NULL")));
 
