@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
 
             //Creating log
             strNew = Utils.valNull(model.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            entryID += " & " + strNew;
+            entryID += " AND EntryID = " + strNew;
 
             //ID
             strOld = Utils.valNull(model.Id.ToString(CultureInfo.InvariantCulture), true);
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
 
             entryID = model.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(entryID)) entryID = "0";
-            logText += @" & " + entryID;
+            logText += @" AND EntryID = " + entryID;
 
             var rowCount = await Utils.M(
                 "AllatiaSignatoryAddress",
