@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
 			if (where.ToLower() != "null" && where.Length > 150)
 				throw new Exception("PropMaxLength");
 
-			SqlDataReader sqlReader = await Utils.V("SELECT " + top + " vw.* FROM [cdx].[dbo].[vw_allatia_SignatoryEmail] vw " + Utils.SingleQuotesExceptNull(where) + " ");
+			SqlDataReader sqlReader = await Utils.V("SELECT " + (top.ToLower() == "null" ? "" : "TOP " + top + " ") + "vw.* FROM [cdx].[dbo].[vw_allatia_SignatoryEmail] vw " + Utils.SingleQuotesExceptNull(where) + " ");
 			return DTO.AllatiaSignatoryEmail(sqlReader);
 		}
 
