@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             TaxTransBills Old = await GetByKey(T);
 
             _new = Utils.valNull(T.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            _ModifiedFieldsValue = _ModifiedFieldsValue + " And Field Name Evaluated To " + _new;
+            _ModifiedFieldsValue = _ModifiedFieldsValue + " And EntryID = " + _new;
 
 
             _new = Utils.valNull(Convert.ToString(T.TaxTransPayeeFK), true);
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             _new = T.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(_new)) _new = "null";
 
-            _ModifiedFieldsValue = _ModifiedFieldsValue + " And Field Name Evaluated To " + _new;
+            _ModifiedFieldsValue = _ModifiedFieldsValue + " And EntryID = " + _new;
             return await Utils.M("TaxTransBills", _ModifiedFieldsValue.Substring(5).Replace("'", "''"));
         }
 
@@ -135,7 +135,9 @@ namespace ErpWeb.Services.Models
             if (OrderKey.ToLower() != "null" && !int.TryParse(OrderKey, out _guard)) throw new Exception("OrderKey Is Not An Integer");
             if (OrderType.ToLower() != "null" && OrderType.Length > 50) throw new Exception("OrderType Length Exceeds The Maximum Expected Length");
 
-            SqlDataReader Results = await Utils.V("Select * From TaxTransBills Where EntryID" + (KeyWord.ToLower() == "null" ? " IS NULL" : " = " + KeyWord) + " Order By " + OrderKey + " " + Utils.SingleQuotesExceptNull(OrderType));
+            string _direction = OrderType.Trim().ToLower() == "desc" ? " Desc" : (OrderType.Trim().ToLower() == "asc" ? " Asc" : "");
+            string _orderBy = OrderKey.ToLower() == "null" ? "" : " Order By " + OrderKey + _direction;
+            SqlDataReader Results = await Utils.V("Select * From TaxTransBills Where EntryID" + (KeyWord.ToLower() == "null" ? " IS NULL" : " = " + KeyWord) + _orderBy);
             return DTO.TaxTransBills(Results);
         }
 
