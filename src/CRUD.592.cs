@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("El valor suministrado en el campo" + global::ErpWeb.Services.MyCode.Conn.lg_BD + ".dbo.XVesselOwnership_OWnershipAppnFK no es valido");
             }
 
-            var data = await GetDataReaderAsync("SELECT V.* FROM  ERPVesselOwnership V WHERE CustomerFK = " + SCusFK + " AND VesselOwnershipAppnFK = " + SOAppn);
+            var data = await GetDataReaderAsync("SELECT V.* FROM  ERPVesselOwnership V WHERE CustomerFK" + (SCusFK.ToLower() == "null" ? " IS NULL" : " = " + SCusFK) + " AND VesselOwnershipAppnFK" + (SOAppn.ToLower() == "null" ? " IS NULL" : " = " + SOAppn));
             return DTO.VesselOwnership(data);
         }
 
