@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VesselOwnershipAttachmentType>> VesselOwnershipAttachmentType(string Description, string searchInput, int EntryID, int pageNumber, int pageSize)
         {
-            return DTO.VesselOwnershipAttachmentType(await Utils.V(ErpWeb.Services.Models.VesselOwnershipAttachmentType.ALL(Description, pageNumber, pageSize) + " AND VesselOwnershipAttachmentType.EntryID BETWEEN 2 AND 12 AND VesselOwnershipAttachmentType.Description LIKE " + Utils.SingleQuotesExceptNull(searchInput) + " " + EntryID.ToString(CultureInfo.InvariantCulture)));
+            return DTO.VesselOwnershipAttachmentType(await Utils.V(ErpWeb.Services.Models.VesselOwnershipAttachmentType.ALL(Description, pageNumber, pageSize) + " AND VesselOwnershipAttachmentType.EntryID BETWEEN 2 AND 12 AND VesselOwnershipAttachmentType.Description LIKE " + Utils.SingleQuotesExceptNull(searchInput) + " AND VesselOwnershipAttachmentType.EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
         }
         public static async Task<List<VesselOwnershipAttachmentType>> VesselOwnershipAttachmentType(string Description, int pageNumber, int pageSize, string filter)
         {
@@ -87,11 +87,11 @@ namespace ErpWeb.Services.Models
             string columns, values, temp, values_string, valuesUpdation;
             columns = ""; values = ""; temp = ""; values_string = ""; valuesUpdation = "";
             temp = Utils.valNull(M.VesselFK.ToString(CultureInfo.InvariantCulture), true);
-            values += "," + temp; values_string += ", " + temp; columns += ", [VesselFK]"; valuesUpdation += ", [VesselFK] = " + temp;
+            values += " AND [VesselFK] = " + temp; values_string += ", " + temp; columns += ", [VesselFK]"; valuesUpdation += ", [VesselFK] = " + temp;
             temp = Utils.valNull(M.VesselRegistryFK.ToString(CultureInfo.InvariantCulture), true);
-            values += "," + temp; values_string += ", " + temp; columns += ", [VesselRegistryFK]"; valuesUpdation += ", [VesselRegistryFK] = " + temp;
+            values += " AND [VesselRegistryFK] = " + temp; values_string += ", " + temp; columns += ", [VesselRegistryFK]"; valuesUpdation += ", [VesselRegistryFK] = " + temp;
             temp = Utils.valNull(Utils.ToDateString(M.DateStarted));
-            values += "," + temp; values_string += ", " + temp; columns += ", [DateStarted]"; valuesUpdation += ", [DateStarted] = " + temp;
+            values += " AND [DateStarted] = " + temp; values_string += ", " + temp; columns += ", [DateStarted]"; valuesUpdation += ", [DateStarted] = " + temp;
             temp = Utils.valNull(Utils.ToDateString(M.DateStopped));
             values_string += ", " + temp; columns += ", [DateStopped]"; valuesUpdation += ", [DateStopped] = " + temp;
             temp = Utils.valNull(M.VesselRegisterAppnFK.ToString(), true);
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             values_string += ", " + temp; columns += ", [IsDeleted]"; valuesUpdation += ", [IsDeleted] = " + temp;
             temp = "'N'";
             values_string += ", " + temp; columns += ", [ApprovalStatus]"; valuesUpdation += ", [ApprovalStatus] = " + temp;
-            return DTO.VesselRegister(await Utils.I("VesselRegister", columns.Substring(2), values_string.Substring(2), valuesUpdation.Substring(2), values.Substring(1).Replace("VesselRegistryFK","UpdatedBy")));
+            return DTO.VesselRegister(await Utils.I("VesselRegister", columns.Substring(2), values_string.Substring(2), valuesUpdation.Substring(2), values.Substring(5)));
         }
         #endregion
 
