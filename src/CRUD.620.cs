@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<WsRmtBankEnquiryIn>> ReadAllR(Int32 R)
         {
-            return DTO.WsRmtBankEnquiryIn(await Utils.V(@" top " + R.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+            return DTO.WsRmtBankEnquiryIn(await Utils.V(Models.WsRmtBankEnquiryIn.ALL("", 1, R)));
         }
         public async static Task<List<WsRmtBankEnquiryIn>> WsRmtBankEnquiryIn(String C, String D)
         {
@@ -36,7 +36,9 @@ namespace ErpWeb.Services.Models
             }
 
             return DTO.WsRmtBankEnquiryIn(await Utils.V(Models.WsRmtBankEnquiryIn.SELECT()
-                + " where entryID = " + C + " and convert(varchar(8), recordDate, 112) = " + D + " " + Models.WsRmtBankEnquiryIn.OrderBy));
+                + " where entryID = " + C + " and convert(varchar(8), recordDate, 112) = "
+                + (D.ToLower() == "null" ? D : "'" + DateTime.Parse(D).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "'")
+                + " " + Models.WsRmtBankEnquiryIn.OrderBy));
         }
         public async static Task<List<WsRmtBankEnquiryIn>> WsRmtBankEnquiryIn(String Where, Int32 Page, Int32 R)
         {
@@ -160,8 +162,8 @@ namespace ErpWeb.Services.Models
             {
                 String del = WsRmtBankEnquiryOut.bankCode;
                 String rvl = r.bankCode;
-                del = "' " + del + "'";
-                rvl = rvl == null ? "NULL" : del.Length == rvl.Length + 2 ? del : "'" + rvl.PadLeft(del.Length - 2) + "'";
+                del = "'" + del + "'";
+                rvl = rvl == null ? "NULL" : "'" + rvl.PadLeft(del.Length - 2) + "'";
                 ValIsChanged = del == rvl;
             }
             if (!ValIsChanged)
