@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
         public static async System.Threading.Tasks.Task<List<WsRmtSinglePaymentReqStatusHdr>> WsRmtSinglePaymentReqStatusHdr(string max, string search)
         {
             int nmax = 0; if (max.ToLower() != "null" && !int.TryParse(max, out nmax)) throw new Exception("Please enter a value for parameter max (max rows)"); if (search.ToLower() != "null" && search.Length > 500) throw new Exception("search (max search length 500)");
-            SqlDataReader oReader = await Utils.V("select top " + max + " * from WsRmtSinglePaymentReqStatusHdr WITH (NOLOCK) where isnull(IsDeleted,0) = 0 AND search" + (search.ToLower() == "null" ? " IS NULL" : " = " + MyCode.Utils.SingleQuotesExceptNull(search)));
+            SqlDataReader oReader = await Utils.V("select " + (max.ToLower() != "null" ? "top " + nmax.ToString(CultureInfo.InvariantCulture) + " " : "") + "* from WsRmtSinglePaymentReqStatusHdr WITH (NOLOCK) where isnull(IsDeleted,0) = 0 AND search" + (search.ToLower() == "null" ? " IS NULL" : " = " + MyCode.Utils.SingleQuotesExceptNull(search)));
             return DTO.WsRmtSinglePaymentReqStatusHdr(oReader);
         }
 
