@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<StaffReportIssuesAttachment> StaffReportIssuesAttachment(StaffReportIssuesAttachment item)
         {
-            List<StaffReportIssuesAttachment> LisStaffReportIssuesAttachment = await CRUD.StaffReportIssuesAttachment(item.EntryID);
+            List<StaffReportIssuesAttachment> LisStaffReportIssuesAttachment = DTO.StaffReportIssuesAttachment(await Utils.V("SELECT * FROM StaffReportIssuesAttachment WHERE EntryID=" + item.EntryID.ToString(CultureInfo.InvariantCulture)));
             if (LisStaffReportIssuesAttachment == null || LisStaffReportIssuesAttachment.Count != 1) throw new Exception("Could not find the record");
             StaffReportIssuesAttachment _StaffReportIssuesAttachment = LisStaffReportIssuesAttachment[0];
             if (!(_StaffReportIssuesAttachment.SysRowVersion == item.SysRowVersion)) throw new Exception("The record has been updated by another user");
