@@ -32,127 +32,127 @@ namespace ErpWeb.Services.Models
 		    #region DebitAccount ******************************************************
 		   	strOldValue = Utils.valNull(PayerPayeeTrans.DebitAccount.ToString(CultureInfo.InvariantCulture), true);
 		   	strNewValue = Utils.valNull(PayerPayeeTrans_OLD.DebitAccount.ToString(CultureInfo.InvariantCulture), true);
-		   	if (strOldValue != strNewValue) AuditMessage = AuditMessage + " ; DebitAccount changed from " + strOldValue;
+		   	if (strOldValue != strNewValue) AuditMessage = AuditMessage + ", DebitAccount = " + strOldValue;
 		    #endregion
 
 		    #region CreditAccount ******************************************************
 		   	strOldValue = Utils.valNull(PayerPayeeTrans.CreditAccount.ToString(CultureInfo.InvariantCulture), true);
 		   	strNewValue = Utils.valNull(PayerPayeeTrans_OLD.CreditAccount.ToString(CultureInfo.InvariantCulture), true);
-		   	if (strOldValue != strNewValue) AuditMessage = AuditMessage + " ; CreditAccount changed from " + strOldValue;
+		   	if (strOldValue != strNewValue) AuditMessage = AuditMessage + ", CreditAccount = " + strOldValue;
 		    #endregion
 
 		    #region Amount ******************************************************
 		   	strOldValue = Utils.valNull(PayerPayeeTrans.Amount.ToString(CultureInfo.InvariantCulture), true);
 		   	strNewValue = Utils.valNull(PayerPayeeTrans_OLD.Amount.ToString(CultureInfo.InvariantCulture), true);
-		   	if (strOldValue != strNewValue) AuditMessage = AuditMessage + " ; Amount changed from " + strOldValue;
+		   	if (strOldValue != strNewValue) AuditMessage = AuditMessage + ", Amount = " + strOldValue;
 		    #endregion
 
 		    #region PaymentReference ******************************************************
 		   	strOldValue = Utils.valNull(PayerPayeeTrans.PaymentReference);
 		   	strNewValue = Utils.valNull(PayerPayeeTrans_OLD.PaymentReference);
-		   	if (strOldValue != strNewValue) AuditMessage = AuditMessage + " ; PaymentReference changed from " + strOldValue;
+		   	if (strOldValue != strNewValue) AuditMessage = AuditMessage + ", PaymentReference = " + strOldValue;
 		    #endregion
 
 		    #region Narration ******************************************************
 		   	strOldValue = Utils.valNull(PayerPayeeTrans.Narration);
 		   	strNewValue = Utils.valNull(PayerPayeeTrans_OLD.Narration);
-		   	if (strOldValue != strNewValue) AuditMessage = AuditMessage + " ; Narration changed from " + strOldValue;
+		   	if (strOldValue != strNewValue) AuditMessage = AuditMessage + ", Narration = " + strOldValue;
 		    #endregion
 
 		    #region VerificationCode ******************************************************
 		   	strOldValue = Utils.valNull(PayerPayeeTrans.VerificationCode);
 		   	strNewValue = Utils.valNull(PayerPayeeTrans_OLD.VerificationCode);
-		   	if (strOldValue != strNewValue) AuditMessage = AuditMessage + " ; VerificationCode changed from " + strOldValue;
+		   	if (strOldValue != strNewValue) AuditMessage = AuditMessage + ", VerificationCode = " + strOldValue;
 		    #endregion
 
 		    #region DateVerificationCodeSent ******************************************************
 		   	strOldValue = Utils.valNull(Utils.ToDateString(PayerPayeeTrans.DateVerificationCodeSent));
 		   	strNewValue = Utils.valNull(Utils.ToDateString(PayerPayeeTrans_OLD.DateVerificationCodeSent));
-		   	if (strOldValue != strNewValue) AuditMessage = AuditMessage + " ; DateVerificationCodeSent changed from " + strOldValue;
+		   	if (strOldValue != strNewValue) AuditMessage = AuditMessage + ", DateVerificationCodeSent = " + strOldValue;
 		    #endregion
 
 		    #region DateCodeVerified ******************************************************
 		   	strOldValue = Utils.valNull(Utils.ToDateString(PayerPayeeTrans.DateCodeVerified));
 		   	strNewValue = Utils.valNull(Utils.ToDateString(PayerPayeeTrans_OLD.DateCodeVerified));
-		   	if (strOldValue != strNewValue) AuditMessage = AuditMessage + " ; DateCodeVerified changed from " + strOldValue;
+		   	if (strOldValue != strNewValue) AuditMessage = AuditMessage + ", DateCodeVerified = " + strOldValue;
 		    #endregion
 
 		    #region CodeVerifiedBy ******************************************************
 		   	strOldValue = Utils.valNull(PayerPayeeTrans.CodeVerifiedBy.ToString(), true);
 		   	strNewValue = Utils.valNull(PayerPayeeTrans_OLD.CodeVerifiedBy.ToString(), true);
-		   	if (strOldValue != strNewValue) AuditMessage = AuditMessage + " ; CodeVerifiedBy changed from " + strOldValue;
+		   	if (strOldValue != strNewValue) AuditMessage = AuditMessage + ", CodeVerifiedBy = " + strOldValue;
 		    #endregion
 
 		    #region VerificationCount ******************************************************
 		   	strOldValue = Utils.valNull(PayerPayeeTrans.VerificationCount.ToString(), true);
 		   	strNewValue = Utils.valNull(PayerPayeeTrans_OLD.VerificationCount.ToString(), true);
-		   	if (strOldValue != strNewValue) AuditMessage = AuditMessage + " ; VerificationCount changed from " + strOldValue;
+		   	if (strOldValue != strNewValue) AuditMessage = AuditMessage + ", VerificationCount = " + strOldValue;
 		    #endregion
 
 		    #region PaymentGatewayFK ******************************************************
 		   	strOldValue = Utils.valNull(PayerPayeeTrans.PaymentGatewayFK.ToString(), true);
 		   	strNewValue = Utils.valNull(PayerPayeeTrans_OLD.PaymentGatewayFK.ToString(), true);
-		   	if (strOldValue != strNewValue) AuditMessage = AuditMessage + " ; PaymentGatewayFK changed from " + strOldValue;
+		   	if (strOldValue != strNewValue) AuditMessage = AuditMessage + ", PaymentGatewayFK = " + strOldValue;
 		    #endregion
 
 		    #region GatewayReference ******************************************************
 		   	strOldValue = Utils.valNull(PayerPayeeTrans.GatewayReference);
 		   	strNewValue = Utils.valNull(PayerPayeeTrans_OLD.GatewayReference);
-		   	if (strOldValue != strNewValue) AuditMessage = AuditMessage + " ; GatewayReference changed from " + strOldValue;
+		   	if (strOldValue != strNewValue) AuditMessage = AuditMessage + ", GatewayReference = " + strOldValue;
 		    #endregion
 
 		    #region DateRequested ******************************************************
 		   	strOldValue = Utils.valNull(Utils.ToDateString(PayerPayeeTrans.DateRequested));
 		   	strNewValue = Utils.valNull(Utils.ToDateString(PayerPayeeTrans_OLD.DateRequested));
-		   	if (strOldValue != strNewValue) AuditMessage = AuditMessage + " ; DateRequested changed from " + strOldValue;
+		   	if (strOldValue != strNewValue) AuditMessage = AuditMessage + ", DateRequested = " + strOldValue;
 		    #endregion
 
 		    #region DateCompleted ******************************************************
 		   	strOldValue = Utils.valNull(Utils.ToDateString(PayerPayeeTrans.DateCompleted));
 		   	strNewValue = Utils.valNull(Utils.ToDateString(PayerPayeeTrans_OLD.DateCompleted));
-		   	if (strOldValue != strNewValue) AuditMessage = AuditMessage + " ; DateCompleted changed from " + strOldValue;
+		   	if (strOldValue != strNewValue) AuditMessage = AuditMessage + ", DateCompleted = " + strOldValue;
 		    #endregion
 
 		    #region CompletedOk ******************************************************
 		   	strOldValue = Utils.valNull(PayerPayeeTrans.CompletedOk.ToString(CultureInfo.InvariantCulture), true);
 		   	strNewValue = Utils.valNull(PayerPayeeTrans_OLD.CompletedOk.ToString(CultureInfo.InvariantCulture), true);
-		   	if (strOldValue != strNewValue) AuditMessage = AuditMessage + " ; CompletedOk changed from " + strOldValue;
+		   	if (strOldValue != strNewValue) AuditMessage = AuditMessage + ", CompletedOk = " + strOldValue;
 		    #endregion
 
 		    #region UpdatedBy ******************************************************
 		   	strOldValue = Utils.valNull(PayerPayeeTrans.UpdatedBy.ToString(), true);
 		   	strNewValue = Utils.valNull(PayerPayeeTrans_OLD.UpdatedBy.ToString(), true);
-		   	if (strOldValue != strNewValue) AuditMessage = AuditMessage + " ; UpdatedBy changed from " + strOldValue;
+		   	if (strOldValue != strNewValue) AuditMessage = AuditMessage + ", UpdatedBy = " + strOldValue;
 		    #endregion
 
 		    #region UpdatedOn ******************************************************
 		   	strOldValue = Utils.valNull(Utils.ToDateString(PayerPayeeTrans.UpdatedOn));
 		   	strNewValue = Utils.valNull(Utils.ToDateString(PayerPayeeTrans_OLD.UpdatedOn));
-		   	if (strOldValue != strNewValue) AuditMessage = AuditMessage + " ; UpdatedOn changed from " + strOldValue;
+		   	if (strOldValue != strNewValue) AuditMessage = AuditMessage + ", UpdatedOn = " + strOldValue;
 		    #endregion
 
 		    #region IsDeleted ******************************************************
 		   	strOldValue = Utils.valNull(PayerPayeeTrans.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
 		   	strNewValue = Utils.valNull(PayerPayeeTrans_OLD.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-		   	if (strOldValue != strNewValue) AuditMessage = AuditMessage + " ; IsDeleted changed from " + strOldValue;
+		   	if (strOldValue != strNewValue) AuditMessage = AuditMessage + ", IsDeleted = " + strOldValue;
 		    #endregion
 
 		    #region IcePaymentFK ******************************************************
 		   	strOldValue = Utils.valNull(PayerPayeeTrans.IcePaymentFK.ToString(), true);
 		   	strNewValue = Utils.valNull(PayerPayeeTrans_OLD.IcePaymentFK.ToString(), true);
-		   	if (strOldValue != strNewValue) AuditMessage = AuditMessage + " ; IcePaymentFK changed from " + strOldValue;
+		   	if (strOldValue != strNewValue) AuditMessage = AuditMessage + ", IcePaymentFK = " + strOldValue;
 		    #endregion
 
 		    #region Clientname ******************************************************
 		   	strOldValue = Utils.valNull(PayerPayeeTrans.Clientname);
 		   	strNewValue = Utils.valNull(PayerPayeeTrans_OLD.Clientname);
-		   	if (strOldValue != strNewValue) AuditMessage = AuditMessage + " ; Clientname changed from " + strOldValue;
+		   	if (strOldValue != strNewValue) AuditMessage = AuditMessage + ", Clientname = " + strOldValue;
 		    #endregion
 
 		    #region IppFundingAccountFK ******************************************************
 		   	strOldValue = Utils.valNull(PayerPayeeTrans.IppFundingAccountFK.ToString(), true);
 		   	strNewValue = Utils.valNull(PayerPayeeTrans_OLD.IppFundingAccountFK.ToString(), true);
-		   	if (strOldValue != strNewValue) AuditMessage = AuditMessage + " ; IppFundingAccountFK changed from " + strOldValue;
+		   	if (strOldValue != strNewValue) AuditMessage = AuditMessage + ", IppFundingAccountFK = " + strOldValue;
 		    #endregion
 
 		    if (AuditMessage == "") // DON'T PERFORM ACTION
