@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsElvedorApi>> WsElvedorApi(int QID)
         {
-            SqlDataReader DR = await Utils.V("Select * from WsElvedorApiData" + QID.ToString(CultureInfo.InvariantCulture)); return DTO.WsElvedorApi(DR);
+            SqlDataReader DR = await Utils.V("Select * from WsElvedorApiData where EntryId=" + QID.ToString(CultureInfo.InvariantCulture)); return DTO.WsElvedorApi(DR);
         }
         public static async Task<List<WsElvedorApi>> WsElvedorApi(string extracolumns)
         {
