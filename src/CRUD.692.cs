@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
                     if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                     {
                         DataTable dt = await MyCode.Utils.GetDTAsync("SELECT UsersApproves = dbo.UsersApproves(TblPayrollManager.EntryID, " + record.UpdatedBy.Value.ToString() + ") " +
-                            "FROM TblPayrollManager WHERE IsDeleted = 0 AND EntryID = " + _oldRecord.CreatedBy.Value.ToString(), false, "", "");
+                            "FROM TblPayrollManager WHERE IsDeleted = 0 AND EntryID = " + _oldRecord.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture), false, "", "");
                         if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() != "1")
                         {
                             throw new Exception("Permission refused to change this PayrollManager or add new ones!");
@@ -69,6 +69,7 @@ namespace ErpWeb.Services.Models
             if (endID_PageNumber.ToLower() != "null" && !Int32.TryParse(endID_PageNumber, out _num))
                 throw new Exception("Invalid filter: endID_PageNumber");
             SqlDataReader _dr = await MyCode.Utils.V(
+                "SELECT TblPayrollManager.* FROM TblPayrollManager " +
                 " WHERE TblPayrollManager.IsDeleted = 0 AND TblPayrollManager.EntryID = " + userEntryID +
                 " AND TblPayrollManager.EntryID < " + endID_PageNumber);
             return DTO.PayrollManager(_dr);
@@ -80,7 +81,8 @@ namespace ErpWeb.Services.Models
             if (userEntryID.ToLower() != "all" && !Int32.TryParse(userEntryID, out _num))
                 throw new Exception("Invalid filter: userEntryID " + userEntryID);
             SqlDataReader _dr = await MyCode.Utils.V(
-                Models.PayrollManager.ALL($" WHERE TblPayrollManager.IsDeleted = 0 AND TblPayrollManager.EntryID = {userEntryID}" +
+                Models.PayrollManager.ALL(" WHERE TblPayrollManager.IsDeleted = 0" +
+                (userEntryID.ToLower() != "all" ? $" AND TblPayrollManager.EntryID = {userEntryID}" : "") +
                 $" ORDER BY {orderParam}", index, pageSize));
             return DTO.PayrollManager(_dr);
         }
