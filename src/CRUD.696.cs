@@ -78,6 +78,7 @@ namespace ErpWeb.Services.Models
             if (FieldValue.ToLower() != "null" && !int.TryParse(FieldValue, out myInt))
                 throw new Exception("INVALID VALUE! ONLY NUMBERS OR NULL ARE ALLOWED");
 
+            if (!IsColumnName(FieldName)) throw new Exception("INVALID FIELD NAME!");
             var myReader = await Utils.V("Select * from SmsLog where " + FieldName + (FieldValue.ToLower() == "null" ? " IS NULL" : "=" + FieldValue) + " order by EntryID");
             return DTO.SmsLog(myReader);
         }
@@ -90,6 +91,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SmsLog>> SmsLog(string Filter, string FieldName, int FieldValue, int PageNo, int PageSize)
         {
+            if (!IsColumnName(FieldName)) throw new Exception("INVALID FIELD NAME!");
             var myReader = await Utils.V(ErpWeb.Services.Models.SmsLog.ALL(Filter, PageNo, PageSize) + " and " + FieldName + "=" + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.SmsLog(myReader);
         }
