@@ -201,5 +201,43 @@ namespace ErpWeb.Services.Tests {
 			Assert.Equal(first.SysRowVersion, other.SysRowVersion);
 			Assert.Equal(1, await Utils.M("EmployeeTerminatedProcessing", "EntryID = " + ids[0]));
 		}
+
+		[Fact]
+		public async Task APhysicalVerificationAttachmentTypesDeleteRemovesItsRowAlone() {
+			// the delete's key text was the id alone ("WHERE <id>"), so the delete failed, or removed every row where the database took the number as true
+			int[] ids = new int[2];
+			for (int i = 0; i < 2; i++)
+				using (var created = await Utils.I("VerificationType", "PhysicalVerificationAttachmentTypeName, CreatedBy", Utils.valNull("verification-" + i) + ", 1",
+					"CreatedBy = 1", "PhysicalVerificationAttachmentTypeName = " + Utils.valNull("verification-" + i))) {
+					Assert.True(created.Read());
+					ids[i] = Utils.GetDBInt32(created["EntryID"]);
+				}
+			PhysicalVerificationAttachmentType first = Assert.Single(await CRUD.PhysicalVerificationAttachmentType(ids[0]));
+			PhysicalVerificationAttachmentType removed = Assert.Single(await CRUD.PhysicalVerificationAttachmentType(ids[1]));
+			Assert.Equal(1, await CRUD.delete(removed));
+			Assert.Empty(await CRUD.PhysicalVerificationAttachmentType(ids[1]));
+
+			// the other row stays, with its values and version
+			PhysicalVerificationAttachmentType other = Assert.Single(await CRUD.PhysicalVerificationAttachmentType(ids[0]));
+			Assert.Equal("verification-0", other.PhysicalVerificationAttachmentTypeName);
+			Assert.Equal(first.SysRowVersion, other.SysRowVersion);
+			Assert.Equal(1, await Utils.M("VerificationType", "EntryID = " + ids[0]));
+		}
+
+		[Fact]
+		public async Task AVesselRegistersCreateStoresItsRowAndASecondCreateOfItsKeysUpdatesIt() {
+			// the create's lookup by key was the bare values (",<vessel>,<registry>,'<date>'"), so every create failed
+			VesselRegister stored = Assert.Single(await CRUD.VesselRegister(new VesselRegister { VesselFK = 31, VesselRegistryFK = 7, DateStarted = new DateTime(2026, 5, 1), CreatedBy = 1 }));
+			Assert.Equal(31, stored.VesselFK);
+			Assert.Equal(7, stored.VesselRegistryFK);
+			VesselRegister other = Assert.Single(await CRUD.VesselRegister(new VesselRegister { VesselFK = 31, VesselRegistryFK = 8, DateStarted = new DateTime(2026, 5, 1), CreatedBy = 1 }));
+			Assert.NotEqual(stored.EntryID, other.EntryID);
+
+			// the same keys again: the stored row takes the new values, the other row stays as it was
+			VesselRegister again = Assert.Single(await CRUD.VesselRegister(new VesselRegister { VesselFK = 31, VesselRegistryFK = 7, DateStarted = new DateTime(2026, 5, 1), DateStopped = new DateTime(2026, 6, 1), CreatedBy = 1 }));
+			Assert.Equal(stored.EntryID, again.EntryID);
+			Assert.Equal(new DateTime(2026, 6, 1), again.DateStopped);
+			Assert.Equal(2, await Utils.M("VesselRegister", "VesselFK = 31"));
+		}
 	}
 }
