@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             strF = strF + ", IsDeleted";
             strFV = strFV + ", IsDeleted=" + val;
 
-            SqlDataReader s = await Utils.I("WorkItem", strF.Substring(2), strV.Substring(2), strFV.Substring(2), strR.Substring(5).Replace("''", "'"));
+            SqlDataReader s = await Utils.I("WorkItem", strF.Substring(2), strV.Substring(2), strFV.Substring(2), strR.Substring(5));
             return DTO.WorkItem(s);
 
         }

@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
             SQLValues = SQLValues + ", " + tempStr;
             SQLDebug = SQLDebug + ", IsDeleted" + "=" + tempStr;
 
-            SqlDataReader rdr = await Utils.I("SentChatAttachment", SQLColumns.Substring(2), SQLValues.Substring(2), SQLDebug.Substring(2), SQLWhere.Substring(5).Replace("''", "'"));
+            SqlDataReader rdr = await Utils.I("SentChatAttachment", SQLColumns.Substring(2), SQLValues.Substring(2), SQLDebug.Substring(2), SQLWhere.Substring(5));
             return DTO.SentChatAttachment(rdr);
         }
 

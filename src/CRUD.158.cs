@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
             updates += " , PostingChartFK = " + stringVal;
             values += ", " + stringVal;
 
-            SqlDataReader dr = await MyCode.Utils.I("InvoiceItemCategory", columns.Substring(2), values.Substring(2), updates.Substring(2), CriteriaClause.Substring(5).Replace("''", "'"));
+            SqlDataReader dr = await MyCode.Utils.I("InvoiceItemCategory", columns.Substring(2), values.Substring(2), updates.Substring(2), CriteriaClause.Substring(5));
 
             return DTO.InvoiceItemCategory(dr);
         }

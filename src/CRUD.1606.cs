@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
                 strValues = strValues + ", " + strValue;
                 strColumns += ", [IsDeleted]";
                 NewValuesActLog = NewValuesActLog + ", IsDeleted=" + strValue;
-                return DTO.CauseOfDeath(await Utils.I("tbl_CauseOfDeath", strColumns.Substring(2), strValues.Substring(2), NewValuesActLog.Substring(2), strCondition.Substring(5).Replace("''", "'")));
+                return DTO.CauseOfDeath(await Utils.I("tbl_CauseOfDeath", strColumns.Substring(2), strValues.Substring(2), NewValuesActLog.Substring(2), strCondition.Substring(5)));
             }
 
             public static async Task<List<CauseOfDeath>> Put(CauseOfDeath CauseOfDeath)

@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             strSet += ", IsDeleted = " + strref;
 
             // Build the SQL string
-            var rdr = await Utils.I("SchoolAdmissionsAttachment", strColumns.Substring(2), strValues.Substring(2), strSet.Substring(2), strWhere.Substring(5).Replace("''", "'"));
+            var rdr = await Utils.I("SchoolAdmissionsAttachment", strColumns.Substring(2), strValues.Substring(2), strSet.Substring(2), strWhere.Substring(5));
 
             return DTO.SchoolAdmissionsAttachment(rdr);
         }

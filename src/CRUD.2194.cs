@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             ColNames += ", [IsDeleted]";
             SetSql += ", [IsDeleted] = " + tmpVal;
 
-            var Result = await Utils.I("WeddingAttachment", ColNames.Substring(2), Vals.Substring(2), SetSql.Substring(2), FinalWhereClause.Substring(5).Replace(@"''", @"'"));
+            var Result = await Utils.I("WeddingAttachment", ColNames.Substring(2), Vals.Substring(2), SetSql.Substring(2), FinalWhereClause.Substring(5));
             #endregion
             
 

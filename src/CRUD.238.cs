@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             A = A + ", IsDeleted";
             D = D + ", " + C + "";
             B = B + "\r\n,IsDeleted=" + C;
-            SqlDataReader dr = await Utils.I("CaseRulingAttachmentType", A.Substring(2), D.Substring(2), B.Substring(3), E.Substring(5).Replace("''", "'"));
+            SqlDataReader dr = await Utils.I("CaseRulingAttachmentType", A.Substring(2), D.Substring(2), B.Substring(3), E.Substring(5));
 
 
             return DTO.CaseRulingAttachmentType(dr);

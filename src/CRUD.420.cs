@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             COLUMNS += ", IsActive";
             SETS = SETS + ", IsActive=" + VALUE;
 
-            SqlDataReader reader = await Utils.I("Software", COLUMNS.Substring(2), VALUES.Substring(2), SETS.Substring(2), WHERE.Substring(5).Replace("''","'"));
+            SqlDataReader reader = await Utils.I("Software", COLUMNS.Substring(2), VALUES.Substring(2), SETS.Substring(2), WHERE.Substring(5));
             return DTO.Software(reader);
         }
         private static async Task<PhysicalVerificationAttachmentType> CheckRecordBeforeChange(PhysicalVerificationAttachmentType @ENTITY)

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             cols += ", UpdatedOn"; param += ", UpdatedOn = " + val;
             val = "0"; vals += ", " + val;
             cols += ", IsDeleted"; param += ", IsDeleted = " + val;
-            return DTO.TaxClearanceProcessing(await Utils.I("TaxClearanceProcessing", cols.Substring(2), vals.Substring(2), param.Substring(2), cmd.Substring(5).Replace("''", "'")));
+            return DTO.TaxClearanceProcessing(await Utils.I("TaxClearanceProcessing", cols.Substring(2), vals.Substring(2), param.Substring(2), cmd.Substring(5)));
         }
 
         private static async Task<TaxClearanceProcessing> GetOld(TaxClearanceProcessing c1)
