@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             UpdateCommand += Utils.br + "EntryID=" + keyVal;
 
             int w = await Utils.M("spLogUpdate",
-                UpdateCommand.Substring(5).Replace("'", "''"));
+                UpdateCommand.Substring(2).Replace("'", "''"));
 
             return w;
         }
