@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
 			await BusinessLogic.ValidateBeforePost(d, Utils.CrudAction.Delete);
 			var currentStoredRow = await GetCheckedWsRmtGetMerchantsHdr(d);
 			s = d.EntryID.ToString(CultureInfo.InvariantCulture); if (string.IsNullOrEmpty(s)) { s = "null"; }
-			Updatec = Updatec + "EntryID:" + s;
+			Updatec = Updatec + " AND EntryID = " + s;
 			return await Utils.M("WsRmtGetMerchantsHdr", Updatec.Substring(5).Replace("'NULL'","NULL"));
 		}
 
