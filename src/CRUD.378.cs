@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
                 List<Config> config = await DTO.Config(" And IsDeleted = 0 And ConfigID = " + _NoncorporateWorkHistoryAttachmentType.UpdatedBy.Value.ToString() + " ");
                 if (config != null && config.Count > 0) return current;
 
-                List<UserData> user = await DTO.UserData(" And IsDeleted = 0 And EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " And SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") + " And UserDataID = "
+                List<UserData> user = await DTO.UserData(" And IsDeleted = 0 And EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " And SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + " And UserDataID = "
                                 + current.CreatedBy.Value.ToString() + " And UserDataTypeID = " + 1 + " And UserRegSourceID = " + 1);
                 if (user != null && user.Count > 0 && user[0].IsActive && !user[0].IsDeleted)
                 {

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
                 {
                     return Db_Row;
                 }
-                List<UserData> lUD_ = await DTO.UserData("Select *  From vUserData Where isActive = 1  And isDeleted = 0  And entryId in (" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ") And dbo.Get_UserGroups(" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + @", entryId,default) like '%," + Db_Row.CreatedBy.Value.ToString() + ",%'  AND (1 = 1)  AND " + 1.ToString() + " = " + 1.ToString());
+                List<UserData> lUD_ = await DTO.UserData("Select *  From vUserData Where isActive = 1  And isDeleted = 0  And entryId in (" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ") And dbo.Get_UserGroups(" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")) + @", entryId,default) like '%," + Db_Row.CreatedBy.Value.ToString() + ",%'  AND (1 = 1)  AND " + 1.ToString() + " = " + 1.ToString());
                 if (lUD_ != null && lUD_.Count > 0 && lUD_[0].IsActive && !lUD_[0].IsDeleted)
                 {
                     DataTable dt = await Utils.GetDTAsync("Select dbo.IfUserInGroup(" + Row_.UpdatedBy.Value.ToString() + ", " + Db_Row.CreatedBy.Value.ToString() + ") As res", false, "", "");
