@@ -45,8 +45,8 @@ namespace ErpWeb.Services.Models
             }
             using (SqlDataReader Reader =
                     await Utils.V(
-                        "SELECT * FROM dbo.CorporateGroupMembersManagement WHERE CorporateGroupMembersFK = " + CorporateGroupMembersFK +
-                        " AND DepartmentFK = " + DepartmentFK +
+                        "SELECT * FROM dbo.CorporateGroupMembersManagement WHERE CorporateGroupMembersFK" + (CorporateGroupMembersFK.ToLower() == "null" ? " IS NULL" : " = " + CorporateGroupMembersFK) +
+                        " AND DepartmentFK" + (DepartmentFK.ToLower() == "null" ? " IS NULL" : " = " + DepartmentFK) +
                         " AND DateStarted = " + Utils.SingleQuotesExceptNull(DateStarted)))
                     return DTO.CorporateGroupMembersManagement(Reader);
         }

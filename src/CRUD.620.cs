@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
             }
 
             return DTO.WsRmtBankEnquiryIn(await Utils.V(Models.WsRmtBankEnquiryIn.SELECT()
-                + " where entryID = " + C + " and convert(varchar(8), recordDate, 112) = "
+                + " where entryID" + (C.ToLower() == "null" ? " IS NULL" : " = " + C) + " and convert(varchar(8), recordDate, 112) = "
                 + (D.ToLower() == "null" ? D : "'" + DateTime.Parse(D).ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "'")
                 + " " + Models.WsRmtBankEnquiryIn.OrderBy));
         }

@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("Invalid filter: endID_PageNumber");
             SqlDataReader _dr = await MyCode.Utils.V(
                 "SELECT TblPayrollManager.* FROM TblPayrollManager " +
-                " WHERE TblPayrollManager.IsDeleted = 0 AND TblPayrollManager.EntryID = " + userEntryID +
+                " WHERE TblPayrollManager.IsDeleted = 0 AND TblPayrollManager.EntryID" + (userEntryID.ToLower() == "null" ? " IS NULL" : " = " + userEntryID) +
                 " AND TblPayrollManager.EntryID < " + endID_PageNumber);
             return DTO.PayrollManager(_dr);
         }
