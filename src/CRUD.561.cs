@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
 				strValsInsert = strValsInsert + ", " + strValue;
 				strFields = strFields + ", UpdatedOn";
 				strAudit = strAudit + ", UpdatedOn = " + strValue;
-				strValue = "'false'";
+				strValue = "0";
 				strValsInsert = strValsInsert + ", " + strValue;
 				strFields = strFields + ", IsDeleted";
 				strAudit = strAudit + ", IsDeleted = " + strValue;
