@@ -179,10 +179,10 @@ namespace ErpWeb.Services.Models
             Values += "," + valStr;
             Columns += "," + valStr;
 
-            UpdateConditions += ",UpdatedBy=" + 1;
+            UpdateConditions += ",UpdatedBy=null";
             Fields += ",UpdatedBy";
-            Values += "," + 1;
-            Columns += "," + 1;
+            Values += ",null";
+            Columns += ",null";
 
             UpdateConditions += ",UpdatedOn=GETDATE()";
             Fields += ",UpdatedOn";
