@@ -261,7 +261,7 @@ namespace ErpWeb.Services.Models
             if (((model.UpdatedBy != null) && (RetModel.CreatedBy != null)) && (RetModel.CreatedBy.Value != model.UpdatedBy.Value))
             {
                 List<Config> Sets;
-                Sets = await DTO.Config(@"Select * from Corporate Group where EntryID = " + model.UpdatedBy.Value.ToString() + @" and IsVerticalAccess = 1");
+                Sets = await DTO.Config(@"Select * from [CorporateGroup] where EntryID = " + model.UpdatedBy.Value.ToString() + @" and IsVerticalAccess = 1");
 
                 if (Sets == null || Sets.Count == 0)
                 {
