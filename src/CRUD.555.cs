@@ -66,6 +66,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<AllatiaCorporatePhone>> AllatiaCorporatePhone(string CustomWHEREclause, int pageNumber, int pageSize, string customOrderBy)
 		{
+			if (!IsOrderByClause(customOrderBy)) throw new Exception("Unauthorized");
 			SqlDataReader reader = (await Utils.V(ErpWeb.Services.Models.AllatiaCorporatePhone.ALL(CustomWHEREclause, pageNumber, pageSize) + customOrderBy)); // parameter sent if any is inserted
 
 			List<AllatiaCorporatePhone> s = DTO.AllatiaCorporatePhone(reader);
@@ -75,6 +76,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<AllatiaCorporatePhone>> AllatiaCorporatePhone(string CustomWHEREclause, string customOrderBy, int addtionalParam, int pageNumber, int pageSize)
 		{
+			if (!IsOrderByClause("ORDER BY " + customOrderBy)) throw new Exception("Unauthorized");
 			SqlDataReader reader = (await Utils.V(ErpWeb.Services.Models.AllatiaCorporatePhone.ALL(CustomWHEREclause, pageNumber, pageSize) + " order by " + customOrderBy + "" + addtionalParam.ToString(CultureInfo.InvariantCulture))); // parameter sent if any is inserted
 
 			List<AllatiaCorporatePhone> s = DTO.AllatiaCorporatePhone(reader);
