@@ -90,6 +90,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PayerPayee>> PagedWhere(string Condition, string orderBy, int levelsTop, int startIndex, int numberPerPage)
         {
+            if (!IsColumnName(orderBy)) throw new ArgumentException("Invalid field name.", nameof(orderBy));
             SqlDataReader drTable = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.PayerPayee.ALL(Condition, startIndex, numberPerPage) + global::A.OTWB.B(1493668) + orderBy + global::A.OTWB.B(1493675) + levelsTop.ToString(CultureInfo.InvariantCulture));
 
             return DTO.PayerPayee(drTable);
