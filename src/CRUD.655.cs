@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<StaffReportIssuesAttachment>> StaffReportIssuesAttachment(int StaffReportIssuesFK)
         {
-            SqlDataReader dSql = await Utils.V("StaffReportIssuesFK=" + StaffReportIssuesFK.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dSql = await Utils.V("SELECT * FROM StaffReportIssuesAttachment WHERE StaffReportIssuesFK=" + StaffReportIssuesFK.ToString(CultureInfo.InvariantCulture));
             return DTO.StaffReportIssuesAttachment(dSql);
         }
 
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Not a valid perfect");
             }
-            SqlDataReader dSql = await Utils.V("StaffReportIssuesFK" + (PreFilter.ToLower() == "null" ? " IS NULL" : "=" + PreFilter) + " and Filename LIKE " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(SearchValue));
+            SqlDataReader dSql = await Utils.V("SELECT * FROM StaffReportIssuesAttachment WHERE StaffReportIssuesFK" + (PreFilter.ToLower() == "null" ? " IS NULL" : "=" + PreFilter) + " and Filename LIKE " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(SearchValue));
             return DTO.StaffReportIssuesAttachment(dSql);
         }
 
