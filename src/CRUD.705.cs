@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
                             && !UserData_DTO[0].IsDeleted)
                     {
                         DataTable UserSubscriptions = await Utils.GetDTAsync("SELECT Count(*) FROM [UserProfile] "
-                            + " WHERE [PK]=" + SubscriptionFeatures.UpdatedBy.Value.ToString()
+                            + " WHERE [PK] IN (" + SubscriptionFeatures.UpdatedBy.Value.ToString()
                             + ", " +
                                 SubscriptionFeatures_Old.CreatedBy.Value.ToString() + ") ", false, "", "");
 
