@@ -35,11 +35,11 @@ namespace ErpWeb.Services.Models
                 List<Config> UpdatedByUsers = await DTO.Config($"select EntryID from ulps where userrights8&1=1 and userrights3&2=2 and EntryID ={Obj.UpdatedBy.Value}");
                 if (UpdatedByUsers == null || UpdatedByUsers.Count == 0)
                 {
-                    List<UserData> UpdatedByUser = await DTO.UserData($"select * from ULP Where EntryID = {Utils.GetSessionValue(Sessions.UserEntryID)} And SysRowVersion = '{Utils.GetSessionValue(Sessions.SessionID)}' and _1002 =dbo.GetUserLevel({OldObj.CreatedBy.Value}, UserRights3, UserRights8, 1, 1");
+                    List<UserData> UpdatedByUser = await DTO.UserData($"select * from ULP Where EntryID = {Utils.GetSessionValue(Sessions.UserEntryID)} And SysRowVersion = '{Utils.GetSessionValue(Sessions.SessionID)}' and _1002 =dbo.GetUserLevel({OldObj.CreatedBy.Value}, UserRights3, UserRights8, 1, 1)");
                     if (UpdatedByUser != null && UpdatedByUser.Count>0 && UpdatedByUser[0].IsActive==true && UpdatedByUser[0].IsDeleted==false)
                     {
                         DataTable dt = await Utils.GetDTAsync($"select (case when _1001=dbo.GetEmpLevel({Obj.UpdatedBy.Value}, {OldObj.CreatedBy.Value})then '' else N'أنت غير مسموح لك بتعديل هذا السجل لأنه تم إدخاله بواسطة موظف مستوى أعلى'end)LL_Check from ULP");
-                        if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "")
+                        if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() != "")
                         {
                             throw new Exception("لقد تم إدخال هذا السجل بواسطة موظف أعلى في الصلاحيات وبالتالي غير مسموح لك بتعديله");
                         }
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("خطأ فى قراءة البيانات لرقم الكائن وذلك بسبب عدم صحة رقم الكائن");
             }
 
-            SqlDataReader ObjDR = await Utils.V("Select * From SubscriptionPricing Where EntryID =" + Cols);
+            SqlDataReader ObjDR = await Utils.V(Cols.ToLower() == "*" ? "Select * From SubscriptionPricing" : "Select * From SubscriptionPricing Where EntryID =" + Cols);
             return DTO.SubscriptionPricing(ObjDR);
         }
 
