@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
 					{
 						/*If a manager confirm that the creator of the Record is assigned to the Manager
 						 */
-						DataTable dT = await Utils.GetDTAsync("SELECT CASE WHEN EXISTS(SELECT TOP (1) * FROM Manager WHERE UserFK=" + oRecord.UpdatedBy.Value.ToString() + " AND ManagerFK = " + oRecordInDB.CreatedBy.Value.ToString() + ") THEN '1' ELSE '0' END",false);
+						DataTable dT = await Utils.GetDTAsync("SELECT CASE WHEN EXISTS(SELECT TOP (1) * FROM Manager WHERE UserFK=" + oRecordInDB.CreatedBy.Value.ToString() + " AND ManagerFK = " + oRecord.UpdatedBy.Value.ToString() + ") THEN '1' ELSE '0' END",false);
 						if (dT == null || dT.Rows.Count == 0 || dT.Rows[0][0].ToString() == C.FALSE)
 							throw new Exception("This Record was created by another User!");
 					}
