@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<UserDeviceNotice>> UserDeviceNotice(int EntryID)
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("select * from [dbo].[UserDeviceNotice] WHERE [EntryID] = " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.UserDeviceNotice(dr);
         }
 
