@@ -71,6 +71,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CmsHtml>> PageCmsHtml(string Filter, string Order, int Entry, int PageNbr, int PageSize)
         {
+            CheckOrderText(Order);
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CmsHtml.ALL(Filter, PageNbr, PageSize) + global::A.OTWB.B(1493668) + Order + global::A.OTWB.B(1493675)
             + Entry.ToString(CultureInfo.InvariantCulture));
             return DTO.CmsHtml(dr);
