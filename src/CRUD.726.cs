@@ -60,7 +60,7 @@ Sets += ",[UpdatedBy]=" + Val;
 
 Val ="NULL"; Vals += ","+Val;
 Cols += ",UpdatedOn";
-Sets += ",[UpdatedOn]=N" + Val;
+Sets += ",[UpdatedOn]=" + Val;
 
 Val ="0"; Vals += ","+Val;
 Cols += ",IsDeleted";
