@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
         {
             SqlDataReader dr = await V(
                         "select " +
-                        "top 1 * from temp_PropertyOwnershipChangeFrom where PropertyOwnershipChange = " + POC.ToString(CultureInfo.InvariantCulture)
+                        "top 1 * from temp_PropertyOwnershipChangeFrom where EntryID = " + POC.ToString(CultureInfo.InvariantCulture)
                     );
             return DTO.PropertyOwnershipChangeFrom(dr);
         }
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
                     DataTable dt = await GetDTAsync("select distinct 'ADMIN'  from dbo.[Entry] where AggregateFK = (select top 1 AggregateFK from dbo.[Entry] where entryid = " + PropertyOwnershipChangeFrom.UpdatedBy.Value.ToString() + ") and EntryID = " + db.CreatedBy.Value.ToString() + " and AggregateFK > 0", false, "", "");
-                    if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "ADMIN")
+                    if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() != "ADMIN")
                     {
                         throw new Exception("Inadequate Priviledge to Access / Update Paralegal Entry");
                     }
