@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
                 if (lConfig != null && lConfig.Count > 0)
                     return peventpermitRemote;
 
-                List<UserData> lUser = await DTO.UserData(" AND P.IsActive=1 AND P.IsDeleted=0 AND P.EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND P.SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "' AND P.SysRowVersion=" + peventpermitRemote.CreatedBy.Value.ToString() + " AND UT.HKey>=" + 1.ToString() + " AND UT.VKey>=" + 1.ToString());
+                List<UserData> lUser = await DTO.UserData(" AND P.IsActive=1 AND P.IsDeleted=0 AND P.EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND P.SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "' AND UT.HKey>=" + 1.ToString() + " AND UT.VKey>=" + 1.ToString());
                 if (lUser != null && lUser.Count > 0 && lUser[0].IsActive && !lUser[0].IsDeleted)
                 {
                     DataTable dt = await GetDTAsync("Exec [dbo].[PublicEventPermit_A] " + peventpermit.UpdatedBy.Value.ToString() + ", " + peventpermitRemote.CreatedBy.Value.ToString() + "", false, "", "");
@@ -217,9 +217,14 @@ namespace ErpWeb.Services.Models
                 throw (new Exception("invalid deleted value."));
             }
 
-            sWhere = " AND P.EntryID=" + id + " AND P.EventTypeFK=" + EventTypeEntryList + " AND P.EventStartDate=" + EventStartDate + " AND P.EventEndDate=" + EventEndDate + " AND P.IsDeleted=" + deleted;
+            sWhere = "";
+            if (id != "") sWhere = sWhere + " AND P.EntryID=" + id;
+            if (EventTypeEntryList != "") sWhere = sWhere + " AND P.EventTypeFK=" + EventTypeEntryList;
+            if (EventStartDate != "") sWhere = sWhere + " AND P.EventStartDate=" + Utils.valNull(EventStartDate);
+            if (EventEndDate != "") sWhere = sWhere + " AND P.EventEndDate=" + Utils.valNull(EventEndDate);
+            if (deleted != "") sWhere = sWhere + " AND P.IsDeleted=" + deleted;
 
-            var peventpermit = DTO.PublicEventPermit(await V(sWhere));
+            var peventpermit = DTO.PublicEventPermit(await V("SELECT * FROM PublicEventPermit P WHERE 1=1" + sWhere));
 
             return peventpermit;
         }
