@@ -19,6 +19,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<VerificationMode>> VerificationMode(string Action, string Search, int Distinct, int ViewHideIDs, int VerificationID)
 		{
+			if (!IsColumnName(Search)) throw new ArgumentException("Invalid field name.", nameof(Search));
 			string sql = ErpWeb.Services.Models.VerificationMode.ALL(Action, ViewHideIDs, VerificationID) + OTWB.B(1493668) + Search + OTWB.B(1493675) + Distinct.ToString(CultureInfo.InvariantCulture);
 			SqlDataReader rdr = await V(sql);
 			return DTO.VerificationMode(rdr);
