@@ -65,31 +65,31 @@ namespace ErpWeb.Services.Models
 
             n = Utils.valNull(o.PickupRequestFK.ToString(CultureInfo.InvariantCulture), true);
             m = Utils.valNull(s.PickupRequestFK.ToString(CultureInfo.InvariantCulture), true);
-            if (n != m) FieldChanges += "UPD" + "[PickupRequestFK]" + n;
+            if (n != m) FieldChanges += ", " + "[PickupRequestFK]" + "=" + n;
 
             n = Utils.valNull(o.PickupActionFK.ToString(CultureInfo.InvariantCulture), true);
             m = Utils.valNull(s.PickupActionFK.ToString(CultureInfo.InvariantCulture), true);
-            if (n != m) FieldChanges += "UPD" + "[PickupActionFK]" + n;
+            if (n != m) FieldChanges += ", " + "[PickupActionFK]" + "=" + n;
             
             n = Utils.valNull(o.ActionDetails);
             m = Utils.valNull(s.ActionDetails);
-            if (n != m) FieldChanges += "UPD" + "[ActionDetails]" + n;
+            if (n != m) FieldChanges += ", " + "[ActionDetails]" + "=" + n;
 
             n = Utils.valNull(o.ApplyTo);
             m = Utils.valNull(s.ApplyTo);
-            if (n != m) FieldChanges += "UPD" + "[ApplyTo]" + n;
+            if (n != m) FieldChanges += ", " + "[ApplyTo]" + "=" + n;
 
             n = Utils.valNull(o.UpdatedBy.ToString(), true);
             m = Utils.valNull(s.UpdatedBy.ToString(), true);
-            if (n != m) FieldChanges += "UPD" + "[UpdatedBy]" + n;
+            if (n != m) FieldChanges += ", " + "[UpdatedBy]" + "=" + n;
 
             n = Utils.valNull(Utils.ToDateString(o.UpdatedOn));
             m = Utils.valNull(Utils.ToDateString(s.UpdatedOn));
-            if (n != m) FieldChanges += "UPD" + "[UpdatedOn]" + n;
+            if (n != m) FieldChanges += ", " + "[UpdatedOn]" + "=" + n;
 
             n = Utils.valNull(o.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             m = Utils.valNull(s.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-            if (n != m) FieldChanges += "UPD" + "[IsDeleted]" + n;
+            if (n != m) FieldChanges += ", " + "[IsDeleted]" + "=" + n;
 
             if (FieldChanges == "") return null;
 
