@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<PayRollProcessProcessingException>> PayRollProcessProcessingException(int EntryID)
         {
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(
-            " AND PayRollProcessProcessingExceptions.EntryID=@EntryID" + EntryID.ToString(CultureInfo.InvariantCulture));
+            "SELECT * FROM [dbo].[tbPayRollProcessProcessingException] WHERE EntryID=@EntryID", new SqlParameter("@EntryID", EntryID));
             return DTO.PayRollProcessProcessingException(dr);
         }
 
