@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
             before = (before) + (Creator.BackColumn) + ("UpdatedBy");
             valueInsert = (valueInsert) + (Creator.BackValue) + (when);
             beforeInsert = (beforeInsert) + (Creator.BackColumn) + ("UpdatedBy = ") + (when);
-            when = "0";
+            when = "null";
             before = (before) + (Creator.BackColumn) + ("UpdatedOn");
             valueInsert = (valueInsert) + (Creator.BackValue) + (when);
             beforeInsert = (beforeInsert) + (Creator.BackColumn) + ("UpdatedOn = ") + (when);
