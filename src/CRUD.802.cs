@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
                     if (lcb != null && lcb.Count > 0 && lcb[0].IsActive && !lcb[0].IsDeleted)
                     {
                         DataTable dt = await Utils.GetDTAsync(@"SELECT SecurityRole_PK FROM SecurityRole WHERE SecurityRole_PK IN (SELECT SecurityRoleFK FROM UserData WHERE UserFK=" + i.UpdatedBy.Value.ToString() + " AND CreatedBy=" + a.CreatedBy.Value.ToString() + " AND SecurityRoleFK=22 AND EntityFK=2)", false, "", "");
-                        if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "22")
+                        if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() != "22")
                             throw new Exception(@"This Object belongs to another user and you are not allowed to update it.");
                         else
                             dt = null;
