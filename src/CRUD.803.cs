@@ -70,6 +70,7 @@ namespace ErpWeb.Services.Models
             int start,
             int end)
         {
+            if (!IsColumnName(firstLetter)) throw new ArgumentException("Invalid field name.", nameof(firstLetter));
             SqlDataReader myReader = await Utils.V(
                 TitleDocValidationAppnProcessingAction.ALL(sortExpression, start, end)
                 + global::A.OTWB.B(1493668)
