@@ -81,6 +81,8 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DeploymentHours>> DeploymentHoursSearchBy(string search, string column, int value, int page, int dataPerPage)
         {
+            if (!IsColumnName(column))
+                throw new Exception("Invalid Input for column");
             var reader = await (ErpWeb.Services.Models.DeploymentHours.ALL(search, page, dataPerPage) + " where " + column + "=" + value.ToString(System.Globalization.CultureInfo.InvariantCulture)).V();
             return DTO.DeploymentHours(reader);
         }
