@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             EntryId = transaction.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(EntryId)) EntryId = "-1";
             SqlColumns = SqlColumns + "|@RecID|" + EntryId;
-            return await Utils.M("usp_DeleteRecord", SqlColumns.Substring(5).Replace("|", "#"));
+            return await Utils.M("usp_DeleteRecord", SqlColumns.Substring(1).Replace("|", "#"));
         }
 
         public static async Task<List<WsElvedorUploadFileJsonTrans>> Put(WsElvedorUploadFileJsonTrans transaction) 
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             if (SqlValues == "")
                 return null;
             else
-                return DTO.WsElvedorUploadFileJsonTrans(await Utils.K(@"usp_UpdateRecord", SqlValues.Substring(2), SqlColumns.Substring(5).Replace("|", "#")));
+                return DTO.WsElvedorUploadFileJsonTrans(await Utils.K(@"usp_UpdateRecord", SqlValues.Substring(2), SqlColumns.Substring(1).Replace("|", "#")));
         }
         public static async Task<List<WsElvedorUploadFileJsonTrans>> WsElvedorUploadFileJsonTrans() 
         {
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("EntryidUpperLimit must not be longer than 50 characters.");
             }
-            return DTO.WsElvedorUploadFileJsonTrans(await Utils.V(@"dbo.usp_Get_tblWsElvedorUploadFileJsonTrans @EntryidLowerLimit = " + EntryidLowerLimit + @",@EntryidUpperLimit = " + Utils.SingleQuotesExceptNull(EntryidUpperLimit)));
+            return DTO.WsElvedorUploadFileJsonTrans(await Utils.V(@"dbo.usp_Get_tblWsElvedorUploadFileJsonTrans @EntryidLowerLimit = " + (EntryidLowerLimit == "" ? "NULL" : EntryidLowerLimit) + @",@EntryidUpperLimit = " + Utils.SingleQuotesExceptNull(EntryidUpperLimit)));
         }
 
             public static async Task<List<WsElvedorUploadFileJsonTrans>> WsElvedorUploadFileJsonTrans(string whereClause, int PageNumber, int PageSize) 
