@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
                 List<UserData> ud = await DTO.UserData("exec " + Globals.Schema.UserT.ViewName + "_Sp_LogIn " + Utils.GetSessionValue(Sessions.UserEntryID, "Null") + ", " + Utils.GetSessionValue(Sessions.SessionID, "Null") + ", " + Old.CreatedBy.Value.ToString() + ", " + 1.ToString() + ", " + 1.ToString());
                 if (ud != null && ud.Count > 0 && ud[0].IsActive && ud[0].IsDeleted == false)
                 {
-                    DataTable dt = await Utils.GetDTAsync("select IsAutoSignIn from " + Globals.Schema.UserT.ViewName + " where UserT.EntryID in (" + myT.UpdatedBy.Value.ToString() + ", " + Old.CreatedBy.Value.ToString() + ")", false, "", "");
+                    DataTable dt = await Utils.GetDTAsync("select IsAutoSignIn from " + Globals.Schema.UserT.ViewName + " where UserT.EntryID in (" + myT.UpdatedBy.Value.ToString() + ", " + Old.CreatedBy.Value.ToString() + ") order by case when UserT.EntryID = " + myT.UpdatedBy.Value.ToString() + " then 0 else 1 end", false, "", "");
                     if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "0")
                         throw new System.Exception("NoAccessToAnotherUserRecord");
                 }
