@@ -67,9 +67,9 @@ namespace ErpWeb.Services.Models
                 EntryID = "null";
             }
 
-            var VariablesNames = $"{"EntryID"}{": "}{EntryID}";
+            var VariablesNames = $"{"EntryID"}{" = "}{EntryID}";
 
-            var result = await Utils.M("WsSynenexChannelCode", VariablesNames.Substring(5).Replace("\'", ""));
+            var result = await Utils.M("WsSynenexChannelCode", VariablesNames.Replace("\'", ""));
 
             return result;
         }
@@ -132,19 +132,19 @@ namespace ErpWeb.Services.Models
             string oldRemark = "";
 
             var EntryID = Utils.valNull(model.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            TxtRemark = TxtRemark + "EntryID: " + EntryID;
+            TxtRemark = TxtRemark + "EntryID = " + EntryID;
 
             var ChannelCodeName = Utils.valNull(model.ChannelCodeName);
-            if (ChannelCodeName != Utils.valNull(newObj.ChannelCodeName)) { oldRemark = oldRemark + ", " + "ChannelCodeName: " + ChannelCodeName; }
+            if (ChannelCodeName != Utils.valNull(newObj.ChannelCodeName)) { oldRemark = oldRemark + ", " + "ChannelCodeName = " + ChannelCodeName; }
             var ChannelCodeValue = Utils.valNull(model.ChannelCodeValue);
-            if (ChannelCodeValue != Utils.valNull(newObj.ChannelCodeValue)) { oldRemark = oldRemark + ", " + "ChannelCodeValue: " + ChannelCodeValue; }
+            if (ChannelCodeValue != Utils.valNull(newObj.ChannelCodeValue)) { oldRemark = oldRemark + ", " + "ChannelCodeValue = " + ChannelCodeValue; }
             var UpdatedBy = Utils.valNull(model.UpdatedBy.ToString(), true);
-            if (UpdatedBy != Utils.valNull(newObj.UpdatedBy.ToString(), true)) { oldRemark = oldRemark + ", " + "UpdatedBy: " + UpdatedBy; }
+            if (UpdatedBy != Utils.valNull(newObj.UpdatedBy.ToString(), true)) { oldRemark = oldRemark + ", " + "UpdatedBy = " + UpdatedBy; }
             var UpdatedOn = Utils.valNull(Utils.ToDateString(model.UpdatedOn));
-            if (UpdatedOn != Utils.valNull(Utils.ToDateString(newObj.UpdatedOn))) { oldRemark = oldRemark + ", " + "UpdatedOn: " + UpdatedOn; }
+            if (UpdatedOn != Utils.valNull(Utils.ToDateString(newObj.UpdatedOn))) { oldRemark = oldRemark + ", " + "UpdatedOn = " + UpdatedOn; }
             var isDeleted = Utils.valNull(model.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             var isDeletedCurrent = Utils.valNull(newObj.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-            if (isDeleted != isDeletedCurrent) { oldRemark = oldRemark + ", " + "IsDeleted: " + isDeleted; }
+            if (isDeleted != isDeletedCurrent) { oldRemark = oldRemark + ", " + "IsDeleted = " + isDeleted; }
 
             if (oldRemark == "")
             {
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                var result = await Utils.K("WsSynenexChannelCode", oldRemark.Substring(2), TxtRemark.Substring(5).Replace("\'", ""));
+                var result = await Utils.K("WsSynenexChannelCode", oldRemark.Substring(2), TxtRemark.Replace("\'", ""));
                 List<WsSynenexChannelCode> lst = DTO.WsSynenexChannelCode(result);
                 return lst;
             }
