@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception($"Invalid Search String lenght");
             }
 
-            SqlDataReader SDR = await Utils.V($"SELECT * FROM dbo.SearchActive_WsSynenexChannelCode({Utils.SingleQuotesExceptNull(T)}");
+            SqlDataReader SDR = await Utils.V($"SELECT * FROM dbo.SearchActive_WsSynenexChannelCode({Utils.SingleQuotesExceptNull(T)})");
 
             var Data = DTO.WsSynenexChannelCode(SDR);
             return Data;
