@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
      " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Models.Sessions.SessionID)) + @")
     where UserAccountFK_U = " + oWsSynenexUserAccounts.CreatedBy.Value.ToString() + @"
    and isnull(IsActive,0) = " + 1.ToString() + @"
-   and isnull(isDeleted,0) = " + 1.ToString());
+   and isnull(isDeleted,0) = " + 0.ToString());
                 DataTable oDT;
                 if (oUserDataList != null && oUserDataList.Count > 0 && oUserDataList[0].IsActive && !oUserDataList[0].IsDeleted)
                 {
