@@ -143,6 +143,8 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsSynenexUserAccountsTrans>> WsSynenexUserAccountsTransByColumn(string Columns, string ColumnName, int Value, int PageNumber, int PageSize)
         {
+            if (!IsColumnName(ColumnName))
+                throw new Exception("Invalid column name.");
             return DTO.WsSynenexUserAccountsTrans( await Utils.V(ErpWeb.Services.Models.WsSynenexUserAccountsTrans.ALL(Columns, PageNumber, PageSize) + global::A.OTWB.B(1493668) + ColumnName + global::A.OTWB.B(1493675) + Value.ToString(CultureInfo.InvariantCulture)));
         }
 
