@@ -28,6 +28,11 @@ namespace ErpWeb.Services.Models
             using (SqlDataReader Reader = await Utils.V(@"select CacShareholdersMeetingAttachment.* from CacShareholdersMeetingAttachment where CacShareholdersMeetingFK = " + CacShareholdersMeetingFK.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""))
                 return DTO.CacShareholdersMeetingAttachment(Reader);
         }
+        private static async Task<List<CacShareholdersMeetingAttachment>> CacShareholdersMeetingAttachmentByEntryID(int EntryID)
+        {
+            using (SqlDataReader Reader = await Utils.V(@"select CacShareholdersMeetingAttachment.* from CacShareholdersMeetingAttachment where EntryID = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""))
+                return DTO.CacShareholdersMeetingAttachment(Reader);
+        }
         public static async Task<List<CacShareholdersMeetingAttachment>> CreateCacShareholdersMeetingAttachment(
       CacShareholdersMeetingAttachment obj)
         {
@@ -158,7 +163,7 @@ namespace ErpWeb.Services.Models
 
         private static async Task<CacShareholdersMeetingAttachment> UpdateNotallowed(CacShareholdersMeetingAttachment obj)
         {
-            List<CacShareholdersMeetingAttachment> LD = await CacShareholdersMeetingAttachment(obj.EntryID);
+            List<CacShareholdersMeetingAttachment> LD = await CacShareholdersMeetingAttachmentByEntryID(obj.EntryID);
             CacShareholdersMeetingAttachment oldCacShareholdersMeetingAttachment = null;
             if (LD != null && LD.Count == 1)
                 oldCacShareholdersMeetingAttachment = LD[0];
