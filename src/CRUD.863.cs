@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             if (pk2.ToLower() != "null" && !int.TryParse(pk2, out xInt)) throw new Exception("Invalid parameter pk2=null or pk2<>null");
 
             SqlDataReader sqlDataReader = await
-                        GetDataReaderAsync("WHERE CacShareholdersMeetingAttendance.CacShareholdersMeetingFK IS " + pk + " AND CacShareholdersMeetingAttendance.CacShareholderFK IS " + pk2);
+                        GetDataReaderAsync("WHERE CacShareholdersMeetingAttendance.CacShareholdersMeetingFK" + (pk.ToLower() == "null" ? " IS NULL" : "=" + pk) + " AND CacShareholdersMeetingAttendance.CacShareholderFK" + (pk2.ToLower() == "null" ? " IS NULL" : "=" + pk2));
             return DTO.CacShareholdersMeetingAttendance(sqlDataReader);
         }
         public static async Task<List<CacShareholdersMeetingAttendance>> CacShareholdersMeetingAttendance
