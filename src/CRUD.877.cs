@@ -165,11 +165,11 @@ namespace ErpWeb.Services.Models
         
             Val = Utils.valNull(item.ExceptionNotes);
             Val1 = Utils.valNull(R.ExceptionNotes);
-            if (Val != Val1) Data = Data + ", [ExceptionNotes] ='" +  Val;
+            if (Val != Val1) Data = Data + ", [ExceptionNotes] =" +  Val;
         
             Val = Utils.valNull(item.ResolutionNotes);
             Val1 = Utils.valNull(R.ResolutionNotes);
-            if (Val != Val1) Data = Data + ", [ResolutionNotes] ='" +  Val;
+            if (Val != Val1) Data = Data + ", [ResolutionNotes] =" +  Val;
         
             Val = Utils.valNull(item.UpdatedBy.ToString(),true);
             Val1 = Utils.valNull(R.UpdatedBy.ToString(),true);
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
         
             Val = Utils.valNull(Utils.ToDateString(item.UpdatedOn));
             Val1 = Utils.valNull(Utils.ToDateString(R.UpdatedOn));
-            if (Val != Val1) Data = Data + ", [UpdatedOn] ='" +  Val;
+            if (Val != Val1) Data = Data + ", [UpdatedOn] =" +  Val;
         
             Val = Utils.valNull(item.IsDeleted.ToString(CultureInfo.InvariantCulture),true);
             Val1 = Utils.valNull(R.IsDeleted.ToString(CultureInfo.InvariantCulture),true);
