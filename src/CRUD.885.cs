@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
                 List<Config> Standin = await DTO.Config("SELECT StandIn FROM AdUser WHERE EntryID = " + entity.UpdatedBy.Value.ToString() + " AND StandIn IS NOT NULL");
                 if (Standin == null || Standin.Count == 0)
                 {
-                    List<UserData> canSee = await DTO.UserData("SELECT dbo.fnCanSeeAecActions(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'," + oldEntity.CreatedBy.Value.ToString() + "," + 1.ToString() + "," + 1.ToString());
+                    List<UserData> canSee = await DTO.UserData("SELECT dbo.fnCanSeeAecActions(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'," + oldEntity.CreatedBy.Value.ToString() + "," + 1.ToString() + "," + 1.ToString() + ")");
                     if (canSee != null && canSee.Count > 0 && canSee[0].IsActive && !canSee[0].IsDeleted)
                     {
                         DataTable dt = await Utils.GetDTAsync("SELECT dbo.fnCanSeeAecActions(" + entity.UpdatedBy.Value.ToString() + "," + oldEntity.CreatedBy.Value.ToString() + ")  AS UsersData", false, "", "");
