@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception(A.OTWB.B(2109597));
             }
             var Data = await Utils.V(A.OTWB.B(2109684) + WsCalrariaApiFK + A.OTWB.B(1858465) + Utils.SingleQuotesExceptNull(AccountNumber) 
-            + A.OTWB.B(2109097) + EntryDate);
+            + A.OTWB.B(2109097) + Utils.SingleQuotesExceptNull(EntryDate));
             return DTO.WsCalrariaGetBalance(Data);
         }
 
