@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
          if (dateFilter.ToLower() != global::A.OTWB.B(1525) && !DateTime.TryParse(dateFilter, out parsedDate)) throw new Exception(global::A.OTWB.B(2105975));
          if (longTextFilter.ToLower() != global::A.OTWB.B(1525) && longTextFilter.Length > 100) throw new Exception(global::A.OTWB.B(1780338));
          if (countFilter.ToLower() != global::A.OTWB.B(1525) && !int.TryParse(countFilter, out parsedNumber)) throw new Exception(global::A.OTWB.B(1780468));
-         return DTO.WsCalrariaGetStatementTrans(await Utils.V(global::A.OTWB.B(2110856) + numberFilter + global::A.OTWB.B(2110301) + rawFilter + global::A.OTWB.B(2110330) + Utils.SingleQuotesExceptNull(textFilter) + global::A.OTWB.B(2104921) + dateFilter + global::A.OTWB.B(2110423) + extraFilter + global::A.OTWB.B(2103467) + Utils.SingleQuotesExceptNull(longTextFilter) + global::A.OTWB.B(1781302) + countFilter + global::A.OTWB.B(1508159)));
+         return DTO.WsCalrariaGetStatementTrans(await Utils.V(global::A.OTWB.B(2110856) + numberFilter + global::A.OTWB.B(2110301) + Utils.SingleQuotesExceptNull(rawFilter) + global::A.OTWB.B(2110330) + Utils.SingleQuotesExceptNull(textFilter) + global::A.OTWB.B(2104921) + dateFilter + global::A.OTWB.B(2110423) + Utils.SingleQuotesExceptNull(extraFilter) + global::A.OTWB.B(2103467) + Utils.SingleQuotesExceptNull(longTextFilter) + global::A.OTWB.B(1781302) + countFilter + global::A.OTWB.B(1508159)));
       }
 
       public static async Task<WsCalrariaGetStatementTrans> WsCalrariaGetStatementTransCRUD(WsCalrariaGetStatementTrans statementTrans)
