@@ -102,7 +102,10 @@ namespace ErpWeb.Services.Models
             if (FinancialItemFK.ToLower() != "undefined" && !int.TryParse(FinancialItemFK, out int _))
                throw new System.Exception("Par : FinancialItemFK has an invalid value!");
 
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CacReturnsFinancials.ALL("", 1, Utils.N_Rows) + " AND CacReturnsFinancials.CacReturnsFK=" + CacReturnsFK + " AND CacReturnsFinancials.FinancialItemFK=" + FinancialItemFK);
+            string Where = "";
+            if (CacReturnsFK.ToLower() != "undefined") Where = Where + " AND CacReturnsFinancials.CacReturnsFK=" + CacReturnsFK;
+            if (FinancialItemFK.ToLower() != "undefined") Where = Where + " AND CacReturnsFinancials.FinancialItemFK=" + FinancialItemFK;
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CacReturnsFinancials.ALL("", 1, Utils.N_Rows) + Where);
             return (DTO.CacReturnsFinancials(dr));
         }
         public static async Task<List<ErpWeb.Services.Models.CacReturnsFinancials>> CacReturnsFinancials()
