@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
                 if (creator != null && creator.Count > 0 && creator[0].IsActive && !creator[0].IsDeleted)
                 {
                     DataTable permission = await Utils.GetDTAsync("SELECT dbo.CanEditRecordOf(" + entity.UpdatedBy.Value.ToString() + ", " + previous.CreatedBy.Value.ToString() + ")", false, "", "");
-                    if (permission == null || permission.Rows.Count == 0 || permission.Rows[0][0].ToString() == "NULL")
+                    if (permission == null || permission.Rows.Count == 0 || permission.Rows[0][0].ToString() == "0")
                         throw new Exception("You are not allowed to change a record created by another user.");
                 }
             }
