@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
                     if (l_Users != null && l_Users.Count > 0 && l_Users[0].IsActive && l_Users[0].IsDeleted==false)
                     {
                         var l_DT = await Utils.GetDTAsync(global::A.OTWB.B(1492892) + p_IceCheck.UpdatedBy.Value.ToString() + global::A.OTWB.B(2226) + l_Issues[0].CreatedBy.Value.ToString() + global::A.OTWB.B(1492969), false, "", "");
-                        if (l_DT == null || l_DT.Rows.Count == 0 || (l_DT.Rows[0][0].ToString() == "1"))
+                        if (l_DT == null || l_DT.Rows.Count == 0 || (l_DT.Rows[0][0].ToString() == "0"))
                         {
                             throw new Exception("This AREA PLAN record changed ownership after this page loaded");
                         }
