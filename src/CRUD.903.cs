@@ -104,8 +104,8 @@ namespace ErpWeb.Services.Models
                 if (!(DateTime.TryParse(toDate, out date)))
                     throw (new Exception("Invalid date format"));
             if (searchByStatus.ToLower() != Constants.NULL_TEXT)
-                if (!(DateTime.TryParse(searchByStatus, out date)))
-                    throw (new Exception("Invalid date format"));
+                if (!(int.TryParse(searchByStatus, out id)))
+                    throw (new Exception("Invalid value"));
             var SqlDataReader = await Utils.V("exec Webs_WsUbnAccountStmt_Search "
              + searchString
              + ", " + searchByAddedBy
