@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 			Temp1 = valNull(OldRecord.ItemCount.ToString(), true);
 			if (Temp != Temp1) S = S + Environment.NewLine + "ItemCount" + ":" + Temp;
 			if (S == "") return null;
-			SqlDataReader DR = await K("JobBuildingMtce", S.Substring(2), T.Substring(5).Replace(Environment.NewLine, "AND"));
+			SqlDataReader DR = await K("JobBuildingMtce", S.Substring(Environment.NewLine.Length), T.Substring(Environment.NewLine.Length).Replace(Environment.NewLine, "AND"));
 			return DTO.JobBuildingMtce(DR);
 		}
 
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
 			T = Record.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			if (string.IsNullOrEmpty(T)) T = "";
 			S = S + Environment.NewLine + "EntryID" + ":" + T;
-			int OutEntry = await M("JobBuildingMtce", S.Substring(5).Replace(Environment.NewLine, "AND"));
+			int OutEntry = await M("JobBuildingMtce", S.Substring(Environment.NewLine.Length).Replace(Environment.NewLine, "AND"));
 
             return OutEntry;
 		}
