@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SuppliesType>> OffsetFetch(string Search, string SortString, int Offset, int PageNumber, int PageSize)
         {
-            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.SuppliesType.ALL(Search,PageNumber,PageSize) +@" order by "+ SortString + " offset " + Offset.ToString());
+            SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.SuppliesType.ALL(Search,PageNumber,PageSize) +@" order by "+ SortString + " offset " + Offset.ToString() + " rows");
             return DTO.SuppliesType(dr);
         }
         public static async Task<List<SuppliesType>> SuppliesType(string Search, int PageNumber, int PageSize, string SortString)
