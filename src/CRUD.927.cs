@@ -152,6 +152,7 @@ namespace ErpWeb.Services.Models
 
         {
 
+            if (!IsColumnName(PK)) throw new ArgumentException("Invalid field name.", nameof(PK));
             var reader = await Utils.V(WsAccessAccountStmt.ALL(Fk_WsAccessAccount, Skip, Take) + A.OTWB.B(1493668) + PK + A.OTWB.B(1493675) + Number.ToString(CultureInfo.InvariantCulture));
 
             return DTO.WsAccessAccountStmt(reader);
