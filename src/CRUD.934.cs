@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             var OldEntity = await CheckBeforePost(Entity);
 
             NewValue = Utils.valNull(Entity.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            Where = Where + @"Update JobAccountingTaxFees set IsDeleted = 1 where EntryID=" + NewValue;
+            Where = Where + @" AND EntryID=" + NewValue;
 
             // === only changed columns are written ===
             NewValue = Utils.valNull(Entity.JobFK.ToString(CultureInfo.InvariantCulture), true);
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
             if (SQl == "") { return null; }
 
             SqlDataReader sqlDataReader;
-            sqlDataReader = await ErpWeb.Services.MyCode.Utils.K(Globals.ConnectionString, SQl.Substring(2), Where.Substring(5).Replace("JobAccountingTaxFees", "JobAccountingTaxFees_Log"));
+            sqlDataReader = await ErpWeb.Services.MyCode.Utils.K("JobAccountingTaxFees", SQl.Substring(2), Where.Substring(5));
 
             return DTO.JobAccountingTaxFees(sqlDataReader);
         }
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
             if (string.IsNullOrEmpty(ID)) { ID = "0"; }
 
             SQl = SQl + @"Update JobAccountingTaxFees set IsDeleted = 1 where EntryID=" + ID;
-            return await ErpWeb.Services.MyCode.Utils.M(Globals.ConnectionString, SQl.Substring(5).Replace("JobAccountingTaxFees", "JobAccountingTaxFees_Log"));
+            return await ErpWeb.Services.MyCode.Utils.GetExecAsync(SQl);
         }
 
         private async static Task<JobAccountingTaxFees> CheckBeforePost(JobAccountingTaxFees Entity)
