@@ -198,13 +198,13 @@ namespace ErpWeb.Services.Models
             var redr = await Utils.V((@"
                 SELECT * FROM JobAirfare
                 WHERE 1 = 1 "
-                + @" AND ISNULL(JobFK,0) = ISNULL(" + JobFK + @",0)"
-                + @" AND ISNULL(NoncorporateFK,0) = ISNULL(" + NoncorporateFK + @",0)"
-                + @" AND ISNULL(AirlineFK,0) = ISNULL(" + AirlineFK + @",0)"
-                + @" AND ISNULL(CurrencyFK,0) = ISNULL(" + CurrencyFK + @",0)"
-                + @" AND ISNULL(TransDate,0) = ISNULL(" + TransDate + @",0)"
-                + @" AND ISNULL(StartLocationFK,0) = ISNULL(" + StartLocationFK + @",0)"
-                + @" AND ISNULL(EndLocationFK,0) = ISNULL(" + EndLocationFK + @",0)"
+                + (JobFK == "" ? "" : @" AND ISNULL(JobFK,0) = ISNULL(" + JobFK + @",0)")
+                + (NoncorporateFK == "" ? "" : @" AND ISNULL(NoncorporateFK,0) = ISNULL(" + NoncorporateFK + @",0)")
+                + (AirlineFK == "" ? "" : @" AND ISNULL(AirlineFK,0) = ISNULL(" + AirlineFK + @",0)")
+                + (CurrencyFK == "" ? "" : @" AND ISNULL(CurrencyFK,0) = ISNULL(" + CurrencyFK + @",0)")
+                + (TransDate == "" ? "" : @" AND ISNULL(TransDate,0) = ISNULL(" + Utils.valNull(Utils.ToDateString(dt)) + @",0)")
+                + (StartLocationFK == "" ? "" : @" AND ISNULL(StartLocationFK,0) = ISNULL(" + StartLocationFK + @",0)")
+                + (EndLocationFK == "" ? "" : @" AND ISNULL(EndLocationFK,0) = ISNULL(" + EndLocationFK + @",0)")
                 + @"
                 ->WHERE"
             ));
