@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
 
             if (ExpiryDate.ToLower() != "null")
             {
-                if (!int.TryParse(ExpiryDate, out i))
+                if (!DateTime.TryParse(ExpiryDate, out DateTime dt))
                 {
                     throw new Exception("Invalid Vehicle.");
                 }
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
                 List<Config> UserTypes = await DTO.Config("ParentID = 77 AND intCode = " + model.UpdatedBy.Value.ToString());
                 if (UserTypes == null || UserTypes.Count == 0)
                 {
-                    List<UserData> user = await DTO.UserData("where sessionid='" + Utils.GetSessionValue(Sessions.UserEntryID) + "' and sessionid='" + Utils.GetSessionValue(Sessions.SessionID) + "' and Entryid=" + old.CreatedBy.Value.ToString() + " and Type=" + 1.ToString() + " and InActive=" + 1.ToString());
+                    List<UserData> user = await DTO.UserData("where Entryid=" + old.CreatedBy.Value.ToString() + " and Type=" + 1.ToString() + " and InActive=" + 0.ToString());
                     if (user != null && user.Count > 0 && user[0].IsActive && !user[0].IsDeleted)
                     {
                         DataTable IsAllowed = await Utils.GetDTAsync("select CASE WHEN dbo.fnIsAllowedToPost(" + model.UpdatedBy.Value.ToString() + ", " + old.CreatedBy.Value.ToString() + ")=1 THEN '1' ELSE '0' END", false);
