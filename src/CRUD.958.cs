@@ -86,9 +86,9 @@ namespace ErpWeb.Services.Models
             if (TransactionDate.ToLower() != "" && !DateTime.TryParse(TransactionDate, out ConvertedDate))
                 throw new Exception("TransactionDate is not a valid date.");
             SqlDataReader GetDrFromDB = await ErpWeb.Services.MyCode.Utils.V(
-                    "EXEC FinacleTransactions_Queing 2, " + Option + ", "
+                    "EXEC FinacleTransactions_Queing 2, " + (Option == "" ? "NULL" : Option) + ", "
                     + "" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(Reference)
-                    + ", " + TransactionDate);
+                    + ", " + (TransactionDate == "" ? "NULL" : ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateTime.Parse(TransactionDate)))));
             return
                DTO.WsSynenexBalance(GetDrFromDB);
         }
