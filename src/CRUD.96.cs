@@ -69,6 +69,10 @@ namespace ErpWeb.Services.Models
 
 		public async static Task<List<BoreHole>> BoreHole(string sfilter, string BoreHoleTypeFK, int OrganizationFK, int firstrecord, int lastrecord)
 		{
+			if (!IsColumnName(BoreHoleTypeFK))
+			{
+				throw new ArgumentException(nameof(BoreHoleTypeFK));
+			}
 			SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(global::ErpWeb.Services.Models.BoreHole.ALL(sfilter, firstrecord, lastrecord) + OTWB.B(1493668) + BoreHoleTypeFK + OTWB.B(1493675) + OrganizationFK.ToString(CultureInfo.InvariantCulture));
 			return DTO.BoreHole(dr);
 		}
