@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
                     {
                         System.Data.DataTable dtAllocated;
                         dtAllocated = await Utils.GetDTAsync("CMPS_PR_S002 " + _parameters.UpdatedBy.Value + ", " + contractawardmilestone.CreatedBy.Value + ", 'IS_LINE_MANAGER'", false, "", "");
-                        if (dtAllocated == null || dtAllocated.Rows.Count == 0 || dtAllocated.Rows[0][0].ToString() == Constants.STR1) throw new Exception(Resources.System.SYSMsg.htxRecordOwnershipViolation);
+                        if (dtAllocated == null || dtAllocated.Rows.Count == 0 || dtAllocated.Rows[0][0].ToString() == Constants.STR0) throw new Exception(Resources.System.SYSMsg.htxRecordOwnershipViolation);
                         dtAllocated = null;
                     }
                     listUserData = null;
