@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
             //User Business Rule
             if (objExisting.UpdatedBy.HasValue && PLSC.CreatedBy.HasValue && PLSC.CreatedBy.Value != objExisting.UpdatedBy.Value)
             {
-                List<Config> Configs = await DTO.Config(@"SELECT * FROM Config WHERE ConfigName = 'UserCreatedBusinessRule' AND ConfigValue LIKE '%" + objExisting.UpdatedBy.Value.ToString() + @"%'");
+                List<Config> Configs = await DTO.Config(@"SELECT * FROM Config WHERE ConfigName = 'UserCreatedBusinessRule' AND ',' + REPLACE(ConfigValue, ' ', '') + ',' LIKE '%," + objExisting.UpdatedBy.Value.ToString() + @",%'");
                 if (Configs != null && Configs.Count > 0)
                 {
                     return PLSC;
@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
                 {
                     DataTable DT = await GetDTAsync(@" SELECT ISNULL((SELECT TOP 1 CAST(1 as bit) FROM USER_CLSDATA WHERE EntryID = " + objExisting.UpdatedBy.Value.ToString() + @", " + PLSC.CreatedBy.Value.ToString() + @"), CAST(0 as bit)) AS ISALLOW", false, @"", @"");
 
-                    if (DT == null || DT.Rows.Count == 0 || DT.Rows[0][0].ToString() == @"0") throw new Exception(@"Concurrent Error. User Not Allow!");
+                    if (DT == null || DT.Rows.Count == 0 || !Convert.ToBoolean(DT.Rows[0][0], CultureInfo.InvariantCulture)) throw new Exception(@"Concurrent Error. User Not Allow!");
                     DT = null;
                 }
             }
