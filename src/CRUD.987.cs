@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             if (SchoolCourse_FK.ToLower() != "" && !int.TryParse(SchoolCourse_FK, out int _)) throw new Exception("SchoolCourse_FK is invalid.");
             if (ClassRoom_FK.ToLower() != "" && !int.TryParse(ClassRoom_FK, out int _)) throw new Exception("ClassRoom_FK is invalid.");
             if (DateTimeStarted.ToLower() != "" && !DateTime.TryParse(DateTimeStarted, out DateTime _)) throw new Exception("Date Time Started is invalid.");
-            return DTO.ClassTimetable(await MyCode.Utils.V("SELECT * FROM ClassTimetable WHERE SchoolCourseFK = " + SchoolCourse_FK + " AND ClassRoomFK = " + ClassRoom_FK + " AND DateTimeStarted= " + DateTimeStarted));
+            return DTO.ClassTimetable(await MyCode.Utils.V("SELECT * FROM ClassTimetable WHERE 1=1" + (SchoolCourse_FK == "" ? "" : " AND SchoolCourseFK = " + SchoolCourse_FK) + (ClassRoom_FK == "" ? "" : " AND ClassRoomFK = " + ClassRoom_FK) + (DateTimeStarted == "" ? "" : " AND DateTimeStarted= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateTime.Parse(DateTimeStarted))))));
         }
         public static async Task<List<ClassTimetable>> ClassTimetable(string ClassEventType, int F, int I)
         {
