@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
             DateTime parsedDate;
             if(dateUpdated.ToLower() != String.Empty && DateTime.TryParse(dateUpdated, out parsedDate)==false)throw new Exception("Content is not a valid date");            
 
-           SqlDataReader reader = await V(_ALL_SqlAll + $"Activity IN (2,3) and Activity_LessonFK={lessonFk} and FK={fk} and DDateUpdated={dateUpdated}");
+           SqlDataReader reader = await V(_ALL_SqlAll + "Activity IN (2,3)" + (lessonFk == "" ? "" : $" and Activity_LessonFK={lessonFk}") + (fk == "" ? "" : $" and FK={fk}") + (dateUpdated == "" ? "" : $" and DDateUpdated={valNull(ToDateString(DateTime.Parse(dateUpdated)))}"));
            return DTO.CourseTeacher(reader);   
         }
         
