@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
                                                 + AppFilters.SessionID + Utils.GetSessionValue(Sessions.SessionID, AppFlags.One)
                                                 + AppFilters.RecordEntryIDFK + OldRow.CreatedBy.Value.ToString()
                                                 + AppFilters.IsActive + 1.ToString()
-                                                + AppFilters.IsDeleted + 1.ToString());
+                                                + AppFilters.IsDeleted + 0.ToString());
                     if (UDCur != null && UDCur.Count > 0 && UDCur[0].IsActive == true && UDCur[0].IsDeleted == false) 
                     {
                         DataTable DTRec;
