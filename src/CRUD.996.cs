@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
 				List<UserData> UserDatas = await DTO.UserData("SELECT *, " +
 					" CASE WHEN EXISTS(SELECT * FROM ContactUser WHERE UserDataID = UserData.EntryID AND UserDataID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ")" +
 						" THEN CAST('true' AS BIT) ELSE CAST('false' AS BIT) END AS HasReadOnAccess" +
-					", CASE WHEN EXISTS(SELECT * FROM ContactUser WHERE UserDataID = UserData.EntryID AND UserDataID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ")" +
+					", CASE WHEN EXISTS(SELECT * FROM ContactUser WHERE UserDataID = UserData.EntryID AND UserDataID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ")" +
 						" THEN CAST('true' AS BIT) ELSE CAST('false' AS BIT) END AS HasWriteOnAccess" +
 					" FROM UserData WHERE EntryID =" + dbBillingServiceAttachment.CreatedBy.Value.ToString() + " AND IsActive = " + 1.ToString() + " AND ISNULL(IsDeleted, 0) <> " + 1.ToString());
 				if (UserDatas != null && UserDatas.Count > 0 && UserDatas[0].IsActive && !UserDatas[0].IsDeleted) {
