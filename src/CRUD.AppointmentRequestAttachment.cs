@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
             if (cAppointmentRequestAttachment.UpdatedBy.HasValue && origRow.CreatedBy.HasValue && origRow.CreatedBy.Value != cAppointmentRequestAttachment.UpdatedBy.Value)
             {
                 //Accounts don't match, check with the central DB that both current and original were created by the same account
-                var accountID = await DTO.Config("select AccountFK from UserAccount where UserAccountID=" + cAppointmentRequestAttachment.UpdatedBy.Value.ToString() + " and IsDeleted=0 and IsActive=1");
+                var accountID = await DTO.Config("select AccountFK from UserAccount where UserAccountID=" + cAppointmentRequestAttachment.UpdatedBy.Value.ToString() + " and IsDeleted=0 and IsActive=1 and AccountFK=(select AccountFK from UserAccount where UserAccountID=" + origRow.CreatedBy.Value.ToString() + ")");
                 if (accountID != null && accountID.Count > 0)
                 {
                     return origRow;
