@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("ID has length <= 15 digits");
 
 
-            SqlDataReader dr = await Utils.V(@" SELECT [EntryID] , [SysRowVersion] FROM [dbo].[CorporateStaffing] where CorporateFK = " + CorporateFK + @" and CorporateStaffingTypeFK = " + CorporateStaffingTypeFK + @" and EntryDate = '" + EntryDate + @"' and CreatedBy = " + CreatedBy + @" ORDER BY [EntryDate] DESC OFFSET 1 ROW FETCH NEXT 10 ROWS ONLY"
+            SqlDataReader dr = await Utils.V(@" SELECT [EntryID] , [SysRowVersion] FROM [dbo].[CorporateStaffing] where CorporateFK " + (CorporateFK.ToLower() == "null" ? "IS NULL" : "= " + CorporateFK) + @" and CorporateStaffingTypeFK " + (CorporateStaffingTypeFK.ToLower() == "null" ? "IS NULL" : "= " + CorporateStaffingTypeFK) + @" and EntryDate " + (EntryDate.ToLower() == "null" ? "IS NULL" : "= '" + EntryDate + "'") + @" and CreatedBy " + (CreatedBy.ToLower() == "null" ? "IS NULL" : "= " + CreatedBy) + @" ORDER BY [EntryDate] DESC OFFSET 0 ROWS FETCH NEXT 10 ROWS ONLY"
             );
 
             return DTO.CorporateStaffing(dr);
