@@ -70,7 +70,8 @@ namespace ErpWeb.Services.Models
 
         private static async Task<PlotAttachment> Plot_Select(PlotAttachment Plot)
         {
-            List<PlotAttachment> _sr = await PlotAttachment(Plot.EntryID);
+            SqlDataReader _sdr = await Utils.V($"SELECT * FROM PlotAttachment e WHERE 1=1 AND e.[EntryID] = " + Plot.EntryID.ToString(CultureInfo.InvariantCulture));
+            List<PlotAttachment> _sr = DTO.PlotAttachment(_sdr);
             if (_sr == null || _sr.Count != 1) throw new Exception("");
             PlotAttachment _r = _sr[0];
             if (_r.SysRowVersion != Plot.SysRowVersion) throw new Exception("");
