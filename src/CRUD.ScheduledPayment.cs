@@ -72,10 +72,7 @@ namespace ErpWeb.Services.Models
             V = Utils.valNull(Utils.ToDateString(M.CreatedOn)); FVs = FVs + ", " + sf.SchedulerCreatedOn + V;
             VLs = VLs + ", " + V; FLDs = FLDs + "," + sf.SchedulerCreatedOn;
 
-            V = string.Empty; FVs = FVs + ", [CreatedBy]=" + V;
-            VLs = VLs + ", " + V; FLDs = FLDs + ",CreatedBy";
-
-            V = string.Empty; FVs = FVs + ", [UpdatedBy]=" + V;
+            V = "NULL"; FVs = FVs + ", [UpdatedBy]=" + V;
             VLs = VLs + ", " + V; FLDs = FLDs + ",UpdatedBy";
 
             V = "1"; FVs = FVs + ", [_RowVersion]=" + V;
