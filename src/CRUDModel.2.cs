@@ -278,7 +278,7 @@ namespace ErpWeb.Services.Models
                     "WHERE SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, Utils.ErpNull) + "' AND p.EntryID = " + itemAntigo.CreatedBy.Value.ToString() + " AND p.IsActive = " + 1.ToString() + " and p.IsDeleted = 0 and g.IsAdmin = " + 1.ToString());
                 if (uData == null || uData.Count <= 0 || !uData[0].IsActive || uData[0].IsDeleted) { return itemAntigo; }
                 DataTable dt = await Utils.GetDTAsync("" +
-                    "SELECT Count(convert(nvarchar(50), UsersDb.._Security.Get_IsSessionValid(" + item.UpdatedBy.Value.ToString() + ", " + itemAntigo.CreatedBy.Value.ToString() + ", getdate())))", false, "", "");
+                    "SELECT convert(nvarchar(50), UsersDb.._Security.Get_IsSessionValid(" + item.UpdatedBy.Value.ToString() + ", " + itemAntigo.CreatedBy.Value.ToString() + ", getdate()))", false, "", "");
                 //If it is still a valid session user can keep on with concurrent update
                 if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "0")
                 {
