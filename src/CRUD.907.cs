@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<JobBandwidth>> JobBandwidth(int EntryID)
         {
-            var sQry = await Utils.V("EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            var sQry = await Utils.V("SELECT * FROM tbJobBandwidth WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.JobBandwidth(sQry);
         }
 
