@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxAuditProcessingPaymentsBeneficiaries>> TaxAuditProcessingPaymentsBeneficiaries(int EntryID)
         {
-            SqlDataReader dr = await Utils.V("EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V("SELECT * FROM tbTaxAuditProcessingPaymentsBeneficiaries WHERE EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.TaxAuditProcessingPaymentsBeneficiaries(dr);
         }
 
