@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
         }
         async public static System.Threading.Tasks.Task<List<BilledPreviousYearsArrears>> BilledPreviousYearsArrears(int EntryID)
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)); //get by primary key
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM tbBilledPreviousYearsArrears WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)); //get by primary key
             return DTO.BilledPreviousYearsArrears(dr);
         }
         async public static System.Threading.Tasks.Task<List<BilledPreviousYearsArrears>> BilledPreviousYearsArrears(string ClientServiceEntryID, string BatchNo, string ZaltanoPhaseMappingEntryID, string DateSubmitted)
