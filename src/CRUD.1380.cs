@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
         // </summary>
         public static async Task<List<StaffLoanRequestGuarantor>> StaffLoanRequestGuarantor(int EntryID)
         {
-            SqlDataReader dr = await Utils.V("EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V("SELECT * FROM tbStaffLoanRequestGuarantor WHERE EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.StaffLoanRequestGuarantor(dr);
         }
 
