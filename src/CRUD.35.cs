@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BillItemBudget>> BillItemBudget(int EntryID)
         {
             List<BillItemBudget> Lst = DTO.BillItemBudget(
-                await Utils.V(" EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture))
+                await Utils.V("SELECT * FROM tbBillItemBudget WHERE EntryID=" + EntryID.ToString(CultureInfo.InvariantCulture))
                 );
             return Lst;
         }
