@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
                 if (vUserDataList != null && vUserDataList.Count > 0 && vUserDataList[0].IsActive && !vUserDataList[0].IsDeleted)
                 {
                     DataTable vDataTable = await MyCode.Utils.GetDTAsync(global::A.OTWB.B(1492892) + pChatBotClient.UpdatedBy.Value.ToString() + ", " + vChatBotClient.CreatedBy.Value.ToString() + global::A.OTWB.B(1492969), false, "", "");
-                    if (vDataTable == null || vDataTable.Rows.Count == 0 || vDataTable.Rows[0][0].ToString() == "1")
+                    if (vDataTable == null || vDataTable.Rows.Count == 0 || vDataTable.Rows[0][0].ToString() == "0")
                         throw new Exception("Someone else under your account has not authorize you to modify the record");
                     vDataTable = null;
                 }
