@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
                     if (listUserData != null && listUserData.Count > 0 && listUserData[0].IsActive && !listUserData[0].IsDeleted)
                     {
                         System.Data.DataTable dtAllocated = await Utils.GetDTAsync("CMPS_PR_S002 " + _parameters.UpdatedBy.Value + ", " + role.CreatedBy.Value + ", 'IS_LINE_MANAGER'", false, "", "");
-                        if (dtAllocated == null || dtAllocated.Rows.Count == 0 || dtAllocated.Rows[0][0].ToString() == Constants.STR1) throw new Exception(Resources.System.SYSMsg.htxRecordOwnershipViolation);
+                        if (dtAllocated == null || dtAllocated.Rows.Count == 0 || dtAllocated.Rows[0][0].ToString() == Constants.STR0) throw new Exception(Resources.System.SYSMsg.htxRecordOwnershipViolation);
                     }
                 }
             }
