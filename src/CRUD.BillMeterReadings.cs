@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             if (ReadingDate.ToLower() != "1525" && !DateTime.TryParse(ReadingDate, out _))
                 throw new Exception("Invalid Reading Date.");
 
-            SqlDataReader sdr = await MyCode.Utils.V($"SELECT * FROM BillMeterReadings WHERE {nameof(ErpWeb.Services.Models.BillMeterReadings.BillMeterFK)}=" + BillMeterFK + $" AND {nameof(ErpWeb.Services.Models.BillMeterReadings.ReadingDate)}=" + ReadingDate);
+            SqlDataReader sdr = await MyCode.Utils.V($"SELECT * FROM BillMeterReadings WHERE {nameof(ErpWeb.Services.Models.BillMeterReadings.BillMeterFK)}=" + BillMeterFK + $" AND {nameof(ErpWeb.Services.Models.BillMeterReadings.ReadingDate)}=" + (ReadingDate.ToLower() == "1525" ? ReadingDate : MyCode.Utils.valNull(ReadingDate)));
 
             return DTO.BillMeterReadings(sdr);
         }
