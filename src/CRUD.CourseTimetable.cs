@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
 
         private static async Task<CourseTimetable> ValidateDelete(CourseTimetable eW)
         {
-            var list = await CourseTimetable(eW.EntryID);
+            var list = DTO.CourseTimetable(await MyCode.Utils.V("SELECT * FROM CourseTimetable WHERE EntryID = " + eW.EntryID.ToString(CultureInfo.InvariantCulture)));
             if (list == null || list.Count != 1) throw new Exception("Current DTO.CourseTimetable record could not be retrieved.");
             var rec = list[0];
             if (!(rec.SysRowVersion == eW.SysRowVersion)) throw new Exception("Current ErpWeb.Services.Models.CourseTimetable data is not the same as the data on db. For concurrency issue, please fetch the current data and apply the changes and submit again.");
