@@ -63,8 +63,8 @@ namespace ErpWeb.Services.Models
             if (SysRowVersionOping.ToLower() != "undefined" && !DateTime.TryParse(SysRowVersionOping, out SysRowVersion))
                 throw new Exception("Invalid Parameter 'SysRowVersion'");
 
-            return DTO.MembershipCategory(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.MembershipCategory.ALL("(T1.[EntryID] = " +
-                        EntryIDOping + ") AND (T1.[SysRowVersion] = '" + SysRowVersionOping.Replace("'", "''") + "')")));
+            return DTO.MembershipCategory(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.MembershipCategory.ALL("(" + (EntryIDOping.ToLower() == "undefined" ? "1=1" : "T1.[EntryID] = " +
+                        EntryIDOping) + ") AND (" + (SysRowVersionOping.ToLower() == "undefined" ? "1=1" : "T1.[SysRowVersion] = '" + SysRowVersionOping.Replace("'", "''") + "'") + ")")));
         }
 
         public static async Task<List<MembershipCategory>> MembershipCategory(string Name, int Start, int length)
