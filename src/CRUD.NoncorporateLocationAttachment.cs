@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
       if (searchValue.ToLower() != "undefined" && !int.TryParse(searchValue, out int temp)) throw new Exception("Wrong Search Input");
       if (lastValue.ToLower() != "undefined" && lastValue.Length > 250) throw new Exception("invalid last value input");
       SqlDataReader readSqlDatareader = await Utils.V(
-        "select * from dbo.tblNoncorporateLocationAttachment where EntryID=" + searchValue
+        "select * from dbo.tblNoncorporateLocationAttachment where " + (searchValue.ToLower() != "undefined" ? "EntryID=" + searchValue : "1=1")
         + " and (Notes) >= " + Utils.SingleQuotesExceptNull(lastValue)
       );
       return DTO.NoncorporateLocationAttachment(readSqlDatareader);
