@@ -23,19 +23,19 @@ namespace ErpWeb.Services.Models
 			strLogFieldNames = strLogFieldNames + ", NoncorporateFK";
 			strLogFieldValues = strLogFieldValues + ", " + strFieldValue;
 			strLogSetNames = strLogSetNames + ",NoncorporateFK=" + strFieldValue;
-			strLogSetValues = strLogSetValues + "||" + strFieldValue;
+			strLogSetValues = strLogSetValues + " AND NoncorporateFK=" + strFieldValue;
 	
 			strFieldValue = valNull(record.SocialPreferenceFK.ToString(CultureInfo.InvariantCulture), true);
 			strLogFieldNames = strLogFieldNames + ", SocialPreferenceFK";
 			strLogFieldValues = strLogFieldValues + ", " + strFieldValue;
 			strLogSetNames = strLogSetNames + ",SocialPreferenceFK=" + strFieldValue;
-			strLogSetValues = strLogSetValues + "||" + strFieldValue;
+			strLogSetValues = strLogSetValues + " AND SocialPreferenceFK=" + strFieldValue;
 	
 			strFieldValue = valNull(record.Top5.ToString(), true);
 			strLogFieldNames = strLogFieldNames + ", Top5";
 			strLogFieldValues = strLogFieldValues + ", " + strFieldValue;
 			strLogSetNames = strLogSetNames + ",Top5=" + strFieldValue;
-			strLogSetValues = strLogSetValues + "||" + strFieldValue;
+			strLogSetValues = strLogSetValues + " AND Top5=" + strFieldValue;
 	
 			strFieldValue = valNull(record.Notes);
 			strLogFieldNames = strLogFieldNames + ", Notes";
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
 			string strFieldValueOld = "";
 			NoncorporateSocialPreference OldRecord = (await ValidateUpdate(record));
 			strFieldValueNew = valNull(record.EntryID.ToString(CultureInfo.InvariantCulture), true);
-			strLogSetNames = strLogSetNames + "||EntryID" + strFieldValueNew;
+			strLogSetNames = strLogSetNames + " AND EntryID=" + strFieldValueNew;
 			strFieldValueNew = valNull(record.NoncorporateFK.ToString(CultureInfo.InvariantCulture), true);
 			strFieldValueOld = valNull(OldRecord.NoncorporateFK.ToString(CultureInfo.InvariantCulture), true);
 			if (strFieldValueOld != strFieldValueNew) strLogSet = strLogSet + ",NoncorporateFK=" + strFieldValueNew;
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
 			NoncorporateSocialPreference OldRecord = (await ValidateUpdate(record));
 			strLogSetValues = record.EntryID.ToString(CultureInfo.InvariantCulture);
 			if (string.IsNullOrEmpty(strLogSetValues)) strLogSetValues = c.RowUnselected;
-			strLogSetNames = strLogSetNames + "||EntryID" + strLogSetValues;
+			strLogSetNames = strLogSetNames + " AND EntryID=" + strLogSetValues;
 			return await M($"NoncorporateSocialPreference", strLogSetNames.Substring(5).Replace("''", "'"));
 		}
 
