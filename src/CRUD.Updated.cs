@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             {
                 entyiyID = "0";
             }
-            SqlStatement = SqlStatement + ";  DELETE FROM [ESS_PayRollProcessProcessingAction] WHERE  [EntryID]=" + entyiyID;
+            SqlStatement = SqlStatement + " AND [EntryID]=" + entyiyID;
 
             return await Utils.M("ESS_PayRollProcessProcessingAction", SqlStatement.Substring(5).Replace("''", "Null"));
         }
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
                 if (WhereCondPart3.ToLower() != "null" && !int.TryParse(WhereCondPart3, out _)) throw new Exception("Invalid end");
 
 
-                SqlDataReader R = await Utils.V("SELECT        EntryID, ProcessingOrder, ActionDescription, InitiatedBy, InitiatingRole, DateInitiated, ActionNotes, UpdateRunStatus, PayRollProcessFK, UpdateNotes, SysRowVersion, CreatedBy, CreatedOn, SessionID, WindowID FROM ( SELECT        EntryID, ProcessingOrder, ActionDescription, InitiatedBy, InitiatingRole, DateInitiated, ActionNotes, UpdateRunStatus, PayRollProcessFK, UpdateNotes, SysRowVersion, CreatedBy, CreatedOn, SessionID, WindowID,ROW_NUMBER() OVER(ORDER BY "+ WhereCondPart1+") AS RowNum FROM     ESS_PayRollProcessProcessingAction) Derived WHERE RowNum>=" + WhereCondPart2 + " AND RowNum <=" + WhereCondPart3);
+                SqlDataReader R = await Utils.V("SELECT        EntryID, ProcessingOrder, ActionDescription, InitiatedBy, InitiatingRole, DateInitiated, ActionNotes, UpdateRunStatus, PayRollProcessFK, UpdateNotes, SysRowVersion, CreatedBy, CreatedOn, SessionID, WindowID FROM ( SELECT        EntryID, ProcessingOrder, ActionDescription, InitiatedBy, InitiatingRole, DateInitiated, ActionNotes, UpdateRunStatus, PayRollProcessFK, UpdateNotes, SysRowVersion, CreatedBy, CreatedOn, SessionID, WindowID,ROW_NUMBER() OVER(ORDER BY (SELECT "+ WhereCondPart1+")) AS RowNum FROM     ESS_PayRollProcessProcessingAction) Derived WHERE RowNum>=" + WhereCondPart2 + " AND RowNum <=" + WhereCondPart3);
 
                 return DTO.PayRollProcessProcessingAction(R);
             }
