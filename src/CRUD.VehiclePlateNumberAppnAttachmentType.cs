@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             List<Config> lConfig = await DTO.Config("select * from ConfigTable where IsAuthDataSource='True' and EntryID=" + pVehiclePlateNumberAppnAttachmentType.UpdatedBy.Value.ToString() + "");
             if (lConfig != null && lConfig.Count > 0) return vehiclePlateNumberAppnAttachmentType;//Auth not at database level
 
-            List<UserData> lUser = await DTO.UserData("Select * from UserDataTable where IsActive='True' and IsDeleted='False' and UserID='" + Utils.GetSessionValue(Sessions.UserEntryID, "")+ "' and UserSessionValue ='" + Utils.GetSessionValue(Sessions.SessionID, "") + "'  and EntryID=" + vehiclePlateNumberAppnAttachmentType.CreatedBy.Value.ToString() + " order by CreatedOn limit " + 1.ToString() + " Offset " + 0.ToString());
+            List<UserData> lUser = await DTO.UserData("Select top 1 * from UserDataTable where IsActive='True' and IsDeleted='False' and UserID='" + Utils.GetSessionValue(Sessions.UserEntryID, "")+ "' and UserSessionValue ='" + Utils.GetSessionValue(Sessions.SessionID, "") + "'  and EntryID=" + vehiclePlateNumberAppnAttachmentType.CreatedBy.Value.ToString() + " order by CreatedOn");
             if (lUser == null || !(lUser.Count > 0) || !lUser[0].IsActive || lUser[0].IsDeleted) return vehiclePlateNumberAppnAttachmentType;//user not found or disabled
 
             DataTable dataTable = await Utils.GetDTAsync("Select count(ExceptionQuery_TableColumns.EntryID) from ExceptionQuery_TableColumns where ExceptionQuery_TableColumns.IsActive='True' and ExceptionQuery_TableColumns.IsDeleted='False' and ExceptionQuery_TableColumns.EntryID="
