@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
 wHERE M_FriendID_0F=" + x.UpdatedBy.Value.ToString() 
 			+" AND M_FriendID_0T=" + o.CreatedBy.Value.ToString() 
 			+" AND RequestOn IS NOT NULL AND AcceptedOn IS NOT NULL AND QFilter=0;");
-            if(FriendStatus == null || FriendStatus.Rows.Count == 0 || FriendStatus.Rows[0][0].ToString() == nameof(Friend)) throw new Exception("PJK=2.K41.K1.V: You are not authorize to View!");
+            if(FriendStatus == null || FriendStatus.Rows.Count == 0 || FriendStatus.Rows[0][0].ToString() != nameof(Friend)) throw new Exception("PJK=2.K41.K1.V: You are not authorize to View!");
             FriendStatus = null;
 
 			return o;
