@@ -37,14 +37,14 @@ namespace ErpWeb.Services.Models
             DateTime tmpD; if (FILTER_Notes.ToLower() != "undefined" && !DateTime.TryParse(FILTER_Notes, out tmpD)) throw new Exception("103.97: Error at converting script parameter FILTER_Notes to DateTime");
             if (FILTER_UserType.ToLower() != "undefined" && !int.TryParse(FILTER_UserType, out tmpE)) throw new Exception("103.97: Error at converting script parameter FILTER_UserType to boolean");
             if (FILTER_DocKindFK.ToLower() != "undefined" && !int.TryParse(FILTER_DocKindFK, out tmpE)) throw new Exception("103.98: Error at converting script parameter FILTER_DocKindFK to Int");
-            SqlDataReader rsp = await MyCode.Utils.V("select * from erpJobGLN"
-                + " where Id=" + FILTER_Id
-                + " and Type=" + FILTER_Type
-                + " and Content=" + FILTER_Content
-                + " and Language = " + FILTER_Language
-                + " and Notes='" + FILTER_Notes
-                + "' and UserType=" + FILTER_UserType
-                + " and DocKindFK=" + FILTER_DocKindFK);
+            SqlDataReader rsp = await MyCode.Utils.V("select * from erpJobGLN where 1=1"
+                + (FILTER_Id.ToLower() != "undefined" ? " and Id=" + FILTER_Id : "")
+                + (FILTER_Type.ToLower() != "undefined" ? " and Type=" + FILTER_Type : "")
+                + (FILTER_Content.ToLower() != "undefined" ? " and Content=" + FILTER_Content : "")
+                + (FILTER_Language.ToLower() != "undefined" ? " and Language = " + FILTER_Language : "")
+                + (FILTER_Notes.ToLower() != "undefined" ? " and Notes='" + FILTER_Notes + "'" : "")
+                + (FILTER_UserType.ToLower() != "undefined" ? " and UserType=" + FILTER_UserType : "")
+                + (FILTER_DocKindFK.ToLower() != "undefined" ? " and DocKindFK=" + FILTER_DocKindFK : ""));
             return DTO.JobGenMtce(rsp);
         }
         public static async Task<List<JobGenMtce>> JobGenMtce(string Filter = "", int FirstRow = 1, int PageSize = 20)
