@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
             await Get(wsElvedorUploadFileTokenTrans);
             str = wsElvedorUploadFileTokenTrans.EntryID.ToString(CultureInfo.InvariantCulture);
             id = id + " WHERE EntryID=" + str;
-            return await ErpWeb.Services.MyCode.Utils.M("UPDATE WsElvedorUploadFileTokenTrans SET ", id.Substring(7).Replace("''", "NULL"));
+            return await ErpWeb.Services.MyCode.Utils.M("WsElvedorUploadFileTokenTrans", id.Substring(7).Replace("''", "NULL"));
         }
 
         public static async Task<List<WsElvedorUploadFileTokenTrans>> WsElvedorUploadFileTokenTrans()
@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("invalid param");
             if (filter.ToLower() != "" && filter.Length > 150)
                 throw new Exception("invalid param length");
-            var sqlDataReader = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM WsElvedorUploadFileTokenTrans WHERE " + textFilter + "  and (" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(filter));
+            var sqlDataReader = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM WsElvedorUploadFileTokenTrans WHERE " + textFilter + "  and (" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(filter) + ")");
             return DTO.WsElvedorUploadFileTokenTrans(sqlDataReader);
         }
 
@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
 
         private static async Task<List<WsElvedorUploadFileTokenTrans>> WsElvedorUploadFileTokenTrans(int UploadFileID)
         {
-            var sqlDataReader = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM WsElvedorUploadFileTokenTrans WHERE UploadFileID=" + UploadFileID.ToString(CultureInfo.InvariantCulture));
+            var sqlDataReader = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM WsElvedorUploadFileTokenTrans WHERE EntryID=" + UploadFileID.ToString(CultureInfo.InvariantCulture));
             return DTO.WsElvedorUploadFileTokenTrans(sqlDataReader);
         }
 
