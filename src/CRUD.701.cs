@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
       SQLValues = "";
       SQLValues = obj.EntryID.ToString(CultureInfo.InvariantCulture);
       if (string.IsNullOrEmpty(SQLValues)) SQLValues = "NULL";
-      SQLParams += ", " + SQLValues;
+      SQLParams += ", [EntryID] = " + SQLValues;
       return await ErpWeb.Services.MyCode.Utils.M("DataChangeRequestAttachmentType",SQLParams.Substring(2).Replace("'NULL'", "NULL"));
     }
     private static async Task<DataChangeRequestAttachmentType> RetrieveOld(DataChangeRequestAttachmentType obj)
