@@ -211,70 +211,70 @@ namespace ErpWeb.Services.Models
             strValue = ", " + "ProcessingActionFK" + "=" + Utils.valNull(DataChangeRequestProcessingAction.ProcessingActionFK.ToString(CultureInfo.InvariantCulture));
             Updates += strValue;
             strValue = Utils.valNull(DataChangeRequestProcessingAction.ProcessingActionFK.ToString(CultureInfo.InvariantCulture));
-            Fields += ", " + "Old_ProcessingActionFK=" + strValue;
+            Fields += ", " + "Old_ProcessingActionFK=" + Utils.valNull(OldModel.ProcessingActionFK.ToString(CultureInfo.InvariantCulture));
             Params += ", ProcessingActionFK";
             Values += ", " + strValue;
 
             strValue = ", " + "ParentFK" + "=" + Utils.valNull(DataChangeRequestProcessingAction.ParentFK.ToString());
             Updates += strValue;
             strValue = Utils.valNull(DataChangeRequestProcessingAction.ParentFK.ToString());
-            Fields += ", " + "Old_ParentFK=" + strValue;
+            Fields += ", " + "Old_ParentFK=" + Utils.valNull(OldModel.ParentFK.ToString());
             Params += ", ParentFK";
             Values += ", " + strValue;
 
             strValue = ", " + "ActionBy" + "=" + Utils.valNull(DataChangeRequestProcessingAction.ActionBy.ToString(CultureInfo.InvariantCulture));
             Updates += strValue;
             strValue = Utils.valNull(DataChangeRequestProcessingAction.ActionBy.ToString(CultureInfo.InvariantCulture));
-            Fields += ", " + "Old_ActionBy=" + strValue;
+            Fields += ", " + "Old_ActionBy=" + Utils.valNull(OldModel.ActionBy.ToString(CultureInfo.InvariantCulture));
             Params += ", ActionBy";
             Values += ", " + strValue;
 
             strValue = ", " + "ActionRequired" + "=" + Utils.valNull(DataChangeRequestProcessingAction.ActionRequired);
             Updates += strValue;
             strValue = Utils.valNull(DataChangeRequestProcessingAction.ActionRequired);
-            Fields += ", " + "Old_ActionRequired=" + strValue;
+            Fields += ", " + "Old_ActionRequired=" + Utils.valNull(OldModel.ActionRequired);
             Params += ", ActionRequired";
             Values += ", " + strValue;
 
             strValue = ", " + "ExpectedDuration" + "=" + Utils.valNull(DataChangeRequestProcessingAction.ExpectedDuration.ToString(CultureInfo.InvariantCulture));
             Updates += strValue;
             strValue = Utils.valNull(DataChangeRequestProcessingAction.ExpectedDuration.ToString(CultureInfo.InvariantCulture));
-            Fields += ", " + "Old_ExpectedDuration=" + strValue;
+            Fields += ", " + "Old_ExpectedDuration=" + Utils.valNull(OldModel.ExpectedDuration.ToString(CultureInfo.InvariantCulture));
             Params += ", ExpectedDuration";
             Values += ", " + strValue;
 
             strValue = ", " + "DurationUnit" + "=" + Utils.valNull(DataChangeRequestProcessingAction.DurationUnit.ToString(CultureInfo.InvariantCulture));
             Updates += strValue;
             strValue = Utils.valNull(DataChangeRequestProcessingAction.DurationUnit.ToString(CultureInfo.InvariantCulture));
-            Fields += ", " + "Old_DurationUnit=" + strValue;
+            Fields += ", " + "Old_DurationUnit=" + Utils.valNull(OldModel.DurationUnit.ToString(CultureInfo.InvariantCulture));
             Params += ", DurationUnit";
             Values += ", " + strValue;
 
             strValue = ", " + "SortOrder" + "=" + Utils.valNull(DataChangeRequestProcessingAction.SortOrder);
             Updates += strValue;
             strValue = Utils.valNull(DataChangeRequestProcessingAction.SortOrder);
-            Fields += ", " + "Old_SortOrder=" + strValue;
+            Fields += ", " + "Old_SortOrder=" + Utils.valNull(OldModel.SortOrder);
             Params += ", SortOrder";
             Values += ", " + strValue;
 
             strValue = ", " + "IsRequired" + "=" + Utils.valNull(DataChangeRequestProcessingAction.IsRequired.ToString(CultureInfo.InvariantCulture));
             Updates += strValue;
             strValue = Utils.valNull(DataChangeRequestProcessingAction.IsRequired.ToString(CultureInfo.InvariantCulture));
-            Fields += ", " + "Old_IsRequired=" + strValue;
+            Fields += ", " + "Old_IsRequired=" + Utils.valNull(OldModel.IsRequired.ToString(CultureInfo.InvariantCulture));
             Params += ", IsRequired";
             Values += ", " + strValue;
 
             strValue = ", " + "UpdatedBy" + "=" + Utils.valNull(DataChangeRequestProcessingAction.UpdatedBy.ToString());
             Updates += strValue;
             strValue = Utils.valNull(DataChangeRequestProcessingAction.UpdatedBy.ToString());
-            Fields += ", " + "Old_UpdatedBy=" + strValue;
+            Fields += ", " + "Old_UpdatedBy=" + Utils.valNull(OldModel.UpdatedBy.ToString());
             Params += ", " + Constants.UpdatedBy_String;
             Values += ", " + strValue;
 
             strValue = ", " + "UpdatedOn" + "=" + Utils.valNull(Utils.ToDateString(DataChangeRequestProcessingAction.UpdatedOn));
             Updates += strValue;
             strValue = Utils.valNull(Utils.ToDateString(DataChangeRequestProcessingAction.UpdatedOn));
-            Fields += ", " + "Old_UpdatedOn=" + strValue;
+            Fields += ", " + "Old_UpdatedOn=" + Utils.valNull(Utils.ToDateString(OldModel.UpdatedOn));
             Params += ", " + Constants.UpdatedOn_String;
             Values += ", " + strValue;
 
