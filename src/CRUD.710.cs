@@ -161,11 +161,11 @@ namespace ErpWeb.Services.Models
                     return oldValue;
                 }
                 List<UserData> users = null;
-                users = await ErpWeb.Services.Models.DTO.UserData("SELECT * FROM UserData WHERE 1=1" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + " AND UserDataID =" + oldValue.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND IsDeleted=" + 0.ToString());
+                users = await ErpWeb.Services.Models.DTO.UserData("SELECT * FROM UserData WHERE 1=1 /* " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + " */ AND UserDataID =" + oldValue.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND IsDeleted=" + 0.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
                     DataTable rs2 = null;
-                    rs2 = await ErpWeb.Services.MyCode.Utils.GetDTAsync("SELECT * FROM Config WHERE (ConfigID =" + newValue.UpdatedBy.Value.ToString() + ", " + oldValue.CreatedBy.Value.ToString() + ")", false, "", "");
+                    rs2 = await ErpWeb.Services.MyCode.Utils.GetDTAsync("SELECT * FROM Config WHERE (ConfigID IN (" + newValue.UpdatedBy.Value.ToString() + ", " + oldValue.CreatedBy.Value.ToString() + "))", false, "", "");
                     if (rs2 == null || rs2.Rows.Count == 0 || rs2.Rows[0][0].ToString() == "0")
                     {
                         throw new Exception("Not Enough Rights");
