@@ -103,16 +103,16 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception(OTWB.B(1997152));
             }
-            if (ValueDecimal.ToLower() != OTWB.B(1525) && !int.TryParse(ValueDecimal, out _))
+            if (ValueDecimal.ToLower() != OTWB.B(1525) && !decimal.TryParse(ValueDecimal, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out _))
             {
                 throw new Exception(OTWB.B(1997241));
             }
-            if (ValueString.ToLower() != OTWB.B(1525) && !int.TryParse(ValueString, out _))
+            if (ValueString == null)
             {
                 throw new Exception(OTWB.B(1997330));
             }
 
-            var DR = await Utils.V(OTWB.B(1998696) + Utils.SingleQuotesExceptNull(Name) + OTWB.B(1997526) + ValueInt + OTWB.B(1997597) + ValueDecimal + OTWB.B(1997676) + ValueString + OTWB.B(1508159));
+            var DR = await Utils.V(OTWB.B(1998696) + Utils.SingleQuotesExceptNull(Name) + OTWB.B(1997526) + ValueInt + OTWB.B(1997597) + ValueDecimal + OTWB.B(1997676) + Utils.SingleQuotesExceptNull(ValueString) + OTWB.B(1508159));
 
             return DTO.CmsValue(DR);
         }
