@@ -38,6 +38,9 @@ namespace ErpWeb.Services.Models
         public static async Task<List<HotelRoomAmenityMtce>> HotelRoomAmenityMtce(string HotelRoomAmenityFK,
             int PageNumber, int RowCounts)
         {
+            int FK_Int;
+            if (HotelRoomAmenityFK != null && HotelRoomAmenityFK.ToLower() != "null" &&
+                !Int32.TryParse(HotelRoomAmenityFK, out FK_Int)) throw new Exception("HotelRoomAmenityFK is invalid");
             return DTO.HotelRoomAmenityMtce(
                 await Utils.V(ErpWeb.Services.Models.HotelRoomAmenityMtce.ALL((HotelRoomAmenityFK == null ? "" : "HotelRoomAmenityFK = " + HotelRoomAmenityFK.ToString()), PageNumber, RowCounts)));
         }
