@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 				{
 					return plotOwnerShipChangeAttachment;
 				}
-				List<UserData> list4 = await DTO.UserData("EXEC Stp_GetUserData " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," + Utils.GetSessionValue(Sessions.SessionID, "null") + "," + plotOwnerShipChangeAttachment.CreatedBy.Value.ToString() + "," + 1.ToString() + "," + 1.ToString());
+				List<UserData> list4 = await DTO.UserData("EXEC Stp_GetUserData " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "," + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "null")) + "," + plotOwnerShipChangeAttachment.CreatedBy.Value.ToString() + "," + 1.ToString() + "," + 1.ToString());
 				if (list4 != null && list4.Count > 0 && list4[0].IsActive && !list4[0].IsDeleted)
 				{
 					DataTable dataTable = await Utils.GetDTAsync("SELECT ChangePlotOwnershipByLocationUnitAdmin(" + model.UpdatedBy.Value.ToString() + "," + plotOwnerShipChangeAttachment.CreatedBy.Value.ToString() + ")", false, "", "");
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<PlotOwnerShipChangeAttachment>> PlotOwnerShipChangeAttachment(int pPlotOwnerShipIDChangeAttachment)
 		{
-			SqlDataReader dataReaderTask = await Utils.V("AND EntryID=" + pPlotOwnerShipIDChangeAttachment.ToString(CultureInfo.InvariantCulture));
+			SqlDataReader dataReaderTask = await Utils.V("SELECT * FROM tbPlotOwnerShipChangeAttachment WHERE 1=1 AND EntryID=" + pPlotOwnerShipIDChangeAttachment.ToString(CultureInfo.InvariantCulture));
 			return DTO.PlotOwnerShipChangeAttachment(dataReaderTask);
 		}
 
@@ -200,11 +200,11 @@ namespace ErpWeb.Services.Models
 			}
 			if (pFilter.UpdatedBy.HasValue)
 			{
-				modifiedBy = " AND ModifiedBy=" + pFilter.UpdatedBy.Value.ToString(CultureInfo.InvariantCulture) + "";
+				modifiedBy = " AND UpdatedBy=" + pFilter.UpdatedBy.Value.ToString(CultureInfo.InvariantCulture) + "";
 			}
 			if (pFilter.UpdatedOn.HasValue)
 			{
-				modifiedOn = " AND ModifiedOn='" + pFilter.UpdatedOn.Value.ToString(CultureInfo.InvariantCulture) + "'";
+				modifiedOn = " AND UpdatedOn='" + pFilter.UpdatedOn.Value.ToString(CultureInfo.InvariantCulture) + "'";
 			}
 			if (pFilter.IsDeleted.HasValue)
 			{
