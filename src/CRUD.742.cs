@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             if (newRecord.UpdatedBy.HasValue && oldRecord.CreatedBy.HasValue && oldRecord.CreatedBy.Value != newRecord.UpdatedBy.Value)
             {
                 List<Config> config = await DTO.Config(OTWB.B(14533) + newRecord.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                // Any non-null result allows the change, even an empty list.
+                // A non-empty result allows the change.
                 if (config != null && config.Count > 0) { return oldRecord; }
 
                 List<UserData> users = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + oldRecord.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
