@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 			if (obj.UpdatedBy.HasValue && dbObj.CreatedBy.HasValue && dbObj.CreatedBy.Value != obj.UpdatedBy.Value)
 			{
 				List<Config> config = await DTO.Config(global::A.OTWB.B(14533) + obj.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-				// Any config result, even an empty list, returns here and skips the user check
+				// A non-empty config result returns here and skips the user check
 				// below.
 				if (config != null && config.Count > 0)
 				{
