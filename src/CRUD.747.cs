@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PlotOwnershipChangeTo>> PlotOwnershipChangeTo(string fieldName, string value)
         {
-            if (fieldName.ToLower() != "1" && !int.TryParse(fieldName, out _)) throw new Exception(ErpWeb.Services.Models.PlotOwnershipChangeTo.ColumnDeniedException);
+            if (!IsColumnName(fieldName)) throw new Exception(ErpWeb.Services.Models.PlotOwnershipChangeTo.ColumnDeniedException);
             if (value.ToLower() != "1" && !int.TryParse(value, out _)) throw new Exception(nameof(value));
             var dr = await ErpWeb.Services.MyCode.Utils.V(@"SELECT * FROM " + ErpWeb.Services.Models.PlotOwnershipChangeTo.V + @" WHERE " + fieldName + @" = " + value);
             var a = DTO.PlotOwnershipChangeTo(dr);
