@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
             if (pRowIncomingChanges.UpdatedBy != null && pRowInDB.CreatedBy.HasValue && pRowInDB.CreatedBy.Value != pRowIncomingChanges.UpdatedBy.Value)
             {
                 //Retrieve whether user is Admin
-                List<Config> lConfig = await DTO.Config("SELECT MIN(UserRole) FROM xUserLink WHERE UserFK=" + pRowIncomingChanges.UpdatedBy.Value.ToString() + " AND Rol=2");
+                List<Config> lConfig = await DTO.Config("SELECT MIN(UserRole) FROM xUserLink WHERE UserFK=" + pRowIncomingChanges.UpdatedBy.Value.ToString() + " AND Rol=2 HAVING COUNT(*)>0");
                 if (lConfig != null && lConfig.Count > 0) return pRowInDB; // Is ADMIN
                 List<UserData> lUserData = await DTO.UserData("SELECT GUID, [USER], IsActive, CAST(IsDeleted AS INT) IsDeleted, CAST(ISNULL(IsAdmin,0) AS INT) IsAdmin FROM [Users] WHERE EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " AND IsActive=1 AND IsDeleted=0 AND SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "' AND (AppObjectFK=28 AND Rol&2>0 OR AppObjectFK=" + pRowInDB.CreatedBy.Value.ToString() + " AND Rol&8>0) AND " + 1.ToString() + "=" + 1.ToString());
                 if (lUserData != null && lUserData.Count > 0 && lUserData[0].IsActive && !lUserData[0].IsDeleted)
