@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
 			if(userList != null && userList.Count > 0) return db;
 			var users = await DTO.UserData("SELECT [CreatedBy] FROM [UserRelationships] WHERE [CreatedBy] = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND ParentUserID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + " AND [ChildUserFK] = " + db.CreatedBy.Value.ToString() + " AND [Status] = " + 1.ToString() + " AND Deleted = " + 0.ToString());
 			if(users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted) {
-				var dt = await MyCode.Utils.GetDTAsync("USE ERP_Demo; SELECT [dbo].[fn_GetUserPO](" + VehiclePlateNumberAppnProcessingAction.UpdatedBy.Value.ToString() + ", " + db.CreatedBy.Value.ToString() + ") AS PO", false, "", "");
+				var dt = await MyCode.Utils.GetDTAsync("SELECT [dbo].[fn_GetUserPO](" + VehiclePlateNumberAppnProcessingAction.UpdatedBy.Value.ToString() + ", " + db.CreatedBy.Value.ToString() + ") AS PO", false, "", "");
 				if(dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "0") throw new Exception("Sorry, you do not have access to the requested data!");
 				else dt = null;
 			}
