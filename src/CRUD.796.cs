@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
                     SqlDataReader rdr = await Utils.V("SELECT TOP 100 PERCENT dbo.Projects_v40.ProjectID,dbo.v4_Locations_v40.LocationID, dbo.v4_Locations_v40.ProjectID "
                         + "FROM dbo.v4_Locations_v40 INNER JOIN dbo.Projects_v40 ON dbo.v4_Locations_v40.ProjectID = dbo.Projects_v40.ProjectID "
                         + "GROUP BY dbo.Projects_v40.ProjectID, dbo.v4_Locations_v40.LocationID, dbo.v4_Locations_v40.ProjectID "
-                        + "HAVING(dbo.v4_Locations_v40.ProjectID" + (MerchantID.ToLower() == "null" ? " IS NULL" : " = " + MerchantID) +" AND dbo.v4_Locations_v40.LocationID"+(PaymentID.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(PaymentID)));
+                        + "HAVING(dbo.v4_Locations_v40.ProjectID" + (MerchantID.ToLower() == "null" ? " IS NULL" : " = " + MerchantID) +" AND dbo.v4_Locations_v40.LocationID"+(PaymentID.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(PaymentID)) + ")");
                         return DTO.PaymentGatewayRedirect(rdr);
                         
 
