@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
 			{
 				throw new Exception("Maximum number of letters for search is 150");
 			}
-			System.Data.SqlClient.SqlDataReader SqlDataResult = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[ufn_Search_OwnershipTitleType](N" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(Exact));
+			System.Data.SqlClient.SqlDataReader SqlDataResult = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[ufn_Search_OwnershipTitleType](N" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(Exact) + ")");
 			return DTO.OwnershipTitleType(SqlDataResult);
 
 		}
@@ -48,6 +48,7 @@ namespace ErpWeb.Services.Models
 
 		public static async System.Threading.Tasks.Task<List<OwnershipTitleType>> ALLPaginatedAndOrdered(string Lang, string OrderByColumn, int Top, int CurrentPageIndex, int PageSize)
 		{
+			if (!IsOrderByClause("ORDER BY " + OrderByColumn)) throw new Exception("Invalid order by column !");
 
 			System.Data.SqlClient.SqlDataReader SqlDataReaderResult = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.OwnershipTitleType.ALL(Lang, CurrentPageIndex, PageSize) + " Order by " + OrderByColumn + " " + "Top " + Top.ToString(System.Globalization.CultureInfo.InvariantCulture));
 			return DTO.OwnershipTitleType(SqlDataReaderResult);
