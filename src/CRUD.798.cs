@@ -78,33 +78,33 @@ namespace ErpWeb.Services.Models
             Insert = Insert + " AND I = " + s0;
 
             string s1 = Utils.valNull(TitleDocValidationAppn.AddressLocationFK.ToString(CultureInfo.InvariantCulture), true);
-            if (origTitleDocValidationAppn != null) { string s2 = Utils.valNull(origTitleDocValidationAppn.AddressLocationFK.ToString(CultureInfo.InvariantCulture), true); if (s1 != s2) Update = Update + " AddressLocationFK = " + s1; }
+            if (origTitleDocValidationAppn != null) { string s2 = Utils.valNull(origTitleDocValidationAppn.AddressLocationFK.ToString(CultureInfo.InvariantCulture), true); if (s1 != s2) Update = Update + ", AddressLocationFK = " + s1; }
             string s3 = Utils.valNull(TitleDocValidationAppn.ApplicantFK.ToString(CultureInfo.InvariantCulture), true);
-            if (origTitleDocValidationAppn != null) { string s4 = Utils.valNull(origTitleDocValidationAppn.ApplicantFK.ToString(CultureInfo.InvariantCulture), true); if (s3 != s4) { if (s3 != s4) Update = Update + " ApplicantFK = " + s3; } }
+            if (origTitleDocValidationAppn != null) { string s4 = Utils.valNull(origTitleDocValidationAppn.ApplicantFK.ToString(CultureInfo.InvariantCulture), true); if (s3 != s4) { if (s3 != s4) Update = Update + ", ApplicantFK = " + s3; } }
 
             string s5 = Utils.valNull(Utils.ToDateString(TitleDocValidationAppn.DateSubmitted));
-            if (origTitleDocValidationAppn != null) { string s6 = Utils.valNull(Utils.ToDateString(origTitleDocValidationAppn.DateSubmitted)); if (s5 != s6) Update = Update + " DateSubmitted = " + s5; }
+            if (origTitleDocValidationAppn != null) { string s6 = Utils.valNull(Utils.ToDateString(origTitleDocValidationAppn.DateSubmitted)); if (s5 != s6) Update = Update + ", DateSubmitted = " + s5; }
             string s7 = Utils.valNull(Utils.ToDateString(TitleDocValidationAppn.DateCompleted));
-            if (origTitleDocValidationAppn != null) { string s8 = Utils.valNull(Utils.ToDateString(origTitleDocValidationAppn.DateCompleted)); if (s7 != s8) Update = Update + " DateCompleted = " + s7; }
+            if (origTitleDocValidationAppn != null) { string s8 = Utils.valNull(Utils.ToDateString(origTitleDocValidationAppn.DateCompleted)); if (s7 != s8) Update = Update + ", DateCompleted = " + s7; }
 
             string s9 = Utils.valNull(TitleDocValidationAppn.BillDetailsFK.ToString(), true);
-            if (origTitleDocValidationAppn != null) { string s10 = Utils.valNull(origTitleDocValidationAppn.BillDetailsFK.ToString(), true); if (s9 != s10) Update = Update + " BillDetailsFK = " + s9; }
+            if (origTitleDocValidationAppn != null) { string s10 = Utils.valNull(origTitleDocValidationAppn.BillDetailsFK.ToString(), true); if (s9 != s10) Update = Update + ", BillDetailsFK = " + s9; }
 
 
 
             string s11 = Utils.valNull(TitleDocValidationAppn.UpdatedBy.ToString(), true);
-            if (origTitleDocValidationAppn != null) { string s12 = Utils.valNull(origTitleDocValidationAppn.UpdatedBy.ToString(), true); if (s11 != s12) Update = Update + " UpdatedBy = " + s11; }
+            if (origTitleDocValidationAppn != null) { string s12 = Utils.valNull(origTitleDocValidationAppn.UpdatedBy.ToString(), true); if (s11 != s12) Update = Update + ", UpdatedBy = " + s11; }
 
             string s13 = Utils.valNull(Utils.ToDateString(TitleDocValidationAppn.UpdatedOn));
-            if (origTitleDocValidationAppn != null) { string s14 = Utils.valNull(Utils.ToDateString(origTitleDocValidationAppn.UpdatedOn)); if (s13 != s14) Update = Update + " UpdatedOn = " + s13; }
+            if (origTitleDocValidationAppn != null) { string s14 = Utils.valNull(Utils.ToDateString(origTitleDocValidationAppn.UpdatedOn)); if (s13 != s14) Update = Update + ", UpdatedOn = " + s13; }
             string s15 = Utils.valNull(TitleDocValidationAppn.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-            if (origTitleDocValidationAppn != null) { string s16 = Utils.valNull(origTitleDocValidationAppn.IsDeleted.ToString(CultureInfo.InvariantCulture), true); if (s15 != s16) Update = Update + " IsDeleted = " + s15; }
+            if (origTitleDocValidationAppn != null) { string s16 = Utils.valNull(origTitleDocValidationAppn.IsDeleted.ToString(CultureInfo.InvariantCulture), true); if (s15 != s16) Update = Update + ", IsDeleted = " + s15; }
 
 
             if (Update == "") return null;
 
 
-            List<TitleDocValidationAppn> returnData = DTO.TitleDocValidationAppn(await Utils.K(Sqls.TitleDocValidationAppn_PUT, Update.Substring(1), Insert.Substring(5).Replace("(@I, ", "@I, ")));
+            List<TitleDocValidationAppn> returnData = DTO.TitleDocValidationAppn(await Utils.K(Sqls.TitleDocValidationAppn_PUT, Update.Substring(2), Insert.Substring(5).Replace("(@I, ", "@I, ")));
             return returnData;
         }
 
