@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             {
                 throw new Exception("Please make sure AmountPaid is a valid number.");
             }
-            if (pAmountPaid.ToLower() != "null" && !int.TryParse(pAmountPaid, out intRes))
+            if (pAmountPaid.ToLower() != "null" && !decimal.TryParse(pAmountPaid, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out _))
             {
                 throw new Exception("Please make sure AmountPaid is a valid number.");
             }
