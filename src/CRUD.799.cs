@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             if (d.UpdatedBy != null && r.CreatedBy != null && r.CreatedBy != d.UpdatedBy)
             {
                 var ui = await DTO.Config("And FKType='UserPrefs' and FKID=" + d.UpdatedBy.Value + "");
-                if (ui == null || ui.Count == 0)
+                if (ui != null && ui.Count > 0)
                 {
                     var uid = await DTO.UserData($"Select UserName, PersonalEmail, convert(bit, case when isnull(IsActive,0) = 1 and isnull(IsDeleted,0) = 0 then 1 else 0 end) IsActive, AllowedUserCategories, IsSysAdmin, PhotoData, PhotoType,IsDeleted from UserM Where EntryID=isnull((select top 1 EntryID from _ActiveSessions{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL")} where SessionID={MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL"))} and UserFK={r.CreatedBy.Value}), 1) and AccountFk= 1");
                     var e = uid != null && uid.Count > 0 && uid[0].IsActive && !uid[0].IsDeleted;
