@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception("CreatedBy is too long (250 chars max)");
             }
             SqlDataReader reader;
-            reader = await Utils.V("SELECT * FROM TitleDocValidationAppnAttachmentType p WHERE (1=1) AND p.EntryID" + (entryId.ToLower() == "null" ? " IS NULL" : " = " + entryId) + " AND p.CreatedBy" + (createdBy.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(createdBy)));
+            reader = await Utils.V("SELECT * FROM tbTitleDocValidationAppnAttachment p WHERE (1=1) AND p.EntryID" + (entryId.ToLower() == "null" ? " IS NULL" : " = " + entryId) + " AND p.CreatedBy" + (createdBy.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(createdBy)));
             List<TitleDocValidationAppnAttachment> list;
             list = DTO.TitleDocValidationAppnAttachment(reader);
             return list;
