@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models{
             if (PDates.ToLower() != "null" && !DateTime.TryParse(PDates, out DateTime dPDates))
                 throw new System.Exception("Invalid date value given for filter criteria");
 
-            return DTO.WsElvedorAccountBalanceAllTrans(await Utils.V(ErpWeb.Services.Models.WsElvedorAccountBalanceAllTrans.QS + " WsElvedorAccountBalanceAllFK = " + PIDs + " AND Ccy" + (PNames.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(PNames)) + " AND AccountNumber = " + PDates));
+            return DTO.WsElvedorAccountBalanceAllTrans(await Utils.V(ErpWeb.Services.Models.WsElvedorAccountBalanceAllTrans.QS + " WsElvedorAccountBalanceAllFK = " + PIDs + " AND Ccy" + (PNames.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(PNames)) + " AND AccountNumber = " + Utils.SingleQuotesExceptNull(PDates)));
         }
 
         public static async Task<List<WsElvedorAccountBalanceAllTrans>> WsElvedorAccountBalanceAllTrans(int PageNo, int PageSize, string OrderClause)
