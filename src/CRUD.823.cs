@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             if (Status.ToLower() != "%" && !int.TryParse(Status, out Number)) throw new Exception("Invalid status");
 
             SqlDataReader reader = await Utils.V("SELECT * FROM [WsElvedorUploadFileXml] WHERE CAST([EntryID] AS VARCHAR(20)) LIKE '" + EntryID +
-                "' AND [Reference] LIKE " + Utils.SingleQuotesExceptNull(Reference) + " AND [Status] = " + Status);
+                "' AND [Reference] LIKE " + Utils.SingleQuotesExceptNull(Reference) + (Status.ToLower() == "%" ? "" : " AND [Status] = " + Status));
             return DTO.WsElvedorUploadFileXml(reader);
         }
 
