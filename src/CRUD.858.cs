@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
 
 
 
-            var qry = Utils.U("CacShareholdersMeeting", SQ.Substring(1) + "=0", "entryid", o.EntryID.ToString(), SQq.Substring(5), SQv.Substring(1) + ",0");
+            var qry = Utils.U("CacShareholdersMeeting", SQ.Substring(1), "entryid", o.EntryID.ToString(), SQq.Substring(1), SQv.Substring(1));
             return DTO.CacShareholdersMeeting(await Utils.U(qry));
         }
     }
