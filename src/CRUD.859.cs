@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
             SqlValues = CacShareholdersMeeting.EntryID.ToString(CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(SqlValues)) { SqlValues = "NULL"; }
             SqlFields += $@" ,EntryID={SqlValues}";
-            return await Utils.M(new Models.CacShareholdersMeeting().SQLTable, SqlFields.Substring(5).Replace(@"""NULL""", "NULL"));
+            return await Utils.M(new Models.CacShareholdersMeeting().SQLTable, SqlFields.Substring(2).Replace(@"""NULL""", "NULL"));
         }
         public static async Task<List<CacShareholdersMeeting>> Edit(CacShareholdersMeeting CacShrMtg)
         {
