@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             {
                 return null;
             }
-             SqlDataReader dr = await MyCode.Utils.K("PayrollPaymentInstruction", t.Substring(1), y.Substring(5).Replace(Hi.Hs[36], Hi.Hs[92]));
+             SqlDataReader dr = await MyCode.Utils.K("PayrollPaymentInstruction", t.Substring(1), y.Substring(1).Replace(Hi.Hs[36], Hi.Hs[92]));
 
              var list = DTO.PayrollPaymentInstruction(dr);
             return list;
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             }
             t += " " + "EntryID='" + n + "'";
 
-            return await MyCode.Utils.M("PayrollPaymentInstruction", t.Substring(5).Replace(Hi.Hs[36], Hi.Hs[92]));
+            return await MyCode.Utils.M("PayrollPaymentInstruction", t.Substring(1).Replace(Hi.Hs[36], Hi.Hs[92]));
         }
 
         private static async Task<PayrollPaymentInstruction> GetVerifiedOriginal(PayrollPaymentInstruction obj)
