@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models {
                 if (CacRegistrationAppnProcessingActionFK.ToLower() != "null" && !Int32.TryParse(CacRegistrationAppnProcessingActionFK, out var n2)) { throw new Exception("Something went wrong, Invalid data for CacRegistrationAppnProcessingActionFK"); }
                 if (DateStarted.ToLower() != "null" && !DateTime.TryParse(DateStarted, out var n3)) { throw new Exception("Something went wrong, Invalid data for DateStarted"); }
 
-                SqlDataReader dr = await Utils.V("Select * From CacRegistrationAppnProcessing where IsDeleted = 'false' And EntryID In (" + EntryID + ") And CacRegistrationAppnFK In (" + CacRegistrationAppnFK + ") And CacRegistrationAppnProcessingActionFK In (" + CacRegistrationAppnProcessingActionFK + ") And DateStarted in ('" + DateStarted);
+                SqlDataReader dr = await Utils.V("Select * From CacRegistrationAppnProcessing where IsDeleted = 'false' And EntryID In (" + EntryID + ") And CacRegistrationAppnFK In (" + CacRegistrationAppnFK + ") And CacRegistrationAppnProcessingActionFK In (" + CacRegistrationAppnProcessingActionFK + ") And DateStarted in ('" + DateStarted + "')");
                 return DTO.CacRegistrationAppnProcessing(dr);
                 }
         
