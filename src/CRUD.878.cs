@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
             if (ID.UpdatedBy.HasValue && DBModel.CreatedBy.HasValue && DBModel.CreatedBy.Value != ID.UpdatedBy.Value)
             {
                 List<Config> iii = await DTO.Config("SELECT BranchID FROM Config WHERE ID=" + ID.UpdatedBy.Value.ToString() + "");
-                if (iii == null || iii.Count == 0)
+                if (iii != null && iii.Count > 0)
                 {
                     List<UserData> comp = await DTO.UserData("select * from UserData where EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " and SessionID=" +
                         Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + " and UserID=" + DBModel.CreatedBy.Value.ToString() +
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
         {
             if (PageNo.ToLower() != "0" && !int.TryParse(PageNo, out int a)) { throw new Exception("Invalid PageNo"); }
             if (PageSize.ToLower() != "0" && !int.TryParse(PageSize, out a)) { throw new Exception("Invalid PageSize"); }
-            if (Sort.ToLower() != "0" && !DateTime.TryParse(Sort, out DateTime fromDte)) { throw new Exception("Invalid Sort"); }
+            if (Sort.ToLower() != "0" && !IsColumnName(Sort)) { throw new Exception("Invalid Sort"); }
 
             SqlDataReader SDR1 = await Utils.V("Exec [dbo].[crud_BasicPaging] @tablename='CacRegistrationAppnProcessingException',@PageNo=" + PageNo + ",@PageSize=" + PageSize + ",@Sort=" + Sort);
 
