@@ -59,8 +59,8 @@ namespace ErpWeb.Services.Models {
             _OldFieldValue = Utils.valNull(_Record.ItemCount.ToString(), true);
             _NewFieldValue = Utils.valNull(_ExistingRecord.ItemCount.ToString(), true);
             if (_OldFieldValue != _NewFieldValue) _Description += _Delim + "ItemCount" + ":" + _OldFieldValue;
-            if (_Description == "") return null; else _Description = _Description.Substring(2);
-            _FieldList = _FieldList.Substring(5);
+            if (_Description == "") return null; else _Description = _Description.Substring(_Delim.Length);
+            _FieldList = _FieldList.Substring(_Delim.Length);
             SqlDataReader _Reader = await Utils.K("JobEquipmentMtce", _Description, _FieldList.Replace(_EqualDelim, _ValueDelim));
             return DTO.JobEquipmentMtce(_Reader);
         }
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models {
             _EntryID = _Record.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(_EntryID)) _EntryID = "null";
             _Description += _Delim + "EntryID" + _EqualDelim + _EntryID;
-            return await Utils.M("JobEquipmentMtce", _Description.Substring(5).Replace(_EqualDelim, _ValueDelim));
+            return await Utils.M("JobEquipmentMtce", _Description.Substring(_Delim.Length).Replace(_EqualDelim, _ValueDelim));
         }
         private static async Task<JobEquipmentMtce> GetExistingRecord(JobEquipmentMtce _Record) {
             List<JobEquipmentMtce> _Records = await JobEquipmentMtce(_Record.EntryID);
