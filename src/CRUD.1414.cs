@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
                         "and u.UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "' " +
                         "and u.SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "' " +
                         "and PortalFK=" + sysObj.CreatedBy.Value.ToString() +
-                        " and exists (select 1 from usermenu um where um.UserFK=u.EntryID and um.SubMenuCode='EmailReportHistory' and um.IsActive=" + 1.ToString() + " and um.IsDeleted=" + 0.ToString());
+                        " and exists (select 1 from usermenu um where um.UserFK=u.EntryID and um.SubMenuCode='EmailReportHistory' and um.IsActive=" + 1.ToString() + " and um.IsDeleted=" + 0.ToString() + ")");
                     if (sysUsers != null && (sysUsers.Count > 0 && (sysUsers[0].IsActive && !sysUsers[0].IsDeleted)))
                     {
                         DataTable dt = await Utils.GetDTAsync("select count(1) from SQLRestore where ProcessedByService = 0 and FileName not like '%~%~%' and PortalEntryID = " + Entity.UpdatedBy.Value.ToString() + " and CreatedBy <> " + sysObj.CreatedBy.Value.ToString());
