@@ -203,45 +203,45 @@ namespace ErpWeb.Services.Models
                     throw new Exception("Is Deleted is not in a corrent integer format");
 
 
-                string Sql = @"Select * From Vendure.JobTransportFare.JobTransportFare Where "
+                string Sql = @"Select * From Vendure.JobTransportFare Where "
 
 
-                        +"JobFK ="+ Job_FK
-
-                        +"  and "
-
-
-                        +"NoncorporateFK ="+ Noncorporate_FK
+                        +"JobFK"+ (Job_FK.ToLower() == "null" ? " IS NULL" : " ="+ Job_FK)
 
                         +"  and "
 
 
-                        +"TransportModeFK ="+ TransportMode_FK
+                        +"NoncorporateFK"+ (Noncorporate_FK.ToLower() == "null" ? " IS NULL" : " ="+ Noncorporate_FK)
 
                         +"  and "
 
 
-                        +"StartLocationFK ="+ StartLocation_FK
+                        +"TransportModeFK"+ (TransportMode_FK.ToLower() == "null" ? " IS NULL" : " ="+ TransportMode_FK)
 
                         +"  and "
 
 
-                        +"EndLocationFK ="+ EndLocation_FK
+                        +"StartLocationFK"+ (StartLocation_FK.ToLower() == "null" ? " IS NULL" : " ="+ StartLocation_FK)
 
                         +"  and "
 
 
-                        +"TransDate ="+ Utils.SingleQuotesExceptNull(TransDate)
+                        +"EndLocationFK"+ (EndLocation_FK.ToLower() == "null" ? " IS NULL" : " ="+ EndLocation_FK)
 
                         +"  and "
 
 
-                        +"UpdatedBy ="+ UpdatedBy
+                        +"TransDate"+ (TransDate.ToLower() == "null" ? " IS NULL" : " ="+ Utils.SingleQuotesExceptNull(TransDate))
 
                         +"  and "
 
 
-                        +"IsDeleted ="+ IsDeleted
+                        +"UpdatedBy"+ (UpdatedBy.ToLower() == "null" ? " IS NULL" : " ="+ UpdatedBy)
+
+                        +"  and "
+
+
+                        +"IsDeleted"+ (IsDeleted.ToLower() == "null" ? " IS NULL" : " ="+ IsDeleted)
 
                         ;
 
