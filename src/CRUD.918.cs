@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
                     return (null);
                 }
                 SqlDataReader dr1 = await Utils.K("ejm.spDetailEditJobVehicleMtce",
-                    strChange.Substring(2),
+                    strChange.Substring(1),
                     strKey.Substring(5).Replace(";", ","));
                 return (DTO.JobVehicleMtce(dr1));
             }
