@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 
                     if (_UpdatedByUser == null || _UpdatedByUser.Count == 0)
                     {
-                        var _OwnerUser = await DTO.UserData($"SELECT E.IsActive,E.IsDeleted,E.[Roles] FROM UserData E JOIN UserData M on E.Manager = M.EmployeeFK WHERE M.EntryId = {Utils.GetSessionValue(Sessions.UserEntryID)} and M.SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))} and E.EntryID = {old.CreatedBy.Value} and Year(E.SysRowVersion)={1} and Month(E.SysRowVersion)={1}"
+                        var _OwnerUser = await DTO.UserData($"SELECT E.IsActive,E.IsDeleted,E.[Roles] FROM UserData E JOIN UserData M on E.Manager = M.EmployeeFK WHERE M.EntryId = {Utils.GetSessionValue(Sessions.UserEntryID)} and M.SessionID = {Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))} and E.EntryID = {old.CreatedBy.Value}"
                                          );
 
                         if (!(_OwnerUser != null && _OwnerUser.Count > 0 && _OwnerUser[0].IsActive == true && _OwnerUser[0].IsDeleted == false)) throw new Exception("Access Denied!");
