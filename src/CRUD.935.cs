@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
                 if (cnf != null && cnf.Count > 0)
                     return oldRow;
 
-                List<UserData> ud = await DTO.UserData("select * from UserData where EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "  and SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' and EntryID = " + oldRow.CreatedBy.Value.ToString() + " and IsAdmin = " + 1.ToString() + " and Active = " + 1.ToString());
+                List<UserData> ud = await DTO.UserData("select * from UserData where EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "  and SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' and EntryID = " + itm.UpdatedBy.Value.ToString() + " and IsAdmin = " + 1.ToString() + " and Active = " + 1.ToString());
                 if (ud != null && ud.Count > 0 && ud[0].IsActive && !ud[0].IsDeleted)
                 {
                     DataTable dt = await Utils.GetDTAsync(
