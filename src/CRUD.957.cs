@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 
 			sql += "\r\n" + entryId;
 
-			return await MyCode.Utils.M("CONNECTION_STRING", sql.Substring(2).Replace("\r", ""));
+			return await MyCode.Utils.M("dbo.ScannedDocs", "EntryID = " + sql.Substring(2).Replace("\r", ""));
 		}
 
 		public static async Task<ProcessingCharge> UpdateProcessingCharge(ProcessingCharge o)
