@@ -124,8 +124,8 @@ namespace ErpWeb.Services.Models
                 if (ls != null && ls.Count > 0) return o;
 
                 List<UserData> ud = await DTO.UserData("SELECT UserEntryID,IsActive,IsDeleted from [User]" + " WHERE UserEntryID=" +
-                    Utils.GetSessionValue(Sessions.UserEntryID, "") + ") and SessionID=" +
-                    Utils.GetSessionValue(Sessions.SessionID, "") + " and UserEntryID<>" + o.CreatedBy.Value.ToString() + " and 1=" + 1.ToString() +
+                    Utils.GetSessionValue(Sessions.UserEntryID, "") + " and SessionID=" +
+                    Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "")) + " and UserEntryID<>" + o.CreatedBy.Value.ToString() + " and 1=" + 1.ToString() +
                     " and 1=" + 1.ToString());
 
                 if (ud != null && ud.Count > 0 && ud[0].IsActive && !ud[0].IsDeleted)
