@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
             { 
                 throw new Exception("Invalid value for UpdatedBy. Please check your Job Fields for more Guide"); 
             } 
-            return (DTO.JobAdvancePayment(await ErpWeb.Services.MyCode.Utils.V(("SELECT * FROM JobAdvancePayment WHERE JobFK = " + JobFK + " AND JobHeadFK = " + JobHeadFK + " AND CreatedOn = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(CreatedOn) + " AND CreatedBy = " + CreatedBy + " AND UpdatedBy = " + UpdatedBy + "")))); 
+            return (DTO.JobAdvancePayment(await ErpWeb.Services.MyCode.Utils.V(("SELECT * FROM JobAdvancePayment WHERE JobFK" + (JobFK.ToLower() == "null" ? " IS NULL" : " = " + JobFK) + " AND JobHeadFK" + (JobHeadFK.ToLower() == "null" ? " IS NULL" : " = " + JobHeadFK) + " AND CreatedOn" + (CreatedOn.ToLower() == "null" ? " IS NULL" : " = " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(CreatedOn)) + " AND CreatedBy" + (CreatedBy.ToLower() == "null" ? " IS NULL" : " = " + CreatedBy) + " AND UpdatedBy" + (UpdatedBy.ToLower() == "null" ? " IS NULL" : " = " + UpdatedBy) + "")))); 
         } 
  
         public static async Task<List<JobAdvancePayment>> JobAdvancePayment(string Filter, int Page = 1, int PageSize = 25) 
