@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> Config = null;
                 List<UserData> UserData = null;
-                Config = await DTO.Config("SELECT (select SettingValue from [Config] where SettingName = 'SameUviPrev' AND UpdatedBy = " + E.UpdatedBy.Value.ToString() + ") AS SettingValue");
+                Config = await DTO.Config("SELECT SettingValue FROM [Config] WHERE SettingName = 'SameUviPrev' AND UpdatedBy = " + E.UpdatedBy.Value.ToString());
                 if (Config != null && Config.Count > 0)
                 {
                     return R;
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!int.TryParse(strPageSize, out intValue)) throw new Exception("Invalid strPageSize");
             }
-            var ret = await Utils.V("SELECT * FROM dbo.Job_ContractPayment_Sch(" + strSortColumn + ", " + strSortOrderby + ", '" + strTransDate + "', " + strPageNumber + ", " + strPageSize + ")");
+            var ret = await Utils.V("SELECT * FROM dbo.Job_ContractPayment_Sch(" + strSortColumn + ", " + strSortOrderby + ", " + Utils.SingleQuotesExceptNull(strTransDate) + ", " + strPageNumber + ", " + strPageSize + ")");
             return DTO.JobContractPayment(ret);
         }
 
