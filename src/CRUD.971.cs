@@ -105,7 +105,7 @@ select IsActive from vwSS_Users_UserData where UserData_EntryID = " + E.CreatedB
                 throw new Exception("اكتب رقماً صالحاً للتاريخ والتوقيت (فقط أرقام ولا يجوز ترك فراغات بين خانات الرقم)");
             }
 
-            SqlDataReader DR = await MyCode.Utils.V("select * from [Preg_GetStatements](" + VLID + "," + MyCode.Utils.SingleQuotesExceptNull(IdentityNumber) + "," + DocDateString + "','" + DocDateStringTo + "','" + CreatedOnString);
+            SqlDataReader DR = await MyCode.Utils.V("select * from [Preg_GetStatements](" + VLID + "," + MyCode.Utils.SingleQuotesExceptNull(IdentityNumber) + "," + MyCode.Utils.SingleQuotesExceptNull(DocDateString) + "," + MyCode.Utils.SingleQuotesExceptNull(DocDateStringTo) + "," + MyCode.Utils.SingleQuotesExceptNull(CreatedOnString) + ")");
             return DTO.WsZbGetStatement(DR);
         }
 
@@ -197,7 +197,7 @@ select IsActive from vwSS_Users_UserData where UserData_EntryID = " + E.CreatedB
     --,IsDeletedFlag= case when ([dbo].[fnGetStateFlag](State,'IsDeleted')" + " = 1 THEN " + BTN.IMG(@"DS", "الحالة مشطوبة", "justify-content-center", "position: relative;left: 25px;") + @" else '' end  
 	
     , SecurityMask = [dbo].[fnGetSecurityMask](GetDate(), State, 31)
-    ,ActionsFilter = convert(varchar(max),case when (" + MyCode.Utils.GetSessionValue(Sessions.PRG_PregTadjeel_Flag_num, "null") + @") <32  then dbo.StateStrip(-1,'WsZbGetStatement',State,'WsZbGetStatement')" + " when (" + MyCode.Utils.GetSessionValue(Sessions.PRG_PregTadjeel_Flag_num, "null") + @") <64  then dbo.StateStrip(-2,'WsZbGetStatement',State,'WsZbGetStatement')'+'  dbo.StateStrip(-1,'WsZbGetStatement',State,'WsZbGetStatement')" + " when (" + MyCode.Utils.GetSessionValue(Sessions.PRG_PregTadjeel_Flag_num, "null") + @")>=64  then dbo.StateStrip( 1,'WsZbGetStatement',State,'WsZbGetStatement')" + @" end)
+    ,ActionsFilter = convert(varchar(max),case when (" + MyCode.Utils.GetSessionValue(Sessions.PRG_PregTadjeel_Flag_num, "null") + @") <32  then dbo.StateStrip(-1,'WsZbGetStatement',State,'WsZbGetStatement')" + " when (" + MyCode.Utils.GetSessionValue(Sessions.PRG_PregTadjeel_Flag_num, "null") + @") <64  then dbo.StateStrip(-2,'WsZbGetStatement',State,'WsZbGetStatement') +  dbo.StateStrip(-1,'WsZbGetStatement',State,'WsZbGetStatement')" + " when (" + MyCode.Utils.GetSessionValue(Sessions.PRG_PregTadjeel_Flag_num, "null") + @")>=64  then dbo.StateStrip( 1,'WsZbGetStatement',State,'WsZbGetStatement')" + @" end)
     --,[dbo].[BTN_AS_JSON]('DocStatement.aspx',7,(select sysrowversion,EntryID as DocStatement_EntryID,@ AS Search_DocNumber for json path)
     
     ---------------------------
