@@ -75,11 +75,13 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsZbGetStatementTrans>> WsZbGetStatementTrans(string searchKeywords, int pageSize, int pageNo, string sortOrder)
         {
+            if (!IsOrderByClause(sortOrder)) throw new ArgumentException("Invalid order clause.", nameof(sortOrder));
             var sqlDataReader = await Utils.V(ErpWeb.Services.Models.WsZbGetStatementTrans.ALL(searchKeywords, pageNo, pageSize) + sortOrder);
             return DTO.WsZbGetStatementTrans(sqlDataReader);
         }
         public static async Task<List<WsZbGetStatementTrans>> WsZbGetStatementTransByPage(string whereClause, string sortOrder, int startRowIndex, int pageNo, int pageSize)
         {
+            if (!IsOrderByClause("Order By " + sortOrder)) throw new ArgumentException("Invalid order clause.", nameof(sortOrder));
             var sqlDataReader = await Utils.V(ErpWeb.Services.Models.WsZbGetStatementTrans.ALL(whereClause, pageNo, pageSize) + " Order By " + sortOrder + " " + startRowIndex.ToString(CultureInfo.InvariantCulture));
             return DTO.WsZbGetStatementTrans(sqlDataReader);
         }
@@ -135,7 +137,7 @@ namespace ErpWeb.Services.Models
             TMPFLD = TMPFLD + ", " + TMPV;
             ALL_FIELD_NAMES += "NoncorporateFK";
             ALL_FIELD_UPDATES = ALL_FIELD_UPDATES + ", NoncorporateFK = " + TMPV;
-            SqlDataReader rdr = await Utils.I("RestrictedIp", ALL_FIELD_NAMES.Substring(2), TMPFLD.Substring(2), ALL_FIELD_UPDATES.Substring(2), ALL_FIELD_VALUES.Substring(5).Replace("</AuditTrail>", ""));
+            SqlDataReader rdr = await Utils.I("RestrictedIp", ALL_FIELD_NAMES, TMPFLD.Substring(2), ALL_FIELD_UPDATES.Substring(2), ALL_FIELD_VALUES.Substring(5).Replace("</AuditTrail>", ""));
             return DTO.RestrictedIp(rdr);
         }
     }
