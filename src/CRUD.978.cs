@@ -34,6 +34,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<WsSterlingRequery>> WsSterlingRequery(string BillerDatasetTag, string OrderBy, int Offset, int PageIndex, int PageSize)
         {
+            if (!IsOrderByClause(Constants._ORDER_BY + OrderBy)) throw new ArgumentException("Invalid order clause.", nameof(OrderBy));
             return DTO.WsSterlingRequery(await MyCode.Utils.V(Models.WsSterlingRequery.ALL(BillerDatasetTag, PageIndex, PageSize) + Constants._ORDER_BY + OrderBy + Constants._OFFSET_FETCH + Offset.ToString(CultureInfo.InvariantCulture) + " ROWS FETCH NEXT " + PageSize.ToString(CultureInfo.InvariantCulture) + " ROWS ONLY"));
         }
         public async static Task<List<WsSterlingRequery>> WsSterlingRequery(string BillerDatasetTag, int PageIndex, int PageSize)
