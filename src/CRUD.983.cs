@@ -91,6 +91,7 @@ namespace ErpWeb.Services.Models
 		{
 			try
 			{
+				if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid field name.", nameof(fieldName));
 				return DTO.WsJalraviaAccountStmtTrans(await Utils.V(ErpWeb.Services.Models.WsJalraviaAccountStmtTrans.ALL(whereString, startRowIndex, pagesize) 
 																	+ " and " + fieldName
 																	+ " = " + fieldValue.ToString(System.Globalization.CultureInfo.InvariantCulture)
@@ -144,7 +145,7 @@ namespace ErpWeb.Services.Models
 				await BusinessLogic.ValidateBeforePost(obj, ErpWeb.Services.MyCode.Utils.CrudAction.Create);
 
 				string whereString = ""; string left = ""; string right = ""; string middle = ""; string strVal = "";
-				left = ""; right = ""; middle = ""; strVal = Utils.valNull(obj.FunctionName); whereString += " and FunctionName = " + strVal; left += ", funcName"; right += ", " + strVal; middle += " ,[FunctionName] =" + strVal;
+				left = ""; right = ""; middle = ""; strVal = Utils.valNull(obj.FunctionName); whereString += " and FunctionName = " + strVal; left += ", FunctionName"; right += ", " + strVal; middle += " ,[FunctionName] =" + strVal;
 				left += ", HttpEndPoint"; strVal = Utils.valNull(obj.HttpEndPoint); right += ", " + strVal; middle += " ,[HttpEndPoint] =" + strVal;
 				left += ", HttpMethod"; strVal = Utils.valNull(obj.HttpMethod); right += ", " + strVal; middle += " ,[HttpMethod] =" + strVal;
 				left += ", XmlRoot"; strVal = Utils.valNull(obj.XmlRoot); right += ", " + strVal; middle += " ,[XmlRoot] =" + strVal;
@@ -158,7 +159,7 @@ namespace ErpWeb.Services.Models
 				left += ", UpdatedBy"; strVal = "null"; right += ", " + strVal; middle += " ,[UpdatedBy] = " + strVal;
 				left += ", UpdatedOn"; strVal = "null"; right += ", " + strVal; middle += " ,[UpdatedOn] = " + strVal;
 				left += ", SysRowVersion"; strVal = "0"; right += ", " + strVal; middle += " ,[SysRowVersion] = " + strVal;
-				return DTO.WsJalraviaApi(await Utils.I("/*Web.WsJalraviaAPi*/", left.Substring(2), right.Substring(2), middle.Substring(2), whereString.Substring(5).Replace("undefine", "NULL")));
+				return DTO.WsJalraviaApi(await Utils.I("dbo.WsJalraviaApi", left.Substring(2), right.Substring(2), middle.Substring(2), whereString.Substring(5).Replace("undefine", "NULL")));
             }
             catch (Exception )
             {
