@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             if (txtAlertTypeFK.ToLower() != "null" && !Int32.TryParse(txtAlertTypeFK, out intAlertTypeFK)) { throw new Exception("Invalid AlertTypeFK."); }
             if (txtDateCleared.ToLower() != "null" && !DateTime.TryParse(txtDateCleared, out dtDateCleared)) { throw new Exception("Invalid DateCleared."); }
 
-            SqlDataReader reader = await Utils.V("SELECT tblVehicleAlert.* FROM tblVehicleAlert WHERE tblVehicleAlert.VehicleFK" + (txtVehicleFK.ToLower() == "null" ? " IS NULL" : " = " + txtVehicleFK) + " AND tblVehicleAlert.AlertTypeFK" + (txtAlertTypeFK.ToLower() == "null" ? " IS NULL" : " = " + txtAlertTypeFK) + " AND tblVehicleAlert.DateCleared = " + Utils.SingleQuotesExceptNull(txtDateCleared)); return DTO.VehicleAlert(reader);
+            SqlDataReader reader = await Utils.V("SELECT tblVehicleAlert.* FROM tblVehicleAlert WHERE tblVehicleAlert.VehicleFK" + (txtVehicleFK.ToLower() == "null" ? " IS NULL" : " = " + txtVehicleFK) + " AND tblVehicleAlert.AlertTypeFK" + (txtAlertTypeFK.ToLower() == "null" ? " IS NULL" : " = " + txtAlertTypeFK) + " AND tblVehicleAlert.DateCleared" + (txtDateCleared.ToLower() == "null" ? " IS NULL" : " = " + Utils.SingleQuotesExceptNull(txtDateCleared))); return DTO.VehicleAlert(reader);
         }
         public static async Task<List<VehicleAlert>> VehicleAlert(string condition, int page, int pageSize)
         {
