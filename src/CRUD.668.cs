@@ -24,100 +24,100 @@ namespace ErpWeb.Services.Models
             var prevEntry = await WsSynenexUploadPmtSchInData(Entry);
 
             currentValue = valNull(Entry.EntryID.ToString(CultureInfo.InvariantCulture), true);
-            SQL_old_new += "EntryID: " + currentValue;
+            SQL_old_new += "EntryID = " + currentValue;
 
             currentValue = valNull(Entry.WsSynenexUploadPmtSchHdrFK.ToString(CultureInfo.InvariantCulture), true);
             oldValue = valNull(prevEntry.WsSynenexUploadPmtSchHdrFK.ToString(CultureInfo.InvariantCulture), true);
-            if (currentValue != oldValue) SQL += ", WsSynenexUploadPmtSchHdrFK: " + currentValue;
+            if (currentValue != oldValue) SQL += ", WsSynenexUploadPmtSchHdrFK = " + currentValue;
 
             currentValue = valNull(Entry.Beneficiary);
             oldValue = valNull(prevEntry.Beneficiary);
-            if (currentValue != oldValue) SQL += ", Beneficiary: " + currentValue;
+            if (currentValue != oldValue) SQL += ", Beneficiary = " + currentValue;
 
             currentValue = valNull(Entry.Amount.ToString(CultureInfo.InvariantCulture), true);
             oldValue = valNull(prevEntry.Amount.ToString(CultureInfo.InvariantCulture), true);
-            if (currentValue != oldValue) SQL += ", Amount: " + currentValue;
+            if (currentValue != oldValue) SQL += ", Amount = " + currentValue;
 
             currentValue = valNull(Entry.AccountNumber);
             oldValue = valNull(prevEntry.AccountNumber);
-            if (currentValue != oldValue) SQL += ", AccountNumber: " + currentValue;
+            if (currentValue != oldValue) SQL += ", AccountNumber = " + currentValue;
 
             currentValue = valNull(Entry.SortCode);
             oldValue = valNull(prevEntry.SortCode);
-            if (currentValue != oldValue) SQL += ", SortCode: " + currentValue;
+            if (currentValue != oldValue) SQL += ", SortCode = " + currentValue;
 
             currentValue = valNull(Entry.Narration);
             oldValue = valNull(prevEntry.Narration);
-            if (currentValue != oldValue) SQL += ", Narration: " + currentValue;
+            if (currentValue != oldValue) SQL += ", Narration = " + currentValue;
 
             currentValue = valNull(Entry.Status);
             oldValue = valNull(prevEntry.Status);
-            if (currentValue != oldValue) SQL += ", Status: " + currentValue;
+            if (currentValue != oldValue) SQL += ", Status = " + currentValue;
 
             currentValue = valNull(Entry.ErrorReason);
             oldValue = valNull(prevEntry.ErrorReason);
-            if (currentValue != oldValue) SQL += ", ErrorReason: " + currentValue;
+            if (currentValue != oldValue) SQL += ", ErrorReason = " + currentValue;
 
             currentValue = valNull(Entry.TransactionId);
             oldValue = valNull(prevEntry.TransactionId);
-            if (currentValue != oldValue) SQL += ", TransactionId: " + currentValue;
+            if (currentValue != oldValue) SQL += ", TransactionId = " + currentValue;
 
             currentValue = valNull(Entry.BeneficiaryFK.ToString(CultureInfo.InvariantCulture), true);
             oldValue = valNull(prevEntry.BeneficiaryFK.ToString(CultureInfo.InvariantCulture), true);
-            if (currentValue != oldValue) SQL += ", BeneficiaryFK: " + currentValue;
+            if (currentValue != oldValue) SQL += ", BeneficiaryFK = " + currentValue;
 
             currentValue = valNull(Entry.UpdatedBy.ToString(), true);
             oldValue = valNull(prevEntry.UpdatedBy.ToString(), true);
-            if (currentValue != oldValue) SQL += ", UpdatedBy: " + currentValue;
+            if (currentValue != oldValue) SQL += ", UpdatedBy = " + currentValue;
 
             currentValue = valNull(ToDateString(Entry.UpdatedOn));
             oldValue = valNull(ToDateString(prevEntry.UpdatedOn));
-            if (currentValue != oldValue) SQL += ", UpdatedOn: " + currentValue;
+            if (currentValue != oldValue) SQL += ", UpdatedOn = " + currentValue;
 
             currentValue = valNull(Entry.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             oldValue = valNull(prevEntry.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-            if (currentValue != oldValue) SQL += ", IsDeleted: " + currentValue;
+            if (currentValue != oldValue) SQL += ", IsDeleted = " + currentValue;
 
             currentValue = valNull(Entry.PayHistoryFK.ToString(), true);
             oldValue = valNull(prevEntry.PayHistoryFK.ToString(), true);
-            if (currentValue != oldValue) SQL += ", PayHistoryFK: " + currentValue;
+            if (currentValue != oldValue) SQL += ", PayHistoryFK = " + currentValue;
 
             currentValue = valNull(Entry.EmployeeNetPayFK.ToString(), true);
             oldValue = valNull(prevEntry.EmployeeNetPayFK.ToString(), true);
-            if (currentValue != oldValue) SQL += ", EmployeeNetPayFK: " + currentValue;
+            if (currentValue != oldValue) SQL += ", EmployeeNetPayFK = " + currentValue;
 
             currentValue = valNull(Entry.SelectionRowsFK.ToString(), true);
             oldValue = valNull(prevEntry.SelectionRowsFK.ToString(), true);
-            if (currentValue != oldValue) SQL += ", SelectionRowsFK: " + currentValue;
+            if (currentValue != oldValue) SQL += ", SelectionRowsFK = " + currentValue;
 
             currentValue = valNull(Entry.IcePaymentFK.ToString(), true);
             oldValue = valNull(prevEntry.IcePaymentFK.ToString(), true);
-            if (currentValue != oldValue) SQL += ", IcePaymentFK: " + currentValue;
+            if (currentValue != oldValue) SQL += ", IcePaymentFK = " + currentValue;
 
             currentValue = valNull(Entry.Allatia);
             oldValue = valNull(prevEntry.Allatia);
-            if (currentValue != oldValue) SQL += ", Allatia: " + currentValue;
+            if (currentValue != oldValue) SQL += ", Allatia = " + currentValue;
 
             currentValue = valNull(ToDateString(Entry.SynenexPostedDate));
             oldValue = valNull(ToDateString(prevEntry.SynenexPostedDate));
-            if (currentValue != oldValue) SQL += ", SynenexPostedDate: " + currentValue;
+            if (currentValue != oldValue) SQL += ", SynenexPostedDate = " + currentValue;
 
             currentValue = valNull(Entry.ObjectsFK.ToString(), true);
             oldValue = valNull(prevEntry.ObjectsFK.ToString(), true);
-            if (currentValue != oldValue) SQL += ", ObjectsFK: " + currentValue;
+            if (currentValue != oldValue) SQL += ", ObjectsFK = " + currentValue;
 
             currentValue = valNull(Entry.Eid.ToString(), true);
             oldValue = valNull(prevEntry.Eid.ToString(), true);
-            if (currentValue != oldValue) SQL += ", Eid: " + currentValue;
+            if (currentValue != oldValue) SQL += ", Eid = " + currentValue;
 
             currentValue = valNull(Entry.AdditionalStatus);
             oldValue = valNull(prevEntry.AdditionalStatus);
-            if (currentValue != oldValue) SQL += ", AdditionalStatus: " + currentValue;
+            if (currentValue != oldValue) SQL += ", AdditionalStatus = " + currentValue;
 
             var NoChanges = (SQL == "");
             if (NoChanges) return null;
 
-            var sqlDataReader = await K(WsSynenexUploadPmtSchInSql, SQL.Substring(2), SQL_old_new.Substring(5).Replace("'", "''"));
+            var sqlDataReader = await K(WsSynenexUploadPmtSchInSql, SQL.Substring(2), SQL_old_new.Replace("'", "''"));
             return DTO.WsSynenexUploadPmtSchIn(sqlDataReader);
         }
 
@@ -133,9 +133,9 @@ namespace ErpWeb.Services.Models
 
             currentValue = Convert.ToString(Entry.EntryID, CultureInfo.InvariantCulture);
             if (string.IsNullOrEmpty(currentValue)) { currentValue = "null"; }
-            SQL += "EntryID: " + currentValue;
+            SQL += "EntryID = " + currentValue;
 
-            return await Utils.M(WsSynenexUploadPmtSchInSql, SQL.Substring(5).Replace("'", "''"));
+            return await Utils.M(WsSynenexUploadPmtSchInSql, SQL.Replace("'", "''"));
         }
 
         private static async Task<WsSynenexUploadPmtSchIn> WsSynenexUploadPmtSchInData(WsSynenexUploadPmtSchIn Entry)

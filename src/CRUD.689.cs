@@ -81,39 +81,39 @@ namespace ErpWeb.Services.Models
 
 			NewValue = valNull(POCP_EF.PropertyOwnershipChangeFK.ToString(CultureInfo.InvariantCulture), true);
 			OldValue = valNull(POCP_DB.PropertyOwnershipChangeFK.ToString(CultureInfo.InvariantCulture), true);
-			if (OldValue != NewValue) strSQLUpdate += ", PropertyOwnershipChangeFK: " + NewValue;
+			if (OldValue != NewValue) strSQLUpdate += ", PropertyOwnershipChangeFK = " + NewValue;
 
 			NewValue = valNull(POCP_EF.PropertyOwnershipChangeProcessingActionFK.ToString(CultureInfo.InvariantCulture), true);
 			OldValue = valNull(POCP_DB.PropertyOwnershipChangeProcessingActionFK.ToString(CultureInfo.InvariantCulture), true);
-			if (OldValue != NewValue) strSQLUpdate += ", PropertyOwnershipChangeProcessingActionFK: " + NewValue;
+			if (OldValue != NewValue) strSQLUpdate += ", PropertyOwnershipChangeProcessingActionFK = " + NewValue;
 
 			NewValue = valNull(POCP_EF.ActionBy.ToString(CultureInfo.InvariantCulture), true);
 			OldValue = valNull(POCP_DB.ActionBy.ToString(CultureInfo.InvariantCulture), true);
-			if (OldValue != NewValue) strSQLUpdate += ", ActionBy: " + NewValue;
+			if (OldValue != NewValue) strSQLUpdate += ", ActionBy = " + NewValue;
 
 			NewValue = valNull(ToDateString(POCP_EF.DateStarted));
 			OldValue = valNull(ToDateString(POCP_DB.DateStarted));
-			if (OldValue != NewValue) strSQLUpdate += ", DateStarted: " + NewValue;
+			if (OldValue != NewValue) strSQLUpdate += ", DateStarted = " + NewValue;
 
 			NewValue = valNull(ToDateString(POCP_EF.DateCompleted));
 			OldValue = valNull(ToDateString(POCP_DB.DateCompleted));
-			if (OldValue != NewValue) strSQLUpdate += ", DateCompleted: " + NewValue;
+			if (OldValue != NewValue) strSQLUpdate += ", DateCompleted = " + NewValue;
 
 			NewValue = valNull(POCP_EF.Notes);
 			OldValue = valNull(POCP_DB.Notes);
-			if (OldValue != NewValue) strSQLUpdate += ", Notes: " + NewValue;
+			if (OldValue != NewValue) strSQLUpdate += ", Notes = " + NewValue;
 
 			NewValue = valNull(POCP_EF.UpdatedBy.ToString(), true);
 			OldValue = valNull(POCP_DB.UpdatedBy.ToString(), true);
-			if (OldValue != NewValue) strSQLUpdate += ", UpdatedBy: " + NewValue;
+			if (OldValue != NewValue) strSQLUpdate += ", UpdatedBy = " + NewValue;
 
 			NewValue = valNull(ToDateString(POCP_EF.UpdatedOn));
 			OldValue = valNull(ToDateString(POCP_DB.UpdatedOn));
-			if (OldValue != NewValue) strSQLUpdate += ", UpdatedOn: " + NewValue;
+			if (OldValue != NewValue) strSQLUpdate += ", UpdatedOn = " + NewValue;
 
 			NewValue = valNull(POCP_EF.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
 			OldValue = valNull(POCP_DB.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-			if (OldValue != NewValue) strSQLUpdate += ", IsDeleted: " + NewValue;
+			if (OldValue != NewValue) strSQLUpdate += ", IsDeleted = " + NewValue;
 
 			//Do Update
 			if (strSQLUpdate == "")
@@ -141,9 +141,9 @@ namespace ErpWeb.Services.Models
 			EntryID = POCP_EF.EntryID.ToString(CultureInfo.InvariantCulture);
 			if (string.IsNullOrEmpty(EntryID)) EntryID = "NULL";
 
-			strSQLUpdate += "EntryID: " + EntryID;
+			strSQLUpdate += "EntryID = " + EntryID;
 
-			return await M("[dbo].[PropertyOwnershipChangeProcessing]", strSQLUpdate.Substring(5).Replace("'", "''"));
+			return await M("[dbo].[PropertyOwnershipChangeProcessing]", strSQLUpdate.Replace("'", "''"));
 		}
 
 		private static async Task<PropertyOwnershipChangeProcessing> GetRecordForUpdate(PropertyOwnershipChangeProcessing POCP_EF)
