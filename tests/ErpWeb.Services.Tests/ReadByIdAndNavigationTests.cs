@@ -24,6 +24,22 @@ namespace ErpWeb.Services.Tests {
 			Assert.Equal(first.EntryID, Assert.Single(DTO.LeaveType(await Utils.V(LeaveType.RowPrevious(second.EntryID)))).EntryID);
 		}
 
+		// the read by id put " AND ...EntryID=<id>" after the EXEC that ALL builds, so it failed, and so did the edit and delete that read with it
+		[Fact]
+		public async Task APayRollProcessingExceptionIsReadByItsIdAlone() {
+			int[] ids = new int[2];
+			for (int i = 0; i < 2; i++)
+				using (var created = await Utils.I("ESS_PayRollProcessProcessingException", "ExceptionNotes, CreatedBy", Utils.valNull("exception-" + i) + ", 1",
+					"CreatedBy = 1", "ExceptionNotes = " + Utils.valNull("exception-" + i))) {
+					Assert.True(created.Read());
+					ids[i] = Utils.GetDBInt32(created["EntryID"]);
+				}
+			var read = Assert.Single(await CRUD.PayRollProcessProcessingException(ids[1]));
+			Assert.Equal(ids[1], read.EntryID);
+			Assert.Equal("exception-1", read.ExceptionNotes);
+			Assert.Equal(2, await Utils.M("ESS_PayRollProcessProcessingException", "EntryID IN (" + ids[0] + ", " + ids[1] + ")"));
+		}
+
 		// A row's parents are read through its navigation properties, each by its own key (GLTrans handed the chart's reader
 		// a bare GLChartID filter, which the reader runs as a whole statement).
 		[Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Threading.Tasks;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
@@ -238,6 +239,36 @@ namespace ErpWeb.Services.Tests {
 			Assert.Equal(stored.EntryID, again.EntryID);
 			Assert.Equal(new DateTime(2026, 6, 1), again.DateStopped);
 			Assert.Equal(2, await Utils.M("VesselRegister", "VesselFK = 31"));
+		}
+
+		[Fact]
+		public async Task APlotAttachmentsEditChangesItsRowAloneAndAStaleEditIsRefused() {
+			// the edit read the stored row by PlotFK with the attachment's EntryID, so it found no row and every edit failed
+			int[] ids = new int[2];
+			for (int i = 0; i < 2; i++)
+				using (var created = await Utils.I("PlotAttachment", "PlotFK, Notes, CreatedBy", "9400, " + Utils.valNull("plot-" + i) + ", 1",
+					"CreatedBy = 1", "PlotFK = 9400 AND Notes = " + Utils.valNull("plot-" + i))) {
+					Assert.True(created.Read());
+					ids[i] = Utils.GetDBInt32(created["EntryID"]);
+				}
+			PlotAttachment[] read = new PlotAttachment[2];
+			foreach (PlotAttachment row in await CRUD.PlotAttachment(9400))
+				read[Array.IndexOf(ids, row.EntryID)] = row;
+			PlotAttachment edited = read[1];
+			edited.Notes = "edited";
+			PlotAttachment stored = Assert.Single(await CRUD.EditPlotAttachment(edited));
+			Assert.Equal("edited", stored.Notes);
+			Assert.NotEqual(edited.SysRowVersion, stored.SysRowVersion);
+
+			// the copy read before that edit is refused; the other row keeps its values and version
+			edited.Notes = "stale";
+			await Assert.ThrowsAsync<Exception>(() => CRUD.EditPlotAttachment(edited));
+			List<PlotAttachment> rows = await CRUD.PlotAttachment(9400);
+			Assert.Equal("edited", rows.Find(row => row.EntryID == ids[1]).Notes);
+			PlotAttachment other = rows.Find(row => row.EntryID == ids[0]);
+			Assert.Equal("plot-0", other.Notes);
+			Assert.Equal(read[0].SysRowVersion, other.SysRowVersion);
+			Assert.Equal(2, await Utils.M("PlotAttachment", "PlotFK = 9400"));
 		}
 	}
 }
