@@ -84,12 +84,12 @@ namespace ErpWeb.Services.Models
             var values = "";
             var assignments = "";
             value = Utils.valNull(participant.MeetingFK.ToString(CultureInfo.InvariantCulture), true);
-            keys = keys + Resources.Constant.MeetingFK + value;
+            keys = keys + " AND " + Resources.Constant.MeetingFK.Substring(2) + " = " + value;
             values = values + ", " + value;
             columns += Resources.Constant.MeetingFK;
             assignments = assignments + Resources.Constant.MeetingFK + " = " + value;
             value = Utils.valNull(participant.ParticipantFK.ToString(CultureInfo.InvariantCulture), true);
-            keys = keys + Resources.Constant.ParticipantFK + value;
+            keys = keys + " AND " + Resources.Constant.ParticipantFK.Substring(2) + " = " + value;
             values = values + ", " + value;
             columns += Resources.Constant.ParticipantFK;
             assignments = assignments + Resources.Constant.ParticipantFK + " = " + value;
