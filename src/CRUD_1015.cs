@@ -251,7 +251,7 @@ namespace ErpWeb.Services.Models
             sValues = sValues + ", " + sTemp;
             sUpdate += ", PayeeAmountFixed = " + sTemp;
 
-            sWhere = sWhere.Substring(5).Replace(" and ", "");
+            sWhere = sWhere.Substring(5);
 
             // ---------------------------
             // ---------- Save -----------
