@@ -17,6 +17,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CourseAttachment>> CourseAttachment(string qryCourseAttachment, string fieldName, int fieldValue, int currentPage, int pageSize)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             SqlDataReader r = await Utils.V(Models.CourseAttachment.ALL(qryCourseAttachment, currentPage, pageSize) + Konstants.wh + fieldName + Konstants.EQU + fieldValue.ToString(CultureInfo.InvariantCulture));
             List<CourseAttachment> cs = DTO.CourseAttachment(r);
             return cs;
