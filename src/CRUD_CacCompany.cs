@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
 			value = Utils.valNull(lien.TotalIssuingExpensesAndCommission?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			valueList = valueList + OTWB.B(1817437) + value;
 			setList = setList + OTWB.B(1493350);
-			statement = OTWB.B(1493401) + lien.LienID.ToString(CultureInfo.InvariantCulture) + OTWB.B(1493420) + statement + OTWB.B(1493451) + setList.Substring(3) + OTWB.B(1493484) + OTWB.B(1493491) + rowVersion + OTWB.B(1493494) + OTWB.B(1492285) + valueList.Substring(3) + OTWB.B(1493503) + OTWB.B(1493532) + auditSet.Substring(3) + OTWB.B(1493541) + OTWB.B(1493592) + OTWB.B(1493623) + OTWB.B(1493644) + statement.Substring(500) + OTWB.B(1493819) + OTWB.B(1493873) + OTWB.B(1493878);
+			statement = OTWB.B(1493401) + lien.LienID.ToString(CultureInfo.InvariantCulture) + OTWB.B(1493420) + statement + OTWB.B(1493451) + setList.Substring(3) + OTWB.B(1493484) + OTWB.B(1493491) + rowVersion + OTWB.B(1493494) + OTWB.B(1492285) + valueList.Substring(3) + OTWB.B(1493503) + OTWB.B(1493532) + auditSet.Substring(3) + OTWB.B(1493541) + OTWB.B(1493592) + OTWB.B(1493623) + OTWB.B(1493644) + statement.Substring(0, Math.Min(statement.Length, 500)) + OTWB.B(1493819) + OTWB.B(1493873) + OTWB.B(1493878);
 			SqlDataReader sdr = await Utils.V(statement);
 			return DTO.CacCompanyLien(sdr);
 		}
