@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 
         static async Task<EmergencyReportAttachment> GetCurrentRow(EmergencyReportAttachment R)
         {
-            List<EmergencyReportAttachment> Data = await EmergencyReportAttachment(R.EntryID);
+            List<EmergencyReportAttachment> Data = DTO.EmergencyReportAttachment(await Utils.V("SELECT * FROM [vw_EmergencyReportAttachment] Where EntryID = " + R.EntryID.ToString(CultureInfo.InvariantCulture)));
 
             if (Data == null || Data.Count != 1) throw new Exception("RECORD NOT FOUND : TABLE 'EmergencyReportAttachment' ");
 
