@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             }
             if(mcurrentuser_0.Parent_ID != MenuMaster.Parent_ID)
             {
-                str_1 += ",Parent_ID=" + MenuMaster.Parent_ID.Value;
+                str_1 += ",Parent_ID=" + (MenuMaster.Parent_ID.HasValue ? MenuMaster.Parent_ID.Value.ToString() : "NULL");
             }
             if (mcurrentuser_0.ModuleName != MenuMaster.ModuleName)
             {
@@ -125,7 +125,6 @@ namespace ErpWeb.Services.Models
 
         public static async Task<MenuMaster> MenuMasterCreate(MenuMaster MenuMaster, DateTime CreatedOn, string TimeZone, string UserLocalTime)
         {
-            string sqlCommand_0 = "";
             string ColumnNames_1 = "";
             string ColumnValues_2 = "";
 
@@ -256,8 +255,7 @@ namespace ErpWeb.Services.Models
                 ColumnValues_2 = ColumnValues_2 + "," + str;
             }
 
-            sqlCommand_0 = "INSERT dbo.MenuMaster WHERE " + ColumnNames_1.Substring(1) + ") VALUES (" + ColumnValues_2.Substring(1) + "); SET @ID = CAST(scope_identity() AS int)";
-            int ID = await Utils.ExecuteCommand("SET @ID = CAST(scope_identity() AS int)", sqlCommand_0.Substring(5).Replace("@ID = CAST(scope_identity() AS int)", ""));
+            int ID = await Utils.M("dbo.MenuMaster", ColumnNames_1.Substring(1), ColumnValues_2.Substring(1));
             return (await CRUD.MenuMaster(ID)).First();
         }
 
