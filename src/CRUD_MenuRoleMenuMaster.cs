@@ -126,7 +126,6 @@ namespace ErpWeb.Services.Models
 
         public static async Task<MenuRoleMenuMaster> MenuRoleMenuMasterCreate(MenuRoleMenuMaster MenuRoleMenuMaster, DateTime CreatedOn, string TimeZone, string UserLocalTime)
         {
-            string sqlCommand_0 = "";
             string ColumnNames_1 = "";
             string ColumnValues_2 = "";
 
@@ -270,8 +269,7 @@ namespace ErpWeb.Services.Models
                 ColumnValues_2 = ColumnValues_2 + "," + str;
             }
 
-            sqlCommand_0 = "INSERT dbo.MenuRoleMenuMaster WHERE " + ColumnNames_1.Substring(1) + ") VALUES (" + ColumnValues_2.Substring(1) + "); SET @ID = CAST(scope_identity() AS int)";
-            int ID = await Utils.ExecuteCommand("SET @ID = CAST(scope_identity() AS int)", sqlCommand_0.Substring(5).Replace("@ID = CAST(scope_identity() AS int)", ""));
+            int ID = await Utils.M("dbo.MenuRoleMenuMaster", ColumnNames_1.Substring(1), ColumnValues_2.Substring(1));
             return (await CRUD.MenuRoleMenuMaster(ID)).First();
         }
 
@@ -294,7 +292,7 @@ namespace ErpWeb.Services.Models
                     if (UserData_2 != null && UserData_2.Count > 0 && UserData_2[0].IsActive && !UserData_2[0].IsDeleted)
                     {
                         var UserdoesnotExists_3 = await Utils.GetDTAsync("select 1 from UserData where Aspnet_Userid = (select Aspnet_UserId from UserData where Entryid = " + MenuRoleMenuMaster.UpdatedBy.Value.ToString() + ") and CompanyMasterEntryId =" + mcurrentuser_0.CreatedBy.Value.ToString() + " and IsActive = 1 and IsDeleted = 0");
-                        if (UserdoesnotExists_3 != null && UserdoesnotExists_3.Rows[0][0].ToString() == "1")
+                        if (UserdoesnotExists_3 == null || UserdoesnotExists_3.Rows.Count == 0 || UserdoesnotExists_3.Rows[0][0].ToString() != "1")
                         {
                             throw new Exception("There is no Branch Admin with UserEntryId : " + MenuRoleMenuMaster.UpdatedBy.Value.ToString());
                         }
