@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
 
 
             value = ErpWeb.Services.MyCode.Utils.valNull(entry.Filename);
-            condition += " = " + value; keys += ", Filename"; values += ", " + value; mObj += ", filename:" + value;
+            condition += " and Filename = " + value; keys += ", Filename"; values += ", " + value; mObj += ", filename:" + value;
 
 
             value = ErpWeb.Services.MyCode.Utils.valNull(entry.FileSize.ToString(), true);
