@@ -67,6 +67,7 @@ namespace ErpWeb.Services.Models
         /// <param name="pageSize">pageSize</param>
         public async static Task<List<ProbateLiabilitiesDistribution>> ProbateLiabilitiesDistribution(string searchValue, string SortField, int sortType, int pageNumber, int pageSize)
         {
+            if (!IsColumnName(SortField)) throw new ArgumentException("Invalid sort field.", nameof(SortField));
             SqlDataReader Dr = await ((ErpWeb.Services.Models.ProbateLiabilitiesDistribution.ALL(searchValue, pageNumber, pageSize)) + " order by " + SortField + " " + sortType.ToString(CultureInfo.InvariantCulture)).V();
             return DTO.ProbateLiabilitiesDistribution(Dr);
         }
