@@ -15,12 +15,13 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WeddingRegistrationFee>> WeddingRegistrationFee(string WebGUID)
         {
-            var dr = await Utils.V("select * from [WeddingRegistrationFee] where WebGUID=" + WebGUID);
+            var dr = await Utils.V("select * from [WeddingRegistrationFee] where WebGUID=" + Utils.valNull(WebGUID));
             return DTO.WeddingRegistrationFee(dr);
         }
 
         public static async Task<List<WeddingRegistrationFee>> WeddingRegistrationFeeSearch(string S, string Field, int Value, int pageIndex, int pageSize)
         {
+            if (!IsColumnName(Field)) throw new ArgumentException("Invalid field name.", nameof(Field));
             var dr = await Utils.V(ErpWeb.Services.Models.WeddingRegistrationFee.ALL(S, pageIndex, pageSize) + " and " + Field + "=" + Value.ToString(CultureInfo.InvariantCulture));
             return DTO.WeddingRegistrationFee(dr);
         }
