@@ -50,6 +50,8 @@ namespace ErpWeb.Services.Models
 		public static async System.Threading.Tasks.Task<List<CacBodMeetingAttendance>> CacBodMeetingAttendanceFILTER(string Where, string Field, int Value, int skip, int take)
 		{
 			SqlDataReader dr = null;
+			if (!string.IsNullOrEmpty(Field) && !IsColumnName(Field))
+				throw new ArgumentException("Invalid field name.", nameof(Field));
 			dr = await V(Models.CacBodMeetingAttendance.ALL(Where, skip, take) + "" + Field + "" + Value.ToString(CultureInfo.InvariantCulture));
 			return DTO.CacBodMeetingAttendance(dr);
 		}
@@ -176,7 +178,7 @@ namespace ErpWeb.Services.Models
 					Values += sepPar + InsertObj.AlternateFK + "";
 				}
 
-				var x = await M("CacBodMeetingAttendanceSURec", Fields.Substring(1), Values.Substring(5).Replace(sepPar, "','"));
+				var x = await M("CacBodMeetingAttendanceSURec", Fields.Substring(1), Values.Substring(1).Replace(sepPar, "','"));
 				return X(x);
 			}
 			catch (Exception ee) { throw ee; }
@@ -225,7 +227,7 @@ namespace ErpWeb.Services.Models
 				if (Col == "EntryID") rt.EntryID = Utils.GetDBInt32(dr[Col].ToString());
 				if (Col == "CacBodMeetingFK") rt.CacBodMeetingFK = Utils.GetDBInt32(dr[Col].ToString());
 				if (Col == "CacAffiliatesFK") rt.CacAffiliatesFK = Utils.GetDBInt32(dr[Col].ToString());
-				if (Col == "AlternateFK") rt.AlternateFK = cDecimal(dr[Col]);
+				if (Col == "AlternateFK") rt.AlternateFK = cInt(dr[Col]);
 				if (Col == "SysRowVersion") rt.SysRowVersion = Utils.GetDBInt32(dr[Col].ToString());
 				if (Col == "CreatedBy") rt.CreatedBy = cInt(dr[Col]);
 				if (Col == "CreatedOn") rt.CreatedOn = cDate(dr[Col]);
