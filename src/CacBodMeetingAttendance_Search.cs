@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         public string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
         public string Search()
         {
-            return "exec " + this.SysDataSP + " @uinput= " +
+            return "exec [" + this.SysDataSP.Replace("]", "]]") + "] @uinput= " +
                 "EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
                 ", SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
                 (this.EntryID_1.HasValue ? ", EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), isNumeric: true) : "") +
