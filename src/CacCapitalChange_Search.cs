@@ -396,6 +396,7 @@ namespace ErpWeb.Services.Models
             returnMsg = returnMsg + (Quantity_1.HasValue ? "\r\nQuantity_1=" + ErpWeb.Services.MyCode.Utils.valNull(Quantity_1.ToString(), true) : "");
             returnMsg = returnMsg + (Quantity_2.HasValue ? "\r\nQuantity_2=" + ErpWeb.Services.MyCode.Utils.valNull(Quantity_2.ToString(), true) : "");
             returnMsg = returnMsg + (IsReduction_1.HasValue ? "\r\nIsReduction_1=" + ErpWeb.Services.MyCode.Utils.valNull(IsReduction_1.ToString(), true) : "");
+            returnMsg = returnMsg + (IsReduction_2.HasValue ? "\r\nIsReduction_2=" + ErpWeb.Services.MyCode.Utils.valNull(IsReduction_2.ToString(), true) : "");
             returnMsg = returnMsg + (FilingDate_1.HasValue ? "\r\nFilingDate_1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(FilingDate_1)) : "");
             returnMsg = returnMsg + (FilingDate_2.HasValue ? "\r\nFilingDate_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(FilingDate_2)) : "");
             returnMsg = returnMsg + (FiledBy_1.HasValue ? "\r\nFiledBy_1=" + ErpWeb.Services.MyCode.Utils.valNull(FiledBy_1.ToString(), true) : "");
