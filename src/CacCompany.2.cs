@@ -292,7 +292,7 @@ namespace ErpWeb.Services.Models
                 sqlFilter = "AND " + sqlFilter;
             }
 
-            var _CacAffiliatesAdded = await DTO.CacAffiliatesAdded("SELECT [dbo].[fnCacAffiliatesAdded]() WHERE CacCompanyFK=" + EntryID + sqlFilter + "");
+            var _CacAffiliatesAdded = await DTO.CacAffiliatesAdded("SELECT * FROM [dbo].[fnCacAffiliatesAdded]() WHERE CacCompanyFK=" + EntryID + sqlFilter + "");
             return _CacAffiliatesAdded;
         }
 
@@ -303,7 +303,7 @@ namespace ErpWeb.Services.Models
                 sqlFilter = "AND " + sqlFilter;
             }
 
-            var _CacAffiliatesRemoved = await DTO.CacAffiliatesRemoved("SELECT [dbo].[fnCacAffiliatesRemoved]() WHERE CacCompanyFK=" + EntryID + sqlFilter + "");
+            var _CacAffiliatesRemoved = await DTO.CacAffiliatesRemoved("SELECT * FROM [dbo].[fnCacAffiliatesRemoved]() WHERE CacCompanyFK=" + EntryID + sqlFilter + "");
             return _CacAffiliatesRemoved;
         }
 
