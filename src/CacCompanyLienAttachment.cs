@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "EXEC " + SysDataSP + " "
-                    + ",@DBLogin = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"
+                    + "@DBLogin = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"
                     + ",@DBPassword = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
                     + ",@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ""
                     + ",@PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " "
-                    + ",@DBLogin = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"
+                    + "@DBLogin = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"
                     + ",@DBPassword = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
                     + ",@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ""
                     + ",@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " "
-                    + ",@DBLogin = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"
+                    + "@DBLogin = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"
                     + ",@DBPassword = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
                     + ",@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ""
                     + ",@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " "
-                    + ",@DBLogin = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"
+                    + "@DBLogin = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"
                     + ",@DBPassword = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
                     + ",@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ""
                     + ",@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return "EXEC " + SysDataSP + " "
-                    + ",@DBLogin = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"
+                    + "@DBLogin = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'"
                     + ",@DBPassword = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
                     + ",@Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ""
                     + ",@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
