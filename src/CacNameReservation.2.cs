@@ -135,11 +135,11 @@ namespace ErpWeb.Services.Models
 		
 		public virtual async System.Threading.Tasks.Task<ICollection<CacRegistrationAppn>> CacRegistrationAppnCacNameReservationFKs(string sqlFilter = "")
 		{	
-			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where") )
+			if (sqlFilter.Trim() != "")
 			{	
-				sqlFilter = " where " + sqlFilter;
+				sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 			}
-			return await DTO.CacRegistrationAppn(" AND r.CacNameReservationAppnFK = " + EntryID + sqlFilter + " ORDER BY r.EntryID ");
+			return await DTO.CacRegistrationAppn("SELECT * FROM tbCacRegistrationAppn r WHERE r.CacNameReservationFK = " + EntryID + sqlFilter + " ORDER BY r.EntryID ");
 		}
 
 		private static string _SysDataSP = "mvc_EF_GetRowsForSearch";
