@@ -64,7 +64,7 @@ public string ToStringUrlParameters(bool withParents = false) {
 	(CacNameReservationAppnFK < 1 ? @"" : withParents ? @"&$expand=CacNameReservationAppnCacNameReservationAppnFK" + CacNameReservationAppnCacNameReservationAppnFK.ToStringUrlParameters(withParents) + @"&amp;$select=*" : @"&$filter=CacNameReservationAppnFK eq " + CacNameReservationAppnFK.ToString() + @"") +
 	(string.IsNullOrEmpty(CompanyName) ? @"" : @"&$filter=CompanyName eq " + CompanyName + @"") +
 	(!NameCount.HasValue ? @"" : @"&$filter=NameCount eq " + NameCount.ToString() + @"") +
-	(!CacCompanyFK.HasValue ? @"" : withParents ? @"&$expand=CacNameReservationCacCompanyFK" + CacCompanyCacCompanyFK.ToStringUrlParameters(withParents) + @"&amp;$select=*" : @"&$filter=CacCompanyFK eq " + CacCompanyFK.ToString() + @"") +
+	(!CacCompanyFK.HasValue ? @"" : withParents ? @"&$expand=CacCompanyCacCompanyFK" + CacCompanyCacCompanyFK.ToStringUrlParameters(withParents) + @"&amp;$select=*" : @"&$filter=CacCompanyFK eq " + CacCompanyFK.ToString() + @"") +
 	(!CreatedBy.HasValue ? @"" : @"&$filter=CreatedBy eq " + CreatedBy.ToString() + @"") +
 	(!CreatedOn.HasValue ? @"" : @"&$filter=CreatedOn eq " + CreatedOn.ToString() + @"") +
 	(!UpdatedBy.HasValue ? @"" : @"&$filter=UpdatedBy eq " + UpdatedBy.ToString() + @"") +
