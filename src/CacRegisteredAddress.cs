@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
                .Replace("&", "\n\r")
                .Replace("\t", "\u0009")
                .Replace("\n", @"\u000a")
-               .Replace("\r", @"\u00f");
+               .Replace("\r", @"\u000d");
          }
 
       /// <summary>
