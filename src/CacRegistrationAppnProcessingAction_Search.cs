@@ -142,22 +142,24 @@ namespace ErpWeb.Services.Models
             String searchXmlString = "<Parameters>"
                                 + "<FK_CAC_Registration_CacRegistrationAppnProcessingAction_" + SysDataSP + ">"
                                 + "<UPD_USR_ID>" + Utils.GetSessionValue(Sessions.UserEntryID) + "</UPD_USR_ID>"
-                                + "<SESSION_GUID>" + Utils.GetSessionValue(Sessions.SessionID)
-                                + (EntryID_1 == null ? "" : "<EntryID_1>" + Utils.valNull(EntryID_1.ToString(), true))
-                                + (EntryID_2 == null ? "" : "<EntryID_2>" + Utils.valNull(EntryID_2.ToString(), true))
-                                + (ProcessingActionFK_1 == null ? "" : "<ProcessingActionFK_1>" + Utils.valNull(ProcessingActionFK_1.ToString(), true))
-                                + (ProcessingActionFK_2 == null ? "" : "<ProcessingActionFK_2>" + Utils.valNull(ProcessingActionFK_2.ToString(), true))
-                                + (ParentFK_1 == null ? "" : "<ParentFK_1>" + Utils.valNull(ParentFK_1.ToString(), true))
-                                + (ParentFK_2 == null ? "" : "<ParentFK_2>" + Utils.valNull(ParentFK_2.ToString(), true))
-                                + (ActionBy_1 == null ? "" : "<ActionBy_1>" + Utils.valNull(ActionBy_1.ToString(), true))
-                                + (ActionBy_2 == null ? "" : "<ActionBy_2>" + Utils.valNull(ActionBy_2.ToString(), true))
-                                + (ActionRequired_1 == null ? "" : "<ActionRequired_1>" + Utils.valNull(SecurityElement.Escape(ActionRequired_1), false))
-                                + (ExpectedDuration_1 == null ? "" : "<ExpectedDuration_1>" + Utils.valNull(ExpectedDuration_1.ToString(), true))
-                                + (ExpectedDuration_2 == null ? "" : "<ExpectedDuration_2>" + Utils.valNull(ExpectedDuration_2.ToString(), true))
-                                + (DurationUnit_1 == null ? "" : "<DurationUnit_1>" + Utils.valNull(DurationUnit_1.ToString(), true))
-                                + (DurationUnit_2 == null ? "" : "<DurationUnit_2>" + Utils.valNull(DurationUnit_2.ToString(), true))
-                                + (SortOrder_1 == null ? "" : "<SortOrder_1>" + Utils.valNull(SecurityElement.Escape(SortOrder_1), false))
-                                + (IsRequired_1 == null ? "" : "<IsRequired_1>" + Utils.valNull(IsRequired_1.ToString(), true));
+                                + "<SESSION_GUID>" + Utils.GetSessionValue(Sessions.SessionID) + "</SESSION_GUID>"
+                                + (EntryID_1 == null ? "" : "<EntryID_1>" + Utils.valNull(EntryID_1.ToString(), true) + "</EntryID_1>")
+                                + (EntryID_2 == null ? "" : "<EntryID_2>" + Utils.valNull(EntryID_2.ToString(), true) + "</EntryID_2>")
+                                + (ProcessingActionFK_1 == null ? "" : "<ProcessingActionFK_1>" + Utils.valNull(ProcessingActionFK_1.ToString(), true) + "</ProcessingActionFK_1>")
+                                + (ProcessingActionFK_2 == null ? "" : "<ProcessingActionFK_2>" + Utils.valNull(ProcessingActionFK_2.ToString(), true) + "</ProcessingActionFK_2>")
+                                + (ParentFK_1 == null ? "" : "<ParentFK_1>" + Utils.valNull(ParentFK_1.ToString(), true) + "</ParentFK_1>")
+                                + (ParentFK_2 == null ? "" : "<ParentFK_2>" + Utils.valNull(ParentFK_2.ToString(), true) + "</ParentFK_2>")
+                                + (ActionBy_1 == null ? "" : "<ActionBy_1>" + Utils.valNull(ActionBy_1.ToString(), true) + "</ActionBy_1>")
+                                + (ActionBy_2 == null ? "" : "<ActionBy_2>" + Utils.valNull(ActionBy_2.ToString(), true) + "</ActionBy_2>")
+                                + (ActionRequired_1 == null ? "" : "<ActionRequired_1>" + Utils.valNull(SecurityElement.Escape(ActionRequired_1), false) + "</ActionRequired_1>")
+                                + (ExpectedDuration_1 == null ? "" : "<ExpectedDuration_1>" + Utils.valNull(ExpectedDuration_1.ToString(), true) + "</ExpectedDuration_1>")
+                                + (ExpectedDuration_2 == null ? "" : "<ExpectedDuration_2>" + Utils.valNull(ExpectedDuration_2.ToString(), true) + "</ExpectedDuration_2>")
+                                + (DurationUnit_1 == null ? "" : "<DurationUnit_1>" + Utils.valNull(DurationUnit_1.ToString(), true) + "</DurationUnit_1>")
+                                + (DurationUnit_2 == null ? "" : "<DurationUnit_2>" + Utils.valNull(DurationUnit_2.ToString(), true) + "</DurationUnit_2>")
+                                + (SortOrder_1 == null ? "" : "<SortOrder_1>" + Utils.valNull(SecurityElement.Escape(SortOrder_1), false) + "</SortOrder_1>")
+                                + (IsRequired_1 == null ? "" : "<IsRequired_1>" + Utils.valNull(IsRequired_1.ToString(), true) + "</IsRequired_1>")
+                                + "</FK_CAC_Registration_CacRegistrationAppnProcessingAction_" + SysDataSP + ">"
+                                + "</Parameters>";
 
             return searchXmlString;
         }
