@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
              ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
              ", @RowCount = @v OUT" +
              ", @Search = " + Utils.valNull(search) +
-             " , @RowNo = 1 " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+             " , @RowNo = 1, @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }        
                 /// <summary>
         /// Display Last Row of Recordset on Web  
@@ -243,7 +243,7 @@ namespace ErpWeb.Services.Models
             ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             ", @RowCount = @v OUT" +
             ", @Search = " + Utils.valNull(search) +
-            " , @RowNo = @v " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            " , @RowNo = @v, @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         
                 /// <summary>
@@ -260,7 +260,7 @@ namespace ErpWeb.Services.Models
             ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             ", @RowCount = @v OUT" +
             ", @Search = " + Utils.valNull(search) +
-            " , @RowNo = @v - 1 " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            " , @RowNo = @v - 1, @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         
         /// <summary>
@@ -277,7 +277,7 @@ namespace ErpWeb.Services.Models
             ", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) +
             ", @RowCount = @v OUT" +
             ", @Search = " + Utils.valNull(search) +
-            " , @RowNo = @v + 1 " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            " , @RowNo = @v + 1, @EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public int? BillDetailsFK { get; set; }
         public int CacCompanyFK { get; set; }
