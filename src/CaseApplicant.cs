@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringJson(bool withParents = true)
         {
-            return this.ToStringUrlParameters(withParents).Replace("(", "{").Replace(")", "}").Replace("'", "\"").Replace(" & 'json'", "").Replace("?alert=", "");
+            return this.ToStringUrlParameters(withParents).Replace("(", "{").Replace(")", "}").Replace(" & 'json'", "").Replace("'", "\"").Replace("?alert=", "");
         }
 
         public string ToStringUrlParameters(bool withParents = false)
@@ -102,8 +102,8 @@ namespace ErpWeb.Services.Models
                 (!UpdatedBy.HasValue ? "updatedBy: null & " : "updatedBy: '" + this.UpdatedBy +"' & ") +
                 (!UpdatedOn.HasValue ? "updatedOn: null & " : "updatedOn: '" + this.UpdatedOn + "' & ") +
                 "isDeleted: '" + this.IsDeleted +"' & " +
-                    "sysRowVersion: " + this.SysRowVersion.ToString() + " & '" +
-                ( String.IsNullOrEmpty(this.SysRef) ? "sysRef: null & " : "sysRef: " + this.SysRef +"' & " ) +
+                    "sysRowVersion: " + this.SysRowVersion.ToString() + " & " +
+                ( String.IsNullOrEmpty(this.SysRef) ? "sysRef: null & " : "sysRef: '" + this.SysRef +"' & " ) +
                 "'json')";
         }
 
