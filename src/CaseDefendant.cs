@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("~","").Replace("~","").Replace("~","");
+            return ToStringUrlParameters().Trim('~').Replace("~","&");
         }
 
         #region Parent Functions
