@@ -104,29 +104,29 @@ namespace ErpWeb.Services.Models
         
         /// <summary>
         /// Builds the semicolon-delimited call string: procedure name, the create keyword, the
-        /// current user and session ids, then each filter value that is set.
+        /// current user and session ids, then each filter that is set as its name and value.
         /// </summary>
         public string Search()
         {
-            // Unset filters are left out entirely rather than sent as empty slots, so a value's
-            // position depends on which filters came before it. With only EntryID_1 = 5 set, the
-            // string ends in ";Seid;" followed by the session id, then ";5". The order of the
-            // segments below must match what the procedure expects.
+            // Unset filters are left out entirely, and each set value is preceded by its filter
+            // name so the procedure binds it by name. With only EntryID_1 = 5 set, the
+            // string ends in ";Seid;" followed by the session id, then ";EntryID_1;5". Each
+            // name below must match a parameter the procedure expects.
             return SysDataSP + ";create;ByUserEntryID;" + Utils.GetSessionValue(Sessions.UserEntryID) + ";Seid;" + Utils.GetSessionValue(Sessions.SessionID) +
                 // Query handling
-                (EntryID_1 != null ? ';' + Utils.valNull(EntryID_1.ToString(), true) : "") +
-                (EntryID_2 != null ? ';' + Utils.valNull(EntryID_2.ToString(), true) : "") +
-                (JudicialCaseFK_1 != null ? ';' + Utils.valNull(JudicialCaseFK_1.ToString(), true) : "") +
-                (JudicialCaseFK_2 != null ? ';' + Utils.valNull(JudicialCaseFK_2.ToString(), true) : "") +
-                (DefendantFK_1 != null ? ';' + Utils.valNull(DefendantFK_1.ToString(), true) : "") +
-                (DefendantFK_2 != null ? ';' + Utils.valNull(DefendantFK_2.ToString(), true) : "") +
-                (DateStarted_1 != null ? ';' + Utils.valNull(Utils.ToDateString(DateStarted_1)) : "") +
-                (DateStarted_2 != null ? ';' + Utils.valNull(Utils.ToDateString(DateStarted_2)) : "") +
-                (DateStopped_1 != null ? ';' + Utils.valNull(Utils.ToDateString(DateStopped_1)) : "") +
-                (DateStopped_2 != null ? ';' + Utils.valNull(Utils.ToDateString(DateStopped_2)) : "") +
-                (IsLeadDefendant_1 != null ? ';' + Utils.valNull(IsLeadDefendant_1.ToString(), true) : "") +
-                (CaseSuspectFK_1 != null ? ';' + Utils.valNull(CaseSuspectFK_1.ToString(), true) : "") +
-                (CaseSuspectFK_2 != null ? ';' + Utils.valNull(CaseSuspectFK_2.ToString(), true) : "");
+                (EntryID_1 != null ? ";EntryID_1;" + Utils.valNull(EntryID_1.ToString(), true) : "") +
+                (EntryID_2 != null ? ";EntryID_2;" + Utils.valNull(EntryID_2.ToString(), true) : "") +
+                (JudicialCaseFK_1 != null ? ";JudicialCaseFK_1;" + Utils.valNull(JudicialCaseFK_1.ToString(), true) : "") +
+                (JudicialCaseFK_2 != null ? ";JudicialCaseFK_2;" + Utils.valNull(JudicialCaseFK_2.ToString(), true) : "") +
+                (DefendantFK_1 != null ? ";DefendantFK_1;" + Utils.valNull(DefendantFK_1.ToString(), true) : "") +
+                (DefendantFK_2 != null ? ";DefendantFK_2;" + Utils.valNull(DefendantFK_2.ToString(), true) : "") +
+                (DateStarted_1 != null ? ";DateStarted_1;" + Utils.valNull(Utils.ToDateString(DateStarted_1)) : "") +
+                (DateStarted_2 != null ? ";DateStarted_2;" + Utils.valNull(Utils.ToDateString(DateStarted_2)) : "") +
+                (DateStopped_1 != null ? ";DateStopped_1;" + Utils.valNull(Utils.ToDateString(DateStopped_1)) : "") +
+                (DateStopped_2 != null ? ";DateStopped_2;" + Utils.valNull(Utils.ToDateString(DateStopped_2)) : "") +
+                (IsLeadDefendant_1 != null ? ";IsLeadDefendant_1;" + Utils.valNull(IsLeadDefendant_1.ToString(), true) : "") +
+                (CaseSuspectFK_1 != null ? ";CaseSuspectFK_1;" + Utils.valNull(CaseSuspectFK_1.ToString(), true) : "") +
+                (CaseSuspectFK_2 != null ? ";CaseSuspectFK_2;" + Utils.valNull(CaseSuspectFK_2.ToString(), true) : "");
         }
     }
 }
