@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             return ToStringUrlParameters().Replace("{", "%7B").Replace("}", "%7D").Replace("&", "");
         }
         public String ToStringJson(bool withParents=true){
-            return ToStringUrlParameters(withParents).Replace("{", "%7B").Replace("}", "%7D").Replace("&","").Replace(":",": ").Replace("\r\n","");
+            return ToStringUrlParameters(withParents).Replace("&quot;", "\"").Replace("&}", "}").Replace("&", ",").Replace("\r\n","");
         }
 
         public string ToStringUrlParameters(bool withParents = false) {
