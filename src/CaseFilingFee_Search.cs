@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			return
-				 $"EXECUTE [{SysDataSP?.Replace("]", "]]")}] "
+				 $"EXECUTE [{SysDataSP?.Replace("]", "]]").Replace(".", "].[")}] "
 					 + @"@UserEntryFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "ParentPageID")
                      + @",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "ParentPageID")
                      + (this.EntryID_1.HasValue ? ",@FilterEntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true) : "")
