@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
 
 				string sqlCommand = "SELECT t0.[EntryID],t0.[CaseID],t0.[HearingTypeID],t0.[FromDate],t0.[ToDate],t0.[SddlAuthorityID],t0.[SResult],t0.[CreatedBy],t0.[CreatedOn],t0.[UpdatedBy],t0.[UpdatedOn],t0.[IsDeleted],t0.[SysRowVersion] FROM [dbo].[tbCaseHearing] t0 WHERE t0.[HearingTypeID] = @CaseHearingTypeID ORDER BY [HearingTypeID]";
 				if (!string.IsNullOrEmpty(sqlFilter))
-					sqlCommand = "SELECT * FROM (" + sqlCommand + ") sq " + (sqlFilter.ToLower().Trim().StartsWith("order by") ? "" : " WHERE ") + sqlFilter;
+					sqlCommand = "SELECT * FROM (" + sqlCommand.Replace(" ORDER BY [HearingTypeID]", "") + ") sq " + (sqlFilter.ToLower().Trim().StartsWith("order by") ? "" : " WHERE ") + sqlFilter;
 
 				System.Data.DataTable dt = await sqlh.ExecCommandAsync(System.Data.CommandType.Text, sqlCommand, pars);
 
