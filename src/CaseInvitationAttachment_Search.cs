@@ -5,6 +5,7 @@ using System.Web.Mvc;
 
 namespace ErpWeb.Services.Models
 {
+    [Bind(Exclude = "SysDataSP")]
     public partial class CaseInvitationAttachment_Search
     {
         public CaseInvitationAttachment_Search()
