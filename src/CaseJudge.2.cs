@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
         [System.ComponentModel.DataAnnotations.Display(Name = "IsChairman")]
         public bool? IsChairman_2 { get; set; }
 
-        public string SysDataSP { private get; set; } = " [CaseRegistrar_ALL]";
+        public string SysDataSP { private get; set; } = " [CaseJudge_ALL]";
 
         public string Search()
         {
