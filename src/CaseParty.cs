@@ -147,9 +147,7 @@ namespace ErpWeb.Services.Models {
 
         public string Search()
         {
-            return "SELECT * FROM " + SysDataSP + ".CaseParty_Search " +
-                 "" + "  " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " " + Utils.GetSessionValue(Sessions.SessionID, "0") +
-                 "" + ((this.EntryID_1 == null) ? "" : "EntryID " +
+            string filter = "" + ((this.EntryID_1 == null) ? "" : " AND EntryID " +
                  " >= " + Utils.valNull(this.EntryID_1.ToString(),true)) +
                  "" + ((this.EntryID_2 == null) ? "" : " AND EntryID " +
                  " <= " + Utils.valNull(this.EntryID_2.ToString(), true)) +
@@ -163,6 +161,10 @@ namespace ErpWeb.Services.Models {
                  " >= " + Utils.valNull(this.AddressLocationFK_1.ToString(), true)) +
                 "" + ((this.AddressLocationFK_2 == null) ? "" : " AND AddressLocationFK " +
                  " <= " + Utils.valNull(this.AddressLocationFK_2.ToString(), true));
+            if (filter.StartsWith(" AND ")) filter = filter.Substring(5);
+            return "SELECT * FROM " + SysDataSP + ".CaseParty_Search " +
+                 "" + "  " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " " + Utils.GetSessionValue(Sessions.SessionID, "0") +
+                 (filter == "" ? "" : " WHERE " + filter);
         }
     }
 }
