@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
             SysRowVersion.ToString() + "/";
         }
 
-        public string ToStringUrl() { return ToStringUrlParameters(false).Replace("/", "").Replace("id/", "").Replace("%2F", ""); }
+        public string ToStringUrl() { return ToStringUrlParameters(false).Replace("id/", "").Replace("%2F", ""); }
   
         public virtual async System.Threading.Tasks.Task<ICollection<CaseRulingAttachment>> CaseRulingAttachmentAttachmentTypes(string sqlFilter = "")
         {
