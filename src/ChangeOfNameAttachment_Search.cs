@@ -68,17 +68,17 @@ namespace ErpWeb.Services.Models
             " 0, " +
             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-77") + ", " +
             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-77") +
-            (EntryID_1.HasValue ? " AND table.EntryID = " + Utils.valNull(EntryID_1.ToString(), true) : "") +
-            (EntryID_2.HasValue ? " AND table.EntryID < " + Utils.valNull(EntryID_2.ToString(), true) : "") +
-            (ChangeOfNameFK_1.HasValue ? " AND table.ChangeOfNameFK = " + Utils.valNull(ChangeOfNameFK_1.ToString(), true) : "") +
-            (ChangeOfNameFK_2.HasValue ? " AND table.ChangeOfNameFK < " + Utils.valNull(ChangeOfNameFK_2.ToString(), true) : "") +
+            (EntryID_1.HasValue ? " AND table.EntryID " + (EntryID_2.HasValue ? ">=" : "=") + " " + Utils.valNull(EntryID_1.ToString(), true) : "") +
+            (EntryID_2.HasValue ? " AND table.EntryID <= " + Utils.valNull(EntryID_2.ToString(), true) : "") +
+            (ChangeOfNameFK_1.HasValue ? " AND table.ChangeOfNameFK " + (ChangeOfNameFK_2.HasValue ? ">=" : "=") + " " + Utils.valNull(ChangeOfNameFK_1.ToString(), true) : "") +
+            (ChangeOfNameFK_2.HasValue ? " AND table.ChangeOfNameFK <= " + Utils.valNull(ChangeOfNameFK_2.ToString(), true) : "") +
             (Filename_1 == null ? "" : " AND table.Filename LIKE " + Utils.valNull(Filename_1, false)) +
-            (FileSize_1.HasValue ? " AND table.FileSize = " + Utils.valNull(FileSize_1.ToString(), true) : "") +
-            (FileSize_2.HasValue ? " AND table.FileSize < " + Utils.valNull(FileSize_2.ToString(), true) : "") +
+            (FileSize_1.HasValue ? " AND table.FileSize " + (FileSize_2.HasValue ? ">=" : "=") + " " + Utils.valNull(FileSize_1.ToString(), true) : "") +
+            (FileSize_2.HasValue ? " AND table.FileSize <= " + Utils.valNull(FileSize_2.ToString(), true) : "") +
             (MimeType_1 == null ? "" : " AND table.MimeType LIKE " + Utils.valNull(MimeType_1, false)) +
             (Notes_1 == null ? "" : " AND table.Notes LIKE " + Utils.valNull(Notes_1, false)) +
-            (AttachmentType_1.HasValue ? " AND table.AttachmentType = " + Utils.valNull(AttachmentType_1.ToString(), true) : "") +
-            (AttachmentType_2.HasValue ? " AND table.AttachmentType < " + Utils.valNull(AttachmentType_2.ToString(), true) : "");
+            (AttachmentType_1.HasValue ? " AND table.AttachmentType " + (AttachmentType_2.HasValue ? ">=" : "=") + " " + Utils.valNull(AttachmentType_1.ToString(), true) : "") +
+            (AttachmentType_2.HasValue ? " AND table.AttachmentType <= " + Utils.valNull(AttachmentType_2.ToString(), true) : "");
       }
       #endif
    }
