@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         {
 			return "exec " + SysDataSP + " @db , @web , @flag, " +
 				"'" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "' @user, " +
-				"'" + Utils.GetSessionValue(Sessions.SessionID, "1") + "'" +
+				"'" + Utils.GetSessionValue(Sessions.SessionID, "1") + "' @session" +
 				(EntryID_1.HasValue ? " nullable(EntryID_1) " + Utils.valNull(EntryID_1.ToString(), true) : "") +
 				(EntryID_2.HasValue ? " nullable(EntryID_2) " + Utils.valNull(EntryID_2.ToString(), true) : "") +
 				(ChatGroupName_1 != null ? " nullable(ChatGroupName_1) " + Utils.valNull(ChatGroupName_1, false) : "") +
