@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
                                           .Replace("<wbr>", "¬wbr¬")    //will be encoded 
                                           .Replace("&nbsp;", "")
                                           .Replace("'", "&rsquo;")
-                                          .Replace("<~!@#$%^&*()_=+[]{}|;:',<>/?`", ""); //Remove cross scripting 
+                                          .Replace("<", "").Replace(">", ""); //Remove cross scripting 
         }
 
         
