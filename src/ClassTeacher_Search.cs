@@ -76,8 +76,8 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return $"{SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)} {Utils.GetSessionValue(Sessions.SessionID)}" +
-            $"{(EntryID_1.HasValue ? " WHERE EntryID = " + Utils.valNull(EntryID_1.ToString(), true) : "")}" +
-            $"{(EntryID_2.HasValue ? " WHERE EntryID >= " + Utils.valNull(EntryID_2.ToString(), true) : "")}" +
+            $"{(EntryID_1.HasValue ? " WHERE EntryID >= " + Utils.valNull(EntryID_1.ToString(), true) : "")}" +
+            $"{(EntryID_2.HasValue ? (EntryID_1.HasValue ? " AND" : " WHERE") + " EntryID <= " + Utils.valNull(EntryID_2.ToString(), true) : "")}" +
             $"{(SchoolClassFK_1.HasValue ? " AND SchoolClassFK >= " + Utils.valNull(SchoolClassFK_1.ToString(), true) : "")}" +
             $"{(SchoolClassFK_2.HasValue ? " AND SchoolClassFK <= " + Utils.valNull(SchoolClassFK_2.ToString(), true) : "")}" +
             $"{(TeacherFK_1.HasValue ? " AND TeacherFK >= " + Utils.valNull(TeacherFK_1.ToString(), true) : "")}" +
