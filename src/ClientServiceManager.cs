@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
 
 		public string ToStringJson(bool withParents = true)
 		{
-			return (ToStringUrlParameters(withParents)).Replace("?", "").Replace("EntryID=", "").Replace("&Ref=", "|").Replace("~", "").Replace("??", "{").Replace("--", "}").Replace("~~", "");
+			return (ToStringUrlParameters(withParents)).Replace("??", "{").Replace("--", "}").Replace("~~", "").Replace("?", "").Replace("EntryID=", "").Replace("&Ref=", "|").Replace("~", "");
 		}
 
 		public string ToStringUrlParameters(bool withParents = false)
