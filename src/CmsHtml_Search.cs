@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
         {
             return 
             "" + SysDataSP
-            + "@EntryID=-9"
+            + " @EntryID=-9"
             + ",@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")
             + ",@DinaChi=''"
             + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
