@@ -74,16 +74,16 @@ namespace ErpWeb.Services.Models
             // SKIP ESCAPING PK
             ((this.EntryID < 1) ? "" : "&EntryID=" + this.EntryID + "") +
 
-            ((string.IsNullOrEmpty(this.ValueName)) ? "&ValueName=" : "&ValueName=" + this.ValueName + "") +
+            ((string.IsNullOrEmpty(this.ValueName)) ? "&ValueName=" : "&ValueName=" + Uri.EscapeDataString(this.ValueName) + "") +
 
             // SKIP ESCAPING FKs
             ((!this.CmsFileFK.HasValue) ? "" : (withParents ? "&CmsFileCmsFileFK.[" + this.CmsFileCmsFileFK.ToStringUrlParameters(withParents) + "]" : "&CmsFileFK=" + this.CmsFileFK + "")) +
             ((!this.CmsSiteFK.HasValue) ? "" : (withParents ? "&CmsSiteCmsSiteFK.[" + this.CmsSiteCmsSiteFK.ToStringUrlParameters(withParents) + "]" : "&CmsSiteFK=" + this.CmsSiteFK + "")) +
             ((!this.CmsClientFK.HasValue) ? "" : (withParents ? "&CmsClientCmsClientFK.[" + this.CmsClientCmsClientFK.ToStringUrlParameters(withParents) + "]" : "&CmsClientFK=" + this.CmsClientFK + "")) +
             
-            ((string.IsNullOrEmpty(this.ValueContent)) ? "&ValueContent=" : "&ValueContent=" + this.ValueContent + "") +
+            ((string.IsNullOrEmpty(this.ValueContent)) ? "&ValueContent=" : "&ValueContent=" + Uri.EscapeDataString(this.ValueContent) + "") +
 
-            ((string.IsNullOrEmpty(this.Notes)) ? "&Notes=" : "&Notes=" + this.Notes + "") +
+            ((string.IsNullOrEmpty(this.Notes)) ? "&Notes=" : "&Notes=" + Uri.EscapeDataString(this.Notes) + "") +
 
             ((!this.CreatedBy.HasValue) ? "&CreatedBy=" : "&CreatedBy=" + this.CreatedBy + "") +
 
@@ -180,12 +180,12 @@ namespace ErpWeb.Services.Models
         #region Screen Utilities (do not modify)
         #region SP
         public static string SysDataSP { private get; set; } = "SET @Offset = 0; SET @NextNumber = 1; SET @Limit = 25;  " +
-"SELECT CmsValue.* " +
+"SELECT tbCmsValue.* " +
 "  FROM dbo.tbCmsValue " +
-"        -- INNER JOIN dbo.tbCmsFile ON tbCmsFile.EntryID = tbCmsValue.CmsFileFK " +
-"        -- INNER JOIN dbo.tbStkItem ON tbStkItem.EntryID = tbCmsValue.StkItemFK " +
-" WHERE CmsValue.IsDeleted = 0 AND (1=1 " +
-"        -- FILTER-KEYWORDS " +
+"        /* INNER JOIN dbo.tbCmsFile ON tbCmsFile.EntryID = tbCmsValue.CmsFileFK */ " +
+"        /* INNER JOIN dbo.tbStkItem ON tbStkItem.EntryID = tbCmsValue.StkItemFK */ " +
+" WHERE tbCmsValue.IsDeleted = 0 AND (ISNULL(@Keywords, '') = '' " +
+"        /* FILTER-KEYWORDS */ " +
 "        OR tbCmsValue.ValueName LIKE '%' + @Keywords + '%' " +
 "        OR tbCmsValue.ValueContent LIKE '%' + @Keywords + '%' " +
 "        OR tbCmsValue.Notes LIKE '%' + @Keywords + '%' " +
@@ -193,19 +193,19 @@ namespace ErpWeb.Services.Models
 " ORDER BY EntryID OFFSET @Offset ROWS FETCH NEXT @Limit ROWS ONLY " +
 
 "/* ACTION */;"+
-"SELECT CmsValue.* " +
+"SELECT tbCmsValue.* " +
 "  FROM dbo.tbCmsValue " +
-"        -- INNER JOIN dbo.tbCmsFile ON tbCmsFile.EntryID = tbCmsValue.CmsFileFK " +
-"        -- INNER JOIN dbo.tbStkItem ON tbStkItem.EntryID = tbCmsValue.StkItemFK " +
-" WHERE CmsValue.EntryID = @ValInt1; " +
+"        /* INNER JOIN dbo.tbCmsFile ON tbCmsFile.EntryID = tbCmsValue.CmsFileFK */ " +
+"        /* INNER JOIN dbo.tbStkItem ON tbStkItem.EntryID = tbCmsValue.StkItemFK */ " +
+" WHERE tbCmsValue.EntryID = @ValInt1; " +
 
 "/* FIRST */;"+
-"SELECT CmsValue.* " +
+"SELECT tbCmsValue.* " +
 "  FROM dbo.tbCmsValue " +
-"        -- INNER JOIN dbo.tbCmsFile ON tbCmsFile.EntryID = tbCmsValue.CmsFileFK " +
-"        -- INNER JOIN dbo.tbStkItem ON tbStkItem.EntryID = tbCmsValue.StkItemFK " +
-" WHERE (1=1 " +
-"        -- FILTER-KEYWORDS " +
+"        /* INNER JOIN dbo.tbCmsFile ON tbCmsFile.EntryID = tbCmsValue.CmsFileFK */ " +
+"        /* INNER JOIN dbo.tbStkItem ON tbStkItem.EntryID = tbCmsValue.StkItemFK */ " +
+" WHERE (ISNULL(@Keywords, '') = '' " +
+"        /* FILTER-KEYWORDS */ " +
 "        OR tbCmsValue.ValueName LIKE '%' + @Keywords + '%' " +
 "        OR tbCmsValue.ValueContent LIKE '%' + @Keywords + '%' " +
 "        OR tbCmsValue.Notes LIKE '%' + @Keywords + '%' " +
@@ -214,12 +214,12 @@ namespace ErpWeb.Services.Models
 
 "/* LAST */;"+
 "SET @Offset = @Offset + @Limit; SET @Limit = @Offset + 1;  " +
-"SELECT CmsValue.* " +
+"SELECT tbCmsValue.* " +
 "  FROM dbo.tbCmsValue " +
-"        -- INNER JOIN dbo.tbCmsFile ON tbCmsFile.EntryID = tbCmsValue.CmsFileFK " +
-"        -- INNER JOIN dbo.tbStkItem ON tbStkItem.EntryID = tbCmsValue.StkItemFK " +
-" WHERE (1=1 " +
-"        -- FILTER-KEYWORDS " +
+"        /* INNER JOIN dbo.tbCmsFile ON tbCmsFile.EntryID = tbCmsValue.CmsFileFK */ " +
+"        /* INNER JOIN dbo.tbStkItem ON tbStkItem.EntryID = tbCmsValue.StkItemFK */ " +
+" WHERE (ISNULL(@Keywords, '') = '' " +
+"        /* FILTER-KEYWORDS */ " +
 "        OR tbCmsValue.ValueName LIKE '%' + @Keywords + '%' " +
 "        OR tbCmsValue.ValueContent LIKE '%' + @Keywords + '%' " +
 "        OR tbCmsValue.Notes LIKE '%' + @Keywords + '%' " +
@@ -227,12 +227,12 @@ namespace ErpWeb.Services.Models
 " ORDER BY EntryID OFFSET @Offset ROWS FETCH NEXT @Limit ROWS ONLY " +
 
 "/* PREVIOUS */; "+
-"SELECT CmsValue.* " +
+"SELECT tbCmsValue.* " +
 "  FROM dbo.tbCmsValue " +
-"        -- INNER JOIN dbo.tbCmsFile ON tbCmsFile.EntryID = tbCmsValue.CmsFileFK " +
-"        -- INNER JOIN dbo.tbStkItem ON tbStkItem.EntryID = tbCmsValue.StkItemFK " +
-" WHERE (1=1 " +
-"        -- FILTER-KEYWORDS " +
+"        /* INNER JOIN dbo.tbCmsFile ON tbCmsFile.EntryID = tbCmsValue.CmsFileFK */ " +
+"        /* INNER JOIN dbo.tbStkItem ON tbStkItem.EntryID = tbCmsValue.StkItemFK */ " +
+" WHERE (ISNULL(@Keywords, '') = '' " +
+"        /* FILTER-KEYWORDS */ " +
 "        OR tbCmsValue.ValueName LIKE '%' + @Keywords + '%' " +
 "        OR tbCmsValue.ValueContent LIKE '%' + @Keywords + '%' " +
 "        OR tbCmsValue.Notes LIKE '%' + @Keywords + '%' " +
@@ -240,12 +240,12 @@ namespace ErpWeb.Services.Models
 " ORDER BY EntryID OFFSET @Offset ROWS FETCH NEXT @Limit ROWS ONLY " +
 
 "/* NEXT */; "+
-"SELECT CmsValue.* " +
+"SELECT tbCmsValue.* " +
 "  FROM dbo.tbCmsValue " +
-"        -- INNER JOIN dbo.tbCmsFile ON tbCmsFile.EntryID = tbCmsValue.CmsFileFK " +
-"        -- INNER JOIN dbo.tbStkItem ON tbStkItem.EntryID = tbCmsValue.StkItemFK " +
-" WHERE (1=1 " +
-"        -- FILTER-KEYWORDS " +
+"        /* INNER JOIN dbo.tbCmsFile ON tbCmsFile.EntryID = tbCmsValue.CmsFileFK */ " +
+"        /* INNER JOIN dbo.tbStkItem ON tbStkItem.EntryID = tbCmsValue.StkItemFK */ " +
+" WHERE (ISNULL(@Keywords, '') = '' " +
+"        /* FILTER-KEYWORDS */ " +
 "        OR tbCmsValue.ValueName LIKE '%' + @Keywords + '%' " +
 "        OR tbCmsValue.ValueContent LIKE '%' + @Keywords + '%' " +
 "        OR tbCmsValue.Notes LIKE '%' + @Keywords + '%' " +
