@@ -311,25 +311,27 @@ namespace ErpWeb.Services.Models
 
         public static DataTable GetDataTableFromCsv(string strFilePath, bool isFirstRowHeader)
         {
-            StreamReader sr = new StreamReader(strFilePath);
-            string[] headers = sr.ReadLine().Split(',');
-            DataTable dt = new DataTable();
-            foreach (string header in headers)
+            using (StreamReader sr = new StreamReader(strFilePath))
             {
-                dt.Columns.Add(Convert.ToString(header).Replace("\"", "").Trim());
-            }
-
-            while (!sr.EndOfStream)
-            {
-                string[] rows = sr.ReadLine().Split(',');
-                DataRow dr = dt.NewRow();
-                for (int i = 0; i < headers.Length; i++)
+                string[] headers = sr.ReadLine().Split(',');
+                DataTable dt = new DataTable();
+                foreach (string header in headers)
                 {
-                    dr[i] = Convert.ToString(rows[i]).Replace("\"", "").Trim();
+                    dt.Columns.Add(Convert.ToString(header).Replace("\"", "").Trim());
                 }
-                dt.Rows.Add(dr);
+
+                while (!sr.EndOfStream)
+                {
+                    string[] rows = sr.ReadLine().Split(',');
+                    DataRow dr = dt.NewRow();
+                    for (int i = 0; i < headers.Length; i++)
+                    {
+                        dr[i] = Convert.ToString(rows[i]).Replace("\"", "").Trim();
+                    }
+                    dt.Rows.Add(dr);
+                }
+                return dt;
             }
-            return dt;
         }
 
         public static string AddtoLogFile(string Message, string logFilePath,string ErrorPage)
@@ -548,11 +550,11 @@ namespace ErpWeb.Services.Models
                 }
             }
 
-            while (notUsed.Contains("["))
+            while (notUsed.Contains("1"))
             {
                 notUsed = notUsed.Trim();
                 if (notUsed.Length < 10) notUsed = (notUsed + "1111111111").Substring(0, 10);
-                int pos = notUsed.IndexOf("[");
+                int pos = notUsed.IndexOf("1");
                 string picked = "0123456789"[random.Next("0123456789".Length)].ToString();
                 string right = "";
                 if (pos < notUsed.Length - 1) right = notUsed.Substring(pos + 1);
@@ -715,40 +717,43 @@ namespace ErpWeb.Services.Models
 
         public static DataTable GetDataTableFromCsvNew(string strFilePath, bool isFirstRowHeader)
         {
-            StreamReader sr = new StreamReader(strFilePath);
-            string[] headers = sr.ReadLine().Split(',');
-            DataTable dt = new DataTable();
-            foreach (string header in headers)
+            using (StreamReader sr = new StreamReader(strFilePath))
             {
-                DataColumn dataColumn = dt.Columns.Add(Convert.ToString(header).Replace("\"", "").Trim());
-            }
-
-            while (!sr.EndOfStream)
-            {
-                string strLine = sr.ReadLine();
-                string[] rows = ("," + strLine + ",").Split(new char[] { '\"' });
-                for (int i = 0; i < rows.Length; i++)
+                string[] headers = sr.ReadLine().Split(',');
+                DataTable dt = new DataTable();
+                foreach (string header in headers)
                 {
-                    string value = rows[i];
-                    if (!value.StartsWith(",") && !value.EndsWith(","))
-                        rows[i] = value.Replace(",", string.Empty);
-                    else
-                        rows[i] = value.Remove(value.LastIndexOf(","), 1).Remove(value.IndexOf(","), 1);
+                    DataColumn dataColumn = dt.Columns.Add(Convert.ToString(header).Replace("\"", "").Trim());
                 }
-                string valee = string.Join(",", rows);
-                string valeee = valee.Replace("\"", "CommaIN");
 
-                string[] valueStrings = valeee.Split(',');
-
-                DataRow dr = dt.NewRow();
-
-                for (int i = 0; i < headers.Length; i++)
+                while (!sr.EndOfStream)
                 {
-                    dr[i] = Convert.ToString(valueStrings[i]).Replace("\"", "").Trim();
+                    string strLine = sr.ReadLine();
+                    string[] rows = ("," + strLine + ",").Split(new char[] { '\"' });
+                    for (int i = 0; i < rows.Length; i++)
+                    {
+                        string value = rows[i];
+                        if (!value.StartsWith(",") && !value.EndsWith(","))
+                            rows[i] = value.Replace(",", string.Empty);
+                        else
+                            rows[i] = value;
+                    }
+                    string valee = string.Concat(rows);
+                    valee = valee.Substring(1, valee.Length - 2);
+                    string valeee = valee.Replace("\"", "CommaIN");
+
+                    string[] valueStrings = valeee.Split(',');
+
+                    DataRow dr = dt.NewRow();
+
+                    for (int i = 0; i < headers.Length; i++)
+                    {
+                        dr[i] = Convert.ToString(valueStrings[i]).Replace("\"", "").Trim();
+                    }
+                    dt.Rows.Add(dr);
                 }
-                dt.Rows.Add(dr);
+                return dt;
             }
-            return dt;
         }
 
         private sealed class CryptoRandom : Random
