@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
 
       int customerEntryID = customersCheck2List.FirstOrDefault().EntryID;
       customersCheck2List = null;
-      if (!strSingleQuotesExceptNull.Replace("-", "").ToLower()
+      if (!noncorporate.EmailAddress.Replace("-", "").ToLower()
         .EndsWith(Parameters.NonExistingEmailPostfix.ToLower()))
       {
         List<CustomerPhone> customerPhonesList = 
