@@ -254,18 +254,18 @@ namespace ErpWeb.Services.Models
 
 		public string Search()
 		{
-			return "Exec " + SysDataSP + " @UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") +
-				(!EntryID_1.HasValue ? "" : "&EntryIDStart=" + Utils.valNull(EntryID_1.ToString(), true)) +
-				(!EntryID_2.HasValue ? "" : "&EntryIDEnd=" + Utils.valNull(EntryID_2.ToString(), true)) +
-				(!ComplianceVisitFK_1.HasValue ? "" : "&ComplianceVisitFKStart=" + Utils.valNull(ComplianceVisitFK_1.ToString(), true)) +
-				(!ComplianceVisitFK_2.HasValue ? "" : "&ComplianceVisitFKEnd=" + Utils.valNull(ComplianceVisitFK_2.ToString(), true)) +
-				(DocumentName_1 == null ? "" : "&SearchDocumentName=" + Utils.valNull(DocumentName_1, false)) +
-				(!DateRequested_1.HasValue ? "" : "&DateRequestedStart=" + Utils.valNull(Utils.ToDateString(DateRequested_1))) +
-				(!DateRequested_2.HasValue ? "" : "&DateRequestedEnd=" + Utils.valNull(Utils.ToDateString(DateRequested_2))) +
-				(!DateProvided_1.HasValue ? "" : "&DateProvidedStart=" + Utils.valNull(Utils.ToDateString(DateProvided_1))) +
-				(!DateProvided_2.HasValue ? "" : "&DateProvidedEnd=" + Utils.valNull(Utils.ToDateString(DateProvided_2))) +
-				(!ComplianceVisitAttachmentFK_1.HasValue ? "" : "&ComplianceVisitAttachmentFKStart=" + Utils.valNull(ComplianceVisitAttachmentFK_1.ToString(), true)) +
-				(!ComplianceVisitAttachmentFK_2.HasValue ? "" : "&ComplianceVisitAttachmentFKEnd=" + Utils.valNull(ComplianceVisitAttachmentFK_2.ToString(), true));
+			return "Exec " + SysDataSP + " @UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "1") + "'" +
+				(!EntryID_1.HasValue ? "" : ", @EntryIDStart=" + Utils.valNull(EntryID_1.ToString(), true)) +
+				(!EntryID_2.HasValue ? "" : ", @EntryIDEnd=" + Utils.valNull(EntryID_2.ToString(), true)) +
+				(!ComplianceVisitFK_1.HasValue ? "" : ", @ComplianceVisitFKStart=" + Utils.valNull(ComplianceVisitFK_1.ToString(), true)) +
+				(!ComplianceVisitFK_2.HasValue ? "" : ", @ComplianceVisitFKEnd=" + Utils.valNull(ComplianceVisitFK_2.ToString(), true)) +
+				(DocumentName_1 == null ? "" : ", @SearchDocumentName=" + Utils.valNull(DocumentName_1, false)) +
+				(!DateRequested_1.HasValue ? "" : ", @DateRequestedStart=" + Utils.valNull(Utils.ToDateString(DateRequested_1))) +
+				(!DateRequested_2.HasValue ? "" : ", @DateRequestedEnd=" + Utils.valNull(Utils.ToDateString(DateRequested_2))) +
+				(!DateProvided_1.HasValue ? "" : ", @DateProvidedStart=" + Utils.valNull(Utils.ToDateString(DateProvided_1))) +
+				(!DateProvided_2.HasValue ? "" : ", @DateProvidedEnd=" + Utils.valNull(Utils.ToDateString(DateProvided_2))) +
+				(!ComplianceVisitAttachmentFK_1.HasValue ? "" : ", @ComplianceVisitAttachmentFKStart=" + Utils.valNull(ComplianceVisitAttachmentFK_1.ToString(), true)) +
+				(!ComplianceVisitAttachmentFK_2.HasValue ? "" : ", @ComplianceVisitAttachmentFKEnd=" + Utils.valNull(ComplianceVisitAttachmentFK_2.ToString(), true));
 		}
 	}
 }
