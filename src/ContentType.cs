@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringJson(bool withParents = true)
         {
-            return ToStringUrlParameters(withParents).Replace(",", ";").Replace("?", "").Replace("&", ",").Replace("=", "\":\"").Replace("{", "{\"");
+            return ToStringUrlParameters(withParents).Replace(",", ";").Replace("?", "{").Replace("&", "\",\"").Replace("=", "\":\"").Replace("{", "{\"").Replace("}", "\"}");
         }
 
         public string ToStringUrlParameters(bool withParents = false)
