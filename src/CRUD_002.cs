@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
 				configResult = null;
 				if (ignoreOwnership == null || ignoreOwnership.Count == 0)
 				{
-					List<UserData> userResult = await DTO.UserData("SELECT * FROM [dbo].[UserData] WHERE IsActive = 1 and IsDeleted = 0 and UserID = ISNULL(" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + Utils.GetSessionValue(Sessions.SessionID, "null") + ") AND UserEntryID = " + existing.CreatedBy.Value.ToString() + " " + 1.ToString() + "-1 = " + 1.ToString());
+					List<UserData> userResult = await DTO.UserData("SELECT * FROM [dbo].[UserData] WHERE IsActive = 1 and IsDeleted = 0 and UserID = ISNULL(" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + Utils.GetSessionValue(Sessions.SessionID, "null") + ") AND UserEntryID = " + existing.CreatedBy.Value.ToString() + " AND " + 1.ToString() + " = " + 1.ToString());
 					List<UserData> creators = userResult;
 					userResult = null;
 					bool flag2;
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
 					}
 					if (flag2)
 					{
-						DataTable ownerResult = await Utils.GetDTAsync("SELECT TOP 1 CASE WHEN (UpdatedBy IN (" + CS.UpdatedBy.Value.ToString() + ", " + existing.CreatedBy.Value.ToString() + ")) THEN '1' ELSE '0' END FROM [dbo].[CourseScheduling] WITH (NOLOCK) WHERE 1 = 1 AND EntryID = ISNULL(Convert(INT ,NULL),EntryID);", false, "", "");
+						DataTable ownerResult = await Utils.GetDTAsync("SELECT TOP 1 CASE WHEN (UpdatedBy IN (" + CS.UpdatedBy.Value.ToString() + ", " + existing.CreatedBy.Value.ToString() + ")) THEN '1' ELSE '0' END FROM [dbo].[CourseScheduling] WITH (NOLOCK) WHERE 1 = 1 AND EntryID = ISNULL(Convert(INT ," + existing.EntryID.ToString() + "),EntryID);", false, "", "");
 						DataTable ownerTable = ownerResult;
 						ownerResult = null;
 						if (ownerTable == null || ownerTable.Rows.Count == 0 || ownerTable.Rows[0][0].ToString() == "0")
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<CourseScheduling>> ST(int ProceedingDate)
 		{
-			return DTO.CourseScheduling(await ErpWeb.Services.MyCode.Utils.V("SP FROMTABLE_SEARCH_COURSESCHEDULING_PAGINATION" + ProceedingDate.ToString(CultureInfo.InvariantCulture)));
+			return DTO.CourseScheduling(await ErpWeb.Services.MyCode.Utils.V("SP FROMTABLE_SEARCH_COURSESCHEDULING_PAGINATION " + ProceedingDate.ToString(CultureInfo.InvariantCulture)));
 		}
 
 		public static async Task<List<CourseScheduling>> TST(string EntryID, string RowsCount, string ProceedingDate)
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
 			{
 				throw new Exception("ค่าของ ProceedingDate ไม่สามารถเป็น วว/ดด/ปป ได้ โปรดเปลี่ยนค่า.");
 			}
-			return DTO.CourseScheduling(await ErpWeb.Services.MyCode.Utils.V("SP FROMTABLE_SEARCH_COURSESCHEDULING" + EntryID + ", " + RowsCount + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ProceedingDate)));
+			return DTO.CourseScheduling(await ErpWeb.Services.MyCode.Utils.V("SP FROMTABLE_SEARCH_COURSESCHEDULING " + EntryID + ", " + RowsCount + ", " + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ProceedingDate)));
 		}
 
 		public static async Task<List<CourseScheduling>> ALLByEntryID(string EntryID, int RowsCount, int NewSkipRecords)
@@ -138,12 +138,12 @@ namespace ErpWeb.Services.Models
 			string values = "";
 			string parameters = "";
 			value = Utils.valNull(CT.CourseProceedingsFK.ToString(CultureInfo.InvariantCulture), true);
-			keyValues = keyValues + ", " + value;
+			keyValues = keyValues + " AND CourseProceedingsFK = " + value;
 			values = values + ", " + value;
 			columns += ", CourseProceedingsFK";
 			parameters = parameters + ", CourseProceedingsFK=" + value;
 			value = Utils.valNull(CT.NoncorporateFK.ToString(CultureInfo.InvariantCulture), true);
-			keyValues = keyValues + ", " + value;
+			keyValues = keyValues + " AND NoncorporateFK = " + value;
 			values = values + ", " + value;
 			columns += ", NoncorporateFK";
 			parameters = parameters + ", NoncorporateFK=" + value;
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
 			values = values + ", " + value;
 			columns += ", IsDeleted";
 			parameters = parameters + ", IsDeleted=" + value;
-			return DTO.CourseToDoList(await Utils.I("CourseToDoList", columns.Substring(2), values.Substring(2), parameters.Substring(2), keyValues.Substring(2).Replace("ISNULL(, )", "NULL")));
+			return DTO.CourseToDoList(await Utils.I("CourseToDoList", columns.Substring(2), values.Substring(2), parameters.Substring(2), keyValues.Substring(5).Replace("ISNULL(, )", "NULL")));
 		}
 
 		public static async Task<List<CourseScheduling>> CourseScheduling(int EntryID)
