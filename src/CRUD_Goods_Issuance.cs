@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
                     "left join users u on u.SubscriptionFK=ud.SubscriptionFK " +
                     "where (Username = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "' or u.id = '" + Utils.GetSessionValue(Sessions.SessionID) + "' )"
                     + " and ud.UserFK =" + y.CreatedBy.Value.ToString() + " and " +
-                    "top 1 * from SupervisorsUsers su inner join SupervisorsUsers su2 on(su2.UserFK = " + 1.ToString() + "  or   su2.SupervisorUserFK= " + 1.ToString());
+                    "exists (select top 1 * from SupervisorsUsers su inner join SupervisorsUsers su2 on(su2.UserFK = " + 1.ToString() + "  or   su2.SupervisorUserFK= " + 1.ToString() + "))");
 
                 if (u != null && u.Count > 0 && u[0].IsActive && !u[0].IsDeleted)
                 {
