@@ -132,31 +132,31 @@ namespace ErpWeb.Services.Models
             //See what has changed
             RVal = valNull(MyBoreHoleAttachment.BoreHoleFK.ToString(CultureInfo.InvariantCulture), true);
             RVal2 = valNull(MyOldBoreHoleAttachment.BoreHoleFK.ToString(CultureInfo.InvariantCulture), true);
-            if (RVal != RVal2) MyColumns += ",BoreHoleFK" + RVal;
+            if (RVal != RVal2) MyColumns += ",BoreHoleFK = " + RVal;
             RVal = valNull(MyBoreHoleAttachment.Filename);
             RVal2 = valNull(MyOldBoreHoleAttachment.Filename);
-            if (RVal != RVal2) MyColumns += ",Filename" + RVal;
+            if (RVal != RVal2) MyColumns += ",Filename = " + RVal;
             RVal = valNull(MyBoreHoleAttachment.FileSize.ToString(), true);
             RVal2 = valNull(MyOldBoreHoleAttachment.FileSize.ToString(), true);
-            if (RVal != RVal2) MyColumns += ",FileSize" + RVal;
+            if (RVal != RVal2) MyColumns += ",FileSize = " + RVal;
             RVal = valNull(MyBoreHoleAttachment.MimeType);
             RVal2 = valNull(MyOldBoreHoleAttachment.MimeType);
-            if (RVal != RVal2) MyColumns += ",MimeType" + RVal;
+            if (RVal != RVal2) MyColumns += ",MimeType = " + RVal;
             RVal = valNull(MyBoreHoleAttachment.Notes);
             RVal2 = valNull(MyOldBoreHoleAttachment.Notes);
-            if (RVal != RVal2) MyColumns += ",Notes" + RVal;
+            if (RVal != RVal2) MyColumns += ",Notes = " + RVal;
             RVal = valNull(MyBoreHoleAttachment.AttachmentType.ToString(), true);
             RVal2 = valNull(MyOldBoreHoleAttachment.AttachmentType.ToString(), true);
-            if (RVal != RVal2) MyColumns += ",AttachmentType" + RVal;
+            if (RVal != RVal2) MyColumns += ",AttachmentType = " + RVal;
             RVal = valNull(MyBoreHoleAttachment.UpdatedBy.ToString(), true);
             RVal2 = valNull(MyOldBoreHoleAttachment.UpdatedBy.ToString(), true);
-            if (RVal != RVal2) MyColumns += ",UpdatedBy" + RVal;
+            if (RVal != RVal2) MyColumns += ",UpdatedBy = " + RVal;
             RVal = valNull(Utils.ToDateString(MyBoreHoleAttachment.UpdatedOn));
             RVal2 = valNull(Utils.ToDateString(MyOldBoreHoleAttachment.UpdatedOn));
-            if (RVal != RVal2) MyColumns += ",UpdatedOn" + RVal;
+            if (RVal != RVal2) MyColumns += ",UpdatedOn = " + RVal;
             RVal = valNull(MyBoreHoleAttachment.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             RVal2 = valNull(MyOldBoreHoleAttachment.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-            if (RVal != RVal2) MyColumns += ",IsDeleted" + RVal;
+            if (RVal != RVal2) MyColumns += ",IsDeleted = " + RVal;
 
             if (MyColumns == "") //Nothing changed
             {
