@@ -43,10 +43,10 @@ namespace ErpWeb.Services.Models
                 (this.CacBodMeetingFK < 1 ? "" : withParents ? "CacBodMeetingFK=" + this.CacBodMeetingCacBodMeetingFK.ToStringUrlParameters(withParents)+"'" : "CacBodMeetingFK=" + this.CacBodMeetingFK.ToString() + "'") +
                 (this.CacAffiliatesFK < 1 ? "" : withParents ? "CacAffiliatesFK=" + this.CacAffiliatesCacAffiliatesFK.ToStringUrlParameters(withParents)+"'" : "CacAffiliatesFK=" + this.CacAffiliatesFK.ToString() + "'") +
                 (!this.AlternateFK.HasValue ? "" : withParents ? "AlternateFK=" + this.CustomerAlternateFK.ToStringUrlParameters(withParents)+"'" : "AlternateFK=" + this.AlternateFK.ToString() + "'") +
-                "CreatedBy=" + (!this.CreatedBy.HasValue ? "null" : this.CreatedBy.ToString() + "'") +
-                "CreatedOn=" + (!this.CreatedOn.HasValue ? "null" : this.CreatedOn.ToString() + "'") +
-                "UpdatedBy=" + (!this.UpdatedBy.HasValue ? "null" : this.UpdatedBy.ToString() + "'") +
-                "UpdatedOn=" + (!this.UpdatedOn.HasValue ? "null" : this.UpdatedOn.ToString() + "'") +
+                "CreatedBy=" + (!this.CreatedBy.HasValue ? "null" : this.CreatedBy.ToString()) + "'" +
+                "CreatedOn=" + (!this.CreatedOn.HasValue ? "null" : this.CreatedOn.ToString()) + "'" +
+                "UpdatedBy=" + (!this.UpdatedBy.HasValue ? "null" : this.UpdatedBy.ToString()) + "'" +
+                "UpdatedOn=" + (!this.UpdatedOn.HasValue ? "null" : this.UpdatedOn.ToString()) + "'" +
                 "IsDeleted=" + this.IsDeleted + "'" +
                 "SysRowVersion=" + this.SysRowVersion + "'" +
                 "SysRef=" + (string.IsNullOrEmpty(this.SysRef) ? "''" : this.SysRef + "'") +
