@@ -90,9 +90,8 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("CacMeetingTypeFK")]
 		public virtual CacMeetingType CacMeetingTypeCacMeetingTypeFK { 
 			get {
-				// This filter starts with "CacMeetingType_X," before "EntryID=". The other lookups
-				// pass only "EntryID=". It loads once and caches while CacMeetingTypeFK has a
-				// value.
+				// Like the other lookups, this reads the row whose EntryID is CacMeetingTypeFK. It
+				// loads once and caches while CacMeetingTypeFK has a value.
 				return CacMeetingTypeFK == null ? null : _CacMeetingTypeCacMeetingTypeFK ?? (_CacMeetingTypeCacMeetingTypeFK = DTO.CacMeetingType_X("SELECT * FROM tbCacMeetingType WHERE EntryID = " + CacMeetingTypeFK).FirstOrDefault());
 			}  
 		}
