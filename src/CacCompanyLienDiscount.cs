@@ -161,6 +161,8 @@ namespace ErpWeb.Services.Models {
             ((ValuationDate_2 == null)? "" : ", @pValuationDate_2  = " + Utils.valNull(Utils.ToDateString(ValuationDate_2)) + "") +
             ((Discount_1 == null)? "" : ", @pDiscount_1  = " + Utils.valNull(Discount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "") +
             ((Discount_2 == null)? "" : ", @pDiscount_2  = " + Utils.valNull(Discount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "") +
+            ((string.IsNullOrEmpty(Notes_1))? "" : ", @pNotes_1  = " + Utils.valNull(Notes_1) + "") +
+            ((string.IsNullOrEmpty(Notes_2))? "" : ", @pNotes_2  = " + Utils.valNull(Notes_2) + "") +
             ""
             ;
         }
