@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CacNameReservationAppnProcessing.cs
         public string Search()
         {
-            return "DECLARE @return_value int; EXEC @return_value = " + SysDataSP + " @CacNameReservationAppnProcessing_Filter, " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "; SELECT Convert(int,@return_value) AS UniqueResult " +
+            return "DECLARE @return_value int; DECLARE @CacNameReservationAppnProcessing_Filter nvarchar(max) = N'" + (
             (EntryID_1.HasValue ? " AND [EntryID] >= " + Utils.valNull(EntryID_1.ToString(), true) : "") +
             (EntryID_2.HasValue ? " AND [EntryID] <= " + Utils.valNull(EntryID_2.ToString(), true) : "") +
             (CacNameReservationAppnFK_1.HasValue ? " AND [CacNameReservationAppnFK] >= " + Utils.valNull(CacNameReservationAppnFK_1.ToString(), true) : "") +
@@ -88,7 +88,8 @@ namespace ErpWeb.Services.Models
             (DateStarted_2.HasValue ? " AND Cast(FLOOR(Cast([DateStarted] as float)) as datetime) <= " + Utils.valNull(Utils.ToDateString(DateStarted_2)) : "") +
             (DateCompleted_1.HasValue ? " AND Cast(FLOOR(Cast([DateCompleted] as float)) as datetime) >= " + Utils.valNull(Utils.ToDateString(DateCompleted_1)) : "") +
             (DateCompleted_2.HasValue ? " AND Cast(FLOOR(Cast([DateCompleted] as float)) as datetime) <= " + Utils.valNull(Utils.ToDateString(DateCompleted_2)) : "") +
-            (Notes_1 != null ? " AND [Notes] LIKE " + Utils.valNull(Notes_1, false) : "");
+            (Notes_1 != null ? " AND [Notes] LIKE " + Utils.valNull(Notes_1, false) : "")).Replace("'", "''") +
+            "'; EXEC @return_value = " + SysDataSP + " @CacNameReservationAppnProcessing_Filter, " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0")) + "; SELECT Convert(int,@return_value) AS UniqueResult";
         }
         #endif
     }
