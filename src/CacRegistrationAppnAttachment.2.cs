@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models {
         public virtual CacRegistrationAppn CacRegistrationAppnCacRegistrationAppnFK {
             get {
                 if(CacRegistrationAppnFK < 1) return null;
-                if (_CacRegistrationAppn == null) _CacRegistrationAppn = DTO.CacRegistrationAppn_X("@EntryID='" + CacRegistrationAppnFK.ToString()).FirstOrDefault();
+                if (_CacRegistrationAppn == null) _CacRegistrationAppn = DTO.CacRegistrationAppn_X("SELECT * FROM tbCacRegistrationAppn WHERE EntryID = " + CacRegistrationAppnFK.ToString()).FirstOrDefault();
                 return _CacRegistrationAppn;
             }
         }
@@ -233,7 +233,7 @@ namespace ErpWeb.Services.Models {
         public virtual CacRegistrationAppnAttachmentType CacRegistrationAppnAttachmentTypeAttachmentType {
             get {
                 if(!AttachmentType.HasValue) return null;
-                if (_CacRegistrationAppnAttachmentType == null) _CacRegistrationAppnAttachmentType = DTO.CacRegistrationAppnAttachmentType_X("@EntryID='" + AttachmentType.ToString()).FirstOrDefault();
+                if (_CacRegistrationAppnAttachmentType == null) _CacRegistrationAppnAttachmentType = DTO.CacRegistrationAppnAttachmentType_X("SELECT * FROM tbCacRegistrationAppnAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault();
                 return _CacRegistrationAppnAttachmentType;
             }
         }
