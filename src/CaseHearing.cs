@@ -298,7 +298,7 @@ namespace ErpWeb.Services.Models
                 Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID))   + ", " +
                 "NULL, " +
                 Utils.valNull(search)                      + ", " +
-                "2, " +
+                "4, " +
                 id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion Helper Functions
