@@ -163,26 +163,26 @@ namespace ErpWeb.Services.Models
         }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return @"exec " + SysDataSP + @" @search = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))                 + @", @search = " + Utils.valNull(search) + @", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)				;
+            return @"exec " + SysDataSP + @" @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))                 + @", @search = " + Utils.valNull(search) + @", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", @pageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)				;
         }
         public static string RowFirst(int id, string search = "")
         {
-            return @"exec " + SysDataSP + @" @search = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))                 + @", @search = " + Utils.valNull(search) + @", @entryId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"exec " + SysDataSP + @" @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))                 + @", @search = " + Utils.valNull(search) + @", @entryId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return @"exec " + SysDataSP + @" @search = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))                 + @", @search = " + Utils.valNull(search) + @", @last = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"exec " + SysDataSP + @" @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))                 + @", @search = " + Utils.valNull(search) + @", @last = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return @"exec " + SysDataSP + @" @search = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))                 + @", @search = " + Utils.valNull(search) + @", @previous = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"exec " + SysDataSP + @" @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))                 + @", @search = " + Utils.valNull(search) + @", @previous = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return @"exec " + SysDataSP + @" @search = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))                 + @", @search = " + Utils.valNull(search) + @", @next = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return @"exec " + SysDataSP + @" @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @", @SessionID = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "0"))                 + @", @search = " + Utils.valNull(search) + @", @next = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 		
     }
