@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
             {
                 sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             }
-            var dtoParents = await DTO.CustomerMandateApproval("select * from winview_CashFlowMandateApproval where IsDeleted = 0 And CashFlowMandateFK=" + EntryID + sqlFilter + " order by ds_seq");
+            var dtoParents = await DTO.CustomerMandateApproval("select * from winview_CashFlowMandateApproval where IsDeleted = 0 And CashFlowMandateFK=" + EntryID + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + " order by ds_seq"));
             return dtoParents;
         }
 
