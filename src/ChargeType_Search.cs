@@ -48,6 +48,7 @@ namespace ErpWeb.Services.Models
         + (EntryID_1 == null ? "" : "&EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
         + (EntryID_2 == null ? "" : "&EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
         + (ChargeTypeName_1 == null ? "" : "&ChargeTypeName_1=" + System.Uri.EscapeDataString(Utils.valNull(ChargeTypeName_1, false)))
+        + (ChargeTypeName_2 == null ? "" : "&ChargeTypeName_2=" + System.Uri.EscapeDataString(Utils.valNull(ChargeTypeName_2, false)))
                 ;
         }
 
