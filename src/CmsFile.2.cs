@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
         public string Notes_1 { get; set; }
         #endif
 
-        private String _SysDataSP = "CALL " + Config.SysDataSP + "(";
+        private String _SysDataSP = Config.SysDataSP;
         
         public string SysDataSP
         {
@@ -52,18 +52,19 @@ namespace ErpWeb.Services.Models
             + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
             + ","
             + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            + ","
 
-            + (EntryID_1 != null ? "a.[EntryID] >= " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
-            + (EntryID_2 != null ? "a.[EntryID] <= " + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
+            + (EntryID_1 != null ? " AND a.[EntryID] >= " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
+            + (EntryID_2 != null ? " AND a.[EntryID] <= " + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
 
-            + (CmsSiteFK_1 != null ? "a.[CmsSiteFK] >= " + MyCode.Utils.valNull(CmsSiteFK_1.ToString(), true) : "")
-            + (CmsSiteFK_2 != null ? "a.[CmsSiteFK] <= " + MyCode.Utils.valNull(CmsSiteFK_2.ToString(), true) : "")
+            + (CmsSiteFK_1 != null ? " AND a.[CmsSiteFK] >= " + MyCode.Utils.valNull(CmsSiteFK_1.ToString(), true) : "")
+            + (CmsSiteFK_2 != null ? " AND a.[CmsSiteFK] <= " + MyCode.Utils.valNull(CmsSiteFK_2.ToString(), true) : "")
 
-            + (Filename_1 != null ? "b.[Filename] LIKE " + MyCode.Utils.valNull(Filename_1, false) : "")
-            + (PageUrl_1 != null ? "b.[PageUrl] LIKE " + MyCode.Utils.valNull(PageUrl_1, false) : "")
+            + (Filename_1 != null ? " AND b.[Filename] LIKE " + MyCode.Utils.valNull(Filename_1, false) : "")
+            + (PageUrl_1 != null ? " AND b.[PageUrl] LIKE " + MyCode.Utils.valNull(PageUrl_1, false) : "")
 
-            + (Notes_1 != null ? "a.[Notes] LIKE " + MyCode.Utils.valNull(Notes_1, false) : "")
-            ;
+            + (Notes_1 != null ? " AND a.[Notes] LIKE " + MyCode.Utils.valNull(Notes_1, false) : "")
+            + ")";
         }
 
     }
@@ -140,23 +141,23 @@ namespace ErpWeb.Services.Models
         {
             return 
             "/&"
-            + (EntryID >= 1 ? "EntryID/=/" + EntryID.ToString() + "/&/" : "EntryID/=/")
-            + (string.IsNullOrEmpty(HtmlName) ? "HtmlName/=/" : "HtmlName/=/" + HtmlName + "/&/")
+            + (EntryID >= 1 ? "EntryID/=/" + EntryID.ToString() + "/&/" : "EntryID/=//&/")
+            + (string.IsNullOrEmpty(HtmlName) ? "HtmlName/=//&/" : "HtmlName/=/" + HtmlName + "/&/")
             + (CmsFileFK == null ? "" : !withParents ? "CmsFileFK/=/" + CmsFileFK.ToString() + "/&/" : "CmsFileCmsFileFK/=/{" + CmsFileCmsFileFK.ToStringUrlParameters(withParents) + "}/&/")
             + (CmsSiteFK == null ? "" : !withParents ? "CmsSiteFK/=/" + CmsSiteFK.ToString() + "/&/" : "CmsSiteCmsSiteFK/=/{" + CmsSiteCmsSiteFK.ToStringUrlParameters(withParents) + "}/&/")
             + (CmsClientFK == null ? "" : !withParents ? "CmsClientFK/=/" + CmsClientFK.ToString() + "/&/" : "CmsClientCmsClientFK/=/{" + CmsClientCmsClientFK.ToStringUrlParameters(withParents) + "}/&/")
             + (ParentFK == null ? "" : !withParents ? "ParentFK/=/" + ParentFK.ToString() + "/&/" : "CmsHtmlParentFK/=/{" + CmsHtmlParentFK.ToStringUrlParameters(withParents) + "}/&/")
-            + (string.IsNullOrEmpty(HtmlContent) ? "HtmlContent/=/" : "HtmlContent/=/" + HtmlContent + "/&/")
-            + (string.IsNullOrEmpty(Notes) ? "Notes/=/" : "Notes/=/" + Notes + "/&/")
-            + (CreatedBy == null ? "CreatedBy/=/" : "CreatedBy/=/" + CreatedBy.ToString() + "/&/")
-            + (CreatedOn == null ? "CreatedOn/=/" : "CreatedOn/=/" + CreatedOn.Value.ToString("dd-MMM-yyyy", CultureInfo.InvariantCulture) + "/&/")
-            + (UpdatedBy == null ? "UpdatedBy/=/" : "UpdatedBy/=/" + UpdatedBy.ToString() + "/&/")
-            + (UpdatedOn == null ? "UpdatedOn/=/" : "UpdatedOn/=/" + UpdatedOn.Value.ToString("dd-MMM-yyyy", CultureInfo.InvariantCulture) + "/&/")
+            + (string.IsNullOrEmpty(HtmlContent) ? "HtmlContent/=//&/" : "HtmlContent/=/" + HtmlContent + "/&/")
+            + (string.IsNullOrEmpty(Notes) ? "Notes/=//&/" : "Notes/=/" + Notes + "/&/")
+            + (CreatedBy == null ? "CreatedBy/=//&/" : "CreatedBy/=/" + CreatedBy.ToString() + "/&/")
+            + (CreatedOn == null ? "CreatedOn/=//&/" : "CreatedOn/=/" + CreatedOn.Value.ToString("dd-MMM-yyyy", CultureInfo.InvariantCulture) + "/&/")
+            + (UpdatedBy == null ? "UpdatedBy/=//&/" : "UpdatedBy/=/" + UpdatedBy.ToString() + "/&/")
+            + (UpdatedOn == null ? "UpdatedOn/=//&/" : "UpdatedOn/=/" + UpdatedOn.Value.ToString("dd-MMM-yyyy", CultureInfo.InvariantCulture) + "/&/")
             + "IsDeleted/=/" + IsDeleted.ToString() + "/&/"
             + "SysRowVersion/=/" + SysRowVersion.ToString() + "/&/"
-            + (string.IsNullOrEmpty(SysRef) ? "SysRef/=/" : "SysRef/=/" + SysRef + "/&/")
-            + (StartDisplay == null ? "StartDisplay/=/" : "StartDisplay/=/" + StartDisplay.Value.ToString("dd-MMM-yyyy", CultureInfo.InvariantCulture) + "/&/")
-            + (StopDisplay == null ? "StopDisplay/=/" : "StopDisplay/=/" + StopDisplay.Value.ToString("dd-MMM-yyyy", CultureInfo.InvariantCulture) + "/&/")
+            + (string.IsNullOrEmpty(SysRef) ? "SysRef/=//&/" : "SysRef/=/" + SysRef + "/&/")
+            + (StartDisplay == null ? "StartDisplay/=//&/" : "StartDisplay/=/" + StartDisplay.Value.ToString("dd-MMM-yyyy", CultureInfo.InvariantCulture) + "/&/")
+            + (StopDisplay == null ? "StopDisplay/=//&/" : "StopDisplay/=/" + StopDisplay.Value.ToString("dd-MMM-yyyy", CultureInfo.InvariantCulture) + "/&/")
             + "/&";
         }
 
@@ -420,32 +421,33 @@ namespace ErpWeb.Services.Models
             + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
             + ","
             + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            + ","
 
-            + (EntryID_1 != null ? "a.[EntryID] >= " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
-            + (EntryID_2 != null ? "a.[EntryID] <= " + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
+            + (EntryID_1 != null ? " AND a.[EntryID] >= " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
+            + (EntryID_2 != null ? " AND a.[EntryID] <= " + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
 
-            + (HtmlName_1 != null ? "a.[HtmlName] LIKE " + MyCode.Utils.valNull(HtmlName_1, false) : "")
+            + (HtmlName_1 != null ? " AND a.[HtmlName] LIKE " + MyCode.Utils.valNull(HtmlName_1, false) : "")
 
-            + (CmsFileFK_1 != null ? "a.[CmsFileFK] >= " + MyCode.Utils.valNull(CmsFileFK_1.ToString(), true) : "")
-            + (CmsFileFK_2 != null ? "a.[CmsFileFK] <= " + MyCode.Utils.valNull(CmsFileFK_2.ToString(), true) : "")
+            + (CmsFileFK_1 != null ? " AND a.[CmsFileFK] >= " + MyCode.Utils.valNull(CmsFileFK_1.ToString(), true) : "")
+            + (CmsFileFK_2 != null ? " AND a.[CmsFileFK] <= " + MyCode.Utils.valNull(CmsFileFK_2.ToString(), true) : "")
 
-            + (CmsSiteFK_1 != null ? "a.[CmsSiteFK] >= " + MyCode.Utils.valNull(CmsSiteFK_1.ToString(), true) : "")
-            + (CmsSiteFK_2 != null ? "a.[CmsSiteFK] <= " + MyCode.Utils.valNull(CmsSiteFK_2.ToString(), true) : "")
+            + (CmsSiteFK_1 != null ? " AND a.[CmsSiteFK] >= " + MyCode.Utils.valNull(CmsSiteFK_1.ToString(), true) : "")
+            + (CmsSiteFK_2 != null ? " AND a.[CmsSiteFK] <= " + MyCode.Utils.valNull(CmsSiteFK_2.ToString(), true) : "")
 
-            + (CmsClientFK_1 != null ? "a.[CmsClientFK] >= " + MyCode.Utils.valNull(CmsClientFK_1.ToString(), true) : "")
-            + (CmsClientFK_2 != null ? "a.[CmsClientFK] <= " + MyCode.Utils.valNull(CmsClientFK_2.ToString(), true) : "")
+            + (CmsClientFK_1 != null ? " AND a.[CmsClientFK] >= " + MyCode.Utils.valNull(CmsClientFK_1.ToString(), true) : "")
+            + (CmsClientFK_2 != null ? " AND a.[CmsClientFK] <= " + MyCode.Utils.valNull(CmsClientFK_2.ToString(), true) : "")
 
-            + (ParentFK_1 != null ? "a.[ParentFK] >= " + MyCode.Utils.valNull(ParentFK_1.ToString(), true) : "")
-            + (ParentFK_2 != null ? "a.[ParentFK] <= " + MyCode.Utils.valNull(ParentFK_2.ToString(), true) : "")
+            + (ParentFK_1 != null ? " AND a.[ParentFK] >= " + MyCode.Utils.valNull(ParentFK_1.ToString(), true) : "")
+            + (ParentFK_2 != null ? " AND a.[ParentFK] <= " + MyCode.Utils.valNull(ParentFK_2.ToString(), true) : "")
 
-            + (Notes_1 != null ? "a.[Notes] LIKE " + MyCode.Utils.valNull(Notes_1, false) : "")
+            + (Notes_1 != null ? " AND a.[Notes] LIKE " + MyCode.Utils.valNull(Notes_1, false) : "")
 
-            + (StartDisplay_1 != null ? "a.[StartDisplay] >= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StartDisplay_1)) : "")
-            + (StartDisplay_2 != null ? "a.[StartDisplay] <= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StartDisplay_2)) : "")
+            + (StartDisplay_1 != null ? " AND a.[StartDisplay] >= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StartDisplay_1)) : "")
+            + (StartDisplay_2 != null ? " AND a.[StartDisplay] <= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StartDisplay_2)) : "")
 
-            + (StopDisplay_1 != null ? "a.[StopDisplay] >= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StopDisplay_1)) : "")
-            + (StopDisplay_2 != null ? "a.[StopDisplay] <= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StopDisplay_2)) : "")
-            ;
+            + (StopDisplay_1 != null ? " AND a.[StopDisplay] >= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StopDisplay_1)) : "")
+            + (StopDisplay_2 != null ? " AND a.[StopDisplay] <= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StopDisplay_2)) : "")
+            + ")";
         }
 
     }
