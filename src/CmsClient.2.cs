@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.CustomerFK != null ? this.customerCustomerFK ?? (this.customerCustomerFK = DTO.Customer_X("~ select * from [dbo].[fnCustomer_Row](" + CustomerFK.ToString()).FirstOrDefault()) : null;
+                return this.CustomerFK != null ? this.customerCustomerFK ?? (this.customerCustomerFK = DTO.Customer_X("~ select * from [dbo].[fnCustomer_Row](" + CustomerFK.ToString() + ")").FirstOrDefault()) : null;
             }
         }
         public static string SysDataSP
