@@ -75,6 +75,8 @@ namespace ErpWeb.Services.Models
         + (EntryID_2 == null ? "" : "&EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
         + (ClassAwardedName_1 == null ? "" : "&ClassAwardedName_1=" + System.Uri.EscapeDataString(Utils.valNull(ClassAwardedName_1, false)))
         + (AlternativeName_1 == null ? "" : "&AlternativeName_1=" + System.Uri.EscapeDataString(Utils.valNull(AlternativeName_1, false)))
+        + (ClassAwardedName_2 == null ? "" : "&ClassAwardedName_2=" + System.Uri.EscapeDataString(Utils.valNull(ClassAwardedName_2, false)))
+        + (AlternativeName_2 == null ? "" : "&AlternativeName_2=" + System.Uri.EscapeDataString(Utils.valNull(AlternativeName_2, false)))
                 ;
         }
         #endif
