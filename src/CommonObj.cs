@@ -234,8 +234,8 @@ namespace ErpWeb.Services.Models
 (ExceptionTypeFK < 1 ? "" : withParents ? @"""ExceptionTypeExceptionTypeFK"":" + ExceptionTypeExceptionTypeFK.ToStringUrlParameters(withParents) + ", " : @"""ExceptionTypeFK"":""" + ExceptionTypeFK + @""", ") +
 @"""DateRaised"":""" + DateRaised + @""", " +
 (!DateResolved.HasValue ? @"""DateResolved"":null, " : @"""DateResolved"":""" + DateResolved + @""", ") +
-(string.IsNullOrEmpty(ExceptionNotes) ? @"""ExceptionNotes"":null, " : @"""ExceptionNotes"":""" + ExceptionNotes + @""", ") +
-(string.IsNullOrEmpty(ResolutionNotes) ? @"""ResolutionNotes"":null, " : @"""ResolutionNotes"":""" + ResolutionNotes + @""", ") +
+(string.IsNullOrEmpty(ExceptionNotes) ? @"""ExceptionNotes"":null, " : @"""ExceptionNotes"":""" + HttpUtility.JavaScriptStringEncode(ExceptionNotes) + @""", ") +
+(string.IsNullOrEmpty(ResolutionNotes) ? @"""ResolutionNotes"":null, " : @"""ResolutionNotes"":""" + HttpUtility.JavaScriptStringEncode(ResolutionNotes) + @""", ") +
 (!CreatedBy.HasValue ? @"""CreatedBy"":null, " : @"""CreatedBy"":""" + CreatedBy + @""", ") +
 (!CreatedOn.HasValue ? @"""CreatedOn"":null, " : @"""CreatedOn"":""" + CreatedOn + @""", ") +
 (!UpdatedBy.HasValue ? @"""UpdatedBy"":null, " : @"""UpdatedBy"":""" + UpdatedBy + @""", ") +
