@@ -278,9 +278,9 @@ namespace ErpWeb.Services.Models
                 '?' +
 
                 ( EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + '&')  +           // [Required]...
-                ( ComplianceVisitFK < 1 ? "" : (withParents ? "ComplianceVisitComplianceVisitFK." + ComplianceVisitComplianceVisitFK.ToStringUrlParameters(withParents) + '|' : "ComplianceVisitFK" + ComplianceVisitFK.ToString() + '&'))  +           // [Required]...
-                ( NoncorporateFK < 1 ? "" : (withParents ? "NoncorporateNoncorporateFK." + NoncorporateNoncorporateFK.ToStringUrlParameters(withParents) + '|' : "NoncorporateFK" + NoncorporateFK.ToString() + '&'))  +           // [Required]...
-                ( EmployeeFK == null ? "" : (withParents ? "EmployeeEmployeeFK." + EmployeeEmployeeFK.ToStringUrlParameters(withParents) + '|' : "EmployeeFK" + EmployeeFK.ToString() + '&'))  +  
+                ( ComplianceVisitFK < 1 ? "" : (withParents ? "ComplianceVisitComplianceVisitFK." + ComplianceVisitComplianceVisitFK.ToStringUrlParameters(withParents) + '|' : "ComplianceVisitFK=" + ComplianceVisitFK.ToString() + '&'))  +           // [Required]...
+                ( NoncorporateFK < 1 ? "" : (withParents ? "NoncorporateNoncorporateFK." + NoncorporateNoncorporateFK.ToStringUrlParameters(withParents) + '|' : "NoncorporateFK=" + NoncorporateFK.ToString() + '&'))  +           // [Required]...
+                ( EmployeeFK == null ? "" : (withParents ? "EmployeeEmployeeFK." + EmployeeEmployeeFK.ToStringUrlParameters(withParents) + '|' : "EmployeeFK=" + EmployeeFK.ToString() + '&'))  +  
                 "IsTeamLead=" + IsTeamLead.ToString() + '&'  +           // [Required]...
                 (CreatedBy == null ? "CreatedBy=NULL&" : "CreatedBy=" + CreatedBy.ToString() + '&')  +           // [Nullable]...
                 (CreatedOn == null ? "CreatedOn=NULL&" : "CreatedOn=" + CreatedOn.ToString() + '&')  +           // [Nullable]...
@@ -316,25 +316,25 @@ namespace ErpWeb.Services.Models
         // - EXECUTE command for the FIRST ComplianceResponseTeam row...
         public static string RowFirst(int id , string search = "") 
         {            
-                    return "EXECUTE [dbo]." + SysDataSP + " " + "'GET' , '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "' , '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," +  ErpWeb.Services.MyCode.Utils.valNull(search) + "," + "'@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);     
+                    return "EXECUTE [dbo]." + SysDataSP + " " + "'GET' , '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "' , '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," +  ErpWeb.Services.MyCode.Utils.valNull(search) + "," + "'@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";     
         }
 
         // - EXECUTE command for the LAST ComplianceResponseTeam row...
         public static string RowLast(int id , string search = "") 
         {
-           return "EXECUTE [dbo]." + SysDataSP + " " + "'GET' , '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "' , '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," +  ErpWeb.Services.MyCode.Utils.valNull(search) + "," + "'@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);     
+           return "EXECUTE [dbo]." + SysDataSP + " " + "'GET' , '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "' , '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," +  ErpWeb.Services.MyCode.Utils.valNull(search) + "," + "'@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";     
         }
 
         // - EXECUTE command for the ComplianceResponseTeam row PREVIOUS TO 'id'...
         public static string RowPrevious(int id , string search = "") 
         {
-            return "EXECUTE [dbo]." + SysDataSP + " " + "'GET' , '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "' , '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," +  ErpWeb.Services.MyCode.Utils.valNull(search) + "," + "'@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);     
+            return "EXECUTE [dbo]." + SysDataSP + " " + "'GET' , '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "' , '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," +  ErpWeb.Services.MyCode.Utils.valNull(search) + "," + "'@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";     
         }
 
         // - EXECUTE command for the ComplianceResponseTeam row NEXT AFTER 'id'...
         public static string RowNext(int id , string search = "") 
         {
-             return "EXECUTE [dbo]." + SysDataSP + " " + "'GET' , '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "' , '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," +  ErpWeb.Services.MyCode.Utils.valNull(search) + "," + "'@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);     
+             return "EXECUTE [dbo]." + SysDataSP + " " + "'GET' , '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "' , '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," +  ErpWeb.Services.MyCode.Utils.valNull(search) + "," + "'@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";     
         }
         // -  -------------------------------------------------------------------------------------------------
         // -  -------------------------------------------------------------------------------------------------
