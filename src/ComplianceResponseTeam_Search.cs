@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
                         // - Each 'Start' or 'End' value that is given adds its part to the search...
                         // ---------------------------------------------------------------------
                         return
-                            "EXECUTE [dbo]." + SysDataSP + " " + "'SEARCH' , '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "' , '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
+                            "EXECUTE [dbo]." + SysDataSP + " " + "'SEARCH' , '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "' , '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "' , '" +
 
                           ((EntryID_1 == null)   ? "" : ("@EntryID BETWEEN " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true))) + 
                           ((EntryID_2 == null)   ? "" : (" AND " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true))) + 
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
                           ((NoncorporateFK_2 == null)   ? "" : (" AND " + ErpWeb.Services.MyCode.Utils.valNull(NoncorporateFK_2.ToString(),true))) + 
                           ((EmployeeFK_1 == null)   ? "" : ("@EmployeeFK_1 BETWEEN " + ErpWeb.Services.MyCode.Utils.valNull(EmployeeFK_1.ToString(),true))) + 
                           ((EmployeeFK_2 == null)   ? "" : (" AND " + ErpWeb.Services.MyCode.Utils.valNull(EmployeeFK_2.ToString(),true))) + 
-                          ((IsTeamLead_1 == null)   ? "" : ("@IsTeamLead BETWEEN " + ErpWeb.Services.MyCode.Utils.valNull(IsTeamLead_1.ToString(),true)));
+                          ((IsTeamLead_1 == null)   ? "" : ("@IsTeamLead BETWEEN " + ErpWeb.Services.MyCode.Utils.valNull(IsTeamLead_1.ToString(),true))) + "'";
                            // -------------------------------------------------------------------
         }
     } // class ComplianceResponseTeam_Search   {
