@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
     public string Search()
     {
       string txt = "";      
-      txt += "EXEC " + SysDataSP + "['" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'";
+      txt += "EXEC " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'";
 			txt += EntryID_1.HasValue ?   ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "";
 			txt += EntryID_2.HasValue ?   ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "";
 			txt += ContainerTypeName_1 != null ?   ",@ContainerTypeName_1=" + Utils.valNull(ContainerTypeName_1) : "";
