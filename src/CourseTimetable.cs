@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [System.ComponentModel.DataAnnotations.Display(Name="Start Time")]
         [System.ComponentModel.DataAnnotations.DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy HH:mm:ss}", ApplyFormatInEditMode = true)]
-        [System.ComponentModel.DataAnnotations.DataTypeAttribute(System.ComponentModel.DataAnnotations.DataType.Date)]
+        [System.ComponentModel.DataAnnotations.DataTypeAttribute(System.ComponentModel.DataAnnotations.DataType.DateTime)]
         [System.ComponentModel.DataAnnotations.Required()]
         public DateTime StartTime { get => _StartTime; set => _StartTime = value; }
 
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [System.ComponentModel.DataAnnotations.Display(Name="End Time")]
         [System.ComponentModel.DataAnnotations.DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy HH:mm:ss}", ApplyFormatInEditMode = true)]
-        [System.ComponentModel.DataAnnotations.DataTypeAttribute(System.ComponentModel.DataAnnotations.DataType.Date)]
+        [System.ComponentModel.DataAnnotations.DataTypeAttribute(System.ComponentModel.DataAnnotations.DataType.DateTime)]
         [System.ComponentModel.DataAnnotations.Required()]
         public DateTime EndTime { get => _EndTime; set => _EndTime = value; }
 

@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models  {
         /// <summary>
         /// Start Time
         /// </summary>
-        [Display(Name="Start Time"), DataType(DataType.Date), DisplayFormat(DataFormatString="{0:dd-MMM-yyyy HH:mm:ss}", ApplyFormatInEditMode = true)]
+        [Display(Name="Start Time"), DataType(DataType.DateTime), DisplayFormat(DataFormatString="{0:dd-MMM-yyyy HH:mm:ss}", ApplyFormatInEditMode = true)]
 		public DateTime? StartTime { get; set; }
 
         /// <summary>

@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
         ///Property
         /// </summary>
         [Display(Name = "StartTime")]
-        [DataType(DataType.Date)]
+        [DataType(DataType.DateTime)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy HH:mm:ss}", ApplyFormatInEditMode = true)]
         public Nullable<DateTime> StartTime_1 { get; set; }
 
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
         ///Property
         /// </summary>
         [Display(Name = "StartTime")]
-        [DataType(DataType.Date)]
+        [DataType(DataType.DateTime)]
         [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy HH:mm:ss}", ApplyFormatInEditMode = true)]
         [GenericCompare(ErrorMessage = "End value must be greater than or equal to start value", OperatorName = GenericCompareOperator.GreaterThanOrEqual, CompareToPropertyName = nameof(StartTime_1))]
         public Nullable<DateTime> StartTime_2 { get; set; }

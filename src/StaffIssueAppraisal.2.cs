@@ -27,7 +27,7 @@ public partial class StaffIssueAppraisal
 	[ForeignKey("StaffIssueAssignmentStaffIssueAssignmentFK")]
 	[RegularExpression("^\\d+$", ErrorMessage = "Please enter only numbers")]
 	public int StaffIssueAssignmentFK { get; set; }
-	[DataType(DataType.Date)]
+	[DataType(DataType.DateTime)]
 	[DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy HH:mm:ss}", ApplyFormatInEditMode = true)]
 	[Required]
 	[Display(Name = "Date Completed")]

@@ -58,7 +58,7 @@ set { _StaffIssueAssignmentFK_1 = value; }
 }
 
 [Display(Name = "DateCompleted")]
-[DataType(DataType.Date)]
+[DataType(DataType.DateTime)]
 [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy HH:mm:ss}", ApplyFormatInEditMode = true)]
 public DateTime? DateCompleted_1
 {
@@ -108,7 +108,7 @@ set { _StaffIssueAssignmentFK_2 = value; }
 }
 
 [Display(Name = "DateCompleted")]
-[DataType(DataType.Date)]
+[DataType(DataType.DateTime)]
 [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy HH:mm:ss}", ApplyFormatInEditMode = true)]
 [GenericCompare(CompareToPropertyName = "DateCompleted_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
 public DateTime? DateCompleted_2
