@@ -116,8 +116,8 @@ namespace ErpWeb.Services.Models
 				(ExceptionTypeFK >= 1 ? !withParents ? @",""ExceptionTypeFK"":""" + ExceptionTypeFK.ToString() + @"""" : @",""ExceptionTypeFK"":" + ExceptionTypeExceptionTypeFK.ToStringUrlParameters(withParents) + "}" : "") +
 				@",""DateRaised"":""" + DateRaised.ToString() + @"""" +
 				(!DateResolved.HasValue ? @",""DateResolved"":""""" : @",""DateResolved"":""" + DateResolved.ToString() + @"""") +
-				(string.IsNullOrEmpty(ExceptionNotes) ? @",""ExceptionNotes"":""""" : @",""ExceptionNotes"":""" + ExceptionNotes + @"""") +
-				(string.IsNullOrEmpty(ResolutionNotes) ? @",""ResolutionNotes"":""""" : @",""ResolutionNotes"":""" + ResolutionNotes + @"""") +
+				(string.IsNullOrEmpty(ExceptionNotes) ? @",""ExceptionNotes"":""""" : @",""ExceptionNotes"":""" + System.Web.HttpUtility.JavaScriptStringEncode(ExceptionNotes) + @"""") +
+				(string.IsNullOrEmpty(ResolutionNotes) ? @",""ResolutionNotes"":""""" : @",""ResolutionNotes"":""" + System.Web.HttpUtility.JavaScriptStringEncode(ResolutionNotes) + @"""") +
 				(!CreatedBy.HasValue ? @",""CreatedBy"":""""" : @",""CreatedBy"":""" + CreatedBy.ToString() + @"""") +
 				(!CreatedOn.HasValue ? @",""CreatedOn"":""""" : @",""CreatedOn"":""" + CreatedOn.ToString() + @"""") +
 				(!UpdatedBy.HasValue ? @",""UpdatedBy"":""""" : @",""UpdatedBy"":""" + UpdatedBy.ToString() + @"""") +
