@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         {
 			return "exec " + SysDataSP + " @db , @web , @flag, " +
 				"'" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "' @user, " +
-				"'" + Utils.GetSessionValue(Sessions.SessionID, "1") + "'" +
+				"'" + Utils.GetSessionValue(Sessions.SessionID, "1") + "' @session" +
 				(EntryID_1.HasValue ? " nullable(EntryID_1) " + Utils.valNull(EntryID_1.ToString(), true) : "") +
 				(EntryID_2.HasValue ? " nullable(EntryID_2) " + Utils.valNull(EntryID_2.ToString(), true) : "") +
 				(ChatGroupFK_1.HasValue ? " nullable(ChatGroupFK_1) " + Utils.valNull(ChatGroupFK_1.ToString(), true) : "") +
