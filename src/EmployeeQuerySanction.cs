@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
             {
                 if (EmployeeQueriesFK < 1) return null;
                 if (_EmployeeQueriesEmployeeQueriesFK != null) return _EmployeeQueriesEmployeeQueriesFK;
-                _EmployeeQueriesEmployeeQueriesFK = DTO.EmployeeQueries_X("@Action = 'RowFirst'" + ", @Search = " + EmployeeQueriesFK.ToString()).FirstOrDefault();
+                _EmployeeQueriesEmployeeQueriesFK = DTO.EmployeeQueries_X("SELECT * FROM tbEmployeeQueries WHERE EntryID = " + EmployeeQueriesFK.ToString()).FirstOrDefault();
                 return _EmployeeQueriesEmployeeQueriesFK;
             }
         }
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!EmployeeTerminatedFK.HasValue) return null;
                 if (_EmployeeTerminatedEmployeeTerminatedFK != null) return _EmployeeTerminatedEmployeeTerminatedFK;
-                _EmployeeTerminatedEmployeeTerminatedFK = DTO.EmployeeTerminated_X("@Action = 'RowFirst'" + ", @Search = " + EmployeeTerminatedFK.ToString()).FirstOrDefault();
+                _EmployeeTerminatedEmployeeTerminatedFK = DTO.EmployeeTerminated_X("SELECT * FROM tbEmployeeTerminated WHERE EntryID = " + EmployeeTerminatedFK.ToString()).FirstOrDefault();
                 return _EmployeeTerminatedEmployeeTerminatedFK;
             }
         }
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!EmployeeSuspendedFK.HasValue) return null;
                 if (_EmployeeSuspendedEmployeeSuspendedFK != null) return _EmployeeSuspendedEmployeeSuspendedFK;
-                _EmployeeSuspendedEmployeeSuspendedFK = DTO.EmployeeSuspended_X("@Action = 'RowFirst'" + ", @Search = " + EmployeeSuspendedFK.ToString()).FirstOrDefault();
+                _EmployeeSuspendedEmployeeSuspendedFK = DTO.EmployeeSuspended_X("SELECT * FROM tbEmployeeSuspended WHERE EntryID = " + EmployeeSuspendedFK.ToString()).FirstOrDefault();
                 return _EmployeeSuspendedEmployeeSuspendedFK;
             }
         }
