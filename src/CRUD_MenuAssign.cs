@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
             }
             if (mcurrentuser_0.StaffEntryId != MenuAssign.StaffEntryId)
             {
-                str_1 += ",StaffEntryId=" + MenuAssign.StaffEntryId.Value;
+                str_1 += ",StaffEntryId=" + (MenuAssign.StaffEntryId.HasValue ? MenuAssign.StaffEntryId.Value.ToString() : "NULL");
             }
 
 

@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
             }
             if (mcurrentuser_0.MenuRoleEntryId != MenuRoleMenuMaster.MenuRoleEntryId)
             {
-                str_1 += ",MenuRoleEntryId=" + MenuRoleMenuMaster.MenuRoleEntryId.Value;
+                str_1 += ",MenuRoleEntryId=" + (MenuRoleMenuMaster.MenuRoleEntryId.HasValue ? MenuRoleMenuMaster.MenuRoleEntryId.Value.ToString() : "NULL");
             }
             if (mcurrentuser_0.MenuMasterEntryID != MenuRoleMenuMaster.MenuMasterEntryID)
             {
