@@ -88,7 +88,6 @@ namespace ErpWeb.Services.Models
 
         public static async Task<MenuAssign> MenuAssignCreate(MenuAssign MenuAssign, DateTime CreatedOn, string TimeZone, string UserLocalTime)
         {
-            string sqlCommand_0 = "";
             string ColumnNames_1 = "";
             string ColumnValues_2 = "";
 
@@ -152,13 +151,12 @@ namespace ErpWeb.Services.Models
             }
             if (MenuAssign.SysRowVersion != null)
             {
-                str = "";
+                str = "0";
                 ColumnNames_1 = ColumnNames_1 + "," + "SysRowVersion";
                 ColumnValues_2 = ColumnValues_2 + "," + str;
             }
 
-            sqlCommand_0 = "INSERT dbo.MenuAssign WHERE " + ColumnNames_1.Substring(1) + ") VALUES (" + ColumnValues_2.Substring(1) + "); SET @ID = CAST(scope_identity() AS int)";
-            int ID = await Utils.ExecuteCommand("SET @ID = CAST(scope_identity() AS int)", sqlCommand_0.Substring(5).Replace("@ID = CAST(scope_identity() AS int)", ""));
+            int ID = await Utils.M("dbo.MenuAssign", ColumnNames_1.Substring(1), ColumnValues_2.Substring(1));
             return (await CRUD.MenuAssign(ID)).First();
         }
 
