@@ -194,13 +194,13 @@ namespace ErpWeb.Services.Models
 		public async virtual Task<ICollection<AllatiaAccountCorporate>> AllatiaAccountCorporateAllatiaBankAccountFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.AllatiaAccountCorporate("SELECT * FROM tbAllatiaAccountCorporate WHERE AllatiaBankAccountFK=" + this.EntryID.ToString() + sqlFilter + " ORDER BY EntryID DESC");
+            return await DTO.AllatiaAccountCorporate("SELECT * FROM tbAllatiaAccountCorporate WHERE AllatiaBankAccountFK=" + this.EntryID.ToString() + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + " ORDER BY EntryID DESC"));
         }
 
 		public async virtual Task<ICollection<AllatiaAccountSignatory>> AllatiaAccountSignatoryAllatiaBankAccountFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
-            return await DTO.AllatiaAccountSignatory("SELECT * FROM tbAllatiaAccountSignatory WHERE AllatiaBankAccountFK=" + this.EntryID.ToString() + sqlFilter + " ORDER BY EntryID DESC");
+            return await DTO.AllatiaAccountSignatory("SELECT * FROM tbAllatiaAccountSignatory WHERE AllatiaBankAccountFK=" + this.EntryID.ToString() + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + " ORDER BY EntryID DESC"));
         }
 
         #endregion

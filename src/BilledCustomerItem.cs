@@ -416,7 +416,7 @@ namespace ErpWeb.Services.Models {
 				sqlFilter = " AND " + sqlFilter;
 
 			var BillDetailss = await DTO.BillDetails("select * from fnBillDetails() i where i.BilledCustomerItem = " +
-				EntryID + sqlFilter + " ORDER BY i.EntryID");
+				EntryID + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + " ORDER BY i.EntryID"));
 
 			return BillDetailss;
 		}
@@ -427,7 +427,7 @@ namespace ErpWeb.Services.Models {
 				sqlFilter = " AND " + sqlFilter;
 
 			var BilledCustomerItems = await DTO.BilledCustomerItem("select * from fnBilledCustomerItems() i where i.BilledCustomerItemParentFK = " +
-				EntryID + sqlFilter + " ORDER BY i.EntryID");
+				EntryID + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + " ORDER BY i.EntryID"));
 
 			return BilledCustomerItems;
 		}
@@ -438,7 +438,7 @@ namespace ErpWeb.Services.Models {
 				sqlFilter = " AND " + sqlFilter;
 
 			var BilledCustomerItemSchedules = await DTO.BilledCustomerItemSchedule("select * from fnBilledCustomerItemSchedules() i where i.BilledCustomerItem = " +
-				EntryID + sqlFilter + " ORDER BY i.EntryID");
+				EntryID + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + " ORDER BY i.EntryID"));
 
 			return BilledCustomerItemSchedules;
 		}

@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             {
                 sqlFilter = " AND " + sqlFilter;
             }
-            return await DTO.Deaths("SELECT * FROM tbDeaths AS Deaths WHERE Deaths.CauseOfDeathFK=" + this.EntryID.ToString() + sqlFilter + " ORDER BY Deaths.EntryID");
+            return await DTO.Deaths("SELECT * FROM tbDeaths AS Deaths WHERE Deaths.CauseOfDeathFK=" + this.EntryID.ToString() + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + " ORDER BY Deaths.EntryID"));
         }
     }
 }

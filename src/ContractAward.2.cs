@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
             {
                 sqlFilter = " AND " + sqlFilter;
             }
-            return await DTO.ContractAward(_SelectSQL + " WHERE ParentFK=" + _EntryID + sqlFilter + " ORDER BY EntryID");
+            return await DTO.ContractAward(_SelectSQL + " WHERE ParentFK=" + _EntryID + (sqlFilter.Trim().ToLower().StartsWith("order") ? " " + sqlFilter : sqlFilter + " ORDER BY EntryID"));
         }
         #endif
         
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
             {
                 sqlFilter = " AND " + sqlFilter;
             }
-            return await DTO.ContractAwardee(new ContractAwardee()._SelectSQL + " WHERE ContractAwardFK=" + _EntryID + sqlFilter + " ORDER BY EntryID");
+            return await DTO.ContractAwardee(new ContractAwardee()._SelectSQL + " WHERE ContractAwardFK=" + _EntryID + (sqlFilter.Trim().ToLower().StartsWith("order") ? " " + sqlFilter : sqlFilter + " ORDER BY EntryID"));
         }
         #endif
         
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
             {
                 sqlFilter = " AND " + sqlFilter;
             }
-            return await DTO.Job(new Job()._SelectSQL + " WHERE ContractAwardFK=" + _EntryID + sqlFilter + " ORDER BY EntryID");
+            return await DTO.Job(new Job()._SelectSQL + " WHERE ContractAwardFK=" + _EntryID + (sqlFilter.Trim().ToLower().StartsWith("order") ? " " + sqlFilter : sqlFilter + " ORDER BY EntryID"));
         }
         [InverseProperty("ContractAwardParentFKs")]
         [ForeignKey("ParentFK")]

@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
                 sqlFilter = "AND " + sqlFilter; // default is AND
             }
             
-            return await DTO.InsurancePlanBenefits("SELECT * FROM tbInsurancePlanBenefits WHERE InsurancePlanFK=" + this.EntryID + sqlFilter + @" ORDER BY tbInsurancePlanBenefits.BenefitValue COLLATE Latin1_General_CI_AS");
+            return await DTO.InsurancePlanBenefits("SELECT * FROM tbInsurancePlanBenefits WHERE InsurancePlanFK=" + this.EntryID + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + @" ORDER BY tbInsurancePlanBenefits.BenefitValue COLLATE Latin1_General_CI_AS"));
         }
 
         public virtual async Task<ICollection<InsurancePlanPremium>> InsurancePlanPremiumInsurancePlanFKs(string sqlFilter = "") {

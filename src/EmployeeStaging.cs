@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
             }
 
             var result = await DTO.PayHistoryStaging(
-                 @"SELECT * FROM   [dbo].[vwPayHistoryStaging] WHERE EmployeeStagingFK = " + this.EntryID.ToString() + sqlFilter + @" ORDER BY EntryID DESC"
+                 @"SELECT * FROM   [dbo].[vwPayHistoryStaging] WHERE EmployeeStagingFK = " + this.EntryID.ToString() + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + @" ORDER BY EntryID DESC")
                  );
             return result;
         }

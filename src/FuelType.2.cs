@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
            
            
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) sqlFilter = " AND " + sqlFilter;
-                                  List<ErpWeb.Services.Models.FuelVoucherAllocation> FuelVoucherAllocations = await DTO.FuelVoucherAllocation("select * from [dbo].[tbFuelVoucherAllocation] where FuelTypeFK = " + this.EntryID + sqlFilter + " order by [EntryID] ASC");
+                                  List<ErpWeb.Services.Models.FuelVoucherAllocation> FuelVoucherAllocations = await DTO.FuelVoucherAllocation("select * from [dbo].[tbFuelVoucherAllocation] where FuelTypeFK = " + this.EntryID + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + " order by [EntryID] ASC"));
  return FuelVoucherAllocations;
 
 
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
            
            
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) sqlFilter = " AND " + sqlFilter;
-                                  List<ErpWeb.Services.Models.FuelVoucherPrepayment> FuelVoucherPrepayments = await DTO.FuelVoucherPrepayment("select * from [dbo].[tbFuelVoucherPrepayment] where FuelTypeFK = " + this.EntryID + sqlFilter + " order by [EntryID] ASC");
+                                  List<ErpWeb.Services.Models.FuelVoucherPrepayment> FuelVoucherPrepayments = await DTO.FuelVoucherPrepayment("select * from [dbo].[tbFuelVoucherPrepayment] where FuelTypeFK = " + this.EntryID + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + " order by [EntryID] ASC"));
  return FuelVoucherPrepayments;
 
 
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
            
            
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) sqlFilter = " AND " + sqlFilter;
-                                  List<ErpWeb.Services.Models.InvoiceDetails> InvoiceDetailss = await DTO.InvoiceDetails("select * from [dbo].[tbInvoiceDetails] where FuelTypeFK = " + this.EntryID + sqlFilter + " order by [EntryID] ASC");
+                                  List<ErpWeb.Services.Models.InvoiceDetails> InvoiceDetailss = await DTO.InvoiceDetails("select * from [dbo].[tbInvoiceDetails] where FuelTypeFK = " + this.EntryID + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + " order by [EntryID] ASC"));
  return InvoiceDetailss;
 
 
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
            
            
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) sqlFilter = " AND " + sqlFilter;
-                                  List<ErpWeb.Services.Models.JobFuelSupply> JobFuelSupplys = await DTO.JobFuelSupply("select * from [dbo].[tbJobFuelSupply] where FuelTypeFK = " + this.EntryID + sqlFilter + " order by [EntryID] ASC");
+                                  List<ErpWeb.Services.Models.JobFuelSupply> JobFuelSupplys = await DTO.JobFuelSupply("select * from [dbo].[tbJobFuelSupply] where FuelTypeFK = " + this.EntryID + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + " order by [EntryID] ASC"));
  return JobFuelSupplys;
 
 
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
            
            
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) sqlFilter = " AND " + sqlFilter;
-                                  List<ErpWeb.Services.Models.PowerGenerator> PowerGenerators = await DTO.PowerGenerator("select * from [dbo].[tbPowerGenerator] where FuelTypeFK = " + this.EntryID + sqlFilter + " order by [EntryID] ASC");
+                                  List<ErpWeb.Services.Models.PowerGenerator> PowerGenerators = await DTO.PowerGenerator("select * from [dbo].[tbPowerGenerator] where FuelTypeFK = " + this.EntryID + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + " order by [EntryID] ASC"));
  return PowerGenerators;
 
 
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
            
            
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) sqlFilter = " AND " + sqlFilter;
-                                  List<ErpWeb.Services.Models.VehicleModel> VehicleModels = await DTO.VehicleModel("select * from [dbo].[tbVehicleModel] where FuelTypeFK = " + this.EntryID + sqlFilter + " order by [EntryID] ASC");
+                                  List<ErpWeb.Services.Models.VehicleModel> VehicleModels = await DTO.VehicleModel("select * from [dbo].[tbVehicleModel] where FuelTypeFK = " + this.EntryID + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + " order by [EntryID] ASC"));
  return VehicleModels;
 
 

@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
                 sqlFilter = " and " + sqlFilter;
 
-            return await DTO.IssueCategory("select * from tbIssueCategory where ParentFK = " + this.EntryID.ToString() + sqlFilter + " order by entryid");
+            return await DTO.IssueCategory("select * from tbIssueCategory where ParentFK = " + this.EntryID.ToString() + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + " order by entryid"));
         }
 
         public virtual async Task<ICollection<IssueCategoryAssignment>> IssueCategoryAssignmentIssueCategoryFKs(string sqlFilter = "")
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
                 sqlFilter = " and " + sqlFilter;
 
-            return await DTO.IssueCategoryAssignment("select * from tbIssueCategoryAssignment where IssueCategoryFK = " + this.EntryID.ToString() + sqlFilter + " order by entryid");
+            return await DTO.IssueCategoryAssignment("select * from tbIssueCategoryAssignment where IssueCategoryFK = " + this.EntryID.ToString() + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + " order by entryid"));
         }
 
         public virtual async Task<ICollection<Support>> SupportIssueCategoryFKs(string sqlFilter = "")
@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
                 sqlFilter = " and " + sqlFilter;
 
-            return await DTO.Support("select * from tbSupport where IssueCategoryFK = " + this.EntryID.ToString() + sqlFilter + " order by entryid");
+            return await DTO.Support("select * from tbSupport where IssueCategoryFK = " + this.EntryID.ToString() + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + " order by entryid"));
         }
 
         

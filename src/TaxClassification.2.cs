@@ -156,21 +156,21 @@ namespace ErpWeb.Services.Models
         {
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
                 sqlFilter = " and " + sqlFilter;
-            return await DTO.CorporateTaxClassification("SELECT * FROM [dbo].[tbCorporateTaxClassification] WHERE TaxClassificationFK = " + EntryID + sqlFilter +" order by TaxClassificationFK");
+            return await DTO.CorporateTaxClassification("SELECT * FROM [dbo].[tbCorporateTaxClassification] WHERE TaxClassificationFK = " + EntryID + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter +" order by TaxClassificationFK"));
         }
 
         public virtual async Task<ICollection<NoncorporateTaxClassification>> NoncorporateTaxClassificationTaxClassificationFKs(string sqlFilter = "")
         {
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
                 sqlFilter = " and " + sqlFilter;
-            return await DTO.NoncorporateTaxClassification("SELECT * FROM [dbo].[tbNoncorporateTaxClassification] WHERE TaxClassificationFK = " + EntryID + sqlFilter +" order by TaxClassificationFK");
+            return await DTO.NoncorporateTaxClassification("SELECT * FROM [dbo].[tbNoncorporateTaxClassification] WHERE TaxClassificationFK = " + EntryID + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter +" order by TaxClassificationFK"));
         }
 
         public virtual async Task<ICollection<TaxClassification>> TaxClassificationParentFKs(string sqlFilter = "")
         {
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
                 sqlFilter = " and " + sqlFilter;
-            return await DTO.TaxClassification(_SelectSQL+" WHERE ParentFK = " + EntryID + sqlFilter +" order by ParentFK");
+            return await DTO.TaxClassification(_SelectSQL+" WHERE ParentFK = " + EntryID + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter +" order by ParentFK"));
         }
 
         private TaxClassification _TaxClassificationParentFK;

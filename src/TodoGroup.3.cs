@@ -168,14 +168,14 @@ namespace ErpWeb.Services.Models
         public virtual async System.Threading.Tasks.Task<ICollection<TodoGroupMember>> TodoGroupMemberTodoGroupFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) sqlFilter = " AND " + sqlFilter;
-            List<TodoGroupMember> list = await DTO.TodoGroupMember("SELECT * FROM tbTodoGroupMember WHERE TodoGroupFK = " + this.EntryID.ToString() + sqlFilter + " ORDER BY EntryID");
+            List<TodoGroupMember> list = await DTO.TodoGroupMember("SELECT * FROM tbTodoGroupMember WHERE TodoGroupFK = " + this.EntryID.ToString() + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + " ORDER BY EntryID"));
             return (list);
         }
 
         public virtual async System.Threading.Tasks.Task<ICollection<TodoShared>> TodoSharedSharedGroups(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) sqlFilter = " AND " + sqlFilter;
-            List<TodoShared> list = await DTO.TodoShared("SELECT * FROM tbTodoShared WHERE SharedGroup = " + this.EntryID.ToString() + sqlFilter + " ORDER BY EntryID");
+            List<TodoShared> list = await DTO.TodoShared("SELECT * FROM tbTodoShared WHERE SharedGroup = " + this.EntryID.ToString() + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + " ORDER BY EntryID"));
             return (list);
         }
 

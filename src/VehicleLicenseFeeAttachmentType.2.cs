@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order"))
             { sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
 
-            var relatedRows = await DTO.VehicleLicenseFeeAttachment($@"SELECT * FROM tbVehicleLicenseFeeAttachment WHERE VehicleLicenseFeeAttachmentTypeId = {this.EntryID}{sqlFilter} ORDER BY VehicleLicenseFeeAttachmentTypeId");
+            var relatedRows = await DTO.VehicleLicenseFeeAttachment($@"SELECT * FROM tbVehicleLicenseFeeAttachment WHERE VehicleLicenseFeeAttachmentTypeId = {this.EntryID}" + (sqlFilter.Trim().ToLower().StartsWith("order") ? " " + sqlFilter : sqlFilter + " ORDER BY VehicleLicenseFeeAttachmentTypeId"));
             return relatedRows;
         }
 
