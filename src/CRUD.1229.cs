@@ -162,26 +162,26 @@ namespace ErpWeb.Services.Models
             StrTempDB = valNull(DBRow.FrameworkName);
             if (StrTemp != StrTempDB)
             {
-                SQLCols = SQLCols + ", FrameworkName" + StrTemp;
+                SQLCols = SQLCols + ", FrameworkName = " + StrTemp;
             }
             StrTemp = valNull(Rec.UpdatedBy.ToString(), true);
             StrTempDB = valNull(DBRow.UpdatedBy.ToString(), true);
             if (StrTemp != StrTempDB)
             {
-                SQLCols = SQLCols + ", UpdatedBy" + StrTemp;
+                SQLCols = SQLCols + ", UpdatedBy = " + StrTemp;
             }
             StrTemp = valNull(ToDateString(Rec.UpdatedOn));
             StrTempDB = valNull(ToDateString(DBRow.UpdatedOn));
             if (StrTemp != StrTempDB)
             {
-                SQLCols = SQLCols + ", UpdatedOn" + StrTemp;
+                SQLCols = SQLCols + ", UpdatedOn = " + StrTemp;
             }
 
             StrTemp = valNull(Rec.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             StrTempDB = valNull(DBRow.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (StrTemp != StrTempDB)
             {
-                SQLCols = SQLCols + ", IsDeleted" + StrTemp;
+                SQLCols = SQLCols + ", IsDeleted = " + StrTemp;
             }
             if (SQLCols == "")
             {

@@ -33,51 +33,51 @@ namespace ErpWeb.Services.Models
 			keys = keys + ", EntryID = " + value;
 			value = routeFare.RouteFareName.valNull();
 			oldValue = existing.RouteFareName.valNull();
-			// Each change is written as Name_value after a leading ", ". For example, RouteFK
-			// going from 3 to 4 adds ", RouteFK_4".
-			if (value != oldValue) changes += ", RouteFareName_" + value;
+			// Each change is written as Name = value after a leading ", ". For example, RouteFK
+			// going from 3 to 4 adds ", RouteFK = 4".
+			if (value != oldValue) changes += ", RouteFareName = " + value;
 			value = routeFare.RouteFK.ToString().valNull(true);
 			oldValue = existing.RouteFK.ToString().valNull(true);
-			if (value != oldValue) changes += ", RouteFK_" + value;
+			if (value != oldValue) changes += ", RouteFK = " + value;
 			value = routeFare.FareTypeFK.ToString().valNull(true);
 			oldValue = existing.FareTypeFK.ToString().valNull(true);
-			if (value != oldValue) changes += ", FareTypeFK_" + value;
+			if (value != oldValue) changes += ", FareTypeFK = " + value;
 			value = routeFare.TicketTypeFK.ToString().valNull(true);
 			oldValue = existing.TicketTypeFK.ToString().valNull(true);
-			if (value != oldValue) changes += ", TicketTypeFK_" + value;
+			if (value != oldValue) changes += ", TicketTypeFK = " + value;
 			value = routeFare.TicketTenorFK.ToString().valNull(true);
 			oldValue = existing.TicketTenorFK.ToString().valNull(true);
-			if (value != oldValue) changes += ", TicketTenorFK_" + value;
+			if (value != oldValue) changes += ", TicketTenorFK = " + value;
 			value = routeFare.FareAmountFixed.ToString().valNull(true);
 			oldValue = existing.FareAmountFixed.ToString().valNull(true);
-			if (value != oldValue) changes += ", FareAmountFixed_" + value;
+			if (value != oldValue) changes += ", FareAmountFixed = " + value;
 			value = routeFare.FareAmountPerMinute.ToString().valNull(true);
 			oldValue = existing.FareAmountPerMinute.ToString().valNull(true);
-			if (value != oldValue) changes += ", FareAmountPerMinute_" + value;
+			if (value != oldValue) changes += ", FareAmountPerMinute = " + value;
 			value = routeFare.FareAmountPerKilometre.ToString().valNull(true);
 			oldValue = existing.FareAmountPerKilometre.ToString().valNull(true);
-			if (value != oldValue) changes += ", FareAmountPerKilometre_" + value;
+			if (value != oldValue) changes += ", FareAmountPerKilometre = " + value;
 			value = routeFare.FareCommissionPercent.ToString().valNull(true);
 			oldValue = existing.FareCommissionPercent.ToString().valNull(true);
-			if (value != oldValue) changes += ", FareCommissionPercent_" + value;
+			if (value != oldValue) changes += ", FareCommissionPercent = " + value;
 			value = routeFare.CurrencyFK.ToString().valNull(true);
 			oldValue = existing.CurrencyFK.ToString().valNull(true);
-			if (value != oldValue) changes += ", CurrencyFK_" + value;
+			if (value != oldValue) changes += ", CurrencyFK = " + value;
 			value = routeFare.DateStarted.ToDateString().valNull();
 			oldValue = existing.DateStarted.ToDateString().valNull();
-			if (value != oldValue) changes += ", DateStarted_" + value;
+			if (value != oldValue) changes += ", DateStarted = " + value;
 			value = routeFare.DateStopped.ToDateString().valNull();
 			oldValue = existing.DateStopped.ToDateString().valNull();
-			if (value != oldValue) changes += ", DateStopped_" + value;
+			if (value != oldValue) changes += ", DateStopped = " + value;
 			value = routeFare.UpdatedBy.ToString().valNull(true);
 			oldValue = existing.UpdatedBy.ToString().valNull(true);
-			if (value != oldValue) changes += ", UpdatedBy_" + value;
+			if (value != oldValue) changes += ", UpdatedBy = " + value;
 			value = routeFare.UpdatedOn.ToDateString().valNull();
 			oldValue = existing.UpdatedOn.ToDateString().valNull();
-			if (value != oldValue) changes += ", UpdatedOn_" + value;
+			if (value != oldValue) changes += ", UpdatedOn = " + value;
 			value = routeFare.IsDeleted.ToString(CultureInfo.InvariantCulture).valNull(true);
 			oldValue = existing.IsDeleted.ToString(CultureInfo.InvariantCulture).valNull(true);
-			if (value != oldValue) changes += ", IsDeleted_" + value;
+			if (value != oldValue) changes += ", IsDeleted = " + value;
 			// No differing field means no write, so the row version stays untouched.
 			if (changes == "")
 			{

@@ -103,28 +103,28 @@ namespace ErpWeb.Services.Models
                 Vals += " EntryID=" + newVal;
                 newVal = Utils.valNull(item.VatFilingFK.ToString(CultureInfo.InvariantCulture), true);
                 oldVal = Utils.valNull(current.VatFilingFK.ToString(CultureInfo.InvariantCulture), true);
-                if (newVal != oldVal) Cols += ",VatFilingFK" + newVal;
+                if (newVal != oldVal) Cols += ",VatFilingFK = " + newVal;
                 newVal = Utils.valNull(item.AmountPaid.ToString(CultureInfo.InvariantCulture), true);
                 oldVal = Utils.valNull(current.AmountPaid.ToString(CultureInfo.InvariantCulture), true);
-                if (newVal != oldVal) Cols += ",AmountPaid" + newVal;
+                if (newVal != oldVal) Cols += ",AmountPaid = " + newVal;
                 newVal = Utils.valNull(Utils.ToDateString(item.PaymentDate));
                 oldVal = Utils.valNull(Utils.ToDateString(current.PaymentDate));
-                if (newVal != oldVal) Cols += ",PaymentDate" + newVal;
+                if (newVal != oldVal) Cols += ",PaymentDate = " + newVal;
                 newVal = Utils.valNull(item.PaymentRef);
                 oldVal = Utils.valNull(current.PaymentRef);
-                if (newVal != oldVal) Cols += ",PaymentRef" + newVal;
+                if (newVal != oldVal) Cols += ",PaymentRef = " + newVal;
                 newVal = Utils.valNull(item.ReceiptRef);
                 oldVal = Utils.valNull(current.ReceiptRef);
-                if (newVal != oldVal) Cols += ",ReceiptRef" + newVal;
+                if (newVal != oldVal) Cols += ",ReceiptRef = " + newVal;
                 newVal = Utils.valNull(item.UpdatedBy.ToString(), true);
                 oldVal = Utils.valNull(current.UpdatedBy.ToString(), true);
-                if (newVal != oldVal) Cols += ",UpdatedBy" + newVal;
+                if (newVal != oldVal) Cols += ",UpdatedBy = " + newVal;
                 newVal = Utils.valNull(Utils.ToDateString(item.UpdatedOn));
                 oldVal = Utils.valNull(Utils.ToDateString(current.UpdatedOn));
-                if (newVal != oldVal) Cols += ",UpdatedOn" + newVal;
+                if (newVal != oldVal) Cols += ",UpdatedOn = " + newVal;
                 newVal = Utils.valNull(item.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
                 oldVal = Utils.valNull(current.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
-                if (newVal != oldVal) Cols += ",IsDeleted" + newVal;
+                if (newVal != oldVal) Cols += ",IsDeleted = " + newVal;
 
                 if (Cols == "")
                     return null;

@@ -130,55 +130,55 @@ namespace PriraBex.Services.Models
             newvalue = Utils.valNull(oCurrent.VacancyFK.ToString(CultureInfo.InvariantCulture), true);
 
             if (Columnvalue != newvalue)
-                sCommaSepFields += ",VacancyFK" + Columnvalue;
+                sCommaSepFields += ",VacancyFK = " + Columnvalue;
 
             Columnvalue = Utils.valNull(poObj.NoncorporateFK.ToString(CultureInfo.InvariantCulture), true);
             newvalue = Utils.valNull(oCurrent.NoncorporateFK.ToString(CultureInfo.InvariantCulture), true);
 
             if (Columnvalue != newvalue)
-                sCommaSepFields += ",NoncorporateFK" + Columnvalue;
+                sCommaSepFields += ",NoncorporateFK = " + Columnvalue;
 
             Columnvalue = Utils.valNull(poObj.CoverLetter);
             newvalue = Utils.valNull(oCurrent.CoverLetter);
 
             if (Columnvalue != newvalue)
-                sCommaSepFields += ",CoverLetter" + Columnvalue;
+                sCommaSepFields += ",CoverLetter = " + Columnvalue;
 
             Columnvalue = Utils.valNull(Utils.ToDateString(poObj.DateAccepted));
             newvalue = Utils.valNull(Utils.ToDateString(oCurrent.DateAccepted));
 
             if (Columnvalue != newvalue)
-                sCommaSepFields += ",DateAccepted" + Columnvalue;
+                sCommaSepFields += ",DateAccepted = " + Columnvalue;
 
             Columnvalue = Utils.valNull(Utils.ToDateString(poObj.DateRejected));
             newvalue = Utils.valNull(Utils.ToDateString(oCurrent.DateRejected));
 
             if (Columnvalue != newvalue)
-                sCommaSepFields += ",DateRejected" + Columnvalue;
+                sCommaSepFields += ",DateRejected = " + Columnvalue;
 
             Columnvalue = Utils.valNull(poObj.UpdatedBy.ToString(), true);
             newvalue = Utils.valNull(oCurrent.UpdatedBy.ToString(), true);
 
             if (Columnvalue != newvalue)
-                sCommaSepFields += ",UpdatedBy" + Columnvalue;
+                sCommaSepFields += ",UpdatedBy = " + Columnvalue;
 
             Columnvalue = Utils.valNull(Utils.ToDateString(poObj.UpdatedOn));
             newvalue = Utils.valNull(Utils.ToDateString(oCurrent.UpdatedOn));
 
             if (Columnvalue != newvalue)
-                sCommaSepFields += ",UpdatedOn" + Columnvalue;
+                sCommaSepFields += ",UpdatedOn = " + Columnvalue;
 
             Columnvalue = Utils.valNull(poObj.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             newvalue = Utils.valNull(oCurrent.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
 
             if (Columnvalue != newvalue)
-                sCommaSepFields += ",IsDeleted" + Columnvalue;
+                sCommaSepFields += ",IsDeleted = " + Columnvalue;
 
             Columnvalue = Utils.valNull(poObj.Notes);
             newvalue = Utils.valNull(oCurrent.Notes);
 
             if (Columnvalue != newvalue)
-                sCommaSepFields += ",Notes" + Columnvalue;
+                sCommaSepFields += ",Notes = " + Columnvalue;
 
 
 
