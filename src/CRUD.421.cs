@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models {
 		static async Task<List<Software>> Software(string SoftwareName, string nameFilterType) {
 			if (SoftwareName.ToLower() != "null" && SoftwareName.Length > 250) throw new Exception("Search criteria for Name has to be shorter than 250 letters.");
 			if (nameFilterType.ToLower() != "null" && !(int.TryParse(nameFilterType, out int n))) throw new Exception("Search criteria for Type has to be numeric only");
-			var sData = await Utils.V("EXEC spGetSoftware" + Utils.SingleQuotesExceptNull(SoftwareName) + "," + nameFilterType);
+			var sData = await Utils.V("EXEC spGetSoftware " + Utils.SingleQuotesExceptNull(SoftwareName) + "," + nameFilterType);
 
 			return DTO.Software(sData);
 		}

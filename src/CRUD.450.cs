@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CRUD.449.cs
         public static async Task<List<TaxClearanceProcessingException>> TaxClearanceProcessingException(int id)
         {
-            SqlDataReader dr = await Utils.V("EXEC dbo.usp_Select_TaxClearanceProcessingException" + id.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await Utils.V("EXEC dbo.usp_Select_TaxClearanceProcessingException " + id.ToString(CultureInfo.InvariantCulture));
             return DTO.TaxClearanceProcessingException(dr);
         }
         #endif
