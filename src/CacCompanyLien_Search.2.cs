@@ -226,6 +226,8 @@ namespace ErpWeb.Services.Models
             vSQL += (BillDetailsFK_2 == null
                 ? ""
                 : ",@BillDetailsFK_2 = " + BillDetailsFK_2.ToString().valNull(true));
+            vSQL += (string.IsNullOrEmpty(Notes_1) ? "" : ",@Notes_1 = " + Notes_1.valNull());
+            vSQL += (string.IsNullOrEmpty(Notes_2) ? "" : ",@Notes_2 = " + Notes_2.valNull());
             vSQL += (TotalIssuingExpensesAndCommission_1 == null ? "" : ",@TotalIssuingExpensesAndCommission_1 = " +
                                                                         TotalIssuingExpensesAndCommission_1.ToString()
                                                                             .valNull(true));
