@@ -35,6 +35,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<BillService>> BillService(string Column2search, string Column2filter, int Value2filter, int PageNumber, int pageSize)
         {
+            if (!IsColumnName(Column2filter)) throw new ArgumentException("Invalid column name.", nameof(Column2filter));
             return DTO.BillService(await Utils.V(Models.BillService.ALL(Column2search, PageNumber, pageSize) + " and " + Column2filter + "=" + Value2filter.ToString(CultureInfo.InvariantCulture)));
         }
         public static async Task<List<BillService>> BillService(string Column2search, int PageNumber, int pageSize, string Order2by)

@@ -82,6 +82,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<MaintenanceAttachment>> MaintenanceAttachment(string Where, string FieldName, int FieldValue, int Page, int PageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             SqlDataReader SqlDataReader = await MyCode.Utils.V(ErpWeb.Services.Models.MaintenanceAttachment.ALL(Where, Page, PageSize) + " and " + FieldName + "=" + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.MaintenanceAttachment(SqlDataReader);
         }

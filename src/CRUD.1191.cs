@@ -176,6 +176,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Mda>> Mda_SelectALL_ByField(string SearchText, string fieldName, int fieldValue, int iPageStart1, int iPageEnd)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             SqlDataReader dr = await V(ErpWeb.Services.Models.Mda.ALL(SearchText, iPageStart1, iPageEnd) + " and " + fieldName + "=" + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.Mda(dr);
         }

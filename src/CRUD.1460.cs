@@ -33,6 +33,7 @@ namespace ErpWeb.Services.Models
 
 		public async static Task<List<Notify>> GetNotify(string key, string column, int value, int start, int end)
 		{
+			if (!IsColumnName(column)) throw new ArgumentException("Invalid column name.", nameof(column));
 			SqlDataReader reader = await V(Notify.ALL(key, start, end) + " and " + column + "=" + value.ToString(CultureInfo.InvariantCulture));
 			return DTO.Notify(reader);
 		}

@@ -39,6 +39,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DeathRegistrationPayment>> DeathRegistrationPayment(string SearchWords, string Column, int Value, int From, int To)
         {
+            if (!IsColumnName(Column)) throw new ArgumentException("Invalid column name.", nameof(Column));
             return DTO.DeathRegistrationPayment(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DeathRegistrationPayment.ALL(SearchWords, From, To) + " and " + Column + "=" + Value.ToString(CultureInfo.InvariantCulture)));
 
         }

@@ -45,6 +45,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<AddressBookCustomer>> QueryByField(string where, string field, int value, int index, int pageSize)
         {
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             var p = await Utils.V(ErpWeb.Services.Models.AddressBookCustomer.ALL(where, index, pageSize) + " and " + field + "=" + value.ToString(CultureInfo.InvariantCulture));
             return DTO.AddressBookCustomer(p);
         }

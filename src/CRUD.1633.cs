@@ -145,6 +145,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<ContractAttachmentType>> ContractAttachmentType(string search, string fieldName, int fieldValue, int page, int pageSize)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             var rows = await Utils.V(ErpWeb.Services.Models.ContractAttachmentType.ALL(search, page, pageSize) + " and " + fieldName + "=" + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.ContractAttachmentType(rows);
         }

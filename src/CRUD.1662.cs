@@ -97,6 +97,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<CourseToDoList>> CourseToDoList(string whereClause, string by, int n, int activeOnly, int deletedOnly)
         {
+            if (!IsColumnName(by)) throw new ArgumentException("Invalid column name.", nameof(by));
             return DTO.CourseToDoList(await (ErpWeb.Services.Models.CourseToDoList.ALL(whereClause, activeOnly, deletedOnly) + " and " + by + "=" + n.ToString(CultureInfo.InvariantCulture)).V());
         }
 

@@ -46,6 +46,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmailReceivedAttachmentType>> EmailReceivedAttachmentType(string Filter, string FieldName, int FieldValue, int MaxRecords, int RowIndex)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             var sqlDataReader = await Utils.V(ErpWeb.Services.Models.EmailReceivedAttachmentType.ALL(Filter, MaxRecords, RowIndex) + " and " + FieldName + "=" + FieldValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.EmailReceivedAttachmentType(sqlDataReader);
         }

@@ -91,6 +91,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BiometricIrisAttachmentType>> AllBiometricIrisAttachmentType(string X, string Field, int Value, int Offset, int Next)
         {
+            if (!IsColumnName(Field)) throw new ArgumentException("Invalid column name.", nameof(Field));
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.BiometricIrisAttachmentType.ALL(X, Offset, Next) + " and " + Field + "=" + Value.ToString(CultureInfo.InvariantCulture));
             return DTO.BiometricIrisAttachmentType(dr);
         }

@@ -90,6 +90,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<Shipment>> Shipment(string filter, string fieldName, int fieldValue, int pageNumber, int pageSize)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             SqlDataReader dr = await Utils.V(Models.Shipment.ALL(filter, pageNumber, pageSize) + " and " + fieldName + "=" + fieldValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return Models.DTO.Shipment(dr);
 

@@ -40,6 +40,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VehicleOvernightParkingFeePayments>> VehicleOvernightParkingFeePayments(string Filter, string FieldName, int FieldValue, int PageNumber, int PageSize)
         {
             SqlDataReader dr;
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             dr = await V(Models.VehicleOvernightParkingFeePayments.ALL(Filter, PageNumber, PageSize) + " and " + FieldName + "=" + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.VehicleOvernightParkingFeePayments(dr);
         }

@@ -160,6 +160,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WhtOnBankInterest>> WhtOnBankInterestAll(string ParentWhereClause, string FieldName, int FieldValue, int PageIndex, int PageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             var dr = await Utils.V(ErpWeb.Services.Models.WhtOnBankInterest.ALL(ParentWhereClause, PageIndex, PageSize) + " and " + FieldName + "=" + FieldValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.WhtOnBankInterest(dr);
         }

@@ -132,6 +132,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PatientRegistration>> GetPatientRegistration_table(string sWhere, string sColumn, int iValue, int skipIndex, int take)
         {
+            if (!IsColumnName(sColumn)) throw new ArgumentException("Invalid column name.", nameof(sColumn));
             var obj = await Utils.V(ErpWeb.Services.Models.PatientRegistration.ALL(sWhere, skipIndex, take) + " and " + sColumn + "=" + iValue.ToString(CultureInfo.InvariantCulture));
             return DTO.PatientRegistration(obj);
         }

@@ -142,6 +142,7 @@ namespace ErpWeb.Services.Models
         //Read-By-SP with field match
         public static async Task<List<Mru>> Mru(string Action, string fieldName, int fieldValue, int UserID, int ObjectID)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             var dr = await MyCode.Utils.V(Models.Mru.ALL(Action, UserID, ObjectID) + " and " + fieldName + "=" + fieldValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
             return DTO.Mru(dr);

@@ -45,6 +45,7 @@ namespace ErpWeb.Services.Models
 
         internal async static Task<List<CorporateGroupMembers>> CorporateGroupMembers(string DepartmentFK, string FieldName, int FieldValue, int PageNumber, int RowsPerPage)
             {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             var dr = await Utils.V(ErpWeb.Services.Models.CorporateGroupMembers.ALL(DepartmentFK, PageNumber, RowsPerPage) + " and " + FieldName + "=" + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.CorporateGroupMembers(dr);
             }

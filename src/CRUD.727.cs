@@ -198,6 +198,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<DrivingLicenseAppnProcessing>> DrivingLicenseAppnProcessing(string OwnershipType, string ColumnName, int ColumnValue, int PageNo, int PageSize)
         {
+            if (!IsColumnName(ColumnName)) throw new ArgumentException("Invalid column name.", nameof(ColumnName));
             var dt = DTO.DrivingLicenseAppnProcessing(await Utils.V(Models.DrivingLicenseAppnProcessing.ALL(OwnershipType, PageNo, PageSize) + " and " + ColumnName + "=" + ColumnValue.ToString()));
             return dt;
         }

@@ -94,6 +94,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CacRegistrationAppnAttachmentType>> CacRegistrationAppnAttachmentType(string strEntryid, string strFieldName, int intFieldValue, int intPageNumber, int intSize)
         {
+            if (!IsColumnName(strFieldName)) throw new ArgumentException("Invalid column name.", nameof(strFieldName));
             var dr = await MyCode.Utils.V(Models.CacRegistrationAppnAttachmentType.ALL(strEntryid, intPageNumber, intSize) + " and " + strFieldName + "=" + intFieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.CacRegistrationAppnAttachmentType(dr);
         }

@@ -97,6 +97,7 @@ InvoicePaymentInstruction.EntryID=" + EntryID.ToString(CultureInfo.InvariantCult
         
         public async static Task<List<InvoicePaymentInstruction>> InvoicePaymentInstruction(string CR, string FieldName, int FieldValue, int PageN, int Size)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             return DTO.InvoicePaymentInstruction(await Utils.V(ErpWeb.Services.Models.InvoicePaymentInstruction.ALL(CR, PageN, Size) + " and " + FieldName + "=" + FieldValue.ToString(CultureInfo.InvariantCulture)));
         }
 

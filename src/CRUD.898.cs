@@ -127,6 +127,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ErpWeb.Services.Models.CacReturnsFinancials>> CacReturnsFinancialsPageFilter(string Params, string Field, int FieldValue, int Npage, int Nrows)
         {
+            if (!IsColumnName(Field)) throw new ArgumentException("Invalid column name.", nameof(Field));
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CacReturnsFinancials.ALL(Params, Npage, Nrows) + " and " + Field + "=" + FieldValue.ToString(CultureInfo.InvariantCulture));
             return (DTO.CacReturnsFinancials(dr));
         }

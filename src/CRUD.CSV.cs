@@ -26,6 +26,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CsvCacCompany>> CsvCacCompanyByField(string SearchData, string FieldName, int FieldValue, int PageNumber, int RowsPerPage)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             return DTO.CsvCacCompany(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.CsvCacCompany.ALL(SearchData, PageNumber, RowsPerPage) + " and " + FieldName + "=" + FieldValue.ToString(CultureInfo.InvariantCulture)));
         }
 

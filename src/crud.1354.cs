@@ -163,6 +163,7 @@ From NewsGroup " + _OC + " " + _OO);
         public static async Task<List<NewsGroup>> NewsGroup(string SmCI, string FieldName, int FieldValue, int Page,
             int displayrowsperpage)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.NewsGroup.ALL(SmCI, Page, displayrowsperpage) + " and " + FieldName + "=" + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.NewsGroup(rdr);
         }
