@@ -63,6 +63,7 @@ FROM zIssueVW VW WHERE VW.[Table] = {GlobalSearchValue} AND VW.ActiveUserFK = {A
         }
         public static async Task<List<BoreHoleIssue>> BoreHoleIssue(string SearchType, string SearchColumn, int SearchColumnValue, int PageNumber, int SortColumn)
         {
+            if (!IsColumnName(SearchColumn)) throw new ArgumentException("Invalid column name.", nameof(SearchColumn));
             SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.BoreHoleIssue.ALL(SearchType, PageNumber, SortColumn) + " And " + SearchColumn + " = " + SearchColumnValue.ToString(CultureInfo.InvariantCulture)); return DTO.BoreHoleIssue(rdr);
         }
         public static async Task<List<BoreHoleIssue>> BoreHoleIssue(string SearchType, int PageNumber, int SortColumn, string SearchValue)

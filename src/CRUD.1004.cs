@@ -74,6 +74,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ClassAssignmentResult>> ClassAssignmentResult(String welljoin, String QuickSearchSelect, int QuickSearch, int StartRowIndex, int MaximumRows)
         {
+            if (!IsColumnName(QuickSearchSelect)) throw new ArgumentException("Invalid column name.", nameof(QuickSearchSelect));
             SqlDataReader sdr = await Utils.V(ErpWeb.Services.Models.ClassAssignmentResult.ALL(welljoin, StartRowIndex, MaximumRows) + " AND " + QuickSearchSelect + "=" + QuickSearch.ToString(CultureInfo.InvariantCulture));
             return DTO.ClassAssignmentResult(sdr);
         }

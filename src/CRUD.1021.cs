@@ -82,6 +82,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<QuestionCategory>> QuestionCategory(string Filter, string FieldName, int FieldValue, int pageIndex, int pageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             return DTO.QuestionCategory(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.QuestionCategory.ALL(Filter, pageIndex, pageSize) + " AND " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture)));
         }
 

@@ -113,6 +113,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<RecipientType>> RecipientType(string filter, string fieldName, int fieldValue, int startRow, int pageSize)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             var reader = await V(Models.RecipientType.ALL(filter, startRow, pageSize) + " AND " + fieldName + "=" + fieldValue.ToString(CultureInfo.InvariantCulture));
 
             return DTO.RecipientType(reader);

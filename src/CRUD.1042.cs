@@ -23,6 +23,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CustomerTurnover>> CustomerTurnover(string SRH, string FK, int FKID, int pagindex, int pagesize)
         {
+            if (!IsColumnName(FK)) throw new ArgumentException("Invalid column name.", nameof(FK));
             return DTO.CustomerTurnover(await Utils.V(ErpWeb.Services.Models.CustomerTurnover.ALL(SRH, pagindex, pagesize) + " AND " + FK + " = " + FKID.ToString(CultureInfo.InvariantCulture)));
         }
 

@@ -208,6 +208,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<FormqDutyAssessment>> GetFormqDutyAssessmentByFK(string branchFilter, string column, int value, int lo, int hi)
         {
+            if (!IsColumnName(column)) throw new ArgumentException("Invalid column name.", nameof(column));
             var dr = await Utils.V(
                 FormqDutyAssessment.ALL(branchFilter, lo, hi) +
                 " AND " +

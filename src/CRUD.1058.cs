@@ -34,6 +34,7 @@ namespace ErpWeb.Services.Models
         }
 
         public static async Task<List<RoadType>> RoadTypeSelect(string searchText, string fieldName, int fieldValue, int skip, int max) =>
+          !IsColumnName(fieldName) ? throw new ArgumentException("Invalid column name.", nameof(fieldName)) :
           DTO.RoadType(
           await Utils.V(Models.RoadType.ALL(searchText, skip, max)
                                + " AND " + fieldName

@@ -16,6 +16,7 @@ namespace ErpWeb.Services.Models
         {
             SqlDataReader rs;
 
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             rs = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.MobileNetwork.ALL(strFilter, fromRow, toRow) + " AND " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.MobileNetwork(rs);
         }

@@ -121,6 +121,7 @@ namespace ErpWeb.Services.Models
             int FromRow,
             int ToRow)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             return DTO.SchoolCurriculum(await Utils.V(ErpWeb.Services.Models.SchoolCurriculum.ALL(WhereClause, FromRow, ToRow) + 
                 " AND " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture)));
         }

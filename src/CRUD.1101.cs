@@ -78,6 +78,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<TripRatingItem>> TripRatingItem(String WhereOrSort, String FieldName, int FieldValue, int pageIndex, int pageSize)
         {
+                if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
                 var Reader = await V(ErpWeb.Services.Models.TripRatingItem.ALL(WhereOrSort, pageIndex, pageSize) + " and " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture));
                 return DTO.TripRatingItem(Reader);
         }

@@ -84,6 +84,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DonationRequest>> DonationRequest(string strWhere, string FieldName, int FieldValue, int sP, int rPP)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             SqlDataReader r = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DonationRequest.ALL(strWhere, sP, rPP) + " and " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture));
 
             return DTO.DonationRequest(r);

@@ -79,6 +79,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsUbaAccountStmt>> GetWsUbaAccountStmt(string filter, string fieldName, int fieldValue, int startRowIndex, int pageSize)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             SqlDataReader lReader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.WsUbaAccountStmt.ALL(filter, startRowIndex, pageSize) + " AND " + fieldName + "=" + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.WsUbaAccountStmt(lReader);
         }

@@ -41,6 +41,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsUbaApi>> WsUbaApi(string filter, string columnName, int columnValue, int pageNumber, int pageSize)
         {
+            if (!IsColumnName(columnName)) throw new ArgumentException("Invalid column name.", nameof(columnName));
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.WsUbaApi.ALL(filter, pageNumber, pageSize) + " AND " + columnName
             + " = " + columnValue.ToString(CultureInfo.InvariantCulture));
             return DTO.WsUbaApi(reader);

@@ -84,6 +84,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<GarvaliaApp>> GarvaliaApp(string whereClause, string fieldName, int fieldValue, int startRow, int endRow)
 		{
+			if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
 			var reader = await Utils.V(ErpWeb.Services.Models.GarvaliaApp.ALL(whereClause, startRow, endRow) + " and " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture));
 			return DTO.GarvaliaApp(reader);
 		}

@@ -100,6 +100,7 @@ namespace ErpWeb.Services.Models
                                                               int pGSNFilter,
                                                               int MonthFilter)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             System.Data.SqlClient.SqlDataReader _SqlDataReader = await Utils.V(ErpWeb.Services.Models.GarvaliaQuery.ALL(OnlyMine,
                                                                                                pGSNFilter,
                                                                                                MonthFilter) + " AND " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture));

@@ -62,6 +62,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PgPayment>> PgPayment(string Other, string Field, int Value, int From = 0, int rows = 25)
         {
+            if (!IsColumnName(Field)) throw new ArgumentException("Invalid column name.", nameof(Field));
             return DTO.PgPayment(await Utils.V(ErpWeb.Services.Models.PgPayment.ALL(Other, From, rows) + " AND " + Field + "=" + Value.ToString(CultureInfo.InvariantCulture)));
         }
 

@@ -93,6 +93,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BillReminderCall>> PageByColumn(string item, string column, int value, int start, int end)
         {
+            if (!IsColumnName(column)) throw new ArgumentException("Invalid column name.", nameof(column));
             SqlDataReader dr = await Utils.V(Models.BillReminderCall.ALL(item, start, end)
                + " and " + column + "=" + value.ToString(CultureInfo.InvariantCulture));
             return DTO.BillReminderCall(dr);

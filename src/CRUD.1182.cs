@@ -46,6 +46,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<MaintenanceAction>> MaintenanceAction_AllBy(string pSearchText, string pFieldName, int pFieldValue, int pPageSize, int pBlock)
         {
+            if (!IsColumnName(pFieldName)) throw new ArgumentException("Invalid column name.", nameof(pFieldName));
             SqlDataReader reader = await Utils.V( ErpWeb.Services.Models.MaintenanceAction.ALL(pSearchText, pPageSize, pBlock) + " AND " + pFieldName + " = " + pFieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.MaintenanceAction(reader);
         }

@@ -138,6 +138,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AddressLocationUsage>> AddressLocationUsageBy(string aCriteria, string aFieldName, int aFilterValue, int nRecordCount, int nPageIndex)
         {
+            if (!IsColumnName(aFieldName)) throw new ArgumentException("Invalid column name.", nameof(aFieldName));
             return DTO.AddressLocationUsage(await Services.MyCode.Utils.V(ErpWeb.Services.Models.AddressLocationUsage.ALL(aCriteria, nPageIndex, nRecordCount) + " AND " + aFieldName + "=" + aFilterValue.ToString(CultureInfo.InvariantCulture)));
         }
 

@@ -136,6 +136,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<MdaCustomer>> MdaCustomer(string s, string fieldName, int fieldValue, int From, int BLOCKSIZE)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             SqlDataReader dr = await Utils.V(Models.MdaCustomer.ALL(s, From, BLOCKSIZE) + " AND " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.MdaCustomer(dr);
         }

@@ -67,6 +67,7 @@ namespace ErpWeb.Services.Models
 
             try
             {
+                if (!IsColumnName(FilterColumn)) throw new ArgumentException("Invalid column name.", nameof(FilterColumn));
                 SqlDataReader Table = await Utils.V(RewardPoint.ALL(StakeholderFK, offset, fetch) + " and " + FilterColumn
                 + "=" + FilterValue.ToString(CultureInfo.InvariantCulture));
 

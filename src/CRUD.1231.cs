@@ -43,6 +43,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<GalriniaSettings>> GalriniaSettings(string q, string fieldName, int fieldValue, int page, int pageSize)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.GalriniaSettings.ALL(q, page, pageSize) + " AND " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.GalriniaSettings(rdr);
         }

@@ -115,6 +115,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<NqrType>> NqrType( string filter, string fieldName, int fieldValue, int page, int pageSize )
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             var reader = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.NqrType.ALL(filter, page, pageSize) + " AND " + fieldName + "=" + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.NqrType(reader);
         }

@@ -120,6 +120,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BankChargesType>> BankChargesType(string sOrderByFieldName, string sFieldName, int nFieldValue, int pagesize, int pagenumber)
         {
+            if (!IsColumnName(sFieldName)) throw new ArgumentException("Invalid column name.", nameof(sFieldName));
             return DTO.BankChargesType(await Utils.V(Models.BankChargesType.ALL(sOrderByFieldName, pagenumber, pagesize) + " AND " + sFieldName + " = " + nFieldValue.ToString(CultureInfo.InvariantCulture)));
         }
 

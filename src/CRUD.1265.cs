@@ -39,6 +39,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ProjectTeam>> ProjectTeamWhere(string SQL_Clause, string SP_Searcher, int SP_Param, int TOP_N_RESULT, int SAMPLE_PRM)
         {
+            if (!IsColumnName(SP_Searcher)) throw new ArgumentException("Invalid column name.", nameof(SP_Searcher));
             var reader = await Utils.V(
                 ErpWeb.Services.Models.ProjectTeam.ALL(SQL_Clause, TOP_N_RESULT, SAMPLE_PRM) +
                 " AND " + SP_Searcher + "=" +

@@ -136,6 +136,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SentChat>> SentChat(string WHERECLS, string FIELDNAME, int FIELDVALUE, int PAGENUM, int PAGESIZE)
         {
+            if (!IsColumnName(FIELDNAME)) throw new ArgumentException("Invalid column name.", nameof(FIELDNAME));
             var sqlr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.SentChat.ALL(WHERECLS, PAGENUM, PAGESIZE) + " AND " + FIELDNAME + " = " + FIELDVALUE.ToString(CultureInfo.InvariantCulture));
             return DTO.SentChat(sqlr);
         }

@@ -84,6 +84,7 @@ namespace ErpWeb.Services.Models
 
         static async Task<List<ReversalRequestProcessing>> ReversalRequestProcessing(string WhereClause, string FKColumn, int FKValue, int PageIndex, int PageSize)
         {
+            if (!IsColumnName(FKColumn)) throw new ArgumentException("Invalid column name.", nameof(FKColumn));
             SqlDataReader SDR = await V(ErpWeb.Services.Models.ReversalRequestProcessing.ALL(WhereClause, PageIndex, PageSize) + " and " + FKColumn + " = " + FKValue.ToString(CultureInfo.InvariantCulture));
             return DTO.ReversalRequestProcessing(SDR);
         }

@@ -164,6 +164,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<IcePaymentEscrowAttachment>> IcePaymentEscrowAttachment(string iFilter, string iParentField, int iParentId, int iTop, int iSkip)
         {
+            if (!IsColumnName(iParentField)) throw new ArgumentException("Invalid column name.", nameof(iParentField));
             SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.IcePaymentEscrowAttachment.ALL(iFilter, iTop, iSkip) + " AND " + iParentField + " = " + iParentId.ToString(CultureInfo.InvariantCulture));
             return DTO.IcePaymentEscrowAttachment(DR);
         }

@@ -126,6 +126,7 @@ namespace ErpWeb.Services.Models
         }
 		public async static Task<List<CacCompanyLienDiscount>> CacCompanyLienDiscount(string filter, string pCompanyColumn, int pCompanyEntryID, int pPage, int pItemsPerPage)
 		{
+			if (!IsColumnName(pCompanyColumn)) throw new ArgumentException("Invalid column name.", nameof(pCompanyColumn));
 			SqlDataReader sqlReader = await Utils.V(ErpWeb.Services.Models.CacCompanyLienDiscount.ALL(filter, pPage, pItemsPerPage) + " and " + pCompanyColumn + " = " + pCompanyEntryID.ToString(CultureInfo.InvariantCulture));
 			return DTO.CacCompanyLienDiscount(sqlReader);
 		}

@@ -72,6 +72,7 @@ namespace ErpWeb.Services.Models
         }
 
         public static async Task<List<ChatUserAttachment>> ChatUserAttachment(string Cols, string ColumnName, int Entryid, int pg, int pgSize)  {
+            if (!IsColumnName(ColumnName)) throw new ArgumentException("Invalid column name.", nameof(ColumnName));
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.ChatUserAttachment.ALL(Cols, pg, pgSize) + " And " + ColumnName + "=" + Entryid.ToString(CultureInfo.InvariantCulture));
 
             return DTO.ChatUserAttachment(dr);

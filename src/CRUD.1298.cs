@@ -81,6 +81,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<ShopPhone>> ShopPhone(string search, string columnName, int value, int pageNumber, int pageSize)
         {
+            if (!IsColumnName(columnName)) throw new ArgumentException("Invalid column name.", nameof(columnName));
             return DTO.ShopPhone(await Utils.V(ErpWeb.Services.Models.ShopPhone.ALL(search, pageNumber, pageSize) + " and " + columnName + " = " + value.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
 

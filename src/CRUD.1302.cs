@@ -188,6 +188,7 @@ namespace ErpWeb.Services.Models
             int Page, 
             int PageSize)
         {
+            if (!IsColumnName(ColumnName)) throw new ArgumentException("Invalid column name.", nameof(ColumnName));
             SqlDataReader dr = await V(
                 Models.PayItemApproval.ALL(OrderBy, Page, PageSize)
                 + " AND " + ColumnName

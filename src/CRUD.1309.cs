@@ -60,6 +60,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CustomerBankTsa>> AGV(string Where, string FieldName, int FieldValue, int PageNumber, int PageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             SqlDataReader dr = await Utils.V(Models.CustomerBankTsa.ALL(Where, PageNumber, PageSize) + " AND " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture));
 
             var model = DTO.CustomerBankTsa(dr);

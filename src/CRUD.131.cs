@@ -144,6 +144,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CustomerIdentification>> GetByCols(string sortColumn, string col, int val, int pageIndex, int pageSize)
         {
+            if (!IsColumnName(col)) throw new ArgumentException("Invalid column name.", nameof(col));
             SqlDataReader rd = await V(Models.CustomerIdentification.ALL(sortColumn, pageIndex, pageSize
                 ) + " and " + col + " = " + val.ToString(CultureInfo.InvariantCulture)
           );

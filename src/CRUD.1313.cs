@@ -37,6 +37,7 @@ namespace ErpWeb.Services.Models
         }
         public static async System.Threading.Tasks.Task<List<LoanReconciliation>> LoanReconciliation(string EntryId, string FieldName, int FieldValue, int DateFlag, int ClosingRepID)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             SqlDataReader R = await Utils.V(ErpWeb.Services.Models.LoanReconciliation.ALL(EntryId, DateFlag, ClosingRepID) + " AND " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.LoanReconciliation(R);
         }

@@ -65,6 +65,7 @@ namespace ErpWeb.Services.Models
         }
 
         public async static Task<List<ProbateAssetsLandDistribution>> ProbateAssetsLandDistribution(string sActionType, string sField, int iValue, int index, int count) {
+            if (!IsColumnName(sField)) throw new ArgumentException("Invalid column name.", nameof(sField));
             var q = DTO.ProbateAssetsLandDistribution(await Utils.V(Models.ProbateAssetsLandDistribution.ALL(sActionType, index, count) + " AND " + sField + "=" + iValue.ToString(CultureInfo.InvariantCulture)));
             return q;
         }

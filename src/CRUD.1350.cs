@@ -111,6 +111,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public async static Task<List<MergeRequestCorporate>> MergeRequestCorporate_Employee(string condition, string field, int lookupId, int pageIndex, int pageSize)
         {
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             System.Data.SqlClient.SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.MergeRequestCorporate.ALL(condition, pageIndex, pageSize) + " AND " + field + " = " + lookupId.ToString(CultureInfo.InvariantCulture));
             return DTO.MergeRequestCorporate(reader);
         }

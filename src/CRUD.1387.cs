@@ -43,6 +43,7 @@ namespace ErpWeb.Services.Models
         {
             // Send data to SQL Server
             //============================================
+            if (!IsColumnName(pColumnName)) throw new ArgumentException("Invalid column name.", nameof(pColumnName));
             var r = await MyCode.Utils.V(Models.AssessmentBasis.ALL(pSorting, pPage, pLimit) + " AND " + pColumnName + " = " + pValue.ToString(CultureInfo.InvariantCulture));
             return DTO.AssessmentBasis(r);
         }

@@ -38,6 +38,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<FrequencyPerMonth>> VbyEf(string AdvanceClause, string FieldName, int FieldValue, int PageIndex, int PageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             SqlDataReader DR = await MyCode.Utils.V(ErpWeb.Services.Models.FrequencyPerMonth.ALL(AdvanceClause, PageIndex, PageSize) + " AND " + FieldName + "=" + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.FrequencyPerMonth(DR);
         }

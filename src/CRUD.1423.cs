@@ -205,6 +205,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<HealthInsurancePremium>> HealthInsurancePremium(string filter, string fieldName, int fieldValue, int page, int pageSize)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             var reader = await Utils.V(ErpWeb.Services.Models.HealthInsurancePremium.ALL(filter, page, pageSize) + " AND " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.HealthInsurancePremium(reader);
         }

@@ -164,6 +164,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<InsurancePlan>> InsurancePlan(string companyId, string field, int id, int page, int pageSize)
 		{
+			if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
 			return DTO.InsurancePlan(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.InsurancePlan.ALL(companyId, page, pageSize) + " and " + field + " = " + id.ToString(CultureInfo.InvariantCulture)));
 		}
 		#if REPEAT // built in Crud.1433.cs

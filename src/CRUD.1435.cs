@@ -81,6 +81,7 @@ namespace ErpWeb.Services.Models
                 
         public async static Task<List<InsurancePlanBenefits>> InsurancePlanBenefits(string whereClause, string FKType, int FKValue, int page, int pageSize)
         {
+            if (!IsColumnName(FKType)) throw new ArgumentException("Invalid column name.", nameof(FKType));
             return DTO.InsurancePlanBenefits( await MyCode.Utils.V(
                     ErpWeb.Services.Models.InsurancePlanBenefits.ALL(whereClause, page, pageSize) + " and " + FKType + " = " + FKValue.ToString(CultureInfo.InvariantCulture)
             ));

@@ -30,6 +30,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InsurancePlanPremium>> InsurancePlanPremiumByField(string p_Filter, string p_Field, int p_Value, int BeginPage, int EndPage)
         {
+            if (!IsColumnName(p_Field)) throw new ArgumentException("Invalid column name.", nameof(p_Field));
             var data = await Utils.V(ErpWeb.Services.Models.InsurancePlanPremium.ALL(p_Filter, BeginPage, EndPage) + " AND " + p_Field + " = " + p_Value.ToString(CultureInfo.InvariantCulture));
             return DTO.InsurancePlanPremium(data);
         }

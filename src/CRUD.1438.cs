@@ -56,6 +56,7 @@ namespace ErpWeb.Services.Models
 
         async public static System.Threading.Tasks.Task<System.Collections.Generic.List<InsuranceSubscription>> InsuranceSubscription(string OtherCondithions, string FieldName, int FieldValue, int Offset, int NumberOfRowsPerPage)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             return DTO.InsuranceSubscription(await MyCode.Utils.V(Models.InsuranceSubscription.ALL(OtherCondithions, Offset, NumberOfRowsPerPage) + " AND " + FieldName + "=" + FieldValue.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
 

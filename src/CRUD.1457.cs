@@ -124,6 +124,7 @@ namespace ErpWeb.Services.Models
             int PageNo, int PageSize
         )
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             SqlDataReader rows = await Utils.V(Models.MissingItemReportAttachment.ALL(Filter, PageNo, PageSize)
                  + " AND " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture));
 

@@ -40,6 +40,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<MissingItemType>> MissingItemType(string SearchString, string FilterField, int FilterValue, int FROM, int TO)
 		{			
+			if (!IsColumnName(FilterField)) throw new ArgumentException("Invalid column name.", nameof(FilterField));
 			SqlDataReader DR = await Utils.V(Services.Models.MissingItemType.ALL(SearchString, FROM, TO) + " AND " + FilterField + " = " + FilterValue.ToString(CultureInfo.InvariantCulture));
 			return DTO.MissingItemType(DR);
 		}

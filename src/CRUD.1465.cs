@@ -52,6 +52,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NotifySms>> GetNotifySms(string search, string field, int value, int pageNo, int pageSize)
         {
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             var R = await MyCode.Utils.V(Models.NotifySms.ALL(search, pageNo, pageSize) + " AND " + field + " = " + value.ToString(CultureInfo.InvariantCulture));
             return DTO.NotifySms(R);
         }

@@ -37,6 +37,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Priority>> Priority(string Condition, string FieldName, int FieldValue, int CurrentPageNo, int PageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             return DTO.Priority(await Utils.V(Models.Priority.ALL(Condition, CurrentPageNo, PageSize) + " AND " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture)));
         }
 

@@ -165,6 +165,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<SavedDataDraft>> SavedDataDraft(string Pg, string FieldName, int FieldValue, int SysSchemaTable_FK, int SysSchemaTableField_FK)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             var R = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.SavedDataDraft.ALL(Pg, SysSchemaTable_FK, SysSchemaTableField_FK) + " AND " + FieldName + "=" + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.SavedDataDraft(R);
         }

@@ -39,6 +39,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TrafficViolationCharge>> SearchTrafficViolationCharges(string txtSearch, string fieldTip, int fieldValue, int CaseFK, int BillFK)
         {
+            if (!IsColumnName(fieldTip)) throw new ArgumentException("Invalid column name.", nameof(fieldTip));
             var dr = await Utils.V
                 (
                 Models.TrafficViolationCharge.ALL(txtSearch, CaseFK, BillFK)

@@ -137,6 +137,7 @@ namespace ErpWeb.Services.Models {
         }
 
         public static async Task<List<AffidavitPayment>> AffidavitPayment(string where, string fieldName, int fieldValue, int pageIndex, int pageSize) {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             return DTO.AffidavitPayment(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.AffidavitPayment.ALL(where, pageIndex, pageSize) + " AND " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture)));
         }
 

@@ -133,6 +133,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BirthRegistrationFee>> BirthRegistrationFee(string whereClause, string columnName, int value,
             int pageNo = 1, int pageLimit = VV.pageLimitListing)
         {
+            if (!IsColumnName(columnName)) throw new ArgumentException("Invalid column name.", nameof(columnName));
             SqlDataReader dr = await Utils.V(global::ErpWeb.Services.Models.BirthRegistrationFee.ALL(whereClause, pageNo, pageLimit) + " AND " + columnName + "=" + value.ToString(CultureInfo.InvariantCulture));
 
             return DTO.BirthRegistrationFee(dr);

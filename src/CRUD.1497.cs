@@ -96,6 +96,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DivorceRegistrationFee>> DivorceRegistrationFee(string CriteriaColumns, string ColumnName, int ColumnValue, int PageNo, int PageSize)
         {
+            if (!IsColumnName(ColumnName)) throw new ArgumentException("Invalid column name.", nameof(ColumnName));
             SqlDataReader dr = await MyCode.Utils.V(Models.DivorceRegistrationFee.ALL(CriteriaColumns, PageNo, PageSize) + " and " + ColumnName + " = " + ColumnValue.ToString(CultureInfo.InvariantCulture));
             List<DivorceRegistrationFee> Result = DTO.DivorceRegistrationFee(dr);
             return (Result);

@@ -130,6 +130,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<DivorceRegistrationPayment>> DivorceRegistrationPayment(string sSearch, string sField, int iValue, int iPage, int iPageSize)
         {
+            if (!IsColumnName(sField)) throw new ArgumentException("Invalid column name.", nameof(sField));
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DivorceRegistrationPayment.ALL(sSearch, iPage, iPageSize) + " AND " + sField + "=" + iValue.ToString(CultureInfo.InvariantCulture));
             return DTO.DivorceRegistrationPayment(dr);
         }

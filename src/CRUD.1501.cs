@@ -30,6 +30,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<ProbateRegistrationPayment>> ProbateRegistrationPayment(string sOrder, string sField, int iValue, int LimitStart, int LimitRange)
         {
+            if (!IsColumnName(sField)) throw new ArgumentException("Invalid column name.", nameof(sField));
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ProbateRegistrationPayment.ALL(sOrder, LimitStart, LimitRange) + " AND " + sField + " = " + iValue.ToString(CultureInfo.InvariantCulture));
             return DTO.ProbateRegistrationPayment(dr);
         }

@@ -121,6 +121,7 @@ And(EntryID  = " + DataToUpdate.UpdatedBy.Value + " And EntryID IN (Select Entry
 
         public static async Task<List<RegistrationType>> RegistrationType(string SearchText, string ColumnName, int ColumnValue, int Page, int ItemsPerPage)
         {
+            if (!IsColumnName(ColumnName)) throw new ArgumentException("Invalid column name.", nameof(ColumnName));
             var SqlReader = await Utils.V(
                 ErpWeb.Services.Models.RegistrationType.ALL(SearchText, Page, ItemsPerPage) + " AND " + ColumnName + " = " +
                 ColumnValue.ToString(CultureInfo.InvariantCulture));

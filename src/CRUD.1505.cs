@@ -34,6 +34,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WeddingRegistrationPayment>> WeddingRegistrationPayment(string order, string fieldName, int fieldValue, int INDEX, int NumRows)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             SqlDataReader rd = await Utils.V(ErpWeb.Services.Models.WeddingRegistrationPayment.ALL(order, INDEX, NumRows) + " and " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.WeddingRegistrationPayment(rd);
         }

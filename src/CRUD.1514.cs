@@ -119,6 +119,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AddressLocation>> AddressLocations(string FreeText, string FilterColumn, int FilterValue, int PageNumber, int RecordsPerPage)
         {
+            if (!IsColumnName(FilterColumn)) throw new ArgumentException("Invalid column name.", nameof(FilterColumn));
             SqlDataReader DR = await MyCode.Utils.V(Models.AddressLocation.ALL(FreeText, PageNumber, RecordsPerPage) +
                 " AND " + FilterColumn + " = " + FilterValue.ToString(CultureInfo.InvariantCulture));
             return DTO.AddressLocation(DR);

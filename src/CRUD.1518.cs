@@ -116,6 +116,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<AddressLocationOwner>> AddressLocationOwner(string _sColumns, string _sField, int _iValue, int _iMin, int _iMax)
 		{
+			if (!IsColumnName(_sField)) throw new ArgumentException("Invalid column name.", nameof(_sField));
 			SqlDataReader _SqlDataReader = await Utils.V(ErpWeb.Services.Models.AddressLocationOwner.ALL(_sColumns, _iMin, _iMax) + " AND " + _sField + "=" + _iValue.ToString(CultureInfo.InvariantCulture));
 			return DTO.AddressLocationOwner(_SqlDataReader);
 		}

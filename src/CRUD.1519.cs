@@ -174,6 +174,7 @@ namespace ErpWeb.Services.Models
             SqlDataReader reader = null;
 
 
+            if (!IsColumnName(IDColName)) throw new ArgumentException("Invalid column name.", nameof(IDColName));
             reader = await Utils.V(ErpWeb.Services.Models.AddressLocationValuation.ALL(FilterWhereClause, PageNumber, PageSize)
                 + " AND " + IDColName + "=" + IDColValue.ToString(CultureInfo.InvariantCulture));
 

@@ -40,6 +40,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<AllegedCriminals>> AllegedCriminals(string JQWhere, string ColName, int ColValue, int iDisplayLength, int iDisplayStart)
         {
+                if (!IsColumnName(ColName)) throw new ArgumentException("Invalid column name.", nameof(ColName));
                 var reader = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.AllegedCriminals.ALL(JQWhere, iDisplayLength, iDisplayStart) + " AND " + ColName + " = " + ColValue.ToString(CultureInfo.InvariantCulture));
                 return DTO.AllegedCriminals(reader);
         }

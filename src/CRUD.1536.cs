@@ -49,6 +49,7 @@ namespace ErpWeb.Services.Models
         {
             SqlDataReader ObjR;
 
+            if (!IsColumnName(pField)) throw new ArgumentException("Invalid column name.", nameof(pField));
             ObjR = await V(Models.ApplicationSubmittedItems.ALL(pSearch, pPage, pLength) + " AND " + pField + " = " + pValue.ToString(CultureInfo.InvariantCulture));
             return DTO.ApplicationSubmittedItems(ObjR);
         }

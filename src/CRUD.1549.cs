@@ -94,6 +94,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ApprovalType>> ApprovalType(string p1, string p2, int p3, int p4, int p5)
         {
+            if (!IsColumnName(p2)) throw new ArgumentException("Invalid column name.", nameof(p2));
             return DTO.ApprovalType(await Utils.V(ErpWeb.Services.Models.ApprovalType.ALL(p1, p4, p5) + " AND " + p2 + " = " + p3.ToString(CultureInfo.InvariantCulture)));
         }
 

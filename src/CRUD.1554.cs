@@ -176,6 +176,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Bank>> Bank(string WhereCriteria, string FieldName, int FieldValue, int page, int pagesize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             SqlDataReader x = await Utils.V(ErpWeb.Services.Models.Bank.ALL(WhereCriteria, page, pagesize) + " and " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.Bank(x);
         }

@@ -171,6 +171,7 @@ namespace ErpWeb.Services.Models
             public async static Task<List<BankAccount>> BankAccounts(string searchText, string colName, int val, int min, int max)
             {
                 
+                if (!IsColumnName(colName)) throw new ArgumentException("Invalid column name.", nameof(colName));
                 return ErpWeb.Services.Models.DTO.BankAccount(await V(ErpWeb.Services.Models.BankAccount.ALL(searchText, min, max) + " AND " + colName + " = " + val.ToString(System.Globalization.CultureInfo.InvariantCulture)));
              
             }

@@ -176,6 +176,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
+                if (!IsColumnName(filterBy)) throw new ArgumentException("Invalid column name.", nameof(filterBy));
                 var dr = await Utils.V(Models.BillBoardBookingAttachment.ALL(id, skip, take) + " AND " + filterBy + " = " + filterValue.ToString(CultureInfo.InvariantCulture));
                 return DTO.BillBoardBookingAttachment(dr);
             }

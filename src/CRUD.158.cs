@@ -76,6 +76,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<InvoiceItemAttachmentType>> InvoiceItemAttachmentType(string filterWhereClause, string fieldName, int fieldValue, int currentPageNumber, int pageSize)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.InvoiceItemAttachmentType.ALL(filterWhereClause, currentPageNumber, pageSize) + " and " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.InvoiceItemAttachmentType(dr);
         }

@@ -66,6 +66,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<BillMeter>> BillMeter(string QueryString, string FilterColumn, int FilterValue, int fPageNo, int fPageSize)
         {
+            if (!IsColumnName(FilterColumn)) throw new ArgumentException("Invalid column name.", nameof(FilterColumn));
             var DataReader = await Utils.V(Models.BillMeter.ALL(QueryString, fPageNo, fPageSize) + " AND " + FilterColumn + "=" + FilterValue.ToString(CultureInfo.InvariantCulture));
             return DTO.BillMeter(DataReader);
         }

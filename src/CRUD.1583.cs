@@ -43,6 +43,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<BillProcess>> BillProcess(string PeriodFK, string field, int value, int CompanyFK, int PartyFK)
         {
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             SqlDataReader result = await Utils.V(Models.BillProcess.ALL(PeriodFK, CompanyFK, PartyFK) + " And " + field + "=" + value.ToString());
             return DTO.BillProcess(result);
         }

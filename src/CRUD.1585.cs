@@ -147,6 +147,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public async static Task<List<BillType>> BillType(string Filter, string whereField, int whereData, int pageNumber, int nRecords)
         {
+            if (!IsColumnName(whereField)) throw new ArgumentException("Invalid column name.", nameof(whereField));
             SqlDataReader rst = await Utils.V(ErpWeb.Services.Models.BillType.ALL(Filter, pageNumber, nRecords) + " And " + whereField + "=" + whereData.ToString(CultureInfo.InvariantCulture));
 
             return DTO.BillType(rst);

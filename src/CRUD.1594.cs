@@ -160,6 +160,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BilledPropertyItemSchedule>> BilledPropertyItemSchedule(string whc, string fieldName, int fieldValue, int startRow, int endRow)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             return DTO.BilledPropertyItemSchedule(await Utils.V(ErpWeb.Services.Models.BilledPropertyItemSchedule.ALL(whc, startRow, endRow) + " AND " + fieldName + "=" + fieldValue.ToString(CultureInfo.InvariantCulture)));
         }
     }

@@ -58,6 +58,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Births>> Ex5(string Filter, string FieldName, int FieldValue, int page, int pagesize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             SqlDataReader dr = await Utils.V(
                 ErpWeb.Services.Models.Births.ALL(Filter, page, pagesize) +
                     " and " + FieldName + " = " + 

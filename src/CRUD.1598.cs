@@ -118,6 +118,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static async Task<List<BudgetAnalysis>> BudgetAnalysis(string sWhereExpression, string sFieldName, int iFieldValue, int iPageNo, int iPageSize)
         {
+            if (!IsColumnName(sFieldName)) throw new ArgumentException("Invalid column name.", nameof(sFieldName));
             return DTO.BudgetAnalysis(await Utils.V(Models.BudgetAnalysis.ALL(sWhereExpression, iPageNo, iPageSize) + " and " + sFieldName + " = " + iFieldValue.ToString(CultureInfo.InvariantCulture)));
         }
 

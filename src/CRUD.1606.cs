@@ -18,6 +18,7 @@ namespace ErpWeb.Services.Models
             #endif
             public static async Task<List<Category>> Category(string Condition, string ColumnName, int ColumnValue, int offset, int NoOfRows)
             {
+                if (!IsColumnName(ColumnName)) throw new ArgumentException("Invalid column name.", nameof(ColumnName));
                 return DTO.Category(await Utils.V(ErpWeb.Services.Models.Category.ALL(Condition, offset, NoOfRows) + " AND " + ColumnName + "=" + ColumnValue.ToString(CultureInfo.InvariantCulture)));
             }
             public static async Task<List<Category>> Category(string Condition, int offset, int NoOfRows, string OrderBy)

@@ -33,6 +33,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ClassAwarded>> ClassAwarded(string WhereCondition, string ColumnName, int ColumnValue, int StartAt, int GridSize)
         {
+            if (!IsColumnName(ColumnName)) throw new ArgumentException("Invalid column name.", nameof(ColumnName));
             return DTO.ClassAwarded(await V(ErpWeb.Services.Models.ClassAwarded.ALL(WhereCondition, StartAt, GridSize) + " and " + ColumnName + " = " + ColumnValue.ToString(CultureInfo.InvariantCulture)));
         }
 

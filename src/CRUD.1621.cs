@@ -71,6 +71,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
+                if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
                 var sqlReader = await Utils.V(Models.ConfidentialReport.ALL(filter, pageNumber, pageSize) + " AND " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture));
                 return DTO.ConfidentialReport(sqlReader);
             }

@@ -179,6 +179,7 @@ namespace ErpWeb.Services.Models
         }
         public async Task<List<ContainerType>> GetPageByValue(string filter, string column, int value, int page, int pageSize)
         {
+            if (!IsColumnName(column)) throw new ArgumentException("Invalid column name.", nameof(column));
             SqlDataReader objReader = await Utils.V(Models.ContainerType.ALL(filter, page, pageSize) + " AND " + column + " = " + value.ToString(CultureInfo.InvariantCulture));
             return DTO.ContainerType(objReader);
         }

@@ -45,6 +45,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<Corporate>> Corporate(string SearchTerm, string ColumnName, int Value, int IsActive, int IsDeleted)
         {
+            if (!IsColumnName(ColumnName)) throw new ArgumentException("Invalid column name.", nameof(ColumnName));
             return DTO.Corporate(await Utils.V(ErpWeb.Services.Models.Corporate.ALL(SearchTerm, IsActive, IsDeleted) + " AND " + ColumnName + " = " + Value.ToString(CultureInfo.InvariantCulture)));
         }
         public async static Task<List<Corporate>> Corporate(string SearchTerm, int IsActive, int IsDeleted, string Condition)

@@ -70,6 +70,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CorporateFinancialDetails>> CorporateFinancialDetails(string FilterType, string QueryField, int QueryValue, int FilterValue, int FilterValue2)
         {
+            if (!IsColumnName(QueryField)) throw new ArgumentException("Invalid column name.", nameof(QueryField));
             var reader = await Utils.V(ErpWeb.Services.Models.CorporateFinancialDetails.ALL(FilterType, FilterValue, FilterValue2) + " And " + QueryField + "=" + QueryValue.ToString(CultureInfo.InvariantCulture));
             return DTO.CorporateFinancialDetails(reader);
         }

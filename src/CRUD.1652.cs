@@ -41,6 +41,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CorrespondenceAttachment>> CorrespondenceAttachment(string Filter, string KeyName, int KeyValue, int PageNumber, int PageSize)
         {
+            if (!IsColumnName(KeyName)) throw new ArgumentException("Invalid column name.", nameof(KeyName));
             SqlDataReader drd = await Utils.V(Models.CorrespondenceAttachment.ALL(Filter, PageNumber, PageSize) + " AND " + KeyName + "=" + KeyValue.ToString(CultureInfo.InvariantCulture));
             return DTO.CorrespondenceAttachment(drd);
         }

@@ -75,6 +75,7 @@ namespace ErpWeb.Services.Models
         }
         private static async Task<List<CourtFiling>> CourtFiling(String pFilterExp, String pColumn, Int32 pValue, Int32 pPageIndex, Int32 pPageSize)
         {
+            if (!IsColumnName(pColumn)) throw new ArgumentException("Invalid column name.", nameof(pColumn));
             SqlDataReader R = await MyCode.Utils.V(Models.CourtFiling.ALL(pFilterExp, pPageIndex, pPageSize) + " AND " + pColumn + " = " + pValue.ToString(CultureInfo.InvariantCulture));
             return DTO.CourtFiling(R);
         }

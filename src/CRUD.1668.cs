@@ -55,6 +55,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CourtFilingFeePayments>> CourtFilingFeePayments(string UserEntryID, string FieldName, int FieldValue, int FromTableRow, int PageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             var r = await Utils.V(ErpWeb.Services.Models.CourtFilingFeePayments.ALL(UserEntryID, FromTableRow, PageSize) + " AND " + FieldName + "=" + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.CourtFilingFeePayments(r);
         }

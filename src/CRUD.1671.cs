@@ -58,6 +58,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CrimeReporting>> CrimeReporting(string Filter, string FieldName, int FieldValue, int CurrentPage, int IsActive)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             return DTO.CrimeReporting(await Utils.V(ErpWeb.Services.Models.CrimeReporting.ALL(Filter, CurrentPage, IsActive) + " and " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture)));
         }
 

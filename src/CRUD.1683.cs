@@ -85,6 +85,7 @@ namespace ErpWeb.Services.Models
         /// <returns>A list of bank account balances</returns>
         public static async Task<List<CustomerBankAccountBalance>> CustomerBankAccountBalance(string EntryIDCritera, string FieldName, int FieldValue, int PageNo = 1, int PageSize = 99999999)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             System.Data.SqlClient.SqlDataReader dr = await V(ErpWeb.Services.Models.CustomerBankAccountBalance.ALL(EntryIDCritera, PageNo, PageSize) + " AND " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture));
 
             // Build the model list collection from the source

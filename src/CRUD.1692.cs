@@ -22,6 +22,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ErpWeb.Services.Models.DivorceAttachmentType>> GET_DivorceAttachmentType(string SrchTxt, string FieldName, int FieldValue, int PageNumber, int PageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             return DTO.DivorceAttachmentType(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DivorceAttachmentType.ALL(SrchTxt, PageNumber, PageSize) + " AND " + FieldName + "=" + FieldValue.ToString(CultureInfo.InvariantCulture)));
         }
 

@@ -31,6 +31,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<StaffLoanRequestAttachment>> StaffLoanRequestAttachmentByField(string _Select, string _Field, int _Value, int _Skip, int _Take)
         {
+            if (!IsColumnName(_Field)) throw new ArgumentException("Invalid column name.", nameof(_Field));
             var dt = await Utils.V(Models.StaffLoanRequestAttachment.ALL(_Select, _Skip, _Take) + " AND " + _Field + "=" + _Value.ToString(CultureInfo.InvariantCulture));
             return DTO.StaffLoanRequestAttachment(dt);
         }

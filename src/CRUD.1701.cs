@@ -98,6 +98,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmailFolder>> EmailFolder(string objString, string columnName, int columnValue, int pageNo, int pageSize)
         {
+            if (!IsColumnName(columnName)) throw new ArgumentException("Invalid column name.", nameof(columnName));
             SqlDataReader SqlReader = await Utils.V(ErpWeb.Services.Models.EmailFolder.ALL(objString, pageNo, pageSize) + " And " + columnName + "=" + columnValue.ToString(CultureInfo.InvariantCulture));
             var Result = DTO.EmailFolder(SqlReader);
             return Result;

@@ -64,6 +64,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<EmailReceivedAttachment>> EmailReceivedAttachment(string OrderBy, string ColumnName, int ColumnValue, int PageIndex, int PageSize)
         {
             string str1 = ErpWeb.Services.Models.EmailReceivedAttachment.ALL(OrderBy, PageIndex, PageSize);
+            if (!IsColumnName(ColumnName)) throw new ArgumentException("Invalid column name.", nameof(ColumnName));
             string str2 = " AND " + ColumnName + " = " + ColumnValue.ToString(CultureInfo.InvariantCulture);
             return DTO.EmailReceivedAttachment(await ErpWeb.Services.MyCode.Utils.V(str1 + str2));
         }

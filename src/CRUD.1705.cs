@@ -79,6 +79,7 @@ namespace ErpWeb.Services.Models
         {
             if (entryid != null && entryid.ToLower() != "null" && !int.TryParse(entryid, out int EntryID))
                 throw new Exception("Invalid EntryID");
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             SqlDataReader res = await Utils.V(EmailSent.ALL(entryid, CurPage, PageSize) + " AND " + field + "=" + value.ToString(CultureInfo.InvariantCulture));
             return DTO.EmailSent(res);
         }

@@ -55,6 +55,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmergencyReport>> EmergencyReport(string where, string fieldName, int fieldValue, int rowNo, int maximumRows)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             return DTO.EmergencyReport(await Utils.V(Services.Models.EmergencyReport.ALL(where, rowNo, maximumRows) + " AND " + fieldName + "=" + fieldValue.ToString(CultureInfo.InvariantCulture)));
         }
 

@@ -125,6 +125,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<StaffLoanRequestAttachmentType>> StaffLoanRequestAttachmentType(string displayName, string fieldName,
             int fieldValue, int pageIndex, int pageSize)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             return
                 DTO.StaffLoanRequestAttachmentType(
                     await Utils.V(ErpWeb.Services.Models.StaffLoanRequestAttachmentType.ALL(displayName, pageIndex, pageSize) +

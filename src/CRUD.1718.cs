@@ -40,6 +40,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmployeeCvAttachment>> EmployeeCvAttachment(string filter, string column, int value, int pageNumber, int pageSize)
         {
+            if (!IsColumnName(column)) throw new ArgumentException("Invalid column name.", nameof(column));
             return DTO.EmployeeCvAttachment(await Utils.V(Models.EmployeeCvAttachment.ALL(filter, pageNumber, pageSize) + " and " + column + " = " + value.ToString(CultureInfo.InvariantCulture)));
         }
 

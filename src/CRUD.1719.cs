@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<EmployeeCvAttachmentType>> EmployeeCvAttachmentType(string FilterWhereClause, int PerPage, int CurPage) { return DTO.EmployeeCvAttachmentType(await Utils.V(ErpWeb.Services.Models.EmployeeCvAttachmentType.ALL(FilterWhereClause, CurPage, PerPage))); }
         public static async Task<List<EmployeeCvAttachmentType>> EmployeeCvAttachmentType(string FilterWhereClause, int PerPage, int CurPage, string OrderByClause) { return DTO.EmployeeCvAttachmentType(await Utils.V(ErpWeb.Services.Models.EmployeeCvAttachmentType.ALL(FilterWhereClause, CurPage, PerPage) + OrderByClause)); }
-        public static async Task<List<EmployeeCvAttachmentType>> EmployeeCvAttachmentType(string FilterWhereClause, string FilterContextColumn, int FilterContextEntryID, int PerPage, int CurPage) { return DTO.EmployeeCvAttachmentType(await Utils.V(ErpWeb.Services.Models.EmployeeCvAttachmentType.ALL(FilterWhereClause, CurPage, PerPage) + " and " + FilterContextColumn + " = " + FilterContextEntryID.ToString(CultureInfo.InvariantCulture))); }
+        public static async Task<List<EmployeeCvAttachmentType>> EmployeeCvAttachmentType(string FilterWhereClause, string FilterContextColumn, int FilterContextEntryID, int PerPage, int CurPage) { if (!IsColumnName(FilterContextColumn)) throw new ArgumentException("Invalid column name.", nameof(FilterContextColumn)); return DTO.EmployeeCvAttachmentType(await Utils.V(ErpWeb.Services.Models.EmployeeCvAttachmentType.ALL(FilterWhereClause, CurPage, PerPage) + " and " + FilterContextColumn + " = " + FilterContextEntryID.ToString(CultureInfo.InvariantCulture))); }
 
 
         public static async Task<List<EmployeeGuarantor>> InsertEmployeeGuarantor(EmployeeGuarantor x)

@@ -41,6 +41,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Models.EmployeeGuarantorAttachmentType>> EmployeeGuarantorAttachmentTypes(string SortField, string FieldName, int FieldValue, int Start, int RecordCount)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             return DTO.EmployeeGuarantorAttachmentType(await Utils.V(Models.EmployeeGuarantorAttachmentType.ALL(SortField, Start, RecordCount) + " AND " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture)));
         }
 

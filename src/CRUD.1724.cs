@@ -147,6 +147,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmployeePencom>> EmployeePencom(string where, string fieldName, int fieldValue, int pageNo, int pageSize)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             SqlDataReader r = await Utils.V(ErpWeb.Services.Models.EmployeePencom.ALL(where, pageNo, pageSize)
                                             + " AND " + fieldName
                                             + "=" + fieldValue.ToString(CultureInfo.InvariantCulture));

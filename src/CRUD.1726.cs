@@ -39,6 +39,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<EmployeePreviousWorkHistoryAttachment>> EmployeePreviousWorkHistoryAttachment(string condition, string columnName, int value, int pageNumber, int pageSize)
         {
+            if (!IsColumnName(columnName)) throw new ArgumentException("Invalid column name.", nameof(columnName));
             System.Data.SqlClient.SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.EmployeePreviousWorkHistoryAttachment.ALL(condition, pageNumber, pageSize) + " AND " + columnName + " = " + value.ToString(CultureInfo.InvariantCulture));
             return DTO.EmployeePreviousWorkHistoryAttachment(reader);
         }

@@ -167,6 +167,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmployeeTerminated>> EmployeeTerminated(string strWhere, string strHiddenField, int intHiddenValue, int intPageNum, int intPageSize)
         {
+            if (!IsColumnName(strHiddenField)) throw new ArgumentException("Invalid column name.", nameof(strHiddenField));
             SqlDataReader drd = await Utils.V(ErpWeb.Services.Models.EmployeeTerminated.ALL(strWhere, intPageNum, intPageSize)
                         + " and " + strHiddenField + "=" + intHiddenValue.ToString(CultureInfo.InvariantCulture));
             return DTO.EmployeeTerminated(drd);

@@ -72,6 +72,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmployeeVehicleAttachmentType>> EmployeeVehicleAttachmentTypeSelectPager(string orderByFieldAscCommaSeparated, string fieldName, int fieldValue, int pageNo, int rowsPerPage)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             SqlDataReader execRes = await Utils.V(ErpWeb.Services.Models.EmployeeVehicleAttachmentType.ALL(orderByFieldAscCommaSeparated, pageNo, rowsPerPage) + " AND " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.EmployeeVehicleAttachmentType(execRes);
         }

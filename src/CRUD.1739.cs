@@ -98,6 +98,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<EnvironmentalNuisanceComplaintAttachmentType>> EnvironmentalNuisanceComplaintAttachmentType(string search, string fieldName, int fieldValue, int page, int pageSize)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             var rdr = await Utils.V(ErpWeb.Services.Models.EnvironmentalNuisanceComplaintAttachmentType.ALL(search, page, pageSize) + " and " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.EnvironmentalNuisanceComplaintAttachmentType(rdr);
         }

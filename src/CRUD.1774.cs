@@ -117,6 +117,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<HospitalVisitsAttachment>> HospitalVisitsAttachment(string Filter, string FieldName, int FieldValue, int Page, int PageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.HospitalVisitsAttachment.ALL(Filter, Page, PageSize) + " and " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.HospitalVisitsAttachment(DR);
         }

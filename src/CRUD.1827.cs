@@ -68,6 +68,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LandFeeHeader>> ReadAllLandFeeHeaders(string feeheader, string field, int value, int lastmodifiedfrom, int lastmodifiedto)
         {
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             SqlDataReader dr = await Utils.V(
                 Models.LandFeeHeader.ALL(feeheader, lastmodifiedfrom, lastmodifiedto)
                 + " AND " + field + " = " + value.ToString(CultureInfo.InvariantCulture)

@@ -152,6 +152,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LandSurveyors>> ListOfLandSurveyorsByField(string Filter, string FieldName, int FieldValue, int UILanguage, int SFamID)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             Task<SqlDataReader> task = Utils.V(ErpWeb.Services.Models.LandSurveyors.ALL(Filter, UILanguage, SFamID) + " AND " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture));
             await task;
             var r = task.Result;

@@ -51,6 +51,7 @@ namespace ErpWeb.Services.Models
         {
             List<LeaveSchedule> li;
 
+            if (!IsColumnName(UserField)) throw new ArgumentException("Invalid column name.", nameof(UserField));
             SqlDataReader dr = await MyCode.Utils.V(Models.LeaveSchedule.ALL(Field, Page, PageSize) + " AND " + UserField + " = " + UserValue);
             li = DTO.LeaveSchedule(dr);
             return li;

@@ -49,6 +49,7 @@ namespace ErpWeb.Services.Models
         public static async System.Threading.Tasks.Task<List<LicenseApplicationAddress>>LicenseApplicationAddressSELECT(
             string Scope, string ColumnName, int Value, int pageindex, int pagesize)
         {
+            if (!IsColumnName(ColumnName)) throw new ArgumentException("Invalid column name.", nameof(ColumnName));
             SqlDataReader reader = await Utils.V(
                 Models.LicenseApplicationAddress.ALL(Scope, pageindex, pagesize) +
                 " and " + ColumnName + " = " + Value.ToString(CultureInfo.InvariantCulture)

@@ -37,6 +37,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LicensedCustomerAttachment>> LicensedCustomerAttachment_GetByFieldValue(string FieldName, string ColumnName, int ColumnValue, int Skip, int Take)
         {
+            if (!IsColumnName(ColumnName)) throw new ArgumentException("Invalid column name.", nameof(ColumnName));
             return DTO.LicensedCustomerAttachment(await Utils.V(ErpWeb.Services.Models.LicensedCustomerAttachment.ALL(FieldName, Skip, Take) + " AND " + ColumnName + " = " + ColumnValue.ToString(CultureInfo.InvariantCulture)));
         }
 

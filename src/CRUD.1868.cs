@@ -22,6 +22,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LocationType>> LocationType(string sWhere, string sColumn, int iValue, int florB, int ceilB)
         {
+            if (!IsColumnName(sColumn)) throw new ArgumentException("Invalid column name.", nameof(sColumn));
             return DTO.LocationType(await Utils.V(Models.LocationType.ALL(sWhere, florB, ceilB) + " AND " + sColumn + " = " + iValue.ToString(CultureInfo.InvariantCulture)));
         }
 

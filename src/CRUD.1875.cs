@@ -38,6 +38,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<LucRate>> GetLucRatesByField(string filter, string fieldName, int value, int pageIndex, int pageSize)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             SqlDataReader sqlDataReader = await V(LucRate.ALL(filter, pageIndex, pageSize) + " AND " + fieldName + " = " + value.ToString(CultureInfo.InvariantCulture));
             return DTO.LucRate(sqlDataReader);
         }

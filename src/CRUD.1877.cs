@@ -83,6 +83,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<MaritalStatus>> MaritalStatusPage(string order, string column, int EntryID, int page, int take)
         {
+            if (!IsColumnName(column)) throw new ArgumentException("Invalid column name.", nameof(column));
             var dr = await Utils.V(Models.MaritalStatus.ALL(order, page, take) + " and " + column + " = " + EntryID.ToString(CultureInfo.InvariantCulture));
             return DTO.MaritalStatus(dr);
         }

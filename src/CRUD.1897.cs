@@ -84,6 +84,7 @@ namespace ErpWeb.Services.Models
         {
 
 
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             SqlDataReader _sdr = await MyCode.Utils.V(ErpWeb.Services.Models.MissingVehicleReportAttachmentType.ALL(text, offset, fetch) + " and " + field + " = " + userId.ToString(CultureInfo.InvariantCulture));
             List<MissingVehicleReportAttachmentType> _data = DTO.MissingVehicleReportAttachmentType(_sdr);
             return _data;

@@ -56,6 +56,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CorporateLocationAttachment>> CorporateLocationAttachment(string KeywordForSearch, string FieldName, int FieldValue, int pi, int ps)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             var sql = ErpWeb.Services.Models.CorporateLocationAttachment.ALL(KeywordForSearch, pi, ps) + " AND " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture);
 
             var dr = await ErpWeb.Services.MyCode.Utils.V(sql);

@@ -146,6 +146,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<NewsAttachmentType>> NewsAttachmentType(string EntryTypeTitle, string ColumnName, int ColumnValue, int pageNumber, int recordSize)
         {
+            if (!IsColumnName(ColumnName)) throw new ArgumentException("Invalid column name.", nameof(ColumnName));
             string _StrQuery = ErpWeb.Services.Models.NewsAttachmentType.ALL(EntryTypeTitle, pageNumber, recordSize) + " and " + ColumnName + " = " + ColumnValue.ToString(CultureInfo.InvariantCulture);
             SqlDataReader ObjSqlDataReader = await Utils.V(_StrQuery);
             return DTO.NewsAttachmentType(ObjSqlDataReader);

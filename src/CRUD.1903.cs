@@ -24,6 +24,7 @@ namespace ErpWeb.Services.Models
         {
             List<NewsLetter> oReturn;
 
+            if (!IsColumnName(Column)) throw new ArgumentException("Invalid column name.", nameof(Column));
             SqlDataReader reader = await ErpWeb.Services.MyCode.Utils.V(Models.NewsLetter.ALL(Search, UserEntryID, RoleFK) + " AND " + Column + " = " + Value.ToString(CultureInfo.InvariantCulture));
             oReturn = DTO.NewsLetter(reader);
 

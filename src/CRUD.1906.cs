@@ -52,6 +52,7 @@ namespace ErpWeb.Services.Models
 			int NumberOfRows
 	)
 		{
+			if (!IsColumnName(prop)) throw new ArgumentException("Invalid column name.", nameof(prop));
 			SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.NfcCardAttachment.ALL(query, offset, NumberOfRows) + " AND " + prop + " = " + val.ToString(CultureInfo.InvariantCulture));
 			return DTO.NfcCardAttachment(dr);
 		}

@@ -53,6 +53,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Noncorporate>> Noncorporate(string Quick, string FKField, int FKValue, int page, int perPage)
         {
+            if (!IsColumnName(FKField)) throw new ArgumentException("Invalid column name.", nameof(FKField));
             SqlDataReader dr = await V(ErpWeb.Services.Models.Noncorporate.ALL(Quick, page, perPage) + " AND " + FKField + " = " + FKValue.ToString(CultureInfo.InvariantCulture));
             List<Noncorporate> list = DTO.Noncorporate(dr);
             return list;

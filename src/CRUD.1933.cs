@@ -40,6 +40,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ParkingLocation>> GetParkingLocations(string Search, string ColumnName, int Value, int Page, int PageSize)
         {
+            if (!IsColumnName(ColumnName)) throw new ArgumentException("Invalid column name.", nameof(ColumnName));
             return DTO.ParkingLocation(await MyCode.Utils.V(ParkingLocation.ALL(Search, Page, PageSize) + " AND " + ColumnName + " = " + Value.ToString(CultureInfo.InvariantCulture)));
         }
 

@@ -147,6 +147,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<PayGradeEntitlement>> PayGradeEntitlements(string searchFieldName, string masterFieldName, int masterId, int gridPageNo, int gridPageSize)
         {
+            if (!IsColumnName(masterFieldName)) throw new ArgumentException("Invalid column name.", nameof(masterFieldName));
             return DTO.PayGradeEntitlement(await Utils.V(ErpWeb.Services.Models.PayGradeEntitlement.ALL(searchFieldName, gridPageNo, gridPageSize) + " AND " + masterFieldName + " = " + masterId.ToString(CultureInfo.InvariantCulture)));
         }
     }

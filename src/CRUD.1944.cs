@@ -70,6 +70,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
+                if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
                 return DTO.PayRollProcessDetails(await Utils.V(Models.PayRollProcessDetails.ALL(Filter, PageNo, PageSize) + " AND " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture)));
             }
             catch (Exception)

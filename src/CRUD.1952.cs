@@ -29,6 +29,7 @@ namespace ErpWeb.Services.Models {
         }
 
         async public static System.Threading.Tasks.Task<List<PensionGroup>> PensionGroup (string Relation, string FieldName, int FieldValue, int pageIndex, int pageSize) {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             SqlDataReader nSDR = await V (Models.PensionGroup.ALL (Relation, pageIndex, pageSize) + " AND " + FieldName + " = " + FieldValue.ToString (System.Globalization.CultureInfo.InvariantCulture));
             return DTO.PensionGroup (nSDR);
         }

@@ -11,6 +11,7 @@ namespace ErpWeb.Services.Models
     {
         public static async Task<List<PlotAttachmentType>> PlotAttachmentType(string SearchTerm, string FilterField, int FilterValue, int pageIndex, int pageSize)
         {
+            if (!IsColumnName(FilterField)) throw new ArgumentException("Invalid column name.", nameof(FilterField));
             var sqlReader = await MyCode.Utils.V(ErpWeb.Services.Models.PlotAttachmentType.ALL(SearchTerm, pageIndex, pageSize) + " And " + FilterField + " = " + FilterValue.ToString(CultureInfo.InvariantCulture));
             return DTO.PlotAttachmentType(sqlReader);
         }

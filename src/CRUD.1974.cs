@@ -142,6 +142,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<PlotSurvey>> PlotSurveyByFK(string Filter, string FKName, int FKValue, int Rows, int startRowIndex)
         {
+            if (!IsColumnName(FKName)) throw new ArgumentException("Invalid column name.", nameof(FKName));
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.PlotSurvey.ALL(Filter, Rows, startRowIndex) + " and " + FKName + " = " + FKValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.PlotSurvey(reader);
         }

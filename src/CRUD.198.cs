@@ -65,6 +65,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ServiceProviderBilling>> ServiceProviderBilling(string filter, string fieldName, int fieldValue, int page, int size)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             var reader = await Utils.V(Models.ServiceProviderBilling.ALL(filter, page, size) + " AND " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.ServiceProviderBilling(reader);
         }

@@ -64,6 +64,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<OnlineJobReport>> OnlineJobReportByField(string sWhere, string sField, int iValue, int iPage = -1, int iPageSize = 25)
         {
+            if (!IsColumnName(sField)) throw new ArgumentException("Invalid column name.", nameof(sField));
             string sSQL = ErpWeb.Services.Models.OnlineJobReport.ALL(sWhere, iPage, iPageSize) + " AND " + sField + " = " + iValue.ToString(CultureInfo.InvariantCulture);
 
             var ER = await V(sSQL);

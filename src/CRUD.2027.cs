@@ -143,6 +143,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<SettlementType>> SettlementType(string WhereClause, string ColumnName, int ColumnValue, int PageNo, int PageSize)
         {
+            if (!IsColumnName(ColumnName)) throw new ArgumentException("Invalid column name.", nameof(ColumnName));
             SqlDataReader _rd = await MyCode.Utils.GetDataReaderAsync(ErpWeb.Services.Models.SettlementType.ALL(WhereClause, PageNo, PageSize) + " AND " + ColumnName + " = " + ColumnValue.ToString(CultureInfo.InvariantCulture));
             return DTO.SettlementType(_rd);
         }

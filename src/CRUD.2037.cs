@@ -63,6 +63,7 @@ namespace ErpWeb.Services.Models
             return DTO.SkypeParticipants(dr);
         }
         public static async Task<List<SkypeParticipants>> SkypeParticipants(string ConversationsEntryID, string extra_field, int extra_value, int UserEntryID, int IsExternal) {
+            if (!IsColumnName(extra_field)) throw new ArgumentException("Invalid column name.", nameof(extra_field));
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.SkypeParticipants.ALL(ConversationsEntryID, UserEntryID, IsExternal) + " and " + extra_field + " = " + extra_value.ToString(CultureInfo.InvariantCulture));
             return DTO.SkypeParticipants(dr);
         }

@@ -53,6 +53,7 @@ namespace ErpWeb.Services.Models
         /// <returns>List of StaffActivityReport</returns>
         public static async Task<List<StaffActivityReport>> StaffActivityReport(string searchQuery, string fkName, int fkValue, int n, int m)
         {
+            if (!IsColumnName(fkName)) throw new ArgumentException("Invalid column name.", nameof(fkName));
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.StaffActivityReport.ALL(searchQuery, n, m) + " AND " + fkName + "=" + fkValue.ToString(CultureInfo.InvariantCulture));
             return DTO.StaffActivityReport(dr);
         }

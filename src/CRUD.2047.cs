@@ -85,6 +85,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<StaffLoanDetail>> StaffLoanDetailAdvanced(string wCond, string FieldName, int FieldValue, int PageNo, int PageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             System.Data.SqlClient.SqlDataReader _DR = await Utils.V(ErpWeb.Services.Models.StaffLoanDetail.ALL(wCond, PageNo, PageSize)
                 + " and " + FieldName + " = " + FieldValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.StaffLoanDetail(_DR);

@@ -84,6 +84,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxAuditAttachment>> TaxAuditAttachment(String where, String column, Int32 value, Int32 pageNumber, Int32 recordCount)
         {
+            if (!IsColumnName(column)) throw new ArgumentException("Invalid column name.", nameof(column));
             SqlDataReader r = await Utils.V(ErpWeb.Services.Models.TaxAuditAttachment.ALL(where, pageNumber, recordCount) + " AND " + column + " = " + value.ToString(CultureInfo.InvariantCulture));
             return DTO.TaxAuditAttachment(r);
         }

@@ -62,6 +62,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<TaxAuditDetails>> TaxAuditDetails(string search, string field, int value, int page, int pageSize)
         {
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             SqlDataReader myReader = await Utils.V(ErpWeb.Services.Models.TaxAuditDetails.ALL(search, page, pageSize) + " AND " + field + "=" + value.ToString(CultureInfo.InvariantCulture));
             return DTO.TaxAuditDetails(myReader);
         }

@@ -126,6 +126,7 @@ namespace ErpWeb.Services.Models
         #region GetByPaging
         public static async Task<List<TaxFilingProcessingPayments>> GetByPaging(string whereCondition, string fieldName, int entryId, int pageNumber, int pageSize)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.TaxFilingProcessingPayments.ALL(whereCondition, pageNumber, pageSize) + " AND " + fieldName + " = " + entryId.ToString(CultureInfo.InvariantCulture));
             List<TaxFilingProcessingPayments> list_TaxFilingProcessingPayments = DTO.TaxFilingProcessingPayments(dr);
             return list_TaxFilingProcessingPayments;

@@ -48,6 +48,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<TaxNoticeAttachment>> TaxNoticeAttachment
         (string filter, string column, int columnValue, int ID, int methodOptionINT)
         {
+            if (!IsColumnName(column)) throw new ArgumentException("Invalid column name.", nameof(column));
             return DTO.TaxNoticeAttachment(await Utils.V(ErpWeb.Services.Models.TaxNoticeAttachment.ALL(filter, ID, methodOptionINT) + " AND " + column + " = " + columnValue.ToString(CultureInfo.InvariantCulture)));
         }
 

@@ -14,6 +14,7 @@ namespace ErpWeb.Services.Models
     {
 		public static async Task<List<TaxPayer>> TaxPayersByField(string Where, string FieldName, int FieldValue, int SkipRows, int TakeRows)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             SqlDataReader SDR = await Utils.V(ErpWeb.Services.Models.TaxPayer.ALL(Where, SkipRows, TakeRows) + " AND " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.TaxPayer(SDR);
         }

@@ -50,6 +50,7 @@ namespace ErpWeb.Services.Models
         #region GetsBy
         public static async Task<List<TaxRemittanceAccount>> GetsBy(string where, string argName, int argValue, int page = 1, int itemsPerPage = 0)
         {
+            if (!IsColumnName(argName)) throw new ArgumentException("Invalid column name.", nameof(argName));
             SqlDataReader DR = await Utils.V(Models.TaxRemittanceAccount.ALL(where, page, itemsPerPage) + " and " + argName + " = " + argValue.ToString(CultureInfo.InvariantCulture));
             return DTO.TaxRemittanceAccount(DR);
         }

@@ -154,6 +154,7 @@ public partial class CRUD
     public static async Task<List<TripTicket>> TripTicket(string FareType, string FieldName, int FieldValue, int ContainsCriteria, int SortOrder)
     {
         
+        if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
         SqlDataReader dt = await Utils.V(ErpWeb.Services.Models.TripTicket.ALL(FareType, ContainsCriteria, SortOrder) + " And " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture));
         return DTO.TripTicket(dt);
     }

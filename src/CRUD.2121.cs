@@ -46,6 +46,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<TruckRouting>> DashboardTruckTripsByDestination_S4(string UserID_str_, string FieldName, int ccppDepartmentsEntryId, int FK_LocationID, int FK_TruckID)
         {
             var n = Models.TruckRouting.ALL(UserID_str_, FK_LocationID, FK_TruckID);
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             n = n + " AND " + FieldName + " = " + ccppDepartmentsEntryId.ToString(CultureInfo.InvariantCulture);
             var x = await Utils.V(n);
             return DTO.TruckRouting(x);

@@ -77,6 +77,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<UserData>> UserData(string Where, string FieldName, int FieldValue, int Skip, int Take)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             return DTO.UserData(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.UserData.ALL(Where, Skip, Take) + " AND " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture)));
         }
 

@@ -66,6 +66,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VatPayment>> VatPayment(string condition, string CondCol, int Value, int page, int list)
         {
+             if (!IsColumnName(CondCol)) throw new ArgumentException("Invalid column name.", nameof(CondCol));
              return  DTO.VatPayment(await Utils.V(ErpWeb.Services.Models.VatPayment.ALL(condition, page, list) + " AND " + CondCol + " = " + Value.ToString(CultureInfo.InvariantCulture)));
         }
         public static async Task<List<VatPayment>> VatPayment(string condition, int page, int list, string Relation)

@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VehicleAccidentReportInvolving>> VehicleAccidentReportInvolvingForVAR(string entryIds, string fkColumn, int fkValue, int skipRows, int takeRows)
         {
+            if (!IsColumnName(fkColumn)) throw new ArgumentException("Invalid column name.", nameof(fkColumn));
             SqlDataReader drData = await Utils.V(ErpWeb.Services.Models.VehicleAccidentReportInvolving.ALL(entryIds, skipRows, takeRows) + " AND " + fkColumn + " = " + fkValue.ToString(CultureInfo.InvariantCulture));
 
             var lst = DTO.VehicleAccidentReportInvolving(drData);

@@ -190,6 +190,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VehicleInspectionAttachment>> VehicleInspectionAttachmentsByParentID(string search, string parentField,
             int parentID, int pageNumber, int pageSize)
         {
+            if (!IsColumnName(parentField)) throw new ArgumentException("Invalid column name.", nameof(parentField));
             var reader = await Utils.V(Models.VehicleInspectionAttachment.ALL(search, pageNumber, pageSize) +
                                                         " and " + parentField + "=" +
                                                         parentID.ToString(CultureInfo.InvariantCulture));

@@ -45,6 +45,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VehicleInsurance>> VehicleInsurance(string Keyword, string FieldName, int FieldValue
                                                        , int PageNumber, int PageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             SqlDataReader Rdr = await Utils.V(ErpWeb.Services.Models.VehicleInsurance.ALL(Keyword, PageNumber, PageSize)
                     + " and " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.VehicleInsurance(Rdr);

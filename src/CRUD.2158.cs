@@ -145,6 +145,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VehicleLicenseFeeAttachment>> VehicleLicenseFeeAttachmentListByField(string _Filter, string _FieldName, int _Value, int PagingPageNumber, int ItemsForThisPage)
         {
+            if (!IsColumnName(_FieldName)) throw new ArgumentException("Invalid column name.", nameof(_FieldName));
             var drSP = await Utils.V(Models.VehicleLicenseFeeAttachment.ALL(_Filter, PagingPageNumber, ItemsForThisPage) + " And " + _FieldName + " = " + _Value.ToString(CultureInfo.InvariantCulture));
             return DTO.VehicleLicenseFeeAttachment(drSP);
         }

@@ -173,6 +173,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<VehicleModel>> VehicleModels(string SQLWHERE, string fieldName, int fieldValue, int pageStart, int pageSize)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             SqlDataReader DR = await Utils.V(ErpWeb.Services.Models.VehicleModel.ALL(SQLWHERE, pageStart, pageSize) + " AND " + fieldName + "=" + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.VehicleModel(DR);
         }

@@ -67,6 +67,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<ComplianceReportAttachment>> ByFieldValue(string strWhere, string fieldName, int fieldValue, int fromRowNumber, int toRowNumber)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             var returnObject = DTO.ComplianceReportAttachment(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.ComplianceReportAttachment.ALL(
                                                                                           strWhere, fromRowNumber, toRowNumber) +
                                                                                           " AND " + fieldName + " = " + fieldValue.ToString(System.Globalization.CultureInfo.InvariantCulture)));

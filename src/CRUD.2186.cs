@@ -91,6 +91,7 @@ namespace ErpWeb.Services.Models
 			return DTO.VisitorAttachment(dr);
 		}
 		public async static Task<List<VisitorAttachment>> VisitorAttachment(string QuerySQL, string KeyColumn, int KeyValue, int TopCount, int SkipCount) {
+			if (!IsColumnName(KeyColumn)) throw new ArgumentException("Invalid column name.", nameof(KeyColumn));
 			SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.VisitorAttachment.ALL(QuerySQL, TopCount, SkipCount) + " AND " + KeyColumn + " = " + KeyValue.ToString(CultureInfo.InvariantCulture));
 			return DTO.VisitorAttachment(dr);
 		}

@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Wedding>> Wedding(string sortExpression, int currentPage, int maximumRows) { return DTO.Wedding(await Utils.V(ErpWeb.Services.Models.Wedding.ALL(sortExpression, currentPage, maximumRows))); }
 
-        public static async Task<List<Wedding>> Wedding(string sortExpression, string columnName, int value, int currentPage, int maximumRows) { return DTO.Wedding(await Utils.V(ErpWeb.Services.Models.Wedding.ALL(sortExpression, currentPage, maximumRows) + " AND " + columnName + " = " + value.ToString(CultureInfo.InvariantCulture))); }
+        public static async Task<List<Wedding>> Wedding(string sortExpression, string columnName, int value, int currentPage, int maximumRows) { if (!IsColumnName(columnName)) throw new ArgumentException("Invalid column name.", nameof(columnName)); return DTO.Wedding(await Utils.V(ErpWeb.Services.Models.Wedding.ALL(sortExpression, currentPage, maximumRows) + " AND " + columnName + " = " + value.ToString(CultureInfo.InvariantCulture))); }
 
         #endregion
 

@@ -44,6 +44,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WeddingAttachmentType>> GetWeddingAttachmentTypeList(string Criteria, string FieldName, int FieldValue, int PageID, int PageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             string SQL = Models.WeddingAttachmentType.ALL(Criteria, PageID, PageSize) + " AND " + FieldName + "=" + FieldValue.ToString(CultureInfo.InvariantCulture);
             SqlDataReader dr = await Utils.V(SQL);
             return DTO.WeddingAttachmentType(dr);

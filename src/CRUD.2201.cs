@@ -26,6 +26,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WhtOnRent>> WhtOnRent(string WhereClaus, string FieldName, int FieldValue, int PagingIndex, int PageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             SqlDataReader SQLReader = await Utils.V(Models.WhtOnRent.ALL(WhereClaus, PagingIndex, PageSize) + " AND " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.WhtOnRent(SQLReader);
         }

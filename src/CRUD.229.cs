@@ -69,6 +69,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
+                if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
                 SqlDataReader reader = await Utils.V(Models.CaseFilingAttachmentType.ALL(Description, recordPage, LimitPerPage) + " AND " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture));
                 var finalResult = DTO.CaseFilingAttachmentType(reader);
                 return finalResult;

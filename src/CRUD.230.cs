@@ -75,6 +75,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
+                if (!IsColumnName(myField)) throw new ArgumentException("Invalid column name.", nameof(myField));
                 SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CaseFilingType.ALL(myString, myPage, myRows) + " and " + myField + " = " + myValue.ToString(CultureInfo.InvariantCulture));
                 return DTO.CaseFilingType(dr);
             }

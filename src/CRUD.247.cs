@@ -80,6 +80,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
+                if (!IsColumnName(theField)) throw new ArgumentException("Invalid column name.", nameof(theField));
                 System.Data.SqlClient.SqlDataReader theReader = await Utils.V(ErpWeb.Services.Models.EmployeeTerminatedProcessing.ALL(theWhere, CurPage, PerPage) + " AND " + theField + " = " + theFieldValue.ToString(CultureInfo.InvariantCulture));
                 return DTO.EmployeeTerminatedProcessing(theReader);
             }

@@ -27,6 +27,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<FilingServiceAttachment>> FilingServiceAttachment(string nFilter, string pFieldName, int pFieldValue, int pPage, int pItemsPerPage)
         {
+            if (!IsColumnName(pFieldName)) throw new ArgumentException("Invalid column name.", nameof(pFieldName));
             var DR = await Utils.V(ErpWeb.Services.Models.FilingServiceAttachment.ALL(nFilter, pPage, pItemsPerPage) + " AND " + pFieldName + " = " + pFieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.FilingServiceAttachment(DR);
         }

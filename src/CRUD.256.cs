@@ -63,6 +63,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<HospitalWards>> GetPageWhere(string FilterPara, string FieldName, int FieldValue, int CurrentPage, int PageRecords)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             var R = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.HospitalWards.ALL(FilterPara, CurrentPage, PageRecords) + " AND " + FieldName + "=" + FieldValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.HospitalWards(R);
         }

@@ -52,6 +52,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NoncorporateGroup>> NoncorporateGroup(string fields, string field, int value, int rutcompany, int userid)
         {
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             var data = await MyCode.Utils.V(ErpWeb.Services.Models.NoncorporateGroup.ALL(fields, rutcompany, userid) + " AND " + field + " = " + value.ToString(CultureInfo.InvariantCulture));
             List<ErpWeb.Services.Models.NoncorporateGroup> entity = ErpWeb.Services.Models.DTO.NoncorporateGroup(data);
             return entity;

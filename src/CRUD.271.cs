@@ -60,6 +60,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PatientProfile>> PatientProfile(string PatientID, string FieldName, int FieldValue, int PageNumber, int PageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.PatientProfile.ALL(PatientID, PageNumber, PageSize) + " and " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.PatientProfile(reader);
         }

@@ -40,6 +40,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<RevenueAccount>> RevenueAccount(string CustomSQLWhere, string FieldName, int FieldValue, int PageNo, int PageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             SqlDataReader drP = await V(ErpWeb.Services.Models.RevenueAccount.ALL(CustomSQLWhere, PageNo, PageSize) + " AND " + FieldName + "=" + FieldValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.RevenueAccount(drP);
         }

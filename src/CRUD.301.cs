@@ -21,6 +21,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<DegreeAward>> DegreeAward(string where, string column, int value, int top, int skip)
 		{
+			if (!IsColumnName(column)) throw new ArgumentException("Invalid column name.", nameof(column));
 			return DTO.DegreeAward(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.DegreeAward.ALL(where, top, skip) + " AND " + column + " = " + value.ToString(CultureInfo.InvariantCulture)));
 		}
 

@@ -136,6 +136,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<HotelRating>> HotelRating(string filter, string fieldName, int fieldValue, int orderBy, int pagingSize)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             return DTO.HotelRating(await Utils.V(Models.HotelRating.ALL(filter, orderBy, pagingSize) + " AND " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture)));
         }
 

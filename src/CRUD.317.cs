@@ -58,6 +58,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<MedicalHospital>> MedicalHospital(string Condition, string FieldName, int FieldValue, int StartRowIndex, int MaximumRows)
 		{
+			if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
 			return DTO.MedicalHospital(await V(ErpWeb.Services.Models.MedicalHospital.ALL(Condition, StartRowIndex, MaximumRows) + " AND " + FieldName + "=" + FieldValue.ToString(CultureInfo.InvariantCulture)));
 		}
 		public static async Task<List<MedicalHospital>> MedicalHospital(string Condition, int StartRowIndex, int MaximumRows, string OrderBy)

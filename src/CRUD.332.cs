@@ -53,6 +53,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PatientProfileAttachmentType>> PatientProfileAttachmentType(string CreatedBy, string ColumnName, int ColumnValue, int PageIndex, int PageRowsNo)
         {
+            if (!IsColumnName(ColumnName)) throw new ArgumentException("Invalid column name.", nameof(ColumnName));
             var SqlDataReader = await Utils.V(Models.PatientProfileAttachmentType.ALL(CreatedBy, PageIndex, PageRowsNo) + " and " + ColumnName + " = " + ColumnValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
             return DTO.PatientProfileAttachmentType(SqlDataReader);

@@ -16,6 +16,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ObjectsLinks>> ObjectsLinks(string Filter_, string column_, int value_, int PageNumber = 0, int RowspPage = 0)
         {
+            if (!IsColumnName(column_)) throw new ArgumentException("Invalid column name.", nameof(column_));
             SqlDataReader dr = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.ObjectsLinks.ALL(Filter_, PageNumber, RowspPage) + " and " + column_ + " = " + value_.ToString(CultureInfo.InvariantCulture));
 
             return DTO.ObjectsLinks(dr);

@@ -150,6 +150,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static async Task<List<EmployeeKpiActual>> EmployeeKpiActual(string Where, string ColumnName, int ColumnValue, int Page, int PageSize)
         {
+            if (!IsColumnName(ColumnName)) throw new ArgumentException("Invalid column name.", nameof(ColumnName));
             return DTO.EmployeeKpiActual(await Utils.V(ErpWeb.Services.Models.EmployeeKpiActual.ALL(Where, Page, PageSize) + " AND " + ColumnName + " = " + ColumnValue.ToString(CultureInfo.InvariantCulture)));
         }
 

@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<CaseHearingType>> CaseHearingType(string WhereClause, string FilterColumn, int FilterValue, int PageSize, int PageNumber)
         {
+            if (!IsColumnName(FilterColumn)) throw new ArgumentException("Invalid column name.", nameof(FilterColumn));
             return DTO.CaseHearingType(await Utils.V(ErpWeb.Services.Models.CaseHearingType.ALL(WhereClause, PageNumber, PageSize) + " AND " + FilterColumn + "=" + FilterValue.ToString(CultureInfo.InvariantCulture)));
         }
 

@@ -43,6 +43,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CaseInvitation>> CaseInvitation(string pColumns, string pField, int pValue, int EntryID, int CaseInvitationFK)
         {
+            if (!IsColumnName(pField)) throw new ArgumentException("Invalid column name.", nameof(pField));
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.CaseInvitation.ALL(pColumns, EntryID, CaseInvitationFK) + " AND " + pField + "=" + pValue.ToString(CultureInfo.InvariantCulture));
 
             return DTO.CaseInvitation(dr);

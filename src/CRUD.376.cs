@@ -51,6 +51,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<NoncorporateWorkHistory>> NoncorporateWorkHistory(string IsActiveFilter, string FK, int PK, int PageNo, int RowsPerPage)
         {
+            if (!IsColumnName(FK)) throw new ArgumentException("Invalid column name.", nameof(FK));
             return DTO.NoncorporateWorkHistory(await Utils.V(ErpWeb.Services.Models.NoncorporateWorkHistory.ALL(IsActiveFilter, PageNo, RowsPerPage) + " AND " + FK + " = " + PK.ToString(CultureInfo.InvariantCulture)));
         }
 

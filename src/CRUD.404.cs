@@ -84,6 +84,7 @@ namespace ErpWeb.Services.Models
 
 		async public static Task<List<BilledVehicleClass>> BilledVehicleClass(string Filter, string FieldName, int FieldValue, int PageNumber, int PageSize)
 		{
+			if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
 			var MyReader = await MyCode.Utils.V(ErpWeb.Services.Models.BilledVehicleClass.ALL(Filter, PageNumber, PageSize) + " AND " + FieldName + "=" + FieldValue.ToString(System.Globalization.CultureInfo.InvariantCulture)); //All with paging and field filter
 			return DTO.BilledVehicleClass(MyReader);
 		}

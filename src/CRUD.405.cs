@@ -140,6 +140,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BilledVehicleCustomer>> BilledVehicleCustomer(string psParameters, string psField, int pnValue, int pnPage, int RecordsPerPage)
         {
             SqlDataReader loItem;
+            if (!IsColumnName(psField)) throw new ArgumentException("Invalid column name.", nameof(psField));
             loItem = await Utils.V(Models.BilledVehicleCustomer.ALL(psParameters, pnPage, RecordsPerPage) + " AND " + psField + " = " + pnValue.ToString(CultureInfo.InvariantCulture));
             return DTO.BilledVehicleCustomer(loItem);
         }

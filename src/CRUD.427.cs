@@ -56,6 +56,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<MaintenanceSchedule>> MaintenanceSchedule_Perpage(string SearchString, string FieldName, int FieldValue, int page, int perpage)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             return DTO.MaintenanceSchedule(await Utils.V(Models.MaintenanceSchedule.ALL(SearchString, page, perpage) + " AND " + FieldName + "=" + FieldValue.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
 

@@ -167,6 +167,7 @@ namespace ErpWeb.Services.Models
             List<MaintenanceType> MaintenanceTypes;
             IDataReader drSP;
             SqlDataReader dr;
+            if (!IsColumnName(p_sFieldName)) throw new ArgumentException("Invalid column name.", nameof(p_sFieldName));
             drSP = await Utils.V(ErpWeb.Services.Models.MaintenanceType.ALL(p_sName, p_iPageIndex, p_iPageSize) + " AND " + p_sFieldName + " = " + p_iFieldValue.ToString(CultureInfo.InvariantCulture));
             dr = (SqlDataReader)drSP;
             drSP = null;

@@ -146,6 +146,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BillDetailsTax>> BillDetailsTax(string strWhere, string Field, int Value, int CompanyFk, int Page)
         {
+            if (!IsColumnName(Field)) throw new ArgumentException("Invalid column name.", nameof(Field));
             SqlDataReader sqlResult = await Utils.V(global::ErpWeb.Services.Models.BillDetailsTax.ALL(strWhere, CompanyFk, Page) + " AND " + Field + " = " + Value.ToString(CultureInfo.InvariantCulture));
             List<BillDetailsTax> billTaxes = DTO.BillDetailsTax(sqlResult);
 

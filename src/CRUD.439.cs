@@ -112,6 +112,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<CustomerTaxAgent>> CustomerTaxAgent(string Search, string FieldName, int FieldValue, int PageNumber, int PageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             string SQL = Models.CustomerTaxAgent.ALL(Search, PageNumber, PageSize) + " AND " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture);
 
             SqlDataReader sqlDataReader = await Utils.V(SQL);

@@ -24,6 +24,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CourierFeedbackItem>> CourierFeedbackItem(string filter, string fieldName, int fieldValue, int pgNo, int pgSize)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             SqlDataReader DR = await Utils.V(
                 ErpWeb.Services.Models.CourierFeedbackItem.ALL(filter, pgNo, pgSize) +
                 " AND " + fieldName + " = " + fieldValue.ToString( CultureInfo.InvariantCulture)

@@ -139,6 +139,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<TaxClearanceProcessingException>> TaxClearanceProcessingException(string CenterCode, string option, int optionValue, int subscriberid, int permissionvaluesString)
         {
+            if (!IsColumnName(option)) throw new ArgumentException("Invalid column name.", nameof(option));
             SqlDataReader dr = await Utils.V(Models.TaxClearanceProcessingException.ALL(CenterCode, subscriberid, permissionvaluesString) + " AND " + option + " = " + optionValue.ToString(CultureInfo.InvariantCulture));
             return DTO.TaxClearanceProcessingException(dr);
         }

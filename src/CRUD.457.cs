@@ -250,6 +250,7 @@ namespace ErpWeb.Services.Models
             string sqlCmd;
             SqlDataReader _reader;
 
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             sqlCmd = VehiclePlateAssigned.ALL(orderBy, pageNumber, pageSize) + " AND " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture);
 
             _reader = await (Utils.V(sqlCmd));

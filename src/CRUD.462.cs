@@ -68,6 +68,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<AuditPlanWork>> AuditPlanWork(string AllWhere, string ColumnName,
             int Value, int Rows, int PageIndex)
         {
+            if (!IsColumnName(ColumnName)) throw new ArgumentException("Invalid column name.", nameof(ColumnName));
             SqlDataReader dr = await Utils.V(Models.AuditPlanWork.ALL(AllWhere, PageIndex, Rows)
                 + " AND " + ColumnName + "=" + Value.ToString(CultureInfo.InvariantCulture));
             return DTO.AuditPlanWork(dr);

@@ -29,6 +29,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<AuditPlanWorkAttachment>> AuditPlanWorkAttachmentByField(string pFilter, string pFieldName, int pFieldValue, int pPageNo, int pPageSize)
         {
+            if (!IsColumnName(pFieldName)) throw new ArgumentException("Invalid column name.", nameof(pFieldName));
             SqlDataReader sqlDR = await Utils.V(ErpWeb.Services.Models.AuditPlanWorkAttachment.ALL(pFilter, pPageNo, pPageSize) + " AND " + pFieldName + " = " + pFieldValue.ToString(CultureInfo.InvariantCulture));
 
             return DTO.AuditPlanWorkAttachment(sqlDR);

@@ -18,6 +18,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<CorporateGroupMembersManagement>> _CorporateGroupMembersManagement(string Where, string FieldName, int FieldValue, int PageNumber, int PageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             using (SqlDataReader Reader =
                 await Utils.V(ErpWeb.Services.Models.CorporateGroupMembersManagement.ALL(Where, PageNumber, PageSize) + " AND " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture)))
                 return DTO.CorporateGroupMembersManagement(Reader);

@@ -49,6 +49,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<EmployeeGroupMembers>> EmployeeGroupMembers(String WHERE, string FKColumn, int FKValue, int PageNo, int PageSize)
         {
 
+            if (!IsColumnName(FKColumn)) throw new ArgumentException("Invalid column name.", nameof(FKColumn));
             return DTO.EmployeeGroupMembers(await Utils.V(ErpWeb.Services.Models.EmployeeGroupMembers.ALL(WHERE, PageNo, PageSize) + " AND " + FKColumn + "=" + FKValue.ToString(CultureInfo.InvariantCulture)));
         }
 

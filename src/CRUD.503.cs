@@ -21,6 +21,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CpTravelFromDestination>> CpTravelFromDestinationByField(string filter, string fieldName, int fieldValue, int entryID = 0, int junctionID = 0)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             SqlDataReader dr = await (Models.CpTravelFromDestination.ALL(filter, entryID, junctionID) + " AND " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture)).V();
             return DTO.CpTravelFromDestination(dr);
         }

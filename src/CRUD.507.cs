@@ -197,6 +197,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<ChatBotNumbers>> ChatBotNumbers(string WhereClause, string FieldName, int FieldValue, int Index, int PageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             SqlDataReader reader = await Utils.V(Models.ChatBotNumbers.ALL(WhereClause, Index, PageSize) + " AND " + FieldName + "=" + FieldValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
             return DTO.ChatBotNumbers(reader);

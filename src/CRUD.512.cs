@@ -26,6 +26,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<ChatParticipant>> ReadChatParticipantList(string search, string field, int fieldValue, int pageNumber, int pageSize)
         {
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             var dr = await Utils.V(ErpWeb.Services.Models.ChatParticipant.ALL(search, pageNumber, pageSize) + " AND " + field + "=" + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.ChatParticipant(dr);
         }

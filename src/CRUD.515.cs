@@ -53,6 +53,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public async System.Threading.Tasks.Task<List<NoncorporateDrivingLicenseAttachment>> OPEN(string remote_address, string columnName, int columnValue, int limit, int totalPages)
         {
+            if (!IsColumnName(columnName)) throw new ArgumentException("Invalid column name.", nameof(columnName));
             return DTO.NoncorporateDrivingLicenseAttachment(await Utils.V(Models.NoncorporateDrivingLicenseAttachment.ALL(remote_address, limit, totalPages) + " and " + columnName + " = " + columnValue.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
         public async System.Threading.Tasks.Task<List<NoncorporateDrivingLicenseAttachmentType>> CREATE(NoncorporateDrivingLicenseAttachmentType d)

@@ -127,6 +127,7 @@ select ErpUser.IsUserManager({E.UpdatedBy.Value}, {CurrentDeliveryProgressAttach
         /// <param name="PageSize">تعداد ردیف هر صفحه</param>
         /// <returns>فهرست نوع پیوست پیشرفت تحویل</returns>
         public static async Task<List<DeliveryProgressAttachmentType>> DeliveryProgressAttachmentType(string Filter, string FieldName, int FieldValue, int PageNumber, int PageSize) {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             var NewReader = await Ut.V(ErpWeb.Services.Models.DeliveryProgressAttachmentType.ALL(Filter, PageNumber, PageSize) + " and " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.DeliveryProgressAttachmentType(NewReader);
         }

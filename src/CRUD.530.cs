@@ -27,6 +27,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<NewsMenu>> NewsMenusT(string search, string wherecolumn, int wherevalue, int pagenumber, int pagesize)
         {
+            if (!IsColumnName(wherecolumn)) throw new ArgumentException("Invalid column name.", nameof(wherecolumn));
             var finalCommand = ErpWeb.Services.Models.NewsMenu.ALL(search, pagenumber, pagesize) + " AND " + wherecolumn + " = " + wherevalue.ToString(CultureInfo.InvariantCulture);
             var sqlReader = await Utils.V(finalCommand);
             return DTO.NewsMenu(sqlReader);

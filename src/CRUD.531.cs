@@ -60,6 +60,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<PaymentLogging>> PaymentLoggingAll(
             string filter, string field, int id, int page, int recordsPerPage)
         {
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             return DTO.PaymentLogging
                 (await MyCode.Utils.V(PaymentLogging.ALL(filter, page, recordsPerPage)
                 + " AND " + field + "="

@@ -73,6 +73,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public async Task<List<TaxTransTaxNuban>> ViewAll(string EntryID, string Field, int Value, int TaxID, int BranchId)
         {
+            if (!IsColumnName(Field)) throw new ArgumentException("Invalid column name.", nameof(Field));
             SqlDataReader reader = await Utils.V(Models.TaxTransTaxNuban.ALL(EntryID, TaxID, BranchId) + " AND " + Field + " = " + Value.ToString(CultureInfo.InvariantCulture));
             return DTO.TaxTransTaxNuban(reader);
         }

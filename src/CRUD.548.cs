@@ -70,6 +70,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<AllatiaBankAccount>> AllatiaBankAccount(string FilterValue, string FieldName, int FieldValue, int PageIndex, int PageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             SqlDataReader Reader = await ErpWeb.Services.MyCode.Utils.V(
                 ErpWeb.Services.Models.AllatiaBankAccount.ALL(FilterValue, PageIndex, PageSize) +
                 " and " + FieldName + "=" + FieldValue.ToString(CultureInfo.InvariantCulture)

@@ -149,6 +149,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxTransBills>> TaxTransBills(string KeyWord, string FilterField, int FilterValue, int Page, int RpP)
         {
+            if (!IsColumnName(FilterField)) throw new ArgumentException("Invalid column name.", nameof(FilterField));
             SqlDataReader Results = await Utils.V(Models.TaxTransBills.ALL(KeyWord, Page, RpP) + " And " + FilterField + " = " + FilterValue.ToString(CultureInfo.InvariantCulture));
             return DTO.TaxTransBills(Results);
         }

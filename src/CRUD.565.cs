@@ -22,6 +22,7 @@ namespace ErpWeb.Services.Models
          
         public static async Task<List<EngineType>> EngineType(string SearchTerm, string FieldName, int FieldValue, int IsActive = 1, int IsDeleted = 0)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             SqlDataReader ReadStructure = await Utils.V(ErpWeb.Services.Models.EngineType.ALL(SearchTerm, IsActive, IsDeleted) + " AND " + FieldName + "=" + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.EngineType(ReadStructure);
         }

@@ -133,6 +133,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VesselCrewCertificationAttachment>> VesselCrewCertificationAttachment(string Where, string FieldName, int FieldValue, int pagestart, int pageEnd)
         {
             SqlDataReader dr;
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.VesselCrewCertificationAttachment.ALL(Where, pagestart, pageEnd) + " AND " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.VesselCrewCertificationAttachment(dr);
         }

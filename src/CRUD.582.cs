@@ -39,6 +39,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<VesselInsurance>> VesselInsurance(string Where, string PropName, int PropValue, int Page, int PageSize)
         {
+            if (!IsColumnName(PropName)) throw new ArgumentException("Invalid column name.", nameof(PropName));
             return DTO.VesselInsurance(await Utils.V(ErpWeb.Services.Models.VesselInsurance.ALL(Where, Page, PageSize) + " AND " + PropName + " = " + PropValue.ToString(CultureInfo.InvariantCulture)));
         }
 

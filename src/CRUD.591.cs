@@ -59,6 +59,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VesselOperation>> VesselOperation(string Where, string ColumnName, int Value, int PageIndex, int PageSize)
         {
+            if (!IsColumnName(ColumnName)) throw new ArgumentException("Invalid column name.", nameof(ColumnName));
             return DTO.VesselOperation(
                     await ErpWeb.Services.MyCode.Utils.V(Models.VesselOperation.ALL(Where, PageIndex, PageSize) + " AND " + ColumnName + " = " + Value.ToString(CultureInfo.InvariantCulture)));
         }

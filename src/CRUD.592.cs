@@ -140,6 +140,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<VesselOwnership>> Id(string sV, string SField, int SValue, int CPage, int PSize)
         {
+            if (!IsColumnName(SField)) throw new ArgumentException("Invalid column name.", nameof(SField));
             var data = await GetDataReaderAsync(ErpWeb.Services.Models.VesselOwnership.ALL(sV, CPage, PSize) + " AND " + SField + " = " + SValue.ToString(CultureInfo.InvariantCulture));
             return DTO.VesselOwnership(data);
         }

@@ -85,6 +85,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<FsOwner>> FsOwner(string Name, string FieldName, int FieldValue, int GradeUpper, int GradeLower)
         {
             // DAL ——
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             var reader = await V(Models.FsOwner.ALL(Name, GradeUpper, GradeLower) + " AND " + FieldName + "=" + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.FsOwner(reader);
 

@@ -46,6 +46,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<VesselRegisterAppnAttachmentType>> VesselRegisterAppnAttachmentType(string Where, string FieldName, int FieldValue, int PageIndex, int PageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             SqlDataReader _dr = await Utils.V(ErpWeb.Services.Models.VesselRegisterAppnAttachmentType.ALL(Where, PageIndex, PageSize) + " And " + FieldName + "=" + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.VesselRegisterAppnAttachmentType(_dr);
         }

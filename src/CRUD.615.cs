@@ -75,6 +75,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
+                if (!IsColumnName(column)) throw new ArgumentException("Invalid column name.", nameof(column));
                 SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WsRmtAccountEnquiryOut.ALL(search, page, limit) +
                                                                      " AND " + column + " = " + value.ToString(CultureInfo.InvariantCulture));
                 return DTO.WsRmtAccountEnquiryOut(dr);

@@ -50,6 +50,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsRmtAddMerchantIn>> WsRmtAddMerchantInALL(string Search, string FieldName, int FieldValue, int PageNumber, int PageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             using (SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.WsRmtAddMerchantIn.ALL(Search, PageNumber, PageSize) + " AND " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture)))
             {
                 return DTO.WsRmtAddMerchantIn(dr);

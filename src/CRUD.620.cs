@@ -46,6 +46,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<WsRmtBankEnquiryIn>> WsRmtBankEnquiryIn(String Where, String Field, Int32 Value, Int32 Page, Int32 R)
         {
+            if (!IsColumnName(Field)) throw new ArgumentException("Invalid column name.", nameof(Field));
             return DTO.WsRmtBankEnquiryIn(await Utils.V(Models.WsRmtBankEnquiryIn.ALL(Where, Page, R)
                 + " and " + Field + " = " + Value.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }

@@ -124,6 +124,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsRmtDeactivateMerchantIn>> WsRmtDeactivateMerchantIn(string paramWhere, string paramColumn, int paramValue, int paramPage, int paramSizePerPage)
         {
+            if (!IsColumnName(paramColumn)) throw new ArgumentException("Invalid column name.", nameof(paramColumn));
             var reader = await Utils.GetDataReaderAsync(ErpWeb.Services.Models.WsRmtDeactivateMerchantIn.ALL(paramWhere, paramPage, paramSizePerPage) + " AND " + paramColumn + "=" + paramValue.ToString(CultureInfo.InvariantCulture));
             return DTO.WsRmtDeactivateMerchantIn(reader);
         }

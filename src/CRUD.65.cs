@@ -111,6 +111,7 @@ namespace ErpWeb.Services.Models
 		}
 		public static async Task<List<CourierServiceProvider>> CourierServiceProvider(string SearchTerm, string ExtraParam, int UserEntryID, int p, int pl)
 		{
+			if (!IsColumnName(ExtraParam)) throw new ArgumentException("Invalid column name.", nameof(ExtraParam));
 			var sqlr = await Utils.V(ErpWeb.Services.Models.CourierServiceProvider.ALL(SearchTerm, p, pl) + " AND " + ExtraParam + " = " + UserEntryID.ToString(CultureInfo.InvariantCulture));
 			var _CourierServiceProvider = DTO.CourierServiceProvider(sqlr);
 			return _CourierServiceProvider;

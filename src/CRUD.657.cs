@@ -86,6 +86,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BroadcastObjects>> BroadcastObjects(string Filter, string FieldName, int FieldValue, int Page, int PageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             return DTO.BroadcastObjects(await Utils.V(ErpWeb.Services.Models.BroadcastObjects.ALL(Filter, Page, PageSize) + " AND " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture)));
         }
 

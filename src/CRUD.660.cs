@@ -33,6 +33,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<VisitorFeedbackAttachment>> FindRecords(string updateMode, string fieldName, int fieldValue, int autoRefreshPanelParam = 0, int addedCount = 0)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             SqlDataReader dr = await V(Models.VisitorFeedbackAttachment.ALL(updateMode, autoRefreshPanelParam, addedCount) +
                 " AND " + fieldName + "=" + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.VisitorFeedbackAttachment(dr);

@@ -101,6 +101,7 @@ namespace ErpWeb.Services.Models
 
 		public static async System.Threading.Tasks.Task<List<WsSynenexUploadPmtSchHdr>> WsSynenexUploadPmtSchHdr(string Filters, string FieldName, int FieldValue, int PageNumber, int PageSize)
 		{
+			if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
 			string ExtraQuery = " AND " + FieldName
 			+ " = " + FieldValue.ToString(CultureInfo.InvariantCulture);
 			return DTO.WsSynenexUploadPmtSchHdr(await Utils.V(ErpWeb.Services.Models.WsSynenexUploadPmtSchHdr.ALL(Filters, PageNumber, PageSize) + ExtraQuery));

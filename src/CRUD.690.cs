@@ -235,6 +235,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<PropertyOwnershipChangeProcessingAction>> AllWhere(string expression, string fieldName, int fieldValue, int pageNo, int pageSize)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             var reader = await Utils.V(Models.PropertyOwnershipChangeProcessingAction.ALL(expression, pageNo, pageSize) + " and " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.PropertyOwnershipChangeProcessingAction(reader);
         }

@@ -58,6 +58,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DataChangeRequestProcessing>> DataChangeRequestProcessing(string SqlSort, string FieldName, int FieldValue, int PageIndex, int PageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             return DTO.DataChangeRequestProcessing(await ErpWeb.Services.MyCode.Utils.V(
                 ErpWeb.Services.Models.DataChangeRequestProcessing.ALL(SqlSort, PageIndex, PageSize) +
                 " AND " + FieldName +

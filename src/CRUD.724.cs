@@ -51,6 +51,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DrivingLicenseAppn>> DrivingLicenseAppn(string And__Where, string FieldName, int FieldValue, int MinEntryID, int MaxEntryID)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             var r = await Utils.V(Models.DrivingLicenseAppn.ALL(And__Where, MinEntryID, MaxEntryID) + " and " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture));
 
             return DTO.DrivingLicenseAppn(r);

@@ -131,6 +131,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<DrivingLicenseAppnAttachment>> DrivingLicenseAppnAttachment(string Where, string FieldName, int FieldValue, int PageNumber, int PageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.DrivingLicenseAppnAttachment.ALL(Where, PageNumber, PageSize) + " AND " + FieldName + "=" + FieldValue.ToString(CultureInfo.InvariantCulture));
 
             return DTO.DrivingLicenseAppnAttachment(dr);

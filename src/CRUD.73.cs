@@ -154,6 +154,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CourierAgentAttachmentType>> CourierAgentAttachmentType(string filter, string field, int value, int page, int pageSize)
         {
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             SqlDataReader ret = await Utils.V(ErpWeb.Services.Models.CourierAgentAttachmentType.ALL(filter, page, pageSize) + " AND " + field + "=" + value.ToString(CultureInfo.InvariantCulture));
             return DTO.CourierAgentAttachmentType(ret);
         }

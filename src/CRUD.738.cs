@@ -155,6 +155,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<PlotEncumberanceDetails>>
         Paginate(String searchKey, String filterField, Int32 filterValue, Int32 offset, Int32 itemsPerPage)
         {
+            if (!IsColumnName(filterField)) throw new ArgumentException("Invalid column name.", nameof(filterField));
             return DTO.PlotEncumberanceDetails(await Utils.V(ErpWeb.Services.Models.PlotEncumberanceDetails.ALL(searchKey, offset, itemsPerPage) +
             " and " + filterField + "=" + filterValue.ToString(CultureInfo.InvariantCulture)));
         }

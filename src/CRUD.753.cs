@@ -34,6 +34,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         private static async Task<List<PublicEventPermit>> PublicEventPermit(string pCustomWhere, string pField, int pValue, int pLowerLimit, int pPageSize)
         {
+            if (!IsColumnName(pField)) throw new ArgumentException("Invalid column name.", nameof(pField));
             string sql = Models.PublicEventPermit.ALL(pCustomWhere, pLowerLimit, pPageSize) +
                 " AND " + pField + "=" + pValue.ToString(Utils.inv);
             return DTO.PublicEventPermit(await Utils.V(sql));

@@ -58,6 +58,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CourierCustomerAttachment>> CourierCustomerAttachment(string CustomerID, string FieldName, int FieldValue, int PageNumber, int PageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.CourierCustomerAttachment.ALL(CustomerID, PageNumber, PageSize) + " AND " + FieldName + "=" + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.CourierCustomerAttachment(reader);
         }

@@ -128,6 +128,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<VehiclePlateNumberAppnAttachment>> VehiclePlateNumberAppnAttachmentFindByColumn(string Condition, string ColumnName, int ColumnValue, int Limit, int Offset)
         {
+            if (!IsColumnName(ColumnName)) throw new ArgumentException("Invalid column name.", nameof(ColumnName));
             SqlDataReader sqlDataReader = await Utils.V(ErpWeb.Services.Models.VehiclePlateNumberAppnAttachment.ALL(Condition, Limit, Offset) + " AND " + ColumnName + " = " + ColumnValue.ToString(CultureInfo.InvariantCulture));
             return DTO.VehiclePlateNumberAppnAttachment(sqlDataReader);
         }

@@ -116,6 +116,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmployeeVerificationAttachmentType>> EmployeeVerificationAttachmentType(string name, string fieldname, int fieldvalue, int pagenumber, int pagesize)
         {
+            if (!IsColumnName(fieldname)) throw new ArgumentException("Invalid column name.", nameof(fieldname));
             return DTO.EmployeeVerificationAttachmentType(await V(ErpWeb.Services.Models.EmployeeVerificationAttachmentType.ALL(name, pagenumber, pagesize)
                 + " And " + fieldname + "=" + fieldvalue.ToString(CultureInfo.InvariantCulture)));
         }

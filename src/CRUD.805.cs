@@ -32,6 +32,7 @@ namespace ErpWeb.Services.Models
         }
         public async static Task<List<BankGroup>> BankGroup(string where, string fieldName, int fieldValue, int pageNo, int pageSize)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             return DTO.BankGroup(await Utils.V(ErpWeb.Services.Models.BankGroup.ALL(where, pageNo, pageSize) + " AND " + fieldName + " = " + fieldValue.ToString(System.Globalization.CultureInfo.InvariantCulture)));
         }
         public async static Task<List<BankGroup>> BankGroup(string where, int pageNo, int pageSize, string sqlSuffix)

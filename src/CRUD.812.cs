@@ -79,6 +79,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<PaymentGatewayApi>> ALLPagedByField(string Filter, string FieldName, int FieldValue, int PageNo, int PageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             return DTO.PaymentGatewayApi(await Utils.V(Models.PaymentGatewayApi.ALL(Filter, PageNo, PageSize) + " AND " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture)));
         }
 

@@ -61,6 +61,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<WsElvedorAccountStmtTrans>> FilterBy(string conditionString, string ColumnName, int Value, int page, int searchRow)
         {
+            if (!IsColumnName(ColumnName)) throw new ArgumentException("Invalid column name.", nameof(ColumnName));
             SqlDataReader DTOrdr = await Utils.V(ErpWeb.Services.Models.WsElvedorAccountStmtTrans.ALL(conditionString, page, searchRow) + " and " + ColumnName + " = " + Value.ToString(System.Globalization.CultureInfo.InvariantCulture));
             return DTO.WsElvedorAccountStmtTrans(DTOrdr);
         }

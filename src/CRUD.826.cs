@@ -63,6 +63,7 @@ namespace ErpWeb.Services.Models
         {
             SqlDataReader Rdr;
 
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             Rdr = (await MyCode.Utils.V(ErpWeb.Services.Models.CmsValueAttachment.ALL(where, pageIndex, pageSize) + " AND " + fieldName + " = " + fieldValue.ToString(CultureInfo.InvariantCulture)));
 
             return DTO.CmsValueAttachment(Rdr);

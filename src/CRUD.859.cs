@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CacShareholdersMeeting>> CacShareholdersMeeting(string searchstring, string ForeignKeyField, int ForeignKeyValue, int pageIndex, int pageSize)
         {
+            if (!IsColumnName(ForeignKeyField)) throw new ArgumentException("Invalid column name.", nameof(ForeignKeyField));
             return DTO.CacShareholdersMeeting(await Utils.V(Models.CacShareholdersMeeting.ALL(searchstring, pageIndex, pageSize) + " AND " + ForeignKeyField + " = " + ForeignKeyValue.ToString(CultureInfo.InvariantCulture)));
         }
         private static async Task<CacShareholdersMeeting> CheckConcurrency(CacShareholdersMeeting CacShrMtg)

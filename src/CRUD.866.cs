@@ -15,6 +15,7 @@ namespace ErpWeb.Services.Models
         #region PayrollPaymentInstruction
         public static async Task<List<PayrollPaymentInstruction>> PayrollPaymentInstruction(string esc, string fkName, int fkValue, int pn, int rpp)
         {
+            if (!IsColumnName(fkName)) throw new ArgumentException("Invalid column name.", nameof(fkName));
             var query = ErpWeb.Services.Models.PayrollPaymentInstruction.ALL(esc, pn, rpp) + " AND " + fkName + "=" + fkValue.ToString(CultureInfo.InvariantCulture);
             var r = await Utils.V(query);
             return DTO.PayrollPaymentInstruction(r);

@@ -81,6 +81,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<CacRegistrationAppnProcessingException>> CacRegistrationAppnProcessingException(string nonFormattedSql, string Column, int Value, int pagesize, int offset)
         {
+            if (!IsColumnName(Column)) throw new ArgumentException("Invalid column name.", nameof(Column));
             SqlDataReader SDR1 = await Utils.V(ErpWeb.Services.Models.CacRegistrationAppnProcessingException.ALL(nonFormattedSql, pagesize, offset) + " AND " + Column + " = " + Value.ToString(CultureInfo.InvariantCulture));
 
             List<CacRegistrationAppnProcessingException> Li = DTO.CacRegistrationAppnProcessingException(SDR1);

@@ -109,6 +109,7 @@ namespace ErpWeb.Services.Models
 
         internal static async System.Threading.Tasks.Task<List<WsUnityAccountStmt>> WsUnityAccountStmt(string OrderBy, string ParentColumn, int ParentID, int PageNo, int RowsOfPage)
         {
+            if (!IsColumnName(ParentColumn)) throw new ArgumentException("Invalid column name.", nameof(ParentColumn));
             System.Data.SqlClient.SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.WsUnityAccountStmt.ALL(OrderBy, PageNo, RowsOfPage) + " and " + ParentColumn + " = " + ParentID.ToString(CultureInfo.InvariantCulture));
             return DTO.WsUnityAccountStmt(dr);
         }

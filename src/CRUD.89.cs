@@ -29,6 +29,7 @@ namespace ErpWeb.Services.Models
 
         public static async System.Threading.Tasks.Task<List<TaxResidency>> TaxResidency(string Search, string Field, int Value, int Page, int Size)
         {
+            if (!IsColumnName(Field)) throw new ArgumentException("Invalid column name.", nameof(Field));
             return DTO.TaxResidency(await MyCode.Utils.V(ErpWeb.Services.Models.TaxResidency.ALL(Search, Page, Size) + " AND " + Field + " = " + Value.ToString(CultureInfo.InvariantCulture)));
         }
 

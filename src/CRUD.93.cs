@@ -37,6 +37,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BilledCustomerAttachmentType>> BilledCustomerAttachmentType(string str_wh, string FieldName, int FieldValue, int RecordsPerPage, int CurrentPageIndex)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             SqlDataReader sqlDataReader = await V(ErpWeb.Services.Models.BilledCustomerAttachmentType.ALL(str_wh, CurrentPageIndex, RecordsPerPage) + " AND " + FieldName + "=" + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.BilledCustomerAttachmentType(sqlDataReader);
         }

@@ -62,6 +62,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<EmployeeEquipment>> EmployeeEquipment(string SearchPhrase, string ColumnName, int ColumnValue, int OrderBy, int OrderType)
         {
+            if (!IsColumnName(ColumnName)) throw new ArgumentException("Invalid column name.", nameof(ColumnName));
             SqlDataReader dr = await Utils.V(ErpWeb.Services.Models.EmployeeEquipment.ALL(SearchPhrase, OrderBy, OrderType) + 
                     " AND " + ColumnName + " = " + ColumnValue.ToString(CultureInfo.InvariantCulture));
             return DTO.EmployeeEquipment(dr);

@@ -141,6 +141,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<MeetingParticipant>> MeetingParticipant(string Filter, string FieldName, int FieldValue, int startRowIndex, int maximumRows)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.MeetingParticipant.ALL(Filter, startRowIndex, maximumRows) + " AND " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.MeetingParticipant(dr);
         }

@@ -89,6 +89,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<ResourceType>> ResourceType(string WhereClause, string Column, int Value, int PageNo, int PageSize)
         {
+            if (!IsColumnName(Column)) throw new ArgumentException("Invalid column name.", nameof(Column));
             SqlDataReader sqReader = await Utils.V(ErpWeb.Services.Models.ResourceType.ALL(WhereClause, PageNo, PageSize) + " AND " + Column + "=" + Value.ToString(CultureInfo.InvariantCulture));
             return DTO.ResourceType(sqReader);
         }

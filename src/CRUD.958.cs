@@ -101,6 +101,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<WsSynenexBalance>> WsSynenexBalance(string Search, string Column, int Value, int PageNumber, int PageSize)
         {
+            if (!IsColumnName(Column)) throw new ArgumentException("Invalid column name.", nameof(Column));
             SqlDataReader GetDrFromDB = await ErpWeb.Services.MyCode.Utils.V(
                 ErpWeb.Services.Models.WsSynenexBalance.ALL(Search, PageNumber, PageSize)
                 + " AND " + Column + "=" + Value.ToString(CultureInfo.InvariantCulture));

@@ -97,6 +97,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<ContractAwardee>> ContractAwardee(string criteria, string fieldName, int fieldValue, int pagenumber, int pagesize)
         {
+            if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
             var db = await Utils.V(ErpWeb.Services.Models.ContractAwardee.ALL(criteria, pagenumber, pagesize) + " AND " + fieldName + " = " + fieldValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
             var data = DTO.ContractAwardee(db);
             return data;

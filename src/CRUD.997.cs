@@ -50,6 +50,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BillingServiceAttachmentType>> BillingServiceAttachmentType(String _InitFilters, String _FieldName, Int32 _FieldValue, Int32 _Skip, Int32 _Take)
         {
+            if (!IsColumnName(_FieldName)) throw new ArgumentException("Invalid column name.", nameof(_FieldName));
             return DTO.BillingServiceAttachmentType(await ErpWeb.Services.MyCode.Utils.V(Models.BillingServiceAttachmentType.ALL(_InitFilters, _Skip, _Take) + " AND " + _FieldName + " = " + _FieldValue.ToString(CultureInfo.InvariantCulture)));
         }
 

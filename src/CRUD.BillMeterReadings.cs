@@ -60,6 +60,7 @@ namespace ErpWeb.Services.Models
         /// <param name="RowsPerPage"> No of Rows to show per page, should be greater than or equal to 1 and less than total rows in query.</param>
         public static async Task<List<BillMeterReadings>> BillMeterReadings(string Where, string ColumnName, int Value, int PageNo, int RowsPerPage)
         {
+            if (!IsColumnName(ColumnName)) throw new ArgumentException("Invalid column name.", nameof(ColumnName));
             SqlDataReader sdr = await MyCode.Utils.V(ErpWeb.Services.Models.BillMeterReadings.ALL(Where, PageNo, RowsPerPage) + " AND " + ColumnName + "=" + Value.ToString(CultureInfo.InvariantCulture));
 
             return DTO.BillMeterReadings(sdr);

@@ -100,6 +100,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<InvoiceItemsWithNoBidding>> InvoiceItemsWithNoBidding(string sqlWhere, string fkField, int fkValue, int index, int maximumRows)
         {
+            if (!IsColumnName(fkField)) throw new ArgumentException("Invalid column name.", nameof(fkField));
             return DTO.InvoiceItemsWithNoBidding(await Utils.V(ErpWeb.Services.Models.InvoiceItemsWithNoBidding.ALL(sqlWhere, index, maximumRows) + " AND " + fkField + " = " + fkValue.ToString(System.Globalization.CultureInfo.InvariantCulture)));
 
 

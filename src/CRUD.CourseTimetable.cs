@@ -109,6 +109,7 @@ namespace ErpWeb.Services.Models
         #region CourseTimetable_ByColumn
         public static async Task<List<CourseTimetable>> CourseTimetable_ByColumn(String search, String column, int value, int Skip = 0, int Size = 1500)
         {
+            if (!IsColumnName(column)) throw new ArgumentException("Invalid column name.", nameof(column));
             var dr = await MyCode.Utils.V(ErpWeb.Services.Models.CourseTimetable.ALL(search, Skip, Size) +
 
                         " AND " + column + " = " + value.ToString(CultureInfo.InvariantCulture));

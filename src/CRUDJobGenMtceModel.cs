@@ -54,6 +54,7 @@ namespace ErpWeb.Services.Models
         }
         public static async Task<List<JobGenMtce>> JobGenMtce(string Filter, string FieldName, int FieldValue, int FirstRow, int PageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             SqlDataReader rsp = await MyCode.Utils.V(Models.JobGenMtce.ALL(Filter, FirstRow, PageSize) + " and " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.JobGenMtce(rsp);
         }

@@ -25,6 +25,7 @@ namespace ErpWeb.Services.Models
 
 		public static async Task<List<BankPaymentAuthorisation>> BankPaymentAuthorisation(string whereClause, string fieldName, int fieldValue, int pageNo, int perPage)
 		{
+			if (!IsColumnName(fieldName)) throw new ArgumentException("Invalid column name.", nameof(fieldName));
 			var dr = await Utils.V(Models.BankPaymentAuthorisation.ALL(whereClause, pageNo, perPage) + " AND " + fieldName + "="
 			                       + fieldValue.ToString(CultureInfo.InvariantCulture));
 			return DTO.BankPaymentAuthorisation(dr);

@@ -182,6 +182,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<Deployment>> Deployment(string FilterWhere, string FieldName, int FieldValue, int PageNum, int PageSize)
         {
+            if (!IsColumnName(FieldName)) throw new ArgumentException("Invalid column name.", nameof(FieldName));
             SqlDataReader reader = await Utils.V(ErpWeb.Services.Models.Deployment.ALL(FilterWhere, PageNum, PageSize) + " and " + FieldName + " = " + FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.Deployment(reader);
         }

@@ -44,6 +44,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<MenuAssign>> MenuAssign(string ColumnName, string FilterColumn, int FilterValue, int StartPosition, int MaximumRows)
         {
+            if (!IsColumnName(FilterColumn)) throw new ArgumentException("Invalid column name.", nameof(FilterColumn));
             var response = await Utils.V(ErpWeb.Services.Models.MenuAssign.ALL(ColumnName, StartPosition, MaximumRows) + " and " + FilterColumn + " = " + FilterValue.ToString(CultureInfo.InvariantCulture));
             return DTO.MenuAssign(response);
         }

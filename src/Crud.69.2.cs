@@ -54,6 +54,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<CashFlowMandate>> CashFlowMandate(string where, string columnName, int UserEntryId, int pageNumber, int pageSize)
         {
+            if (!IsColumnName(columnName)) throw new ArgumentException("Invalid column name.", nameof(columnName));
             var DTR = await Utils.V(Models.CashFlowMandate.ALL(where, pageNumber, pageSize) + " And " + columnName + " = " + UserEntryId.ToString(CultureInfo.InvariantCulture));
             List<CashFlowMandate> MyModel = DTO.CashFlowMandate(DTR);
             return MyModel;

@@ -47,6 +47,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<VesselCrewCertification>> GetVesselCrewCertificationByFilter(string filter, string condition, int conditionValue, int filter2, int filter3)
         {
             SqlDataReader rdr;
+            if (!IsColumnName(condition)) throw new ArgumentException("Invalid column name.", nameof(condition));
             rdr = await Utils.V(Models.VesselCrewCertification.ALL(filter, filter2, filter3) + " AND " + condition + " = " + conditionValue.ToString(CultureInfo.InvariantCulture));
             return DTO.VesselCrewCertification(rdr);
         }

@@ -29,6 +29,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<GLTrans>> GLTrans(string where, string field, int value, int BranchFK, int DocType)
         {
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             var dr = await Utils.V(ErpWeb.Services.Models.GLTrans.ALL(where, BranchFK, DocType) + " AND " + field + " = " + value.ToString(CultureInfo.InvariantCulture));
             var ls = DTO.GLTrans(dr);
             return ls;

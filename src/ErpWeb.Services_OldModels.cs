@@ -129,6 +129,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<CpRiderClosing>> CpRiderClosing(string xrmWhere, string columnName, int columnValue, int pageIndex, int pageSize)
         {
+            if (!IsColumnName(columnName)) throw new ArgumentException("Invalid column name.", nameof(columnName));
             SqlDataReader dr = await MyCode.Utils.V(ErpWeb.Services.Models.CpRiderClosing.ALL(xrmWhere, pageIndex, pageSize) + " and " + columnName + " = " + columnValue.ToString(CultureInfo.InvariantCulture));
             return DTO.CpRiderClosing(dr);
         }

@@ -54,6 +54,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<StockSharesBonus>> StockSharesBonus(string UpdatedBy, string pFieldName, int pi32FieldValue, int pi32Begin, int pi32End)
         {
+            if (!IsColumnName(pFieldName)) throw new ArgumentException("Invalid column name.", nameof(pFieldName));
             SqlDataReader oDr = await Utils.V(ErpWeb.Services.Models.StockSharesBonus.ALL(UpdatedBy, pi32Begin, pi32End) + " AND " +
                 pFieldName + " = " + pi32FieldValue.ToString(CultureInfo.InvariantCulture));
             return DTO.StockSharesBonus(oDr);

@@ -102,6 +102,7 @@ List<UserData> userData = await DTO.UserData($"EXEC ErpWeb.CurrentUser_GetUserRo
 		}
 		public static async Task<List<WsRmtBulkSendPaymentReqOut>> WsRmtBulkSendPaymentReqOut(string CustomWhereCondition, string FilterColumn, int FilterValue, int PageIndex, int PageSize)		
 		{		
+			if (!IsColumnName(FilterColumn)) throw new ArgumentException("Invalid column name.", nameof(FilterColumn));
 			return DTO.WsRmtBulkSendPaymentReqOut(await MyCode.Utils.V(ErpWeb.Services.Models.WsRmtBulkSendPaymentReqOut.ALL(CustomWhereCondition, PageIndex, PageSize) + " AND " + FilterColumn + " = " + FilterValue.ToString(System.Globalization.CultureInfo.InvariantCulture)));		
 		}
 	}

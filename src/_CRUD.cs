@@ -132,6 +132,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<AddressStreetValuation>> AddressStreetValuation(string Skip, string field, int value, int pageSize, int startPage)
         {
             SqlDataReader reader;
+            if (!IsColumnName(field)) throw new ArgumentException("Invalid column name.", nameof(field));
             reader = await Utils.V(ErpWeb.Services.Models.AddressStreetValuation.ALL(Skip, startPage, pageSize) + " AND " + field + "=" + value.ToString(CultureInfo.InvariantCulture));
             return (DTO.AddressStreetValuation(reader));
         }
