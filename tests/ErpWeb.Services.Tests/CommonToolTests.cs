@@ -49,6 +49,9 @@ namespace ErpWeb.Services.Tests {
 			Assert.Equal(2, read.Rows.Count);
 			Assert.Equal(new object[] { "Smith  John", "12.50" }, read.Rows[0].ItemArray);
 			Assert.Equal(new object[] { "Doe", "" }, read.Rows[1].ItemArray);
+			// the file written again once read (the reader kept it locked), with a row that starts and ends with a quoted field (the import threw on it)
+			File.WriteAllText(file, "Name,Amount\n\"Smith, John\",\"12.50\"\n");
+			Assert.Equal(new object[] { "Smith John", "12.50" }, Assert.Single(Common.GetDataTableFromCsvNew(file, true).Rows.Cast<DataRow>()).ItemArray);
 			File.Delete(file);
 		}
 

@@ -270,5 +270,50 @@ namespace ErpWeb.Services.Tests {
 			Assert.Equal(read[0].SysRowVersion, other.SysRowVersion);
 			Assert.Equal(2, await Utils.M("PlotAttachment", "PlotFK = 9400"));
 		}
+
+		[Fact]
+		public async Task AnEmergencyReportAttachmentsEditAndDeleteTakeItsRowAloneAndAStaleCopyIsRefused() {
+			// the current-row check read by EmergencyReportFK with the attachment's EntryID, so two attachments of one report failed it
+			int[] ids = new int[2];
+			for (int i = 0; i < 2; i++)
+				using (var created = await Utils.I("EmergencyReportAttachment", "EmergencyReportFK, Filename, Notes", "9300, " + Utils.valNull("report-" + i + ".pdf") + ", N'first'",
+					"Notes = N'first'", "EmergencyReportFK = 9300 AND Filename = " + Utils.valNull("report-" + i + ".pdf"))) {
+					Assert.True(created.Read());
+					ids[i] = Utils.GetDBInt32(created["EntryID"]);
+				}
+			List<EmergencyReportAttachment> read = await CRUD.EmergencyReportAttachment(9300);
+			EmergencyReportAttachment edited = read.Find(row => row.EntryID == ids[1]);
+			edited.Notes = "edited";
+			EmergencyReportAttachment stored = Assert.Single(await CRUD.SP_Edit(edited));
+			Assert.Equal("edited", stored.Notes);
+			// the copy read before that edit is refused; the stored one is deleted
+			await Assert.ThrowsAsync<Exception>(() => CRUD.SP_Delete(edited));
+			Assert.Equal(1, await CRUD.SP_Delete(stored));
+			EmergencyReportAttachment other = Assert.Single(await CRUD.EmergencyReportAttachment(9300));
+			Assert.Equal(ids[0], other.EntryID);
+			Assert.Equal("first", other.Notes);
+			Assert.Equal(read.Find(row => row.EntryID == ids[0]).SysRowVersion, other.SysRowVersion);
+			Assert.Equal(1, await Utils.M("EmergencyReportAttachment", "EmergencyReportFK = 9300"));
+		}
+
+		[Fact]
+		public async Task AMenuIsCreatedAndItsParentCleared() {
+			// the create sent a broken insert to a delete, and clearing the parent read the empty key's Value
+			MenuMaster[] menus = new MenuMaster[2];
+			for (int i = 0; i < 2; i++)
+				menus[i] = await CRUD.MenuMasterCreate(new MenuMaster { MenuMasterName = "Reports " + i, MenuTypeMstEntryID = 9200, PageName = "R.aspx",
+					Parent_ID = 3, IsActive = true, IsDeleted = false, CreatedBy = 1, CreatedOn = new DateTime(2026, 12, 1) }, DateTime.Now, "", "");
+			Assert.Equal("Reports 1", menus[1].MenuMasterName);
+			Assert.Equal(3, menus[1].Parent_ID);
+
+			MenuMaster edited = Assert.Single(await CRUD.MenuMaster(menus[1].EntryID));
+			edited.Parent_ID = null;
+			await CRUD.MenuMasterUpdate(edited, DateTime.Now, "", "");
+			Assert.Null(Assert.Single(await CRUD.MenuMaster(menus[1].EntryID)).Parent_ID);
+			MenuMaster other = Assert.Single(await CRUD.MenuMaster(menus[0].EntryID));
+			Assert.Equal(3, other.Parent_ID);
+			Assert.Equal(menus[0].SysRowVersion, other.SysRowVersion);
+			Assert.Equal(2, await Utils.M("MenuMaster", "MenuTypeMstEntryID = 9200"));
+		}
 	}
 }
