@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models {
         public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
         public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
         public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
-        // Columns BusinessLogic.169.cs reads on PublicEventPermitProcessingAction.
+        // Columns BusinessLogic.PublicEventPermitProcessing-VehiclePlateNumberAppnProcessing.cs reads on PublicEventPermitProcessingAction.
         public string Name { get; set; }
     }
 

@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP + " 2, @UserID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ", @TextSearch = " + MyCode.Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
-        /// <summary>The select of the one record of m (CRUD.1506.cs).</summary>
+        /// <summary>The select of the one record of m (CRUD.ACLRole-AccountName.cs).</summary>
         public static string Detail(AccountName m)
         {
             return "SELECT * FROM [dbo].[tbAccountName] WHERE EntryID = " + m.EntryID.ToString(CultureInfo.InvariantCulture);

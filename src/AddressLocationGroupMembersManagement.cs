@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
                     "@_NextRowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
-        /// <summary>The names of the columns, as CRUD.221.cs writes them into its SQL.</summary>
+        /// <summary>The names of the columns, as CRUD.AddressLocationGroupMembers.cs writes them into its SQL.</summary>
         public const string _AddressLocationGroupMembersFK = "AddressLocationGroupMembersFK";
         public const string _CreatedBy = "CreatedBy";
         public const string _CreatedOn = "CreatedOn";

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         private static string _SysDataSP = "dbo.MapAffidavitPayment_Map";
 
         /// <summary>
-        /// Hidden strings of the program: the update and delete targets CRUD.1493.cs takes by coded name
+        /// Hidden strings of the program: the update and delete targets CRUD.AffidavitPayment.cs takes by coded name
         /// (AffidavitPayment.SP._update). Declared only so that their callers compile: each throws when read.
         /// </summary>
         public static class SP

@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
     [Table("tbAlertType", Schema = "dbo")]
     public partial class AlertType
     {
-        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.BiometricIrisAttachmentType-DirectLoanRequestAttachment.cs); not columns of this table
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]
         public int? alert_type_id => EntryID;
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]

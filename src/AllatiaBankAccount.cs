@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
         public int AllatiaBankId { get; set; }
         public string Currency { get; set; }
         public decimal NUBAN { get; set; }
-        public string NUBAN_validation { get; set; } // read by BusinessLogic.488.cs
+        public string NUBAN_validation { get; set; } // read by BusinessLogic.AllatiaBank-AllatiaAccountCorporate.cs
         public string RoutingNumber { get; set; }
         public string SortCode { get; set; }
         public string URL_UserName { get; set; }

@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        // The select and the table that CRUD.549.cs reads and writes through (SelectTable() + " Where EntryID=...";
+        // The select and the table that CRUD.AllatiaBankReport.cs reads and writes through (SelectTable() + " Where EntryID=...";
         // UpdateScript() is the table it gives Utils.K and Utils.M).
         public static string SelectTable() { return new AllatiaBankReport()._SelectSQL; }
         public static string UpdateScript() { return new AllatiaBankReport()._TableName; }

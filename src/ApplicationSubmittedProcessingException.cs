@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
         public int? ApplicationScheduleFK { get; set; }
         public string Notes { get; set; }
         public int? PostingChartFK { get; set; }
-        // The names of the columns, as CRUD.129.cs writes them into its column lists (_fDateRaised) and its conditions (" AND " + name).
+        // The names of the columns, as CRUD.ReversalRequestProcessingAction-ApplicationSubmittedProcessingException.cs writes them into its column lists (_fDateRaised) and its conditions (" AND " + name).
         public const string _fApplicationSubmittedFK = "ApplicationSubmittedFK";
         public const string _fExceptionTypeFK = "ExceptionTypeFK";
         public const string _fDateRaised = "DateRaised";

@@ -345,7 +345,7 @@ namespace ErpWeb.Services.Models
         public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
         public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
         public string TargetDurationType { get; set; }
-        // Columns BusinessLogic.160.cs reads on AutoSweepSetup.
+        // Columns BusinessLogic.Notification-AutoSweepSetup.cs reads on AutoSweepSetup.
         public string RecipientsCSV { get; set; }
         public int ToEmailDatabaseCopy { get; set; }
         public int ToStoreDatabase { get; set; }

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int EntryID { get; set; }
-        // Read by BusinessLogic.207.cs; not a column of this table
+        // Read by BusinessLogic.AdmissionApplicationProcessing-BailRequestProcessing.cs; not a column of this table
         public string Action { get; set; }
 
         [Required]

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     [Table("tbBankAccountBalance", Schema = "dbo")]
     public partial class BankAccountBalance
     {
-        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.BiometricIrisAttachmentType-DirectLoanRequestAttachment.cs); not columns of this table
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]
         public string account_balance_name { get; set; }
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]

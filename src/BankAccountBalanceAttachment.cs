@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     [Table("tbBankAccountBalanceAttachment", Schema = "dbo")]
     public class BankAccountBalanceAttachment
     {
-        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.BiometricIrisAttachmentType-DirectLoanRequestAttachment.cs); not columns of this table
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]
         public string account_balance_name { get; set; }
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
     [Table("tbBankAccountBalanceAttachmentType", Schema="dbo")]
     public class BankAccountBalanceAttachmentType
     {
-        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.BiometricIrisAttachmentType-DirectLoanRequestAttachment.cs); not columns of this table
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]
         public string account_balance_name { get; set; }
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]

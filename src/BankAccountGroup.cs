@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
 				);
 		}
 		public string BankAccountGroupName { get; set; }
-		/// <summary>The table and the names of its columns, as CRUD.791.cs writes them into its statements.</summary>
+		/// <summary>The table and the names of its columns, as CRUD.BankAccountGroup-PayRollProcessProcessingException.cs writes them into its statements.</summary>
 		public static string CTableName => new BankAccountGroup()._TableName;
 		public const string CFieldEntryID = "EntryID";
 		public const string CFieldParentFK = "ParentFK";
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
 		public const string CFieldUpdatedOn = "UpdatedOn";
 		public const string CFieldIsDeleted = "IsDeleted";
 		/// <summary>
-		/// The queries and messages of CRUD.791.cs. Hidden strings of the program: declared only so that their callers
+		/// The queries and messages of CRUD.BankAccountGroup-PayRollProcessProcessingException.cs. Hidden strings of the program: declared only so that their callers
 		/// compile; they are not in this repository, so each throws when read.
 		/// </summary>
 		public static string ONE_BankAccountGroup { get { throw global::A.OTWB.Hidden(); } }

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
     [Table("tbBankReconciliation",Schema="dbo")]
     public  class BankReconciliation
     {
-        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.BiometricIrisAttachmentType-DirectLoanRequestAttachment.cs); not columns of this table
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]
         public int? bank_account_balance_id { get; set; }
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]

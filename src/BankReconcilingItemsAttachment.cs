@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     [Table("tbBankReconcilingItemsAttachment", Schema = "dbo")]
     public class BankReconcilingItemsAttachment
     {
-        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.BiometricIrisAttachmentType-DirectLoanRequestAttachment.cs); not columns of this table
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]
         public int? bank_reconcilinjg_item_id { get; set; }
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]

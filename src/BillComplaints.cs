@@ -285,7 +285,7 @@ namespace ErpWeb.Services.Models {
 		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 		public string FromTalabat { get; set; }
 		public string SystemIT { get; set; }
-		// Columns BusinessLogic.242.cs reads on BillComplaints.
+		// Columns BusinessLogic.BillBoardBooking-BillComplaints.cs reads on BillComplaints.
 		public string ComplaintLocationLattitude { get; set; }
 	} //BillComplaints
 

@@ -359,7 +359,7 @@ namespace ErpWeb.Services.Models
 
         public int? BillLevelCodeFK { get; set; }
         public int? CurrencyFK { get; set; }
-        // Columns read by BusinessLogic.243.cs that no file declared.
+        // Columns read by BusinessLogic.BillComplaints-BillGroup.cs that no file declared.
         public string BillGroupDesc { get; set; }
         public decimal TotalAmt { get; set; }
 

@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
 		public DateTime? UpdatedOn { get; set; }
 		public decimal? PayeeAmountFixed { get; set; }
 		public decimal? PayeeAmountPercent { get; set; }
-		// Columns BusinessLogic.439.cs reads on BillPaymentInstruction.
+		// Columns BusinessLogic.PayrollServiceRecurring-BillPaymentInstruction.cs reads on BillPaymentInstruction.
 		public int DebitDay { get; set; }
 		public DateTime LastCharged { get; set; }
 		public string SysRefBiller { get; set; }

@@ -87,14 +87,14 @@ namespace ErpWeb.Services.Models
 			get { return A.OTWB.B(1309718); }
 		}
 
-		/// <summary>The query of the row with this EntryID (CRUD.1177.cs).</summary>
+		/// <summary>The query of the row with this EntryID (CRUD.BillService-BillTracker.cs).</summary>
 		public static string ByEntryID(int id)
 		{
 			return "SELECT * FROM " + new BillService()._TableName + " WHERE EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		/// <summary>
-		/// The pieces of the delete condition that CRUD.1177.cs hands to its procedure. Hidden strings of the program:
+		/// The pieces of the delete condition that CRUD.BillService-BillTracker.cs hands to its procedure. Hidden strings of the program:
 		/// declared only so that their callers compile; they are not in this repository, so each throws when read.
 		/// </summary>
 		public string Delete { get { throw A.OTWB.Hidden(); } }

@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
         public byte pMonth { get { return _pMonth; } set { _pMonth = value; } }
         public short pYear { get { return _pYear; } set { _pYear = value; } }
         public decimal? AmountInWords { get; set; }
-        // Columns BusinessLogic.111.cs reads on BilledPreviousYearsArrears.
+        // Columns BusinessLogic.WsEcoGetBalance-BilledPreviousYearsArrears.cs reads on BilledPreviousYearsArrears.
         public string Authorized { get; set; }
         public string BilledList { get; set; }
         public string ContactPerson { get; set; }

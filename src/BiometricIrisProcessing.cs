@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models { using global::System;
 
     [Table("tbBiometricIrisProcessing", Schema = "dbo")]
     public class BiometricIrisProcessing {
-      // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+      // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.BiometricIrisAttachmentType-DirectLoanRequestAttachment.cs); not columns of this table
       [System.ComponentModel.DataAnnotations.Schema.NotMapped]
       public int? biometric_iris_processing_id => EntryID;
       [System.ComponentModel.DataAnnotations.Schema.NotMapped]

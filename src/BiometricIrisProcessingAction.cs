@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     [Table("tbBiometricIrisProcessingAction", Schema = "dbo")]
     public partial class BiometricIrisProcessingAction
     {
-        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.BiometricIrisAttachmentType-DirectLoanRequestAttachment.cs); not columns of this table
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]
         public int? biometric_iris_processing_id { get; set; }
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Sys Ref")]
         public String SysRef { get; set; }
 
-        // Columns used by the callers (BusinessLogic.224.cs, BusinessLogic.571.cs) that no file declared.
+        // Columns used by the callers (BusinessLogic.BiometricFingerProcessing-BiometricIris.cs, BusinessLogic.BiometricIrisProcessing.cs) that no file declared.
         public String ActionCode { get; set; }
         public String Description { get; set; }
                 

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     [Table("tbBiometricIrisProcessingException", Schema ="dbo")]
     public partial class BiometricIrisProcessingException
     {
-        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.BiometricIrisAttachmentType-DirectLoanRequestAttachment.cs); not columns of this table
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]
         public int? biometric_iris_processing_id { get; set; }
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]

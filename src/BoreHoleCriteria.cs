@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
         public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }
         public static string SysDataSP { get; set; }
         public static string NameSPGet { get; set; }
-        // Columns read by BusinessLogic.591.cs that no file declared.
+        // Columns read by BusinessLogic.BoreHole-BoreHoleCriteria.cs that no file declared.
         public string Category { get; set; }
         public decimal? MinDistanceToHouse { get; set; }
         public decimal? MinDistanceToSepticTank { get; set; }

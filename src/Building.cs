@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
 		public string City { get; set; }
 		public string Postcode { get; set; }
 		public string PropertyType { get; set; }
-		// Columns BusinessLogic.247.cs reads on Building.
+		// Columns BusinessLogic.BilledPropertyItem-Building.cs reads on Building.
 		public virtual Currency CurrencyCurrencyFK => CurrencyFK == null ? null : global::System.Linq.Enumerable.FirstOrDefault(DTO.Currency(global::ErpWeb.Services.MyCode.Utils.V("SELECT * FROM " + new Currency()._TableName + " WHERE EntryID = @id", new global::System.Data.SqlClient.SqlParameter("@id", CurrencyFK)).GetAwaiter().GetResult()));
 		public string GrossBuildingArea { get; set; }
 		public string Measures { get; set; }

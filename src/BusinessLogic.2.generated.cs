@@ -251,7 +251,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Notification for ContractAttachment; the response status is not checked.
         /// </summary>
-        #if REPEAT // built in BusinessLogic.623.cs
+        #if REPEAT // built in BusinessLogic.Contract-ContractParty.cs
         public static async Task NotifyAfterPost(ContractAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             try
@@ -290,7 +290,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Notification for ContractAttachmentType; error replies from the backend do not throw.
         /// </summary>
-        #if REPEAT // built in BusinessLogic.623.cs
+        #if REPEAT // built in BusinessLogic.Contract-ContractParty.cs
         public static async Task NotifyAfterPost(ContractAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             try
@@ -440,7 +440,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Notification for CorporateAttachment; error replies do not throw.
         /// </summary>
-        #if REPEAT // built in BusinessLogic.625.cs
+        #if REPEAT // built in BusinessLogic.CorporateAttachment-CorporateFinancialDetails.cs
         public static async Task NotifyAfterPost(CorporateAttachment cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             try
@@ -479,7 +479,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Notification for CorporateAttachmentType; the response is discarded.
         /// </summary>
-        #if REPEAT // built in BusinessLogic.625.cs
+        #if REPEAT // built in BusinessLogic.CorporateAttachment-CorporateFinancialDetails.cs
         public static async Task NotifyAfterPost(CorporateAttachmentType cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             try
@@ -518,7 +518,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Notification for CorporateFinancial; the response status is not checked.
         /// </summary>
-        #if REPEAT // built in BusinessLogic.625.cs
+        #if REPEAT // built in BusinessLogic.CorporateAttachment-CorporateFinancialDetails.cs
         public static async Task NotifyAfterPost(CorporateFinancial cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             try
@@ -557,7 +557,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Notification for CorporateFinancialDetails; error replies do not throw.
         /// </summary>
-        #if REPEAT // built in BusinessLogic.625.cs
+        #if REPEAT // built in BusinessLogic.CorporateAttachment-CorporateFinancialDetails.cs
         public static async Task NotifyAfterPost(CorporateFinancialDetails cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             try
@@ -596,7 +596,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Notification for CorporateIdentification; the response is discarded.
         /// </summary>
-        #if REPEAT // built in BusinessLogic.626.cs
+        #if REPEAT // built in BusinessLogic.CorporateIdentification-Notify.cs
         public static async Task NotifyAfterPost(CorporateIdentification cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             try

@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
         /// Same as the divorce notice, but files live under
         /// Uploads/&lt;site&gt;/DownloadFolder/&lt;EntryID&gt;.
         /// </summary>
-        #if REPEAT // built in BusinessLogic.639.cs
+        #if REPEAT // built in BusinessLogic.DownloadFolder-DrivingLicense.cs
         private static async Task NotifyAfterPost(DownloadFolder Execution, Utils.CrudAction Action, string SubmitType, bool sendAfterInsert)
         {
             var SiteName = Utils.GetClientName();

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class BusinessLogic
     {
-        /// <summary>The attachments of a change of name that are not deleted (BusinessLogic.618.cs).</summary>
+        /// <summary>The attachments of a change of name that are not deleted (BusinessLogic.CarriageMode-ChangeOfName.cs).</summary>
         public static async Task<List<ChangeOfNameAttachment>> GetChangeOfNameAttachments(int changeOfNameId)
         {
             return DTO.ChangeOfNameAttachment(await Utils.V("SELECT * FROM dbo.tbChangeOfNameAttachment WHERE ChangeOfNameFK = @ChangeOfNameFK AND IsDeleted = 0",

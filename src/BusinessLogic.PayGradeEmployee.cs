@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
         /// Convert.ToString gives an empty string for null, so missing fields print blank. Encoding
         /// stops record text from being read as markup in the HTML body.
         /// </summary>
-        #if REPEAT // built in BusinessLogic.244.cs
+        #if REPEAT // built in BusinessLogic.BillGroup-BillItem.cs
         private static string HtmlEncodeField(object value) {
             return WebUtility.HtmlEncode(Convert.ToString(value));
         }

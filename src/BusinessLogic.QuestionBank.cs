@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         /// Unlike the other notices, pairs carry no "&lt;br/&gt;" separator and the body begins
         /// with action flags. The "QuestionBank " prefix is added only after the body is built.
         /// </summary>
-        #if REPEAT // built in BusinessLogic.394.cs
+        #if REPEAT // built in BusinessLogic.QuestionBank-StudentAppraisalCriteria.cs
         public static async Task NotifyAfterPost(QuestionBank QuestionBank, Utils.CrudAction CrudAction, string EmailMsg, bool ErrorMsg)
         {
             string ClientName = Utils.GetClientName();

@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
 		}
  
 
-        #if REPEAT // built in BusinessLogic.735.cs
+        #if REPEAT // built in BusinessLogic.SupportKb-Support.cs
         public static async Task NotifyAfterPost(ErpWeb.Services.Models.SupportKb cc, ErpWeb.Services.MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
 		{			
 			await Task.CompletedTask;
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
 		}
  
 
-        #if REPEAT // built in BusinessLogic.735.cs
+        #if REPEAT // built in BusinessLogic.SupportKb-Support.cs
         public static async Task NotifyAfterPost(ErpWeb.Services.Models.SupportKbAttachment cc, ErpWeb.Services.MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
 		{			
 			await Task.CompletedTask;
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
 		}
  
 
-        #if REPEAT // built in BusinessLogic.735.cs
+        #if REPEAT // built in BusinessLogic.SupportKb-Support.cs
         public static async Task NotifyAfterPost(ErpWeb.Services.Models.SupportKbAttachmentType cc, ErpWeb.Services.MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
 		{			
 			await Task.CompletedTask;
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
         #endif
  
 
-        #if REPEAT // built in BusinessLogic.735.cs
+        #if REPEAT // built in BusinessLogic.SupportKb-Support.cs
         public static async Task ValidateBeforePost(ErpWeb.Services.Models.Support cc, ErpWeb.Services.MyCode.Utils.CrudAction action)
         {			
 			await Task.CompletedTask;
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
         #endif
  
 
-        #if REPEAT // built in BusinessLogic.735.cs
+        #if REPEAT // built in BusinessLogic.SupportKb-Support.cs
         public static async Task NotifyAfterPost(ErpWeb.Services.Models.Support cc, ErpWeb.Services.MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
 		{			
 			await Task.CompletedTask;
@@ -334,7 +334,7 @@ namespace ErpWeb.Services.Models
 		}
  
 
-        #if REPEAT // built in BusinessLogic.737.cs
+        #if REPEAT // built in BusinessLogic.TaxAuditAttachmentType-TaxAuditComplaintType.cs
         public static async Task NotifyAfterPost(ErpWeb.Services.Models.TaxAuditAttachmentType cc, ErpWeb.Services.MyCode.Utils.CrudAction action, string newUrlPath, bool isPopup)
 		{			
 			await Task.CompletedTask;

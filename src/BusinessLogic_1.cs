@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 		/// HtmlEncode escapes characters such as &lt;, &gt; and &amp;, so user-entered text cannot
 		/// change the markup of the mail body.
 		/// </summary>
-		#if REPEAT // built in BusinessLogic.271.cs
+		#if REPEAT // built in BusinessLogic.Investment-Invoice.cs
 		private static string EncodeMailText(object value)
 		{
 			return WebUtility.HtmlEncode(Convert.ToString(value));

@@ -263,7 +263,7 @@ namespace ErpWeb.Services.Models
             await Task.CompletedTask;
         }
 
-        #if REPEAT // built in BusinessLogic.414.cs
+        #if REPEAT // built in BusinessLogic.IcePaymentEscrow-IcePayment.cs
         public static async Task NotifyAfterPost(IcePaymentEscrow cc, CrudAction action, string newUrlPath, bool isPopup)
         {
             return;

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
         /// finished Task. Awaiting it costs nothing and never faults. newUrlPath defaults to null
         /// and isPopup to false when the caller leaves them out.
         /// </summary>
-        #if REPEAT // built in BusinessLogic.634.cs
+        #if REPEAT // built in BusinessLogic.CourtFilingAttachment-CourtFilingType.cs
         public static async Task NotifyAfterPost(CourtFilingFee cc, CrudAction action, string newUrlPath = null, bool isPopup = false)
         {
         }
@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         {
             return; ;
         }
-        #if REPEAT // built in BusinessLogic.634.cs
+        #if REPEAT // built in BusinessLogic.CourtFilingAttachment-CourtFilingType.cs
         public static async Task NotifyAfterPost(CourtFilingFeePayments cc, CrudAction action, string newUrlPath = null, bool isPopup = false)
         {
         }
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
         {
             return; ;
         }
-        #if REPEAT // built in BusinessLogic.634.cs
+        #if REPEAT // built in BusinessLogic.CourtFilingAttachment-CourtFilingType.cs
         public static async Task NotifyAfterPost(CourtFilingType cc, CrudAction action, string newUrlPath = null, bool isPopup = false)
         {
         }
@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
         {
             return; ;
         }
-        #if REPEAT // built in BusinessLogic.635.cs
+        #if REPEAT // built in BusinessLogic.CrimeReportingAttachmentType-CrimeVictims.cs
         public static async Task NotifyAfterPost(CrimeReporting cc, CrudAction action, string newUrlPath = null, bool isPopup = false)
         {
         }
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
         {
             return; ;
         }
-        #if REPEAT // built in BusinessLogic.635.cs
+        #if REPEAT // built in BusinessLogic.CrimeReportingAttachmentType-CrimeVictims.cs
         public static async Task NotifyAfterPost(CrimeReportingAttachment cc, CrudAction action, string newUrlPath = null, bool isPopup = false)
         {
         }
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
         {
             return; ;
         }
-        #if REPEAT // built in BusinessLogic.635.cs
+        #if REPEAT // built in BusinessLogic.CrimeReportingAttachmentType-CrimeVictims.cs
         public static async Task NotifyAfterPost(CrimeReportingAttachmentType cc, CrudAction action, string newUrlPath = null, bool isPopup = false)
         {
         }
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
         {
             return; ;
         }
-        #if REPEAT // built in BusinessLogic.635.cs
+        #if REPEAT // built in BusinessLogic.CrimeReportingAttachmentType-CrimeVictims.cs
         public static async Task NotifyAfterPost(CrimeVictims cc, CrudAction action, string newUrlPath = null, bool isPopup = false)
         {
         }
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
         {
             return; ;
         }
-        #if REPEAT // built in BusinessLogic.636.cs
+        #if REPEAT // built in BusinessLogic.Customer.cs
         public static async Task NotifyAfterPost(Customer cc, CrudAction action, string newUrlPath = null, bool isPopup = false)
         {
         }
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         {
             return; ;
         }
-        #if REPEAT // built in BusinessLogic.636.cs
+        #if REPEAT // built in BusinessLogic.Customer.cs
         public static async Task NotifyAfterPost(CustomerAttachment cc, CrudAction action, string newUrlPath = null, bool isPopup = false)
         {
         }
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
         {
             return; ;
         }
-        #if REPEAT // built in BusinessLogic.636.cs
+        #if REPEAT // built in BusinessLogic.Customer.cs
         public static async Task NotifyAfterPost(CustomerAttachmentType cc, CrudAction action, string newUrlPath = null, bool isPopup = false)
         {
         }

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        #if REPEAT // built in CRUD.1697.cs
+        #if REPEAT // built in CRUD.DrivingLicense.cs
         public static async Task<List<BM>> BM(string UserEntryIDP, int PageNoP, int PageSizeP, string SessionIDP) => DTO.DrivingLicense(await MyCode.Utils.V(BM.ALL(UserEntryIDP, PageNoP, PageSizeP) + SessionIDP));
         #endif
     }

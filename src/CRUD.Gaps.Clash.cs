@@ -11,13 +11,13 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         /// <summary>
-        /// The condition that CRUD.859.cs puts after a select ({SQLSelect()}{Constraint} AND ...): its text is shown
+        /// The condition that CRUD.CacShareholdersMeeting.cs puts after a select ({SQLSelect()}{Constraint} AND ...): its text is shown
         /// by no file, so it is declared as the hidden strings are and throws when read.
         /// </summary>
         public static string Constraint { get { throw global::A.OTWB.Hidden(); } }
 
         /// <summary>
-        /// The PlotOwnerShipAttachmentType row as stored, before CRUD.1970.cs writes its changes: the row must exist
+        /// The PlotOwnerShipAttachmentType row as stored, before CRUD.PlotOwnerShipAttachment.cs writes its changes: the row must exist
         /// once and carry the caller's row version (as PlotOwnerShipAttachmentTemp checks its row).
         /// </summary>
         public static async Task<PlotOwnerShipAttachmentType> PlotOwnerShipAttachmentTypeTemp(PlotOwnerShipAttachmentType d)
@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
         }
 
         /// <summary>
-        /// The PayerPayeeTrans row of this EntryID (null where none stands), as CRUD.669.cs reads it before an update;
+        /// The PayerPayeeTrans row of this EntryID (null where none stands), as CRUD.PayerPayee.cs reads it before an update;
         /// hands on to PayerPayeeTrans(int).
         /// </summary>
         public static async Task<PayerPayeeTrans> Read(int EntryID)
@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
         }
 
         /// <summary>
-        /// The first PayerPayeeTrans row that sql reads (null where none), as CRUD.669.cs reads the row before posting;
+        /// The first PayerPayeeTrans row that sql reads (null where none), as CRUD.PayerPayee.cs reads the row before posting;
         /// hands on to DTO.PayerPayeeTrans(sql).
         /// </summary>
         public static async Task<PayerPayeeTrans> ReadWhere(string sql)
@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
 
         /// <summary>
         /// Updates the row of table with this EntryID through parameters and returns it as view shows it: the form of
-        /// CRUD.1750.cs, U(table, "[A]=@A, [B]=@B", "A=N'<literal>',B=N'<literal>'", view, id), where each literal is
+        /// CRUD.FAQ-FADisposals.cs, U(table, "[A]=@A, [B]=@B", "A=N'<literal>',B=N'<literal>'", view, id), where each literal is
         /// as Utils.valNull writes it (null, a number, or quoted text) and becomes the value of its parameter.
         /// </summary>
         public static async Task<SqlDataReader> U(string table, string sets, string values, string view, int entryID)

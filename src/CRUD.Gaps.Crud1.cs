@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         /// <summary>
-        /// The InsurancePlanPremium rows of this EntryID whose key (when given) has that value, as CRUD.1435.cs reads
+        /// The InsurancePlanPremium rows of this EntryID whose key (when given) has that value, as CRUD.InsurancePlanBenefits-InsurancePlanPremium.cs reads
         /// them back before and after an update; hands on to InsurancePlanPremium(int).
         /// </summary>
         public static async Task<List<InsurancePlanPremium>> InsurancePlanPremium(Func<InsurancePlanPremium, int> key, int entryId)
@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
 
         /// <summary>
         /// Writes the changes of row over previous (the row as read before) and returns the row as saved, as
-        /// CRUD.1435.cs calls it; hands on to InsurancePlanPremiumSave, which reads the previous row itself.
+        /// CRUD.InsurancePlanBenefits-InsurancePlanPremium.cs calls it; hands on to InsurancePlanPremiumSave, which reads the previous row itself.
         /// </summary>
         public static async Task<InsurancePlanPremium> UpdateInsurancePlanPremium(InsurancePlanPremium previous, InsurancePlanPremium row)
         {
@@ -28,8 +28,8 @@ namespace ErpWeb.Services.Models
         }
 
         /// <summary>
-        /// The row as stored before a change, checked against the one changed (CRUD.57.cs); hands on to
-        /// PickupDetailsAttachmentType(PickupDetailsAttachmentType) of CRUD.58.cs.
+        /// The row as stored before a change, checked against the one changed (CRUD.PickupDetailsAttachment.cs); hands on to
+        /// PickupDetailsAttachmentType(PickupDetailsAttachmentType) of CRUD.PickupDetailsAttachmentType-PickupDetailsExtra.cs.
         /// </summary>
         internal static Task<PickupDetailsAttachmentType> GetPrevData(PickupDetailsAttachmentType row)
         {
@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
         }
 
         /// <summary>
-        /// Runs sql (a query or a procedure call) and returns its reader, as CRUD.973.cs reads the RestrictedIp rows through
+        /// Runs sql (a query or a procedure call) and returns its reader, as CRUD.RestrictedIp.cs reads the RestrictedIp rows through
         /// it; hands on to Utils.V.
         /// </summary>
         public static Task<System.Data.SqlClient.SqlDataReader> Q(string sql)
@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
 
         /// <summary>
         /// Runs the update procedure procedure with the assignments sets for the rows that where finds, and returns the
-        /// rows (CRUD.973.cs); hands on to Utils.K.
+        /// rows (CRUD.RestrictedIp.cs); hands on to Utils.K.
         /// </summary>
         internal static Task<System.Data.SqlClient.SqlDataReader> DoQhAsync(string procedure, string sets, string where)
         {

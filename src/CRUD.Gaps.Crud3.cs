@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        /// <summary>The stored row of the purpose being edited (CRUD.471.cs: TalviniaPurpose_UPDATE), refused where another user changed it since it was read (as Talvinia_UPDATE there).</summary>
+        /// <summary>The stored row of the purpose being edited (CRUD.TalviniaItems-TalviniaPurpose.cs: TalviniaPurpose_UPDATE), refused where another user changed it since it was read (as Talvinia_UPDATE there).</summary>
         public static async Task<TalviniaPurpose> TalviniaPurpose_GetRecord(TalviniaPurpose purpose)
         {
             List<TalviniaPurpose> rows = DTO.TalviniaPurpose(await Utils.V("SELECT * FROM [dbo].[TalviniaPurpose] WHERE EntryID = @EntryID", new SqlParameter("@EntryID", purpose.EntryID)));
@@ -18,20 +18,20 @@ namespace ErpWeb.Services.Models
             return rows == null ? null : rows.FirstOrDefault();
         }
 
-        /// <summary>The items that WHEREClause finds (CRUD.471.cs: TalviniaPurpose_DELETE); hands on to Talvinia_SELECT.</summary>
+        /// <summary>The items that WHEREClause finds (CRUD.TalviniaItems-TalviniaPurpose.cs: TalviniaPurpose_DELETE); hands on to Talvinia_SELECT.</summary>
         public static Task<List<TalviniaItems>> TalviniaItems_SELECT(string WHEREClause)
         {
             return Talvinia_SELECT(WHEREClause, 1, int.MaxValue);
         }
 
-        /// <summary>The stored row of the record being deleted, read as POST_UPDATE reads it (CRUD.1362.cs: POST_DELETE).</summary>
+        /// <summary>The stored row of the record being deleted, read as POST_UPDATE reads it (CRUD.NoncorporateDuplicateAllowed.cs: POST_DELETE).</summary>
         public static async Task<NoncorporateDuplicateAllowed> GetStoredRecord(NoncorporateDuplicateAllowed record)
         {
             List<NoncorporateDuplicateAllowed> rows = await NoncorporateDuplicateAllowed(record.EntryID);
             return rows == null || rows.Count != 1 ? null : rows[0];
         }
 
-        /// <summary>The stored row of the rate being updated (CRUD.1483.cs: KSV); hands on to TaxableItemRate(id).</summary>
+        /// <summary>The stored row of the rate being updated (CRUD.TaxFilingPaymentsDetails-TaxableItemRate.cs: KSV); hands on to TaxableItemRate(id).</summary>
         public static async Task<TaxableItemRate> US(TaxableItemRate rate)
         {
             List<TaxableItemRate> rows = await TaxableItemRate(rate.EntryID);
@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
 
         /// <summary>
         /// The tax classifications of a customer and classification on a date (none: all dates), through the
-        /// procedure that List(organization, organizationUnit, date) runs; pageSize 0 gives all rows (CRUD.1920.cs:
+        /// procedure that List(organization, organizationUnit, date) runs; pageSize 0 gives all rows (CRUD.NoncorporateTaxClassification-NoncorporateTag.cs:
         /// GetCurrentRecord).
         /// </summary>
         public static async Task<List<NoncorporateTaxClassification>> List(int NoncorporateFK, int TaxClassificationFK, DateTime? date, int pageNo, int pageSize)
@@ -52,14 +52,14 @@ namespace ErpWeb.Services.Models
             return pageSize > 0 ? rows.Skip((Math.Max(pageNo, 1) - 1) * pageSize).Take(pageSize).ToList() : rows;
         }
 
-        /// <summary>The stored row of the team (CRUD.1264.cs: UpdateProjectTeam, DeleteProjectTeam).</summary>
+        /// <summary>The stored row of the team (CRUD.JobBankCharges-ProjectTeam.cs: UpdateProjectTeam, DeleteProjectTeam).</summary>
         public static async Task<ProjectTeam> ReadSingle(ProjectTeam team)
         {
             List<ProjectTeam> rows = await ProjectTeam(team.EntryID);
             return rows == null ? null : rows.FirstOrDefault();
         }
 
-        /// <summary>The rows of the teams (CRUD.1264.cs: LoadProjectTeam).</summary>
+        /// <summary>The rows of the teams (CRUD.JobBankCharges-ProjectTeam.cs: LoadProjectTeam).</summary>
         public static async Task<List<ProjectTeam>> ReadAll(ProjectTeam team)
         {
             return DTO.ProjectTeam(await Utils.V(Models.ProjectTeam.ALL()));
@@ -68,19 +68,19 @@ namespace ErpWeb.Services.Models
 
     public partial class BusinessLogic
     {
-        /// <summary>The stored row of the team (CRUD.1264.cs: LoadProjectTeam); hands on to CRUD.ReadSingle.</summary>
+        /// <summary>The stored row of the team (CRUD.JobBankCharges-ProjectTeam.cs: LoadProjectTeam); hands on to CRUD.ReadSingle.</summary>
         public static Task<ProjectTeam> ReadId(ProjectTeam team)
         {
             return CRUD.ReadSingle(team);
         }
 
-        /// <summary>The settings rows the team form lists (CRUD.1264.cs: LoadProjectTeam).</summary>
+        /// <summary>The settings rows the team form lists (CRUD.JobBankCharges-ProjectTeam.cs: LoadProjectTeam).</summary>
         public static Task<List<Config>> ReadTeam()
         {
             return DTO.Config("SELECT * FROM [dbo].[Config]");
         }
 
-        /// <summary>The users the team form lists as members (CRUD.1264.cs: LoadProjectTeam).</summary>
+        /// <summary>The users the team form lists as members (CRUD.JobBankCharges-ProjectTeam.cs: LoadProjectTeam).</summary>
         public static Task<List<UserData>> ReadTeamMember()
         {
             return DTO.UserData(Models.UserData.ALL());
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 
     public static partial class DTO
     {
-        /// <summary>The row of that EntryID, or null (CRUD.1612.cs: UpdateComplete); hands on to CRUD.ChangeOfNameCorporate(id).</summary>
+        /// <summary>The row of that EntryID, or null (CRUD.ChangeOfNameAttachmentType-ChangeOfNameCorporate.cs: UpdateComplete); hands on to CRUD.ChangeOfNameCorporate(id).</summary>
         public static async Task<ChangeOfNameCorporate> ChangeOfNameCorporateBy_EFK(int EntryID)
         {
             List<ChangeOfNameCorporate> rows = await CRUD.ChangeOfNameCorporate(EntryID);
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         }
 
         /// <summary>
-        /// Updates the row of table with that EntryID with sets and returns it (CRUD.182.cs:
+        /// Updates the row of table with that EntryID with sets and returns it (CRUD.BiometricFingerProcessingAction-BiometricFingerProcessingException.cs:
         /// DTO.I("rowguid", id, columns)); hands on to Utils.K.
         /// </summary>
         public static Task<SqlDataReader> I(string table, string EntryID, string sets)
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
-    // CRUD.182.cs: the stored rows of an exception before its update
+    // CRUD.BiometricFingerProcessingAction-BiometricFingerProcessingException.cs: the stored rows of an exception before its update
     public partial class BiometricFingerProcessingException
     {
         public static async Task<List<BiometricFingerProcessingException>> FETCH(int EntryID)
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
-    // CRUD.1920.cs: another user's save shows as a newer row version of the stored row
+    // CRUD.NoncorporateTaxClassification-NoncorporateTag.cs: another user's save shows as a newer row version of the stored row
     public partial class NoncorporateTaxClassification
     {
         public bool CompareTo(NoncorporateTaxClassification stored, out string differences)
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
-    // CRUD.1920.cs: date.ToDateTime(), where an empty or unreadable text is no date
+    // CRUD.NoncorporateTaxClassification-NoncorporateTag.cs: date.ToDateTime(), where an empty or unreadable text is no date
     public static class StringDateTimeExtensions
     {
         public static DateTime? ToDateTime(this string text)
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
-    // CRUD.2029.cs: the error a write procedure answers with instead of its row
+    // CRUD.Shipment.cs: the error a write procedure answers with instead of its row
     public class ResponseError
     {
         public int ErrorNumber { get; set; }
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
 
     public static partial class DTO
     {
-        /// <summary>The error rows of rdr, by their column names (CRUD.2029.cs: Delete).</summary>
+        /// <summary>The error rows of rdr, by their column names (CRUD.Shipment.cs: Delete).</summary>
         public static List<ResponseError> ResponseError(SqlDataReader rdr)
         {
             using (rdr)
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        /// <summary>1 where rdr has a column of that name (case ignored), else 0 (CRUD.2029.cs: Delete).</summary>
+        /// <summary>1 where rdr has a column of that name (case ignored), else 0 (CRUD.Shipment.cs: Delete).</summary>
         public static int hasCol(SqlDataReader rdr, string name)
         {
             for (int i = 0; i < rdr.FieldCount; i++)
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
-    // CRUD.2029.cs: the condition that finds the attachment a delete works on
+    // CRUD.Shipment.cs: the condition that finds the attachment a delete works on
     public partial class Shipment
     {
         public static string ENTRYIDCond(ShipmentAttachment attachment, Utils.CrudAction action, string sourceCode)
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
-    // CRUD.972.cs: Bi.AuditTrail.ChangeType.Create, the kind of change an audit entry records
+    // CRUD.WsZbGetStatementTrans-RestrictedIp.cs: Bi.AuditTrail.ChangeType.Create, the kind of change an audit entry records
     namespace Bi
     {
         public static class AuditTrail

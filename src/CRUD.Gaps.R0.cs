@@ -8,13 +8,13 @@ namespace ErpWeb.Services.Models
 {
     public partial class TaxTransCode
     {
-        /// <summary>The query of the code of that EntryID (CRUD.532.cs).</summary>
+        /// <summary>The query of the code of that EntryID (CRUD.TaxTransCode-TaxTransDetails.cs).</summary>
         public static string ByID(int id)
         {
             return "SELECT * FROM tbTaxTransCode WHERE EntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
-        /// <summary>ALL as CRUD.532.cs calls it, with its argument names: hands on to ALL(search, pageNo, pageSize).</summary>
+        /// <summary>ALL as CRUD.TaxTransCode-TaxTransDetails.cs calls it, with its argument names: hands on to ALL(search, pageNo, pageSize).</summary>
         public static string ALL(string sSQLCondition, int? piPageNo, int? piPageSize)
         {
             return ALL(sSQLCondition, piPageNo ?? 1, piPageSize ?? 25);
@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 
     public static partial class DTO
     {
-        /// <summary>The rows of a DataTable as TaxTransDetails, read as TaxTransDetails(SqlDataReader) reads them (CRUD.532.cs).</summary>
+        /// <summary>The rows of a DataTable as TaxTransDetails, read as TaxTransDetails(SqlDataReader) reads them (CRUD.TaxTransCode-TaxTransDetails.cs).</summary>
         public static List<TaxTransDetails> TaxTransDetails(DataTable table)
         {
             if (table == null) return null;

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     {
         /// <summary>
         /// The ProbateAssetsMovableItems rows of this id, ordered by orderColumn in direction ("asc" or "desc"); a page
-        /// size of 0 gives every row, else page pageNo of that size (Get of CRUD.1327.cs: Pagination(id, 0, 0, "asc", "EntryID")).
+        /// size of 0 gives every row, else page pageNo of that size (Get of CRUD.ProbateAssetsLifeInsurancePolicyDistribution-ProbateAssetsMovableItems.cs: Pagination(id, 0, 0, "asc", "EntryID")).
         /// </summary>
         public static async Task<List<ProbateAssetsMovableItems>> Pagination(string id, int pageNo, int pageSize, string direction, string orderColumn)
         {

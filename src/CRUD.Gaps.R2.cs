@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         /// <summary>
-        /// CRUD.1950.cs (LoadPensionEntitlement): the entitlements of the record's pension group that are not deleted,
+        /// CRUD.PayrollItem-PensionEntitlement.cs (LoadPensionEntitlement): the entitlements of the record's pension group that are not deleted,
         /// from row start on, limit rows at most (all of them where both are null).
         /// </summary>
         public static async Task<List<PensionEntitlement>> GetPensionEntitlements(PensionEntitlement ent, int? start, int? limit)

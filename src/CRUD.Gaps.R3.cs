@@ -8,7 +8,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     /// <summary>
-    /// The column pieces CRUD.961.cs builds its writes from: EntryID opens the key condition (" AND EntryID=", cut by
+    /// The column pieces CRUD.ContractAwardMilestone-ContractAwardRole.cs builds its writes from: EntryID opens the key condition (" AND EntryID=", cut by
     /// Substring(5)), every other column adds to the SET list (", Column=", cut by Substring(2)).
     /// </summary>
     public static class CrudFieldNames
@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         /// <summary>
-        /// The stored role of the posted one (Edit of CRUD.961.cs), with the checks the milestone's ValidateBeforePost
+        /// The stored role of the posted one (Edit of CRUD.ContractAwardMilestone-ContractAwardRole.cs), with the checks the milestone's ValidateBeforePost
         /// of that file makes: the row exists once, is not changed since it was read, and a user other than its owner may
         /// change it only with the override right or as its owner's line manager.
         /// </summary>

@@ -4,12 +4,12 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        /// <summary>The tables of PayEntitlement and PayGrade (as their _TableName), which CRUD.1935.cs writes its rows to.</summary>
+        /// <summary>The tables of PayEntitlement and PayGrade (as their _TableName), which CRUD.PayEntitlement-PayGrade.cs writes its rows to.</summary>
         internal static string PayEntitlementTable => new PayEntitlement()._TableName;
         internal static string PayGradeTable => new PayGrade()._TableName;
 
         /// <summary>
-        /// The checks of the row as stored before it is deleted (CRUD.1935.cs): the same as before an update, so it hands
+        /// The checks of the row as stored before it is deleted (CRUD.PayEntitlement-PayGrade.cs): the same as before an update, so it hands
         /// on to PayEntitlementVerifyUpdate.
         /// </summary>
         internal static Task<PayEntitlement> PayEntitlementVerifyDelete(PayEntitlement row)
@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
         }
 
         /// <summary>
-        /// The SQL pieces (assignments, parameters, checks, conditions, queries, separators) and messages of CRUD.1935.cs.
+        /// The SQL pieces (assignments, parameters, checks, conditions, queries, separators) and messages of CRUD.PayEntitlement-PayGrade.cs.
         /// Hidden strings of the program: declared only so that their callers compile; they are not in this repository,
         /// so each throws when read.
         /// </summary>
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
         internal static string RecordNotFoundMessage { get { throw global::A.OTWB.Hidden(); } }
         internal static string RowVersionChangedMessage { get { throw global::A.OTWB.Hidden(); } }
         internal static string SearchTooLongMessage { get { throw global::A.OTWB.Hidden(); } }
-        /// <summary>The read of a PayEntitlement by EntryID (CRUD.1935.cs; named apart from the method CRUD.SelectByEntryID of CRUD.1128.cs).</summary>
+        /// <summary>The read of a PayEntitlement by EntryID (CRUD.PayEntitlement-PayGrade.cs; named apart from the method CRUD.SelectByEntryID of CRUD.SqlChangeDeleteDetails.cs).</summary>
         internal static string PayEntitlementSelectByEntryID { get { throw global::A.OTWB.Hidden(); } }
         internal static string SelectBySearch { get { throw global::A.OTWB.Hidden(); } }
         internal static string Separator { get { throw global::A.OTWB.Hidden(); } }

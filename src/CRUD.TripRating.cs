@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             return DTO.TripRating(_dr);
         }
 
-        #if REPEAT // built in CRUD.1100.cs
+        #if REPEAT // built in CRUD.TripRating-TripRatingItem.cs
         public static async Task<List<TripRating>> TripRating(string _W, int _PageIndex, int _PageSize)
         {
             SqlDataReader _dr = await Utils.V(ErpWeb.Services.Models.TripRating.ALL(_W, _PageIndex, _PageSize));

@@ -3,7 +3,7 @@ namespace ErpWeb.Services.Models
     public partial class CRUD
     {
         /// <summary>
-        /// The queries, conditions and message of CRUD.1131.cs (VehicleHackneyAttachment). Hidden strings of the program:
+        /// The queries, conditions and message of CRUD.VehicleHackneyAttachment.cs (VehicleHackneyAttachment). Hidden strings of the program:
         /// declared only so that their callers compile; they are not in this repository, so each throws when read.
         /// </summary>
         internal static string sConfig { get { throw global::A.OTWB.Hidden(); } }

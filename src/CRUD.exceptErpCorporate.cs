@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
 			var utils = (Utils.V(ErpWeb.Services.Models.NfcCollector.ALL(SearchQ, PageNumber, PageSize) + " AND " + QuoteIdentifier(FieldName) + "=" + FieldValue.ToString(System.Globalization.CultureInfo.InvariantCulture)));
 			return DTO.NfcCollector(await utils);
 		}
-		#if REPEAT // built in CRUD.1422.cs
+		#if REPEAT // built in CRUD.HealthInsurancePlan-HealthInsurancePremium.cs
 		private static string QuoteIdentifier(string name)
 		{
 			if (string.IsNullOrWhiteSpace(name)) throw new ArgumentException("Column name is required.", nameof(name));

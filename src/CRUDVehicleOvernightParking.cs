@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
             return DTO.VehicleOvernightParking(await Utils.V(ErpWeb.Services.Models.VehicleOvernightParking.ALL(CompanyBranchFK, yr, mnth) + " AND CW." + QuoteColumnName(fieldName) + " = " + fieldValue.ToString(CultureInfo.InvariantCulture)));
         }
 
-        #if REPEAT // built in CRUD.1074.cs
+        #if REPEAT // built in CRUD.BuildingType-DataPlan.cs
         private static string QuoteColumnName(string name)
         {
             if (String.IsNullOrWhiteSpace(name)) throw new ArgumentException("A column name is required.", nameof(name));

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
             var response = await Utils.V(ErpWeb.Services.Models.MenuRole.ALL("", page, pageSize));
             return DTO.MenuRole(response);
         }
-        #if REPEAT // built in CRUD.1888.cs
+        #if REPEAT // built in CRUD.MenuRole-MethodOfBirth.cs
         public static async Task<List<MenuRole>> MenuRole(int EntryID)
         {
             var response = await Utils.V("select * from MenuRole where IsActive = 1 and IsDeleted = 0 and EntryID = " + EntryID.ToString());
@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             return DTO.MenuRole(response);
         }
 
-        #if REPEAT // built in CRUD.1888.cs
+        #if REPEAT // built in CRUD.MenuRole-MethodOfBirth.cs
         public static async Task<List<MenuRole>> MenuRole(string ColumnName, int StartPosition, int MaximumRows)
         {
             var response = await Utils.V(ErpWeb.Services.Models.MenuRole.ALL(ColumnName, StartPosition, MaximumRows));

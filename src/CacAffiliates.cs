@@ -259,7 +259,7 @@ namespace ErpWeb.Services.Models
 		public long SysRowVersion { get; set; }
 		public int? UpdatedBy { get; set; }
 		public DateTime? UpdatedOn { get; set; }
-		// Columns BusinessLogic.148.cs reads on CacAffiliates.
+		// Columns BusinessLogic.WsZbCibUploadService-CacAffiliates.cs reads on CacAffiliates.
 		public Companies CompanyFKCompanies { get; set; }
 		public virtual Employee EmployeeEmployeeFK => EmployeeFK == null ? null : global::System.Linq.Enumerable.FirstOrDefault(DTO.Employee(global::ErpWeb.Services.MyCode.Utils.V("SELECT * FROM " + new Employee()._TableName + " WHERE EntryID = @id", new global::System.Data.SqlClient.SqlParameter("@id", EmployeeFK)).GetAwaiter().GetResult()));
 	}

@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
 + "" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
-		// Columns BusinessLogic.149.cs reads on CacBodMeeting.
+		// Columns BusinessLogic.CacAffiliates-CacBodMeeting.cs reads on CacBodMeeting.
 		public string Attachments10 { get; set; }
 		public string Attachments11 { get; set; }
 		public string Attachments12 { get; set; }

@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
 	}
 	public partial class DTO
 	{
-		#if REPEAT // built in DTO.77.cs
+		#if REPEAT // built in DTO.CacAffiliatesAdded-CacCompanyLien.cs
 		public static List<CacBodMeetingAttendance> CacBodMeetingAttendance(SqlDataReader dr)
 		{
 			var rt = new List<CacBodMeetingAttendance>();

@@ -1,6 +1,6 @@
 using System;
 
-// Columns that DTO.246.cs reads into these entities (its CacXTask readers, column by column) and that no other file
+// Columns that DTO.CacCompany-CacMeetingType.cs reads into these entities (its CacXTask readers, column by column) and that no other file
 // declared; each is typed as the reader converts it.
 namespace ErpWeb.Services.Models
 {

@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
 		public int? FiledBy { get; set; }
 		public DateTime? FilingDate { get; set; }
 		public string Name { get; set; }
-		// Read by BusinessLogic.150.cs; not columns of this table
+		// Read by BusinessLogic.CacBodMeeting-CacCompany.cs; not columns of this table
 		public DateTime? Incorporated { get; set; }
 		public decimal? AuthorisedShareCapital { get; set; }
 		public decimal? IssuedShareCapital { get; set; }

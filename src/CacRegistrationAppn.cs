@@ -245,7 +245,7 @@ namespace ErpWeb.Services.Models
 		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 		public string ReservedBy { get; set; }
 		public static string COLUMNS { get; set; }
-		/// <summary>The FROM part of the selects of CRUD.872.cs, with the alias CRA that their WHERE uses.</summary>
+		/// <summary>The FROM part of the selects of CRUD.CacRegistrationAppn.cs, with the alias CRA that their WHERE uses.</summary>
 		public const string FROM = " FROM [dbo].[tbCacRegistrationAppn] CRA";
 		public string NoOfShares { get; set; }
 	}

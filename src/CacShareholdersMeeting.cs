@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        // The select and the table under the names CRUD.859.cs reads (SQLSelect(), SQLTable): _SelectSQL and _TableName.
+        // The select and the table under the names CRUD.CacShareholdersMeeting.cs reads (SQLSelect(), SQLTable): _SelectSQL and _TableName.
         public string SQLSelect() { return _SelectSQL; }
         public string SQLTable { get { return _TableName; } }
 

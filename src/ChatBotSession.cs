@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             return $@"exec {SysDataSP}.dbo.[ChatBotSession_log_executeSql] @UserEntryID='{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', @SessionID='{MyCode.Utils.GetSessionValue(Sessions.SessionID)}'{MyCode.Utils.valNull(search)}, @RowNextID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
-        // Columns BusinessLogic.5.cs reads on ChatBotSession.
+        // Columns BusinessLogic.ComplianceReport-CpDriverToDestination.cs reads on ChatBotSession.
         public List<ErpWeb.Services.Model.ChatBotSessionJ> ChatBotSessionJList { get; set; }
     }
 

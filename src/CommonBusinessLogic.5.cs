@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         /// <summary>
-        /// Text made fit for an HTML mail body: encoded, its line breaks written as &lt;br&gt; (BusinessLogic.393.cs).
+        /// Text made fit for an HTML mail body: encoded, its line breaks written as &lt;br&gt; (BusinessLogic.CourseAssignment.cs).
         /// </summary>
         public static string ConvertHtml(string text)
         {

@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
             }
         }
         // ------------------------------------
-        /// <summary>The select of the rows under the alias m, to which CRUD.207.cs adds its WHERE.</summary>
+        /// <summary>The select of the rows under the alias m, to which CRUD.ComplianceResponseTeam.cs adds its WHERE.</summary>
         public const string __sqlSelect = "SELECT m.* FROM [dbo].[tbComplianceResponseTeam] m";
         // ------------------------------------
         public string _SelectSQL

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     [Table("tbCorporateLocation", Schema = "dbo")]
     public class CorporateLocation
     {
-        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.BiometricIrisAttachmentType-DirectLoanRequestAttachment.cs); not columns of this table
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]
         public int? corporate_location_id => EntryID;
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
         public string PostCode { get; set; }
         public string StoreReferenceNumber { get; set; }
         public string StreetName { get; set; }
-        public string Surbub { get; set; } // read by BusinessLogic.250.cs
+        public string Surbub { get; set; } // read by BusinessLogic.CorporateIdentification-CorporateLocation.cs
         public int? TownCityStateFK { get; set; }
         public string VerificationCode { get; set; }
         public int? StreetNo { get; set; }

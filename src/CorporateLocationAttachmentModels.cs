@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     [Table("tbCorporateLocationAttachment", Schema = "dbo")]
     public class CorporateLocationAttachment
     {
-        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.BiometricIrisAttachmentType-DirectLoanRequestAttachment.cs); not columns of this table
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]
         public int? corporate_location_id { get; set; }
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]

@@ -298,7 +298,7 @@ namespace ErpWeb.Services.Models
 		public DateTime? DateReceived { get { return _DateReceived; } set { _DateReceived = value; } }
 		public int? EnquiryFK { get; set; }
 		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
-		// Read by BusinessLogic.5.6.cs; not columns of this table
+		// Read by BusinessLogic.Correspondence.BegForCorrespondenceNotifications.cs; not columns of this table
 		public string CorrespondenceSourceTarget { get; set; }
 		public string URL { get; set; }
 		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }

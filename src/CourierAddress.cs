@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models
             + "," + id.ToString(CultureInfo.InvariantCulture) + ")"; //-- @EntryID
         }
         public string ContactNumber { get; set; }
-        // Read by BusinessLogic.334.cs; not a column of this table
+        // Read by BusinessLogic.CourierAgent-CourierAddress.cs; not a column of this table
         public string ContactPerson { get; set; }
         public int? CourierServiceProviderFK { get; set; }
         public int? CoverageBarangayFK { get; set; }

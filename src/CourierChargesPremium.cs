@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         private static string SysDataSP = "Sys_Get_TableDataJson";
         public string _ModelName => "CourierChargesPremium"; //< Model name
         public string _TableName => "tbCourierChargesPremium"; //< From attribute Table schema
-        public const string TABLE = "tbCourierChargesPremium"; // the table, for CRUD.66.cs
+        public const string TABLE = "tbCourierChargesPremium"; // the table, for CRUD.CourierChargesPremium.cs
         public string _SelectSQL => "Select * from tbCourierChargesPremium"; //< Generic sql
         public override string ToString() { return ToStringUrlParameters().Replace("&", "").Replace("?", "").Replace("=", ""); }
         public string ToStringJson(bool withParents = true)

@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
                                 + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", "
                                 + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
-        // The victims of one crime report, a page of them (CRUD.1674.cs: CrimeVictims(crimeReportingFK, ...)).
+        // The victims of one crime report, a page of them (CRUD.CrimeReportingAttachmentType-CrimeVictims.cs: CrimeVictims(crimeReportingFK, ...)).
         public static string ALL(int crimeReportingFK, int pageNo, int pageSize)
         {
             return ALL("CrimeReportingFK = " + crimeReportingFK.ToString(System.Globalization.CultureInfo.InvariantCulture), pageNo, pageSize);

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
   {
-        #if REPEAT // built in CRUD.1286.cs
+        #if REPEAT // built in CRUD.SharesForfeitureType-CacCapitalAllotmentForfeiture.cs
         public static async Task<List<CacCapitalAllotmentForfeiture>> CacCapitalAllotmentForfeiture()
         {
           var dr = await Utils.V($@"{CacCapitalAllotmentForfeiture.ALL("", 1, 25)}");

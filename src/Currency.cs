@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
     #endif
     public partial class Currency
     {
-        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.BiometricIrisAttachmentType-DirectLoanRequestAttachment.cs); not columns of this table
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]
         public int? currency_id => EntryID;
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]

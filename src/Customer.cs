@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models {
 	/// </summary>
 	[Table("tbCustomer", Schema = "dbo")]
 	public partial class Customer {
-		// Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+		// Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.BiometricIrisAttachmentType-DirectLoanRequestAttachment.cs); not columns of this table
 		[System.ComponentModel.DataAnnotations.Schema.NotMapped]
 		public int? customer_id => EntryID;
 		[System.ComponentModel.DataAnnotations.Schema.NotMapped]

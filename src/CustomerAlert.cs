@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
     ]
     public class CustomerAlert
     {
-        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.BiometricIrisAttachmentType-DirectLoanRequestAttachment.cs); not columns of this table
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]
         public int? alert_type_id { get; set; }
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     [Table("tbCustomerEmail", Schema = "dbo")]
     public class CustomerEmail
     {
-        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.BiometricIrisAttachmentType-DirectLoanRequestAttachment.cs); not columns of this table
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]
         public int? customer_id { get; set; }
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]

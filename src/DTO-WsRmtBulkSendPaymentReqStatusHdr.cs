@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         /// reads every row before returning, so the connection can be disposed safely once this
         /// method returns.
         /// </summary>
-        #if REPEAT // built in DTO.234.cs
+        #if REPEAT // built in DTO.WsRmtAddMerchantIn-WsRmtBankEnquiryOut.cs
         public static async Task<List<WsRmtBulkSendPaymentReqStatusHdr>> WsRmtBulkSendPaymentReqStatusHdr(string sql)
         {
             using (SqlConnection cOnnEction = new SqlConnection(DB.erpConnStr))

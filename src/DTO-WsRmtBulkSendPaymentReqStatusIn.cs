@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         /// Opens a dedicated connection, runs the SQL text and maps the result. The rows are fully
         /// read before the connection closes.
         /// </summary>
-        #if REPEAT // built in DTO.234.cs
+        #if REPEAT // built in DTO.WsRmtAddMerchantIn-WsRmtBankEnquiryOut.cs
         public static async Task<List<WsRmtBulkSendPaymentReqStatusIn>> WsRmtBulkSendPaymentReqStatusIn(string sql)
         {
             using (SqlConnection cOnnEction = new SqlConnection(DB.erpConnStr))

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         /// Opens its own connection, runs the SQL text and maps every row. The reader is fully
         /// consumed before the connection is disposed.
         /// </summary>
-        #if REPEAT // built in DTO.234.cs
+        #if REPEAT // built in DTO.WsRmtAddMerchantIn-WsRmtBankEnquiryOut.cs
         public static async Task<List<WsRmtBulkSendPaymentReqStatusOut>> WsRmtBulkSendPaymentReqStatusOut(string sql)
         {
             using (SqlConnection cOnnEction = new SqlConnection(DB.erpConnStr))

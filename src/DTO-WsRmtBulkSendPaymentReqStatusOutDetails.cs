@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         /// Opens a dedicated connection, runs the SQL text and maps the rows. All rows are read
         /// before the connection closes.
         /// </summary>
-        #if REPEAT // built in DTO.234.cs
+        #if REPEAT // built in DTO.WsRmtAddMerchantIn-WsRmtBankEnquiryOut.cs
         public static async Task<List<WsRmtBulkSendPaymentReqStatusOutDetails>> WsRmtBulkSendPaymentReqStatusOutDetails(string sql)
         {
             using (SqlConnection cOnnEction = new SqlConnection(DB.erpConnStr))

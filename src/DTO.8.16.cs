@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models {
         /// This overload shares its name with the reader overload below. A string argument selects
         /// this one, and a bare null argument is ambiguous between the two and does not compile.
         /// </summary>
-        #if REPEAT // built in DTO.6.3.cs
+        #if REPEAT // built in DTO.VehicleLicenseAttachment.cs
         public static async Task<List<VehicleLicenseAttachment>> VehicleLicenseAttachment(string query) {
             // Map
             var reader = await ErpWeb.Services.MyCode.Utils.V(query);
@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models {
         /// Builds one record per row until Read returns false. An empty set gives an empty list.
         /// GetOrdinal throws on any column the query leaves out.
         /// </summary>
-        #if REPEAT // built in DTO.6.3.cs
+        #if REPEAT // built in DTO.VehicleLicenseAttachment.cs
         public static List<VehicleLicenseAttachment> VehicleLicenseAttachment(SqlDataReader reader) {
             var list = new List<VehicleLicenseAttachment>();
             while (reader.Read()) {

@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models
 {
     public static partial class DTO
     {
-        // The form CRUD.120.cs calls with the reader's task (DTO.Config(Utils.V(...))): awaits it and hands on to the
+        // The form CRUD.AddressLocationUsage-DaysOfWeek.cs calls with the reader's task (DTO.Config(Utils.V(...))): awaits it and hands on to the
         // reader form.
         public static async Task<List<Config>> Config(Task<SqlDataReader> reader)
         {

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Runs the SQL text and returns the rows as CourierTeamMembers records.
         /// </summary>
-        #if REPEAT // built in DTO.129.cs
+        #if REPEAT // built in DTO.CourierTeam-FrequencyPerMinute.cs
         public async static Task<List<CourierTeamMembers>> CourierTeamMembers(string query)
         {
             SqlDataReader ad = await MyCode.Utils.V(query);

@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
 			SqlDataReader queryReader = await Utils.V(SQL);
 			return BailSurety(queryReader);
 		}
-		#if REPEAT // built in DTO.220.cs
+		#if REPEAT // built in DTO.CaseHearingAttachment-DetentionRequestProcessingException.cs
 		static async Task<List<CaseHearingAttachment>> CaseHearingAttachment(string SQL)
 		{
 			SqlDataReader queryReader = await Utils.V(SQL);

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
         /// Runs the SQL text as given and hands the awaited reader to the reader overload, which
         /// builds the list.
         /// </summary>
-        #if REPEAT // built in DTO.129.cs
+        #if REPEAT // built in DTO.CourierTeam-FrequencyPerMinute.cs
         public async static Task<List<EmailSendingTemplate>> EmailSendingTemplate(string query)
         {
             SqlDataReader ad = await MyCode.Utils.V(query);

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// DTO
         /// </summary>
-        #if REPEAT // built in DTO.301.cs
+        #if REPEAT // built in DTO.EnvironmentalNuisanceComplaintAttachment-FilingType.cs
         public static async Task<List<EventsFare>> EventsFare(string sql)
         {
             // The async overload only obtains the reader. All mapping, disposal and null handling

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// DTO
         /// </summary>
-        #if REPEAT // built in DTO.301.cs
+        #if REPEAT // built in DTO.EnvironmentalNuisanceComplaintAttachment-FilingType.cs
         public static async Task<List<EventsTicket>> EventsTicket(string sql)
         {
             // Awaits the reader, then maps it synchronously. No cancellation token is passed.

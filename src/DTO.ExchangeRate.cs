@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// DTO
         /// </summary>
-        #if REPEAT // built in DTO.301.cs
+        #if REPEAT // built in DTO.EnvironmentalNuisanceComplaintAttachment-FilingType.cs
         public static async Task<List<ExchangeRate>> ExchangeRate(string sql)
         {
             // Async entry point. The mapping below is shared with the synchronous variant.

@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models {
 		/// the continuation through the reader overload below. If no reader comes back, the result
 		/// is null, as in that overload.
 		/// </summary>
-		#if REPEAT // built in DTO.243.cs
+		#if REPEAT // built in DTO.BankGroup-WsElvedorAccountStmt.cs
 		public static async Task<List<TitleDocValidationAppnProcessingAction>> TitleDocValidationAppnProcessingAction(string sql) {
 		    return TitleDocValidationAppnProcessingAction(await DAL.RdrAsync(sql));
 		}
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models {
 		/// Async wrapper: only obtaining the reader is awaited, and mapping then runs
 		/// synchronously.
 		/// </summary>
-		#if REPEAT // built in DTO.243.cs
+		#if REPEAT // built in DTO.BankGroup-WsElvedorAccountStmt.cs
 		public static async Task<List<TitleDocValidationAppnProcessingException>> TitleDocValidationAppnProcessingException(string sql) {
 		    return TitleDocValidationAppnProcessingException(await DAL.RdrAsync(sql));
 		}
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models {
 		/// Async wrapper: only obtaining the reader is awaited, and mapping then runs
 		/// synchronously.
 		/// </summary>
-		#if REPEAT // built in DTO.243.cs
+		#if REPEAT // built in DTO.BankGroup-WsElvedorAccountStmt.cs
 		public static async Task<List<BankGroup>> BankGroup(string sql) {
 		    return BankGroup(await DAL.RdrAsync(sql));
 		}
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models {
 		/// Async wrapper: only obtaining the reader is awaited, and mapping then runs
 		/// synchronously.
 		/// </summary>
-		#if REPEAT // built in DTO.243.cs
+		#if REPEAT // built in DTO.BankGroup-WsElvedorAccountStmt.cs
 		public static async Task<List<BankGroupMembers>> BankGroupMembers(string sql) {
 		    return BankGroupMembers(await DAL.RdrAsync(sql));
 		}
@@ -247,7 +247,7 @@ namespace ErpWeb.Services.Models {
 		/// Async wrapper: only obtaining the reader is awaited, and mapping then runs
 		/// synchronously.
 		/// </summary>
-		#if REPEAT // built in DTO.243.cs
+		#if REPEAT // built in DTO.BankGroup-WsElvedorAccountStmt.cs
 		public static async Task<List<DeploymentHours>> DeploymentHours(string sql) {
 		    return DeploymentHours(await DAL.RdrAsync(sql));
 		}
@@ -298,7 +298,7 @@ namespace ErpWeb.Services.Models {
 		/// Async wrapper: only obtaining the reader is awaited, and mapping then runs
 		/// synchronously.
 		/// </summary>
-		#if REPEAT // built in DTO.243.cs
+		#if REPEAT // built in DTO.BankGroup-WsElvedorAccountStmt.cs
 		public static async Task<List<EmployeePromotionsProcessing>> EmployeePromotionsProcessing(string sql) {
 		    return EmployeePromotionsProcessing(await DAL.RdrAsync(sql));
 		}
@@ -344,7 +344,7 @@ namespace ErpWeb.Services.Models {
 		/// Async wrapper: only obtaining the reader is awaited, and mapping then runs
 		/// synchronously.
 		/// </summary>
-		#if REPEAT // built in DTO.243.cs
+		#if REPEAT // built in DTO.BankGroup-WsElvedorAccountStmt.cs
 		public static async Task<List<EmployeePromotionsProcessingAction>> EmployeePromotionsProcessingAction(string sql) {
 		    return EmployeePromotionsProcessingAction(await DAL.RdrAsync(sql));
 		}
@@ -392,7 +392,7 @@ namespace ErpWeb.Services.Models {
 		/// Async wrapper: only obtaining the reader is awaited, and mapping then runs
 		/// synchronously.
 		/// </summary>
-		#if REPEAT // built in DTO.243.cs
+		#if REPEAT // built in DTO.BankGroup-WsElvedorAccountStmt.cs
 		public static async Task<List<EmployeePromotionsProcessingException>> EmployeePromotionsProcessingException(string sql) {
 		    return EmployeePromotionsProcessingException(await DAL.RdrAsync(sql));
 		}
@@ -437,7 +437,7 @@ namespace ErpWeb.Services.Models {
 		/// Async wrapper: only obtaining the reader is awaited, and mapping then runs
 		/// synchronously.
 		/// </summary>
-		#if REPEAT // built in DTO.243.cs
+		#if REPEAT // built in DTO.BankGroup-WsElvedorAccountStmt.cs
 		public static async Task<List<StaffIssueAppraisal>> StaffIssueAppraisal(string sql) {
 		    return StaffIssueAppraisal(await DAL.RdrAsync(sql));
 		}

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// DTO
         /// </summary>
-        #if REPEAT // built in DTO.301.cs
+        #if REPEAT // built in DTO.EnvironmentalNuisanceComplaintAttachment-FilingType.cs
         public static async Task<List<FADisposals>> FADisposals(string sql)
         {
             // Async entry point. The rules are the same as the synchronous _X variant.

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// DTO
         /// </summary>
-        #if REPEAT // built in DTO.301.cs
+        #if REPEAT // built in DTO.EnvironmentalNuisanceComplaintAttachment-FilingType.cs
         public static async Task<List<FieldOfStudy>> FieldOfStudy(string sql)
         {
             // Async wrapper. The reader overload handles disposal and null.

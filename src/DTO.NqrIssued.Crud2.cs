@@ -6,8 +6,8 @@ namespace ErpWeb.Services.Models
 {
     public static partial class DTO
     {
-        // The rows of a DataTable as NqrIssued (CRUD.1246.cs reads its list through Utils.GetDTAsync), column for column
-        // as the reader form in DTO.114.cs.
+        // The rows of a DataTable as NqrIssued (CRUD.NqrIssued.cs reads its list through Utils.GetDTAsync), column for column
+        // as the reader form in DTO.WsSynenexCppMerchant-WsNqrAPI.cs.
         public static List<NqrIssued> NqrIssued(DataTable table)
         {
             if (table == null) return null;

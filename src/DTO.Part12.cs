@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
         /// Only fetching the reader is awaited. The rows are then read synchronously by the reader
         /// overload on the resumed thread.
         /// </summary>
-        #if REPEAT // built in DTO.207.cs
+        #if REPEAT // built in DTO.VehicleParkingRate-ApplicationSubmittedProcessingException.cs
         public static async Task<List<WasteWater>> WasteWater(string sql)
         {
             // The "as" cast gives null if the helper returns a reader of any other type, or null
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
         /// Same pattern as the other async loaders: the reader is awaited, then cast with "as". A
         /// reader of another type yields a null result, not an empty list.
         /// </summary>
-        #if REPEAT // built in DTO.207.cs
+        #if REPEAT // built in DTO.VehicleParkingRate-ApplicationSubmittedProcessingException.cs
         public static async Task<List<WasteWaterCriteria>> WasteWaterCriteria(string sql)
         {
             return DTO.WasteWaterCriteria((await SqlHelper.GetSqlDataReader(sql)) as SqlDataReader);
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
                 return list;
             }
         }
-        #if REPEAT // built in DTO.207.cs
+        #if REPEAT // built in DTO.VehicleParkingRate-ApplicationSubmittedProcessingException.cs
         public static async Task<List<WasteWaterDetails>> WasteWaterDetails(string sql)
         {
             return DTO.WasteWaterDetails((await SqlHelper.GetSqlDataReader(sql)) as SqlDataReader);
@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
                 return list;
             }
         }
-        #if REPEAT // built in DTO.207.cs
+        #if REPEAT // built in DTO.VehicleParkingRate-ApplicationSubmittedProcessingException.cs
         public static async Task<List<InvoiceSettlementVat>> InvoiceSettlementVat(string sql)
         {
             return DTO.InvoiceSettlementVat((await SqlHelper.GetSqlDataReader(sql)) as SqlDataReader);
@@ -272,7 +272,7 @@ namespace ErpWeb.Services.Models
                 return list;
             }
         }
-        #if REPEAT // built in DTO.207.cs
+        #if REPEAT // built in DTO.VehicleParkingRate-ApplicationSubmittedProcessingException.cs
         public static async Task<List<InvoiceSettlementWht>> InvoiceSettlementWht(string sql)
         {
             return DTO.InvoiceSettlementWht((await SqlHelper.GetSqlDataReader(sql)) as SqlDataReader);
@@ -321,7 +321,7 @@ namespace ErpWeb.Services.Models
                 return list;
             }
         }
-        #if REPEAT // built in DTO.207.cs
+        #if REPEAT // built in DTO.VehicleParkingRate-ApplicationSubmittedProcessingException.cs
         public static async Task<List<AddressLocationUsage>> AddressLocationUsage(string sql)
         {
             return DTO.AddressLocationUsage((await SqlHelper.GetSqlDataReader(sql)) as SqlDataReader);
@@ -369,7 +369,7 @@ namespace ErpWeb.Services.Models
                 return list;
             }
         }
-        #if REPEAT // built in DTO.207.cs
+        #if REPEAT // built in DTO.VehicleParkingRate-ApplicationSubmittedProcessingException.cs
         public static async Task<List<DaysOfWeek>> DaysOfWeek(string sql)
         {
             return DTO.DaysOfWeek((await SqlHelper.GetSqlDataReader(sql)) as SqlDataReader);
@@ -408,7 +408,7 @@ namespace ErpWeb.Services.Models
                 return list;
             }
         }
-        #if REPEAT // built in DTO.207.cs
+        #if REPEAT // built in DTO.VehicleParkingRate-ApplicationSubmittedProcessingException.cs
         public static async Task<List<BankDepositBeneficiaries>> BankDepositBeneficiaries(string sql)
         {
             return DTO.BankDepositBeneficiaries((await SqlHelper.GetSqlDataReader(sql)) as SqlDataReader);
@@ -460,7 +460,7 @@ namespace ErpWeb.Services.Models
                 return list;
             }
         }
-        #if REPEAT // built in DTO.207.cs
+        #if REPEAT // built in DTO.VehicleParkingRate-ApplicationSubmittedProcessingException.cs
         public static async Task<List<PaymentChannel>> PaymentChannel(string sql)
         {
             return DTO.PaymentChannel((await SqlHelper.GetSqlDataReader(sql)) as SqlDataReader);

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
 		/// null reader gives null, but a query with no rows gives an empty list, so callers must
 		/// handle both.
 		/// </summary>
-		#if REPEAT // built in DTO.316.cs
+		#if REPEAT // built in DTO.PlotSurvey-ProjectReportCC.cs
 		public static List<ProjectReportCC> ProjectReportCC(SqlDataReader rdr)
 		{
 			// A using block on a null reference is legal in C# and just skips Dispose, so the null

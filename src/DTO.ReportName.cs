@@ -133,7 +133,7 @@ IsNotTracked = Utils.GetDBBool(rdr["IsNotTracked"],false),
                 return Collection;
             }
         }
-        #if REPEAT // built in DTO.269.cs
+        #if REPEAT // built in DTO.RewardPointEarned-OnlineJob.cs
         public static async Task<List<RewardPointEarned>> RewardPointEarned(string sql)
         {
             SqlDataReader rdr = await Utils.V(sql);
@@ -184,7 +184,7 @@ IsNotTracked = Utils.GetDBBool(rdr["IsNotTracked"],false),
                 return Collection;
             }
         }
-        #if REPEAT // built in DTO.269.cs
+        #if REPEAT // built in DTO.RewardPointEarned-OnlineJob.cs
         public static async Task<List<RewardPointExchange>> RewardPointExchange(string sql)
         {
             SqlDataReader rdr = await Utils.V(sql);
@@ -232,7 +232,7 @@ IsNotTracked = Utils.GetDBBool(rdr["IsNotTracked"],false),
                 return Collection;
             }
         }
-        #if REPEAT // built in DTO.269.cs
+        #if REPEAT // built in DTO.RewardPointEarned-OnlineJob.cs
         public static async Task<List<RewardPointRedeemed>> RewardPointRedeemed(string sql)
         {
             SqlDataReader rdr = await Utils.V(sql);
@@ -331,7 +331,7 @@ IsNotTracked = Utils.GetDBBool(rdr["IsNotTracked"],false),
                 return Collection;
             }
         }
-        #if REPEAT // built in DTO.269.cs
+        #if REPEAT // built in DTO.RewardPointEarned-OnlineJob.cs
         public static async Task<List<RequestProvider>> RequestProvider(string sql)
         {
             SqlDataReader rdr = await Utils.V(sql);
@@ -378,7 +378,7 @@ IsNotTracked = Utils.GetDBBool(rdr["IsNotTracked"],false),
                 return Collection;
             }
         }
-        #if REPEAT // built in DTO.269.cs
+        #if REPEAT // built in DTO.RewardPointEarned-OnlineJob.cs
         public static async Task<List<RequestTemplate>> RequestTemplate(string sql)
         {
             SqlDataReader rdr = await Utils.V(sql);
@@ -428,7 +428,7 @@ IsNotTracked = Utils.GetDBBool(rdr["IsNotTracked"],false),
                 return Collection;
             }
         }
-        #if REPEAT // built in DTO.269.cs
+        #if REPEAT // built in DTO.RewardPointEarned-OnlineJob.cs
         public static async Task<List<RequestTemplateProvider>> RequestTemplateProvider(string sql)
         {
             SqlDataReader rdr = await Utils.V(sql);
@@ -535,7 +535,7 @@ IsNotTracked = Utils.GetDBBool(rdr["IsNotTracked"],false),
         /// Async loader: awaits the query and hands the reader to the reader overload, which takes
         /// ownership and disposes it.
         /// </summary>
-        #if REPEAT // built in DTO.269.cs
+        #if REPEAT // built in DTO.RewardPointEarned-OnlineJob.cs
         public static async Task<List<AgentBanking>> AgentBanking(string sql)
         {
             SqlDataReader rdr = await Utils.V(sql);

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Runs the SQL text and returns the rows as WebServiceLogging records.
         /// </summary>
-        #if REPEAT // built in DTO.129.cs
+        #if REPEAT // built in DTO.CourierTeam-FrequencyPerMinute.cs
         public async static Task<List<WebServiceLogging>> WebServiceLogging(string query)
         {
             SqlDataReader ad = await MyCode.Utils.V(query);

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 
     public static partial class DTO
     {
-        #if REPEAT // built in DTO.222.cs
+        #if REPEAT // built in DTO.BilledVehicle.cs
         public static List<BilledVehicle> BilledVehicle (SqlDataReader reader)
         {
             List<BilledVehicle> collection = new List<BilledVehicle>();

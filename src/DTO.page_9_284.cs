@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models {
         /// returns null when there is no reader and an empty list when the query returns no rows,
         /// and callers rely on telling these two apart.
         /// </summary>
-        #if REPEAT // built in DTO.316.cs
+        #if REPEAT // built in DTO.PlotSurvey-ProjectReportCC.cs
         public static List<PollAnswerOption> PollAnswerOption(SqlDataReader rdr) {
             // A null reader is allowed here, because C# skips disposal when the using target is
             // null. That is why the null check can sit inside the block.
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models {
         /// A DBNull question text becomes an empty string, not null, so a missing question cannot
         /// be told apart from a blank one.
         /// </summary>
-        #if REPEAT // built in DTO.316.cs
+        #if REPEAT // built in DTO.PlotSurvey-ProjectReportCC.cs
         public static List<PollQuestion> PollQuestion(SqlDataReader rdr) {
             using(rdr) {
                 if(rdr == null) return null;
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models {
         /// QuantityMin NULL and QuantityMax NULL loads as 0 and null, so a range check must treat a
         /// null upper bound separately.
         /// </summary>
-        #if REPEAT // built in DTO.316.cs
+        #if REPEAT // built in DTO.PlotSurvey-ProjectReportCC.cs
         public static List<PriceCatalog> PriceCatalog(SqlDataReader rdr) {
             using(rdr) {
                 if(rdr == null) return null;
@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models {
         /// <summary>
         /// ProbateFK, Applicant and RelationshipToDeceased all fall back to 0 on DBNull.
         /// </summary>
-        #if REPEAT // built in DTO.316.cs
+        #if REPEAT // built in DTO.PlotSurvey-ProjectReportCC.cs
         public static List<ProbateApplicant> ProbateApplicant(SqlDataReader rdr) {
             using(rdr) {
                 if(rdr == null) return null;
@@ -257,7 +257,7 @@ namespace ErpWeb.Services.Models {
         /// FileSize and AttachmentType stay nullable. Filename and MimeType become an empty string
         /// on DBNull.
         /// </summary>
-        #if REPEAT // built in DTO.316.cs
+        #if REPEAT // built in DTO.PlotSurvey-ProjectReportCC.cs
         public static List<ProbateAttachment> ProbateAttachment(SqlDataReader rdr) {
             using(rdr) {
                 if(rdr == null) return null;
@@ -300,7 +300,7 @@ namespace ErpWeb.Services.Models {
         /// Unlike most mappings here, this one does not read SysRef, so the query may omit that
         /// column. IsRequired maps DBNull to false.
         /// </summary>
-        #if REPEAT // built in DTO.316.cs
+        #if REPEAT // built in DTO.PlotSurvey-ProjectReportCC.cs
         public static List<ProbateAttachmentType> ProbateAttachmentType(SqlDataReader rdr) {
             using(rdr) {
                 if(rdr == null) return null;
@@ -337,7 +337,7 @@ namespace ErpWeb.Services.Models {
         /// <summary>
         /// This mapping does not read SysRef either, so the query may omit that column.
         /// </summary>
-        #if REPEAT // built in DTO.316.cs
+        #if REPEAT // built in DTO.PlotSurvey-ProjectReportCC.cs
         public static List<ProceedingType> ProceedingType(SqlDataReader rdr) {
             using(rdr) {
                 if(rdr == null) return null;
@@ -373,7 +373,7 @@ namespace ErpWeb.Services.Models {
         /// <summary>
         /// SysRef is not read here, so the query may omit that column.
         /// </summary>
-        #if REPEAT // built in DTO.316.cs
+        #if REPEAT // built in DTO.PlotSurvey-ProjectReportCC.cs
         public static List<ProcessingAction> ProcessingAction(SqlDataReader rdr) {
             using(rdr) {
                 if(rdr == null) return null;
@@ -410,7 +410,7 @@ namespace ErpWeb.Services.Models {
         /// ParentFK stays nullable, so a top-level project loads with null. TeamLeadFK falls back
         /// to 0 on DBNull.
         /// </summary>
-        #if REPEAT // built in DTO.316.cs
+        #if REPEAT // built in DTO.PlotSurvey-ProjectReportCC.cs
         public static List<Project> Project(SqlDataReader rdr) {
             using(rdr) {
                 if(rdr == null) return null;

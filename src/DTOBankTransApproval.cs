@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
         /// Async entry point: awaits the query, then hands the reader to the overload below, which
         /// owns and disposes it.
         /// </summary>
-        #if REPEAT // built in DTO.290.cs
+        #if REPEAT // built in DTO.BankAccountMandate-BillBoardSize.cs
         public static async Task<List<BankTransApproval>> BankTransApproval(string sql)
         {
             var rdr = await MyCode.DABase.SelectAsync(sql);

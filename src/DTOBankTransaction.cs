@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
         /// Awaits the query and passes the reader to the mapping overload, which then owns it and
         /// disposes it.
         /// </summary>
-        #if REPEAT // built in DTO.290.cs
+        #if REPEAT // built in DTO.BankAccountMandate-BillBoardSize.cs
         public static async Task<List<BankTransaction>> BankTransaction(string sql)
         {
             var rdr = await MyCode.DABase.SelectAsync(sql);

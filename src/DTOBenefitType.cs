@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Awaits the query; the mapping overload takes the reader and disposes it.
         /// </summary>
-        #if REPEAT // built in DTO.290.cs
+        #if REPEAT // built in DTO.BankAccountMandate-BillBoardSize.cs
         public static async Task<List<BenefitType>> BenefitType(string sql)
         {
             var rdr = await MyCode.DABase.SelectAsync(sql);

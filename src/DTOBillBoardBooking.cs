@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Awaits the query and delegates mapping; the reader is disposed by the overload.
         /// </summary>
-        #if REPEAT // built in DTO.290.cs
+        #if REPEAT // built in DTO.BankAccountMandate-BillBoardSize.cs
         public static async Task<List<BillBoardBooking>> BillBoardBooking(string sql)
         {
             var rdr = await MyCode.DABase.SelectAsync(sql);

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Awaits the query and hands the reader to the mapping overload, which disposes it.
         /// </summary>
-        #if REPEAT // built in DTO.290.cs
+        #if REPEAT // built in DTO.BankAccountMandate-BillBoardSize.cs
         public static async Task<List<BillBoardBookingAttachmentType>> BillBoardBookingAttachmentType(string sql)
         {
             var rdr = await MyCode.DABase.SelectAsync(sql);

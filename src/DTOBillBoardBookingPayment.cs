@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Awaits the query; the overload takes ownership of the reader.
         /// </summary>
-        #if REPEAT // built in DTO.290.cs
+        #if REPEAT // built in DTO.BankAccountMandate-BillBoardSize.cs
         public static async Task<List<BillBoardBookingPayment>> BillBoardBookingPayment(string sql)
         {
             var rdr = await MyCode.DABase.SelectAsync(sql);

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         /// null only when no reader comes back, and an empty list when the query matches no rows.
         /// Callers must tell these two cases apart.
         /// </summary>
-        #if REPEAT // built in DTO.203.cs
+        #if REPEAT // built in DTO.CustomerFullName-DeliveryProgressAttachmentType.cs
         public static async Task<List<WeightRange>> WeightRange(string sql)
         {
             // The cast means Utils.V must yield a SqlDataReader; any other reader type fails

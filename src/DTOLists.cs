@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         /// Awaits the reader from DAL.O.D and then maps it on the current thread. The mapping
         /// overload disposes that reader.
         /// </summary>
-        #if REPEAT // built in DTO.255.cs
+        #if REPEAT // built in DTO.EmployeeQueryResponse-WsJalraviaApi.cs
         public static async Task<List<ParkingLocationSplit>> ParkingLocationSplit(string sql)
         {
             return ParkingLocationSplit(await DAL.O.D(sql));
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
         /// Async wrapper. It awaits the reader from DAL.O.D and hands it to the mapper, which takes
         /// ownership of it.
         /// </summary>
-        #if REPEAT // built in DTO.255.cs
+        #if REPEAT // built in DTO.EmployeeQueryResponse-WsJalraviaApi.cs
         public static async Task<List<ClassTimetable>> ClassTimetable(string sql)
         {
             return ClassTimetable(await DAL.O.D(sql));
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async wrapper around the CourseTeacher mapper below.
         /// </summary>
-        #if REPEAT // built in DTO.255.cs
+        #if REPEAT // built in DTO.EmployeeQueryResponse-WsJalraviaApi.cs
         public static async Task<List<CourseTeacher>> CourseTeacher(string sql)
         {
             return CourseTeacher(await DAL.O.D(sql));
@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async wrapper around the EmployeeQueryResponse mapper.
         /// </summary>
-        #if REPEAT // built in DTO.255.cs
+        #if REPEAT // built in DTO.EmployeeQueryResponse-WsJalraviaApi.cs
         public static async Task<List<EmployeeQueryResponse>> EmployeeQueryResponse(string sql)
         {
             return EmployeeQueryResponse(await DAL.O.D(sql));
@@ -291,7 +291,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async wrapper around the EmployeeQuerySanction mapper.
         /// </summary>
-        #if REPEAT // built in DTO.255.cs
+        #if REPEAT // built in DTO.EmployeeQueryResponse-WsJalraviaApi.cs
         public static async Task<List<EmployeeQuerySanction>> EmployeeQuerySanction(string sql)
         {
             return EmployeeQuerySanction(await DAL.O.D(sql));
@@ -373,7 +373,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async wrapper around the SchoolCourseCurricula mapper.
         /// </summary>
-        #if REPEAT // built in DTO.256.cs
+        #if REPEAT // built in DTO.SchoolCourseCurricula-CourseAssignmentDetails.cs
         public static async Task<List<SchoolCourseCurricula>> SchoolCourseCurricula(string sql)
         {
             return SchoolCourseCurricula(await DAL.O.D(sql));
@@ -423,7 +423,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async wrapper around the SchoolYear mapper.
         /// </summary>
-        #if REPEAT // built in DTO.256.cs
+        #if REPEAT // built in DTO.SchoolCourseCurricula-CourseAssignmentDetails.cs
         public static async Task<List<SchoolYear>> SchoolYear(string sql)
         {
             return SchoolYear(await DAL.O.D(sql));
@@ -485,7 +485,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async wrapper around the SchoolYearCurricula mapper.
         /// </summary>
-        #if REPEAT // built in DTO.256.cs
+        #if REPEAT // built in DTO.SchoolCourseCurricula-CourseAssignmentDetails.cs
         public static async Task<List<SchoolYearCurricula>> SchoolYearCurricula(string sql)
         {
             return SchoolYearCurricula(await DAL.O.D(sql));
@@ -537,7 +537,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async wrapper around the BillingServiceAttachment mapper.
         /// </summary>
-        #if REPEAT // built in DTO.256.cs
+        #if REPEAT // built in DTO.SchoolCourseCurricula-CourseAssignmentDetails.cs
         public static async Task<List<BillingServiceAttachment>> BillingServiceAttachment(string sql)
         {
             return BillingServiceAttachment(await DAL.O.D(sql));
@@ -595,7 +595,7 @@ namespace ErpWeb.Services.Models
         /// Async wrapper that passes the awaited reader to the BillingServiceAttachmentType mapping
         /// overload, which owns and disposes it.
         /// </summary>
-        #if REPEAT // built in DTO.256.cs
+        #if REPEAT // built in DTO.SchoolCourseCurricula-CourseAssignmentDetails.cs
         public static async Task<List<BillingServiceAttachmentType>> BillingServiceAttachmentType(string sql)
         {
             return BillingServiceAttachmentType(await DAL.O.D(sql));

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
         /// Async loader for processing actions. It has the same null and disposal rules as the iris
         /// processing loader above.
         /// </summary>
-        #if REPEAT // built in DTO.211.cs
+        #if REPEAT // built in DTO.BiometricFingerProcessing-NoncorporateLocationAttachmentType.cs
         public static async Task<List<BiometricIrisProcessingAction>> BiometricIrisProcessingAction(string sql)
         {
             using (var rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
         /// Async loader for processing exceptions. It has the same null and disposal rules as
         /// above.
         /// </summary>
-        #if REPEAT // built in DTO.211.cs
+        #if REPEAT // built in DTO.BiometricFingerProcessing-NoncorporateLocationAttachmentType.cs
         public static async Task<List<BiometricIrisProcessingException>> BiometricIrisProcessingException(string sql)
         {
             using (var rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
         /// Async loader for corporate location attachments. It has the same null and disposal rules
         /// as above.
         /// </summary>
-        #if REPEAT // built in DTO.211.cs
+        #if REPEAT // built in DTO.BiometricFingerProcessing-NoncorporateLocationAttachmentType.cs
         public static async Task<List<CorporateLocationAttachment>> CorporateLocationAttachment(string sql)
         {
             using (var rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
@@ -257,7 +257,7 @@ namespace ErpWeb.Services.Models
         /// Async loader for corporate attachment types. It has the same null and disposal rules as
         /// above.
         /// </summary>
-        #if REPEAT // built in DTO.211.cs
+        #if REPEAT // built in DTO.BiometricFingerProcessing-NoncorporateLocationAttachmentType.cs
         public static async Task<List<CorporateLocationAttachmentType>> CorporateLocationAttachmentType(string sql)
         {
             using (var rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
@@ -306,7 +306,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader for customer e-mail rows. It has the same null and disposal rules as above.
         /// </summary>
-        #if REPEAT // built in DTO.211.cs
+        #if REPEAT // built in DTO.BiometricFingerProcessing-NoncorporateLocationAttachmentType.cs
         public static async Task<List<CustomerEmail>> CustomerEmail(string sql)
         {
             using (var rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
@@ -368,7 +368,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader for customer phone rows. It has the same null and disposal rules as above.
         /// </summary>
-        #if REPEAT // built in DTO.211.cs
+        #if REPEAT // built in DTO.BiometricFingerProcessing-NoncorporateLocationAttachmentType.cs
         public static async Task<List<CustomerPhone>> CustomerPhone(string sql)
         {
             using (var rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
@@ -436,7 +436,7 @@ namespace ErpWeb.Services.Models
         /// Async loader for location service providers. It has the same null and disposal rules as
         /// above.
         /// </summary>
-        #if REPEAT // built in DTO.211.cs
+        #if REPEAT // built in DTO.BiometricFingerProcessing-NoncorporateLocationAttachmentType.cs
         public static async Task<List<LocationServiceProvider>> LocationServiceProvider(string sql)
         {
             using (var rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
@@ -490,7 +490,7 @@ namespace ErpWeb.Services.Models
         /// Async loader for noncorporate location attachments. It has the same null and disposal
         /// rules as above.
         /// </summary>
-        #if REPEAT // built in DTO.211.cs
+        #if REPEAT // built in DTO.BiometricFingerProcessing-NoncorporateLocationAttachmentType.cs
         public static async Task<List<NoncorporateLocationAttachment>> NoncorporateLocationAttachment(string sql)
         {
             using (var rdr = await ErpWeb.Services.MyCode.Utils.V(sql))
@@ -544,7 +544,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader for noncorporate attachment types. It disposes the reader it opens.
         /// </summary>
-        #if REPEAT // built in DTO.211.cs
+        #if REPEAT // built in DTO.BiometricFingerProcessing-NoncorporateLocationAttachmentType.cs
         public static async Task<List<NoncorporateLocationAttachmentType>> NoncorporateLocationAttachmentType(string sql)
         {
             using (var rdr = await ErpWeb.Services.MyCode.Utils.V(sql))

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Awaits the reader and hands it to the reader overload, which owns and disposes it.
         /// </summary>
-        #if REPEAT // built in DTO.278.cs
+        #if REPEAT // built in DTO.PostingAuthorisation-StaffLoanRequestGuarantor.cs
         public static async Task<List<ApplicantCounselLegalFees>> ApplicantCounselLegalFees(string sql)
         {
             return ApplicantCounselLegalFees(await WebTools.GetReaderAsync(sql));

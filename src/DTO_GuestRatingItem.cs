@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         /// Awaits the reader and then maps it with the reader overload, so the null and empty rules
         /// are the same as there.
         /// </summary>
-        #if REPEAT // built in DTO.278.cs
+        #if REPEAT // built in DTO.PostingAuthorisation-StaffLoanRequestGuarantor.cs
         public static async Task<List<GuestRatingItem>> GuestRatingItem(string sql)
         {
             return GuestRatingItem(await WebTools.GetReaderAsync(sql));

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
         /// Async overload keyed by SQL text. Its result is null when the reader from Utils.X is
         /// null.
         /// </summary>
-        #if REPEAT // built in DTO.303.cs
+        #if REPEAT // built in DTO.HealthInsuranceType-InspectionAttachment.cs
         public static async System.Threading.Tasks.Task<List<HospitalVisitsAttachment>> HospitalVisitsAttachment(string sql)
         {
             return HospitalVisitsAttachment(await Utils.X(sql));

@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Awaits Utils.X and maps its reader. The reader is disposed by the mapper, not here.
         /// </summary>
-        #if REPEAT // built in DTO.303.cs
+        #if REPEAT // built in DTO.HealthInsuranceType-InspectionAttachment.cs
         public static async System.Threading.Tasks.Task<List<HospitalVisitsAttachmentType>> HospitalVisitsAttachmentType(string sql)
         {
             return HospitalVisitsAttachmentType(await Utils.X(sql));

@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async overload that awaits Utils.X and passes its reader to the mapper above.
         /// </summary>
-        #if REPEAT // built in DTO.303.cs
+        #if REPEAT // built in DTO.HealthInsuranceType-InspectionAttachment.cs
         public static async System.Threading.Tasks.Task<List<HotelExpense>> HotelExpense(string sql)
         {
             return HotelExpense(await Utils.X(sql));

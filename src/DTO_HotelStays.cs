@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async overload fed by Utils.X. It returns null if that supplies no reader.
         /// </summary>
-        #if REPEAT // built in DTO.303.cs
+        #if REPEAT // built in DTO.HealthInsuranceType-InspectionAttachment.cs
         public static async System.Threading.Tasks.Task<List<HotelStays>> HotelStays(string sql)
         {
             return HotelStays(await Utils.X(sql));

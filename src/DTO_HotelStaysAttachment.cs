@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Awaits Utils.X, then maps the rows. The caller gets null when no reader is returned.
         /// </summary>
-        #if REPEAT // built in DTO.303.cs
+        #if REPEAT // built in DTO.HealthInsuranceType-InspectionAttachment.cs
         public static async System.Threading.Tasks.Task<List<HotelStaysAttachment>> HotelStaysAttachment(string sql)
         {
             return HotelStaysAttachment(await Utils.X(sql));

@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader through Utils.X that hands its reader to the mapper.
         /// </summary>
-        #if REPEAT // built in DTO.303.cs
+        #if REPEAT // built in DTO.HealthInsuranceType-InspectionAttachment.cs
         public static async System.Threading.Tasks.Task<List<HotelStaysAttachmentType>> HotelStaysAttachmentType(string sql)
         {
             return HotelStaysAttachmentType(await Utils.X(sql));

@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async overload over Utils.X.
         /// </summary>
-        #if REPEAT // built in DTO.303.cs
+        #if REPEAT // built in DTO.HealthInsuranceType-InspectionAttachment.cs
         public static async System.Threading.Tasks.Task<List<IdentificationType>> IdentificationType(string sql)
         {
             return IdentificationType(await Utils.X(sql));

@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Awaits Utils.X and maps the result. That result can be null.
         /// </summary>
-        #if REPEAT // built in DTO.303.cs
+        #if REPEAT // built in DTO.HealthInsuranceType-InspectionAttachment.cs
         public static async System.Threading.Tasks.Task<List<IncomeSource>> IncomeSource(string sql)
         {
             return IncomeSource(await Utils.X(sql));

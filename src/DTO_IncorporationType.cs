@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader through Utils.X.
         /// </summary>
-        #if REPEAT // built in DTO.303.cs
+        #if REPEAT // built in DTO.HealthInsuranceType-InspectionAttachment.cs
         public static async System.Threading.Tasks.Task<List<IncorporationType>> IncorporationType(string sql)
         {
             return IncorporationType(await Utils.X(sql));

@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader over Utils.X that hands the reader to the mapper above.
         /// </summary>
-        #if REPEAT // built in DTO.303.cs
+        #if REPEAT // built in DTO.HealthInsuranceType-InspectionAttachment.cs
         public static async System.Threading.Tasks.Task<List<IndustryClassification>> IndustryClassification(string sql)
         {
             return IndustryClassification(await Utils.X(sql));

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Awaits the reader and defers to the reader overload for mapping and disposal.
         /// </summary>
-        #if REPEAT // built in DTO.278.cs
+        #if REPEAT // built in DTO.PostingAuthorisation-StaffLoanRequestGuarantor.cs
         public static async Task<List<JudicialCaseFollower>> JudicialCaseFollower(string sql)
         {
             return JudicialCaseFollower(await WebTools.GetReaderAsync(sql));

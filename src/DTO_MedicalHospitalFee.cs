@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async path: awaits the reader, then reuses the reader overload's mapping and disposal.
         /// </summary>
-        #if REPEAT // built in DTO.278.cs
+        #if REPEAT // built in DTO.PostingAuthorisation-StaffLoanRequestGuarantor.cs
         public static async Task<List<MedicalHospitalFee>> MedicalHospitalFee(string sql)
         {
             return MedicalHospitalFee(await WebTools.GetReaderAsync(sql));

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 		/// The async form awaits the reader and then maps it on the calling thread. The SQL must
 		/// select every column named in the mapper below.
 		/// </summary>
-		#if REPEAT // built in DTO.310.cs
+		#if REPEAT // built in DTO.MembershipCategoryType-MissingVehicleReportAttachmentType.cs
 		public static async Task<List<MembershipNoncorporate>> MembershipNoncorporate(string sql)
 		{
 			return MembershipNoncorporate(await Utils.V(sql));

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 		/// Awaits the reader and then maps it. The query must select every column read in the
 		/// mapper.
 		/// </summary>
-		#if REPEAT // built in DTO.310.cs
+		#if REPEAT // built in DTO.MembershipCategoryType-MissingVehicleReportAttachmentType.cs
 		public static async Task<List<MembershipNoncorporateBilling>> MembershipNoncorporateBilling(string sql)
 		{
 			return MembershipNoncorporateBilling(await Utils.V(sql));

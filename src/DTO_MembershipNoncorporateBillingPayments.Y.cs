@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Awaited variant. Every payment column below must appear in the SQL or mapping throws.
 		/// </summary>
-		#if REPEAT // built in DTO.310.cs
+		#if REPEAT // built in DTO.MembershipCategoryType-MissingVehicleReportAttachmentType.cs
 		public static async Task<List<MembershipNoncorporateBillingPayments>> MembershipNoncorporateBillingPayments(string sql)
 		{
 			return MembershipNoncorporateBillingPayments(await Utils.V(sql));

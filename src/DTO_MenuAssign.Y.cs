@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Awaits the reader, then maps rows in query order.
 		/// </summary>
-		#if REPEAT // built in DTO.310.cs
+		#if REPEAT // built in DTO.MembershipCategoryType-MissingVehicleReportAttachmentType.cs
 		public static async Task<List<MenuAssign>> MenuAssign(string sql)
 		{
 			return MenuAssign(await Utils.V(sql));

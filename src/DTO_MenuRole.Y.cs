@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async form. The SQL must select every column read below.
 		/// </summary>
-		#if REPEAT // built in DTO.310.cs
+		#if REPEAT // built in DTO.MembershipCategoryType-MissingVehicleReportAttachmentType.cs
 		public static async Task<List<MenuRole>> MenuRole(string sql)
 		{
 			return MenuRole(await Utils.V(sql));

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async form. It awaits the reader before mapping.
 		/// </summary>
-		#if REPEAT // built in DTO.310.cs
+		#if REPEAT // built in DTO.MembershipCategoryType-MissingVehicleReportAttachmentType.cs
 		public static async Task<List<MethodOfBirth>> MethodOfBirth(string sql)
 		{
 			return MethodOfBirth(await Utils.V(sql));

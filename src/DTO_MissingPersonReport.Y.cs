@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async form. Every column mapped below must be present in the SQL.
 		/// </summary>
-		#if REPEAT // built in DTO.310.cs
+		#if REPEAT // built in DTO.MembershipCategoryType-MissingVehicleReportAttachmentType.cs
 		public static async Task<List<MissingPersonReport>> MissingPersonReport(string sql)
 		{
 			return MissingPersonReport(await Utils.V(sql));

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async form. The query must include every attachment column read below.
 		/// </summary>
-		#if REPEAT // built in DTO.310.cs
+		#if REPEAT // built in DTO.MembershipCategoryType-MissingVehicleReportAttachmentType.cs
 		public static async Task<List<MissingPersonReportAttachment>> MissingPersonReportAttachment(string sql)
 		{
 			return MissingPersonReportAttachment(await Utils.V(sql));

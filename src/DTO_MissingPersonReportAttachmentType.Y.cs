@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async form. It awaits the reader and then maps each row.
 		/// </summary>
-		#if REPEAT // built in DTO.310.cs
+		#if REPEAT // built in DTO.MembershipCategoryType-MissingVehicleReportAttachmentType.cs
 		public static async Task<List<MissingPersonReportAttachmentType>> MissingPersonReportAttachmentType(string sql)
 		{
 			return MissingPersonReportAttachmentType(await Utils.V(sql));

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Async form. The SQL must select every column mapped below.
 		/// </summary>
-		#if REPEAT // built in DTO.310.cs
+		#if REPEAT // built in DTO.MembershipCategoryType-MissingVehicleReportAttachmentType.cs
 		public static async Task<List<MissingVehicleReport>> MissingVehicleReport(string sql)
 		{
 			return MissingVehicleReport(await Utils.V(sql));

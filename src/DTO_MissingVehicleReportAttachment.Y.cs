@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Awaits the reader and passes it to a reader-based mapper for this record type.
 		/// </summary>
-		#if REPEAT // built in DTO.310.cs
+		#if REPEAT // built in DTO.MembershipCategoryType-MissingVehicleReportAttachmentType.cs
 		public static async Task<List<MissingVehicleReportAttachment>> MissingVehicleReportAttachment(string sql)
 		{
 			return MissingVehicleReportAttachment(await Utils.V(sql));

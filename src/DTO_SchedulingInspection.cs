@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         /// async and the _X variants share one mapper, so a column change only needs to be made
         /// once.
         /// </summary>
-        #if REPEAT // built in DTO.303.cs
+        #if REPEAT // built in DTO.HealthInsuranceType-InspectionAttachment.cs
         public async static Task<List<Inspection>> Inspection(string sql)
         {
             return Inspection(await Utils.V(sql));
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
                 return l;
             }
         }
-        #if REPEAT // built in DTO.303.cs
+        #if REPEAT // built in DTO.HealthInsuranceType-InspectionAttachment.cs
         public async static Task<List<InspectionAttachment>> InspectionAttachment(string sql)
         {
             return InspectionAttachment(await Utils.V(sql));

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Awaits the reader, then maps it through the reader overload, which disposes it.
         /// </summary>
-        #if REPEAT // built in DTO.278.cs
+        #if REPEAT // built in DTO.PostingAuthorisation-StaffLoanRequestGuarantor.cs
         public static async Task<List<StaffLoanRequestGuarantor>> StaffLoanRequestGuarantor(string sql)
         {
             return StaffLoanRequestGuarantor(await WebTools.GetReaderAsync(sql));

@@ -536,7 +536,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async query for ownership attachment types.
         /// </summary>
-        #if REPEAT // built in DTO.232.cs
+        #if REPEAT // built in DTO.VesselRegister-VesselOperation.cs
         public static async System.Threading.Tasks.Task<List<VesselOwnershipAppnAttachmentType>> VesselOwnershipAppnAttachmentType(string sql)
         {
             SqlDataReader rdr = await Utils.V(sql);

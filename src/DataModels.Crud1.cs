@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    /// <summary>The tables and queries of the course data that CRUD.1660.cs names DataModels.TableNames.X.</summary>
+    /// <summary>The tables and queries of the course data that CRUD.CourseProceedings-CourseAttendance.cs names DataModels.TableNames.X.</summary>
     public static class DataModels
     {
         public static class TableNames
@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
-    /// <summary>The kinds of a user's access (CRUD.1660.cs).</summary>
+    /// <summary>The kinds of a user's access (CRUD.CourseProceedings-CourseAttendance.cs).</summary>
     public enum UATypes
     {
         FormView

@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 #region     "DefendantCounsel_StandardProperties"
         public string _ModelName { get { return "DefendantCounsel"; } }
         public string _TableName { get { return "tbDefendantCounsel"; } }
-        public const string TABLENAME = "tbDefendantCounsel"; // the table, for CRUD.243.cs
+        public const string TABLENAME = "tbDefendantCounsel"; // the table, for CRUD.ComplaintType-DefendantCounsel.cs
         public string _SelectSQL { get { return "SELECT * FROM [dbo].[vDefendantCounsel]"; } }
 #endregion
 

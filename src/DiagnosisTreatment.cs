@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
 		[Display(Name = "Sys Ref")]
  		public string SysRef { get; set; }
 
-		/// <summary>The column names of the table (CRUD.245.cs).</summary>
+		/// <summary>The column names of the table (CRUD.DiagnosisTreatment.cs).</summary>
 		public static class Columns
 		{
 			public const string EntryID = "EntryID";

@@ -11,7 +11,7 @@ using System.Web.Mvc;
 namespace ErpWeb.Services.Models {
 	[Table("tbDirectLoanRepayment", Schema = "dbo")]
 	public partial class DirectLoanRepayment {
-		// Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+		// Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.BiometricIrisAttachmentType-DirectLoanRequestAttachment.cs); not columns of this table
 		[System.ComponentModel.DataAnnotations.Schema.NotMapped]
 		public int? direct_loan_payment_id { get; set; }
 		[System.ComponentModel.DataAnnotations.Schema.NotMapped]

@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
     [Table("tbDirectLoanRequest" , Schema="dbo")]
     public class DirectLoanRequest
     {
-        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.BiometricIrisAttachmentType-DirectLoanRequestAttachment.cs); not columns of this table
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]
         public int? direct_loan_request_id => EntryID;
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
     [Table("tbDirectLoanRequestAttachment", Schema = "dbo")]
     public partial class DirectLoanRequestAttachment
     {
-        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.BiometricIrisAttachmentType-DirectLoanRequestAttachment.cs); not columns of this table
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]
         public int? direct_loan_request_id { get; set; }
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]

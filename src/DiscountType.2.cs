@@ -76,12 +76,12 @@ namespace ErpWeb.Services.Models
                     return "SELECT * FROM [dbo].[" + _TableName + "]";
             }
         }
-        /// <summary>The query of the row with this EntryID (CRUD.105.cs).</summary>
+        /// <summary>The query of the row with this EntryID (CRUD.DiscountType-InspectionTypeFees.cs).</summary>
         public static string ByPK(int id)
         {
             return new DiscountType()._SelectSQL + " WHERE EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
-        /// <summary>The query of the rows whose name holds the search phrase (CRUD.105.cs).</summary>
+        /// <summary>The query of the rows whose name holds the search phrase (CRUD.DiscountType-InspectionTypeFees.cs).</summary>
         public static string SearchDiscountType(string searchPhrase)
         {
             return new DiscountType()._SelectSQL + " WHERE DiscountTypeName LIKE " + MyCode.Utils.SingleQuotes("%" + searchPhrase + "%");

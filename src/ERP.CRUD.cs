@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class CRUD
     {
-        #if REPEAT // built in CRUD.1114.cs
+        #if REPEAT // built in CRUD.SparepartModel-SparepartPrice.cs
         public CRUD() { }
         #endif
 

@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
 		//CRUD
 		public string _ModelName { get { return "EmailSent"; } }
 		public string _TableName { get { return "tbEmailSent"; } }
-		/// <summary>The select of all the columns of tbEmailSent, before its WHERE (CRUD.1705.cs).</summary>
+		/// <summary>The select of all the columns of tbEmailSent, before its WHERE (CRUD.EmailSentAttachment-EmailSent.cs).</summary>
 		public const string Select = "SELECT * FROM tbEmailSent";
 	
 		public string _SelectSQL { get { return "EXEC spEmailSent @Action='SELECT', @DBUserEntryID="; } }

@@ -860,7 +860,7 @@ namespace ErpWeb.Services.Models
         public int? TitleID_FK { get; set; }
         public string UserName { get; set; }
         public string PencomID2 { get; set; }
-        /// <summary>The employee's first and last name, as BusinessLogic.386.cs writes it into its mail.</summary>
+        /// <summary>The employee's first and last name, as BusinessLogic.EmployeeAttendance-Formq.cs writes it into its mail.</summary>
         public string FullName => FirstName + " " + LastName;
     }
 }

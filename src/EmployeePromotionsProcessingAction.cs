@@ -333,10 +333,10 @@ namespace ErpWeb.Services.Models
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
         public string AllowedActionsFKName { get; set; }
-        // Columns BusinessLogic.649.cs reads on EmployeePromotionsProcessingAction.
+        // Columns BusinessLogic.EmployeePreviousWorkHistoryAttachmentType-EmployeeRelatives.cs reads on EmployeePromotionsProcessingAction.
         public string Reason { get; set; }
         public int? WorkFlowFollowingSequence { get; set; }
-        // Columns BusinessLogic.649.cs reads on EmployeePromotionsProcessingAction.
+        // Columns BusinessLogic.EmployeePreviousWorkHistoryAttachmentType-EmployeeRelatives.cs reads on EmployeePromotionsProcessingAction.
         public Noncorporate NoncorporateNoncorporateFK { get; set; }
     }
 

@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
     public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
     public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
     public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
-      // Columns BusinessLogic.649.cs reads on EmployeeRelatives.
+      // Columns BusinessLogic.EmployeePreviousWorkHistoryAttachmentType-EmployeeRelatives.cs reads on EmployeeRelatives.
       public string Contact { get; set; }
   }
 }

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models {
         public string SysRef { get; set; }
         public string Base64Data { get; set; }
 
-        /// <summary>The table and its column names (CRUD.1410.cs).</summary>
+        /// <summary>The table and its column names (CRUD.EmploymentApplicationAttachment.cs).</summary>
         public const string TABLE_NAME = "EmploymentApplicationAttachment";
         public const string EMPLOYMENT_APPLICATION_FK_FIELD = "EmploymentApplicationFK";
         public const string FILENAME_FIELD = "Filename";

@@ -9,7 +9,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    // BusinessLogic.286.cs (the customer notice)
+    // BusinessLogic.NfcCard-Noncorporate.cs (the customer notice)
     public partial class Noncorporate
     {
         public string sysNoncorporateName { get; set; }
@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
         public int? ShownOnlyToUsersInEntryID { get; set; }
     }
 
-    // BusinessLogic.329.cs (TodoRescheduled_AML)
+    // BusinessLogic.TodoChatAttachmentType-TodoRescheduled.cs (TodoRescheduled_AML)
     public partial class TodoRescheduled
     {
         public int? TodoRecurringFK { get; set; }
@@ -31,13 +31,13 @@ namespace ErpWeb.Services.Models
         public RescheduleReasonReference RescheduleReasonRescheduleReasonReference { get; set; }
     }
 
-    /// <summary>The reference row of a reschedule reason (BusinessLogic.329.cs names its dataset type).</summary>
+    /// <summary>The reference row of a reschedule reason (BusinessLogic.TodoChatAttachmentType-TodoRescheduled.cs names its dataset type).</summary>
     public partial class RescheduleReasonReference
     {
         public string DatasetTypeName { get; set; }
     }
 
-    // BusinessLogic.15.cs (NotifyAfterPost: the record reloaded by its key, columns pushed to the user who saved it)
+    // BusinessLogic.BackupContact-WsBraberexApi.cs (NotifyAfterPost: the record reloaded by its key, columns pushed to the user who saved it)
     public partial class BackupContact
     {
         public static RecordSet<BackupContact> GetBackupContacts() => new RecordSet<BackupContact>(DTO.BackupContact_X);
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
         public static Task NotifyColumn(string column, object item, object oldItem, object target, AppUser user) => RecordPush.NotifyColumn("WsBraberexApi", column, item, oldItem, target, user);
     }
 
-    // BusinessLogic.65.cs (NotifyAfterPost: the record sent to the EG database)
+    // BusinessLogic.HotelStaysAttachment-InsurancePlanBenefits.cs (NotifyAfterPost: the record sent to the EG database)
     public partial class HotelStaysAttachment : EgSyncRecord { }
     public partial class HotelStaysAttachmentType : EgSyncRecord { }
     public partial class IdentificationType : EgSyncRecord { }
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
         [JsonIgnore, NotMapped] public RecordErrors ObjectContext { get; } = new RecordErrors();
     }
 
-    // BusinessLogic.463.cs (the processing actions of a property ownership change, listed in its notice)
+    // BusinessLogic.PropertyOwnershipChange-PropertyOwnershipChangeProcessing.cs (the processing actions of a property ownership change, listed in its notice)
     public partial class PropertyOwnershipChangeProcessingAction
     {
         public PropertyOwnershipChangeProcessingActionType PropertyOwnershipChangeProcessingActionTypePropertyOwnershipChangeProcessingActionTypeFKPropertyOwnershipChangeProcessingActionType { get; set; }
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
         public string PropertyOwnershipChangeProcessingActionType1 { get; set; }
     }
 
-    // BusinessLogic.736.cs (the TaxAgentRating notice)
+    // BusinessLogic.SupportAttachmentType-TaxAgentRating.cs (the TaxAgentRating notice)
     public partial class TaxAgentRating
     {
         public TaxScale TaxScaleTaxScaleFK { get; set; }
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
         public string ScaleName { get; set; }
     }
 
-    // BusinessLogic.768.cs (the WasteBillingRate notice)
+    // BusinessLogic.VisitorAttachment-WasteBillingRate.cs (the WasteBillingRate notice)
     public partial class WasteBillingRate
     {
         public int? WasteBillTypeFK { get; set; }
@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
         public string WebGUID { get; set; }
     }
 
-    // BusinessLogic.685.cs (the LicenseFeePayments receipt)
+    // BusinessLogic.LicenseApplicationProcessing-LicenseFeePayments.cs (the LicenseFeePayments receipt)
     public partial class LicenseFeePayments
     {
         public int? WTPaymentMethodFK { get; set; }
@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
         public decimal AmountPaid { get; set; }
     }
 
-    // BusinessLogic.245.cs (the BilledCustomerItem notice)
+    // BusinessLogic.BillItem-BilledCustomerItem.cs (the BilledCustomerItem notice)
     public partial class BilledCustomerItem
     {
         public BilledCustomer BilledCustomerBilledCustomerFK { get; set; }
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
         public bool? CarryForwardAsPositive { get; set; }
     }
 
-    // BusinessLogic.269.cs (the Site Personnel Career Vision mail)
+    // BusinessLogic.HospitalVisits-Inspection.cs (the Site Personnel Career Vision mail)
     public partial class Inspection
     {
         public Personnel Personnel { get; set; }
@@ -244,7 +244,7 @@ namespace ErpWeb.Services.Models
         public string Surname_LastName { get; set; }
     }
 
-    // BusinessLogic.106.cs (the EmployeeNetpay notice)
+    // BusinessLogic.OnlineJob-EmployeeNetpay.cs (the EmployeeNetpay notice)
     public partial class EmployeeNetpay
     {
         public Noncorporate NoncorporateEmployeeFK { get; set; }
@@ -263,19 +263,19 @@ namespace ErpWeb.Services.Models
         public string PayPackageName { get; set; }
     }
 
-    // BusinessLogic.686.cs (the LicensedActivity notice names its application's reference number)
+    // BusinessLogic.LicensedActivity.cs (the LicensedActivity notice names its application's reference number)
     public partial class LicensedActivity
     {
         public LicenseApplication LicenseApplicationFKLicenseApplication { get; set; }
     }
 
-    // BusinessLogic.275.cs (the processing actions listed in its notice)
+    // BusinessLogic.InvoiceRequestProcessing-InvoiceRequestQuotes.cs (the processing actions listed in its notice)
     public partial class InvoiceRequestQuotesProcessingAction
     {
         public string ActionUser { get; set; }
     }
 
-    // BusinessLogic.137, .338, .101, .104, .113, .231, .719, .212, .EnvironmentalNuisanceComplaint, .303, .221, .278, .533, .96, .684, .759, .188, .545, _VesselOwnership, .205, .735, .325, .571, .BD, .109 (notices that list columns their entities lacked)
+    // BusinessLogic.TravelHistory-WsUbnAccountStmt, .338, .101, .104, .113, .231, .719, .212, .EnvironmentalNuisanceComplaint, .303, .221, .278, .533, .96, .684, .759, .188, .545, _VesselOwnership, .205, .735, .325, .571, .BD, .109 (notices that list columns their entities lacked)
     public partial class WsRegencyRequest
     {
         public int? LoginID { get; set; }
@@ -690,7 +690,7 @@ namespace ErpWeb.Services.Models
         public bool Active { get; set; }
     }
 
-    // new classes that the notices of BusinessLogic.278.cs, BusinessLogic.BD.cs and BusinessLogic_VesselOwnership.cs read
+    // new classes that the notices of BusinessLogic.JobApplicant-LeaveScheduleProcessing.cs, BusinessLogic.BD.cs and BusinessLogic_VesselOwnership.cs read
     public partial class Position
     {
         public string PositionTitle { get; set; }
@@ -708,7 +708,7 @@ namespace ErpWeb.Services.Models
         public string OwnerAppSurname { get; set; }
     }
 
-    // BusinessLogic.510.cs (the VerifyResource notice)
+    // BusinessLogic.VerificationLog-VerifyResource.cs (the VerifyResource notice)
     public partial class VerifyResource
     {
         public string Name { get; set; }
@@ -725,7 +725,7 @@ namespace ErpWeb.Services.Models
         public string SysRef { get; set; }
     }
 
-    // BusinessLogic.684.cs (the processing action of a licence application processing row)
+    // BusinessLogic.LicenseApplicationAttachmentType-LicenseApplicationProcessing.cs (the processing action of a licence application processing row)
     public partial class ProcessingAction
     {
         public string ProcessingActionDescription { get; set; }
@@ -735,7 +735,7 @@ namespace ErpWeb.Services.Models
         public string ProcessingActionNotificationSubTitle { get; set; }
     }
 
-    // BusinessLogic.686.cs (the application's reference number in the LicensedActivity notice)
+    // BusinessLogic.LicensedActivity.cs (the application's reference number in the LicensedActivity notice)
     public partial class LicenseApplication
     {
         public string ReferenceNo { get; set; }
@@ -753,7 +753,7 @@ namespace ErpWeb.Services.Models
         public string SysRef { get; set; }
     }
 
-    // BusinessLogic.480.cs (the gateway function notices): a row of tbWsRmtgatewayfunctions, with the members read
+    // BusinessLogic.WsRmtAccountEnquiryHdr-WsRmtAddMerchantIn.cs (the gateway function notices): a row of tbWsRmtgatewayfunctions, with the members read
     [Table("tbWsRmtgatewayfunctions", Schema = "dbo")]
     public partial class WsRmtgatewayfunctions
     {
@@ -767,19 +767,19 @@ namespace ErpWeb.Services.Models
         public string UrlEnv { get; set; }
     }
 
-    // BusinessLogic.103.cs (the payroll transfer alert names the source bank account)
+    // BusinessLogic.ProcessingFeeBill-ProcessingFeePayroll.cs (the payroll transfer alert names the source bank account)
     public partial class ProcessingFeePayroll
     {
         public string SourceBankAccountFK_Name { get; set; }
     }
 
-    /// <summary>Date formats of the program, named by their pattern (BusinessLogic.192.cs).</summary>
+    /// <summary>Date formats of the program, named by their pattern (BusinessLogic.MergeRequestEmployee-CsvBankCustomer.cs).</summary>
     public static class VkGlobalVariables
     {
         public const string FrmtDdMmmmYyyy = "dd MMMM yyyy";
     }
 
-    // BusinessLogic.83.cs (the registry and probate notices name each record's table)
+    // BusinessLogic.AffidavitPayment-WeddingRegistrationPayment.cs (the registry and probate notices name each record's table)
     public partial class WeddingRegistrationFee { public string _TableName { get { return "tbWeddingRegistrationFee"; } } }
     public partial class WeddingRegistrationPayment { public string _TableName { get { return "tbWeddingRegistrationPayment"; } } }
     public partial class ProbateApplicationFee { public string _TableName { get { return "tbProbateApplicationFee"; } } }
@@ -788,7 +788,7 @@ namespace ErpWeb.Services.Models
     public partial class RegistrationType { public string _TableName { get { return "tbRegistrationType"; } } }
     public partial class RegistryFees { public string _TableName { get { return "tbRegistryFees"; } } }
 
-    // BusinessLogic.83.cs (the registry and probate notices list columns their entities lacked)
+    // BusinessLogic.AffidavitPayment-WeddingRegistrationPayment.cs (the registry and probate notices list columns their entities lacked)
     public partial class WeddingRegistrationFee
     {
         public int? CustomerFK { get; set; }
@@ -847,7 +847,7 @@ namespace ErpWeb.Services.Models
         public string Order { get; set; }
     }
 
-    // BusinessLogic.146, .89, .758, .201, .151 (notices that list columns their entities lacked)
+    // BusinessLogic.PayItemDeductionBeneficiary-WsStanbicAccountStmtDetail, .89, .758, .201, .151 (notices that list columns their entities lacked)
     public partial class WsStanbicAccountStmtDetail
     {
         public DateTime TransactionDateTime { get; set; }
@@ -924,12 +924,12 @@ namespace ErpWeb.Services.Models
         public int? ChatLoginFK { get; set; }
     }
 
-    /// <summary>A message that a Validate/Save step of BusinessLogic.758.cs collects in its ErrorMessages list.</summary>
+    /// <summary>A message that a Validate/Save step of BusinessLogic.VehicleInsurance-VehicleInspectionType.cs collects in its ErrorMessages list.</summary>
     public partial class ApiResponse
     {
     }
 
-    /// <summary>Reads the rows of prepaid parkings (BusinessLogic.201.cs).</summary>
+    /// <summary>Reads the rows of prepaid parkings (BusinessLogic.TaxClearanceProcessing-PrepaidParking.cs).</summary>
     public static class PrePaidParkingDB
     {
         /// <summary>The attachments of prepaid parking id (tbPrepaidParkingAttachment.PrepaidParkingFK).</summary>
@@ -939,7 +939,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
-    // BusinessLogic.682.cs (the LegalProceeding notice lists the case, its parties, lawyers, addresses and agreements)
+    // BusinessLogic.LeaveType-LegalProceeding.cs (the LegalProceeding notice lists the case, its parties, lawyers, addresses and agreements)
     public partial class LegalProceeding
     {
         public string CaseNumber { get; set; }
@@ -967,25 +967,25 @@ namespace ErpWeb.Services.Models
         public char EntryStatus { get; set; }
     }
 
-    /// <summary>A party the proceeding is against (BusinessLogic.682.cs).</summary>
+    /// <summary>A party the proceeding is against (BusinessLogic.LeaveType-LegalProceeding.cs).</summary>
     public partial class LegalProceedingCustomer
     {
         public int? CustomerFK { get; set; }
     }
 
-    /// <summary>A lawyer of the case (BusinessLogic.682.cs).</summary>
+    /// <summary>A lawyer of the case (BusinessLogic.LeaveType-LegalProceeding.cs).</summary>
     public partial class LegalProceedingCaseLawyer
     {
         public int? EmployeeFK { get; set; }
     }
 
-    /// <summary>A contract agreement the case relates to (BusinessLogic.682.cs).</summary>
+    /// <summary>A contract agreement the case relates to (BusinessLogic.LeaveType-LegalProceeding.cs).</summary>
     public partial class LegalProceedingRelatedContractAgreement
     {
         public int? ContractFK { get; set; }
     }
 
-    /// <summary>The court case and victim addresses of a proceeding (BusinessLogic.682.cs).</summary>
+    /// <summary>The court case and victim addresses of a proceeding (BusinessLogic.LeaveType-LegalProceeding.cs).</summary>
     public partial class LegalProceedingAddress
     {
         public int? LegalProceedingAddressCaseFK { get; set; }
@@ -1000,7 +1000,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
-    // BusinessLogic.748.cs (the TrafficViolation notice)
+    // BusinessLogic.TicketTenor-TrafficViolation.cs (the TrafficViolation notice)
     public partial class TrafficViolation
     {
         public string OwnerName { get; set; }
@@ -1037,25 +1037,25 @@ namespace ErpWeb.Services.Models
         public string consumerName { get; set; }
     }
 
-    /// <summary>A workflow task status (BusinessLogic.748.cs names a violation's status by its title).</summary>
+    /// <summary>A workflow task status (BusinessLogic.TicketTenor-TrafficViolation.cs names a violation's status by its title).</summary>
     public partial class WfTaskStatus
     {
         public string TaskStatusTitle { get; set; }
     }
 
-    /// <summary>A traffic point (BusinessLogic.748.cs names it by its code).</summary>
+    /// <summary>A traffic point (BusinessLogic.TicketTenor-TrafficViolation.cs names it by its code).</summary>
     public partial class CarTrafficPoint
     {
         public string TrafficPointCode { get; set; }
     }
 
-    /// <summary>A car colour (BusinessLogic.748.cs names it by its code).</summary>
+    /// <summary>A car colour (BusinessLogic.TicketTenor-TrafficViolation.cs names it by its code).</summary>
     public partial class CarTrafficColor
     {
         public string TrafficColorCode { get; set; }
     }
 
-    // BusinessLogic.313.cs (the TaxNotice notice)
+    // BusinessLogic.TaxFilingProcessing-TaxNotice.cs (the TaxNotice notice)
     public partial class TaxNotice
     {
         public int? NoticeStageFK { get; set; }
@@ -1078,7 +1078,7 @@ namespace ErpWeb.Services.Models
         public string DocumentAttachmentName { get; set; }
     }
 
-    /// <summary>Reads the attachments of tax notices (BusinessLogic.313.cs).</summary>
+    /// <summary>Reads the attachments of tax notices (BusinessLogic.TaxFilingProcessing-TaxNotice.cs).</summary>
     public static class TaxNoticeAttachmentCRUDController
     {
         /// <summary>The attachments of tax notice id (tbTaxNoticeAttachment.TaxNoticeFK).</summary>
@@ -1088,7 +1088,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
-    // BusinessLogic.185.cs (the vessel register notices)
+    // BusinessLogic.VesselOwnershipAppn-VesselRegister.cs (the vessel register notices)
     public partial class VesselRegister
     {
         public string VesselName { get; set; }

@@ -8,7 +8,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    // BusinessLogic.295.cs (PlotLogEvent: the plot notice)
+    // BusinessLogic.Pensioner-Plot.cs (PlotLogEvent: the plot notice)
     public partial class Plot
     {
         public int? CollectedViaFK { get; set; }
@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         public decimal Size { get; set; }
     }
 
-    // BusinessLogic.451.cs: the record types of notice hooks whose bodies are empty; no member of them is read.
+    // BusinessLogic.ProbateAssetsVehicles-ProbateLiabilities.cs: the record types of notice hooks whose bodies are empty; no member of them is read.
     public partial class RequestForQuotes { }
     public partial class Requisitions { }
     public partial class Invoices { }
@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
     public partial class ProbateAssetsBank { }
     public partial class ProbateAssetsCompany { }
 
-    // BusinessLogic.751.cs (the user-data notice)
+    // BusinessLogic.TruckRouting-UnitsOfMeasure.cs (the user-data notice)
     public partial class UserData
     {
         public string Name { get; set; }
@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
         public decimal? IntervalCounterReport { get; set; }
     }
 
-    // BusinessLogic.751.cs: an attachment's stored path under the data repository, and its file name by the name the
+    // BusinessLogic.TruckRouting-UnitsOfMeasure.cs: an attachment's stored path under the data repository, and its file name by the name the
     // notice reads it (Filename).
     public partial class UserDataAttachment
     {
@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
     }
 
     /// <summary>
-    /// The host's settings (BusinessLogic.751.cs): DataRepository, the folder that attachments' stored paths are under,
+    /// The host's settings (BusinessLogic.TruckRouting-UnitsOfMeasure.cs): DataRepository, the folder that attachments' stored paths are under,
     /// from the appSettings key Host.DataRepository, as the notice reads Host.Url.
     /// </summary>
     public static class Host

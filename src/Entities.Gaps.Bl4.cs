@@ -6,13 +6,13 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-    // BusinessLogic.474.cs (NotificationVesselInsurance)
+    // BusinessLogic.VesselInsurance-VesselNameAppn.cs (NotificationVesselInsurance)
     public partial class VesselInsurance
     {
         public string _TableName { get => "tbVesselInsurance"; }
     }
 
-    // BusinessLogic.474.cs (BeforeCreateVesselNameAppn, NotificationVesselNameAppn)
+    // BusinessLogic.VesselInsurance-VesselNameAppn.cs (BeforeCreateVesselNameAppn, NotificationVesselNameAppn)
     public partial class VesselNameAppn
     {
         public int CustomerApplicantFK { get; set; }
@@ -43,19 +43,19 @@ namespace ErpWeb.Services.Models
         public DateTime? RenewalDate { get; set; }
     }
 
-    // BusinessLogic.474.cs (the description of a looked-up processing action)
+    // BusinessLogic.VesselInsurance-VesselNameAppn.cs (the description of a looked-up processing action)
     public partial class VesselNameAppnProcessingAction
     {
         public string VesselNameAppnProcessingAction1 { get; set; }
     }
 
-    // BusinessLogic.474.cs (the description of a looked-up attachment)
+    // BusinessLogic.VesselInsurance-VesselNameAppn.cs (the description of a looked-up attachment)
     public partial class VesselNameAppnAttachment
     {
         public string VesselNameAppnAttachment1 { get; set; }
     }
 
-    // BusinessLogic.131.cs (NotifySentChat)
+    // BusinessLogic.WsAccessAccountBalance-SentChat.cs (NotifySentChat)
     public partial class SentChat
     {
         public int MessageSendIDFK { get; set; }
@@ -69,13 +69,13 @@ namespace ErpWeb.Services.Models
         public int ReceivedIDFK { get; set; }
     }
 
-    // BusinessLogic.131.cs (the attachment table of NotifySentChat)
+    // BusinessLogic.WsAccessAccountBalance-SentChat.cs (the attachment table of NotifySentChat)
     public partial class SentChatAttachment
     {
         public string UploadedFile { get; set; }
     }
 
-    // BusinessLogic.238.cs (the balance check notice)
+    // BusinessLogic.AppointmentRequest-BalanceCheck.cs (the balance check notice)
     public partial class BalanceCheck
     {
         public decimal? FundingLevel { get; set; }
@@ -85,14 +85,14 @@ namespace ErpWeb.Services.Models
         public decimal? AmtReportedMcaBalFCY { get; set; }
     }
 
-    // BusinessLogic.253.cs (the credit notes transaction notice)
+    // BusinessLogic.CourseAttendance-CreditNotesTransaction.cs (the credit notes transaction notice)
     public partial class CreditNotesTransaction
     {
         public decimal MoneyIn { get; set; }
         public decimal MoneyOut { get; set; }
     }
 
-    // BusinessLogic.374.cs (PlotOwnershipByRelativesValidate)
+    // BusinessLogic.BusinessRuleOverride-PlotOwnershipByRelatives.cs (PlotOwnershipByRelativesValidate)
     public partial class PlotOwnershipByRelatives
     {
         public int FatherFK { get; set; }
@@ -100,13 +100,13 @@ namespace ErpWeb.Services.Models
         public UnitMaster UnitMaster { get; set; }
     }
 
-    /// <summary>A unit with the building it stands in (BusinessLogic.374.cs reads the building's plot).</summary>
+    /// <summary>A unit with the building it stands in (BusinessLogic.BusinessRuleOverride-PlotOwnershipByRelatives.cs reads the building's plot).</summary>
     public partial class UnitMaster
     {
         public Building Building { get; set; }
     }
 
-    // BusinessLogic.508.cs (NotifyAfterPost of a processing action)
+    // BusinessLogic.TaxClearanceAttachment-TaxClearanceProcessingAction.cs (NotifyAfterPost of a processing action)
     public partial class TaxClearanceProcessingAction
     {
         public int TaxClearanceProcessingActionId { get; set; }
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         public bool NotifyNextProcessor { get; set; }
     }
 
-    // BusinessLogic.715.cs (the project reporting notice)
+    // BusinessLogic.ProcessingAction-ProjectReporting.cs (the project reporting notice)
     public partial class ProjectReporting
     {
         public int ProjectReportCCFK { get; set; }

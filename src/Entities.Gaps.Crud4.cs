@@ -6,7 +6,7 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
-    // CRUD.26.cs: ALL(TableFilter, ColumnFilter) with the filter as text ("all" or a number)
+    // CRUD.TodoGroupMember-TodoRecurring.cs: ALL(TableFilter, ColumnFilter) with the filter as text ("all" or a number)
     public partial class TodoGroupMember
     {
         /// <summary>ALL with the page number as text: a number is that page, anything else ("all") every row.</summary>
@@ -19,13 +19,13 @@ namespace ErpWeb.Services.Models
         }
     }
 
-    // CRUD.1203.cs: GET copies InCase from the row posted onto the stored row
+    // CRUD.RewardPoint.cs: GET copies InCase from the row posted onto the stored row
     public partial class RewardPointEarned
     {
         public string InCase { get; set; }
     }
 
-    // CRUD.850.cs: the row of this id
+    // CRUD.CacCapitalAllotment.cs: the row of this id
     public partial class CacCapitalAllotment
     {
         public static string GET(int id)
@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
-    // CRUD.164.cs: ALL(search, condition), the condition read as part of the search the procedure takes
+    // CRUD.BankReconcilingItems.cs: ALL(search, condition), the condition read as part of the search the procedure takes
     public partial class BankReconcilingItems
     {
         public static string ALL(string search, string condition)
@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
-    // CRUD.648.cs: the table its writes name
+    // CRUD.WsRmtValidateLinkAccountReqOut.cs: the table its writes name
     public partial class WsRmtValidateLinkAccountReqOut
     {
         public static string TableName()
@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
-    // CRUD.434.cs: the row runs its BusinessLogic hook itself
+    // CRUD.PrepaidParkingAttachment.cs: the row runs its BusinessLogic hook itself
     public partial class PrepaidParkingAttachmentType
     {
         /// <summary>Hands on to BusinessLogic.ValidateBeforePost(PrepaidParkingAttachmentType, action).</summary>

@@ -10,19 +10,19 @@ namespace ErpWeb.Services.Models
         public int EntryID { get; set; }
     }
 
-    // BusinessLogic.276.cs (the settlement invoice reads the signed-in user's customer)
+    // BusinessLogic.InvoiceRequestQuotesProcessing-InvoiceSettlement.cs (the settlement invoice reads the signed-in user's customer)
     public partial class UserData
     {
         public int? ClientActualFK { get; set; }
     }
 
-    // BusinessLogic.276.cs (the settlement invoice is dated by the quote's processing action)
+    // BusinessLogic.InvoiceRequestQuotesProcessing-InvoiceSettlement.cs (the settlement invoice is dated by the quote's processing action)
     public partial class InvoiceRequestQuotesProcessingAction
     {
         public DateTime? DateStarted { get; set; }
     }
 
-    // CRUD.2199.cs (InsertWhtOnContractRemittance writes and reads back these columns)
+    // CRUD.WhtOnContract.cs (InsertWhtOnContractRemittance writes and reads back these columns)
     public partial class WhtOnContractRemittance
     {
         public int WhtOnContractEntryID { get; set; }
@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
         public int ReversedEntryID { get; set; }
     }
 
-    // BusinessLogic.241.cs (the booking notice: its site, type and site image rows, its unit cost and requester)
+    // BusinessLogic.BankPayment-BillBoardBooking.cs (the booking notice: its site, type and site image rows, its unit cost and requester)
     public partial class BillBoardBooking
     {
         public BoardSite BillBoardSiteFKBoardSite { get; set; }
@@ -46,19 +46,19 @@ namespace ErpWeb.Services.Models
         public string RequestedByClient { get; set; }
     }
 
-    /// <summary>The site of a billboard booking (BusinessLogic.241.cs shows its SiteName).</summary>
+    /// <summary>The site of a billboard booking (BusinessLogic.BankPayment-BillBoardBooking.cs shows its SiteName).</summary>
     public partial class BoardSite
     {
         public string SiteName { get; set; }
     }
 
-    /// <summary>The type of a billboard booking (BusinessLogic.241.cs shows its TypeName).</summary>
+    /// <summary>The type of a billboard booking (BusinessLogic.BankPayment-BillBoardBooking.cs shows its TypeName).</summary>
     public partial class BoardType
     {
         public string TypeName { get; set; }
     }
 
-    /// <summary>An image of a billboard site (BusinessLogic.241.cs shows ImageBoardImage as the image's source).</summary>
+    /// <summary>An image of a billboard site (BusinessLogic.BankPayment-BillBoardBooking.cs shows ImageBoardImage as the image's source).</summary>
     public partial class BoardSiteImage
     {
         public string ImageBoardImage { get; set; }

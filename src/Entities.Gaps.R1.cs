@@ -8,7 +8,7 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-    // CRUD.275.cs: the account and period of a ruling type that its Add writes
+    // CRUD.RevenueAccount-RulingType.cs: the account and period of a ruling type that its Add writes
     public partial class RulingType
     {
         public int BankAccountFK { get; set; }
@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
         public DateTime? DateStopped { get; set; }
     }
 
-    // BusinessLogic.456.cs: the content notice reads the value's content, aliases and command
+    // BusinessLogic.CmsFile-CmsValue.cs: the content notice reads the value's content, aliases and command
     public partial class CmsValue
     {
         /// <summary>The value's content, held in ValueContent (the column the reader fills).</summary>
@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
         public string Command { get; set; }
     }
 
-    // BusinessLogic.456.cs: the notice lists each attachment's file by name; the attachment holds that name itself
+    // BusinessLogic.CmsFile-CmsValue.cs: the notice lists each attachment's file by name; the attachment holds that name itself
     public partial class CmsValueAttachment
     {
         private CmsFile _CmsFile;
@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
-    // BusinessLogic.456.cs: the attachments of a content value
+    // BusinessLogic.CmsFile-CmsValue.cs: the attachments of a content value
     public static class MyRepository
     {
         /// <summary>The CmsValueAttachment rows whose CmsValueFK is cmsValueId.</summary>
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
-    // BusinessLogic.636.cs: the bank account of a customer's account, checked with the customer
+    // BusinessLogic.Customer.cs: the bank account of a customer's account, checked with the customer
     public partial class CustomerBankAccount
     {
         private BankAccount _BankAccount_BankAccountFK;
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
 
 namespace ErpWeb.Services.Models
 {
-    // CRUD.1839.cs: a page of the search with a condition on its rows
+    // CRUD.LegalProceeding.cs: a page of the search with a condition on its rows
     public partial class LegalProceeding
     {
         /// <summary>ALL(search, pageNo, pageSize), its rows kept to condition when withCondition is set.</summary>
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 
 namespace ErpWeb.Services.Models
 {
-    // CRUD.1170.cs: the columns its conditions name, and the payments of one bill tracker
+    // CRUD.BillPayment.cs: the columns its conditions name, and the payments of one bill tracker
     public partial class BillPayment
     {
         public const string f_BillTrackerFK = "BillTrackerFK";

@@ -5,14 +5,14 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
-    // BusinessLogic.199.cs (the processing stages of a Talvinia application mail)
+    // BusinessLogic.TalviniaApplication-CustomsDuty.cs (the processing stages of a Talvinia application mail)
     public partial class TalviniaApplicationProcessingAction
     {
         public ProcessingStage ProcessingStage { get; set; }
         public ProcessingTask ProcessingTask { get; set; }
     }
 
-    // BusinessLogic.199.cs: the parent records of a processing action
+    // BusinessLogic.TalviniaApplication-CustomsDuty.cs: the parent records of a processing action
     public class ProcessingStage
     {
         public string Name { get; set; }
@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
         public string Name { get; set; }
     }
 
-    // BusinessLogic.199.cs: the name of a month (1 to 12) in the current culture
+    // BusinessLogic.TalviniaApplication-CustomsDuty.cs: the name of a month (1 to 12) in the current culture
     public static class clsText
     {
         public static string MonthName(int month)
@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
-    // CRUD.1468.cs (PayHistoryArrearsUpdate): the record's key as that code names it, and the two flags it reads as text
+    // CRUD.PayHistoryRemittance-PayHistoryPreviousYearsArrears.cs (PayHistoryArrearsUpdate): the record's key as that code names it, and the two flags it reads as text
     public partial class PayHistoryPreviousYearsArrears
     {
         public int? PayHistoryPreviousYearsArrearsPK { get; set; }
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
         public string Deleted { get; set; }
     }
 
-    // BusinessLogic.618.cs (LogEventBookings of a change of name)
+    // BusinessLogic.CarriageMode-ChangeOfName.cs (LogEventBookings of a change of name)
     public partial class ChangeOfName
     {
         public int CustomerApplicantFK { get; set; }
@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
         public bool ApplicantConfirmationIndicator { get; set; }
     }
 
-    // BusinessLogic.618.cs: an attachment's file name as that code spells it (the Filename column), and its title
+    // BusinessLogic.CarriageMode-ChangeOfName.cs: an attachment's file name as that code spells it (the Filename column), and its title
     public partial class ChangeOfNameAttachment
     {
         public string FileName { get => Filename; set => Filename = value; }

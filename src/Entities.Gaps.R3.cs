@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
 {
-    // CRUD.2036.cs: ALL(CLIENT, COMPANY, REGISTERED_BY), each filter "null" or an id, read as the search the procedure takes
+    // CRUD.SkypeMessage-SkypeParticipants.cs: ALL(CLIENT, COMPANY, REGISTERED_BY), each filter "null" or an id, read as the search the procedure takes
     public partial class SkypeMessage
     {
         public static string ALL(string client, string company, string registeredBy)
@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
-    // CRUD.2059.cs: the rows of one id, the SysLog column its writes set, and the update statement of one row
+    // CRUD.Support-SupportAttachment.cs: the rows of one id, the SysLog column its writes set, and the update statement of one row
     public partial class SupportAttachment
     {
         public string SysLog { get; set; }
@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
-    // CRUD.2086.cs: the search filters on these columns
+    // CRUD.TaxFilingAttachmentType-TaxFilingDetails.cs: the search filters on these columns
     public partial class TaxFilingDetails
     {
         public string Name { get; set; }
@@ -44,13 +44,13 @@ namespace ErpWeb.Services.Models
         public bool IsActive { get; set; }
     }
 
-    // BusinessLogic.632.cs: the notice shows what the venue is linked to
+    // BusinessLogic.CourseRegistration-CourseVenue.cs: the notice shows what the venue is linked to
     public partial class CourseVenue
     {
         public int LinkedTo { get; set; }
     }
 
-    // CRUD.961.cs: the columns its Edit writes
+    // CRUD.ContractAwardMilestone-ContractAwardRole.cs: the columns its Edit writes
     public partial class ContractAwardRole
     {
         public int ContractAwardID { get; set; }
@@ -61,13 +61,13 @@ namespace ErpWeb.Services.Models
         public int CompanyID { get; set; }
     }
 
-    // BusinessLogic.638.cs: an assessment frequency, shown by its name
+    // BusinessLogic.DepartmentKpi-Deployment.cs: an assessment frequency, shown by its name
     public partial class AssessmentFrequency
     {
         public string AFName { get; set; }
     }
 
-    // BusinessLogic.638.cs: the department of an employee, as the id it converts to
+    // BusinessLogic.DepartmentKpi-Deployment.cs: the department of an employee, as the id it converts to
     public partial class Employee
     {
         public string Department { get; set; }

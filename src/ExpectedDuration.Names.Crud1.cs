@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    /// <summary>The columns of the table of ExpectedDuration, named by their text (CRUD.1748.cs).</summary>
+    /// <summary>The columns of the table of ExpectedDuration, named by their text (CRUD.ExpectedDuration.cs).</summary>
     internal static class ExpectedDurationColumn
     {
         internal const string EntryID = "EntryID";
@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         internal const string IsDeleted = "IsDeleted";
     }
 
-    /// <summary>The table of ExpectedDuration and its search query (CRUD.1748.cs).</summary>
+    /// <summary>The table of ExpectedDuration and its search query (CRUD.ExpectedDuration.cs).</summary>
     internal static class ExpectedDurationTable
     {
         /// <summary>The table (as ExpectedDuration._TableName).</summary>
@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
         internal static string SEARCH_QUERY { get { throw global::A.OTWB.Hidden(); } }
     }
 
-    /// <summary>SQL markers and messages of CRUD.1748.cs.</summary>
+    /// <summary>SQL markers and messages of CRUD.ExpectedDuration.cs.</summary>
     internal static class MyConstants
     {
         /// <summary>SQL markers named by their text.</summary>

@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
         }
         #endregion
         public string SysRef { get; set; }
-        // Columns read by BusinessLogic.677.cs that no file declared.
+        // Columns read by BusinessLogic.JobApplicantAttachment-ExpertiseLevel.cs that no file declared.
         public int YearFrom { get; set; }
         public int YearTo { get; set; }
     }

@@ -366,7 +366,7 @@ namespace ErpWeb.Services.Models
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
         public int? FormStatus { get; set; }
-        // Columns BusinessLogic.386.cs reads on Formq.
+        // Columns BusinessLogic.EmployeeAttendance-Formq.cs reads on Formq.
         public virtual Employee EmployeeEmployeeFK => EmployeeFK == null ? null : global::System.Linq.Enumerable.FirstOrDefault(DTO.Employee(global::ErpWeb.Services.MyCode.Utils.V("SELECT * FROM " + new Employee()._TableName + " WHERE EntryID = @id", new global::System.Data.SqlClient.SqlParameter("@id", EmployeeFK)).GetAwaiter().GetResult()));
     }
 }

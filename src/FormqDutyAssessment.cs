@@ -275,7 +275,7 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
-        // Columns read by BusinessLogic.107.cs that no file declared.
+        // Columns read by BusinessLogic.EmployeeNetpay-FormqDutyAssessment.cs that no file declared.
         public decimal? AdditionFees { get; set; }
     }
 }

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
 		#region Model
 		
 		public int EntryID { get; set; }
-		// Read by BusinessLogic.268.cs; not a column of this table
+		// Read by BusinessLogic.GLTrans-HospitalVisits.cs; not a column of this table
 		public string RefundReclaimReason { get; set; }
 		public int HospitalFK { get; set; }
 		public int PatientFK { get; set; }

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { private get; set; } = ConfigurationManager.AppSettings["_DataConnectionSP"];
         [Key, DatabaseGenerated(DatabaseGeneratedOption.Identity), RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers"), Display(Name = "Id")]
         public Int32 EntryID { get; set; }
-        // Read by BusinessLogic.268.cs; not a column of this table
+        // Read by BusinessLogic.GLTrans-HospitalVisits.cs; not a column of this table
         public string Path { get; set; }
 
         [Required, RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers"), ForeignKey("HospitalVisitsHospitalVisitsFK"), Display(Name = "Hospital Visits")]
@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
         public Int32? UpdatedBy { get; set; }
         [DataType(DataType.Date), DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode = true), Display(Name = "Updated On")]
         public DateTime? UpdatedOn { get; set; }
-        // Column compared by CRUD.1773.cs that no file declared.
+        // Column compared by CRUD.HospitalVisits.cs that no file declared.
         public Int32? DeletedBy { get; set; }
         [Required, Display(Name = "Deleted?")]
         public bool IsDeleted { get; set; }

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 
         //Corresponding table name in DB
         public string _TableName { get => "tbHotel"; }
-        /// <summary>The table the CRUD methods save to (CRUD.308.cs).</summary>
+        /// <summary>The table the CRUD methods save to (CRUD.Hotel-GuestStay.cs).</summary>
         public const string Table = "tbHotel";
 
         //SQL statement that selects the rows of the table

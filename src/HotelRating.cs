@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     [Table(name: "tbHotelRating", Schema = "dbo")]
     public class HotelRating
     {
-        // Columns read by DTO.28.cs that no file declared.
+        // Columns read by DTO.DegreeAward-HotelRating.cs that no file declared.
         public int RatingScore { get; set; }
         public string Notes { get; set; }
         public DateTime RatingDate { get; set; }

@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
 		public DateTime CurrentPaymentDate { get { return _CurrentPaymentDate; } set { _CurrentPaymentDate = value; } }
 		public DateTime? EmailSentDate { get; set; }
 		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
-		// Read by BusinessLogic.139.cs; not columns of this table
+		// Read by BusinessLogic.IcePaymentEscrow-IceCheckDate.cs; not columns of this table
 		public string PaymentBeneficiary { get; set; }
 		public string PaymentTo { get; set; }
 		public DateTime? AssessmentPeriodStart { get; set; }

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
     public string _ModelName { get { return "InspectionTypeFees"; } }
     public string _TableName { get { return "tbInspectionTypeFees"; } }
     public string _SelectSQL { get { return "SELECT TOP 1 * FROM viInspectionTypeFees"; } }
-    /// <summary>The query of the row with this EntryID (CRUD.105.cs).</summary>
+    /// <summary>The query of the row with this EntryID (CRUD.DiscountType-InspectionTypeFees.cs).</summary>
     public static string ByPK(int id)
     {
         return "SELECT * FROM viInspectionTypeFees WHERE EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

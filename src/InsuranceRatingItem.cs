@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
 			}
 		}
 
-		/// <summary>The table of the entity, for the static save helpers (CRUD.1437.cs).</summary>
+		/// <summary>The table of the entity, for the static save helpers (CRUD.InsurancePlanPremium-InsuranceRatingItem.cs).</summary>
 		public const string tbl = "tbInsuranceRatingItem";
 
 		public string _SelectSQL

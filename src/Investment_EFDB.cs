@@ -306,11 +306,11 @@ namespace ErpWeb.Services.Models
 		public DateTime? UpdatedOn { get; set; }
 		public int? OldPolicyNo { get; set; }
 		public int? PolicyNo { get; set; }
-		// Columns BusinessLogic.270.cs reads on Investment.
+		// Columns BusinessLogic.Inspection-InsuranceCompany.cs reads on Investment.
 		public virtual AddressLocation AddressLocationAddressLocationFK => AddressLocationFK == null ? null : global::System.Linq.Enumerable.FirstOrDefault(DTO.AddressLocation(global::ErpWeb.Services.MyCode.Utils.V("SELECT * FROM " + new AddressLocation()._TableName + " WHERE EntryID = @id", new global::System.Data.SqlClient.SqlParameter("@id", AddressLocationFK)).GetAwaiter().GetResult()));
 		public DateTime CoveredEnd { get; set; }
 		public DateTime CoveredStart { get; set; }
-		// Columns BusinessLogic.270.cs reads on Investment.
+		// Columns BusinessLogic.Inspection-InsuranceCompany.cs reads on Investment.
 		public Customer CustomerCustomerFK { get; set; }
 	}
 }

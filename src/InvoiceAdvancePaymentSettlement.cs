@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         }
 
 
-        /// <summary>The select of the row with the EntryID (CRUD.1797.cs).</summary>
+        /// <summary>The select of the row with the EntryID (CRUD.InvoiceAdvancePayment-InvoiceAdvancePaymentSettlement.cs).</summary>
         static public string IDENTITY(int entryID)
         {
             return "SELECT * FROM dbo.tbInvoiceAdvancePaymentSettlement WHERE EntryID = " + entryID.ToString(System.Globalization.CultureInfo.InvariantCulture);

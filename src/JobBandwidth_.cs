@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
         public DateTime? DateofInstallation { get; set; }
         public string Duration { get; set; }
         public int EntryID { get; set; }
-        // Read by BusinessLogic.411.cs; not columns of this table
+        // Read by BusinessLogic.WsHeritageApi-JobBandwidth.cs; not columns of this table
         public string CurrentBandwidth { get; set; }
         public string NewBandwidth { get; set; }
         public int? EquipmentFK { get; set; }

@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models {
         public static string RowNext(int id, string search = "") { return "SELECT * FROM " + SysDataSP + " WHERE UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "' AND SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "' AND Name = " + Utils.valNull(search) + " AND NextID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public static string SysDataSP { get; set; }
-        // Columns BusinessLogic.683.cs reads on LegalProceedingParty.
+        // Columns BusinessLogic.LegalProceedingParty-LicenseApplication.cs reads on LegalProceedingParty.
         public string _TableDisplay { get; set; }
     }
 

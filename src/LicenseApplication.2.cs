@@ -416,7 +416,7 @@ namespace ErpWeb.Services.Models
 		}
 		#endif
 		
-		// Columns BusinessLogic.683.cs reads on LicenseApplication.
+		// Columns BusinessLogic.LegalProceedingParty-LicenseApplication.cs reads on LicenseApplication.
 		public string ApplicationAddress { get; set; }
 		public DateTime ApplicationDate { get; set; }
 		public string ApplicationEmail { get; set; }

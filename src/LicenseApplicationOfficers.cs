@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
         /// Written only when non-empty.
         /// </summary>
         public string SysRef { get; set; } // SysRef
-        // Columns read by BusinessLogic.280.cs that no file declared.
+        // Columns read by BusinessLogic.LegalProceeding-LicenseApplicationOfficers.cs that no file declared.
         public int? ApprovedBy { get; set; }
         public DateTime? DateApproved { get; set; }
         public bool? IsApproved { get; set; }

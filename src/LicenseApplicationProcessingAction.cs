@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
 		public static string SysDataSP { get; set; }
-		// Columns read by BusinessLogic.280.cs that no file declared.
+		// Columns read by BusinessLogic.LegalProceeding-LicenseApplicationOfficers.cs that no file declared.
 		public int OfficerFK { get; set; }
 		public DateTime EntryDateTime { get; set; }
 		public string ActionDescription { get; set; }

@@ -381,7 +381,7 @@ namespace ErpWeb.Services.Models
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16597) + id.ToString(CultureInfo.InvariantCulture);
         }
-        // Columns BusinessLogic.281.cs reads on LicensedCustomer.
+        // Columns BusinessLogic.LicenseApplicationOfficers-LicensedCustomer.cs reads on LicensedCustomer.
         public string ContactEmail { get; set; }
         public string ContactPerson { get; set; }
         public string ContactPhone { get; set; }

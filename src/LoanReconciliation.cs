@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     public class LoanReconciliation
     {
         public int EntryID { get; set; }
-        // Read by BusinessLogic.445.cs; not columns of this table
+        // Read by BusinessLogic.PlotOwnershipChangeTo-PlotOwnerShipChangeProcessingException.cs; not columns of this table
         public Nullable<int> PlotOwnershipChangeFK { get; set; }
         public Nullable<decimal> AmountPaid { get; set; }
         public Nullable<decimal> LoanIncome { get; set; }

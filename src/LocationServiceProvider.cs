@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models {
 	[System.ComponentModel.DataAnnotations.Schema.Table("tbLocationServiceProvider", Schema = "dbo")]
 	public class LocationServiceProvider 
 	{
-		// Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+		// Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.BiometricIrisAttachmentType-DirectLoanRequestAttachment.cs); not columns of this table
 		[System.ComponentModel.DataAnnotations.Schema.NotMapped]
 		public int? currency_id { get; set; }
 		[System.ComponentModel.DataAnnotations.Schema.NotMapped]

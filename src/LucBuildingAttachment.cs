@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         public string SysRef { get; set; }
 
         public string Base64Data { get; set; }
-        // The file's bytes, which CRUD.1871.cs stores as Base64 in its insert.
+        // The file's bytes, which CRUD.LucBuildingAttachment.cs stores as Base64 in its insert.
         public byte[] File { get; set; }
 
         #if REPEAT // built in LucBuildingAttachment.generated.cs

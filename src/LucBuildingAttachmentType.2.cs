@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Sys Row Version")]
         public long SysRowVersion { get; set; }
 
-        // Columns read by BusinessLogic.690.cs that no file declared.
+        // Columns read by BusinessLogic.LocationType-LucBuildingAttachmentType.cs that no file declared.
         public String SysRef { get; set; }
         public Int32? TaxpayerFK { get; set; }
         

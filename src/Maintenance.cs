@@ -322,13 +322,13 @@ namespace ErpWeb.Services.Models
         public string Notes { get; set; }
         public int? ReportCount { get; set; }
         public int? UrgencyFK { get; set; }
-        // Columns read by BusinessLogic.1.cs that no file declared.
+        // Columns read by BusinessLogic.PgPayment-Maintenance.cs that no file declared.
         public int BillAccountFK { get; set; }
         public int BillPeriodFK { get; set; }
         public decimal AmountDue { get; set; }
         public DateTime DateDue { get; set; }
         public decimal? Balance { get; set; }
-        // Column read by BusinessLogic.363.cs that no file declared.
+        // Column read by BusinessLogic.BillTracker-Maintenance.cs that no file declared.
         public int StorageFK { get; set; }
     }
 }

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 		public DateTime? UpdatedOn { get; set; }
 		public bool IsDeleted { get; set; }
 		public long SysRowVersion { get; set; }
-		// Columns that CRUD.1182.cs writes in its insert and no file declared.
+		// Columns that CRUD.MaintenanceAction-MaintenanceAttachment.cs writes in its insert and no file declared.
 		public bool IsActive { get; set; }
 		public int MaintenanceID { get; set; }
 		#endregion

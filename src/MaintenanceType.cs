@@ -66,9 +66,9 @@ namespace ErpWeb.Services.Models
         public string _ModelName => "MaintenanceType"; 
         public string _TableName => "tbMaintenanceType";
         public string _SelectSQL => @"SELECT ""tbMaintenanceType"".* FROM ""tbMaintenanceType""  ";
-        /// <summary>The query of the row with this EntryID (CRUD.428.cs).</summary>
+        /// <summary>The query of the row with this EntryID (CRUD.MaintenanceType-ParkingZoneCoverage.cs).</summary>
         public static string AddByMember(int id) => "SELECT * FROM tbMaintenanceType WHERE EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
-        /// <summary>The query of the rows of this name, given as an SQL literal (CRUD.428.cs).</summary>
+        /// <summary>The query of the rows of this name, given as an SQL literal (CRUD.MaintenanceType-ParkingZoneCoverage.cs).</summary>
         public static string ByName(string nameLiteral) => "SELECT * FROM tbMaintenanceType WHERE MaintenanceTypeName = " + nameLiteral;
         public static string SysDataSP { private get; set ; } = @"[dbo].[uspSysData_tbMaintenanceType]";
 

@@ -630,7 +630,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
         #endregion
-        // Columns BusinessLogic.593.cs reads on Meeting.
+        // Columns BusinessLogic.BoreHoleUsageType-Meeting.cs reads on Meeting.
         public int? AttendantUserFK { get; set; }
         public virtual UserData AttendantUserUserFK => AttendantUserFK == null ? null : global::System.Linq.Enumerable.FirstOrDefault(DTO.UserData(global::ErpWeb.Services.MyCode.Utils.V("SELECT * FROM " + new UserData()._TableName + " WHERE EntryID = @id", new global::System.Data.SqlClient.SqlParameter("@id", AttendantUserFK)).GetAwaiter().GetResult()));
         public DateTime? DateFrom { get; set; }

@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         [JsonConverter(typeof(JsonConverterNUMBER))]
         public int EntryID { get; set; }
         #endif
-        // Read by BusinessLogic.2.7.cs; not columns of this table
+        // Read by BusinessLogic.Meeting.cs; not columns of this table
         public int BilledPropertyFK { get; set; }
         public string Venue { get; set; }
         public int? Nos { get; set; }

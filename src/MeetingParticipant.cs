@@ -250,7 +250,7 @@ namespace ErpWeb.Services.Models
         public string TagId { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
-        // Columns BusinessLogic.19.cs reads on MeetingParticipant.
+        // Columns BusinessLogic.ContractAwardee-PhaseType.cs reads on MeetingParticipant.
         public int Iid { get; set; }
         public bool IsPopup { get; set; }
         public string MailerBaseUrl { get; set; }

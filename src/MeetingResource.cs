@@ -250,7 +250,7 @@ namespace ErpWeb.Services.Models
         public int? UnitsOfMeasureFK { get { return _UnitsOfMeasureFK; } set { _UnitsOfMeasureFK = value; } }
         public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
         public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
-        // Columns BusinessLogic.19.cs reads on MeetingResource.
+        // Columns BusinessLogic.ContractAwardee-PhaseType.cs reads on MeetingResource.
         public int Iid { get; set; }
         public bool IsPopup { get; set; }
         public string MailerBaseUrl { get; set; }

@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
         public decimal? MembershipFee { get { return _MembershipFee; } set { _MembershipFee = value; } }
         public int? MembershipFeeFrequencyFK { get { return _MembershipFeeFrequencyFK; } set { _MembershipFeeFrequencyFK = value; } }
         public System.DateTime StartDate { get { return _StartDate; } set { _StartDate = value; } }
-        // Columns read by BusinessLogic.283.cs that no file declared.
+        // Columns read by BusinessLogic.LoanRepaymentSchedule-MembershipCategory.cs that no file declared.
         public string CategoryName { get; set; }
         public string Entries { get; set; }
         public string Description { get; set; }

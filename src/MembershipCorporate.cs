@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         public DateTime DateJoined { get { return _DateJoined; } set { _DateJoined = value; } }
         public DateTime? DateLeft { get { return _DateLeft; } set { _DateLeft = value; } }
         public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
-        // Read by BusinessLogic.693.cs; not columns of this table
+        // Read by BusinessLogic.MedicalProfile-MembershipCorporate.cs; not columns of this table
         public int? MembershipCategoryTypeFK { get; set; }
         public DateTime StartDate { get; set; }
         public DateTime? EndDate { get; set; }

@@ -392,7 +392,7 @@ namespace ErpWeb.Services.Models
                    "@Search = " + Utils.valNull(search) + ", " +
                    "@RowNext = " + id.ToString(CultureInfo.InvariantCulture);
         }
-        // Columns BusinessLogic.694.cs reads on MembershipNoncorporate.
+        // Columns BusinessLogic.MembershipCorporate-MembershipNoncorporate.cs reads on MembershipNoncorporate.
         public string MobilePhone { get; set; }
         public string NoncorporateMemberNoncorporateFKName { get; set; }
     }

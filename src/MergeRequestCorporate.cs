@@ -423,7 +423,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "") { return "exec " + SysDataSP + " @Action=N'MergeRequestCorporate', @Sessions=N'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', @SessionID=N'" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "', @Search=N" + MyCode.Utils.valNull(search) + ", @Next=" + id.ToString(CultureInfo.InvariantCulture) + ""; }
 
         #endregion Static Functions
-        // The singular name of the record that BusinessLogic.191.cs heads its mails with: a hidden string of the program,
+        // The singular name of the record that BusinessLogic.TaxTransBillsPayments-MergeRequestEmployee.cs heads its mails with: a hidden string of the program,
         // declared only so that its callers compile; it throws when read (as A.OTWB does).
         public static string _SingularName { get { throw global::A.OTWB.Hidden(); } }
     }

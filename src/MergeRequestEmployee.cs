@@ -115,10 +115,10 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
-        // Columns BusinessLogic.191.cs reads on MergeRequestEmployee.
+        // Columns BusinessLogic.TaxTransBillsPayments-MergeRequestEmployee.cs reads on MergeRequestEmployee.
         public string NewValue { get; set; }
         public string OldValue { get; set; }
-        // The singular name of the record that BusinessLogic.191.cs heads its mails with: a hidden string of the program,
+        // The singular name of the record that BusinessLogic.TaxTransBillsPayments-MergeRequestEmployee.cs heads its mails with: a hidden string of the program,
         // declared only so that its callers compile; it throws when read (as A.OTWB does).
         public static string _SingularName { get { throw global::A.OTWB.Hidden(); } }
     }

@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
                 + " @EntryID = " + id.ToString(CultureInfo.InvariantCulture);
         }
 
-        // The singular name of the record that BusinessLogic.191.cs heads its mails with: a hidden string of the program,
+        // The singular name of the record that BusinessLogic.TaxTransBillsPayments-MergeRequestEmployee.cs heads its mails with: a hidden string of the program,
         // declared only so that its callers compile; it throws when read (as A.OTWB does).
         public static string _SingularName { get { throw global::A.OTWB.Hidden(); } }
     }

@@ -406,7 +406,7 @@ namespace ErpWeb.Services.Models
 		
 		#endregion
 
-		// Columns BusinessLogic.696.cs reads on MissingItemReport.
+		// Columns BusinessLogic.MenuRole-MissingItemReport.cs reads on MissingItemReport.
 		public bool Active { get; set; }
 		public DateTime DateMissingItemReported { get; set; }
 		public string DisplayImage { get; set; }

@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
 		{
 			get { return "tbMissingItemType"; }
 		}
-		/// <summary>The table the CRUD methods read and save (CRUD.1459.cs).</summary>
+		/// <summary>The table the CRUD methods read and save (CRUD.MissingItemType.cs).</summary>
 		public const string Q = "LR_MissingItemType";
 		public string _SelectSQL
 		{

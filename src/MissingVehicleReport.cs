@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
         public int ReportedBy { get { return _ReportedBy; } set { _ReportedBy = value; } }
         public static string SysDataSP { get; set; }
         public int VehicleFK { get { return _VehicleFK; } set { _VehicleFK = value; } }
-        // Columns BusinessLogic.284.cs reads on MissingVehicleReport.
+        // Columns BusinessLogic.MembershipCategory-MissingVehicleReport.cs reads on MissingVehicleReport.
         public int? AffidavitFK { get; set; }
         public string LicensePlate { get; set; }
     }

@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     [Table("tbMissingVehicleReportAttachment", Schema = "dbo")]
     public partial class MissingVehicleReportAttachment
     {
-        // Column names read by DTO.172.cs.
+        // Column names read by DTO.MissingVehicleReportAttachment-NfcCardAttachmentType.cs.
         public const string eEntryID = "EntryID";
         public const string eMissingVehicleReportFK = "MissingVehicleReportFK";
         public const string eFilename = "Filename";

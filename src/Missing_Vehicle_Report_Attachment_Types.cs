@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     [Table("tbMissingVehicleReportAttachmentType", Schema = "dbo")]
     public partial class MissingVehicleReportAttachmentType
     {
-        // Column names read by DTO.172.cs.
+        // Column names read by DTO.MissingVehicleReportAttachment-NfcCardAttachmentType.cs.
         public const string eEntryID = "EntryID";
         public const string eMissingVehicleReportAttachmentTypeName = "MissingVehicleReportAttachmentTypeName";
         public const string eIsRequired = "IsRequired";

@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
         public int? VehicleDriver { get; set; }
         public string VehicleModel { get; set; }
         public string VehiclePlateNumber { get; set; }
-        // Columns BusinessLogic.124.cs reads on MeetingVehiclePass.
+        // Columns BusinessLogic.JobTax-MeetingVehiclePass.cs reads on MeetingVehiclePass.
         public int? ApproachPointFK { get; set; }
         public string MeetingFK { get; set; }
         public int? ParkingPointFK { get; set; }
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
         public decimal? PriorReservationHours { get; set; }
         public string VehicleRegNo { get; set; }
         public string VehicleTypeFK { get; set; }
-        // Columns BusinessLogic.19.cs reads on MeetingVehiclePass.
+        // Columns BusinessLogic.ContractAwardee-PhaseType.cs reads on MeetingVehiclePass.
         public int Iid { get; set; }
         public bool IsPopup { get; set; }
         public string MailerBaseUrl { get; set; }

@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
 	[Table("tbNfcCardAttachment", Schema = "dbo")]
 	public partial class NfcCardAttachment
 	{
-		// Column names read by DTO.172.cs.
+		// Column names read by DTO.MissingVehicleReportAttachment-NfcCardAttachmentType.cs.
 		public const string eEntryID = "EntryID";
 		public const string eNfcCardFK = "NfcCardFK";
 		public const string eFilename = "Filename";

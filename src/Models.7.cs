@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 	#region Models
 	[Table("tbSparepartAttachmentType", Schema = "dbo")]
 	public partial class SparepartAttachmentType{
-		public const string TABLE_NAME = "tbSparepartAttachmentType"; // the table, for CRUD.1120.cs
+		public const string TABLE_NAME = "tbSparepartAttachmentType"; // the table, for CRUD.SparepartAttachmentType.cs
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
 		public Boolean IsRequired { get { return _IsRequired; } set { _IsRequired = value; } }
 

@@ -296,7 +296,7 @@ namespace ErpWeb.Services.Models
 
         
 
-        #if REPEAT // built in DTO.261.cs
+        #if REPEAT // built in DTO.MobileNetwork-SchoolRating.cs
         public static async Task<List<MobileNetwork>> MobileNetwork(string sql)
         {
             return MobileNetwork(await Utils.V(sql));
@@ -344,7 +344,7 @@ namespace ErpWeb.Services.Models
 
         
 
-        #if REPEAT // built in DTO.261.cs
+        #if REPEAT // built in DTO.MobileNetwork-SchoolRating.cs
         public static async Task<List<WsRechargeAPI>> WsRechargeAPI(string sql)
         {
             return WsRechargeAPI(await Utils.V(sql));
@@ -395,7 +395,7 @@ namespace ErpWeb.Services.Models
 
         
 
-        #if REPEAT // built in DTO.261.cs
+        #if REPEAT // built in DTO.MobileNetwork-SchoolRating.cs
         public static async Task<List<WsRechargeRequest>> WsRechargeRequest(string sql)
         {
             return WsRechargeRequest(await Utils.V(sql));
@@ -442,7 +442,7 @@ namespace ErpWeb.Services.Models
 
         
 
-        #if REPEAT // built in DTO.261.cs
+        #if REPEAT // built in DTO.MobileNetwork-SchoolRating.cs
         public static async Task<List<WsRechargeTrans>> WsRechargeTrans(string sql)
         {
             return WsRechargeTrans(await Utils.V(sql));
@@ -504,7 +504,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader that hands the reader from Utils.V to the MeetingRole reader overload.
         /// </summary>
-        #if REPEAT // built in DTO.261.cs
+        #if REPEAT // built in DTO.MobileNetwork-SchoolRating.cs
         public static async Task<List<MeetingRole>> MeetingRole(string sql)
         {
             return MeetingRole(await Utils.V(sql));

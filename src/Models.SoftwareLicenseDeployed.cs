@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
         [MaxLength(150)]
         public string SysRef { get; set; }
 
-        // Columns that CRUD.421.cs writes (its insert and update lists) and no file declared.
+        // Columns that CRUD.SoftwareLicenseDeployed-Software.cs writes (its insert and update lists) and no file declared.
         public string SoftwareLicenseDeployedName { get; set; }
         public int CompanyFK { get; set; }
         public int SoftwareLicenseFK { get; set; }

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
 [Table("tbNews",Schema="dbo")]
 public partial class News
 {
-    // Column names read by DTO.172.cs.
+    // Column names read by DTO.MissingVehicleReportAttachment-NfcCardAttachmentType.cs.
     public const string eEntryID = "EntryID";
     public const string eSummary = "Summary";
     public const string eTitle = "Title";
@@ -341,7 +341,7 @@ public partial class News
             + $", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
     /// <summary>
-    /// The call of the data procedure for a page of the news of a menu with a flag (CRUD.1898.cs): ALL with the menu
+    /// The call of the data procedure for a page of the news of a menu with a flag (CRUD.News.cs): ALL with the menu
     /// and the flag value added.
     /// </summary>
     public static string FLAGINFO(string search, string newsMenuFK, int pageNo, int pageSize, int flagValue)

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     [Table("tbNewsAttachment", Schema = "dbo")]
     public partial class NewsAttachment
     {
-        // Column names read by DTO.172.cs.
+        // Column names read by DTO.MissingVehicleReportAttachment-NfcCardAttachmentType.cs.
         public const string eEntryID = "EntryID";
         public const string eNewsFK = "NewsFK";
         public const string eFilename = "Filename";

@@ -119,7 +119,7 @@ public partial class NewsAttachment
             + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
         ;
     }
-    // The row of that key (CRUD.1899.cs reads one NewsAttachment by EntryID).
+    // The row of that key (CRUD.News-NewsAttachment.cs reads one NewsAttachment by EntryID).
     public static string ID(int id)
     {
         return new NewsAttachment()._SelectSQL + " WHERE [EntryID] = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

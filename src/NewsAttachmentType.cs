@@ -12,7 +12,7 @@ using ErpWeb.Services.MyCode;
 [Table("tbNewsAttachmentType", Schema="dbo")]
 public partial class NewsAttachmentType
 {
-    // Column names read by DTO.172.cs.
+    // Column names read by DTO.MissingVehicleReportAttachment-NfcCardAttachmentType.cs.
     public const string eEntryID = "EntryID";
     public const string eNewsAttachmentTypeName = "NewsAttachmentTypeName";
     public const string eIsRequired = "IsRequired";

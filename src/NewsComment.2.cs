@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     [Table("tbNewsComment", Schema = "dbo")]
     public partial class NewsComment
     {
-        // Column names read by DTO.172.cs.
+        // Column names read by DTO.MissingVehicleReportAttachment-NfcCardAttachmentType.cs.
         public const string eEntryID = "EntryID";
         public const string eUserDataFK = "UserDataFK";
         public const string eNewsFK = "NewsFK";

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
     [Table("tbNewsLetter", Schema = "dbo")]
     public partial class NewsLetter
     {    
-        // Column names read by DTO.172.cs.
+        // Column names read by DTO.MissingVehicleReportAttachment-NfcCardAttachmentType.cs.
         public const string eEntryID = "EntryID";
         public const string eNewsLetterName = "NewsLetterName";
         public const string eFrequencyFK = "FrequencyFK";

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
   [Table("tbNewsLetterSubscription", Schema = "dbo")]
   public partial class NewsLetterSubscription
   {
-      // Column names read by DTO.172.cs.
+      // Column names read by DTO.MissingVehicleReportAttachment-NfcCardAttachmentType.cs.
       public const string eEntryID = "EntryID";
       public const string eEmail = "Email";
       public const string eNewsLetterFK = "NewsLetterFK";

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
     [System.ComponentModel.DataAnnotations.Schema.Table("tbNfcCard", Schema = "dbo")]
     public partial class NfcCard
     {
-        // Column names read by DTO.172.cs.
+        // Column names read by DTO.MissingVehicleReportAttachment-NfcCardAttachmentType.cs.
         public const string eEntryID = "EntryID";
         public const string eTagId = "TagId";
         public const string eCustomerFK = "CustomerFK";

@@ -2371,7 +2371,7 @@ namespace ErpWeb.Services.Models
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public static string SysDataSP { get; set; }
-        // Columns BusinessLogic.649.cs reads on Noncorporate.
+        // Columns BusinessLogic.EmployeePreviousWorkHistoryAttachmentType-EmployeeRelatives.cs reads on Noncorporate.
         public string MiddleName { get; set; }
         /// <summary>The last name, which this class keeps as SurName.</summary>
         public string LastName => SurName;

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
         private static string SysDataSP = "NoncorporateAttachment_SEARCH";
 
         /// <summary>
-        /// The condition of the rows not deleted and the target of a partial change, as CRUD.1910.cs reads them. Hidden
+        /// The condition of the rows not deleted and the target of a partial change, as CRUD.NoncorporateAttachment.cs reads them. Hidden
         /// strings of the program: declared only so that their callers compile; they are not in this repository, so each
         /// throws when read.
         /// </summary>

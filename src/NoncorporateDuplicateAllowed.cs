@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
         public int? CreatedBy { get; set; }
         public DateTime? CreatedOn { get; set; }
         public int EntryID { get; set; }
-        // Read by BusinessLogic.498.cs; not columns of this table
+        // Read by BusinessLogic.ChatParticipant-NoncorporateDuplicateAllowed.cs; not columns of this table
         public bool IsPrimaryEmail { get; set; }
         public bool IsPrimaryMobile { get; set; }
         public bool IsDeleted { get; set; }

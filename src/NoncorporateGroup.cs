@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Belongs To")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")] //DF
         public int? BelongsTo { get; set; }
-        // Columns read by BusinessLogic.220.cs that no file declared.
+        // Columns read by BusinessLogic.HealthProfileItemRange-NoncorporateGroup.cs that no file declared.
         public int? GroupTypeFK { get; set; }
         public string GroupName { get; set; }
         public string CommaListUserFKs { get; set; }

@@ -14,7 +14,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models{
 	[Table("tbNoncorporateLocation", Schema="dbo")]
 	public partial class NoncorporateLocation {
-		// Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+		// Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.BiometricIrisAttachmentType-DirectLoanRequestAttachment.cs); not columns of this table
 		[System.ComponentModel.DataAnnotations.Schema.NotMapped]
 		public int? noncorporate_location_id => EntryID;
 		[System.ComponentModel.DataAnnotations.Schema.NotMapped]

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     [Table("tbNoncorporateLocationAttachment", Schema = "dbo")]
     public class NoncorporateLocationAttachment
     {
-        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.BiometricIrisAttachmentType-DirectLoanRequestAttachment.cs); not columns of this table
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]
         public System.DateTime? expiry_date { get; set; }
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]

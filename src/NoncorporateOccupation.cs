@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
-        // Columns BusinessLogic.442.cs reads on NoncorporateOccupation.
+        // Columns BusinessLogic.DrivingLicenseClass-HotelRoomAmenityMtce.cs reads on NoncorporateOccupation.
         public int? CustomerMaintainedBy { get; set; }
         public string MaintainedBy { get; set; }
     }

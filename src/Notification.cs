@@ -64,12 +64,12 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Sys Ref")]
         [MaxLength(150)]
         public string SysRef { get; set; }
-        /// <summary>The users the notice went to, as the list of their ids that CRUD.1923.cs extends on each edit.</summary>
+        /// <summary>The users the notice went to, as the list of their ids that CRUD.NoticeType-Notification.cs extends on each edit.</summary>
         public string UserDataIDs { get; set; }
-        /// <summary>The columns CRUD.1924.cs selects: all of them (named by their text).</summary>
+        /// <summary>The columns CRUD.Notification.cs selects: all of them (named by their text).</summary>
         public const string AllFields = "*";
         /// <summary>
-        /// The module part of the names of the notice procedures (dbo.NoticeGet + ModuleTag + Search, CRUD.1924.cs). A
+        /// The module part of the names of the notice procedures (dbo.NoticeGet + ModuleTag + Search, CRUD.Notification.cs). A
         /// hidden string of the program: declared only so that its callers compile; it is not in this repository, so it
         /// throws when read.
         /// </summary>

@@ -1,4 +1,4 @@
-// The NqrApplication members and view model that CRUD.1244.cs uses and no file held (issue 18, part r0).
+// The NqrApplication members and view model that CRUD.NqrApplication-EtcCard.cs uses and no file held (issue 18, part r0).
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Globalization;
@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
-    /// <summary>An application as its lists show it (CRUD.1244.cs SELALL, SELOFFSET, SELKEYWORD).</summary>
+    /// <summary>An application as its lists show it (CRUD.NqrApplication-EtcCard.cs SELALL, SELOFFSET, SELKEYWORD).</summary>
     public partial class NqrApplicationVm : NqrApplication
     {
     }

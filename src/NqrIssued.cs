@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
             return "EXECUTE dbo." + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + MyCode.Utils.SingleQuotesExceptNull(MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + MyCode.Utils.valNull(search) + ",@PageNumber=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
-        // The form CRUD.1246.cs calls for its list (filters, how many rows, page): a page of ALL.
+        // The form CRUD.NqrIssued.cs calls for its list (filters, how many rows, page): a page of ALL.
         public static string AUTO(string search, int take, int pageNo)
         {
             return ALL(search, pageNo, take);

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     {
         /// <summary>Schema of the stored procedures, written before their names.</summary>
         public static string _DBSP = "dbo.";
-        /// <summary>The SQL text of an empty value, as CRUD.517.cs compares input with it and writes it (named by its text).</summary>
+        /// <summary>The SQL text of an empty value, as CRUD.NoncorporatePassport.cs compares input with it and writes it (named by its text).</summary>
         public const string nullData = "null";
         /// <summary>The names of the columns of Config that CRUD_Category.cs writes into its query.</summary>
         public static class Props
@@ -22,15 +22,15 @@ namespace ErpWeb.Services.Models
             public const string UserFK_Int = "UserFK_Int";
         }
 
-        /// <summary>The SQL value written for an empty number in the statements of CRUD.1057.cs (named by its text).</summary>
+        /// <summary>The SQL value written for an empty number in the statements of CRUD.EmployeeNetpay-RoadType.cs (named by its text).</summary>
         public const string SqlNullForUpdation = "NULL";
         /// <summary>
-        /// The scale of the numbers CRUD.1057.cs writes (Numeric(18, scale)). A hidden value of the program: declared only
+        /// The scale of the numbers CRUD.EmployeeNetpay-RoadType.cs writes (Numeric(18, scale)). A hidden value of the program: declared only
         /// so that its callers compile; it is not in this repository, so it throws when read.
         /// </summary>
         public static int DecimalFormatEntry { get { throw global::A.OTWB.Hidden(); } }
         /// <summary>
-        /// The separators and queries of CRUD.517.cs (NoncorporatePassport). Hidden strings of the program: declared only
+        /// The separators and queries of CRUD.NoncorporatePassport.cs (NoncorporatePassport). Hidden strings of the program: declared only
         /// so that their callers compile; they are not in this repository, so each throws when read.
         /// </summary>
         public static string sep { get { throw global::A.OTWB.Hidden(); } }

@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
 
         public string _TableName { get { return "tbObjectsLinks"; } }
         /// <summary>
-        /// A hidden string of the program: the start of the select of the links (CRUD.337.cs). Declared only so that its
+        /// A hidden string of the program: the start of the select of the links (CRUD.ObjectsLinks.cs). Declared only so that its
         /// callers compile; the string is not decoded or written here, so it throws when read.
         /// </summary>
         public static string const_ObjectsLinks { get { throw global::A.OTWB.Hidden(); } }

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models {
         public bool IsDeleted { get; set; }
         public long SysRowVersion { get; set; }
         public string SysRef { get; set; }
-        // Columns read by BusinessLogic.534.cs that no file declared.
+        // Columns read by BusinessLogic.DepartmentKpiActual-ObjectsMenu.cs that no file declared.
         public int? ParticularFK { get; set; }
         public string MvcControllerName { get; set; }
         public string MvcDefaultFunction { get; set; }

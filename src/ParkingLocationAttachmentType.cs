@@ -62,8 +62,8 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Sys Row Version")]
         public long SysRowVersion { get; set; }
 
-        public string Notes { get; set; } // read by the change notice in BusinessLogic.547.cs
-        public string SysRef { get; set; } // read by the change notice in BusinessLogic.547.cs
+        public string Notes { get; set; } // read by the change notice in BusinessLogic.Notify-ParkingLocationAttachmentType.cs
+        public string SysRef { get; set; } // read by the change notice in BusinessLogic.Notify-ParkingLocationAttachmentType.cs
 
         public String _ModelName { get { return "ParkingLocationAttachmentType"; } }
         public String _TableName { get { return "tbParkingLocationAttachmentType"; } }

@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
 				 + ",@pPageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
 			 ;
 		}
-		// Every row of the view (CRUD.986.cs: ParkingLocationSplitView).
+		// Every row of the view (CRUD.HotelManager-ParkingLocationSplit.cs: ParkingLocationSplitView).
 		public static string VIEW()
 		{
 			return new ParkingLocationSplit()._SelectSQL;

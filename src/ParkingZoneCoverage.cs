@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
 
 		#region SQL
 		/// Stored Procedure
-		// The table CRUD.429.cs reads and writes (the class's _TableName).
+		// The table CRUD.ParkingZoneCoverage.cs reads and writes (the class's _TableName).
 		public static string TABLE_NAME { get { return new ParkingZoneCoverage()._TableName; } }
 		private static string _SysDataSP = "Usp_tbParkingZoneCoverage_PO";
 		public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }

@@ -463,7 +463,7 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { get; set; }
         // Set by the column setters when a value changes.
         public bool IsModified { get; set; }
-        // Columns BusinessLogic.291.cs reads on PayGrade.
+        // Columns BusinessLogic.OverTimeProcessing-PayGrade.cs reads on PayGrade.
         public int FullNotchIncrease { get; set; }
         public int MaximumSalary { get; set; }
         public int MinimumSalary { get; set; }

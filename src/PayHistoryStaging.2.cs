@@ -356,7 +356,7 @@ namespace ErpWeb.Services.Models
         private PayGradeEmployee payGradeEmployee;
         private EmployeeStaging employeeStaging;
         #endregion Private fields
-        // Columns BusinessLogic.292.cs reads on PayHistoryStaging.
+        // Columns BusinessLogic.PayGrade-PayHistoryStaging.cs reads on PayHistoryStaging.
         public string Notes { get; set; }
         public DateTime PayGradeEmployeeEndDate { get; set; }
         public DateTime PayGradeEmployeeStartDate { get; set; }

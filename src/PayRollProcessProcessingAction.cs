@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
         private PayRollProcessProcessingAction _PayRollProcessProcessingActionParentFK;
         private Department _DepartmentActionBy;
         private Frequency _FrequencyDurationUnit;
-        // Columns BusinessLogic.294.cs reads on PayRollProcessProcessingAction.
+        // Columns BusinessLogic.PayItemSchedule-Pensioner.cs reads on PayRollProcessProcessingAction.
         public int? Connection_Error_Num { get; set; }
         public string Exception_Message { get; set; }
         public int? PayRollProcessFK { get; set; }

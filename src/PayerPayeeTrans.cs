@@ -300,7 +300,7 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
         public string VerificationCode { get; set; }
         public byte? VerificationCount { get; set; }
-        // Columns read by BusinessLogic.177.cs that no file declared.
+        // Columns read by BusinessLogic.WsRmtFirsPmtHdr-PayerPayeeTrans.cs that no file declared.
         public int? PayerPayeeFK { get; set; }
         public int? CustomerTransactionFK { get; set; }
         public int? MerchantTransactionFK { get; set; }

@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
                 + ", @NextRowForID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public string Name { get; set; }
-        // Read by BusinessLogic.341.cs; not a column of this table
+        // Read by BusinessLogic.PickupSchedule-PaymentCheckout.cs; not a column of this table
         public DateTime? PaymentDate { get; set; }
     }
 }

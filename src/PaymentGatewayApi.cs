@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + "selectRowNext @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID, "1")) + ", @Text=" + Utils.valNull(search) + ", @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
-        /// <summary>The SELECT of the rows that meet a condition (CRUD.812.cs: "BatchId=5").</summary>
+        /// <summary>The SELECT of the rows that meet a condition (CRUD.PaymentGatewayApi-WsElvedorAccountBalance.cs: "BatchId=5").</summary>
         public static string FindEntity(string condition)
         {
             return new PaymentGatewayApi()._SelectSQL + " WHERE " + condition;

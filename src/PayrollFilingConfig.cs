@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public static string SysDataSP { get; set; }
-        // Columns BusinessLogic.706.cs reads on PayrollItem.
+        // Columns BusinessLogic.PayrollFilingAttachment-PayrollItem.cs reads on PayrollItem.
         public decimal AmountPaid { get; set; }
         public DateTime PaymentDate { get; set; }
         public string PaymentRef { get; set; }

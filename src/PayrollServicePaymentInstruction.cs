@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
 		public long SysRowVersion { get; set; }
 		public int? UpdatedBy { get; set; }
 		public DateTime? UpdatedOn { get; set; }
-		// Columns BusinessLogic.163.cs reads on PayrollServicePaymentInstruction.
+		// Columns BusinessLogic.BillingServiceRecurringMembers-PayrollServicePaymentInstruction.cs reads on PayrollServicePaymentInstruction.
 		public decimal Amount { get; set; }
 		public decimal AmountPaid { get; set; }
 		public int? CustomerEmployerFK { get; set; }

@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models
       {
         return PdfFieldsAttachment.OfPdfFields(EntryID, orderBy);
       }
-      // Columns BusinessLogic.4.6.cs reads on PdfFields.
+      // Columns BusinessLogic.PdfFields.cs reads on PdfFields.
       public string AdditionalInformation { get; set; }
       public string AdditionalInformation2 { get; set; }
       public string City { get; set; }

@@ -198,7 +198,7 @@ public string SysRef { get; set; }
         #endregion
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public static string SysDataSP { get; set; }
-        // Columns BusinessLogic.294.cs and BusinessLogic.707.cs reads on Pensioner.
+        // Columns BusinessLogic.PayItemSchedule-Pensioner.cs and BusinessLogic.PayrollItem-Pensioner.cs reads on Pensioner.
         public decimal? BillDetailsFK { get; set; }
         public virtual Currency CurrencyCurrencyFK => CurrencyFK == null ? null : global::System.Linq.Enumerable.FirstOrDefault(DTO.Currency(global::ErpWeb.Services.MyCode.Utils.V("SELECT * FROM " + new Currency()._TableName + " WHERE EntryID = @id", new global::System.Data.SqlClient.SqlParameter("@id", CurrencyFK)).GetAwaiter().GetResult()));
         public string CurrencyFK { get; set; }

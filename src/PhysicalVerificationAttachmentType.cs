@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
 
         public string _ModelName { get { return (this.GetType().DeclaringType == null ? GetType() : this.GetType().DeclaringType).Name; } }
         public string _TableName { get { return this.GetType().GetCustomAttributes(typeof(TableAttribute), true).Cast<TableAttribute>().First().Name; } }
-        /// <summary>The table that the save helpers (Utils.I, Utils.K) write on insert and update (CRUD.2.15.cs).</summary>
+        /// <summary>The table that the save helpers (Utils.I, Utils.K) write on insert and update (CRUD.PhysicalVerificationAttachmentType.cs).</summary>
         public static string INSERT() { return new PhysicalVerificationAttachmentType()._TableName; }
         public static string UPDATE() { return new PhysicalVerificationAttachmentType()._TableName; }
         public string _SelectSQL { get { return "exec " + SysDataSP + " 'Detail', '<ROWVERSIONPROPERTY>', '<EntryID>'"; } }

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Id")]
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
         public Int32 EntryID { get; set; }
-        // Read by BusinessLogic.340.cs; not a column of this table
+        // Read by BusinessLogic.PickupDetailsExtra-PickupSchedule.cs; not a column of this table
         public string SysRef { get; set; }
 
         [Display(Name = "Schedule Name")]

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 		public static string SysDataSP {private get; set;} = "dbo.PlayList";
 		public string _ModelName {get{return "PlayList";}}
 		public string _TableName {get{return "dbo.PlayList";}}
-		public static string TableSource {get{return "dbo.PlayList";}} // the table of _TableName, for crud.1347.cs
+		public static string TableSource {get{return "dbo.PlayList";}} // the table of _TableName, for CRUD.WsBrarerexAccountStmtTrans-PlayList.cs
 		public string _SelectSQL {get{return "SELECT * FROM tbPlayList ";}} // SQL Query to run as base to get all data 
 		#endregion    //#region SqlFields 
 

@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         public int? CreatedBy { get; set; }
         public System.DateTime? CreatedOn { get; set; }
         public int EntryID { get; set; }
-        // Read by BusinessLogic.710.cs; not columns of this table
+        // Read by BusinessLogic.PlotEncumberanceProcessingAction-PlotOwnerShipAttachmentType.cs; not columns of this table
         public string AttachmentTypeCode { get; set; }
         public string SysRef { get; set; }
         public bool IsDeleted { get; set; }

@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
         public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
         public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
-        // The attachment type's code, which CRUD.741.cs inserts.
+        // The attachment type's code, which CRUD.PlotOwnerShipChangeAttachmentType.cs inserts.
         public string Code { get; set; }
     }
 }

@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
         [MaxLength(150)]
         [Display(Name = "Sys Ref")]
         public string SysRef { get; set; }
-        // Columns read by Businesslogic.443.cs that no file declared.
+        // Columns read by BusinessLogic.NoncorporateOccupation-PlotOwnershipChange.cs that no file declared.
         public DateTime RegistrationDate { get; set; }
         public DateTime ChangeDate { get; set; }
         public string Comment { get; set; }

@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
         [Key]
         [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
         public int EntryID { get; set; }
-        // Read by BusinessLogic.506.cs; not columns of this table
+        // Read by BusinessLogic.PortLocation-TalviniaItems.cs; not columns of this table
         public string LocationCode { get; set; }
         public int? PortFK { get; set; }
 

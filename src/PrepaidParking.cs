@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models  {
         public Int64 SysRowVersion { get; set; }
         [MaxLengthAttribute(150), Display(Name = "Sys Ref")]
         public String SysRef { get; set; }
-        // Columns read by BusinessLogic.513.cs that no file declared.
+        // Columns read by BusinessLogic.ParkingZoneRate-ParkingZoneCoverage.cs that no file declared.
         public int HoaMembershipFK { get; set; }
         public bool? IsActive { get; set; }
         public string Notes { get; set; }

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
 
         public string _TableName => "tbProbate";
 
-        /// <summary>The condition on the key of the probate (CRUD.1981.cs).</summary>
+        /// <summary>The condition on the key of the probate (CRUD.Probate-PriceCatalog.cs).</summary>
         public static string KEY(Probate probate)
         {
             return "EntryID = " + probate.EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
 		public long SysRowVersion { get; set; }
 		public string SysRef { get; set; }
 		#endif
-		// Column written by CRUD.1321.cs that no file declared.
+		// Column written by CRUD.ProbateAssetsEquipment.cs that no file declared.
 		public bool IsActive { get; set; }
 		private ProbateAssetsEquipment _ProbateAssetsEquipmentProbateAssetsEquipmentFK;
 		private ProbateRelatives _ProbateRelativesProbateRelativesFK;

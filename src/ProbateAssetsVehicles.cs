@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
 		public int? UpdatedBy { get; set; }
 		public DateTime? UpdatedOn { get; set; }
 		public int VehicleFK { get; set; }
-		// Columns BusinessLogic.450.cs reads on ProbateAssetsVehicles.
+		// Columns BusinessLogic.ProbateAssetsMovableItemsDistribution-ProbateAssetsVehicles.cs reads on ProbateAssetsVehicles.
 		public string LicenseExpiryDate { get; set; }
 		public string LicenseNumber { get; set; }
 		public string LicenseState { get; set; }

@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
 		public int? CreatedBy { get; set; }
 		public DateTime? CreatedOn { get; set; }
 		public int EntryID { get; set; }
-		// Read by BusinessLogic.167.cs; not columns of this table
+		// Read by BusinessLogic.PlotOwnerShipChangeProcessing-ProbateExpenses.cs; not columns of this table
 		public int? GeneralPaymentsFK { get; set; }
 		public int? HandoverToDeceasedEstateBeneficiaryFK { get; set; }
 		public decimal EstimatedAmount { get; set; }

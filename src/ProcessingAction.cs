@@ -640,7 +640,7 @@ namespace ErpWeb.Services.Models
         public string ProcessingId { get; set; }
         public string ProcessingName { get; set; }
         public string ProjectCode { get; set; }
-        // Columns BusinessLogic.714.cs reads on ProcessingAction.
+        // Columns BusinessLogic.ProbateApplicant-ProcessingAction.cs reads on ProcessingAction.
         public int? ApplicantFK { get; set; }
         public DateTime? DateOfCall { get; set; }
         public DateTime? DateRequired { get; set; }

@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
 							public Int64 SysRowVersion                                    { [DebuggerStepThrough] get { return this._SysRowVersion; } set { this._SysRowVersion = value; } }
 							public string SysRef                                    { [DebuggerStepThrough] get { return this._SysRef; } set { this._SysRef = value; } }
 							public Int32? BankTransactionFK                                    { [DebuggerStepThrough] get { return this._BankTransactionFK; } set { this._BankTransactionFK = value; } }
-		// Columns BusinessLogic.19.cs reads on ProcessingCharge.
+		// Columns BusinessLogic.ContractAwardee-PhaseType.cs reads on ProcessingCharge.
 		public int Iid { get; set; }
 		public bool IsPopup { get; set; }
 		public string MailerBaseUrl { get; set; }

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
             return FinancialAudit(dataReader);
         }
 
-        #if REPEAT // built in DTO.88.cs
+        #if REPEAT // built in DTO.JobAccountingTaxFees-FinancialAudit.cs
         public static async Task<List<JobAccountingTaxFees>> JobAccountingTaxFees(string query)
         {
             SqlDataReader dataReader = await Utils.V(query);
@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in DTO.88.cs
+        #if REPEAT // built in DTO.JobAccountingTaxFees-FinancialAudit.cs
         public static async Task<List<JobAdvert>> JobAdvert(string query)
         {
             SqlDataReader dataReader = await Utils.V(query);
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in DTO.88.cs
+        #if REPEAT // built in DTO.JobAccountingTaxFees-FinancialAudit.cs
         public static async Task<List<JobAirfare>> JobAirfare(string query)
         {
             SqlDataReader dataReader = await Utils.V(query);
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in DTO.88.cs
+        #if REPEAT // built in DTO.JobAccountingTaxFees-FinancialAudit.cs
         public static async Task<List<JobAllowance>> JobAllowance(string query)
         {
             SqlDataReader dataReader = await Utils.V(query);
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in DTO.88.cs
+        #if REPEAT // built in DTO.JobAccountingTaxFees-FinancialAudit.cs
         public static async Task<List<JobAuditFees>> JobAuditFees(string query)
         {
             SqlDataReader dataReader = await Utils.V(query);
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in DTO.88.cs
+        #if REPEAT // built in DTO.JobAccountingTaxFees-FinancialAudit.cs
         public static async Task<List<JobBuildingInsurance>> JobBuildingInsurance(string query)
         {
             SqlDataReader dataReader = await Utils.V(query);
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in DTO.88.cs
+        #if REPEAT // built in DTO.JobAccountingTaxFees-FinancialAudit.cs
         public static async Task<List<JobCustomsClearance>> JobCustomsClearance(string query)
         {
             SqlDataReader dataReader = await Utils.V(query);
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in DTO.88.cs
+        #if REPEAT // built in DTO.JobAccountingTaxFees-FinancialAudit.cs
         public static async Task<List<JobDrivingLicense>> JobDrivingLicense(string query)
         {
             SqlDataReader dataReader = await Utils.V(query);
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
         }
         #endif
 
-        #if REPEAT // built in DTO.89.cs
+        #if REPEAT // built in DTO.JobDrivingLicense-JobVehicleLicense.cs
         public static async Task<List<JobEntertainement>> JobEntertainement(string query)
         {
             SqlDataReader dataReader = await Utils.V(query);

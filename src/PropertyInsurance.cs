@@ -272,7 +272,7 @@ namespace ErpWeb.Services.Models
         // Connection string of the database the row was read from (set by PropertyInsuranceType.cs).
         [NotMapped]
         public string StringConnection { get; set; }
-        // Columns BusinessLogic.300.cs reads on PropertyInsurance.
+        // Columns BusinessLogic.Project-PropertyInsurance.cs reads on PropertyInsurance.
         public string AgencyAddressCity { get; set; }
         public string AgencyAddressLine1 { get; set; }
         public string AgencyAddressLine2 { get; set; }

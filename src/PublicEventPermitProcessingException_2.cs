@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
         public DateTime DateRaised { get; set; }
         public DateTime? DateResolved { get; set; }
         public int EntryID { get; set; }
-        // Read by BusinessLogic.453.cs; not columns of this table
+        // Read by BusinessLogic.PublicEventPermitProcessingException-PublicEventPermitAttachmentType.cs; not columns of this table
         public string PublicEventPermitProcessingDescription { get; set; }
         public string PublicEventPermitProcessingActionExceptionDescription { get; set; }
         public string Message { get; set; }

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     [Table("tbQuestionBank", Schema="dbo")]
     public partial class QuestionBank
     {
-        // The question's code, which CRUD.1017.cs writes first in its insert.
+        // The question's code, which CRUD.QuestionBank.cs writes first in its insert.
         public string QuestionId { get; set; }
         public int EntryID { get; set; }
         public int SchoolFK { get; set; }

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models {
                 return "tbReportDownload";
             }
         }
-        /// <summary>The table (as _TableName), which CRUD.1199.cs writes its rows to.</summary>
+        /// <summary>The table (as _TableName), which CRUD.BusinessRuleOverride-ReportDownload.cs writes its rows to.</summary>
         public static string ViewNAME => new ReportDownload()._TableName;
         public string _SelectSQL {
             get {

@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
 		public long SysRowVersion { get { return _SysRowVersion; } set { _SysRowVersion = value; } }
 		public int? UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
 		public DateTime? UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
-		// Columns read by BusinessLogic.377.cs that no file declared.
+		// Columns read by BusinessLogic.RewardPointRedeemed-ReportNameUser.cs that no file declared.
 		public string ReportName { get; set; }
 		public string ReportData { get; set; }
 		public string ReportDrillDown { get; set; }

@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search) + ",@Previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search=" + Utils.valNull(search) + ",@Next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         #endregion
-        // Columns BusinessLogic.587.cs reads on ReversalRequestProcessingAction.
+        // Columns BusinessLogic.PaymentChannel-ReversalRequestAttachmentType.cs reads on ReversalRequestProcessingAction.
         public int? ActionDateTime { get; set; }
         public string ActionTaken { get; set; }
         public int Itteration { get; set; }

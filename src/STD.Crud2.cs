@@ -1,7 +1,7 @@
 namespace ErpWeb.Services.Models
 {
     /// <summary>
-    /// Statement texts that CRUD.247.cs builds. UpdateTable(table, sets, versionCondition) is the update of table with
+    /// Statement texts that CRUD.EmployeeTerminatedProcessing.cs builds. UpdateTable(table, sets, versionCondition) is the update of table with
     /// its "[column] = value" list that also sets SysRowVersion: versionCondition goes on from the column's name
     /// (" = @pSysRowVersion WHERE EntryID = @NewEntryID" there).
     /// </summary>

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
 	[Table("tbSalesTaxPayment", Schema = "dbo")]
 	public partial class SalesTaxPayment
 	{
-		public string _TableName { get { return "tbSalesTaxPayment"; } } // read by BusinessLogic.720.cs
+		public string _TableName { get { return "tbSalesTaxPayment"; } } // read by BusinessLogic.Revenue-SalesTaxPayment.cs
 		[Display(Name = "Id")]      
 		[Key]
 		[RegularExpression(@"^\d+$",

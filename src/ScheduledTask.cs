@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 		public string TaskName { get; set; }
 		public int? UpdatedBy { get; set; }
 		public DateTime? UpdatedOn { get; set; }
-		// Columns read by BusinessLogic.302.cs that no file declared.
+		// Columns read by BusinessLogic.RouteFare-ScheduledTask.cs that no file declared.
 		public string Parameters { get; set; }
 		public int? GroupRecipientFK { get; set; }
 	}

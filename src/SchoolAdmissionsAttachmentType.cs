@@ -76,7 +76,7 @@ A.OTWB.B(24846) + IsRequired.ToString() + A.OTWB.B(6461) +
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
-        // Columns read by BusinessLogic.722.cs that no file declared.
+        // Columns read by BusinessLogic.ScheduledTaskHistory-SchoolAdmissionsAttachmentType.cs that no file declared.
         public string TypeName { get; set; }
         public string TypeDescr { get; set; }
         public int DisplayOrder { get; set; }

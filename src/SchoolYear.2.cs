@@ -324,7 +324,7 @@ namespace ErpWeb.Services.Models
         #endregion http api
 
         #endregion Methods
-        // Columns BusinessLogic.112.cs reads on SchoolYear.
+        // Columns BusinessLogic.BilledPreviousYearsArrears-SchoolYear.cs reads on SchoolYear.
         public DateTime AdmissionDate1 { get; set; }
         public DateTime AdmissionDate2 { get; set; }
         public DateTime AdmissionDate3 { get; set; }

@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models
         {
             return await DTO.SearchWarrantProcessingException("select * from SearchWarrantProcessingException where SearchWarrantFK = " + EntryID + sqlFilter);
         }
-        // Columns BusinessLogic.210.cs reads on SearchWarrant.
+        // Columns BusinessLogic.NoncorporateQualification-SearchWarrant.cs reads on SearchWarrant.
         public int COABranchFK { get; set; }
         public int ComplainantName { get; set; }
         public int? ComplaintFK { get; set; }

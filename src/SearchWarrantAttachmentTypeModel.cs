@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
                 + ", @sysPageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
-        /// <summary>The page of the search with an OData filter and an EntryID range (CRUD.381.cs).</summary>
+        /// <summary>The page of the search with an OData filter and an EntryID range (CRUD.SearchWarrantAttachmentType.cs).</summary>
         public static string ODATA(string search, int pageNo, int pageSize, string filter, int idFrom, int idTo)
         {
             return ALL(search, pageNo, pageSize)

@@ -237,7 +237,7 @@ namespace ErpWeb.Services.Models
             return "exec " + ErpWeb.Services.Models.SearchWarrantProcessingAction.SysDataSP + " @Action='Next', @LogonUserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ",@PKID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion
-        // Columns BusinessLogic.210.cs reads on SearchWarrantProcessingAction.
+        // Columns BusinessLogic.NoncorporateQualification-SearchWarrant.cs reads on SearchWarrantProcessingAction.
         public int ProcessedByFK { get; set; }
         public int SearchWarrantProcessingActionWitnessFK { get; set; }
         public int YearOfBirth { get; set; }

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models
     [Table("tbServiceProviderBilling", Schema = "dbo")]
     public class ServiceProviderBilling
     {
-        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.53.cs); not columns of this table
+        // Lookup fields of BusinessLogic.ValidateBeforePost (BusinessLogic.BiometricIrisAttachmentType-DirectLoanRequestAttachment.cs); not columns of this table
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]
         public System.DateTime? billing_date { get; set; }
         [System.ComponentModel.DataAnnotations.Schema.NotMapped]

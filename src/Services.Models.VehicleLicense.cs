@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public static string SysDataSP { get; set; }
-        // Columns BusinessLogic.319.cs reads on VehicleLicense.
+        // Columns BusinessLogic.VehicleAccidentReport-VehicleLicense.cs reads on VehicleLicense.
         public string CarNo { get; set; }
         public string CountryOfOriginFK { get; set; }
         public string EngineNo { get; set; }

@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         public static string TenantID = "TenantID";
         public static string AccountEntry = "AccountEntry";
         /// <summary>
-        /// The queries and message of the access checks of CRUD.1673.cs. Hidden strings of the program: declared only so
+        /// The queries and message of the access checks of CRUD.CrimeReportingAttachmentType.cs. Hidden strings of the program: declared only so
         /// that their callers compile; they are not in this repository, so each throws when read.
         /// </summary>
         public static string FindConfig { get { throw global::A.OTWB.Hidden(); } }
@@ -131,14 +131,14 @@ namespace ErpWeb.Services.Models
 
 
         /// <summary>
-        /// A hidden string of the program: the start of the Config query that CRUD.893.cs closes with the user's number,
+        /// A hidden string of the program: the start of the Config query that CRUD.WsElvedorPayTrans-AssignedTask.cs closes with the user's number,
         /// a quote and its Deleted filter. Declared only so that its caller compiles; it is not decoded or written here,
         /// so it throws when read (as A.OTWB does).
         /// </summary>
         public static string AdminAppSetting { get { throw global::A.OTWB.Hidden(); } }
 
         /// <summary>
-        /// The keys of the messages CRUD.1056.cs throws (Utils.GetSessionErrorValue(key, Defaults.Lang)); each key is its
+        /// The keys of the messages CRUD.EmployeeNetpay.cs throws (Utils.GetSessionErrorValue(key, Defaults.Lang)); each key is its
         /// name, as the other keys here.
         /// </summary>
         public static string EmployeeNetpayAdd_InvalidColsPassed = "EmployeeNetpayAdd_InvalidColsPassed";
@@ -149,9 +149,9 @@ namespace ErpWeb.Services.Models
         public static string xEmployeeNetpay_SecurityUpdDel2 = "xEmployeeNetpay_SecurityUpdDel2";
 
         /// <summary>
-        /// What the session values stand as where a session has none: _NULL_ is the SQL null, "null" (CRUD.278.cs writes it
+        /// What the session values stand as where a session has none: _NULL_ is the SQL null, "null" (CRUD.StaffReportByCustomer-TreatmentProgram.cs writes it
         /// into its UserData query and compares a lower-cased argument with it). _FALSE_ (the answer of its rights check)
-        /// and no_session (CRUD.929.cs) are hidden strings of the program whose text no file shows: declared only so that
+        /// and no_session (CRUD.WsAccessApi-WsAccessAuthorizationToken.cs) are hidden strings of the program whose text no file shows: declared only so that
         /// their callers compile, each throws when read (as A.OTWB does).
         /// </summary>
         public static string _NULL_ = "null";

@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models {
 		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
 		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
 		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }
-		// Read by BusinessLogic.351.cs; not columns of this table
+		// Read by BusinessLogic.SparePartCategoryAttachment-SparepartModel.cs; not columns of this table
 		public int CreatedState { get; set; }
 		public int? SparePartCategoryFK { get; set; }
 		public bool IsDeleted { get { return _IsDeleted; } set { _IsDeleted = value; } }

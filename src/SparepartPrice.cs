@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models {
 		public static string SysDataSP { private get; set; } = "sps_Data";
 		public string _ModelName { get=>"SparepartPrice"; }
 		public string _TableName { get=>"tbSparepartPrice"; }
-		/// <summary>The primary key column (CRUD.1115.cs).</summary>
+		/// <summary>The primary key column (CRUD.SparepartPrice.cs).</summary>
 		public const string PrimaryKeyName = "EntryID";
 		public string _SelectSQL { get=>"SELECT tbSparepartPrice.EntryID,tbSparepartPrice.SparepartFK,tbSparepartPrice.Price,tbSparepartPrice.DateStarted,tbSparepartPrice.DateStopped,tbSparepartPrice.CreatedBy,tbSparepartPrice.CreatedOn,tbSparepartPrice.UpdatedBy,tbSparepartPrice.UpdatedOn,tbSparepartPrice.IsDeleted,tbSparepartPrice.SysRowVersion,tbSparepartPrice.SysRef,tbSparepartPrice.DiscountedPrice,tbSparepartPrice.PromoCode,tbSparepartPrice.SellerFK FROM dbo.tbSparepartPrice"; }
 
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models {
 		public static string ALL(string search="",int pageNo=1,int pageSize=25) {
 			return $"EXEC "+SysDataSP+$" '{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}','SELECT * FROM [dbo].[vSparepartPrice] WHERE {Utils.valNull(search)}',{pageNo.ToString(CultureInfo.InvariantCulture)},{pageSize.ToString(CultureInfo.InvariantCulture)}";
 		}
-		// The form CRUD.1115.cs calls (search, a condition of its own, page size, order): the first page, in that order.
+		// The form CRUD.SparepartPrice.cs calls (search, a condition of its own, page size, order): the first page, in that order.
 		public static string ALL(string search, string where, int pageSize, string orderBy) {
 			return ALL(string.IsNullOrEmpty(search) ? where : search + " AND " + where, 1, pageSize) + " ORDER BY " + orderBy;
 		}

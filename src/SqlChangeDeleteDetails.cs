@@ -306,7 +306,7 @@ namespace ErpWeb.Services.Models
 
         #endregion properties
 
-        // Columns BusinessLogic.94.cs reads on SqlChangeDeleteDetails.
+        // Columns BusinessLogic.Sparepart-SqlChangeDeleteDetails.cs reads on SqlChangeDeleteDetails.
         public string ApprovedBy { get; set; }
         public string DateCompleted { get; set; }
         public DateTime? DateTimeRequested { get; set; }

@@ -295,7 +295,7 @@ namespace ErpWeb.Services.Models
                 + ", @Search=" + Utils.valNull(search)
                 + ", @NextRowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
-        // Columns BusinessLogic.564.cs reads on StaffActivityReport.
+        // Columns BusinessLogic.TreatmentProgram-StaffActivityReport.cs reads on StaffActivityReport.
         public decimal GSTAmount { get; set; }
         public decimal GSTRate { get; set; }
         public decimal InvoicedAmount { get; set; }

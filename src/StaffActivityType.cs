@@ -121,10 +121,10 @@ namespace ErpWeb.Services.Models
             set { _SysDataSP = value; }
         }
 
-        /// <summary>The select of the row whose EntryID the caller puts after it (CRUD.277.cs).</summary>
+        /// <summary>The select of the row whose EntryID the caller puts after it (CRUD.RulingType-StaffActivityType.cs).</summary>
         public static string ID() { return new StaffActivityType()._SelectSQL + " WHERE EntryID ="; }
 
-        /// <summary>The select of the rows whose name the caller puts after it, quoted (CRUD.277.cs).</summary>
+        /// <summary>The select of the rows whose name the caller puts after it, quoted (CRUD.RulingType-StaffActivityType.cs).</summary>
         public static string IsExists() { return new StaffActivityType()._SelectSQL + " WHERE StaffActivityTypeName = "; }
 
         /// <summary>

@@ -421,7 +421,7 @@ namespace ErpWeb.Services.Models
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public static string SysDataSP { get { return _sysDataSP; } set { _sysDataSP = value; } }
-        // Columns BusinessLogic.305.cs reads on StaffLoanRepmt.
+        // Columns BusinessLogic.StaffAttendance-StaffLoanRepmt.cs reads on StaffLoanRepmt.
         public decimal Amount { get; set; }
         public string DocRef { get; set; }
         public string HistComment { get; set; }

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
         //-------------------
 
         public int EntryID { get; set; }
-        // Read by BusinessLogic.306.cs; not columns of this table
+        // Read by BusinessLogic.StaffLoanRequest-StaffLoanRepmt.cs; not columns of this table
         public string ProcessingAction { get; set; }
         public string SentBy_ { get; set; }
         public int StaffLoanRequestProcessingFK { get; set; }

@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
         public Nullable<Int32> UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
         public Nullable<DateTime> UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
         public Nullable<DateTime> ValueDate { get { return _ValueDate; } set { _ValueDate = value; } }
-        // Columns BusinessLogic.307.cs reads on StampDutyPayments.
+        // Columns BusinessLogic.StaffLoanRequestProcessing-StampDutyPayments.cs reads on StampDutyPayments.
         public string AcknowledgedBy { get; set; }
         public DateTime? AcknowledgedDate { get; set; }
         public decimal AmountPaid { get; set; }

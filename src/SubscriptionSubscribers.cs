@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
         #region Variables...
         public static string SysDataSP { private get; set; } = "SubscriptionSubscribers";
         public int EntryID { get; set; }
-        // Read by BusinessLogic.458.cs; not a column of this table
+        // Read by BusinessLogic.SubscriptionPricing-SubscriptionSubscribers.cs; not a column of this table
         public int? ParentFK { get; set; }
 		public int CustomerFK { get; set; }
 		public int SubscriptionServiceFK { get; set; }

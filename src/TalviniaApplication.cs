@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
         {
             return OTWB.B(5722) + SysDataSP + OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(16427) + Utils.valNull(search) + OTWB.B(16597) + id.ToString(CultureInfo.InvariantCulture);
         }
-        // Columns BusinessLogic.42.cs reads on TalviniaApplication.
+        // Columns BusinessLogic.AuditPlanWorkAttachmentType-VerificationLog.cs reads on TalviniaApplication.
         public int App_ID { get; set; }
         public string App_Type { get; set; }
     }

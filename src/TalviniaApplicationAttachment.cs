@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
         {
             get { return "tbTalviniaApplicationAttachment"; }
         }
-        /// <summary>The columns and the table (under the alias the filters use) of the one-row selects of CRUD.466.cs.</summary>
+        /// <summary>The columns and the table (under the alias the filters use) of the one-row selects of CRUD.TalviniaApplicationAttachment.cs.</summary>
         public const string SelectColumns = "[EntryID], [TalviniaApplicationFK], [Filename], [FileSize], [MimeType], [Notes], [AttachmentType], [CreatedBy], [CreatedOn], [UpdatedBy], [UpdatedOn], [IsDeleted], [SysRowVersion], [SysRef]";
         public const string FromTable = "[dbo].[tbTalviniaApplicationAttachment] talviniaApplicationAttachment";
         public string _SelectSQL

@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
 					$"DECLARE @PageSize int = {pageSize.ToString(CultureInfo.InvariantCulture)}";
 		}
 		
-		/// <summary>The page of the search with the row of the id (CRUD.469.cs).</summary>
+		/// <summary>The page of the search with the row of the id (CRUD.TalviniaApplicationProcessingAction-TalviniaApplicationProcessingException.cs).</summary>
 		public static string ONE(int id, string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return ALL(search, pageNo, pageSize) + " " +

@@ -320,7 +320,7 @@ namespace ErpWeb.Services.Models {
             return "dbo." + SysDataSP + " '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', " + MyCode.Utils.valNull(search) + ", '>', '0', " + id.ToString(CultureInfo.InvariantCulture);
         }
         // STATIC METHODS - STOP
-        // Columns BusinessLogic.310.cs reads on TaxAudit.
+        // Columns BusinessLogic.TaxAudit.cs reads on TaxAudit.
         public string _DescriptiveNoun { get; set; }
     } // DbTable
 } // namespace

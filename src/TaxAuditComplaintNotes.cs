@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
         // End of TaxAuditComplaintNotes
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public static string SysDataSP { get; set; }
-        // Columns BusinessLogic.310.cs reads on TaxAuditComplaintNotes.
+        // Columns BusinessLogic.TaxAudit.cs reads on TaxAuditComplaintNotes.
         public string _DescriptiveNoun { get; set; }
     }
 

@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public static string SysDataSP { get; set; }
-        // Columns BusinessLogic.310.cs reads on TaxAuditDetails.
+        // Columns BusinessLogic.TaxAudit.cs reads on TaxAuditDetails.
         public int? AuditTypeFK { get; set; }
         public int? IsTaxAgent { get; set; }
         public int TaxPeriodFK { get; set; }

@@ -256,7 +256,7 @@ namespace ErpWeb.Services.Models
 
 
         #endregion
-        // Columns BusinessLogic.310.cs reads on TaxAuditProcessingAction.
+        // Columns BusinessLogic.TaxAudit.cs reads on TaxAuditProcessingAction.
         public string OfficerAssigned { get; set; }
         public string OfficerActingEmail { get; set; }
         public string ActionStatus { get; set; }

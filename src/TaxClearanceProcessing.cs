@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
         [Display(Name = "Sys Ref")]
         [MaxLength(150)]
         public string SysRef { get { return _SysRef; } set { _SysRef = value; } }
-        // Columns read by CRUD.447.cs that no file declared.
+        // Columns read by CRUD.TaxClearanceProcessing.cs that no file declared.
         public string FromDate { get; set; }
         public string CompanyName { get; set; }
         public int EmployeeID { get; set; }

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
         // info fields to support ViewModel binding
         public string _ModelName { get { return typeof(TaxClearanceProcessingException).Name; } }
 		public string _TableName { get { return "tbTaxClearanceProcessingException"; } }
-		/// <summary>The table the CRUD methods save to (CRUD.449.cs).</summary>
+		/// <summary>The table the CRUD methods save to (CRUD.TaxClearanceProcessingAction-TaxClearanceProcessingException.cs).</summary>
 		public const string TableName = "tbTaxClearanceProcessingException";
 		public string _SelectSQL { get { return @"SELECT [EntryID],[TaxClearanceFK],[ExceptionTypeFK],[DateRaised],[DateResolved],[ExceptionNotes],[ResolutionNotes],[CreatedBy],[CreatedOn],[UpdatedBy],[UpdatedOn],[IsDeleted],[SysRowVersion],[SysRef] FROM [dbo].[tbTaxClearanceProcessingException] WITH (NOLOCK)"; } }
 		public override string ToString()

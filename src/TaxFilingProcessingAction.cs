@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models {
         public string CustomerContactProcessingActionByFKofTaxFilingProcessingActionName { get; set; }
         public int TaxFilingProcessingActionFK { get; set; }
         public DateTime ActionDate { get; set; }
-        // Read by BusinessLogic.741.cs; not columns of this table
+        // Read by BusinessLogic.TaxClassification-TaxFilingAttachment.cs; not columns of this table
         public string TaskName { get; set; }
         public string AssignedToUserName { get; set; }
         public int? StatusFK { get; set; }

@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("ActionBy")]
         [InverseProperty("TaxRegistrationProcessingActionBys")]
         public virtual Employee EmployeeActionBy => ActionBy < 1 ? null : (_EmployeeActionBy ?? (_EmployeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + ActionBy).FirstOrDefault()));
-        // Columns BusinessLogic.227.cs and BusinessLogic.582.cs reads on TaxRegistrationProcessing.
+        // Columns BusinessLogic.LicensedActivityRate-TaxRegistrationProcessing.cs and BusinessLogic.TaxAuditProcessingException-TaxRegistrationProcessing.cs reads on TaxRegistrationProcessing.
         public DateTime DateRaised { get; set; }
         public DateTime? DateResolved { get; set; }
         public string DeclarationPeriod { get; set; }
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
         public string TaxableAmount { get; set; }
         public string TaxationFK { get; set; }
         public string TransactionTypeFK { get; set; }
-        // Columns BusinessLogic.227.cs reads on TaxRegistrationProcessing.
+        // Columns BusinessLogic.LicensedActivityRate-TaxRegistrationProcessing.cs reads on TaxRegistrationProcessing.
         public int? Partner_JFK { get; set; }
     }
 }

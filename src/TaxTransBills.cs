@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
 		public DateTime? InvoiceDate { get; set; }
 		public string InvoiceRef { get; set; }
 		public int TaxTransPayeeFK { get; set; }
-		// Columns BusinessLogic.490.cs reads on TaxTransBills.
+		// Columns BusinessLogic.AllatiaCorporatePhone-TaxTransBills.cs reads on TaxTransBills.
 		public string Description { get; set; }
 		public int Id { get; set; }
 		public int Ordinal { get; set; }

@@ -122,7 +122,7 @@ public partial class TaxTransBillsPayments
 	public decimal? PayerNuban { get; set; }
 	public string PmtRef { get; set; }
 	public int TaxTransBillsFK { get; set; }
-    // The singular name of the record that BusinessLogic.191.cs heads its mails with: a hidden string of the program,
+    // The singular name of the record that BusinessLogic.TaxTransBillsPayments-MergeRequestEmployee.cs heads its mails with: a hidden string of the program,
     // declared only so that its callers compile; it throws when read (as A.OTWB does).
     public static string _SingularName { get { throw global::A.OTWB.Hidden(); } }
 }

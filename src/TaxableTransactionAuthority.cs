@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
         public string _ModelName      => global::A.OTWB.B(615560);
         public string _TableName      => global::A.OTWB.B(615615);
         public string _SelectSQL      => global::A.OTWB.B(615674);
-        /// <summary>The table (as _TableName), which CRUD.87.cs writes its rows to.</summary>
+        /// <summary>The table (as _TableName), which CRUD.TaxableTransaction.cs writes its rows to.</summary>
         public static string TABLE => new TaxableTransactionAuthority()._TableName;
 
         private static string _AppName = global::A.OTWB.B(616076);

@@ -215,7 +215,7 @@ FROM [vw_CCC_tbTelecomMast] [T]";
         }
         #endregion ToString methods
 
-        // Columns BusinessLogic.216.cs reads on TelecomMast.
+        // Columns BusinessLogic.PatientAdmission-TelecomMast.cs reads on TelecomMast.
         public int? Location1FK { get; set; }
         public int? Location2FK { get; set; }
         public string MastName { get; set; }

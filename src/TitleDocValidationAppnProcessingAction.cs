@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models {
                 + "@WHERE=" + Utils.valNull(search) + ","
                 +"@RowNextID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
-        // Columns BusinessLogic.160.cs reads on TitleDocValidationAppnProcessingAction.
+        // Columns BusinessLogic.Notification-AutoSweepSetup.cs reads on TitleDocValidationAppnProcessingAction.
         public string Value { get; set; }
     }
     

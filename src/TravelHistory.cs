@@ -381,7 +381,7 @@ namespace ErpWeb.Services.Models
                 ";Row_Next " + id.ToString(CultureInfo.InvariantCulture);
         }
 
-        // Columns BusinessLogic.136.cs reads on TravelHistory.
+        // Columns BusinessLogic.JobVehicleFuel-TravelHistory.cs reads on TravelHistory.
         public DateTime ArrivalDtTm { get; set; }
         public int CommentByApprover { get; set; }
         public DateTime DepartureDtTm { get; set; }

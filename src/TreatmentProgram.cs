@@ -326,7 +326,7 @@ namespace ErpWeb.Services.Models
 
 		public static string RowNext(int id, string search = "")
 			=> global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16427) + MyCode.Utils.valNull(search) + global::A.OTWB.B(16597) + id.ToString(CultureInfo.InvariantCulture);
-		// Columns BusinessLogic.564.cs reads on TreatmentProgram.
+		// Columns BusinessLogic.TreatmentProgram-StaffActivityReport.cs reads on TreatmentProgram.
 		public string TreatmentProgramName { get; set; }
 	}
 }

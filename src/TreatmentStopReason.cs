@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
-        // Columns BusinessLogic.564.cs reads on TreatmentStopReason.
+        // Columns BusinessLogic.TreatmentProgram-StaffActivityReport.cs reads on TreatmentStopReason.
         public string TreatmentStopReasonCode { get; set; }
         public string TreatmentStopReasonName { get; set; }
     }

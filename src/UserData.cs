@@ -16,13 +16,13 @@ namespace ErpWeb.Services.Models
     {
         public string _ModelName { get { return "userdata"; } }
         public string _TableName { get { return "tbUserData"; } }
-        /// <summary>Which user data a read returns (CRUD.1549.cs).</summary>
+        /// <summary>Which user data a read returns (CRUD.ApprovalType-Approvals.cs).</summary>
         public enum ReadFilter { PermitsOnly }
-        /// <summary>The permission asked for in a read of user data (CRUD.1549.cs).</summary>
+        /// <summary>The permission asked for in a read of user data (CRUD.ApprovalType-Approvals.cs).</summary>
         public enum PermissionCodes { W }
-        /// <summary>How a user is tied to a related user (CRUD.428.cs).</summary>
+        /// <summary>How a user is tied to a related user (CRUD.MaintenanceType-ParkingZoneCoverage.cs).</summary>
         public enum enumUserDataAssocType { eAlias, eManagerApprover }
-        /// <summary>The kind of tie between a user and a related user (CRUD.428.cs).</summary>
+        /// <summary>The kind of tie between a user and a related user (CRUD.MaintenanceType-ParkingZoneCoverage.cs).</summary>
         public enum enumUserDataAssocCategory { eConnection }
         // the callers add their WHERE on alias T (Title.cs: " WHERE T.titleENT = ")
         public static string SelectSQL { get; set; } = "SELECT * FROM tbUserData T";
@@ -603,7 +603,7 @@ namespace ErpWeb.Services.Models
         public string FirstName { get; set; }
         public bool IsActive { get; set; }
         public bool IsAdmin { get; set; }
-        /// <summary>The names of the columns EntryID and IsAdmin, as CRUD.1776.cs writes them into its conditions.</summary>
+        /// <summary>The names of the columns EntryID and IsAdmin, as CRUD.HotelExpense-HotelStays.cs writes them into its conditions.</summary>
         public const string s_EntryID = "EntryID";
         public const string s_Admin = "IsAdmin";
         public bool IsAgreeWithTermsAndConditions { get; set; }
@@ -613,7 +613,7 @@ namespace ErpWeb.Services.Models
         public bool IsSubscribeToNewsLetter { get; set; }
         public bool IsSuspended { get; set; }
         public string LastName { get; set; }
-        /// <summary>The user's name, which BusinessLogic.593.cs writes into its mail.</summary>
+        /// <summary>The user's name, which BusinessLogic.BoreHoleUsageType-Meeting.cs writes into its mail.</summary>
         public string UserName { get; set; }
         public string MiddleName { get; set; }
         public string Password { get; set; }

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 		public string _TableName { get { return "tbUserGroup"; } }
 		public string _SelectSQL { get { return "SELECT * from UserGroup" ; } }
 		/// <summary>
-		/// The id of the group of the IT users (CRUD.1710.cs). A hidden value of the program: declared only so that its
+		/// The id of the group of the IT users (CRUD.EmergencyReportAttachmentType.cs). A hidden value of the program: declared only so that its
 		/// callers compile; it is not in this repository, so it throws when read.
 		/// </summary>
 		public static int ItUsers { get { throw global::A.OTWB.Hidden(); } }

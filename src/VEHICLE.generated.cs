@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
         /// the continuation. The sql text is passed through unchanged, so any values in it must
         /// already be safe to embed.
         /// </summary>
-        #if REPEAT // built in DTO.326.cs
+        #if REPEAT // built in DTO.VehicleInspection-VehicleOvernightParking.cs
         public static async Task<List<ErpWeb.Services.Models.VehicleOvernightParking>> VehicleOvernightParking(string sql)
         {
             return VehicleOvernightParking(await Utils.RD(sql));
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader for fee rows; the mapping itself runs synchronously after the await.
         /// </summary>
-        #if REPEAT // built in DTO.327.cs
+        #if REPEAT // built in DTO.VehicleParking-VehicleOvernightParkingFeeAAttachmentType.cs
         public static async Task<List<ErpWeb.Services.Models.VehicleOvernightParkingFee>> VehicleOvernightParkingFee(string sql)
         {
             return VehicleOvernightParkingFee(await Utils.RD(sql));
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader for the attachment-type lookup rows.
         /// </summary>
-        #if REPEAT // built in DTO.327.cs
+        #if REPEAT // built in DTO.VehicleParking-VehicleOvernightParkingFeeAAttachmentType.cs
         public static async Task<List<ErpWeb.Services.Models.VehicleOvernightParkingFeeAAttachmentType>> VehicleOvernightParkingFeeAAttachmentType(string sql)
         {
             return VehicleOvernightParkingFeeAAttachmentType(await Utils.RD(sql));
@@ -244,7 +244,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader for fee attachments.
         /// </summary>
-        #if REPEAT // built in DTO.327.cs
+        #if REPEAT // built in DTO.VehicleParking-VehicleOvernightParkingFeeAAttachmentType.cs
         public static async Task<List<ErpWeb.Services.Models.VehicleOvernightParkingFeeAttachment>> VehicleOvernightParkingFeeAttachment(string sql)
         {
             return VehicleOvernightParkingFeeAttachment(await Utils.RD(sql));
@@ -302,7 +302,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader for fee payments.
         /// </summary>
-        #if REPEAT // built in DTO.327.cs
+        #if REPEAT // built in DTO.VehicleParking-VehicleOvernightParkingFeeAAttachmentType.cs
         public static async Task<List<ErpWeb.Services.Models.VehicleOvernightParkingFeePayments>> VehicleOvernightParkingFeePayments(string sql)
         {
             return VehicleOvernightParkingFeePayments(await Utils.RD(sql));
@@ -363,7 +363,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader for ownership changes.
         /// </summary>
-        #if REPEAT // built in DTO.327.cs
+        #if REPEAT // built in DTO.VehicleParking-VehicleOvernightParkingFeeAAttachmentType.cs
         public static async Task<List<ErpWeb.Services.Models.VehicleOwnershipChange>> VehicleOwnershipChange(string sql)
         {
             return VehicleOwnershipChange(await Utils.RD(sql));
@@ -424,7 +424,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader for ownership-change attachments.
         /// </summary>
-        #if REPEAT // built in DTO.327.cs
+        #if REPEAT // built in DTO.VehicleParking-VehicleOvernightParkingFeeAAttachmentType.cs
         public static async Task<List<ErpWeb.Services.Models.VehicleOwnershipChangeAttachment>> VehicleOwnershipChangeAttachment(string sql)
         {
             return VehicleOwnershipChangeAttachment(await Utils.RD(sql));
@@ -481,7 +481,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Async loader for the ownership-change attachment-type lookup.
         /// </summary>
-        #if REPEAT // built in DTO.327.cs
+        #if REPEAT // built in DTO.VehicleParking-VehicleOvernightParkingFeeAAttachmentType.cs
         public static async Task<List<ErpWeb.Services.Models.VehicleOwnershipChangeAttachmentType>> VehicleOwnershipChangeAttachmentType(string sql)
         {
             return VehicleOwnershipChangeAttachmentType(await Utils.RD(sql));
@@ -533,7 +533,7 @@ namespace ErpWeb.Services.Models
         /// Async loader for ownership-change fees. It passes the awaited reader to the overload
         /// that takes a SqlDataReader.
         /// </summary>
-        #if REPEAT // built in DTO.327.cs
+        #if REPEAT // built in DTO.VehicleParking-VehicleOvernightParkingFeeAAttachmentType.cs
         public static async Task<List<ErpWeb.Services.Models.VehicleOwnershipChangeFee>> VehicleOwnershipChangeFee(string sql)
         {
             return VehicleOwnershipChangeFee(await Utils.RD(sql));

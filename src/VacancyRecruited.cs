@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
         public int VacancyFK { get; set; }
-        // Columns read by BusinessLogic.585.cs that no file declared.
+        // Columns read by BusinessLogic.VacancyExpertise-Vacancylocation.cs that no file declared.
         public int? Age { get; set; }
         public int? CandidateFK { get; set; }
         public string CandidateName { get; set; }

@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models	 {
             return "exec " + SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + ErpWeb.Services.MyCode.Utils.SingleQuotesExceptNull(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")) + ",N'" + SqlTextLiteral(search) + "',@rowNext=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
-        /// <summary>The attachments of this filing (VatFilingAttachment.VatFilingFK), with an optional further filter (BusinessLogic.317.cs).</summary>
+        /// <summary>The attachments of this filing (VatFilingAttachment.VatFilingFK), with an optional further filter (BusinessLogic.VacancyProcessing-VatIn.cs).</summary>
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<VatFilingAttachment>> VatFilingAttachmentVatFilingFKs(string sqlFilter = "")
         {
             return DTO.VatFilingAttachment(await Utils.V(new VatFilingAttachment()._SelectSQL + " WHERE VatFilingFK = @EntryID " + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));

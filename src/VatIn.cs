@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models // VatIn
         public DateTime? UpdatedOn { get; set; }
         public int VatFilingFK { get; set; }
         public decimal? VatIncluded { get; set; }
-        // Columns read by BusinessLogic.317.cs that no file declared.
+        // Columns read by BusinessLogic.VacancyProcessing-VatIn.cs that no file declared.
         public int? OrganisationFK { get; set; }
         public decimal VatInFromSales { get; set; }
         public decimal VatOutFromPurchases { get; set; }

@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
         public int VehiclePlateNumberAppnFK { get; set; }
         public int VehiclePlateNumberAppnProcessingActionFK { get; set; }
-        // Columns BusinessLogic.169.cs reads on VehiclePlateNumberAppnProcessing.
+        // Columns BusinessLogic.PublicEventPermitProcessing-VehiclePlateNumberAppnProcessing.cs reads on VehiclePlateNumberAppnProcessing.
         public string VehiclePlateNumberAppn { get; set; }
     }
     

@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
         public DateTime? CreatedOn { get; set; }
         public int DurationUnit { get; set; }
         public int EntryID { get; set; }
-        // Read by BusinessLogic.454.cs; not columns of this table
+        // Read by BusinessLogic.PublicEventPermitProcessingException-VehiclePlateNumberAppnAttachment.cs; not columns of this table
         public DateTime? ActionDateTime { get; set; }
         public int _RecCount { get; set; }
         public string Remarks { get; set; }
@@ -212,10 +212,10 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
-        // Columns BusinessLogic.169.cs reads on VehiclePlateNumberAppnProcessingAction.
+        // Columns BusinessLogic.PublicEventPermitProcessing-VehiclePlateNumberAppnProcessing.cs reads on VehiclePlateNumberAppnProcessingAction.
         public DateTime DateStarted { get; set; }
         public string Notes { get; set; }
-        // Columns BusinessLogic.169.cs reads on VehiclePlateNumberAppnProcessingAction.
+        // Columns BusinessLogic.PublicEventPermitProcessing-VehiclePlateNumberAppnProcessing.cs reads on VehiclePlateNumberAppnProcessingAction.
         public PublicEventPermitProcessingAction PublicEventPermitProcessingAction { get; set; }
     }
 

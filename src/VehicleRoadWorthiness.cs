@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
         [MaxLength(50), Display(Name = "Road Worthiness Number")]
         public string RoadWorthinessNumber { get; set; }
 
-        // Read by DTO.VehicleRoadWorthinessListForDropdown (DTO.11.6.cs); not columns of this table
+        // Read by DTO.VehicleRoadWorthinessListForDropdown (DTO.VehicleRoadWorthiness.cs); not columns of this table
         public int VehicleRoadWorthinessID { get; set; }
         public string RegistrationNumber { get; set; }
 

@@ -283,7 +283,7 @@ namespace ErpWeb.Services.Models
 			return VehicleTest.SysDataSP + " @service = 'Row Next', @Parameters = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "|" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "|?search=" + QuoteLiteral(MyCode.Utils.valNull(search)) + "&id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
 		}
 
-        // Columns BusinessLogic.322.cs reads on VehicleTest.
+        // Columns BusinessLogic.VehicleOwnershipChangeProcessing-VehicleTest.cs reads on VehicleTest.
         public decimal ActualFuelIn { get; set; }
         public decimal ActualFuelOut { get; set; }
         public int ChassisNo { get; set; }

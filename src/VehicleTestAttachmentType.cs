@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
         public string _ModelName { get { return "VehicleTestAttachmentType"; } }
         public string _TableName { get { return "tbVehicleTestAttachmentType"; } }
         public string _SelectSQL { get { return "SELECT * FROM [dbo].[vwVehicleTestAttachmentType]"; } }
-        /// <summary>The table that CRUD.1489.cs writes its rows to (as _TableName).</summary>
+        /// <summary>The table that CRUD.VehicleTestFee-VehicleTestAttachmentType.cs writes its rows to (as _TableName).</summary>
         public const string PAGE = "tbVehicleTestAttachmentType";
 
         public override string ToString()

@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
         // AutoGenerate Model for Reporting/Lists --------------
         public string _ModelName { get { return "VehicleTestFee"; } }
         public string _TableName { get { return "tbVehicleTestFee"; } }
-        /// <summary>A hidden string of the program: the query CRUD.1489.cs reads fees by entry and date with. Declared only so that its
+        /// <summary>A hidden string of the program: the query CRUD.VehicleTestFee-VehicleTestAttachmentType.cs reads fees by entry and date with. Declared only so that its
         /// caller compiles; it is not decoded or written here, so it throws when read (as A.OTWB does).</summary>
         public static string PAGE { get { throw global::A.OTWB.Hidden(); } }
         public string _SelectSQL { get { return "select EntryID, VehicleClassFK, TestFee, CurrencyFK, FeeFrequencyFK, StartDate, ExpiryDate, PostingChartFK, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion, SysRef from tbVehicleTestFee"; } }

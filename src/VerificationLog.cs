@@ -611,7 +611,7 @@ namespace ErpWeb.Services.Models
         }
         #endregion // Class Data Display
         #endregion // METHODS
-        // Columns BusinessLogic.509.cs reads on VerificationLog.
+        // Columns BusinessLogic.TaxClearanceProcessingAction-VerificationLog.cs reads on VerificationLog.
         public string CorporateVerifiedByDisplay { get; set; }
         public DateTime DateEnquired { get; set; }
         public string DepartmentFK { get; set; }

@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public string VerificationRoleName { get; set; }
 
-        /// <summary>The column names of the table (CRUD.842.cs).</summary>
+        /// <summary>The column names of the table (CRUD.WsSynenexUserNameReset-VerificationRole.cs).</summary>
         public static class FieldName
         {
             public const string EntryID = "EntryID";

@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
         public string _ModelName { get { return "VesselCrewCertificationAttachment"; } }
         public string _TableName { get { return "tbVesselCrewCertificationAttachment"; } }
         public string _SelectSQL { get { return "SELECT * FROM tbVesselCrewCertificationAttachment"; } }
-        /// <summary>The columns that CRUD.573.cs selects from the table, all of them.</summary>
+        /// <summary>The columns that CRUD.VesselCrewCertificationAttachment.cs selects from the table, all of them.</summary>
         public const string allFields = "VesselCrewCertificationAttachment.*";
 
         public override string ToString()

@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 
         private Corporate corporateInsuranceCompany;
 
-        /// <summary>The insurer named by InsuranceCompany, read once (BusinessLogic.473.cs).</summary>
+        /// <summary>The insurer named by InsuranceCompany, read once (BusinessLogic.VesselFlag-VesselInsurance.cs).</summary>
         public virtual Corporate CorporateInsuranceCompany
         {
             get

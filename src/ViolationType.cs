@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             return y;
         }
 
-        // The row of that key (CRUD.2185.cs: ViolationType(entryID)).
+        // The row of that key (CRUD.VendorCard-ViolationType.cs: ViolationType(entryID)).
         public static string ALL(int entryID)
         {
             return new ViolationType()._SelectSQL + " AND tbViolationType.EntryID = " + entryID.ToString(System.Globalization.CultureInfo.InvariantCulture);

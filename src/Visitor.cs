@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
 
 		[AllowHtml]
 		public string SysRef { get; set; }
-		// Columns read by BusinessLogic.323.cs that no file declared.
+		// Columns read by BusinessLogic.VehicleTest-Visitor.cs that no file declared.
 		public string Address { get; set; }
 		public int? BillDetailsFK { get; set; }
 		public string ContactNo { get; set; }

@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        /// <summary>The select of _SelectSQL up to its WHERE, for the conditions of CRUD.815.cs.</summary>
+        /// <summary>The select of _SelectSQL up to its WHERE, for the conditions of CRUD.WsElvedorAccountBalanceAllTrans.cs.</summary>
         public static string QS
         {
             get { return "SELECT * FROM dbo.viWsElvedorAccountBalanceAllTrans WHERE"; }

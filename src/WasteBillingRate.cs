@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
     [Table("tbWasteBillingRate", Schema = "dbo")]
     public partial class WasteBillingRate
     {
-        // Column names of this table, read by name in DTO.197.cs (Field.X.FieldName()).
+        // Column names of this table, read by name in DTO.WasteBilling-WhtOnBankInterestRemittance.cs (Field.X.FieldName()).
         public enum Field
         {
             EntryID,
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
                     + ", @i_PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
                     ;
         }
-        // The form CRUD.2190.cs calls with a condition of its own: the page of ALL, then the condition, as its sibling
+        // The form CRUD.WasteBillingRate.cs calls with a condition of its own: the page of ALL, then the condition, as its sibling
         // WasteBillingRateAll(rowCount, columnName, ...) writes it.
         public static String ALL(String search, int pageNo, int pageSize, String where)
         {

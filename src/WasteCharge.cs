@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     [Table("tbWasteCharge", Schema = "dbo")]
     public class WasteCharge
     {
-        // Column names of this table, read by name in DTO.197.cs (Field.X.FieldName()).
+        // Column names of this table, read by name in DTO.WasteBilling-WhtOnBankInterestRemittance.cs (Field.X.FieldName()).
         public enum Field
         {
             EntryID,

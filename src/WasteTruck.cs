@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
     [Table("tbWasteTruck", Schema = "dbo")]
     public partial class WasteTruck
     {
-        // Column names of this table, read by name in DTO.197.cs (Field.X.FieldName()).
+        // Column names of this table, read by name in DTO.WasteBilling-WhtOnBankInterestRemittance.cs (Field.X.FieldName()).
         public enum Field
         {
             EntryID,

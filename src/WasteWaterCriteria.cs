@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
 		public int EntryID { get; set; }
 		public bool IsDeleted { get; set; }
 		public string Notes { get; set; }
-		/// <summary>The columns of a measured criterion (as in WasteWaterDetails), which CRUD.116.cs writes with the criteria.</summary>
+		/// <summary>The columns of a measured criterion (as in WasteWaterDetails), which CRUD.WasteWaterDetails-WasteWaterCriteria.cs writes with the criteria.</summary>
 		public int WasteWaterFK { get; set; }
 		public int WasteWaterCriteriaFK { get; set; }
 		public int MeasuredValue { get; set; }

@@ -15,7 +15,7 @@ namespace ErpWeb.Services.Models
     [Table("tbWedding", Schema = "dbo")]
     public partial class Wedding
     {
-        // Column names of this table, read by name in DTO.197.cs (Field.X.FieldName()).
+        // Column names of this table, read by name in DTO.WasteBilling-WhtOnBankInterestRemittance.cs (Field.X.FieldName()).
         public enum Field
         {
             EntryID,

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     #endif
     public partial class WeddingAttachment
     {
-        // Column names of this table, read by name in DTO.197.cs (Field.X.FieldName()).
+        // Column names of this table, read by name in DTO.WasteBilling-WhtOnBankInterestRemittance.cs (Field.X.FieldName()).
         public enum Field
         {
             EntryID,

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
     [Table("tbWeddingAttachmentType", Schema = "dbo")]
     public partial class WeddingAttachmentType
     {
-        // Column names of this table, read by name in DTO.197.cs (Field.X.FieldName()).
+        // Column names of this table, read by name in DTO.WasteBilling-WhtOnBankInterestRemittance.cs (Field.X.FieldName()).
         public enum Field
         {
             EntryID,

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
   /// </summary>
   [System.ComponentModel.DataAnnotations.Schema.Table("tbWhtOnBankInterest", Schema = "dbo")]
   public partial class WhtOnBankInterest {
-      // Column names of this table, read by name in DTO.197.cs (Field.X.FieldName()).
+      // Column names of this table, read by name in DTO.WasteBilling-WhtOnBankInterestRemittance.cs (Field.X.FieldName()).
       public enum Field
       {
           EntryID,

@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
 
 
 
-        // Columns BusinessLogic.772.cs reads on WhtOnRentRemittance.
+        // Columns BusinessLogic.WhtOnDividendBeneficiaries-WhtOnRentRemittance.cs reads on WhtOnRentRemittance.
         public int BankAccountFK { get; set; }
         public int TaxAuthorityFK { get; set; }
     }

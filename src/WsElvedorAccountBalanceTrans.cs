@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
 
         public string _ModelName => "WsElvedorAccountBalanceTrans";
         public string _TableName => "tbWsElvedorAccountBalanceTrans";
-        /// <summary>The table of the entity, for the static save helpers (CRUD.816.cs).</summary>
+        /// <summary>The table of the entity, for the static save helpers (CRUD.WsElvedorAccountBalanceAllTrans-WsElvedorAccountBalanceTrans.cs).</summary>
         public const string ETN = "tbWsElvedorAccountBalanceTrans";
         public string _SelectSQL => "Select * From dbo.tbWsElvedorAccountBalanceTrans";
 

@@ -212,11 +212,11 @@ namespace ErpWeb.Services.Models
         #endregion Properties
 
         #region Filters
-        #if REPEAT // built in DTO.199.cs
+        #if REPEAT // built in WsElvedorUploadFileJson.CustomerMandateApproval-WsElvedorUploadFileJsonTrans.cs
         public string SysDataSP { private get; set; } = obf.Text.L_1100761;
         #endif
 
-        #if REPEAT // built in DTO.199.cs
+        #if REPEAT // built in WsElvedorUploadFileJson.CustomerMandateApproval-WsElvedorUploadFileJsonTrans.cs
         public string Search()
         {
             return

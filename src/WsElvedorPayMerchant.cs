@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
         {
             return "\"" + SysDataSP + "\"" +"?Action=ROW-NEXT" + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
-        // Columns BusinessLogic.141.cs reads on WsElvedorPayMerchant.
+        // Columns BusinessLogic.ShopLocation-WsElvedorPayMerchant.cs reads on WsElvedorPayMerchant.
         public string Amount { get; set; }
         public string AppId { get; set; }
         public string AppKey { get; set; }

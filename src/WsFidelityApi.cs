@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
         public string XmlRootHdr { get; set; }
         public string XmlRootIn { get; set; }
         public string XmlRootOut { get; set; }
-        // Columns BusinessLogic.19.cs reads on WsFidelityApi.
+        // Columns BusinessLogic.ContractAwardee-PhaseType.cs reads on WsFidelityApi.
         public int Iid { get; set; }
         public bool IsPopup { get; set; }
         public string MailerBaseUrl { get; set; }

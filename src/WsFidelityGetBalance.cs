@@ -237,7 +237,7 @@ namespace ErpWeb.Services.Models
 
         #endregion
 
-        // Columns BusinessLogic.19.cs reads on WsFidelityGetBalance.
+        // Columns BusinessLogic.ContractAwardee-PhaseType.cs reads on WsFidelityGetBalance.
         public int Iid { get; set; }
         public bool IsPopup { get; set; }
         public string MailerBaseUrl { get; set; }

@@ -131,7 +131,7 @@ public partial class WsFidelityGetStatement
 	public int? UpdatedBy { get; set; }
 	public DateTime? UpdatedOn { get; set; }
 	public int WsFidelityApiFK { get; set; }
-    // Columns BusinessLogic.19.cs reads on WsFidelityGetStatement.
+    // Columns BusinessLogic.ContractAwardee-PhaseType.cs reads on WsFidelityGetStatement.
     public int Iid { get; set; }
     public bool IsPopup { get; set; }
     public string MailerBaseUrl { get; set; }

@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
         public DateTime? ValueDate { get; set; }
         public int WsFidelityGetStatementFK { get; set; }
-        // Columns BusinessLogic.19.cs reads on WsFidelityGetStatementTrans.
+        // Columns BusinessLogic.ContractAwardee-PhaseType.cs reads on WsFidelityGetStatementTrans.
         public int Iid { get; set; }
         public bool IsPopup { get; set; }
         public string MailerBaseUrl { get; set; }

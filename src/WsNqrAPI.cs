@@ -244,7 +244,7 @@ public partial class WsNqrAPI
     public string XmlRoot { get { return _XmlRoot; } set { _XmlRoot = value; } }
     public string XmlRootTrans { get { return _XmlRootTrans; } set { _XmlRootTrans = value; } }
     public string XmlRootUser { get { return _XmlRootUser; } set { _XmlRootUser = value; } }
-    // Columns BusinessLogic.116.cs reads on WsNqrAPI.
+    // Columns BusinessLogic.WsSterlingCustomerDetail-WsNqrAPI.cs reads on WsNqrAPI.
     public string AcquisitionChannel { get; set; }
     public int BusinessUnitFK { get; set; }
     public string CashierNo { get; set; }

@@ -263,7 +263,7 @@ namespace ErpWeb.Services.Models
       [Display(Name = "Sys Ref")]
       public string SysRef {get;set;}
 
-      public string DocketNumber {get;set;} // read by the change notice in BusinessLogic.399.cs
+      public string DocketNumber {get;set;} // read by the change notice in BusinessLogic.NqrType-WsNqrRequest.cs
 
       [DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy}", ApplyFormatInEditMode=true)]
       [DataType(DataType.Date)]

@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
         public DateTime TransactionDate { get; set; }
         public string TransactionRef { get; set; }
         public int WsPmtGateWayApiFK { get; set; }
-        // Columns that the change notice of BusinessLogic.97.cs reads.
+        // Columns that the change notice of BusinessLogic.Maintenance-WsPmtGateWayRequest.cs reads.
         public string EntryName { get; set; }
         public DateTime RequestTime { get; set; }
         public string XmlEntryRequest { get; set; }

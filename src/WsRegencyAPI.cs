@@ -114,13 +114,13 @@ namespace ErpWeb.Services.Models
                  + "";
         }
 
-        // The row of that key (CRUD.1196.cs: WsRegencyAPI(EntryID)).
+        // The row of that key (CRUD.WsRegencyAPI-BusinessRule.cs: WsRegencyAPI(EntryID)).
         public static string ID(int id)
         {
             return new WsRegencyAPI()._SelectSQL + " WHERE EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
-        // The rows whose keys the list names (CRUD.1196.cs: WsRegencyAPIByPK, the primary key values of its WHERE clause).
+        // The rows whose keys the list names (CRUD.WsRegencyAPI-BusinessRule.cs: WsRegencyAPIByPK, the primary key values of its WHERE clause).
         public static string ByPK(string primaryKeyValues)
         {
             return new WsRegencyAPI()._SelectSQL + " WHERE EntryID IN (" + primaryKeyValues + ")";

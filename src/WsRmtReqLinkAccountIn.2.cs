@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         #endregion
-        // Columns BusinessLogic.483.cs reads on WsRmtReqLinkAccountIn.
+        // Columns BusinessLogic.WsRmtGetMerchantsIn-WsRmtReqLinkAccountIn.cs reads on WsRmtReqLinkAccountIn.
         public string MERCHANT_ID { get; set; }
         public string REQUEST_HASH { get; set; }
         public string REQUEST_ID { get; set; }

@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionKey = " + Utils.SingleQuotesExceptNull(Utils.GetSessionValue(Sessions.SessionID)) + ", @Search = " + Utils.valNull(search) + ", @RowNext = " + id.ToString(CultureInfo.InvariantCulture);
         }
-        // Columns BusinessLogic.115.cs reads on WsSterlingCustomerDetail.
+        // Columns BusinessLogic.WsSterlingAccountBalance-WsSterlingCustomerDetail.cs reads on WsSterlingCustomerDetail.
         public string AddressLine1 { get; set; }
         public string AddressLine2 { get; set; }
         public string ApiKey { get; set; }

@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
 		public System.Nullable<System.Int32> UpdatedBy { get { return _UpdatedBy; } set { _UpdatedBy = value; } }
 		public System.Nullable<System.DateTime> UpdatedOn { get { return _UpdatedOn; } set { _UpdatedOn = value; } }
 		public System.Int32 WsNibssppApiFK { get { return _WsNibssppApiFK; } set { _WsNibssppApiFK = value; } }
-		// Columns BusinessLogic.19.cs reads on WsSynenexBalance.
+		// Columns BusinessLogic.ContractAwardee-PhaseType.cs reads on WsSynenexBalance.
 		public int Iid { get; set; }
 		public bool IsPopup { get; set; }
 		public string MailerBaseUrl { get; set; }

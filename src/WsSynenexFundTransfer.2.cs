@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
 
         [Display(Name = "Sys Ref"), MaxLength(150)]
         public string SysRef { get; set; }
-        public bool IsDebitSuccessful { get; set; } // read by the fund transfer notice in BusinessLogic.153.cs
+        public bool IsDebitSuccessful { get; set; } // read by the fund transfer notice in BusinessLogic.PhoneLogCall-WsSynenexFundTransfer.cs
 
 
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

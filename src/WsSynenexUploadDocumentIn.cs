@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
         public int VendorFK { get; set; }
         public string VendorName { get; set; }
         public int WsSynenexUploadDocumentHdrFK { get; set; }
-        // Columns BusinessLogic.181.cs reads on WsSynenexUploadDocumentIn.
+        // Columns BusinessLogic.BroadcastObjects-WsSynenexUploadDocumentIn.cs reads on WsSynenexUploadDocumentIn.
         public string ClientId { get; set; }
         public string HashValue { get; set; }
         public string ScheduleId { get; set; }

@@ -275,7 +275,7 @@ namespace ErpWeb.Services.Models
 			return qs;
 		}
 		#endregion ToString helpers
-		// Columns BusinessLogic.182.cs reads on WsSynenexUploadPmtSchIn.
+		// Columns BusinessLogic.WsSynenexUploadDocumentIn-WsSynenexUploadPmtSchIn.cs reads on WsSynenexUploadPmtSchIn.
 		public decimal? AggregatorBankAccountFK { get; set; }
 		public decimal? AggregatorCharge { get; set; }
 		public string ClientId { get; set; }

@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
         public DateTime? UpdatedOn { get; set; }
         public string UserName { get; set; }
         public int WsUniversalAPIFK { get; set; }
-        // Columns BusinessLogic.100.cs reads on WsUniversalRequest.
+        // Columns BusinessLogic.WsUbaAccountStmtTrans-WsUniversalRequest.cs reads on WsUniversalRequest.
         public decimal Amount { get; set; }
         public int? CustomerFk { get; set; }
         public string Hash { get; set; }

@@ -239,10 +239,10 @@ namespace ErpWeb.Services.Models
         public Int32? SelectionPurposeFK { get; set; }
         public Int32? SenderFK { get; set; }
         public Int32? WsWrittenApiFK { get; set; }
-        // Columns read by BusinessLogic.429.cs that no file declared.
+        // Columns read by BusinessLogic.WsSynenexUserAccountsTrans-WsWrittenPayment.cs that no file declared.
         public string SessionID { get; set; }
         public Int32? CustomerBankAccountsFK { get; set; }
-        // Columns read by DTO.244.cs (WsWrittenPayment reader) that no file declared.
+        // Columns read by DTO.WsElvedorAccountStmtTrans-PhoneLogCall.cs (WsWrittenPayment reader) that no file declared.
         public int ApprovalSupervisor { get; set; }
         public string ApprovalSupervisorImg { get; set; }
         public string BeneficiaryAccount { get; set; }
@@ -298,7 +298,7 @@ namespace ErpWeb.Services.Models
         public long WsBranchId { get; set; }
         public int Channel { get; set; }
         public long ModuleCode { get; set; }
-        // Columns businesslogic.154.cs reads on WsWrittenPayment.
+        // Columns BusinessLogic.WsSynenexFundTransfer-WsWrittenPayment.cs reads on WsWrittenPayment.
         public decimal Amount { get; set; }
         public string CreditAccountFK { get; set; }
         public string CreditAccountName { get; set; }

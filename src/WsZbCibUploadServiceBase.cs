@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
         public bool UseSingleDebitMultipleCredit { get; set; }
         public string UserID { get; set; }
         public int WsZbApiFK { get; set; }
-        // Columns read by BusinessLogic.147.cs that no file declared.
+        // Columns read by BusinessLogic.WsStanbicAccountStmtDetail-WsZbCibUploadService.cs that no file declared.
         public string AccountNumber { get; set; }
         public decimal? Amount { get; set; }
         public int? BankAccountFK { get; set; }

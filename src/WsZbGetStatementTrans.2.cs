@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
 		[Display(Name = "Sys Ref")]
 		public string SysRef { get; set; }
 
-		// Search fields that CRUD.971.cs reads from the row it is given (WsZbGetStatementTrans(W)) and no file declared.
+		// Search fields that CRUD.WsZbGetStatement.cs reads from the row it is given (WsZbGetStatementTrans(W)) and no file declared.
 		public string DocNumber { get; set; }
 		public string Name1 { get; set; }
 		public string Name2 { get; set; }

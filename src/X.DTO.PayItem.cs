@@ -815,7 +815,7 @@ namespace ErpWeb.Services.Models
                 {
                         return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16597) + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 }
-            // Columns BusinessLogic.305.cs reads on PayItem.
+            // Columns BusinessLogic.StaffAttendance-StaffLoanRepmt.cs reads on PayItem.
             public string _Credit { get; set; }
             public string _Debit { get; set; }
             public string _Description { get; set; }

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
         [DataType(DataType.Url)]
         [Display(Name = "Elvalor Url")]
         public string ElvalorUrl { get; set; } //ElvalorUrl (length: 250)
-        // Read by BusinessLogic.536.cs; not a column of this table
+        // Read by BusinessLogic.XSysClientCategory-XSysClientMenu.cs; not a column of this table
         public string CrebitUrl { get; set; }
 
         [MaxLength(250)]

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Display(Name = "Id")]
         public int EntryID {get; set;}
-        // Read by BusinessLogic.535.cs; not a column of this table
+        // Read by BusinessLogic.ObjectsMenu-XSysClientCategory.cs; not a column of this table
         public int? ClientNameFK {get; set;}
 
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

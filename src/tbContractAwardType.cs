@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
         public long SysRowVersion { get; set; }
         public int? UpdatedBy { get; set; }
         public DateTime? UpdatedOn { get; set; }
-        // Columns BusinessLogic.19.cs reads on ContractAwardType.
+        // Columns BusinessLogic.ContractAwardee-PhaseType.cs reads on ContractAwardType.
         public int Iid { get; set; }
         public bool IsPopup { get; set; }
         public string MailerBaseUrl { get; set; }

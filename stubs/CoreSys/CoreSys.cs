@@ -1,4 +1,4 @@
-// Stand-in for another program's core classes that src/BusinessLogic.618.cs builds a portal link with:
+// Stand-in for another program's core classes that src/BusinessLogic.CarriageMode-ChangeOfName.cs builds a portal link with:
 // ConfigItems.WebUrl / ConfigItems.WebPortalSub (the web portal's address and its sub-path) and
 // new clsCore_CompSys(CoreStatics.CoreSession).GetCompSys(-1, CoreStatics.CoreSession) (the company system code of
 // the current session). That program can't be had; this replacement takes the address from the appSettings WebUrl

@@ -1,5 +1,5 @@
 // Stand-in for the sync client of another program (the "EG database" and its ExportImport warehouse) that the
-// NotifyAfterPost hooks of src/BusinessLogic.65.cs call: JsonUtility.GetAddUpdatePayload, CrudUtility.Send,
+// NotifyAfterPost hooks of src/BusinessLogic.HotelStaysAttachment-InsurancePlanBenefits.cs call: JsonUtility.GetAddUpdatePayload, CrudUtility.Send,
 // MyCode.FileLibrary.UploadFiles/UploadThumbnails and HttpUtility.PostToUrl. That program can't be had; this
 // replacement does the work its callers show: the payload is the record as JSON, Send writes it as a row of the
 // record's table in the database the record's connection points at, the file library keeps the record's file

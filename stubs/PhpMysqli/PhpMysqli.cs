@@ -1,5 +1,5 @@
 // Stand-in for another program's MySQL link (a PHP/mysqli bridge to the "MyErp2018GCC" database) that
-// src/CRUD.1950.cs reads through Utils.QueryTable(sql, Utils.PhpMysqli.MyErp2018GCCToken). That program and its
+// src/CRUD.PayrollItem-PensionEntitlement.cs reads through Utils.QueryTable(sql, Utils.PhpMysqli.MyErp2018GCCToken). That program and its
 // database can't be had; this replacement runs the query on the database that the connection string named after
 // the link points at (Web.config connectionStrings, e.g. "MyErp2018GCCToken"), else on DefaultConnection, and
 // returns the rows as a DataTable.

@@ -26,7 +26,7 @@ using (rdr){if (rdr==null)return null;List<PayHistory> s=new List<PayHistory>();
 /// Awaits the query and then maps the rows on the continuation. The synchronous twin below uses
 /// Utils.W and blocks the calling thread until the rows are read.
 /// </summary>
-#if REPEAT // built in DTO.313.cs
+#if REPEAT // built in DTO.OverTime-PayRollProcess.cs
 public static async Task<List<PayItem>> PayItem(string sql){
 return PayItem(await Utils.V(sql));
 }
@@ -50,7 +50,7 @@ public static List<PayItem> PayItem(SqlDataReader rdr){
 using (rdr)
 {if (rdr==null)return null;List<PayItem> s=new List<PayItem>();while (rdr.Read()){PayItem t=new PayItem{EntryID=Utils.GetDBInt32(rdr[A.OTWB.B(29234)],0),PayItemName=Utils.GetDBString(rdr[A.OTWB.B(162837)],""),IsTaxable=Utils.GetDBBool(rdr[A.OTWB.B(162860)],false),IsDeduction=Utils.GetDBBool(rdr[A.OTWB.B(42066)],false),ParentFK=Utils.GetDBInt32Null(rdr[A.OTWB.B(32796)]),ParentPercent=Utils.GetDBDecimalNull(rdr[A.OTWB.B(41981)],0),FrequencyFK=Utils.GetDBInt32Null(rdr[A.OTWB.B(32553)]),IsMandatory=Utils.GetDBBool(rdr[A.OTWB.B(162879)],false),AccountChartFK=Utils.GetDBInt32Null(rdr[A.OTWB.B(52417)]),CustomerBankAccountFK=Utils.GetDBInt32Null(rdr[A.OTWB.B(29685)]),IsPaidInMonth01=Utils.GetDBBool(rdr[A.OTWB.B(162902)],false),IsPaidInMonth02=Utils.GetDBBool(rdr[A.OTWB.B(162933)],false),IsPaidInMonth03=Utils.GetDBBool(rdr[A.OTWB.B(162964)],false),IsPaidInMonth04=Utils.GetDBBool(rdr[A.OTWB.B(162995)],false),IsPaidInMonth05=Utils.GetDBBool(rdr[A.OTWB.B(163026)],false),IsPaidInMonth06=Utils.GetDBBool(rdr[A.OTWB.B(163057)],false),IsPaidInMonth07=Utils.GetDBBool(rdr[A.OTWB.B(163088)],false),IsPaidInMonth08=Utils.GetDBBool(rdr[A.OTWB.B(163119)],false),IsPaidInMonth09=Utils.GetDBBool(rdr[A.OTWB.B(163150)],false),IsPaidInMonth10=Utils.GetDBBool(rdr[A.OTWB.B(163181)],false),IsPaidInMonth11=Utils.GetDBBool(rdr[A.OTWB.B(163212)],false),IsPaidInMonth12=Utils.GetDBBool(rdr[A.OTWB.B(163243)],false),IsPaidInMonth13=Utils.GetDBBool(rdr[A.OTWB.B(163274)],false),IsPaidBySchedule=Utils.GetDBBool(rdr[A.OTWB.B(163305)],false),CurrencyFK=Utils.GetDBInt32Null(rdr[A.OTWB.B(31846)]),PostingChartFK=Utils.GetDBInt32Null(rdr[A.OTWB.B(36866)]),CreatedBy=Utils.GetDBInt32Null(rdr[A.OTWB.B(29451)]),CreatedOn=Utils.GetDBDateTimeNull(rdr[A.OTWB.B(29470)]),UpdatedBy=Utils.GetDBInt32Null(rdr[A.OTWB.B(29489)]),UpdatedOn=Utils.GetDBDateTimeNull(rdr[A.OTWB.B(29508)]),IsDeleted=Utils.GetDBBool(rdr[A.OTWB.B(29527)],false),SysRowVersion=Utils.GetDBInt64(rdr[A.OTWB.B(29546)],0),SysRef=Utils.GetDBString(rdr[A.OTWB.B(29573)],""),IsExcluded=Utils.GetDBBool(rdr[A.OTWB.B(163338)],false),IsApprovalRequired=Utils.GetDBBool(rdr[A.OTWB.B(163359)],false),AllowZero=Utils.GetDBBool(rdr[A.OTWB.B(163396)],false),DeductionBeneficiaryObkectsFK=Utils.GetDBInt32Null(rdr[A.OTWB.B(163415)]),DeductionBeneficiaryCustomerFK=Utils.GetDBInt32Null(rdr[A.OTWB.B(163474)]),DateStarted=Utils.GetDBDateTime(rdr[A.OTWB.B(29728)]),DateStopped=Utils.GetDBDateTimeNull(rdr[A.OTWB.B(29751)]),};s.Add(t);}return s;}}
 
-#if REPEAT // built in DTO.313.cs
+#if REPEAT // built in DTO.OverTime-PayRollProcess.cs
 public static async Task<List<PayItemSchedule>> PayItemSchedule(string sql){
 return PayItemSchedule(await Utils.V(sql));
 }
@@ -68,7 +68,7 @@ using (rdr)
 {if (rdr==null)return null;List<PayItemSchedule> s=new List<PayItemSchedule>();while (rdr.Read()){PayItemSchedule t=new PayItemSchedule{EntryID=Utils.GetDBInt32(rdr[A.OTWB.B(29234)],0),PayItemFK=Utils.GetDBInt32(rdr[A.OTWB.B(36744)],0),EmployeeFK=Utils.GetDBInt32(rdr[A.OTWB.B(33667)],0),Amount=Utils.GetDBDecimal(rdr[A.OTWB.B(14227)],0),CurrencyFK=Utils.GetDBInt32Null(rdr[A.OTWB.B(31846)])
 ,pYear=Utils.GetDBInt16(rdr[A.OTWB.B(46193)],0),pMonth=Utils.GetDBByte(rdr[A.OTWB.B(46223)],0),PostingChartFK=Utils.GetDBInt32Null(rdr[A.OTWB.B(36866)]),Notes=Utils.GetDBString(rdr[A.OTWB.B(29674)],""),CreatedBy=Utils.GetDBInt32Null(rdr[A.OTWB.B(29451)]),CreatedOn=Utils.GetDBDateTimeNull(rdr[A.OTWB.B(29470)]),UpdatedBy=Utils.GetDBInt32Null(rdr[A.OTWB.B(29489)]),UpdatedOn=Utils.GetDBDateTimeNull(rdr[A.OTWB.B(29508)]),IsDeleted=Utils.GetDBBool(rdr[A.OTWB.B(29527)],false),SysRowVersion=Utils.GetDBInt64(rdr[A.OTWB.B(29546)],0),SysRef=Utils.GetDBString(rdr[A.OTWB.B(29573)],""),DateStarted=Utils.GetDBDateTime(rdr[A.OTWB.B(29728)]),DateStopped=Utils.GetDBDateTime(rdr[A.OTWB.B(29751)]),};s.Add(t);}return s;}}
 
-#if REPEAT // built in DTO.313.cs
+#if REPEAT // built in DTO.OverTime-PayRollProcess.cs
 public static async Task<List<PayRollProcess>> PayRollProcess(string sql){
 return PayRollProcess(await Utils.V(sql));
 }

@@ -86,7 +86,7 @@ namespace ErpWeb.Services
 				return DTO.IcePaymentEscrowAttachmentType(sqlDataReader);
 			}
 
-			#if REPEAT // built in DTO.118.cs
+			#if REPEAT // built in DTO.IceCheckDate.cs
 			public async static Task<List<IceCheckDate>> IceCheckDate(string connectionString)
 			{
 				SqlDataReader sqlDataReader = await V(connectionString);
@@ -94,7 +94,7 @@ namespace ErpWeb.Services
 			}
 			#endif
 
-			#if REPEAT // built in DTO.2.9.cs
+			#if REPEAT // built in DTO.IcePaymentDate.cs
 			public async static Task<List<IcePaymentDate>> IcePaymentDate(string connectionString)
 			{
 				SqlDataReader sqlDataReader = await V(connectionString);
@@ -102,7 +102,7 @@ namespace ErpWeb.Services
 			}
 			#endif
 
-			#if REPEAT // built in DTO.3.9.cs
+			#if REPEAT // built in DTO.CacCapitalAllotmentCallUp.cs
 			public async static Task<List<CacCapitalAllotmentCallUp>> CacCapitalAllotmentCallUp(string connectionString)
 			{
 				SqlDataReader sqlDataReader = await V(connectionString);
@@ -110,7 +110,7 @@ namespace ErpWeb.Services
 			}
 			#endif
 
-			#if REPEAT // built in DTO.4.9.cs
+			#if REPEAT // built in DTO.CacCapitalChangeDiscount.cs
 			public async static Task<List<CacCapitalChangeDiscount>> CacCapitalChangeDiscount(string connectionString)
 			{
 				SqlDataReader sqlDataReader = await V(connectionString);
@@ -118,7 +118,7 @@ namespace ErpWeb.Services
 			}
 			#endif
 
-			#if REPEAT // built in DTO.5.9.cs
+			#if REPEAT // built in DTO.CacCompanyLienDiscount.cs
 			public async static Task<List<CacCompanyLienDiscount>> CacCompanyLienDiscount(string connectionString)
 			{
 				SqlDataReader sqlDataReader = await V(connectionString);
@@ -126,7 +126,7 @@ namespace ErpWeb.Services
 			}
 			#endif
 
-			#if REPEAT // built in DTO.6.9.cs
+			#if REPEAT // built in DTO.SharesForfeitureType.cs
 			public async static Task<List<SharesForfeitureType>> SharesForfeitureType(string connectionString)
 			{
 				SqlDataReader sqlDataReader = await V(connectionString);

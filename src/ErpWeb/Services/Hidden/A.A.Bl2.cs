@@ -1,8 +1,8 @@
 namespace A
 {
     /// <summary>
-    /// A row of four values for Utils.HtmlTableFromList, whose columns are its properties s1..s4: BusinessLogic.587.cs
-    /// builds it with new A.A&lt;string, string, int, string&gt;(...), BusinessLogic.173.cs with { s1 = ..., s4 = ... }.
+    /// A row of four values for Utils.HtmlTableFromList, whose columns are its properties s1..s4: BusinessLogic.PaymentChannel-ReversalRequestAttachmentType.cs
+    /// builds it with new A.A&lt;string, string, int, string&gt;(...), BusinessLogic.DataChangeRequestUpdate-DataChangeRequest.cs with { s1 = ..., s4 = ... }.
     /// </summary>
     public class A<T1, T2, T3, T4>
     {

@@ -1,4 +1,4 @@
-// A hidden-string table of the program, taken by coded name in CRUD.2127.cs: the SQL texts of its access checks
+// A hidden-string table of the program, taken by coded name in CRUD.UserDevice-UserGroup.cs: the SQL texts of its access checks
 // (ACS.DB_ACCSQL_CHK, ACS.DB_ACGETRIGHTS, beside the hidden Strings.SCHkSsId pieces of the same statements) and the
 // target it gives Utils.I and Utils.K (ACS.DB_SYSUSERGROUPS_INSERT; its name does not match the table of UserGroup,
 // tbUserGroup, so no file shows it). They are declared only so that their callers compile; the texts are not decoded

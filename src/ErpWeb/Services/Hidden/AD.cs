@@ -1,4 +1,4 @@
-// A hidden-string table of the program: callers take its SQL pieces by coded name (AD._C5, AD._Cl ... in CRUD.714.cs).
+// A hidden-string table of the program: callers take its SQL pieces by coded name (AD._C5, AD._Cl ... in CRUD.ExpectedFunding-NfcCollection.cs).
 // It is declared only so that its callers compile; the strings are not decoded or written here, so each member
 // throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models

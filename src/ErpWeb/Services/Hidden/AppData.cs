@@ -1,4 +1,4 @@
-// A hidden-string table of the program: callers take its strings by coded name (AppData.SQL_ExecuteReader, CRUD.1338.cs).
+// A hidden-string table of the program: callers take its strings by coded name (AppData.SQL_ExecuteReader, CRUD.ProbateNotice.Search.cs).
 // It is declared only so that its callers compile; the strings are not decoded or written here, so each member
 // throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models

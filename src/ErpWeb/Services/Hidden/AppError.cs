@@ -1,4 +1,4 @@
-// Hidden-string tables of the program: the messages and procedure names of CRUD.708.cs and CRUD.1498.cs, taken by coded
+// Hidden-string tables of the program: the messages and procedure names of CRUD.SubscriptionService.cs and CRUD.DivorceRegistrationPayment.cs, taken by coded
 // name (AppError.DataNull, StoreProcedures.sp_CRUD, Procedures.usp_CRUD ...). They are declared only so that their
 // callers compile; the strings are not decoded or written here, so each member throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models

@@ -1,4 +1,4 @@
-// Hidden-string tables of the program: the SQL pieces of CRUD.991.cs and CRUD.708.cs, taken by coded name
+// Hidden-string tables of the program: the SQL pieces of CRUD.EmployeeQuerySanction-SchoolCourseCurricula.cs and CRUD.SubscriptionService.cs, taken by coded name
 // (AppFlags.Comma, AppFilters.SessionID, AppTables.UserDataEmpJob ...), like AppMessages beside them. They are declared only
 // so that their callers compile; the strings are not decoded or written here, so each member throws when read (as
 // A.OTWB does).

@@ -1,4 +1,4 @@
-// The SQL scripts of the program that CRUD.1958.cs takes by name (App_Data.SQL.SQLScript.PensionerVerificationAttachmentGet,
+// The SQL scripts of the program that CRUD.PensionerVerificationAttachment.cs takes by name (App_Data.SQL.SQLScript.PensionerVerificationAttachmentGet,
 // ...Update). They are not in this repository: declared only so that their callers compile; nothing is decoded or
 // written here, so each member throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models

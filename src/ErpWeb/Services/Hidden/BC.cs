@@ -1,4 +1,4 @@
-// A hidden string of the program that CRUD.419.cs takes by coded name (BC.BC.V_SQL.WHERE). It is declared only so that
+// A hidden string of the program that CRUD.PhysicalVerificationAttachment.cs takes by coded name (BC.BC.V_SQL.WHERE). It is declared only so that
 // its caller compiles; the string is not decoded or written here, so it throws when read (as A.OTWB does).
 namespace BC
 {

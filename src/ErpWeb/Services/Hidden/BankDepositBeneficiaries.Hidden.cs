@@ -1,4 +1,4 @@
-// Hidden strings of the program that CRUD.121.cs takes by coded name (BankDepositBeneficiaries.A, BankDepositBeneficiaries.OrderRule). They are declared only
+// Hidden strings of the program that CRUD.BankDepositBeneficiaries-PaymentChannel.cs takes by coded name (BankDepositBeneficiaries.A, BankDepositBeneficiaries.OrderRule). They are declared only
 // so that their callers compile; the strings are not decoded or written here, so each throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models
 {

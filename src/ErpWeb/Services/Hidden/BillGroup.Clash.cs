@@ -1,4 +1,4 @@
-// The SQL pieces and message that CRUD.1579.cs builds its BillGroup reads from (BillGroup.First() + search text +
+// The SQL pieces and message that CRUD.BillGroup.cs builds its BillGroup reads from (BillGroup.First() + search text +
 // Last() + id + NumberEnd(); ALL(...) + WhereInner() + column + EqualTo() + value; ExceptionSearchText()). No file
 // shows their text: hidden strings of the program, declared only so that their caller compiles; each throws when
 // called (as A.OTWB does).

@@ -1,4 +1,4 @@
-// Hidden strings of the program: the messages that CRUD.1603.cs throws (it wrote them Sessions.KeyTooLong,
+// Hidden strings of the program: the messages that CRUD.BuildingAttachmentType-BuildingUnits.cs throws (it wrote them Sessions.KeyTooLong,
 // Sessions.Invalid, Sessions.ChangeConflict, Sessions.AccessDenied; Sessions holds the session keys). They are declared
 // only so that their callers compile; the strings are not decoded or written here, so each throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models

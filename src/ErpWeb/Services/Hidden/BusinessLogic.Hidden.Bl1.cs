@@ -1,6 +1,6 @@
 // Hidden pieces of BusinessLogic code (part bl1 of issue 18): Wrds(int) hands out strings by number
-// (BusinessLogic.109.cs) and gsWebCode / gsWebCodeEa are the web language codes that BusinessLogic.275.cs puts into
-// its date-name SQL; _CommonTables is the prefix of the common tables in BusinessLogic.313.cs's SQL. No file
+// (BusinessLogic.ClassAssignmentSubmitted-QuestionBank.cs) and gsWebCode / gsWebCodeEa are the web language codes that BusinessLogic.InvoiceRequestProcessing-InvoiceRequestQuotes.cs puts into
+// its date-name SQL; _CommonTables is the prefix of the common tables in BusinessLogic.TaxFilingProcessing-TaxNotice.cs's SQL. No file
 // shows their text; they are declared only so that their callers compile, and each throws when read (as A.OTWB
 // does).
 namespace ErpWeb.Services.Models

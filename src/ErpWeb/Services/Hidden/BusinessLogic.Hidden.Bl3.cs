@@ -1,8 +1,8 @@
 // Hidden pieces of BusinessLogic code (part bl3 of issue 18): the captions, folders, mail and SMS texts and formats
-// that BusinessLogic.295.cs builds its pensioner, verification and plot notices from (_PV_...). No file shows their
+// that BusinessLogic.Pensioner-Plot.cs builds its pensioner, verification and plot notices from (_PV_...). No file shows their
 // text; they are declared only so that their callers compile, and each throws when read (as A.OTWB does). Where the
 // callers show the text it has that value: the URL pieces of the attachment links (scheme "://" authority "/", the
-// path's backslashes flipped to slashes, UrlEncode's '+' replaced by the escaped space "%20", as BusinessLogic.249.cs
+// path's backslashes flipped to slashes, UrlEncode's '+' replaced by the escaped space "%20", as BusinessLogic.Contract-CorporateIdentification.cs
 // writes them), the empty copy and blind-copy lists, the int format "D" and the year-month-day date format.
 namespace ErpWeb.Services.Models
 {

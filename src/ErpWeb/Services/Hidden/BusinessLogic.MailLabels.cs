@@ -1,4 +1,4 @@
-// Hidden strings of the program: the field labels of the change notices in BusinessLogic.190.cs (HdId, HdCreatedBy,
+// Hidden strings of the program: the field labels of the change notices in BusinessLogic.CsvTaxTrans-AllatiaBankTrans.cs (HdId, HdCreatedBy,
 // EcTaxOfficeCode ...), taken by name and written before each value of the mail body. No file holds their text (the
 // notices of other files word such labels differently: "Created by :", "CreatedBy:", "Created By User ID:"). They are
 // declared only so that their callers compile; the texts are not decoded or written here, so each throws when read

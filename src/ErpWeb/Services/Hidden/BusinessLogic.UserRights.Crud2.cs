@@ -1,4 +1,4 @@
-// Hidden numbers of the program that the creator check of CRUD.1674.cs writes into its UserData query
+// Hidden numbers of the program that the creator check of CRUD.CrimeReportingAttachmentType-CrimeVictims.cs writes into its UserData query
 // (BusinessLogic.UserRights.Other.GetHashCode(), BusinessLogic.UserAccessLevel.Update.GetHashCode()). No file declares
 // them or shows their numbers; they are declared only so that their caller compiles, and each throws when read (as
 // A.OTWB does).

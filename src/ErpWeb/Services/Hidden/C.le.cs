@@ -1,7 +1,7 @@
 // A hidden-string table of the program whose strings are taken by coded method (C.le.l(), C.le.m() ... C.le.ah() in
-// CRUD.1237.cs: its queries and messages). Declared only so that its callers compile; the strings are not decoded or
+// CRUD.WsBraberexApi.cs: its queries and messages). Declared only so that its callers compile; the strings are not decoded or
 // written here, so each member throws when called (as A.OTWB does). It stands in namespace A beside A.OTWB, because a
-// type C in the callers' namespace would take the place of the alias C (= A.OTWB) of DTO.104.cs, and CRUD's methods
+// type C in the callers' namespace would take the place of the alias C (= A.OTWB) of DTO.TripRatingItem-ItemSize.cs, and CRUD's methods
 // C(...) hide the bare name: callers inside CRUD name it global::A.C.
 namespace A
 {

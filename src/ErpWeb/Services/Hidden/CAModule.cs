@@ -1,4 +1,4 @@
-// A hidden-string table of the program: the messages that CRUD.1907.cs takes by coded name (CAModule.LoginAgain).
+// A hidden-string table of the program: the messages that CRUD.NfcCardAttachmentType-NfcPayment.cs takes by coded name (CAModule.LoginAgain).
 // It is declared only so that its callers compile; the strings are not decoded or written here, so each member
 // throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models

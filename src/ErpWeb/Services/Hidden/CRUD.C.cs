@@ -1,4 +1,4 @@
-// A hidden-string accessor of the program: CRUD.43.cs takes its SQL texts by code (C("...")). It is declared only so
+// A hidden-string accessor of the program: CRUD.CourierEmail.Delete.cs takes its SQL texts by code (C("...")). It is declared only so
 // that its callers compile; the codes are not decoded here and no decoder is written, so it throws when called (as
 // A.OTWB does).
 namespace ErpWeb.Services.Models

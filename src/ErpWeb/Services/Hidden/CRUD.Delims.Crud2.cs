@@ -1,4 +1,4 @@
-// Hidden strings of the program that CRUD.910.cs writes between the fields of its lists and change descriptions
+// Hidden strings of the program that CRUD.JobEquipmentMtce.cs writes between the fields of its lists and change descriptions
 // (_Delim, _EqualDelim, _ValueDelim). No file shows their text; declared only so that their caller compiles, each
 // throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models

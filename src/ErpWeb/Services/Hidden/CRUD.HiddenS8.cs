@@ -1,9 +1,9 @@
-// Names that CRUD files take inside CRUD. NullData is "null": CRUD.1849.cs compares lower-cased arguments with it
-// before parsing them and writes it as the SQL value of UpdatedBy, UpdatedOn and a missing EntryID. DBO is "dbo.": CRUD.1628.cs
+// Names that CRUD files take inside CRUD. NullData is "null": CRUD.LicenseApplicationAttachment.cs compares lower-cased arguments with it
+// before parsing them and writes it as the SQL value of UpdatedBy, UpdatedOn and a missing EntryID. DBO is "dbo.": CRUD.ContainerTypeAttachment.cs
 // writes it straight before the table name ({DBO}ContainerTypeAttachmentType), as the schema dbo with its dot. The others
-// are hidden strings of the program whose text no file shows (CRUD.109.cs: E1_GRP_RECORD, PAGE_ERROR; CRUD.1328.cs:
-// _ProbateAssetsMovableItems; CRUD.1423.cs: valN, valX; CRUD.1849.cs: Lapp; CRUD.962.cs: Engine.ContractAwardRoleSelect,
-// ConstantsCore.ContractAwardRoleID; CRUD.1628.cs: InvalidColumnName, MaxLengthExceeded, AttemptToEditObsoleteRecord,
+// are hidden strings of the program whose text no file shows (CRUD.MeetingParticipants.cs: E1_GRP_RECORD, PAGE_ERROR; CRUD.ProbateAssetsMovableItems.cs:
+// _ProbateAssetsMovableItems; CRUD.HealthInsurancePremium.cs: valN, valX; CRUD.LicenseApplicationAttachment.cs: Lapp; CRUD.ContractAwardRole.cs: Engine.ContractAwardRoleSelect,
+// ConstantsCore.ContractAwardRoleID; CRUD.ContainerTypeAttachment.cs: InvalidColumnName, MaxLengthExceeded, AttemptToEditObsoleteRecord,
 // AttemptToEditHasChanged). They are declared only so that their callers compile; the texts are not decoded or written
 // here, so each throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models

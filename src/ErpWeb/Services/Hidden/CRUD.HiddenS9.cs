@@ -1,4 +1,4 @@
-// Hidden-string accessors of the program taken by coded name inside CRUD (RA(), RQ(), RA2() in CRUD.1759.cs: what its
+// Hidden-string accessors of the program taken by coded name inside CRUD (RA(), RQ(), RA2() in CRUD.FuelSupplier-FuelSupplierOutlet.cs: what its
 // key lists' separators become, and a condition its query ends with). Declared only so that their callers compile; the
 // strings are not decoded or written here, so each throws when called (as A.OTWB does).
 namespace ErpWeb.Services.Models

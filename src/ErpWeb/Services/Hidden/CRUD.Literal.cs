@@ -1,4 +1,4 @@
-// A hidden-string accessor of the program: CRUD.206.cs takes its messages and SQL texts by code
+// A hidden-string accessor of the program: CRUD.ComplianceRecommendation-ComplianceResponseTeam.cs takes its messages and SQL texts by code
 // (Literal("7a9b73d9...")). It is declared only so that its callers compile; the strings are not decoded here and no
 // decoder is written, so it throws when called (as A.OTWB does).
 namespace ErpWeb.Services.Models

@@ -1,4 +1,4 @@
-// Hidden names of the program that CRUD.1738.cs (the environmental nuisance complaint attachments) takes by coded name:
+// Hidden names of the program that CRUD.EnvironmentalNuisanceComplaintAttachment.cs (the environmental nuisance complaint attachments) takes by coded name:
 // the SQL pieces of Models.Prms (Pall, AndText, Wand, Equal, EqualNull, IsNull and the Column*/Set* texts), the keys of
 // Enums.KeyConfig that Config.V and Config.DisplayMessageByKey turn into SQL pieces and messages, and the messages of
 // Enums.ValidateError that BusinessLogic.EnvironmentalNuisanceComplaintAttachment.ValidateError gives. No file shows
@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
 
 	public partial class BusinessLogic
 	{
-		/// <summary>The attachment whose validation messages CRUD.1738.cs throws (BusinessLogic.EnvironmentalNuisanceComplaintAttachment.ValidateError).</summary>
+		/// <summary>The attachment whose validation messages CRUD.EnvironmentalNuisanceComplaintAttachment.cs throws (BusinessLogic.EnvironmentalNuisanceComplaintAttachment.ValidateError).</summary>
 		public static EnvironmentalNuisanceComplaintAttachment EnvironmentalNuisanceComplaintAttachment { get; } = new EnvironmentalNuisanceComplaintAttachment();
 	}
 

@@ -1,4 +1,4 @@
-// Hidden strings of the program that CommonBusinessLogic gives to BusinessLogic.638.cs (its mail template pieces). They are declared only
+// Hidden strings of the program that CommonBusinessLogic gives to BusinessLogic.DepartmentKpi-Deployment.cs (its mail template pieces). They are declared only
 // so that their callers compile; the strings are not decoded or written here, so each throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models
 {

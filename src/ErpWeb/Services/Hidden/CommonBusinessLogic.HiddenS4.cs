@@ -1,5 +1,5 @@
 // Hidden strings of the program that CommonBusinessLogic takes by coded name (UPLOAD_VIRTUAL_LANDING_FOLDER_CASEINVITATION,
-// UPLOAD_PHYSICAL_FOLDER_PATH: the upload folders of BusinessLogic.529.cs, whose text no file shows). They are declared only so
+// UPLOAD_PHYSICAL_FOLDER_PATH: the upload folders of BusinessLogic.CaseHearingType-CaseInvitationAttachment.cs, whose text no file shows). They are declared only so
 // that their callers compile; the strings are not decoded or written here, so each throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models
 {

@@ -1,5 +1,5 @@
 // A hidden-string table of the program: the pieces of the notification mails, SMS and report queries of
-// BusinessLogic.237.cs, BusinessLogic.336.cs and CRUD.1297.cs, taken by coded name (CommonConstants.newlineHTML,
+// BusinessLogic.ApplicationSubmitted-AppointmentRequest.cs, BusinessLogic.CourierStreet-DeliveryProgress.cs and CRUD.ShopLocationAttachmentType.cs, taken by coded name (CommonConstants.newlineHTML,
 // CommonConstants.CPLEFTJOIN ...). Declared only so that its callers compile; the strings are not decoded or written
 // here, so each member throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models

@@ -1,4 +1,4 @@
-// A hidden string of the program: Config.TWILIO_SMS_FROM_NUMBER, the sender number that BusinessLogic.517.cs gives
+// A hidden string of the program: Config.TWILIO_SMS_FROM_NUMBER, the sender number that BusinessLogic.Software-BillItemTax.cs gives
 // Utils.SendSMS. No file shows it. It is declared only so that its callers compile; the text is not decoded or
 // written here, so it throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models

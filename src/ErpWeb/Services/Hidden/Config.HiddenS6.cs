@@ -1,4 +1,4 @@
-// A hidden string of the program: Config.mobile, the sender number that BusinessLogic.167.cs gives Utils.SendSMS. No
+// A hidden string of the program: Config.mobile, the sender number that BusinessLogic.PlotOwnerShipChangeProcessing-ProbateExpenses.cs gives Utils.SendSMS. No
 // file shows it. It is declared only so that its callers compile; the text is not decoded or written here, so it
 // throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models

@@ -1,6 +1,6 @@
-// Hidden strings of the program that CRUD files take from Config: the Config key names CRUD.226.cs and CRUD.845.cs
-// look up (PARAM_USERID, EMAILSIGNATURE), the word CRUD.1360.cs compares lower-cased filters with
-// (txtADVANCESearchValues), and the SQL texts and pieces of CRUD.1602.cs (SQL.BuildingAttachment.*, the numbered
+// Hidden strings of the program that CRUD files take from Config: the Config key names CRUD.CaseFiling.cs and CRUD.CacAffiliatesRemoved-CacBodMeeting.cs
+// look up (PARAM_USERID, EMAILSIGNATURE), the word CRUD.WhtRate-WhtType.cs compares lower-cased filters with
+// (txtADVANCESearchValues), and the SQL texts and pieces of CRUD.BuildingAttachment.cs (SQL.BuildingAttachment.*, the numbered
 // Empty0 and Empty1, and the Replace pair Delimited/Delimiter). No file shows their text. They are declared only so
 // that their callers compile; the texts are not decoded or written here, so each throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models

@@ -1,4 +1,4 @@
-// Hidden strings of the program that CRUD.2018.cs takes by coded name (Config._, Config.___, Config._Edq ...). They are
+// Hidden strings of the program that CRUD.ScheduledTaskHistory.cs takes by coded name (Config._, Config.___, Config._Edq ...). They are
 // declared only so that their callers compile; the strings are not decoded or written here, so each throws when read (as
 // A.OTWB does).
 namespace ErpWeb.Services.Models

@@ -1,4 +1,4 @@
-// A hidden-string table of the program taken by coded name in CRUD.1520.cs: Connections.SQLConn, the start of its
+// A hidden-string table of the program taken by coded name in CRUD.AddressStreet.cs: Connections.SQLConn, the start of its
 // queries, and Connections.SQLConnEntitisDB, written both before ".[dbo].[AddressStreet]" and as the target of
 // Utils.I/K/M. No file shows their text. They are declared only so that their callers compile; the strings are not
 // decoded or written here, so each member throws when read (as A.OTWB does).

@@ -1,4 +1,4 @@
-// Pieces that CRUD.2185.cs takes from Constants. SqlNull() is the SQL null, "null" (as Const.SqlNull; it stands where the
+// Pieces that CRUD.VendorCard-ViolationType.cs takes from Constants. SqlNull() is the SQL null, "null" (as Const.SqlNull; it stands where the
 // key has no text). SqlCast() is a hidden string of the program whose text no file shows, written as the value of two
 // columns of its log row: declared only so that its caller compiles, it throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models
@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
 	}
 }
 
-// Hidden strings and numbers of the program that CRUD.929.cs takes from Constants: the texts of its procedures
+// Hidden strings and numbers of the program that CRUD.WsAccessApi-WsAccessAuthorizationToken.cs takes from Constants: the texts of its procedures
 // (StoreProcedures.WsAccessApi_EXECFORUSER, ..._TAKEOVER_TABLECOUNTERS, WsAccessAuthorizationToken_INSERT), of its Config
 // query (SPConfig.the_one_and_only_configuration, ..._COMMENTO) and the numbers its UserData query casts to int
 // (TypeUserAbility.AUTORIZZATORE, TypeUserStatus.ATTIVO). No file shows them; declared only so that their caller

@@ -1,9 +1,9 @@
-// Names that CRUD files take from Constants. SQLinsertVehicleLicenseFeeAttachment, the table CRUD.2157.cs gives Utils.I for
+// Names that CRUD files take from Constants. SQLinsertVehicleLicenseFeeAttachment, the table CRUD.VehicleLicenseFee.cs gives Utils.I for
 // its insert, is "VehicleLicenseFeeAttachment", by the bare model name as the other CRUD files write that argument. The
-// others are hidden strings of the program whose text no file shows: the SQL texts and pieces of CRUD.2157.cs
+// others are hidden strings of the program whose text no file shows: the SQL texts and pieces of CRUD.VehicleLicenseFee.cs
 // (SQLinserting, SQLlogFilename, SQLbracket, SQLinsertState0, SQLselectVehicleLicenseFeeWhere0, ...WhereState0,
-// SQLseparator6039, SQLorderByDirection), of CRUD.47.cs (C_CA, PLs, RPLs, SELECT_TOP_25, SELECT_TOP_100) and of
-// CRUD.1489.cs (SO, after its sort column). They are declared only so that their callers compile; the strings are not
+// SQLseparator6039, SQLorderByDirection), of CRUD.CourierStreet-CustomerFullName.cs (C_CA, PLs, RPLs, SELECT_TOP_25, SELECT_TOP_100) and of
+// CRUD.VehicleTestFee-VehicleTestAttachmentType.cs (SO, after its sort column). They are declared only so that their callers compile; the strings are not
 // decoded or written here, so each throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models
 {

@@ -1,4 +1,4 @@
-// A hidden string of the program that CRUD.1917.cs takes by name (Constants.DEFAULT_SELECT, the start of its select of
+// A hidden string of the program that CRUD.NoncorporateRelatives-NoncorporateMaritalProfile.cs takes by name (Constants.DEFAULT_SELECT, the start of its select of
 // UserData). Declared only so that its callers compile; the string is not decoded or written here, so it throws when
 // read (as A.OTWB does).
 namespace ErpWeb.Services.Models

@@ -1,4 +1,4 @@
-// Hidden strings of the program: the SQL pieces that CRUD.382.cs takes from Constants (SearchWarrantProcessing,
+// Hidden strings of the program: the SQL pieces that CRUD.SearchWarrantProcessing.cs takes from Constants (SearchWarrantProcessing,
 // RetrieveConfig, Subscription, field1value, skip, datefrom), written between its values. No file shows their text.
 // They are declared only so that their callers compile; the texts are not decoded or written here, so each throws
 // when read (as A.OTWB does).

@@ -1,4 +1,4 @@
-// Hidden strings of the program that CRUD.1839.cs takes from Constants by coded name: its update and delete statement
+// Hidden strings of the program that CRUD.LegalProceeding.cs takes from Constants by coded name: its update and delete statement
 // (UP, SET), its query parts (QF, A1, B22, B28, B29, B213) and its input messages (B26, B27, B210 to B212). No file
 // shows their text; declared only so that their caller compiles, each throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models

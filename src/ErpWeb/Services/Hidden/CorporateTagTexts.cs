@@ -1,4 +1,4 @@
-// The SQL pieces and messages that CRUD.1649.cs takes by coded name (NOTFOUND, CONTROL_LINK, ENTRYID_EQUAL ...); that
+// The SQL pieces and messages that CRUD.CorporateTag.cs takes by coded name (NOTFOUND, CONTROL_LINK, ENTRYID_EQUAL ...); that
 // file reaches them with "using static". Those whose name and use give their text have it: INSTANCEHASNOINFORMATION,
 // the "null" that an argument is compared with (lower-cased) before it is parsed, and FALSE_INT_STRING, the "0" of a
 // false answer. The others are hidden strings of the program, declared only so that their callers compile: they are

@@ -1,7 +1,7 @@
 // Hidden numbers of the program that the creator checks of some CRUD files cast to int and write into their UserData
-// queries: Employment.Permanent and Staff.Admin (CRUD.62.cs), DBTable.User and dtoUserData.Columns.EntryID
-// (CRUD.1451.cs), _GridEnum and _SecurityLevelEnum (CRUD.1613.cs), UserManager.UserLevelExpansionType (CRUD.1653.cs),
-// ScreenUtils.ModulePrivilege and ScreenUtils.MenuPrivilege (CRUD.1927.cs). No file declares them or shows their
+// queries: Employment.Permanent and Staff.Admin (CRUD.Urgency.cs), DBTable.User and dtoUserData.Columns.EntryID
+// (CRUD.LicensedActivityAttachmentType.cs), _GridEnum and _SecurityLevelEnum (CRUD.ChangeOfNameCorporate.cs), UserManager.UserLevelExpansionType (CRUD.CorrespondenceAttachmentType.cs),
+// ScreenUtils.ModulePrivilege and ScreenUtils.MenuPrivilege (CRUD.Objects-OfficerDesignation.cs). No file declares them or shows their
 // numbers; they are declared only so that their callers compile, and each throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models
 {
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
 	}
 }
 
-// Hidden numbers of the program that the creator check of CRUD.1017.cs casts to byte (AccessCode.DownloadCSV,
+// Hidden numbers of the program that the creator check of CRUD.QuestionBank.cs casts to byte (AccessCode.DownloadCSV,
 // AccessLevel.User). No file declares them or shows their numbers; each throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models
 {
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 	}
 }
 
-// Hidden numbers of the program whose messages CRUD.278.cs throws (Utils.V(RID.MustQueryByPK), RID.ExpiredFromLost,
+// Hidden numbers of the program whose messages CRUD.StaffReportByCustomer-TreatmentProgram.cs throws (Utils.V(RID.MustQueryByPK), RID.ExpiredFromLost,
 // RID.EnsureUsersRights). No file declares them or shows their numbers; each throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models
 {

@@ -1,4 +1,4 @@
-// A hidden-string table of the program: the SQL separators that CRUD.1351.cs takes by coded name (DBOps.parSep,
+// A hidden-string table of the program: the SQL separators that CRUD.MergeRequestEmployee.cs takes by coded name (DBOps.parSep,
 // DBOps.PPostF). It is declared only so that its callers compile; the strings are not decoded or written here, so each
 // member throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models

@@ -1,5 +1,5 @@
-// Hidden strings of the program that CRUD.1456.cs takes by coded name (DTO.ITEMMASTER_INVALID, DTO.USER_INVALID;
-// CRUD.893.cs: DTO.myApp, the database of its procedures). They
+// Hidden strings of the program that CRUD.MissingItemReport.cs takes by coded name (DTO.ITEMMASTER_INVALID, DTO.USER_INVALID;
+// CRUD.WsElvedorPayTrans-AssignedTask.cs: DTO.myApp, the database of its procedures). They
 // are declared only so that their callers compile; the strings are not decoded or written here, so each throws when read
 // (as A.OTWB does).
 namespace ErpWeb.Services.Models

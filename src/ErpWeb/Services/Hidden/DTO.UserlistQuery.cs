@@ -1,4 +1,4 @@
-// A hidden string of the program: DTO.UserlistQuery, the start of the user-list query of CRUD.2095.cs.
+// A hidden string of the program: DTO.UserlistQuery, the start of the user-list query of CRUD.TaxNoticeAttachment.cs.
 // It is declared only so that its callers compile; the string is not decoded or written here, so it throws when read
 // (as A.OTWB does).
 namespace ErpWeb.Services.Models

@@ -1,5 +1,5 @@
 // A hidden-string table of the program: its service error messages, taken by code number (DTOBase.ServiceErrorCode9).
-// It is declared only so that its callers (CRUD.1041.cs) compile; the strings are not decoded or written here, so each
+// It is declared only so that its callers (CRUD.RecipientType-CustomerTurnover.cs) compile; the strings are not decoded or written here, so each
 // member throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models
 {

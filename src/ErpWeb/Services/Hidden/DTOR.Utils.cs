@@ -1,4 +1,4 @@
-// A hidden-string accessor of the program: A.DTOR.Utils.AOT turns a coded text into the program's string (CRUD.1612.cs).
+// A hidden-string accessor of the program: A.DTOR.Utils.AOT turns a coded text into the program's string (CRUD.ChangeOfNameAttachmentType-ChangeOfNameCorporate.cs).
 // It is declared only so that its callers compile; the strings are not decoded here, so it throws when called
 // (as A.OTWB does).
 namespace A.DTOR

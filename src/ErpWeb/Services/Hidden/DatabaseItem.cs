@@ -1,5 +1,5 @@
 // A hidden string of the program: DatabaseItem.GetStaffIssueProgress_SPName, the start of the name (its SPname, with
-// "_Update2" appended) that CRUD.651.cs gives Utils.K and Utils.M. No file shows its text. It is declared only so that
+// "_Update2" appended) that CRUD.StaffIssueProgress.cs gives Utils.K and Utils.M. No file shows its text. It is declared only so that
 // its callers compile; the string is not decoded or written here, so it throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models
 {

@@ -1,4 +1,4 @@
-// The SQL pieces and messages that CRUD.369.cs takes by bare name (_NullValue, __EntryID, _RecordNotFound ...); that
+// The SQL pieces and messages that CRUD.DetainedSuspectAttachment.cs takes by bare name (_NullValue, __EntryID, _RecordNotFound ...); that
 // file reaches them with "using static". Those whose name gives their text have it: "null", " ORDER BY ", the column
 // assignments of DetainedSuspectAttachment (", Filename=", cut off with Substring(2)), the condition on its key ("
 // AND EntryID=", cut off with Substring(5)) and, in the same form, the condition on Filename (_AndFilename). The

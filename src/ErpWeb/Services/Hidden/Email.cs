@@ -1,4 +1,4 @@
-// A hidden-string table of the program: the Email text that BusinessLogic.493.cs takes by coded name (Email.System).
+// A hidden-string table of the program: the Email text that BusinessLogic.TaxTransDetails-MergeRequestOthers.cs takes by coded name (Email.System).
 // It is declared only so that its callers compile; the strings are not decoded or written here, so each member
 // throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models

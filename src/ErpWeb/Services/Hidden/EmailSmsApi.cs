@@ -1,4 +1,4 @@
-// A hidden string of the program: EmailSmsApi.Tags.SYS_ADMIN_TO_CUSTOMER, the sender BusinessLogic.122.cs gives
+// A hidden string of the program: EmailSmsApi.Tags.SYS_ADMIN_TO_CUSTOMER, the sender BusinessLogic.SocialMediaAccount-JobAdvancePayment.cs gives
 // Utils.SendSMS (its argument sender). No file shows its text. It is declared only so that its callers compile; the text is
 // not decoded or written here, so it throws when read (as A.OTWB does).
 namespace ErpWeb.Services.MyCode

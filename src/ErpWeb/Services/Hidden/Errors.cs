@@ -1,4 +1,4 @@
-// A hidden-string table of the program: callers take its messages by coded name (Errors.ApiRest359716 ... in CRUD.297.cs, Errors.DataConflict ... in CrudCourseProceedings.cs, Errors.ErrSysRowVersion ... in CRUD.1585.cs).
+// A hidden-string table of the program: callers take its messages by coded name (Errors.ApiRest359716 ... in CRUD.CoursePrerequisite.cs, Errors.DataConflict ... in CrudCourseProceedings.cs, Errors.ErrSysRowVersion ... in CRUD.BillType-BilledCustomer.cs).
 // It is declared only so that its callers compile; the strings are not decoded or written here, so each member
 // throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models

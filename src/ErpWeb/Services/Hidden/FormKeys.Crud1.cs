@@ -1,4 +1,4 @@
-// A hidden-string table of the program: the keys of its entry forms that CRUD.1673.cs writes to
+// A hidden-string table of the program: the keys of its entry forms that CRUD.CrimeReportingAttachmentType.cs writes to
 // (FormKeys.CrimeReportingAttachmentTypeEntryForm). Declared only so that its callers compile; the strings are not decoded
 // or written here, so each member throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models

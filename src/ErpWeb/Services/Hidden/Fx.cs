@@ -1,4 +1,4 @@
-// The names that CRUD.812.cs builds its SQL from (Fx.BatchId, Fx.Hash ...): the columns of WsElvedorAccountBalance and of
+// The names that CRUD.PaymentGatewayApi-WsElvedorAccountBalance.cs builds its SQL from (Fx.BatchId, Fx.Hash ...): the columns of WsElvedorAccountBalance and of
 // the users view have their own name, Where is " WHERE " and AND is "AND" (written between spaces). Fx.View_Users,
 // whose text its name does not give, is a hidden string of the program, declared only so that its callers compile: it
 // is not decoded or written here, so it throws when read (as A.OTWB does).

@@ -1,4 +1,4 @@
-// A hidden-string table of the program: the SQL pieces that CRUD.363.cs and CRUD.2.12.cs take by coded name (G.GET,
+// A hidden-string table of the program: the SQL pieces that CRUD.CaseInvitationAttachment.cs and CRUD.CaseInvitationAttachmentType.cs take by coded name (G.GET,
 // G.SelectUser1, G.CommaCreatedBy ...). It is declared only so that its callers compile; the strings are not decoded or
 // written here, so each member throws when read (as A.OTWB does); the punctuation named by its own name is plain.
 namespace ErpWeb.Services.Models

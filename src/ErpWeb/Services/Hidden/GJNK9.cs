@@ -1,5 +1,5 @@
 // A hidden-string table of the program: callers take its strings by coded name (GJNK9.aQDymYJCFA, GJNK9.iT945NmMVE ...
-// in BusinessLogic.391.cs). It is declared only so that its callers compile; the strings are not decoded or written here,
+// in BusinessLogic.CallType-ClassAssignmentResult.cs). It is declared only so that its callers compile; the strings are not decoded or written here,
 // so each member throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models
 {

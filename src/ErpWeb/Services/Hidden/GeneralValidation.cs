@@ -1,4 +1,4 @@
-// A hidden-string table of the program: the messages of the checks that CRUD.2095.cs takes by coded name
+// A hidden-string table of the program: the messages of the checks that CRUD.TaxNoticeAttachment.cs takes by coded name
 // (GeneralValidation.RowNotFound ...). It is declared only so that its callers compile; the strings are not decoded or
 // written here, so each member throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models

@@ -1,5 +1,5 @@
 // A hidden-string table of the program: the DTO loaders take their column names from it by number
-// (Globals.Globals.d_i_t[34] ...), and CRUD.2072.cs the user name of the super administrator (Globals.Globals.SuperAdmin).
+// (Globals.Globals.d_i_t[34] ...), and CRUD.TaxAuditComplaintType.cs the user name of the super administrator (Globals.Globals.SuperAdmin).
 // It is declared only so that its callers compile; the strings are not decoded or written here, so reading it throws
 // (as A.OTWB does).
 namespace Globals

@@ -1,5 +1,5 @@
-// A hidden-string table of the program taken by coded name: H.S, H.N, H.AA ... H.CA in CRUD.284.cs (its messages, SQL
-// texts and the table its rows are saved to) and H.CT, H.TT in CRUD.1237.cs (the values it compares its arguments and a
+// A hidden-string table of the program taken by coded name: H.S, H.N, H.AA ... H.CA in CRUD.RevenueBankAccount.cs (its messages, SQL
+// texts and the table its rows are saved to) and H.CT, H.TT in CRUD.WsBraberexApi.cs (the values it compares its arguments and a
 // looked-up cell with). Declared only so that its callers compile; the strings are not decoded or written here, so each
 // member throws when read (as A.OTWB does). Callers inside CRUD name it Models.H, since CRUD's methods H(...) hide the
 // bare name.

@@ -1,4 +1,4 @@
-// A hidden-string table of the program: callers take its strings by number (Hi.Hs[36] ... in CRUD.865.cs).
+// A hidden-string table of the program: callers take its strings by number (Hi.Hs[36] ... in CRUD.PayrollPaymentInstruction.cs).
 // It is declared only so that its callers compile; the strings are not decoded or written here, so each entry
 // throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models

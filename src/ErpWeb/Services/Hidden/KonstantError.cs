@@ -1,4 +1,4 @@
-// A hidden-string table of the program: the error messages of the CourseAssignmentResult CRUD (CRUD.1012.cs), taken by
+// A hidden-string table of the program: the error messages of the CourseAssignmentResult CRUD (CRUD.CourseAssignmentResult-CourseAssignmentSubmitted.cs), taken by
 // coded name (KonstantError.errRecordNotFound ...). Declared only so that its caller compiles; the strings are not decoded
 // or written here, so each member throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models

@@ -1,4 +1,4 @@
-// A hidden-string table of the program: the SQL pieces of the CourseAssignmentResult CRUD (CRUD.1012.cs), taken by coded name (KonstantSQL.Clause_s11 ...). Declared only so that its
+// A hidden-string table of the program: the SQL pieces of the CourseAssignmentResult CRUD (CRUD.CourseAssignmentResult-CourseAssignmentSubmitted.cs), taken by coded name (KonstantSQL.Clause_s11 ...). Declared only so that its
 // caller compiles; the strings are not decoded or written here, so each member throws when read (as A.OTWB does). The punctuation named by its own name is plain.
 namespace ErpWeb.Services.Models
 {

@@ -1,4 +1,4 @@
-// Hidden strings of the program that CRUD.455.cs takes from Lib: the values it writes where a key has none
+// Hidden strings of the program that CRUD.CustomsDuty-VerifyResource.cs takes from Lib: the values it writes where a key has none
 // (Lib.TNBNull), its messages (TNotFoundMessage, TVerionErrorMessage) and the pieces of its checks (TCompany, TDId,
 // TMId, TProfile, TSID, TSecurityLink, TWId) and the numbers it casts to int (WIEntry._Manager,
 // WIRDesignation._GeneralManager). No file shows them; declared only so that their caller compiles, each throws when

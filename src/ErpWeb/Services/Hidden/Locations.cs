@@ -1,4 +1,4 @@
-// A hidden-string table of the program: CRUD.2024.cs takes its SQL texts and messages by coded name
+// A hidden-string table of the program: CRUD.SchoolCertificateIssued-SchoolCertificateIssuedAttachment.cs takes its SQL texts and messages by coded name
 // (Utils.GetString(Locations.CALL), Utils.GetString(Locations.ROWS_NUM_ERR) ...). The codes and the accessor are declared
 // only so that their callers compile; the strings are not decoded or written here, so the accessor throws when called
 // (as A.OTWB does).

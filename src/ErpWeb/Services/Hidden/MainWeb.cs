@@ -1,4 +1,4 @@
-// Hidden-string tables of the program: the SQL pieces and messages of CRUD.1284.cs, taken by coded name
+// Hidden-string tables of the program: the SQL pieces and messages of CRUD.CacCompanyLienDiscount.cs, taken by coded name
 // (MainWeb.ExpertBackEnd, GetWeb.DBOptimisticConcurrencyException ...). They are declared only so that their callers
 // compile; the strings are not decoded or written here, so each member throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models

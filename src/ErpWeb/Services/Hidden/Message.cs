@@ -1,4 +1,4 @@
-// Hidden strings of the program that CRUD.121.cs and CRUD.1696.cs take by coded name (Message.Dash, Message.Gen_NoEdit,
+// Hidden strings of the program that CRUD.BankDepositBeneficiaries-PaymentChannel.cs and CRUD.DownloadFolderAttachmentType-DrivingLicense.cs take by coded name (Message.Dash, Message.Gen_NoEdit,
 // Message.ObsoleteDB() ...). They are declared only so that their callers compile; the strings are not decoded or
 // written here, so each throws when read (as A.OTWB does).
 namespace ErpWeb.Services

@@ -1,4 +1,4 @@
-// Hidden strings of the program: the messages CRUD.518.cs throws (MyCode.MessageBoard.ConcurrentError,
+// Hidden strings of the program: the messages CRUD.NoncorporatePassport-NoncorporatePassportAttachment.cs throws (MyCode.MessageBoard.ConcurrentError,
 // MyCode.MessageBoard.CheckAccessError). No file shows their text. They are declared only so that their callers
 // compile; the texts are not decoded or written here, so each throws when read (as A.OTWB does).
 namespace ErpWeb.Services.MyCode

@@ -1,4 +1,4 @@
-// The SQL texts that CRUD.2024.cs takes by name from ModSQI. The read of the attachments of one issued certificate
+// The SQL texts that CRUD.SchoolCertificateIssued-SchoolCertificateIssuedAttachment.cs takes by name from ModSQI. The read of the attachments of one issued certificate
 // (SchoolCertificateIssuedAttachment_V_by_SchoolCertificateIssuedFK, before the key's value) has the text its name gives,
 // on the table [dbo].[tbSchoolCertificateIssuedAttachment] that the same file reads by EntryID. The others (_I, _K, _M:
 // the save targets, each joined to the hidden Locations.CALL) are hidden strings of the program, declared only so that

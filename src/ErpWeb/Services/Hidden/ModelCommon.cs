@@ -1,4 +1,4 @@
-// Folder roots of the program's tenant files: BusinessLogic.631.cs maps ModelCommon.TenantFilesPath + client + id
+// Folder roots of the program's tenant files: BusinessLogic.CourseAttendanceAttachmentType-CourseRegistration.cs maps ModelCommon.TenantFilesPath + client + id
 // and ModelCommon.TenantPath to server folders. No file or setting shows the folders; they are declared only so that
 // their caller compiles, and each throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models

@@ -1,4 +1,4 @@
-// A hidden-string table of the program: the table names that CRUD.978.cs takes by coded name (Modules._SmsPayment__16).
+// A hidden-string table of the program: the table names that CRUD.WsSterlingRequery-SmsPayment.cs takes by coded name (Modules._SmsPayment__16).
 // It is declared only so that its callers compile; the strings are not decoded or written here, so each member
 // throws when read (as A.OTWB does).
 namespace ErpWeb.Services.MyCode

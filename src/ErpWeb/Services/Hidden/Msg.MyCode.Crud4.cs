@@ -1,4 +1,4 @@
-// A hidden-string table of the program: CRUD.434.cs takes its messages by coded name (MyCode.Msg.ID_mustb_INT ...).
+// A hidden-string table of the program: CRUD.PrepaidParkingAttachment.cs takes its messages by coded name (MyCode.Msg.ID_mustb_INT ...).
 // It is declared only so that its callers compile; the strings are not decoded or written here, so each member
 // throws when read (as A.OTWB does).
 namespace ErpWeb.Services.MyCode

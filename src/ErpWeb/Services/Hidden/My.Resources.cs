@@ -1,5 +1,5 @@
 // Hidden strings of the program: resource texts taken as My.Resources.Services.X and My.Resources.Resources.X
-// (CRUD.433.cs, BusinessLogic.503.cs). They are declared only so that their callers compile; the strings are not
+// (CRUD.PrepaidParking-PrepaidParkingAttachment.cs, BusinessLogic.CustomsDutyRate-AddressLocationLease.cs). They are declared only so that their callers compile; the strings are not
 // decoded or written here, so each member throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models.My.Resources
 {

@@ -1,4 +1,4 @@
-// A hidden-string table of the program: names and messages that CRUD.1795.cs takes by coded name or code
+// A hidden-string table of the program: names and messages that CRUD.Invoice.cs takes by coded name or code
 // (MyAppGlobalSetting.vInvoice, MyAppGlobalSetting.GOBS("invoiceocep")). It is declared only so that its callers
 // compile; the strings are not decoded or written here, so each member throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models

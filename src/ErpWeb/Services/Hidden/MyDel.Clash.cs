@@ -1,4 +1,4 @@
-// The comparison pieces that CRUD.1579.cs swaps in its where list (whereClause.Replace(MyDel.Eq, MyDel.LIKE)). No
+// The comparison pieces that CRUD.BillGroup.cs swaps in its where list (whereClause.Replace(MyDel.Eq, MyDel.LIKE)). No
 // file shows their text: hidden strings of the program, declared only so that their caller compiles; each throws
 // when read (as A.OTWB does).
 namespace ErpWeb.Services.Models

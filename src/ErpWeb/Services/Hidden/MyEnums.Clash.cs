@@ -1,4 +1,4 @@
-// The message that CRUD.1579.cs throws when a number is not given as one
+// The message that CRUD.BillGroup.cs throws when a number is not given as one
 // (MyCode.MyEnums.MyExceptions.OutputInteger_ExceptionText). No file shows its text: a hidden string of the program,
 // declared only so that its caller compiles; it throws when read (as A.OTWB does).
 namespace ErpWeb.Services.MyCode

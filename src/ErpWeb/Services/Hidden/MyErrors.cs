@@ -1,4 +1,4 @@
-// A hidden-string table of the program: CRUD.1862.cs takes its messages by coded name (MyErrors.ERR0282 ...).
+// A hidden-string table of the program: CRUD.LinkBook.cs takes its messages by coded name (MyErrors.ERR0282 ...).
 // It is declared only so that its callers compile; the strings are not decoded or written here, so each member
 // throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models

@@ -1,5 +1,5 @@
-// The SQL texts that CRUD.1862.cs takes by name (MySprocs.LinkBookByEntryID, MySprocs.SetUserDataFK ...). Those that
-// CRUD.1861.cs writes out for the same table LinkBook (the SET pieces ", UserDataFK=", the read by EntryID, the
+// The SQL texts that CRUD.LinkBook.cs takes by name (MySprocs.LinkBookByEntryID, MySprocs.SetUserDataFK ...). Those that
+// CRUD.LicensedCustomerAttachmentType-LinkBook.cs writes out for the same table LinkBook (the SET pieces ", UserDataFK=", the read by EntryID, the
 // filter by a column) have that text; the others are hidden strings of the program, declared only so that their
 // callers compile: they are not decoded or written here, so each throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models

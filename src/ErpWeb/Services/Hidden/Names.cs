@@ -1,4 +1,4 @@
-// A hidden-string table of the program: CRUD.812.cs takes its strings by coded name (Names.AccountBalance, Names.Post). It is declared only
+// A hidden-string table of the program: CRUD.PaymentGatewayApi-WsElvedorAccountBalance.cs takes its strings by coded name (Names.AccountBalance, Names.Post). It is declared only
 // so that its callers compile; the strings are not decoded or written here, so each member throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models
 {

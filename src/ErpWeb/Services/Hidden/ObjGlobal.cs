@@ -1,4 +1,4 @@
-// A hidden-string table of the program: CRUD.1843.cs takes its strings by coded name (ObjGlobal.SearchMode). It is
+// A hidden-string table of the program: CRUD.LegalProceedingDetails.cs takes its strings by coded name (ObjGlobal.SearchMode). It is
 // declared only so that its callers compile; the strings are not decoded or written here, so each member throws when
 // read (as A.OTWB does).
 namespace ErpWeb.Services.Models

@@ -1,4 +1,4 @@
-// The SQL pieces that CRUD.1776.cs builds its conditions from. Those whose name gives their text have it: " AND " (cut off
+// The SQL pieces that CRUD.HotelExpense-HotelStays.cs builds its conditions from. Those whose name gives their text have it: " AND " (cut off
 // with Substring(5)), " OR " and "=". The others (NoDeleted, andAdmin, WHERE, andBR, WHERE_BR), whose text their name
 // does not give, are hidden strings of the program, declared only so that their callers compile: they are not decoded or
 // written here, so each throws when read (as A.OTWB does).

@@ -1,4 +1,4 @@
-// Hidden-string names of the program: the procedure names of CRUD.1249.cs (PROCEDURES.espNqrIssuedAttachmentType,
+// Hidden-string names of the program: the procedure names of CRUD.NqrIssuedAttachmentType-NqrType.cs (PROCEDURES.espNqrIssuedAttachmentType,
 // PROCEDURES.spNqrIssuedAttachmentType) and the read of one NqrIssuedAttachmentType by its EntryID
 // (NqrIssuedAttachmentType.GET). No file shows their text; they are declared only so that their callers compile, and
 // each throws when read (as A.OTWB does).

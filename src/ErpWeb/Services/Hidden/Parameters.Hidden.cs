@@ -1,4 +1,4 @@
-// Hidden strings of the program: the SQL pieces that CRUD.2105.cs takes from Parameters by coded name
+// Hidden strings of the program: the SQL pieces that CRUD.TaxType-TaxableItem.cs takes from Parameters by coded name
 // (Parameters.ALL_TaxableItem, Parameters.AND_SessionID ...). They are declared only so that their callers compile; the
 // strings are not decoded or written here, so each throws when read (as A.OTWB does).
 namespace ErpWeb.Services.MyCode

@@ -1,4 +1,4 @@
-// Pieces of the SQL texts of CRUD.462.cs. The separator, the null literal and the zero are plain; the others are
+// Pieces of the SQL texts of CRUD.AuditPlanWork.cs. The separator, the null literal and the zero are plain; the others are
 // hidden strings of the program (the siblings take the same pieces from A.OTWB by number). Those are declared only
 // so that their callers compile; they are not decoded or written here, so each of them throws when read.
 namespace ErpWeb.Services.Models

@@ -1,4 +1,4 @@
-// Hidden strings of the program that CRUD.812.cs takes by bare name (its messages errNorecord, errmisMatch); that file
+// Hidden strings of the program that CRUD.PaymentGatewayApi-WsElvedorAccountBalance.cs takes by bare name (its messages errNorecord, errmisMatch); that file
 // reaches them with "using static". They are declared only so that their callers compile; the strings are not decoded or
 // written here, so each throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models

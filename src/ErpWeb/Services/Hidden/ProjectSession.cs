@@ -1,4 +1,4 @@
-// The project's session texts: BusinessLogic.103.cs puts ProjectSession.CompanyAlias into its transfer alert's
+// The project's session texts: BusinessLogic.ProcessingFeeBill-ProcessingFeePayroll.cs puts ProjectSession.CompanyAlias into its transfer alert's
 // subject. No file shows the alias; it is declared only so that its caller compiles, and it throws when read (as
 // A.OTWB does).
 namespace ErpWeb.Services.Models

@@ -1,4 +1,4 @@
-// A hidden-string table of the program: the SQL pieces of the row checks of CRUD.66.cs, taken by coded name (QO.AsOfParam ...). Declared only so that its
+// A hidden-string table of the program: the SQL pieces of the row checks of CRUD.CourierChargesPremium.cs, taken by coded name (QO.AsOfParam ...). Declared only so that its
 // caller compiles; the strings are not decoded or written here, so each member throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models
 {

@@ -1,4 +1,4 @@
-// A hidden-string table of the program: the SQL texts and messages that CRUD.802.cs and CRUD.1045.cs take by coded name
+// A hidden-string table of the program: the SQL texts and messages that CRUD.TitleDocValidationAppnProcessing.ReadBy.cs and CRUD.FormqAttachmentType-FormqDutyAssessment.cs take by coded name
 // (Queries.UserDataBySessionUser, Queries.FormqAttachmentTypeEdit ...). It is declared only so that its callers compile;
 // the strings are not decoded or written here, so each member throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models

@@ -1,5 +1,5 @@
 // A hidden-string table of the program: callers take its strings by coded name (R.Created_By, R.Alert_Type ... in
-// BusinessLogic_AlertType.cs; R.g, R.Y, R.m8(), R.vl(), R.OP(), R.NotAllowed() in CRUD.1759.cs; R._Data_modified_by_other_user ... in CRUD.524.cs). It is declared only so that its callers compile; the strings are not decoded or written
+// BusinessLogic_AlertType.cs; R.g, R.Y, R.m8(), R.vl(), R.OP(), R.NotAllowed() in CRUD.FuelSupplier-FuelSupplierOutlet.cs; R._Data_modified_by_other_user ... in CRUD.WhtRemittance-DuplicatedCorporate.cs). It is declared only so that its callers compile; the strings are not decoded or written
 // here, so each member throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models
 {

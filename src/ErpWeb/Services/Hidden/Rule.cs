@@ -1,4 +1,4 @@
-// A hidden-string table of the program: the pieces of the notification mails and SMS of BusinessLogic.227.cs, taken
+// A hidden-string table of the program: the pieces of the notification mails and SMS of BusinessLogic.LicensedActivityRate-TaxRegistrationProcessing.cs, taken
 // by coded name (Rule.SERVICE_URL, Rule.BREAK ...). Declared only so that its caller compiles; the strings are not decoded
 // or written here, so each member throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models

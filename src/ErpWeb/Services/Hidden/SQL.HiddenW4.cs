@@ -1,4 +1,4 @@
-// Strings of the SQL table of the program that CRUD.2.15.cs and CRUD.419.cs take by coded name. The punctuation named by
+// Strings of the SQL table of the program that CRUD.PhysicalVerificationAttachmentType.cs and CRUD.PhysicalVerificationAttachment.cs take by coded name. The punctuation named by
 // its own name is plain; the others are hidden strings of the program, declared only so that their callers compile; they
 // are not decoded or written here, so each of them throws when read (as A.OTWB does).
 namespace ErpWeb.Services.MyCode

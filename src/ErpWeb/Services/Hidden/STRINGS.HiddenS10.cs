@@ -1,4 +1,4 @@
-// A hidden string of the program: STRINGS.Edit, the value that CRUD.1168.cs compares with the answer of the edit check. It is declared only so that its callers
+// A hidden string of the program: STRINGS.Edit, the value that CRUD.WsPmtGateWayResponse.cs compares with the answer of the edit check. It is declared only so that its callers
 // compile; the string is not decoded or written here, so it throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models
 {

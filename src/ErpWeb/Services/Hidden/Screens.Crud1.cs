@@ -1,4 +1,4 @@
-// Ids of the program's screens, reports and user data types that CRUD.105.cs writes into its permission queries
+// Ids of the program's screens, reports and user data types that CRUD.DiscountType-InspectionTypeFees.cs writes into its permission queries
 // (Screens.DiscountType, DBReports.Screens.DiscountType, UserDataTypes.UserEntries). They are data of the program that is
 // not in this repository: declared only so that their callers compile, so each member throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models

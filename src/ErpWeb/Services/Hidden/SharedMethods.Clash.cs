@@ -1,5 +1,5 @@
 // The program's message texts in the user's language, taken by category (LangCat.Error, LangCat.Validation) and
-// hidden key (CRUD.669.cs). The texts are hidden resources that are not in this repository: declared only so that
+// hidden key (CRUD.PayerPayee.cs). The texts are hidden resources that are not in this repository: declared only so that
 // its callers compile, it throws when called (as A.OTWB does).
 namespace ErpWeb.Services.Models
 {

@@ -1,4 +1,4 @@
-// The SQL pieces that CRUD.429.cs builds its statements from (Sql.WHERE, ORDER_BY, INSERT_INTO, UPDATE, VALUES,
+// The SQL pieces that CRUD.ParkingZoneCoverage.cs builds its statements from (Sql.WHERE, ORDER_BY, INSERT_INTO, UPDATE, VALUES,
 // OPEN_BRACKET, CLOSE_BRACKET, and Sql.t, whose items [1] and [2] it swaps in its lists). Their names are keywords, but
 // the file cuts its lists after them as it cuts " AND " lists (Substring(5)), so their text is not the bare keyword and
 // no file shows it: hidden strings of the program, declared only so that their caller compiles; each throws when read

@@ -1,5 +1,5 @@
-// The SQL pieces and messages that CRUD.1186.cs takes by name from Sql. Q_ReminderEmail_Where and Q_ReminderEmail_Equals,
-// which it writes between ALL(...), a column and its value, are " WHERE " and "=", as their names say and as CRUD.1861.cs
+// The SQL pieces and messages that CRUD.ReminderEmail.cs takes by name from Sql. Q_ReminderEmail_Where and Q_ReminderEmail_Equals,
+// which it writes between ALL(...), a column and its value, are " WHERE " and "=", as their names say and as CRUD.LicensedCustomerAttachmentType-LinkBook.cs
 // writes the same search out (ALL(...) + " WHERE " + SearchCol + "=" + SearchValue). The others (its SQL pieces
 // Q_ReminderEmail_WithPage, U_ReminderEmail, Q_UserData_* ..., DeniedValue and its messages Msg_ReminderEmail_*) are hidden
 // strings of the program, declared only so that their callers compile: they are not decoded or written here, so each

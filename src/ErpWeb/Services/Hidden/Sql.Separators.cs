@@ -1,5 +1,5 @@
 // Hidden strings of the program: the SQL pieces the CRUD classes join their statements with, taken by coded name
-// (Sql.whr, Sql.eq, Sql.sg ..., and the query CRUD.2156.cs starts with, Sql.QueryEmailConfigNotOwned). Declared only so that their callers compile; the strings are not decoded or written
+// (Sql.whr, Sql.eq, Sql.sg ..., and the query CRUD.VehicleLicense.cs starts with, Sql.QueryEmailConfigNotOwned). Declared only so that their callers compile; the strings are not decoded or written
 // here, so each member throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models
 {

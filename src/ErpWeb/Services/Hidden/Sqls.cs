@@ -1,4 +1,4 @@
-// A hidden-string table of the program: the SQL texts that CRUD.798.cs, CRUD.887.cs, CRUD.982.cs and CRUD.1598.cs take by
+// A hidden-string table of the program: the SQL texts that CRUD.TitleDocValidationAppn.cs, CRUD.PaySalaryScale.cs, CRUD.NfcPaymentQr.cs and CRUD.BudgetAnalysis-BudgetItem.cs take by
 // coded name (Sqls.Where, Sqls.BudgetItem.INSERT_INTO ...). It is declared only so that its callers compile; the strings
 // are not decoded or written here, so each member throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models

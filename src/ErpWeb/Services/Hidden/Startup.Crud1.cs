@@ -1,5 +1,5 @@
 // Hidden names of the program's configuration: the database of the privilege functions (Startup.Configures.Databases.
-// DorsaRenEmpresaDB, CRUD.1371.cs). Declared only so that their callers compile; the names are not decoded or written
+// DorsaRenEmpresaDB, CRUD.ObjectsMenu.cs). Declared only so that their callers compile; the names are not decoded or written
 // here, so each member throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models
 {

@@ -1,6 +1,6 @@
-// A hidden-string table of the program: the pieces of the query of a user's data that CRUD.1748.cs takes by coded name
+// A hidden-string table of the program: the pieces of the query of a user's data that CRUD.ExpectedDuration.cs takes by coded name
 // (Statements.Select.USER_DATA ...). Declared only so that its callers compile; the strings are not decoded or written
-// here, so each member throws when read (as A.OTWB does). The class is not static: BusinessLogic.451.cs also names
+// here, so each member throws when read (as A.OTWB does). The class is not static: BusinessLogic.ProbateAssetsVehicles-ProbateLiabilities.cs also names
 // Statements as a record type (Entities.Gaps.Bl3.cs).
 namespace ErpWeb.Services.Models
 {

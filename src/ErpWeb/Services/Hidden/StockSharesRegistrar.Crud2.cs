@@ -1,4 +1,4 @@
-// Hidden strings of the program that CRUD.2056.cs takes from StockSharesRegistrar: the start of its query by
+// Hidden strings of the program that CRUD.StockSharesRegistrar.cs takes from StockSharesRegistrar: the start of its query by
 // StockSharesFK (StockSharesRegistrarChunk) and what it gives Utils.I, Utils.K and Utils.M for its insert, update and
 // delete (StockSharesRegistrarPost, StockSharesRegistrarPut, StockSharesRegistrarDelete). No file shows their text;
 // declared only so that their caller compiles, each throws when read (as A.OTWB does).

@@ -1,4 +1,4 @@
-// Hidden strings of the program that CRUD.706.cs takes by coded name from SubscriptionPayment (the filters
+// Hidden strings of the program that CRUD.SubscriptionPayment.cs takes by coded name from SubscriptionPayment (the filters
 // filterMyGeography, filterMyUsedMaterial, filterMyLocation, filterMyCustomer and their UserParameter mark). They are
 // declared only so that their callers compile; the strings are not decoded or written here, so each throws when read
 // (as A.OTWB does).

@@ -1,10 +1,10 @@
-// The SQL pieces and messages that CRUD.1168.cs takes by name from Tables.WSPaymentResponse, Tables.UserData,
+// The SQL pieces and messages that CRUD.WsPmtGateWayResponse.cs takes by name from Tables.WSPaymentResponse, Tables.UserData,
 // Tables.UsersFilter, Tables.ConfigFilter and Tables.Config. Those whose name gives their text have it:
 // - the column assignments of WsPmtGateWayResponse (", Pending=", cut off with Substring(2)) and the condition on its
 //   key (" AND EntryID=", cut off with Substring(5));
 // - the columns of the user checks that a value follows at once (ConfigFilter.EntryID, UsersFilter.SessionID,
 //   .IsActive, .IsDeleted): the column and "=", as the file writes " AND EntryID=";
-// - WSPaymentResponse.Value_EQUALS_, the "=" between a column and its value after ALL(...), as CRUD.1861.cs writes it.
+// - WSPaymentResponse.Value_EQUALS_, the "=" between a column and its value after ALL(...), as CRUD.LicensedCustomerAttachmentType-LinkBook.cs writes it.
 // The others (the selects NAME, the joiners and, and2, where2, the filters SelectBy, UsersSysFormID, order, the
 // WsPmtGateWayResponse queries and its messages) are hidden strings of the program, declared only so that their
 // callers compile: they are not decoded or written here, so each throws when read (as A.OTWB does).

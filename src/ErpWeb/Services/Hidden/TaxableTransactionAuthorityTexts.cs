@@ -1,4 +1,4 @@
-// The SQL pieces that CRUD.87.cs builds its statements for TaxableTransactionAuthority from; that file reaches them
+// The SQL pieces that CRUD.TaxableTransaction.cs builds its statements for TaxableTransactionAuthority from; that file reaches them
 // with "using static" (Equals by its class name, as inside CRUD the bare name is object.Equals). Those whose name and use
 // give their text have it: the ", " between list items (cut off with Substring(2)), the space and the empty text it is
 // replaced with, "=", "null" (compared with a lower-cased argument; the value of an empty column), the "0" of a false

@@ -1,4 +1,4 @@
-// Hidden strings of the program that CRUD.799.cs takes by coded name from TitleDocValidationAppnAttachment (I, SIW, oS,
+// Hidden strings of the program that CRUD.TitleDocValidationAppn-TitleDocValidationAppnAttachment.cs takes by coded name from TitleDocValidationAppnAttachment (I, SIW, oS,
 // nS: its table, its select and the pieces its conditions are rewritten with). They are declared only so that their
 // callers compile; the strings are not decoded or written here, so each throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models

@@ -1,4 +1,4 @@
-// Hidden strings of the program that CRUD.479.cs takes by coded name (Tr.And, Tr.True, Tr.False). They are declared only
+// Hidden strings of the program that CRUD.ParkingReservation-BroadcastMessages.cs takes by coded name (Tr.And, Tr.True, Tr.False). They are declared only
 // so that their callers compile; the strings are not decoded or written here, so each throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models
 {

@@ -1,4 +1,4 @@
-// The SQL pieces and messages that CRUD.2157.cs takes by name from Utils.Constants. Those whose name gives their text
+// The SQL pieces and messages that CRUD.VehicleLicenseFee.cs takes by name from Utils.Constants. Those whose name gives their text
 // have it (the quote, the count "0"); the others (the messages and the SQL texts whose name does not give them) are
 // hidden strings of the program, declared only so that their callers compile: they are not decoded or written here,
 // so each throws when read (as A.OTWB does).

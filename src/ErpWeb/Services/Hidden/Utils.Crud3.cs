@@ -1,5 +1,5 @@
-// Hidden strings of the program: the select of the vehicles that CRUD.2137.cs reads (Utils.B + " AND a.EntryID=..."),
-// the source code of a delete and the module prefix of an error message that CRUD.2029.cs uses (Utils.SrcCodeDelete,
+// Hidden strings of the program: the select of the vehicles that CRUD.Vehicle.cs reads (Utils.B + " AND a.EntryID=..."),
+// the source code of a delete and the module prefix of an error message that CRUD.Shipment.cs uses (Utils.SrcCodeDelete,
 // Setting.GetPrefix(number, module)), and the search text LeaveSchedule_Search_1_LeaveSchedule.cs starts its field with (SYSConst.DataSPSpecialSearch).
 // No file shows their text; they are declared only so that their callers compile, so each throws when read (as
 // A.OTWB does).

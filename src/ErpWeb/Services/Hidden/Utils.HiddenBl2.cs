@@ -1,6 +1,6 @@
-// Hidden strings of the program: the SQL prefix BusinessLogic.307.cs puts before its queries (Utils.C + SQL), the
-// system's name BusinessLogic.292.cs heads its messages with and sends its SMS under (Utils.SystemName()), and the
-// subject prefix of BusinessLogic.163.cs (CommonBusinessLogic.me). No file shows their text. They are declared only so
+// Hidden strings of the program: the SQL prefix BusinessLogic.StaffLoanRequestProcessing-StampDutyPayments.cs puts before its queries (Utils.C + SQL), the
+// system's name BusinessLogic.PayGrade-PayHistoryStaging.cs heads its messages with and sends its SMS under (Utils.SystemName()), and the
+// subject prefix of BusinessLogic.BillingServiceRecurringMembers-PayrollServicePaymentInstruction.cs (CommonBusinessLogic.me). No file shows their text. They are declared only so
 // that their callers compile; the strings are not decoded or written here, so each throws when read (as A.OTWB does).
 namespace ErpWeb.Services.MyCode
 {
@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
 	}
 }
 
-// The organisation's own mail address and host (BusinessLogic.433.cs: the recipient when a row has no address, and the
+// The organisation's own mail address and host (BusinessLogic.TitleDocValidationAppnProcessing-AutoSweepSetup.cs: the recipient when a row has no address, and the
 // host of its links), not shown by any file; hidden as above.
 namespace ErpWeb.Services.MyCode
 {
@@ -30,7 +30,7 @@ namespace ErpWeb.Services.MyCode
 	}
 }
 
-// The subject that BusinessLogic.772.cs starts its mails with (ConstMtMailSubject.MtSubject); hidden as above.
+// The subject that BusinessLogic.WhtOnDividendBeneficiaries-WhtOnRentRemittance.cs starts its mails with (ConstMtMailSubject.MtSubject); hidden as above.
 namespace ErpWeb.Services.Models
 {
 	internal static class @ConstMtMailSubject
@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
 	}
 }
 
-// The money and date formats BusinessLogic.111.cs writes its amounts and dates with (Money1, RequestDate); no file shows
+// The money and date formats BusinessLogic.WsEcoGetBalance-BilledPreviousYearsArrears.cs writes its amounts and dates with (Money1, RequestDate); no file shows
 // their pattern. Hidden as above.
 namespace ErpWeb.Services.MyCode
 {

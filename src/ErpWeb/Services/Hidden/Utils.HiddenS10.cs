@@ -1,4 +1,4 @@
-// Hidden strings of the program: the messages that CRUD.129.cs throws (Utils.Message_Entry_ModuleItem_Fetch_Fail,
+// Hidden strings of the program: the messages that CRUD.ReversalRequestProcessingAction-ApplicationSubmittedProcessingException.cs throws (Utils.Message_Entry_ModuleItem_Fetch_Fail,
 // Utils.Message_Entry_Editing_Trace). They are declared only so that their callers compile; the strings are not decoded
 // or written here, so each throws when read (as A.OTWB does).
 namespace ErpWeb.Services.MyCode

@@ -1,5 +1,5 @@
 // A hidden-string accessor of the program: callers turn a coded name into text (Utils.Translate("notification") in
-// BusinessLogic.469.cs). It is declared only so that its callers compile; the texts are not decoded or written here,
+// BusinessLogic.Vessel-OperationalArea.cs). It is declared only so that its callers compile; the texts are not decoded or written here,
 // so it throws when read (as A.OTWB does).
 namespace ErpWeb.Services.MyCode
 {

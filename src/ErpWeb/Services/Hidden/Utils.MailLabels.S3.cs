@@ -1,7 +1,7 @@
-// Hidden strings of the program, taken by name: the field labels of the change notices in BusinessLogic.399.cs
-// (Utils.msLastImported, Utils.msCreatedBy ...) and BusinessLogic.743.cs (Utils.EntryID, Utils.RecordCreated,
+// Hidden strings of the program, taken by name: the field labels of the change notices in BusinessLogic.NqrType-WsNqrRequest.cs
+// (Utils.msLastImported, Utils.msCreatedBy ...) and BusinessLogic.TaxFilingPaymentsDetails-TaxFilingProcessing.cs (Utils.EntryID, Utils.RecordCreated,
 // Utils.TaxFilingPaymentsFK ..., beside its own written-out labels), and the mail/SMS templates, senders and formats of
-// the notices in BusinessLogic.153.cs, BusinessLogic.547.cs and BusinessLogic.743.cs (Utils._PHONELOGCALLSUBJECT_,
+// the notices in BusinessLogic.PhoneLogCall-WsSynenexFundTransfer.cs, BusinessLogic.Notify-ParkingLocationAttachmentType.cs and BusinessLogic.TaxFilingPaymentsDetails-TaxFilingProcessing.cs (Utils._PHONELOGCALLSUBJECT_,
 // Utils._DEFSMSSENDER_, Utils.applicationName, Utils.registrationCode, Utils.AfricasTalking, Utils._ddmmyyyyhhmmss,
 // Utils._int ...). No file holds their text; they are declared only so that their callers compile, and each throws
 // when read (as A.OTWB does). The two date formats named by their pattern have it, in .NET's letters for

@@ -1,5 +1,5 @@
 // A hidden-string table of the program: the messages of the row checks, taken by coded name (ValidationMessages.ITEM_NOT_FOUND ...,
-// CRUD.1820.cs). It is declared only so that its callers compile; the strings are not decoded or written here, so each
+// CRUD.JobApplicantAttachment.cs). It is declared only so that its callers compile; the strings are not decoded or written here, so each
 // member throws when read (as A.OTWB does).
 namespace ErpWeb.Services.MyCode
 {

@@ -1,4 +1,4 @@
-// The program's value lists: BusinessLogic.83.cs names a title (Mr, Mrs ...) by its key from
+// The program's value lists: BusinessLogic.AffidavitPayment-WeddingRegistrationPayment.cs names a title (Mr, Mrs ...) by its key from
 // ValueList.Titles_List_ValueList. No file shows the list's texts; it is declared only so that its caller compiles,
 // and it throws when read (as A.OTWB does).
 namespace ErpWeb.Services.Models

@@ -1,4 +1,4 @@
-// Hidden strings of the program that CRUD.1182.cs builds its statements from (Variables.MaintenanceActionView, the view
+// Hidden strings of the program that CRUD.MaintenanceAction-MaintenanceAttachment.cs builds its statements from (Variables.MaintenanceActionView, the view
 // it reads; DatabaseConnectionString, what it gives Utils.K and Utils.M as their table; CommaForSQL, StringForQuote and
 // StringForSQuote, the separators and quotes of its lists). No file shows their text; declared only so that their caller
 // compiles, each throws when read (as A.OTWB does).

@@ -1,4 +1,4 @@
-// The SQL pieces that CRUD.1489.cs takes by bare name; that file reaches them with "using static" (SP by its class name,
+// The SQL pieces that CRUD.VehicleTestFee-VehicleTestAttachmentType.cs takes by bare name; that file reaches them with "using static" (SP by its class name,
 // as CRUD has a method SP). AND is " AND " (cut off with Substring(5)), OB is " ORDER BY " (before the sort column) and
 // SP the space after a comma. DATE, whose text its name does not give, is a
 // hidden string of the program, declared only so that its callers compile: it is not decoded or written here, so it

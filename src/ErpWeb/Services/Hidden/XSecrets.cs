@@ -1,4 +1,4 @@
-// A hidden-string table of the program: the recipient address of the notices of BusinessLogic.760.cs (XSecrets.g3()).
+// A hidden-string table of the program: the recipient address of the notices of BusinessLogic.VehicleLicenseFeePayments-VehicleOvernightParkingFee.cs (XSecrets.g3()).
 // It is declared only so that its callers compile; the string is not decoded or written here, so it throws when read
 // (as A.OTWB does).
 internal static class @XSecrets

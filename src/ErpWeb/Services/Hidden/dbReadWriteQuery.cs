@@ -1,4 +1,4 @@
-// A hidden string of the program taken by coded name (dbReadWriteQuery.s0x, CRUD.1638.cs). It is declared only so
+// A hidden string of the program taken by coded name (dbReadWriteQuery.s0x, CRUD.CorporateAttachmentType.cs). It is declared only so
 // that its callers compile; the string is not decoded or written here, so it throws when read (as A.OTWB does).
 namespace ErpWeb.Services.MyCode
 {

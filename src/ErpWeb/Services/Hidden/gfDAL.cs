@@ -1,4 +1,4 @@
-// A hidden-string table of the program: the SQL pieces of CRUD.801.cs by name (gfDAL.UserData(), gfDAL.ByEntryID ...).
+// A hidden-string table of the program: the SQL pieces of CRUD.TitleDocValidationAppnAttachmentType.cs by name (gfDAL.UserData(), gfDAL.ByEntryID ...).
 // It is declared only so that its callers compile; the strings are not decoded or written here, so each member throws
 // when read (as A.OTWB does).
 namespace ErpWeb.Services.Models

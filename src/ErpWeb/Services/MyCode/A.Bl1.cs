@@ -1,7 +1,7 @@
 namespace ErpWeb.Services.MyCode
 {
     /// <summary>
-    /// A row of four values A to D, one a column of a table listed in a notice (BusinessLogic.463.cs). The values
+    /// A row of four values A to D, one a column of a table listed in a notice (BusinessLogic.PropertyOwnershipChange-PropertyOwnershipChangeProcessing.cs). The values
     /// stand in the base class Row4, as a class can't hold a member of its own name.
     /// </summary>
     public class A<TA, TB, TC, TD> : Row4<TA, TB, TC, TD>

@@ -4,7 +4,7 @@ namespace ErpWeb.Services.MyCode
     {
         /// <summary>
         /// Runs the stored procedure procedure with the parameters named in keywords ("@A,@B") and the values in values
-        /// ("1,x", in the same order; null gives a null value) and returns its reader (CRUD.1924.cs).
+        /// ("1,x", in the same order; null gives a null value) and returns its reader (CRUD.Notification.cs).
         /// </summary>
         public static async System.Threading.Tasks.Task<System.Data.SqlClient.SqlDataReader> EXECUTEASYNC(string procedure, string keywords, string values)
         {

@@ -1,4 +1,4 @@
-// MyCode members that CRUD.2054.cs (the Stock shares holdings) names and no file held (issue 18, round 2, part r2).
+// MyCode members that CRUD.StockSharesHolding-StockSharesPricingHistory.cs (the Stock shares holdings) names and no file held (issue 18, round 2, part r2).
 // The texts of DefaultRowID, Database.StockDB, UI.SingleEnter, UI.CloseUI_Elements and MyHelper.StockSharesHoldingSelect
 // are shown by no file: they are declared like the hidden strings of the program (each throws when read).
 using System.Data.SqlClient;
@@ -43,7 +43,7 @@ namespace ErpWeb.Services.MyCode
 
 namespace ErpWeb.Services.Models
 {
-    /// <summary>The SQL texts of the Stock records (CRUD.2054.cs).</summary>
+    /// <summary>The SQL texts of the Stock records (CRUD.StockSharesHolding-StockSharesPricingHistory.cs).</summary>
     public static class MyHelper
     {
         public static string StockSharesHoldingSelect { get { throw global::A.OTWB.Hidden(); } }

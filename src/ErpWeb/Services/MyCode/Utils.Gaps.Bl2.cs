@@ -13,7 +13,7 @@ namespace ErpWeb.Services.MyCode
     public static partial class Utils
     {
         /// <summary>
-        /// SendMail with a file's text and name as its last two arguments (BusinessLogic.182.cs): the text goes with the
+        /// SendMail with a file's text and name as its last two arguments (BusinessLogic.WsSynenexUploadDocumentIn-WsSynenexUploadPmtSchIn.cs): the text goes with the
         /// mail as an attachment of that name (SendEmail); with no text, the mail goes without one. The name is taken as
         /// object so that the calls SendMail(..., true, null, null) still mean the SendMail with a template.
         /// </summary>
@@ -30,20 +30,20 @@ namespace ErpWeb.Services.MyCode
             }
         }
 
-        /// <summary>GetEmailSmsAddress for a record whose EntryID is read as int? (BusinessLogic.305.cs).</summary>
+        /// <summary>GetEmailSmsAddress for a record whose EntryID is read as int? (BusinessLogic.StaffAttendance-StaffLoanRepmt.cs).</summary>
         public static Task<(string emailAddress, string smsAddress)> GetEmailSmsAddress(string tableName, int? entryID, string emailAddress, string smsAddress)
         {
             return GetEmailSmsAddress(tableName, entryID ?? 0, emailAddress, smsAddress);
         }
 
-        /// <summary>A date and time on the 24-hour clock, for mail text (BusinessLogic.294.cs).</summary>
+        /// <summary>A date and time on the 24-hour clock, for mail text (BusinessLogic.PayItemSchedule-Pensioner.cs).</summary>
         public static string Display24HrsDateTimeString(DateTime value)
         {
             return value.ToString("dd-MMM-yyyy HH:mm");
         }
 
         /// <summary>
-        /// The name shown for a member (BusinessLogic.694.cs): the name given, else the fallback followed by the member's
+        /// The name shown for a member (BusinessLogic.MembershipCorporate-MembershipNoncorporate.cs): the name given, else the fallback followed by the member's
         /// EntryID.
         /// </summary>
         public static string FormatName(string name, Noncorporate member, string fallback)
@@ -53,23 +53,23 @@ namespace ErpWeb.Services.MyCode
         }
 
         /// <summary>
-        /// The date-and-time and date formats that BusinessLogic.160.cs writes its dates with: the program's preferred
+        /// The date-and-time and date formats that BusinessLogic.Notification-AutoSweepSetup.cs writes its dates with: the program's preferred
         /// formats (Constants.PreferredDateTimeFormat, Constants.PreferredDateFormat).
         /// </summary>
         public const string CustomFormatDTString = ErpWeb.Services.Models.Constants.PreferredDateTimeFormat;
         public const string CustomFormatDateString = ErpWeb.Services.Models.Constants.PreferredDateFormat;
 
-        /// <summary>A date format named by its pattern (BusinessLogic.433.cs).</summary>
+        /// <summary>A date format named by its pattern (BusinessLogic.TitleDocValidationAppnProcessing-AutoSweepSetup.cs).</summary>
         public const string CmnDateFormatMMM_dd_yyyy = "MMM dd yyyy";
 
-        /// <summary>GetDescription under the name BusinessLogic.281.cs calls it by: an enum value's [Description], else its name.</summary>
+        /// <summary>GetDescription under the name BusinessLogic.LicenseApplicationOfficers-LicensedCustomer.cs calls it by: an enum value's [Description], else its name.</summary>
         public static string GetEnumDescription(Enum value)
         {
             return value.GetDescription();
         }
 
         /// <summary>
-        /// What a CRUD action did, for "has been ..." in mails (BusinessLogic.649.cs: Utils.CrudActionName[A]): created,
+        /// What a CRUD action did, for "has been ..." in mails (BusinessLogic.EmployeePreviousWorkHistoryAttachmentType-EmployeeRelatives.cs: Utils.CrudActionName[A]): created,
         /// edited, deleted; any other action by its name.
         /// </summary>
         public static System.Collections.Generic.IReadOnlyDictionary<CrudAction, string> CrudActionName
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.MyCode
         }
 
         /// <summary>
-        /// The virtual folder the attachments are stored under (BusinessLogic.242.cs adds the table's folder, the client and
+        /// The virtual folder the attachments are stored under (BusinessLogic.BillBoardBooking-BillComplaints.cs adds the table's folder, the client and
         /// the record to it): the appSettings key AttachmentFolder, as CommonBusinessLogic.AppSetting reads its folders.
         /// </summary>
         public static string AttachmentFolder

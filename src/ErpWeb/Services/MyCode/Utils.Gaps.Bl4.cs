@@ -11,7 +11,7 @@ namespace ErpWeb.Services.MyCode
 {
     public static partial class Utils
     {
-        /// <summary>The order in which a record's child rows are listed (BusinessLogic.253.cs: newest first).</summary>
+        /// <summary>The order in which a record's child rows are listed (BusinessLogic.CourseAttendance-CreditNotesTransaction.cs: newest first).</summary>
         public enum SortOrder
         {
             Ascending,
@@ -24,14 +24,14 @@ namespace ErpWeb.Services.MyCode
             return DateTime.Today.AddDays(days);
         }
 
-        /// <summary>The server's local date and time (BusinessLogic.508.cs stamps its notices with it).</summary>
+        /// <summary>The server's local date and time (BusinessLogic.TaxClearanceAttachment-TaxClearanceProcessingAction.cs stamps its notices with it).</summary>
         public static DateTime CurrentLocTime()
         {
             return DateTime.Now;
         }
 
         /// <summary>
-        /// The rows a command without a connection gives (BusinessLogic.374.cs), run on a new connection to the
+        /// The rows a command without a connection gives (BusinessLogic.BusinessRuleOverride-PlotOwnershipByRelatives.cs), run on a new connection to the
         /// DefaultConnection database.
         /// </summary>
         public static DataTable ExecuteDataTable(SqlCommand command)
@@ -51,7 +51,7 @@ namespace ErpWeb.Services.MyCode
         }
 
         /// <summary>
-        /// Runs a command without a connection that gives no rows (BusinessLogic.374.cs), on a new connection to the
+        /// Runs a command without a connection that gives no rows (BusinessLogic.BusinessRuleOverride-PlotOwnershipByRelatives.cs), on a new connection to the
         /// DefaultConnection database; the number of rows it changed.
         /// </summary>
         public static int ProcessNonQuery(SqlCommand command)
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.MyCode
         }
     
         /// <summary>
-        /// The file names of a record's attachments, separated by commas (BusinessLogic.715.cs lists them in its
+        /// The file names of a record's attachments, separated by commas (BusinessLogic.ProcessingAction-ProjectReporting.cs lists them in its
         /// notice); "" when there are none.
         /// </summary>
         public static Task<string> GetCollectionAttachments(ICollection<ProjectReportingAttachment> attachments)

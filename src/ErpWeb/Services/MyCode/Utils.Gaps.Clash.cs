@@ -8,7 +8,7 @@ namespace ErpWeb.Services.MyCode
     {
         /// <summary>
         /// Updates the rows of table that where finds with sets and returns them: I in the three-argument form that
-        /// CRUD.1970.cs calls (table, sets, where); hands on to K.
+        /// CRUD.PlotOwnerShipAttachment.cs calls (table, sets, where); hands on to K.
         /// </summary>
         public static Task<SqlDataReader> I(string table, string sets, string where)
         {
@@ -17,7 +17,7 @@ namespace ErpWeb.Services.MyCode
 
         /// <summary>
         /// Runs sql (an insert that selects the new row's identity, as DB.InsertSQLWithIdentityReturn makes it) and
-        /// returns that identity: M in the one-argument form of CRUD.741.cs.
+        /// returns that identity: M in the one-argument form of CRUD.PlotOwnerShipChangeAttachmentType.cs.
         /// </summary>
         public static async Task<int> M(string sql)
         {
@@ -35,7 +35,7 @@ namespace ErpWeb.Services.MyCode
     }
 
     /// <summary>
-    /// Nullable numbers and dates formatted as their values are (CRUD.1970.cs: existing.CreatedOn.ToString(format,
+    /// Nullable numbers and dates formatted as their values are (CRUD.PlotOwnerShipAttachment.cs: existing.CreatedOn.ToString(format,
     /// culture); CRUDPlotOwnershipChangeFrom.cs: row.CreatedBy.ToString(culture)); no value gives "", as Nullable's
     /// ToString does.
     /// </summary>

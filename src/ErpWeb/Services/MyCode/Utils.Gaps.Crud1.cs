@@ -11,7 +11,7 @@ namespace ErpWeb.Services.MyCode
     public static partial class Utils
     {
         /// <summary>
-        /// The rows of table that where finds, with nothing to set (K without its sets, as the Get of CRUD.2.39.cs
+        /// The rows of table that where finds, with nothing to set (K without its sets, as the Get of CRUD.AllegedCriminals.Create.cs
         /// calls it).
         /// </summary>
         public static Task<SqlDataReader> K(string table, string where)
@@ -20,7 +20,7 @@ namespace ErpWeb.Services.MyCode
         }
 
         /// <summary>
-        /// The columns of _fromTable that _where (written with its WHERE) finds, as CRUD.2142.cs reads them by name.
+        /// The columns of _fromTable that _where (written with its WHERE) finds, as CRUD.VehicleAccidentReportInvolving-VehicleAccidentReportVictims.cs reads them by name.
         /// </summary>
         public static Task<SqlDataReader> K(string columns, string _fromTable, string _where, params SqlParameter[] parameters)
         {
@@ -28,7 +28,7 @@ namespace ErpWeb.Services.MyCode
         }
 
         /// <summary>
-        /// The condition of a search of table (read as entity) for keyword in the column keyField (CRUD.2188.cs).
+        /// The condition of a search of table (read as entity) for keyword in the column keyField (CRUD.VisitorAttachmentType-WasteBilling.cs).
         /// </summary>
         public static string SetQry(string table, string entity, string keyField, string keyword)
         {
@@ -37,7 +37,7 @@ namespace ErpWeb.Services.MyCode
 
         /// <summary>
         /// Runs sql on the database (the first argument names its connection; there is one, DefaultConnection) and
-        /// returns how many rows it touched (CRUD.923.cs).
+        /// returns how many rows it touched (CRUD.WsHeritageAccountStmtTrans-WsHeritageAccountStmt.cs).
         /// </summary>
         public static Task<int> ExecuteSQLAsync(string connection, string sql)
         {
@@ -72,11 +72,11 @@ namespace ErpWeb.Services.MyCode
         }
 
         /// <summary>
-        /// As many rows as a page can hold: the page size of the reads that want all the rows they find (CRUD.898.cs).
+        /// As many rows as a page can hold: the page size of the reads that want all the rows they find (CRUD.CacReturnsFinancials.cs).
         /// </summary>
         public const int N_Rows = int.MaxValue;
 
-        /// <summary>The id of the user calling through the API: the user of the session (CRUD.285.cs).</summary>
+        /// <summary>The id of the user calling through the API: the user of the session (CRUD.TelecomMast.cs).</summary>
         public static string APIUserID
         {
             get { return GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "null"); }
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.MyCode
 
         /// <summary>
         /// The name of the user calling through the API, as an SQL literal that takes the place of '@@ApiUserName'
-        /// (CRUD.285.cs): the display name of the session's user.
+        /// (CRUD.TelecomMast.cs): the display name of the session's user.
         /// </summary>
         public static string APIUserName
         {
@@ -92,19 +92,19 @@ namespace ErpWeb.Services.MyCode
         }
 
         /// <summary>
-        /// The name of the database of the information views (CRUD.1343.cs). A hidden name of the program: declared only
+        /// The name of the database of the information views (CRUD.DataChangeRequestUpdate-JobProfessionalFees.cs). A hidden name of the program: declared only
         /// so that its callers compile; it is not in this repository and is not decoded here, so it throws when read.
         /// </summary>
         public static string InformionDatabaseName { get { throw A.OTWB.Hidden(); } }
 
-        /// <summary>Runs sql and returns its reader (CRUD.1848.cs); hands on to V.</summary>
+        /// <summary>Runs sql and returns its reader (CRUD.LicenseApplicationAddress-LicenseApplication.cs); hands on to V.</summary>
         public static Task<SqlDataReader> GetDataDrAsync(string sql)
         {
             return V(sql);
         }
 
         /// <summary>
-        /// A message in the language of the user (CRUD.1898.cs). No file holds translations of such texts, so the text
+        /// A message in the language of the user (CRUD.News.cs). No file holds translations of such texts, so the text
         /// is given as written.
         /// </summary>
         public static string GetLanguageText(string text)
@@ -112,20 +112,20 @@ namespace ErpWeb.Services.MyCode
             return text;
         }
 
-        /// <summary>Saves a row of table as I does and returns the rows that where finds (CRUD.1710.cs).</summary>
+        /// <summary>Saves a row of table as I does and returns the rows that where finds (CRUD.EmergencyReportAttachmentType.cs).</summary>
         public static Task<SqlDataReader> InsertAndGetLastID(string table, string columns, string values, string sets, string where)
         {
             return I(table, columns, values, sets, where);
         }
 
-        /// <summary>Updates the rows of table that where finds as K does, and returns them (CRUD.1710.cs).</summary>
+        /// <summary>Updates the rows of table that where finds as K does, and returns them (CRUD.EmergencyReportAttachmentType.cs).</summary>
         public static Task<SqlDataReader> UpdateAndGetLastID(string table, string sets, string where)
         {
             return K(table, sets, where);
         }
 
         /// <summary>
-        /// Runs sql in the database named (as CRUD.1343.cs runs its update and read of the information database) and
+        /// Runs sql in the database named (as CRUD.DataChangeRequestUpdate-JobProfessionalFees.cs runs its update and read of the information database) and
         /// returns its reader.
         /// </summary>
         public static Task<SqlDataReader> I(string database, string sql)
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.MyCode
             return V("USE " + database + "; " + sql);
         }
 
-        /// <summary>SQL pieces named by their text (CRUD.1199.cs).</summary>
+        /// <summary>SQL pieces named by their text (CRUD.BusinessRuleOverride-ReportDownload.cs).</summary>
         public const string SQL_COMMA = ",";
         public const string SQL_NULL = "null";
         public const string SQL_STAR = "*";
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.MyCode
         }
 
         /// <summary>
-        /// The separators, values and lengths that CRUD.791.cs builds its statements with, named by their text: the
+        /// The separators, values and lengths that CRUD.BankAccountGroup-PayRollProcessProcessingException.cs builds its statements with, named by their text: the
         /// leading separator of a list (cut with Substring(TwoChars)) and of a condition (" AND ", cut with
         /// Substring(FiveChars)).
         /// </summary>
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.MyCode
         public const int FiveChars = 5;
 
         /// <summary>
-        /// The marker and the query pieces of CRUD.791.cs. Hidden strings of the program: declared only so that their
+        /// The marker and the query pieces of CRUD.BankAccountGroup-PayRollProcessProcessingException.cs. Hidden strings of the program: declared only so that their
         /// callers compile; they are not in this repository, so each throws when read.
         /// </summary>
         public static string TellTale { get { throw A.OTWB.Hidden(); } }
@@ -169,10 +169,10 @@ namespace ErpWeb.Services.MyCode
         public static string SqlUserDataCurrentPage { get { throw A.OTWB.Hidden(); } }
         public static string SqlUserDataItemsPerPage { get { throw A.OTWB.Hidden(); } }
 
-        /// <summary>The joiner of the conditions of CRUD.1131.cs, named by its text (cut with Substring(5)).</summary>
+        /// <summary>The joiner of the conditions of CRUD.VehicleHackneyAttachment.cs, named by its text (cut with Substring(5)).</summary>
         public const string sAnd = " AND ";
 
-        /// <summary>The messages of the input checks of CRUD.668.cs, named by their text.</summary>
+        /// <summary>The messages of the input checks of CRUD.WsSynenexUploadPmtSchIn.cs, named by their text.</summary>
         public static class Language
         {
             public const string EntryIsNotAllowed = "Entry is not allowed.";
@@ -181,23 +181,23 @@ namespace ErpWeb.Services.MyCode
             public const string TransactionIdIsNotAllowed = "Transaction id is not allowed.";
         }
 
-        /// <summary>The separator of the values of an insert, named FCV in CRUD.105.cs (cut with Substring(2)).</summary>
+        /// <summary>The separator of the values of an insert, named FCV in CRUD.DiscountType-InspectionTypeFees.cs (cut with Substring(2)).</summary>
         public const string FCV = ", ";
 
-        /// <summary>Runs sql and returns its reader (CRUD.105.cs); hands on to V.</summary>
+        /// <summary>Runs sql and returns its reader (CRUD.DiscountType-InspectionTypeFees.cs); hands on to V.</summary>
         public static Task<SqlDataReader> GetRSAsync(string sql)
         {
             return V(sql);
         }
 
-        /// <summary>The reader of a data call already made, as CRUD.105.cs hands the result of I on (GetRSAsync(I(...))).</summary>
+        /// <summary>The reader of a data call already made, as CRUD.DiscountType-InspectionTypeFees.cs hands the result of I on (GetRSAsync(I(...))).</summary>
         public static Task<SqlDataReader> GetRSAsync(Task<SqlDataReader> reader)
         {
             return reader;
         }
 
         /// <summary>
-        /// Runs sql with its parameters and returns its first result as a DataTable (CRUD.1673.cs calls it with pIsData,
+        /// Runs sql with its parameters and returns its first result as a DataTable (CRUD.CrimeReportingAttachmentType.cs calls it with pIsData,
         /// which tells whether the text reads rows or calls a procedure by EXEC: both run as SQL text).
         /// </summary>
         public static async Task<DataTable> GetDTAsync(string sql, bool pIsData, params SqlParameter[] parameters)
@@ -218,25 +218,25 @@ namespace ErpWeb.Services.MyCode
             }
         }
 
-        /// <summary>Saves a row of the table (or procedure) as I does (CRUD.57.cs).</summary>
+        /// <summary>Saves a row of the table (or procedure) as I does (CRUD.PickupDetailsAttachment.cs).</summary>
         public static Task<SqlDataReader> IU(string table, string columns, string values, string sets, string where)
         {
             return I(table, columns, values, sets, where);
         }
 
-        /// <summary>Updates the rows of the table (or procedure) as K does, and returns them (CRUD.57.cs).</summary>
+        /// <summary>Updates the rows of the table (or procedure) as K does, and returns them (CRUD.PickupDetailsAttachment.cs).</summary>
         public static Task<SqlDataReader> UD(string table, string sets, string where)
         {
             return K(table, sets, where);
         }
 
-        /// <summary>Deletes the rows of the table (or procedure) as M does (CRUD.57.cs).</summary>
+        /// <summary>Deletes the rows of the table (or procedure) as M does (CRUD.PickupDetailsAttachment.cs).</summary>
         public static Task<int> MD(string table, string where)
         {
             return M(table, where);
         }
 
-        /// <summary>Runs sql (a procedure call) and returns its reader (CRUD.57.cs); hands on to V.</summary>
+        /// <summary>Runs sql (a procedure call) and returns its reader (CRUD.PickupDetailsAttachment.cs); hands on to V.</summary>
         public static Task<SqlDataReader> RunSpGetData(string sql)
         {
             return V(sql);
@@ -252,7 +252,7 @@ namespace ErpWeb.Services.MyCode
         public const string NullToken = "null";
 
         /// <summary>
-        /// The columns that the reads of CRUD.1057.cs select (ValidateModules.Select). A hidden string of the program:
+        /// The columns that the reads of CRUD.EmployeeNetpay-RoadType.cs select (ValidateModules.Select). A hidden string of the program:
         /// declared only so that its callers compile; it is not in this repository, so it throws when read.
         /// </summary>
         public static class ValidateModules
@@ -260,7 +260,7 @@ namespace ErpWeb.Services.MyCode
             public static string Select { get { throw A.OTWB.Hidden(); } }
         }
 
-        /// <summary>The settings of the lists of a table, as CRUD.1848.cs reads them (ConfigValue(table).Orderby).</summary>
+        /// <summary>The settings of the lists of a table, as CRUD.LicenseApplicationAddress-LicenseApplication.cs reads them (ConfigValue(table).Orderby).</summary>
         public static TableListSettings ConfigValue(string table)
         {
             return new TableListSettings(table);

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.MyCode
     {
         /// <summary>
         /// Marks the row of table with that EntryID deleted (IsDeleted = 1), with who deleted it and when, and returns
-        /// how many rows it touched (CRUD.2062.cs: TaxAgentCriteriaDeleteAsync).
+        /// how many rows it touched (CRUD.TaxAgentCriteria-SysMail.cs: TaxAgentCriteriaDeleteAsync).
         /// </summary>
         public static async Task<int> D(string table, int entryID, int? updatedBy, DateTime? updatedOn)
         {
@@ -28,7 +28,7 @@ namespace ErpWeb.Services.MyCode
         }
 
         /// <summary>
-        /// The form of the save CRUD.1773.cs calls when it edits a row: the changed columns (sets), their values, the
+        /// The form of the save CRUD.HospitalVisits.cs calls when it edits a row: the changed columns (sets), their values, the
         /// condition that finds the row and its EntryID. The row exists, so it hands on to K (update, then the rows).
         /// </summary>
         public static Task<SqlDataReader> I(string table, string sets, string values, string where, int entryID)
@@ -37,7 +37,7 @@ namespace ErpWeb.Services.MyCode
         }
 
         /// <summary>
-        /// Hidden numbers of the program that the creator checks cast to int (CRUD.1385.cs: CrudLevel.Soft; CRUD.1527.cs:
+        /// Hidden numbers of the program that the creator checks cast to int (CRUD.CustomerIndustryClassification.cs: CrudLevel.Soft; CRUD.AllegedCriminalsAttachmentType.cs:
         /// ReportType.Edit, HierarchyLevel.Self). No file shows them; declared only so that their callers compile, each
         /// throws when read (as A.OTWB does).
         /// </summary>
@@ -57,14 +57,14 @@ namespace ErpWeb.Services.MyCode
         }
 
         /// <summary>
-        /// The value of an active user's IsActive bit (CRUD.1385.cs: "IsActive = " + (int)Utils.IsActive.Yes).
+        /// The value of an active user's IsActive bit (CRUD.CustomerIndustryClassification.cs: "IsActive = " + (int)Utils.IsActive.Yes).
         /// </summary>
         public enum IsActive
         {
             Yes = 1
         }
         /// <summary>
-        /// Inserts a row into table (columns and their SQL values, as lists) and returns its new EntryID (CRUD.1871.cs:
+        /// Inserts a row into table (columns and their SQL values, as lists) and returns its new EntryID (CRUD.LucBuildingAttachment.cs:
         /// int newEntryID = await Utils.M(table, columns, values)).
         /// </summary>
         public static async Task<int> M(string table, string columns, string values)
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.MyCode
         }
 
         /// <summary>
-        /// Saves the row of table with that EntryID (CRUD.167.cs: the columns, their values, their parameter names and the
+        /// Saves the row of table with that EntryID (CRUD.BankReconcilingItemsAttachmentType-CustomerAlert.cs: the columns, their values, their parameter names and the
         /// "column=value" list): updates it where it exists, else inserts it; hands on to I and returns the row.
         /// </summary>
         public static Task<SqlDataReader> IU(int entryID, string table, string columns, string values, string parameterNames, string sets)
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.MyCode
         }
 
         /// <summary>
-        /// The stored CustomerAlert of that EntryID, or null (CRUD.167.cs compares its row version before an update).
+        /// The stored CustomerAlert of that EntryID, or null (CRUD.BankReconcilingItemsAttachmentType-CustomerAlert.cs compares its row version before an update).
         /// </summary>
         public static async Task<global::ErpWeb.Services.Models.CustomerAlert> AIU7(int entryID)
         {
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.MyCode
         }
 
         /// <summary>
-        /// A key as text, or null where it has none (CRUD.486.cs: Utils.NulString(Q.CustomerFK) != null).
+        /// A key as text, or null where it has none (CRUD.CustomerGroup-CustomerGroupMembers.cs: Utils.NulString(Q.CustomerFK) != null).
         /// </summary>
         public static string NulString(int value)
         {
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.MyCode
         }
 
         /// <summary>
-        /// The values of an object's public properties as JSON (CRUD.1023.cs hands them to its procedure).
+        /// The values of an object's public properties as JSON (CRUD.StudentAppraisalPeriod-StudentAssessment.cs hands them to its procedure).
         /// </summary>
         public static string GetJsonValue(object value)
         {
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.MyCode
         }
 
         /// <summary>
-        /// Runs the SQL text and returns its reader (CRUD.758.cs: ("...").ReadRecordFromDB()); hands on to V.
+        /// Runs the SQL text and returns its reader (CRUD.Religion.cs: ("...").ReadRecordFromDB()); hands on to V.
         /// </summary>
         public static Task<SqlDataReader> ReadRecordFromDB(this string sql)
         {
@@ -124,14 +124,14 @@ namespace ErpWeb.Services.MyCode
         }
 
         /// <summary>
-        /// A hidden string of the program: what CRUD.2028.cs puts in place of each value separator of its conditions
+        /// A hidden string of the program: what CRUD.Setup.cs puts in place of each value separator of its conditions
         /// (cet.Substring(5).Replace(Utils.SQLValue, Utils.SQLValueCommand)). Declared only so that its caller compiles;
         /// it is not decoded or written here, so it throws when read (as A.OTWB does).
         /// </summary>
         public static string SQLValueCommand { get { throw global::A.OTWB.Hidden(); } }
         /// <summary>
         /// Runs a command (its text and parameters) and returns its reader; closing the reader closes the connection
-        /// (DTO.246.cs: the CacXAsync(IDbCommand) readers). A SqlCommand runs as it is on a new connection; another
+        /// (DTO.CacCompany-CacMeetingType.cs: the CacXAsync(IDbCommand) readers). A SqlCommand runs as it is on a new connection; another
         /// command's parameters are handed on as SqlParameters of the same names and values.
         /// </summary>
         public static async Task<SqlDataReader> V(IDbCommand command)
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.MyCode
         }
 
         /// <summary>
-        /// Hidden numbers of the program that CRUD.2190.cs casts to int in its creator check
+        /// Hidden numbers of the program that CRUD.WasteBillingRate.cs casts to int in its creator check
         /// (UserAccessLevel.IsHigherLevelUser, WebConfigLocations.Payment_Polo). No file shows them; declared only so that
         /// their caller compiles, each throws when read (as A.OTWB does).
         /// </summary>
@@ -182,13 +182,13 @@ namespace ErpWeb.Services.MyCode
         }
 
         /// <summary>
-        /// A hidden-string accessor of the program: CRUD.278.cs throws the message of a number (Utils.V(RID.X)). Declared
+        /// A hidden-string accessor of the program: CRUD.StaffReportByCustomer-TreatmentProgram.cs throws the message of a number (Utils.V(RID.X)). Declared
         /// only so that its caller compiles; the strings are not decoded here, so it throws when called (as A.OTWB does).
         /// </summary>
         public static string V(int id) { throw global::A.OTWB.Hidden(); }
 
         /// <summary>
-        /// Hidden strings of the program that CRUD.455.cs writes into its lists and compares its check with
+        /// Hidden strings of the program that CRUD.CustomsDuty-VerifyResource.cs writes into its lists and compares its check with
         /// (Utils.commanull, Utils.nullString, Utils.QNullX). Declared only so that their caller compiles; they are not
         /// decoded or written here, so each throws when read (as A.OTWB does).
         /// </summary>
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.MyCode
         public static string nullString { get { throw global::A.OTWB.Hidden(); } }
         public static string QNullX { get { throw global::A.OTWB.Hidden(); } }
         /// <summary>
-        /// A hidden number of the program that CRUD.1182.cs casts to int in its Config query (Utils.ENTRYIDs.Users). No file
+        /// A hidden number of the program that CRUD.MaintenanceAction-MaintenanceAttachment.cs casts to int in its Config query (Utils.ENTRYIDs.Users). No file
         /// shows it; declared only so that its caller compiles, it throws when read (as A.OTWB does).
         /// </summary>
         public static class ENTRYIDs
@@ -204,14 +204,14 @@ namespace ErpWeb.Services.MyCode
             public static int Users { get { throw global::A.OTWB.Hidden(); } }
         }
         /// <summary>
-        /// The comma between the arguments and values of CRUD.2056.cs's SQL (SqlComma: ", ", as its value list is cut by 2
+        /// The comma between the arguments and values of CRUD.StockSharesRegistrar.cs's SQL (SqlComma: ", ", as its value list is cut by 2
         /// characters) and the single quote it takes out of its conditions (SingleQuote), as their names say.
         /// </summary>
         public const string SqlComma = ", ";
         public const string SingleQuote = "'";
 
         /// <summary>
-        /// Runs sql with its parameters and returns its reader (CRUD.2056.cs: valCnn(...)); hands on to V.
+        /// Runs sql with its parameters and returns its reader (CRUD.StockSharesRegistrar.cs: valCnn(...)); hands on to V.
         /// </summary>
         public static Task<SqlDataReader> valCnn(string sql, params SqlParameter[] parameters)
         {

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.MyCode
     {
         /// <summary>
         /// Runs sql, then the select of the rows it works on, as one batch, and returns how many rows sql touched
-        /// (CRUD.439.cs: await Utils.W(RelatedTransactionType.ALL(), SQL) in its delete).
+        /// (CRUD.CustomerTaxAgent-RelatedTransactionType.cs: await Utils.W(RelatedTransactionType.ALL(), SQL) in its delete).
         /// </summary>
         public static Task<int> W(string select, string sql)
         {
@@ -20,7 +20,7 @@ namespace ErpWeb.Services.MyCode
         }
 
         /// <summary>
-        /// Runs the procedure with its argument list and returns its reader: M in the form CRUD.1362.cs calls for its
+        /// Runs the procedure with its argument list and returns its reader: M in the form CRUD.NoncorporateDuplicateAllowed.cs calls for its
         /// grid (Utils.M("sp_QUERY_Noncorporate_GRID", strWhere: ...)). The named strWhere sets it apart from the
         /// delete M(table, where).
         /// </summary>
@@ -31,7 +31,7 @@ namespace ErpWeb.Services.MyCode
 
         /// <summary>
         /// Updates the row of table with that EntryID: columns and values are lists in the same order, paired into
-        /// the sets that K takes (CRUD.1483.cs: Utils.I(table, columns, values, a.EntryID.ToString(...))).
+        /// the sets that K takes (CRUD.TaxFilingPaymentsDetails-TaxableItemRate.cs: Utils.I(table, columns, values, a.EntryID.ToString(...))).
         /// </summary>
         public static Task<SqlDataReader> I(string table, string columns, string values, string entryID)
         {
@@ -43,7 +43,7 @@ namespace ErpWeb.Services.MyCode
         }
 
         /// <summary>
-        /// The edit of CRUD.1612.cs: table, the changed columns (sets), no values, the stored values, the condition
+        /// The edit of CRUD.ChangeOfNameAttachmentType-ChangeOfNameCorporate.cs: table, the changed columns (sets), no values, the stored values, the condition
         /// that finds the row and the audit list. The row exists, so it hands on to K (update, then the rows); no file
         /// shows a table for the stored values or the audit list.
         /// </summary>
@@ -54,7 +54,7 @@ namespace ErpWeb.Services.MyCode
 
         /// <summary>
         /// Writes an audit entry (its kind of change and the logged values) to the flat log file and returns how many
-        /// entries it wrote (CRUD.972.cs: Utils.LogAuditTrail(Bi.AuditTrail.ChangeType.Create.ToString(), log)).
+        /// entries it wrote (CRUD.WsZbGetStatementTrans-RestrictedIp.cs: Utils.LogAuditTrail(Bi.AuditTrail.ChangeType.Create.ToString(), log)).
         /// </summary>
         public static Task<int> LogAuditTrail(string changeType, string log)
         {
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.MyCode
         }
 
         /// <summary>
-        /// The number an SQL literal (as valNull makes it) holds; NULL or no number gives 0 (CRUD.1582.cs: PutBillMeter).
+        /// The number an SQL literal (as valNull makes it) holds; NULL or no number gives 0 (CRUD.BillMeter.cs: PutBillMeter).
         /// </summary>
         public static int toInt(string literal)
         {
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.MyCode
 
         /// <summary>
         /// The date an SQL literal (as valNull makes it of ToDateString) holds; NULL or no date gives DateTime.MinValue
-        /// (CRUD.1582.cs: PutBillMeter).
+        /// (CRUD.BillMeter.cs: PutBillMeter).
         /// </summary>
         public static DateTime toDate(string literal)
         {
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.MyCode
 
         /// <summary>
         /// Updates the row of table with model's EntryID: each column of table whose property differs between model and
-        /// old is set to model's value (as a parameter); returns the row (CRUD.1582.cs: Utils.K("BillMeterReadings",
+        /// old is set to model's value (as a parameter); returns the row (CRUD.BillMeter.cs: Utils.K("BillMeterReadings",
         /// Model, Old)).
         /// </summary>
         public static async Task<SqlDataReader> K<T>(string table, T model, T old) where T : class
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.MyCode
             }
         }
 
-        /// <summary>The modules whose error messages take a prefix (CRUD.2029.cs: (int)Utils.Prefix.ShipmentAttachment).</summary>
+        /// <summary>The modules whose error messages take a prefix (CRUD.Shipment.cs: (int)Utils.Prefix.ShipmentAttachment).</summary>
         public enum Prefix
         {
             ShipmentAttachment

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.MyCode
     public static partial class Utils
     {
         /// <summary>
-        /// Runs insertCommand ("INSERT INTO Table", CRUD.1704.cs) as a new entry of entryType that takes the table's
+        /// Runs insertCommand ("INSERT INTO Table", CRUD.EmailReceivedAttachmentType.cs) as a new entry of entryType that takes the table's
         /// defaults, and returns the new row's EntryID.
         /// </summary>
         public static async Task<int> NB(string insertCommand, string entryType)
@@ -31,7 +31,7 @@ namespace ErpWeb.Services.MyCode
         }
 
         /// <summary>
-        /// The column list of an insert into table (CRUD.2199.cs): the table's columns in their order, without the
+        /// The column list of an insert into table (CRUD.WhtOnContract.cs): the table's columns in their order, without the
         /// first skipFirst and the last skipLast, ending with the four audit columns that start at auditFrom
         /// (CreatedBy, CreatedOn, UpdatedBy, UpdatedOn); the columns after them take their defaults.
         /// </summary>
@@ -61,13 +61,13 @@ namespace ErpWeb.Services.MyCode
             return string.IsNullOrEmpty(code) ? 1 : int.Parse(code, CultureInfo.InvariantCulture);
         }
 
-        /// <summary>A key or number as an int; 0 for null or an empty value (BusinessLogic.276.cs).</summary>
+        /// <summary>A key or number as an int; 0 for null or an empty value (BusinessLogic.InvoiceRequestQuotesProcessing-InvoiceSettlement.cs).</summary>
         public static int GetInt(object value)
         {
             return value == null || value == DBNull.Value || string.IsNullOrEmpty(value.ToString()) ? 0 : Convert.ToInt32(value, CultureInfo.InvariantCulture);
         }
 
-        /// <summary>The first row of sql as a T (its columns by name), or null when it finds none (BusinessLogic.276.cs).</summary>
+        /// <summary>The first row of sql as a T (its columns by name), or null when it finds none (BusinessLogic.InvoiceRequestQuotesProcessing-InvoiceSettlement.cs).</summary>
         public static async Task<T> GetEntity<T>(string sql)
         {
             using (SqlConnection connection = new SqlConnection(GetDataSource("", "", sql)))
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.MyCode
             }
         }
 
-        /// <summary>The rows of sql as a DataTable (synchronously; BusinessLogic.276.cs).</summary>
+        /// <summary>The rows of sql as a DataTable (synchronously; BusinessLogic.InvoiceRequestQuotesProcessing-InvoiceSettlement.cs).</summary>
         public static DataTable GetDT(string sql)
         {
             var table = new DataTable();
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.MyCode
 
         /// <summary>
         /// The value of column in the row of T's table whose keyColumn is key, as text ("" when there is none;
-        /// BusinessLogic.276.cs names a product by its EntryID).
+        /// BusinessLogic.InvoiceRequestQuotesProcessing-InvoiceSettlement.cs names a product by its EntryID).
         /// </summary>
         public static string GetEntityValue<T>(string column, string keyColumn, string key) where T : new()
         {
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.MyCode
     public static partial class Utils
     {
         /// <summary>
-        /// The full path of a stored file (BusinessLogic.241.cs attaches it to a mail): its link (a folder under the
+        /// The full path of a stored file (BusinessLogic.BankPayment-BillBoardBooking.cs attaches it to a mail): its link (a folder under the
         /// web root), then its name, a dot and its extension key, as the file's link in the same mail joins them.
         /// </summary>
         public static Task<string> GetFullFileNameAsync(string fileLink, string fileName, int? fileExtFK)
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.MyCode
     public static partial class Utils
     {
         /// <summary>
-        /// Runs sql and returns the rows it gives as a DataTable (CRUD.532.cs deletes with it); pIsData as in
+        /// Runs sql and returns the rows it gives as a DataTable (CRUD.TaxTransCode-TaxTransDetails.cs deletes with it); pIsData as in
         /// GetDTAsync: both kinds run as SQL text.
         /// </summary>
         public static Task<DataTable> M(string sql, bool pIsData)
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.MyCode
         }
 
         /// <summary>
-        /// The page pageNo (from 1) of pageSize rows of sql, which orders them itself (CRUD.532.cs); pIsData as in
+        /// The page pageNo (from 1) of pageSize rows of sql, which orders them itself (CRUD.TaxTransCode-TaxTransDetails.cs); pIsData as in
         /// GetDTAsync: both kinds run as SQL text.
         /// </summary>
         public static Task<SqlDataReader> V(string sql, bool pIsData, int pageSize, int pageNo)
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.MyCode
     public static partial class Utils
     {
         /// <summary>
-        /// Sets a row's column to value through the procedure call sql, which names the row by its key (CRUD.1249.cs marks
+        /// Sets a row's column to value through the procedure call sql, which names the row by its key (CRUD.NqrIssuedAttachmentType-NqrType.cs marks
         /// a type deleted: IsDeleted to 1 for its NqrTypeName): the column, the value and the key column go to the
         /// procedure as its further arguments, as the file hands other arguments on to its procedures; returns its rows.
         /// </summary>
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.MyCode
     {
         /// <summary>
         /// Runs the procedure with the parameters that parameterNames names ("EntryID=@EntryID": column, then the
-        /// procedure's parameter) and parameterValues gives ("EntryID=5"), as CRUD.1244.cs reads an application by its key
+        /// procedure's parameter) and parameterValues gives ("EntryID=5"), as CRUD.NqrApplication-EtcCard.cs reads an application by its key
         /// (where, the same condition, is what the procedure applies); returns its rows.
         /// </summary>
         public static Task<SqlDataReader> K(string procedure, string where, string parameterNames, string parameterValues)

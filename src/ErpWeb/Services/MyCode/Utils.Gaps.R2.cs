@@ -18,7 +18,7 @@ namespace ErpWeb.Services.MyCode
             return 1;
         }
         /// <summary>
-        /// A statement that CRUD.1468.cs reads a list with: Utils.getListStatement(sql).ExecuteReaderAsync().ParseListTo&lt;T&gt;().
+        /// A statement that CRUD.PayHistoryRemittance-PayHistoryPreviousYearsArrears.cs reads a list with: Utils.getListStatement(sql).ExecuteReaderAsync().ParseListTo&lt;T&gt;().
         /// </summary>
         public static ListStatement getListStatement(string sql)
         {

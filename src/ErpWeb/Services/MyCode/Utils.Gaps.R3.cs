@@ -9,10 +9,10 @@ namespace ErpWeb.Services.MyCode
 {
     public static partial class Utils
     {
-        /// <summary>The text SQL Server gives for a true bit read as text (CRUD.2059.cs compares and stores it).</summary>
+        /// <summary>The text SQL Server gives for a true bit read as text (CRUD.Support-SupportAttachment.cs compares and stores it).</summary>
         public const string TrueString = ErpWeb.Services.Models.Constants.TrueString;
 
-        /// <summary>The messages CRUD.2059.cs throws.</summary>
+        /// <summary>The messages CRUD.Support-SupportAttachment.cs throws.</summary>
         public static class ConstErrorMsg
         {
             public const string SupportDoesntExists = "Support doesn't exist.";
@@ -26,14 +26,14 @@ namespace ErpWeb.Services.MyCode
             public const string InvalidSysRowVersion = "Invalid SysRowVersion.";
         }
 
-        /// <summary>The SalespeopleAR flag of a user (CRUD.2059.cs filters on it as a number).</summary>
+        /// <summary>The SalespeopleAR flag of a user (CRUD.Support-SupportAttachment.cs filters on it as a number).</summary>
         public enum SalespeopleAR { No = 0, Yes = 1 }
 
-        /// <summary>The Disabled flag of a user (CRUD.2059.cs filters on it as a number).</summary>
+        /// <summary>The Disabled flag of a user (CRUD.Support-SupportAttachment.cs filters on it as a number).</summary>
         public enum Disabled { No = 0, Yes = 1 }
 
         /// <summary>
-        /// The start of a search's WHERE clause (CRUD.2086.cs): " WHERE key=value" with the value of the entity's property of
+        /// The start of a search's WHERE clause (CRUD.TaxFilingAttachmentType-TaxFilingDetails.cs): " WHERE key=value" with the value of the entity's property of
         /// that name when it is set (above 0), else " WHERE 1=1", so that the ParseWhere pieces can follow with AND.
         /// </summary>
         public static string ParseWhereKeys(string keyColumn, object entity)
@@ -46,7 +46,7 @@ namespace ErpWeb.Services.MyCode
             return " WHERE 1=1";
         }
 
-        /// <summary>" AND column = 'value'" (partial: LIKE '%value%'), or "" when the value is empty or "null" (CRUD.2086.cs).</summary>
+        /// <summary>" AND column = 'value'" (partial: LIKE '%value%'), or "" when the value is empty or "null" (CRUD.TaxFilingAttachmentType-TaxFilingDetails.cs).</summary>
         public static string ParseWhereString(string value, bool partial, string column)
         {
             if (string.IsNullOrEmpty(value) || string.Equals(value, "null", StringComparison.OrdinalIgnoreCase)) return "";
@@ -54,7 +54,7 @@ namespace ErpWeb.Services.MyCode
             return partial ? " AND " + column + " LIKE '%" + text + "%'" : " AND " + column + " = '" + text + "'";
         }
 
-        /// <summary>ParseWhereString for a date: the day of the value given (partial: that day, else that moment) (CRUD.2086.cs).</summary>
+        /// <summary>ParseWhereString for a date: the day of the value given (partial: that day, else that moment) (CRUD.TaxFilingAttachmentType-TaxFilingDetails.cs).</summary>
         public static string ParseWhereDateString(string value, bool partial, string column)
         {
             DateTime date;
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.MyCode
             return kept.ToString();
         }
 
-        /// <summary>The UserData row of the signed-in user, or null (BusinessLogic.638.cs).</summary>
+        /// <summary>The UserData row of the signed-in user, or null (BusinessLogic.DepartmentKpi-Deployment.cs).</summary>
         public static async Task<ErpWeb.Services.Models.UserData> GetCurrentUserInfo()
         {
             int userID;

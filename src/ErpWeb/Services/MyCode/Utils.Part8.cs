@@ -9,7 +9,7 @@ namespace ErpWeb.Services.MyCode
     {
         /// <summary>
         /// Hidden strings of the program that callers take by coded name (Utils.W1, Utils.P2, Utils.C0 ... in
-        /// CRUD.1492.cs). Declared only so that their callers compile: each throws when read.
+        /// CRUD.AffidavitFee-AffidavitPayment.cs). Declared only so that their callers compile: each throws when read.
         /// </summary>
         public static string @W0 { get { throw A.OTWB.Hidden(); } }
         public static string @W1 { get { throw A.OTWB.Hidden(); } }

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.MyCode
     public static partial class Utils
     {
         /// <summary>
-        /// The rows of table as an HTML table with a header row of its column names (BusinessLogic.207.cs): tableStyle goes
+        /// The rows of table as an HTML table with a header row of its column names (BusinessLogic.AdmissionApplicationProcessing-BailRequestProcessing.cs): tableStyle goes
         /// on the table, headerStyle on each header cell and cellStyle on each data cell.
         /// </summary>
         public static string HtmlTableFromDataTable(DataTable table, string tableStyle, string headerStyle, string cellStyle)

@@ -10,7 +10,7 @@ namespace ErpWeb.Services.MyCode
     {
         /// <summary>
         /// Hidden strings of the program: the messages of the row checks of CRUD.VM.cs (its row was not found / was changed
-        /// since it was read) and of the argument checks of CRUD.1163.cs (company longer than 150, arc not a number). No
+        /// since it was read) and of the argument checks of CRUD.Queue.cs (company longer than 150, arc not a number). No
         /// file shows their text; declared only so that their callers compile: each throws when read.
         /// </summary>
         public static string @DatabaseRowNotFound { get { throw A.OTWB.Hidden(); } }
@@ -18,25 +18,25 @@ namespace ErpWeb.Services.MyCode
         public static string @RC { get { throw A.OTWB.Hidden(); } }
         public static string @RRT { get { throw A.OTWB.Hidden(); } }
 
-        /// <summary>The text of an empty number in SQL (CRUD.1564.cs compares lower-cased input with it).</summary>
+        /// <summary>The text of an empty number in SQL (CRUD.BenefitType-BillBoardBooking.cs compares lower-cased input with it).</summary>
         public const string DbInt = "null";
 
-        /// <summary>The SQL text of an empty value (CRUD.2127.cs compares lower-cased input with it and writes it as a value).</summary>
+        /// <summary>The SQL text of an empty value (CRUD.UserDevice-UserGroup.cs compares lower-cased input with it and writes it as a value).</summary>
         public const string NT = "null";
 
         /// <summary>
         /// Two more hidden strings of the table of Utils.Part8.cs taken by coded name (Utils.W2, Utils.Q in
-        /// CRUD.1492.cs). Declared only so that their callers compile: each throws when read.
+        /// CRUD.AffidavitFee-AffidavitPayment.cs). Declared only so that their callers compile: each throws when read.
         /// </summary>
         public static string @W2 { get { throw A.OTWB.Hidden(); } }
         public static string @Q { get { throw A.OTWB.Hidden(); } }
 
-        /// <summary>The SQL text of an empty value (CRUD.2118.cs compares lower-cased input with it and writes it as a value).</summary>
+        /// <summary>The SQL text of an empty value (CRUD.TripTicket-TripPassengers.cs compares lower-cased input with it and writes it as a value).</summary>
         public const string c_BLANKWHERE = "null";
 
         /// <summary>
-        /// Hidden strings of the program taken by coded name (Utils.DBComma in CRUD.1663.cs, Utils.c_NA in CRUD.2118.cs, Utils.SPseperator in CRUD.651.cs,
-        /// Utils.S.NoValue in CRUD.2189.cs). Declared only so that their callers compile: each throws when read.
+        /// Hidden strings of the program taken by coded name (Utils.DBComma in CRUD.CourseVenue.cs, Utils.c_NA in CRUD.TripTicket-TripPassengers.cs, Utils.SPseperator in CRUD.StaffIssueProgress.cs,
+        /// Utils.S.NoValue in CRUD.WasteBillingPayments-WasteBillingRate.cs). Declared only so that their callers compile: each throws when read.
         /// </summary>
         public static string @DBComma { get { throw A.OTWB.Hidden(); } }
         public static string @c_NA { get { throw A.OTWB.Hidden(); } }
@@ -52,7 +52,7 @@ namespace ErpWeb.Services.MyCode
 
         /// <summary>
         /// Hidden-string tables of the program taken by number (Utils.ConstsValue.get(92), Utils.Msg.get(483) in
-        /// CRUD.2058.cs). Declared only so that their callers compile: each throws when read.
+        /// CRUD.SupplierRating.cs). Declared only so that their callers compile: each throws when read.
         /// </summary>
         public static class ConstsValue
         {
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.MyCode
 
         /// <summary>
         /// A hidden-string table of the program: messages taken by coded name (Utils.ErrorMessage.ErrorAtActionColon in
-        /// CRUD.1378.cs, Utils.ErrorMessage.e2 in CRUD.616.cs). Declared only so that its callers compile: each throws when read.
+        /// CRUD.MedicalHospitalFee-ApplicantCounselLegalFees.cs, Utils.ErrorMessage.e2 in CRUD.WsRmtAddMerchantIn-WsRmtAddMerchantOut.cs). Declared only so that its callers compile: each throws when read.
         /// </summary>
         public static class ErrorMessage
         {

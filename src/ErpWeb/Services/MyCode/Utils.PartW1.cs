@@ -12,18 +12,18 @@ namespace ErpWeb.Services.MyCode
     {
         /// <summary>
         /// The start of the key condition of a row, before its EntryID value; the callers cut the leading " AND "
-        /// (CRUD.1757.cs).
+        /// (CRUD.Frequency.cs).
         /// </summary>
         public const string optSep = " AND EntryID=";
 
-        /// <summary>The separator between the values of a list of columns; the callers cut its first two characters (CRUD.481.cs).</summary>
+        /// <summary>The separator between the values of a list of columns; the callers cut its first two characters (CRUD.CorporateGroup-BroadcastMessages.cs).</summary>
         public const string SepComa2Space = ", ";
 
         /// <summary>
         /// Hidden strings of the program taken by coded name: the subjects, header, footer and sender of the notices of
-        /// BusinessLogic.431.cs, the messages of CRUD.289.cs, CRUD_PlotEncumberanceAttachmentType.cs and CRUD.1965.cs,
-        /// the SQL pieces and messages of CRUD.1535.cs and CRUD.1244.cs, the title of BusinessLogic.141.cs, the
-        /// separator of CRUD.1093.cs and the SMS sender of BusinessLogic.361.cs. Declared only so that their callers
+        /// BusinessLogic.BankGroupMembers-DeploymentPayrollApproval.cs, the messages of CRUD.ParkingLocationAttachment.cs, CRUD_PlotEncumberanceAttachmentType.cs and CRUD.PlotEncumberanceAttachmentType.cs,
+        /// the SQL pieces and messages of CRUD.ApplicationSubmittedAttachmentType-ApplicationSubmittedItems.cs and CRUD.NqrApplication-EtcCard.cs, the title of BusinessLogic.ShopLocation-WsElvedorPayMerchant.cs, the
+        /// separator of CRUD.SchoolRating.cs and the SMS sender of BusinessLogic.BillReminderCall-BillPayment.cs. Declared only so that their callers
         /// compile: the strings are not in this repository and are not decoded here, so each throws when read.
         /// </summary>
         public static string @DataAccessError { get { throw A.OTWB.Hidden(); } }
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.MyCode
         public static string @SmsFooter { get { throw A.OTWB.Hidden(); } }
 
         /// <summary>
-        /// A hidden-string accessor of the program: the string of the number (CRUD.838.cs), as A.OTWB.B. Declared only so
+        /// A hidden-string accessor of the program: the string of the number (CRUD.WsSynenexFundTransfer.cs), as A.OTWB.B. Declared only so
         /// that its callers compile; the strings are not decoded here, so it throws when called.
         /// </summary>
         public static string V1(this int id)
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.MyCode
             throw A.OTWB.Hidden();
         }
 
-        /// <summary>The table of the model class of the name (its _TableName), e.g. "Diagnosis" (CRUD.244.cs).</summary>
+        /// <summary>The table of the model class of the name (its _TableName), e.g. "Diagnosis" (CRUD.DefendantCounsel-Diagnosis.cs).</summary>
         public static string GetDynamicObject(string modelName)
         {
             Type type = typeof(Utils).Assembly.GetType("ErpWeb.Services.Models." + modelName, true);
@@ -83,14 +83,14 @@ namespace ErpWeb.Services.MyCode
             return (string)type.GetProperty("_TableName").GetValue(model, null);
         }
 
-        /// <summary>The tables of the CRUD procedures, named by ToString() (CRUD.1965.cs): the entity's [Table].</summary>
+        /// <summary>The tables of the CRUD procedures, named by ToString() (CRUD.PlotEncumberanceAttachmentType.cs): the entity's [Table].</summary>
         public static class CRUD
         {
             public const string PLOTENCUMBERANCEATTACHMENTTYPE = "tbPlotEncumberanceAttachmentType";
         }
 
         /// <summary>
-        /// The pieces of the SQL of the PlotEncumberanceAttachmentType procedures (CRUD.1965.cs,
+        /// The pieces of the SQL of the PlotEncumberanceAttachmentType procedures (CRUD.PlotEncumberanceAttachmentType.cs,
         /// CRUD_PlotEncumberanceAttachmentType.cs): Param names the columns (its names are the column names, which the
         /// callers take with ToString()); the punctuation is plain; the other pieces are hidden strings of the program,
         /// declared only so that their callers compile, and throw when read.
@@ -161,20 +161,20 @@ namespace ErpWeb.Services.MyCode
 
         /// <summary>
         /// The row-version pair of a list of column=value pairs, taken out of it before it is used as a condition
-        /// (CRUD.1847.cs).
+        /// (CRUD.LicenseApplication.cs).
         /// </summary>
         public static string SysRowVersionClause()
         {
             return ", SysRowVersion=";
         }
 
-        /// <summary>The database of the signed-in user, put in place of [UserDBAlias] (CRUD.2162.cs).</summary>
+        /// <summary>The database of the signed-in user, put in place of [UserDBAlias] (CRUD.VehicleModel.cs).</summary>
         public static string getSessionUserAndDB()
         {
             return GetSessionValue(ErpWeb.Services.Models.Sessions.UserDataBase);
         }
 
-        /// <summary>The text with its {0}, {1}... replaced by the values, as string.Format (CRUD.1530.cs).</summary>
+        /// <summary>The text with its {0}, {1}... replaced by the values, as string.Format (CRUD.ApplicationItem-AnniversaryType.cs).</summary>
         public static string F(this string format, params object[] args)
         {
             return string.Format(CultureInfo.InvariantCulture, format, args);
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.MyCode
 
         /// <summary>
         /// The select of page pageNo (from 1) of pageSize rows of the table or view, with the condition (which
-        /// starts with its WHERE, or is empty), in the order of EntryID (CRUD.218.cs).
+        /// starts with its WHERE, or is empty), in the order of EntryID (CRUD.ComplianceReportAttachmentType.cs).
         /// </summary>
         public static string PaginatedSqlQuery(string tableOrView, string where, int pageNo, int pageSize)
         {

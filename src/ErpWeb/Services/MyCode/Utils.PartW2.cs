@@ -9,11 +9,11 @@ namespace ErpWeb.Services.MyCode
 {
     public static partial class Utils
     {
-        /// <summary>The start of the subjects of the housekeeping alerts of BusinessLogic.85.cs, a hidden string of the program.</summary>
+        /// <summary>The start of the subjects of the housekeeping alerts of BusinessLogic.TopUpGloTransDetails-TellerValidation.cs, a hidden string of the program.</summary>
         public static string sMailKey2 { get { throw global::A.OTWB.Hidden(); } }
-        /// <summary>A message of the program by number, in the given culture (CRUD.1985.cs): a hidden string, so it throws (as A.OTWB does).</summary>
+        /// <summary>A message of the program by number, in the given culture (CRUD.ProbateAttachment.cs): a hidden string, so it throws (as A.OTWB does).</summary>
         public static string M(int id, System.Globalization.CultureInfo culture) { throw global::A.OTWB.Hidden(); }
-        // Hidden strings of the program taken by coded name (CRUD.287.cs, CRUD.2.5.cs, CRUD.620.cs): SQL pieces and messages
+        // Hidden strings of the program taken by coded name (CRUD.TelecomMastAttachmentType-ParkingAttendant.cs, CRUD.OverTimeProcessingException.cs, CRUD.WsRmtBankEnquiryIn-WsRmtBankEnquiryOut.cs): SQL pieces and messages
         // whose text no file shows. Declared so that their callers compile, they throw when read (as A.OTWB does).
         public static string @ASG { get { throw global::A.OTWB.Hidden(); } }
         public static string @CO01 { get { throw global::A.OTWB.Hidden(); } }
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.MyCode
         public static string @WPE { get { throw global::A.OTWB.Hidden(); } }
         /// <summary>
         /// Runs the stored procedure with the parameters given as name, value pairs ("list_code", codelist, ...) and returns
-        /// its rows (DTO.268.cs).
+        /// its rows (DTO.SchoolTimetable-ReportDownloadDuplicate.cs).
         /// </summary>
         public static Task<SqlDataReader> cmd_dt(string procedure, params object[] nameValuePairs)
         {
@@ -84,49 +84,49 @@ namespace ErpWeb.Services.MyCode
             }
             return V("EXEC " + procedure + (arguments.Count == 0 ? "" : " " + string.Join(", ", arguments)), parameters.ToArray());
         }
-        /// <summary>The format of amounts in the notices, two decimals with grouping like Constants.DecimalFormat (BusinessLogic.774.cs).</summary>
+        /// <summary>The format of amounts in the notices, two decimals with grouping like Constants.DecimalFormat (BusinessLogic.AffidavitPayment-DeathRegistrationPayment.cs).</summary>
         public const string CURRENCY_FORMAT = "N2";
-        /// <summary>The table of the NfcCollection commands of CRUD.714.cs, a hidden string of the program.</summary>
+        /// <summary>The table of the NfcCollection commands of CRUD.ExpectedFunding-NfcCollection.cs, a hidden string of the program.</summary>
         public static string val_logTable { get { throw global::A.OTWB.Hidden(); } }
-        /// <summary>A single quote and the doubled quote that stands for it in SQL text (CRUD.1204.cs).</summary>
+        /// <summary>A single quote and the doubled quote that stands for it in SQL text (CRUD.RewardPointRedeemed-RewardPointExchange.cs).</summary>
         public const string cSingleQuote = "'";
         public const string cDoubleQuote = "''";
 
-        /// <summary>Messages of the RewardPoint CRUD checks, by what they tell (CRUD.1204.cs).</summary>
+        /// <summary>Messages of the RewardPoint CRUD checks, by what they tell (CRUD.RewardPointRedeemed-RewardPointExchange.cs).</summary>
         public const string cRowDeleted = "The row was deleted.";
         public const string cAlttRecordChanged = "The record was changed by another user, please refresh.";
         public const string cAlttYouDontHaveAccess = "You do not have access to this record.";
-        /// <summary>The appSettings value of key as a bool (false when not set or not a bool) (BusinessLogic.573.cs).</summary>
+        /// <summary>The appSettings value of key as a bool (false when not set or not a bool) (BusinessLogic.AlertType-BankReconcilingItems.cs).</summary>
         public static bool GetBoolValue(string key)
         {
             bool value;
             return bool.TryParse(GetConfigValue(key), out value) && value;
         }
 
-        /// <summary>The appSettings value of key as an int (0 when not set or not a number) (BusinessLogic.573.cs).</summary>
+        /// <summary>The appSettings value of key as an int (0 when not set or not a number) (BusinessLogic.AlertType-BankReconcilingItems.cs).</summary>
         public static int GetIntValue(string key)
         {
             int value;
             return int.TryParse(GetConfigValue(key), System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out value) ? value : 0;
         }
-        /// <summary>The sender id of the SMS notices, from the appSettings key SenderID ("" when not set) (BusinessLogic.680.cs).</summary>
+        /// <summary>The sender id of the SMS notices, from the appSettings key SenderID ("" when not set) (BusinessLogic.LandSizeUnit-LeaveSchedule.cs).</summary>
         public static string SenderID
         {
             get { return GetConfigValue("SenderID") ?? ""; }
         }
-        /// <summary>The SQL value of a false (no) bit column, as written into [deleted] on insert (CRUD.1323.cs).</summary>
+        /// <summary>The SQL value of a false (no) bit column, as written into [deleted] on insert (CRUD.ProbateAssetsLand-ProbateAssetsLandDistribution.cs).</summary>
         public const string No = "0";
         /// <summary>A field value as HTML-encoded text for a mail body ("" for null) (BusinessLogic.PayRun.cs).</summary>
         public static string HtmlEncodeField(object value)
         {
             return System.Web.HttpUtility.HtmlEncode(Convert.ToString(value));
         }
-        /// <summary>A parameter passed with the current request (query string, form...), "" when not passed (BusinessLogic.607.cs).</summary>
+        /// <summary>A parameter passed with the current request (query string, form...), "" when not passed (BusinessLogic.BankDeposit-BankAccountSignatory.cs).</summary>
         public static string GetPassedParameter(string name)
         {
             return ErpWeb.Services.Models.CS.Params[name] ?? "";
         }
-        /// <summary>The text made safe to put in an HTML mail body: HTML-encoded (BusinessLogic.252.cs, BusinessLogic.2.10.cs).</summary>
+        /// <summary>The text made safe to put in an HTML mail body: HTML-encoded (BusinessLogic.Correspondence.cs, BusinessLogic.Course-CourseAttendance.cs).</summary>
         public static string InternetSafe(string text)
         {
             return System.Web.HttpUtility.HtmlEncode(text);

@@ -12,14 +12,14 @@ namespace ErpWeb.Services.MyCode
         /// <summary>The schema before the names of the data procedures, with its dot (WsUbnAccountStmt_Search.cs).</summary>
         public const string ErpSPConfig = "dbo.";
 
-        /// <summary>The name of a CRUD action, as the notifications show it (BusinessLogic.537.cs).</summary>
+        /// <summary>The name of a CRUD action, as the notifications show it (BusinessLogic.XSysClientMenu-MedicalSpecialists.cs).</summary>
         public static string GetActionName(CrudAction action)
         {
             return action.ToString();
         }
 
         /// <summary>
-        /// Hidden strings of the program taken by key (CRUD.25.cs, CRUD.1978.cs) or by coded name (CRUD.181.cs, CRUD.223.cs).
+        /// Hidden strings of the program taken by key (CRUD.TodoGroup-TodoGroupMember.cs, CRUD.PollAnswer.cs) or by coded name (CRUD.BiometricFingerAttachmentType.cs, CRUD.ApplicantCounsel.cs).
         /// Declared only so that their callers compile: the strings are not in this repository and are not decoded
         /// here, so each of them throws when read.
         /// </summary>
@@ -39,7 +39,7 @@ namespace ErpWeb.Services.MyCode
 
         public static string WILD_TEXT { get { throw A.OTWB.Hidden(); } }
 
-        /// <summary>Hidden strings of the program taken by coded name (CRUD.1638.cs); they throw when read, as above.</summary>
+        /// <summary>Hidden strings of the program taken by coded name (CRUD.CorporateAttachmentType.cs); they throw when read, as above.</summary>
         public static string Q0o { get { throw A.OTWB.Hidden(); } }
         public static string Q011 { get { throw A.OTWB.Hidden(); } }
         public static string Q1c { get { throw A.OTWB.Hidden(); } }
@@ -58,25 +58,25 @@ namespace ErpWeb.Services.MyCode
         public static string QVu { get { throw A.OTWB.Hidden(); } }
         public static string K11 { get { throw A.OTWB.Hidden(); } }
 
-        /// <summary>The short address of the notifications page that the text messages end with (appSettings key ShortNotificationUrl; BusinessLogic.537.cs).</summary>
+        /// <summary>The short address of the notifications page that the text messages end with (appSettings key ShortNotificationUrl; BusinessLogic.XSysClientMenu-MedicalSpecialists.cs).</summary>
         public static string ShortNotificationUrl
         {
             get { return GetConfigValue("ShortNotificationUrl"); }
         }
 
-        /// <summary>The name of the application's database (appSettings key DBName, as BusinessLogic.383.cs reads it; CRUD.777.cs).</summary>
+        /// <summary>The name of the application's database (appSettings key DBName, as BusinessLogic.OnlineJobReportAttachmentType-RoadType.cs reads it; CRUD.PayrollServiceRecurring.cs).</summary>
         public static string DBNAME
         {
             get { return GetConfigValue("DBName"); }
         }
 
-        /// <summary>The format of the dates in the notifications (BusinessLogic.234.cs).</summary>
+        /// <summary>The format of the dates in the notifications (BusinessLogic.AddressLocation.cs).</summary>
         public const string DATE_FORMAT = "dd-MMM-yyyy";
 
-        /// <summary>The culture of the SQL literals (CRUD.1836.cs).</summary>
+        /// <summary>The culture of the SQL literals (CRUD.LeaveScheduleProcessingAction.cs).</summary>
         public static readonly System.Globalization.CultureInfo _InvC = System.Globalization.CultureInfo.InvariantCulture;
 
-        /// <summary>The SQL value of an empty column and the IsDeleted value of a new row (CRUD.384.cs).</summary>
+        /// <summary>The SQL value of an empty column and the IsDeleted value of a new row (CRUD.SearchWarrantProcessingException-SearchWarrantProcessingAction.cs).</summary>
         public const string cSV = "null";
         public const int cISV = 0;
 
@@ -85,17 +85,17 @@ namespace ErpWeb.Services.MyCode
         public const string PlsRetryChangesAlreadyCommitted = "The record was changed by another user. Please reload it and retry.";
         public const string FeatureNotAvailableToChangeData = "This feature is not available to change the data.";
 
-        /// <summary>Messages of the row checks (CRUD.1194.cs).</summary>
+        /// <summary>Messages of the row checks (CRUD.MdaPayment-MdaValidation.cs).</summary>
         public static class RespMsg
         {
             public const string ConcurrencyConflict = "The record was changed by another user. Please reload it.";
             public const string InvalidActor = "You are not allowed to change this record.";
         }
 
-        /// <summary>The text of a filter parameter that stands for no filter (CRUD.223.cs).</summary>
+        /// <summary>The text of a filter parameter that stands for no filter (CRUD.ApplicantCounsel.cs).</summary>
         public const string WILD_NULL = "null";
 
-        /// <summary>The SQL values of a bit column (CRUD.1217.cs, CRUD_Category.cs).</summary>
+        /// <summary>The SQL values of a bit column (CRUD.HospitalDiagnosis-EquipmentAttachmentType.cs, CRUD_Category.cs).</summary>
         public enum BooleanIntegers
         {
             False = 0,

@@ -12,28 +12,28 @@ namespace ErpWeb.Services.MyCode
         /// <summary>The model name of the TaxAuditAttachment search (TaxAuditAttachment_Search.cs), as TaxAuditAttachment._ModelName.</summary>
         public const string sTableTaxAuditAttachment = "TaxAuditAttachment";
 
-        /// <summary>The CSS colour of the headings of the notification mails (BusinessLogic.420.cs).</summary>
+        /// <summary>The CSS colour of the headings of the notification mails (BusinessLogic.AssignedTaskDetails-WsCalrariaGetBalance.cs).</summary>
         public const string Blue = "blue";
 
-        /// <summary>A single quote, and the two quotes it is written as inside an SQL text literal (CRUD.2110.cs).</summary>
+        /// <summary>A single quote, and the two quotes it is written as inside an SQL text literal (CRUD.Title-TicketType.cs).</summary>
         public const string SingleChar = "'";
         public const string DblSingleChar = "''";
 
-        /// <summary>A yes/no flag as the bit columns store it (CRUD.202.cs).</summary>
+        /// <summary>A yes/no flag as the bit columns store it (CRUD.TaxPaymentTrendMonthly-Pdf.cs).</summary>
         public enum AdvYN
         {
             No = 0,
             Yes = 1
         }
 
-        /// <summary>Results the access-check procedures return in their first cell (CRUD.202.cs).</summary>
+        /// <summary>Results the access-check procedures return in their first cell (CRUD.TaxPaymentTrendMonthly-Pdf.cs).</summary>
         public static class AppMessage
         {
             /// <summary>No right: the access-check cell is 0, as the other row checks compare it.</summary>
             public const string Failure = "0";
         }
 
-        /// <summary>The tables the save helpers (Utils.I) write the posted models into (CRUD.1321.cs).</summary>
+        /// <summary>The tables the save helpers (Utils.I) write the posted models into (CRUD.ProbateAssetsEquipment.cs).</summary>
         public static class PostObj
         {
             public static string ProbateAssetsEquipmentDistribution()
@@ -41,11 +41,11 @@ namespace ErpWeb.Services.MyCode
                 return "tbProbateAssetsEquipmentDistribution";
             }
         }
-            /// <summary>The table of CacMeetingType (CacMeetingType._TableName), written by CRUD.857.cs.</summary>
+            /// <summary>The table of CacMeetingType (CacMeetingType._TableName), written by CRUD.CacMeetingType-CacCompanyLienHolders.cs.</summary>
         public const string qCacMeetingType = "tbCacMeetingType";
 
         /// <summary>
-        /// Hidden strings of the program: the SQL pieces CRUD.857.cs builds its statements from, taken by coded name.
+        /// Hidden strings of the program: the SQL pieces CRUD.CacMeetingType-CacCompanyLienHolders.cs builds its statements from, taken by coded name.
         /// Declared only so that their callers compile: each throws when read.
         /// </summary>
         public static string @onlynameandactualdatasep { get { throw A.OTWB.Hidden(); } }
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.MyCode
         public static string @qcolUpdatedOn { get { throw A.OTWB.Hidden(); } }
         public static string @qnull { get { throw A.OTWB.Hidden(); } }
             /// <summary>
-        /// Hidden strings of the program: the SQL pieces CRUD.1668.cs builds the CourtFilingType statements from, taken by
+        /// Hidden strings of the program: the SQL pieces CRUD.CourtFilingFeePayments-CourtFilingType.cs builds the CourtFilingType statements from, taken by
         /// coded name. Declared only so that their callers compile: each throws when read.
         /// </summary>
         public static string @A_CourtFilingFeePayments { get { throw A.OTWB.Hidden(); } }

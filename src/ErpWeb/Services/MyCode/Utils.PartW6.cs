@@ -9,10 +9,10 @@ namespace ErpWeb.Services.MyCode
 {
     public static partial class Utils
     {
-        /// <summary>The SQL null word, upper case, as the delete commands replace "=NULL" with " IS NULL" (CRUD.1611.cs).</summary>
+        /// <summary>The SQL null word, upper case, as the delete commands replace "=NULL" with " IS NULL" (CRUD.ChangeOfNameAttachment-ChangeOfNameAttachmentType.cs).</summary>
         public const string NULL = "NULL";
 
-        /// <summary>The IsDeleted value of a new row: not deleted (CRUD.229.cs).</summary>
+        /// <summary>The IsDeleted value of a new row: not deleted (CRUD.CaseFilingAttachmentType-CaseFilingType.cs).</summary>
         public const string CFN = "0";
 
         /// <summary>The model name of the TaxAudit search (TaxAudit_Search.cs), as TaxAudit._ModelName.</summary>
@@ -20,7 +20,7 @@ namespace ErpWeb.Services.MyCode
 
         /// <summary>
         /// The text of key in the global resource file resourceFile (App_GlobalResources, named with or without its .resx),
-        /// as the same callers read it with HttpContext.GetGlobalResourceObject (CRUD.523.cs).
+        /// as the same callers read it with HttpContext.GetGlobalResourceObject (CRUD.WhtCollection.cs).
         /// </summary>
         public static string GetGlobalResource(string resourceFile, string key)
         {
@@ -31,7 +31,7 @@ namespace ErpWeb.Services.MyCode
         }
 
         /// <summary>
-        /// The text of an enum value: its [Description] where it has one, else its name (BusinessLogic.466.cs:
+        /// The text of an enum value: its [Description] where it has one, else its name (BusinessLogic.PayerPayeeTrans-WsElvedorApiUploadFile.cs:
         /// "Payment has been " + command.GetDescription().ToLower() + "d").
         /// </summary>
         public static string GetDescription(this Enum value)
@@ -42,7 +42,7 @@ namespace ErpWeb.Services.MyCode
             return attribute == null ? value.ToString() : attribute.Description;
         }
 
-        /// <summary>The mask the integer entries are written with: digits only (BusinessLogic.765.cs).</summary>
+        /// <summary>The mask the integer entries are written with: digits only (BusinessLogic.VehicleTestAttachment-VehiclesInvolved.cs).</summary>
         public const string IntegerMaskEntry = "0";
 
         /// <summary>Configuration values of the searches (BillProcess_Search.2.cs).</summary>
@@ -54,7 +54,7 @@ namespace ErpWeb.Services.MyCode
 
         /// <summary>
         /// A mobile number as the SMS gateway takes it: the digits only, with a leading '+' kept (spaces, dashes,
-        /// dots and brackets taken out) (BusinessLogic.117.cs).
+        /// dots and brackets taken out) (BusinessLogic.WsNqrAPI-WsNqrRequestTrans.cs).
         /// </summary>
         public static string ReformatMobileNumber(string mobileNumber)
         {

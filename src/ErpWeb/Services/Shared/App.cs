@@ -2,7 +2,7 @@ using System.Configuration;
 
 namespace ErpWeb.Services.MyCode
 {
-    /// <summary>Settings of the application (BusinessLogic.198.cs).</summary>
+    /// <summary>Settings of the application (BusinessLogic.AuditPlanWork.cs).</summary>
     public static class App
     {
         /// <summary>The folder of the uploaded files: the appSettings key FilesPath.</summary>

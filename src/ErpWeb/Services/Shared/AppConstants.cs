@@ -3,8 +3,8 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     /// <summary>
-    /// Pieces of the SQL texts and the column names of SubscriptionServiceFeatures (CRUD.708.cs), and settings of the
-    /// notifications (BusinessLogic.239.cs).
+    /// Pieces of the SQL texts and the column names of SubscriptionServiceFeatures (CRUD.SubscriptionService.cs), and settings of the
+    /// notifications (BusinessLogic.BalanceCheck-BankAccountBalance.cs).
     /// </summary>
     public static class AppConstants
     {

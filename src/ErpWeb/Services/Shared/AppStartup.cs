@@ -3,7 +3,7 @@ using System.Configuration;
 namespace ErpWeb.Services.Models
 {
     /// <summary>
-    /// Settings of the application read at start from the appSettings of Web.config (BusinessLogic.647.cs).
+    /// Settings of the application read at start from the appSettings of Web.config (BusinessLogic.EmployeeGuarantor-EmployeePencom.cs).
     /// </summary>
     public static class AppStartup
     {

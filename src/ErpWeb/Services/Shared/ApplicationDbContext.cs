@@ -5,7 +5,7 @@ namespace ErpWeb.Services.Models
 {
     /// <summary>
     /// Entity Framework context of the application on the DefaultConnection database, which callers may pass along
-    /// (CRUD.2053.cs).
+    /// (CRUD.StockSharesDividend.cs).
     /// </summary>
     public class ApplicationDbContext : DbContext
     {

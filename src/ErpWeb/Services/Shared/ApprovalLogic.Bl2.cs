@@ -7,7 +7,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     /// <summary>
-    /// The approval step BusinessLogic.19.cs runs after a record is posted (one logic class per record type, named
+    /// The approval step BusinessLogic.ContractAwardee-PhaseType.cs runs after a record is posted (one logic class per record type, named
     /// &lt;Type&gt;Logic, and ContractAwardeeApprovalLogic): the stored record is loaded by its id, a record that an
     /// approval entry already names is left alone ("already approved from another source"), the approval is written to the
     /// approval audit trail only (the record itself has no approval column), and the approvers are mailed
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
     }
 
     /// <summary>
-    /// The approval mail of BusinessLogic.19.cs: goes to the addresses kept for the record's table and id
+    /// The approval mail of BusinessLogic.ContractAwardee-PhaseType.cs: goes to the addresses kept for the record's table and id
     /// (Utils.GetEmailSmsAddress), with a link made of MailerBaseUrl and RequestUrl; where TestAppUrl and TestAppReplAt
     /// are set (a test site), the part TestAppReplAt of the link is replaced with TestAppUrl.
     /// </summary>

@@ -2,7 +2,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    // The approval logic of each record type BusinessLogic.19.cs approves (see ApprovalLogic).
+    // The approval logic of each record type BusinessLogic.ContractAwardee-PhaseType.cs approves (see ApprovalLogic).
     public class BankChargesTypeLogic : ApprovalLogic<BankChargesType>
     {
         public BankChargesTypeLogic() { }

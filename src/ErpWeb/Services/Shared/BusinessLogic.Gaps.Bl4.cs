@@ -10,7 +10,7 @@ namespace ErpWeb.Services.Models
     public partial class BusinessLogic
     {
         /// <summary>
-        /// The files stored for a record of a form (BusinessLogic.573.cs: "mBankReconcilingItems" and the item's
+        /// The files stored for a record of a form (BusinessLogic.AlertType-BankReconcilingItems.cs: "mBankReconcilingItems" and the item's
         /// EntryID): the rows of the form's attachment table (tb + name + Attachment) whose key column (name + FK) is
         /// the entry, each with its EntryID and file name; the caller sets the links.
         /// </summary>
@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
         }
     }
 
-    /// <summary>A stored file of a record, with the links a notice shows for it (BusinessLogic.573.cs).</summary>
+    /// <summary>A stored file of a record, with the links a notice shows for it (BusinessLogic.AlertType-BankReconcilingItems.cs).</summary>
     public class SelectedFileAttachment
     {
         public int EntryID { get; set; }
@@ -40,13 +40,13 @@ namespace ErpWeb.Services.Models
         public string HtmlImageUrl { get; set; }
     }
 
-    /// <summary>The connection string the DbModel readers are given (BusinessLogic.601.cs): the DefaultConnection database.</summary>
+    /// <summary>The connection string the DbModel readers are given (BusinessLogic.AllegedCriminalsAttachmentType-ApplicationProcessingAction.cs): the DefaultConnection database.</summary>
     public static class DbModelConnString
     {
         public static string connString => Utils.GetDataSource();
     }
 
-    /// <summary>Reads the processing actions of an application type (BusinessLogic.601.cs).</summary>
+    /// <summary>Reads the processing actions of an application type (BusinessLogic.AllegedCriminalsAttachmentType-ApplicationProcessingAction.cs).</summary>
     public class DbModelApplicationProcessingAction
     {
         /// <summary>The stored processing actions whose ApplicationTypeFK is the given EntryID, not deleted.</summary>
@@ -62,13 +62,13 @@ namespace ErpWeb.Services.Models
         }
     }
 
-    /// <summary>Links to stored files (BusinessLogic.131.cs).</summary>
+    /// <summary>Links to stored files (BusinessLogic.WsAccessAccountBalance-SentChat.cs).</summary>
     public static class MyPageUtility
     {
         /// <summary>
         /// The link that downloads the file stored for a record of the table: /Services/{model}File/{id}, the model
         /// being the table's name without its "tb" prefix; external links start with the ClientBaseURL setting, as
-        /// BusinessLogic.573.cs builds them.
+        /// BusinessLogic.AlertType-BankReconcilingItems.cs builds them.
         /// </summary>
         public static string GetSelectFileUploadExternalLink(string tableName, int entryID, bool external)
         {
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
     public static partial class CommonBusinessLogic
     {
         /// <summary>
-        /// ValidateCustomer for a record with two customers (BusinessLogic.374.cs: the father and the former father):
+        /// ValidateCustomer for a record with two customers (BusinessLogic.BusinessRuleOverride-PlotOwnershipByRelatives.cs: the father and the former father):
         /// each customer set is checked as ValidateCustomer(int) checks it.
         /// </summary>
         public static async Task ValidateCustomer(int customerId, int? otherCustomerId)
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
 
     public partial class CourseAttendance
     {
-        /// <summary>The attachment rows in the given order of their EntryID (BusinessLogic.253.cs: newest first).</summary>
+        /// <summary>The attachment rows in the given order of their EntryID (BusinessLogic.CourseAttendance-CreditNotesTransaction.cs: newest first).</summary>
         public virtual async Task<ICollection<CourseAttendanceAttachment>> CourseAttendanceAttachmentCourseAttendanceFKs(Utils.SortOrder order)
         {
             var rows = await CourseAttendanceAttachmentCourseAttendanceFKs();
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
 
     public partial class CourtFiling
     {
-        /// <summary>The attachment rows in the given order of their EntryID (BusinessLogic.253.cs: newest first).</summary>
+        /// <summary>The attachment rows in the given order of their EntryID (BusinessLogic.CourseAttendance-CreditNotesTransaction.cs: newest first).</summary>
         public virtual async Task<ICollection<CourtFilingAttachment>> CourtFilingAttachmentCourtFilingFKs(Utils.SortOrder order)
         {
             var rows = await CourtFilingAttachmentCourtFilingFKs();
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
 
 namespace ErpWeb.Services.MyCode.GroupApp
 {
-    /// <summary>The members of the program's user groups (BusinessLogic.508.cs mails a processing action's owner group).</summary>
+    /// <summary>The members of the program's user groups (BusinessLogic.TaxClearanceAttachment-TaxClearanceProcessingAction.cs mails a processing action's owner group).</summary>
     public static class Utils
     {
         /// <summary>

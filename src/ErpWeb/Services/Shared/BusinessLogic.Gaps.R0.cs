@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             return path;
         }
 
-        /// <summary>The signed-in user (the UserData row of the session's UserEntryID; BusinessLogic.276.cs).</summary>
+        /// <summary>The signed-in user (the UserData row of the session's UserEntryID; BusinessLogic.InvoiceRequestQuotesProcessing-InvoiceSettlement.cs).</summary>
         static UserData _User
         {
             get

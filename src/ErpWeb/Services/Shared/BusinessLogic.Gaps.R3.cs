@@ -34,14 +34,14 @@ namespace ErpWeb.Services.Models
             }
         }
 
-        /// <summary>The deployments of a department and KPI (BusinessLogic.638.cs mails only when there is none).</summary>
+        /// <summary>The deployments of a department and KPI (BusinessLogic.DepartmentKpi-Deployment.cs mails only when there is none).</summary>
         public static Task<System.Collections.Generic.List<Deployment>> Deployment_GetOneBy_DepartmentFK_And_KeyPerformanceIndicatorFK(int departmentFK, int keyPerformanceIndicatorFK)
         {
             return Task.FromResult(DTO.Deployment(ReadWithParameters("SELECT * FROM tbDeployment WHERE DepartmentFK = @dept AND KeyPerformanceIndicatorFK = @kpi AND IsDeleted = 0",
                 new SqlParameter("@dept", departmentFK), new SqlParameter("@kpi", keyPerformanceIndicatorFK))));
         }
 
-        /// <summary>The EntryID of the department mapping of a department, 0 when it has none (BusinessLogic.638.cs).</summary>
+        /// <summary>The EntryID of the department mapping of a department, 0 when it has none (BusinessLogic.DepartmentKpi-Deployment.cs).</summary>
         public static async Task<int> DepartmentMapping_KpiSuggestionEmail_ByDepartmentFK(int departmentFK)
         {
             var mapping = DTO.DepartmentMapping(ReadWithParameters("SELECT * FROM DepartmentMapping WHERE DepartmentFK = @dept AND IsDeleted = 0",
@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
             return await Task.FromResult(mapping == null ? 0 : mapping.EntryID);
         }
 
-        /// <summary>The EntryID of a KPI, 0 when there is none of that id (BusinessLogic.638.cs).</summary>
+        /// <summary>The EntryID of a KPI, 0 when there is none of that id (BusinessLogic.DepartmentKpi-Deployment.cs).</summary>
         public static async Task<int> KeyPerformanceIndicator_Notification_ById(int entryID)
         {
             var kpi = DTO.KeyPerformanceIndicator(ReadWithParameters("SELECT * FROM tbKeyPerformanceIndicator WHERE EntryID = @id",
@@ -57,14 +57,14 @@ namespace ErpWeb.Services.Models
             return await Task.FromResult(kpi == null ? 0 : kpi.EntryID);
         }
 
-        /// <summary>The department mapping of this EntryID, or null (BusinessLogic.638.cs names the department from it).</summary>
+        /// <summary>The department mapping of this EntryID, or null (BusinessLogic.DepartmentKpi-Deployment.cs names the department from it).</summary>
         public static Task<DepartmentMapping> DepartmentMapping_GetOneById(int entryID)
         {
             return Task.FromResult(DTO.DepartmentMapping(ReadWithParameters("SELECT * FROM DepartmentMapping WHERE EntryID = @id",
                 new SqlParameter("@id", entryID))).FirstOrDefault());
         }
 
-        /// <summary>The assessment frequency of this EntryID, or null (BusinessLogic.638.cs shows its name).</summary>
+        /// <summary>The assessment frequency of this EntryID, or null (BusinessLogic.DepartmentKpi-Deployment.cs shows its name).</summary>
         public static async Task<AssessmentFrequency> AssessmentFrequency_GetById(int entryID)
         {
             using (var rdr = ReadWithParameters("SELECT AFName FROM AssessmentFrequency WHERE EntryID = @id", new SqlParameter("@id", entryID)))
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
     public static partial class CommonBusinessLogic
     {
 
-        /// <summary>The employee of the signed-in user (his Employee row by UserDataFK), or null (BusinessLogic.638.cs).</summary>
+        /// <summary>The employee of the signed-in user (his Employee row by UserDataFK), or null (BusinessLogic.DepartmentKpi-Deployment.cs).</summary>
         public static Task<Employee> GetUserEmployee()
         {
             int userID;
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
         }
 
         /// <summary>
-        /// The user of a course (BusinessLogic.632.cs mails the course's users): the row of tbUserData of the user who
+        /// The user of a course (BusinessLogic.CourseRegistration-CourseVenue.cs mails the course's users): the row of tbUserData of the user who
         /// organises the course courseId, with the columns named in fields (all when null); null when fields names
         /// something other than a column name.
         /// </summary>

@@ -2,7 +2,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class BusinessLogic
     {
-        /// <summary>The "/" between the parts of a URL (BusinessLogic.529.cs).</summary>
+        /// <summary>The "/" between the parts of a URL (BusinessLogic.CaseHearingType-CaseInvitationAttachment.cs).</summary>
         internal const string httpForwardSlashString = "/";
     }
 }

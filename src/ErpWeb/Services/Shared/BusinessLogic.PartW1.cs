@@ -2,7 +2,7 @@ namespace ErpWeb.Services.Models
 {
     public partial class BusinessLogic
     {
-        /// <summary>The SQL test of a null value, put in place of "= null" in a condition (CRUD.925.cs).</summary>
+        /// <summary>The SQL test of a null value, put in place of "= null" in a condition (CRUD.WsHeritageAuthorizationToken.cs).</summary>
         public const string SqlIsNull = "IS NULL";
     }
 }

@@ -4,10 +4,10 @@ namespace ErpWeb.Services.Models
 {
     public partial class BusinessLogic
     {
-        /// <summary>The semicolon that ends each value of the notification texts and each added condition (BusinessLogic.588.cs).</summary>
+        /// <summary>The semicolon that ends each value of the notification texts and each added condition (BusinessLogic.ReversalRequestProcessing-AddressLocationUsage.cs).</summary>
         public const string Semic = ";";
 
-        /// <summary>The address mailed when a record has no e-mail address of its own (appSettings key DefaultEmail) (BusinessLogic.588.cs).</summary>
+        /// <summary>The address mailed when a record has no e-mail address of its own (appSettings key DefaultEmail) (BusinessLogic.ReversalRequestProcessing-AddressLocationUsage.cs).</summary>
         public static string DefaultEmail
         {
             get { return ConfigurationManager.AppSettings["DefaultEmail"]; }

@@ -4,7 +4,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     /// <summary>
-    /// Entity Framework context over the tables whose rows BusinessLogic.474.cs looks up by key through their _FK
+    /// Entity Framework context over the tables whose rows BusinessLogic.VesselInsurance-VesselNameAppn.cs looks up by key through their _FK
     /// procedures (db.X.SqlQuery), on the DefaultConnection database.
     /// </summary>
     public class BusinessLogicDb : DbContext
@@ -22,11 +22,11 @@ namespace ErpWeb.Services.Models
     {
         private BusinessLogicDb _db;
 
-        /// <summary>The context that BusinessLogic's lookups query (BusinessLogic.474.cs), made on first use.</summary>
+        /// <summary>The context that BusinessLogic's lookups query (BusinessLogic.VesselInsurance-VesselNameAppn.cs), made on first use.</summary>
         private BusinessLogicDb db => _db ?? (_db = new BusinessLogicDb());
     }
 
-    /// <summary>A name and a value as texts (BusinessLogic.474.cs: a looked-up row's description and key).</summary>
+    /// <summary>A name and a value as texts (BusinessLogic.VesselInsurance-VesselNameAppn.cs: a looked-up row's description and key).</summary>
     public class NameValuePairStrings
     {
         public string Name { get; set; }

@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-	/// <summary>The column names of the CRUD commands (CRUD.PremiumFeatures.cs, CRUD.66.cs): each holds the column it names.</summary>
+	/// <summary>The column names of the CRUD commands (CRUD.PremiumFeatures.cs, CRUD.CourierChargesPremium.cs): each holds the column it names.</summary>
 	public static class CRUDColumns
 	{
 		public const string CreatedBy = "CreatedBy";

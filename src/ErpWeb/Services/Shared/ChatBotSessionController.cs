@@ -6,7 +6,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Model
 {
     /// <summary>
-    /// An entry of a chat bot session's J list (BusinessLogic.5.cs sets ChatBotSession.ChatBotSessionJList to a list of
+    /// An entry of a chat bot session's J list (BusinessLogic.ComplianceReport-CpDriverToDestination.cs sets ChatBotSession.ChatBotSessionJList to a list of
     /// them); no file reads a field of one.
     /// </summary>
     public class ChatBotSessionJ
@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Model
 namespace ErpWeb.Services.Controllers
 {
     /// <summary>
-    /// Registers an action on a chat bot session's entries (BusinessLogic.5.cs, ValidateBeforePost(ChatBotSession)):
+    /// Registers an action on a chat bot session's entries (BusinessLogic.ComplianceReport-CpDriverToDestination.cs, ValidateBeforePost(ChatBotSession)):
     /// the entries handed over are the session's entries after the action; on Delete the list is empty.
     /// </summary>
     public static class ChatBotSessionController

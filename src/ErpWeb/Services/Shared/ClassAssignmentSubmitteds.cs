@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    /// <summary>Column names read by DTO.96.cs.</summary>
+    /// <summary>Column names read by DTO.BillingServiceAttachmentType-ClassAssignmentSubmittedAttachmentType.cs.</summary>
     public static class ClassAssignmentSubmitteds
     {
         public const string ClassAssignmentDetailsFK = "ClassAssignmentDetailsFK";

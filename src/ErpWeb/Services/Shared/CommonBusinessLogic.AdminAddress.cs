@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
     {
         /// <summary>
         /// The e-mail addresses and SMS numbers to notify of a change to entry entryID of tableName
-        /// (Utils.GetEmailSmsAddress), synchronously into the two ref strings (BusinessLogic.203.cs).
+        /// (Utils.GetEmailSmsAddress), synchronously into the two ref strings (BusinessLogic.GoodsIssuance-BankTransactionBeneficiaries.cs).
         /// </summary>
         public static void GetAdminEmailSmsAddress(string tableName, int entryID, ref string emailAddress, ref string smsAddress)
         {

@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
     public static partial class CommonBusinessLogic
     {
         /// <summary>
-        /// ValidateCustomer by the customer's EntryID (BusinessLogic.442.cs): the stored customer is read and checked as
+        /// ValidateCustomer by the customer's EntryID (BusinessLogic.DrivingLicenseClass-HotelRoomAmenityMtce.cs): the stored customer is read and checked as
         /// ValidateCustomer(Customer) checks it; an id no customer has is not checked.
         /// </summary>
         public static async Task ValidateCustomer(int customerId)
@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
     
 
         /// <summary>
-        /// CustomerFullName of the customer with this EntryID (BusinessLogic.163.cs, BusinessLogic.222.cs pass a customer
+        /// CustomerFullName of the customer with this EntryID (BusinessLogic.BillingServiceRecurringMembers-PayrollServicePaymentInstruction.cs, BusinessLogic.PatientTreatment-BiometricFaceProcessing.cs pass a customer
         /// column): the stored customer named as CustomerFullName(Customer) names it; no id or no such customer gives "".
         /// </summary>
         public static string CustomerFullName(int? customerId)
@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
             }
         }
     
-        /// <summary>The e-mail address of the user with this EntryID (BusinessLogic.593.cs), as GetUserEmail() reads the current user's.</summary>
+        /// <summary>The e-mail address of the user with this EntryID (BusinessLogic.BoreHoleUsageType-Meeting.cs), as GetUserEmail() reads the current user's.</summary>
         public static async Task<string> GetUserEmail(int? userEntryID)
         {
             UserData user = (await CRUD.UserData(userEntryID ?? 0)).FirstOrDefault();
@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
         }
 
         /// <summary>
-        /// Checks a personal phone number (BusinessLogic.649.cs, an employee's relative's contact): only digits, spaces and
+        /// Checks a personal phone number (BusinessLogic.EmployeePreviousWorkHistoryAttachmentType-EmployeeRelatives.cs, an employee's relative's contact): only digits, spaces and
         /// + - ( ) are allowed, with at least seven digits.
         /// </summary>
         public static async Task ValidatePersonalPhone(string phone)
@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
                 throw new System.Exception("Invalid phone number: " + phone);
         }
 
-        /// <summary>The attachments of a form (BusinessLogic.386.cs): the FormqAttachment rows whose FormqFK is the form's EntryID.</summary>
+        /// <summary>The attachments of a form (BusinessLogic.EmployeeAttendance-Formq.cs): the FormqAttachment rows whose FormqFK is the form's EntryID.</summary>
         public static async Task<List<FormqAttachment>> GetFormqAttachmentsByFormqFK(Formq formq)
         {
             return DTO.FormqAttachment(await Utils.V("SELECT * FROM " + new FormqAttachment()._TableName + " WHERE FormqFK = @FormqFK", new SqlParameter("@FormqFK", formq.EntryID)));

@@ -8,7 +8,7 @@ namespace ErpWeb.Services.Models
     public static partial class CommonBusinessLogic
     {
         /// <summary>
-        /// The address that notices of a record go to (BusinessLogic.295.cs mails a plot's notice to its Email): the
+        /// The address that notices of a record go to (BusinessLogic.Pensioner-Plot.cs mails a plot's notice to its Email): the
         /// e-mail address and SMS number that Utils.GetEmailSmsAddress gives for the record.
         /// </summary>
         public static async Task<(string Email, string Sms)> GetPrimaryAddress(string tableName, int entryID)
@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
     public static partial class CommonBusinessLogic
     {
         /// <summary>
-        /// The attachments of a user (BusinessLogic.751.cs lists them in the user-data notice): the UserDataAttachment
+        /// The attachments of a user (BusinessLogic.TruckRouting-UnitsOfMeasure.cs lists them in the user-data notice): the UserDataAttachment
         /// rows whose UserDataFK is the user's EntryID. The caller also passes the record's CreatedBy, which picks nothing.
         /// </summary>
         public static async Task<System.Collections.Generic.ICollection<UserDataAttachment>> RetrieveNestedRecords_UserDataAttachmentUserFK(int userDataFK, int? createdBy)

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
     public static partial class CommonBusinessLogic
     {
         /// <summary>
-        /// The name of an organisation unit for a notice (BusinessLogic.105.cs): the OrganizationUnitName of the
+        /// The name of an organisation unit for a notice (BusinessLogic.WsTsaRcNotifications-OnlineJob.cs): the OrganizationUnitName of the
         /// tbOrganizationUnit row of that EntryID; "" for none.
         /// </summary>
         public static string GetOrganizationUnit(int? organizationUnitFK)

@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models
     public static partial class CommonBusinessLogic
     {
         /// <summary>
-        /// Checks a bank account before its customer's account is saved (BusinessLogic.636.cs, after ValidateCustomer): the
+        /// Checks a bank account before its customer's account is saved (BusinessLogic.Customer.cs, after ValidateCustomer): the
         /// account gets the program's BankAccount check, BusinessLogic.ValidateBeforePost, as an edit; no account is not
         /// checked. The two flags stand as in ValidateCustomer(Corporate, AsCustomer, WithBankAccount), which reads neither.
         /// </summary>
@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
                 await BusinessLogic.ValidateBeforePost(account, MyCode.Utils.CrudAction.Edit);
         }
 
-        /// <summary>The messages of the exceptions inside ex, innermost last; "" when it has none (BusinessLogic.636.cs).</summary>
+        /// <summary>The messages of the exceptions inside ex, innermost last; "" when it has none (BusinessLogic.Customer.cs).</summary>
         public static string ExceptionText(Exception ex)
         {
             string text = "";

@@ -5,7 +5,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     /// <summary>
-    /// The addresses BusinessLogic.227.cs sends a record's notices to, as a table: the mail address (column EmailAddress)
+    /// The addresses BusinessLogic.LicensedActivityRate-TaxRegistrationProcessing.cs sends a record's notices to, as a table: the mail address (column EmailAddress)
     /// or the mobile number (column CRMCellularNumber) kept for the record's table and id (Utils.GetEmailSmsAddress); no
     /// row when there is none.
     /// </summary>

@@ -4,7 +4,7 @@ using ErpWeb.Services.Models;
 namespace ErpWeb.Services.Controllers
 {
     /// <summary>
-    /// BusinessLogic.5.cs (NotifyAfterPost(ComplianceExpense)) injects the site a compliance expense was reported on before
+    /// BusinessLogic.ComplianceReport-CpDriverToDestination.cs (NotifyAfterPost(ComplianceExpense)) injects the site a compliance expense was reported on before
     /// its mail is built, so that MyEmailSystem.SendEmailOfComplianceExpense can name it: the site is the root address of
     /// the current request, kept with the request for that expense.
     /// </summary>

@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    /// <summary>A row of [dbo].[tbComplianceTeaming] as ComplianceTeamingsController reads and writes it (BusinessLogic.5.cs).</summary>
+    /// <summary>A row of [dbo].[tbComplianceTeaming] as ComplianceTeamingsController reads and writes it (BusinessLogic.ComplianceReport-CpDriverToDestination.cs).</summary>
     public class ComplianceTeaming
     {
         public int EntryID { get; set; }

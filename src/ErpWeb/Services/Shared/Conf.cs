@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string SearchDataSp => ConfigurationManager.AppSettings["SearchDataSp"];
 
-        /// <summary>The SQL text of an empty value and of false (CRUD.1117.cs: compared with lower-cased input, used as values).</summary>
+        /// <summary>The SQL text of an empty value and of false (CRUD.SparepartTransRating.cs: compared with lower-cased input, used as values).</summary>
         public const string NullStr = "null";
         public const string False = "0";
 

@@ -3,18 +3,18 @@ namespace ErpWeb.Services.Models
     public partial class Config
     {
         /// <summary>
-        /// The table the MembershipCorporateBilling commands act on (CRUD.1883.cs), and a null comparison of their
+        /// The table the MembershipCorporateBilling commands act on (CRUD.MembershipCorporate.cs), and a null comparison of their
         /// where clauses with its SQL form.
         /// </summary>
         public const string CnnString = "tbMembershipCorporateBilling";
         public const string UPDATExFIELDS = "=null";
         public const string UPDATExFIELDSx = " IS NULL";
 
-        /// <summary>The schema before the table names of the EmployeeVehicleAttachmentType queries (CRUD.1736.cs).</summary>
+        /// <summary>The schema before the table names of the EmployeeVehicleAttachmentType queries (CRUD.EmployeeVehicleAttachmentType-EmploymentApplication.cs).</summary>
         public const string TBenv = "dbo.";
 
         /// <summary>
-        /// Texts of the WsCalrariaApi commands (CRUD.888.cs): its table, the pieces of its column, value, set and
+        /// Texts of the WsCalrariaApi commands (CRUD.WsCalrariaApi.cs): its table, the pieces of its column, value, set and
         /// where lists, the queries of the edit-rights check, and the messages of the checks.
         /// </summary>
         public static class Set

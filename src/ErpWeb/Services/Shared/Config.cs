@@ -15,10 +15,10 @@ namespace ErpWeb.Services.MyCode
         public const string Token_PageNo = "PageNo";
         /// <summary>Parameter of the search procedures that takes the page size.</summary>
         public const string Token_PageSize = "PageSize";
-        /// <summary>The column of the users table that holds the login name (CRUD.1786.cs).</summary>
+        /// <summary>The column of the users table that holds the login name (CRUD.InspectionAttachmentType-InspectionTeamAgent.cs).</summary>
         public const string Col_AuthUsername = "AuthUsername";
         /// <summary>
-        /// A hidden string of the program that CRUD.1786.cs takes by coded name (the prefix of the web database's tables);
+        /// A hidden string of the program that CRUD.InspectionAttachmentType-InspectionTeamAgent.cs takes by coded name (the prefix of the web database's tables);
         /// declared only so that its callers compile: it is not decoded or written here, so it throws when read (as A.OTWB does).
         /// </summary>
         public static string WEBDB_TABLE_PREFIX { get { throw global::A.OTWB.Hidden(); } }

@@ -1,8 +1,8 @@
 namespace ErpWeb.Services.Models
 {
     /// <summary>
-    /// Named texts of the CRUD classes: SQL pieces, table and column names (CRUD.191.cs, CRUD.460.cs, CRUD.853.cs, CRUD.2003.cs,
-    /// BusinessLogic.559.cs). Those whose text no file shows are hidden strings of the program: declared so that their callers
+    /// Named texts of the CRUD classes: SQL pieces, table and column names (CRUD.CorporateLocationAttachmentType.cs, CRUD.AddressLocationLease.cs, CRUD.CacCompanyLienAttachment-CacCompanyLien.cs, CRUD.QualificationType.cs,
+    /// BusinessLogic.NoncorporateGroup-PatientAccommodation.cs). Those whose text no file shows are hidden strings of the program: declared so that their callers
     /// compile, they throw when read (as A.OTWB does).
     /// </summary>
     public static class Const

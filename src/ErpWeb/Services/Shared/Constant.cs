@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
         public static string ObjectValue { get { throw global::A.OTWB.Hidden(); } }
         public static string ObjectSeparator { get { throw global::A.OTWB.Hidden(); } }
 
-        // The SQL pieces and messages of the creator check of CRUD.2190.cs (CK_*: its Config, UserData and table-list
+        // The SQL pieces and messages of the creator check of CRUD.WasteBillingRate.cs (CK_*: its Config, UserData and table-list
         // queries and the answer it compares with; ERR_*: its messages). Hidden strings of the program whose text no file
         // holds: declared only so that the caller compiles; like A.OTWB, each throws when read.
         public static string CK_ConfigChild { get { throw global::A.OTWB.Hidden(); } }

@@ -2,7 +2,7 @@ namespace ErpWeb.Services.Models
 {
     public static partial class Constants
     {
-        // The column names of VehicleLicenseFeeAttachment as CRUD.2157.cs lists them (", Filename", the list cut off with
+        // The column names of VehicleLicenseFeeAttachment as CRUD.VehicleLicenseFee.cs lists them (", Filename", the list cut off with
         // Substring(2)), their assignments (", Filename=") and " ORDER BY ".
         public const string SQLcolumnAttachmentType = ", AttachmentType";
         public const string SQLcolumnCreatedBy = ", CreatedBy";
@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
         public const string SQLvalueUpdatedOn = ", UpdatedOn=";
         public const string SQLvalueVehicleLicenseFeeFK = ", VehicleLicenseFeeFK=";
 
-        // The SQL pieces that CRUD.1489.cs takes from Constants: "null" (what an argument is compared with, lower-cased,
+        // The SQL pieces that CRUD.VehicleTestFee-VehicleTestAttachmentType.cs takes from Constants: "null" (what an argument is compared with, lower-cased,
         // and the value of an empty column), the ", " between list items (cut off with Substring(2)) and the quote.
         public const string NL = "null";
         public const string SC = ", ";

@@ -3,7 +3,7 @@ namespace ErpWeb.Services.Models
     public static partial class Constants
     {
         /// <summary>
-        /// Hidden strings of the program that CRUD.2079.cs takes by coded name (its SQL pieces and messages). Declared
+        /// Hidden strings of the program that CRUD.TaxAuditProcessingPaymentsBeneficiaries-TaxAuditTeamAgent.cs takes by coded name (its SQL pieces and messages). Declared
         /// only so that their callers compile: the strings are not in this repository and are not decoded here, so each
         /// throws when read.
         /// </summary>

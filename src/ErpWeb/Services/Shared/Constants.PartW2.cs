@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
         public const string COLUMN_USERDATA_MODUSERS_DETAILS = "ModUsersDetails";
 
         /// <summary>
-        /// The SQL pieces of the owner check of CRUD.1873.cs: hidden strings of the program whose text no file shows. Declared so
+        /// The SQL pieces of the owner check of CRUD.LucCharge-LucPayments.cs: hidden strings of the program whose text no file shows. Declared so
         /// that their callers compile, they throw when read (as A.OTWB does).
         /// </summary>
         public static partial class SQL

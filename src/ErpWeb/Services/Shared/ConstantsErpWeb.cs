@@ -1,7 +1,7 @@
 namespace ErpWeb.Services.Models
 {
     /// <summary>
-    /// Texts of the VesselCrewCertification commands (CRUD.572.cs).
+    /// Texts of the VesselCrewCertification commands (CRUD.VesselCrew-VesselCrewCertification.cs).
     /// </summary>
     public static class ConstantsErpWeb
     {

@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    /// <summary>A row of [dbo].[tbCpAddition] as CpAdditionController reads and writes it (BusinessLogic.5.cs).</summary>
+    /// <summary>A row of [dbo].[tbCpAddition] as CpAdditionController reads and writes it (BusinessLogic.ComplianceReport-CpDriverToDestination.cs).</summary>
     public class CpAddition
     {
         public int EntryID { get; set; }

@@ -7,7 +7,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services
 {
     /// <summary>
-    /// The CpAddition rows of a reported compliance record (BusinessLogic.5.cs, hooks of ComplianceReported): rows entered by hand
+    /// The CpAddition rows of a reported compliance record (BusinessLogic.ComplianceReport-CpDriverToDestination.cs, hooks of ComplianceReported): rows entered by hand
     /// wait with no ResponsibleBody; when a ComplianceReported is created they are loaded onto it (their ResponsibleBody
     /// set to the record's), and when it is deleted the rows with its ResponsibleBody go with it.
     /// </summary>

@@ -2,7 +2,7 @@ namespace ErpWeb.Services.Models
 {
     /// <summary>
     /// The table that the CRUD of CustomerBankAccountGroup writes with the save helpers (Utils.I, Utils.K, Utils.M)
-    /// (CRUD.792.cs).
+    /// (CRUD.BankAccountGroup-CustomerBankAccountGroup.cs).
     /// </summary>
     public static class CrudCustomerBankAccountGroup
     {

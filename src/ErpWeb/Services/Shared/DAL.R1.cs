@@ -7,13 +7,13 @@ namespace ErpWeb.Services
 {
     public partial class DAL
     {
-        /// <summary>How a DBRow's column is compared with its value (CRUD.1170.cs names EqualTo).</summary>
+        /// <summary>How a DBRow's column is compared with its value (CRUD.BillPayment.cs names EqualTo).</summary>
         public enum DBOperation64
         {
             EqualTo
         }
 
-        /// <summary>One condition of a query CRUD.1170.cs builds: column F compared with value V.</summary>
+        /// <summary>One condition of a query CRUD.BillPayment.cs builds: column F compared with value V.</summary>
         public class DBRow
         {
             public string F { get; set; }
@@ -30,7 +30,7 @@ namespace ErpWeb.Services
 
         /// <summary>
         /// The SELECT of one page of table (pageIndex from 1, pageSize rows) that meets where, ordered by orderBy or else by
-        /// keyColumn (descending when descending is set); hideDeleted adds IsDeleted = 0 (CRUD.1170.cs: BillPayment_SS).
+        /// keyColumn (descending when descending is set); hideDeleted adds IsDeleted = 0 (CRUD.BillPayment.cs: BillPayment_SS).
         /// </summary>
         public string SELECTPaging(string table, string keyColumn, List<DBRow> where, string orderBy, bool descending,
             int pageSize = 25, int pageIndex = 1, bool hideDeleted = true)

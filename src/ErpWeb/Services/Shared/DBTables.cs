@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    /// <summary>Names of the database tables (CRUD.403.cs, CRUD.1238.cs, CRUDResourceType.cs, CRUD.1106.cs, CRUD.1592.cs, CRUD.481.cs, CRUD.388.cs).</summary>
+    /// <summary>Names of the database tables (CRUD.BilledVehicleAttachmentType-BilledVehicleClass.cs, CRUD.WsBraberexPmtRequest.cs, CRUDResourceType.cs, CRUD.DonationRequestAttachmentType-PlateLicenseType.cs, CRUD.BilledPropertyCustomer.cs, CRUD.CorporateGroup-BroadcastMessages.cs, CRUD.VehicleColor.cs).</summary>
     public static class DBTables
     {
         public const string BilledVehicleClass = "BilledVehicleClass";

@@ -6,7 +6,7 @@ using System.Threading.Tasks;
 namespace ErpWeb.Services.Models
 {
     /// <summary>
-    /// Runs SQL for the DTO readers of DTO.2.cs and hands the reader to the method that builds their models.
+    /// Runs SQL for the DTO readers of DTO.FsTrans-TopupGloTrans.cs and hands the reader to the method that builds their models.
     /// </summary>
     public class DataProvider
     {

@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    /// <summary>Pieces of the SQL texts and the names of the tables and their columns (CRUD.1217.cs, CRUD.1410.cs).</summary>
+    /// <summary>Pieces of the SQL texts and the names of the tables and their columns (CRUD.HospitalDiagnosis-EquipmentAttachmentType.cs, CRUD.EmploymentApplicationAttachment.cs).</summary>
     public static class Database
     {
         public const string COMMA = ", ";

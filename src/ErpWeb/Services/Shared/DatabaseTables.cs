@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    /// <summary>Names of the database tables (CRUD.780.cs).</summary>
+    /// <summary>Names of the database tables (CRUD.PaymentMethod.cs).</summary>
     public static class DatabaseTables
     {
         public const string PaymentMethod = "tbPaymentMethod";

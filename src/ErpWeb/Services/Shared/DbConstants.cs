@@ -1,8 +1,8 @@
 namespace ErpWeb.Services.Models
 {
     /// <summary>
-    /// Names of the columns of the tables and views that the CRUD methods write into their SQL (CRUD.2.47.cs: the view
-    /// Hris_MV_EmployeeRelatives; CRUD.1729.cs: Config_UserParameter).
+    /// Names of the columns of the tables and views that the CRUD methods write into their SQL (CRUD.EmployeeRelatives.Create.cs: the view
+    /// Hris_MV_EmployeeRelatives; CRUD.EmployeeQueries.cs: Config_UserParameter).
     /// </summary>
     public static class DbConstants
     {

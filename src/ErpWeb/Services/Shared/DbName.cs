@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    /// <summary>Names of the NewsComment table and of its columns, for the SQL the CRUD writes (CRUD.1901.cs).</summary>
+    /// <summary>Names of the NewsComment table and of its columns, for the SQL the CRUD writes (CRUD.NewsComment-NewsAttachmentType.cs).</summary>
     public static class DbName
     {
         public const string CreateNewsComment = "[dbo].[tbNewsComment]";

@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    /// <summary>Default texts of the CRUD classes: SQL pieces, the "no value" text and display names (CRUD.191.cs, CRUD.2050.cs, CRUD.2145.cs, CRUD.1056.cs).</summary>
+    /// <summary>Default texts of the CRUD classes: SQL pieces, the "no value" text and display names (CRUD.CorporateLocationAttachmentType.cs, CRUD.StaffReportIssues-StampDuty.cs, CRUD.VehicleAttachment.cs, CRUD.EmployeeNetpay.cs).</summary>
     public static class Defaults
     {
         public const string SqlAnd = " AND ";

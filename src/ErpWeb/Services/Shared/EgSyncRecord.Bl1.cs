@@ -6,7 +6,7 @@ using static ErpWeb.Services.MyCode.Utils;
 namespace ErpWeb.Services.Models
 {
     /// <summary>
-    /// What the NotifyAfterPost hooks of BusinessLogic.65.cs read and set on the record they send to the EG database:
+    /// What the NotifyAfterPost hooks of BusinessLogic.HotelStaysAttachment-InsurancePlanBenefits.cs read and set on the record they send to the EG database:
     /// the connection and sender they send with, the warehouse root, the file name whose first id keys the upload,
     /// the last send's or post's result and the page to go to after the save.
     /// </summary>

@@ -1,8 +1,8 @@
 namespace ErpWeb.Services.Models
 {
     /// <summary>
-    /// Names the models take from Lib: Lib.Code holds the codes of their columns (BusinessLogic.688.cs:
-    /// Lib.Code.EmployeeQualification.Secondary); CRUD.455.cs reads Lib's other members as values, so Lib is a class.
+    /// Names the models take from Lib: Lib.Code holds the codes of their columns (BusinessLogic.LinkBook-LicensedCustomerRating.cs:
+    /// Lib.Code.EmployeeQualification.Secondary); CRUD.CustomsDuty-VerifyResource.cs reads Lib's other members as values, so Lib is a class.
     /// </summary>
     public static partial class Lib
     {

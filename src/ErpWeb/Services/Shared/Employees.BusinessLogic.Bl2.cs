@@ -6,7 +6,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Employees
 {
-    /// <summary>The employee rules BusinessLogic.707.cs calls by their own namespace (ErpWeb.Services.Employees.BusinessLogic).</summary>
+    /// <summary>The employee rules BusinessLogic.PayrollItem-Pensioner.cs calls by their own namespace (ErpWeb.Services.Employees.BusinessLogic).</summary>
     public static class BusinessLogic
     {
         /// <summary>

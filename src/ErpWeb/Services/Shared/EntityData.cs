@@ -3,7 +3,7 @@ using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
 {
-    /// <summary>The tables and columns the VehiclesInvolved CRUD (CRUD.2179.cs) writes its commands with.</summary>
+    /// <summary>The tables and columns the VehiclesInvolved CRUD (CRUD.VehiclesInvolved.cs) writes its commands with.</summary>
     public static class EntityData
     {
         public enum TableNames

@@ -11,13 +11,13 @@ namespace ErpWeb.Services.Models
             Admin = 1
         }
 
-        /// <summary>Relationships between two users (CRUD.263.cs).</summary>
+        /// <summary>Relationships between two users (CRUD.PatientCareAttachment.cs).</summary>
         public enum Relationship
         {
             PeerToPeer = 1
         }
 
-        /// <summary>Kinds of reporting line between two users (CRUD.263.cs).</summary>
+        /// <summary>Kinds of reporting line between two users (CRUD.PatientCareAttachment.cs).</summary>
         public enum ReportingType
         {
             DirectReporting = 1

@@ -1,6 +1,6 @@
 namespace ErpAPI
 {
-    /// <summary>Values of the configuration rows (CRUD.1217.cs).</summary>
+    /// <summary>Values of the configuration rows (CRUD.HospitalDiagnosis-EquipmentAttachmentType.cs).</summary>
     public static class Enums
     {
         /// <summary>The role of a configuration row; its name is stored in the Name column.</summary>

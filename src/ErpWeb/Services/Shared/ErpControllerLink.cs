@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    /// <summary>The field names that the notices of BusinessLogic.628.cs write before each value, per record type.</summary>
+    /// <summary>The field names that the notices of BusinessLogic.CorporateTaxClassification-Correspondence.cs write before each value, per record type.</summary>
     public static class ErpControllerLink
     {
         public static class CorporateTaxClassificationO

@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    /// <summary>Formats and procedure names of the ErpGen schema, as its callers use them (BusinessLogic.190.cs, BusinessLogic.636.cs, TaxPaymentFromAudit_Search.cs).</summary>
+    /// <summary>Formats and procedure names of the ErpGen schema, as its callers use them (BusinessLogic.CsvTaxTrans-AllatiaBankTrans.cs, BusinessLogic.Customer.cs, TaxPaymentFromAudit_Search.cs).</summary>
     public static class ErpGen
     {
         public static class Conditions

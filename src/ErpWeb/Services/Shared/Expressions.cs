@@ -1,7 +1,7 @@
 namespace ErpWeb.Services.MyCode
 {
     /// <summary>
-    /// Texts that values read back from the database are compared with (CRUD.1531.cs, CRUD.1885.cs).
+    /// Texts that values read back from the database are compared with (CRUD.ApplicationItem.cs, CRUD.MembershipNoncorporate.cs).
     /// </summary>
     public static class Expressions
     {

@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    /// <summary>Column names read by DTO.127.cs.</summary>
+    /// <summary>Column names read by DTO.CustomerIndustryClassification-PpcaCashBalance.cs.</summary>
     public static class FN
     {
         public const string AddressStreetFK = "AddressStreetFK";

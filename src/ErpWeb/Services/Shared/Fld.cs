@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    /// <summary>Column names of InsuranceRatingItem written by CRUD.1437.cs: each holds the column it names.</summary>
+    /// <summary>Column names of InsuranceRatingItem written by CRUD.InsurancePlanPremium-InsuranceRatingItem.cs: each holds the column it names.</summary>
     public static class Fld
     {
         public const string CreatedBy = "CreatedBy";

@@ -5,7 +5,7 @@ using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
-    /// <summary>Checks shared by the BusinessLogic hooks (BusinessLogic.71.cs).</summary>
+    /// <summary>Checks shared by the BusinessLogic hooks (BusinessLogic.MissingItemReportAttachmentType-NoncorporateIdentification.cs).</summary>
     public static class GeneralMethods
     {
         /// <summary>

@@ -1,4 +1,4 @@
-// Names of tables and columns of the users' settings and relations, named by their text (CRUD.1748.cs names them
+// Names of tables and columns of the users' settings and relations, named by their text (CRUD.ExpectedDuration.cs names them
 // Globals.DBTable.X and Globals.DBColumn.X).
 namespace Globals
 {

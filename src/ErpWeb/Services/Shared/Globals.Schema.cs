@@ -1,6 +1,6 @@
-// The names CRUD.825.cs takes from Globals.Schema. Schema.CmsValueAttachment is the table it gives Utils.I/K/M:
+// The names CRUD.WsElvedorUploadFileXmlTrans-CmsValueAttachment.cs takes from Globals.Schema. Schema.CmsValueAttachment is the table it gives Utils.I/K/M:
 // "CmsValueAttachment", by the bare model name as the other CRUD files write that argument. Schema.UserT.ViewName is
-// "UserT": CRUD.825.cs selects "from " + ViewName + " where UserT.EntryID=" and runs ViewName + "_Sp_LogIn".
+// "UserT": CRUD.WsElvedorUploadFileXmlTrans-CmsValueAttachment.cs selects "from " + ViewName + " where UserT.EntryID=" and runs ViewName + "_Sp_LogIn".
 namespace Globals
 {
 	public static class @Schema

@@ -13,7 +13,7 @@ namespace Globals
 		// Computed columns added after "tbX.*" in the table selects; the tables have none.
 		public const string TableSelectAllVirtualColumns = "";
 		public const string sqlEmployeeGroup = "SELECT * FROM dbo.tbEmployeeGroup";
-		// SQL texts of a null value and of a quote, and the messages of the row checks (CRUD.1821.cs).
+		// SQL texts of a null value and of a quote, and the messages of the row checks (CRUD.JobApplicantAttachmentType.cs).
 		public const string CONST_NULL = "null";
 		public const string CONST_SINGLE_QUOTE = "'";
 		public const string CONST_RECORD_DOESNT_EXIST = "The record does not exist.";

@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    /// <summary>The column names of InvoiceRequestLpoAttachment (CRUD.83.cs).</summary>
+    /// <summary>The column names of InvoiceRequestLpoAttachment (CRUD.InvoiceRequestLpo-InvoiceRequestLpoAttachment.cs).</summary>
     public static class ListColNames
     {
         public const string sqlEntryID = "EntryID";

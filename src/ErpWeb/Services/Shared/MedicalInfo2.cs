@@ -2,7 +2,7 @@ using System;
 
 namespace ErpWeb.Services.Models
 {
-    /// <summary>The marital columns of a person's medical information, as read by DTO.309.cs from spa_GetMedicalInfoCookies.</summary>
+    /// <summary>The marital columns of a person's medical information, as read by DTO.LoanPurpose-MedicalInfo2.cs from spa_GetMedicalInfoCookies.</summary>
     public class MedicalInfo2
     {
         public int MaritalProfileID { get; set; }

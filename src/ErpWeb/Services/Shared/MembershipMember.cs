@@ -2,7 +2,7 @@ using System;
 
 namespace ErpWeb.Services.Models
 {
-    /// <summary>A member of a membership, as read by DTO.309.cs from spa_GetMembershipMember.</summary>
+    /// <summary>A member of a membership, as read by DTO.LoanPurpose-MedicalInfo2.cs from spa_GetMembershipMember.</summary>
     public class MembershipMember
     {
         public int MembershipMemberID { get; set; }

@@ -2,7 +2,7 @@ using System;
 
 namespace ErpWeb.Services.Models
 {
-    /// <summary>The number of membership members, as read by DTO.309.cs from spa_GetMembershipMemberCount.</summary>
+    /// <summary>The number of membership members, as read by DTO.LoanPurpose-MedicalInfo2.cs from spa_GetMembershipMemberCount.</summary>
     public class MembershipMemberCount
     {
         public int MembershipMemberCount2 { get; set; }

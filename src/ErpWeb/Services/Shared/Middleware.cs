@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    /// <summary>Values that the SQL texts of the data layer use (CRUD.823.cs).</summary>
+    /// <summary>Values that the SQL texts of the data layer use (CRUD.WsElvedorUploadFileXmlTrans-WsElvedorUploadFileXml.cs).</summary>
     public static class Middleware
     {
         public static class Constants

@@ -6,8 +6,8 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     /// <summary>
-    /// The mails BusinessLogic.5.cs sends when a compliance record is created. A compliance report and a reported record
-    /// go out as BusinessLogic.SystemHouseKeepingNotification (BusinessLogic.91.cs) writes them; the others in the same
+    /// The mails BusinessLogic.ComplianceReport-CpDriverToDestination.cs sends when a compliance record is created. A compliance report and a reported record
+    /// go out as BusinessLogic.SystemHouseKeepingNotification (BusinessLogic.PdfFields-ComplianceReported.cs) writes them; the others in the same
     /// way: to the addresses kept for the table and record (Utils.GetEmailSmsAddress), the current user in copy.
     /// </summary>
     public static class MyEmailSystem

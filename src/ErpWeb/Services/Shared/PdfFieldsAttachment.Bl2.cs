@@ -6,7 +6,7 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     /// <summary>
-    /// A file attached to a PdfFields record (BusinessLogic.4.6.cs lists them in its mail by Filename): a row of
+    /// A file attached to a PdfFields record (BusinessLogic.PdfFields.cs lists them in its mail by Filename): a row of
     /// [dbo].[tbPdfFieldsAttachment], which points at its record by PdfFieldsFK, as the program's other attachment tables do.
     /// </summary>
     public class PdfFieldsAttachment

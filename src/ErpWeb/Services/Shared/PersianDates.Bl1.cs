@@ -3,7 +3,7 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
-    /// <summary>Dates written in the Persian (Solar Hijri) calendar, year/month/day (BusinessLogic.748.cs).</summary>
+    /// <summary>Dates written in the Persian (Solar Hijri) calendar, year/month/day (BusinessLogic.TicketTenor-TrafficViolation.cs).</summary>
     public static class PersianDateExtensions
     {
         public static string ToPersianYearMonthDay(this DateTime date)

@@ -2,7 +2,7 @@ namespace ErpWeb.Services.Models
 {
     /// <summary>
     /// A file attached to a pickup product (table tbPickupProductAttachment, beside tbPickupProduct), with the members
-    /// BusinessLogic.CrudPickupProductAttachment (BusinessLogic.416.cs) reads.
+    /// BusinessLogic.CrudPickupProductAttachment (BusinessLogic.CacCapitalChangeDiscount-PickupProduct.cs) reads.
     /// </summary>
     public partial class PickupProductAttachment
     {

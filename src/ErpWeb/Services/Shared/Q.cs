@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    /// <summary>Column names read by DTO.81.cs.</summary>
+    /// <summary>Column names read by DTO.WsStanbicAccountBalance-WsUnityAccountStmtTrans.cs.</summary>
     public static class Q
     {
         public const string entryID = "entryID";

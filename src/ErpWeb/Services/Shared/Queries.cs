@@ -2,7 +2,7 @@ using System.Globalization;
 
 namespace ErpWeb.Services.Models
 {
-    /// <summary>SQL texts of the table classes, which the callers complete with a value (CRUD.2146.cs, CRUD.2196.cs).</summary>
+    /// <summary>SQL texts of the table classes, which the callers complete with a value (CRUD.VehicleAttachmentType.cs, CRUD.WeddingAttachmentType-WeddingWitness.cs).</summary>
     public static partial class Queries
     {
         public const string VehicleAttachmentTypeByEntryID = "SELECT * FROM tbVehicleAttachmentType WHERE EntryID = ";

@@ -8,7 +8,7 @@ using System.Threading.Tasks;
 namespace ErpWeb.Services.Models
 {
     /// <summary>
-    /// The user a saved record's columns are pushed to: the one who made the save (BusinessLogic.15.cs takes it from
+    /// The user a saved record's columns are pushed to: the one who made the save (BusinessLogic.BackupContact-WsBraberexApi.cs takes it from
     /// the posted record with ToAppUser()).
     /// </summary>
     public class AppUser
@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
 
     /// <summary>
     /// Pushes single columns of a record saved from a popup to the user who saved it (the NotifyAfterPost hooks of
-    /// BusinessLogic.15.cs): each pushed column is kept for that user, newest last, until the popup takes it.
+    /// BusinessLogic.BackupContact-WsBraberexApi.cs): each pushed column is kept for that user, newest last, until the popup takes it.
     /// </summary>
     public static class RecordPush
     {

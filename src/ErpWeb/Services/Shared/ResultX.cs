@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    /// <summary>The outcome of a notification step (BusinessLogic.542.cs).</summary>
+    /// <summary>The outcome of a notification step (BusinessLogic.DegreeAward-GuestRatingItem.cs).</summary>
     public class ResultX
     {
         /// <summary>Whether the step found an error.</summary>

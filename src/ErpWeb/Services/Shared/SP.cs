@@ -6,7 +6,7 @@ namespace ErpWeb.Services.Models
     /// </summary>
     public static class SP
     {
-        /// <summary>Names of the stored procedures, taken with ToString() (CRUD.1095.cs).</summary>
+        /// <summary>Names of the stored procedures, taken with ToString() (CRUD.QuestionBankAnswer-WsTsaRcMdaCollection.cs).</summary>
         public enum SPName
         {
             QuestionBankAnswerINS

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.MyCode
     /// </summary>
     public static partial class SQL
     {
-        /// <summary>The query of JobSupplies rows as CRUD.915.cs writes it out, which callers extend with " and ..." conditions.</summary>
+        /// <summary>The query of JobSupplies rows as CRUD.JobSupplies.cs writes it out, which callers extend with " and ..." conditions.</summary>
         public const string JobSupplies = "SELECT JobSupplies.* FROM JobSupplies WHERE 1 = 1";
 
         /// <summary>The row commands of the data procedures, after "row": rowFirst, rowLast, rowPrevious, rowNext.</summary>

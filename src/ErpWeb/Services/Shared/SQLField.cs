@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    /// <summary>Column names of the CorporateLocationAttachmentType commands (CRUD.191.cs).</summary>
+    /// <summary>Column names of the CorporateLocationAttachmentType commands (CRUD.CorporateLocationAttachmentType.cs).</summary>
     public static class SQLField
     {
         public const string EntryID = "EntryID";

@@ -2,7 +2,7 @@ namespace ErpWeb.Services.Models
 {
     /// <summary>
     /// SQL pieces of the table classes: the search procedure of ScheduledPayments_Search.cs and the start of the
-    /// select by condition of WsSynenexUploadPmtSchHdr (CRUD.667.cs).
+    /// select by condition of WsSynenexUploadPmtSchHdr (CRUD.WsSynenexUploadPmtSchHdr-WsSynenexUploadPmtSchIn.cs).
     /// </summary>
     public static class SQLs
     {

@@ -3,7 +3,7 @@ namespace ErpWeb.Services.Models
     /// <summary>Key columns of the tables, read by HospitalVisits.cs and Hospital_Search.cs.</summary>
     public static class Schema
     {
-        /// <summary>The schema of the tables (CRUD.1716.cs).</summary>
+        /// <summary>The schema of the tables (CRUD.EmployeeCv-EmployeeBankAccount.cs).</summary>
         public const string dbo = "dbo";
 
         public static class HospitalVisits

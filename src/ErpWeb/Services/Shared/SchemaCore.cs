@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    /// <summary>Columns that every table has, read by DTO.48.cs.</summary>
+    /// <summary>Columns that every table has, read by DTO.CsvTaxTrans-AllatiaCorporateAddress.cs.</summary>
     public static class SchemaCore
     {
         public const string _CreatedBy = "CreatedBy";

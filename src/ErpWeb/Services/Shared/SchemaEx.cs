@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    /// <summary>Columns of the Allatia bank tables, read by DTO.48.cs.</summary>
+    /// <summary>Columns of the Allatia bank tables, read by DTO.CsvTaxTrans-AllatiaCorporateAddress.cs.</summary>
     public static class SchemaEx
     {
         public const string _AccountCurrency = "AccountCurrency";

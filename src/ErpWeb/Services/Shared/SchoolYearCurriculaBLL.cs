@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    /// <summary>Names of the SchoolYearCurricula data (Crud.994.cs).</summary>
+    /// <summary>Names of the SchoolYearCurricula data (CRUD.SchoolYear-SchoolYearCurricula.cs).</summary>
     public static class SchoolYearCurriculaBLL
     {
         /// <summary>The table of SchoolYearCurricula with its schema.</summary>

@@ -2,7 +2,7 @@ namespace ErpWeb.Services.Models
 {
 	public static partial class Sql
 	{
-		/// <summary>The table and the one-row select of CaseHearingAppearance, for its CRUD (CRUD.232.cs).</summary>
+		/// <summary>The table and the one-row select of CaseHearingAppearance, for its CRUD (CRUD.CaseHearing-CaseHearingAppearance.cs).</summary>
 		public static class CaseHearingAppearance
 		{
 			/// <summary>The table the save helpers write (Utils.I, Utils.K, Utils.M).</summary>

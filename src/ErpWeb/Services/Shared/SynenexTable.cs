@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    /// <summary>Names of the tables of the Synenex module (CRUD.842.cs).</summary>
+    /// <summary>Names of the tables of the Synenex module (CRUD.WsSynenexUserNameReset-VerificationRole.cs).</summary>
     public static class SynenexTable
     {
         public const string VerificationRole = "tbVerificationRole";

@@ -6,17 +6,17 @@ namespace ErpWeb.Services.MyCode
         /// <summary>Start of a stored procedure call.</summary>
         public const string SqlScripObt = "EXEC ";
 
-        /// <summary>The SQL values of a zero number and of a false bit (CRUD.2019.cs).</summary>
+        /// <summary>The SQL values of a zero number and of a false bit (CRUD.SchoolAdmissions.cs).</summary>
         public const string Zero = "0";
         public const string False = "0";
 
-        /// <summary>A page size that takes every row (CRUD.589.cs).</summary>
+        /// <summary>A page size that takes every row (CRUD.VesselNameAppnProcessingAction-VesselNameAppnProcessingException.cs).</summary>
         public const int MaxRecords = int.MaxValue;
 
         public const string InsuranceSubscription_Sel = "Sys.InsuranceSubscription_Sel";
         public const string InsuranceRatingItem_Search = "Sys.InsuranceRatingItem_Search";
 
-        /// <summary>The configuration table, the document security procedure and its parameters (CRUD.2194.cs).</summary>
+        /// <summary>The configuration table, the document security procedure and its parameters (CRUD.Wedding-WeddingAttachment.cs).</summary>
         public const string Config = "Sys.Config";
         public const string DocSecurityGet = "Sys.DocSecurityGet";
         public const string UserEntryID = "@UserEntryID";
@@ -43,7 +43,7 @@ namespace ErpWeb.Services.MyCode
             public const string tbSchoolManager_PERI = "tbSchoolManager_PERI";
         }
 
-        /// <summary>The SQL markers and messages of CRUD.1958.cs, named by their text.</summary>
+        /// <summary>The SQL markers and messages of CRUD.PensionerVerificationAttachment.cs, named by their text.</summary>
         public const string AndClause = " AND ";
         public const string EqualsOperator = " = ";
         public const string InvalidSearchText = "Invalid search text.";
@@ -53,7 +53,7 @@ namespace ErpWeb.Services.MyCode
         public const string NonCreatorOrNonAdminCannotEditIfCreatorIsActive = "Non-creator or non-admin cannot edit if creator is active.";
 
         /// <summary>
-        /// The key marker and the SQL pieces of the pensioner verification attachments that CRUD.1958.cs builds its
+        /// The key marker and the SQL pieces of the pensioner verification attachments that CRUD.PensionerVerificationAttachment.cs builds its
         /// statements from. Hidden strings of the program: declared only so that their callers compile; they are not
         /// in this repository, so each throws when read.
         /// </summary>

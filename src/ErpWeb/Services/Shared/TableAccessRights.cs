@@ -1,7 +1,7 @@
 namespace ErpWeb.Services.Models
 {
     /// <summary>
-    /// The TableAccessRights table: what a right applies to (column AccessRightType) (CRUD.2066.cs).
+    /// The TableAccessRights table: what a right applies to (column AccessRightType) (CRUD.TaxAuditAttachment.cs).
     /// </summary>
     public static class TableAccessRights
     {

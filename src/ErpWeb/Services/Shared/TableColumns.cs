@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.BO
 {
-    /// <summary>Column names of the tables, by table, read by DTO.35.cs.</summary>
+    /// <summary>Column names of the tables, by table, read by DTO.BilledVehicleItemSchedule-Mru.cs.</summary>
     public static class TableColumns
     {
         public static class BilledVehicleItemSchedule

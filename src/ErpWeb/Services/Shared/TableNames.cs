@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    /// <summary>Names of the database tables (CRUD_C.cs, CRUD_D.cs, CRUD_E.cs, CRUD_U.cs, CRUD.961.cs).</summary>
+    /// <summary>Names of the database tables (CRUD_C.cs, CRUD_D.cs, CRUD_E.cs, CRUD_U.cs, CRUD.ContractAwardMilestone-ContractAwardRole.cs).</summary>
     public static class TableNames
     {
         public const string dbo_CourseAttachmentType = "[dbo].[tbCourseAttachmentType]";
@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
         public const string Vacancy = "Vacancy";
         public const string Noncorporate = "Noncorporate";
         /// <summary>
-        /// The reads of the users, of their access and of the course attendance that CRUD.1660.cs follows with a
+        /// The reads of the users, of their access and of the course attendance that CRUD.CourseProceedings-CourseAttendance.cs follows with a
         /// condition. Hidden strings of the program: declared only so that their callers compile; they are not in this
         /// repository, so each throws when read.
         /// </summary>

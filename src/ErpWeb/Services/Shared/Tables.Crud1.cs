@@ -2,7 +2,7 @@ namespace ErpWeb.Services.MyCode
 {
     public static partial class Tables
     {
-        // Names of the tables and columns that CRUD.1910.cs builds its conditions from, named by their text
+        // Names of the tables and columns that CRUD.NoncorporateAttachment.cs builds its conditions from, named by their text
         // (Table_Column gives the column).
         public const string Users = "Users";
         public const string Users_EntryID = "EntryID";

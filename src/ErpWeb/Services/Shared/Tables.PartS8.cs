@@ -2,7 +2,7 @@ namespace ErpWeb.Services.MyCode
 {
     public static partial class Tables
     {
-        /// <summary>The table tbMeetingParticipants and the names of its columns (CRUD.109.cs).</summary>
+        /// <summary>The table tbMeetingParticipants and the names of its columns (CRUD.MeetingParticipants.cs).</summary>
         public static class MeetingParticipants
         {
             public const string Table = "tbMeetingParticipants";

@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.MyCode
 {
-    /// <summary>Names of the database tables (CRUD.1155.cs, CRUD.1275.cs, CRUD.1046.cs, CRUD.464.cs).</summary>
+    /// <summary>Names of the database tables (CRUD.PgLinks-PgPayment.cs, CRUD.TravelHistory-IceCheckMandate.cs, CRUD.FormqDutyPayment-FormqDutyAssessment.cs, CRUD.AuditPlanWorkAttachmentType.cs).</summary>
     public static partial class Tables
     {
         public const string PgPayment = "tbPgPayment";
@@ -8,10 +8,10 @@ namespace ErpWeb.Services.MyCode
         public const string FormqDutyPayment = "tbFormqDutyPayment";
         public const string FormqDutyAssessment = "tbFormqDutyAssessment";
 
-        /// <summary>The SQL value of a false (no) bit column, written into IsDeleted (CRUD.1046.cs, CRUD.464.cs).</summary>
+        /// <summary>The SQL value of a false (no) bit column, written into IsDeleted (CRUD.FormqDutyPayment-FormqDutyAssessment.cs, CRUD.AuditPlanWorkAttachmentType.cs).</summary>
         public const string N = "0";
 
-        // Names of the columns of the tables, by table (CRUD.1275.cs).
+        // Names of the columns of the tables, by table (CRUD.TravelHistory-IceCheckMandate.cs).
 
         public static class IceCheckMandate
         {
@@ -39,13 +39,13 @@ namespace ErpWeb.Services.MyCode
             public const string ShowInComboBox = "ShowInComboBox";
         }
 
-        /// <summary>The columns of tbLucBuilding in the select of LucBuilding._SelectSQL, whose alias is A (CRUD.2.49.cs).</summary>
+        /// <summary>The columns of tbLucBuilding in the select of LucBuilding._SelectSQL, whose alias is A (CRUD.LucBuilding.Sql.cs).</summary>
         public static class LucBuilding
         {
             public const string EntryID = "A.EntryID";
         }
 
-        /// <summary>The table and columns of tbAuditPlanWorkAttachmentType (CRUD.464.cs).</summary>
+        /// <summary>The table and columns of tbAuditPlanWorkAttachmentType (CRUD.AuditPlanWorkAttachmentType.cs).</summary>
         public static class AuditPlanWorkAttachmentType
         {
             public const string ThisTable = "tbAuditPlanWorkAttachmentType";

@@ -1,7 +1,7 @@
 namespace ErpWeb.Services.Models
 {
     /// <summary>
-    /// Table and column names of the tables written by the CRUD classes (CRUD.753.cs): each column holder holds the column it names.
+    /// Table and column names of the tables written by the CRUD classes (CRUD.PublicEventPermit-PublicEventPermitAttachment.cs): each column holder holds the column it names.
     /// </summary>
     public static class TablesLogic
     {

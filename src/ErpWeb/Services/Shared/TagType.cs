@@ -1,7 +1,7 @@
 namespace ErpWeb.Services.Models
 {
     /// <summary>
-    /// A row of the TagType lookup of the to-do module, as BusinessLogic.NotifyAfterPost takes it (BusinessLogic.328.cs,
+    /// A row of the TagType lookup of the to-do module, as BusinessLogic.NotifyAfterPost takes it (BusinessLogic.Tag-TodoChatAttachmentType.cs,
     /// which reads none of its columns).
     /// </summary>
     public partial class TagType

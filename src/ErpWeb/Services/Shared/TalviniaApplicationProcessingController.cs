@@ -4,9 +4,9 @@ using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
     /// <summary>
-    /// Housekeeping for a newly created Talvinia application (BusinessLogic.42.cs, NotifyAfterPost): puts the application
+    /// Housekeeping for a newly created Talvinia application (BusinessLogic.AuditPlanWorkAttachmentType-VerificationLog.cs, NotifyAfterPost): puts the application
     /// into the processing table at the first step of its workflow (the action with no parent, first by SortOrder), taken
-    /// by the staff member that action names, as CRUD.467.cs keeps the TalviniaApplicationProcessing and
+    /// by the staff member that action names, as CRUD.TalviniaApplicationProcessing.cs keeps the TalviniaApplicationProcessing and
     /// TalviniaApplicationProcessingAction tables.
     /// </summary>
     public class TalviniaApplicationProcessingController

@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    /// <summary>Messages of the CRUD checks, by what they tell (CRUD.2176.cs).</summary>
+    /// <summary>Messages of the CRUD checks, by what they tell (CRUD.VehicleParkingPayments-VehicleTag.cs).</summary>
     public static class Tip
     {
         public const string RecordNotFound = "Record not found.";

@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    /// <summary>The table of BirthRegistrationFee and the default page size of its lists (CRUD.1494.cs).</summary>
+    /// <summary>The table of BirthRegistrationFee and the default page size of its lists (CRUD.BirthRegistrationFee.cs).</summary>
     public static class VV
     {
         public const string APP = "[dbo].[tbBirthRegistrationFee]";

@@ -3,7 +3,7 @@ using System.Configuration;
 namespace ErpWeb.Services.Models
 {
     /// <summary>
-    /// Settings read from the appSettings of Web.config (BusinessLogic.Noncorporate*.cs, BusinessLogic.NoticeType.cs, BusinessLogic.629.cs, BusinessLogic.591.cs, BusinessLogic.147.cs, BusinessLogic.317.cs).
+    /// Settings read from the appSettings of Web.config (BusinessLogic.Noncorporate*.cs, BusinessLogic.NoticeType.cs, BusinessLogic.CorrespondenceAttachment-CorrespondenceMode.cs, BusinessLogic.BoreHole-BoreHoleCriteria.cs, BusinessLogic.WsStanbicAccountStmtDetail-WsZbCibUploadService.cs, BusinessLogic.VacancyProcessing-VatIn.cs).
     /// </summary>
     public static class WebConfig
     {

@@ -3,8 +3,8 @@ using System.Configuration;
 namespace ErpWeb.Services.Models
 {
     /// <summary>
-    /// Defaults of the application read from the appSettings of Web.config (BusinessLogic.2.19.cs, BusinessLogic.3.15.cs,
-    /// BusinessLogic.4.11.cs, BusinessLogic.5.8.cs, BusinessLogic.686.cs).
+    /// Defaults of the application read from the appSettings of Web.config (BusinessLogic.LicenseRevocation.cs, BusinessLogic.LicenseFeePayments.cs,
+    /// BusinessLogic.LicensedActivityAttachment.cs, BusinessLogic.LicensedActivityAttachmentType.cs, BusinessLogic.LicensedActivity.cs).
     /// </summary>
     public static class cDefaults
     {

@@ -1,7 +1,7 @@
 namespace ErpWeb.Services.Models
 {
     /// <summary>
-    /// Captions of the rows of the notification mails (BusinessLogic.2.19.cs, BusinessLogic.3.15.cs, BusinessLogic.5.8.cs):
+    /// Captions of the rows of the notification mails (BusinessLogic.LicenseRevocation.cs, BusinessLogic.LicenseFeePayments.cs, BusinessLogic.LicensedActivityAttachmentType.cs):
     /// each is the name it stands for, written out in words.
     /// </summary>
     public static class cnt

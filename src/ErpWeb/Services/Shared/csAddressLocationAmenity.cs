@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    /// <summary>Column names of AddressLocationAmenity read by DTO.65.cs.</summary>
+    /// <summary>Column names of AddressLocationAmenity read by DTO.CmsHtml-DrivingLicenseAppnProcessingAction.cs.</summary>
     public static class csAddressLocationAmenity
     {
         public const string AddressLocationFK = "AddressLocationFK";

@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    /// <summary>Column names of AddressLocationAmenityMtce read by DTO.65.cs.</summary>
+    /// <summary>Column names of AddressLocationAmenityMtce read by DTO.CmsHtml-DrivingLicenseAppnProcessingAction.cs.</summary>
     public static class csAddressLocationAmenityMtce
     {
         public const string AddressLocationAmenityFK = "AddressLocationAmenityFK";

@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    /// <summary>Column names of CmsHtml read by DTO.65.cs.</summary>
+    /// <summary>Column names of CmsHtml read by DTO.CmsHtml-DrivingLicenseAppnProcessingAction.cs.</summary>
     public static class csCmsHtml
     {
         public const string CmsClientFK = "CmsClientFK";

@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    /// <summary>Column names of CmsSite read by DTO.65.cs.</summary>
+    /// <summary>Column names of CmsSite read by DTO.CmsHtml-DrivingLicenseAppnProcessingAction.cs.</summary>
     public static class csCmsSite
     {
         public const string CmsClientFK = "CmsClientFK";

@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    /// <summary>Column names of CmsValue read by DTO.65.cs.</summary>
+    /// <summary>Column names of CmsValue read by DTO.CmsHtml-DrivingLicenseAppnProcessingAction.cs.</summary>
     public static class csCmsValue
     {
         public const string CmsClientFK = "CmsClientFK";

@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    /// <summary>Column names of DrivingLicenseAppn read by DTO.65.cs.</summary>
+    /// <summary>Column names of DrivingLicenseAppn read by DTO.CmsHtml-DrivingLicenseAppnProcessingAction.cs.</summary>
     public static class csDrivingLicenseAppn
     {
         public const string ApplicantFK = "ApplicantFK";

@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    /// <summary>Column names of DrivingLicenseAppnAttachment read by DTO.65.cs.</summary>
+    /// <summary>Column names of DrivingLicenseAppnAttachment read by DTO.CmsHtml-DrivingLicenseAppnProcessingAction.cs.</summary>
     public static class csDrivingLicenseAppnAttachment
     {
         public const string AttachmentType = "AttachmentType";

@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    /// <summary>Column names of DrivingLicenseAppnAttachmentType read by DTO.65.cs.</summary>
+    /// <summary>Column names of DrivingLicenseAppnAttachmentType read by DTO.CmsHtml-DrivingLicenseAppnProcessingAction.cs.</summary>
     public static class csDrivingLicenseAppnAttachmentType
     {
         public const string CreatedBy = "CreatedBy";

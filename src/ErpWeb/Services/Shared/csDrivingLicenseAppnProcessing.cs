@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    /// <summary>Column names of DrivingLicenseAppnProcessing read by DTO.65.cs.</summary>
+    /// <summary>Column names of DrivingLicenseAppnProcessing read by DTO.CmsHtml-DrivingLicenseAppnProcessingAction.cs.</summary>
     public static class csDrivingLicenseAppnProcessing
     {
         public const string ActionBy = "ActionBy";

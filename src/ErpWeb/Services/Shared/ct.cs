@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    /// <summary>Column names read by DTO.56.cs.</summary>
+    /// <summary>Column names read by DTO.WsRmtSinglePaymentReqOut-WsRmtValidateLinkAccountReqIn.cs.</summary>
     public static class ct
     {
         public const string EntryID = "EntryID";

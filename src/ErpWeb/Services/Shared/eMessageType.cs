@@ -1,6 +1,6 @@
 namespace ErpWeb.Services.Models
 {
-    /// <summary>The kinds of text message; the SMS calls of BusinessLogic.152.cs pass the name of one (nameof).</summary>
+    /// <summary>The kinds of text message; the SMS calls of BusinessLogic.CacShareholder-PhoneLogCall.cs pass the name of one (nameof).</summary>
     public enum eMessageType
     {
         Normal

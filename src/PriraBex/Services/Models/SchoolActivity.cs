@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models {
 		public bool IsDeleted { get; set; }
 		public long SysRowVersion { get; set; }
 		public string SysRef { get; set; }
-		public int? GroupingFK { get; set; } // read by the change notice in BusinessLogic.366.cs
+		public int? GroupingFK { get; set; } // read by the change notice in BusinessLogic.QuestionBankOption-SchoolActivity.cs
 
 		private School _SchoolSchoolFK;
 		private Amenity _AmenityActivityFK;

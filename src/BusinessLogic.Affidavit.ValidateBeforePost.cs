@@ -1,0 +1,38 @@
+using System.Security.Claims;
+using System.Threading.Tasks;
+using System.Web;
+using System.Web.Mvc;
+using ErpWeb.Services.MyCode;
+using static ErpWeb.Services.MyCode.Utils;
+using System.Net.Http;
+using Newtonsoft.Json;
+using ErpWeb.Services.MyCode;
+namespace ErpWeb.Services.Models
+{
+	public partial class BusinessLogic
+	{
+
+        /// <summary>
+        /// Runs before an Affidavit is saved. Returning without throwing accepts the record for
+        /// every action.
+        /// </summary>
+        public static async Task ValidateBeforePost(Affidavit cc, CrudAction action)
+        {
+
+return;
+        }
+        
+
+        /// <summary>
+        /// Runs after an Affidavit is saved. It completes at once and sends nothing; newUrlPath and
+        /// isPopup are not read.
+        /// </summary>
+        #if REPEAT // built in BusinessLogic.Affidavit.cs
+        public static async Task NotifyAfterPost(Affidavit cc, CrudAction action, string newUrlPath, bool isPopup)
+        {
+return;
+        }
+        #endif
+
+    }
+}
