@@ -1,4 +1,4 @@
-// Hidden pieces of BusinessLogic code (part bl1 of issue 18): Wrds(int) hands out strings by number
+// Hidden pieces of BusinessLogic code: Wrds(int) hands out strings by number
 // (BusinessLogic.ClassAssignmentSubmitted-QuestionBank.cs) and gsWebCode / gsWebCodeEa are the web language codes that BusinessLogic.InvoiceRequestProcessing-InvoiceRequestQuotes.cs puts into
 // its date-name SQL; _CommonTables is the prefix of the common tables in BusinessLogic.TaxFilingProcessing-TaxNotice.cs's SQL. No file
 // shows their text; they are declared only so that their callers compile, and each throws when read (as A.OTWB

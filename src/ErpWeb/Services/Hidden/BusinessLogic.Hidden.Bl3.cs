@@ -1,4 +1,4 @@
-// Hidden pieces of BusinessLogic code (part bl3 of issue 18): the captions, folders, mail and SMS texts and formats
+// Hidden pieces of BusinessLogic code: the captions, folders, mail and SMS texts and formats
 // that BusinessLogic.Pensioner-Plot.cs builds its pensioner, verification and plot notices from (_PV_...). No file shows their
 // text; they are declared only so that their callers compile, and each throws when read (as A.OTWB does). Where the
 // callers show the text it has that value: the URL pieces of the attachment links (scheme "://" authority "/", the

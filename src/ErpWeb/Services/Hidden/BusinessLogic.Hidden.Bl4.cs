@@ -1,4 +1,4 @@
-// Hidden pieces of BusinessLogic code (part bl4 of issue 18): GKLB(...) is the coded name of the reader that
+// Hidden pieces of BusinessLogic code: GKLB(...) is the coded name of the reader that
 // BusinessLogic.WsAccessAccountBalance-SentChat.cs takes a sent chat's attachments from, and emailAttachmentHeaderPart1 and
 // emailAttachmentPart2-4 are the HTML pieces around the attachment links of BusinessLogic.AppointmentRequest-BalanceCheck.cs. No file shows
 // their text or body; they are declared only so that their callers

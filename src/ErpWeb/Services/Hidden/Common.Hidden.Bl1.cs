@@ -1,4 +1,4 @@
-// Hidden pieces of Common that BusinessLogic.CacCompany-CacShareholder.cs reads (part bl1 of issue 18): the mail and SMS notification
+// Hidden pieces of Common that BusinessLogic.CacCompany-CacShareholder.cs reads: the mail and SMS notification
 // prefixes, the folder of the database images and the web script folder, and the filter that reads all records of a
 // list. No file shows their text; they are declared only so that their caller compiles, and each throws when read
 // (as A.OTWB does).
