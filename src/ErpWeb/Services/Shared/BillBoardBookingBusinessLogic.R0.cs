@@ -1,4 +1,4 @@
-// The billboard-booking rules that BusinessLogic.BankPayment-BillBoardBooking.cs calls and no file held (issue 18, part r0).
+// The billboard-booking rules that BusinessLogic.BankPayment-BillBoardBooking.cs calls and no file held.
 using System.Collections.Generic;
 using System.Threading.Tasks;
 

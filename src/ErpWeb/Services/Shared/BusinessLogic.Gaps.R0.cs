@@ -1,4 +1,4 @@
-// BusinessLogic members that files of part r0 (issue 18) use and no file held.
+// BusinessLogic members that other files use and no file held.
 using System;
 using System.Data;
 using System.IO;

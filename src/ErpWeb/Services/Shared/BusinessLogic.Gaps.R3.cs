@@ -1,4 +1,4 @@
-// BusinessLogic and CommonBusinessLogic members that the files of issue 18, part r3 call and no file held.
+// BusinessLogic and CommonBusinessLogic members that other files call and no file held.
 using System;
 using System.Data;
 using System.Data.Entity.Validation;

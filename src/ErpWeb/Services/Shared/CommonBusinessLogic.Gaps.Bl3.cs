@@ -1,4 +1,4 @@
-// CommonBusinessLogic members that brought-in BusinessLogic files call and no file held (issue 18, part bl3).
+// CommonBusinessLogic members that brought-in BusinessLogic files call and no file held.
 using System.Data.SqlClient;
 using System.Threading.Tasks;
 using ErpWeb.Services.MyCode;

@@ -1,4 +1,4 @@
-// CommonBusinessLogic members that files of part r0 (issue 18) call and no file held.
+// CommonBusinessLogic members that other files call and no file held.
 using System;
 using System.Data;
 using System.Data.Entity.Validation;
