@@ -1,6 +1,0 @@
-namespace ErpWeb.Services.Models
-{
-    public static partial class Constants
-    {
-    }
-}
