@@ -1,4 +1,4 @@
-// Reads that brought-in CRUD files call in forms no file wrote (issue 18, part crud3). Each names its caller.
+// Reads that brought-in CRUD files call in forms no file wrote. Each names its caller.
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

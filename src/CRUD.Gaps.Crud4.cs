@@ -1,4 +1,4 @@
-// CRUD members that brought-in CRUD files call in forms no file held (issue 18, part crud4); each names its caller.
+// CRUD members that brought-in CRUD files call in forms no file held; each names its caller.
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Globalization;

@@ -1,4 +1,4 @@
-// Members of entity and DTO classes that CRUD files of part r0 (issue 18) call in another form than the one written.
+// Members of entity and DTO classes that brought-in CRUD files call in another form than the one written.
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;

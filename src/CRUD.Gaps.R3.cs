@@ -1,4 +1,4 @@
-// CRUD members and names that the files of issue 18, part r3 use and no file held; each names its caller.
+// CRUD members and names that brought-in files use and no file held; each names its caller.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -1,5 +1,5 @@
-// Members that brought-in BusinessLogic files read on entity classes that lacked them, typed as their uses show
-// (issue 18, part bl1). Each block names the file that reads the members.
+// Members that brought-in BusinessLogic files read on entity classes that lacked them, typed as their uses show.
+// Each block names the file that reads the members.
 using System.Linq;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Members that files of part r0 (issue 18) read on entity classes that lacked them, typed as their uses show, and
+// Members that brought-in files read on entity classes that lacked them, typed as their uses show, and
 // the entity classes they use that no file declared. Each block names the file that reads the members.
 using System;
 

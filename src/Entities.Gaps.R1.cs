@@ -1,5 +1,5 @@
-// Members that brought-in files read or call on entity classes that lacked them, typed as their uses show
-// (issue 18, part r1). Each block names the file that uses the members.
+// Members that brought-in files read or call on entity classes that lacked them, typed as their uses show.
+// Each block names the file that uses the members.
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

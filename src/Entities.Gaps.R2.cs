@@ -1,5 +1,5 @@
-// Members and classes that brought-in files read and no file held, typed as their uses show
-// (issue 18, round 2, part r2). Each block names the file that reads them.
+// Members and classes that brought-in files read and no file held, typed as their uses show.
+// Each block names the file that reads them.
 using System;
 using System.Globalization;
 

@@ -1,4 +1,4 @@
-// The menu master entity that CRUD_MenuMaster.cs reads and writes and no file declared (issue 18, part r0): the
+// The menu master entity that CRUD_MenuMaster.cs reads and writes and no file declared: the
 // members it uses, typed as it uses them, the queries it runs (ALL, ALLWithCalculatedFields) and its DTO reader.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// The NqrApplication members and view model that CRUD.NqrApplication-EtcCard.cs uses and no file held (issue 18, part r0).
+// The NqrApplication members and view model that CRUD.NqrApplication-EtcCard.cs uses and no file held.
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Globalization;
