@@ -1,4 +1,4 @@
-// MyCode members that CRUD.StockSharesHolding-StockSharesPricingHistory.cs (the Stock shares holdings) names and no file held (issue 18, round 2, part r2).
+// MyCode members that CRUD.StockSharesHolding-StockSharesPricingHistory.cs (the Stock shares holdings) names and no file held.
 // The texts of DefaultRowID, Database.StockDB, UI.SingleEnter, UI.CloseUI_Elements and MyHelper.StockSharesHoldingSelect
 // are shown by no file: they are declared like the hidden strings of the program (each throws when read).
 using System.Data.SqlClient;

@@ -1,4 +1,4 @@
-// Utils members that brought-in BusinessLogic files call and no file held (issue 18, part bl3).
+// Utils members that brought-in BusinessLogic files call and no file held.
 using System.Threading.Tasks;
 using ErpWeb.Services.Models;
 

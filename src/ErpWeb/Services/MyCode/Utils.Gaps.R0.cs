@@ -1,4 +1,4 @@
-// Utils members that files of part r0 (issue 18) call and no file held. Each names the file that calls it.
+// Utils members that brought-in files call and no file held. Each names the file that calls it.
 using System;
 using System.Collections.Generic;
 using System.Configuration;

@@ -1,4 +1,4 @@
-// Utils members that brought-in files call and no file held (issue 18, round 2, part r2).
+// Utils members that brought-in files call and no file held.
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;

@@ -1,4 +1,4 @@
-// Utils members that the files of issue 18, part r3 use and no file held.
+// Utils members that brought-in files use and no file held.
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,5 +1,5 @@
 // Utils.GetMaster, which the menu CRUD files call and no file held (CRUD_MenuMaster.cs; CRUD_MenuRole.cs and
-// CRUD_MenuRoleMenuMaster.cs call it the same way). Issue 18, part r0.
+// CRUD_MenuRoleMenuMaster.cs call it the same way).
 using System;
 using System.Data.SqlClient;
 using System.Threading.Tasks;
